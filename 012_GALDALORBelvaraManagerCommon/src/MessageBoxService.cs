@@ -1,0 +1,28 @@
+namespace GALDALOR.Belvara.Manager.Common
+{
+    /// <summary>
+    /// Defined here so callers do not take a dependency on a UI framework's own enums.
+    /// </summary>
+    public enum MessageBoxButtons
+    {
+        Ok,
+        OkCancel,
+        AbortRetryIgnore,
+        YesNoCancel,
+        YesNo,
+        RetryCancel
+    }
+
+    public enum MessageBoxIcon
+    {
+        None,
+        Hand,
+        Question,
+        Exclamation,
+        Asterisk,
+        Stop,
+        Error,
+        Warning,
+        Information
+    }
+}

@@ -1,0 +1,23 @@
+namespace OBBEBEX.Sigma.ApplicationCore
+{
+    /// <summary>
+    /// Enumeration of the supported service lifetimes
+    /// </summary>
+    public enum ServiceLifetimeOption
+    {
+        /// <summary>
+        /// Instances a singleton
+        /// </summary>
+        SingleInstance,
+
+        /// <summary>
+        /// Instances live as long as they are needed
+        /// </summary>
+        InstancePerDependency,
+
+        /// <summary>
+        /// Instances are created once per nested scope - e.g., a web request
+        /// </summary>
+        InstancePerLifetimeScope,
+    }
+}

@@ -1,0 +1,20 @@
+using OcxConceptModel.OcxConceptModel.Enums;
+
+namespace OcxConceptModel.OcxConceptModel.Enums;
+
+/// <summary>
+/// Parses grade text, trying the plain name and then the "e"-prefixed name.
+/// </summary>
+public class GradeTypeParser
+{
+    public static bool TryParse(string value, out GradeType enumValue)
+    {
+        if (System.Enum.TryParse(value, out enumValue))
+            return true;
+
+        if (System.Enum.TryParse(value.Insert(0, "e"), out enumValue))
+            return true;
+
+        return false;
+    }
+}

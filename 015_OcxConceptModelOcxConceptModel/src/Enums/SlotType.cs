@@ -1,0 +1,15 @@
+#nullable enable
+#pragma warning disable CS1591
+
+namespace OcxConceptModel.OcxConceptModel.Enums
+{
+    /// <summary>
+    /// eSlit = 0 is the default. Invalid = 2 is implicit and must be assigned explicitly.
+    /// </summary>
+    public enum SlotType
+    {
+        eSlit,
+        eOpen,
+        Invalid
+    }
+}

@@ -1,0 +1,9 @@
+namespace OcxConceptModel.OcxConceptModel.Rudder
+{
+    /// <summary>
+    /// Cast material; it adds nothing to Material.
+    /// </summary>
+    public class CastedMaterial : Material
+    {
+    }
+}

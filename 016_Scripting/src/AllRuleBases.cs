@@ -1,0 +1,3025 @@
+using GALDALOR.BRIX.Rules.Runtime;
+
+namespace Scripting
+{
+    public partial class AllRuleBases
+    {
+        /// <summary>
+        /// Runtime services handle for the rule engine. It is declared but never assigned in this
+        /// file, so it stays null until some other part of this partial class sets it.
+        /// </summary>
+        private IRuleRuntimeServices rts;
+
+        /// <summary>
+        /// Every flag starts false, meaning the table rule has not run yet. The explicit "= false"
+        /// matches the default for bool; it only makes the starting state visible.
+        /// </summary>
+        public bool TableHSR_CorrAddTable_Tablerule_Executed = false;
+        /// <summary>
+        /// Each table rule has its own flag, so marking one table as run has no effect on any other
+        /// flag.
+        /// </summary>
+        public bool TableHSR_CorrosionMinCorrosion_Tablerule_Executed = false;
+        /// <summary>
+        /// The plain LCF flag is separate from the LCF_Jan2017 and LCF_Jul2018 flags further down.
+        /// Running one dated variant does not mark the others as run.
+        /// </summary>
+        public bool LCF_OK_Tablerule_Executed = false;
+        /// <summary>
+        /// The Fatigue flags are separate from their strength counterparts of the same name. For
+        /// example, LCFFatigue and LCF are tracked independently.
+        /// </summary>
+        public bool LCFFatigue_OK_Tablerule_Executed = false;
+        public bool CoefficientbOfCh4Sc5_OK_Tablerule_Executed = false;
+        public bool DistributionFactorCF_OK_Tablerule_Executed = false;
+        /// <summary>
+        /// The Fyz flags carry a load-case suffix (BSP, OSA, OST). Each suffix gets its own flag,
+        /// so one table rule tracked per load case runs once per case, not once overall.
+        /// </summary>
+        public bool Fyz_BSP_OK_Tablerule_Executed = false;
+        public bool Fyz_OSA_OK_Tablerule_Executed = false;
+        public bool Fyz_OST_OK_Tablerule_Executed = false;
+        public bool FyzFatigue_BSP_OK_Tablerule_Executed = false;
+        public bool FyzFatigue_OST_OK_Tablerule_Executed = false;
+        /// <summary>
+        /// The PW flags follow the same per-load-case pattern. Seven strength suffixes and five
+        /// fatigue suffixes give twelve independent flags.
+        /// </summary>
+        public bool PW_BSP_Tablerule_Executed = false;
+        public bool PW_BSR_Tablerule_Executed = false;
+        public bool PW_FSM_Tablerule_Executed = false;
+        public bool PW_HSA_Tablerule_Executed = false;
+        public bool PW_HSM_Tablerule_Executed = false;
+        public bool PW_OSA_Tablerule_Executed = false;
+        public bool PW_OST_Tablerule_Executed = false;
+        public bool PWFatigue_BSP_Tablerule_Executed = false;
+        public bool PWFatigue_BSR_Tablerule_Executed = false;
+        public bool PWFatigue_FSM_Tablerule_Executed = false;
+        public bool PWFatigue_HSM_Tablerule_Executed = false;
+        public bool PWFatigue_OST_Tablerule_Executed = false;
+        /// <summary>
+        /// The Ka flags are split by load case the same way. Ka_OSA also has a dated variant,
+        /// Ka_OSA_Jan2017, which is tracked separately.
+        /// </summary>
+        public bool Ka_FSM_OK_Tablerule_Executed = false;
+        public bool Ka_HSA_OK_Tablerule_Executed = false;
+        public bool Ka_HSM_OK_Tablerule_Executed = false;
+        public bool Ka_OSA_OK_Tablerule_Executed = false;
+        public bool Ka_OST_OK_Tablerule_Executed = false;
+        public bool KaFatigue_FSM_OK_Tablerule_Executed = false;
+        public bool KaFatigue_HSM_OK_Tablerule_Executed = false;
+        public bool KaFatigue_OST_OK_Tablerule_Executed = false;
+        /// <summary>
+        /// Some names here end in "_OK" and some do not; Kp_FSM and KpFatigue_FSM have no "_OK".
+        /// Match the exact spelling when setting or reading a flag, because nothing here links
+        /// names that differ by a suffix.
+        /// </summary>
+        public bool Kp_FSM_Tablerule_Executed = false;
+        public bool Kp_HSA_OK_Tablerule_Executed = false;
+        public bool Kp_HSM_OK_Tablerule_Executed = false;
+        public bool Kp_OSA_OK_Tablerule_Executed = false;
+        public bool Kp_OST_OK_Tablerule_Executed = false;
+        public bool KpFatigue_FSM_Tablerule_Executed = false;
+        public bool KpFatigue_HSM_OK_Tablerule_Executed = false;
+        public bool KpFatigue_OST_OK_Tablerule_Executed = false;
+
+        public bool PDmin_OK_Tablerule_Executed = false;
+
+        public bool ForceFlooded_OK_Tablerule_Executed = false;
+
+        public bool PressureFlooded_OK_Tablerule_Executed = false;
+
+        /// <summary>
+        /// The gaps between declarations carry no meaning. Each line is a standalone field.
+        /// </summary>
+        public bool TableHSR_Ch8_Sec2_StiffenerSlendernessCoefficients_Tablerule_Executed = false;
+
+        /// <summary>
+        /// "Byckling" is the spelling the field name actually uses. Code that refers to this flag
+        /// must use that same spelling.
+        /// </summary>
+        public bool TableHSR_Ch8_Sec5_BycklingFactorPlanePlatePanels_Tablerule_Executed = false;
+
+        public bool TableHSR_Ch8_Sec5_BycklingFactorCurvedPlatePanels_Tablerule_Executed = false;
+        public bool TableHSR_Ch8_Sec5_F_Long_Tablerule_Executed = false;
+        public bool TableHSR_Ch8_Sec5_L_Eff_EffectiveStiffenerSpan_Tablerule_Executed = false;
+        public bool TableHSR_Ch8_Sec5_SafetyFactor_Tablerule_Executed = false;
+        public bool TableHSR_Ch8_Sec5_C_Factor_Tablerule_Executed = false;
+        public bool TableHSR_Ch8_Sec5_M1_M2_Tablerule_Executed = false;
+        public bool TableHSR_Ch8_Sec5_PressureCoefficient_Tablerule_Executed = false;
+        public bool PlatingAcceptanceCriteria_OK_Tablerule_Executed = false;
+        public bool TableHSR_Ch6_Sc5_StiffeningAcceptanceCriteria_Tablerule_Executed = false;
+        public bool TableHSR_Ch6_Sc3_StiffenerMinimumNetThickness_Tablerule_Executed = false;
+        public bool TableHSR_Ch6_Sc3_PlateMinimumNetThickness_Tablerule_Executed = false;
+        public bool TableHSR_Ch6_Sc3_PrimSupportMemberMinimumNetThickness_Tablerule_Executed = false;
+        public bool TableHSR_Ch6_Sc4_PlatingAcceptanceCriteriaHCorrLongBhd_Tablerule_Executed = false;
+        public bool TableHSR_Ch4_Sc6_4_Table9_Tablerule_Executed = false;
+        public bool TableHSR_Ch4_Sc6_4_Table10_Dunnage_Llp_Tablerule_Executed = false;
+        public bool TableHSR_Pt2_Ch1_Sc3_2_Table2_K3_Tablerule_Executed = false;
+        public bool TableHSR_Ch3_Sc7_HP_Bulb_Profiles_Tablerule_Executed = false;
+        public bool TableHSR_Ch3_Sc7_JIS_Bulb_Profiles_Tablerule_Executed = false;
+
+        public bool TableHSR_Ch4_Sc6_Table4_FloodedLevel_Tablerule_Executed = false;
+        public bool TableHSR_Ch4_Sc6_Table5_StaticFloodedPressure_Tablerule_Executed = false;
+        public bool TableHSR_Ch4_Sc6_Table6_StaticFloodedForce_Tablerule_Executed = false;
+        public bool TableHSR_Ch4_Sc6_Table7_ResultantPressure_Tablerule_Executed = false;
+        public bool TableHSR_Ch4_Sc6_Table7_ResultantForce_Tablerule_Executed = false;
+        /// <summary>
+        /// The TestingLoadHeight table has several dated variants: no date, Jan2017, July2020 and
+        /// July2023. Each has its own flag, so running one does not mark the others as run.
+        /// </summary>
+        public bool TableRV5_Pt3_Ch4_Sec6_TestingLoadHeight_Tablerule_Executed = false;
+
+
+        public bool TableRV5_Pt3_Ch10_Sec4_PermissibleBendingStressCoeff_Tablerule_Executed = false;
+
+
+        public bool TableCh5_Sec1_PermissableHullGirderBendingStress_Tablerule_Executed = false;
+
+        public bool TableHSR_Ch6_Sc6_Table2_PSM_Definitions_Bs_As_And_Cs_Max_Tablerule_Executed = false;
+
+        public bool TableRV5_Pt3_Ch6_Sec6_Table5_PermStressCoeffGrillage_Tablerule_Executed = false;
+
+        public bool TableRV5_Pt3_Ch6_Sec4_Table_3_Betas_Alphas_Cs_Max_Tablerule_Executed = false;
+        public bool TableHSR_Ch8_Sec5_PlateBucklingCoeffB_And_E0_Tablerule_Executed = false;
+
+        /// <summary>
+        /// The Fweld table also exists as a Jul2023 variant with a separate flag.
+        /// </summary>
+        public bool TableOBBEBEX_Pt3_Ch13_Welding_Table2_Fweld_Tablerule_Executed = false;
+
+        public bool TableOBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_Fc_Tablerule_Executed = false;
+
+        public bool TableOBBEBEX_Pt3_Ch13_Welding_Table1_MinLegLength_Tablerule_Executed = false;
+
+        public bool TableOBBEBEX_Pt3_Ch6_Sc7_AcceptanceCriteriaConnectionStrength_Tablerule_Executed = false;
+        public bool Ka_OSA_Jan2017_OK_Tablerule_Executed = false;
+
+        /// <summary>
+        /// This is the dated counterpart of the undated TestingLoadHeight flag above. The two flags
+        /// never influence each other.
+        /// </summary>
+        public bool TableRV5_Pt3_Ch4_Sec6_TestingLoadHeight_Jan2017_Tablerule_Executed = false;
+
+        public bool PlatingAcceptanceCriteria_Jan2017_OK_Tablerule_Executed = false;
+
+        public bool LCF_Jan2017_OK_Tablerule_Executed = false;
+
+        public bool TableOBBEBEX_Pt3_Ch10_Sc5_PlatingAcceptanceCriteriaWheelLoading_Tablerule_Executed = false;
+
+
+        /// <summary>
+        /// There are several corrosion-addition tables: HSR, Jan2018, Jul2019, S11A Jul2018,
+        /// IACS_MELVENIX and IACS_S11. Each is tracked by its own flag.
+        /// </summary>
+        public bool TableOBBEBEX_CorrAddTableJan2018_Tablerule_Executed = false;
+        public bool TableOBBEBEX_CorrAddTableJul2019_Tablerule_Executed = false;
+
+        public bool TableOBBEBEX_Pt3_Ch4_Sec2_LoadCombinationFactorsFatigue_Jan2018_Tablerule_Executed = false;
+
+        public bool TableOBBEBEX_Pt3_Ch6_Sec6_Table_2_Alpha_Beta_Cs_Max_Ct_Tablerule_Executed = false;
+        public bool TableOBBEBEX_Ch6_Sc5_StiffeningAccepatnceCriteria_Jan2017_Tablerule_Executed = false;
+
+        public bool LCF_Jul2018_OK_Tablerule_Executed = false;
+
+        public bool TableDNVGLS11A_CorrAddTableJul2018_Tablerule_Executed = false;
+
+        public bool TableHSR_Ch6_Sc3_StiffenerMinimumNetThickness_Jul2018_Tablerule_Executed = false;
+
+        /// <summary>
+        /// The PlateMinimumNetThickness table appears undated and as Jul2019, Jul2021 and Jul2025
+        /// variants. Each variant is a distinct flag.
+        /// </summary>
+        public bool TableHSR_Ch6_Sc3_PlateMinimumNetThickness_Jul2019_Tablerule_Executed = false;
+
+        public bool PlatingAcceptanceCriteriaPt5Ch2_Jul2019_OK_Tablerule_Executed = false;
+
+        public bool TableOBBEBEX_Pt3_Ch8_Sec1_Table3_AllowableBucklingUtilizationFactor_Tablerule_Executed = false;
+        public bool TableOBBEBEX_Pt5_Ch2_Sc5_StiffeningAcceptanceCriteria_Jul2020_Tablerule_Executed = false;
+        public bool TableOBBEBEX_Pt6_Ch1_Sc4_Bulk_HC_StiffeningAcceptanceCriteria_Jul2020_Tablerule_Executed = false;
+        public bool TableOBBEBEX_Pt6_Ch1_Sc5_OreCargo_StiffeningAcceptanceCriteria_Jul2020_Tablerule_Executed = false;
+
+        public bool TableRV5_Pt3_Ch4_Sec6_TestingLoadHeight_July2020_Tablerule_Executed = false;
+
+
+
+        public bool TableHSR_Ch6_Sc3_PlateMinimumNetThickness_Jul2021_Tablerule_Executed = false;
+        public bool TableHSR_Ch6_Sc3_PrimSupportMemberMinimumNetThickness_Jul2022_Tablerule_Executed = false;
+
+
+        public bool TableRV5_Pt3_Ch4_Sec6_TestingLoadHeight_July2023_Tablerule_Executed = false;
+        public bool TableOBBEBEX_Pt3_Ch13_Welding_Table2_Fweld_Jul2023_Tablerule_Executed = false;
+
+        public bool TableMELVENIX_Pt3_Ch8_Sec2_Table4_UnsuppFlangeLength_Tablerule_Executed = false;
+        /// <summary>
+        /// The StiffenerSlendernessCoefficients table appears undated and as Jul2021 and Jul2025
+        /// variants, each with its own flag.
+        /// </summary>
+        public bool TableHSR_Ch8_Sec2_StiffenerSlendernessCoefficients_Jul2021_Tablerule_Executed = false;
+
+        public bool TableCorrAddTable_IACS_MELVENIX_Tablerule_Executed = false;
+        public bool TableCorrAddTable_IACS_S11_Tablerule_Executed = false;
+
+        /// <summary>
+        /// The Jul2024 versions of Table9 and Table10 sit alongside the undated ones and are
+        /// tracked separately.
+        /// </summary>
+        public bool TableHSR_Ch4_Sc6_4_Table9_Jul2024_Tablerule_Executed = false;
+        public bool TableHSR_Ch4_Sc6_4_Table10_Dunnage_Llp_Jul2024_Tablerule_Executed = false;
+        public bool TableHSR_Ch8_Sec2_StiffenerSlendernessCoefficients_Jul2025_Tablerule_Executed = false;
+        public bool TableHSR_Ch6_Sc3_PlateMinimumNetThickness_Jul2025_Tablerule_Executed = false;
+
+        public bool TableMELVENIX_Pt6_Ch6_Sec5_Table3_ClassFactors_Tablerule_Executed = false;
+        public bool TableMELVENIX_Pt6_Ch6_Sec5_Table4_ClassFactors_Tablerule_Executed = false;
+
+        /// <summary>
+        /// From here on, the flags track individual rule checks, not tables. Their names end in
+        /// "_Executed" without the "_Tablerule" part.
+        /// </summary>
+        public bool HSR_Ch8_Sc2_SlendernessRequirements_T_P_OKMinumumNetThicknessOfPlatePanel_Executed = false;
+        public bool HSR_Ch8_Sc2_SlendernessRequirements_T_W_Min_Sl_OKMinNetThicknessStiffenerWeb_Executed = false;
+        public bool HSR_Ch8_Sc2_SlendernessRequirements_H_W_OKHeightOfStiffenerWebNetDimensions_Executed = false;
+        public bool HSR_Ch8_Sc2_SlendernessRequirements_B_F_Out_OKDistanceFromWebToFlangeOutstandNet_Executed = false;
+        public bool HSR_Ch8_Sc2_SlendernessRequirements_T_F_Min_Sl_OKMinimumNetFlangeThickness_Executed = false;
+        public bool HSR_Ch8_Sc2_SlendernessRequirements_B_F_Min_Sl_OKMinNetBreadthStiffenerFlange_Executed = false;
+        public bool HSR_Ch8_Sc2_SlendernessRequirements_I_St_Min_Sl_OKMinStiffnessOfWebStiffenerFittedAlongThePSMSpan_Executed = false;
+        public bool HSR_Ch8_Sc2_SlendernessRequirements_S_Eff_OKEffectiveWidthOfAttachedPlate_Executed = false;
+        public bool HSR_Ch8_Sc2_SlendernessRequirements_T_W_PSM_Min_Sl_OKMinNetThicknessOfPSMWeb_Executed = false;
+        public bool HSR_Ch8_Sc2_SlendernessRequirements_T_F_PSM_Min_Sl_OKMinNetThicknessOfPSMFlange_Executed = false;
+        public bool HSR_Ch8_Sc2_SlendernessRequirements_I_Web_St_Min_Sl_OKMinStiffnessOfAWebStiffenerFittedNormalToThePSMSpan_Executed = false;
+        public bool HSR_Ch8_Sc2_SlendernessRequirements_B_F_Out_Max_OKMaximumDistanceFromWebToFlangeOutstand_Executed = false;
+        public bool HSR_Ch8_Sc2_SlendernessRequirements_H_W_Gr_OKHeightOfStiffenerWebGrossDimensions_Executed = false;
+        public bool HSR_Ch8_Sc2_SlendernessRequirements_T_W_Min_For_T_As_Bulb_OKMinNetThicknessStiffenerWeb_Executed = false;
+        /// <summary>
+        /// This slenderness check reads its coefficient from a table. It has its own flag, separate
+        /// from the table rule's flag above.
+        /// </summary>
+        public bool HSR_Ch8_Sc2_SlendernessRequirements_SlendernessCoeffFromTable_OK_Executed = false;
+        public bool HSR_Ch8_Sc2_SlendernessRequirements_T_F_PSM_Min_Sl_CFinput_OKMinNetThicknessOfPSMFlangeWithCFInput_Executed = false;
+        public bool HSR_Ch8_Sc2_SlendernessRequirements_B_F_Min_Gr_PSM_OKMinWidthOfFlange_Executed = false;
+
+        public bool GetCorrZoneBelowDeck_GetCorrZoneBelowDeck_Executed = false;
+
+        public bool HSR_TotalCorrosionAddition_GetPlate_TC_Executed = false;
+        public bool HSR_TotalCorrosionAddition_GetStiffener_TC_Executed = false;
+        public bool HSR_TotalCorrosionAddition_GetGrossThickness_Executed = false;
+        public bool HSR_TotalCorrosionAddition_Get_TC1side_Executed = false;
+        public bool HSR_TotalCorrosionAddition_Get_TC1sideS11A_Executed = false;
+        public bool HSR_TotalCorrosionAddition_GetGrossRequiredThickness_Executed = false;
+        public bool HSR_TotalCorrosionAddition_GetMax_TC_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_A0_OKAccelerationParameter_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AHeave_OKAccelerationHeaveVertical_Executed = false;
+
+        /// <summary>
+        /// Several Fp checks share the prefix and differ only by suffix (roll, pitch, surge and so
+        /// on). Each suffix is its own flag.
+        /// </summary>
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueRollMotion_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatiguePitchMotion_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueSurgeAcc_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueHeaveAcc_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueHorizontalWBM_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKStrengthAssessment_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueSwayAcc_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fp_OKFatigueSeaPressureFSM_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fp_OKFatigueSeaPressureOST_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fp_OKFatigueSeaPressureBSP_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fp_OKFatigueSeaPressureBSR_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fp_OKFatigueSeaPressureHSM_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueVerticalWSF_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueTorsionalWM_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueRollAcc_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatiguePitchAcc_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueVerticalWBM_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_ASway_OKAccelerationSwayTransverse_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_ASurge_OKAccelerationSurgeLongitudinal_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Tp_OKPitchPeriod_Executed = false;
+
+        /// <summary>
+        /// The bilge-keel checks exist as both positive and negative forms, IsShipWithBilgeKeel and
+        /// IsNotShipWithBilgeKeel. They are two independent flags; setting one does not clear the
+        /// other.
+        /// </summary>
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_PitchLambda_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_PitchAmplitude_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_IsShipWithBilgeKeel_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_FBK_OKCoefficientWithoutBilgeKeel_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_FBK_OKCoefficientWithBilgeKeel_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Kr_OKRollRadiusOfGyration_Executed = false;
+
+        /// <summary>
+        /// The loading-condition predicates (full load, normal ballast, heavy ballast) each have
+        /// their own flag, even though they classify the same input.
+        /// </summary>
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_IsFullLoadCondition_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_IsNormalBallastCondition_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_IsHeavyBallastCondition_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Tr_OKRollPeriodFromGMAndKr_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Tr_OKRollPeriodSpecified_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_RollAmplitude_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AX_OKReferenceAccelerationLongitudinal_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AY_OKReferenceAccelerationTransverse_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AZ_OKReferenceAccelerationVertical_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_R_OKVerticalCoordinateOfShipRotationCentre_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_APitchX_OKAccelerationPitchLongitudinal_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_ARollY_OKAccelerationRollTransverse_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_ARollZ_OKAccelerationRollVertical_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_APicthZ_OKAccelerationPitchVertical_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_IsNotShipWithBilgeKeel_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Ts_OKScantlingDraught_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_GM_OKMetacentricHeight_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_FT_OKRatioBetweenDraftAtLoadingConditionAndScantlingDraft_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_ARoll_OKRollAcceleration_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_APitch_OKPitchAcceleration_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AXenv_OKEnvelopeLongitudinalAcceleration_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AYenv_OKEnvelopeTransverseAcceleration_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AZenv_OKEnvelopeVerticalAcceleration_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fps_OKFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fps_OKBallastExchange_Executed = false;
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fps_OKExtreme_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Ffa_OKFatigueCoefficient_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_F_Vib_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_F_R_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_F_L_OKCorrectionFactorBasedOnLEvelopeAccelerationX_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_F_V_OKCorrectionFactorBasedOnSpeedEvelopeAccelerationX_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AZenv_Pitch_OKEnvelopeVerticalAccelerationInHeadSea_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AZenv_Roll_OKEnvelopeVerticalAccelerationInBeamSea_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AX_U_OKEnvelopeLongitudinalAccelerationForDeckCargoUnitsAndHeavyEquipment_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AY_U_OKEnvelopetRansverseAccelerationForDeckCargoUnitsAndHeavyEquipment_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AZ_U_OKEnvelopeVerticalAccelerationForDeckCargoUnitsAndHeavyEquipment_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_LoadCombinationFactors_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_LoadCombinationFactorsFatigue_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fr2_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fr1_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AX_Param_OKReferenceAccelerationLongitudinal_Executed = false;
+
+        public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AY_Param_OKReferenceAccelerationTransverse_Executed = false;
+
+
+        /// <summary>
+        /// The hull-girder load checks for hogging, sagging, harbour and flooded conditions each
+        /// get a separate flag. The Is/IsNot pairs later in this group are independent too.
+        /// </summary>
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Mswh_OKVerticalStillWaterBendingMomentSeagoingHoggingAmidships_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Msws_OKVerticalStillWaterBendingMomentSeagoingSaggingAmidships_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Mwvh_OKVerticalWaveBendingMomentHogging_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_AFQ_OKAInTableForDistributionFactorFQ_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_QWV_OKVerticalWaveShearForcePositive_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_QWV_OKVerticalWaveShearForceNegative_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Mwh_OKHorizontalWaveBendingMoment_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_IsSaggingCondition_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_IsHoggingCondition_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_IsIntactCondition_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_IsFloodedCondition_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_IsHarbourCondition_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Mwvs_OKVerticalWaveBendingMomentSagging_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_IsNotHarbourCondition_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Msw_OKHarbour_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Msw_OKSectionScantlings_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Msw_OKSeagoing_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Mwv_OKSagging_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Mwv_OKHogging_Executed = false;
+
+        /// <summary>
+        /// The QSW flags with suffixes 2 and 3 are distinct from the one without a number. The
+        /// numeral is part of the name, not an index.
+        /// </summary>
+        public bool HSR_Ch4_Sc3_HullGirderLoads_QSW_OKVerticalWaveShearForceStillWaterConditionSagging3_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_QSW_OKVerticalWaveShearForceStillWaterConditionSagging2_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_QSW_OKVerticalWaveShearForceStillWaterConditionHogging3_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_QSW_OKVerticalWaveShearForceStillWaterConditionHogging2_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_QSW_OKVerticalWaveShearForceStillWaterConditionSagging_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_QSW_OKVerticalWaveShearForceStillWaterConditionHogging_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_IsSectionScantlings_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_IsNotSectionScantlings_OK_Executed = false;
+
+        /// <summary>
+        /// Msw_SectionScantlings is split into OK, OK2 through OK6. There is no OK1, so any loop
+        /// over these names must not assume a continuous sequence starting at 1.
+        /// </summary>
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Msw_SectionScantlings_OK6_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Msw_SectionScantlings_OK5_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Msw_SectionScantlings_OK2_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Msw_SectionScantlings_OK3_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Msw_SectionScantlings_OK4_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Msw_SectionScantlings_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_IsNotFloodedCondition_OK_Executed = false;
+
+        /// <summary>
+        /// The 2024-suffixed Cw, Fm and Fnl flags are separate from the undated Cw and Fnl flags
+        /// further down.
+        /// </summary>
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Cw_2024_OKWaveCoefficient_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_FBeta_OKHeadingCorrectionFactor1_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_FBeta_OKHeadingCorrectionFactor2_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_FBeta_OKHeadingCorrectionFactorFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Fsw_OKStillWaterVBMDistributionFactor_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Fm_2024_OKWaveVBMDistributionFactor_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Mswhmin_OKMinimumVerticalStillWaterBendingMomentHogging_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Mswsmin_OKMinumumVerticalStillWaterBendingMomentSagging_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Mswpmin_OKVerticalStillWaterBendingMomentHarbour_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Fqpos_OKPositiveVerticalWaveShearForceFactor_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Fqneg_OKNegativeVerticalWaveShearForceFactor_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Qwvpos_OKVerticalWaveShearForcePositive_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Qwvneg_OKVerticalWaveShearForceNegative_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Qwvppos_OKVerticalWaveShearForceHarbourPositive_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Ft1_OKWaveTorsionalMomentDistributionFactor_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Ft2_OKWaveTorsionalMomentDistributionFactor_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Mwt1_OKWaveTorsionalMomentComponent_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Mwt2_OKWaveTorsionalMomentComponent_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Mwt_OKWaveTorsionalMoment_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_MwvLC_OKSagging_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_MwvLC_OKHogging_Executed = false;
+
+        /// <summary>
+        /// QwvLC_OK2 is declared before OK1. The order of declaration has no effect on the flags.
+        /// </summary>
+        public bool HSR_Ch4_Sc3_HullGirderLoads_QwvLC_OK2_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_QwvLC_OK1_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_MwhLC_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_MwtLC_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_IsHarbourSDCondition_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_IsSeagoingExtremeCondition_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_IsHarbourSCondition_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Fnlvh_2024_OKNonlinearEffectsHog_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Fnlvs_2024_OKNonlinearEffectsSagFatigueAssessment_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Fnlvs_2024_OKNonlinearEffectsSagStrengthAssessment_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_IsFloodedSCondition_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_IsFloodedSDCondition_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Fnlh_OKCoefficientForNonlinearEffects_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_IsTestingCondition_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Fm_Buckling_OKWaveVBMDistributionFactorBuckling_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_C_V_OKFactor_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_C_AV_OKFactor_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_C_AF_OKFactor_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Fm_Max_OKMaxWaveVBMDistributionFactor_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Qsw_Min_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Fqs_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Mst_Max_OKMaximumAbsoluteValueOfMstAlongTheShip_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_MwtLC_Max_OKMaximumAbsouluteWaveTorsionalMomentAlongShipLenght_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_MwvLC_FA_OKFatigueAssesmentSagging_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_MwvLC_FA_OKFatigueAssesmentHogging_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_MwvLC_FA_S11A_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Mst_OKPermissibleStillWaterTorsionMomentInSeagoingCondition_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Mst_P_OKPermissibleStillWaterTorsionMomentInHarbourCondition_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Mst_P_Max_OKMaximumAbsoluteValueOfMst_PAlongTheShip_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Fqpos_Max_OKMaxWaveSFMDistributionFactor_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Fqneg_Max_OKMaxWaveSFMDistributionFactor_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Fqpos_Buckling_OKWaveSFDistributionFactorBuckling_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Fqneg_Buckling_OKWaveSFDistributionFactorBuckling_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_AddHullGirderLoadToList_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_F_R_OKFactorRelatedToTheOperationalProfile_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Cw_OKWaveCoefficient2_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Cw_OKWaveCoefficient1_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Fx_OKShipOperationFactorFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Fx_OKShipOperationFactorStrength_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_XPrime_Vwsf_OKXPrimeForVerticalWaveShearForceFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_XPrime_Vwsf_OKXPrimeForVerticalWaveShearForceStrength_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_XPrime_Vwbm_OKXPrimeForVerticalWaveBendingMomentFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_XPrime_Vwbm_OKXPrimeForVerticalWaveBendingMomentStrength_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_XPrime_Wtm_OKXPrimeForWaveTorsionalMoment_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_XPrime_Hwbm_OKXPromeForHorizontalWaveBendingMoment_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Qwvh_OKWaveShearForceHogging_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Qwvs_OKWaveShearForceSagging_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_VSF_Aft_OKAftWaveShearForce_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_VSF_Mid_OKMidWaveShearForce_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_VSF_Fore_OKForeWaveShearForce_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Fax_WaveShearForce_OKFunctionFaX_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Ffx_WaveShearForce_OKFunctionFfX_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Fmx_WaveShearForce_OKFunctionFmX_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Fnlvh_OKNonlinearEffectsHogStrengthAssessment_Executed = false;
+
+        public bool HSR_Ch4_Sc3_HullGirderLoads_Fnlvs_OKNonlinearEffectsSagStrengthAssessment_Executed = false;
+
+        /// <summary>
+        /// Each load-combination factor has a strength flag (OKLCF) and a fatigue flag
+        /// (OKLCFFatigue).
+        /// </summary>
+        public bool HSR_Ch4_Sc4_LoadCases_CXG_OKLCFFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CXG_OKLCF_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CXP_OKLCFFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CXP_OKLCF_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CXS_OKLCFFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CXS_OKLCF_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CYG_OKLCFFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CYG_OKLCF_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CYR_OKLCFFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CYR_OKLCF_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CYS_OKLCFFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CYS_OKLCF_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CZP_OKLCFFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CZP_OKLCF_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CZH_OKLCFFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CZH_OKLCF_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CZR_OKLCFFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CZR_OKLCF_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CWV_OKLCFFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CWV_OKLCF_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CWH_OKLCFFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CWH_OKLCF_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsAbaftOfAmidships_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsForwardOfAmidships_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CQW_OKLCFFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CQW_OKLCF_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsNotForwardOfAmidships_OK_Executed = false;
+
+        /// <summary>
+        /// LC_OKInternalLoadCaseNumber2 comes before Number1. The numerals are part of the names.
+        /// </summary>
+        public bool HSR_Ch4_Sc4_LoadCases_LC_OKInternalLoadCaseNumber2_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_LC_OKInternalLoadCaseNumber1_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_Flp_OKFactorDependingOnLongitudinalPositionAlingTheShip_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CWT_OKLCFFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_CWT_OKLCF_Executed = false;
+
+        /// <summary>
+        /// The load-case predicates exist per sub-case (1P, 2P, 1S, 2S) and per aggregate case (for
+        /// example IsLoadCaseBSR). The aggregate flag is not derived from the sub-case flags.
+        /// </summary>
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseHSM_1_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseHSM_2_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseHSA_1_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseHSA_2_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseFSM_1_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseFSM_2_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSR_1P_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSR_2P_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSR_1S_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSR_2S_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSP_1P_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSP_2P_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSP_1S_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSP_2S_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseOST_1P_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseOST_2P_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseOST_1S_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseOST_2S_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseOSA_1P_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseOSA_2P_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseOSA_1S_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseOSA_2S_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSR_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSP_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSRorBSP_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseHSM_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseHSA_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseFSM_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseOST_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseOSA_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_IsStaticLoadScenario_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_Flp_OST_OKFactorForTorsionalMomentOST_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_Flp_OSA_OKFactorForTorsionalMomentOSA_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_LC_Enum_OKLoadCaseEDW_Executed = false;
+
+        public bool HSR_Ch4_Sc4_LoadCases_TR_NonDim_OKNonDimensionalRollPeriod_Executed = false;
+
+        /// <summary>
+        /// A single flag covers the common values rule as a whole.
+        /// </summary>
+        public bool HSR_CommonValues_CommonValues_Executed = false;
+
+        /// <summary>
+        /// The Ch1 symbol flags track each basic ship parameter rule separately, for example rule
+        /// length, breadth and depth.
+        /// </summary>
+        public bool HSR_Ch1_Symbols_L_OKRuleLength_Executed = false;
+
+        public bool HSR_Ch1_Symbols_G_OKGravitationalConstant_Executed = false;
+
+        public bool HSR_Ch1_Symbols_T_OKDraughtOfShip_Executed = false;
+
+        public bool HSR_Ch1_Symbols_Tlc_OKMidshipDraught_Executed = false;
+
+        public bool HSR_Ch1_Symbols_Pi_OKTheNumberPi_Executed = false;
+
+        public bool HSR_Ch1_Symbols_V_OKShipSSpeed_Executed = false;
+
+        public bool HSR_Ch1_Symbols_B_OKMouldedBreadthOfShip_Executed = false;
+
+        public bool HSR_Ch1_Symbols_D_OKDepthOfShip_Executed = false;
+
+        public bool HSR_Ch1_Symbols_PrLev_OKProbabilityLevel_Executed = false;
+
+        public bool HSR_Ch1_Symbols_PrLev4_OKProbabilityLevel10E4_Executed = false;
+
+        public bool HSR_Ch1_Symbols_PrLev8_OKProbabilityLevel10E8_Executed = false;
+
+        public bool HSR_Ch1_Symbols_Cb_OKTotalBlockCoefficient_Executed = false;
+
+        public bool HSR_Ch1_Symbols_Rho_Seawater_OKDensityOfSeawater_Executed = false;
+
+        /// <summary>
+        /// DegreesToRadians has only the OK2 form in this file, while DegreesPerRadian uses the
+        /// plain OK form. Use each name exactly as declared.
+        /// </summary>
+        public bool HSR_Ch1_Symbols_DegreesToRadians_OK2_Executed = false;
+
+        public bool HSR_Ch1_Symbols_Lbp_OKLengthBetweenPerpendiculars_Executed = false;
+
+        public bool HSR_Ch1_Symbols_SectionScantlingValues_OK_Executed = false;
+
+        public bool HSR_Ch1_Symbols_DegreesPerRadian_OK_Executed = false;
+
+        public bool HSR_Ch1_Symbols_Tmf_OKMin_DesignDraughtAtFE_Executed = false;
+
+        public bool HSR_Ch1_Symbols_Tma_OKMin_DesignDraughtAtAE_Executed = false;
+
+        public bool HSR_Ch1_Symbols_XAE_OKXCoOrinateRelativeToAE_Executed = false;
+
+        public bool HSR_Ch1_Symbols_T_SCScantlingDraught_Executed = false;
+
+        public bool HSR_Ch1_Symbols_T_BALBallastDraughtMinimumMidship_Executed = false;
+
+        public bool HSR_Ch1_Symbols_L_1_MinThk_OK_Executed = false;
+
+        public bool HSR_Ch1_Symbols_L_2_MinThk_OK_Executed = false;
+
+        public bool HSR_Ch1_Symbols_StdHeightOfSuperstructure_OK_Executed = false;
+
+        public bool HSR_Ch1_Symbols_Cb_LC_OKTotalBlockCoefficientLoadingConditionDependent_Executed = false;
+
+        public bool HSR_Ch1_Symbols_Cwp_OKWaterplaneCoefficient_Executed = false;
+
+        public bool HSR_Ch1_Symbols_Cwp_LC_OKWaterplaneCoefficientLoadingConditionDependent_Executed = false;
+
+        public bool UtilityMethods_IsInnerBottomPlating_OK_Executed = false;
+
+        public bool UtilityMethods_IsInnerSidePlate_OK_Executed = false;
+
+        public bool UtilityMethods_IsSideShellPlating_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKSuperstructureSideStrengthMember_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKSuperstructureOtherMembers_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKExternalSeaPressureFlooded_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKExposedDeck_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKExternalSeaPressureGeneral_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKNoExternalPressure_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Ps_OKHydrostaticPressure_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthOSTFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthBSPFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthBSRFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthFSMFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthHSMFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthOSA_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthOST_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthBSP_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthFSM_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthBSR_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthHSM_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthHSA_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKOSTFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKFSMFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKHSMFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKOSA_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKOST_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKFSM_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKHSA_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKHSM_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSM1ExtremeOperationAtSea_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSAExtremeOperationAtSea_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKFSM1ExtremeOperationAtSea_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKFSM1BallastWaterExchange_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKBSRExtremeOperationAtSea_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKBSRBallastWaterExchange_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKBSPExtremeOperationAtSea_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSABallastWaterExchange_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKBSPBallastWaterExchange_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKOSTBallastWaterExchange_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKOSAExtremeOperationAtSea_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKOSABallastWaterExchange_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSM2BallastWaterExchange_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSM2ExtremeOperationAtSea_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKFSM2ExtremeOperationAtSea_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKFSM2BallastWaterExchange_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKOSTExtremeOperationAtSea_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSM1BallastWaterExchange_Executed = false;
+
+        /// <summary>
+        /// The PWWL flags follow the seven-load-case pattern used by the PW flags.
+        /// </summary>
+        public bool HSR_Ch4_Sc5_ExternalPressure_PWWL_OKOSA_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PWWL_OKOST_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PWWL_OKBSP_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PWWL_OKBSR_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PWWL_OKFSM_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PWWL_OKHSA_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PWWL_OKHSM_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_HW_OKHW_Ch4_Sc5_P16_Executed = false;
+
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_ZWaterLine_OKZAtWaterline_Executed = false;
+
+
+        /// <summary>
+        /// There is a gap of blank lines here; it has no effect on the declarations.
+        /// </summary>
+        public bool HSR_Ch4_Sc5_ExternalPressure_CoefficientaInTableForExternalPressureOnExposedDecks_OK2_Executed = false;
+
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_CoefficientaInTableForExternalPressureOnExposedDecks_OK_Executed = false;
+
+        /// <summary>
+        /// The Coefficient_N flags run from OK through OK5, with no OK1, and each is independent.
+        /// </summary>
+        public bool HSR_Ch4_Sc5_ExternalPressure_Coefficient_N_OfCh4Sc5_OK5_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Coefficient_N_OfCh4Sc5_OK4_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Coefficient_N_OfCh4Sc5_OK3_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Coefficient_N_OfCh4Sc5_OK2_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Coefficient_N_OfCh4Sc5_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PExposedDeckDistributedLoad_OKLoadCarriedOnExposedDeck_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PStaticPressure_OKStaticPressureForDistributedLoadDefinedByDesigner_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_F_ExposedDeckUnitLoad_OKLoadCarriedOnExposedDeck_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_MU_OKMassOfUnitLoad_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_CoefficientForPressureOnExposedDecks_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_L2_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PAmin_OKMinimumLateralPressure_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PSI_LateralPressureForSideOfSupestructure_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PA_LateralPressureForSuperstructureEndBulkheadsAndDeckhouseWalls_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_COfCh4Sc5ExposedDeck_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_CbOfCh4Sc5ExposedDeck_OK2_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_CbOfCh4Sc5ExposedDeck_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsUnprotectedFrontBulkhead_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Is2ndTierOfDeckhouse_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Is3rdTierOfDeckhouse_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Is4thTierOfDeckhouse_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Is5thTierOfDeckhouse_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Is6thTierOfDeckhouse_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Is7thAndAboveTierOfDeckhouse_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsFreeboardDeck_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsForecastleDeck_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsSuperDeck_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Is3rdOrAboveTierOfDeckhouse_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Is4thOrAboveTierOfDeckhouse_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_B1_OKBreadthOfDeckhouseAtPositionConsidered_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_B1_OKActualMaximumBreadthOfShipDeckhouseAtConsideredPosition_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Lll_OKFreeboardLength_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_SuperstructureAndDeckHouse_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsExposedWheelHouseTop_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsSuperstructureEndBulkhead_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Is1stTierOfDeckhouse_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsProtectedFrontBulkhead_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsSideBulkhead_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsAftEndBulkhead_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsFrontBulkhead_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Bx_OKMouldedBreadthAtTheWaterlineInTheConsideredCrossSection_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Tlci_OKDraughtInTheConsideredCrossSectionInTheConsideredLoadingCondition_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsNotAftEndBulkhead_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsExposedPartOfMachineryCasing_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsNotExposedPartOfMachineryCasing_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsUnitLoad_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsDistributedLoad_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsTypeBFreeboardShip_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsTypeB60FreeboardShip_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsTypeB100FreeboardShip_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsNotTypeBFreeboardShip_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsOrdinaryStiffener_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsPrimarySupportingMember_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsExposedDeck_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsExternalSeaPressureToBeCalculated_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsNotExternalSeaPressureToBeCalculated_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsUpperDeck_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsNotPrimarySupportingMember_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsNotUnderWaterline_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsUnderWaterline_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PDExternalPressureOnExposedDeck_OKFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PDExternalPressureOnExposedDeck_OKHSMHSAFSM_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PDExternalPressureOnExposedDeck_OKBSRBSPOSTOSA_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_SetYOnLoadStruct_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsLowestTierOfUnprotectedFronts_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fh_OKFSMFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fh_OKHSMFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fh_OKFSM_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fh_OKHSA_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fh_OKHSM_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKOSTFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKBSPFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKFSMFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKHSMFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKOSA_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKOST_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKBSP_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKFSM_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKHSMAndHSA_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKOSA_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKOSTFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKFSMFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKHSMFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKOST_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKFSM_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKHSA_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKHSM_Executed = false;
+
+        /// <summary>
+        /// The interpolation helper is tracked by a flag like any rule.
+        /// </summary>
+        public bool HSR_Ch4_Sc5_ExternalPressure_InterpolateValue_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PHS_OKHSMFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PHS_OKHSA_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PHS_OKHSM_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PFS_OKFSMFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PFS_OKFSM_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PBSR_OKBSR1SBSR2S_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PBSR_OKBSR1PBSR2P_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PBSR_OKBSR1SBSR2SFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PBSR_OKBSR1PBSR2PFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PBSP_OKBSPFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PBSP_OKBSP_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_POST_OKOSTFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_POST_OKOST_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_POSA_OKOSA_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKOSTFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKBSPFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKBSRFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKFSMFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKHSMFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKOSA_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKOST_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKBSP_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKBSR_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKFSM_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKHSA_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKHSM_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsTypeAFreeboardShip_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_XLL_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PExdyn_OKEnvelopeOfHydrodynamicPressureBelowWL_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PExdynWL_OKEnvelopeOfHydrodynamicPressureAtWL_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PExmax_OKEnvelopeOfHydrodynamicPressure3_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PExmax_OKEnvelopeOfHydrodynamicPressure2_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PExmax_OKEnvelopeOfHydrodynamicPressure_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressureStatic_OKExternalStaticSeaPressureFlooded_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressureStatic_OKExternalStaticSeaPressureGeneral_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressureStatic_OKExposedDeck_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressureStatic_OKNoExternalPressure_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fxl_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fyb_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fyb1_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_P_HC_OKGreenSeaLoadAtHatchCover_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsDeckhouseDeck_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsDeckhouseSide_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsNotDeckhouseSide_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsStrengthDeck_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsNotStrengthDeck_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PDExternalPressureOnExposedWheelHouseTop_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsSuperstructureTop_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_F_U_S_OKStaticForceDueToUnitLoad_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_F_U_D_OKDynamicForceDueToUnitLoad_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_F_U_OKStaticDynamicForceDueToUnitLoad_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsExternalShell_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsSuperstructureSide_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Corr1_BSP_OKCorrectionFactorBSP_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Corr2_BSP_OKCorrectionFactorBSP_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Corr_OSA_OKCorrectionFactorOSA_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsNotFrontBulkhead_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsFreeboardOrSuperDeck_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Corr_FSM_OKCorrectionFactorFSM_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_C_FT_HSM_HSA_OKCorrectionFactorHSMandHSA_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_SetWaterLinePosition_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_C_X_OKCoeff_ForGirthDistr_ForHSMAndHSA_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_DOfCh4Sc5ExposedDeck_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsDeckhouseEndBulkhead_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Ka1_OSA_OKOSA_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Ka2_OSA_OKOSA_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Corr_BSR_OKCorrectionFactorBSR_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Corr_OST_OKCorrectionFactorOST_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_SetPlateRecessVariables_OKGreenSeaPressure_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_SetStiffenerRecessVariables_OKGreenSeaPressure_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_SetTrvStiffenerRecessVariables_OKGreenSeaPressure_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_IsExposedDeckRet_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PMoonpoolPressure_OKMoonpoolPressure_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_FAULS_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_FWVULS_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Coefficient_N_IncreaseTier_OfCh4Sc5_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_CP_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_CPA_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_CPB_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_CPC_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_CPD_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_CPE_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Pi_Pressure_OKPressureAtCLBLOrWL_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Fz_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PEDW_OKFybLtFz_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PEDW_OKFybGteFz_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PRoll_OK_Executed = false;
+
+        /// <summary>
+        /// The IACS variants of PW and PWWL are separate from the non-IACS PW flags above.
+        /// </summary>
+        public bool HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKZGtHwPlusTLC_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKZGtTLCAndZLtHwPlusTLC_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKBSR2PBSR2S_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKBSR1PBSR1S_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKHSM2HSA2FSM2OSA2OST2BSP2_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKHSM1HSA1FSM1OSA1OST1BSP1PBSP1S_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_PWWL_IACS_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc5_ExternalPressure_Ka3_OSA_Jan2017_OKOSA_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Slope_OKAngleBetweenPanelAndHorizontalPlane_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Bh_OKMeanBreadthOfTheCargoHold_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_HC_BulkLoadedToUpperDeck_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_HC_HeavyBulkCargoNotLoadedToUpperDeck_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_HC_CL_Pfch_OKHCAtCLPartlyFilledCargoHoldH1LessThan0_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_HC_CL_Pfch_OKHCAtCLPartlyFilledCargoHoldH1GreaterOrEqual0_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_H11_Pfch_OKH11PartlyFilledCargoHold_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_H22_Pfch_OKH22PartlyFilledCargoHold_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_B2_Pfch_OKB2PartlyFilledCargoHold_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_H1_Pfch_OKH1PartlyFilledCargoHold_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Bib_OKBreadthOfInnerBottom_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_ZTop_OKZCoordinateOfTheTopOfTheTankInUprightCondition_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_RhoL_OKDensityOfInternalLiquid_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Kc_OKCoefficient2_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Kc_OKCoefficient_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_ZB0_OKZCoordinateOfTheTopOfTheOverflowPipe_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Hair_OKDistanceFromTopOfAirPipeToTopOfCompartmentFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Hair_OKDistanceFromTopOfAirPipeToTopOfCompartment_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_HDB_OKHeightOfTheDoubleBottomInTheCentreline_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Lh_OKLengthOfCargoHold_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Ppv_OKSettingPressureOfSafetyValves_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsDryBulkCargo_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_ST_OKStillWaterTankTestingPressure_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_S0_OKShadedArea_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsCargoHoldLoadedToUpperDeck_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_VTS_OKVolumeOfTransverseStools_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_HHPU_OKDistanceBetweenInnerBottomAnLowerIntersectionOfTopSideTank_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_HHPL_OKDistanceBetweenInnerBottomAndUpperIntersectionOfHopperTank2_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_HHPL_OKDistanceBetweenInnerBottomAndUpperIntersectionOfHopperTank_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsCargoBulk_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_AngleOfRepose_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Pbs_OKDryBulkCargoStaticPressure2_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Pbs_OKDryBulkCargoStaticPressure_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Pbd_OKAboveFillHeightAtSidePlate_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Pbd_OKDynamicPressureDryBulkCargo_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PcsSSBase_OKDryBulkCargoStaticShearLoad_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsLiquidLoad_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsBallastWaterExchange_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_D_0_OKDistanceFlooding_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PcwS_OKAboveFillHeightAtSidePlates_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PcwS_OKDryBulkCargoDynamicShearLoad_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PcsS_OKDryBulkCargoStaticShearLoad2_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PcsS_OKDryBulkCargoStaticShearLoad_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsCorrugated_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsForemostTransverseCorrugatedBulkhead_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsBoundaryOfCompartmentIntendedToCarryLiquids_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Permeability_OKBulkAndIron_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Permeability_OKSpecified_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsPrescriptiveRuleRequirements_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotCargoHoldLoadedToUpperDeck_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotPermeabilitySpecified_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsCargoIronOre_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotCargoIronOre_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotLongitudinalStiffener_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsTransverseBulkhead_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsLongitudinalBulkhead_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsSlopedUpperStoolPlate_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Vhc_OKVolumeOfHatchCoaming_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsCargoHoldFilledToTheTopOfTheHatchCoaming_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotCargoHoldFilledToTheTopOfTheHatchCoaming_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsSloped_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotSloped_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsUpperStoolPlate_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressure_OKLiquidCargoBallastWaterExchange_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressure_OKLiquidCargoExtremeSeagoing_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressure_OKDryBulkCargoExtremeSea_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressure_OKEmptyHold_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotInternalPressure_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_ZTopsideBottom_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_ZTopsideBottom_OKHeightOfTheDoubleBottomInTheCentreline2_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsHopperTankTop_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsTopsideTankBottomPlate_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsVerticalUpperStoolPlate_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsLowerStoolPlate_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsSeaEmptyOrNone_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotSeaEmptyOrNone_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotTakingBallastInNormalBallastCondition_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsWaterBallast_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotWaterBallast_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotDryBulkCargo_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotLiquidLoad_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotTakingBallastInHeavyBallastCondition_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsSegmentWatertight_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsSegmentOpen_OK_Executed = false;
+
+        /// <summary>
+        /// Even helper-style rules, such as panel angle and panel alpha, get their own flags.
+        /// </summary>
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PanelAngle_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_GetPanelAlpha_Value_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_GetPanelAlpha_90_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_GetPanelAlpha_0_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_HC_OKPartiallyFilledCargoHold_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_HC_OKFullCargoHold_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsBallastTank_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsTransverseStiffener_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsHatchCoaming_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsBulkCargoHold_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotBulkCargoHold_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressureStatic_OKLiquidCargoTestingAndOverfilling_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressureStatic_OKLiquidCargoHarbourS_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressureStatic_OKDryBulkCargoHarbourS_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressureStatic_OKFlooded_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressureStatic_OKEmptyHold_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_ZDeckHatch_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_BreadthOfHatch_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsHorizontallyCorrugated_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsVerticallyCorrugated_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_M_OKBulkCargoMass_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsVerticalTransverseUpperStoolPlate_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsTransverseUpperStoolPlate_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsTransverseUpperStoolBottomPlate_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsTransverseLowerStoolTopPlate_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsZeroPressureForLowerStoolTopPlate_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsTopOfTank_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsCargoTank_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotCargoTank_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_L_OKUllageFactorLongAccOtherFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_L_OKUllageFactorLongAccCargoFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_L_OKUllageFactorLongAccOther_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_L_OKUllageFactorLongAccCargo_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_T_OKUllageFactorTransAccOtherFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_T_OKUllageFactorTransAccCargoFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_T_OKUllageFactorTransAccOther_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_T_OKUllageFactorTransAccCargo_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Drop_2_OKOverpressure_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Pld_OKDynamicLiquidPressureOpenSegment_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Pld_OKDynamicLiquidPressure_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_1_OKNormalOperationCargoTanks_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Ztk_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Fs_OKStaticPressureInFloodedCondition_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_3_OKHarbourCargoTanks_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotBallastTank_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_2_OKBallastWaterExchangeFlowThrough_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_ReferencePoint_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_F_Slh_OKSloshingCoefficient_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Slh_Lng_OKSloshingPressureDueToLongitudinalLiquidMotion_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Slh_T_OKSloshingPressureDueToTransverseLiquidMotion_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Slh_Min_OKMinimumSloshingPressure_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Slh_Grd_OKSloshingPressureOnInternalGirdersLongStringers_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Slh_Wf_OKSloshingPressureOnInternalWebFramesTransverseStringers_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_L_Slh_OKEffectiveSloshingLength_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Alpha_WT_OKTransverseWashBhdCoefficientSloshing_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Alpha_Wf_OKTransverseWebFrameCoefficientSloshing_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_F_Wf_OKFactorForTransverseWebFramesWashBulkheadsSloshing_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_B_Slh_OKEffectiveSloshingBreadth_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Alpha_WL_OKLongitudinalWashBulkheadCoefficientSloshing_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Alpha_Grd_OKGirderCoefficientSloshing_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_F_Grd_OKFactorForLongGirdersLongWashBulkheadsSloshing_Executed = false;
+
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_H2_Pfch_OKH2PartlyFilledCargoHold_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_F_Dc_OKDryCargoFactor_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_K_C_F_OKCoefficient_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Bs_Trvbhd_OKDryBulkCargoStaticPressureTransverseBHD_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_F_Bs_Trvbhd_OKDryBulkCargoStaticForceTransverseBHD_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_R_OKResultantPressureFloodingTrvBHD_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_F_R_OKResultantForceFloodingTrvBHD_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsFlooded_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsLiquidCargo_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalDeckDistributedLoad_OKLoadCarriedOnInternalDeck_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalDistributedLoad_OKStaticPressureForDistributedLoadDefinedByDesigner_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Pls_OKFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsTankForLiquifiedGas_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_ZST_FromTable_OKTestingLoadHeight_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_0BasicStaticPressure_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_4_OKBallastWaterTanksOverfilling_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_H_Fs_OKPressureHeightInFloodedCondition_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Int_OKPressureInternalStructureInTanks_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Drop_1_OKOverpressure_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_H_Drop_OKDistanceFromTopOfFlowThroughBWEToTopOfCompartment_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsCargoHold_OKCargoHoldNotIntendedForBulkCargo_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_ZBulkheadDeck_OKZBulkheadDeck_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Fs_Param_OKStaticPressureInFloodedCondition_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_1_Param_OK_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Pld_Param_OKDynamicLiquidPressure_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_3_Param_OKHarbourCargoTanks_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_4_Param_OKBallastWaterTanksOverfilling_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Pls_Param_OKFatigue_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_DensityForLiquidPressureLiquidPressure_Executed = false;
+
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_3_GasTypeAB_LBHD_OKHarbourCargoTanksGasCarrierPrismatic_Executed = false;
+
+        public bool HSR_Ch4_DesignLoads_GetFromLocalStruct_X_OKReferenceCoordinateX_Executed = false;
+
+        public bool HSR_Ch4_DesignLoads_GetFromLocalStruct_Y_OKReferenceCoordinateY_Executed = false;
+
+        public bool HSR_Ch4_DesignLoads_GetFromLocalStruct_Z_OKReferenceCoordinateZ_Executed = false;
+
+        public bool HSR_Ch4_DesignLoads_GetFromLocalStruct_XG_OKCentreOfGravityReferenceCoordinateX_Executed = false;
+
+        public bool HSR_Ch4_DesignLoads_GetFromLocalStruct_YG_OKCentreOfGravityReferenceCoordinateY_Executed = false;
+
+        public bool HSR_Ch4_DesignLoads_GetFromLocalStruct_ZG_OKCentreOfGravityPartlyFilledBulkCargoHold_Executed = false;
+
+        public bool HSR_Ch4_DesignLoads_GetFromLocalStruct_ZG_OKCentreOfGravityGeneral_Executed = false;
+
+        public bool HSR_Ch4_DesignLoads_GetFromLocalStruct_XG_DistributedLoad_OKCentreOfGravityOfDistributedLoadReferenceCoordinateX_Executed = false;
+
+        public bool HSR_Ch4_DesignLoads_GetFromLocalStruct_YG_DistributedLoad_OKCentreOfGravityOfDistributedLoadReferenceCoordinateY_Executed = false;
+
+        public bool HSR_Ch4_DesignLoads_GetFromLocalStruct_ZG_DistributedLoad_OKCentreOfGravityOfDistributedLoadReferenceCoordinateZ_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_Sigma_E_OKReferenceStress_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_F_Long_OKCorrFactorForBCOfStiffeners_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_C_X_Ppp_OKCaseNot134591113_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_C_X_Ppp_OKCase91113_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_C_X_Ppp_OKCase345_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_C_X_Ppp_OKCase1_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_C_Y_Ppp_OKCase678_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_C_Y_Ppp_OKCase12_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_C_Y_Ppp_OKCase1014_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_C_Y_Ppp_OKCase2678101214_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_C_Y_Ppp_OKCase2_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_C_Tau_Ppp_OKCaseNot1516171819_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_C_Tau_Ppp_OKCase15161718And19_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_C_Ax_Cpp_OKCaseNot1_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_C_Ax_Cpp_OKCase1_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_C_Tg_Cpp_OKCaseNot2A2BAnd3_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_C_Tg_Cpp_OKCase2A2BAnd3_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_C_Tau_Cpp_OKCaseNot4_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_C_Tau_Cpp_OKCase4_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_Tau_C_Pc_OKCriticalStress_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_Lambda_Pc_OKRefDegreeOfSlenderness_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_Limit_Sc_OKStateLimitStiffenerCapacity_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_Gamma_C_Sc_OKStressMultiplyerAtCollapse_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_B_Eff_Sc_OKEffectiveBreadthOfAttachedPlates_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_T_W_Reduced_Sc_OKReducedThicknessWebOfFlatBar_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_Sigma_A_Sc_OKCompressiveAxialEffectiveStress_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_Sigma_B_Sc_OKBendingStressInStiffener_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_W_1_Sc_OKDeformationOfStiffenerDueToP_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_W_0_Sc_OKAssumedImperfectumForStiffener_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_Epsilon_Sc_OKDegreeOfFixation_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_Sigma_ET_Sc_OKReferenceStressTorsionalStiffenerBuckling_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_Phi_Sc_OKPhiFactorTorsionalStiffenerBuckling_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_Y_W_Sc_OKHorizontalDistanceCentroidToFreeEdgePoint_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_Sigma_Warping_Sc_OKStressDueToTorsionalDeformation_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_Tau_1_Sc_OKStressDueToBendingDeformation_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_Sigma_Xl_Sc_OKLateralStressInStiffenerDueToMembraneStresses_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_P_Z_Sc_OKNominalLateralLoadStiffener_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_F_E_Sc_OKIdealElasticBucklingForceStiffener_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_M_0_Sc_OKBendingMomentDueToWOfStiffener_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_M_1_Sc_OKBendingMomentDueToP_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_C_F_Sc_OKElasticSupportByTheStiffener_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_E_F_Sc_OKDistanceFromPlateToCentreOfFlange_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_LimitValid_Sc_OKValidateStateLimitStiffenerCapacity_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_MinReq_I_Sc_OKMinimumRequiredMomentOfInertiaForStiffenerCapacity_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_Gamma_C_Elastic_Sc_OKStressMultiplierFactorForElasticBucklingLimitSate_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_C_1_OKFactorC1_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_B_Eff_1_Sc_OKEffectiveBreadthOfAttachedPlatesWithoutShearLag_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_F_Tran_OKCorrFactor_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_PlateInteractionFormula_OK_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_Beta_P_OKFactor_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_Sigma_Cx_OKUltimateBucklingStresses_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_Sigma_Cy_OKUltimateBucklingStresses_Executed = false;
+
+        public bool HSR_Ch8_Sc5_BucklingCapacity_CurvedPlateInteractionFormula_OK_Executed = false;
+
+        public bool HSR_Ch6_Sc2_LoadApplication_Sigma_Hg_OKHullGirderStress_Executed = false;
+
+        public bool HSR_Ch6_Sc2_LoadApplication_DesignLoadSet_OKDesignLoadSet_Executed = false;
+
+        public bool HSR_Ch6_Sc2_LoadApplication_DesignLoadSetForExternalPressures_OKDesignLoadSetForExternalPressures_Executed = false;
+
+        public bool HSR_Ch6_Sc2_LoadApplication_AcceptanceCriteriaPSM_OKAcceptanceCriteriaForPSM_Executed = false;
+
+        public bool HSR_Ch6_Sc2_LoadApplication_DesignLoadSetPSM_OK_Executed = false;
+
+        public bool HSR_Ch6_Sc2_LoadApplication_C_Ht_OKReductionCoeffDueToCombWithWarpingStress_Executed = false;
+
+        public bool HSR_Ch6_Sc2_LoadApplication_Sigma_Hg_Parameters_OKHullGirderStressReturningMoreParameters_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_DeltaQ_Mdf_OKShearForceCorrectionBulkCarrires_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_C_D_OKDistibutionCoefficient_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Q_RVerticalShearCapacity_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_PermissibleVerticalShearForce_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_T_Sti_K_N50_OKEquivalentNetThicknessInWayOfTrvBhdStringer_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Tau_Sti_K_OKShearStressInPlate_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Q_St_K_OKShearStressInPlate_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_F_St_K_OKTotalStringerSupportingForce_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_P_St_K_OKPressureOnStringer_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_XA_OKDist_FromAEToFwdBhdOfER_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_T_Cor_N50_OKEquivalentNetThicknessOfCorrugatedBulkhead_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_C_D_OKDistributionCoefficientM_SigStM_SigStPAndM_SigWtLC_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_L_C_OKCharacteristicalTorsionLenght_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_C_D_Tau_OKDistributionCoefficientM_TauStAndM_TauWtLC_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Lambda_Warp_OKWarpingFactor_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_C_XA_OKCoefficient_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_C_XA_Lc_OKCoefficient_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_M_Sig_St_OKStllWaterBiMomentInSeagoingCondition_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_M_Sig_Wt_LC_OKDynamicBiMoment_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Sigma_St_OKNormalStressDueToStillWaterTorsionMomentInSeagoingCondition_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Sigma_Wt_LC_OKNormalStressDueToWaveTorsionalMoment_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_M_Tau_St_OKStaticMomentRelatedToShearInducedByStaticTorsionInSeagoingCondition_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_M_Tau_Wt_LC_OKDynamicMomentRelatedToShearInducedByWaveTorsion_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Tau_St_OKShearStressDueToStillWaterTorsionSeagoingCondition_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Tau_Wt_LC_OKShearStressDueToWaveTorsion_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Sigma_Hg_Perm_OKPermissibleLongitudinalNormalStressSigma_Hg_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Tau_Hg_Perm_OKPermissibleShearStressTau_Hg_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Sigma_V_Perm_OKPermissibleEquivalentStressSigma_V_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Sigma_Perm_OKPermissibleLongitudinalNormalStress_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Sigma_V_OKEquivalentStressRelatedToNormalAdShearStresses_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Z_A_N50_OKSectionModulus_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Sigma_L_OKNormalStressInducedByVerticalBendingMoment_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_C_LC_OKSignCoefficientM_Sig_Wt_LC_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_C_R_OKReductionCoefficient_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_C_H_OKReductionCoefficientDueToHorizontalShearForce_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_I_YR_OKMinimumGrossMomentOfInertiaAtMidshipSection_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Z_R_OKMinimumVerticalHullGirderNetSectionModulusAtMidshipSection_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Tau_I_Perm_OKPermissibleShearStress_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_F_Har_OKWaveCorrectionFactorForHarbourForOreCarriers_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_F_Har_OKCorrectionFactorForHarbourInGeneral_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Cw0_OKWaveParameter_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_SigmaPerm_OKPermissibleLongitudinalNormalStress_Executed = false;
+
+        public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_FBeta_Hgs_OKHeadingCorrectionFactorForHullGirderStrength_Executed = false;
+
+        public bool HSR_Ch8_Sc3_PrescriptiveBucklingRequirements_Tau_Hg_OKHullGirderShearStress_Executed = false;
+
+        public bool HSR_Ch8_Sc3_PrescriptiveBucklingRequirements_T_Eq_Buc_OKEquivalentThicknessBuckling_Executed = false;
+
+        public bool HSR_Ch8_Sc3_PrescriptiveBucklingRequirements_NormalStressesBucklingPSMGrillage_OKNormalStressesToBeUsedInBucklingCalculationsForPSMGrillage_Executed = false;
+
+        public bool HSR_Ch8_Sc3_PrescriptiveBucklingRequirements_IsVerticallyStiffenedPlateWithin0p7Z1_OK_Executed = false;
+
+        public bool UtilityMethodsPrescriptive_PlateLocation_OKPlateLocationForCalculationOfMinThk_Executed = false;
+
+        public bool UtilityMethodsPrescriptive_PMSLocation_OKPrimarySupportingMemberLocationForCalculationOfMinThk_Executed = false;
+
+        public bool UtilityMethodsPrescriptive_Initialize_IBucklingPlanePlate_OK_Executed = false;
+
+        public bool UtilityMethodsPrescriptive_Initialize_IBucklingCurvedPlate_OK_Executed = false;
+
+        public bool UtilityMethodsPrescriptive_Initialize_IBucklingVertCorrBhd_OK_Executed = false;
+
+        public bool UtilityMethodsPrescriptive_Initialize_Table2_BucklingCases_OK_Executed = false;
+
+        public bool UtilityMethodsPrescriptive_StiffenerLocation_OKStiffenerLocationForCalculationOfMinThk_Executed = false;
+
+        public bool UtilityMethodsPrescriptive_PressureFromOneSideOnly_OKBoundaryIsSubjectedToPressureFromOneSideOnly_Executed = false;
+
+        public bool UtilityMethodsPrescriptive_IsTankIntendedForPressure_OKCompartmentIsTankIntendedForPressure_Executed = false;
+
+        public bool UtilityMethodsPrescriptive_IsBulkCarrier_Executed = false;
+
+        public bool UtilityMethodsPrescriptive_IsPlateContributingToHullGirderStrength_Executed = false;
+
+        public bool UtilityMethodsPrescriptive_BulkheadPlateLocationForCalculationOfMinThk_Executed = false;
+
+        public bool UtilityMethodsPrescriptive_CopyPlateYieldingResultPropertiesCopyAllPlateYieldingResultProertiesFromOneObjectToAnother_Executed = false;
+
+        public bool UtilityMethodsPrescriptive_PMSLocation_RC_OKPrimarySupportingMemberLocationForCalculationOfMinThkInRuleCalculator_Executed = false;
+
+        public bool HSR_Ch6_Sc4_Plating_Alpha_P_OKCorrectionFactorForPanelAspectRatio_Executed = false;
+
+        public bool HSR_Ch6_Sc4_Plating_T_Net_Min_Lat_OKMinNetThicknessLaterlaPressure_Executed = false;
+
+        public bool HSR_Ch6_Sc4_Plating_C_A_OKPermissibleBendingStressCoefficient_Executed = false;
+
+        public bool HSR_Ch6_Sc4_Plating_T_Net_Min_Bilge_OKMinNetThicknessBilgePlating_Executed = false;
+
+        public bool HSR_Ch6_Sc4_Plating_R_Eff_Bilge_OKEffectiveBilgeRadius_Executed = false;
+
+        public bool HSR_Ch6_Sc4_Plating_FenderContactZone_OKVerticalExtentOfFenderContactZoneMm_Executed = false;
+
+        public bool HSR_Ch6_Sc4_Plating_T_Min_FenderContactZone_OKMinimumNetThicknessMm_Executed = false;
+
+        public bool HSR_Ch6_Sc4_Plating_C_CB_OKPermissibleBendingStressCoefficientCorrugatedBhdPlating_Executed = false;
+
+        public bool HSR_Ch6_Sc4_Plating_T_Net_Min_Lat_Corrbhd_OKMinNetThicknessLaterlaPressureCorrugatedBulkheadColdAndHotFormed_Executed = false;
+
+        public bool HSR_Ch6_Sc4_Plating_PlatingAcceptanceCriteria_Executed = false;
+
+        public bool HSR_Ch6_Sc4_Plating_PlatingAcceptanceCriteriaPc_Executed = false;
+
+        public bool HSR_Ch6_Sc4_Plating_Bilge_Epp_No_Yielding_OKBilgeEppToBeExcludedFromYieldingCalculation_Executed = false;
+
+        public bool HSR_Ch6_Sc3_Stiffening_MinStiffenerWebNetThickness_OK_Executed = false;
+
+        public bool HSR_Ch6_Sc3_Stiffening_MinStiffenerWebNetThicknessRule_OK_Executed = false;
+
+        public bool HSR_Ch6_Sc5_Stiffening_F_Shr_OKShearForceDistributionFactor_Executed = false;
+
+        public bool HSR_Ch6_Sc5_Stiffening_D_Shr_OKEffectiveShearDepth_Executed = false;
+
+        public bool HSR_Ch6_Sc5_Stiffening_C_T_OKPermissibleShearStressCoefficient_Executed = false;
+
+        public bool HSR_Ch6_Sc5_Stiffening_Tau_EH_OK_Executed = false;
+
+        public bool HSR_Ch6_Sc5_Stiffening_T_W_Min_Ye_OKMinimumNetWebThicknessYielding_Executed = false;
+
+        public bool HSR_Ch6_Sc5_Stiffening_F_Bdg_OKBendingMomentFactor_Executed = false;
+
+        public bool HSR_Ch6_Sc5_Stiffening_C_S_OKPermissibleBendingStressCoefficient_Executed = false;
+
+        public bool HSR_Ch6_Sc5_Stiffening_Z_Min_Net_OKMinimumNetSectionModulus_Executed = false;
+
+        public bool HSR_Ch6_Sc5_Stiffening_F_M_OKBendingMomentRatio_Executed = false;
+
+        public bool HSR_Ch6_Sc5_Stiffening_F_U_OKFactorForUnsymmetricalProfiles_Executed = false;
+
+        public bool HSR_Ch6_Sc5_Stiffening_BendingMomentCoefficientsForTransverseStiffener_Executed = false;
+
+        public bool HSR_Ch6_Sc5_Stiffening_StiffeningAcceptanceCriteriaRule_Executed = false;
+
+        public bool HSR_Ch6_Sc5_Stiffening_C_M_OKCoefficientForCombinedAxialStressBendingStressAndShearStressInStiffener_Executed = false;
+
+        public bool HSR_Ch6_Sc5_Stiffening_C_M_Ex_OKCoefficientForCombinedAxialStressBendingStressAndShearStressInStiffener_Executed = false;
+
+        public bool HSR_Ch6_Sc3_Plating_T_Min_Net_Plating_OK_Executed = false;
+
+        public bool HSR_Ch6_Sc3_Plating_Coeff_T_Min_Net_Plating_OK_Executed = false;
+
+        public bool HSR_Ch6_Sc3_Plating_MinimumNetThicknessCoefficientsForPlating_Executed = false;
+
+        public bool HSR_Ch6_Sc3_Plating_T_Min_Net_PSM_OK_Executed = false;
+
+        public bool HSR_Ch6_Sc3_Plating_T_Min_Net_PSM_Core_OK_Executed = false;
+
+        public bool HSR_Ch6_Sc3_Plating_SetIsCargoShip_OK_Executed = false;
+
+        public bool HSR_Ch6_Sc3_Plating_T_Min_Net_PSM_RC_OK_Executed = false;
+
+        public bool HSR_Ch3_Sc7_StructuralIdealisation_B_Eff_Ye_OKEffectiveBreadthOfAttachedPlatingYielding_Executed = false;
+
+        public bool HSR_Ch3_Sc7_StructuralIdealisation_EquivalentBulbDimensions_OK_Executed = false;
+
+        public bool HSR_Ch3_Sc7_StructuralIdealisation_Alpha_OK_Executed = false;
+
+        public bool HSR_Ch3_Sc7_StructuralIdealisation_P_TrvStiffener_OKPressureTransverseStiffener_Executed = false;
+
+        public bool StrengthCarachteristics_Ch5_Sec1_EquivalentDeckLineMembersAboveDeckLine_Executed = false;
+
+        public bool StrengthCarachteristics_Ch5_Sec1_IsMemberAboveLine_Executed = false;
+
+        public bool StrengthCarachteristics_Ch5_Sec1_SectionModulusAtBottom_Executed = false;
+
+        public bool StrengthCarachteristics_Ch5_Sec1_SectionModulusAtDeck_Executed = false;
+
+        public bool HSR_Pt2_Ch1_Sc5_HullLocalScantlings_L_SF_OKSideFrameSpan_Executed = false;
+
+        public bool HSR_Pt2_Ch1_Sc5_HullLocalScantlings_Alpha_M_OKCoefficient_Executed = false;
+
+        public bool HSR_Pt2_Ch1_Sc5_HullLocalScantlings_F_Bdg_Mf_OKBendingCoefficient_Executed = false;
+
+        public bool HSR_Pt2_Ch1_Sc5_HullLocalScantlings_C_S_Mf_OKPermissibleBendingStressCoefficient_Executed = false;
+
+        public bool HSR_Pt2_Ch1_Sc5_HullLocalScantlings_Alpha_S_Mf_OKCoefficient_Executed = false;
+
+        public bool HSR_Pt2_Ch1_Sc5_HullLocalScantlings_C_T_Mf_OKPermissibleShearStressCoefficient_Executed = false;
+
+        public bool HSR_Pt2_Ch1_Sc5_HullLocalScantlings_Z_Min_Net_Mf_OKMinimumSectionModulusMainFrame_Executed = false;
+
+        public bool HSR_Pt2_Ch1_Sc5_HullLocalScantlings_A_Sh_Min_Mf_OKMinimumNetShearAreaMainFrame_Executed = false;
+
+        public bool HSR_Pt2_Ch1_Sc5_HullLocalScantlings_Z_Min_Net_LB_OKMinimumNetSectionModulusLowerBracket_Executed = false;
+
+        public bool HSR_Pt2_Ch1_Sc5_HullLocalScantlings_Z_Min_Net_UB_OKMinimumNetSectionModulusUpperBracket_Executed = false;
+
+        public bool HSR_Pt2_Ch1_Sc5_HullLocalScantlings_T_Min_Net_LB_OKMinimumNetThicknessLowerBracket_Executed = false;
+
+        public bool HSR_Pt2_Ch1_Sc5_HullLocalScantlings_T_Min_Net_UB_OKMinimumNetThicknessUpperBracket_Executed = false;
+
+        public bool HSR_Ch4_Sc6_SteelCoil_CoefficientKs_Executed = false;
+
+        public bool HSR_Ch4_Sc6_SteelCoil_CoefficientCk_Executed = false;
+
+        public bool HSR_Ch4_Sc6_SteelCoil_MscIbT_Executed = false;
+
+        public bool HSR_Ch4_Sc6_SteelCoil_MscHsT_Executed = false;
+
+        public bool HSR_Ch4_Sc6_SteelCoil_FscIbStatN_Executed = false;
+
+        public bool HSR_Ch4_Sc6_SteelCoil_FscIbDynN_Executed = false;
+
+        public bool HSR_Ch4_Sc6_SteelCoil_SteelCoilsCoGM_Executed = false;
+
+        public bool HSR_Ch4_Sc6_SteelCoil_FscHsStatN_Executed = false;
+
+        public bool HSR_Ch4_Sc6_SteelCoil_FscHsDynN_Executed = false;
+
+        public bool HSR_Ch4_Sc6_SteelCoil_ARMS2_Executed = false;
+
+        public bool HSR_Ch4_Sc6_SteelCoil_FscIbTotalKN_Executed = false;
+
+        public bool HSR_Ch4_Sc6_SteelCoil_FscHsTotalKN_Executed = false;
+
+        public bool HSR_Ch4_Sc6_SteelCoil_CoefficientK3_Executed = false;
+
+        public bool HSR_Ch4_Sc6_SteelCoil_CoefficientK1_Executed = false;
+
+        public bool HSR_Ch4_Sc6_SteelCoil_CoefficientK2_Executed = false;
+
+        public bool HSR_Ch4_Sc6_SteelCoil_N2LoadPoints_Executed = false;
+
+        public bool HSR_Ch4_Sc6_SteelCoil_LlpDunnageDistance_Executed = false;
+
+        public bool HSR_Ch4_Sc6_SteelCoil_T_Net_Min_Coil_OKMinNetPlateThicknessSteelCoil_Executed = false;
+
+        public bool HSR_Ch4_Sc6_SteelCoil_C_T_SteelCoil_OKPermissibleShearStressCoefficient_Executed = false;
+
+        public bool HSR_Ch4_Sc6_SteelCoil_T_W_Min_Coil_OKMinNetWebThicknessSteelCoil_Executed = false;
+
+        public bool HSR_Ch4_Sc6_SteelCoil_Z_Min_Net_Coil_OKMinNetStiffenerSectionModulusSteelCoil_Executed = false;
+
+        public bool HSR_Pt2_Ch1_Sec6_Grab_T_Net_Grab_InnerBottomPlates_OK_Executed = false;
+
+        public bool HSR_Pt2_Ch1_Sec6_Grab_T_Net_Grab_SidePlates_OK_Executed = false;
+
+        public bool HSR_Pt2_Ch1_Sec6_Grab_MinimumGrabWeight_OK_Executed = false;
+
+        public bool HSR_Pt1_Ch10_Sec1_BottomSlamming_T_Min_Net_BottomSlamming_Executed = false;
+
+        public bool HSR_Pt1_Ch10_Sec1_BottomSlamming_Alpha_P_ForePart_OKCorrectionFactorForPanelAspectRatio_Executed = false;
+
+        public bool HSR_Pt1_Ch10_Sec1_BottomSlamming_T_Web_Min_Net_BottomSlammingPrimarySupportMambers_Executed = false;
+
+        public bool HSR_Pt1_Ch10_Sec1_BottomSlamming_T_W_Min_BottomSlamming_OK_Executed = false;
+
+        public bool HSR_Pt1_Ch10_Sec1_BottomSlamming_Z_Min_Net_BottomSlamming_OKMinNetShellStiffenerSectionModulusBottomSlamming_Executed = false;
+
+        public bool HSR_Ch4_Sc5_32_BottomSlammingPressure_Pslam_Executed = false;
+
+        public bool HSR_Ch4_Sc5_32_BottomSlammingPressure_P_SL_Empty_Executed = false;
+
+        public bool HSR_Ch4_Sc5_32_BottomSlammingPressure_P_SL_Full_Executed = false;
+
+        public bool HSR_Ch4_Sc5_32_BottomSlammingPressure_F_SL_Executed = false;
+
+        public bool HSR_Ch4_Sc5_32_BottomSlammingPressure_C2_Executed = false;
+
+        public bool HSR_Ch4_Sc5_32_BottomSlammingPressure_CSL_Et_Executed = false;
+
+        public bool HSR_Ch4_Sc5_32_BottomSlammingPressure_C1_Executed = false;
+
+        public bool HSR_Ch4_Sc5_32_BottomSlammingPressure_CSL_Ft_Executed = false;
+
+        public bool HSR_Ch3_Sc1_Material_MaterialFactor_K_OK_Executed = false;
+
+        public bool HSR_Ch3_Sc1_Material_SteelGradeFormYield_Executed = false;
+
+        /// <summary>
+        /// The generic math helpers (interpolation, conversion, principal stress) also have one
+        /// flag each.
+        /// </summary>
+        public bool CommonFunctions_X_Rule_Executed = false;
+
+        public bool CommonFunctions_Deg2Rad_Executed = false;
+
+        public bool CommonFunctions_Rad2Deg_Executed = false;
+
+        public bool CommonFunctions_LinIntYofX_Executed = false;
+
+        public bool CommonFunctions_InterpolCubSpline_Executed = false;
+
+        public bool CommonFunctions_PrincipalStress_Executed = false;
+
+        public bool CommonFunctions_QuadraticInterpolation_Executed = false;
+
+        public bool CommonFunctions_LineParameters_Executed = false;
+
+        public bool CommonFunctions_FxL_To_DistAP_OK_Executed = false;
+
+        /// <summary>
+        /// The two thickness-rounding rules, round and ceil, are tracked separately.
+        /// </summary>
+        public bool CSRH_Pt1_Ch3_Sec2_General_RoundThicknessToHalfMM_Executed = false;
+
+        public bool CSRH_Pt1_Ch3_Sec2_General_CeilThicknessToHalfMM_Executed = false;
+
+        public bool CSRH_Pt1_Ch3_Sec2_General_RoundToHalfUnit_Executed = false;
+
+        public bool HSR_Ch6_Sc8_Superstructure_T_Net_Min_Superstructure_Deck_OKMinNetThicknessOfDecksOfSuperstructures_Executed = false;
+
+        public bool HSR_Ch6_Sc8_Superstructure_T_Net_Min_Superstructure_End_OKMinNetThicknessOfEndBulkheadOfSuperstructures_Executed = false;
+
+        public bool HSR_Ch6_Sc8_Superstructure_Dll_OK_Executed = false;
+
+        public bool HSR_Ch6_Sc8_Superstructure_T_Net_Min_SuperstructureYieldingCheck_Executed = false;
+
+        public bool HSR_Ch6_Sc8_Superstructure_MinNetThicknessOfSuperstructureInternallWall_Executed = false;
+
+        public bool HSR_Ch6_Sc8_Superstructure_SetSuperstructureAndDeckHouseCode_Executed = false;
+
+        public bool HSR_Ch6_Sc8_Superstructure_IsSuperstructureSide_Executed = false;
+
+        public bool HSR_Ch6_Sc8_Superstructure_IsSuperstructureFrontAftBhd_Executed = false;
+
+        public bool HSR_Ch6_Sc8_Superstructure_Z_Min_Net_SuperstructureYieldingCheck_Executed = false;
+
+        public bool HSR_Ch6_Sc8_Superstructure_IsDeckhouseSide_Executed = false;
+
+        public bool HSR_Ch6_Sc8_Superstructure_FactorForSuperstucturePlating_Executed = false;
+
+        public bool HSR_Ch6_Sc8_Superstructure_FactorForSuperstuctureStiffeners_Executed = false;
+
+        public bool MELVENIX_RV5_Pt3_Ch10_Sc7_SpecialHullStructures_IsWithinFenderContactZone_Executed = false;
+
+        public bool MELVENIX_RV5_Pt3_Ch10_Sc7_SpecialHullStructures_NetThicknessOfSidePlatingWithinFenderContactZone_Executed = false;
+
+        public bool MELVENIX_RV5_Pt3_Ch10_Sc7_SpecialHullStructures_BerthingImpactForcePf_Executed = false;
+
+        public bool MELVENIX_RV5_Pt3_Ch10_Sc7_SpecialHullStructures_NetSectionModulusOfLongitudinalWithinFenderContactZone_Executed = false;
+
+        public bool MELVENIX_RV5_Pt3_Ch10_Sc7_SpecialHullStructures_DisplacementOfShipAtScantlingDraught_Executed = false;
+
+        public bool MELVENIX_RV5_Pt3_Ch10_Sc7_SpecialHullStructures_BendingMomentInducedByFenderMfKNm_Executed = false;
+
+        public bool MELVENIX_RV5_Pt3_Ch10_Sc7_SpecialHullStructures_NetReqThicknessTugContactZone_Executed = false;
+
+        public bool MELVENIX_RV5_Pt3_Ch10_Sc7_SpecialHullStructures_NetReqSectionModulusTugContactZone_Executed = false;
+
+        public bool MELVENIX_RV5_Pt3_Ch10_Sc7_SpecialHullStructures_TugContactForceP_Fl_Executed = false;
+
+        public bool MELVENIX_RV5_Pt3_Ch10_Sc7_SpecialHullStructures_GrossThicknessOfSidePSMPlatingWithinFenderContactZone_Executed = false;
+
+        public bool MELVENIX_RV5_Pt3_Ch10_Sc7_SpecialHullStructures_BerthingImpact_C_Executed = false;
+
+        public bool MELVENIX_RV5_Pt3_Ch10_Sc7_SpecialHullStructures_NetReqThicknessSeaChest_Executed = false;
+
+        public bool MELVENIX_RV5_Pt3_Ch10_Sc7_SpecialHullStructures_NetReqSectionModulusSeaChest_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc4_CargoContainment_VerticalAccelerationOfTankCGAz_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc4_CargoContainment_AccelerationParameterOfTankCGA0_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc4_CargoContainment_AccelerationFactorOfTankCGK_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc4_CargoContainment_LongitudinalDistanceFromAmidshipToTankCGX_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc4_CargoContainment_VerticalDistanceFromWaterlineToTankCGZ_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc4_CargoContainment_TransverseAccelerationOfTankCGAy_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc4_CargoContainment_LongitudinalAccelerationOfTankCGAx_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc4_CargoContainment_LongitudinalAccelerationOfTankCGA_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc4_CargoContainment_AccelerationOfTankCGXYZAxAyAz_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc4_CargoContainment_InternalLiquidPressureForLiquefiedGasTankPgdKPa_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc4_CargoContainment_InternalPressureForLiquefiedGasTankPeqKPa_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc4_CargoContainment_DistanceAndAccelerationOfTankCGXYZAxAyAz_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc4_CargoContainment_TransverseDistanceFromCenterLineToTankCGY_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_NetThicknessOfPlateSupportingMembraneTank_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_LongitudinalCompressionSressForStiffenerSupportingMembraneTankSigma_Hg_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_LongitudinalSressForPlateSupportingMembraneTankSigma_Hg_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_LongitudinalSressForMembraneTankSigma_Hg_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch1_Sc6_HullGirderStrength_T_Sfi_Gr_OKEffectiveGrossThicknessOfLongBHDPlate_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch1_Sc6_HullGirderStrength_DeltaQ_3_OKShearForceCorrectionInWayOfTrvBHD_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch1_Sc6_HullGirderStrength_K_32_OKCorrectionFactorLongitudinalBulkhead_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch1_Sc6_HullGirderStrength_R_SFC_OKLoadRatio_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch1_Sc6_HullGirderStrength_R_SFC_OKTotalEfficiencyOfTransversePSM_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch1_Sc6_HullGirderStrength_Gamma_SFC_OKFactorForTotalEfficiencyOfTransversePSM_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch1_Sc6_HullGirderStrength_F_Db_OKMaxVertForceOnDoubleBottomInCargoHold_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch1_Sc6_HullGirderStrength_F_32_SFC_OKShearForceDistributionFactorLonitudinalBhd_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch1_Sc6_HullGirderStrength_C_T_OKFractionOfTheCentreHoldLoad_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch1_Sc6_HullGirderStrength_F_Db_CSRH_OKMaxVertForceOnDoubleBottomInCargoHoldAccordingToCSRBCOTRules_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch1_Sc6_HullGirderStrength_T_Delta_I2_OKThicknessDeductionForLongitudinalBulkheadPlate_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch1_Sc6_HullGirderStrength_T_Delta_I1_OKThicknessDeductionForSideShellPlate_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch1_Sc6_HullGirderStrength_F_31_SFC_OKShearForceDistributionFactorSideShell_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch1_Sc6_HullGirderStrength_K_31_OKCorrectionFactorSideShell_Executed = false;
+
+        public bool MELVENIX_RV5_CorrugatedBulkhead_IsTankIntendedForPressureCBH_OKCompartmentIsTankIntendedForPressure_Executed = false;
+
+        public bool MELVENIX_RV5_CorrugatedBulkhead_PressureFromOneSideOnlyCBH_OKBoundaryIsSubjectedToPressureFromOneSideOnly_Executed = false;
+
+        public bool MELVENIX_RV5_CorrugatedBulkhead_NetRequiredMinimumThickness_OKNetRequiredMinimumThickness_Executed = false;
+
+        public bool MELVENIX_RV5_CorrugatedBulkhead_NetRequiredSectionModulusCBHD_OKNetRequiredSectionModulusForCorrugatedBulkhead_Executed = false;
+
+        public bool MELVENIX_RV5_CorrugatedBulkhead_T_Net_Min_Lat_Corrbhd_Different_Tw_And_Tf_OKDifferentThicknesses_Executed = false;
+
+        public bool MELVENIX_RV5_CorrugatedBulkhead_ActualSectionModulusOfCorrugations_OKWebContinuityEnsuredAtEnds_Executed = false;
+
+        public bool MELVENIX_RV5_CorrugatedBulkhead_C_S_OKPermissibleBendingStressCoefficient_Executed = false;
+
+        public bool MELVENIX_RV5_CorrugatedBulkhead_B_Eff_Corrug_OKCalculateEffectiveFlangeLength_Executed = false;
+
+        public bool MELVENIX_RV5_CorrugatedBulkhead_Initialize_IBucklingPlanePlate_CBHD_OK_Executed = false;
+
+        public bool MELVENIX_RV5_Pt3_Ch6_Sec6_PrimarySupportingMembersAndPillars_PSM_BeamAnalysis_C_Factors_OKCFactorsForBeamAnalysisOfPSM_Executed = false;
+
+        public bool MELVENIX_RV5_Pt3_Ch6_Sec6_PrimarySupportingMembersAndPillars_C_S_BeamAnalysis_OKPermissibleBendingStressCoefficient_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch7_Sec20_DesignWithIndependentPrismaticTanks_NetThicknessOfIndependentGasTankPlate_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch7_Sec20_DesignWithIndependentPrismaticTanks_AllowableStressForIndependentGasTankPlate_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch7_Sec20_DesignWithIndependentPrismaticTanks_MinimumNetThicknessOfIndependentGasTankPlate_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch7_Sec20_DesignWithIndependentPrismaticTanks_NetSectionModulusOfIndependentGasTankStiffener_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch7_Sec20_DesignWithIndependentPrismaticTanks_AllowableStressForIndependentGasTankStiffener_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch7_Sec20_DesignWithIndependentPrismaticTanks_OneSideOverfillingPressure_Executed = false;
+
+        public bool OBBEBEX_CG_0128_Buckling_ZetaWeightFactor_Executed = false;
+
+        public bool OBBEBEX_CG_0128_Buckling_MomentsOfInertia_Executed = false;
+
+        public bool OBBEBEX_CG_0128_Buckling_BucklingUtilisationFactorForEtaForAxiallyCompressedStrutsPillarsAndCrossTies_Executed = false;
+
+        public bool OBBEBEX_CG_0128_Buckling_ElasticCompressiveColumnBucklingStressSigma_EC_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec2_BottomSlamming_IsBottomSlammingApplicable_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec2_BottomSlamming_C_1_Bs_OKCoefficientBottomSlammingPressure_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec2_BottomSlamming_C_2_Bs_OKCoefficientBottomSlammingPressure_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec2_BottomSlamming_X_1_Bs_OKMinDistanceFromF_E_BottomSlammingPressure_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec2_BottomSlamming_B_B_Bs_OKBottomBreadth_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec2_BottomSlamming_T_F_Bs_OKDesignSlammingDraught_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec2_BottomSlamming_X_Bs_OKDistanceFromF_E_BottomSlammingPressure_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec2_BottomSlamming_P_SL_OKBottomSlammingPressure_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec2_BottomSlamming_P_SL_NB_Red_OKReducedBottomSlammingPressureBallastCond__Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec2_BottomSlamming_HeightOfBottomSlammingAreaMm_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec2_BottomSlamming_P_SL_InclOffshore_OKReducedBottomSlammingPressureIncludingOffshore__Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec2_BottomSlamming_P_PSM_Bs_OKBottomSlammingPSMPressure_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec2_BottomSlamming_Ashr_Min_PSM_Bs_OKBottomSlammingPSMMinimumEffectiveShearArea_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec2_BottomSlamming_F_Shr_PSM_Bs_OKBottomSlammingPSMShearForceDistributionFactor_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec2_BottomSlamming_Tw__Min_Net_PSM_Bs_OKBottomSlammingPSMTwMinNetThickness_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec1_BowImpact_K_A1_OKCoefficientPlateRequirement_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec1_BowImpact_K_A2_OKCoefficientPlateRequirement_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec1_BowImpact_K_A_OKCoefficientPlateRequirement_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec1_BowImpact_T_Min_Bi_OKPlateThicknessRequirementBowImpact_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec1_BowImpact_T_W_Min_Bi_OKWebThicknessRequirementBowImpact_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec1_BowImpact_F_Pl_Bi_OKBendingMomentFactorBowImpact_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec1_BowImpact_Z_Pl_Min_Bi_OKMinimumNetPlasticSectionModulusBowImpact_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec1_BowImpact_N_SEndFixationFactorImpactLoads_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec1_BowImpact_IsBowImpactApplicable_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec1_BowImpact_C_F_Bi_OKCoefficientBowImpact_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec1_BowImpact_Gamma_Bi_OKCoefficientBowImpactBowDoor_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec1_BowImpact_Gamma_Bi_OKCoefficientBowImpact_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec1_BowImpact_H_0_Bi_OKVert_Dist_BowImpact_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec1_BowImpact_C_Bi_OKCoefficientBowImpact_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec1_BowImpact_P_FB_Bi_OKBowImpactPressure_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec1_BowImpact_P_PSM_Bi_OKBowImpactPSMPressure_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec1_BowImpact_F_Shr_PSM_Bi_OKBowImpactPSMShearForceDistributionFactor_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec1_BowImpact_F_Bdg_PSM_Bi_OKBowImpactPSMBendingMomentFactor_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec1_BowImpact_Z_Min_PSM_Bi_OKBowImpactPSMMinimumElasticSectionModulus_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec1_BowImpact_Ashr_Min_PSM_Bi_OKBowImpactPSMMinimumEffectiveShearArea_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch10_Sec1_BowImpact_F_R_BowDoor_OK_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch12_Sec5_BowDoor_Alpha_P_BowDoor_OKCorrectionFactorForPanelAspectRatioBowDoor_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch12_Sec5_BowDoor_T_Gr_BowDoor_Bi_OKGrossPlateThicknessRequirementBowImpactBowDoor_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch12_Sec5_BowDoor_T_Gr_BowDoor_OKGrossPlateThicknessRequirementInnerAndOuterBowDoors_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch9_OffshoreServiceVessels_T_Net_Min_OSV_Side_OKNetThicknessOfSidePlatingForOSV_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch9_OffshoreServiceVessels_S_S_OKStandardFrameSpacing_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch9_OffshoreServiceVessels_L_90_OKRuleLengthNotGreaterThan90M_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch9_OffshoreServiceVessels_T_Net_Min_SuperstructureDeckhouse_OSV_OKNetThicknessInSuperstructureAndDeckhouseForOSV_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch9_OffshoreServiceVessels_T_Net_Min_STBV_FenderArea_OKNetThicknessOfPlateInFenderAreaForStandbyVessel_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch9_OffshoreServiceVessels_T_Net_Min_STBV_RescueZone_OKNetThicknessOfSidePlatingIwoRescueZoneForStandbyVessel_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch9_OffshoreServiceVessels_T_Net_Min_STBV_DeckRescueZone_OKNetThicknessOfDeckPlatingIwoRescueZoneForStandbyVessel_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch9_OffshoreServiceVessels_Z_Min_Net_OSVplus_Side_OKNetSectionModulusOfSidePlatingForOSVPlus_Executed = false;
+
+        public bool MELVENIX_RV5_Pt5_Ch9_OffshoreServiceVessels_T_Net_Min_OSVPlus_Side_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_B_Eff_PSMEffectiveBreadthOfAttachedPlatingPSM_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_A_Eff_CurvedFacePlateEffectiveAreaOfCurvedFacePlateAndAttachedPlatingPSM_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_C_F1_CoeffCoefficientCf1PSM_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_Beta_CoeffCoefficientBetaPSM_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_NetShearArea_StiffenerNetElasticShearAreaOfStiffeners_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_ShearDepth_StiffenerEffectiveShearDepthOfStiffeners_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_PlasticShearArea_StiffenerEffectiveNetPlasticShearAreaOfStiffeners_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_Z_Pl_StiffenerEffectiveNetPlasticSectionModulusOfStiffeners_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_Zpl_Gamma_BetaCoefficientsBetaAndGamma_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_GetNetParametersDerivedNetStiffenerParameters_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_B_Eff_LSMEffectiveBreadthOfAttachedPlatingStiffeners_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_H_Eff_PSMEffectiveWebHeightPSM_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_NetShearArea_PSMNetEffectiveShearAreaOfPSM_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_StiffenerTypeToProfileType_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_EffectiveNetPlacticModulusOfStiffener_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_EffectiveFlangeDimensions_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_EffectiveNetPlacticModulusOfTrvStiffener_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_EffectiveFlangeDimensionsTrvStiff_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_EffectiveBendingSpanM_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_EffectiveShearSpanM_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_L_Shr_OKEffectiveShearSpanM_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_NetElasticSectionModulusOfStiffener_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_GrossElasticSectionModulusOfStiffener_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_TresElasticSectionModulusOfStiffener_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_EffectiveGrossPlacticModulusOfTrvStiffener_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_EffectiveGrossPlacticModulusOfStiffener_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_NetElasticMomentOfInertiaOfStiffenerParams_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_EffectiveBendingSpanParamsM_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_EffectiveShearSpanParamsM_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_NetElasticSectionModulusOfStiffenerParams_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_TresElasticSectionModulusOfStiffenerParams_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_GrossElasticSectionModulusOfStiffenerParams_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_NetElasticSectionModulusOfPcStiffener_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_GrossElasticSectionModulusOfPcStiffener_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_TresElasticSectionModulusOfPcStiffener_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_NetElasticMomentOfInertiaOfStiffener_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sec3_SternSlamming_IsSternSlammingApplicable_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sec3_SternSlamming_A_0_Ss_OKAccelerationParamterSternSlamming_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sec3_SternSlamming_H_0_Ss_OKVert_Dist_SternSlamming_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sec3_SternSlamming_C_Ss_OKCoefficientSternSlamming_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sec3_SternSlamming_P_SS_OKSternSlammingPressure_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sec3_SternSlamming_X_Ss_OKDistanceFromAESternSlamming_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sec3_SternSlamming_P_PSM_Sl_OKSternSlammingPSMPressure_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch13_Welding_Welding_Tleg1_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch13_Welding_Welding_Fyd_Ok_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch13_Welding_Welding_FC_Ok_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch13_Welding_Welding_WeldReH_Ok_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch13_Welding_Welding_Tw_Ok_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch13_Welding_Welding_F1_Ok_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch13_Welding_Welding_F2_Ok_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch13_Welding_Welding_F3_Ok_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch13_Welding_Welding_F0_Ok_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch13_Welding_Welding_Tleg_S_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch13_Welding_Welding_Tleg_W_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch13_Welding_Welding_Fweld_CS_ImpactAndSlamming_Ok_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch13_Welding_Welding_Tleg2_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch13_Welding_Welding_WeldReH_Limit_Ok_Executed = false;
+
+        /// <summary>
+        /// The quarter-millimetre rounding rule in the welding group is distinct from the
+        /// half-millimetre rules in the CSRH group.
+        /// </summary>
+        public bool OBBEBEX_Pt3_Ch13_Welding_Welding_RoundThicknessToQuarterMM_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch13_Welding_Welding_Tthroat_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_TotalLoad_W_Ok_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_Alpha_A_Ok_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_W1_Ok_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_F1_Ok_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_W2_Ok_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_SigmaW_Ok_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_SigmaWc_Ok_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_TauW_Ok_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_A1_Ok_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_A1d_Ok_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_A1c_Ok_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_Ls_Ok_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec1_BasicIceClass_MachineryRequiredOutputInkWRule_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec2_BalticIceClass_IcePressureBalticRule_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec2_BalticIceClass_IceBalticPlateRequirementRule_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec2_BalticIceClass_IceBalticAdditionalReqForIce1AxFRule_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec2_BalticIceClass_IceBalticTransverseFrameRequirementRule_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec2_BalticIceClass_IceBalticLongitudinalFrameRequirementRule_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec2_BalticIceClass_IceWebThicknessReqRule_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec2_BalticIceClass_IceBalticWebFramesForLongitudinalsWithinIceBeltRequirementRule_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec2_BalticIceClass_IceBalticTransverseFrameBoundaryConditionM0_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec2_BalticIceClass_IceBalticLongitudinalFrameBoundaryConditionM1_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec2_BalticIceClass_IceBalticAbrasionAndCorrosionIncrementTc_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec5_PolarIceClass_PolarClassIcePressureBowRule_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec5_PolarIceClass_PolarClassShellPlateRequirement_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec5_PolarIceClass_PolarClassTransverseStiffenerShearAreaRequirement_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec5_PolarIceClass_PolarClassFlangeRequirementForWeldedProfiles_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec5_PolarIceClass_DesignVerticalIceShearForceAtX_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec5_PolarIceClass_DesignVerticalIceForceAtBow_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec5_PolarIceClass_IndentationParameter_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec5_PolarIceClass_DesignVerticalIceBendingMomentAtX_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec5_PolarIceClass_IceAppliedVerticalShearStressAtX_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec5_PolarIceClass_IceAppliedVerticalBendingStressAtX_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec5_PolarIceClass_IceTensionCriteria_OK_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec5_PolarIceClass_IceShearCriteria_OK_Executed = false;
+
+        public bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec5_PolarIceClass_IceBucklingCriteria_OK_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_P_Wl_1_OKDesignDeckPressureHarbour_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_P_Wl_2_OKDesignDeckPressureSeagoing_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_W_Wl_OKFactorForWheelLoadPressure_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_P_Wl_1_Tp_OKDesignDeckPressureBasedOnTyrePressureHarbour_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_P_Wl_2_Tp_OKDesignDeckPressureBasedOnTyrePressureSeagoing_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_A_Wl_OKLoadAreaForWheelLoad_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_K_2_Wl_OKFactorWheelLoad_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_K_1_Wl_OKFactorWheelLoad_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_K_Wl_OKFactorWheelLoad_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_A_1_Wl_OKLoadAreaDimension_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_B_1_Wl_OKLoadAreaDimension_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_K_W_Wl_OKFactorPlatingWheelLoading_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_C_Wl_OKCoefficientPlatingWheelLoading_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_M_Pl_Wl_OKBendingMomentFactorPlatingWheelLoading_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_T_Min_Net_Wl_OKMinimumNetPlateThicknessWheelLoading_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_K_Z_Wl_OKCoefficientStiffenerWheelLoading_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_D_Wl_OKCoefficientStiffenerWheelLoading_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_M_St_Wl_OKBendingMomentFactorStiffenerWheelLoading_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_Z_Min_Net_Wl_OKMinimumNetSectionModulusWheelLoading_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_F_Shr_Wl_OKShearForceDistributionFactorWheelLoading_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_T_W_Min_Net_Wl_OKMinimumNetWebThicknessWheelLoading_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch10_Sc5_WheelLoading_P_0_Wl_OKMaximumTyrePressureWheelLoading_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch6_Sc6_PSMandPillars_F_Bdg_PSM_OKBendingMomentFactor_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch6_Sc6_PSMandPillars_Z_SectMod_PSM_OKSectionModulus_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch6_Sc6_PSMandPillars_C_S_PSM_OKPermissibleStressCoeffisient_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch6_Sc6_PSMandPillars_A_Shr_PSM_OKShearArea_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch6_Sc6_PSMandPillars_C_T_PSM_OKPermissibleShearCoeffisient_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch6_Sc6_PSMandPillars_MaximumFlangeArea_PSM_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch6_Sc6_PSMandPillars_F_Shr_PSM_OKBendingMomentFactor_Executed = false;
+
+        public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Check_Parameter_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch2_OBBEBEX_Check_Parameter_Executed = false;
+
+        public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Secx_Y_A_A_Executed = false;
+
+        public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_2_CWL_Executed = false;
+
+        public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_2_Executed = false;
+
+        public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_3_Fbow_Executed = false;
+
+        public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_3_FNL_Executed = false;
+
+        public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_3_CM_Executed = false;
+
+        public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_3_Executed = false;
+
+        public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_4_BaseQwv_Executed = false;
+
+        public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_4_Executed = false;
+
+        public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_4_QwvHog_Executed = false;
+
+        public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_4_QwvSag_Executed = false;
+
+        public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec2_2_3_SigHG_Executed = false;
+
+        public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec2_2_3_TauHG_Executed = false;
+
+        public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec4_2_4_1_Executed = false;
+
+        public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec4_2_4_2_Gamma_Executed = false;
+
+        public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec4_2_4_2_Perm_Executed = false;
+
+        public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec4_2_2_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch2_OBBEBEX_Pt5_Ch2_Sec5_2_1_2_Tmc_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch2_OBBEBEX_Pt5_Ch2_Sec5_2_1_3_Tms_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch8_Sec1_Buckling_General_HasHullGirderPermissibleLoadsForHarbourOrSpecialOperations_Executed = false;
+
+        public bool OBBEBEX_Pt3_Ch8_Sec1_Buckling_General_AcceptanceCriteriaForBuckling_OK_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch12_FishingVessels_MinThicknessFishingVessel_OK_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch12_FishingVessels_MinThicknessSternTrawler_OK_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch12_FishingVessels_MinThicknessSternTrawler_TrawlRamp_OK_Executed = false;
+
+        /// <summary>
+        /// The external pressure coefficients A through H are split per load case. Some flags
+        /// combine several cases under one name, for example HSMFSMHSABSPBSR, and they cover those
+        /// cases together.
+        /// </summary>
+        public bool ExternalPressure_Coefficients_A_Coeff_OKBSR_Executed = false;
+
+        public bool ExternalPressure_Coefficients_A_Coeff_OKBSP_Executed = false;
+
+        public bool ExternalPressure_Coefficients_A_Coeff_OKOST_Executed = false;
+
+        public bool ExternalPressure_Coefficients_A_Coeff_OKOSA_Executed = false;
+
+        public bool ExternalPressure_Coefficients_A_Coeff_OKHSA_Executed = false;
+
+        public bool ExternalPressure_Coefficients_A_Coeff_OKFSM_Executed = false;
+
+        public bool ExternalPressure_Coefficients_A_Coeff_OKHSM_Executed = false;
+
+        public bool ExternalPressure_Coefficients_B_Coeff_OKBSR_Executed = false;
+
+        public bool ExternalPressure_Coefficients_B_Coeff_OKBSP_Executed = false;
+
+        public bool ExternalPressure_Coefficients_B_Coeff_OKOST_Executed = false;
+
+        public bool ExternalPressure_Coefficients_B_Coeff_OKOSA_Executed = false;
+
+        public bool ExternalPressure_Coefficients_B_Coeff_OKHSA_Executed = false;
+
+        public bool ExternalPressure_Coefficients_B_Coeff_OKFSM_Executed = false;
+
+        public bool ExternalPressure_Coefficients_B_Coeff_OKHSM_Executed = false;
+
+        public bool ExternalPressure_Coefficients_C_Coeff_OKBSR_Executed = false;
+
+        public bool ExternalPressure_Coefficients_C_Coeff_OKBSP_Executed = false;
+
+        public bool ExternalPressure_Coefficients_C_Coeff_OKOST_Executed = false;
+
+        public bool ExternalPressure_Coefficients_C_Coeff_OKOSA_Executed = false;
+
+        public bool ExternalPressure_Coefficients_C_Coeff_OKHSA_Executed = false;
+
+        public bool ExternalPressure_Coefficients_C_Coeff_OKFSM_Executed = false;
+
+        public bool ExternalPressure_Coefficients_C_Coeff_OKHSM_Executed = false;
+
+        public bool ExternalPressure_Coefficients_D_Coeff_OKBSR_Executed = false;
+
+        public bool ExternalPressure_Coefficients_D_Coeff_OKBSP_Executed = false;
+
+        public bool ExternalPressure_Coefficients_D_Coeff_OKOST_Executed = false;
+
+        public bool ExternalPressure_Coefficients_D_Coeff_OKOSA_Executed = false;
+
+        public bool ExternalPressure_Coefficients_D_Coeff_OKHSA_Executed = false;
+
+        public bool ExternalPressure_Coefficients_D_Coeff_OKFSM_Executed = false;
+
+        public bool ExternalPressure_Coefficients_D_Coeff_OKHSM_Executed = false;
+
+        public bool ExternalPressure_Coefficients_E_Coeff_OKBSR_Executed = false;
+
+        public bool ExternalPressure_Coefficients_E_Coeff_OKBSP_Executed = false;
+
+        public bool ExternalPressure_Coefficients_E_Coeff_OKOST_Executed = false;
+
+        public bool ExternalPressure_Coefficients_E_Coeff_OKOSA_Executed = false;
+
+        public bool ExternalPressure_Coefficients_E_Coeff_OKHSA_Executed = false;
+
+        public bool ExternalPressure_Coefficients_E_Coeff_OKFSM_Executed = false;
+
+        public bool ExternalPressure_Coefficients_E_Coeff_OKHSM_Executed = false;
+
+        public bool ExternalPressure_Coefficients_Lref_OKBSR_Executed = false;
+
+        public bool ExternalPressure_Coefficients_Lref_OKBSP_Executed = false;
+
+        public bool ExternalPressure_Coefficients_Lref_OKOST_Executed = false;
+
+        public bool ExternalPressure_Coefficients_Lref_OKOSA_Executed = false;
+
+        public bool ExternalPressure_Coefficients_Lref_OKHSA_Executed = false;
+
+        public bool ExternalPressure_Coefficients_Lref_OKHSMFSM_Executed = false;
+
+        public bool ExternalPressure_Coefficients_F_Coeff_OKOST_Executed = false;
+
+        public bool ExternalPressure_Coefficients_F_Coeff_OKOSA_Executed = false;
+
+        public bool ExternalPressure_Coefficients_F_Coeff_OKHSMFSMHSABSPBSR_Executed = false;
+
+        public bool ExternalPressure_Coefficients_G_Coeff_OKOST_Executed = false;
+
+        public bool ExternalPressure_Coefficients_G_Coeff_OKOSA_Executed = false;
+
+        public bool ExternalPressure_Coefficients_G_Coeff_OKHSMFSMHSABSPBSR_Executed = false;
+
+        public bool ExternalPressure_Coefficients_H_Coeff_OKOST_Executed = false;
+
+        public bool ExternalPressure_Coefficients_H_Coeff_OKOSA_Executed = false;
+
+        public bool ExternalPressure_Coefficients_H_Coeff_OKHSMFSMHSABSPBSR_Executed = false;
+
+        /// <summary>
+        /// The load calculation factor flags use the same per-load-case split. The C*_0 fatigue
+        /// factors each get one flag.
+        /// </summary>
+        public bool LoadCalculationFactors_C_WV_0_OKOSA_Executed = false;
+
+        public bool LoadCalculationFactors_C_WV_0_OKOST_Executed = false;
+
+        public bool LoadCalculationFactors_C_WV_0_OKBSP_Executed = false;
+
+        public bool LoadCalculationFactors_C_WV_0_OKBSR_Executed = false;
+
+        public bool LoadCalculationFactors_C_WV_0_OKHSA_Executed = false;
+
+        public bool LoadCalculationFactors_C_WV_0_OKFSM_Executed = false;
+
+        public bool LoadCalculationFactors_C_WV_0_OKHSM_Executed = false;
+
+        public bool LoadCalculationFactors_C_QW_0_OKOSA_Executed = false;
+
+        public bool LoadCalculationFactors_C_QW_0_OKOST_Executed = false;
+
+        public bool LoadCalculationFactors_C_QW_0_OKBSP_Executed = false;
+
+        public bool LoadCalculationFactors_C_QW_0_OKBSR_Executed = false;
+
+        public bool LoadCalculationFactors_C_QW_0_OKHSA_Executed = false;
+
+        public bool LoadCalculationFactors_C_QW_0_OKFSM_Executed = false;
+
+        public bool LoadCalculationFactors_C_QW_0_OKHSM_Executed = false;
+
+        public bool LoadCalculationFactors_C_WH_0_OKOSA_Executed = false;
+
+        public bool LoadCalculationFactors_C_WH_0_OKOST_Executed = false;
+
+        public bool LoadCalculationFactors_C_WH_0_OKBSP_Executed = false;
+
+        public bool LoadCalculationFactors_C_WH_0_OKBSR_Executed = false;
+
+        public bool LoadCalculationFactors_C_WH_0_OKHSA_Executed = false;
+
+        public bool LoadCalculationFactors_C_WH_0_OKFSM_Executed = false;
+
+        public bool LoadCalculationFactors_C_WH_0_OKHSM_Executed = false;
+
+        public bool LoadCalculationFactors_C_WT_0_OKOSA_Executed = false;
+
+        public bool LoadCalculationFactors_C_WT_0_OKOST_Executed = false;
+
+        public bool LoadCalculationFactors_C_WT_0_OKBSP_Executed = false;
+
+        public bool LoadCalculationFactors_C_WT_0_OKBSR_Executed = false;
+
+        public bool LoadCalculationFactors_C_WT_0_OKHSA_Executed = false;
+
+        public bool LoadCalculationFactors_C_WT_0_OKFSM_Executed = false;
+
+        public bool LoadCalculationFactors_C_WT_0_OKHSM_Executed = false;
+
+        public bool LoadCalculationFactors_CXS_0_OKLCFFatigue_Executed = false;
+
+        public bool LoadCalculationFactors_CXP_0_OKLCFFatigue_Executed = false;
+
+        public bool LoadCalculationFactors_CXG_0_OKLCFFatigue_Executed = false;
+
+        public bool LoadCalculationFactors_CYS_0_OKLCFFatigue_Executed = false;
+
+        public bool LoadCalculationFactors_CYG_0_OKLCFFatigue_Executed = false;
+
+        public bool LoadCalculationFactors_CYR_0_OKLCFFatigue_Executed = false;
+
+        public bool LoadCalculationFactors_CZH_0_OKLCFFatigue_Executed = false;
+
+        public bool LoadCalculationFactors_CZR_0_OKLCFFatigue_Executed = false;
+
+        public bool LoadCalculationFactors_CZP_0_OKLCFFatigue_Executed = false;
+
+        public bool LoadCalculationFactors_FTL_LC_OK_Executed = false;
+
+        public bool LoadCalculationFactors_FBL_OK_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch12_Sec4_HatchCoaming_WaveLateralPressureHatchCoaming_OKOtherThanNo1HatchCoaming_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch12_Sec4_HatchCoaming_WaveLateralPressureHatchCoaming_OKNo1HatchCoaming_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch12_Sec4_HatchCoaming_HatchCoamingPlateNetThickness_OK_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch12_Sec4_HatchCoaming_HatchCoamingStiffenerNetSecMod_OK_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch12_Sec4_HatchCoaming_GeneralHorizontalWeatherDesignLoad_OK_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch12_Sec4_HatchCoaming_HatchCoamingPlateNetThickness_Type1_OK_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch12_Sec4_HatchCoaming_HatchCoamingStiffenerNetSecMod_Type1_OK_Executed = false;
+
+        public bool MELVENIX_Pt3_Ch12_Sec4_HatchCoaming_HatchCoamingShearArea_Type1_OK_Executed = false;
+
+        /// <summary>
+        /// The membrane tank rules are declared under a Sc21 prefix. They are distinct from the
+        /// Sc21 membrane flags that carry the MELVENIX_Pt5_Ch7 prefix earlier in the file.
+        /// </summary>
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_AllowableStressForPlasticDeformationTypeC_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_MinimumVapourPressureC_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_MinimumVapourPressureA_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_MinimumVapourPressure_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_Pc_Cylindrical_Shell_Z_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_Pc_Cylindrical_Shell_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_Py_Cylindrical_Shell_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_Pc_Dished_End_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_Py_Dished_End_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_Ix_Stiffening_Rings_Ls_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_Ix_Stiffening_Rings_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_ShellsAndDishedEndsTmin_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_OpeningsNotRequiringReinforcement_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_OpeningRequiredReinforcement_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_OpeningRequiredReinforcementLimitShell_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_OpeningRequiredReinforcementLimitBranch_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_CylindricalShellsTmin_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_DishedEndsTmin_Executed = false;
+
+        public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_SphericalShellsTmin_Executed = false;
+
+        #region Singleton
+
+        /// <summary>
+        /// This is the backing field for the single shared instance. It starts null, and this file
+        /// contains no code that creates or returns the instance.
+        /// </summary>
+        private static AllRuleBases _instance = null;
+
+        #endregion
+    }
+}

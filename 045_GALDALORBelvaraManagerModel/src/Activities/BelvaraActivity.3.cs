@@ -1,0 +1,93 @@
+using System;
+using Autofac;
+using GALDALOR.Belvara.Manager.Aspect;
+using GALDALOR.Belvara.Manager.Common;
+using GALDALOR.Belvara.Manager.Common.Path;
+using GALDALOR.Belvara.Manager.Log;
+using GALDALOR.Belvara.Manager.Model.Commands.Input;
+using GALDALOR.Belvara.Manager.Model.Commands.Output;
+using GALDALOR.Belvara.Manager.Presentation.Core.Extensions;
+using GALDALOR.Belvara.Manager.Utility;
+using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
+using System.ComponentModel;
+using GALDALOR.Belvara.Commons.ExecutionModel;
+using GALDALOR.Belvara.Manager.Common.Settings;
+using GALDALOR.Belvara.Manager.Exceptions;
+using GALDALOR.Belvara.Manager.Model.Settings;
+
+
+namespace GALDALOR.Belvara.Manager.Model.Activities
+{
+    public abstract partial class BelvaraActivity : LeafActivity
+    {
+        [Browsable(false)]
+        public virtual string DefaultCmdInputFileName
+        {
+            // Subclasses that use a default command input file must override this; the base getter
+            // always throws.
+            get { throw new NotSupportedException("Default command input file is not defined for the activity."); }
+        }
+
+        [Browsable(false)]
+        public virtual string ExecutablePath
+        {
+            // Subclasses that run a program must override this; the base getter always throws.
+            get { throw new NotSupportedException("Exec path is not defined for the activity."); }
+        }
+
+        [Browsable(false)]
+        public bool HasNoCmdInputFile
+        {
+            // True only when input is non-interactive and no command input file is used; either
+            // condition failing makes it false.
+            get { return InputMode == InputMode.NotInteractive && !IsCmdInputFileEnabled; }
+            // Setting true forces both conditions; setting false only re-enables the command input
+            // file and leaves InputMode unchanged, so reading back may not mirror the value set.
+            set
+            {
+                if (value)
+                {
+                    InputMode = InputMode.NotInteractive;
+                    IsCmdInputFileEnabled = false;
+                }
+                else
+                {
+                    IsCmdInputFileEnabled = true;
+                }
+            }
+        }
+
+        [Description("Mode of input, interactive or other")]
+        [Category(" General")]
+        [Browsable(true)]
+        [PropertyOrder(30)]
+        public InputMode InputMode { get; set; }
+
+        [Browsable(false)]
+        public bool IsCmdInputFileEnabled { get; set; }
+
+        [Browsable(false)]
+        public bool IsCmdInputFileUnderWorkspace
+        {
+            get { return CmdInputContent.IsFileUnderWorkspace(); }
+        }
+
+        [Browsable(false)]
+        public bool IsDatabaseNew
+        {
+            // The database counts as new only when neither the database file nor the sesdat
+            // directory exists.
+            get { return !DatabaseFileInfo.FileExists() && !SesdatDirectory.DirectoryExists(); }
+        }
+
+
+        [Browsable(false)]
+        public bool IsInputModeEnabled { get; set; }
+
+        [Description("Previous command input file")]
+        [Category(" General")]
+        [Browsable(true)]
+        [PropertyOrder(11)]
+        public string PreviousCmdInputFile { get; set; }
+    }
+}

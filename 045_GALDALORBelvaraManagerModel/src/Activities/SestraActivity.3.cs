@@ -1,0 +1,91 @@
+using System.ComponentModel;
+using GALDALOR.Commons.Geometry;
+using GALDALOR.Belvara.Commons.ExecutionModel.Helpers;
+using GALDALOR.Belvara.Manager.Log;
+using GALDALOR.Belvara.Manager.Model.ElementDescription;
+using GALDALOR.Belvara.Manager.Model.Utilities;
+using GALDALOR.Belvara.Manager.Model.WB;
+using GALDALOR.Belvara.Manager.Preferences;
+using GALDALOR.Belvara.Manager.Presentation.Util;
+using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
+
+
+namespace GALDALOR.Belvara.Manager.Model.Activities
+{
+    /// <summary>
+    /// Represents an activity that executes Sestra for a sesambr or sestra data file.
+    /// </summary>
+    public partial class SestraActivity : ActivityWithInputFile, ICustomTypeDescriptor, IHasReactionForcesCentre
+    {
+        
+
+        /// <summary>
+        /// Prefix of load files
+        /// </summary>
+        [Category(" General")]
+        [Description("Prefix of load files")]
+        [Browsable(true)]
+         [PropertyOrder(25)]
+        public string LoadFilePrefix { get; set; }
+
+        /// <summary>
+        /// Format of output (results) file
+        /// </summary>
+        [Category(" General")]
+        [Description("Format of output (results) file")]
+        [Browsable(true)]
+        [PropertyOrder(28)]
+        public SestraFileType OutputFileFormat { get; set; }
+
+        /// <summary>
+        /// TensionCompression Load Cases
+        /// </summary>
+        [Category("TensionCompression")]
+        [Description("TensionCompression Load Cases")]
+        [Browsable(true)]
+        [PropertyOrder(12)]
+        public string TCLoadCases { get; set; }
+
+
+        /// <summary>
+        /// Superelement number
+        /// </summary>
+        [Category(" General")]
+        [Browsable(true)]
+        [Description("Superelement number - an identifier of the superelement")]
+        [PropertyOrder(16)]
+        public int SuperElementNumber { get; set; }
+
+        /// <summary>
+        /// Print reactions in individual nodes and springs to ground
+        /// </summary>
+        [Category("Static")]
+        [Browsable(true)]
+        [Description("Print reactions in individual nodes and springs to ground")]
+        [PropertyOrder(4)]
+        public bool PrintReaction { get; set; }
+
+        /// <summary>
+        /// Compute center of gravity
+        /// </summary>
+        [Category("Static")]
+        [Description("Compute center of gravity")]
+        [Browsable(true)]
+        [PropertyOrder(3)]
+        public bool CenterOfGravity { get; set; }
+
+
+        /// <summary>
+        /// DataCheck only execution of SESTRA
+        /// </summary>
+        [Category("Static")]
+        [Description("Do data check only")]
+        [Browsable(true)]
+        [PropertyOrder(0)]
+        public bool DataCheckOnly { get; set; }
+
+    
+
+    }
+
+}

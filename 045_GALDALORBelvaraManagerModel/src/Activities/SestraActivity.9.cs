@@ -1,0 +1,133 @@
+using GALDALOR.Commons.ComponentModel;
+using GALDALOR.Commons.ObservableModel;
+using GALDALOR.Commons.Scripting.AutoCompletion;
+using GALDALOR.Belvara.Commons.ExecutionModel;
+using GALDALOR.Belvara.Manager.Aspect;
+using GALDALOR.Belvara.Manager.Common;
+using GALDALOR.Belvara.Manager.Common.CustomCmd;
+using GALDALOR.Belvara.Manager.Model.Utilities;
+using GALDALOR.Belvara.Manager.ScriptConverter;
+using GALDALOR.Belvara.Manager.Task;
+using GALDALOR.Belvara.Manager.Task.BelvaraArguments.UpdatedDataModel;
+using GALDALOR.Belvara.Manager.Task.BelvaraArguments.UpdatedDataModel.DomainModel;
+using GALDALOR.Belvara.Manager.Task.BelvaraArguments.UpdatedDataModel.DomainModel.ContributingSpecifications;
+using GALDALOR.Belvara.Manager.Task.BelvaraTasks;
+using System.ComponentModel;
+using System.Windows;
+using GALDALOR.Belvara.Manager.Task.BelvaraArguments.Translators;
+using GALDALOR.Belvara.Manager.Task.SestraArguments;
+using GALDALOR.Belvara.Manager.Presentation.Core.Contracts;
+using GALDALOR.Belvara.Manager.Presentation.Core.Transformation;
+using GALDALOR.Belvara.Manager.Task.BelvaraArguments;
+using GALDALOR.Belvara.Manager.Presentation.Core.DependencyInjection;
+using GALDALOR.Belvara.Manager.Presentation.Core;
+using GALDALOR.Belvara.Manager.Common.Dialogs;
+using System.Xml.Serialization;
+using GALDALOR.Belvara.Manager.Task.BelvaraArguments.Factories;
+using GALDALOR.Belvara.Manager.Task.BelvaraArguments.Workspaces;
+using GALDALOR.Belvara.Manager.Model.ExistingDataModel;
+using GALDALOR.Belvara.Manager.Task.BelvaraExecution;
+using GALDALOR.Belvara.Manager.Common.Entities;
+using GALDALOR.Belvara.Manager.Task.SettingsUI;
+using GALDALOR.Belvara.Manager.Task.BelvaraArguments.UpdatedDataModel.DomainModel.LoadSpecifications;
+using GALDALOR.Belvara.Manager.Task.BelvaraArguments.UpdatedDataModel.DomainModel.Analysis;
+using GALDALOR.Belvara.Manager.Task.BelvaraArguments.UpdatedDataModel.DomainModel.Analysis.Hydrodynamics;
+using GALDALOR.Belvara.Manager.Task.BelvaraArguments.UpdatedDataModel.DomainModel.ContributingSpecifications.MoorMasterArguments;
+using GALDALOR.Belvara.Manager.Task.BelvaraArguments.UpdatedDataModel.DomainModel.ContributingSpecifications.MoorMasterArguments.ForTopAction;
+using GALDALOR.Belvara.Manager.Common.CustomException;
+using GALDALOR.Belvara.Manager.Task.BelvaraExecution.WordReportExecution;
+using GALDALOR.Belvara.Manager.Model.Storage;
+using GALDALOR.Belvara.Manager.Task.BelvaraArguments.UpdatedDataModel.DomainModel.Model;
+using GALDALOR.Belvara.Manager.Task.BelvaraArguments.UpdatedDataModel.DomainModel.Results;
+using GALDALOR.Belvara.Commons.ExecutionModel.Execution;
+using System.Runtime.Versioning;
+using GALDALOR.Commons.ComponentModel.Autofac;
+using GALDALOR.Belvara.Manager.Log;
+
+namespace GALDALOR.Belvara.Manager.Model.Activities
+{
+    public partial class SestraActivity : ActivityWithInputFile, ICustomTypeDescriptor, IHasReactionForcesCentre
+    {
+        [Browsable(false)]
+        public bool IsTCLoadCasesEnabled
+        {
+            get
+            {
+                // True when any of the dynamic, time domain or cyclic load history analyses is on,
+                // so it always tracks those three switches and is never stored on its own.
+                return IsDynamicAnalysisEnabled ||
+                       IsTimeDomainAnalysisEnabled ||
+                       IsCyclicLoadsHistoryEnabled;
+            }
+
+            // Assignments are ignored, which lets a two-way binding write back without error while
+            // the value stays derived from the three switches.
+            set { }
+        }
+
+
+        /// <summary>
+        /// Hidden from property grids through Browsable(false), like every switch in this file.
+        /// </summary>
+        [Browsable(false)]
+        public bool IsDynamicAnalysisEnabled
+        {
+            // Every switch reads and writes through LaunchSestraArguments and holds no state here,
+            // so that object must be set before any of these properties is used.
+            get { return LaunchSestraArguments.IsDynamicAnalysisEnabled; }
+            set { LaunchSestraArguments.IsDynamicAnalysisEnabled = value; }
+        }
+
+        [Browsable(false)]
+        public bool IsTimeDomainAnalysisEnabled
+        {
+            get { return LaunchSestraArguments.IsTimeDomainAnalysisEnabled; }
+            set { LaunchSestraArguments.IsTimeDomainAnalysisEnabled = value; }
+        }
+
+        [Browsable(false)]
+        public bool IsStoreReactionForcesEnabled
+        {
+            get { return LaunchSestraArguments.IsStoreReactionForcesEnabled; }
+            set
+            {
+                LaunchSestraArguments.IsStoreReactionForcesEnabled = value;
+                // Turning off stored reaction forces also turns off the reaction forces centre,
+                // because a centre is only kept while forces are stored. The nested setter assigns
+                // false and does not call back here.
+                if (value == false)
+                    IsReactionForcesCentreEnabled = false;
+            }
+        }
+
+        [Browsable(false)]
+        public bool IsReactionForcesCentreEnabled
+        {
+            get { return LaunchSestraArguments.IsReactionForcesCentreEnabled; }
+            set
+            {
+                LaunchSestraArguments.IsReactionForcesCentreEnabled = value;
+
+                // Enabling the centre forces stored reaction forces on, the reverse of the rule
+                // above. The nested setter sees true and does not clear the centre, so the two
+                // setters never loop.
+                if (value == true)
+                    IsStoreReactionForcesEnabled = true;
+            }
+        }
+
+        [Browsable(false)]
+        public bool IsTimeStepToleranceEnabled
+        {
+            get { return LaunchSestraArguments.IsTimeStepToleranceEnabled; }
+            set { LaunchSestraArguments.IsTimeStepToleranceEnabled = value; }
+        }
+
+        [Browsable(false)]
+        public bool IsCyclicLoadsHistoryEnabled
+        {
+            get { return LaunchSestraArguments.IsCyclicLoadsHistoryEnabled; }
+            set { LaunchSestraArguments.IsCyclicLoadsHistoryEnabled = value; }
+        }
+    }
+}

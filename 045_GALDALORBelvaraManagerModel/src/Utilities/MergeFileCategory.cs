@@ -1,0 +1,12 @@
+namespace GALDALOR.Belvara.Manager.Model.Utilities
+{
+    /// <summary>
+    /// Keys grouping the merge file settings of a job.
+    /// </summary>
+    internal enum MergeFileCategory
+    {
+        MergeFilePath,
+        MergeFilePrefix,
+        MergeFileFormat
+    }
+}

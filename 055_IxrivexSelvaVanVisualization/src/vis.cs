@@ -1,0 +1,7 @@
+namespace Ixrivex.SelvaVan.Visualization {
+/// <summary>
+/// Declares no members. Native calls go through visPINVOKE instead.
+/// </summary>
+public class vis {
+}
+}

@@ -1,0 +1,9 @@
+namespace Ixrivex.SelvaVan.UnstructGrid {
+
+/// <summary>
+/// Has no members; nothing in this file adds state or behaviour.
+/// </summary>
+public class ug {
+}
+
+}

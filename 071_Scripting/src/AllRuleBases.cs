@@ -1,0 +1,1031 @@
+using System;
+using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.Nauticus.Hull.CsisModel;
+using GALDALOR.Nauticus.Hull.HullModel;
+using OBBEBEX.ShipRules.PanelCalcComponent;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent.Elements;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent.Services;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+
+
+
+namespace Scripting
+{
+    public partial class AllRuleBases
+    {
+        #region Constructor and Instatiating
+
+        /// <summary>
+        /// Runtime services handle for the rule engine. It is private and has no initializer, so it
+        /// stays null until some member of this partial class assigns it; anything reading it must
+        /// run after that assignment.
+        /// </summary>
+        private IRuleRuntimeServices rts;
+
+        // Initializing to flag tablerules as unexecuted during the start of the execution
+        public Boolean LCF_OK_Tablerule_Executed;
+        /// <summary>
+        /// Each table-rule flag is a plain public field with no initializer. The language sets
+        /// every one to false when an instance is created, which is the unexecuted state the
+        /// comment above describes. Any code can set or clear them directly, and nothing here
+        /// resets them between evaluations.
+        /// </summary>
+        public Boolean LCFFatigue_OK_Tablerule_Executed;
+        public Boolean Kp_FSM_Tablerule_Executed;
+        public Boolean Kp_HSA_OK_Tablerule_Executed;
+        public Boolean Kp_HSM_OK_Tablerule_Executed;
+        public Boolean Kp_OSA_OK_Tablerule_Executed;
+        public Boolean Kp_OST_OK_Tablerule_Executed;
+        public Boolean KpFatigue_FSM_Tablerule_Executed;
+        public Boolean KpFatigue_HSM_OK_Tablerule_Executed;
+        public Boolean KpFatigue_OST_OK_Tablerule_Executed;
+        /// <summary>
+        /// Pressure table flags are kept one per load case suffix rather than in a shared flag.
+        /// Marking one case as executed therefore says nothing about the others.
+        /// </summary>
+        public Boolean PW_BSP_Tablerule_Executed;
+        public Boolean PW_BSR_Tablerule_Executed;
+        public Boolean PW_FSM_Tablerule_Executed;
+        public Boolean PW_HSA_Tablerule_Executed;
+        public Boolean PW_HSM_Tablerule_Executed;
+        public Boolean PW_OSA_Tablerule_Executed;
+        public Boolean PW_OST_Tablerule_Executed;
+        /// <summary>
+        /// The Fatigue variants are separate fields from the strength variants of the same table.
+        /// Setting the strength flag does not mark the fatigue table as executed, and the reverse
+        /// is also true.
+        /// </summary>
+        public Boolean PWFatigue_BSP_Tablerule_Executed;
+        public Boolean PWFatigue_BSR_Tablerule_Executed;
+        public Boolean PWFatigue_FSM_Tablerule_Executed;
+        public Boolean PWFatigue_HSM_Tablerule_Executed;
+        public Boolean PWFatigue_OST_Tablerule_Executed;
+        public Boolean DistributionFactorCF_OK_Tablerule_Executed;
+        public Boolean CoefficientbOfCh4Sc5_OK_Tablerule_Executed;
+        public Boolean PDmin_OK_Tablerule_Executed;
+        public Boolean Fyz_BSP_OK_Tablerule_Executed;
+        public Boolean Fyz_OSA_OK_Tablerule_Executed;
+        public Boolean Fyz_OST_OK_Tablerule_Executed;
+        public Boolean FyzFatigue_BSP_OK_Tablerule_Executed;
+        public Boolean FyzFatigue_OST_OK_Tablerule_Executed;
+        public Boolean Ka_FSM_OK_Tablerule_Executed;
+        public Boolean Ka_HSA_OK_Tablerule_Executed;
+        public Boolean Ka_HSM_OK_Tablerule_Executed;
+        public Boolean Ka_OSA_OK_Tablerule_Executed;
+        public Boolean Ka_OST_OK_Tablerule_Executed;
+        public Boolean KaFatigue_FSM_OK_Tablerule_Executed;
+        public Boolean KaFatigue_HSM_OK_Tablerule_Executed;
+        public Boolean KaFatigue_OST_OK_Tablerule_Executed;
+        /// <summary>
+        /// Several testing load height tables differ only by the suffix in their names. Each keeps
+        /// its own flag, so adding another variant needs a new field here and does not reuse an
+        /// existing one.
+        /// </summary>
+        public Boolean TableRV5_Pt3_Ch4_Sec6_TestingLoadHeight_Tablerule_Executed;
+        public Boolean TableHSR_Ch4_Sc6_Table4_FloodedLevel_Tablerule_Executed;
+        public Boolean TableHSR_Ch4_Sc6_Table5_StaticFloodedPressure_Tablerule_Executed;
+        public Boolean TableHSR_Ch4_Sc6_Table7_ResultantPressure_Tablerule_Executed;
+        public Boolean TableHSR_Ch4_Sc6_Table6_StaticFloodedForce_Tablerule_Executed;
+        public Boolean TableHSR_Ch4_Sc6_Table7_ResultantForce_Tablerule_Executed;
+        public Boolean TableRV5_Pt3_Ch6_Sec4_Table_1_CaMax_Tablerule_Executed;
+        public Boolean TableRV5_Pt3Ch6Sec5Table4_CsMax_Tablerule_Executed;
+        public Boolean TableRV5_Pt3_Ch6_Sec5_Table_2_Tablerule_Executed;
+        public Boolean TableRV5_Pt3_Ch6_Sec5_Table_5_Fbdg_Fm_Tablerule_Executed;
+        public Boolean TableHSR_Ch6_Sc3_PrimSupportMemberMinimumNetThickness_Tablerule_Executed;
+        public Boolean TableRV5_Pt3_Ch10_Sec5_Table_1_CaMax_Tablerule_Executed;
+        /// <summary>
+        /// This flag and the one for the same table without a suffix are independent. Code that
+        /// checks one flag must not assume the other matches it.
+        /// </summary>
+        public Boolean LCF_Jul2018_OK_Tablerule_Executed;
+        public Boolean TableOBBEBEX_Pt3_Ch4_Sec2_LoadCombinationFactorsFatigue_Jan2018_Tablerule_Executed;
+        public Boolean Ka_OSA_Jan2017_OK_Tablerule_Executed;
+        public Boolean TableRV5_Pt3_Ch4_Sec6_TestingLoadHeight_July2020_Tablerule_Executed;
+        public Boolean TableRV5_Pt3_Ch4_Sec6_TestingLoadHeight_July2023_Tablerule_Executed;
+        public Boolean TableRV5_Pt3_Ch4_Sec6_TestingLoadHeight_Jan2017_Tablerule_Executed;
+        public Boolean LCF_Jan2017_OK_Tablerule_Executed;
+
+
+        // Initializing to flag methods as unexecuted (before the execution starts).
+
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_A0_OKAccelerationParameter_Executed;
+        /// <summary>
+        /// Method flags follow the same default-false rule as the table flags. A method group such
+        /// as Fp_OK has one flag per variant, so each variant is tracked on its own.
+        /// </summary>
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_AHeave_OKAccelerationHeaveVertical_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueRollMotion_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatiguePitchMotion_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueSurgeAcc_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueHeaveAcc_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueHorizontalWBM_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKStrengthAssessment_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueSwayAcc_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fp_OKFatigueSeaPressureFSM_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fp_OKFatigueSeaPressureOST_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fp_OKFatigueSeaPressureBSP_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fp_OKFatigueSeaPressureBSR_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fp_OKFatigueSeaPressureHSM_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueVerticalWSF_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueTorsionalWM_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueRollAcc_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatiguePitchAcc_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueVerticalWBM_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_ASway_OKAccelerationSwayTransverse_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_ASurge_OKAccelerationSurgeLongitudinal_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Tp_OKPitchPeriod_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_PitchLambda_OK_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_PitchAmplitude_OK_Executed;
+        /// <summary>
+        /// The paired Is and IsNot flags, such as bilge keel here and at the IsNotShipWithBilgeKeel
+        /// field below, are separate fields. Both can be false at once, for example before either
+        /// check has run, so the truth of one cannot be read from the other.
+        /// </summary>
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_IsShipWithBilgeKeel_OK_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_FBK_OKCoefficientWithoutBilgeKeel_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_FBK_OKCoefficientWithBilgeKeel_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Kr_OKRollRadiusOfGyration_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_IsFullLoadCondition_OK_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_IsNormalBallastCondition_OK_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_IsHeavyBallastCondition_OK_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Tr_OKRollPeriodFromGMAndKr_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Tr_OKRollPeriodSpecified_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_RollAmplitude_OK_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_AX_OKReferenceAccelerationLongitudinal_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_AY_OKReferenceAccelerationTransverse_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_AZ_OKReferenceAccelerationVertical_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_R_OKVerticalCoordinateOfShipRotationCentre_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_APitchX_OKAccelerationPitchLongitudinal_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_ARollY_OKAccelerationRollTransverse_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_ARollZ_OKAccelerationRollVertical_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_APicthZ_OKAccelerationPitchVertical_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_IsNotShipWithBilgeKeel_OK_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Ts_OKScantlingDraught_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_GM_OKMetacentricHeight_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_FT_OKRatioBetweenDraftAtLoadingConditionAndScantlingDraft_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_ARoll_OKRollAcceleration_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_APitch_OKPitchAcceleration_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_AXenv_OKEnvelopeLongitudinalAcceleration_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_AYenv_OKEnvelopeTransverseAcceleration_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_AZenv_OKEnvelopeVerticalAcceleration_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Fps_OKFatigue_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Fps_OKBallastExchange_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Fps_OKExtreme_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Ffa_OKFatigueCoefficient_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_F_Vib_OK_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_F_R_OK_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_F_L_OKCorrectionFactorBasedOnLEvelopeAccelerationX_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_F_V_OKCorrectionFactorBasedOnSpeedEvelopeAccelerationX_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_AZenv_Pitch_OKEnvelopeVerticalAccelerationInHeadSea_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_AZenv_Roll_OKEnvelopeVerticalAccelerationInBeamSea_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_AX_U_OKEnvelopeLongitudinalAccelerationForDeckCargoUnitsAndHeavyEquipment_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_AY_U_OKEnvelopetRansverseAccelerationForDeckCargoUnitsAndHeavyEquipment_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_AZ_U_OKEnvelopeVerticalAccelerationForDeckCargoUnitsAndHeavyEquipment_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_LoadCombinationFactors_OK_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_LoadCombinationFactorsFatigue_OK_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Fr2_OK_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_Fr1_OK_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_AX_Param_OKReferenceAccelerationLongitudinal_Executed;
+        public Boolean HSR_Ch4_Sc2_MotionsAndAccelerations_AY_Param_OKReferenceAccelerationTransverse_Executed;
+        /// <summary>
+        /// Symbol flags start false like the others. A symbol that is needed many times only
+        /// appears executed once its flag has been set to true.
+        /// </summary>
+        public Boolean HSR_Ch1_Symbols_L_OKRuleLength_Executed;
+        public Boolean HSR_Ch1_Symbols_G_OKGravitationalConstant_Executed;
+        public Boolean HSR_Ch1_Symbols_T_OKDraughtOfShip_Executed;
+        public Boolean HSR_Ch1_Symbols_Tlc_OKMidshipDraught_Executed;
+        public Boolean HSR_Ch1_Symbols_Pi_OKTheNumberPi_Executed;
+        public Boolean HSR_Ch1_Symbols_V_OKShipSSpeed_Executed;
+        public Boolean HSR_Ch1_Symbols_B_OKMouldedBreadthOfShip_Executed;
+        public Boolean HSR_Ch1_Symbols_D_OKDepthOfShip_Executed;
+        public Boolean HSR_Ch1_Symbols_PrLev_OKProbabilityLevel_Executed;
+        public Boolean HSR_Ch1_Symbols_PrLev4_OKProbabilityLevel10E4_Executed;
+        public Boolean HSR_Ch1_Symbols_PrLev8_OKProbabilityLevel10E8_Executed;
+        public Boolean HSR_Ch1_Symbols_Cb_OKTotalBlockCoefficient_Executed;
+        public Boolean HSR_Ch1_Symbols_Rho_Seawater_OKDensityOfSeawater_Executed;
+        public Boolean HSR_Ch1_Symbols_DegreesToRadians_OK2_Executed;
+        public Boolean HSR_Ch1_Symbols_Lbp_OKLengthBetweenPerpendiculars_Executed;
+        public Boolean HSR_Ch1_Symbols_SectionScantlingValues_OK_Executed;
+        public Boolean HSR_Ch1_Symbols_DegreesPerRadian_OK_Executed;
+        public Boolean HSR_Ch1_Symbols_Tmf_OKMin_DesignDraughtAtFE_Executed;
+        public Boolean HSR_Ch1_Symbols_Tma_OKMin_DesignDraughtAtAE_Executed;
+        public Boolean HSR_Ch1_Symbols_XAE_OKXCoOrinateRelativeToAE_Executed;
+        public Boolean HSR_Ch1_Symbols_T_SCScantlingDraught_Executed;
+        public Boolean HSR_Ch1_Symbols_T_BALBallastDraughtMinimumMidship_Executed;
+        public Boolean HSR_Ch1_Symbols_L_1_MinThk_OK_Executed;
+        public Boolean HSR_Ch1_Symbols_L_2_MinThk_OK_Executed;
+        public Boolean HSR_Ch1_Symbols_StdHeightOfSuperstructure_OK_Executed;
+        public Boolean HSR_Ch1_Symbols_Cb_LC_OKTotalBlockCoefficientLoadingConditionDependent_Executed;
+        public Boolean HSR_Ch1_Symbols_Cwp_OKWaterplaneCoefficient_Executed;
+        public Boolean HSR_Ch1_Symbols_Cwp_LC_OKWaterplaneCoefficientLoadingConditionDependent_Executed;
+        /// <summary>
+        /// Load case factors come in pairs, an LCF flag and an LCFFatigue flag for each component.
+        /// The two members of a pair must be set separately.
+        /// </summary>
+        public Boolean HSR_Ch4_Sc4_LoadCases_CXG_OKLCFFatigue_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CXG_OKLCF_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CXP_OKLCFFatigue_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CXP_OKLCF_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CXS_OKLCFFatigue_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CXS_OKLCF_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CYG_OKLCFFatigue_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CYG_OKLCF_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CYR_OKLCFFatigue_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CYR_OKLCF_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CYS_OKLCFFatigue_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CYS_OKLCF_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CZP_OKLCFFatigue_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CZP_OKLCF_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CZH_OKLCFFatigue_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CZH_OKLCF_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CZR_OKLCFFatigue_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CZR_OKLCF_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CWV_OKLCFFatigue_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CWV_OKLCF_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CWH_OKLCFFatigue_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CWH_OKLCF_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsAbaftOfAmidships_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsForwardOfAmidships_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CQW_OKLCFFatigue_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CQW_OKLCF_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsNotForwardOfAmidships_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_LC_OKInternalLoadCaseNumber2_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_LC_OKInternalLoadCaseNumber1_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_Flp_OKFactorDependingOnLongitudinalPositionAlingTheShip_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CWT_OKLCFFatigue_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_CWT_OKLCF_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseHSM_1_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseHSM_2_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseHSA_1_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseHSA_2_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseFSM_1_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseFSM_2_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSR_1P_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSR_2P_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSR_1S_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSR_2S_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSP_1P_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSP_2P_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSP_1S_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSP_2S_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseOST_1P_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseOST_2P_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseOST_1S_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseOST_2S_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseOSA_1P_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseOSA_2P_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseOSA_1S_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseOSA_2S_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSR_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSP_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSRorBSP_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseHSM_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseHSA_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseFSM_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseOST_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsLoadCaseOSA_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_IsStaticLoadScenario_OK_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_Flp_OST_OKFactorForTorsionalMomentOST_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_Flp_OSA_OKFactorForTorsionalMomentOSA_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_LC_Enum_OKLoadCaseEDW_Executed;
+        public Boolean HSR_Ch4_Sc4_LoadCases_TR_NonDim_OKNonDimensionalRollPeriod_Executed;
+        /// <summary>
+        /// Hull girder load flags cover hogging, sagging, harbour and flooded variants as distinct
+        /// fields. The state of one condition gives no information about another.
+        /// </summary>
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Mswh_OKVerticalStillWaterBendingMomentSeagoingHoggingAmidships_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Msws_OKVerticalStillWaterBendingMomentSeagoingSaggingAmidships_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Mwvh_OKVerticalWaveBendingMomentHogging_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_AFQ_OKAInTableForDistributionFactorFQ_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_QWV_OKVerticalWaveShearForcePositive_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_QWV_OKVerticalWaveShearForceNegative_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Mwh_OKHorizontalWaveBendingMoment_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_IsSaggingCondition_OK_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_IsHoggingCondition_OK_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_IsIntactCondition_OK_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_IsFloodedCondition_OK_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_IsHarbourCondition_OK_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Mwvs_OKVerticalWaveBendingMomentSagging_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_IsNotHarbourCondition_OK_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Msw_OKHarbour_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Msw_OKSectionScantlings_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Msw_OKSeagoing_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Mwv_OKSagging_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Mwv_OKHogging_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_QSW_OKVerticalWaveShearForceStillWaterConditionSagging3_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_QSW_OKVerticalWaveShearForceStillWaterConditionSagging2_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_QSW_OKVerticalWaveShearForceStillWaterConditionHogging3_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_QSW_OKVerticalWaveShearForceStillWaterConditionHogging2_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_QSW_OKVerticalWaveShearForceStillWaterConditionSagging_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_QSW_OKVerticalWaveShearForceStillWaterConditionHogging_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_IsSectionScantlings_OK_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_IsNotSectionScantlings_OK_Executed;
+        /// <summary>
+        /// The numbered SectionScantlings flags are separate variants of the same method. The
+        /// numbers come from the names only, and their order here means nothing.
+        /// </summary>
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Msw_SectionScantlings_OK6_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Msw_SectionScantlings_OK5_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Msw_SectionScantlings_OK2_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Msw_SectionScantlings_OK3_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Msw_SectionScantlings_OK4_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Msw_SectionScantlings_OK_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_IsNotFloodedCondition_OK_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Cw_2024_OKWaveCoefficient_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_FBeta_OKHeadingCorrectionFactor1_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_FBeta_OKHeadingCorrectionFactor2_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_FBeta_OKHeadingCorrectionFactorFatigue_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fsw_OKStillWaterVBMDistributionFactor_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fm_2024_OKWaveVBMDistributionFactor_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Mswhmin_OKMinimumVerticalStillWaterBendingMomentHogging_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Mswsmin_OKMinumumVerticalStillWaterBendingMomentSagging_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Mswpmin_OKVerticalStillWaterBendingMomentHarbour_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fqpos_OKPositiveVerticalWaveShearForceFactor_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fqneg_OKNegativeVerticalWaveShearForceFactor_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Qwvpos_OKVerticalWaveShearForcePositive_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Qwvneg_OKVerticalWaveShearForceNegative_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Qwvppos_OKVerticalWaveShearForceHarbourPositive_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Ft1_OKWaveTorsionalMomentDistributionFactor_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Ft2_OKWaveTorsionalMomentDistributionFactor_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Mwt1_OKWaveTorsionalMomentComponent_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Mwt2_OKWaveTorsionalMomentComponent_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Mwt_OKWaveTorsionalMoment_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_MwvLC_OKSagging_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_MwvLC_OKHogging_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_QwvLC_OK2_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_QwvLC_OK1_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_MwhLC_OK_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_MwtLC_OK_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_IsHarbourSDCondition_OK_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_IsSeagoingExtremeCondition_OK_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_IsHarbourSCondition_OK_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fnlvh_2024_OKNonlinearEffectsHog_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fnlvs_2024_OKNonlinearEffectsSagFatigueAssessment_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fnlvs_2024_OKNonlinearEffectsSagStrengthAssessment_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_IsFloodedSCondition_OK_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_IsFloodedSDCondition_OK_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fnlh_OKCoefficientForNonlinearEffects_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_IsTestingCondition_OK_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fm_Buckling_OKWaveVBMDistributionFactorBuckling_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_C_V_OKFactor_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_C_AV_OKFactor_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_C_AF_OKFactor_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fm_Max_OKMaxWaveVBMDistributionFactor_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Qsw_Min_OK_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fqs_OK_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Mst_Max_OKMaximumAbsoluteValueOfMstAlongTheShip_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_MwtLC_Max_OKMaximumAbsouluteWaveTorsionalMomentAlongShipLenght_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_MwvLC_FA_OKFatigueAssesmentSagging_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_MwvLC_FA_OKFatigueAssesmentHogging_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_MwvLC_FA_S11A_OK_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Mst_OKPermissibleStillWaterTorsionMomentInSeagoingCondition_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Mst_P_OKPermissibleStillWaterTorsionMomentInHarbourCondition_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Mst_P_Max_OKMaximumAbsoluteValueOfMst_PAlongTheShip_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fqpos_Max_OKMaxWaveSFMDistributionFactor_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fqneg_Max_OKMaxWaveSFMDistributionFactor_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fqpos_Buckling_OKWaveSFDistributionFactorBuckling_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fqneg_Buckling_OKWaveSFDistributionFactorBuckling_Executed;
+        /// <summary>
+        /// This flag marks a method that adds to a list. If it is set back to false within one
+        /// evaluation and the method runs again, whether items are added twice depends on code that
+        /// is not in this file.
+        /// </summary>
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_AddHullGirderLoadToList_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_F_R_OKFactorRelatedToTheOperationalProfile_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Cw_OKWaveCoefficient2_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Cw_OKWaveCoefficient1_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fx_OKShipOperationFactorFatigue_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fx_OKShipOperationFactorStrength_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_XPrime_Vwsf_OKXPrimeForVerticalWaveShearForceFatigue_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_XPrime_Vwsf_OKXPrimeForVerticalWaveShearForceStrength_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_XPrime_Vwbm_OKXPrimeForVerticalWaveBendingMomentFatigue_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_XPrime_Vwbm_OKXPrimeForVerticalWaveBendingMomentStrength_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_XPrime_Wtm_OKXPrimeForWaveTorsionalMoment_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_XPrime_Hwbm_OKXPromeForHorizontalWaveBendingMoment_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Qwvh_OKWaveShearForceHogging_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Qwvs_OKWaveShearForceSagging_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_VSF_Aft_OKAftWaveShearForce_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_VSF_Mid_OKMidWaveShearForce_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_VSF_Fore_OKForeWaveShearForce_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fax_WaveShearForce_OKFunctionFaX_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Ffx_WaveShearForce_OKFunctionFfX_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fmx_WaveShearForce_OKFunctionFmX_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fnlvh_OKNonlinearEffectsHogStrengthAssessment_Executed;
+        public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fnlvs_OKNonlinearEffectsSagStrengthAssessment_Executed;
+        /// <summary>
+        /// Design load coordinate getters have one flag per axis and per source. Setting the X flag
+        /// does not mark Y or Z as executed.
+        /// </summary>
+        public Boolean HSR_Ch4_DesignLoads_GetFromLocalStruct_X_OKReferenceCoordinateX_Executed;
+        public Boolean HSR_Ch4_DesignLoads_GetFromLocalStruct_Y_OKReferenceCoordinateY_Executed;
+        public Boolean HSR_Ch4_DesignLoads_GetFromLocalStruct_Z_OKReferenceCoordinateZ_Executed;
+        public Boolean HSR_Ch4_DesignLoads_GetFromLocalStruct_XG_OKCentreOfGravityReferenceCoordinateX_Executed;
+        public Boolean HSR_Ch4_DesignLoads_GetFromLocalStruct_YG_OKCentreOfGravityReferenceCoordinateY_Executed;
+        public Boolean HSR_Ch4_DesignLoads_GetFromLocalStruct_ZG_OKCentreOfGravityPartlyFilledBulkCargoHold_Executed;
+        public Boolean HSR_Ch4_DesignLoads_GetFromLocalStruct_ZG_OKCentreOfGravityGeneral_Executed;
+        public Boolean HSR_Ch4_DesignLoads_GetFromLocalStruct_XG_DistributedLoad_OKCentreOfGravityOfDistributedLoadReferenceCoordinateX_Executed;
+        public Boolean HSR_Ch4_DesignLoads_GetFromLocalStruct_YG_DistributedLoad_OKCentreOfGravityOfDistributedLoadReferenceCoordinateY_Executed;
+        public Boolean HSR_Ch4_DesignLoads_GetFromLocalStruct_ZG_DistributedLoad_OKCentreOfGravityOfDistributedLoadReferenceCoordinateZ_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKSuperstructureSideStrengthMember_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKSuperstructureOtherMembers_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKExternalSeaPressureFlooded_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKExposedDeck_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKExternalSeaPressureGeneral_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKNoExternalPressure_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Ps_OKHydrostaticPressure_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthOSTFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthBSPFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthBSRFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthFSMFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthHSMFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthOSA_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthOST_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthBSP_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthFSM_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthBSR_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthHSM_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthHSA_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Kp_OKOSTFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Kp_OKFSMFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Kp_OKHSMFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Kp_OKOSA_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Kp_OKOST_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Kp_OKFSM_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Kp_OKHSA_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Kp_OKHSM_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fnl_OKFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSM1ExtremeOperationAtSea_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSAExtremeOperationAtSea_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fnl_OKFSM1ExtremeOperationAtSea_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fnl_OKFSM1BallastWaterExchange_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fnl_OKBSRExtremeOperationAtSea_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fnl_OKBSRBallastWaterExchange_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fnl_OKBSPExtremeOperationAtSea_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSABallastWaterExchange_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fnl_OKBSPBallastWaterExchange_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fnl_OKOSTBallastWaterExchange_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fnl_OKOSAExtremeOperationAtSea_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fnl_OKOSABallastWaterExchange_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSM2BallastWaterExchange_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSM2ExtremeOperationAtSea_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fnl_OKFSM2ExtremeOperationAtSea_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fnl_OKFSM2BallastWaterExchange_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fnl_OKOSTExtremeOperationAtSea_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSM1BallastWaterExchange_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PWWL_OKOSA_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PWWL_OKOST_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PWWL_OKBSP_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PWWL_OKBSR_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PWWL_OKFSM_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PWWL_OKHSA_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PWWL_OKHSM_Executed;
+        /// <summary>
+        /// Flags for a single coefficient with numbered suffixes (OK, OK2 and so on) are separate
+        /// fields. Their order here does not set the order in which they run.
+        /// </summary>
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_HW_OKHW_Ch4_Sc5_P16_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_ZWaterLine_OKZAtWaterline_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_CoefficientaInTableForExternalPressureOnExposedDecks_OK2_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_CoefficientaInTableForExternalPressureOnExposedDecks_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Coefficient_N_OfCh4Sc5_OK5_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Coefficient_N_OfCh4Sc5_OK4_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Coefficient_N_OfCh4Sc5_OK3_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Coefficient_N_OfCh4Sc5_OK2_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Coefficient_N_OfCh4Sc5_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PExposedDeckDistributedLoad_OKLoadCarriedOnExposedDeck_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PStaticPressure_OKStaticPressureForDistributedLoadDefinedByDesigner_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_F_ExposedDeckUnitLoad_OKLoadCarriedOnExposedDeck_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_MU_OKMassOfUnitLoad_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_CoefficientForPressureOnExposedDecks_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_L2_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PAmin_OKMinimumLateralPressure_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PSI_LateralPressureForSideOfSupestructure_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PA_LateralPressureForSuperstructureEndBulkheadsAndDeckhouseWalls_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_COfCh4Sc5ExposedDeck_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_CbOfCh4Sc5ExposedDeck_OK2_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_CbOfCh4Sc5ExposedDeck_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsUnprotectedFrontBulkhead_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Is2ndTierOfDeckhouse_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Is3rdTierOfDeckhouse_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Is4thTierOfDeckhouse_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Is5thTierOfDeckhouse_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Is6thTierOfDeckhouse_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Is7thAndAboveTierOfDeckhouse_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsFreeboardDeck_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsForecastleDeck_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsSuperDeck_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Is3rdOrAboveTierOfDeckhouse_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Is4thOrAboveTierOfDeckhouse_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_B1_OKBreadthOfDeckhouseAtPositionConsidered_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_B1_OKActualMaximumBreadthOfShipDeckhouseAtConsideredPosition_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Lll_OKFreeboardLength_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_SuperstructureAndDeckHouse_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsExposedWheelHouseTop_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsSuperstructureEndBulkhead_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Is1stTierOfDeckhouse_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsProtectedFrontBulkhead_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsSideBulkhead_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsAftEndBulkhead_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsFrontBulkhead_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Bx_OKMouldedBreadthAtTheWaterlineInTheConsideredCrossSection_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Tlci_OKDraughtInTheConsideredCrossSectionInTheConsideredLoadingCondition_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsNotAftEndBulkhead_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsExposedPartOfMachineryCasing_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsNotExposedPartOfMachineryCasing_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsUnitLoad_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsDistributedLoad_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsTypeBFreeboardShip_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsTypeB60FreeboardShip_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsTypeB100FreeboardShip_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsNotTypeBFreeboardShip_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsOrdinaryStiffener_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsPrimarySupportingMember_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsExposedDeck_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsExternalSeaPressureToBeCalculated_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsNotExternalSeaPressureToBeCalculated_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsUpperDeck_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsNotPrimarySupportingMember_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsNotUnderWaterline_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsUnderWaterline_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PDExternalPressureOnExposedDeck_OKFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PDExternalPressureOnExposedDeck_OKHSMHSAFSM_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PDExternalPressureOnExposedDeck_OKBSRBSPOSTOSA_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_SetYOnLoadStruct_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsLowestTierOfUnprotectedFronts_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fh_OKFSMFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fh_OKHSMFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fh_OKFSM_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fh_OKHSA_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fh_OKHSM_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fyz_OKOSTFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fyz_OKBSPFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fyz_OKFSMFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fyz_OKHSMFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fyz_OKOSA_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fyz_OKOST_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fyz_OKBSP_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fyz_OKFSM_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fyz_OKHSMAndHSA_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Ka_OKOSA_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Ka_OKOSTFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Ka_OKFSMFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Ka_OKHSMFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Ka_OKOST_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Ka_OKFSM_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Ka_OKHSA_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Ka_OKHSM_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_InterpolateValue_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PHS_OKHSMFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PHS_OKHSA_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PHS_OKHSM_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PFS_OKFSMFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PFS_OKFSM_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PBSR_OKBSR1SBSR2S_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PBSR_OKBSR1PBSR2P_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PBSR_OKBSR1SBSR2SFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PBSR_OKBSR1PBSR2PFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PBSP_OKBSPFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PBSP_OKBSP_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_POST_OKOSTFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_POST_OKOST_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_POSA_OKOSA_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PW_OKOSTFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PW_OKBSPFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PW_OKBSRFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PW_OKFSMFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PW_OKHSMFatigue_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PW_OKOSA_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PW_OKOST_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PW_OKBSP_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PW_OKBSR_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PW_OKFSM_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PW_OKHSA_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PW_OKHSM_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsTypeAFreeboardShip_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_XLL_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PExdyn_OKEnvelopeOfHydrodynamicPressureBelowWL_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PExdynWL_OKEnvelopeOfHydrodynamicPressureAtWL_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PExmax_OKEnvelopeOfHydrodynamicPressure3_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PExmax_OKEnvelopeOfHydrodynamicPressure2_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PExmax_OKEnvelopeOfHydrodynamicPressure_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PExternalPressureStatic_OKExternalStaticSeaPressureFlooded_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PExternalPressureStatic_OKExternalStaticSeaPressureGeneral_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PExternalPressureStatic_OKExposedDeck_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PExternalPressureStatic_OKNoExternalPressure_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fxl_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fyb_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fyb1_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_P_HC_OKGreenSeaLoadAtHatchCover_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsDeckhouseDeck_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsDeckhouseSide_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsNotDeckhouseSide_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsStrengthDeck_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsNotStrengthDeck_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PDExternalPressureOnExposedWheelHouseTop_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsSuperstructureTop_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_F_U_S_OKStaticForceDueToUnitLoad_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_F_U_D_OKDynamicForceDueToUnitLoad_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_F_U_OKStaticDynamicForceDueToUnitLoad_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsExternalShell_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsSuperstructureSide_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Corr1_BSP_OKCorrectionFactorBSP_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Corr2_BSP_OKCorrectionFactorBSP_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Corr_OSA_OKCorrectionFactorOSA_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsNotFrontBulkhead_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsFreeboardOrSuperDeck_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Corr_FSM_OKCorrectionFactorFSM_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_C_FT_HSM_HSA_OKCorrectionFactorHSMandHSA_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_SetWaterLinePosition_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_C_X_OKCoeff_ForGirthDistr_ForHSMAndHSA_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_DOfCh4Sc5ExposedDeck_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsDeckhouseEndBulkhead_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Ka1_OSA_OKOSA_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Ka2_OSA_OKOSA_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Corr_BSR_OKCorrectionFactorBSR_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Corr_OST_OKCorrectionFactorOST_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_SetPlateRecessVariables_OKGreenSeaPressure_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_SetStiffenerRecessVariables_OKGreenSeaPressure_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_SetTrvStiffenerRecessVariables_OKGreenSeaPressure_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_IsExposedDeckRet_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PMoonpoolPressure_OKMoonpoolPressure_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_FAULS_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_FWVULS_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Coefficient_N_IncreaseTier_OfCh4Sc5_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_CP_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_CPA_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_CPB_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_CPC_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_CPD_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_CPE_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Pi_Pressure_OKPressureAtCLBLOrWL_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Fz_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PEDW_OKFybLtFz_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PEDW_OKFybGteFz_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PRoll_OK_Executed;
+        /// <summary>
+        /// The IACS variants of PW and PWWL keep flags that are separate from the plain PW and PWWL
+        /// flags declared above.
+        /// </summary>
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKZGtHwPlusTLC_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKZGtTLCAndZLtHwPlusTLC_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKBSR2PBSR2S_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKBSR1PBSR1S_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKHSM2HSA2FSM2OSA2OST2BSP2_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKHSM1HSA1FSM1OSA1OST1BSP1PBSP1S_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_PWWL_IACS_OK_Executed;
+        public Boolean HSR_Ch4_Sc5_ExternalPressure_Ka3_OSA_Jan2017_OKOSA_Executed;
+        /// <summary>
+        /// Internal pressure flags include static and dynamic variants and Param variants. A Param
+        /// flag and its plain counterpart are separate fields.
+        /// </summary>
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Slope_OKAngleBetweenPanelAndHorizontalPlane_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Bh_OKMeanBreadthOfTheCargoHold_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_HC_BulkLoadedToUpperDeck_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_HC_HeavyBulkCargoNotLoadedToUpperDeck_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_HC_CL_Pfch_OKHCAtCLPartlyFilledCargoHoldH1LessThan0_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_HC_CL_Pfch_OKHCAtCLPartlyFilledCargoHoldH1GreaterOrEqual0_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_H11_Pfch_OKH11PartlyFilledCargoHold_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_H22_Pfch_OKH22PartlyFilledCargoHold_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_B2_Pfch_OKB2PartlyFilledCargoHold_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_H1_Pfch_OKH1PartlyFilledCargoHold_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Bib_OKBreadthOfInnerBottom_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_ZTop_OKZCoordinateOfTheTopOfTheTankInUprightCondition_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_RhoL_OKDensityOfInternalLiquid_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Kc_OKCoefficient2_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Kc_OKCoefficient_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_ZB0_OKZCoordinateOfTheTopOfTheOverflowPipe_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Hair_OKDistanceFromTopOfAirPipeToTopOfCompartmentFatigue_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Hair_OKDistanceFromTopOfAirPipeToTopOfCompartment_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_HDB_OKHeightOfTheDoubleBottomInTheCentreline_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Lh_OKLengthOfCargoHold_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Ppv_OKSettingPressureOfSafetyValves_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsDryBulkCargo_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_ST_OKStillWaterTankTestingPressure_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_S0_OKShadedArea_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsCargoHoldLoadedToUpperDeck_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_VTS_OKVolumeOfTransverseStools_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_HHPU_OKDistanceBetweenInnerBottomAnLowerIntersectionOfTopSideTank_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_HHPL_OKDistanceBetweenInnerBottomAndUpperIntersectionOfHopperTank2_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_HHPL_OKDistanceBetweenInnerBottomAndUpperIntersectionOfHopperTank_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsCargoBulk_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_AngleOfRepose_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Pbs_OKDryBulkCargoStaticPressure2_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Pbs_OKDryBulkCargoStaticPressure_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Pbd_OKAboveFillHeightAtSidePlate_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Pbd_OKDynamicPressureDryBulkCargo_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_PcsSSBase_OKDryBulkCargoStaticShearLoad_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsLiquidLoad_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsBallastWaterExchange_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_D_0_OKDistanceFlooding_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_PcwS_OKAboveFillHeightAtSidePlates_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_PcwS_OKDryBulkCargoDynamicShearLoad_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_PcsS_OKDryBulkCargoStaticShearLoad2_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_PcsS_OKDryBulkCargoStaticShearLoad_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsCorrugated_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsForemostTransverseCorrugatedBulkhead_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsBoundaryOfCompartmentIntendedToCarryLiquids_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Permeability_OKBulkAndIron_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Permeability_OKSpecified_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsPrescriptiveRuleRequirements_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotCargoHoldLoadedToUpperDeck_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotPermeabilitySpecified_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsCargoIronOre_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotCargoIronOre_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotLongitudinalStiffener_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsTransverseBulkhead_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsLongitudinalBulkhead_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsSlopedUpperStoolPlate_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Vhc_OKVolumeOfHatchCoaming_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsCargoHoldFilledToTheTopOfTheHatchCoaming_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotCargoHoldFilledToTheTopOfTheHatchCoaming_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsSloped_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotSloped_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsUpperStoolPlate_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressure_OKLiquidCargoBallastWaterExchange_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressure_OKLiquidCargoExtremeSeagoing_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressure_OKDryBulkCargoExtremeSea_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressure_OKEmptyHold_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotInternalPressure_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_ZTopsideBottom_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_ZTopsideBottom_OKHeightOfTheDoubleBottomInTheCentreline2_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsHopperTankTop_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsTopsideTankBottomPlate_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsVerticalUpperStoolPlate_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsLowerStoolPlate_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsSeaEmptyOrNone_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotSeaEmptyOrNone_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotTakingBallastInNormalBallastCondition_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsWaterBallast_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotWaterBallast_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotDryBulkCargo_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotLiquidLoad_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotTakingBallastInHeavyBallastCondition_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsSegmentWatertight_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsSegmentOpen_OK_Executed;
+        /// <summary>
+        /// The panel angle and alpha flags are one per branch. All of them start false.
+        /// </summary>
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_PanelAngle_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_GetPanelAlpha_Value_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_GetPanelAlpha_90_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_GetPanelAlpha_0_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_HC_OKPartiallyFilledCargoHold_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_HC_OKFullCargoHold_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsBallastTank_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsTransverseStiffener_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsHatchCoaming_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsBulkCargoHold_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotBulkCargoHold_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressureStatic_OKLiquidCargoTestingAndOverfilling_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressureStatic_OKLiquidCargoHarbourS_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressureStatic_OKDryBulkCargoHarbourS_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressureStatic_OKFlooded_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressureStatic_OKEmptyHold_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_ZDeckHatch_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_BreadthOfHatch_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsHorizontallyCorrugated_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsVerticallyCorrugated_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_M_OKBulkCargoMass_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsVerticalTransverseUpperStoolPlate_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsTransverseUpperStoolPlate_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsTransverseUpperStoolBottomPlate_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsTransverseLowerStoolTopPlate_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsZeroPressureForLowerStoolTopPlate_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsTopOfTank_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsCargoTank_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotCargoTank_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Full_L_OKUllageFactorLongAccOtherFatigue_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Full_L_OKUllageFactorLongAccCargoFatigue_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Full_L_OKUllageFactorLongAccOther_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Full_L_OKUllageFactorLongAccCargo_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Full_T_OKUllageFactorTransAccOtherFatigue_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Full_T_OKUllageFactorTransAccCargoFatigue_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Full_T_OKUllageFactorTransAccOther_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Full_T_OKUllageFactorTransAccCargo_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_Drop_2_OKOverpressure_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Pld_OKDynamicLiquidPressureOpenSegment_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Pld_OKDynamicLiquidPressure_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_1_OKNormalOperationCargoTanks_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Ztk_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_Fs_OKStaticPressureInFloodedCondition_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_3_OKHarbourCargoTanks_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotBallastTank_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_2_OKBallastWaterExchangeFlowThrough_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_ReferencePoint_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_F_Slh_OKSloshingCoefficient_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_Slh_Lng_OKSloshingPressureDueToLongitudinalLiquidMotion_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_Slh_T_OKSloshingPressureDueToTransverseLiquidMotion_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_Slh_Min_OKMinimumSloshingPressure_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_Slh_Grd_OKSloshingPressureOnInternalGirdersLongStringers_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_Slh_Wf_OKSloshingPressureOnInternalWebFramesTransverseStringers_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_L_Slh_OKEffectiveSloshingLength_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Alpha_WT_OKTransverseWashBhdCoefficientSloshing_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Alpha_Wf_OKTransverseWebFrameCoefficientSloshing_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_F_Wf_OKFactorForTransverseWebFramesWashBulkheadsSloshing_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_B_Slh_OKEffectiveSloshingBreadth_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Alpha_WL_OKLongitudinalWashBulkheadCoefficientSloshing_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Alpha_Grd_OKGirderCoefficientSloshing_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_F_Grd_OKFactorForLongGirdersLongWashBulkheadsSloshing_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_H2_Pfch_OKH2PartlyFilledCargoHold_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_F_Dc_OKDryCargoFactor_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_K_C_F_OKCoefficient_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_Bs_Trvbhd_OKDryBulkCargoStaticPressureTransverseBHD_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_F_Bs_Trvbhd_OKDryBulkCargoStaticForceTransverseBHD_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_R_OKResultantPressureFloodingTrvBHD_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_F_R_OKResultantForceFloodingTrvBHD_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsFlooded_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsLiquidCargo_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalDeckDistributedLoad_OKLoadCarriedOnInternalDeck_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalDistributedLoad_OKStaticPressureForDistributedLoadDefinedByDesigner_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Pls_OKFatigue_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsTankForLiquifiedGas_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_ZST_FromTable_OKTestingLoadHeight_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_0BasicStaticPressure_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_4_OKBallastWaterTanksOverfilling_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_H_Fs_OKPressureHeightInFloodedCondition_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_Int_OKPressureInternalStructureInTanks_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_Drop_1_OKOverpressure_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_H_Drop_OKDistanceFromTopOfFlowThroughBWEToTopOfCompartment_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_IsCargoHold_OKCargoHoldNotIntendedForBulkCargo_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_ZBulkheadDeck_OKZBulkheadDeck_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_Fs_Param_OKStaticPressureInFloodedCondition_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_1_Param_OK_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Pld_Param_OKDynamicLiquidPressure_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_3_Param_OKHarbourCargoTanks_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_4_Param_OKBallastWaterTanksOverfilling_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Pls_Param_OKFatigue_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_DensityForLiquidPressureLiquidPressure_Executed;
+        public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_3_GasTypeAB_LBHD_OKHarbourCargoTanksGasCarrierPrismatic_Executed;
+        public Boolean HSR_Ch6_Sc8_Superstructure_T_Net_Min_Superstructure_Deck_OKMinNetThicknessOfDecksOfSuperstructures_Executed;
+        public Boolean HSR_Ch6_Sc8_Superstructure_T_Net_Min_Superstructure_End_OKMinNetThicknessOfEndBulkheadOfSuperstructures_Executed;
+        public Boolean HSR_Ch6_Sc8_Superstructure_Dll_OK_Executed;
+        public Boolean HSR_Ch6_Sc8_Superstructure_T_Net_Min_SuperstructureYieldingCheck_Executed;
+        public Boolean HSR_Ch6_Sc8_Superstructure_MinNetThicknessOfSuperstructureInternallWall_Executed;
+        public Boolean HSR_Ch6_Sc8_Superstructure_SetSuperstructureAndDeckHouseCode_Executed;
+        public Boolean HSR_Ch6_Sc8_Superstructure_IsSuperstructureSide_Executed;
+        public Boolean HSR_Ch6_Sc8_Superstructure_IsSuperstructureFrontAftBhd_Executed;
+        public Boolean HSR_Ch6_Sc8_Superstructure_Z_Min_Net_SuperstructureYieldingCheck_Executed;
+        public Boolean HSR_Ch6_Sc8_Superstructure_IsDeckhouseSide_Executed;
+        public Boolean HSR_Ch6_Sc8_Superstructure_FactorForSuperstucturePlating_Executed;
+        public Boolean HSR_Ch6_Sc8_Superstructure_FactorForSuperstuctureStiffeners_Executed;
+        public Boolean UtilityMethods_IsInnerBottomPlating_OK_Executed;
+        public Boolean UtilityMethods_IsInnerSidePlate_OK_Executed;
+        public Boolean UtilityMethods_IsSideShellPlating_OK_Executed;
+        public Boolean HSR_Ch3_Sc1_Material_MaterialFactor_K_OK_Executed;
+        public Boolean HSR_Ch3_Sc1_Material_SteelGradeFormYield_Executed;
+        /// <summary>
+        /// Wheel loading flags cover the deck pressure and scantling steps of this rule set. Like
+        /// every other field here, they start false and are never reset in this file.
+        /// </summary>
+        public Boolean RV5_Pt3_Ch10_Sec5_WheelLoading_DesignDeckPressure_Executed;
+        public Boolean RV5_Pt3_Ch10_Sec5_WheelLoading_DesignDeckPressureFootprintKnown_Executed;
+        public Boolean RV5_Pt3_Ch10_Sec5_WheelLoading_DesignDeckPressureFootprintUnknown_Executed;
+        public Boolean RV5_Pt3_Ch10_Sec5_WheelLoading_NetNotGrossThicknessRequirement_Executed;
+        public Boolean RV5_Pt3_Ch10_Sec5_WheelLoading_NetNotGrossStiffenerSectionModulus_Executed;
+        public Boolean RV5_Pt3_Ch10_Sec5_WheelLoading_CoefficientC_Executed;
+        public Boolean RV5_Pt3_Ch10_Sec5_WheelLoading_CoefficientKz_Executed;
+        public Boolean RV5_Pt3_Ch10_Sec5_WheelLoading_BendingStressCoefficientCs_Executed;
+        public Boolean RV5_Pt3_Ch10_Sec5_WheelLoading_StiffBendingFactorM_Executed;
+        public Boolean RV5_Pt3_Ch10_Sec5_WheelLoading_NetShearArea_Executed;
+        public Boolean RV5_Pt3_Ch10_Sec5_WheelLoading_VehicleAz_Executed;
+        public Boolean RV5_Pt3_Ch10_Sec5_WheelLoading_PlateAspectCorrFactorAlfaP_Executed;
+        public Boolean RV5_Pt3_Ch10_Sec5_WheelLoading_BendStressCoeffCa_Executed;
+        public Boolean RV5_Pt3_Ch10_Sec5_WheelLoading_CoefficientKw_Executed;
+        public Boolean RV5_Pt3_Ch10_Sec5_WheelLoading_PlateBendingFactorM_Executed;
+        public Boolean RV5_Pt3_Ch10_Sec5_WheelLoading_ShearForceDistributionF_Shr_Executed;
+        public Boolean RV5_Pt3_Ch10_Sec5_WheelLoading_CoefficientD_Executed;
+        public Boolean RV5_Pt3_Ch10_Sec5_WheelLoading_NetWebThickness_Executed;
+        /// <summary>
+        /// Common function flags start false. Shared helpers such as the interpolation routines get
+        /// a single flag each, not one per caller.
+        /// </summary>
+        public Boolean CommonFunctions_X_Rule_Executed;
+        public Boolean CommonFunctions_Deg2Rad_Executed;
+        public Boolean CommonFunctions_Rad2Deg_Executed;
+        public Boolean CommonFunctions_LinIntYofX_Executed;
+        public Boolean CommonFunctions_InterpolCubSpline_Executed;
+        public Boolean CommonFunctions_PrincipalStress_Executed;
+        public Boolean CommonFunctions_QuadraticInterpolation_Executed;
+        public Boolean CommonFunctions_LineParameters_Executed;
+        public Boolean CommonFunctions_FxL_To_DistAP_OK_Executed;
+        public Boolean HSR_CommonValues_CommonValues_Executed;
+        public Boolean UtilityMethodsPrescriptive_PlateLocation_OKPlateLocationForCalculationOfMinThk_Executed;
+        public Boolean UtilityMethodsPrescriptive_PMSLocation_OKPrimarySupportingMemberLocationForCalculationOfMinThk_Executed;
+        public Boolean UtilityMethodsPrescriptive_Initialize_IBucklingPlanePlate_OK_Executed;
+        public Boolean UtilityMethodsPrescriptive_Initialize_IBucklingCurvedPlate_OK_Executed;
+        public Boolean UtilityMethodsPrescriptive_Initialize_IBucklingVertCorrBhd_OK_Executed;
+        public Boolean UtilityMethodsPrescriptive_Initialize_Table2_BucklingCases_OK_Executed;
+        public Boolean UtilityMethodsPrescriptive_StiffenerLocation_OKStiffenerLocationForCalculationOfMinThk_Executed;
+        public Boolean UtilityMethodsPrescriptive_PressureFromOneSideOnly_OKBoundaryIsSubjectedToPressureFromOneSideOnly_Executed;
+        public Boolean UtilityMethodsPrescriptive_IsTankIntendedForPressure_OKCompartmentIsTankIntendedForPressure_Executed;
+        public Boolean UtilityMethodsPrescriptive_IsBulkCarrier_Executed;
+        public Boolean UtilityMethodsPrescriptive_IsPlateContributingToHullGirderStrength_Executed;
+        public Boolean UtilityMethodsPrescriptive_BulkheadPlateLocationForCalculationOfMinThk_Executed;
+        public Boolean UtilityMethodsPrescriptive_CopyPlateYieldingResultPropertiesCopyAllPlateYieldingResultProertiesFromOneObjectToAnother_Executed;
+        public Boolean UtilityMethodsPrescriptive_PMSLocation_RC_OKPrimarySupportingMemberLocationForCalculationOfMinThkInRuleCalculator_Executed;
+        public Boolean StrengthCarachteristics_Ch5_Sec1_EquivalentDeckLineMembersAboveDeckLine_Executed;
+        public Boolean StrengthCarachteristics_Ch5_Sec1_IsMemberAboveLine_Executed;
+        public Boolean StrengthCarachteristics_Ch5_Sec1_SectionModulusAtBottom_Executed;
+        public Boolean StrengthCarachteristics_Ch5_Sec1_SectionModulusAtDeck_Executed;
+        public Boolean HSR_Ch8_Sc3_PrescriptiveBucklingRequirements_Tau_Hg_OKHullGirderShearStress_Executed;
+        public Boolean HSR_Ch8_Sc3_PrescriptiveBucklingRequirements_T_Eq_Buc_OKEquivalentThicknessBuckling_Executed;
+        public Boolean HSR_Ch8_Sc3_PrescriptiveBucklingRequirements_NormalStressesBucklingPSMGrillage_OKNormalStressesToBeUsedInBucklingCalculationsForPSMGrillage_Executed;
+        public Boolean HSR_Ch8_Sc3_PrescriptiveBucklingRequirements_IsVerticallyStiffenedPlateWithin0p7Z1_OK_Executed;
+        /// <summary>
+        /// S11A flags are named after rule clauses. Clauses with their own subparts, such as Fbow,
+        /// FNL and CM, each keep a separate flag from the parent clause flag.
+        /// </summary>
+        public Boolean OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Check_Parameter_Executed;
+        public Boolean OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Secx_Y_A_A_Executed;
+        public Boolean OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_2_CWL_Executed;
+        public Boolean OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_2_Executed;
+        public Boolean OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_3_Fbow_Executed;
+        public Boolean OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_3_FNL_Executed;
+        public Boolean OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_3_CM_Executed;
+        public Boolean OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_3_Executed;
+        public Boolean OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_4_BaseQwv_Executed;
+        public Boolean OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_4_Executed;
+        public Boolean OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_4_QwvHog_Executed;
+        public Boolean OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_4_QwvSag_Executed;
+        public Boolean OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec2_2_3_SigHG_Executed;
+        public Boolean OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec2_2_3_TauHG_Executed;
+        public Boolean OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec4_2_4_1_Executed;
+        public Boolean OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec4_2_4_2_Gamma_Executed;
+        public Boolean OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec4_2_4_2_Perm_Executed;
+        public Boolean OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec4_2_2_Executed;
+
+
+
+
+        // Initializing to flag method contents as unexecuted (before the execution starts).
+        public Boolean ExternalPressure_Coefficients_A_Coeff_OKBSR_Executed;
+        /// <summary>
+        /// Coefficient content flags have one field per coefficient letter and per load case. Some
+        /// fields combine several cases under one name, such as HSMFSM or HSMFSMHSABSPBSR, so a
+        /// single flag covers all the cases listed in that name.
+        /// </summary>
+        public Boolean ExternalPressure_Coefficients_A_Coeff_OKBSP_Executed;
+        public Boolean ExternalPressure_Coefficients_A_Coeff_OKOST_Executed;
+        public Boolean ExternalPressure_Coefficients_A_Coeff_OKOSA_Executed;
+        public Boolean ExternalPressure_Coefficients_A_Coeff_OKHSA_Executed;
+        public Boolean ExternalPressure_Coefficients_A_Coeff_OKFSM_Executed;
+        public Boolean ExternalPressure_Coefficients_A_Coeff_OKHSM_Executed;
+        public Boolean ExternalPressure_Coefficients_B_Coeff_OKBSR_Executed;
+        public Boolean ExternalPressure_Coefficients_B_Coeff_OKBSP_Executed;
+        public Boolean ExternalPressure_Coefficients_B_Coeff_OKOST_Executed;
+        public Boolean ExternalPressure_Coefficients_B_Coeff_OKOSA_Executed;
+        public Boolean ExternalPressure_Coefficients_B_Coeff_OKHSA_Executed;
+        public Boolean ExternalPressure_Coefficients_B_Coeff_OKFSM_Executed;
+        public Boolean ExternalPressure_Coefficients_B_Coeff_OKHSM_Executed;
+        public Boolean ExternalPressure_Coefficients_C_Coeff_OKBSR_Executed;
+        public Boolean ExternalPressure_Coefficients_C_Coeff_OKBSP_Executed;
+        public Boolean ExternalPressure_Coefficients_C_Coeff_OKOST_Executed;
+        public Boolean ExternalPressure_Coefficients_C_Coeff_OKOSA_Executed;
+        public Boolean ExternalPressure_Coefficients_C_Coeff_OKHSA_Executed;
+        public Boolean ExternalPressure_Coefficients_C_Coeff_OKFSM_Executed;
+        public Boolean ExternalPressure_Coefficients_C_Coeff_OKHSM_Executed;
+        public Boolean ExternalPressure_Coefficients_D_Coeff_OKBSR_Executed;
+        public Boolean ExternalPressure_Coefficients_D_Coeff_OKBSP_Executed;
+        public Boolean ExternalPressure_Coefficients_D_Coeff_OKOST_Executed;
+        public Boolean ExternalPressure_Coefficients_D_Coeff_OKOSA_Executed;
+        public Boolean ExternalPressure_Coefficients_D_Coeff_OKHSA_Executed;
+        public Boolean ExternalPressure_Coefficients_D_Coeff_OKFSM_Executed;
+        public Boolean ExternalPressure_Coefficients_D_Coeff_OKHSM_Executed;
+        public Boolean ExternalPressure_Coefficients_E_Coeff_OKBSR_Executed;
+        public Boolean ExternalPressure_Coefficients_E_Coeff_OKBSP_Executed;
+        public Boolean ExternalPressure_Coefficients_E_Coeff_OKOST_Executed;
+        public Boolean ExternalPressure_Coefficients_E_Coeff_OKOSA_Executed;
+        public Boolean ExternalPressure_Coefficients_E_Coeff_OKHSA_Executed;
+        public Boolean ExternalPressure_Coefficients_E_Coeff_OKFSM_Executed;
+        public Boolean ExternalPressure_Coefficients_E_Coeff_OKHSM_Executed;
+        public Boolean ExternalPressure_Coefficients_Lref_OKBSR_Executed;
+        public Boolean ExternalPressure_Coefficients_Lref_OKBSP_Executed;
+        public Boolean ExternalPressure_Coefficients_Lref_OKOST_Executed;
+        public Boolean ExternalPressure_Coefficients_Lref_OKOSA_Executed;
+        public Boolean ExternalPressure_Coefficients_Lref_OKHSA_Executed;
+        public Boolean ExternalPressure_Coefficients_Lref_OKHSMFSM_Executed;
+        public Boolean ExternalPressure_Coefficients_F_Coeff_OKOST_Executed;
+        public Boolean ExternalPressure_Coefficients_F_Coeff_OKOSA_Executed;
+        public Boolean ExternalPressure_Coefficients_F_Coeff_OKHSMFSMHSABSPBSR_Executed;
+        public Boolean ExternalPressure_Coefficients_G_Coeff_OKOST_Executed;
+        public Boolean ExternalPressure_Coefficients_G_Coeff_OKOSA_Executed;
+        public Boolean ExternalPressure_Coefficients_G_Coeff_OKHSMFSMHSABSPBSR_Executed;
+        public Boolean ExternalPressure_Coefficients_H_Coeff_OKOST_Executed;
+        public Boolean ExternalPressure_Coefficients_H_Coeff_OKOSA_Executed;
+        public Boolean ExternalPressure_Coefficients_H_Coeff_OKHSMFSMHSABSPBSR_Executed;
+
+
+        #endregion
+
+
+        /// <summary>
+        /// Static field with no initializer, so it is null until assigned. Because it is static, it
+        /// is shared by all instances, unlike the per-instance flags above.
+        /// </summary>
+        private static AllRuleBases _instance;
+    }
+}

@@ -1,0 +1,46 @@
+using GALDALOR.Commons.StructuralModel.Model;
+using GALDALOR.Nauticus.Hull.ProfileLibrary.ObjectModel;
+using OcxConceptModel.Interfaces;
+using OcxConceptModel.OcxConceptModel;
+using OcxExport.Interfaces;
+
+namespace OcxExport.Exporters.ProfileExporters
+{
+    /// <summary>
+    /// Maps the LBarOW profile type to an OCX LBarOW section.
+    /// </summary>
+    public class LBarOWProfileExporter : ProfileExporterBase, IOcxProfileExporter
+    {
+        public LBarOWProfileExporter(IOcxLogger ocxLogger) : base(ocxLogger) { }
+
+        public BarSection Export(ProfileProperties profileProperties)
+        {
+            if (profileProperties == null) return null;
+
+            // Returns null unless the library entry holds L-profile dimensions.
+            if (GetProfileDimensions(profileProperties) is not DimensionsForLprofile dimensions)
+            {
+                return null;
+            }
+
+            return new BarSection
+            {
+                LBarOW = new BarSectionLBarOW
+                {
+                    HeightInMm = dimensions.ProfileHeightInMillimeter,
+                    WebThicknessInMm = dimensions.WebThicknessInMillimeter,
+                    WidthInMm = dimensions.FlangeWidthInMillimeter,
+                    FlangeThicknessInMm = dimensions.FlangeThicknessInMillimeter,
+                    OvershootInMm = dimensions.WeldOverlapFlangeToWebOnWebInMillimeter
+                }
+            };
+        }
+
+        public void UpdateOffset(BarSection barSection, SectionRef sectionRef)
+        {
+            // L sections keep a zero offset.
+            sectionRef.OffsetUInMm = 0;
+            sectionRef.OffsetVInMm = 0;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ModelHelpers
+{
+    /// <summary>
+    /// Pairs a numeric factor value with an image path for display in a selection list.
+    /// </summary>
+    public class FactorK_Type
+    {
+        public double Value { get; set; }
+        public string Img { get; set; }
+    }
+}

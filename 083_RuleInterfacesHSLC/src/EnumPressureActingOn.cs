@@ -1,0 +1,11 @@
+namespace RuleInterfaces.HSLC;
+
+/// <summary>
+/// Starts at 1; 0 has no name, so an unset field must be checked.
+/// </summary>
+public enum EnumPressureActingOn
+{
+	StiffenerSide = 1,
+	PlateSide = 2,
+	Plate = 3
+}

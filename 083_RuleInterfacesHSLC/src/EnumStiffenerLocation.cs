@@ -1,0 +1,63 @@
+namespace RuleInterfaces.HSLC;
+
+/// <summary>
+/// Shares codes 0 to 48 with EnumPlateLocation, including the gap at 9 and 10; 29 is named
+/// TankBulkheads here but TankBulkhead there. Codes 49 to 54 mean other things than in the plate
+/// enum, so never cast between them for those values.
+/// </summary>
+public enum EnumStiffenerLocation
+{
+	Undefined = 0,
+	Keel = 1,
+	Bottom = 2,
+	Side = 3,
+	Bilge = 4,
+	WeatherDeck = 5,
+	StrengthDeck = 6,
+	CargoTankOrWaterBallastOrBulkCargoBoundaryDeck = 7,
+	PlatformDeckMachinerySpace = 8,
+	OtherDeck = 11,
+	InnerBottomCargoSpace = 12,
+	InnerBottomOtherSpace = 13,
+	PeakBulkhead = 14,
+	MachinerySpaceEndBulkhead = 15,
+	CargoTankOrWaterBallastOrBulkCargoBulkhead = 16,
+	OtherWatertightBulkhead = 17,
+	NontightTankBulkhead = 18,
+	OtherNontightBulkhead = 19,
+	WallInAccomodation = 20,
+	SeaChestBoundary = 21,
+	SeaInlets = 22,
+	CargoDeck = 23,
+	AccommodationDeck = 24,
+	CargoDeckBelowStrengthDeck = 25,
+	AccommodationDeckBelowStrengthDeck = 26,
+	ExposedPartsOfFirstTierSuperstructureDecksAndDeckhouseTops = 27,
+	AccommodationDeckAboveStrengthDeck = 28,
+	TankBulkheads = 29,
+	WatertightBulkhead = 30,
+	FirstTierOfSuperstructureEndsAndExposedSides = 31,
+	Deck = 32,
+	TransverseBulkhead = 33,
+	CollisionBulkhead = 34,
+	SuperstructureDeckhouseSideFront = 35,
+	DeckhouseDeck = 36,
+	Other = 37,
+	FlatCrossStructureLongitudinalBulkhead = 38,
+	ShellDoors = 39,
+	WatertightDoors = 40,
+	DeckhouseAftBulkhead = 41,
+	DeckhouseFront = 42,
+	DeckhouseSide = 43,
+	WeatherDeckHigherThan01LAboveWL = 44,
+	SuperstructureSide = 45,
+	Transom = 46,
+	SuperstructureFront = 47,
+	SuperstructureAftBulkhead = 48,
+	LongitudinalMembers = 49,
+	TransverseMembers = 50,
+	VerticalMembers = 51,
+	DeckhouseStiffeners = 52,
+	CasingStiffeners = 53,
+	WeatherDeckHatchCovers = 54
+}

@@ -1,0 +1,25 @@
+using OBBEBEX.One.Geometry;
+using GALDALOR.Commons.SurfaceGeometry;
+using GALDALOR.Commons.SurfaceGeometry.Model;
+using System.Collections.Generic;
+
+namespace OcxImport.Tools
+{
+    public class Point3DEqualityComparer : IEqualityComparer<Point3D>
+    {
+        /// <summary>
+        /// Points count as equal within the snap tolerance, so this relation is not transitive.
+        /// </summary>
+        public bool Equals(Point3D x, Point3D y)
+        {
+            return x.DistanceToSquared(y) < Tolerance.SnapSquared;
+        }
+
+        public int GetHashCode(Point3D obj)
+        {
+            // Only exactly equal points are sure to share a hash, so hash-based collections may
+            // not merge points that are within tolerance.
+            return obj.GetHashCode();
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using OcxConceptModel.Interfaces;
+using OcxConceptModel.OcxConceptModel.Attributes;
+using System.Xml;
+
+namespace OcxXmlWriter.OcxSchemaWriter.AttributesWriters;
+
+public class XmlSurfaceWriter(
+    SurfaceBase surfaceConcept,
+    XmlNode node,
+    IOcxWriterFactory factory,
+    IOcxLogger logger)
+    : XmlAttributeWriterBase<SurfaceBase>(surfaceConcept, node, factory, logger)
+{
+    public override void Write()
+    {
+        new XmlGeometryRepresentationWriter(Concept, Node, WriterFactory, Logger).Write();
+
+        WriteAreaInMeters();
+    }
+
+    private void WriteAreaInMeters()
+    {
+        // Areas at or below 1E-06 are treated as zero and left out; the element name carries the
+        // ocx prefix but no namespace URI.
+        if (Concept.AreaInMeters.HasValue && Concept.AreaInMeters > 1E-06)
+        {
+            var element = Node.OwnerDocument.CreateElement("ocx:SurfaceArea");
+            // ToString without a culture uses the current culture, so the decimal separator
+            // follows the machine's locale.
+            element.InnerText = Concept.AreaInMeters.Value.ToString();
+            Node.AppendChild(element);
+        }
+
+        // A null or empty boundary list writes nothing.
+        if (Concept.FaceBoundaryCurve?.Count > 0)
+            WriterFactory.Create<XmlOcxCurve3DWriter>(Node).Write(Concept.FaceBoundaryCurve, "FaceBoundaryCurve");
+    }
+}

@@ -1,0 +1,58 @@
+namespace MELVENIX.ExtFem.Fem
+{
+    /// <summary>
+    /// Record types a model file can hold. UNKNOWN is zero, so a default value means the record
+    /// name was not recognised.
+    /// </summary>
+    public enum FemCardType
+    {
+        UNKNOWN = 0,
+        DATE,
+        IDENT,
+        IEND,
+        GCOORD,
+        GNODE,
+        GELMNT1,
+        GELMNT2,
+        GELREF1,
+        GELTH,
+        GSETMEMB,
+        GBARM,
+        GBEAMG,
+        GBOX,
+        GCHAN,
+        GCHANR,
+        GDOBO,
+        GIORH,
+        GIORHR,
+        GLSEC,
+        GLSECR,
+        GPIPE,
+        GTONP,
+        GUSYI,
+        GECC,
+        GECCEN,
+        GUNIVEC,
+        MISOSEL,
+        MORSMEL,
+        MGMASS,
+        MGSPRNG,
+        BELFIX,
+        BNBCD,
+        BNDISPL,
+        BNLOAD,
+        BEUSLO,
+        BGRAV,
+        BLDEP,
+        BSELL,
+        TDLOAD,
+        TDSETNAM,
+        TDSUPNAM,
+        HIERARCH,
+        HSUPSTAT,
+        HSUPTRAN,
+        WBODCON,
+        WDRESREF,
+        TEXT,
+    }
+}

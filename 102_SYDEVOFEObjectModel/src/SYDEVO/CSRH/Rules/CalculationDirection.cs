@@ -1,0 +1,11 @@
+namespace SYDEVO.CSRH.Rules;
+
+/// <summary>
+/// Both means the calculation runs in the longitudinal and counter-longitudinal directions.
+/// </summary>
+public enum CalculationDirection
+{
+    Longitudinal,
+    CounterLongitudinal,
+    Both,
+}

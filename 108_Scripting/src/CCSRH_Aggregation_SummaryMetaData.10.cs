@@ -1,0 +1,15 @@
+using GALDALOR.ShipRules.Common;
+using GALDALOR.BRIX.Rules.Tasks;
+
+namespace Scripting
+{
+    /// <summary>
+    /// Declares no members; all behaviour comes from TaskDiagramBase.
+    /// </summary>
+    public class CCSRH_Aggregation_SummaryMetaData : TaskDiagramBase
+    {
+        public CCSRH_Aggregation_SummaryMetaData() : base()
+        {
+        }
+    }
+}

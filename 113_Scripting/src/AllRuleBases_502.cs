@@ -1,0 +1,109 @@
+using System;
+using System.Reflection;
+using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.Decisions;
+using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Graphs;
+using GALDALOR.BRIX.Rules.Text;
+
+
+using GALDALOR.BRIX.Rules.Tasks;
+using MELVENIX.ShipRules.RuleInterfaces;
+using System.Collections.Immutable;
+
+using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Model.PropulsionAndMachinery;
+
+using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces;
+using ShipEnums = GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using SectionProperties = GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.OutputInterface.SectionProperties;
+
+using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+
+using HSR_Ch4_Sc5_GlobalLoads;
+
+namespace Scripting
+{
+  public partial class AllRuleBases
+  {
+    public bool HSR_Ch4_Sc5_ExternalPressure_PWWL_OKBSP_Executed = false;
+    /// <summary>
+    /// This is the BSP form: it has the same structure and defaults, and it uses PBSP_OK and
+    /// pW_BSP_OK.
+    /// </summary>
+    private bool pWWL_OK_Sub3(Ship shipHM, RuleInterfaces.CSRH.HSRCommonType HSRCommon, double x_dist, double yl, RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef, RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.CSRH.AssessmentType assessment, out double p)
+    {
+      bool result = false;
+
+      if (rts != null)
+      {
+        _ = rts.ExhaustiveEvaluation;
+      }
+
+      bool PRE_ACTION_LOGGING = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Verbose);
+      if (PRE_ACTION_LOGGING)
+      {
+        rts.EnterPredicate(MethodInfo.GetCurrentMethod(), new string[] { "shipHM", "HSRCommon", "x_dist", "yl", "rlsdef", "HSRDesignLoads", "assessment" }, new Object[] { shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment });
+      }
+
+      p = 0.0;
+
+      int LC = 0;
+      double P_F_S = 0.0;
+      double rho_seawater = 0.0;
+      double g = 0.0;
+      double Tlci = 0.0;
+      double tlci_mm = 0.0;
+
+      // The flag is set before the checks run, so it means attempted, not passed.
+      HSR_Ch4_Sc5_ExternalPressure_PWWL_OKBSP_Executed = true;
+
+      // [Sub3-Action] Tlci_OK(rlsdef, out Tlci) && tlci_mm = Tlci * 1000;
+      try
+      {
+         // A failure is only logged. tlci_mm then stays at 0 for PBSP_OK.
+         Tlci_OK(rlsdef, out Tlci);
+         // Converts metres to millimetres, so 8.5 becomes 8500.
+         tlci_mm = Tlci * 1000.0;
+      }
+      catch (Exception ex)
+      {
+         _PreActionExceptionLog(ex);
+      }
+
+      // Checks stop at the first false. The repeated Tlci_OK makes sure Tlci is valid before the
+      // waterline interval (Tlci - 1e-7, Tlci) is formed.
+      result =
+        IsLoadCaseBSP_OK(rlsdef) &&
+        LC_OK(rlsdef, assessment, out LC) &&
+        PBSP_OK(shipHM, HSRCommon, x_dist, yl, tlci_mm, rlsdef, HSRDesignLoads, assessment, out P_F_S) &&
+        g_OK(HSRCommon, out g) &&
+        rho_seawater_OK(HSRCommon, out rho_seawater) &&
+        Tlci_OK(rlsdef, out Tlci) &&
+        pW_BSP_OK(LC, (Tlci - 0.0000001), Tlci, 0, P_F_S, rho_seawater, g, 0, out p);
+      if (result)
+      {
+        if (PRE_ACTION_LOGGING)
+        {
+          _TrueLog();
+        }
+      }
+      else if (!result)
+      {
+        if (PRE_ACTION_LOGGING)
+        {
+          _FalseLog();
+        }
+
+        result = false;
+      }
+
+      if (PRE_ACTION_LOGGING)
+      {
+        rts.ExitPredicate(new string[] { "p" }, new Object[] { p });
+      }
+
+      return result;
+    }
+  }
+}

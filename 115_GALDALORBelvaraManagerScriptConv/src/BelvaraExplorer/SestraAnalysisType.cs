@@ -1,0 +1,15 @@
+namespace GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer
+{
+    /// <summary>
+    /// Static is zero and is the default value.
+    /// </summary>
+    public enum SestraAnalysisType
+    {
+        Static = 0,
+        Eigenvalue,
+        UserDefined,
+        StaticReduction,
+        StaticRetracking,
+        TensionCompression
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+using GALDALOR.Belvara.Manager.ScriptConverter.Core;
+
+namespace GALDALOR.Belvara.Manager.ScriptConverter.Utility {
+    public class LanguageComparer : IEqualityComparer<Language> {
+        public bool Equals(Language x, Language y) {
+            // Names compare case-insensitively, so ".js" and ".JS"-style variants count as equal.
+            return x.LanguageName.Equals(y.LanguageName, StringComparison.InvariantCultureIgnoreCase);
+        }
+
+        public int GetHashCode(Language obj) {
+            // The hash is case-sensitive while Equals is not, so names differing only by case may
+            // hash apart.
+            return obj.LanguageName.GetHashCode();
+        }
+    }
+}

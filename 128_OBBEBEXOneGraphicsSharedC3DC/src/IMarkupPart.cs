@@ -1,0 +1,11 @@
+using Ixrivex.IxrivexEnvision.Visualization;
+
+namespace OBBEBEX.One.Graphics.Shared.C3DC;
+
+/// <summary>
+/// Exposes the engine markup part it wraps.
+/// </summary>
+public interface IMarkupPart
+{
+    MarkupPart Target { get; }
+}

@@ -1,0 +1,15 @@
+using System;
+using Ixrivex.IxrivexEnvision.Geometry;
+
+namespace OBBEBEX.One.Graphics.Shared.C3DC;
+
+/// <summary>
+/// A drawable part that takes its geometry from an IData.
+/// </summary>
+public interface IPart
+{
+    Part Target { get; }
+    Boolean UsingWindowsCoordinates { get; }
+
+    void SetData(IData data, Boolean usingWindowsCoordinates, Int32 windowHeight);
+}

@@ -1,0 +1,9 @@
+namespace OBBEBEX.One.Graphics;
+
+/// <summary>
+/// Color can only be set.
+/// </summary>
+public interface IColorMaterialImplementor : IMaterialImplementor
+{
+    Color Color { set; }
+}

@@ -1,0 +1,12 @@
+namespace OBBEBEX.One.Graphics;
+
+/// <summary>
+/// How new hits combine with the current selection.
+/// </summary>
+public enum SelectionModifier
+{
+    Set,
+    Add,
+    Subtract,
+    Toggle
+}

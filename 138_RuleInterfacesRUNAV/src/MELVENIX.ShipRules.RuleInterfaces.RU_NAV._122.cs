@@ -1,0 +1,20 @@
+namespace RuleInterfaces.RU_NAV
+{
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    /// H2.1.6
+    /// </summary>
+    [DataContract(Name = "EnumStiffenerBucklingMode", Namespace = "RU_NAV/v1")]
+    public enum EnumStiffenerBucklingMode
+    {
+        /// <summary>
+        /// Only two modes, 1 and 2; 0 is not a mode.
+        /// </summary>
+        [EnumMember]
+        SI = 1,
+
+        [EnumMember]
+        PI = 2
+    }
+}

@@ -1,0 +1,31 @@
+namespace RuleInterfaces.RU_NAV
+{
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    /// H.1.4.2
+    /// </summary>
+    [DataContract(Name = "EnumAssessmentMethod", Namespace = "RU_NAV/v1")]
+    public enum EnumAssessmentMethod
+    {
+        /// <summary>
+        /// MethodA is negative and MethodB is zero, so zero is a real method here and does not mean
+        /// unset.
+        /// </summary>
+        [EnumMember]
+        MethodA = -1, //Old Method A without PSM consideration
+        [EnumMember]
+        MethodB = 0,
+        [EnumMember]
+        SP_A = 1,
+
+        [EnumMember]
+        SP_B = 2,
+
+        [EnumMember]
+        UP_A = 3,
+
+        [EnumMember]
+        UP_B = 4
+    }
+}

@@ -1,0 +1,23 @@
+namespace RuleInterfaces.RU_NAV
+{
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    /// Sec 2.2.2  
+    /// </summary>
+    [DataContract(Name = "EnumStructureTypeForReductionFactor", Namespace = "RU_NAV/v1")]
+    public enum EnumStructureTypeForReductionFactor
+    {
+        /// <summary>
+        /// Other is 3, the last value; values start at 1.
+        /// </summary>
+        [EnumMember]
+        VerticallyStiffenedSideShellPanel = 1,
+
+        [EnumMember]
+        CorrugatedBulkhead = 2,
+
+        [EnumMember]
+        Other = 3
+    }
+}

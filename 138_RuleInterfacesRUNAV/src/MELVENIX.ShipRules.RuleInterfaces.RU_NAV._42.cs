@@ -1,0 +1,90 @@
+namespace RuleInterfaces.RU_NAV
+{
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    /// H.3, H.5
+    /// </summary>
+    [DataContract(Name = "EnumPartialSaftyFactors", Namespace = "RU_NAV/v1")]
+    public enum EnumPartialSaftyFactors
+    {
+        /// <summary>
+        /// The LYC_ members take 1 to 16, the GC_ members 17 to 24 and LS_Yield 25; a new factor
+        /// needs an unused value rather than a renumbering.
+        /// </summary>
+        [EnumMember]
+        LYC_PSPW = 1,
+
+        [EnumMember]
+        LYC_PDFE = 2,
+
+        [EnumMember]
+        LYC_PDFE_Safty = 3,
+
+        [EnumMember]
+        LYC_Fimp = 4,
+
+        [EnumMember]
+        LYC_Fimp_crash = 5,
+
+        [EnumMember]
+        LYC_PWT = 6,
+
+        [EnumMember]
+        LYC_PNT = 7,
+
+        [EnumMember]
+        LYC_PT1 = 8,
+
+        [EnumMember]
+        LYC_PT2 = 9,
+
+        [EnumMember]
+        LYC_PT3 = 10,
+
+        [EnumMember]
+        LYC_PSC = 11,
+
+        [EnumMember]
+        LYC_PBB = 12,
+
+        [EnumMember]
+        LYC_PBK = 13,
+
+        [EnumMember]
+        LYC_Ftug = 14,
+
+        [EnumMember]
+        LYC_q0 = 15,
+
+        [EnumMember]
+        LYC_PDW = 16,
+
+        [EnumMember]
+        GC_UC = 17,
+
+        [EnumMember]
+        GC_UC_flooded = 18,
+
+        [EnumMember]
+        GC_UC_residual = 19,
+
+        [EnumMember]
+        GC_GY = 20,
+
+        [EnumMember]
+        GC_GB = 21,
+
+        [EnumMember]
+        GC_GF = 22,
+
+        [EnumMember]
+        GC_GD = 23,
+
+        [EnumMember]
+        GC_LS = 24,
+
+        [EnumMember]
+        LS_Yield = 25
+    }
+}

@@ -1,0 +1,23 @@
+namespace RuleInterfaces.RU_NAV
+{
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    /// CsrNav H.2.1.3 
+    /// </summary>
+    [DataContract(Name = "EnumPlateBucklingResultValid", Namespace = "RU_NAV/v1")]
+    public enum EnumPlateBucklingResultValid
+    {
+        /// <summary>
+        /// No is 0, so an unassigned value reads as not valid.
+        /// </summary>
+        [EnumMember]
+        No = 0,
+
+        [EnumMember]
+        Yes = 1,
+
+        [EnumMember]
+        ForCxOnly = 2
+    }
+}

@@ -1,0 +1,24 @@
+namespace RuleInterfaces.RU_NAV
+{
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    /// CsrNav
+    /// Only used to check that allowable stiffness is above actual stiffness.
+    /// </summary>
+    [DataContract(Name = "EnumPressureActingOn", Namespace = "RU_NAV/v1")]
+    public enum EnumPressureActingOn
+    {
+        /// <summary>
+        /// Values start at 1, so 0 means none of these.
+        /// </summary>
+        [EnumMember]
+        StiffenerSide = 1,
+
+        [EnumMember]
+        PlateSide = 2,
+
+        [EnumMember]
+        Plate = 3
+    }
+}

@@ -1,0 +1,8 @@
+namespace Ixrivex.SelvaVan.Geometry {
+/// <summary>
+/// Holds no members.
+/// </summary>
+public class geo {
+}
+
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace SYDEVO.Base.Rules.ShearFlow;
+
+/// <summary>
+/// Exception type for shear flow failures.
+/// </summary>
+public class ShearFlowException : Exception
+{
+    public ShearFlowException(string message) : base(message)
+    {
+    }
+}

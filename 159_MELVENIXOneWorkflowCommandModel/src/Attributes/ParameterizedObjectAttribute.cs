@@ -1,0 +1,9 @@
+using System;
+
+namespace MELVENIX.One.Workflow.CommandModel.Attributes
+{
+    [AttributeUsage(AttributeTargets.Class)]
+    public class ParameterizedObjectAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+namespace MELVENIX.One.Workflow.CommandModel.ParameterModel
+{
+    public interface IParameterizedObject
+    {
+        IEnumerable<ParameterDefinition> GetParameters();
+        void AssignParameterValues(IParameterContext parameterContext);
+    }
+}
