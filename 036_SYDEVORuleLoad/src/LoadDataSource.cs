@@ -563,7 +563,7 @@ namespace SYDEVO.RuleLoad
             return value == "Never";
         }
 
-        private static bool IsAlways(string value)
+        private bool IsAlways(string value)
         {
             return value == "Always";
         }

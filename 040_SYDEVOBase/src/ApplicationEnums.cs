@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using GALDALOR.Nauticus.Hull.Basis.Core;
+//using GALDALOR.Nauticus.Hull.Basis.Core;
 
 namespace SYDEVO.Base;
 

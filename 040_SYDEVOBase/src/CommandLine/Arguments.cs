@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using static SYDEVO.Base.Tools.TormentoTools;
 using System.Text;
 using log4net;
 using System.Reflection;
