@@ -223,6 +223,41 @@ public static class NastranFormat
         writer.WriteLine();
     }
 
+    /// <summary>
+    /// Writes a small-field card: eight 8-column fields per line, each further line beginning with
+    /// a blank 8-column continuation field. Trailing blank fields are not written.
+    /// </summary>
+    public static void WriteSmallFieldCard(TextWriter writer, string keyword, IReadOnlyList<string> fields)
+    {
+        ArgumentNullException.ThrowIfNull(writer);
+        ArgumentNullException.ThrowIfNull(keyword);
+        ArgumentNullException.ThrowIfNull(fields);
+
+        var lastNonBlank = -1;
+        for (var i = fields.Count - 1; i >= 0; i--)
+        {
+            if (!string.IsNullOrWhiteSpace(fields[i]))
+            {
+                lastNonBlank = i;
+                break;
+            }
+        }
+
+        writer.Write(Field8(keyword));
+        for (var i = 0; i <= lastNonBlank; i++)
+        {
+            if (i > 0 && i % 8 == 0)
+            {
+                writer.WriteLine();
+                writer.Write(Field8(string.Empty));
+            }
+
+            writer.Write(fields[i]);
+        }
+
+        writer.WriteLine();
+    }
+
     public static int? ParseInt(string token)
     {
         if (string.IsNullOrWhiteSpace(token))

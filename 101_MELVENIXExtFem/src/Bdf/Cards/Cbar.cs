@@ -117,4 +117,23 @@ public sealed class Cbar : BdfCard
         try { return NastranFormat.ParseDouble(token); }
         catch (FormatException) { return null; }
     }
+
+    public override void Write(TextWriter writer)
+    {
+        ArgumentNullException.ThrowIfNull(writer);
+        Func<int?, string> i = LargeField ? NastranFormat.FormatIntLarge : NastranFormat.FormatInt;
+        Func<double?, string> d = LargeField ? NastranFormat.FormatDoubleLarge : NastranFormat.FormatDouble;
+        Func<string?, string> s = LargeField ? NastranFormat.Field16 : NastranFormat.Field8;
+        // CBAR, EID, PID, GA, GB, X1/G0, X2, X3, OFFT, +, PA, PB, W1A, W2A, W3A, W1B, W2B, W3B
+        var fields = new[]
+        {
+            i(Eid), i(Pid), i(Ga), i(Gb),
+            Direction == DirectionMode.Vector ? d(X1) : i(G0), d(X2), d(X3), s(Offt),
+            i(Pa), i(Pb), d(W1A), d(W2A), d(W3A), d(W1B), d(W2B), d(W3B),
+        };
+        if (LargeField)
+            NastranFormat.WriteLargeFieldCard(writer, "CBAR", fields);
+        else
+            NastranFormat.WriteSmallFieldCard(writer, "CBAR", fields);
+    }
 }

@@ -112,4 +112,27 @@ public sealed class Cbeam : BdfCard
         Sa = TokenInt(tokens, 17);
         Sb = TokenInt(tokens, 18);
     }
+
+    public override void Write(TextWriter writer)
+    {
+        ArgumentNullException.ThrowIfNull(writer);
+        Func<int?, string> i = LargeField ? NastranFormat.FormatIntLarge : NastranFormat.FormatInt;
+        Func<double?, string> d = LargeField ? NastranFormat.FormatDoubleLarge : NastranFormat.FormatDouble;
+        Func<string?, string> s = LargeField ? NastranFormat.Field16 : NastranFormat.Field8;
+        // CBEAM, EID, PID, GA, GB, X1/G0, X2, X3, OFFT/BIT, +, PA, PB, W1A..W3B, +, SA, SB
+        var fields = new[]
+        {
+            i(Eid), i(Pid), i(Ga), i(Gb),
+            Direction == DirectionMode.Vector ? d(X1) : i(G0),
+            Direction == DirectionMode.Vector ? d(X2) : s(null),
+            Direction == DirectionMode.Vector ? d(X3) : s(null),
+            Mode switch { OfftBitMode.Offt => s(Offt), OfftBitMode.Bit => d(Bit), _ => s(null) },
+            i(Pa), i(Pb), d(W1A), d(W2A), d(W3A), d(W1B), d(W2B), d(W3B),
+            i(Sa), i(Sb),
+        };
+        if (LargeField)
+            NastranFormat.WriteLargeFieldCard(writer, "CBEAM", fields);
+        else
+            NastranFormat.WriteSmallFieldCard(writer, "CBEAM", fields);
+    }
 }

@@ -74,4 +74,25 @@ public sealed class Cbush : BdfCard
         OffS2 = TokenDouble(tokens, 12);
         OffS3 = TokenDouble(tokens, 13);
     }
+
+    public override void Write(TextWriter writer)
+    {
+        ArgumentNullException.ThrowIfNull(writer);
+        Func<int?, string> i = LargeField ? NastranFormat.FormatIntLarge : NastranFormat.FormatInt;
+        Func<double?, string> d = LargeField ? NastranFormat.FormatDoubleLarge : NastranFormat.FormatDouble;
+        Func<string?, string> s = LargeField ? NastranFormat.Field16 : NastranFormat.Field8;
+        // CBUSH, EID, PID, GA, GB, X1/GO, X2, X3, CID, +, S, OCID, S1, S2, S3
+        var fields = new[]
+        {
+            i(Eid), i(Pid), i(Ga), i(Gb),
+            Direction switch { DirectionMode.Vector => d(X1), DirectionMode.Grid => i(Go), _ => s(null) },
+            Direction == DirectionMode.Vector ? d(X2) : s(null),
+            Direction == DirectionMode.Vector ? d(X3) : s(null),
+            i(Cid), d(S), i(Ocid), d(OffS1), d(OffS2), d(OffS3),
+        };
+        if (LargeField)
+            NastranFormat.WriteLargeFieldCard(writer, "CBUSH", fields);
+        else
+            NastranFormat.WriteSmallFieldCard(writer, "CBUSH", fields);
+    }
 }

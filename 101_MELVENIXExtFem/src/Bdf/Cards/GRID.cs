@@ -52,4 +52,17 @@ public sealed class Grid : BdfCard
         Ps = TokenInt(tokens, 7);
         Seid = TokenInt(tokens, 8);
     }
+
+    public override void Write(TextWriter writer)
+    {
+        ArgumentNullException.ThrowIfNull(writer);
+        Func<int?, string> i = LargeField ? NastranFormat.FormatIntLarge : NastranFormat.FormatInt;
+        Func<double?, string> d = LargeField ? NastranFormat.FormatDoubleLarge : NastranFormat.FormatDouble;
+        // GRID, ID, CP, X1, X2, X3, CD, PS, SEID
+        var fields = new[] { i(Id), i(Cp), d(X1), d(X2), d(X3), i(Cd), i(Ps), i(Seid) };
+        if (LargeField)
+            NastranFormat.WriteLargeFieldCard(writer, "GRID", fields);
+        else
+            NastranFormat.WriteSmallFieldCard(writer, "GRID", fields);
+    }
 }

@@ -60,4 +60,17 @@ public sealed class Mat1 : BdfCard
       if (E is null && G is null)
          throw new BdfParseException("MAT1: either E or G must be supplied.");
    }
+
+   public override void Write(TextWriter writer)
+   {
+      ArgumentNullException.ThrowIfNull(writer);
+      Func<int?, string> i = LargeField ? NastranFormat.FormatIntLarge : NastranFormat.FormatInt;
+      Func<double?, string> d = LargeField ? NastranFormat.FormatDoubleLarge : NastranFormat.FormatDouble;
+      // MAT1, MID, E, G, NU, RHO, A, TREF, GE, +, ST, SC, SS, MCSID
+      var fields = new[] { i(Mid), d(E), d(G), d(Nu), d(Rho), d(A), d(Tref), d(Ge), d(St), d(Sc), d(Ss), i(Mcsid) };
+      if (LargeField)
+         NastranFormat.WriteLargeFieldCard(writer, "MAT1", fields);
+      else
+         NastranFormat.WriteSmallFieldCard(writer, "MAT1", fields);
+   }
 }

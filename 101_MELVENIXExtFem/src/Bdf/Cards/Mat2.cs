@@ -56,4 +56,21 @@ public sealed class Mat2 : BdfCard
       Ss = TokenDouble(tokens, 16);
       Mcsid = TokenInt(tokens, 17);
    }
+
+   public override void Write(TextWriter writer)
+   {
+      ArgumentNullException.ThrowIfNull(writer);
+      Func<int?, string> i = LargeField ? NastranFormat.FormatIntLarge : NastranFormat.FormatInt;
+      Func<double?, string> d = LargeField ? NastranFormat.FormatDoubleLarge : NastranFormat.FormatDouble;
+      // MAT2, MID, G11, G12, G13, G22, G23, G33, RHO, +, A1, A2, A3, TREF, GE, ST, SC, SS, +, MCSID
+      var fields = new[]
+      {
+         i(Mid), d(G11), d(G12), d(G13), d(G22), d(G23), d(G33), d(Rho),
+         d(A1), d(A2), d(A3), d(Tref), d(Ge), d(St), d(Sc), d(Ss), i(Mcsid),
+      };
+      if (LargeField)
+         NastranFormat.WriteLargeFieldCard(writer, "MAT2", fields);
+      else
+         NastranFormat.WriteSmallFieldCard(writer, "MAT2", fields);
+   }
 }

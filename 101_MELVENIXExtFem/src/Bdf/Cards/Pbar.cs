@@ -77,4 +77,22 @@ public sealed class Pbar : BdfCard
       K2 = TokenDouble(tokens, 18);
       I12 = TokenDouble(tokens, 19);
    }
+
+   public override void Write(TextWriter writer)
+   {
+      ArgumentNullException.ThrowIfNull(writer);
+      Func<int?, string> i = LargeField ? NastranFormat.FormatIntLarge : NastranFormat.FormatInt;
+      Func<double?, string> d = LargeField ? NastranFormat.FormatDoubleLarge : NastranFormat.FormatDouble;
+      Func<string?, string> s = LargeField ? NastranFormat.Field16 : NastranFormat.Field8;
+      // PBAR, PID, MID, A, I1, I2, J, NSM, (blank), +, C1, C2, D1, D2, E1, E2, F1, F2, +, K1, K2, I12
+      var fields = new[]
+      {
+         i(Pid), i(Mid), d(A), d(I1), d(I2), d(J), d(Nsm), s(null),
+         d(C1), d(C2), d(D1), d(D2), d(E1), d(E2), d(F1), d(F2), d(K1), d(K2), d(I12),
+      };
+      if (LargeField)
+         NastranFormat.WriteLargeFieldCard(writer, "PBAR", fields);
+      else
+         NastranFormat.WriteSmallFieldCard(writer, "PBAR", fields);
+   }
 }
