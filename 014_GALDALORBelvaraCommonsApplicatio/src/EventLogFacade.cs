@@ -23,7 +23,7 @@ namespace GALDALOR.Belvara.Commons.ApplicationCore
         /// Writes the exception.
         /// </summary>
         /// <param name="exception">The exception.</param>
-        public static void WriteException(Exception exception)
+        public static void WriteException(this Exception exception)
         {
             var sb = new StringBuilder();
             // Names the outermost exception type only; a null exception throws here.

@@ -75,7 +75,7 @@ namespace GALDALOR.Belvara.Manager.Model
 		{
 			// The logger is resolved from the service container on each call rather than held in a
 			// field.
-			return GALDALOR.Commons.ComponentModel.ServiceContainer.Current.Resolve<ILogger>();
+			return OBBEBEX.Sigma.ApplicationCore.ServiceContainer.Current.Resolve<ILogger>();
 		}
 	}
 }

@@ -5,8 +5,8 @@ namespace GALDALOR.Belvara.Manager.Model
 
     using GALDALOR.BRIX.Rules.ExpressionParsing.JavaScript;
     using GALDALOR.BRIX.TaskExecution.TaskProcessing;
-    using GALDALOR.Commons.ComponentModel;
-    using GALDALOR.Commons.ComponentModel.Autofac;
+    using OBBEBEX.Sigma.ApplicationCore;
+    using OBBEBEX.Sigma.ApplicationCore.Autofac;
     using GALDALOR.Commons.ObservableModel;
     using GALDALOR.Commons.ObservableModel.Scripting;
     using GALDALOR.Commons.ObservableModel.Serialization;

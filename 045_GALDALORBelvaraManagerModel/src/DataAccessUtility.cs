@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 using System.Xml.Linq;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using MethodBoundaryAspect.Fody.Attributes;
 namespace GALDALOR.Belvara.Manager.Model
 {

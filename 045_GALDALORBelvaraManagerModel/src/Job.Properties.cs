@@ -247,7 +247,7 @@ namespace GALDALOR.Belvara.Manager.Model
       Job job = observableObject as Job;
       // Resolved from the global service container, not this job's services, so subscribers
       // outside the job hear about comment edits.
-      GALDALOR.Commons.ComponentModel.ServiceContainer.Current.Resolve<IEventAggregator>()
+      OBBEBEX.Sigma.ApplicationCore.ServiceContainer.Current.Resolve<IEventAggregator>()
         .Publish(new Messages.JobCommentsChangedMessage(job));
     }
 

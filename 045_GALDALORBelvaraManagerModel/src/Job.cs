@@ -90,7 +90,7 @@ namespace GALDALOR.Belvara.Manager.Model
       {
         return false;
       }
-      IJobManager jobManager = GALDALOR.Commons.ComponentModel.ServiceContainer.Current.Resolve<IJobManager>();
+      IJobManager jobManager = OBBEBEX.Sigma.ApplicationCore.ServiceContainer.Current.Resolve<IJobManager>();
       if (jobManager == null)
       {
         return false;

@@ -8,7 +8,7 @@ using GALDALOR.Belvara.Manager.Model.Activities;
 using GALDALOR.Belvara.Manager.Model.JsEngine;
 using GALDALOR.Belvara.Manager.Model.Utilities;
 using GALDALOR.Belvara.Manager.Presentation.Core;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Commons.ObservableModel.UndoRedo;
 using Environment = System.Environment;

@@ -4,7 +4,7 @@ using System.Xml.Linq;
 using System.IO;
 using System.Linq;
 
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Common;
 

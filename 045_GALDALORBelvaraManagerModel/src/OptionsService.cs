@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Xml.Linq;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;
 

@@ -7,7 +7,7 @@ using System.Xml.Linq;
 
 using MethodBoundaryAspect.Fody.Attributes;
 
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;
 

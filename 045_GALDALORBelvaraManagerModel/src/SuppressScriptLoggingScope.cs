@@ -1,5 +1,5 @@
 using System;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Belvara.Manager.Log;
 
 namespace GALDALOR.Belvara.Manager.Model

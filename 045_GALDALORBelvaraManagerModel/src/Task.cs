@@ -7,7 +7,7 @@ using GALDALOR.BRIX.TaskExecution;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Model.Activities;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Belvara.Manager.Log;
 
 namespace GALDALOR.Belvara.Manager.Model

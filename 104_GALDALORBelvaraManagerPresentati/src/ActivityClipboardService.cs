@@ -8,7 +8,7 @@ using GALDALOR.Commons.ObservableModel.UndoRedo;
 using GALDALOR.Belvara.Manager.Model;
 using GALDALOR.Belvara.Manager.Model.Activities;
 using GALDALOR.Belvara.Manager.Model.Script;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 
 namespace GALDALOR.Belvara.Manager.Presentation.Controls
 {

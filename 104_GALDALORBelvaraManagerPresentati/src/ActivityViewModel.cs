@@ -1,6 +1,6 @@
 using GALDALOR.ApplicationVersionManager.Core;
 using GALDALOR.BRIX.Explorer;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Commons.ObservableModel.Scripting;
 using GALDALOR.Commons.ObservableModel.UndoRedo;

@@ -3,7 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using GALDALOR.Commons.ComponentModel.Autofac;
+using OBBEBEX.Sigma.ApplicationCore.Autofac;
 using GALDALOR.Belvara.Manager.Model;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Model.Activities;
@@ -29,7 +29,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
       this._job = this._owner.FindJob();
       // The message box service is resolved from the global container, so one must be registered
       // before any attachment is built.
-      this._messageBoxService = (IMessageBoxService) GALDALOR.Commons.ComponentModel.ServiceContainer.Current.Resolve<IMessageBoxService>();
+      this._messageBoxService = (IMessageBoxService) OBBEBEX.Sigma.ApplicationCore.ServiceContainer.Current.Resolve<IMessageBoxService>();
     }
 
     public string Path

@@ -8,7 +8,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
     using System.Windows;
 
     using GALDALOR.BRIX.Explorer;
-    using GALDALOR.Commons.ComponentModel;
+    using OBBEBEX.Sigma.ApplicationCore;
     using GALDALOR.Belvara.Manager.Common;
     using GALDALOR.Belvara.Manager.Model;
     using GALDALOR.Belvara.Manager.Model.Utilities;

@@ -4,7 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using GALDALOR.BRIX.Explorer;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Model;
 using GALDALOR.Belvara.Manager.Model.Activities;

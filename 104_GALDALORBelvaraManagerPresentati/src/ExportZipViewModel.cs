@@ -5,7 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Input;
 using GALDALOR.BRIX.Explorer;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Model;
 using GALDALOR.Belvara.Manager.Model.Activities;

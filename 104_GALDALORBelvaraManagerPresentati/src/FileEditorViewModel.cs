@@ -4,7 +4,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
     using System.Windows.Input;
 
     using GALDALOR.BRIX.Explorer;
-    using GALDALOR.Commons.ComponentModel;
+    using OBBEBEX.Sigma.ApplicationCore;
     using GALDALOR.Belvara.Manager.Common;
     using GALDALOR.Belvara.Manager.Presentation.Core;
 

@@ -12,7 +12,7 @@ using GALDALOR.Belvara.Manager.Model.JobComment;
 using GALDALOR.Belvara.Manager.Model.Script;
 using GALDALOR.Belvara.Manager.Presentation.Core;
 
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 
 namespace GALDALOR.Belvara.Manager.Presentation.Controls

@@ -1,7 +1,7 @@
 using GALDALOR.BRIX.Explorer;
 using GALDALOR.BRIX.Explorer.ModalDialogs;
-using GALDALOR.Commons.ComponentModel;
-using GALDALOR.Commons.ComponentModel.Autofac;
+using OBBEBEX.Sigma.ApplicationCore;
+using OBBEBEX.Sigma.ApplicationCore.Autofac;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model;

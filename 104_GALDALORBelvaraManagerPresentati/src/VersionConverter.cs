@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Data;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Model;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using Version = GALDALOR.Belvara.Manager.Model.Version;
 
 namespace GALDALOR.Belvara.Manager.Presentation.Controls

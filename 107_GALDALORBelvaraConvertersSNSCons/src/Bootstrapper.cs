@@ -1,5 +1,5 @@
 using System;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Belvara.Converters.Common.Services.Logging;
 using GALDALOR.Belvara.Converters.Common.Services.Logging.Log4net;
 
@@ -12,7 +12,7 @@ namespace GALDALOR.Belvara.Converters.SNS.Console
     {
         protected override IContainerAdapter CreateContainer()
         {
-            return new GALDALOR.Commons.ComponentModel.Autofac.ServiceContainerAdapter();
+            return new OBBEBEX.Sigma.ApplicationCore.Autofac.ServiceContainerAdapter();
         }
 
         protected override void ConfigureServices()

@@ -1,5 +1,5 @@
 using System;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Belvara.Converters.Common;
 using GALDALOR.Belvara.Converters.Common.Services.ConversionArguments;
 using GALDALOR.Belvara.Converters.Common.Services.Licensing;

@@ -6,7 +6,7 @@ namespace GALDALOR.Commons.ModelCore
 {
 	public static class ExpressionUtilities
 	{
-		public static string GetName<T>(Expression<Action<T>> methodExpression)
+		public static string GetName<T>(this Expression<Action<T>> methodExpression)
 		{
 			return GetName(methodExpression.Body);
 		}

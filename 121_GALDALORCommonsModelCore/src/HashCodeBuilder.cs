@@ -5,7 +5,7 @@ namespace GALDALOR.Commons.ModelCore
 {
 	public static class HashCodeBuilder
 	{
-		public static int GetHashCode(this IEnumerable objects)
+		public static int GetHashCode(params object[] objects)
 		{
 			// For example, hashes 1 and 2 give (27*13+1)*13+2 = 4578; a null element throws.
 			// Overflow is not checked unless the project enables checking.

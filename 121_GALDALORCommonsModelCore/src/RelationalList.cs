@@ -1,4 +1,3 @@
-using GALDALOR.Commons.ModelCore.Validation;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.CompilerServices;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows;
 using GALDALOR.BRIX.Explorer;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Belvara.Manager.Presentation.Core.Services;
 using GALDALOR.Belvara.Manager.Presentation.Core.ViewModels;
 using GALDALOR.Belvara.Manager.Presentation.Core.Views;

@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Presentation.Controls;
 

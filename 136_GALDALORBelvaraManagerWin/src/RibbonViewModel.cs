@@ -8,7 +8,7 @@ using System.Windows;
 using System.Windows.Input;
 using ActiproSoftware.Windows.Controls.Ribbon.UI;
 using GALDALOR.BRIX.Explorer;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Commons.ObservableModel.Serialization;
 using GALDALOR.Commons.ObservableModel.UndoRedo;

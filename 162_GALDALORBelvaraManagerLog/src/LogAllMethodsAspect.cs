@@ -3,7 +3,7 @@ using System.Reflection;
 using MethodBoundaryAspect.Fody.Attributes;
 using System.Text;
 using System.Linq;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 
 
 namespace GALDALOR.Belvara.Manager.Log

@@ -1,5 +1,5 @@
 using System;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 
 namespace GALDALOR.Belvara.Manager.Log
 {

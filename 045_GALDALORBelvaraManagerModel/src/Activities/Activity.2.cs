@@ -1,6 +1,6 @@
 using GALDALOR.BRIX.Explorer.Core;
 using GALDALOR.BRIX.TaskExecution.TaskProcessing;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Commons.ObservableModel.Scripting;
 using GALDALOR.Commons.ObservableModel.Serialization;

@@ -1,6 +1,6 @@
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
 using GALDALOR.BRIX.TaskExecution.TaskProcessing.TaskExecution;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Commons.ObservableModel.ComponentModel;
 using GALDALOR.Commons.ObservableModel.Scripting;

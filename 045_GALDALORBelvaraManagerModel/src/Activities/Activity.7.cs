@@ -8,7 +8,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 
 using GALDALOR.BRIX.TaskExecution;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Commons.ObservableModel.Scripting;
 using GALDALOR.Commons.ObservableModel.Serialization;

@@ -11,7 +11,7 @@ using System.Threading;
 using System.Windows;
 using System.Windows.Threading;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Commons.ObservableModel.Scripting;
 using GALDALOR.Commons.ObservableModel.Serialization;

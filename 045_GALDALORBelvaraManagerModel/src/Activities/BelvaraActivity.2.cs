@@ -6,7 +6,7 @@ using System.Reflection;
 using GALDALOR.BRIX.Explorer.Core.Aspects;
 using GALDALOR.BRIX.Explorer.Core.Manifest;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel.Activities;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Commons.ExecutionModel.Activities.Modelling;
 using GALDALOR.Belvara.Commons.ExecutionModel.Activities.PreProcessor;

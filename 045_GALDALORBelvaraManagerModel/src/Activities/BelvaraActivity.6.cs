@@ -12,7 +12,7 @@ using System.Xml.Linq;
 using System.Text.RegularExpressions;
 
 using Autofac;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 
 using GALDALOR.Belvara.Manager.Common;
@@ -20,7 +20,7 @@ using GALDALOR.Belvara.Manager.Config;
 using GALDALOR.Belvara.Manager.Execution;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.Environment;
-using GALDALOR.Commons.ComponentModel.Autofac;
+using OBBEBEX.Sigma.ApplicationCore.Autofac;
 
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
 

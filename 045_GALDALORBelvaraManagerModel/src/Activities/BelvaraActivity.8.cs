@@ -8,7 +8,7 @@ using System.Threading;
 using CommandLine;
 using GALDALOR.ApplicationVersionManager.Core;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.Geometry;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Commons.ExecutionModel;

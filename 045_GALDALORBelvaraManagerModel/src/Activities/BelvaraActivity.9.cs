@@ -4,7 +4,7 @@ using GALDALOR.BRIX.ExecutionModel;
 using GALDALOR.BRIX.Scripting;
 using GALDALOR.BRIX.WorkflowModel;
 using GALDALOR.BRIX.WorkflowModel.Commands;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ComponentModel.Chameleon;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Commons.ObservableModel.Commands;

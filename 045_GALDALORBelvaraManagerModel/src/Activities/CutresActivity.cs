@@ -11,7 +11,7 @@ using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.DataObjects;
 using GALDALOR.Belvara.Manager.Model.Utilities;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities
 {

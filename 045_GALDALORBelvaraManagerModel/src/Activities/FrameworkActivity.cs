@@ -1,5 +1,5 @@
 using GALDALOR.ApplicationVersionManager.Core;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Common.Helpers;

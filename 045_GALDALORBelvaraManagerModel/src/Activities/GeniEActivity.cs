@@ -9,7 +9,7 @@ using System.Windows.Input;
 
 using GALDALOR.BRIX.Explorer;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Commons.ObservableModel.Utilities;
 using GALDALOR.Belvara.Commons.ExecutionModel.Tasks;

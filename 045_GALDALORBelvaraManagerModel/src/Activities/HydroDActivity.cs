@@ -22,7 +22,7 @@ using GALDALOR.ApplicationVersionManager.Core;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Commons.ObservableModel.Utilities;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 using ExecutionModelNS = GALDALOR.BRIX.TaskExecution.ExecutionModel;

@@ -6,7 +6,7 @@ using System.IO;
 using System.Linq.Expressions;
 using System.Text.RegularExpressions;
 using System.Threading;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel.UndoRedo;
 using GALDALOR.Commons.ObservableModel.Utilities;
 using GALDALOR.Belvara.Manager.Aspect;

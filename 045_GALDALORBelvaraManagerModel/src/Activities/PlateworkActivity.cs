@@ -586,7 +586,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 
         private static ILogger GetLogger()
         {
-            return GALDALOR.Commons.ComponentModel.ServiceContainer.Current.Resolve<ILogger>();
+            return OBBEBEX.Sigma.ApplicationCore.ServiceContainer.Current.Resolve<ILogger>();
         }
     }
 }

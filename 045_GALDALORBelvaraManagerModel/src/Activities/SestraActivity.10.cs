@@ -22,7 +22,7 @@ using GALDALOR.Belvara.Manager.ModelResources;
 using Xceed.Wpf.Toolkit;
 using GALDALOR.Belvara.Commons.Exceptions;
 using GALDALOR.BRIX.TaskExecution.TaskProcessing;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities
 {

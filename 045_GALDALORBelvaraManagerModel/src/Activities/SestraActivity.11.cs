@@ -6,7 +6,7 @@ using System.Xml;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
 using GALDALOR.BRIX.TaskExecution.TaskProcessing.Helpers;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Manager.Aspect;
 using GALDALOR.Belvara.Manager.Common;

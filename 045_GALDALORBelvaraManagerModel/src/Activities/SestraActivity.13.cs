@@ -6,7 +6,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
 using GALDALOR.BRIX.TaskExecution.TaskProcessing;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.Geometry;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Commons.ExecutionModel;

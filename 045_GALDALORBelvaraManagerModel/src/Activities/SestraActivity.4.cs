@@ -6,7 +6,7 @@ using GALDALOR.Belvara.Manager.Commons;
 using GALDALOR.Belvara.Manager.Model.Commands;
 using GALDALOR.Belvara.Manager.Model.Data;
 using GALDALOR.Belvara.Manager.Model.Utilities;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Belvara.Commons.ExecutionModel;
 using GALDALOR.Belvara.Manager.Commons.Extensions;
 using GALDALOR.Belvara.Manager.Commons.StringTable;

@@ -1,4 +1,4 @@
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Commons.Scripting.AutoCompletion;
 using GALDALOR.Belvara.Commons.ExecutionModel;
@@ -41,7 +41,7 @@ using GALDALOR.Belvara.Manager.Task.BelvaraArguments.UpdatedDataModel.DomainMode
 using GALDALOR.Belvara.Manager.Task.BelvaraArguments.UpdatedDataModel.DomainModel.Results;
 using GALDALOR.Belvara.Commons.ExecutionModel.Execution;
 using System.Runtime.Versioning;
-using GALDALOR.Commons.ComponentModel.Autofac;
+using OBBEBEX.Sigma.ApplicationCore.Autofac;
 using GALDALOR.Belvara.Manager.Log;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities

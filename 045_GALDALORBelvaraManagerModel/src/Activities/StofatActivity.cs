@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Text;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel.Scripting;
 using GALDALOR.Commons.Scripting.AutoCompletion;
 using GALDALOR.Belvara.Manager.Log;

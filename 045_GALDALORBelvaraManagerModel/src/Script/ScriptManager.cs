@@ -5,7 +5,7 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.RegularExpressions;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel.Scripting;
 using GALDALOR.Belvara.Manager.Aspect;
 using GALDALOR.Belvara.Manager.Common;
@@ -13,7 +13,7 @@ using GALDALOR.Belvara.Manager.ScriptConverter;
 using Xceed.Wpf.Toolkit;
 using IJobManager = GALDALOR.Belvara.Manager.Common.IJobManager;
 using JobManager = GALDALOR.Belvara.Manager.Common.JobManager;
-using ServiceContainer = GALDALOR.Commons.ComponentModel.ServiceContainer;
+using ServiceContainer = OBBEBEX.Sigma.ApplicationCore.ServiceContainer;
 
 namespace GALDALOR.Belvara.Manager.Model.Script
 {

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Globalization;
 using System.IO;
 using GALDALOR.Assure.Manager.Common;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Commons.ObservableModel.UndoRedo;
 using GALDALOR.Belvara.Manager.Log;

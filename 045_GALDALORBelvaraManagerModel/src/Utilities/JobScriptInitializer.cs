@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel.Scripting;
 using GALDALOR.Belvara.Manager.Model.Activities;
 using GALDALOR.Belvara.Manager.Model.Hydro;
 using GALDALOR.Belvara.Manager.Model.Script;
 using GALDALOR.Commons.ObservableModel.UndoRedo;
-using GALDALOR.Commons.ComponentModel.Autofac;
+using OBBEBEX.Sigma.ApplicationCore.Autofac;
 using GALDALOR.Belvara.Manager.Log;
 using GeometricContext = GALDALOR.Belvara.Manager.Model.Hydro.GeometricContext;
 

@@ -1,7 +1,7 @@
 using System.Globalization;
 using System.IO;
 using System.Runtime.CompilerServices;
-using GALDALOR.Commons.ComponentModel;
+using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.Activities;

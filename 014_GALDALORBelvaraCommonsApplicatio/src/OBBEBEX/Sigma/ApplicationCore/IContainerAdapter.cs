@@ -50,8 +50,8 @@ namespace OBBEBEX.Sigma.ApplicationCore
         /// </summary>
         /// <typeparam name="TInterface">The interface implemented by <typeparamref name="TImplementation"/></typeparam>
         /// <typeparam name="TImplementation">The type to register which implements <typeparamref name="TInterface"/></typeparam>
-        /// <param name="option"></param>
-        void RegisterTypeIfMissing<TInterface, TImplementation>(ServiceLifetimeOption option)
+        /// <param name="option">Lifetime; a single shared instance unless given</param>
+        void RegisterTypeIfMissing<TInterface, TImplementation>(ServiceLifetimeOption option = ServiceLifetimeOption.SingleInstance)
             where TImplementation : TInterface;
 
         /// <summary>

@@ -19,5 +19,21 @@ namespace OBBEBEX.Sigma.ApplicationCore
         /// Instances are created once per nested scope - e.g., a web request
         /// </summary>
         InstancePerLifetimeScope,
+
+        /// <summary>
+        /// Name the Manager's callers use for <see cref="SingleInstance"/>
+        /// </summary>
+        Singleton = SingleInstance,
+
+        /// <summary>
+        /// Name the Manager's callers use for <see cref="InstancePerDependency"/>
+        /// </summary>
+        Transient = InstancePerDependency,
+
+        /// <summary>
+        /// Name the Manager's callers use for <see cref="InstancePerLifetimeScope"/>: one instance
+        /// per container (or per scope resolved under a serviceLifeTimeID)
+        /// </summary>
+        OncePerContainer = InstancePerLifetimeScope,
     }
 }

@@ -13,7 +13,7 @@ namespace OBBEBEX.Sigma.ModelCore
         /// </summary>
         /// <param name="instances">The instances.</param>
         /// <returns></returns>
-        public static Dictionary<string, object> GetReferenceNames(IEnumerable<object> instances)
+        public static Dictionary<string, object> GetReferenceNames(this IEnumerable<object> instances)
         {
             var selection = new Dictionary<string, object>();
             foreach (var instance in instances)
