@@ -20,7 +20,7 @@ namespace GALDALOR.Belvara.Manager.Common
         /// The method name by the member of the memberAccessExpression
         /// </returns>
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        private static string GetName<T>(Expression<Func<T>> memberAccessExpression)
+        public static string GetName<T>(this Expression<Func<T>> memberAccessExpression)
         {
             // Only a call, a member access or a conversion around a member is recognised; any
             // other body yields an empty string rather than an exception.
@@ -118,7 +118,7 @@ namespace GALDALOR.Belvara.Manager.Common
         }
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        private static PropertyInfo GetPropertyInfo<T>(Expression<Func<T>> memberAccessExpression)
+        public static PropertyInfo GetPropertyInfo<T>(Expression<Func<T>> memberAccessExpression)
         {
             if (memberAccessExpression.Body.NodeType == ExpressionType.MemberAccess)
             {

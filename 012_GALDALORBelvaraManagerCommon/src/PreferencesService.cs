@@ -14,7 +14,7 @@ namespace GALDALOR.Belvara.Manager.Common
     /// <summary>
     /// Manage the preferences storage for the Belvara Manager
     /// </summary>
-    [LogAllMethods]
+    [LogAllMethodsAspect]
     public class PreferencesService : IPreferencesService
     {
         #region "Constructors"

@@ -13,7 +13,7 @@ namespace GALDALOR.Belvara.Manager.Common
     /// Provides data for the System.ComponentModel.INotifyPropertyChanged.PropertyChanged
     /// event.
     /// </summary>
-    [LogAllMethods]
+    [LogAllMethodsAspect]
     public class PropertyChangedEventArgsEx : PropertyChangedEventArgs
     {
         #region "Fields"

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Xml.Linq;
 using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Belvara.Manager.Log;
-using GALDALOR.Belvara.Manager.Aspect;
 
 namespace GALDALOR.Belvara.Manager.Common
 {

@@ -74,7 +74,7 @@ namespace GALDALOR.Belvara.Manager.Model
 
         #region Export
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public void ExportJs(string fileName, Job job)
         {
@@ -93,7 +93,7 @@ namespace GALDALOR.Belvara.Manager.Model
             File.WriteAllLines(fileName, exportLines);
         }
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public void ExportXml(string fileName, Job job)
         {
@@ -118,7 +118,7 @@ namespace GALDALOR.Belvara.Manager.Model
             PostProcessJobXml(fileName);
         }
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public void ExportZip(string zipFileName, Job job, IsCancelledCallback isCancelled)
         {
@@ -128,7 +128,7 @@ namespace GALDALOR.Belvara.Manager.Model
             }
         }
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public void ExportZip(string zipFileName, Job job, IEnumerable<FilePathTuple> filesToZip, IsCancelledCallback isCanceled)
         {
@@ -155,7 +155,7 @@ namespace GALDALOR.Belvara.Manager.Model
 
         #region Import
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public void ImportJnl(string fileName, Job targetJob)
         {
@@ -168,7 +168,7 @@ namespace GALDALOR.Belvara.Manager.Model
             }
         }
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public void ImportJnl(string content, Job job, string fileName)
         {
@@ -176,7 +176,7 @@ namespace GALDALOR.Belvara.Manager.Model
             ImportJs(job, scriptStr, "Import Jnl", content);
         }
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public bool ImportBelvaraExplorerJob(Dictionary<string, string> content, Job job, string fileName, bool keepWorkspaceReferences)
         {
@@ -318,7 +318,7 @@ namespace GALDALOR.Belvara.Manager.Model
         /// <param name="job">The job.</param>
         /// <param name="useDefaultFileHandling">Whether to ignore the folder structure and put it in top folder</param>
         /// <param name="keepWorkspaceReferences">Whether to use static paths set in BelvaraExplorer.</param>
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public void ImportBelvaraExplorerJob(string fileName, Job job, bool useDefaultFileHandling, bool keepWorkspaceReferences)
         {
@@ -327,7 +327,7 @@ namespace GALDALOR.Belvara.Manager.Model
             ImportBelvaraExplorerJob(content, job, fileName, keepWorkspaceReferences);
         }
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public void ImportJs(string fileName, Job job)
         {
@@ -335,7 +335,7 @@ namespace GALDALOR.Belvara.Manager.Model
             ImportJs(job, scripts, "Import Js", File.ReadAllText(fileName));
         }
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public void ImportXml(string fileName, Job job)
         {
@@ -351,7 +351,7 @@ namespace GALDALOR.Belvara.Manager.Model
 
         public delegate void ZipDelegate(string fileName, Job job);
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public void ImportZip(string fileName, Job job)
         {
@@ -379,7 +379,7 @@ namespace GALDALOR.Belvara.Manager.Model
             CopyJobContent(scriptStr, "Import Zip", job, targetJob);
         }
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public Job UnzipJob(string fileName, Job job)
         {
@@ -442,7 +442,7 @@ namespace GALDALOR.Belvara.Manager.Model
         /// If zip contains nothing but one folder containing all the contend, we will consider the folder as the root.
         /// </summary>
         /// <param name="zipFile"></param>
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private static void TrySkipCommonParentFolder(ZipFile zipFile)
         {
@@ -483,7 +483,7 @@ namespace GALDALOR.Belvara.Manager.Model
             }
         }
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private static void BindJobVariables(Action<string, object> variableBinder, Activity activity)
         {
@@ -499,7 +499,7 @@ namespace GALDALOR.Belvara.Manager.Model
             }
         }
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private static void CopyJobContent(string description, string title, Job job, Job importedJob)
         {
@@ -512,7 +512,7 @@ namespace GALDALOR.Belvara.Manager.Model
             }
         }
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private static void CopyJobContent(Job fromJob, Job toJob)
         {
@@ -547,7 +547,7 @@ namespace GALDALOR.Belvara.Manager.Model
             }
         }
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private static void CopyJobProperty(Job fromJob, Job toJob)
         {
@@ -568,14 +568,14 @@ namespace GALDALOR.Belvara.Manager.Model
             }
         }
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private static string FlattenPath(string workspace, string directory)
         {
             return directory.Replace(workspace, string.Empty);
         }
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private static string CombineWithinFolder(string folder, string relativePath)
         {
@@ -592,7 +592,7 @@ namespace GALDALOR.Belvara.Manager.Model
             return path;
         }
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private static string GetExportComment()
         {
@@ -606,7 +606,7 @@ namespace GALDALOR.Belvara.Manager.Model
         /// Remove name and workspace command from script
         /// </summary>
         /// <param name="script">The script.</param>
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private static string RemoveNameAndWorkspaceCommand(string script)
         {
@@ -617,7 +617,7 @@ namespace GALDALOR.Belvara.Manager.Model
             return string.Join("\r\n", scripts.ToArray());
         }
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private static void PostProcessJobXml(string fileName)
         {
@@ -635,7 +635,7 @@ namespace GALDALOR.Belvara.Manager.Model
             xmlDocument.Save(fileName);
         }
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private void ImportJs(Job job, string description, string title, string content)
         {
@@ -701,7 +701,7 @@ namespace GALDALOR.Belvara.Manager.Model
             }
         }
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private bool PromptInsertIntoExistingWorkspace(string jobName, bool isZip, bool hasScript)
         {
@@ -725,7 +725,7 @@ namespace GALDALOR.Belvara.Manager.Model
             return true;
         }
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private bool PromptToOverwrite(string workspace, string fileName, out string newFileName)
         {
@@ -764,7 +764,7 @@ namespace GALDALOR.Belvara.Manager.Model
             return false;
         }
 
-        [LogAllMethods]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private Job DeserializeJob(string xmlFile)
         {

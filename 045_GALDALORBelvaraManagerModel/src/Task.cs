@@ -53,42 +53,42 @@ namespace GALDALOR.Belvara.Manager.Model
             _eventAggregator = ServiceContainer.Current.Resolve<IEventAggregator>();
         }
 
-        [LogAllMethods(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
         public Guid Id
         {
             // The task's identity is the job's id; Job must be set before Id is read.
             get { return Job.JobId; }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         public string Description
         {
             get { return _description; }
             set { SetValue(ref _description, value, () => Description); }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         public object Context
         {
             get { return _context; }
             private set { _context= value; }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         public IExecutableTask ExecutableTask
         {
             get { return _executableTask; }
             private set { _executableTask = value; }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         public object CurrentState
         {
             get { return _currentState; }
             set { SetValue(ref _currentState, value, () => CurrentState); }
         }
 
-        [LogAllMethods(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
         public string CurrentRunning
         {
             get
@@ -109,7 +109,7 @@ namespace GALDALOR.Belvara.Manager.Model
             }
         }
 
-        [LogAllMethods(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
         public bool IsStopped
         {
             get
@@ -123,7 +123,7 @@ namespace GALDALOR.Belvara.Manager.Model
             }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         public bool IsQueued
         {
             get
@@ -133,40 +133,40 @@ namespace GALDALOR.Belvara.Manager.Model
             set { _isQueued = value; }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         protected internal TaskExecutionJob Job
         {
             get { return _job; }
             private set { _job = value; }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         public string Message
         {
             get { return _message; }
             set { SetValue(ref _message, value, () => Message); }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         public Activity Owner
         {
             get { return _owner; }
             private set { _owner = value; }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         public IDictionary<Guid, ActivityExecutionData> ExecutionData
         {
             get { return _executionData; }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         public string Name
         {
             get { return Owner.Name; }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         public string JobName
         {
             get
@@ -176,14 +176,14 @@ namespace GALDALOR.Belvara.Manager.Model
             }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         public double Progress
         {
             get { return _progress; }
             set { SetValue(ref _progress, value, () => Progress); }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         public TaskStatus Status
         {
             get
@@ -217,42 +217,42 @@ namespace GALDALOR.Belvara.Manager.Model
             }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         public DateTime? StartTime
         {
             get { return _startTime; }
             private set { SetValue(ref _startTime, value, () => StartTime); }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         public DateTime? EndTime
         {
             get { return _endTime; }
             private set { SetValue(ref _endTime, value, () => EndTime); }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         public event EventHandler Aborted
         {
             add { _aborted += value; }
             remove { _aborted -= value; }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         public event EventHandler Completed
         {
             add { _completed += value; }
             remove { _completed -= value; }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         public event EventHandler<FaultedEventArgs> Faulted
         {
             add { _faulted += value; }
             remove { _faulted -= value; }
         }
 
-        [LogAllMethods(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
         public void Execute()
         {
             // Queuing is allowed only from NotStarted, so calling Execute on a running, held or
@@ -261,7 +261,7 @@ namespace GALDALOR.Belvara.Manager.Model
                 Job.Connection.QueueJob(Job, false);
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         public void Abort()
         {
             // A suspended job is resumed first so the Executing check below can pass and abort it;
@@ -272,7 +272,7 @@ namespace GALDALOR.Belvara.Manager.Model
                 Job.Connection.Abort(Job.JobId);
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         public void Await()
         {
             // Polls once a second on the calling thread until IsStopped turns true; it returns
@@ -283,7 +283,7 @@ namespace GALDALOR.Belvara.Manager.Model
             }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         public void Resume()
         {
             // Resume and Suspend are ignored unless the task is in the matching state.
@@ -291,14 +291,14 @@ namespace GALDALOR.Belvara.Manager.Model
                 Job.Connection.Resume(Job.JobId);
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         public void Suspend()
         {
             if (Status == TaskStatus.Executing)
                 Job.Connection.Suspend(Job.JobId);
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         internal void Notify(TaskExecutionEvent e)
         {
             switch (e.EventType)
@@ -356,7 +356,7 @@ namespace GALDALOR.Belvara.Manager.Model
             }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         private void OnAborted()
         {
             // The delegate is copied to a local so an unsubscribe on another thread between the
@@ -371,7 +371,7 @@ namespace GALDALOR.Belvara.Manager.Model
             }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         private void OnCompleted()
         {
             var handler = _completed;
@@ -382,7 +382,7 @@ namespace GALDALOR.Belvara.Manager.Model
             }
         }
 
-        [LogAllMethods(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
+        [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
         private void OnFaulted(Exception exception)
         {
             var handler = _faulted;
