@@ -1,0 +1,31 @@
+// Stand-in for the hull application's result-table row metadata (GALDALOR.ShipRules.Common.Model.RowMetaData)
+// and its item wrapper (GALDALOR.ShipRules.RuleServiceLibrary.ItemData<T>), absent host.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using GALDALOR.ShipRules.Common.Model.MetaData;
+
+namespace GALDALOR.ShipRules.Common.Model
+{
+    /// <summary>Metadata of one result-table column.</summary>
+    [Serializable]
+    public class RowMetaData
+    {
+        public string Name { get; set; }
+        public string ParameterType { get; set; }
+        public EnumColumnType ColumnType { get; set; }
+        public int NumberOfDecimals { get; set; }
+        public int TargetColumn { get; set; } = -1;
+        public EnumColumnVisible ColumnVisible { get; set; }
+        public string Description { get; set; }
+        public string CustomFormat { get; set; }
+    }
+}
+
+namespace GALDALOR.ShipRules.RuleServiceLibrary
+{
+    /// <summary>A rule data item with its metadata.</summary>
+    public class ItemData<T>
+    {
+    }
+}
