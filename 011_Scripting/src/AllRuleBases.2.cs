@@ -2,14 +2,10 @@ namespace Scripting
 {
 	using System;
 	using GALDALOR.BRIX.Rules.Runtime;
-	using GALDALOR.Nauticus.DomainModel.Model;
 	using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 	using GALDALOR.Nauticus.Hull.Basis;
-	using GALDALOR.Nauticus.Hull.Basis.Shared;
-	using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 	using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 	using GALDALOR.Nauticus.Hull.Model;
-	using GALDALOR.BRIX.DTS;
 	using System.Reflection;
 	
 	public partial class AllRuleBases

@@ -1,43 +1,8 @@
 namespace Scripting
 {
     using System.Runtime.CompilerServices;
-    using Allegro.Core.MessageHandling.CsisInterface;
-    using Allegro.Core.Units;
-    using Allegro.TaskExecution.CalculationTasks;
-    using GALDALOR.BRIX.Rules;
-    using GALDALOR.BRIX.Rules.Definition;
-    using GALDALOR.BRIX.Rules.Definition.RuleLevel;
-    using GALDALOR.BRIX.Rules.RuleBaseUnits.RendaFenShipRV5;
     using GALDALOR.BRIX.Rules.Runtime;
-    using GALDALOR.BRIX.Rules.Tasks;
-    using GALDALOR.Common.Base.Collections;
-    using GALDALOR.Common.Base.MessageHandler;
-    using GALDALOR.Nauticus.Hull.CrossSectionComponent;
-    using GALDALOR.Nauticus.Hull.CsisModel.CsisLayers.CrossSectionStructure;
-    using GALDALOR.Nauticus.Hull.CsisModel.CsisLayers.HullGirder;
-    using GALDALOR.Nauticus.Hull.CsisModel.CsisLayers.ShipGeometry;
-    using GALDALOR.Nauticus.Hull.CsisModel.CsisLayers.ShipStructure;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-    using GALDALOR.ShipRules.PanelCalcComponent;
-    using GALDALOR.ShipRules.RuleInterfaces.AccelerationCalculatorInterface;
-    using GALDALOR.ShipRules.RuleInterfaces.Common.LoadingCondition;
-    using GALDALOR.ShipRules.RuleInterfaces.CommonRuleInterfaces;
-    using GALDALOR.ShipRules.RuleInterfaces.CrossSectionComponentInterface;
-    using GALDALOR.ShipRules.RuleInterfaces.GridResultInterface;
-    using GALDALOR.ShipRules.RuleInterfaces.HullGirderStrengthCalculatorInterface;
-    using GALDALOR.ShipRules.RuleInterfaces.HullGirderStrengthCalculatorInterface.HullGirderStrength;
-    using GALDALOR.ShipRules.RuleInterfaces.PrescriptiveRules;
-    using GALDALOR.ShipRules.RuleInterfaces.PrescriptiveRules.CollectedResults;
-    using GALDALOR.ShipRules.RuleInterfaces.PrescriptiveRules.Interfaces;
-    using GALDALOR.ShipRules.RuleInterfaces.PrescriptiveRules.Interfaces.Plate;
-    using GALDALOR.ShipRules.RuleInterfaces.PrescriptiveRules.Interfaces.StiffenedPlate;
-    using GALDALOR.ShipRules.RuleInterfaces.PrescriptiveRules.Interfaces.StructuralPlateFields;
-    using GALDALOR.ShipRules.RuleInterfaces.PrescriptiveRules.SectionModulusCalc;
-    using GALDALOR.ShipRules.RuleInterfaces.RuleBuffer;
-    using GALDALOR.ShipRules.RuleInterfaces.RuleConstants;
-    using GALDALOR.ShipRules.RuleInterfaces.ScantlingWizardInterface;
-    using GALDALOR.ShipRules.RuleInterfaces.StructuralProperties;
-    using GALDALOR.ShipRules.RuleInterfaces.UnitSchema;
 
     /// <summary>
     /// Plain holder of one public boolean per rule check or rule table. The flag names follow the
@@ -46,7 +11,7 @@ namespace Scripting
     /// look like pairs, such as a condition check and its negation, are independent and can both be
     /// true or both be false.
     /// </summary>
-    public class AllRuleBases
+    public partial class AllRuleBases
     {
         /// <summary>
         /// Backing field for Instance. It stays null until the first get, and becomes null again

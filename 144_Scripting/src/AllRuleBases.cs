@@ -1,15 +1,8 @@
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
-using GALDALOR.Nauticus.Hull.FatigueComponent;
-using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.ShipRules.RuleInterfaces.CSRH.Types;
 using System;
 using GALDALOR.BRIX.Rules.Runtime;
 
 
-using GALDALOR.BRIX.Rules.Tasks;
-using Allegro.TaskExecution;
-using Allegro.Core;
 
 
 namespace Scripting {

@@ -1,0 +1,60 @@
+// Stand-in for the hull application's ship model (GALDALOR.Nauticus.Hull.Model and
+// GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent, absent host): plain data holders a run or test fills.
+using GALDALOR.Nauticus.Hull.Basis;
+using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+
+namespace GALDALOR.Nauticus.Hull.Model
+{
+    public class Ship
+    {
+        public MainDimensions MainDimensions { get; set; } = new MainDimensions();
+        public GeneralShipData GeneralShipData { get; set; } = new GeneralShipData();
+    }
+
+    public class MainDimensions
+    {
+        /// <summary>Rule length L [m].</summary>
+        public double L { get; set; }
+        /// <summary>Load-line length [m].</summary>
+        public double Dll { get; set; }
+    }
+
+    public class GeneralShipData
+    {
+        public int noDecksAbove07D { get; set; }
+    }
+
+    public class DNVRV5CompartmentData
+    {
+        public bool IsTank { get; set; }
+        public VesselAreaEnum VesselArea { get; set; }
+        public CSRCompartmentTypeEnum Type { get; set; }
+        public bool IsBallastDuct { get; set; }
+        public bool IsPressureValveEnabled { get; set; }
+        /// <summary>Highest point of the compartment [mm].</summary>
+        public double MaxZ { get; set; }
+        public double TopOfAirPipe { get; set; }
+        public double TopOfHatch { get; set; }
+        public double OverpumpingPressure { get; set; }
+    }
+
+    public class DNVRV5CompartmentLoad
+    {
+        public double Density { get; set; }
+        public double FillingHeight { get; set; }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
+{
+    public class PrPlate
+    {
+        /// <summary>Types of the compartments the plate bounds.</summary>
+        public ListCSRCompartmentTypeEnum CompartmentTypes { get; set; } = new ListCSRCompartmentTypeEnum();
+
+        public ListCSRCompartmentTypeEnum GetCompartmentTypes()
+        {
+            return CompartmentTypes;
+        }
+    }
+}
