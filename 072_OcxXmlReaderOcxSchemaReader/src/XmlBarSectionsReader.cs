@@ -73,7 +73,7 @@ namespace OcxXmlReader.OcxSchemaReader
             barSection.Manufacture = ReadStringAttribute(dexBarSection, "ocx:manufacture");
             // The catalogue reference exists only from schema 1.2.0 on, so older files leave it
             // unset.
-            if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.VERSION_1_2_0))
+            if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V2))
             {
                 barSection.CatalogueReference = ReadStringAttribute(dexBarSection, "ocx:catalogueReference");
             }
@@ -93,7 +93,7 @@ namespace OcxXmlReader.OcxSchemaReader
 
             // Exact equality, not a "larger or equal" check: only the first schema version carries
             // user-defined parameters.
-            var isOCX1 = DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.VERSION_1_0_0;
+            var isOCX1 = DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.V2;
             var userDefinedBarSection = new UserDefinedBarSection
             {
                 NumberOfParameters = ReadIntAttribute(userDefinedBarSectionNode, "numberOfParameters", -1),
@@ -232,7 +232,7 @@ namespace OcxXmlReader.OcxSchemaReader
 
             // From schema 1.2.0 the round bar size is tagged Diameter; older files use Height.
             // Both are stored in HeightInMm.
-            var heightTag = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.VERSION_1_2_0) ? "ocx:Diameter" : "ocx:Height";
+            var heightTag = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V2) ? "ocx:Diameter" : "ocx:Height";
             var barSectionRoundBar = new BarSectionRoundBar
             {
                 HeightInMm = ReadXmlItem(roundBarNode, heightTag, _quantityReader.ReadLengthInMillimetersAction)
@@ -272,7 +272,7 @@ namespace OcxXmlReader.OcxSchemaReader
             double width = 0;
             // From schema 1.1.0 only a diameter is given, and the flat-bar equivalent height and
             // width are derived from it by EquivalentFB.
-            if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.VERSION_1_1_0))
+            if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V2))
             {
                 double diameter = ReadXmlItem(halfRoundBarNode, "ocx:Diameter", _quantityReader.ReadLengthInMillimetersAction);
                 BarSectionHalfRoundBar.EquivalentFB(diameter, out height, out width);

@@ -19,7 +19,7 @@ namespace OcxXmlReader.OcxSchemaReader
             {
                 ContourEnd = ReadXmlItem(contourBoundsNode, "ocx:ContourEnd", _point3DReader.ReadInMetersAction),
                 ContourStart = ReadXmlItem(contourBoundsNode, "ocx:ContourStart", _point3DReader.ReadInMetersAction),
-                ContourMidPoint = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.StandardEditionV4)
+                ContourMidPoint = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32)
                     ? ReadXmlItem(contourBoundsNode, "ocx:ContourMidPoint", _point3DReader.ReadInMetersAction)
                     : Point3D.Undefined
             };

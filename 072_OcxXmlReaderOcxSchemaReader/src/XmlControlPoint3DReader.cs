@@ -16,7 +16,7 @@ namespace OcxXmlReader.OcxSchemaReader
         {
             return new ControlPt3D
             {
-                Point = DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.StandardEditionV1
+                Point = DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.V2
                     ? ReadXmlItem(dexControlPoint, "ocx:Point3D", Point3DReader.ReadInMetersAction)
                     : Point3DReader.ReadInMeters(dexControlPoint),
                 Weight = GetControlPointWeight(dexControlPoint)

@@ -24,7 +24,7 @@ namespace OcxXmlReader.OcxSchemaReader
             {
                 Transformation = ReadXmlItem(coordinateSystemNode, "ocx:LocalCartesian", _transformationReader.ReadAction, UnitaryTransformation.Get()),
                 IsGlobal = ReadBoolAttribute(coordinateSystemNode, "isGlobal", true),
-                FrameTables = DexDocumentContainer.OcxSchemaVersion != OcxSchemaVersion.StandardEditionV1
+                FrameTables = DexDocumentContainer.OcxSchemaVersion != OcxSchemaVersion.V2
                 ? new FrameTables
                  {
                     XRefPlanes = ReadXmlCollection(coordinateSystemNode, "ocx:XRefPlanes", _xrefPlanesReader.ReadAction),

@@ -51,7 +51,7 @@ namespace OcxXmlReader.OcxSchemaReader
             return new CutBy
             {
                 Hole2DContours = ReadXmlCollection(dexCutBy, "ocx:Hole2DContour", _hole2DContourReader.ReadAction),
-                SlotContour = DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.StandardEditionV1 ? ReadXmlItem(dexCutBy, "ocx:SlotContour", _hole2DContourReader.ReadAction) : null,
+                SlotContour = DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.V2 ? ReadXmlItem(dexCutBy, "ocx:SlotContour", _hole2DContourReader.ReadAction) : null,
                 InnerContours = innerContours,
             };
         }

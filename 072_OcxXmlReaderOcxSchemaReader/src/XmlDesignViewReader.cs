@@ -25,7 +25,7 @@ namespace OcxXmlReader.OcxSchemaReader
             }
             var vesselRef = new EntityRefBase();
             // Edition 1 names the vessel reference RootRef; later editions use VesselRef.
-            if (DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.StandardEditionV1)
+            if (DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.V2)
             {
                 ReadXmlAttributes(FirstOrDefaultChildNode(designViewNode, "ocx:RootRef"), vesselRef);
             }

@@ -42,7 +42,7 @@ namespace OcxXmlReader.OcxSchemaReader
             // kept as the raw text in FunctionType.
             var functionType = ReadStringAttribute(ocxEdgeReinforcement, "ocx:functionType", "");
             // orientationRule was introduced in v4
-            var rule = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.Version_4)
+            var rule = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32)
                 ? ReadStringAttribute(ocxEdgeReinforcement, "ocx:orientationRule", "")
                 : null;
 
@@ -71,7 +71,7 @@ namespace OcxXmlReader.OcxSchemaReader
                 HoleContourRef = ReadGeo
                     ? ReadXmlCollection(ocxEdgeReinforcement, "ocx:HoleContourRef", _itemPtrReader.ReadAction)
                     : null,
-                GridRef = ReadGeo && DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.Version_3)
+                GridRef = ReadGeo && DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V3)
                     ? ReadXmlCollection(ocxEdgeReinforcement, "ocx:GridRef", _gridRefReader.ReadAction)
                     : null,
                 TraceLine = ReadGeo

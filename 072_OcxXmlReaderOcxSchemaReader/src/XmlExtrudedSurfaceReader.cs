@@ -42,7 +42,7 @@ namespace OcxXmlReader.OcxSchemaReader
                 {
                     Vector3D = ReadXmlItem(sweepNode, "ocx:Vector3D",
                         _vector3DReader.ReadNormalizedAction),
-                    LengthInM = DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.Version_1
+                    LengthInM = DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.V2
                         // v1 had an error in the schema and used the name "Length"
                         ? ReadXmlItem(sweepNode, "ocx:Length", _quantityReader.ReadLengthInMetersAction)
                         : ReadXmlItem(sweepNode, "ocx:SweepLength", _quantityReader.ReadLengthInMetersAction)

@@ -49,13 +49,13 @@ namespace OcxXmlReader.OcxSchemaReader
 
             // Contour bounds exist from schema version 2 on and offset direction from version 4
             // on; older files leave them unset.
-            if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.Version_2))
+            if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V2))
             {
                 refPlane.ContourBounds = ReadXmlItem(limit,
                     "ocx:ContourBounds", ContourBoundsReader.ReadAction);
             }
 
-            if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.Version_4))
+            if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32))
             {
                 refPlane.OffsetDirection =
                     ReadXmlItem(limit, "ocx:OffsetDirection", Vector3DReader.ReadNormalizedAction);

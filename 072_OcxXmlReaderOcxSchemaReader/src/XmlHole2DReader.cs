@@ -62,7 +62,7 @@ namespace OcxXmlReader.OcxSchemaReader
                          || TryToGetChildNode(dexHole, "ocx:SymmetricalHole", out _)
                          || TryToGetChildNode(dexHole, "ocx:RectangularMickeyMouseEars", out _)
                          || DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(
-                             OcxConceptModel.OcxConceptModel.Enums.OcxSchemaVersion.Version_4) &&
+                             OcxConceptModel.OcxConceptModel.Enums.OcxSchemaVersion.V32) &&
                          TryToGetChildNode(dexHole, "ocx:Ellipse", out _);
 
             return result;

@@ -18,7 +18,7 @@ public class XmlMaterialCatalogueReader : OcxEntityReaderBase<MaterialCatalogue>
         // From OCX4 on, steel and aluminium are listed under separate element names. Earlier
         // schemas use a single generic Material element, and AluminiumMaterials is left unset for
         // them.
-        if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.OCX4))
+        if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32))
         {
             materialCatalogue.Materials = ReadXmlCollection(dexMaterialCatalogue, "ocx:Steel", MaterialReader.ReadAction, false).ToList();
             materialCatalogue.AluminiumMaterials =

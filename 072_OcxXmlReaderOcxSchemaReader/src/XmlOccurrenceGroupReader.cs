@@ -22,7 +22,7 @@ public class XmlOccurrenceGroupReader : OcxEntityReaderBase<OccurrenceGroup>
 
         // The type and name attributes exist only from OCX2 on. For older schemas they stay unset
         // rather than empty.
-        if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.OCX2))
+        if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V2))
         {
             result.Type = ReadStringAttribute(occurrenceGroupNode, "type", "");
             result.Name = ReadStringAttribute(occurrenceGroupNode, "name", "");

@@ -21,7 +21,7 @@ public class XmlOccurrenceReader : OcxEntityReaderBase<Occurrence>
         
         // Schema 1.1.8 stores children in one generic ChildRef list and carries the instance
         // reference on the occurrence node itself; later schemas split children by kind.
-        if (DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.V_118_Baseline)
+        if (DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.V2)
         {
             occurrence.ChildRef = ReadXmlCollection(dexOccurrence, "ocx:ChildRef", ItemPtrReader.ReadAction);
 
@@ -50,7 +50,7 @@ public class XmlOccurrenceReader : OcxEntityReaderBase<Occurrence>
 
             // From schema 3.0.0 on, holes are referenced as HoleContourRef; older schemas use
             // HoleRef, and only the one matching the version is read.
-            if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V_300_Teigha))
+            if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V3))
             {
                 childRefList.AddRange(ReadXmlCollection(dexOccurrence, "ocx:HoleContourRef", ItemPtrReader.ReadAction));
             }

@@ -32,8 +32,8 @@ public class XmlOcxItemPtrReader : OcxEntityReaderBase<OcxItemPtr>
             RefType = GetRefType(itemRefNode),
             ContourBounds = ReadXmlItem(itemRefNode, "ocx:ContourBounds", ContourBoundsReader.ReadAction),
             BoundingBox = ReadXmlItem(itemRefNode, "ocx:BoundingBox", BoundingBoxReader.ReadAction),
-            Offset = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V_400_NmdSteel) ? ReadXmlItem(itemRefNode, "ocx:Offset", QuantityReader.ReadLengthInMetersAction) : 0.0,
-            OffsetDirection = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V_400_NmdSteel) ? ReadXmlItem(itemRefNode, "ocx:OffsetDirection", Vector3DReader.ReadNormalizedAction) : Vector3D.Undefined
+            Offset = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32) ? ReadXmlItem(itemRefNode, "ocx:Offset", QuantityReader.ReadLengthInMetersAction) : 0.0,
+            OffsetDirection = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32) ? ReadXmlItem(itemRefNode, "ocx:OffsetDirection", Vector3DReader.ReadNormalizedAction) : Vector3D.Undefined
         };
 
         ReadXmlAttributes(itemRefNode, ocxItemPtr);

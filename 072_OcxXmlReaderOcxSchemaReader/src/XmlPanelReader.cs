@@ -75,11 +75,11 @@ namespace OcxXmlReader.OcxSchemaReader
                 MassProperties = ReadXmlItem(ocxPanel, "ocx:MassProperties", _massPropertiesReader.ReadAction),
                 FunctionType = new FunctionType(functionType, functionTypeString),
                 Tightness = new Tightness(tightnessType, tightnessString),
-                PointOnSurface = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.OCX400) ? Point3D.Undefined : ReadXmlItem(ocxPanel, "ocx:PointOnSurface", _point3DReader.ReadInMetersAction, Point3D.Undefined)
+                PointOnSurface = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32) ? Point3D.Undefined : ReadXmlItem(ocxPanel, "ocx:PointOnSurface", _point3DReader.ReadInMetersAction, Point3D.Undefined)
             };
 
             // --- Read version-dependent Geometry ---
-            if (DexDocumentContainer.OcxSchemaVersion != OcxSchemaVersion.OCX400)
+            if (DexDocumentContainer.OcxSchemaVersion != OcxSchemaVersion.V32)
             {
                 dexPanel.OuterContour = ReadGeo ? ReadXmlItem(ocxPanel, "ocx:OuterContour", _contour3DReader.ReadAction) : null;
                 dexPanel.LimitedBy = ReadGeo && !ForViewerLight() || hasEdgeStiffenerCurves ? ReadXmlItem(ocxPanel, "ocx:LimitedBy", _limitedByReader.ReadAction) : null;

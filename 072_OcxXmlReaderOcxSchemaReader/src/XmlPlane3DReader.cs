@@ -19,7 +19,7 @@ namespace OcxXmlReader.OcxSchemaReader
         {
             var plane = new Plane3D()
             {
-                Origin = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.OCX400)
+                Origin = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32)
                     ? ReadXmlItem(dexPlane3D, "ocx:PointOnSurface", _point3DReader.ReadInMetersAction)
                     : ReadXmlItem(dexPlane3D, "ocx:Origin", _point3DReader.ReadInMetersAction),
                 Normal = ReadXmlItem(dexPlane3D, "ocx:Normal", _vector3DReader.ReadNormalizedAction, Vector3D.Undefined),

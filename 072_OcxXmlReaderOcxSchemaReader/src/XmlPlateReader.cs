@@ -36,7 +36,7 @@ public class XmlPlateReader : OcxEntityReaderBase<Plate>
         var functionTypeText = ReadStringAttribute(ocxSchemaPlate, "ocx:functionType");
         // Schema V1 names the cut element ocx:CutBy; every later version uses ocx:PlateCutBy, so
         // the wrong name would silently leave CutBy unread.
-        var CutByName = DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.V1 ? "ocx:CutBy" : "ocx:PlateCutBy";
+        var CutByName = DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.V2 ? "ocx:CutBy" : "ocx:PlateCutBy";
 
         var ocxPlate = new Plate
         {
@@ -52,8 +52,8 @@ public class XmlPlateReader : OcxEntityReaderBase<Plate>
             FunctionType = new FunctionType(FunctionTypeParser.Parse(functionTypeText), functionTypeText),
             CutBy = ReadGeo ? this.ReadXmlItem(ocxSchemaPlate, CutByName, _cutByReader.ReadAction) : null,
             ExternalGeometryRef = this.ReadXmlItem(ocxSchemaPlate, "ocx:ExternalGeometryRef", _externalGeometryRefReader.ReadAction),
-            NetAreaInM2 = DexDocumentContainer.OcxSchemaVersion != OcxSchemaVersion.V1 ? this.ReadXmlItem(ocxSchemaPlate, "ocx:NetArea", _quantityReader.ReadAreaInMetersAction) : null,
-            PointOnSurface = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V4) ? Point3D.Undefined : this.ReadXmlItem(ocxSchemaPlate, "ocx:PointOnSurface", _point3DReader.ReadInMetersAction, Point3D.Undefined)
+            NetAreaInM2 = DexDocumentContainer.OcxSchemaVersion != OcxSchemaVersion.V2 ? this.ReadXmlItem(ocxSchemaPlate, "ocx:NetArea", _quantityReader.ReadAreaInMetersAction) : null,
+            PointOnSurface = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32) ? Point3D.Undefined : this.ReadXmlItem(ocxSchemaPlate, "ocx:PointOnSurface", _point3DReader.ReadInMetersAction, Point3D.Undefined)
         };
         
         // Attributes are read after the child items so the plate is fully built before naming; the

@@ -21,7 +21,7 @@ public class XmlPoint3DReader : OcxSchemaReaderBase
     /// </summary>
     public Point3D ReadInMeters(XmlNode pointNode)
     {
-        if (DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.V1)
+        if (DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.V2)
         {
             var xNode = FirstOrDefaultChildNode(pointNode, "ocx:X");
             var yNode = FirstOrDefaultChildNode(pointNode, "ocx:Y");

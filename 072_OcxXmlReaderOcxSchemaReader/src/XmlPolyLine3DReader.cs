@@ -20,7 +20,7 @@ public class XmlPolyLine3DReader(OcxDocumentContainer dexDocumentContainer, IOcx
     /// </summary>
     public List<OBBEBEX.One.Geometry.Point3D> ReadToLocal3D(XmlNode dexPolyLine3D)
     {
-        if (DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.V1)
+        if (DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.V2)
         {
             var polyLineNode = FirstOrDefaultChildNode(dexPolyLine3D, "ocx:Point3DList");
             // A polyline with no points gives an empty list rather than an error.

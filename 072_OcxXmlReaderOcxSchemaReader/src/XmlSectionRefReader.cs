@@ -21,7 +21,7 @@ public class XmlSectionRefReader : OcxSchemaReaderBase
         };
         // Renewal and voluntary thickness values exist only from schema V4; for older files these
         // fields keep their defaults.
-        if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V4))
+        if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32))
         {
             sectionRef.FlangeRenewalThicknessInMm = ReadXmlItem(ocxSectionRef, "ocx:FlangeRenewalThickness", QuantityReader.ReadLengthInMillimetersAction);
             // All four thickness values are read in millimeters, like the offsets.

@@ -48,7 +48,7 @@ namespace OcxXmlReader.OcxSchemaReader
             
             // The orientationRule attribute exists only from schema version 4; older files leave
             // it null, which makes OrientationRule fall back to None.
-            string orientationRuleString = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.Version4)
+            string orientationRuleString = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32)
                 ? ReadStringAttribute(ocxStiffener, "ocx:orientationRule", "")
                 : null;
             

@@ -20,10 +20,10 @@ namespace OcxXmlReader.OcxSchemaReader
             // and Width, which are used as they are.
             var superEllipsesPart = new SuperElliptical
             {
-                A = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.Version4)
+                A = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32)
                 ? ReadXmlItem(superElliptical, "ocx:MajorDiameter", QuantityReader.ReadLengthInMetersAction) / 2
                 : ReadXmlItem(superElliptical, "ocx:Height", QuantityReader.ReadLengthInMetersAction),                
-                B = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.Version4)
+                B = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32)
                 ? ReadXmlItem(superElliptical, "ocx:MinorDiameter", QuantityReader.ReadLengthInMetersAction) / 2
                 : ReadXmlItem(superElliptical, "ocx:Width", QuantityReader.ReadLengthInMetersAction),
                 Exponent = ReadDoubleAttribute(superElliptical, "exponent"),

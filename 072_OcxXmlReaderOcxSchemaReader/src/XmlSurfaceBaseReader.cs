@@ -26,7 +26,7 @@ namespace OcxXmlReader.OcxSchemaReader
                 return;
             }
 
-            if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.Version4))
+            if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32))
             {
                 // PointOnSurface and Normal exist only from version 4 and become Undefined when
                 // missing; the normal is normalized as it is read.

@@ -42,7 +42,7 @@ namespace OcxXmlReader.OcxSchemaReader
             return new UnboundedGeometry
             {
                 NurbsSurface=ReadXmlCollection(geometry, "ocx:NURBSSurface", _nurbsSurfaceReader.ReadAction),
-                RefPlane = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.Version4)
+                RefPlane = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32)
                 ? ReadXmlCollection(geometry, "ocx:UnboundedGridRef", _refPlaneReader.ReadGridRefAction)
                 : ReadXmlCollection(geometry, "ocx:GridRef", _refPlaneReader.ReadGridRefAction),
                 Plane3D = ReadXmlCollection(geometry, "ocx:Plane3D", _plane3DReader.ReadAction),
@@ -50,7 +50,7 @@ namespace OcxXmlReader.OcxSchemaReader
                 Cone3D = ReadXmlCollection(geometry, "ocx:Cone3D", _cone3DReader.ReadAction),
                 Sphere3D = ReadXmlCollection(geometry, "ocx:Sphere3D", _sphere3DReader.ReadAction),
                 ExtrudedSurface = ReadXmlCollection(geometry, "ocx:ExtrudedSurface", _extrudedSurfaceReader.ReadAction),
-                SurfaceRefs = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.Version4)
+                SurfaceRefs = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32)
                 ? ReadXmlCollection(geometry, "ocx:UnboundedSurfaceRef", SurfaceRefReadAction)
                 : ReadXmlCollection(geometry, "ocx:SurfaceRef", SurfaceRefReadAction)
             };

@@ -17,7 +17,7 @@ public class XmlVector3DReader : OcxSchemaReaderBase
     /// </summary>
     private Vector3D ReadNormalized(XmlNode vector3DNode)
     {
-        if (DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.Version100)
+        if (DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.V2)
         {
             var vector3D = new Vector3D(
                 ReadDoubleAttribute(vector3DNode, OcxXmlTag.X),

@@ -55,7 +55,7 @@ public class OcxImporter
         // The XML path is taken when the global option asks for it or when the file's schema is
         // XmlSchema. Only this path sets the document container, which the XML validator needs
         // later.
-        if (ImportOptions.UseXmlReader || _ocxSchemaVersion == OcxSchemaVersion.XmlSchema)
+        if (ImportOptions.UseXmlReader || _ocxSchemaVersion == OcxSchemaVersion.V32)
         {
             importOptions = new OcxImportOptions(false, true, false);
             _ocxDocumentContainer = new OcxDocumentContainer(_ocxFilePath, OcxLogger, importOptions);
@@ -65,8 +65,8 @@ public class OcxImporter
         {
             _ocxReaderFactory = _ocxSchemaVersion switch
             {
-                OcxSchemaVersion.OcxSchema310 => new OcxSchemaReaderFactory310(ocxFilePath, OcxLogger),
-                OcxSchemaVersion.OcxSchema300 => new OcxSchemaReaderFactory300(ocxFilePath, OcxLogger),
+                OcxSchemaVersion.V31 => new OcxSchemaReaderFactory310(ocxFilePath, OcxLogger),
+                OcxSchemaVersion.V3 => new OcxSchemaReaderFactory300(ocxFilePath, OcxLogger),
                 _ => new OcxSchemaReaderFactory287(ocxFilePath, OcxLogger)
             };
         }
@@ -136,7 +136,7 @@ public class OcxImporter
             // it.
             if (Directory.Exists(Path.GetDirectoryName(ImportOptions.SiInputFilePath)))
             {
-                if (_ocxSchemaVersion == OcxSchemaVersion.XmlSchema)
+                if (_ocxSchemaVersion == OcxSchemaVersion.V32)
                 {
                     OcxLogger.LogWarning("Generating SI input for schema 3.2.0 is not implemented.");
                 }
@@ -145,8 +145,8 @@ public class OcxImporter
                     // The stripper has to match the schema version of the reader factory it wraps.
                     IOcxModelStripper modelStripper = _ocxSchemaVersion switch
                     {
-                        OcxSchemaVersion.OcxSchema310 => new OcxModelStripper310(_ocxReaderFactory),
-                        OcxSchemaVersion.OcxSchema300 => new OcxModelStripper300(_ocxReaderFactory),
+                        OcxSchemaVersion.V31 => new OcxModelStripper310(_ocxReaderFactory),
+                        OcxSchemaVersion.V3 => new OcxModelStripper300(_ocxReaderFactory),
                         _ => new OcxModelStripper287(_ocxReaderFactory)
                     };
 
@@ -169,19 +169,19 @@ public class OcxImporter
             GALDALOR.Commons.SurfaceGeometry.Services.GeometryAsyncService.Service?.WaitForPatchMeshingToFinish();
 
             // Use XML validator when XML reader is enabled
-            if (ImportOptions.UseXmlReader || _ocxSchemaVersion == OcxSchemaVersion.XmlSchema)
+            if (ImportOptions.UseXmlReader || _ocxSchemaVersion == OcxSchemaVersion.V32)
             {
                 Import.Tools.OcxImportXmlReaderValidator @validXmle = new(Model, Vessel, _ocxFilePath, _ocxReaderFactory, _ocxDocumentContainer, OcxLogger);
                 @validXmle.Validate();
                 @validXmle.Summarize();
             }
-            else if (_ocxSchemaVersion == OcxSchemaVersion.OcxSchema310)
+            else if (_ocxSchemaVersion == OcxSchemaVersion.V31)
             {
                 Import.Tools.OcxImportValidator310 validator310 = new(Model, Vessel, _ocxFilePath, _ocxReaderFactory, OcxLogger);
                 validator310.Validate();
                 validator310.Summarize();
             }
-            else if (_ocxSchemaVersion == OcxSchemaVersion.OcxSchema300)
+            else if (_ocxSchemaVersion == OcxSchemaVersion.V3)
             {
                 Import.Tools.OcxImportValidator300 validator300 = new(Model, Vessel, _ocxFilePath, _ocxReaderFactory, OcxLogger);
                 validator300.Validate();

@@ -26,7 +26,7 @@ public class SchemaReader
         Logger = logger;
         // The XML reader is picked by the global option, by the XmlSchema version, or by the
         // passed options. Without passed options, default ones are made.
-        if (ImportOptions.UseXmlReader || _ocxSchemaVersion == OcxSchemaVersion.XmlSchema || importOptions?.UseXmlReader == true)
+        if (ImportOptions.UseXmlReader || _ocxSchemaVersion == OcxSchemaVersion.V32 || importOptions?.UseXmlReader == true)
         {
             var opts = importOptions ?? new OcxImportOptions(false, true, false);
             OcxSchemaReaderFactory = new OcxXmlReader.OcxXmlReaderFactory(new OcxDocumentContainer(ocxFilePath, logger, opts), logger);
@@ -35,8 +35,8 @@ public class SchemaReader
         {
             OcxSchemaReaderFactory = _ocxSchemaVersion switch
             {
-                OcxSchemaVersion.OcxSchema310 => new OcxSchemaReaderFactory310(ocxFilePath, Logger),
-                OcxSchemaVersion.OcxSchema300 => new OcxSchemaReaderFactory300(ocxFilePath, Logger),
+                OcxSchemaVersion.V31 => new OcxSchemaReaderFactory310(ocxFilePath, Logger),
+                OcxSchemaVersion.V3 => new OcxSchemaReaderFactory300(ocxFilePath, Logger),
                 _ => new OcxSchemaReaderFactory287(ocxFilePath, Logger)
             };
         }
@@ -51,7 +51,7 @@ public class SchemaReader
     public Vessel? ReadVessel()
     {
         // XML-only path forces XML reader
-        if (ImportOptions.UseXmlReader || _ocxSchemaVersion == OcxSchemaVersion.XmlSchema || (_importOptions?.UseXmlReader ?? false))
+        if (ImportOptions.UseXmlReader || _ocxSchemaVersion == OcxSchemaVersion.V32 || (_importOptions?.UseXmlReader ?? false))
         {
             Logger.LogInfo("Using XML reader to read vessel.");
             var xmlReader = OcxSchemaReaderFactory.Create<OcxXmlReader.OcxSchemaReader.XmlVesselReader>();
@@ -65,14 +65,14 @@ public class SchemaReader
                 return null;
             }
 
-            if (_ocxSchemaVersion == OcxSchemaVersion.OcxSchema310)
+            if (_ocxSchemaVersion == OcxSchemaVersion.V31)
             {
                 Logger.LogInfo("Using Altova reader (schema 3.1.0) to read vessel.");
                 var dotNet310Reader = OcxSchemaReaderFactory.Create<OcxReader310.OcxSchemaReader.VesselReader>();
                 return dotNet310Reader.Read(_filtering);
             }
 
-            if (_ocxSchemaVersion == OcxSchemaVersion.OcxSchema300)
+            if (_ocxSchemaVersion == OcxSchemaVersion.V3)
             {
                 Logger.LogInfo("Using Altova reader (schema 3.0.0) to read vessel.");
                 var dotNet300Reader = OcxSchemaReaderFactory.Create<OcxReader300.OcxSchemaReader.VesselReader>();
@@ -92,12 +92,12 @@ public class SchemaReader
     /// </summary>
     public Equipments? ReadEquipments()
     {
-        if (_ocxSchemaVersion == OcxSchemaVersion.OcxSchema310)
+        if (_ocxSchemaVersion == OcxSchemaVersion.V31)
         {
             var equipments = OcxSchemaReaderFactory.Create<OcxReader310.OcxSchemaReader.EquipmentReaders.EquipmentsReader>();
             return equipments.Read();
         }
-        else if (_ocxSchemaVersion == OcxSchemaVersion.OcxSchema300)
+        else if (_ocxSchemaVersion == OcxSchemaVersion.V3)
         {
             var equipments = OcxSchemaReaderFactory.Create<OcxReader300.OcxSchemaReader.EquipmentReaders.EquipmentsReader>();
             return equipments.Read();

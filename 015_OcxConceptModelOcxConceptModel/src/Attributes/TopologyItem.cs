@@ -1,6 +1,5 @@
 using OcxConceptModel.OcxConceptModel.Containers;
 using OcxConceptModel.OcxConceptModel.Enums;
-using OcxConceptModel.OcxConceptModel.Utils;
 
 namespace OcxConceptModel.OcxConceptModel.Attributes;
 

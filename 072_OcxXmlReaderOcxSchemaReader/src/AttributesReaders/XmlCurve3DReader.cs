@@ -36,7 +36,7 @@ public class XmlCurve3DReader : XmlAttributeReaderBase<Curve3DBase>
         {
             // Schema 1.2.1 names the element Length; every other version uses CurveLength, checked
             // here by exact equality.
-            string length = DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.ReadOcxSchemaVersion121 ? OcxElement.Length : OcxElement.CurveLength;
+            string length = DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.V2 ? OcxElement.Length : OcxElement.CurveLength;
             Concept.LengthInMeters = reader.ReadLengthInMeters(FirstOrDefaultChildNode(Input, length));
         }
         catch (Exception) { Concept.LengthInMeters = null; }

@@ -20,7 +20,7 @@ public class XmlSurfaceReader(
 
         // Only schema version 1 carries an Area child on surfaces; other versions leave
         // AreaInMeters untouched.
-        if (DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.V1)
+        if (DexDocumentContainer.OcxSchemaVersion == OcxSchemaVersion.V2)
         {
             XmlQuantityReader xmlQuantityReader = ReaderFactory.Create<XmlQuantityReader>();
             Concept.AreaInMeters = xmlQuantityReader.ReadAreaInMeters(FirstOrDefaultChildNode(Input, "ocx:Area"));

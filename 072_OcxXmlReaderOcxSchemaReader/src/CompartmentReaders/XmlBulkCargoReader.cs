@@ -49,7 +49,7 @@ public class XmlBulkCargoReader : OcxEntityReaderBase<BulkCargo>
             StowageFactorInM3 = ReadXmlItem(ocxBulkCargo, OcxElement.StowageFactor, QuantityReader.ReadQuantityAction),
             AngleOfResponseInDeg = ReadXmlItem(ocxBulkCargo, OcxElement.AngleOfRepose, QuantityReader.ReadAngleInDegAction),
             BulkCargoType = BulkCargoTypeParser.TryParse(stringAttributeValue, ref parsedValue) ? parsedValue : BulkCargoType.BulkCargoNotDefined,
-            DensityInSiUnits = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.ReadOcxSchemaVersion406)
+            DensityInSiUnits = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32)
               ? ReadXmlItem(ocxBulkCargo, OcxElement.Density, QuantityReader.ReadDensityInSIAction)
               : double.NaN
         };

@@ -52,7 +52,7 @@ public class XmlCompartmentReader : OcxEntityReaderBase<Compartment>
         var parsedValue = default(CompartmentPurpose);
         // Schema 4.0.3 and later store the purpose as an ISO-style code, so a different converter
         // is used; earlier documents hold enum names handled by TryParse.
-        if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.ReadOcxSchemaVersion403))
+        if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32))
         {
             // ConvertISO produces the value directly, with no fallback here; any default for
             // unknown codes comes from the converter itself.

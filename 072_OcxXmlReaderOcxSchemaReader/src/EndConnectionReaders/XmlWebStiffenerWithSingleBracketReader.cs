@@ -5,7 +5,6 @@ using OcxConceptModel.Interfaces;
 using OcxConceptModel.OcxConceptModel.ConnectionConfigurations;
 using OcxConceptModel.OcxConceptModel.Enums;
 using OcxConceptModel.OcxConceptModel.Methods;
-using OcxConceptModel.OcxConceptModel.Utilities;
 namespace OcxXmlReader.OcxSchemaReader.EndConnectionReaders;
 /// <summary>
 /// Reads OCX end connection web stiffener with single bracket concept from the specified 'ocxWebStiffenerWithSingleBracket' xml node, 

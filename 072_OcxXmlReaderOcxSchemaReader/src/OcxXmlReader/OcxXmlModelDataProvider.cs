@@ -1,9 +1,5 @@
 using OcxConceptModel.OcxConceptModel.Attributes;
-using OcxConceptModel.OcxConceptModel.Attributes.Interfaces;
 using OcxConceptModel.OcxConceptModel.Enums;
-using OcxConceptModel.OcxConceptModel.ModelParts;
-using OcxConceptModel.OcxConceptModel.ModelParts.Interfaces;
-using OcxConceptModel.Resources;
 using OcxXmlReader.OcxSchemaReader;
 using OcxXmlReader.OcxSchemaReader.AttributesReaders;
 using System.Linq;
@@ -120,7 +116,7 @@ public class OcxXmlModelDataProvider
     {
         // Version 3 and later read mass properties from the item node itself. Older versions read
         // the ocx:PhysicalProperties child instead.
-        if (OcxDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.Version3))
+        if (OcxDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V3))
         {
             var massPropertiesReader =
                 new XmlMassPropertiesReader(OcxDocumentContainer, Factory);

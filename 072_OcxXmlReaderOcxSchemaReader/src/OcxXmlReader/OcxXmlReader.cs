@@ -1,13 +1,10 @@
 using OBBEBEX.One.Geometry;
-using OcxConceptModel.Helpers;
 using OcxConceptModel.Interfaces;
 using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.Attributes;
 using OcxConceptModel.OcxConceptModel.DesignView;
 using OcxConceptModel.OcxConceptModel.Equipment;
 using OcxConceptModel.OcxConceptModel.ShipData;
-using OcxConceptModel.OcxConceptModel.Surfaces;
-using OcxConceptModel.OcxConceptModel.XSectionCatalogue;
 using OcxXmlReader.OcxSchemaReader;
 using OcxXmlReader.OcxSchemaReader.CompartmentReaders;
 using OcxXmlReader.OcxSchemaReader.EquipmentReaders;

@@ -1,10 +1,7 @@
-using OcxConceptModel.Helpers;
 using OcxConceptModel.Interfaces;
 using OcxConceptModel.OcxConceptModel;
 using OcxXmlReader.OcxSchemaReader;
-using OcxXmlReader.OcxSchemaReader.BarSectionReaders;
 using OcxXmlReader.OcxSchemaReader.CompartmentReaders;
-using OcxXmlReader.OcxSchemaReader.Specialized;
 using System;
 using System.Collections.Generic;
 

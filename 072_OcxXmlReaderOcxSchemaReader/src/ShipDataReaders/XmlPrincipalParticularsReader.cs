@@ -47,7 +47,7 @@ public class XmlPrincipalParticularsReader : OcxEntityReaderBase<PrincipalPartic
                 QuantityReader.ReadLengthInMetersAction),
             NormalBallastDraughtInM = ReadXmlItem(ocxPrincipalParticulars, OcxSchemaTag.NormalBallastDraught,
                 QuantityReader.ReadLengthInMetersAction),
-            MinimumBallastDraughtInM = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.Version400)
+            MinimumBallastDraughtInM = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32)
                 ? ReadXmlItem(ocxPrincipalParticulars, OcxSchemaTag.MinimumBallastDraught,
                     QuantityReader.ReadLengthInMetersAction)
                 : double.NaN,

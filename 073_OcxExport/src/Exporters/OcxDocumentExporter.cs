@@ -17,7 +17,7 @@ public class OcxDocumentExporter
     {
         // The schema version enum is set before any content is exported, so it matches the version
         // constant used by the writer.
-        OcxDocument.OcxSchemaVersion = OcxConceptModel.OcxConceptModel.Enums.OcxSchemaVersion.V310;
+        OcxDocument.OcxSchemaVersion = OcxConceptModel.OcxConceptModel.Enums.OcxSchemaVersion.V31;
         var vesselExporter = ExporterFactory.Create<OcxVesselExporter>();
         OcxDocument.Vessel = ExportItem<StructuralPartModel, Vessel>(
             model,
