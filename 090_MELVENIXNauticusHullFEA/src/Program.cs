@@ -365,7 +365,7 @@ namespace MELVENIX.Nauticus.Hull.FEA {
 
         public void ReadCommandFile(string commandFile)
         {
-            _session.CreateNew(commandFile);
+            _session.ReadCommandFile(commandFile);
         }
 
         public void ScriptDefaultCommands()
