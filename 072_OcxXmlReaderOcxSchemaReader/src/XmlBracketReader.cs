@@ -95,13 +95,13 @@ namespace OcxXmlReader.OcxSchemaReader
 
             switch (functionType)
             {
-                case FunctionTypeEnum.Structural:
-                    bracketParameters.BracketType = EnumOcxBracketType.Structural;
+                case FunctionTypeEnum.eBRACKET__End_bracket:
+                    bracketParameters.BracketType = EnumOcxBracketType.EndBracket;
                     break;
-                case FunctionTypeEnum.NonStructural:
-                    bracketParameters.BracketType = EnumOcxBracketType.Nonstructural;
+                case FunctionTypeEnum.eBRACKET__Tripping:
+                    bracketParameters.BracketType = EnumOcxBracketType.Tripping;
                     break;
-                case FunctionTypeEnum.Conventional:
+                case FunctionTypeEnum.eBRACKET:
                     bracketParameters.BracketType = EnumOcxBracketType.Conventional;
                     break;
                 default:

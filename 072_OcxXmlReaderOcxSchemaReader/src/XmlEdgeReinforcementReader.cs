@@ -62,7 +62,7 @@ namespace OcxXmlReader.OcxSchemaReader
                     _physicalPropertiesReader.ReadAction),
                 MassProperties = ReadXmlItem(ocxEdgeReinforcement, "ocx:MassProperties",
                     _massPropertiesReader.ReadAction),
-                FunctionType = new FunctionType(functionType.ToEnum<EnumFunctionType>(), functionType),
+                FunctionType = new FunctionType(functionType.ToEnum<FunctionTypeEnum>(), functionType),
                 ExternalGeometryRef =
                     ReadXmlItem(ocxEdgeReinforcement, "ocx:ExternalGeometryRef", _externalGeometryRefReader.ReadAction),
                 EdgeCurveRef = ReadGeo

@@ -38,7 +38,7 @@ namespace OcxXmlReader.OcxSchemaReader
 
         private static LimitingObject CreateLimitingObject(OcxCurve dexCurve)
         {
-            return new LimitingObject {FreeEdgeCurve3D = dexCurve, ItemType = EnumLimitingObjectType.FreeEdgeCurve};
+            return new LimitingObject {FreeEdgeCurve3D = dexCurve, ItemType = EnumLimitingObjectType.FreeEdgeCurve3D};
         }
 
         public XmlFreeEdgeCurve3DReader(OcxDocumentContainer dexDocumentContainer, IOcxReaderFactory factory) : base(

@@ -43,7 +43,7 @@ namespace OcxXmlReader.OcxSchemaReader
                 return null;
             }
 
-            var limitingObject = new LimitingObject {ItemType = EnumLimitingObjectType.RefPlane};
+            var limitingObject = new LimitingObject {ItemType = EnumLimitingObjectType.GridRef};
             ReadOffset(limit, refPlane);
             limitingObject.RefPlane = refPlane;
 

@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using OcxConceptModel.OcxConceptModel.Methods.ExtensionMethods;
 using System.Xml;
 using OcxConceptModel.Interfaces;
 using OcxConceptModel.OcxConceptModel;
@@ -45,6 +47,15 @@ namespace OcxXmlReader.OcxSchemaReader
             ReadXmlAttributes(hole2DNode, hole2D);
 
             return hole2D;
+        }
+
+        /// <summary>
+        /// The hole of the hole-shape catalogue that a HoleRef points at; null when none matches.
+        /// </summary>
+        public Hole2D ReadHoleRef(XmlNode holeRefNode)
+        {
+            var holeRef = ReaderFactory.Create<XmlOcxItemPtrReader>().ReadAsItemPtr<OcxItemPtr>(holeRefNode);
+            return GetDexHole2Ds()?.FirstOrDefault(hole => holeRef.IsPointerTo(hole));
         }
 
         private IEnumerable<Hole2D> GetDexHole2Ds()

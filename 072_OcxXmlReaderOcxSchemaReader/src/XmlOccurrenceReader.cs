@@ -31,9 +31,9 @@ public class XmlOccurrenceReader : OcxEntityReaderBase<Occurrence>
             // reference fields are filled before the refType is set.
             occurrence.InstanceRef = entityRef.ToDerived<EntityRefBase, OcxItemPtr>(true);
 
-            // A missing or unparsable refType yields RefType.Undefined instead of failing the
+            // A missing or unparsable refType yields RefType.Invalid instead of failing the
             // read.
-            occurrence.InstanceRef.RefType = RefTypeParser.TryParse(ReadStringAttribute(dexOccurrence, "ocx:refType", ""), out var refType) ? refType : RefType.Undefined;
+            occurrence.InstanceRef.RefType = RefTypeParser.TryParse(ReadStringAttribute(dexOccurrence, "ocx:refType", ""), out var refType) ? refType : RefType.Invalid;
         }
         else
         {

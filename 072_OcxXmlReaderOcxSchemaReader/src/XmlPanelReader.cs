@@ -49,7 +49,7 @@ namespace OcxXmlReader.OcxSchemaReader
             string tightnessString = ReadStringAttribute(ocxPanel, "ocx:tightness");
             TightnessType tightnessType = TightnessTypeParser.TryParse(tightnessString, out TightnessType result)
                 ? result
-                : TightnessType.NotStated;
+                : TightnessType.eUndefined;
 
             // Computed once before the sub-reads, because excluded panels skip stiffeners, seams,
             // plates, cut-by and brackets.

@@ -78,7 +78,7 @@ namespace OcxXmlReader.OcxSchemaReader
                 FlangeContours = ReadGeo && !ForViewerLight()
                     ? ReadXmlCollection(ocxStiffener, "ocx:FlangeContour", _contour3DReader.ReadAction, true) : null,
                 ExternalGeometryRef = ReadXmlItem(ocxStiffener, "ocx:ExternalGeometryRef", _externalGeometryRefReader.ReadAction),
-                OrientationRule = orientationRuleString  != null && OrientationRuleParser.TryParse(orientationRuleString, out OrientationRule parsedOrientationRule) ? parsedOrientationRule : OrientationRule.None,
+                OrientationRule = orientationRuleString  != null && OrientationRuleParser.TryParse(orientationRuleString, out OrientationRule parsedOrientationRule) ? parsedOrientationRule : OrientationRule.Undefined,
                 Normal = ReadBoolAttribute(ocxStiffener, "normal")
             };
 

@@ -67,10 +67,10 @@ namespace OcxXmlReader.OcxSchemaReader
             string guidRef = ReadStringAttribute(ocxSurfaceRef, "ocx:GUIDRef");
             string localRef = ReadStringAttribute(ocxSurfaceRef, "localRef");
 
-            var refType = RefTypeParser.TryParse(ReadStringAttribute(ocxSurfaceRef, "ocx:refType"), out RefType parsedRefType) ? parsedRefType : RefType.Unknown;
+            var refType = RefTypeParser.TryParse(ReadStringAttribute(ocxSurfaceRef, "ocx:refType"), out RefType parsedRefType) ? parsedRefType : RefType.Invalid;
             // The pointer is built before the check so that the log message can describe it.
-            var surfaceRef = new OcxItemPtr{RefType = RefType.Surface, GuidRef = guidRef, LocalRef = localRef};
-            if (refType != RefType.Surface)
+            var surfaceRef = new OcxItemPtr{RefType = RefType.eocx_Surface, GuidRef = guidRef, LocalRef = localRef};
+            if (refType != RefType.eocx_Surface)
             {
                 OcxLogger.LogError($"Invalid refType of SurfaceRef (must be ocx:Surface) {surfaceRef.EntityObjectInfo()}. SurfaceRef is set to null.");
                 // A rejected reference is returned as null, which can leave null entries in

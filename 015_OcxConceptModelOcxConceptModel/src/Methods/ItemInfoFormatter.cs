@@ -8,7 +8,7 @@ namespace OcxConceptModel.OcxConceptModel.Methods
     /// <summary>
     /// This is patching with attributes string.
     /// </summary>
-    public class ItemInfoFormatter
+    public static class ItemInfoFormatter
     {
         private const string EntrySplitString            = "; ";
         private const string ObjectInfoNotAvailableMessage = "Object info not available";
@@ -33,7 +33,7 @@ namespace OcxConceptModel.OcxConceptModel.Methods
         /// Null gives an empty string, but an entity with no filled fields gives "(Object info not
         /// available)".
         /// </summary>
-        public static string EntityObjectInfo(EntityRefBase entity)
+        public static string EntityObjectInfo(this EntityRefBase entity)
         {
             return entity != null
                        ? FormatInfoEntries(GetInfoEntries(entity))

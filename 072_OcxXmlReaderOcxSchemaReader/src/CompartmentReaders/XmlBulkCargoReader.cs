@@ -48,7 +48,7 @@ public class XmlBulkCargoReader : OcxEntityReaderBase<BulkCargo>
             Permeability = ReadXmlItem(ocxBulkCargo, OcxElement.Permeability, QuantityReader.ReadQuantityAction),
             StowageFactorInM3 = ReadXmlItem(ocxBulkCargo, OcxElement.StowageFactor, QuantityReader.ReadQuantityAction),
             AngleOfResponseInDeg = ReadXmlItem(ocxBulkCargo, OcxElement.AngleOfRepose, QuantityReader.ReadAngleInDegAction),
-            BulkCargoType = BulkCargoTypeParser.TryParse(stringAttributeValue, ref parsedValue) ? parsedValue : BulkCargoType.BulkCargoNotDefined,
+            BulkCargoType = BulkCargoTypeParser.TryParse(stringAttributeValue, out parsedValue) ? parsedValue : BulkCargoType.Invalid,
             DensityInSiUnits = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32)
               ? ReadXmlItem(ocxBulkCargo, OcxElement.Density, QuantityReader.ReadDensityInSIAction)
               : double.NaN

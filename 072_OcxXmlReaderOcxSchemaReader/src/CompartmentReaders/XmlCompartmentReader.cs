@@ -60,9 +60,9 @@ public class XmlCompartmentReader : OcxEntityReaderBase<Compartment>
         }
         else
         {
-            // For older schemas, text that does not parse becomes CompartmentPurpose.NotDefined
+            // For older schemas, text that does not parse becomes CompartmentPurpose.Invalid
             // instead of raising an error.
-            compartmentPurpose = CompartmentPurposeParser.TryParse(stringAttributeValue, ref parsedValue) ? parsedValue : CompartmentPurpose.NotDefined;
+            compartmentPurpose = CompartmentPurposeParser.TryParse(stringAttributeValue, out parsedValue) ? parsedValue : CompartmentPurpose.Invalid;
         }
 
         // The faces form a collection, while properties, each cargo kind and the external geometry

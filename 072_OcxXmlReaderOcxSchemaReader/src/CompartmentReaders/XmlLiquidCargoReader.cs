@@ -43,7 +43,7 @@ public class XmlLiquidCargoReader : OcxEntityReaderBase<LiquidCargo>
         {
             Density = ReadXmlItem(ocxLiquidCargo, OcxElement.Density, QuantityReader.ReadQuantityAction),
             CarriagePressureInMPa = ReadXmlItem(ocxLiquidCargo, OcxElement.CarriagePressure, QuantityReader.ReadPressureInMPaAction),
-            LiquidCargoType = LiquidCargoTypeParser.TryParse(stringAttributeValue, ref parsedValue) ? parsedValue : LiquidCargoType.LiquidCargoNotDefined
+            LiquidCargoType = LiquidCargoTypeParser.TryParse(stringAttributeValue, out parsedValue) ? parsedValue : LiquidCargoType.Invalid
         };
     }
 }

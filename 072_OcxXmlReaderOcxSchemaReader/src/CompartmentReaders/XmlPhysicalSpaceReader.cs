@@ -55,7 +55,7 @@ public class XmlPhysicalSpaceReader : OcxEntityReaderBase<PhysicalSpace>
         // single optional items.
         return new()
         {
-            CompartmentPurpose = CompartmentPurposeParser.TryParse(stringAttributeValue, ref compartmentPurpose) ? compartmentPurpose : CompartmentPurpose.NotDefined,
+            CompartmentPurpose = CompartmentPurposeParser.TryParse(stringAttributeValue, out compartmentPurpose) ? compartmentPurpose : CompartmentPurpose.Invalid,
             CompartmentProperties = ReadXmlItem(ocxSchemaPhysicalSpace, OcxElement.CompartmentProperties, _compartmentPropertiesReader.ReadAction),
             Cell = ReadXmlCollection(ocxSchemaPhysicalSpace, OcxElement.Cell, _cellReader.ReadAction),
             CrossFlow = ReadXmlCollection(ocxSchemaPhysicalSpace, OcxElement.CrossFlow, _crossFlowReader.ReadAction),

@@ -36,7 +36,7 @@ public class XmlUnitCargoReader : OcxEntityReaderBase<UnitCargo>
 
         return new()
         {
-            UnitCargoType = UnitCargoTypeParser.TryParse(stringAttributeValue, ref parsedValue) ? parsedValue : UnitCargoType.UnitCargoNotDefined
+            UnitCargoType = UnitCargoTypeParser.TryParse(stringAttributeValue, out parsedValue) ? parsedValue : UnitCargoType.Invalid
         };
     }
 }

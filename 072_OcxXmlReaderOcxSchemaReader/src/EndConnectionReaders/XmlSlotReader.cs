@@ -11,14 +11,14 @@ namespace OcxXmlReader.OcxSchemaReader.EndConnectionReaders;
 /// </summary>
 public class XmlSlotReader : OcxSchemaReaderBase
 {
-    private SlotType DefaultSlotType { get; } = SlotType.Horizontal;
+    private SlotType DefaultSlotType { get; } = SlotType.Invalid;
     private XmlQuantityReader QuantityReader { get; }
     private XmlLugPlateRefReader LugPlateRefReader { get; }
 
     public Slot Read(XmlNode ocxSlot)
     {
         var ocxSlotType = ReadStringAttribute(ocxSlot, "ocx:slotType");
-        // An absent or unrecognised slotType falls back to Horizontal.
+        // An absent or unrecognised slotType falls back to Invalid.
         var slotType = SlotTypeParser.TryParse(ocxSlotType, out var t) ? t : DefaultSlotType;
         var slot = new Slot
         {

@@ -96,7 +96,7 @@ namespace OcxXmlReader
                             vessel.SchemaVersion = schemaVersion;
                         }
 
-                        if (reader.LocalName == nameof(UnitSet))
+                        if (reader.LocalName == nameof(OcxDocumentContainer.UnitSet))
                         {
                             var unitSetNode = this.GetNode(reader);
                             this.ReaderFactory.Create<XmlUnitReader>().ReadUnitSet(unitSetNode);

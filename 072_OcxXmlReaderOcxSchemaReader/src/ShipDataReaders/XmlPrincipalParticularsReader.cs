@@ -20,7 +20,7 @@ public class XmlPrincipalParticularsReader : OcxEntityReaderBase<PrincipalPartic
         // A missing or unknown freeboard type falls back to NotUsed instead of failing.
         FreeboardType fbType = FreeboardTypeParser.TryParse(freeboardType, out var castFreeboardType)
             ? castFreeboardType
-            : FreeboardType.NotUsed;
+            : FreeboardType.Invalid;
 
         return new PrincipalParticulars
         {
