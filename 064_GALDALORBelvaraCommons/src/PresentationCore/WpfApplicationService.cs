@@ -1,5 +1,6 @@
 using System.Windows;
 using GALDALOR.Belvara.Commons.ApplicationCore;
+using GALDALOR.Commons.ModelCore;
 
 namespace GALDALOR.Belvara.Commons.PresentationCore
 {
@@ -16,8 +17,8 @@ namespace GALDALOR.Belvara.Commons.PresentationCore
 
         #region ctor
 
-        public WpfApplicationService(IEventAggregator eventAggregator, IProcessService processService)
-            : base(eventAggregator, processService)
+        public WpfApplicationService(IEventAggregator eventAggregator, IProcessService processService, IUndoRedoService undoRedoService)
+            : base(eventAggregator, processService, undoRedoService)
         {
             // Application.Current is read once, at construction, so the service must be created
             // after the WPF Application object exists, or the field holds null.
