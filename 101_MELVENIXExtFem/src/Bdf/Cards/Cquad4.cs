@@ -153,10 +153,9 @@ public sealed class Cquad4 : BdfCard
             },
             NastranFormat.FormatDoubleLarge(Zoffs),
         };
-        // The three blank entries keep TFLAG at the same position as in the short form.
+        // The two blank entries keep TFLAG at the same position (token 11) as in the short form.
         if (Tflag is not null || T1 is not null || T2 is not null || T3 is not null || T4 is not null)
         {
-            f.Add(NastranFormat.Field16(string.Empty));
             f.Add(NastranFormat.Field16(string.Empty));
             f.Add(NastranFormat.Field16(string.Empty));
             f.Add(NastranFormat.FormatIntLarge(Tflag));
