@@ -115,10 +115,10 @@ namespace GALDALOR.Belvara.Converters.SNS.Console
             {
                 try
                 {
-                    var parsedArguments = arguments.GetParsedArguments();
+                    var parsedArguments = arguments?.GetParsedArguments();
                     // The emergency log is placed from the input path, because the usual log path
                     // may never have been derived.
-                    var logPath = DefaultArguments.GetEmergencyLogPath(parsedArguments.InputPath);
+                    var logPath = DefaultArguments.GetEmergencyLogPath(parsedArguments?.InputPath);
                     IStyler styler;
                     var logger = InitLogger(logPath, out styler);
                     logger.Error(null, e.Message);
@@ -163,9 +163,9 @@ namespace GALDALOR.Belvara.Converters.SNS.Console
         {
             LoggerBase logger;
 
-            ResolveIoC(out styler, out logger);
-
             UpdatePathInLog4NetConfigurationFile(logPath);
+
+            ResolveIoC(out styler, out logger);
 
             logger.Start();
             return logger;
