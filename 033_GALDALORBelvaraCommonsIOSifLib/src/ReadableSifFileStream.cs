@@ -4,6 +4,7 @@ using System.Linq;
 using GALDALOR.Belvara.Commons.IO.SifLib.Cards;
 using GALDALOR.Belvara.Commons.IO.SifLib.Cards.Loads;
 using GALDALOR.Belvara.Commons.SifTool;
+using GALDALOR.Belvara.Commons.IO.SifLib.IO;
 
 
 namespace GALDALOR.Belvara.Commons.IO.SifLib

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using GALDALOR.Belvara.Commons.SifTool;
+using GALDALOR.Belvara.Commons.IO.SifLib.IO;
 
 
 namespace GALDALOR.Belvara.Commons.IO.SifLib

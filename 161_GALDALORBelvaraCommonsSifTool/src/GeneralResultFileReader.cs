@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using OBBEBEX.One.Geometry;
-using GALDALOR.Belvara.Commons.Interfaces;
 
 namespace GALDALOR.Belvara.Commons.SifTool
 {
