@@ -14,12 +14,14 @@ namespace GALDALOR.Belvara.Commons.SifTool
         private bool opened;
 
         /// <summary>
-        /// The file name may carry the extension; it is passed once, as the extension.
+        /// The file name may carry the extension (in any case); it is then passed once, as the
+        /// extension, spelled as in the file name.
         /// </summary>
         public void Open(string prefix, string filename, string extension, string status)
         {
             if (filename.EndsWith(extension, StringComparison.OrdinalIgnoreCase))
             {
+                extension = filename.Substring(filename.Length - extension.Length);
                 filename = filename.Substring(0, filename.Length - extension.Length);
             }
             int unit = 1;
