@@ -14,7 +14,7 @@ namespace GALDALOR.Belvara.Commons.SifTool
         {
             // InitializeSiftool must run before the database is opened. Calling it for every
             // reader is harmless because only the first successful call has any effect.
-            WindToolGlobals.InitializeSiftool();
+            SifToolStartUp.InitializeSiftool();
             // Open the .SIN file
             WindToolGlobals.OpenSIFToolDataBase(Path.Combine(path, name));
 
@@ -31,7 +31,7 @@ namespace GALDALOR.Belvara.Commons.SifTool
         {
             // FEMFileUnit is only set after InitializeSiftool has run, which the constructor
             // guarantees.
-            int unitFEM = WindToolGlobals.FEMFileUnit;
+            int unitFEM = SifToolStartUp.FemFileUnit;
             // With name "model" and SuperElementID 1, the file becomes model T1, combined with the
             // path as "modelT1.FEM".
             string pathAndName = Path.Combine(path, name + "T" + SuperElementID.ToString());

@@ -184,8 +184,14 @@ namespace GALDALOR.Belvara.Commons.SifTool
             ISTAT = input.Formatted ? (output.Formatted ? -7301 : 7301) : 0;
         }
 
+        /// <summary>
+        /// Selects a superelement of the input; reference 0 selects the first one and returns its
+        /// reference.
+        /// </summary>
         public static void CSEL73(ref int IREF, ref int ISTAT)
         {
+            var first = input == null ? null : input.Named("IDENT").FirstOrDefault();
+            if (IREF == 0 && first != null && first.Fields.Length > 1) IREF = (int)first.Fields[1];
             selectedSuperElement = IREF;
             if (input != null)
             {
