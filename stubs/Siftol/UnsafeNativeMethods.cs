@@ -141,7 +141,7 @@ namespace GALDALOR.Belvara.Commons.SifTool
         private static void Forget(SifStore store)
         {
             changed.Remove(store);
-            if (input == store) input = null;
+            if (input == store) input = databases.Values.LastOrDefault();
             if (output == store) output = null;
         }
 
@@ -456,6 +456,25 @@ namespace GALDALOR.Belvara.Commons.SifTool
             if (material.Fields.Length > 7) yield = material.Fields[7];
         }
 
+        /// <summary>
+        /// Section properties of a beam element from the GBEAMG card of its geometry: AREA,
+        /// WXMIN, WYMIN, WZMIN, SY, SZ.
+        /// </summary>
+        public static void GetBeamSection(ref int elId, ref double area, ref double wx, ref double wy, ref double wz, ref double sy, ref double sz)
+        {
+            var id = elId;
+            var gelref = Records("GELREF1").FirstOrDefault(r => (int)r.Fields[0] == id);
+            var geono = gelref != null && gelref.Fields.Length > 8 ? (int)gelref.Fields[8] : 0;
+            var g = Records("GBEAMG").FirstOrDefault(r => (int)r.Fields[0] == geono);
+            if (g == null || g.Fields.Length < 16) return;
+            area = g.Fields[2];
+            wx = g.Fields[7];
+            wy = g.Fields[8];
+            wz = g.Fields[9];
+            sy = g.Fields[14];
+            sz = g.Fields[15];
+        }
+
         public static void GetSetCount(ref int numberOfSets, ref int stringLengthOut)
         {
             var sets = Records("TDSETNAM").ToList();
@@ -550,10 +569,6 @@ namespace GALDALOR.Belvara.Commons.SifTool
             throw new NotSupportedException("Element stresses need the solver's result file.");
         }
 
-        public static void GetBeamSection(ref int elId, ref double area, ref double wx, ref double wy, ref double wz, ref double sy, ref double sz)
-        {
-            throw new NotSupportedException("Beam section results need the solver's result file.");
-        }
 
         #endregion
     }

@@ -116,6 +116,22 @@ public class SifTests
     }
 
     [Test]
+    public void ReadStream_TwoOpenFilesAreEachReadFromTheirOwnFile()
+    {
+        var first = GALDALOR.Belvara.Commons.IO.SifLib.Sif.OpenDirectAccess(SifConverter.ConvertToSin(SmallModel.Write(dir)), true);
+        var second = GALDALOR.Belvara.Commons.IO.SifLib.Sif.OpenDirectAccess(SifConverter.ConvertToSin(SmallModel.Write(dir, "other.FEM", false)), true);
+        var factory = SifStreamFactory.GetInstance();
+        var firstReader = factory.AquireReader(first);
+        var secondReader = factory.AquireReader(second);
+
+        Assert.That(firstReader.ReadAll<Bnload>().Length, Is.EqualTo(2));
+        Assert.That(secondReader.ReadAll<Bnload>().Length, Is.EqualTo(1));
+        second.Close();
+        Assert.That(firstReader.CountAll<Beload1>(), Is.EqualTo(2));
+        first.Close();
+    }
+
+    [Test]
     public void WriteStream_SavedCardsAreReadBackAfterReopen()
     {
         var path = Path.Combine(dir, "loads.SIN");

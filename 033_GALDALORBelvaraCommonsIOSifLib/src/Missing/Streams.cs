@@ -97,7 +97,6 @@ namespace GALDALOR.Belvara.Commons.IO.SifLib.IO
             CheckPermission();
             var rec = card.ToDataArray();
             if (rec == null) return false;
-            SifStreamFactory.GetInstance().SelectOutput(this);
             int nwg = rec.Length, nrec = rec.Length, istat = 0;
             SIFTool.PRES73(card.Name, ref nwg, rec, ref nrec, ref istat);
             if (istat < 0)
@@ -138,8 +137,8 @@ namespace GALDALOR.Belvara.Commons.IO.SifLib.IO
         private readonly HashSet<IReadStream> readers = new HashSet<IReadStream>();
         private int nextUnit = FirstSequentialUnit;
         private int nextDatabase = FirstDatabase;
-        private SifFile lastReadFile;
-        private SifFile lastWriteFile;
+        private SifFile selectedInput;
+        private SifFile selectedOutput;
 
         private SifStreamFactory()
         {
@@ -223,8 +222,10 @@ namespace GALDALOR.Belvara.Commons.IO.SifLib.IO
             if (newStatus != FileStatus.AfterClosed) return;
             writers.Remove(file);
             readers.RemoveWhere(r => r.File == file);
-            if (lastReadFile == file) lastReadFile = null;
-            if (lastWriteFile == file) lastWriteFile = null;
+            if (selectedInput == file) selectedInput = null;
+            if (selectedOutput == file) selectedOutput = null;
+            if (selectedInput != null || selectedOutput != null)
+                Select(selectedInput ?? selectedOutput, selectedOutput ?? selectedInput);
         }
 
         public IReadStream AquireReader(DirectAccessFile fileToGetRight)
@@ -240,8 +241,7 @@ namespace GALDALOR.Belvara.Commons.IO.SifLib.IO
                 : new ReadableSequentialSifFileStream((SequentiaAccessFile)fileToGetRight, Logger);
             readers.Add(reader);
             reader.PermissionChanged += (stream, oldValue, newValue) => readers.Remove((IReadStream)stream);
-            lastReadFile = fileToGetRight;
-            Select(fileToGetRight, lastWriteFile ?? fileToGetRight);
+            Select(fileToGetRight, selectedOutput ?? fileToGetRight);
             reader.Init();
             return reader;
         }
@@ -260,33 +260,36 @@ namespace GALDALOR.Belvara.Commons.IO.SifLib.IO
             var writer = new WritableSifFileStream(fileToGetRight);
             writers[fileToGetRight] = writer;
             writer.PermissionChanged += (stream, oldValue, newValue) => writers.Remove(stream.File);
-            lastWriteFile = fileToGetRight;
-            Select(lastReadFile ?? fileToGetRight, fileToGetRight);
+            Select(selectedInput ?? fileToGetRight, fileToGetRight);
             return writer;
         }
 
+        /// <summary>
+        /// A granted reader becomes SIFTool's input, so the reads that follow go to its file.
+        /// </summary>
         public bool CheckReadPermission(IReadStream stream)
         {
-            return readers.Contains(stream) && stream.File.CurrentStatus == FileStatus.Opened;
-        }
-
-        internal bool CheckWritePermission(IWriteStream stream)
-        {
-            IWriteStream holder;
-            return writers.TryGetValue(stream.File, out holder) && ReferenceEquals(holder, stream)
-                   && stream.File.CurrentStatus == FileStatus.Opened && !stream.File.ReadOnly;
+            var granted = readers.Contains(stream) && stream.File.CurrentStatus == FileStatus.Opened;
+            if (granted && selectedInput != stream.File) Select(stream.File, selectedOutput ?? stream.File);
+            return granted;
         }
 
         /// <summary>
-        /// Points SIFTool's output at the writer's file, reading still from the last file read.
+        /// Only the file's writer is granted; it becomes SIFTool's output.
         /// </summary>
-        internal void SelectOutput(IWriteStream writer)
+        internal bool CheckWritePermission(IWriteStream stream)
         {
-            Select(lastReadFile ?? writer.File, writer.File);
+            IWriteStream holder;
+            var granted = writers.TryGetValue(stream.File, out holder) && ReferenceEquals(holder, stream)
+                          && stream.File.CurrentStatus == FileStatus.Opened && !stream.File.ReadOnly;
+            if (granted && selectedOutput != stream.File) Select(selectedInput ?? stream.File, stream.File);
+            return granted;
         }
 
-        private static void Select(SifFile input, SifFile output)
+        private void Select(SifFile input, SifFile output)
         {
+            selectedInput = input;
+            selectedOutput = output;
             int inUnit = input.Id, outUnit = output.Id, print = 0, istat = 0;
             SIFTool.SRES73(ref inUnit, Form(input), ref outUnit, Form(output), ref print, ref istat);
         }
