@@ -108,7 +108,7 @@ namespace MELVENIX.One.Workflow.CommandExecution
                     // progress branch below.
                     if (taskEvent.EventType == OBBEBEX.One.TaskExecution.TaskExecutionEventType.Started)
                     {
-                        var workStatus = taskEvent.JobState;
+                        var workStatus = taskEvent.JobState.ToWorkStatus();
                         if (workStatus.IsTerminal())
                         {
                             // A terminal state is reported with progress 1, so the scheduler sees
@@ -135,7 +135,7 @@ namespace MELVENIX.One.Workflow.CommandExecution
                     // their own progress and message.
                     if (taskEvent.EventType is OBBEBEX.One.TaskExecution.TaskExecutionEventType.ExecutionFinished or OBBEBEX.One.TaskExecution.TaskExecutionEventType.ExecutionStarted)
                     {
-                        workerExecutionStatusNotificationService.AddWorkItemStatus(taskEvent.JobState, taskEvent.Progress, taskEvent.Message);
+                        workerExecutionStatusNotificationService.AddWorkItemStatus(taskEvent.JobState.ToWorkStatus(), taskEvent.Progress, taskEvent.Message);
                         GetLogger()?.LogInformationAsync(nameof(CommandExecutionWorker), $"Work progress {taskEvent.Progress:F2} with message '{taskEvent.Message}'");
                     }
                 };

@@ -91,7 +91,7 @@ namespace MELVENIX.One.Workflow.CommandExecution
                 throw;
             }
 
-            return Execute(workId, command, input, cancellationToken);
+            return Run(workId, command, input, cancellationToken);
         }
 
         /// <summary>
@@ -118,15 +118,19 @@ namespace MELVENIX.One.Workflow.CommandExecution
         /// <returns>Task result.</returns>
         public object Execute(string workId, IExecutableCommand command, object input, CancellationToken cancellationToken)
         {
+            // When the command produces no input of its own, the raw dependency input is used as
+            // the execution context.
+            return Run(workId, command, command?.GetTaskInput(input) ?? input, cancellationToken);
+        }
+
+        private object Run(string workId, IExecutableCommand command, object executionContext, CancellationToken cancellationToken)
+        {
             this.currentWorkId = workId;
             this.CurrentCommand = command ?? throw new ArgumentNullException(nameof(command), "Command is null.");
 
             StartProcessing();
 
             IExecutableTask task = command.GetExecutableTask();
-            // When the command produces no input of its own, the raw dependency input is used as
-            // the execution context.
-            object executionContext = command.GetTaskInput(input) ?? input;
             TaskExecutionJob job = new(task, executionContext);
             // Signalled from the client callback once the job reaches Finished, Failed or
             // Terminated; the wait loop below blocks on it.
@@ -144,7 +148,7 @@ namespace MELVENIX.One.Workflow.CommandExecution
                 switch (e.EventType)
                 {
                     case TaskExecutionEventType.Started: // This is outer task closure
-                        currentWorkStatus.Status = e.JobState;
+                        currentWorkStatus.Status = e.JobState.ToWorkStatus();
                         if (e.JobState == TaskExecutionJobState.Finished)
                         {
                             // A finished job is always reported as complete, whatever progress the

@@ -4,7 +4,7 @@ namespace MELVENIX.One.Workflow.CommandModel;
 
 public static class SerializationExtensions
 {
-    public static string SerializeObject(object o)
+    public static string SerializeObject(this object o)
     {
         var jsonString = JsonConvert.SerializeObject(o, GetSerializerSettingsForWrite());
         return jsonString;

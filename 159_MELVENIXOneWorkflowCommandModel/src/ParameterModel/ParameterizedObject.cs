@@ -8,7 +8,7 @@ public abstract class ParameterizedObject : IParameterizedObject
 {
     public virtual IEnumerable<ParameterDefinition> GetParameters()
     {
-        return ParametricObjectHelper.GetParameterDefinitions(this, false).Select(pd => new ParameterDefinition(pd.parameterName, pd.parameterType));
+        return ParametricObjectHelper.GetParameterDefinitions(this, false).Select(pd => new ParameterDefinition(pd.ParameterName, pd.ParameterType));
     }
 
     public virtual void AssignParameterValues(IParameterContext parameterContext)

@@ -67,10 +67,10 @@ public class ExecutableTask : ExecutableTaskBase<ExecutableTaskInputs>
             var runningProcess = Process.Start(executableProcessInfo);
             if (runningProcess != null)
             {
-                runningProcess.BeginOutputReadLine();
-                runningProcess.BeginErrorReadLine();
                 runningProcess.OutputDataReceived += (_, e) => LogMessage(scope, e.Data);
                 runningProcess.ErrorDataReceived += (_, e) => LogErrorMessage(scope, e.Data);
+                runningProcess.BeginOutputReadLine();
+                runningProcess.BeginErrorReadLine();
 
                 runningProcess.WaitForExit();
 

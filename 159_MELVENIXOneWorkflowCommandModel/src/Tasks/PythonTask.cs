@@ -86,11 +86,11 @@ public class PythonTask : ExecutableTaskBase<PythonTaskInputs>
                     LogErrorMessage("Failed to start the process for the 'pip' application");
                     throw new ApplicationException("Failed to start the process for the 'pip' application");
                 }
+                runningProcess.OutputDataReceived += (_, e) => LogMessage(e.Data);
+                runningProcess.ErrorDataReceived += (_, e) => LogErrorMessage(e.Data);
 
                 runningProcess.BeginOutputReadLine();
                 runningProcess.BeginErrorReadLine();
-                runningProcess.OutputDataReceived += (_, e) => LogMessage(e.Data);
-                runningProcess.ErrorDataReceived += (_, e) => LogErrorMessage(e.Data);
 
                 runningProcess.WaitForExit();
 
@@ -155,10 +155,10 @@ public class PythonTask : ExecutableTaskBase<PythonTaskInputs>
             var runningProcess = Process.Start(process);
             if (runningProcess != null)
             {
-                runningProcess.BeginOutputReadLine();
-                runningProcess.BeginErrorReadLine();
                 runningProcess.OutputDataReceived += (_, e) => LogMessageAndNotify(scope, e.Data);
                 runningProcess.ErrorDataReceived += (_, e) => LogMessageAndNotify(scope, e.Data);
+                runningProcess.BeginOutputReadLine();
+                runningProcess.BeginErrorReadLine();
 
                 runningProcess.WaitForExit();
             }

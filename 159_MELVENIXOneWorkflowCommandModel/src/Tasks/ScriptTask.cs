@@ -94,7 +94,7 @@ RUN python -m pip install --index-url https://firstname.lastname@company.example
         File.Delete("./embedded_script.py");
         File.WriteAllText("./embedded_script.py", embeddedScript);
         var psi = new ProcessStartInfo();
-        psi.FileName = @"C:\Python310\python.exe";
+        psi.FileName = OperatingSystem.IsWindows() ? "python" : "python3";
         psi.Arguments = "sandbox_script.py";
         psi.UseShellExecute = false;
         psi.RedirectStandardOutput = true;
