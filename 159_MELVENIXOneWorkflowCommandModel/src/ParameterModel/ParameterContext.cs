@@ -1,9 +1,11 @@
 using System.Collections.Generic;
+using Newtonsoft.Json;
 
 namespace MELVENIX.One.Workflow.CommandModel.ParameterModel;
 
 public class ParameterContext : IParameterContext
 {
+    [JsonProperty]
     private readonly Dictionary<string, object> parameterDictionary = new();
 
     public IEnumerable<string> Parameters => parameterDictionary.Keys;
