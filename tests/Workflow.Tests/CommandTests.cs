@@ -124,6 +124,18 @@ public class CommandTests
     }
 
     [Test]
+    public void CancellingStopsASequenceBeforeItsNextCommand()
+    {
+        using var runner = new CommandRunner();
+        using var cancellation = new CancellationTokenSource(TimeSpan.FromMilliseconds(300));
+
+        runner.Execute("work", new CommandSequence(new RunCommand { Command = "sleep", Arguments = "1" }, Append("after")), cancellation.Token);
+
+        Assert.That(runner.CurrentWorkStatus.Status, Is.EqualTo(MELVENIX.One.Compute.Core.Scheduling.WorkStatus.Cancelled));
+        Assert.That(File.Exists(Path.Combine(folder, "log.txt")), Is.False);
+    }
+
+    [Test]
     public void ForEachRunsItsDoOncePerItemOfIn()
     {
         Run(new ForEachCommand { In = "o => new[] { 1, 2, 3 }", Do = new CommandSequence(Append("x")) });
