@@ -18,6 +18,8 @@ namespace OBBEBEX.One.Geometry
 
         public static bool IsUndefined(Point p) => double.IsNaN(p.X) || double.IsNaN(p.Y);
 
+        public double[] ToArray() => new[] { X, Y };
+
         public static Vector operator -(Point a, Point b) => new Vector(a.X - b.X, a.Y - b.Y);
         public static Point operator +(Point a, Vector v) => new Point(a.X + v.X, a.Y + v.Y);
         public static Point operator -(Point a, Vector v) => new Point(a.X - v.X, a.Y - v.Y);
@@ -47,6 +49,8 @@ namespace OBBEBEX.One.Geometry
         public double Length => Math.Sqrt(X * X + Y * Y);
 
         public static bool IsUndefined(Vector v) => double.IsNaN(v.X) || double.IsNaN(v.Y);
+
+        public double[] ToArray() => new[] { X, Y };
 
         /// <summary>The unit vector along this one (NaN for a zero vector).</summary>
         public Vector Normalized() => this * (1.0 / Length);

@@ -28,6 +28,8 @@ namespace OBBEBEX.One.Geometry
         public double DistanceToSquared(Point3D other) => (this - other).LengthSquared;
         public double DistanceTo(Point3D other) => Math.Sqrt(DistanceToSquared(other));
 
+        public double[] ToArray() => new[] { X, Y, Z };
+
         public static Point3D operator +(Point3D p, Vector3D v) => new Point3D(p.X + v.X, p.Y + v.Y, p.Z + v.Z);
         public static Point3D operator -(Point3D p, Vector3D v) => new Point3D(p.X - v.X, p.Y - v.Y, p.Z - v.Z);
         public static Vector3D operator -(Point3D a, Point3D b) => new Vector3D(a.X - b.X, a.Y - b.Y, a.Z - b.Z);

@@ -51,6 +51,17 @@ namespace OBBEBEX.One.Geometry
 
             return r;
         }
+
+        public static Rect3D Union(IEnumerable<Rect3D> rects)
+        {
+            var r = Empty;
+            foreach (var rect in rects)
+            {
+                r = Union(r, rect);
+            }
+
+            return r;
+        }
     }
 
     /// <summary>A screen rectangle by its edges.</summary>
@@ -108,6 +119,9 @@ namespace OBBEBEX.One.Geometry
         public Vector3D Direction { get; set; }
 
         public static bool IsUndefined(Ray3D r) => Point3D.IsUndefined(r.Origin) || Vector3D.IsUndefined(r.Direction);
+
+        /// <summary>The distance from the point to the line.</summary>
+        public double DistanceTo(Point3D p) => Vector3D.CrossProduct(p - Origin, Direction).Length / Direction.Length;
 
         /// <summary>Where the line meets the plane; Undefined when it runs parallel to it.</summary>
         public Point3D GetIntersection(Plane plane)

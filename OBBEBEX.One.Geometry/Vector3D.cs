@@ -31,6 +31,8 @@ namespace OBBEBEX.One.Geometry
         /// <summary>The unit vector along this one (NaN for a zero vector).</summary>
         public Vector3D Normalized() => this / Length;
 
+        public double[] ToArray() => new[] { X, Y, Z };
+
         public static double DotProduct(Vector3D a, Vector3D b) => a.X * b.X + a.Y * b.Y + a.Z * b.Z;
 
         public static Vector3D CrossProduct(Vector3D a, Vector3D b) =>

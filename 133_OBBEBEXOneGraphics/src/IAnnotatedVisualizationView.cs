@@ -1,6 +1,6 @@
 namespace OBBEBEX.One.Graphics;
 
-using Geometry;
+using OBBEBEX.One.Geometry;
 
 /// <summary>
 /// Settings for the view overlay. Title and Subtitle may be null.

@@ -1,6 +1,6 @@
 namespace OBBEBEX.One.Graphics;
 
-using Geometry;
+using OBBEBEX.One.Geometry;
 
 /// <summary>
 /// Planes used for clipping, applied only when IsEnabled is set.

@@ -13,9 +13,9 @@ public class LegendItemModel : CompositeModel
     private Color textColor;
     private int borderThickness;
     private Color borderColor;
-    private Geometry.Point position;
+    private OBBEBEX.One.Geometry.Point position;
     private double height;
-    private Geometry.Rectangle windowRectangle;
+    private OBBEBEX.One.Geometry.Rectangle windowRectangle;
     private LegendItem row;
 
     public LegendItemModel(IGraphicsFactory factory) : base(factory)
@@ -63,7 +63,7 @@ public class LegendItemModel : CompositeModel
         set => SetValue(ref this.borderColor, value, nameof(BorderColor));
     }
 
-    public Geometry.Point Position
+    public OBBEBEX.One.Geometry.Point Position
     {
         get => this.position;
         set => SetValue(ref this.position, value, nameof(Position));
@@ -75,7 +75,7 @@ public class LegendItemModel : CompositeModel
         set => SetValue(ref this.height, value, nameof(Height));
     }
 
-    public Geometry.Rectangle WindowRectangle
+    public OBBEBEX.One.Geometry.Rectangle WindowRectangle
     {
         get => this.windowRectangle;
         set => SetValue(ref this.windowRectangle, value, nameof(WindowRectangle));
@@ -114,7 +114,7 @@ public class LegendItemModel : CompositeModel
             BorderColor = BorderThickness > 0 ? BorderColor : Colors.Undefined,
             Items = new List<TextItem2D>
             {
-                new(string.Empty, new Geometry.Point(Position.X, yPosMax))
+                new(string.Empty, new OBBEBEX.One.Geometry.Point(Position.X, yPosMax))
                 {
                     VerticalAlignment = VerticalAlignment.Center,
                 }
@@ -133,7 +133,7 @@ public class LegendItemModel : CompositeModel
             Foreground = TextColor,
             Items = new List<TextItem2D>
             {
-                new(Row.Text, new Geometry.Point(locationX, yPosMax))
+                new(Row.Text, new OBBEBEX.One.Geometry.Point(locationX, yPosMax))
                 {
                     VerticalAlignment = VerticalAlignment.Center,
                 }

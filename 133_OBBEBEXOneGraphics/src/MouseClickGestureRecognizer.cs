@@ -9,7 +9,7 @@ namespace OBBEBEX.One.Graphics;
 public class MouseClickGestureRecognizer : GestureRecognizer<ClickGestureHandler>
 {
     private readonly Stopwatch stopwatch = new();
-    private Geometry.Point mouseDownPosition;
+    private OBBEBEX.One.Geometry.Point mouseDownPosition;
     private int mouseDownClickCount;
 
     public MouseClickGestureRecognizer()

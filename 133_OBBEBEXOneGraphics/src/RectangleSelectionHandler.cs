@@ -15,11 +15,11 @@ public class RectangleSelectionHandler : DragGestureHandler
 
     public RectangleSelectionMode SelectionMode { get; set; }
 
-    protected Geometry.Rectangle SelectionRectangle { get; set; }
+    protected OBBEBEX.One.Geometry.Rectangle SelectionRectangle { get; set; }
 
-    protected Geometry.Point Start { get; set; }
+    protected OBBEBEX.One.Geometry.Point Start { get; set; }
 
-    protected Geometry.Point End { get; set; }
+    protected OBBEBEX.One.Geometry.Point End { get; set; }
 
     public override void Starting(IVisualizationView sender, Args args)
     {
@@ -61,11 +61,11 @@ public class RectangleSelectionHandler : DragGestureHandler
         SelectionUtils.HandleHits(sender, hits, modifier);
     }
 
-    private static Geometry.Rectangle RectangleFromPoints(Geometry.Point p1, Geometry.Point p2)
+    private static OBBEBEX.One.Geometry.Rectangle RectangleFromPoints(OBBEBEX.One.Geometry.Point p1, OBBEBEX.One.Geometry.Point p2)
     {
         // Orders the corners so the rectangle is valid whichever way the drag went, e.g. (50,40)
         // to (10,20) gives left 10, top 20, right 50, bottom 40.
-        return new Geometry.Rectangle(Math.Min(p1.X, p2.X), Math.Min(p1.Y, p2.Y), Math.Max(p1.X, p2.X),
+        return new OBBEBEX.One.Geometry.Rectangle(Math.Min(p1.X, p2.X), Math.Min(p1.Y, p2.Y), Math.Max(p1.X, p2.X),
             Math.Max(p1.Y, p2.Y));
     }
 }

@@ -10,21 +10,21 @@ public class RotateGestureHandler : DragGestureHandler
 {
     private readonly InertiaManager xInertia = new(null);
     private readonly InertiaManager yInertia = new(null);
-    private Geometry.Point previousPosition;
+    private OBBEBEX.One.Geometry.Point previousPosition;
 
     public RotateGestureHandler()
     {
         RotationSensitivity = 1;
-        RotationAxis = Geometry.Vector3D.Undefined;
-        RotationPoint = Geometry.Point3D.Undefined;
+        RotationAxis = OBBEBEX.One.Geometry.Vector3D.Undefined;
+        RotationPoint = OBBEBEX.One.Geometry.Point3D.Undefined;
         SetRotationPoint = true;
     }
 
     public double RotationSensitivity { get; set; }
 
-    public Geometry.Vector3D RotationAxis { get; set; }
+    public OBBEBEX.One.Geometry.Vector3D RotationAxis { get; set; }
 
-    public Geometry.Point3D RotationPoint { get; set; }
+    public OBBEBEX.One.Geometry.Point3D RotationPoint { get; set; }
 
     public bool SetRotationPoint { get; set; }
 
@@ -82,22 +82,22 @@ public class RotateGestureHandler : DragGestureHandler
                 return;
             }
 
-            var positionDelta = new Geometry.Point(this.xInertia.GetValue(), this.yInertia.GetValue());
+            var positionDelta = new OBBEBEX.One.Geometry.Point(this.xInertia.GetValue(), this.yInertia.GetValue());
 
             Transform(sender, positionDelta);
         }
     }
 
-    private void Transform(IVisualizationView view, Geometry.Point position)
+    private void Transform(IVisualizationView view, OBBEBEX.One.Geometry.Point position)
     {
         // With no rotation point, the camera pivots on the point one look-direction length ahead
         // of it.
-        var m = Geometry.Point3D.IsUndefined(RotationPoint)
+        var m = OBBEBEX.One.Geometry.Point3D.IsUndefined(RotationPoint)
             ? view.Camera.Position + view.Camera.LookDirection
             : RotationPoint;
         // An undefined axis selects trackball rotation; any defined axis gives turntable rotation
         // about it.
-        if (Geometry.Vector3D.IsUndefined(RotationAxis))
+        if (OBBEBEX.One.Geometry.Vector3D.IsUndefined(RotationAxis))
         {
             // compass mode
             view.Camera.RotateTrackball(

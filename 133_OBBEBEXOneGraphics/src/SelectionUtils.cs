@@ -46,7 +46,7 @@ public static class SelectionUtils
         return model;
     }
 
-    public static RectangleHitMode GetHitMode(RectangleSelectionMode mode, Geometry.Point start, Geometry.Point end)
+    public static RectangleHitMode GetHitMode(RectangleSelectionMode mode, OBBEBEX.One.Geometry.Point start, OBBEBEX.One.Geometry.Point end)
     {
         return mode switch
         {

@@ -8,7 +8,7 @@ namespace OBBEBEX.One.Graphics;
 public class TouchTapGestureRecognizer : GestureRecognizer<ClickGestureHandler>
 {
     private readonly Stopwatch stopwatch = new();
-    private Geometry.Point touchDownPosition;
+    private OBBEBEX.One.Geometry.Point touchDownPosition;
 
     public TouchTapGestureRecognizer()
     {

@@ -12,16 +12,16 @@ public class ZoomGestureHandler : DragGestureHandler
     /// </summary>
     private const double MaxDelta = 1;
     private readonly InertiaManager yInertia = new(null) { Damping = 0.01 };
-    private Geometry.Point previousPosition;
+    private OBBEBEX.One.Geometry.Point previousPosition;
 
     public ZoomGestureHandler()
     {
         ZoomSensitivity = 1;
-        TargetPoint = Geometry.Point3D.Undefined;
+        TargetPoint = OBBEBEX.One.Geometry.Point3D.Undefined;
         SetTargetPoint = true;
     }
 
-    public Geometry.Point3D TargetPoint { get; set; }
+    public OBBEBEX.One.Geometry.Point3D TargetPoint { get; set; }
 
     public bool SetTargetPoint { get; set; }
 
@@ -71,17 +71,17 @@ public class ZoomGestureHandler : DragGestureHandler
             }
 
             // X is NaN because only the Y movement drives zoom.
-            Transform(sender, new Geometry.Point(double.NaN, this.yInertia.GetValue()));
+            Transform(sender, new OBBEBEX.One.Geometry.Point(double.NaN, this.yInertia.GetValue()));
         }
     }
 
-    private void Transform(IVisualizationView view, Geometry.Point position)
+    private void Transform(IVisualizationView view, OBBEBEX.One.Geometry.Point position)
     {
         var positionDelta = position - this.previousPosition;
         // Stored before zooming so the next delta is measured from this position.
         this.previousPosition = position;
 
-        var zoomCenter = Geometry.Point3D.IsUndefined(TargetPoint)
+        var zoomCenter = OBBEBEX.One.Geometry.Point3D.IsUndefined(TargetPoint)
             ? view.Camera.Position + view.Camera.LookDirection
             : TargetPoint;
 

@@ -8,7 +8,7 @@ namespace OBBEBEX.One.Graphics;
 /// </summary>
 public class ZoomRectangleGestureHandler : DragGestureHandler
 {
-    private Geometry.Rectangle zoomRectangle;
+    private OBBEBEX.One.Geometry.Rectangle zoomRectangle;
 
     public event EventHandler<EventArgs> GestureCompleted;
 
@@ -40,11 +40,11 @@ public class ZoomRectangleGestureHandler : DragGestureHandler
 
         // The hit at the rectangle's centre becomes the zoom target; on a miss the target stays
         // Undefined.
-        var centerHit = sender.HitTest(new Geometry.Point(
+        var centerHit = sender.HitTest(new OBBEBEX.One.Geometry.Point(
             (this.zoomRectangle.Left + this.zoomRectangle.Right) * 0.5,
             (this.zoomRectangle.Top + this.zoomRectangle.Bottom) * 0.5)).ToArray();
 
-        Geometry.Point3D target = Geometry.Point3D.Undefined;
+        OBBEBEX.One.Geometry.Point3D target = OBBEBEX.One.Geometry.Point3D.Undefined;
 
         if (centerHit.Length > 0)
         {
@@ -55,9 +55,9 @@ public class ZoomRectangleGestureHandler : DragGestureHandler
         this.GestureCompleted?.Invoke(this, EventArgs.Empty);
     }
 
-    private static Geometry.Rectangle RectangleFromPoints(Geometry.Point p1, Geometry.Point p2)
+    private static OBBEBEX.One.Geometry.Rectangle RectangleFromPoints(OBBEBEX.One.Geometry.Point p1, OBBEBEX.One.Geometry.Point p2)
     {
-        return new Geometry.Rectangle(Math.Min(p1.X, p2.X), Math.Min(p1.Y, p2.Y),
+        return new OBBEBEX.One.Geometry.Rectangle(Math.Min(p1.X, p2.X), Math.Min(p1.Y, p2.Y),
                                       Math.Max(p1.X, p2.X), Math.Max(p1.Y, p2.Y));
     }
 }

@@ -14,11 +14,11 @@ public class ZoomWheelGestureHandler : WheelGestureHandler
     public ZoomWheelGestureHandler()
     {
         ZoomSensitivity = 1;
-        TargetPoint = Geometry.Point3D.Undefined;
+        TargetPoint = OBBEBEX.One.Geometry.Point3D.Undefined;
         SetTargetPoint = true;
     }
 
-    public Geometry.Point3D TargetPoint { get; set; }
+    public OBBEBEX.One.Geometry.Point3D TargetPoint { get; set; }
 
     public bool SetTargetPoint { get; set; }
 
@@ -37,7 +37,7 @@ public class ZoomWheelGestureHandler : WheelGestureHandler
             var hit = sender.HitTest(a.Position).FirstOrDefault();
             // Unlike drag zoom, a miss clears the target, so each wheel step uses its own cursor
             // point.
-            TargetPoint = hit != null ? hit.Position : Geometry.Point3D.Undefined;
+            TargetPoint = hit != null ? hit.Position : OBBEBEX.One.Geometry.Point3D.Undefined;
         }
 
         // Each wheel event starts a new run, and Transform measures deltas from this zero.
@@ -74,7 +74,7 @@ public class ZoomWheelGestureHandler : WheelGestureHandler
     {
         var delta = newValue - this.previousValue;
 
-        var zoomCenter = Geometry.Point3D.IsUndefined(TargetPoint)
+        var zoomCenter = OBBEBEX.One.Geometry.Point3D.IsUndefined(TargetPoint)
             ? view.Camera.Position + view.Camera.LookDirection
             : TargetPoint;
 
@@ -101,6 +101,6 @@ public class ZoomWheelGestureHandler : WheelGestureHandler
     /// </summary>
     public new class Args : WheelGestureHandler.Args
     {
-        public Geometry.Point Position { get; set; }
+        public OBBEBEX.One.Geometry.Point Position { get; set; }
     }
 }

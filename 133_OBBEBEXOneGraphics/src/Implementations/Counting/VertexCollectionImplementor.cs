@@ -1,6 +1,6 @@
 namespace OBBEBEX.One.Graphics.Implementations.Counting;
 
-using Geometry;
+using OBBEBEX.One.Geometry;
 
 public class VertexCollectionImplementor : Null.VertexCollectionImplementor
 {

@@ -1,6 +1,6 @@
 namespace OBBEBEX.One.Graphics.Implementations.Null;
 
-using Geometry;
+using OBBEBEX.One.Geometry;
 
 /// <summary>
 /// Null extrusion model: every input is accepted and ignored, so callers can build scenes without a

@@ -11,6 +11,7 @@ public class GraphicsFactory : Graphics.GraphicsFactory
         this.Register<IColorMaterialImplementor, ColorMaterialImplementor>();
         this.Register<IContourMaterialImplementor, ContourMaterialImplementor>();
         this.Register<IMeshGeometryModelImplementor, MeshGeometryModelImplementor>();
+        this.Register<ICompositeModelImplementor, CompositeModelImplementor>();
         this.Register<IIndexCollectionImplementor, IndexCollectionImplementor>();
         this.Register<IVertexCollectionImplementor, VertexCollectionImplementor>();
         this.Register<IMeshGeometryImplementor, MeshGeometryImplementor>();

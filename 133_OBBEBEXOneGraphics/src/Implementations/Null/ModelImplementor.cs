@@ -1,6 +1,6 @@
 namespace OBBEBEX.One.Graphics.Implementations.Null;
 
-using Geometry;
+using OBBEBEX.One.Geometry;
 
 /// <summary>
 /// All state is discarded except Transform. Bounds are always an empty Rect3D.

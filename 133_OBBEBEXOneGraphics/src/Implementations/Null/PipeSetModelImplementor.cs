@@ -1,6 +1,6 @@
 namespace OBBEBEX.One.Graphics.Implementations.Null;
 
-using Geometry;
+using OBBEBEX.One.Geometry;
 
 /// <summary>
 /// Null pipe set: diameters, positions and divisions are accepted and ignored.

@@ -1,6 +1,6 @@
 namespace OBBEBEX.One.Graphics.Implementations.Null;
 
-using Geometry;
+using OBBEBEX.One.Geometry;
 
 /// <summary>
 /// Vertex data is accepted and discarded.

@@ -1,6 +1,6 @@
 namespace OBBEBEX.One.Graphics.Implementations.Proxy;
 
-using Geometry;
+using OBBEBEX.One.Geometry;
 
 /// <summary>
 /// Forwards model state to the real implementor. Only Transform is cached locally, so it is the

@@ -1,6 +1,6 @@
 namespace OBBEBEX.One.Graphics.Implementations.Proxy;
 
-using Geometry;
+using OBBEBEX.One.Geometry;
 
 /// <summary>
 /// Vertex data is forwarded write-only, and the lists are passed on as given.
