@@ -1,10 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
 using OBBEBEX.One.Geometry;
-using OBBEBEX.One.Graphics.InMemory;
 
 namespace OBBEBEX.One.Graphics.C3
 {
+    using OBBEBEX.One.Graphics.InMemory;
+
     public class CgeoConverter
     {
         private CgeoModel cgeo;

@@ -73,6 +73,8 @@ namespace OBBEBEX.One.Graphics.C3
                 vertexIndicesPerPart = reader.ReadInt32();
             }
 
+            part.VerticesPerPrimitive = vertexIndicesPerPart;
+
             for (int i = 0; i < vertices * 3; i++)
             {
                 part.Vertices.Add(reader.ReadSingle());
