@@ -141,6 +141,15 @@ public class SceneTests
         Assert.That(changes.Select(c => (c.Property, c.Size)), Is.EqualTo(new[] { ("Indices", 3), ("Indices", 6) }));
         Assert.That(changes[0].Source, Is.InstanceOf<InMemory.IndexCollection>());
 
+        var monitored = new MeshGeometryModel(monitoring)
+        {
+            Material = new ColorMaterial(monitoring, Colors.Red),
+            Geometry = new MeshGeometry(monitoring) { Vertices = new VertexCollection(monitoring), TriangleIndices = indices }
+        };
+        var real = (InMemory.MeshGeometryModel)((OBBEBEX.One.Graphics.Implementations.Proxy.Implementor)monitored.Implementor).RealImplementor;
+        Assert.That(((InMemory.ColorMaterial)real.Material).Color, Is.EqualTo(new[] { 255, 255, 0, 0 }));
+        Assert.That(real.Geometry.TriangleIndices.Indices, Has.Count.EqualTo(6));
+
         var inMemory = new InMemory.GraphicsFactory();
         var counting = new Counting.GraphicsFactory();
         var composite = new Composite.GraphicsFactory(inMemory, counting);
