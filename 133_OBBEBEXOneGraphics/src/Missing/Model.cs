@@ -30,6 +30,8 @@ public abstract class Model : AbstractObject
 
     public string Name { get; set; }
 
+    public object Tag { get; set; }
+
     public Matrix3D Transform
     {
         get => transform;
