@@ -1,0 +1,18 @@
+using GALDALOR.Commons.ModelCore;
+
+namespace GALDALOR.Commons.ObservableModel.UndoRedo
+{
+    /// <summary>121's <see cref="GALDALOR.Commons.ModelCore.UndoRedoService"/>, opening transactions from an <see cref="UndoDescription"/>.</summary>
+    public class UndoRedoService : GALDALOR.Commons.ModelCore.UndoRedoService, IUndoRedoService
+    {
+        public UndoRedoService(IJournalService journalService, GALDALOR.Commons.ModelCore.IScriptingService scriptingService)
+            : base(journalService, scriptingService)
+        {
+        }
+
+        public void BeginUndoTransaction(UndoDescription description)
+        {
+            BeginUndoTransaction(description?.Command, null);
+        }
+    }
+}

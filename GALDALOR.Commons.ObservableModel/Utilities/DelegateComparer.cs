@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+
+namespace GALDALOR.Commons.ObservableModel.Utilities
+{
+    /// <summary>Comparers built from a key selector.</summary>
+    public static class DelegateComparer
+    {
+        public static IComparer<T> Ascending<T>(Func<T, int> key)
+        {
+            return Comparer<T>.Create((x, y) => key(x).CompareTo(key(y)));
+        }
+
+        public static IComparer<T> Descending<T>(Func<T, int> key)
+        {
+            return Comparer<T>.Create((x, y) => key(y).CompareTo(key(x)));
+        }
+    }
+}
