@@ -12,6 +12,10 @@ using OBBEBEX.Sigma.ApplicationCore;
 namespace GALDALOR.Commons.ObservableModel
 {
     /// <summary>
+    /// The storage and rules of <see cref="ObservableObject"/>. The property-by-name accessors
+    /// used inside property getters and setters (<c>GetValue&lt;T&gt;()</c>, <c>SetValue(value)</c>)
+    /// live here, one class below the accessors that take the property, so that a call such as
+    /// <c>SetValue(NameProperty, "x")</c> is never ambiguous with <c>SetValue("x", "Name")</c>.
     /// An object that stores its values by <see cref="ObservableProperty"/>. Setting a value
     /// coerces it, runs the property's validation hook (a value with errors is refused and the
     /// errors are kept for <see cref="INotifyDataErrorInfo"/>), stores it, records the change for
@@ -19,7 +23,7 @@ namespace GALDALOR.Commons.ObservableModel
     /// <see cref="BeginInit"/> and <see cref="EndInit"/> values are stored without hooks, events or
     /// undo.
     /// </summary>
-    public abstract class ObservableObject : INotifyPropertyChanged, INotifyDataErrorInfo, ISupportInitialize
+    public abstract class ObservableObjectCore : INotifyPropertyChanged, INotifyDataErrorInfo, ISupportInitialize
     {
         private readonly Dictionary<ObservableProperty, object> _values = new Dictionary<ObservableProperty, object>();
         private readonly Dictionary<string, List<ValidationResult>> _errors = new Dictionary<string, List<ValidationResult>>();
@@ -62,6 +66,12 @@ namespace GALDALOR.Commons.ObservableModel
             return ObservableProperty.Find(GetType(), propertyName);
         }
 
+        /// <summary>The property named <paramref name="propertyName"/> registered on <paramref name="ownerType"/> or its base types.</summary>
+        public ObservableProperty GetObservableProperty(Type ownerType, string propertyName)
+        {
+            return ObservableProperty.Find(ownerType, propertyName);
+        }
+
         public bool HasProperty(ObservableProperty property)
         {
             return property != null && property.OwnerType.IsAssignableFrom(GetType());
@@ -72,7 +82,14 @@ namespace GALDALOR.Commons.ObservableModel
             return HasProperty((ObservableProperty)property);
         }
 
-        public T GetValue<T>(ObservableProperty<T> property)
+
+        /// <summary>Gets the value of the property registered under the calling property's name.</summary>
+        protected T GetValue<T>([CallerMemberName] string propertyName = null)
+        {
+            return GetTypedValue((ObservableProperty<T>)RequireProperty(propertyName));
+        }
+
+        internal T GetTypedValue<T>(ObservableProperty<T> property)
         {
             object value;
             if (_values.TryGetValue(property, out value))
@@ -82,28 +99,13 @@ namespace GALDALOR.Commons.ObservableModel
             return property.GetDefaultValue(GetType());
         }
 
-        /// <summary>Gets the value of the property registered under the calling property's name.</summary>
-        protected T GetValue<T>([CallerMemberName] string propertyName = null)
-        {
-            return GetValue((ObservableProperty<T>)RequireProperty(propertyName));
-        }
-
         public object GetValue(ObservableProperty property)
         {
             object value;
             return _values.TryGetValue(property, out value) ? value : property.DefaultValueObject;
         }
 
-        /// <summary>The value stored now, before a value being set is taken in.</summary>
-        public T GetCommittedValue<T>(ObservableProperty<T> property)
-        {
-            return GetValue(property);
-        }
 
-        public void SetValue<T>(ObservableProperty<T> property, T value)
-        {
-            SetValueCore(property, value);
-        }
 
         /// <summary>Sets the value of the property registered under the calling property's name.</summary>
         protected void SetValue<T>(T value, [CallerMemberName] string propertyName = null)
@@ -111,10 +113,6 @@ namespace GALDALOR.Commons.ObservableModel
             SetValueCore(RequireProperty(propertyName), value);
         }
 
-        public void SetValue(ObservableProperty property, object value)
-        {
-            SetValueCore(property, value);
-        }
 
         /// <summary>Returns the property to its registered default value.</summary>
         public void ClearValue(ObservableProperty property)
@@ -150,7 +148,7 @@ namespace GALDALOR.Commons.ObservableModel
             return property;
         }
 
-        private void SetValueCore(ObservableProperty property, object value)
+        internal void SetValueCore(ObservableProperty property, object value)
         {
             if (!HasProperty(property))
             {
@@ -214,6 +212,27 @@ namespace GALDALOR.Commons.ObservableModel
         public bool HasErrors
         {
             get { return _errors.Values.Any(list => list.Any(r => r.IsError)); }
+        }
+
+        /// <summary>True when the last validation of a property of this object gave an error.</summary>
+        public virtual bool HasError
+        {
+            get { return HasErrors; }
+        }
+
+        /// <summary>True when the last validation of a property of this object gave a warning.</summary>
+        public virtual bool HasWarning
+        {
+            get { return _errors.Values.Any(list => list.Any(r => !r.IsError)); }
+        }
+
+        /// <summary>Validates every property with its present value and keeps what the hooks say.</summary>
+        public virtual void Validate()
+        {
+            foreach (var property in GetObservableProperties())
+            {
+                ValidateProperty(property, GetValue(property));
+            }
         }
 
         public IEnumerable GetErrors(string propertyName)
@@ -378,5 +397,30 @@ namespace GALDALOR.Commons.ObservableModel
         }
 
         #endregion
+    }
+
+    /// <summary>An object that stores its values by <see cref="ObservableProperty"/>; see <see cref="ObservableObjectCore"/>.</summary>
+    public abstract class ObservableObject : ObservableObjectCore
+    {
+        public T GetValue<T>(ObservableProperty<T> property)
+        {
+            return GetTypedValue(property);
+        }
+
+        public void SetValue<T>(ObservableProperty<T> property, T value)
+        {
+            SetValueCore(property, value);
+        }
+
+        public void SetValue(ObservableProperty property, object value)
+        {
+            SetValueCore(property, value);
+        }
+
+        /// <summary>The value stored now, before a value being set is taken in.</summary>
+        public T GetCommittedValue<T>(ObservableProperty<T> property)
+        {
+            return GetTypedValue(property);
+        }
     }
 }

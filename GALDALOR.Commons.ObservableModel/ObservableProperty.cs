@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
+using GALDALOR.Commons.ObservableModel.ComponentModel;
 using GALDALOR.Commons.ObservableModel.UndoRedo;
 
 namespace GALDALOR.Commons.ObservableModel
@@ -35,6 +36,20 @@ namespace GALDALOR.Commons.ObservableModel
 
         public abstract object DefaultValueObject { get; }
 
+        /// <summary>The metadata of the registration, with the overrides of derived types.</summary>
+        public PropertyMetadata DefaultMetadata
+        {
+            get { return new PropertyMetadata(this); }
+        }
+
+        internal abstract object GetDefaultValueObject(Type ownerType);
+
+        /// <summary>
+        /// The type whose CLR property describes this property for <paramref name="ownerType"/>:
+        /// the nearest type that overrode the metadata, else the registering type.
+        /// </summary>
+        internal abstract Type GetDescribingType(Type ownerType);
+
         public bool HasOption(PropertyMetadataOptions option)
         {
             return (MetadataOptions & option) != 0;
@@ -50,10 +65,45 @@ namespace GALDALOR.Commons.ObservableModel
             return OwnerType.Name + "." + Name;
         }
 
-        public static ObservableProperty<T> Register<TOwner, T>(Expression<Func<TOwner, T>> property, PropertyMetadataOptions metadataOptions)
+        public static ObservableProperty<T> Register<TOwner, T>(Expression<Func<TOwner, T>> property, PropertyMetadataOptions options)
             where TOwner : ObservableObject
         {
-            return Register(property, default(T), metadataOptions);
+            return Register(property, default(T), options);
+        }
+
+        /// <summary>Registers with no default value, a validation hook and optionally change and coercion hooks.</summary>
+        public static ObservableProperty<T> Register<TOwner, T>(
+            Expression<Func<TOwner, T>> property,
+            PropertyMetadataOptions options,
+            Action<TOwner, T, ValidationArgs> validate,
+            Action<TOwner, ObservablePropertyChangedEventArgs> changed = null,
+            Func<TOwner, T, T> coerce = null)
+            where TOwner : ObservableObject
+        {
+            // The parameter names differ from the full overload's, so calls naming its
+            // parameters (metadataOptions:, validateValueCallback:) bind to it alone.
+            return Register(property, default(T), options, validate, changed, null, coerce);
+        }
+
+        /// <summary>Registers with no default value and a change hook.</summary>
+        public static ObservableProperty<T> Register<TOwner, T>(
+            Expression<Func<TOwner, T>> property,
+            PropertyMetadataOptions options,
+            Action<TOwner, ObservablePropertyChangedEventArgs> changed)
+            where TOwner : ObservableObject
+        {
+            return Register(property, default(T), options, null, changed);
+        }
+
+        /// <summary>Registers with a default value and a change hook.</summary>
+        public static ObservableProperty<T> Register<TOwner, T>(
+            Expression<Func<TOwner, T>> property,
+            T value,
+            PropertyMetadataOptions options,
+            Action<TOwner, ObservablePropertyChangedEventArgs> changed)
+            where TOwner : ObservableObject
+        {
+            return Register(property, value, options, null, changed);
         }
 
         public static ObservableProperty<T> Register<TOwner, T>(
@@ -73,10 +123,10 @@ namespace GALDALOR.Commons.ObservableModel
             }
             var registered = new ObservableProperty<T>(member.Member.Name, typeof(TOwner), defaultValue, metadataOptions);
             registered.AddMetadata(typeof(TOwner),
-                validateValueCallback == null ? null : (Action<ObservableObject, T, ValidationArgs>)((o, v, a) => validateValueCallback((TOwner)o, v, a)),
-                propertyChangedCallback == null ? null : (Action<ObservableObject, ObservablePropertyChangedEventArgs>)((o, e) => propertyChangedCallback((TOwner)o, e)),
-                undoDescriptionCallback == null ? null : (Func<ObservableObject, T, T, UndoDescription>)((o, a, b) => undoDescriptionCallback((TOwner)o, a, b)),
-                coerceValueCallback == null ? null : (Func<ObservableObject, T, T>)((o, v) => coerceValueCallback((TOwner)o, v)));
+                validateValueCallback == null ? null : (Action<ObservableObjectCore, T, ValidationArgs>)((o, v, a) => validateValueCallback((TOwner)o, v, a)),
+                propertyChangedCallback == null ? null : (Action<ObservableObjectCore, ObservablePropertyChangedEventArgs>)((o, e) => propertyChangedCallback((TOwner)o, e)),
+                undoDescriptionCallback == null ? null : (Func<ObservableObjectCore, T, T, UndoDescription>)((o, a, b) => undoDescriptionCallback((TOwner)o, a, b)),
+                coerceValueCallback == null ? null : (Func<ObservableObjectCore, T, T>)((o, v) => coerceValueCallback((TOwner)o, v)));
             lock (SyncRoot)
             {
                 List<ObservableProperty> list;
@@ -129,23 +179,23 @@ namespace GALDALOR.Commons.ObservableModel
             return GetProperties(type).LastOrDefault(p => p.Name == name);
         }
 
-        internal abstract bool ValidateObject(ObservableObject owner, object value, ValidationArgs args);
+        internal abstract bool ValidateObject(ObservableObjectCore owner, object value, ValidationArgs args);
 
-        internal abstract object CoerceObject(ObservableObject owner, object value);
+        internal abstract object CoerceObject(ObservableObjectCore owner, object value);
 
-        internal abstract void RaiseChanged(ObservableObject owner, ObservablePropertyChangedEventArgs e);
+        internal abstract void RaiseChanged(ObservableObjectCore owner, ObservablePropertyChangedEventArgs e);
 
-        internal abstract UndoDescription DescribeChange(ObservableObject owner, object oldValue, object newValue);
+        internal abstract UndoDescription DescribeChange(ObservableObjectCore owner, object oldValue, object newValue);
     }
 
     public class ObservableProperty<T> : ObservableProperty
     {
         private class Metadata
         {
-            public Action<ObservableObject, T, ValidationArgs> Validate;
-            public Action<ObservableObject, ObservablePropertyChangedEventArgs> Changed;
-            public Func<ObservableObject, T, T, UndoDescription> Describe;
-            public Func<ObservableObject, T, T> Coerce;
+            public Action<ObservableObjectCore, T, ValidationArgs> Validate;
+            public Action<ObservableObjectCore, ObservablePropertyChangedEventArgs> Changed;
+            public Func<ObservableObjectCore, T, T, UndoDescription> Describe;
+            public Func<ObservableObjectCore, T, T> Coerce;
             public PropertyMetadataOptions? Options;
             public bool HasDefault;
             public T DefaultValue;
@@ -167,10 +217,10 @@ namespace GALDALOR.Commons.ObservableModel
         }
 
         internal void AddMetadata(Type ownerType,
-            Action<ObservableObject, T, ValidationArgs> validate,
-            Action<ObservableObject, ObservablePropertyChangedEventArgs> changed,
-            Func<ObservableObject, T, T, UndoDescription> describe,
-            Func<ObservableObject, T, T> coerce)
+            Action<ObservableObjectCore, T, ValidationArgs> validate,
+            Action<ObservableObjectCore, ObservablePropertyChangedEventArgs> changed,
+            Func<ObservableObjectCore, T, T, UndoDescription> describe,
+            Func<ObservableObjectCore, T, T> coerce)
         {
             _metadata[ownerType] = new Metadata { Validate = validate, Changed = changed, Describe = describe, Coerce = coerce };
         }
@@ -200,6 +250,23 @@ namespace GALDALOR.Commons.ObservableModel
             };
         }
 
+        internal override object GetDefaultValueObject(Type ownerType)
+        {
+            return GetDefaultValue(ownerType);
+        }
+
+        internal override Type GetDescribingType(Type ownerType)
+        {
+            for (var t = ownerType; t != null; t = t.BaseType)
+            {
+                if (_metadata.ContainsKey(t))
+                {
+                    return t;
+                }
+            }
+            return OwnerType;
+        }
+
         public T GetDefaultValue(Type ownerType)
         {
             var metadata = GetMetadata(ownerType);
@@ -225,7 +292,7 @@ namespace GALDALOR.Commons.ObservableModel
             return null;
         }
 
-        internal override bool ValidateObject(ObservableObject owner, object value, ValidationArgs args)
+        internal override bool ValidateObject(ObservableObjectCore owner, object value, ValidationArgs args)
         {
             var metadata = GetMetadata(owner.GetType());
             if (metadata?.Validate != null)
@@ -235,18 +302,18 @@ namespace GALDALOR.Commons.ObservableModel
             return !args.HasErrors;
         }
 
-        internal override object CoerceObject(ObservableObject owner, object value)
+        internal override object CoerceObject(ObservableObjectCore owner, object value)
         {
             var metadata = GetMetadata(owner.GetType());
             return metadata?.Coerce == null ? value : metadata.Coerce(owner, (T)value);
         }
 
-        internal override void RaiseChanged(ObservableObject owner, ObservablePropertyChangedEventArgs e)
+        internal override void RaiseChanged(ObservableObjectCore owner, ObservablePropertyChangedEventArgs e)
         {
             GetMetadata(owner.GetType())?.Changed?.Invoke(owner, e);
         }
 
-        internal override UndoDescription DescribeChange(ObservableObject owner, object oldValue, object newValue)
+        internal override UndoDescription DescribeChange(ObservableObjectCore owner, object oldValue, object newValue)
         {
             var describe = GetMetadata(owner.GetType())?.Describe;
             return describe == null ? null : describe(owner, (T)oldValue, (T)newValue);

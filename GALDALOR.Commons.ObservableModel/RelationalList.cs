@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
+using GALDALOR.Commons.ObservableModel.Utilities;
 using System.Linq;
 
 namespace GALDALOR.Commons.ObservableModel
@@ -16,7 +16,7 @@ namespace GALDALOR.Commons.ObservableModel
     /// An observable list of model objects: an item added gets the list's owner as its
     /// <see cref="RelationalObject.RelationalParent"/>, an item removed loses it.
     /// </summary>
-    public class RelationalList<T> : ObservableCollection<T>, IRelationalList where T : class
+    public class RelationalList<T> : ScriptableCollection<T>, IRelationalList where T : class
     {
         private RelationalObject _relationalParent;
 

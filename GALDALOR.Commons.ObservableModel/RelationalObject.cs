@@ -91,6 +91,25 @@ namespace GALDALOR.Commons.ObservableModel
             }
         }
 
+        /// <summary>
+        /// Called on this object and then on each ancestor when a value of this object or of a
+        /// descendant changed (not while initializing, and not for properties registered with
+        /// <see cref="PropertyMetadataOptions.NoEvents"/> or <see cref="PropertyMetadataOptions.NonSerializable"/>).
+        /// </summary>
+        protected virtual void NotifyModelDirty(RelationalObject sourceObject)
+        {
+            RelationalParent?.NotifyModelDirty(sourceObject);
+        }
+
+        protected override void OnObservablePropertyChanged(ObservablePropertyChangedEventArgs e)
+        {
+            base.OnObservablePropertyChanged(e);
+            if (!e.Property.HasOption(PropertyMetadataOptions.NoEvents | PropertyMetadataOptions.NonSerializable))
+            {
+                NotifyModelDirty(this);
+            }
+        }
+
         protected override void OnValueStored(ObservableProperty property, object oldValue, object newValue)
         {
             base.OnValueStored(property, oldValue, newValue);

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
+using GALDALOR.Commons.ObservableModel.Utilities;
 
 namespace GALDALOR.Commons.ObservableModel
 {
     /// <summary>An observable list of strings, written by the serializer as one item per string.</summary>
-    public class StringCollection : ObservableCollection<string>
+    public class StringCollection : ScriptableCollection<string>
     {
         public StringCollection()
         {

@@ -5,9 +5,4 @@ namespace GALDALOR.Commons.ObservableModel.Scripting
     {
         string ScriptName { get; set; }
     }
-
-    /// <summary>A list a script adds scriptable objects to.</summary>
-    public interface IScriptableList<T> : System.Collections.Generic.IList<T>
-    {
-    }
 }

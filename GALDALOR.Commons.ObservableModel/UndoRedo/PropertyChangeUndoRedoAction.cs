@@ -5,7 +5,7 @@ namespace GALDALOR.Commons.ObservableModel.UndoRedo
     /// <summary>A value of an observable property changed: undoing sets the old value back, and returns the redo step.</summary>
     public class PropertyChangeUndoRedoAction : UndoRedoActionBase
     {
-        public PropertyChangeUndoRedoAction(ObservableObject owner, ObservableProperty property, object oldValue, object newValue, string command)
+        public PropertyChangeUndoRedoAction(ObservableObjectCore owner, ObservableProperty property, object oldValue, object newValue, string command)
             : base(command, null)
         {
             Owner = owner;
@@ -14,7 +14,7 @@ namespace GALDALOR.Commons.ObservableModel.UndoRedo
             NewValue = newValue;
         }
 
-        public ObservableObject Owner { get; }
+        public ObservableObjectCore Owner { get; }
 
         public ObservableProperty Property { get; }
 
@@ -24,7 +24,7 @@ namespace GALDALOR.Commons.ObservableModel.UndoRedo
 
         public override UndoRedoActionBase Do(GALDALOR.Commons.ModelCore.IScriptingService scriptingService)
         {
-            Owner.SetValue(Property, OldValue);
+            Owner.SetValueCore(Property, OldValue);
             return new PropertyChangeUndoRedoAction(Owner, Property, NewValue, OldValue, Command);
         }
     }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace GALDALOR.Commons.ObservableModel.Utilities
+namespace GALDALOR.Commons.ObservableModel
 {
     /// <summary>Comparers built from a key selector.</summary>
     public static class DelegateComparer
