@@ -66,7 +66,7 @@ public class GridRefProvider
     {
         GridRef gridRef = new()
         {
-            RefType = RefType.GridRef,
+            RefType = RefType.eocx_GridRef,
             LocalRef = refPlane.Id,
             GuidRef = refPlane.GuidRef,
         };

@@ -39,7 +39,7 @@ public class HoleRefProvider
     {
         OcxItemPtr holeRef = new()
         {
-            RefType = RefType.HoleShapeRef,
+            RefType = RefType.eocx_Hole2D,
             LocalRef = hole2D.Id,
             GuidRef = hole2D.GuidRef
         };

@@ -1,6 +1,7 @@
 using OBBEBEX.One.Geometry;
 using OcxConceptModel.Interfaces;
 using OcxConceptModel.OcxConceptModel;
+using OcxConceptModel.OcxConceptModel.Enums;
 using System.Xml;
 
 namespace OcxXmlWriter.OcxSchemaWriter
@@ -66,10 +67,10 @@ namespace OcxXmlWriter.OcxSchemaWriter
             // is written below.
             var contourBounds = GetContourBounds(limitingObject);
 
-            if (limitingObject.ItemType == Enums.EnumLimitingObjectType.FREE_EDGE_CURVE && limitingObject.FreeEdgeCurve3D != null)
+            if (limitingObject.ItemType == EnumLimitingObjectType.FreeEdgeCurve3D && limitingObject.FreeEdgeCurve3D != null)
                 OcxCurve3DWriter.Write(new List<OcxCurve> { limitingObject.FreeEdgeCurve3D }, "FreeEdgeCurve3D");
 
-            if (limitingObject.ItemType == Enums.EnumLimitingObjectType.OCX_ITEM_PTR && limitingObject.OcxItemPtr != null)
+            if (limitingObject.ItemType == EnumLimitingObjectType.OcxItemPtr && limitingObject.OcxItemPtr != null)
             {
                 // Derived bounds replace those on the shared OcxItemPtr, so the model object is
                 // changed by writing it.
@@ -78,7 +79,7 @@ namespace OcxXmlWriter.OcxSchemaWriter
                 OcxItemPtrWriter.Write(limitingObject.OcxItemPtr, "OcxItemPtr");
             }
 
-            if (limitingObject.ItemType == Enums.EnumLimitingObjectType.REF_PLANE && limitingObject.RefPlane != null)
+            if (limitingObject.ItemType == EnumLimitingObjectType.GridRef && limitingObject.RefPlane != null)
             {
                 // A reference plane is only written when it can be matched to a grid reference in
                 // the frame tables; otherwise nothing is written for it.

@@ -1,5 +1,6 @@
 using OcxConceptModel.Interfaces;
 using OcxConceptModel.OcxConceptModel.ConnectionConfigurations;
+using OcxConceptModel.OcxConceptModel.Enums;
 using System.Xml;
 
 namespace OcxXmlWriter.OcxSchemaWriter.EndConnectionWriters;
@@ -30,7 +31,7 @@ public class XmlBracketParametersWriter(IOcxWriterFactory writerFactory, IOcxLog
             WriteAttribute(node, "numberOfSupports", bracketParameters.NumberOfSupports.ToString());
 
         // NOTDEFINED means no reinforcement type was chosen, so no attribute is written for it.
-        if (bracketParameters.ReinforcementType is not BracketReinforcementTypeEnum.NOTDEFINED)
+        if (bracketParameters.ReinforcementType is not ReinforcementType.Invalid)
             WriteAttribute(node, "reinforcementType", bracketParameters.ReinforcementType.ToString());
 
         quantityWriter.WriteLengthInMm("ArmLengthU", bracketParameters.ArmLengthUInMm);
