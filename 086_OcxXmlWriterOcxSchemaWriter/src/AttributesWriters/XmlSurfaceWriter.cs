@@ -20,11 +20,11 @@ public class XmlSurfaceWriter(
 
     private void WriteAreaInMeters()
     {
-        // Areas at or below 1E-06 are treated as zero and left out; the element name carries the
-        // ocx prefix but no namespace URI.
+        // Areas at or below 1E-06 are treated as zero and left out; the element takes the ocx
+        // namespace of the document.
         if (Concept.AreaInMeters.HasValue && Concept.AreaInMeters > 1E-06)
         {
-            var element = Node.OwnerDocument.CreateElement("ocx:SurfaceArea");
+            var element = Node.OwnerDocument.CreateElement("ocx:SurfaceArea", Node.GetNamespaceOfPrefix("ocx"));
             // ToString without a culture uses the current culture, so the decimal separator
             // follows the machine's locale.
             element.InnerText = Concept.AreaInMeters.Value.ToString();
