@@ -8,7 +8,6 @@ using System.Text;
 using System.Reflection;
 using System.Globalization;
 using System.Threading;
-using OBBEBEX.One.Scripting.JavaScript.ExpressionParsing.JavaScriptParser.Elements;
 
 namespace OBBEBEX.Sigma.Scripting.JavaScript
 {

@@ -1,6 +1,5 @@
 namespace OBBEBEX.Sigma.Scripting.JavaScript {
     using System;
-    using GoldParser;
     using OBBEBEX.Sigma.Scripting.Core;
 
 

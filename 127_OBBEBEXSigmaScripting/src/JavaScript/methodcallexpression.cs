@@ -4,7 +4,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using com.calitha.goldparser;
-using JavaScriptExpression;
+using static OBBEBEX.Sigma.Scripting.JavaScript.JavaScriptExpression;
 using OBBEBEX.Sigma.Scripting.Core;
 
 // ReSharper disable once CheckNamespace
