@@ -196,14 +196,27 @@ namespace com.calitha.goldparser
     public class LALRParser
     {
         private readonly Grammar _grammar;
-        private readonly List<Dictionary<Symbol, int>> _actions = new List<Dictionary<Symbol, int>>(); // >=0 shift state, <0 reduce rule index -(i+1), int.MaxValue accept
-        private readonly List<Dictionary<Symbol, int>> _gotos = new List<Dictionary<Symbol, int>>();
+        private List<Dictionary<Symbol, int>> _actions = new List<Dictionary<Symbol, int>>(); // >=0 shift state, <0 reduce rule index -(i+1), int.MaxValue accept
+        private List<Dictionary<Symbol, int>> _gotos = new List<Dictionary<Symbol, int>>();
         private const int Accept = int.MaxValue;
 
+        private static readonly Dictionary<Grammar, LALRParser> _built = new Dictionary<Grammar, LALRParser>();
+
+        /// <summary>The tables of a grammar are built once and shared by every parser of it.</summary>
         public LALRParser(Grammar grammar)
         {
             _grammar = grammar;
-            BuildTables();
+            lock (_built)
+            {
+                if (_built.TryGetValue(grammar, out var done))
+                {
+                    _actions = done._actions;
+                    _gotos = done._gotos;
+                    return;
+                }
+                BuildTables();
+                _built[grammar] = this;
+            }
         }
 
         public Grammar Grammar => _grammar;

@@ -131,6 +131,20 @@ namespace OBBEBEX.Sigma.Scripting.Core
         }
 
         /// <summary>
+        /// As TryBindType; an Out attribute gives the by-ref type, and with throwOnFailure an unknown
+        /// name throws ScriptException instead of returning null.
+        /// </summary>
+        public static Type TryBindType(IScope scope, string typeName, ParameterAttributes attributes, bool throwOnFailure)
+        {
+            var type = TryBindType(scope, typeName);
+            if (type == null && throwOnFailure)
+                throw new ScriptException(string.Format("Unable to bind type {0}", typeName));
+            if (type != null && (attributes & ParameterAttributes.Out) != 0)
+                type = type.MakeByRefType();
+            return type;
+        }
+
+        /// <summary>
         /// Binds a generic type definition named typeName (with the arity of typeArguments) and closes it.
         /// </summary>
         public static Type TryBindGenericType(IScope scope, string typeName, Type[] typeArguments)

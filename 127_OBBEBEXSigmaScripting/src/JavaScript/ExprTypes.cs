@@ -1193,7 +1193,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
             object target = predarg.Evaluate(context, input);
             switch (this.Operator)
             {
-                case UnaryOperator.LogicalNot:
+                case UnaryOperator.Not:
                     // Logical not accepts only a boxed bool. Values such as 0 or null are not
                     // treated as false and throw instead.
                     if (target is bool)

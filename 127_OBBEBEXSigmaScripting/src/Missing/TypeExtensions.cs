@@ -31,13 +31,13 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
             });
         }
 
-        public static MethodInfo GetStaticMethod(Type type, string name, bool ignoreCase) => FindMethod(type, Static, name, null, ignoreCase);
+        public static MethodInfo GetStaticMethod(this Type type, string name, bool ignoreCase) => FindMethod(type, Static, name, null, ignoreCase);
 
-        public static MethodInfo GetStaticMethod(Type type, string name, Type[] argumentTypes, bool ignoreCase) => FindMethod(type, Static, name, argumentTypes, ignoreCase);
+        public static MethodInfo GetStaticMethod(this Type type, string name, Type[] argumentTypes, bool ignoreCase) => FindMethod(type, Static, name, argumentTypes, ignoreCase);
 
-        public static MethodInfo GetMethod(Type type, string name, bool ignoreCase) => FindMethod(type, Instance, name, null, ignoreCase);
+        public static MethodInfo GetMethod(this Type type, string name, bool ignoreCase) => FindMethod(type, Instance, name, null, ignoreCase);
 
-        public static MethodInfo GetMethod(Type type, string name, Type[] argumentTypes, ArgumentBindingFlags bindingFlags, bool ignoreCase)
+        public static MethodInfo GetMethod(this Type type, string name, Type[] argumentTypes, ArgumentBindingFlags bindingFlags, bool ignoreCase)
         {
             if ((bindingFlags & ArgumentBindingFlags.ExactBinding) != 0)
                 return type.GetMethods(Instance).FirstOrDefault(m => NameMatches(m.Name, name, ignoreCase)
@@ -50,21 +50,24 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
         private static T Find<T>(T[] members, string name, JavaScriptExpression.ScriptOptions options) where T : MemberInfo
             => members.FirstOrDefault(m => m.Name == name) ?? (IgnoreCase(options) ? members.FirstOrDefault(m => ScriptHelper.CompareMemberNames(name, m.Name)) : null);
 
-        public static PropertyInfo GetStaticProperty(Type type, string name, JavaScriptExpression.ScriptOptions options) => Find(type.GetProperties(Static), name, options);
+        public static PropertyInfo GetStaticProperty(this Type type, string name, JavaScriptExpression.ScriptOptions options) => Find(type.GetProperties(Static), name, options);
 
-        public static PropertyInfo GetProperty(Type type, string name, JavaScriptExpression.ScriptOptions options) => Find(type.GetProperties(Instance), name, options);
+        public static PropertyInfo GetProperty(this Type type, string name, JavaScriptExpression.ScriptOptions options) => Find(type.GetProperties(Instance), name, options);
 
-        public static FieldInfo GetStaticField(Type type, string name, JavaScriptExpression.ScriptOptions options) => Find(type.GetFields(Static), name, options);
+        public static FieldInfo GetStaticField(this Type type, string name, JavaScriptExpression.ScriptOptions options) => Find(type.GetFields(Static), name, options);
 
-        public static FieldInfo GetField(Type type, string name, JavaScriptExpression.ScriptOptions options) => Find(type.GetFields(Instance), name, options);
+        public static FieldInfo GetField(this Type type, string name, JavaScriptExpression.ScriptOptions options) => Find(type.GetFields(Instance), name, options);
 
         /// <summary>Public properties and fields (instance or static) of the given name.</summary>
-        public static MemberInfo[] FindTypeMember(Type type, string name)
+        public static MemberInfo[] FindTypeMember(this Type type, string name)
             => type.GetMembers(Instance | Static).Where(m => m.Name == name && (m is PropertyInfo || m is FieldInfo)).ToArray();
 
         /// <summary>Public members named name, or accepted by filter when one is given.</summary>
         public static MemberInfo[] GetMembers(this Type type, string name, Func<MemberInfo, bool> filter)
             => type.GetMembers(Instance | Static).Where(m => m.Name == name || (filter != null && filter(m))).ToArray();
+
+        /// <summary>Public members named name.</summary>
+        public static MemberInfo[] GetMembers(this Type type, string name) => GetMembers(type, name, null);
 
         public static bool IsValueType(Type type) => type.IsValueType;
 
