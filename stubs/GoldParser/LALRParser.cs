@@ -289,6 +289,13 @@ namespace com.calitha.goldparser
             public override int GetHashCode() => Rule * 397 + Dot;
         }
 
+        private static bool AddAll(HashSet<Symbol> target, IEnumerable<Symbol> items)
+        {
+            int before = target.Count;
+            target.UnionWith(items);
+            return target.Count != before;
+        }
+
         private void BuildTables()
         {
             var rules = new List<Rule>(_grammar.Rules);
@@ -311,7 +318,7 @@ namespace com.calitha.goldparser
                     bool allNull = true;
                     foreach (var s in r.Rhs)
                     {
-                        if (s.Kind == SymbolType.Nonterminal) { if (first[s].Any(x => f.Add(x))) { changed = true; } }
+                        if (s.Kind == SymbolType.Nonterminal) { if (AddAll(f, first[s])) { changed = true; } }
                         else { if (f.Add(s)) changed = true; }
                         if (!(s.Kind == SymbolType.Nonterminal && nullable.Contains(s))) { allNull = false; break; }
                     }
@@ -349,7 +356,7 @@ namespace com.calitha.goldparser
                     {
                         var ni = new Item(ri, 0);
                         if (!set.TryGetValue(ni, out var existing)) { set[ni] = new HashSet<Symbol>(la); pending.Push(ni); }
-                        else if (la.Any(x => existing.Add(x))) pending.Push(ni);
+                        else if (AddAll(existing, la)) pending.Push(ni);
                     }
                 }
                 return set;
@@ -362,7 +369,7 @@ namespace com.calitha.goldparser
                 {
                     bool grew = false;
                     foreach (var kv in kernel)
-                        if (kv.Value.Any(x => stateItems[id][kv.Key].Add(x))) grew = true;
+                        if (AddAll(stateItems[id][kv.Key], kv.Value)) grew = true;
                     if (grew && queued.Add(id)) work.Enqueue(id);
                     return id;
                 }
