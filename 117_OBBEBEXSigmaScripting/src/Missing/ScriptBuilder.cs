@@ -21,9 +21,13 @@ namespace OBBEBEX.Sigma.Scripting.Core
                 _text.Append(' ', 4 * CurrentIndentationLevel);
                 _atLineStart = false;
             }
+            else if (_text.Length > 0 && IsWordChar(_text[_text.Length - 1]) && IsWordChar(text[0]))
+                _text.Append(' '); // keeps a keyword apart from the name after it
             _text.Append(text);
             return this;
         }
+
+        private static bool IsWordChar(char c) => char.IsLetterOrDigit(c) || c == '_' || c == '$';
 
         public ScriptBuilder NewLine()
         {
