@@ -27,7 +27,6 @@ namespace GALDALOR.Commons.ObservableModel
     {
         private readonly Dictionary<ObservableProperty, object> _values = new Dictionary<ObservableProperty, object>();
         private readonly Dictionary<string, List<ValidationResult>> _errors = new Dictionary<string, List<ValidationResult>>();
-        private readonly Dictionary<Type, object> _services = new Dictionary<Type, object>();
         private int _initCount;
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -296,23 +295,12 @@ namespace GALDALOR.Commons.ObservableModel
 
         #region Services
 
-        /// <summary>Registers a service for this object only; it is found before the container's.</summary>
-        public void RegisterService<T>(T service) where T : class
-        {
-            _services[typeof(T)] = service;
-        }
-
         /// <summary>
-        /// The service of type <typeparamref name="T"/> for this object: one registered on the
-        /// object, else the container's in the object's lifetime scope, else null.
+        /// The service of type <typeparamref name="T"/> for this object: the container's in the
+        /// object's service lifetime scope (see <see cref="ServiceLifetimeID"/>), else null.
         /// </summary>
         public virtual T GetService<T>() where T : class
         {
-            object service;
-            if (_services.TryGetValue(typeof(T), out service))
-            {
-                return (T)service;
-            }
             var container = ServiceContainer.Current;
             if (container == null)
             {

@@ -200,7 +200,10 @@ namespace GALDALOR.Commons.ObservableModel.Serialization
                 {
                     list = (IList)Activator.CreateInstance(type, true);
                 }
-                list.Clear();
+                if (list.Count > 0)
+                {
+                    list.Clear();
+                }
                 var itemType = ItemType(type);
                 foreach (var item in element.Elements())
                 {
