@@ -5,6 +5,7 @@ using IJournalService = GALDALOR.Commons.ModelCore.IJournalService;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Commons.ObservableModel.Serialization;
 using NSubstitute;
+using OBBEBEX.Sigma.Scripting.JavaScript;
 using OBBEBEX.Sigma.ApplicationCore;
 using IUndoRedoService = GALDALOR.Commons.ObservableModel.UndoRedo.IUndoRedoService;
 using UndoRedoService = GALDALOR.Commons.ObservableModel.UndoRedo.UndoRedoService;
@@ -25,9 +26,9 @@ namespace ObservableModel.Tests
         }
 
         /// <summary>Every stored value of the tree, children included, one line each.</summary>
-        private static string Dump(ObservableObject instance)
+        private static string Dump(ObservableObject instance, bool withIds = true)
         {
-            var text = new StringBuilder(instance.GetType().Name + " " + ((RelationalObject)instance).UniqueID + "\n");
+            var text = new StringBuilder(instance.GetType().Name + " " + (withIds ? ((RelationalObject)instance).UniqueID.ToString() : "") + "\n");
             foreach (var property in instance.GetObservableProperties())
             {
                 var value = instance.GetValue(property);
@@ -35,7 +36,7 @@ namespace ObservableModel.Tests
                 {
                     foreach (var item in items)
                     {
-                        text.Append(property.Name + "[] " + (item is ObservableObject o ? Dump(o) : item + "\n"));
+                        text.Append(property.Name + "[] " + (item is ObservableObject o ? Dump(o, withIds) : item + "\n"));
                     }
                 }
                 else
@@ -169,7 +170,32 @@ namespace ObservableModel.Tests
         }
 
         [Test]
-        public void Job3_JobExportedToScript_GivesTheStatementsTheManagersImportRuns()
+        public void Job3_JobExportedToScript_IsReadBackByTheScriptEngine_IntoTheSameJob()
+        {
+            var job = BuildJob();
+            var stream = new MemoryStream();
+            new SerializationService().Serialize(job, stream, SerializationFormat.Script);
+
+            // The Manager's import runs the script with the job bound as "this"; its engine binds
+            // each "Name = new Type();" variable and names the object after it.
+            var read = new TestJob { Name = "Job1" };
+            var context = new JavaScriptExecutionContext();
+            context.BindVariable("this", read);
+            context.BindVariable("Act1", null);
+            context.BindVariable("Group1", null);
+            var engine = new JavaScriptExpression(null, null, null, new[] { typeof(TestActivity), typeof(TestComposite) });
+            engine.Parse(Encoding.UTF8.GetString(stream.ToArray()));
+            engine.Evaluate(context);
+            foreach (var activity in read.Activities)
+            {
+                activity.Name = context.Variables.First(v => ReferenceEquals(v.Value, activity)).Key;
+            }
+
+            Assert.That(Dump(read, false), Is.EqualTo(Dump(job, false)));
+        }
+
+        [Test]
+        public void Script_WritesInTheImportsStatementForms_InTheObjectsOrder_LeavingOutEmptiedStatements()
         {
             var stream = new MemoryStream();
             new SerializationService().Serialize(BuildJob(), stream, SerializationFormat.Script);

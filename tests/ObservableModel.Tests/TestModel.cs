@@ -21,7 +21,7 @@ namespace ObservableModel.Tests
 
         public static readonly ObservableProperty<string> WorkspaceProperty =
             ObservableProperty.Register<TestActivity, string>(x => x.Workspace, string.Empty, PropertyMetadataOptions.None,
-                null, null, null, (owner, value) => value.EndsWith("\\") ? value : value + "\\");
+                null, null, null, (owner, value) => value == string.Empty || value.EndsWith("\\") ? value : value + "\\");
 
         private static readonly ObservableProperty<StringCollection> AttachmentsProperty =
             ObservableProperty.Register<TestActivity, StringCollection>(x => x.Attachments);
