@@ -17,6 +17,7 @@ namespace GALDALOR.Commons.ObservableModel
     {
         private static readonly object SyncRoot = new object();
         private static readonly Dictionary<Type, List<ObservableProperty>> PropertiesByOwner = new Dictionary<Type, List<ObservableProperty>>();
+        private static readonly Dictionary<Type, IList<ObservableProperty>> PropertiesByType = new Dictionary<Type, IList<ObservableProperty>>();
 
         protected ObservableProperty(string name, Type ownerType, Type propertyType, PropertyMetadataOptions options)
         {
@@ -150,6 +151,14 @@ namespace GALDALOR.Commons.ObservableModel
         /// </summary>
         public static IList<ObservableProperty> GetProperties(Type type)
         {
+            IList<ObservableProperty> cached;
+            lock (SyncRoot)
+            {
+                if (PropertiesByType.TryGetValue(type, out cached))
+                {
+                    return cached;
+                }
+            }
             var chain = new List<Type>();
             for (var t = type; t != null; t = t.BaseType)
             {
@@ -168,8 +177,10 @@ namespace GALDALOR.Commons.ObservableModel
                         result.AddRange(list);
                     }
                 }
+                // The registrations of the whole chain have run, so the list of this type is final.
+                PropertiesByType[type] = result.AsReadOnly();
             }
-            return result;
+            return result.AsReadOnly();
         }
 
         /// <summary>The property of <paramref name="type"/> (or a base type) with this name, or null.</summary>

@@ -4,9 +4,10 @@ namespace GALDALOR.Commons.ObservableModel
 {
     /// <summary>
     /// Options given when an observable property is registered. The model reads: NoEvents (no
-    /// change notification), NoUndo (the change is not recorded for undo), NonSerializable (not
-    /// written by the serializer), NoSerializeOperationHook (left out of the serializer's hook
-    /// list) and ReadOnly (not set from a script). The other flags are kept for the callers that
+    /// change notification, does not mark the model dirty), NoUndo (the change is not recorded
+    /// for undo), NonSerializable (not written to XML or script), ReadOnly (not written to
+    /// script) and NoSerializeOperationHook (not among the serializer's hook properties, see
+    /// GetIsObservablePropertyOperationHookItem). The other flags are kept for the callers that
     /// test them; names that mean the same share a value.
     /// </summary>
     [Flags]

@@ -16,7 +16,7 @@ namespace GALDALOR.Commons.ObservableModel.Serialization
     /// (<see cref="ISupportsCustomScriptSerialization.GetPropertyComparer"/>) or of
     /// <see cref="PropertyOrder"/>, and each statement goes through the object's
     /// <see cref="ISupportsCustomScriptSerialization.CustomPropertySetterScript"/>; an empty
-    /// statement is left out. Null values and non-serializable properties are not written.
+    /// statement is left out. Null values, non-serializable and read-only properties are not written.
     /// </summary>
     public class ScriptObjectSerializer
     {
@@ -93,7 +93,8 @@ namespace GALDALOR.Commons.ObservableModel.Serialization
 
         private IEnumerable<ObservableProperty> OrderedProperties(ObservableObject instance)
         {
-            var properties = XmlObjectSerializer.SerializableProperties(instance.GetType()).ToList();
+            var properties = XmlObjectSerializer.SerializableProperties(instance.GetType())
+                .Where(p => !p.HasOption(PropertyMetadataOptions.ReadOnly)).ToList();
             if (PropertyOrder != null)
             {
                 return properties.OrderBy(p => PropertyOrder.ContainsKey(p) ? PropertyOrder[p] : -1);

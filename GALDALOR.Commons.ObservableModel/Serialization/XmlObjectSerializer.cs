@@ -192,6 +192,14 @@ namespace GALDALOR.Commons.ObservableModel.Serialization
                 var inner = element.Elements().FirstOrDefault();
                 return inner == null ? null : ReadObject(inner, deserialized);
             }
+            if (type.IsArray)
+            {
+                var elementType = type.GetElementType();
+                var items = element.Elements().Select(e => FromText(e.Value, elementType)).ToArray();
+                var array = Array.CreateInstance(elementType, items.Length);
+                Array.Copy(items, array, items.Length);
+                return array;
+            }
             if (type != typeof(string) && typeof(IList).IsAssignableFrom(type))
             {
                 // A list the object made itself is filled in place, so handlers it attached stay.
