@@ -14,7 +14,7 @@ namespace GALDALOR.Commons.ObservableModel
 
     /// <summary>
     /// An observable list of model objects: an item added gets the list's owner as its
-    /// <see cref="RelationalObject.RelationalParent"/>, an item removed loses it.
+    /// <see cref="RelationalObject.Parent"/>, an item removed loses it.
     /// </summary>
     public class RelationalList<T> : ScriptableCollection<T>, IRelationalList where T : class
     {
@@ -36,7 +36,7 @@ namespace GALDALOR.Commons.ObservableModel
                 _relationalParent = value;
                 foreach (var item in RelationalItems)
                 {
-                    item.RelationalParent = value;
+                    item.Parent = value;
                 }
             }
         }
@@ -79,16 +79,16 @@ namespace GALDALOR.Commons.ObservableModel
             var child = item as RelationalObject;
             if (child != null)
             {
-                child.RelationalParent = _relationalParent;
+                child.Parent = _relationalParent;
             }
         }
 
         private void Detach(T item)
         {
             var child = item as RelationalObject;
-            if (child != null && child.RelationalParent == _relationalParent)
+            if (child != null && child.Parent == _relationalParent)
             {
-                child.RelationalParent = null;
+                child.Parent = null;
             }
         }
     }

@@ -19,11 +19,11 @@ namespace GALDALOR.Commons.ObservableModel
         public Guid UniqueID { get; set; }
 
         /// <summary>The object holding this one, directly or through a list; null for a root.</summary>
-        public RelationalObject RelationalParent { get; internal set; }
+        public RelationalObject Parent { get; internal set; }
 
         protected override Guid ServiceLifetimeID
         {
-            get { return RelationalParent != null ? RelationalParent.ServiceLifetimeKey : base.ServiceLifetimeID; }
+            get { return Parent != null ? Parent.ServiceLifetimeKey : base.ServiceLifetimeID; }
         }
 
         /// <summary>True from the deserializer's OnDeserializing call until the whole tree is read.</summary>
@@ -44,7 +44,7 @@ namespace GALDALOR.Commons.ObservableModel
         /// <summary>The nearest ancestor of type <typeparamref name="T"/>, or null.</summary>
         public T GetRelationalParent<T>() where T : class
         {
-            for (var parent = RelationalParent; parent != null; parent = parent.RelationalParent)
+            for (var parent = Parent; parent != null; parent = parent.Parent)
             {
                 var match = parent as T;
                 if (match != null)
@@ -98,7 +98,7 @@ namespace GALDALOR.Commons.ObservableModel
         /// </summary>
         protected virtual void NotifyModelDirty(RelationalObject sourceObject)
         {
-            RelationalParent?.NotifyModelDirty(sourceObject);
+            Parent?.NotifyModelDirty(sourceObject);
         }
 
         protected override void OnObservablePropertyChanged(ObservablePropertyChangedEventArgs e)
@@ -117,7 +117,7 @@ namespace GALDALOR.Commons.ObservableModel
             var child = newValue as RelationalObject;
             if (child != null)
             {
-                child.RelationalParent = this;
+                child.Parent = this;
             }
             var list = newValue as IRelationalList;
             if (list != null)
@@ -129,9 +129,9 @@ namespace GALDALOR.Commons.ObservableModel
         private void Detach(object oldValue)
         {
             var child = oldValue as RelationalObject;
-            if (child != null && child.RelationalParent == this)
+            if (child != null && child.Parent == this)
             {
-                child.RelationalParent = null;
+                child.Parent = null;
             }
             var list = oldValue as IRelationalList;
             if (list != null && list.RelationalParent == this)

@@ -104,7 +104,7 @@ namespace ObservableModel.Tests
             Assert.That(names, Is.EqualTo(new[] { "Job1", "Act1", "Group1", "Inner" }));
 
             group.Activities.Remove(inner);
-            Assert.That(inner.RelationalParent, Is.Null);
+            Assert.That(inner.Parent, Is.Null);
         }
 
         [Test]
@@ -146,7 +146,7 @@ namespace ObservableModel.Tests
             var read = (TestJob)service.Deserialize(stream, SerializationFormat.Xml);
 
             Assert.That(Dump(read), Is.EqualTo(Dump(job)));
-            Assert.That(read.Activities[0].RelationalParent, Is.SameAs(read));
+            Assert.That(read.Activities[0].Parent, Is.SameAs(read));
         }
 
         [Test]
