@@ -10,10 +10,5 @@ namespace GALDALOR.Commons.ObservableModel
         {
             return Comparer<T>.Create((x, y) => key(x).CompareTo(key(y)));
         }
-
-        public static IComparer<T> Descending<T>(Func<T, int> key)
-        {
-            return Comparer<T>.Create((x, y) => key(y).CompareTo(key(x)));
-        }
     }
 }

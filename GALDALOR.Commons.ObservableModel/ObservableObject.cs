@@ -33,9 +33,6 @@ namespace GALDALOR.Commons.ObservableModel
 
         public event EventHandler<DataErrorsChangedEventArgs> ErrorsChanged;
 
-        /// <summary>Raised after any observable property of this object changed, with its old and new value.</summary>
-        public event EventHandler<ObservablePropertyChangedEventArgs> ObservablePropertyChanged;
-
         /// <summary>True between <see cref="BeginInit"/> and the matching <see cref="EndInit"/>.</summary>
         public bool IsInitializing
         {
@@ -81,7 +78,6 @@ namespace GALDALOR.Commons.ObservableModel
             return HasProperty((ObservableProperty)property);
         }
 
-
         /// <summary>Gets the value of the property registered under the calling property's name.</summary>
         protected T GetValue<T>([CallerMemberName] string propertyName = null)
         {
@@ -101,22 +97,13 @@ namespace GALDALOR.Commons.ObservableModel
         public object GetValue(ObservableProperty property)
         {
             object value;
-            return _values.TryGetValue(property, out value) ? value : property.DefaultValueObject;
+            return _values.TryGetValue(property, out value) ? value : property.GetDefaultValueObject(GetType());
         }
-
-
 
         /// <summary>Sets the value of the property registered under the calling property's name.</summary>
         protected void SetValue<T>(T value, [CallerMemberName] string propertyName = null)
         {
             SetValueCore(RequireProperty(propertyName), value);
-        }
-
-
-        /// <summary>Returns the property to its registered default value.</summary>
-        public void ClearValue(ObservableProperty property)
-        {
-            SetValueCore(property, property.DefaultValueObject);
         }
 
         /// <summary>
@@ -195,7 +182,6 @@ namespace GALDALOR.Commons.ObservableModel
             {
                 return;
             }
-            ObservablePropertyChanged?.Invoke(this, e);
             PropertyChanged?.Invoke(this, e);
         }
 

@@ -35,8 +35,6 @@ namespace GALDALOR.Commons.ObservableModel
 
         public PropertyMetadataOptions MetadataOptions { get; protected set; }
 
-        public abstract object DefaultValueObject { get; }
-
         /// <summary>The metadata of the registration, with the overrides of derived types.</summary>
         public PropertyMetadata DefaultMetadata
         {
@@ -56,7 +54,7 @@ namespace GALDALOR.Commons.ObservableModel
             return (MetadataOptions & option) != 0;
         }
 
-        public PropertyInfo PropertyInfo
+        internal PropertyInfo PropertyInfo
         {
             get { return OwnerType.GetProperty(Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic); }
         }
@@ -221,11 +219,6 @@ namespace GALDALOR.Commons.ObservableModel
         }
 
         public T DefaultValue { get; }
-
-        public override object DefaultValueObject
-        {
-            get { return DefaultValue; }
-        }
 
         internal void AddMetadata(Type ownerType,
             Action<ObservableObjectCore, T, ValidationArgs> validate,

@@ -20,14 +20,6 @@ namespace GALDALOR.Commons.ObservableModel
     {
         private RelationalObject _relationalParent;
 
-        public RelationalList()
-        {
-        }
-
-        public RelationalList(IEnumerable<T> items) : base(items)
-        {
-        }
-
         public RelationalObject RelationalParent
         {
             get { return _relationalParent; }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using GALDALOR.Commons.ObservableModel.Utilities;
 
 namespace GALDALOR.Commons.ObservableModel
@@ -6,12 +5,5 @@ namespace GALDALOR.Commons.ObservableModel
     /// <summary>An observable list of strings, written by the serializer as one item per string.</summary>
     public class StringCollection : ScriptableCollection<string>
     {
-        public StringCollection()
-        {
-        }
-
-        public StringCollection(IEnumerable<string> items) : base(items)
-        {
-        }
     }
 }

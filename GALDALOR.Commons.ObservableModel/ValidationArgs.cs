@@ -30,10 +30,6 @@ namespace GALDALOR.Commons.ObservableModel
     {
         private readonly List<ValidationResult> _results = new List<ValidationResult>();
 
-        public ValidationArgs()
-        {
-        }
-
         public ValidationArgs(ObservableProperty property)
         {
             Property = property;

@@ -22,8 +22,6 @@ namespace GALDALOR.Commons.ObservableModel.UndoRedo
             }
         }
 
-        public bool IsCompleted { get; private set; }
-
         public void AddUndoRedoAction(UndoRedoActionBase action)
         {
             _service?.AddUndoRedoAction(action);
@@ -36,7 +34,6 @@ namespace GALDALOR.Commons.ObservableModel.UndoRedo
                 _open = false;
                 _service.EndUndoTransaction();
             }
-            IsCompleted = true;
         }
 
         public void Dispose()

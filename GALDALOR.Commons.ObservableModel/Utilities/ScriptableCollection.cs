@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using GALDALOR.Commons.ObservableModel.Collections;
 
@@ -7,12 +6,5 @@ namespace GALDALOR.Commons.ObservableModel.Utilities
     /// <summary>An observable list that scripts add items to; the base of the model's lists.</summary>
     public class ScriptableCollection<T> : ObservableCollection<T>, IScriptableList<T>
     {
-        public ScriptableCollection()
-        {
-        }
-
-        public ScriptableCollection(IEnumerable<T> items) : base(items)
-        {
-        }
     }
 }
