@@ -40,6 +40,7 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer
         Xtract,
         Export,
         Sequencer,
+        Custom,
         Unknown
     }
 }

@@ -54,7 +54,7 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.Core
                 if (!doc.IsValidXml("GALDALOR.Belvara.Manager.ScriptConverter.Config.ConverterList.xsd"))
                 {
                     stream.Close();
-                    throw new Exception("Fail to validate the document.");
+                    throw new System.Exception("Fail to validate the document.");
                 }
                 // initialize all the members
                 InitializeObject(doc.Descendants(XName.Get("Converter")), assembly);

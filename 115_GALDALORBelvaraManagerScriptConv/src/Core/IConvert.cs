@@ -30,7 +30,7 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.Core
         /// </summary>
         /// <param name="behaviors">Behaviors.</param>
         /// <returns>Language statements.</returns>
-        string ConvertFromBehaviors(IList<Behavior> behaviors, string rootpath);
+        string ConvertFromBehaviors(IList<Behavior> behaviors, string rootpath = null);
 
         /// <summary>
         /// Splits raw script text into separate statements before each one is parsed.

@@ -71,7 +71,7 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.Js
             bool isFirstRunCommand = true;
             foreach (Behavior behavior in behaviors)
             {
-                if (behavior.Status != BehaviorStatus.Active)
+                if (behavior.Status != BehaviorStatus.Default)
                 {
                     continue;
                 }

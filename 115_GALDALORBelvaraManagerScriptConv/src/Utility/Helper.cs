@@ -13,14 +13,14 @@ using Newtonsoft.Json.Linq;
 
 namespace GALDALOR.Belvara.Manager.ScriptConverter.Utility {
     public static class Helper {
-        public static IEnumerable<string> GetFileExtensionName(string input) {
+        public static IEnumerable<string> GetFileExtensionName(this string input) {
             // Keeps only "*."-patterns from a filter string, e.g. "Text|*.txt" gives ".txt".
             return input.Split(new[] {'|'}, StringSplitOptions.RemoveEmptyEntries)
                 .Where(s => s.Trim().StartsWith("*."))
                 .Select(s => s.Substring(1).Trim());
         }
 
-        public static Stream ReadFile(string fileName, Assembly assembly = null, FileMode mode = FileMode.Open, FileAccess access = FileAccess.Read) {
+        public static Stream ReadFile(this string fileName, Assembly assembly = null, FileMode mode = FileMode.Open, FileAccess access = FileAccess.Read) {
             // Only rooted paths are checked up front; relative names fall through to the resource
             // or file lookup.
             if (Path.IsPathRooted(fileName) && !File.Exists(fileName)) {
@@ -41,7 +41,7 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.Utility {
             return File.Open(fileName, mode, access);
         }
 
-        public static bool IsValidXml(XDocument document, string xsdFile) {
+        public static bool IsValidXml(this XDocument document, string xsdFile) {
             var isValid = true;
             var xsdStream = ReadFile(xsdFile, typeof(Helper).Assembly, FileMode.Open, FileAccess.Read);
             var schema = XmlSchema.Read(xsdStream, null);
@@ -64,7 +64,7 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.Utility {
             return isValid;
         }
 
-        public static string GetExtension(string fileName) {
+        public static string GetExtension(this string fileName) {
             var fileInfo = new FileInfo(fileName);
             return fileInfo.Extension;
         }
@@ -79,7 +79,7 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.Utility {
         /// <param name="ignoreCase">If we need to ignore the case sensitive</param>
         /// <param name="removeEmptyPart">If removes empty string from the result</param>
         /// <returns>The parsed result from input expression</returns>
-        public static IList<string> SplitString(string expression, string[] delimiter, string[] qualifier, bool ignoreCase, bool removeEmptyPart = true) {
+        public static IList<string> SplitString(this string expression, string[] delimiter, string[] qualifier, bool ignoreCase = false, bool removeEmpty = true, bool removeQuotes = false) {
             var ignoreOrNot = ignoreCase ? StringComparison.InvariantCultureIgnoreCase : StringComparison.InvariantCulture;
             var resultList = new List<string>();
             var sb = new StringBuilder();
@@ -124,9 +124,13 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.Utility {
             // The text after the last delimiter is added even when empty, so "a," yields "a" and
             // "" before filtering.
             resultList.Add(sb.ToString());
-            if (removeEmptyPart) {
+            if (removeEmpty) {
                 // Whitespace-only parts are dropped too, not just empty strings.
                 resultList.RemoveAll(string.IsNullOrWhiteSpace);
+            }
+            if (removeQuotes) {
+                // A part opened and closed by the same qualifier loses both, e.g. 'a b' gives a b.
+                resultList = resultList.Select(s => s.Length > 1 && qualifier.Any(q => s.StartsWith(q) && s.EndsWith(q)) ? s.Substring(1, s.Length - 2) : s).ToList();
             }
             return resultList;
         }
@@ -148,7 +152,7 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.Utility {
             return jObjectDict;
         }
 
-        public static string FormStatements(IEnumerable<string> statements, int startIndex, string delimiter) {
+        public static string FormStatements(this IEnumerable<string> statements, int startIndex, string delimiter) {
             // Materialises the sequence once so it is not enumerated on every index access.
             var args = statements as string[] ?? statements.ToArray();
             var sb = new StringBuilder();
