@@ -69,7 +69,7 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer
             {
                 // Returns the first XML file under JobTemplate, decoded as UTF-8. Any further XML
                 // files are ignored.
-                var selectedEntries = zip.SelectEntries("*.xml", @".\JobTemplate");
+                var selectedEntries = zip.SelectEntries("*.xml", "JobTemplate");
                 foreach (var entry in selectedEntries)
                 {
                     using (var stream = new MemoryStream())
