@@ -1,0 +1,155 @@
+// Stand-in for the hull application's rule task runtime (GALDALOR.BRIX.Rules.Tasks, GALDALOR.ShipRules.Common,
+// Allegro.TaskExecution; absent host): the context the task classes pass values in, the service they run
+// under, its error list, and the tasks that read and write rule-object rows as separated text.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Allegro.TaskExecution;
+using GALDALOR.BRIX.Rules.Tasks;
+
+namespace GALDALOR.BRIX.Rules.Tasks
+{
+    /// <summary>Named values a task reads and writes while it runs.</summary>
+    public class DualRuleTaskExecutionContext
+    {
+        private readonly Dictionary<string, object> variables = new Dictionary<string, object>();
+
+        public object this[string name]
+        {
+            get { return variables[name]; }
+            set { variables[name] = value; }
+        }
+
+        public bool HasVariable(string name)
+        {
+            return variables.ContainsKey(name);
+        }
+    }
+}
+
+namespace Allegro.TaskExecution
+{
+    /// <summary>Messages a rule run collects for the user.</summary>
+    public class RuleErrorList
+    {
+        public enum Severity { Information, Warning, Error, Fatal }
+
+        public class Entry
+        {
+            public Severity Severity { get; set; }
+            public string Message { get; set; }
+            public string Description { get; set; }
+        }
+
+        public List<Entry> Entries { get; } = new List<Entry>();
+
+        public void AddInformation(string message, string description) { Add(Severity.Information, message, description); }
+        public void AddWarning(string message, string description) { Add(Severity.Warning, message, description); }
+        public void AddError(string message, string description) { Add(Severity.Error, message, description); }
+        public void FatalError(string message, string description) { Add(Severity.Fatal, message, description); }
+
+        public bool IsNoErrors()
+        {
+            return Entries.All(e => e.Severity < Severity.Error);
+        }
+
+        private void Add(Severity severity, string message, string description)
+        {
+            Entries.Add(new Entry { Severity = severity, Message = message, Description = description });
+        }
+    }
+}
+
+namespace GALDALOR.ShipRules.Common
+{
+    /// <summary>The host's services to a running rule task.</summary>
+    public interface IRuleService
+    {
+        RuleErrorList ErrorList { get; }
+    }
+
+    /// <summary>Base of the generated task classes.</summary>
+    public class TaskDiagramBase
+    {
+        /// <summary>The service tasks run under when the caller passes none; set by the host.</summary>
+        public static IRuleService GlobalService { get; set; }
+    }
+
+    /// <summary>
+    /// Reads rows of a rule-object list from a text file: a heading line of property names, then one row
+    /// per line, values split by the separator. Each property names the context variable it uses.
+    /// </summary>
+    public class ReadRuleObjectsFromTextFile
+    {
+        public string ArrayInputTextFile { get; set; }
+        public string ItemsSeperatorChar { get; set; }
+        public string ListRowInterfaceId { get; set; }
+        public string ItemsListArrayName { get; set; }
+
+        public void Execute(DualRuleTaskExecutionContext context)
+        {
+            var list = (IList)context[ItemsListArrayName];
+            var separator = (string)context[ItemsSeperatorChar];
+            var rowType = RuleObjectRows.RowType(list);
+            var lines = File.ReadAllLines((string)context[ArrayInputTextFile]);
+            if (lines.Length == 0)
+                return;
+            var columns = lines[0].Split(separator).Select(n => rowType.GetProperty(n.Trim())).ToArray();
+            foreach (var line in lines.Skip(1).Where(l => l.Trim().Length > 0))
+            {
+                var row = Activator.CreateInstance(rowType);
+                var cells = line.Split(separator);
+                for (int i = 0; i < columns.Length && i < cells.Length; i++)
+                {
+                    if (columns[i] != null && columns[i].CanWrite)
+                        columns[i].SetValue(row, RuleObjectRows.Parse(cells[i].Trim(), columns[i].PropertyType));
+                }
+                list.Add(row);
+            }
+        }
+    }
+
+    /// <summary>Writes a rule-object list as the text rows ReadRuleObjectsFromTextFile reads.</summary>
+    public class WriteRuleObjectsToTextFile
+    {
+        public string CalcOutputTextFile { get; set; }
+        public string ItemsSeperatorChar { get; set; }
+        public string ItemsListArrayName { get; set; }
+
+        public void Execute(DualRuleTaskExecutionContext context)
+        {
+            var list = (IList)context[ItemsListArrayName];
+            var separator = (string)context[ItemsSeperatorChar];
+            var columns = RuleObjectRows.RowType(list).GetProperties(BindingFlags.Instance | BindingFlags.Public)
+                .Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0).ToArray();
+            var lines = new List<string> { string.Join(separator, columns.Select(c => c.Name)) };
+            foreach (var row in list)
+                lines.Add(string.Join(separator, columns.Select(c => Convert.ToString(c.GetValue(row), CultureInfo.InvariantCulture))));
+            File.WriteAllLines((string)context[CalcOutputTextFile], lines);
+        }
+    }
+
+    internal static class RuleObjectRows
+    {
+        /// <summary>Element type of a rule-object list (the ListX classes derive from List&lt;X&gt;).</summary>
+        public static Type RowType(IList list)
+        {
+            return list.GetType().GetInterfaces()
+                .First(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>))
+                .GetGenericArguments()[0];
+        }
+
+        public static object Parse(string text, Type type)
+        {
+            if (type == typeof(string))
+                return text;
+            if (type.IsEnum)
+                return Enum.Parse(type, text);
+            return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+        }
+    }
+}
