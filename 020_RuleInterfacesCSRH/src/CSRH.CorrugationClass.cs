@@ -1,19 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
-using GALDALOR.Nauticus.Hull.HullSpaces;
-using GALDALOR.Nauticus.Hull.StageLazyData;
-using GALDALOR.Nauticus.Hull.Utilities;
 
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using RuleInterfaces.CommonClasses;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using MathFunctions.AberrantNumber;
-using GALDALOR.Nauticus.Hull.Global.ULS;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
-using RuleServiceCommons;
 namespace RuleInterfaces.CSRH
 {
 	/// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GALDALOR.ShipRules.Common.Model.MetaData;
-using GALDALOR.ShipRules.Common.Model.RuleStructure;
 
 namespace RuleInterfaces.CSRH
 {

@@ -2,11 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using RuleServiceController;
 using ShipModel = GALDALOR.ShipRules.Common.Model;
-using GALDALOR.Nauticus.FatigueModels.CSR.SinglePanel;
-using GALDALOR.Nauticus.FatigueModels.Domain;
-using RuleInterfaces.Utilities;
 using RuleInterfaces.CSRH;
 namespace RuleInterfaces.CSRH
 {

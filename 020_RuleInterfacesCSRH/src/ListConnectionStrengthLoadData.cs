@@ -5,8 +5,6 @@ namespace RuleInterfaces.CSRH
     using System.Text.Json;
     using System.Text.Json.Serialization;
     using GALDALOR.ShipRules.Common.Model.MetaData;
-    using GALDALOR.Rulemanager.SDK;
-    using DN.Nauticus.ModelForm.Common.Rules.MetaData;
 
     /// <summary>
     /// Typed list of connection load cases exchanged with the rule engine as plain objects; every

@@ -1,8 +1,6 @@
 using System.Collections.Generic; 
 using GALDALOR.ShipRules.Common.Model;
 using GALDALOR.ShipRules.Common.Model.MetaData;
-using GALDALOR.ShipRules.Common.Utilities.MetaDataFactory;
-using GALDALOR.ShipRules.Common.Model.Generator;
 
 namespace RuleInterfaces.CSRH
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using MELVENIX.ShipRules.Utils;
 
 namespace RuleInterfaces.CSRH
 {

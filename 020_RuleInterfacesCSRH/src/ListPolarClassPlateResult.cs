@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 
-using GALDALOR.ShipRules.Common.Model.List;
 
 namespace RuleInterfaces.CSRH
 {

@@ -5,9 +5,6 @@ namespace RuleInterfaces.CSRH
     using System.Text.Json;
     using System.Text.Json.Serialization;
     using GALDALOR.ShipRules.Common.Model.MetaData;
-    using GALDALOR.Rulemanager.SDK;
-    using DN.Nauticus.ModelForm.Common.Rules.MetaData;
-    using DN.Nauticus.Models.Common.Vectors;
 
     /// <summary>
     /// Typed list of sigma w utilization rows passed to the rule engine as plain objects; every

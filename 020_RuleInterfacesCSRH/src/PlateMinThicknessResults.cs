@@ -1,16 +1,5 @@
 using System;
-using GALDALOR.ShipRules.Common.Efcms.ModelResults;
-using GALDALOR.ShipRules.Common.Model.BaseClasses;
-using GALDALOR.ShipRules.Common.Model.Documentation;
 using GALDALOR.ShipRules.Common.Model.MetaData;
-using GALDALOR.ShipRules.Common.Model.Templates;
-using GALDALOR.ShipRules.Common.Model.Type;
-using GALDALOR.ShipRules.Common.Model.Utilities;
-using GALDALOR.ShipRules.Common.BelvaraWSWrap;
-using GALDALOR.ShipRules.Common.BelvaraWSWrap.Model;
-using GALDALOR.ShipRules.Common.BelvaraWSWrap.Model.CommandResults;
-using GALDALOR.ShipRules.Common.BelvaraWSWrap.Model.CommandResults.FemResults;
-using GALDALOR.ShipRules.Common.BelvaraWSWrap.Model.CommandResults.GeneralResults;
 
 namespace RuleInterfaces.CSRH
 {

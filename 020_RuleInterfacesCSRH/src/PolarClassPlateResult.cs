@@ -1,7 +1,6 @@
 using System;
 
 using GALDALOR.ShipRules.Common.Model.MetaData;
-using GALDALOR.ShipRules.Common.Model.Responses;
 
 namespace RuleInterfaces.CSRH
 {

@@ -1,8 +1,4 @@
 using System;
-using GALDALOR.IHSTools.SilverDecisions.Extensions;
-using GALDALOR.ShipRules.Common.Extensions;
-using GALDALOR.Nauticus.Framework;
-using GALDALOR.Nauticus.Framework.UI;
 using GALDALOR.ShipRules.Common.Model;
 
 namespace RuleInterfaces.CSRH

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using MELVENIX.ShipRules.Utils;
 
 namespace RuleInterfaces.CSRH
 {

@@ -3,12 +3,9 @@ namespace RuleInterfaces.CSRH
     using System;
     using System.Xml.Serialization;
     using System.Collections.Generic;
-    using RuleFWInterfaces;
     using GALDALOR.ShipRules.Common.Model;
     using GALDALOR.ShipRules.Common.Model.MetaData;
-    using TypeLibrary = MTypeLibrary;
     using  RuleInterfaces;
-    using GALDALOR.ShipRules.Common.Model.Definitions;
 
     /// <summary>
     /// List of RULEST rows. Only AddLocked takes a lock; Add, AddObjectList, FromObjectList and

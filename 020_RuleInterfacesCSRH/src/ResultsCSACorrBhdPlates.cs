@@ -3,10 +3,8 @@ using System.Collections.Generic;
 
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.ShipRules.Common.Model.MetaData;
-using ItemData = GALDALOR.ShipRules.RuleServiceLibrary.ItemData<GALDALOR.ShipRules.Common.Model.RowMetaData>;
-using GALDALOR.ShipRules.Common.Meta;
+using ItemData = GALDALOR.ShipRules.RuleServiceLibrary.ItemData<GALDALOR.ShipRules.Common.Model.MetaData.RowMetaData>;
 using GALDALOR.ShipRules.Common.Model;
-using GALDALOR.Shiprules.CommonInterfaces;
 
 namespace RuleInterfaces.CSRH
 {

@@ -5,9 +5,6 @@ namespace RuleInterfaces.CSRH
     using System.Text.Json;
     using System.Text.Json.Serialization;
     using GALDALOR.ShipRules.Common.Model.MetaData;
-    using GALDALOR.Rulemanager.SDK;
-    using DN.Nauticus.ModelForm.Common.Rules.MetaData;
-    using DN.Nauticus.Models.Common.Vectors;
 
     /// <summary>
     /// One result row per stiffener connection, with the sigma w utilization for each acceptance

@@ -1,5 +1,3 @@
-using GALDALOR.ShipRules.DataServices;
-using GALDALOR.ShipRules.DataServices.MData;
 
 namespace RuleInterfaces.CSRH
 {

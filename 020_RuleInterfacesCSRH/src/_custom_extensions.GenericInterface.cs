@@ -1,7 +1,4 @@
-using GALDALOR.ShipRules.RuleReflectionHelper;
-using GALDALOR.ShipRules.Attributes;
 using System.Collections.Generic;
-using GALDALOR.ShipRules.Attributes.Vessel;
 
 namespace RuleInterfaces.CSRH
 {

@@ -54,7 +54,7 @@ namespace RuleInterfaces.HSLC
         /// Script IDs and display names are kept as separate pairs. The ID columns use
         /// ColumnVisible 2, while the name columns use 0.
         /// </summary>
-        [MetaData.NameAttribute("PanelScriptID")]
+        [MetaData.Name("PanelScriptID")]
         [MetaData.ParameterType("System.String")]
         [MetaData.ColumnType("0")]
         [MetaData.NumberOfDecimals("0")]
@@ -74,7 +74,7 @@ namespace RuleInterfaces.HSLC
             }
         }
 
-        [MetaData.NameAttribute("Panel")]
+        [MetaData.Name("Panel")]
         [MetaData.ParameterType("System.String")]
         [MetaData.ColumnType("1")]
         [MetaData.NumberOfDecimals("0")]
@@ -94,7 +94,7 @@ namespace RuleInterfaces.HSLC
             }
         }
 
-        [MetaData.NameAttribute("StiffenerScriptID")]
+        [MetaData.Name("StiffenerScriptID")]
         [MetaData.ParameterType("System.String")]
         [MetaData.ColumnType("0")]
         [MetaData.NumberOfDecimals("0")]
@@ -114,7 +114,7 @@ namespace RuleInterfaces.HSLC
             }
         }
 
-        [MetaData.NameAttribute("Stiffener")]
+        [MetaData.Name("Stiffener")]
         [MetaData.ParameterType("System.String")]
         [MetaData.ColumnType("1")]
         [MetaData.NumberOfDecimals("0")]
@@ -144,7 +144,7 @@ namespace RuleInterfaces.HSLC
         [MetaData.ColumnVisible("1")]
         [MetaData.Description("x-position [mm]")]
         [MetaData.CustomFormat(" ")]
-        [MetaData.NameAttribute("X Pos")]
+        [MetaData.Name("X Pos")]
         public double XPos
         {
             get
@@ -164,7 +164,7 @@ namespace RuleInterfaces.HSLC
         [MetaData.ColumnVisible("1")]
         [MetaData.Description("Y coorinate [mm]")]
         [MetaData.CustomFormat(" ")]
-        [MetaData.NameAttribute("Y Pos")]
+        [MetaData.Name("Y Pos")]
         public double YPos
         {
             get
@@ -184,7 +184,7 @@ namespace RuleInterfaces.HSLC
         [MetaData.ColumnVisible("1")]
         [MetaData.Description("Z coordinate [mm]")]
         [MetaData.CustomFormat(" ")]
-        [MetaData.NameAttribute("Z Pos")]
+        [MetaData.Name("Z Pos")]
         public double ZPos
         {
             get
@@ -204,7 +204,7 @@ namespace RuleInterfaces.HSLC
         [MetaData.ColumnVisible("0")]
         [MetaData.Description("Profile type")]
         [MetaData.CustomFormat(" ")]
-        [MetaData.NameAttribute("Profile type")]
+        [MetaData.Name("Profile type")]
         public string Type
         {
             get
@@ -217,7 +217,7 @@ namespace RuleInterfaces.HSLC
             }
         }
 
-        [MetaData.NameAttribute("Dimension")]
+        [MetaData.Name("Dimension")]
         [MetaData.ParameterType("System.String")]
         [MetaData.ColumnType("1")]
         [MetaData.NumberOfDecimals("0")]
@@ -240,7 +240,7 @@ namespace RuleInterfaces.HSLC
         /// <summary>
         /// Holds the text of whichever requirement governs this stiffener.
         /// </summary>
-        [MetaData.NameAttribute("Governing Req.")]
+        [MetaData.Name("Governing Req.")]
         [MetaData.ParameterType("System.String")]
         [MetaData.ColumnType("0")]
         [MetaData.NumberOfDecimals("0")]
@@ -271,7 +271,7 @@ namespace RuleInterfaces.HSLC
         [MetaData.ColumnVisible("3")]
         [MetaData.Description("Yes/No!")]
         [MetaData.CustomFormat("Yes=Green;No!=Red")]
-        [MetaData.NameAttribute("Stiffener OK")]
+        [MetaData.Name("Stiffener OK")]
         public string isOK
         {
             get
@@ -289,7 +289,7 @@ namespace RuleInterfaces.HSLC
         /// NumberOfDecimals entry.
         /// </summary>
         [MetaData.CustomFormat("Yes=Green;No!=Red")]
-        [MetaData.NameAttribute("Sea imp OK")]
+        [MetaData.Name("Sea imp OK")]
         [MetaData.Description("Sea impact requiremet OK")]
         [MetaData.TargetColumn("-1")]
         [MetaData.ColumnType("3")]
@@ -316,7 +316,7 @@ namespace RuleInterfaces.HSLC
         [MetaData.TargetColumn("-1")]
         [MetaData.CustomFormat(" ")]
         [MetaData.ColumnVisible("0")]
-        [MetaData.NameAttribute("f1")]
+        [MetaData.Name("f1")]
         [MetaData.Description("Material factor")]
         [MetaData.NumberOfDecimals("2")]
         public double f1
@@ -337,7 +337,7 @@ namespace RuleInterfaces.HSLC
         [MetaData.TargetColumn("-1")]
         [MetaData.CustomFormat(" ")]
         [MetaData.Description("Actual section modulus [cm3]")]
-        [MetaData.NameAttribute("Z_act")]
+        [MetaData.Name("Z_act")]
         [MetaData.ColumnVisible("0")]
         public double Z_act
         {
@@ -360,7 +360,7 @@ namespace RuleInterfaces.HSLC
         [MetaData.ColumnType("3")]
         [MetaData.NumberOfDecimals("0")]
         [MetaData.CustomFormat(" ")]
-        [MetaData.NameAttribute("Z_req")]
+        [MetaData.Name("Z_req")]
         [MetaData.Description("Required section modulus [cm3]")]
         [MetaData.TargetColumn("13")]
         [MetaData.ColumnVisible("0")]
@@ -382,7 +382,7 @@ namespace RuleInterfaces.HSLC
         [MetaData.CustomFormat(" ")]
         [MetaData.ColumnVisible("0")]
         [MetaData.Description("Required section modulus (yielding) [cm3]")]
-        [MetaData.NameAttribute("Z_loc")]
+        [MetaData.Name("Z_loc")]
         [MetaData.TargetColumn("13")]
         public double Z_loc_req
         {
@@ -401,7 +401,7 @@ namespace RuleInterfaces.HSLC
         /// gives 90. The Min=80;Max=120 format sets the band used for display, with no Inv flag, so
         /// a higher value is the better side.
         /// </summary>
-        [MetaData.NameAttribute("Rel_Z_loc_req")]
+        [MetaData.Name("Rel_Z_loc_req")]
         [MetaData.ParameterType("System.Double")]
         [MetaData.NumberOfDecimals("0")]
         [MetaData.TargetColumn("-1")]
@@ -427,7 +427,7 @@ namespace RuleInterfaces.HSLC
         [MetaData.TargetColumn("-1")]
         [MetaData.ColumnVisible("0")]
         [MetaData.Description("Actual web thickness [mm]")]
-        [MetaData.NameAttribute("tw_act")]
+        [MetaData.Name("tw_act")]
         public double tw_act
         {
             get
@@ -449,7 +449,7 @@ namespace RuleInterfaces.HSLC
         [MetaData.NumberOfDecimals("1")]
         [MetaData.CustomFormat(" ")]
         [MetaData.ColumnVisible("0")]
-        [MetaData.NameAttribute("tw_loc")]
+        [MetaData.Name("tw_loc")]
         [MetaData.Description("Required web thickness (yielding) [mm]")]
         [MetaData.TargetColumn("17")]
         public double tw_loc_req
@@ -469,7 +469,7 @@ namespace RuleInterfaces.HSLC
         /// and 9.5 actual gives -1.5. The Inv flag in the format marks that a lower value is better
         /// here, unlike the Z ratio.
         /// </summary>
-        [MetaData.NameAttribute("Rel_tw_loc_req")]
+        [MetaData.Name("Rel_tw_loc_req")]
         [MetaData.ParameterType("System.Double")]
         [MetaData.NumberOfDecimals("1")]
         [MetaData.TargetColumn("-1")]
@@ -495,7 +495,7 @@ namespace RuleInterfaces.HSLC
         [MetaData.ColumnType("3")]
         [MetaData.ColumnVisible("0")]
         [MetaData.Description("Required minimum web thickness [mm]")]
-        [MetaData.NameAttribute("tw_min")]
+        [MetaData.Name("tw_min")]
         [MetaData.TargetColumn("17")]
         public double tw_req
         {
@@ -513,7 +513,7 @@ namespace RuleInterfaces.HSLC
         /// Same required-minus-actual form as Rel_tw_loc_req, but measured against the minimum web
         /// thickness.
         /// </summary>
-        [MetaData.NameAttribute("Rel_tw_min_req")]
+        [MetaData.Name("Rel_tw_min_req")]
         [MetaData.ParameterType("System.Double")]
         [MetaData.NumberOfDecimals("1")]
         [MetaData.TargetColumn("-1")]
@@ -539,7 +539,7 @@ namespace RuleInterfaces.HSLC
         [MetaData.TargetColumn("-1")]
         [MetaData.CustomFormat(" ")]
         [MetaData.ColumnVisible("0")]
-        [MetaData.NameAttribute("tf_act")]
+        [MetaData.Name("tf_act")]
         [MetaData.Description("Actual flange thickness [mm]")]
         public double tf_act
         {
@@ -559,7 +559,7 @@ namespace RuleInterfaces.HSLC
         [MetaData.CustomFormat(" ")]
         [MetaData.ColumnVisible("0")]
         [MetaData.Description("Required minimum flange thickness [mm]")]
-        [MetaData.NameAttribute("tf_min")]
+        [MetaData.Name("tf_min")]
         [MetaData.TargetColumn("22")]
         public double tf_req
         {
@@ -583,7 +583,7 @@ namespace RuleInterfaces.HSLC
         [MetaData.CustomFormat("Min=-2;Max=2.1;Inv")]
         [MetaData.ColumnVisible("1")]
         [MetaData.ColumnType("0")]
-        [MetaData.NameAttribute("Rel_tf_eq")]
+        [MetaData.Name("Rel_tf_eq")]
         [MetaData.Description("tf req - tf act [mm]")]
         public double Rel_tf_req
         {
@@ -603,7 +603,7 @@ namespace RuleInterfaces.HSLC
         [MetaData.TargetColumn("-1")]
         [MetaData.CustomFormat(" ")]
         [MetaData.ColumnVisible("0")]
-        [MetaData.NameAttribute("bf_act")]
+        [MetaData.Name("bf_act")]
         [MetaData.Description("Actual flange breadth [mm]")]
         public double bf_act
         {
@@ -621,7 +621,7 @@ namespace RuleInterfaces.HSLC
         /// This is the only required value shown with 2 decimals and no CustomFormat entry.
         /// </summary>
         [MetaData.Description("Required minimum flange breadth [mm]")]
-        [MetaData.NameAttribute("bf_req")]
+        [MetaData.Name("bf_req")]
         [MetaData.ParameterType("System.Double")]
         [MetaData.ColumnType("3")]
         [MetaData.ColumnVisible("0")]
@@ -648,7 +648,7 @@ namespace RuleInterfaces.HSLC
         [MetaData.NumberOfDecimals("0")]
         [MetaData.TargetColumn("-1")]
         [MetaData.Description("bf req - bf act [mm]")]
-        [MetaData.NameAttribute("Rel_bf_req")]
+        [MetaData.Name("Rel_bf_req")]
         [MetaData.CustomFormat("Min=-2;Max=2.1;Inv")]
         public double Rel_bf_req
         {
@@ -666,7 +666,7 @@ namespace RuleInterfaces.HSLC
         /// This column has no CustomFormat attribute and no unit in its description, unlike the
         /// other size columns.
         /// </summary>
-        [MetaData.NameAttribute("hw")]
+        [MetaData.Name("hw")]
         [MetaData.ParameterType("System.Double")]
         [MetaData.ColumnType("0")]
         [MetaData.NumberOfDecimals("0")]
@@ -694,7 +694,7 @@ namespace RuleInterfaces.HSLC
         [MetaData.TargetColumn("-1")]
         [MetaData.ColumnVisible("0")]
         [MetaData.ColumnType("1")]
-        [MetaData.NameAttribute("sigma_hg")]
+        [MetaData.Name("sigma_hg")]
         [MetaData.Description("Applied sigma hg [N/mm^2]")]
         public double sigmaL
         {
@@ -708,7 +708,7 @@ namespace RuleInterfaces.HSLC
             }
         }
 
-        [MetaData.NameAttribute("I_act buc")]
+        [MetaData.Name("I_act buc")]
         [MetaData.ParameterType("System.Double")]
         [MetaData.ColumnType("1")]
         [MetaData.NumberOfDecimals("2")]
@@ -727,7 +727,7 @@ namespace RuleInterfaces.HSLC
             }
         }
 
-        [MetaData.NameAttribute("I_req buc")]
+        [MetaData.Name("I_req buc")]
         [MetaData.ParameterType("System.Double")]
         [MetaData.ColumnType("3")]
         [MetaData.NumberOfDecimals("2")]
@@ -750,7 +750,7 @@ namespace RuleInterfaces.HSLC
         /// Required minus actual moment of inertia in cm4. The fixed -2 to 2.1 band is the same
         /// width as the mm columns, although the values are in cm4.
         /// </summary>
-        [MetaData.NameAttribute("Rel_I_req")]
+        [MetaData.Name("Rel_I_req")]
         [MetaData.ParameterType("System.Double")]
         [MetaData.ColumnType("0")]
         [MetaData.NumberOfDecimals("2")]
@@ -770,7 +770,7 @@ namespace RuleInterfaces.HSLC
             }
         }
 
-        [MetaData.NameAttribute("A_act")]
+        [MetaData.Name("A_act")]
         [MetaData.ParameterType("System.Double")]
         [MetaData.ColumnType("1")]
         [MetaData.NumberOfDecimals("2")]
@@ -793,7 +793,7 @@ namespace RuleInterfaces.HSLC
         [MetaData.ColumnType("3")]
         [MetaData.NumberOfDecimals("2")]
         [MetaData.Description("Required stiffener shear area [cm2]")]
-        [MetaData.NameAttribute("A_req")]
+        [MetaData.Name("A_req")]
         [MetaData.TargetColumn("33")]
         [MetaData.ColumnVisible("0")]
         public double A_req
@@ -812,7 +812,7 @@ namespace RuleInterfaces.HSLC
         /// Required minus actual shear area in cm2, with the same fixed Inv band as the other
         /// difference columns.
         /// </summary>
-        [MetaData.NameAttribute("Rel_A_req")]
+        [MetaData.Name("Rel_A_req")]
         [MetaData.ParameterType("System.Double")]
         [MetaData.ColumnType("0")]
         [MetaData.NumberOfDecimals("2")]

@@ -41,13 +41,13 @@ namespace RuleInterfaces.HSLC
     /// ColumnType is "0" here but "1" for LoadScenario in TauHgRequirement. The two tables may
     /// therefore treat this column differently.
     /// </summary>
-    [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("Load scenario")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.String")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("0")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("0")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Load scenario")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("1")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.Name("Load scenario")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.String")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("0")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.Description("Load scenario")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("1")]
     public string LoadScenario
     {
       get
@@ -60,13 +60,13 @@ namespace RuleInterfaces.HSLC
       }
     }
 
-    [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("Sag Hog Cre Hol")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.String")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("1")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("0")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Sagging, hogging, Crest or Hollow BM")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("1")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.Name("Sag Hog Cre Hol")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.String")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("1")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.Description("Sagging, hogging, Crest or Hollow BM")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("1")]
     public string SagHogCreHol
     {
       get
@@ -145,14 +145,14 @@ namespace RuleInterfaces.HSLC
       }
     }
 
-    [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("M sw")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.Double")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("0")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("0")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Permissible vertical stillwater bending moment [kNm]")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("0")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.Name("M sw")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.Double")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("0")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.Description("Permissible vertical stillwater bending moment [kNm]")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("0")]
     public double Msw
     {
       get
@@ -165,14 +165,14 @@ namespace RuleInterfaces.HSLC
       }
     }
 
-    [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("M w")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.Double")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("0")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("0")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Vertical wave bending moment [kNm]")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("0")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.Name("M w")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.Double")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("0")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.Description("Vertical wave bending moment [kNm]")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("0")]
     public double Mw
     {
       get

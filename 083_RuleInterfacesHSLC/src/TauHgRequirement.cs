@@ -48,14 +48,14 @@ namespace RuleInterfaces.HSLC
     /// Script ID columns have visibility "2", a level apart from the "0" and "1" used elsewhere.
     /// Keep the codes unchanged, because the table reads them as given.
     /// </summary>
-    [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("PanelScriptID")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.String")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("1")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("0")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("2")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Panel ID")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.Name("PanelScriptID")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.String")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("1")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("2")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.Description("Panel ID")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
     public string Panel_ScriptID
     {
       get
@@ -72,14 +72,14 @@ namespace RuleInterfaces.HSLC
     /// Display name for the panel. Its visibility code differs from Panel_ScriptID, so the name and
     /// the ID can be shown separately.
     /// </summary>
-    [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("Panel")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.String")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("1")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("0")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("0")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Panel")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.Name("Panel")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.String")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("1")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("0")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.Description("Panel")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
     public string Panel
     {
       get
@@ -92,14 +92,14 @@ namespace RuleInterfaces.HSLC
       }
     }
 
-    [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("PlateScriptID")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.String")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("1")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("0")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("2")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Plate ID")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.Name("PlateScriptID")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.String")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("1")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("2")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.Description("Plate ID")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
     public string Plate_ScriptID
     {
       get
@@ -112,14 +112,14 @@ namespace RuleInterfaces.HSLC
       }
     }
 
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("Plate")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.String")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Plate")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("Plate")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.String")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Plate")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
      public string Plate
      {
        get
@@ -136,14 +136,14 @@ namespace RuleInterfaces.HSLC
      /// ColumnType "4" is used only here. Changing it changes how the table treats the longitudinal
      /// position column.
      /// </summary>
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("X_Pos")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.Double")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("4")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("X Position")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("X_Pos")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.Double")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("4")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("X Position")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("1")]
      public double XPos
      {
        get
@@ -160,14 +160,14 @@ namespace RuleInterfaces.HSLC
      /// The plate start and end coordinates are in millimetres, while Draught is in metres. Convert
      /// units before comparing them.
      /// </summary>
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("Start Y")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.Double")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Y-position for start point of plate [mm]")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("Start Y")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.Double")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Y-position for start point of plate [mm]")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("1")]
      public double StartY
      {
        get
@@ -180,14 +180,14 @@ namespace RuleInterfaces.HSLC
        }
      }
 
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("Start Z")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.Double")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Z-position for start point of plate [mm]")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("Start Z")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.Double")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Z-position for start point of plate [mm]")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("1")]
      public double StartZ
      {
        get
@@ -200,14 +200,14 @@ namespace RuleInterfaces.HSLC
        }
      }
 
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("End Y")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.Double")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Y-position for end point of plate [mm]")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("End Y")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.Double")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Y-position for end point of plate [mm]")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("1")]
      public double EndY
      {
        get
@@ -220,14 +220,14 @@ namespace RuleInterfaces.HSLC
        }
      }
 
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("End Z")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.Double")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Z-position for end point of plate [mm]")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("End Z")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.Double")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Z-position for end point of plate [mm]")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("1")]
      public double EndZ
      {
        get
@@ -244,14 +244,14 @@ namespace RuleInterfaces.HSLC
      /// The colour rule matches the strings "Yes" and "No" literally. Any other value, such as
      /// "yes" or "OK", gets no colour, so setters must write these exact words.
      /// </summary>
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("tau hg OK")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.String")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("3")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("3")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Shear stress requirement OK [Yes/No]")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute("Yes=Green;No!=Red")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("tau hg OK")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.String")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("3")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("3")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Shear stress requirement OK [Yes/No]")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat("Yes=Green;No!=Red")]
      public string RequirementOK
      {
        get
@@ -268,14 +268,14 @@ namespace RuleInterfaces.HSLC
      /// The "ProfilePlot" format marks this column for plotting along the section. Renaming the
      /// format string drops the plot.
      /// </summary>
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("Tau_hg")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.Double")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Shear stress [N/mm^2]")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute("ProfilePlot")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("Tau_hg")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.Double")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Shear stress [N/mm^2]")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat("ProfilePlot")]
      public double Tau_hg
      {
        get
@@ -293,14 +293,14 @@ namespace RuleInterfaces.HSLC
      /// columns use -1. Adding, removing or reordering properties can make index 10 point at a
      /// different column.
      /// </summary>
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("Tau_hg_perm")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.Double")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("10")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Permissible shear stress [N/mm^2]")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute("")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("Tau_hg_perm")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.Double")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("10")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Permissible shear stress [N/mm^2]")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat("")]
      public double Tau_hg_perm
      {
        get
@@ -317,14 +317,14 @@ namespace RuleInterfaces.HSLC
      /// Material factor shown with two decimals. The same name appears in SigmaLRequirement, so
      /// keep the two in step if they are compared.
      /// </summary>
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("f1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.Double")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("2")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Material factor")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("f1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.Double")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("2")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Material factor")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
      public double f1
      {
        get
@@ -337,14 +337,14 @@ namespace RuleInterfaces.HSLC
        }
      }
 
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("Load scenario")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.String")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Load scenario")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("Load scenario")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.String")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Load scenario")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("1")]
      public string LoadScenario
      {
        get
@@ -357,14 +357,14 @@ namespace RuleInterfaces.HSLC
        }
      }
 
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("Load condition")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.String")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Loading condition")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("Load condition")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.String")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Loading condition")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("0")]
      public string LoadingCondition
      {
        get
@@ -377,14 +377,14 @@ namespace RuleInterfaces.HSLC
        }
      }
 
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("Load case")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.String")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Load case")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("Load case")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.String")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Load case")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
      public string LoadCase
      {
        get
@@ -401,13 +401,13 @@ namespace RuleInterfaces.HSLC
      /// No CustomFormatAttribute here, unlike most columns. The table must handle a column that has
      /// no format.
      /// </summary>
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("Sag Hog Cre Hol")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.String")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Sagging, hogging, Crest or Hollow BM")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("Sag Hog Cre Hol")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.String")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Sagging, hogging, Crest or Hollow BM")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("1")]
      public string SagHogCreHol
      {
        get
@@ -420,14 +420,14 @@ namespace RuleInterfaces.HSLC
        }
      }
 
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("Pos_Neg")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.String")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Pos/Neg")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("2")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("Pos_Neg")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.String")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Pos/Neg")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("2")]
      public string PosNeg
      {
        get
@@ -444,14 +444,14 @@ namespace RuleInterfaces.HSLC
      /// Draught is in metres with two decimals, for example 3.45 m. The other lengths in this row
      /// are in millimetres.
      /// </summary>
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("Draught")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.Double")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("2")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Draught for loading condition [m]")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("Draught")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.Double")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("2")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Draught for loading condition [m]")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("1")]
      public double Draught
      {
        get
@@ -468,14 +468,14 @@ namespace RuleInterfaces.HSLC
      /// The stillwater and dynamic parts are stored apart from Tau_hg. The class does not keep them
      /// in step, so the producer must set all three together.
      /// </summary>
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("tau hg sw")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.Double")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Stillwater hull girder shear stress [N/mm^2]")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("tau hg sw")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.Double")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Stillwater hull girder shear stress [N/mm^2]")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("0")]
      public double tau_hg_sw
      {
        get
@@ -491,13 +491,13 @@ namespace RuleInterfaces.HSLC
      /// <summary>
      /// No CustomFormatAttribute here either, like SagHogCreHol.
      /// </summary>
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("tau hg dyn")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.Double")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Dynamic hull girder shear stress [N/mm^2]")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("tau hg dyn")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.Double")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Dynamic hull girder shear stress [N/mm^2]")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("0")]
      public double tau_hg_dyn
      {
        get
@@ -513,14 +513,14 @@ namespace RuleInterfaces.HSLC
      /// <summary>
      /// Shear forces are in kN and are shown with no decimals.
      /// </summary>
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("Q_sw")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.Double")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Permissible vertical stillwater shear force [kN]")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("Q_sw")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.Double")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Permissible vertical stillwater shear force [kN]")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("1")]
      public double Qsw
      {
        get
@@ -533,14 +533,14 @@ namespace RuleInterfaces.HSLC
        }
      }
 
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("Q w LC")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.Double")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Vertical wave shear force [kN]")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("Q w LC")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.Double")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Vertical wave shear force [kN]")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("1")]
      public double Qw_LC
      {
        get
@@ -553,14 +553,14 @@ namespace RuleInterfaces.HSLC
        }
      }
 
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("t act")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.Double")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Actual thickness of plate [mm]")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("t act")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.Double")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Actual thickness of plate [mm]")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("1")]
      public double t_act
      {
        get
@@ -577,14 +577,14 @@ namespace RuleInterfaces.HSLC
      /// Shown with eight decimals because the unit shear flow is a small number in mm^-1. With
      /// fewer decimals it would show as zero.
      /// </summary>
-     [GALDALOR.ShipRules.Common.Model.MetaData.NameAttribute("q_v")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterTypeAttribute("System.Double")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypeAttribute("0")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimalsAttribute("8")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumnAttribute("-1")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.DescriptionAttribute("Unit shear flow for hull girder vertical shear force based on thickness [mm^-1]")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormatAttribute(" ")]
-     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisibleAttribute("1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Name("q_v")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.Double")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("0")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("8")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Unit shear flow for hull girder vertical shear force based on thickness [mm^-1]")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
+     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("1")]
      public double q_v
      {
        get

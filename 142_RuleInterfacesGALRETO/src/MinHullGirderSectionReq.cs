@@ -15,7 +15,7 @@ namespace RuleInterfaces.GALRETO
         /// The attributes are table display hints; XPos uses column type 4, unlike the other
         /// columns.
         /// </summary>
-        [Name("X Pos"), CustomFormatAttribute(" "), ColumnType("4"), Description("X Position"), NumberOfDecimals("0"), ColumnVisible("0"), ParameterType("System.Double"), TargetColumn("-1")]
+        [Name("X Pos"), CustomFormat(" "), ColumnType("4"), Description("X Position"), NumberOfDecimals("0"), ColumnVisible("0"), ParameterType("System.Double"), TargetColumn("-1")]
         public double XPos
         {
             get { return this._XPos; }
@@ -35,7 +35,7 @@ namespace RuleInterfaces.GALRETO
         [ColumnVisible("0")]
         [Description("Position")]
         
-            [CustomFormatAttribute(" ")]
+            [CustomFormat(" ")]
         public string Position
         {
             get { return this._Position; }
@@ -45,7 +45,7 @@ namespace RuleInterfaces.GALRETO
         /// <summary>
         /// Steel grade is the only column here whose visibility hint is 2 instead of 0.
         /// </summary>
-        [Name("Steel grade"), ColumnType("0"), Description("Steel grade"), CustomFormatAttribute(" "), NumberOfDecimals("0"), ParameterType("System.String"), TargetColumn("-1"), ColumnVisible("2")]
+        [Name("Steel grade"), ColumnType("0"), Description("Steel grade"), CustomFormat(" "), NumberOfDecimals("0"), ParameterType("System.String"), TargetColumn("-1"), ColumnVisible("2")]
         public string SteelGrade
         {
             get { return this._SteelGrade; }
@@ -63,7 +63,7 @@ namespace RuleInterfaces.GALRETO
         [ColumnVisible("0")]
         [Description("Minimum moment of inertia OK (Yes/No!)")]
         [Name("Iy R OK")]
-        [CustomFormatAttribute("Yes=Green;No!=Red;NA=Gray;Status;StatusGroupedBy(Position)")]
+        [CustomFormat("Yes=Green;No!=Red;NA=Gray;Status;StatusGroupedBy(Position)")]
         public string MomOfInertiaOK
         {
             get { return this._MomOfInertiaOK; }
@@ -75,7 +75,7 @@ namespace RuleInterfaces.GALRETO
         [NumberOfDecimals("2")]
         [TargetColumn("-1")]
         [ColumnVisible("0")]
-        [CustomFormatAttribute(" ")]
+        [CustomFormat(" ")]
         [Description("Gross moment of inertia [m^4]")]
         [Name("Iy off gr")]
         public double MomOfInertia
@@ -89,7 +89,7 @@ namespace RuleInterfaces.GALRETO
         [NumberOfDecimals("2")]
         [TargetColumn("-1")]
         [ColumnVisible("0")]
-        [CustomFormatAttribute(" ")]
+        [CustomFormat(" ")]
         [Description("Gross minimum moment of inertia [m^4]")]
         [Name("Iy R gr")]
         public double MinMomOfInertia
@@ -109,7 +109,7 @@ namespace RuleInterfaces.GALRETO
         [ColumnVisible("0")]
         [Description("Minimum section modulus OK (Yes/No!)")]
         [Name("Z R OK")]
-        [CustomFormatAttribute("Yes=Green;No!=Red;Status;StatusGroupedBy(Position)")]
+        [CustomFormat("Yes=Green;No!=Red;Status;StatusGroupedBy(Position)")]
         public string SectModOK
         {
             get { return this._SectModOK; }
@@ -124,7 +124,7 @@ namespace RuleInterfaces.GALRETO
         [Description("Gross section modulus [m^3]")]
         [Name("Z off gr")]
         
-            [CustomFormatAttribute(" ")]
+            [CustomFormat(" ")]
         public double SectMod
         {
             get { return this._SectMod; }
@@ -136,7 +136,7 @@ namespace RuleInterfaces.GALRETO
         [NumberOfDecimals("2")]
         [TargetColumn("-1")]
         [ColumnVisible("0")]
-        [CustomFormatAttribute(" ")]
+        [CustomFormat(" ")]
         [Description("Gross minimum section modulus [m^3]")]
         [Name("Z R gr")]
         public double MinSectMod
@@ -150,7 +150,7 @@ namespace RuleInterfaces.GALRETO
         [NumberOfDecimals("0")]
         [TargetColumn("-1")]
         [ColumnVisible("0")]
-        [CustomFormatAttribute(" ")]
+        [CustomFormat(" ")]
         [Name("ReH")]
         [Description("Minimum yield stress [N/mm^2]")]
         public double MinYield
@@ -164,7 +164,7 @@ namespace RuleInterfaces.GALRETO
         [NumberOfDecimals("2")]
         [TargetColumn("-1")]
         [ColumnVisible("0")]
-        [CustomFormatAttribute(" ")]
+        [CustomFormat(" ")]
         [Name("k")]
         [Description("Material factor")]
         public double MaterialFactor

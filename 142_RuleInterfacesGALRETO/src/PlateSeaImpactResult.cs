@@ -52,7 +52,7 @@ namespace RuleInterfaces.GALRETO
 		/// The metadata attributes are matched by type, so their order on a property does not
 		/// matter; several properties list them in a different order.
 		/// </summary>
-		[NameAttribute("PanelScriptID")][ParameterTypeAttribute("System.String")][ColumnTypeAttribute("1")][NumberOfDecimalsAttribute("0")][TargetColumnAttribute("-1")][ColumnVisibleAttribute("2")][DescriptionAttribute("Panel ID")][CustomFormatAttribute(" ")]
+		[Name("PanelScriptID")][ParameterType("System.String")][ColumnType("1")][NumberOfDecimals("0")][TargetColumn("-1")][ColumnVisible("2")][Description("Panel ID")][CustomFormat(" ")]
      
 		public string PanelScriptID
 		{
@@ -65,7 +65,7 @@ namespace RuleInterfaces.GALRETO
 		/// builder; keep them consistent with the other result classes rather than changing them
 		/// per column.
 		/// </summary>
-		[NameAttribute("Panel")][ParameterTypeAttribute("System.String")][ColumnTypeAttribute("1")][NumberOfDecimalsAttribute("0")][TargetColumnAttribute("-1")][ColumnVisibleAttribute("0")][CustomFormatAttribute(" ")][DescriptionAttribute("Panel name")]
+		[Name("Panel")][ParameterType("System.String")][ColumnType("1")][NumberOfDecimals("0")][TargetColumn("-1")][ColumnVisible("0")][CustomFormat(" ")][Description("Panel name")]
      
 		public string Panel
 		{
@@ -73,14 +73,14 @@ namespace RuleInterfaces.GALRETO
 			set { _Panel = value; }
 		}
 
-		[NameAttribute("PlateScriptID")]
-    [ParameterTypeAttribute("System.String")]
-    [ColumnTypeAttribute("0")]
-    [NumberOfDecimalsAttribute("0")]
-    [TargetColumnAttribute("-1")]
-    [ColumnVisibleAttribute("2")]
-    [DescriptionAttribute("Plate scriptId")]
-    [CustomFormatAttribute(" ")]
+		[Name("PlateScriptID")]
+    [ParameterType("System.String")]
+    [ColumnType("0")]
+    [NumberOfDecimals("0")]
+    [TargetColumn("-1")]
+    [ColumnVisible("2")]
+    [Description("Plate scriptId")]
+    [CustomFormat(" ")]
     
 		public string PlateScriptID
 		{
@@ -92,14 +92,14 @@ namespace RuleInterfaces.GALRETO
 		/// The column is shown as "Plate" although the property is called Name; renaming the
 		/// property does not change the column header.
 		/// </summary>
-		[NameAttribute("Plate")]
-		[ParameterTypeAttribute("System.String")]
-		[ColumnTypeAttribute("1")]
-		[NumberOfDecimalsAttribute("0")]
-		[TargetColumnAttribute("-1")]
-		[ColumnVisibleAttribute("0")]
-		[CustomFormatAttribute(" ")]
-		[DescriptionAttribute("Plate name")]
+		[Name("Plate")]
+		[ParameterType("System.String")]
+		[ColumnType("1")]
+		[NumberOfDecimals("0")]
+		[TargetColumn("-1")]
+		[ColumnVisible("0")]
+		[CustomFormat(" ")]
+		[Description("Plate name")]
 		public string Name
 		{
 			get { return _Name; }
@@ -110,14 +110,14 @@ namespace RuleInterfaces.GALRETO
 		/// The displayed name "EPP id" contains a space, so code that looks up columns must use the
 		/// attribute name, not the property name.
 		/// </summary>
-		[ParameterTypeAttribute("System.String")]
-		[ColumnTypeAttribute("0")]
-		[NumberOfDecimalsAttribute("0")]
-		[TargetColumnAttribute("-1")]
-		[ColumnVisibleAttribute("1")]
-		[CustomFormatAttribute(" ")]
-		[NameAttribute("EPP id")]
-		[DescriptionAttribute("EPP for required thickness")]
+		[ParameterType("System.String")]
+		[ColumnType("0")]
+		[NumberOfDecimals("0")]
+		[TargetColumn("-1")]
+		[ColumnVisible("1")]
+		[CustomFormat(" ")]
+		[Name("EPP id")]
+		[Description("EPP for required thickness")]
 		public string EPPId
 		{
 			get { return _EPPId; }
@@ -128,14 +128,14 @@ namespace RuleInterfaces.GALRETO
 		/// Expected to hold one of the three requirement names in the description, naming which
 		/// check gave the governing thickness.
 		/// </summary>
-		[NameAttribute("Governing Req.")]
-		[ParameterTypeAttribute("System.String")]
-		[ColumnTypeAttribute("0")]
-		[NumberOfDecimalsAttribute("0")]
-		[TargetColumnAttribute("-1")]
-		[ColumnVisibleAttribute("0")]
-		[DescriptionAttribute("Bow impact / Bottom slamming / Stern slamming")]
-		[CustomFormatAttribute(" ")]
+		[Name("Governing Req.")]
+		[ParameterType("System.String")]
+		[ColumnType("0")]
+		[NumberOfDecimals("0")]
+		[TargetColumn("-1")]
+		[ColumnVisible("0")]
+		[Description("Bow impact / Bottom slamming / Stern slamming")]
+		[CustomFormat(" ")]
      
 		public string GoverningReq
 		{
@@ -147,70 +147,70 @@ namespace RuleInterfaces.GALRETO
 		/// XPos is the only column with column type 4, so it is treated differently from the other
 		/// numeric columns.
 		/// </summary>
-		[ParameterTypeAttribute("System.Double")]
-		[ColumnTypeAttribute("4")]
-		[NumberOfDecimalsAttribute("0")]
-		[TargetColumnAttribute("-1")]
-		[ColumnVisibleAttribute("1")]
-		[DescriptionAttribute("x-position [mm]")]
-		[CustomFormatAttribute(" ")]
-		[NameAttribute("X Pos")]
+		[ParameterType("System.Double")]
+		[ColumnType("4")]
+		[NumberOfDecimals("0")]
+		[TargetColumn("-1")]
+		[ColumnVisible("1")]
+		[Description("x-position [mm]")]
+		[CustomFormat(" ")]
+		[Name("X Pos")]
 		public double XPos
 		{
 			get { return _XPos; }
 			set { _XPos = value; }
 		}
 
-		[ParameterTypeAttribute("System.Double")]
-		[ColumnTypeAttribute("1")]
-		[NumberOfDecimalsAttribute("0")]
-		[TargetColumnAttribute("-1")]
-		[ColumnVisibleAttribute("1")]
-		[CustomFormatAttribute(" ")]
-		[NameAttribute("Start Y")]
-		[DescriptionAttribute("Start y-coordinate [mm]")]
+		[ParameterType("System.Double")]
+		[ColumnType("1")]
+		[NumberOfDecimals("0")]
+		[TargetColumn("-1")]
+		[ColumnVisible("1")]
+		[CustomFormat(" ")]
+		[Name("Start Y")]
+		[Description("Start y-coordinate [mm]")]
 		public double StartY
 		{
 			get { return _StartY; }
 			set { _StartY = value; }
 		}
 
-		[ParameterTypeAttribute("System.Double")]
-		[ColumnTypeAttribute("1")]
-		[NumberOfDecimalsAttribute("0")]
-		[TargetColumnAttribute("-1")]
-		[ColumnVisibleAttribute("1")]
-		[CustomFormatAttribute(" ")]
-		[NameAttribute("Start Z")]
-		[DescriptionAttribute("Start z-coordinate [mm]")]
+		[ParameterType("System.Double")]
+		[ColumnType("1")]
+		[NumberOfDecimals("0")]
+		[TargetColumn("-1")]
+		[ColumnVisible("1")]
+		[CustomFormat(" ")]
+		[Name("Start Z")]
+		[Description("Start z-coordinate [mm]")]
 		public double StartZ
 		{
 			get { return _StartZ; }
 			set { _StartZ = value; }
 		}
 
-		[ParameterTypeAttribute("System.Double")]
-		[ColumnTypeAttribute("1")]
-		[NumberOfDecimalsAttribute("0")]
-		[TargetColumnAttribute("-1")]
-		[ColumnVisibleAttribute("1")]
-		[CustomFormatAttribute(" ")]
-		[NameAttribute("End Y")]
-		[DescriptionAttribute("End y-coordinate [mm]")]
+		[ParameterType("System.Double")]
+		[ColumnType("1")]
+		[NumberOfDecimals("0")]
+		[TargetColumn("-1")]
+		[ColumnVisible("1")]
+		[CustomFormat(" ")]
+		[Name("End Y")]
+		[Description("End y-coordinate [mm]")]
 		public double EndY
 		{
 			get { return _EndY; }
 			set { _EndY = value; }
 		}
 
-		[ParameterTypeAttribute("System.Double")]
-		[ColumnTypeAttribute("1")]
-		[NumberOfDecimalsAttribute("0")]
-		[TargetColumnAttribute("-1")]
-		[ColumnVisibleAttribute("1")]
-		[CustomFormatAttribute(" ")]
-		[NameAttribute("End Z")]
-		[DescriptionAttribute("End z-coordinate [mm]")]
+		[ParameterType("System.Double")]
+		[ColumnType("1")]
+		[NumberOfDecimals("0")]
+		[TargetColumn("-1")]
+		[ColumnVisible("1")]
+		[CustomFormat(" ")]
+		[Name("End Z")]
+		[Description("End z-coordinate [mm]")]
 		public double EndZ
 		{
 			get { return _EndZ; }
@@ -221,14 +221,14 @@ namespace RuleInterfaces.GALRETO
 		/// The formatter colors a cell only on an exact match with "Yes" or "No!"; any other
 		/// spelling, including "No" without the exclamation mark, gets no color.
 		/// </summary>
-		[ParameterTypeAttribute("System.String")]
-		[ColumnTypeAttribute("3")]
-		[NumberOfDecimalsAttribute("0")]
-		[TargetColumnAttribute("-1")]
-		[ColumnVisibleAttribute("0")]
-		[DescriptionAttribute("Yes/No!")]
-		[CustomFormatAttribute("Yes=Green;No!=Red")]
-		[NameAttribute("t sea imp OK")]
+		[ParameterType("System.String")]
+		[ColumnType("3")]
+		[NumberOfDecimals("0")]
+		[TargetColumn("-1")]
+		[ColumnVisible("0")]
+		[Description("Yes/No!")]
+		[CustomFormat("Yes=Green;No!=Red")]
+		[Name("t sea imp OK")]
 		public string isOK
 		{
 			get { return _isOK; }
@@ -238,14 +238,14 @@ namespace RuleInterfaces.GALRETO
 		/// <summary>
 		/// t_c is in mm, with one decimal shown.
 		/// </summary>
-		[NameAttribute("tc")]
-		[ParameterTypeAttribute("System.Double")]
-		[ColumnTypeAttribute("1")]
-		[NumberOfDecimalsAttribute("1")]
-		[TargetColumnAttribute("-1")]
-		[ColumnVisibleAttribute("0")]
-		[DescriptionAttribute("Corrosion addition plate [mm]")]
-		[CustomFormatAttribute(" ")]
+		[Name("tc")]
+		[ParameterType("System.Double")]
+		[ColumnType("1")]
+		[NumberOfDecimals("1")]
+		[TargetColumn("-1")]
+		[ColumnVisible("0")]
+		[Description("Corrosion addition plate [mm]")]
+		[CustomFormat(" ")]
      
 		public double t_c
 		{
@@ -253,14 +253,14 @@ namespace RuleInterfaces.GALRETO
 			set { _t_c = value; }
 		}
 
-		[NameAttribute("t act gr")]
-		[ParameterTypeAttribute("System.Double")]
-		[ColumnTypeAttribute("1")]
-		[NumberOfDecimalsAttribute("1")]
-		[TargetColumnAttribute("-1")]
-		[ColumnVisibleAttribute("0")]
-		[DescriptionAttribute("Actual gross thickness of plate [mm]")]
-		[CustomFormatAttribute(" ")]
+		[Name("t act gr")]
+		[ParameterType("System.Double")]
+		[ColumnType("1")]
+		[NumberOfDecimals("1")]
+		[TargetColumn("-1")]
+		[ColumnVisible("0")]
+		[Description("Actual gross thickness of plate [mm]")]
+		[CustomFormat(" ")]
 		public double t_act_gr
 		{
 			get { return _t_act_gr; }
@@ -271,28 +271,28 @@ namespace RuleInterfaces.GALRETO
 		/// The only column with a target column (13) and visibility 3, so it is the result linked
 		/// onward from this table; change both only together with the code that reads column 13.
 		/// </summary>
-		[NameAttribute("t sea imp gr")]
-		[ParameterTypeAttribute("System.Double")]
-		[ColumnTypeAttribute("3")]
-		[NumberOfDecimalsAttribute("1")]
-		[TargetColumnAttribute("13")]
-		[ColumnVisibleAttribute("3")]
-		[DescriptionAttribute("Required gross thickness of outer shell plate, impact pressure [mm]")]
-		[CustomFormatAttribute(" ")]
+		[Name("t sea imp gr")]
+		[ParameterType("System.Double")]
+		[ColumnType("3")]
+		[NumberOfDecimals("1")]
+		[TargetColumn("13")]
+		[ColumnVisible("3")]
+		[Description("Required gross thickness of outer shell plate, impact pressure [mm]")]
+		[CustomFormat(" ")]
 		public double t_req_gr
 		{
 			get { return _t_req_gr; }
 			set { _t_req_gr = value; }
 		}
 
-		[NameAttribute("b")]
-		[ParameterTypeAttribute("System.Double")]
-		[ColumnTypeAttribute("1")]
-		[NumberOfDecimalsAttribute("0")]
-		[TargetColumnAttribute("-1")]
-		[ColumnVisibleAttribute("0")]
-		[DescriptionAttribute("Short side length of EPP [mm]")]
-		[CustomFormatAttribute(" ")]
+		[Name("b")]
+		[ParameterType("System.Double")]
+		[ColumnType("1")]
+		[NumberOfDecimals("0")]
+		[TargetColumn("-1")]
+		[ColumnVisible("0")]
+		[Description("Short side length of EPP [mm]")]
+		[CustomFormat(" ")]
 		public double b
 		{
 			get { return _b; }
@@ -303,14 +303,14 @@ namespace RuleInterfaces.GALRETO
 		/// The "ProfilePlot" format marks pressure P for plotting rather than plain text; P is in
 		/// kN/m^2 while the thicknesses are in mm.
 		/// </summary>
-		[NameAttribute("P")]
-		[ParameterTypeAttribute("System.Double")]
-		[ColumnTypeAttribute("0")]
-		[NumberOfDecimalsAttribute("1")]
-		[TargetColumnAttribute("-1")]
-		[ColumnVisibleAttribute("0")]
-		[DescriptionAttribute("Design impact pressure [kN/m^2]")]
-		[CustomFormatAttribute("ProfilePlot")]
+		[Name("P")]
+		[ParameterType("System.Double")]
+		[ColumnType("0")]
+		[NumberOfDecimals("1")]
+		[TargetColumn("-1")]
+		[ColumnVisible("0")]
+		[Description("Design impact pressure [kN/m^2]")]
+		[CustomFormat("ProfilePlot")]
 		public double P
 		{
 			get { return _P; }
@@ -321,41 +321,41 @@ namespace RuleInterfaces.GALRETO
 		/// The only property without a CustomFormat attribute, so the formatter must accept a
 		/// missing format on a column.
 		/// </summary>
-		[ParameterTypeAttribute("System.Double")]
-		[NameAttribute("fwv_uls")]
-		[NumberOfDecimalsAttribute("2")]
-		[TargetColumnAttribute("-1")]
-		[ColumnVisibleAttribute("1")]
-		[ColumnTypeAttribute("0")]
-		[DescriptionAttribute("Coefficient for strength assessment.")]
+		[ParameterType("System.Double")]
+		[Name("fwv_uls")]
+		[NumberOfDecimals("2")]
+		[TargetColumn("-1")]
+		[ColumnVisible("1")]
+		[ColumnType("0")]
+		[Description("Coefficient for strength assessment.")]
 		public double fwv_uls
 		{
 			get { return _fwv_uls; }
 			set { _fwv_uls = value; }
 		}
 
-		[ParameterTypeAttribute("System.Double")]
-		[ColumnTypeAttribute("0")]
-		[NumberOfDecimalsAttribute("3")]
-		[TargetColumnAttribute("-1")]
-		[ColumnVisibleAttribute("0")]
-		[DescriptionAttribute("Plate geometry coefficient")]
-		[CustomFormatAttribute(" ")]
-		[NameAttribute("k a")]
+		[ParameterType("System.Double")]
+		[ColumnType("0")]
+		[NumberOfDecimals("3")]
+		[TargetColumn("-1")]
+		[ColumnVisible("0")]
+		[Description("Plate geometry coefficient")]
+		[CustomFormat(" ")]
+		[Name("k a")]
 		public double k_a
 		{
 			get { return _k_a; }
 			set { _k_a = value; }
 		}
 
-		[ParameterTypeAttribute("System.Double")]
-		[ColumnTypeAttribute("0")]
-		[NumberOfDecimalsAttribute("3")]
-		[TargetColumnAttribute("-1")]
-		[ColumnVisibleAttribute("0")]
-		[CustomFormatAttribute(" ")]
-		[NameAttribute("C d")]
-		[DescriptionAttribute("Plate capacity correction coefficient")]
+		[ParameterType("System.Double")]
+		[ColumnType("0")]
+		[NumberOfDecimals("3")]
+		[TargetColumn("-1")]
+		[ColumnVisible("0")]
+		[CustomFormat(" ")]
+		[Name("C d")]
+		[Description("Plate capacity correction coefficient")]
 		public double C_d
 		{
 			get { return _C_d; }
@@ -365,28 +365,28 @@ namespace RuleInterfaces.GALRETO
 		/// <summary>
 		/// R_eH is in N/mm^2 and shown with no decimals.
 		/// </summary>
-		[NameAttribute("ReH")]
-		[ParameterTypeAttribute("System.Double")]
-		[ColumnTypeAttribute("1")]
-		[NumberOfDecimalsAttribute("0")]
-		[TargetColumnAttribute("-1")]
-		[ColumnVisibleAttribute("0")]
-		[DescriptionAttribute("Minimum yield stress for plate [N/mm^2]")]
-		[CustomFormatAttribute(" ")]
+		[Name("ReH")]
+		[ParameterType("System.Double")]
+		[ColumnType("1")]
+		[NumberOfDecimals("0")]
+		[TargetColumn("-1")]
+		[ColumnVisible("0")]
+		[Description("Minimum yield stress for plate [N/mm^2]")]
+		[CustomFormat(" ")]
 		public double R_eH
 		{
 			get { return _R_eH; }
 			set { _R_eH = value; }
 		}
 
-		[ParameterTypeAttribute("System.Double")]
-		[ColumnTypeAttribute("0")]
-		[NumberOfDecimalsAttribute("3")]
-		[TargetColumnAttribute("-1")]
-		[ColumnVisibleAttribute("1")]
-		[CustomFormatAttribute(" ")]
-		[NameAttribute("C")]
-		[DescriptionAttribute("Bow impact / stern slamming pressure coefficient")]
+		[ParameterType("System.Double")]
+		[ColumnType("0")]
+		[NumberOfDecimals("3")]
+		[TargetColumn("-1")]
+		[ColumnVisible("1")]
+		[CustomFormat(" ")]
+		[Name("C")]
+		[Description("Bow impact / stern slamming pressure coefficient")]
 		public double C
 		{
 			get { return _C; }
@@ -396,14 +396,14 @@ namespace RuleInterfaces.GALRETO
 		/// <summary>
 		/// h_0 and B_B are in metres, unlike the coordinates and plate dimensions, which are in mm.
 		/// </summary>
-		[ParameterTypeAttribute("System.Double")]
-		[ColumnTypeAttribute("0")]
-		[NumberOfDecimalsAttribute("3")]
-		[TargetColumnAttribute("-1")]
-		[ColumnVisibleAttribute("1")]
-		[DescriptionAttribute("Vertical distance from water line to point considered, bow impact / stern slamming [m]")]
-		[CustomFormatAttribute(" ")]
-		[NameAttribute("h 0")]
+		[ParameterType("System.Double")]
+		[ColumnType("0")]
+		[NumberOfDecimals("3")]
+		[TargetColumn("-1")]
+		[ColumnVisible("1")]
+		[Description("Vertical distance from water line to point considered, bow impact / stern slamming [m]")]
+		[CustomFormat(" ")]
+		[Name("h 0")]
 		public double h_0
 		{
 			get { return _h_0; }
@@ -414,28 +414,28 @@ namespace RuleInterfaces.GALRETO
 		/// Angles are stored and shown in degrees, so convert them to radians before any
 		/// trigonometric call.
 		/// </summary>
-		[NameAttribute("alpha")]
-		[ParameterTypeAttribute("System.Double")]
-		[ColumnTypeAttribute("0")]
-		[NumberOfDecimalsAttribute("1")]
-		[TargetColumnAttribute("-1")]
-		[DescriptionAttribute("Flare angle, bow impact / stern slamming [deg]")]
-		[CustomFormatAttribute(" ")]
-		[ColumnVisibleAttribute("1")]
+		[Name("alpha")]
+		[ParameterType("System.Double")]
+		[ColumnType("0")]
+		[NumberOfDecimals("1")]
+		[TargetColumn("-1")]
+		[Description("Flare angle, bow impact / stern slamming [deg]")]
+		[CustomFormat(" ")]
+		[ColumnVisible("1")]
 		public double alpha
 		{
 			get { return _alpha; }
 			set { _alpha = value; }
 		}
 
-		[NameAttribute("beta")]
-		[ParameterTypeAttribute("System.Double")]
-		[ColumnTypeAttribute("0")]
-		[NumberOfDecimalsAttribute("1")]
-		[TargetColumnAttribute("-1")]
-		[DescriptionAttribute("Waterline angle, bow impact [deg]")]
-		[CustomFormatAttribute(" ")]
-		[ColumnVisibleAttribute("1")]
+		[Name("beta")]
+		[ParameterType("System.Double")]
+		[ColumnType("0")]
+		[NumberOfDecimals("1")]
+		[TargetColumn("-1")]
+		[Description("Waterline angle, bow impact [deg]")]
+		[CustomFormat(" ")]
+		[ColumnVisible("1")]
 		public double beta
 		{
 			get { return _beta; }
@@ -446,42 +446,42 @@ namespace RuleInterfaces.GALRETO
 		/// c_1, c_2 and B_B apply only to bottom slamming, while C, alpha and beta apply only to
 		/// bow impact or stern slamming; the columns that do not apply keep their default of 0.
 		/// </summary>
-		[ParameterTypeAttribute("System.Double")]
-		[ColumnTypeAttribute("0")]
-		[NumberOfDecimalsAttribute("3")]
-		[TargetColumnAttribute("-1")]
-		[ColumnVisibleAttribute("1")]
-		[CustomFormatAttribute(" ")]
-		[NameAttribute("c 1")]
-		[DescriptionAttribute("Bottom slamming pressure coefficient")]
+		[ParameterType("System.Double")]
+		[ColumnType("0")]
+		[NumberOfDecimals("3")]
+		[TargetColumn("-1")]
+		[ColumnVisible("1")]
+		[CustomFormat(" ")]
+		[Name("c 1")]
+		[Description("Bottom slamming pressure coefficient")]
 		public double c_1
 		{
 			get { return _c_1; }
 			set { _c_1 = value; }
 		}
 
-		[ParameterTypeAttribute("System.Double")]
-		[ColumnTypeAttribute("0")]
-		[NumberOfDecimalsAttribute("3")]
-		[TargetColumnAttribute("-1")]
-		[ColumnVisibleAttribute("1")]
-		[CustomFormatAttribute(" ")]
-		[NameAttribute("c 2")]
-		[DescriptionAttribute("Bottom slamming pressure coefficient")]
+		[ParameterType("System.Double")]
+		[ColumnType("0")]
+		[NumberOfDecimals("3")]
+		[TargetColumn("-1")]
+		[ColumnVisible("1")]
+		[CustomFormat(" ")]
+		[Name("c 2")]
+		[Description("Bottom slamming pressure coefficient")]
 		public double c_2
 		{
 			get { return _c_2; }
 			set { _c_2 = value; }
 		}
 
-		[ParameterTypeAttribute("System.Double")]
-		[ColumnTypeAttribute("0")]
-		[NumberOfDecimalsAttribute("3")]
-		[TargetColumnAttribute("-1")]
-		[DescriptionAttribute("Breadth of flat bottom, bottom slamming [m]")]
-		[CustomFormatAttribute(" ")]
-		[NameAttribute("B B")]
-		[ColumnVisibleAttribute("1")]
+		[ParameterType("System.Double")]
+		[ColumnType("0")]
+		[NumberOfDecimals("3")]
+		[TargetColumn("-1")]
+		[Description("Breadth of flat bottom, bottom slamming [m]")]
+		[CustomFormat(" ")]
+		[Name("B B")]
+		[ColumnVisible("1")]
 		public double B_B
 		{
 			get { return _B_B; }

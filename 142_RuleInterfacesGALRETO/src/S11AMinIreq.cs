@@ -11,7 +11,7 @@ namespace RuleInterfaces.GALRETO
     public class S11AMinIreq
     {
         private double _XPos;
-        [Name("X Pos"), CustomFormatAttribute(" "), ColumnType("4"), Description("X Position"), NumberOfDecimals("0"), ColumnVisible("0"), ParameterType("System.Double"), TargetColumn("-1")]
+        [Name("X Pos"), CustomFormat(" "), ColumnType("4"), Description("X Position"), NumberOfDecimals("0"), ColumnVisible("0"), ParameterType("System.Double"), TargetColumn("-1")]
         public double XPos
         {
             get { return this._XPos; }
@@ -27,7 +27,7 @@ namespace RuleInterfaces.GALRETO
         [NumberOfDecimals("0")]
         [TargetColumn("-1")]
         [ColumnVisible("0")]
-        [CustomFormatAttribute(" ")]
+        [CustomFormat(" ")]
         [Name("Load condition")]
         [Description("Load condition")]
         public string LoadCondition
@@ -39,7 +39,7 @@ namespace RuleInterfaces.GALRETO
         [ParameterType("System.String")]
         [NumberOfDecimals("0")]
         [TargetColumn("-1")]
-        [CustomFormatAttribute(" ")]
+        [CustomFormat(" ")]
         [Name("Sag Hog")]
         [ColumnType("1")]
         [ColumnVisible("0")]
@@ -57,7 +57,7 @@ namespace RuleInterfaces.GALRETO
         [ColumnVisible("0")]
         [Description("Minimum moment of inertia OK (Yes/No!)")]
         [Name("Iy R n50 OK")]
-        [CustomFormatAttribute("Status;ShowWith(LoadCondition,SagHog)")]
+        [CustomFormat("Status;ShowWith(LoadCondition,SagHog)")]
         public string MomOfInertiaOK
         {
             get { return this._MomOfInertiaOK; }
@@ -69,7 +69,7 @@ namespace RuleInterfaces.GALRETO
         [NumberOfDecimals("2")]
         [TargetColumn("-1")]
         [ColumnVisible("0")]
-        [CustomFormatAttribute(" ")]
+        [CustomFormat(" ")]
         [Name("IyR n50 off")]
         [Description("n50 moment of inertia [m^4]")]
         public double MomOfInertia
@@ -83,7 +83,7 @@ namespace RuleInterfaces.GALRETO
         [NumberOfDecimals("2")]
         [TargetColumn("-1")]
         [ColumnVisible("0")]
-        [CustomFormatAttribute(" ")]
+        [CustomFormat(" ")]
         [Name("IyR n50 req")]
         [Description("req. n50 minimum moment of inertia [m^4]")]
         public double MinMomOfInertia
@@ -114,7 +114,7 @@ namespace RuleInterfaces.GALRETO
         [NumberOfDecimals("2")]
         [TargetColumn("-1")]
         [ColumnVisible("0")]
-        [CustomFormatAttribute(" ")]
+        [CustomFormat(" ")]
         [Description("Vertical wave bending moment [kNm]")]
         [Name("M wv")]
         public double M_wv

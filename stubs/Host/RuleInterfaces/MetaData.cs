@@ -108,7 +108,7 @@ namespace GALDALOR.ShipRules.Common.Model.MetaData
 
     /// <summary>All column metadata in one attribute (older data types).</summary>
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
-    public class MetaData : Attribute
+    public class MetaDataAttribute : Attribute
     {
         public string Name { get; set; }
         public TMetaDataType ParameterType { get; set; }

@@ -1,11 +1,10 @@
-// Stand-in for the hull application's result-table row metadata (GALDALOR.ShipRules.Common.Model.RowMetaData)
+// Stand-in for the hull application's result-table row metadata (GALDALOR.ShipRules.Common.Model.MetaData.RowMetaData)
 // and its item wrapper (GALDALOR.ShipRules.RuleServiceLibrary.ItemData<T>), absent host.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using GALDALOR.ShipRules.Common.Model.MetaData;
 
-namespace GALDALOR.ShipRules.Common.Model
+namespace GALDALOR.ShipRules.Common.Model.MetaData
 {
     /// <summary>Metadata of one result-table column.</summary>
     [Serializable]

@@ -1,0 +1,28 @@
+namespace GALDALOR.Nauticus.Hull.GlobalULSComponent.CSRH
+{
+    /// <summary>Kind of cross-section element in the step-wise ultimate strength calculation.</summary>
+    public enum CSRHMultiStepElementType
+    {
+        RuleBasisElement,
+        ShortenedStiffener,
+        ShortenedStiffenedPlate,
+        HardCorner,
+        Girder
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.GlobalULSComponent.CSRH
+{
+    /// <summary>Kind of step-wise hull girder ultimate strength analysis.</summary>
+    public enum CSRHMultiStepAnalysisType
+    {
+        Intact,
+        Damage,
+        Collision,
+        Grounding,
+        GlobalIntactAnalysis,
+        RelativeMotion,
+        ReserveEnergy,
+        N
+    }
+}
