@@ -1,12 +1,6 @@
-using MELVENIX.ShipRules.RuleServiceLibrary;
 
 
 
-using HullScantlings.Common;
-using HullScantlings.Common.HullProperties;
-using HullScantlings.Common.HullProperties.ClassMemberInformation;
-using HullScantlings.Common.Materials;
-using RuleInterfaces.Common;
 
 
 namespace RuleInterfaces.HSLC;

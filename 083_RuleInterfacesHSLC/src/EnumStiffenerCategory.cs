@@ -4,7 +4,10 @@ namespace RuleInterfaces.HSLC {
   public enum EnumStiffenerCategory {
     Primary,
     Secondary,
-    Other
+    Other,
+    Longitudinal,
+    Transverse,
+    PSM
   }
 
 

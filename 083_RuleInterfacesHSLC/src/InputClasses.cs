@@ -1,30 +1,7 @@
 using GALDALOR.ShipRules.Common.Model.MetaData;
-using GALDALOR.ShipRules.Common.Model.Classes;
-using GALDALOR.ShipRules.Common.Model.Interfaces;
 using GALDALOR.ShipRules.Common.Model;
-using GALDALOR.ShipRules.Common.Model.Classes.Base;
-using GALDALOR.ShipRules.Common.Enumerates;
 using System;
 using System.Collections.Generic;
-using ILoadPointForStrengthCal = RuleInterfaces.Common.LoadPoint.Input.ILoadPointForStrengthCal;
-using IOpeningData = GALDALOR.ShipRules.Common.Model.Interfaces.IOpeningData;
-using IOpening = GALDALOR.ShipRules.Common.Model.Interfaces.IOpening;
-using IMsnlFraming = GALDALOR.ShipRules.Common.SpecialPurpose.Wrappers.IMsnlFraming;
-using IPlateField = GALDALOR.ShipRules.Common.SpecialPurpose.Wrappers.IPlateField;
-using IFlatPlateField = GALDALOR.ShipRules.Common.SpecialPurpose.Wrappers.IFlatPlateField;
-using ICurvedPlateField = GALDALOR.ShipRules.Common.SpecialPurpose.Wrappers.ICurvedPlateField;
-using ILongitudinalL = GALDALOR.ShipRules.Common.SpecialPurpose.Wrappers.ILongitudinalL;
-using ILongitudinalT = GALDALOR.ShipRules.Common.SpecialPurpose.Wrappers.ILongitudinalT;
-using IFlat1SidedLarge = GALDALOR.ShipRules.Common.SpecialPurpose.Wrappers.IFlat1SidedLarge;
-using IFlat2SidedLarge = GALDALOR.ShipRules.Common.SpecialPurpose.Wrappers.IFlat2SidedLarge;
-using IGirderWebFrame = GALDALOR.ShipRules.Common.SpecialPurpose.Wrappers.IGirderWebFrame;
-using IBracket = GALDALOR.ShipRules.Common.SpecialPurpose.Wrappers.IBracket;
-using IBulkMaterialHullModelArea = GALDALOR.ShipRules.Common.SpecialPurpose.Wrappers.IBulkMaterialHullModelArea;
-using IGeneralTransverseFramingObject = GALDALOR.ShipRules.Common.SpecialPurpose.Wrappers.IGeneralTransverseFramingObject;
-using IDesignLoadResult = GALDALOR.ShipRules.Common.Interfaces.IDesignLoadResult;
-using IScantlingResult = GALDALOR.ShipRules.Common.Interfaces.IScantlingResult;
-using IStressResult = GALDALOR.ShipRules.Common.Interfaces.IStressResult;
-using IScantling = GALDALOR.ShipRules.Common.Model.Interfaces.IScantling;
 using ListEnumPSMLocation = RuleInterfaces.HSLC.ListEnumPSMLocation;
 using ListEnumScantlingArea = RuleInterfaces.HSLC.ListEnumScantlingArea;
 using ListEnumPlateLocation = RuleInterfaces.HSLC.ListEnumPlateLocation;
@@ -32,7 +9,6 @@ using ListEnumStiffenerLocation = RuleInterfaces.HSLC.ListEnumStiffenerLocation;
 using ListEnumPlateTypeSlenderness = RuleInterfaces.HSLC.ListEnumPlateTypeSlenderness;
 using ListEnumPressureActingOn = RuleInterfaces.HSLC.ListEnumPressureActingOn;
 using ListEnumStiffenerEndSupport = RuleInterfaces.HSLC.ListEnumStiffenerEndSupport;
-using ObbeBexOrSteelDefaults = GALDALOR.ShipRules.Common.Model.Classes.Materials.ObbeBexOrSteelDefaults;
 
 namespace RuleInterfaces.HSLC
 {

@@ -1,8 +1,4 @@
 using System.Collections.Generic;
-using HullScantlings.Common.HullProperties.ClassMemberInformation;
-using HullScantlings.Common.Materials;
-using RuleInterfaces.Common;
-using RuleInterfaces.Structural.Output_Matrices;
 
 
 namespace RuleInterfaces.HSLC;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GALDALOR.ShipRules.RuleServices.HSLC;
 
 namespace RuleInterfaces.HSLC
 {

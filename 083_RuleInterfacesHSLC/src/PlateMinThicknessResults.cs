@@ -4,8 +4,6 @@ namespace RuleInterfaces.HSLC
     using System;
     using GALDALOR.ShipRules.Common.Model;
     using GALDALOR.ShipRules.Common.Model.MetaData;
-    using GALDALOR.ShipRules.Common.Model.MetaData.ColumnTypes;
-    using GALDALOR.ShipRules.Common.Model.MetaData.DisplayTypes;
 
 
     /// <summary>

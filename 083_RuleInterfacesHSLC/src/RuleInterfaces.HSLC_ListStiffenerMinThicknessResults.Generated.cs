@@ -1,5 +1,4 @@
 using System;
-using GALDALOR.ShipRules.Common.Model.Model;
 using System.Collections.Generic;
 
 namespace RuleInterfaces.HSLC

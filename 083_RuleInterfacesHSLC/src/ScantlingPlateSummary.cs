@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GALDALOR.ShipRules.Common.Model.MetaData;
-using MetaData = GALDALOR.ShipRules.Common.Model.MetaData;
 
 namespace RuleInterfaces.HSLC
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using GALDALOR.ShipRules.Common.Model.MetaData;
-using GALDALOR.ShipRules.RuleServiceLibrary.ServiceUtils;
 
 namespace RuleInterfaces.HSLC
 {

@@ -1,6 +1,5 @@
 using GALDALOR.ShipRules.Common.Model;
 using GALDALOR.ShipRules.Common.Model.MetaData;
-using GALDALOR.ShipRules.Common.Model.Nauticus.Translator;
 using System;
 using System.Runtime.CompilerServices;
 

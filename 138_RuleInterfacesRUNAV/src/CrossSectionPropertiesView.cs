@@ -1,5 +1,4 @@
 using System;
-using Common.Model.MetaData;
 
 namespace RuleInterfaces.RU_NAV
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Common.Model.MetaData;
 
 namespace RuleInterfaces.RU_NAV
 {

@@ -8,7 +8,7 @@ namespace RuleInterfaces.RU_NAV
     /// </summary>
     [DataContract(Name = "ListBottomSlammingStiffeners", Namespace = "RU_NAV/v1")]
     [KnownType(typeof(BottomSlammingStiffeners))]
-    [KnownType(typeof(PlateSlenderness))]
+    [KnownType(typeof(PlateSlendernessResults))]
     public class ListBottomSlammingStiffeners : System.Collections.Generic.List<BottomSlammingStiffeners>
     {
         public ListBottomSlammingStiffeners()

@@ -1,6 +1,5 @@
 using System;
 using GALDALOR.ShipRules.Common.Model.MetaData;
-using GALDALOR.ShipRules.RuleService;
 namespace RuleInterfaces.RU_NAV
 {
 	/// <summary>

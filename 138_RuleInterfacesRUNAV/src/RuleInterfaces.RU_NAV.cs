@@ -5,7 +5,7 @@ namespace RuleInterfaces.RU_NAV
     /// lists and arrays. Only AddLocked takes the lock; plain Add, AddObjectList and reads are not
     /// guarded by it.
     /// </summary>
-    public class ListPositionStiffenerSummary : System.Collections.Generic.List<Ship3DServicesReferences.Types.General.PositionStiffenerSummary>
+    public class ListPositionStiffenerSummary : System.Collections.Generic.List<PositionStiffenerSummary>
     {
         private object _addLock;
 
@@ -21,7 +21,7 @@ namespace RuleInterfaces.RU_NAV
             {
                 // The cast throws InvalidCastException if objEntry is another type, and nothing is
                 // added.
-                this.Add((Ship3DServicesReferences.Types.General.PositionStiffenerSummary)((Ship3DServicesReferences.Types.General.PositionStiffenerSummary)objEntry));
+                this.Add((PositionStiffenerSummary)((PositionStiffenerSummary)objEntry));
             }
         }
 
@@ -33,7 +33,7 @@ namespace RuleInterfaces.RU_NAV
             // is returned.
             foreach (object obj2 in objectList)
             {
-                listposStfSum.Add((Ship3DServicesReferences.Types.General.PositionStiffenerSummary)obj2);
+                listposStfSum.Add((PositionStiffenerSummary)obj2);
             }
             return listposStfSum;
         }
@@ -44,11 +44,11 @@ namespace RuleInterfaces.RU_NAV
             // leaving this list partly filled.
             foreach (object obj2 in objectList)
             {
-                this.Add((Ship3DServicesReferences.Types.General.PositionStiffenerSummary)obj2);
+                this.Add((PositionStiffenerSummary)obj2);
             }
         }
 
-        public static object[] ToObjectArray(System.Collections.Generic.List<Ship3DServicesReferences.Types.General.PositionStiffenerSummary> typeList)
+        public static object[] ToObjectArray(System.Collections.Generic.List<PositionStiffenerSummary> typeList)
         {
             object[] objArray;
             // Array length equals Count, so an empty list gives an empty array.
@@ -63,7 +63,7 @@ namespace RuleInterfaces.RU_NAV
 
         public object[] ToObjectArray()
         {
-            return RuleInterfaces.RU_NAV.ListPositionStiffenerSummary.ToObjectArray((System.Collections.Generic.List<Ship3DServicesReferences.Types.General.PositionStiffenerSummary>)this);
+            return RuleInterfaces.RU_NAV.ListPositionStiffenerSummary.ToObjectArray((System.Collections.Generic.List<PositionStiffenerSummary>)this);
         }
     }
 }

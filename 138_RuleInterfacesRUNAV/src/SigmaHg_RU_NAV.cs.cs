@@ -3,7 +3,6 @@ using System;
 using System.Resources;
 
 using GALDALOR.ShipRules.Common.Model.MetaData;
-using GALDALOR.ShipRules.Common.Model.ResultFeedback;
 
 namespace RuleInterfaces.RU_NAV
 {

@@ -1,9 +1,5 @@
 using System;
 using GALDALOR.ShipRules.Common.Model.MetaData;
-using GALDALOR.ShipRules.Common.RuleExecutionContext;
-using GALDALOR.ShipRules.Common.RuleProcessor;
-using GALDALOR.ShipRules.Common.RuleService.DataModel;
-using GALDALOR.ShipRules.Common.RuleService.Rule.RuleSettings.ExecutionSettings;
 
 namespace RuleInterfaces.RU_NAV
 {
