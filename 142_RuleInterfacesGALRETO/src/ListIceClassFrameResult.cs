@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MELVENIX.ShipRules.RuleServiceLibrary;
 
 namespace RuleInterfaces.GALRETO
 {

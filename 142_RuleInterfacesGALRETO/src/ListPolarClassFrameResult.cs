@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 namespace RuleInterfaces.GALRETO
 {
     // There should be a corresponding typed class
-    public class ListPolarClassFrameResult : List<RuleInterfaces.GALRETO.PolarClassFrameResult>
+    public class ListPolarClassFrameResult : List<RuleInterfaces.CSRH.PolarClassFrameResult>
     {
         /// <summary>
         /// Only this method takes _addLock. Add, AddObjectList and FromObjectList do not, so
@@ -16,7 +16,7 @@ namespace RuleInterfaces.GALRETO
             {
                 // A null entry passes the cast and is added as null. An object of any other type
                 // throws InvalidCastException, and nothing is added.
-                this.Add(((RuleInterfaces.GALRETO.PolarClassFrameResult)objEntry));
+                this.Add(((RuleInterfaces.CSRH.PolarClassFrameResult)objEntry));
             }
         }
 
@@ -31,7 +31,7 @@ namespace RuleInterfaces.GALRETO
             {
                 // The first item of the wrong type throws and the partly filled list is dropped.
                 // Null items are copied through as nulls.
-                theList.Add(((RuleInterfaces.GALRETO.PolarClassFrameResult)item));
+                theList.Add(((RuleInterfaces.CSRH.PolarClassFrameResult)item));
             }
             return theList;
         }
@@ -44,7 +44,7 @@ namespace RuleInterfaces.GALRETO
         {
             foreach (object item in objectList)
             {
-                Add(((RuleInterfaces.GALRETO.PolarClassFrameResult)item));
+                Add(((RuleInterfaces.CSRH.PolarClassFrameResult)item));
             }
         }
 
@@ -52,7 +52,7 @@ namespace RuleInterfaces.GALRETO
         /// Copies references into a new array of the same length, so the data objects themselves
         /// are shared, not cloned. An empty list gives a zero-length array.
         /// </summary>
-        public static object[] ToObjectArray(List<RuleInterfaces.GALRETO.PolarClassFrameResult> typeList)
+        public static object[] ToObjectArray(List<RuleInterfaces.CSRH.PolarClassFrameResult> typeList)
         {
             object[] typeArray = new object[typeList.Count];
             for (int i = 0; (i < typeList.Count); i = (i + 1))

@@ -1,9 +1,5 @@
 using System.Collections.Generic;
 
-using PRVP = PulsRuleServiceNet.RuleVariableProvider;
-using PPP = PulsRuleServiceNet.ProcessPanels;
-using PULSDB = PulsRuleServiceNet.PulsDB;
-using CSV = GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using CSIS = GALDALOR.Nauticus.Hull.CsisModel;
 using ULS = GALDALOR.Nauticus.Hull.GlobalULSComponent;
 using NVR = GALDALOR.ShipRules.RuleServiceLibrary;

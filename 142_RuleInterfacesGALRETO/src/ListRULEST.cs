@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GALDALOR.ShipRules.RuleServiceLibrary.RuleElements;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 
 namespace RuleInterfaces.GALRETO

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using GALDALOR.ShipRules.Common.Model;
 using System.Xml.Serialization;
-using GALDALOR.ShipRules.Utilities;
 using RuleInterfaces;
 using GALDALOR.ShipRules.Common.Model.MetaData;
 using GALDALOR.Nauticus.Hull.HullModel;

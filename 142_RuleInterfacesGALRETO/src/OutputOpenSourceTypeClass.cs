@@ -1,7 +1,4 @@
 using GALDALOR.Nauticus.Hull.CrossSection;
-using GALDALOR.Nauticus.Hull.HModel.Primitives;
-using RuleInterfaces.Resources.CsisPlate.BasePlateEntries;
-using RuleInterfaces.Resources.Stiffener.BaseStiffenerEntries;
 using System;
 using System.Collections.Generic;
 

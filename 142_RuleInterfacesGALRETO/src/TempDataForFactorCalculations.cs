@@ -1,23 +1,8 @@
 namespace RuleInterfaces.GALRETO {
     using System;
-    using GALDALOR.ShipRules.Common.PulsService;
-    using GALDALOR.ShipRules.Common.Services;
-    using GALDALOR.ShipRules.Common.Services.PulsDataReporting;
-    using GALDALOR.ShipRules.RuleEngineServiceAdapter;
     using GALDALOR.ShipRules.RuleServiceLibrary;
-    using GALDALOR.ShipRules.Workspace.ModelInterfaces;
-    using GALDALOR.ShipRules.Common.Services.GeometryService;
-    using GALDALOR.Nauticus.Hull.GeometricModelService;
-    using GALDALOR.ShipRules.Common.Utilities;
-    using GALDALOR.ShipRules.Common.Utilities.PulsGeometricQueries;
-    using GALDALOR.ShipRules.Common.Utilities.Extensions.ShellStructure;
     using System.Collections.Generic;
     using System.Linq;
-    using GALDALOR.ShipRules.Common.Utilities.Extensions.Topology;
-    using GALDALOR.ShipRules.Common.Utilities.Services.Feedback;
-    using GALDALOR.ShipRules.Common.Utilities.LoadCondition;
-    using ShipRules.BeamSection.Stress;
-    using GALDALOR.ShipRules.Common.Utilities.Fatigue;
     /// <summary>
     /// Temporary data for one case and load condition, used when factors are calculated. iCase and
     /// iLoadCond are ints whose meaning comes from the caller; nothing here checks their range.

@@ -1,23 +1,8 @@
 namespace RuleInterfaces.GALRETO {
     using System;
-    using GALDALOR.ShipRules.Common.PulsService;
-    using GALDALOR.ShipRules.Common.Services;
-    using GALDALOR.ShipRules.Common.Services.PulsDataReporting;
-    using GALDALOR.ShipRules.RuleEngineServiceAdapter;
     using GALDALOR.ShipRules.RuleServiceLibrary;
-    using GALDALOR.ShipRules.Workspace.ModelInterfaces;
-    using GALDALOR.ShipRules.Common.Services.GeometryService;
-    using GALDALOR.Nauticus.Hull.GeometricModelService;
-    using GALDALOR.ShipRules.Common.Utilities;
-    using GALDALOR.ShipRules.Common.Utilities.PulsGeometricQueries;
-    using GALDALOR.ShipRules.Common.Utilities.Extensions.ShellStructure;
     using System.Collections.Generic;
     using System.Linq;
-    using GALDALOR.ShipRules.Common.Utilities.Extensions.Topology;
-    using GALDALOR.ShipRules.Common.Utilities.Services.Feedback;
-    using GALDALOR.ShipRules.Common.Utilities.LoadCondition;
-    using ShipRules.BeamSection.Stress;
-    using GALDALOR.ShipRules.Common.Utilities.Fatigue;
     /// <summary>
     /// Holds four damage figures that belong together, as max/min pairs with an air variant of
     /// each. All default to 0 and nothing here keeps them consistent with one another.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using System.Runtime.CompilerServices;
-using RuleInterfaces.Common;
 using GALDALOR.ShipRules.Common.Model.MetaData;
 using GALDALOR.ShipRules.Common.Model;
 

@@ -255,6 +255,12 @@ namespace GALDALOR.Nauticus.Hull.Model
     public class CSRHLoadingCondition
     {
     }
+
+    /// <summary>A DNV RV5 loading condition of the ship.</summary>
+    [Serializable]
+    public class DNVRV5LoadingCondition
+    {
+    }
 }
 
 namespace GALDALOR.Nauticus.Hull.Basis
