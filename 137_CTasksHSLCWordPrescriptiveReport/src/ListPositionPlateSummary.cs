@@ -1,4 +1,3 @@
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using System.Collections.Generic;
 
 namespace CTasks_HSLC_WordPrescriptiveReport.Interfaces

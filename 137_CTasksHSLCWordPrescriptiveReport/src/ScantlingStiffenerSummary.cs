@@ -1,4 +1,3 @@
-using Allegro.Core;
 using System;
 
 using System.Xml.Serialization;
@@ -6,7 +5,6 @@ using System.Xml.Serialization;
 using GALDALOR.ShipRules.Common.Model;
 
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.Basis.Core;
 
 namespace CTasks_HSLC_WordPrescriptiveReport.Interfaces
 {
