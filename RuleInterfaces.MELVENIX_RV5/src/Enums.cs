@@ -57,6 +57,13 @@ namespace RuleInterfaces.MELVENIX_RV5
         EquivalentDeckline = 2
     }
 
+    public enum EnumPSMLocTripBracket
+    {
+        Undefined = 0,
+        DeckAndBottom = 1,
+        BulkheadsAndSide = 2
+    }
+
     public enum EnumPSMLocation
     {
         DblBottCenterGirder = 1,
@@ -91,6 +98,13 @@ namespace RuleInterfaces.MELVENIX_RV5
         Case_17 = 17,
         Case_18 = 18,
         Case_19 = 19
+    }
+
+    public enum EnumPlateBoundary
+    {
+        freeEdge = 1,
+        simplSupport = 2,
+        clampedEdge = 3
     }
 
     public enum EnumPlateBucklingResultValid
@@ -214,6 +228,15 @@ namespace RuleInterfaces.MELVENIX_RV5
         OtherWeldedDetails = 7
     }
 
+    public enum MelvenixBucklingCurveEnum
+    {
+        a = 0,
+        b = 1,
+        c = 2,
+        JohnsonOstenfeld = 3,
+        Auto = 4
+    }
+
     public enum PressureCoefficientPositionEnum
     {
         WL_PS = 1,
@@ -221,6 +244,20 @@ namespace RuleInterfaces.MELVENIX_RV5
         BL_PS = 3,
         BL_SB = 4,
         CL = 5
+    }
+
+    public enum ProfileType
+    {
+        Flatbar = 1,
+        HPbulb = 2,
+        JISbulb = 3,
+        Tprofile = 4,
+        LProfile = 5,
+        L2Profile = 6,
+        L3Profile = 7,
+        SingleBulb = 8,
+        DoubleBulb = 9,
+        Undefined = 0
     }
 
     public enum fpEnum

@@ -5,12 +5,19 @@ using GALDALOR.Nauticus.Hull.Model;
 
 namespace RuleInterfaces.MELVENIX_RV5
 {
+    public class ListAllPositionsAggregated : RuleObjectList<AllPositionsAggregated, ListAllPositionsAggregated> { }
     public class ListBeamCase : RuleObjectList<BeamCase, ListBeamCase> { }
     public class ListBeamElStress : RuleObjectList<BeamElStress, ListBeamElStress> { }
+    public class ListBowImpact : RuleObjectList<BowImpact, ListBowImpact> { }
     public class ListBowImpactPlates : RuleObjectList<BowImpactPlates, ListBowImpactPlates> { }
     public class ListBowImpactStiffener : RuleObjectList<BowImpactStiffener, ListBowImpactStiffener> { }
+    public class ListCSAnalyses : RuleObjectList<CSAnalyses, ListCSAnalyses> { }
+    public class ListConnectionAreaInput : RuleObjectList<ConnectionAreaInput, ListConnectionAreaInput> { }
+    public class ListConnectionAreaOutput : RuleObjectList<ConnectionAreaOutput, ListConnectionAreaOutput> { }
     public class ListConnectionStrengthData : RuleObjectList<ConnectionStrengthData, ListConnectionStrengthData> { }
     public class ListConnectionStrengthDataImpact : RuleObjectList<ConnectionStrengthDataImpact, ListConnectionStrengthDataImpact> { }
+    public class ListCorrosionAdditionPcPlateEx : RuleObjectList<CorrosionAdditionPcPlateEx, ListCorrosionAdditionPcPlateEx> { }
+    public class ListCorrosionAdditionPcStiffenerEx : RuleObjectList<CorrosionAdditionPcStiffenerEx, ListCorrosionAdditionPcStiffenerEx> { }
     public class ListCorrosionAdditionPlate : RuleObjectList<CorrosionAdditionPlate, ListCorrosionAdditionPlate> { }
     public class ListCorrosionAdditionStiffener : RuleObjectList<CorrosionAdditionStiffener, ListCorrosionAdditionStiffener> { }
     public class ListCorrosionAdditionTransverseStiffener : RuleObjectList<CorrosionAdditionTransverseStiffener, ListCorrosionAdditionTransverseStiffener> { }
@@ -20,15 +27,21 @@ namespace RuleInterfaces.MELVENIX_RV5
     public class ListDeckResult : RuleObjectList<DeckResult, ListDeckResult> { }
     public class ListDesignLoadSet : RuleObjectList<DesignLoadSet, ListDesignLoadSet> { }
     public class ListDesignLoadSetSmallInterface : RuleObjectList<DesignLoadSetSmallInterface, ListDesignLoadSetSmallInterface> { }
+    public class ListEPPOffshoreFatigueResults : RuleObjectList<EPPOffshoreFatigueResults, ListEPPOffshoreFatigueResults> { }
     public class ListEnumCSRHFatLoadCases : RuleObjectList<EnumCSRHFatLoadCases, ListEnumCSRHFatLoadCases> { }
     public class ListEnumHullGirderStrengthPos : RuleObjectList<EnumHullGirderStrengthPos, ListEnumHullGirderStrengthPos> { }
     public class ListFEMElementData : RuleObjectList<FEMElementData, ListFEMElementData> { }
+    public class ListFEMHotSpot : RuleObjectList<FEMHotSpot, ListFEMHotSpot> { }
     public class ListFEMLoadCase : RuleObjectList<FEMLoadCase, ListFEMLoadCase> { }
     public class ListFEMLoadCase_CrackProp : RuleObjectList<FEMLoadCase_CrackProp, ListFEMLoadCase_CrackProp> { }
     public class ListFEMLoadCase_FractMech : RuleObjectList<FEMLoadCase_FractMech, ListFEMLoadCase_FractMech> { }
+    public class ListFEMLoadCase_LowCycle : RuleObjectList<FEMLoadCase_LowCycle, ListFEMLoadCase_LowCycle> { }
     public class ListFEMLoadCondition : RuleObjectList<FEMLoadCondition, ListFEMLoadCondition> { }
+    public class ListFEMLowCycleFatigue : RuleObjectList<FEMLowCycleFatigue, ListFEMLowCycleFatigue> { }
     public class ListFEMLowCycleIntermediateResults : RuleObjectList<FEMLowCycleIntermediateResults, ListFEMLowCycleIntermediateResults> { }
+    public class ListFatigueDamagePerLC : RuleObjectList<FatigueDamagePerLC, ListFatigueDamagePerLC> { }
     public class ListFatigueIntermediateResult : RuleObjectList<FatigueIntermediateResult, ListFatigueIntermediateResult> { }
+    public class ListFatiguePlateIntermediateResult : RuleObjectList<FatiguePlateIntermediateResult, ListFatiguePlateIntermediateResult> { }
     public class ListFileFEMstresses : RuleObjectList<FileFEMstresses, ListFileFEMstresses> { }
     public class ListFinalResultsDamage : RuleObjectList<FinalResultsDamage, ListFinalResultsDamage> { }
     public class ListFinalResultsIntact : RuleObjectList<FinalResultsIntact, ListFinalResultsIntact> { }
@@ -42,7 +55,11 @@ namespace RuleInterfaces.MELVENIX_RV5
     public class ListHotSpotLoadCasePlate : RuleObjectList<HotSpotLoadCasePlate, ListHotSpotLoadCasePlate> { }
     public class ListHotSpotLoadCondPlate : RuleObjectList<HotSpotLoadCondPlate, ListHotSpotLoadCondPlate> { }
     public class ListHotSpotLoadCondition : RuleObjectList<HotSpotLoadCondition, ListHotSpotLoadCondition> { }
+    public class ListHotSpotOffshoreFatigueLoadCase : RuleObjectList<HotSpotOffshoreFatigueLoadCase, ListHotSpotOffshoreFatigueLoadCase> { }
+    public class ListHotSpotOffshoreFatigueLoadCond : RuleObjectList<HotSpotOffshoreFatigueLoadCond, ListHotSpotOffshoreFatigueLoadCond> { }
+    public class ListHotspotOffshoreFatigueResults : RuleObjectList<HotspotOffshoreFatigueResults, ListHotspotOffshoreFatigueResults> { }
     public class ListHullGirderLoad : RuleObjectList<HullGirderLoad, ListHullGirderLoad> { }
+    public class ListIStiffenerBucklingFEA : RuleObjectList<IStiffenerBucklingFEA, ListIStiffenerBucklingFEA> { }
     public class ListIceClassFrameResult : RuleObjectList<IceClassFrameResult, ListIceClassFrameResult> { }
     public class ListIceClassPlateData : RuleObjectList<IceClassPlateData, ListIceClassPlateData> { }
     public class ListIceSigmaAHgRequirement : RuleObjectList<IceSigmaAHgRequirement, ListIceSigmaAHgRequirement> { }
@@ -55,8 +72,14 @@ namespace RuleInterfaces.MELVENIX_RV5
     public class ListMainFrameYieldingResults : RuleObjectList<MainFrameYieldingResults, ListMainFrameYieldingResults> { }
     public class ListMaximumDynamicRelativeDeflection : RuleObjectList<MaximumDynamicRelativeDeflection, ListMaximumDynamicRelativeDeflection> { }
     public class ListMaximumStaticRelativeDeflection : RuleObjectList<MaximumStaticRelativeDeflection, ListMaximumStaticRelativeDeflection> { }
+    public class ListMelvenixPillarBucklingMemberProfile : RuleObjectList<MelvenixPillarBucklingMemberProfile, ListMelvenixPillarBucklingMemberProfile> { }
+    public class ListMelvenixPillarBucklingPositionLoads : RuleObjectList<MelvenixPillarBucklingPositionLoad, ListMelvenixPillarBucklingPositionLoads> { }
+    public class ListMelvenixPillarBucklingPositionResults : RuleObjectList<MelvenixPillarBucklingPositionResults, ListMelvenixPillarBucklingPositionResults> { }
     public class ListMessage : RuleObjectList<Message, ListMessage> { }
     public class ListMinHullGirderSectionReq : RuleObjectList<MinHullGirderSectionReq, ListMinHullGirderSectionReq> { }
+    public class ListMinThickCont : RuleObjectList<MinThickCont, ListMinThickCont> { }
+    public class ListMinThickFish : RuleObjectList<MinThickFish, ListMinThickFish> { }
+    public class ListMinThickOverview : RuleObjectList<MinThickOverview, ListMinThickOverview> { }
     public class ListMinThickServ : RuleObjectList<MinThickServ, ListMinThickServ> { }
     public class ListNeutralAxisIteration : RuleObjectList<NeutralAxisIteration, ListNeutralAxisIteration> { }
     public class ListPanelData : RuleObjectList<PanelData, ListPanelData> { }
@@ -65,6 +88,8 @@ namespace RuleInterfaces.MELVENIX_RV5
     public class ListPlateBucklingResults : RuleObjectList<PlateBucklingResults, ListPlateBucklingResults> { }
     public class ListPlateBucklingSummary : RuleObjectList<PlateBucklingSummary, ListPlateBucklingSummary> { }
     public class ListPlateEffectiveThicknessResults : RuleObjectList<PlateEffectiveThicknessResults, ListPlateEffectiveThicknessResults> { }
+    public class ListPlateFatigueFreeEdgeOverview : RuleObjectList<PlateFatigueFreeEdgeOverview, ListPlateFatigueFreeEdgeOverview> { }
+    public class ListPlateFinalFatigueOverview : RuleObjectList<PlateFinalFatigueOverview, ListPlateFinalFatigueOverview> { }
     public class ListPlateFinalResults : RuleObjectList<PlateFinalResults, ListPlateFinalResults> { }
     public class ListPlateFinalResultsFreeEdge : RuleObjectList<PlateFinalResultsFreeEdge, ListPlateFinalResultsFreeEdge> { }
     public class ListPlateGrabResults : RuleObjectList<PlateGrabResults, ListPlateGrabResults> { }
@@ -77,7 +102,10 @@ namespace RuleInterfaces.MELVENIX_RV5
     public class ListPolarClassFrameResult : RuleObjectList<PolarClassFrameResult, ListPolarClassFrameResult> { }
     public class ListPolarClassPlateResult : RuleObjectList<PolarClassPlateResult, ListPolarClassPlateResult> { }
     public class ListPositionCorrugatedSummary : RuleObjectList<PositionCorrugatedSummary, ListPositionCorrugatedSummary> { }
+    public class ListPositionHGStrengthSummary : RuleObjectList<PositionHGStrengthSummary, ListPositionHGStrengthSummary> { }
+    public class ListPositionMainFrameSummary : RuleObjectList<PositionMainFrameSummary, ListPositionMainFrameSummary> { }
     public class ListPositionPlateSummary : RuleObjectList<PositionPlateSummary, ListPositionPlateSummary> { }
+    public class ListPositionStiffenerSummary : RuleObjectList<PositionStiffenerSummary, ListPositionStiffenerSummary> { }
     public class ListPositionTrvStiffenerSummary : RuleObjectList<PositionTrvStiffenerSummary, ListPositionTrvStiffenerSummary> { }
     public class ListPositionULSSummary : RuleObjectList<PositionULSSummary, ListPositionULSSummary> { }
     public class ListPressureData : RuleObjectList<PressureData, ListPressureData> { }
@@ -89,6 +117,7 @@ namespace RuleInterfaces.MELVENIX_RV5
     public class ListScantlingConnectionStrengthSummary : RuleObjectList<ScantlingConnectionStrengthSummary, ListScantlingConnectionStrengthSummary> { }
     public class ListScantlingMainFrameSummary : RuleObjectList<ScantlingMainFrameSummary, ListScantlingMainFrameSummary> { }
     public class ListScantlingPlateSummary : RuleObjectList<ScantlingPlateSummary, ListScantlingPlateSummary> { }
+    public class ListScantlingShearFlow : RuleObjectList<ScantlingShearFlow, ListScantlingShearFlow> { }
     public class ListScantlingStiffenerSummary : RuleObjectList<ScantlingStiffenerSummary, ListScantlingStiffenerSummary> { }
     public class ListScantlingTrvStiffenerSummary : RuleObjectList<ScantlingTrvStiffenerSummary, ListScantlingTrvStiffenerSummary> { }
     public class ListShearFlowResults : RuleObjectList<ShearFlowResults, ListShearFlowResults> { }

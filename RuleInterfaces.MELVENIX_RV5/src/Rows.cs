@@ -13,6 +13,9 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public class BowImpact : global::RuleInterfaces.GALRETO.BowImpact { }
     [Serializable] public class BowImpactPlates : global::RuleInterfaces.GALRETO.BowImpactPlates { }
     [Serializable] public class BowImpactStiffener : global::RuleInterfaces.GALRETO.BowImpactStiffener { }
+    [Serializable] public class CSAnalyses : global::RuleInterfaces.CSRH.CSAnalyses { }
+    [Serializable] public class ConnectionAreaInput : global::RuleInterfaces.GALRETO.ConnectionAreaInput { }
+    [Serializable] public class ConnectionAreaOutput : global::RuleInterfaces.GALRETO.ConnectionAreaOutput { }
     [Serializable] public class ConnectionStrengthData : global::RuleInterfaces.CSRH.ConnectionStrengthData { }
     [Serializable] public class ConnectionStrengthDataImpact : global::RuleInterfaces.CSRH.ConnectionStrengthDataImpact { }
     [Serializable] public class ConversionStiffenerResults : global::RuleInterfaces.GALRETO.ConversionStiffenerResults { }
@@ -67,7 +70,9 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public class HullGirderLoad : global::RuleInterfaces.GALRETO.HullGirderLoad { }
     [Serializable] public class IBucklingCurvedPlate : global::RuleInterfaces.RU_NAV.IBucklingCurvedPlate { }
     [Serializable] public class IBucklingPlanePlate : global::RuleInterfaces.RU_NAV.IBucklingPlanePlate { }
+    [Serializable] public class IBucklingPlateInteraction : global::RuleInterfaces.RU_NAV.IBucklingPlateInteraction { }
     [Serializable] public class IBucklingStiffener : global::RuleInterfaces.RU_NAV.IBucklingStiffener { }
+    [Serializable] public class IBucklingVertCorrBhd : global::RuleInterfaces.RU_NAV.IBucklingVertCorrBhd { }
     [Serializable] public class ICorrPlate : global::RuleInterfaces.CSRH.ICorrPlate { }
     [Serializable] public class ICorrPlateIACS : global::RuleInterfaces.GALRETO.ICorrPlateIACS { }
     [Serializable] public class ICorrStiffener : global::RuleInterfaces.CSRH.ICorrStiffener { }
@@ -89,8 +94,16 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public class MainFrameYieldingResults : global::RuleInterfaces.CSRH.MainFrameYieldingResults { }
     [Serializable] public class MaximumDynamicRelativeDeflection : global::RuleInterfaces.GALRETO.MaximumDynamicRelativeDeflection { }
     [Serializable] public class MaximumStaticRelativeDeflection : global::RuleInterfaces.GALRETO.MaximumStaticRelativeDeflection { }
+    [Serializable] public class MelvenixPillarBucklingGeneralOptions : global::RuleInterfaces.GALRETO.MelvenixPillarBucklingGeneralOptions { }
+    [Serializable] public class MelvenixPillarBucklingMemberOptions : global::RuleInterfaces.GALRETO.MelvenixPillarBucklingMemberOptions { }
+    [Serializable] public class MelvenixPillarBucklingMemberProfile : global::RuleInterfaces.GALRETO.MelvenixPillarBucklingMemberProfile { }
+    [Serializable] public class MelvenixPillarBucklingPositionLoad : global::RuleInterfaces.GALRETO.MelvenixPillarBucklingPositionLoad { }
+    [Serializable] public class MelvenixPillarBucklingPositionResults : global::RuleInterfaces.GALRETO.MelvenixPillarBucklingPositionResults { }
     [Serializable] public class Message : global::RuleInterfaces.GALRETO.Message { }
     [Serializable] public class MinHullGirderSectionReq : global::RuleInterfaces.GALRETO.MinHullGirderSectionReq { }
+    [Serializable] public class MinThickCont : global::RuleInterfaces.GALRETO.MinThickCont { }
+    [Serializable] public class MinThickFish : global::RuleInterfaces.GALRETO.MinThickFish { }
+    [Serializable] public class MinThickOverview : global::RuleInterfaces.GALRETO.MinThickOverview { }
     [Serializable] public class MinThickServ : global::RuleInterfaces.GALRETO.MinThickServ { }
     [Serializable] public class NeutralAxisIteration : global::RuleInterfaces.CSRH.NeutralAxisIteration { }
     [Serializable] public class PanelData : global::RuleInterfaces.GALRETO.PanelData { }
