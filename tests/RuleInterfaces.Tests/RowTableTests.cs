@@ -91,5 +91,17 @@ public class RowTableTests
                 Write(typeof(CTasks_HSLC_WordPrescriptiveReport.Interfaces.PositionPlateSummary),
                     new CTasks_HSLC_WordPrescriptiveReport.Interfaces.ListPositionPlateSummary { report }.ToObjectArray())));
         Assert.That((reportBack[0].Panel, reportBack[0].XPos), Is.EqualTo(("Bottom", 2500.0)));
+
+        var rv5 = new MELVENIX_RV5.PlateYieldingResults { Panel = "Inner bottom", Name = "P7", XPos = 100250 };
+        var rv5Back = MELVENIX_RV5.ListPlateYieldingResults.FromObjectList(
+            Read(typeof(MELVENIX_RV5.PlateYieldingResults), Write(typeof(MELVENIX_RV5.PlateYieldingResults), new MELVENIX_RV5.ListPlateYieldingResults { rv5 }.ToObjectArray())));
+        Assert.That((rv5Back[0].Name, rv5Back[0].XPos), Is.EqualTo(("P7", 100250.0)));
+    }
+
+    [Test]
+    public void ListFromObjectListRefusesARowOfAnotherType()
+    {
+        var rows = new List<object> { new HSLC.TauHgRequirement(), new HSLC.SigmaLRequirement() };
+        Assert.Throws<InvalidCastException>(() => HSLC.ListTauHgRequirement.FromObjectList(rows));
     }
 }
