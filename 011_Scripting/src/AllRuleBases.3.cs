@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using GALDALOR.BRIX.Rules.Runtime;
 using RuleInterfaces.MELVENIX_RV5;
-using RuleInterfaces.MELVENIX_RV5.RuleTasks;
 using Scripting;
 
 namespace Scripting

@@ -74,7 +74,17 @@ namespace RuleInterfaces.MELVENIX_RV5
         OtherPrimarySupport = 6,
         SideStringer = 7,
         PeakTankFloor = 8,
-        PSMDeckhouseSuperstructure = 9
+        PSMDeckhouseSuperstructure = 9,
+        // HSR Ch.6 Sec.3 Table 7 locations, named by 011's PrimSupportMemberMinimumNetThickness_OK.
+        BottomShell = 10,
+        InnerBottom = 11,
+        WeatherDeckShell = 12,
+        BBHPExteriorHull = 13,
+        InteriorTankBoundaries = 14,
+        BulkHeadsAndDecks = 15,
+        AccomodationBulkHeads = 16,
+        BPHPExteriorHull = 17,
+        Superstructure = 18
     }
 
     public enum EnumPlanePlateBucklingCase
