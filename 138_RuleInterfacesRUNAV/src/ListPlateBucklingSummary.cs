@@ -1,6 +1,6 @@
 namespace RuleInterfaces.RU_NAV
 {
-public class ListPlateBucklingSummary: System.Collections.Generic.List<RuleInterfaces.HSLC.PlateBucklingSummary>
+public class ListPlateBucklingSummary: System.Collections.Generic.List<RuleInterfaces.RU_NAV.PlateBucklingSummary>
 {
     private object _addLock = new object();
     public void AddLocked(object objEntry)
@@ -32,7 +32,7 @@ public class ListPlateBucklingSummary: System.Collections.Generic.List<RuleInter
             Add((PlateBucklingSummary)elem);
         }
     }
-    public static object[] ToObjectArray(System.Collections.Generic.List<RuleInterfaces.HSLC.PlateBucklingSummary> typeList)
+    public static object[] ToObjectArray(System.Collections.Generic.List<RuleInterfaces.RU_NAV.PlateBucklingSummary> typeList)
     {
         // The array is sized from Count up front, so the list must not change while it is copied.
         object[] objectArr = new object[typeList.Count];

@@ -134,31 +134,31 @@ namespace MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5
     [Serializable] public class HotSpotLoadCondition : global::RuleInterfaces.MELVENIX_RV5.HotSpotLoadCondition { }
     [Serializable] public class ISlendernessStiffener : global::RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener { }
     [Serializable] public class IceClassFrameResult : global::RuleInterfaces.MELVENIX_RV5.IceClassFrameResult { }
-    public class ListBowImpactStiffener : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<BowImpactStiffener, ListBowImpactStiffener> { }
-    public class ListConnectionStrengthData : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<ConnectionStrengthData, ListConnectionStrengthData> { }
-    public class ListConnectionStrengthDataImpact : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<ConnectionStrengthDataImpact, ListConnectionStrengthDataImpact> { }
-    public class ListEnumCSRHFatLoadCases : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<EnumCSRHFatLoadCases, ListEnumCSRHFatLoadCases> { }
-    public class ListHotSpotGeneral : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<HotSpotGeneral, ListHotSpotGeneral> { }
-    public class ListHotSpotLoadCase : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<HotSpotLoadCase, ListHotSpotLoadCase> { }
-    public class ListHotSpotLoadCondition : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<HotSpotLoadCondition, ListHotSpotLoadCondition> { }
-    public class ListIceClassFrameResult : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<IceClassFrameResult, ListIceClassFrameResult> { }
-    public class ListMainFrameBracketYieldingResults : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<MainFrameBracketYieldingResults, ListMainFrameBracketYieldingResults> { }
-    public class ListMainFrameBucklingResults : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<MainFrameBucklingResults, ListMainFrameBucklingResults> { }
-    public class ListMainFrameIntermediateBucklingResults : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<MainFrameIntermediateBucklingResults, ListMainFrameIntermediateBucklingResults> { }
-    public class ListMainFrameYieldingResults : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<MainFrameYieldingResults, ListMainFrameYieldingResults> { }
-    public class ListPolarClassFrameResult : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<PolarClassFrameResult, ListPolarClassFrameResult> { }
-    public class ListPressureData : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<PressureData, ListPressureData> { }
-    public class ListScantlingPlateSummary : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<ScantlingPlateSummary, ListScantlingPlateSummary> { }
-    public class ListScantlingTrvStiffenerSummary : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<ScantlingTrvStiffenerSummary, ListScantlingTrvStiffenerSummary> { }
-    public class ListStiffenerBucklingResults : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<StiffenerBucklingResults, ListStiffenerBucklingResults> { }
-    public class ListStiffenerBucklingSummary : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<StiffenerBucklingSummary, ListStiffenerBucklingSummary> { }
-    public class ListStiffenerIntermediateBucklingResults : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<StiffenerIntermediateBucklingResults, ListStiffenerIntermediateBucklingResults> { }
-    public class ListStiffenerMinThicknessResults : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<StiffenerMinThicknessResults, ListStiffenerMinThicknessResults> { }
-    public class ListStiffenerOfIndependentGasTankResult : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<StiffenerOfIndependentGasTankResult, ListStiffenerOfIndependentGasTankResult> { }
-    public class ListStiffenerSeaImpactResult : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<StiffenerSeaImpactResult, ListStiffenerSeaImpactResult> { }
-    public class ListStiffenerSlendernessResults : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<StiffenerSlendernessResults, ListStiffenerSlendernessResults> { }
-    public class ListStiffenerYieldingResults : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<StiffenerYieldingResults, ListStiffenerYieldingResults> { }
-    public class ListWeldingStiffenerResults : global::RuleInterfaces.MELVENIX_RV5.RuleObjectList<WeldingStiffenerResults, ListWeldingStiffenerResults> { }
+    public class ListBowImpactStiffener : global::RuleInterfaces.RU_NAV.RuleObjectList<BowImpactStiffener, ListBowImpactStiffener> { }
+    public class ListConnectionStrengthData : global::RuleInterfaces.RU_NAV.RuleObjectList<ConnectionStrengthData, ListConnectionStrengthData> { }
+    public class ListConnectionStrengthDataImpact : global::RuleInterfaces.RU_NAV.RuleObjectList<ConnectionStrengthDataImpact, ListConnectionStrengthDataImpact> { }
+    public class ListEnumCSRHFatLoadCases : global::RuleInterfaces.RU_NAV.RuleObjectList<EnumCSRHFatLoadCases, ListEnumCSRHFatLoadCases> { }
+    public class ListHotSpotGeneral : global::RuleInterfaces.RU_NAV.RuleObjectList<HotSpotGeneral, ListHotSpotGeneral> { }
+    public class ListHotSpotLoadCase : global::RuleInterfaces.RU_NAV.RuleObjectList<HotSpotLoadCase, ListHotSpotLoadCase> { }
+    public class ListHotSpotLoadCondition : global::RuleInterfaces.RU_NAV.RuleObjectList<HotSpotLoadCondition, ListHotSpotLoadCondition> { }
+    public class ListIceClassFrameResult : global::RuleInterfaces.RU_NAV.RuleObjectList<IceClassFrameResult, ListIceClassFrameResult> { }
+    public class ListMainFrameBracketYieldingResults : global::RuleInterfaces.RU_NAV.RuleObjectList<MainFrameBracketYieldingResults, ListMainFrameBracketYieldingResults> { }
+    public class ListMainFrameBucklingResults : global::RuleInterfaces.RU_NAV.RuleObjectList<MainFrameBucklingResults, ListMainFrameBucklingResults> { }
+    public class ListMainFrameIntermediateBucklingResults : global::RuleInterfaces.RU_NAV.RuleObjectList<MainFrameIntermediateBucklingResults, ListMainFrameIntermediateBucklingResults> { }
+    public class ListMainFrameYieldingResults : global::RuleInterfaces.RU_NAV.RuleObjectList<MainFrameYieldingResults, ListMainFrameYieldingResults> { }
+    public class ListPolarClassFrameResult : global::RuleInterfaces.RU_NAV.RuleObjectList<PolarClassFrameResult, ListPolarClassFrameResult> { }
+    public class ListPressureData : global::RuleInterfaces.RU_NAV.RuleObjectList<PressureData, ListPressureData> { }
+    public class ListScantlingPlateSummary : global::RuleInterfaces.RU_NAV.RuleObjectList<ScantlingPlateSummary, ListScantlingPlateSummary> { }
+    public class ListScantlingTrvStiffenerSummary : global::RuleInterfaces.RU_NAV.RuleObjectList<ScantlingTrvStiffenerSummary, ListScantlingTrvStiffenerSummary> { }
+    public class ListStiffenerBucklingResults : global::RuleInterfaces.RU_NAV.RuleObjectList<StiffenerBucklingResults, ListStiffenerBucklingResults> { }
+    public class ListStiffenerBucklingSummary : global::RuleInterfaces.RU_NAV.RuleObjectList<StiffenerBucklingSummary, ListStiffenerBucklingSummary> { }
+    public class ListStiffenerIntermediateBucklingResults : global::RuleInterfaces.RU_NAV.RuleObjectList<StiffenerIntermediateBucklingResults, ListStiffenerIntermediateBucklingResults> { }
+    public class ListStiffenerMinThicknessResults : global::RuleInterfaces.RU_NAV.RuleObjectList<StiffenerMinThicknessResults, ListStiffenerMinThicknessResults> { }
+    public class ListStiffenerOfIndependentGasTankResult : global::RuleInterfaces.RU_NAV.RuleObjectList<StiffenerOfIndependentGasTankResult, ListStiffenerOfIndependentGasTankResult> { }
+    public class ListStiffenerSeaImpactResult : global::RuleInterfaces.RU_NAV.RuleObjectList<StiffenerSeaImpactResult, ListStiffenerSeaImpactResult> { }
+    public class ListStiffenerSlendernessResults : global::RuleInterfaces.RU_NAV.RuleObjectList<StiffenerSlendernessResults, ListStiffenerSlendernessResults> { }
+    public class ListStiffenerYieldingResults : global::RuleInterfaces.RU_NAV.RuleObjectList<StiffenerYieldingResults, ListStiffenerYieldingResults> { }
+    public class ListWeldingStiffenerResults : global::RuleInterfaces.RU_NAV.RuleObjectList<WeldingStiffenerResults, ListWeldingStiffenerResults> { }
     [Serializable] public class MainFrameBracketYieldingResults : global::RuleInterfaces.MELVENIX_RV5.MainFrameBracketYieldingResults { }
     [Serializable] public class MainFrameBucklingResults : global::RuleInterfaces.MELVENIX_RV5.MainFrameBucklingResults { }
     [Serializable] public class MainFrameIntermediateBucklingResults : global::RuleInterfaces.MELVENIX_RV5.MainFrameIntermediateBucklingResults { }

@@ -7,11 +7,11 @@ namespace RuleInterfaces.MELVENIX_RV5
 {
     /// <summary>Intermediate stiffener buckling values per load case (RU_NAV's RUSHIP row).</summary>
     [Serializable] public class StiffenerIntermediateBucklingResults : global::RuleInterfaces.RU_NAV.StiffenerIntermediateBucklingResultsRUSHIP { }
-    public class ListStiffenerIntermediateBucklingResults : RuleObjectList<StiffenerIntermediateBucklingResults, ListStiffenerIntermediateBucklingResults> { }
+    public class ListStiffenerIntermediateBucklingResults : global::RuleInterfaces.RU_NAV.RuleObjectList<StiffenerIntermediateBucklingResults, ListStiffenerIntermediateBucklingResults> { }
 
     /// <summary>Corrosion additions of a plate, current and adjacent compartment (CSR-H's Pc row).</summary>
     [Serializable] public class CorrosionAdditionPlateEx : global::RuleInterfaces.CSRH.CorrosionAdditionPcPlateEx { }
-    public class ListCorrosionAdditionPlateEx : RuleObjectList<CorrosionAdditionPlateEx, ListCorrosionAdditionPlateEx> { }
+    public class ListCorrosionAdditionPlateEx : global::RuleInterfaces.RU_NAV.RuleObjectList<CorrosionAdditionPlateEx, ListCorrosionAdditionPlateEx> { }
 
     /// <summary>Corrosion additions of an EPP plate (same columns as a plate).</summary>
     [Serializable] public class EPPCorrosionAdditionPlateEx : global::RuleInterfaces.CSRH.CorrosionAdditionPcPlateEx { }
@@ -37,9 +37,9 @@ namespace RuleInterfaces.MELVENIX_RV5
             set { _ZPos = value; }
         }
     }
-    public class ListCorrosionAdditionStiffenerEx : RuleObjectList<CorrosionAdditionStiffenerEx, ListCorrosionAdditionStiffenerEx> { }
+    public class ListCorrosionAdditionStiffenerEx : global::RuleInterfaces.RU_NAV.RuleObjectList<CorrosionAdditionStiffenerEx, ListCorrosionAdditionStiffenerEx> { }
 
-    public class ListConversionStiffenerResults : RuleObjectList<ConversionStiffenerResults, ListConversionStiffenerResults> { }
+    public class ListConversionStiffenerResults : global::RuleInterfaces.RU_NAV.RuleObjectList<ConversionStiffenerResults, ListConversionStiffenerResults> { }
 
     /// <summary>Torsional (warping) properties at one point of the cross-section.</summary>
     [Serializable]
@@ -69,5 +69,5 @@ namespace RuleInterfaces.MELVENIX_RV5
         [Name("S omega n50"), ParameterType("System.Double"), ColumnType("1"), NumberOfDecimals("3"), TargetColumn("-1"), ColumnVisible("0"), Description("Static sectorial moment at the point")]
         public double S_omegai_n50 { get; set; }
     }
-    public class ListTorsionalPropertiesPoint : RuleObjectList<TorsionalPropertiesPoint, ListTorsionalPropertiesPoint> { }
+    public class ListTorsionalPropertiesPoint : global::RuleInterfaces.RU_NAV.RuleObjectList<TorsionalPropertiesPoint, ListTorsionalPropertiesPoint> { }
 }

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace RuleInterfaces.MELVENIX_RV5
+namespace RuleInterfaces.RU_NAV
 {
     /// <summary>
     /// Typed list of rule objects with the conversions the rules runtime uses: from and to untyped object

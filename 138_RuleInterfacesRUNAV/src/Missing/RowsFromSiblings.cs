@@ -1,0 +1,34 @@
+// RU_NAV rows that RU_NAV's lists and report (069) name in this namespace but that the sibling rule
+// projects hold: each is the sibling row of the same name (same columns and metadata).
+using System;
+
+namespace RuleInterfaces.RU_NAV
+{
+    [Serializable] public class PlateBucklingSummary : global::RuleInterfaces.HSLC.PlateBucklingSummary { }
+    [Serializable] public class PlateBucklingResults : global::RuleInterfaces.HSLC.PlateBucklingResults { }
+    [Serializable] public class StiffenerBucklingResults : global::RuleInterfaces.HSLC.StiffenerBucklingResults { }
+    [Serializable] public class SigmaVRequirement : global::RuleInterfaces.HSLC.SigmaVRequirement { }
+    [Serializable] public class SigmaLRequirement : global::RuleInterfaces.HSLC.SigmaLRequirement { }
+    [Serializable] public class HGSectModReq : global::RuleInterfaces.GALRETO.HGSectModReq { }
+    [Serializable] public class Message : global::RuleInterfaces.GALRETO.Message { }
+    [Serializable] public class PlateSeaImpactResult : global::RuleInterfaces.GALRETO.PlateSeaImpactResult { }
+    [Serializable] public class StiffenerSeaImpactResult : global::RuleInterfaces.GALRETO.StiffenerSeaImpactResult { }
+    [Serializable] public class WeightSummaryLong : global::RuleInterfaces.GALRETO.WeightSummaryLong { }
+    [Serializable] public class WeightSummaryTrv : global::RuleInterfaces.GALRETO.WeightSummaryTrv { }
+    [Serializable] public class PlateGrabResults : global::RuleInterfaces.CSRH.PlateGrabResults { }
+    [Serializable] public class ShearStressRequirement : global::RuleInterfaces.CSRH.ShearStressRequirement { }
+    [Serializable] public class StiffenerBucklingSummary : global::RuleInterfaces.CSRH.StiffenerBucklingSummary { }
+    [Serializable] public class PlateSlendernessResults : global::RuleInterfaces.CSRH.PlateSlendernessResults { }
+
+    public class ListHGSectModReq : RuleObjectList<HGSectModReq, ListHGSectModReq> { }
+    public class ListMessage : RuleObjectList<Message, ListMessage> { }
+    public class ListPlateGrabResults : RuleObjectList<PlateGrabResults, ListPlateGrabResults> { }
+    public class ListPlateSeaImpactResult : RuleObjectList<PlateSeaImpactResult, ListPlateSeaImpactResult> { }
+    public class ListPlateSlendernessResults : RuleObjectList<PlateSlendernessResults, ListPlateSlendernessResults> { }
+    public class ListPlateYieldingResults : RuleObjectList<PlateYieldingResults, ListPlateYieldingResults> { }
+    public class ListShearStressRequirement : RuleObjectList<ShearStressRequirement, ListShearStressRequirement> { }
+    public class ListStiffenerBucklingSummary : RuleObjectList<StiffenerBucklingSummary, ListStiffenerBucklingSummary> { }
+    public class ListStiffenerSeaImpactResult : RuleObjectList<StiffenerSeaImpactResult, ListStiffenerSeaImpactResult> { }
+    public class ListWeightSummaryLong : RuleObjectList<WeightSummaryLong, ListWeightSummaryLong> { }
+    public class ListWeightSummaryTrv : RuleObjectList<WeightSummaryTrv, ListWeightSummaryTrv> { }
+}
