@@ -43,7 +43,7 @@ public bool PulsNonLinCheck_Func_LinOK_Stiff_Executed=false;
 			get { return rts; }
 			set { rts = value; }
 		}
-		public bool func_LinOK_Unstiff(GALDALOR.ShipRules.Common.Puls.U3Element unstiffPlate)
+		public bool func_LinOK_Unstiff(GALDALOR.ShipRules.Common.Puls.U3ElementInterface unstiffPlate)
 		{
 			bool __outcome = false; 
 			
@@ -117,7 +117,7 @@ public bool PulsNonLinCheck_Func_LinOK_Stiff_Executed=false;
 			}
 			return __outcome;
 		}
-		public bool func_LinOK_Stiff(GALDALOR.ShipRules.Common.Puls.S3Element stiffPlate)		{
+		public bool func_LinOK_Stiff(GALDALOR.ShipRules.Common.Puls.S3ElementInterface stiffPlate)		{
 			bool __outcome = false; 
 			
 			var __saveExhaustiveEvaluation = (rts != null ? rts.ExhaustiveEvaluation : false);
@@ -276,9 +276,9 @@ public bool PulsNonLinCheck_Func_LinOK_Stiff_Executed=false;
         }
 
 
-        public static bool Prep(ref string inputFile, ref GALDALOR.ShipRules.Common.Puls.ListS3Element S3array, ref Allegro.TaskExecution.RuleErrorList pulsErrorList, ref string HDF5Path, ref int icounter, GALDALOR.ShipRules.Common.IRuleService Service = null)
+        public static bool Prep(ref string inputFile, ref GALDALOR.ShipRules.Common.Puls.ListS3ElementInterface S3array, ref Allegro.TaskExecution.RuleErrorList pulsErrorList, ref string HDF5Path, ref int icounter, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
-            S3array = new GALDALOR.ShipRules.Common.Puls.ListS3Element();
+            S3array = new GALDALOR.ShipRules.Common.Puls.ListS3ElementInterface();
 
             System.Console.WriteLine("CalculateS3-nonlin-check-task model started.");
 
@@ -293,7 +293,7 @@ public bool PulsNonLinCheck_Func_LinOK_Stiff_Executed=false;
 					return true;
         }
         
-        public static bool Init(ref int icounter, ref GALDALOR.ShipRules.Common.Puls.S3Element S3Plate, ref int tempLinearCalc, GALDALOR.ShipRules.Common.IRuleService Service = null)
+        public static bool Init(ref int icounter, ref GALDALOR.ShipRules.Common.Puls.S3ElementInterface S3Plate, ref int tempLinearCalc, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
             icounter = icounter + 1;
             // Progress is printed only at exact multiples of 1000 up to 8000. Because the counter
@@ -315,14 +315,14 @@ public bool PulsNonLinCheck_Func_LinOK_Stiff_Executed=false;
             return true;
         }
         
-        public static bool func_LinOK_Stiff(ref GALDALOR.ShipRules.Common.Puls.S3Element S3Plate, GALDALOR.ShipRules.Common.IRuleService Service = null)
+        public static bool func_LinOK_Stiff(ref GALDALOR.ShipRules.Common.Puls.S3ElementInterface S3Plate, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
             Rules.func_LinOK_Stiff (S3Plate);
 
 			return true;
         }
         
-        public static bool Reset_RerunFlag(ref GALDALOR.ShipRules.Common.Puls.S3Element S3Plate, GALDALOR.ShipRules.Common.IRuleService Service = null)
+        public static bool Reset_RerunFlag(ref GALDALOR.ShipRules.Common.Puls.S3ElementInterface S3Plate, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
             S3Plate.ReRunFlag = 0;
             return true;
@@ -344,7 +344,7 @@ public bool PulsNonLinCheck_Func_LinOK_Stiff_Executed=false;
 			string inputFile = inputFileParam;
 			string outputFile = outputFileParam;
 
-			ListS3Element S3array = null;
+			ListS3ElementInterface S3array = null;
 			RuleErrorList pulsErrorList = null;
 			string HDF5Path = "";
 
@@ -362,13 +362,13 @@ public bool PulsNonLinCheck_Func_LinOK_Stiff_Executed=false;
 
 			// The reader replaces S3array in the context, so the list has to be fetched again
 			// before it is counted.
-			S3array = (ListS3Element)executionContext1["S3array"];
+			S3array = (ListS3ElementInterface)executionContext1["S3array"];
 			iLoop_Endpoint = S3array.Count;
 
 			//ExecutePulsS3CapacityModelsNew call:
 			System.Threading.Tasks.Parallel.For(0,iLoop_Endpoint, (iLoop_Start) =>
 	        {
-				S3Element tempS3Element = null;
+				S3ElementInterface tempS3Element = null;
 					tempS3Element = S3array[iLoop_Start];
 
 					int tempLinearCalc = 0;
@@ -382,7 +382,7 @@ public bool PulsNonLinCheck_Func_LinOK_Stiff_Executed=false;
 					((Allegro.TaskExecution.Task)new ExecutePulsS3CapacityModelsNew() {S3Plate = "S3Plate", ErrorList = "pulsErrorList"}).Execute((IExecutionContext)ExecutePulsS3CapacityModelsNewexecutionContext);
 					// The element and the error list are read back because the task may put new
 					// objects into the context.
-					tempS3Element = (S3Element)ExecutePulsS3CapacityModelsNewexecutionContext["S3Plate"];
+					tempS3Element = (S3ElementInterface)ExecutePulsS3CapacityModelsNewexecutionContext["S3Plate"];
 					pulsErrorList = (RuleErrorList)ExecutePulsS3CapacityModelsNewexecutionContext["pulsErrorList"];
 
 					// Only panels read with LinearCalculation == 2 reach the stiffened check. Init
@@ -399,7 +399,7 @@ public bool PulsNonLinCheck_Func_LinOK_Stiff_Executed=false;
 								executionContext3["S3Plate"] = tempS3Element;
 								executionContext3["pulsErrorList"] = pulsErrorList;
 								((Allegro.TaskExecution.Task)new ExecutePulsS3CapacityModelsNew() {S3Plate = "S3Plate", ErrorList = "pulsErrorList"}).Execute((IExecutionContext)executionContext3);
-								tempS3Element = (S3Element)executionContext3["S3Plate"];
+								tempS3Element = (S3ElementInterface)executionContext3["S3Plate"];
 								pulsErrorList = (RuleErrorList)executionContext3["pulsErrorList"];
 							}
 						}

@@ -44,7 +44,7 @@ namespace Scripting {
     /// <summary>
     /// This is a predicate used to check if this PULS unstiffened plate model is valid compared to AutoForm.
     /// </summary>
-    public bool func_LinOK_Unstiff(GALDALOR.ShipRules.Common.Puls.U3Element unstiffPlate) {
+    public bool func_LinOK_Unstiff(GALDALOR.ShipRules.Common.Puls.U3ElementInterface unstiffPlate) {
       bool __result = false;
       if (rts != null) {
         bool exhaustive_eval = rts.ExhaustiveEvaluation;
@@ -120,7 +120,7 @@ namespace Scripting {
     /// <summary>
     /// This is a predicate used to check if this PULS stiffened plate model is valid compared to AutoForm.
     /// </summary>
-    public bool func_LinOK_Stiff(GALDALOR.ShipRules.Common.Puls.S3Element stiffPlate) {
+    public bool func_LinOK_Stiff(GALDALOR.ShipRules.Common.Puls.S3ElementInterface stiffPlate) {
       bool __result = false;
       if (rts != null) {
         bool exhaustive_eval = rts.ExhaustiveEvaluation;
@@ -243,7 +243,7 @@ namespace Scripting {
 
   /// <summary>
   /// 
-  /// Description: The full calculation using ListS3Element.
+  /// Description: The full calculation using ListS3ElementInterface.
   /// 
   /// </summary>
   
@@ -257,10 +257,10 @@ namespace Scripting {
       }
     }
 	public static bool Prep( 
-		  ref GALDALOR.ShipRules.Common.Puls.ListS3Element S3array ,  ref GALDALOR.ShipRules.Common.Puls.ListPulsCalculationMessages PulsCalculationMessagesArray ,  ref Allegro.TaskExecution.RuleErrorList pulsErrorList ,  
+		  ref GALDALOR.ShipRules.Common.Puls.ListS3ElementInterface S3array ,  ref GALDALOR.ShipRules.Common.Puls.ListPulsCalculationMessages PulsCalculationMessagesArray ,  ref Allegro.TaskExecution.RuleErrorList pulsErrorList ,  
           ref int icounter ,  GALDALOR.ShipRules.Common.IRuleService Service = null){
 		// ArrayFunctionBody
-		S3array = new GALDALOR.ShipRules.Common.Puls.ListS3Element();
+		S3array = new GALDALOR.ShipRules.Common.Puls.ListS3ElementInterface();
 		PulsCalculationMessagesArray = new GALDALOR.ShipRules.Common.Puls.ListPulsCalculationMessages();
 		  System.Console.WriteLine("CalculateS3-task model started."); 
 		  // Service must be non-null here. RunLinkCompiled replaces a null Service with
@@ -270,7 +270,7 @@ namespace Scripting {
 		  icounter = 0;
 	    return true;
 	}
-	public static bool Debug_info( ref string inputFile ,  ref GALDALOR.ShipRules.Common.Puls.ListS3Element S3array ,  
+	public static bool Debug_info( ref string inputFile ,  ref GALDALOR.ShipRules.Common.Puls.ListS3ElementInterface S3array ,  
           GALDALOR.ShipRules.Common.IRuleService Service = null){
 		  System.Console.WriteLine( S3array.Count.ToString() +" lines from input file ("+inputFile);
 	    return true;
@@ -285,7 +285,7 @@ namespace Scripting {
 			}
 	    return true;
 	}
-	public static bool create_new_messages_instance( ref GALDALOR.ShipRules.Common.Puls.ListPulsCalculationMessages PulsCalculationMessagesArray ,  ref GALDALOR.ShipRules.Common.Puls.S3Element S3Plate ,  ref GALDALOR.ShipRules.Common.Puls.PulsCalculationMessages calculationMessages ,  
+	public static bool create_new_messages_instance( ref GALDALOR.ShipRules.Common.Puls.ListPulsCalculationMessages PulsCalculationMessagesArray ,  ref GALDALOR.ShipRules.Common.Puls.S3ElementInterface S3Plate ,  ref GALDALOR.ShipRules.Common.Puls.PulsCalculationMessages calculationMessages ,  
           GALDALOR.ShipRules.Common.IRuleService Service = null){
 		// MemberFunctionBody
 		calculationMessages = new GALDALOR.ShipRules.Common.Puls.PulsCalculationMessages();
@@ -295,7 +295,7 @@ namespace Scripting {
 		    ( PulsCalculationMessagesArray).Add( calculationMessages);
 	    return true;
 	}
-	public static bool prepare_parameters( ref GALDALOR.ShipRules.Common.Puls.S3Element S3Plate ,  ref int errorCode ,  ref string errorString ,  
+	public static bool prepare_parameters( ref GALDALOR.ShipRules.Common.Puls.S3ElementInterface S3Plate ,  ref int errorCode ,  ref string errorString ,  
           GALDALOR.ShipRules.Common.IRuleService Service = null){
 		// Member Path
 		errorCode = S3Plate.ErrorCode;
@@ -308,7 +308,7 @@ namespace Scripting {
 		calculationMessages.Error = errorString;
 	    return true;
 	}
-	public static bool prepare_parameters6de622a2_8f00_4db2_87d9_5fb1285a8983( ref GALDALOR.ShipRules.Common.Puls.S3Element S3Plate ,  ref string warningString ,  ref int warningCode ,  
+	public static bool prepare_parameters6de622a2_8f00_4db2_87d9_5fb1285a8983( ref GALDALOR.ShipRules.Common.Puls.S3ElementInterface S3Plate ,  ref string warningString ,  ref int warningCode ,  
           GALDALOR.ShipRules.Common.IRuleService Service = null){
 		// Member Path
 		warningCode = S3Plate.WarningCode;
@@ -330,7 +330,7 @@ namespace Scripting {
           GALDALOR.ShipRules.Common.IRuleService Service = null){
 		// Task AssignmentBlock
 		Allegro.TaskExecution.BasicTaskExecutionContext context = null;
-		GALDALOR.ShipRules.Common.Puls.ListS3Element S3array = null;
+		GALDALOR.ShipRules.Common.Puls.ListS3ElementInterface S3array = null;
 		GALDALOR.ShipRules.Common.Puls.ListPulsCalculationMessages PulsCalculationMessagesArray = null;
 		Allegro.TaskExecution.RuleErrorList pulsErrorList = null;
 		int icounter = 0;
@@ -363,9 +363,9 @@ namespace Scripting {
 		context["sepChar"] = sepChar;
 		// Task Assignment
 		tReadRuleObjectsFromTextFile.ItemsSeperatorChar = "sepChar";
-		// S3Element
+		// S3ElementInterface
 		// Task Assignment
-		tReadRuleObjectsFromTextFile.ListRowInterfaceId = "S3Element";
+		tReadRuleObjectsFromTextFile.ListRowInterfaceId = "S3ElementInterface";
 		// S3array
 		// Task Assignment
 		context["S3array"] = S3array;
@@ -377,12 +377,12 @@ namespace Scripting {
 		}
 		// The list is read back from the context because the read task fills the entry under that
 		// key. The local reference set before Execute is not relied on.
-		S3array = (GALDALOR.ShipRules.Common.Puls.ListS3Element)context["S3array"];
+		S3array = (GALDALOR.ShipRules.Common.Puls.ListS3ElementInterface)context["S3array"];
 		Debug_info( ref inputFile ,  ref S3array,  Service);
 		for( int i = 0; i < S3array.Count ; i++) { // Start of For-loop
 		// Foreach
 		// itemroot
-		GALDALOR.ShipRules.Common.Puls.S3Element S3Plate = null;
+		GALDALOR.ShipRules.Common.Puls.S3ElementInterface S3Plate = null;
 		// The counter is incremented before the calculation, so the progress number includes the
 		// panel now being processed.
 		S3Plate = S3array[ Convert.ToInt32 (i)];
@@ -414,7 +414,7 @@ namespace Scripting {
 		}
 		// The plate and error list are read back after the task runs. Later steps use what the
 		// calculation left in the context, including ErrorCode and WarningCode.
-		S3Plate = (GALDALOR.ShipRules.Common.Puls.S3Element)context["S3Plate"];
+		S3Plate = (GALDALOR.ShipRules.Common.Puls.S3ElementInterface)context["S3Plate"];
 		pulsErrorList = (Allegro.TaskExecution.RuleErrorList)context["pulsErrorList"];
 		// A messages entry is added for every panel, even one with no error or warning. This keeps
 		// one messages row per panel, named by PanelName.

@@ -54,7 +54,7 @@ namespace Scripting
 			set {rts = value;}
 		}
 
-		 public bool func_LinOK_Unstiff(GALDALOR.ShipRules.Common.Puls.U3Element unstiffPlate)
+		 public bool func_LinOK_Unstiff(GALDALOR.ShipRules.Common.Puls.U3ElementInterface unstiffPlate)
 		        {
 			bool rval = false;
 			if (rts != null) {
@@ -142,7 +142,7 @@ unstiffPlate.LinearCalculation = 0; 				}
 			return rval;
 		}
 
-		 public bool func_LinOK_Stiff(GALDALOR.ShipRules.Common.Puls.S3Element stiffPlate)
+		 public bool func_LinOK_Stiff(GALDALOR.ShipRules.Common.Puls.S3ElementInterface stiffPlate)
 		        {
 			bool rval = false;
 			if (rts != null) {

@@ -28,18 +28,18 @@ namespace Scripting
 		/// Service must be non-null here because its ErrorList is read. RunLinkCompiled supplies
 		/// the global service when none is passed.
 		/// </summary>
-		public static bool Prep(ref GALDALOR.ShipRules.Common.Puls.ListU3Element U3array, ref GALDALOR.ShipRules.Common.Puls.ListPulsCalculationMessages PulsCalculationMessagesArray, ref Allegro.TaskExecution.RuleErrorList pulsErrorList, GALDALOR.ShipRules.Common.IRuleService Service = null)
+		public static bool Prep(ref GALDALOR.ShipRules.Common.Puls.ListU3ElementInterface U3array, ref GALDALOR.ShipRules.Common.Puls.ListPulsCalculationMessages PulsCalculationMessagesArray, ref Allegro.TaskExecution.RuleErrorList pulsErrorList, GALDALOR.ShipRules.Common.IRuleService Service = null)
 		{
 			// Fresh lists are created on every run, so results from a previous run never carry
 			// over.
-			U3array = new GALDALOR.ShipRules.Common.Puls.ListU3Element();
+			U3array = new GALDALOR.ShipRules.Common.Puls.ListU3ElementInterface();
 			PulsCalculationMessagesArray = new GALDALOR.ShipRules.Common.Puls.ListPulsCalculationMessages();
 			Console.WriteLine("CalculateU3-task model started.");
 			pulsErrorList = Service.ErrorList;
 			return true;
 		}
 
-		public static bool create_new_messages_instance(ref GALDALOR.ShipRules.Common.Puls.ListPulsCalculationMessages PulsCalculationMessagesArray, ref GALDALOR.ShipRules.Common.Puls.U3Element U3Plate, ref GALDALOR.ShipRules.Common.Puls.PulsCalculationMessages calculationMessages, GALDALOR.ShipRules.Common.IRuleService Service = null)
+		public static bool create_new_messages_instance(ref GALDALOR.ShipRules.Common.Puls.ListPulsCalculationMessages PulsCalculationMessagesArray, ref GALDALOR.ShipRules.Common.Puls.U3ElementInterface U3Plate, ref GALDALOR.ShipRules.Common.Puls.PulsCalculationMessages calculationMessages, GALDALOR.ShipRules.Common.IRuleService Service = null)
 		{
 			// One message record is added per panel, even when it has neither error nor warning,
 			// so the message file lines up one to one with the plates.
@@ -49,7 +49,7 @@ namespace Scripting
 			return true;
 		}
 
-		public static bool prepare_parameters(ref GALDALOR.ShipRules.Common.Puls.U3Element U3Plate, ref int errorCode, ref string errorString, GALDALOR.ShipRules.Common.IRuleService Service = null)
+		public static bool prepare_parameters(ref GALDALOR.ShipRules.Common.Puls.U3ElementInterface U3Plate, ref int errorCode, ref string errorString, GALDALOR.ShipRules.Common.IRuleService Service = null)
 		{
 			errorCode = U3Plate.ErrorCode;
 			errorString = "";
@@ -62,7 +62,7 @@ namespace Scripting
 			return true;
 		}
 
-		public static bool prepare_parametersa4d14f39_bc5b_4ef6_969e_133b6020939b(ref GALDALOR.ShipRules.Common.Puls.U3Element U3Plate, ref string warningString, ref int warningCode, GALDALOR.ShipRules.Common.IRuleService Service = null)
+		public static bool prepare_parametersa4d14f39_bc5b_4ef6_969e_133b6020939b(ref GALDALOR.ShipRules.Common.Puls.U3ElementInterface U3Plate, ref string warningString, ref int warningCode, GALDALOR.ShipRules.Common.IRuleService Service = null)
 		{
 			warningCode = U3Plate.WarningCode;
 			warningString = "";
@@ -75,7 +75,7 @@ namespace Scripting
 			return true;
 		}
 
-		public static bool Debug_info(ref GALDALOR.ShipRules.Common.Puls.ListU3Element U3array, GALDALOR.ShipRules.Common.IRuleService Service = null)
+		public static bool Debug_info(ref GALDALOR.ShipRules.Common.Puls.ListU3ElementInterface U3array, GALDALOR.ShipRules.Common.IRuleService Service = null)
 		{
 			Console.WriteLine("U3array.Count = " + U3array.Count.ToString());
 			return true;
@@ -85,28 +85,28 @@ namespace Scripting
 		{
 			// Fall back to the global service so that Prep can read ErrorList.
 			Service = Service ?? GALDALOR.ShipRules.Common.TaskDiagramBase.GlobalService;
-			GALDALOR.ShipRules.Common.Puls.ListU3Element U3array = null;
+			GALDALOR.ShipRules.Common.Puls.ListU3ElementInterface U3array = null;
 			GALDALOR.ShipRules.Common.Puls.ListPulsCalculationMessages PulsCalculationMessagesArray = null;
 			Allegro.TaskExecution.RuleErrorList pulsErrorList = null;
 			Prep(ref U3array,ref PulsCalculationMessagesArray,ref pulsErrorList, Service);
 			// Task parameters are bound by name. Each property holds the context key, such as
 			// "U3array", and the value is stored under that key.
-			var task_Last_Task_exc_ctxt = new GALDALOR.BRIX.Rules.Tasks.DualRuleTaskExecutionContext();var task_Last_Task = new GALDALOR.ShipRules.Common.ReadRuleObjectsFromTextFile();task_Last_Task_exc_ctxt["inputFile"] = inputFile;task_Last_Task.ArrayInputTextFile = "inputFile";task_Last_Task_exc_ctxt["sepChar"] = sepChar;task_Last_Task.ItemsSeperatorChar = "sepChar";task_Last_Task.ListRowInterfaceId = "U3Element";task_Last_Task_exc_ctxt["U3array"] = U3array;task_Last_Task.ItemsListArrayName = "U3array";task_Last_Task.Execute(task_Last_Task_exc_ctxt);
+			var task_Last_Task_exc_ctxt = new GALDALOR.BRIX.Rules.Tasks.DualRuleTaskExecutionContext();var task_Last_Task = new GALDALOR.ShipRules.Common.ReadRuleObjectsFromTextFile();task_Last_Task_exc_ctxt["inputFile"] = inputFile;task_Last_Task.ArrayInputTextFile = "inputFile";task_Last_Task_exc_ctxt["sepChar"] = sepChar;task_Last_Task.ItemsSeperatorChar = "sepChar";task_Last_Task.ListRowInterfaceId = "U3ElementInterface";task_Last_Task_exc_ctxt["U3array"] = U3array;task_Last_Task.ItemsListArrayName = "U3array";task_Last_Task.Execute(task_Last_Task_exc_ctxt);
 			// Read the list back from the context, because the read task can replace the instance
 			// that was passed in.
-			U3array = (GALDALOR.ShipRules.Common.Puls.ListU3Element)task_Last_Task_exc_ctxt["U3array"];
+			U3array = (GALDALOR.ShipRules.Common.Puls.ListU3ElementInterface)task_Last_Task_exc_ctxt["U3array"];
 			// The count is fixed before the loop and the list is not changed inside it.
 			int hereLoopCounter_here_For_Each = (int)(U3array).Count;
 			for (int i_here_For_Each = 0; i_here_For_Each < hereLoopCounter_here_For_Each; i_here_For_Each++) //for
 			{
-				GALDALOR.ShipRules.Common.Puls.U3Element U3Plate = null;
+				GALDALOR.ShipRules.Common.Puls.U3ElementInterface U3Plate = null;
 				U3Plate = (U3array)[i_here_For_Each];
 				GALDALOR.ShipRules.Common.Puls.PulsCalculationMessages calculationMessages = null;
 				var task_Do_predefined_Calculations_exc_ctxt = new GALDALOR.BRIX.Rules.Tasks.DualRuleTaskExecutionContext();var task_Do_predefined_Calculations = new GALDALOR.ShipRules.Common.Puls.ExecuteU3PulsCapacityModelsNew();task_Do_predefined_Calculations_exc_ctxt["U3Plate"] = U3Plate;task_Do_predefined_Calculations.U3Plate = "U3Plate";task_Do_predefined_Calculations_exc_ctxt["pulsErrorList"] = pulsErrorList;task_Do_predefined_Calculations.ErrorList = "pulsErrorList";task_Do_predefined_Calculations.Execute(task_Do_predefined_Calculations_exc_ctxt);
 				// The plate and the shared error list are taken back from the context after the
 				// calculation. The error and warning codes checked below come from this updated
 				// plate.
-				U3Plate = (GALDALOR.ShipRules.Common.Puls.U3Element)task_Do_predefined_Calculations_exc_ctxt["U3Plate"];pulsErrorList = (Allegro.TaskExecution.RuleErrorList)task_Do_predefined_Calculations_exc_ctxt["pulsErrorList"];
+				U3Plate = (GALDALOR.ShipRules.Common.Puls.U3ElementInterface)task_Do_predefined_Calculations_exc_ctxt["U3Plate"];pulsErrorList = (Allegro.TaskExecution.RuleErrorList)task_Do_predefined_Calculations_exc_ctxt["pulsErrorList"];
 				// The message record is created after the calculation so that it uses the final
 				// PanelName.
 				create_new_messages_instance(ref PulsCalculationMessagesArray, ref U3Plate, ref calculationMessages, Service);
