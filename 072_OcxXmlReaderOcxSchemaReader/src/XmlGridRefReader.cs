@@ -43,19 +43,19 @@ namespace OcxXmlReader.OcxSchemaReader
                 return null;
             }
 
-            var limitingObject = new LimitingObject {ItemType = EnumLimitingObjectType.RefPlane};
+            var limitingObject = new LimitingObject {ItemType = EnumLimitingObjectType.GridRef};
             ReadOffset(limit, refPlane);
             limitingObject.RefPlane = refPlane;
 
             // Contour bounds exist from schema version 2 on and offset direction from version 4
             // on; older files leave them unset.
-            if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.Version_2))
+            if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V2))
             {
                 refPlane.ContourBounds = ReadXmlItem(limit,
                     "ocx:ContourBounds", ContourBoundsReader.ReadAction);
             }
 
-            if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.Version_4))
+            if (DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32))
             {
                 refPlane.OffsetDirection =
                     ReadXmlItem(limit, "ocx:OffsetDirection", Vector3DReader.ReadNormalizedAction);

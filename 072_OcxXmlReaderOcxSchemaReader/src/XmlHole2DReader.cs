@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using OcxConceptModel.OcxConceptModel.Methods.ExtensionMethods;
 using System.Xml;
 using OcxConceptModel.Interfaces;
 using OcxConceptModel.OcxConceptModel;
@@ -47,6 +49,15 @@ namespace OcxXmlReader.OcxSchemaReader
             return hole2D;
         }
 
+        /// <summary>
+        /// The hole of the hole-shape catalogue that a HoleRef points at; null when none matches.
+        /// </summary>
+        public Hole2D ReadHoleRef(XmlNode holeRefNode)
+        {
+            var holeRef = ReaderFactory.Create<XmlOcxItemPtrReader>().ReadAsItemPtr<OcxItemPtr>(holeRefNode);
+            return GetDexHole2Ds()?.FirstOrDefault(hole => holeRef.IsPointerTo(hole));
+        }
+
         private IEnumerable<Hole2D> GetDexHole2Ds()
         {
             return DexDocumentContainer.HoleShapeCatalogue.Hole2D;
@@ -62,7 +73,7 @@ namespace OcxXmlReader.OcxSchemaReader
                          || TryToGetChildNode(dexHole, "ocx:SymmetricalHole", out _)
                          || TryToGetChildNode(dexHole, "ocx:RectangularMickeyMouseEars", out _)
                          || DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(
-                             OcxConceptModel.OcxConceptModel.Enums.OcxSchemaVersion.Version_4) &&
+                             OcxConceptModel.OcxConceptModel.Enums.OcxSchemaVersion.V32) &&
                          TryToGetChildNode(dexHole, "ocx:Ellipse", out _);
 
             return result;

@@ -48,7 +48,7 @@ namespace OcxXmlReader.OcxSchemaReader
             
             // The orientationRule attribute exists only from schema version 4; older files leave
             // it null, which makes OrientationRule fall back to None.
-            string orientationRuleString = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.Version4)
+            string orientationRuleString = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32)
                 ? ReadStringAttribute(ocxStiffener, "ocx:orientationRule", "")
                 : null;
             
@@ -78,7 +78,7 @@ namespace OcxXmlReader.OcxSchemaReader
                 FlangeContours = ReadGeo && !ForViewerLight()
                     ? ReadXmlCollection(ocxStiffener, "ocx:FlangeContour", _contour3DReader.ReadAction, true) : null,
                 ExternalGeometryRef = ReadXmlItem(ocxStiffener, "ocx:ExternalGeometryRef", _externalGeometryRefReader.ReadAction),
-                OrientationRule = orientationRuleString  != null && OrientationRuleParser.TryParse(orientationRuleString, out OrientationRule parsedOrientationRule) ? parsedOrientationRule : OrientationRule.None,
+                OrientationRule = orientationRuleString  != null && OrientationRuleParser.TryParse(orientationRuleString, out OrientationRule parsedOrientationRule) ? parsedOrientationRule : OrientationRule.Undefined,
                 Normal = ReadBoolAttribute(ocxStiffener, "normal")
             };
 

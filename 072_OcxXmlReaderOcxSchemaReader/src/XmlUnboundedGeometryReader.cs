@@ -42,7 +42,7 @@ namespace OcxXmlReader.OcxSchemaReader
             return new UnboundedGeometry
             {
                 NurbsSurface=ReadXmlCollection(geometry, "ocx:NURBSSurface", _nurbsSurfaceReader.ReadAction),
-                RefPlane = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.Version4)
+                RefPlane = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32)
                 ? ReadXmlCollection(geometry, "ocx:UnboundedGridRef", _refPlaneReader.ReadGridRefAction)
                 : ReadXmlCollection(geometry, "ocx:GridRef", _refPlaneReader.ReadGridRefAction),
                 Plane3D = ReadXmlCollection(geometry, "ocx:Plane3D", _plane3DReader.ReadAction),
@@ -50,7 +50,7 @@ namespace OcxXmlReader.OcxSchemaReader
                 Cone3D = ReadXmlCollection(geometry, "ocx:Cone3D", _cone3DReader.ReadAction),
                 Sphere3D = ReadXmlCollection(geometry, "ocx:Sphere3D", _sphere3DReader.ReadAction),
                 ExtrudedSurface = ReadXmlCollection(geometry, "ocx:ExtrudedSurface", _extrudedSurfaceReader.ReadAction),
-                SurfaceRefs = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.Version4)
+                SurfaceRefs = DexDocumentContainer.OcxSchemaVersion.IsLargerOrEqualTo(OcxSchemaVersion.V32)
                 ? ReadXmlCollection(geometry, "ocx:UnboundedSurfaceRef", SurfaceRefReadAction)
                 : ReadXmlCollection(geometry, "ocx:SurfaceRef", SurfaceRefReadAction)
             };
@@ -67,10 +67,10 @@ namespace OcxXmlReader.OcxSchemaReader
             string guidRef = ReadStringAttribute(ocxSurfaceRef, "ocx:GUIDRef");
             string localRef = ReadStringAttribute(ocxSurfaceRef, "localRef");
 
-            var refType = RefTypeParser.TryParse(ReadStringAttribute(ocxSurfaceRef, "ocx:refType"), out RefType parsedRefType) ? parsedRefType : RefType.Unknown;
+            var refType = RefTypeParser.TryParse(ReadStringAttribute(ocxSurfaceRef, "ocx:refType"), out RefType parsedRefType) ? parsedRefType : RefType.Invalid;
             // The pointer is built before the check so that the log message can describe it.
-            var surfaceRef = new OcxItemPtr{RefType = RefType.Surface, GuidRef = guidRef, LocalRef = localRef};
-            if (refType != RefType.Surface)
+            var surfaceRef = new OcxItemPtr{RefType = RefType.eocx_Surface, GuidRef = guidRef, LocalRef = localRef};
+            if (refType != RefType.eocx_Surface)
             {
                 OcxLogger.LogError($"Invalid refType of SurfaceRef (must be ocx:Surface) {surfaceRef.EntityObjectInfo()}. SurfaceRef is set to null.");
                 // A rejected reference is returned as null, which can leave null entries in

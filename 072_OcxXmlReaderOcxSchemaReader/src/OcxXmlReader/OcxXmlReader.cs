@@ -1,13 +1,10 @@
 using OBBEBEX.One.Geometry;
-using OcxConceptModel.Helpers;
 using OcxConceptModel.Interfaces;
 using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.Attributes;
 using OcxConceptModel.OcxConceptModel.DesignView;
 using OcxConceptModel.OcxConceptModel.Equipment;
 using OcxConceptModel.OcxConceptModel.ShipData;
-using OcxConceptModel.OcxConceptModel.Surfaces;
-using OcxConceptModel.OcxConceptModel.XSectionCatalogue;
 using OcxXmlReader.OcxSchemaReader;
 using OcxXmlReader.OcxSchemaReader.CompartmentReaders;
 using OcxXmlReader.OcxSchemaReader.EquipmentReaders;
@@ -99,7 +96,7 @@ namespace OcxXmlReader
                             vessel.SchemaVersion = schemaVersion;
                         }
 
-                        if (reader.LocalName == nameof(UnitSet))
+                        if (reader.LocalName == nameof(OcxDocumentContainer.UnitSet))
                         {
                             var unitSetNode = this.GetNode(reader);
                             this.ReaderFactory.Create<XmlUnitReader>().ReadUnitSet(unitSetNode);
