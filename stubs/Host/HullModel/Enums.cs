@@ -1,5 +1,6 @@
 // Stand-in for the hull application's domain enumerations (GALDALOR.Nauticus.Hull.CsisModel.Enums and
-// GALDALOR.Nauticus.Hull.Basis, absent host): the members the rule bases name.
+// GALDALOR.Nauticus.Hull.Basis, absent host): the members the rule bases name. CSRCompartmentTypeEnum is in
+// ../RuleInterfaces/HullModelEnums.cs.
 using System.Collections.Generic;
 
 namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
@@ -37,14 +38,6 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
 
 namespace GALDALOR.Nauticus.Hull.Basis
 {
-    public enum CSRCompartmentTypeEnum
-    {
-        HATCH,
-        INSERT,
-        LiquidFuel,
-        PALM
-    }
-
     public class ListCSRCompartmentTypeEnum : List<CSRCompartmentTypeEnum>
     {
     }
