@@ -241,8 +241,8 @@ namespace SYDEVO.CSRH.Rules
                 // length.
                 var bendMomAdjValues = new List<ApplicationPoint>
                 {
-                    new(foreNodeX, Mvend, CalculationDirection.FromAftToFore),
-                    new(aftNodeX, -Mvend, CalculationDirection.FromForeToAft)
+                    new(foreNodeX, Mvend, CalculationDirection.Longitudinal),
+                    new(aftNodeX, -Mvend, CalculationDirection.CounterLongitudinal)
                 };
 
                 var bendMomAdjApply = new BendMomAdj(feModel, femLLC, storage);
@@ -254,8 +254,8 @@ namespace SYDEVO.CSRH.Rules
                 var aftNodeX = femDataSource.NodeAft.Gcoord.X;
                 var bendMomAdjValues = new List<ApplicationPoint>
                 {
-                    new(foreNodeX, Mhend, CalculationDirection.FromAftToFore),
-                    new(aftNodeX, -Mhend, CalculationDirection.FromForeToAft)
+                    new(foreNodeX, Mhend, CalculationDirection.Longitudinal),
+                    new(aftNodeX, -Mhend, CalculationDirection.CounterLongitudinal)
                 };
 
                 var bendMomAdjApply = new BendMomAdj(feModel, femLLC, storage);

@@ -1,3 +1,4 @@
+using GALDALOR.Belvara.Commons.IO.SifLib;
 using GALDALOR.Belvara.Commons.IO.SifLib.Cards;
 using GALDALOR.Belvara.Commons.IO.SifLib.Cards.Loads;
 using GALDALOR.Belvara.Commons.IO.SifLib.IO;

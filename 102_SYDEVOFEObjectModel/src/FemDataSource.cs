@@ -4,7 +4,7 @@ using System.Text;
 using SYDEVO.Base;
 using SYDEVO.Base.Geometry;
 using System.Linq;
-using SYDEVO.Base.Utils;
+//using SYDEVO.Base.Utils;
 using SYDEVO.FE.ObjectModel.Loads;
 using GALDALOR.Belvara.TextLogger;
 using GALDALOR.Belvara.Commons.IO.SifLib;

@@ -4,7 +4,7 @@ using System.Linq;
 using GALDALOR.Belvara.Commons.IO.SifLib.Cards;
 using GALDALOR.Belvara.TextLogger;
 using SYDEVO.Base;
-using SYDEVO.CSRH.GeneralizedHull;
+//using SYDEVO.CSRH.GeneralizedHull;
 using SYDEVO.CSRH.Rules;
 using SYDEVO.FE.ObjectModel.Vessel;
 using SYDEVO.Base.Geometry;

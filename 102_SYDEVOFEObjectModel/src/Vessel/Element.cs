@@ -119,7 +119,7 @@ namespace SYDEVO.FE.ObjectModel.Vessel
         {
             foreach (var node in Nodes)
             {
-                if (direction == CalculationDirection.Forward)
+                if (direction == CalculationDirection.Longitudinal)
                 {
                     if (node.Gcoord.X > x)
                     {

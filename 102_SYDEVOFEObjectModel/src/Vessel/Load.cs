@@ -1,3 +1,4 @@
+using GALDALOR.Belvara.Commons.IO.SifLib.Cards;
 using GALDALOR.Belvara.Commons.IO.SifLib.Cards.Loads;
 
 namespace SYDEVO.FE.ObjectModel.Vessel
