@@ -3,19 +3,22 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using Allegro.TaskExecution;
-using OBBEBEX.Belvara.Commons.IO.SifLib;
+//using OBBEBEX.Belvara.Commons.IO.SifLib;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow;
-using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow.Generator;
+//using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow.Generator;
+#if WINDOWS
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow.SfDebugPlot;
+using SYDEVO.Base.Rules.ShearFlow.Debug;
+#endif
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow.SFObjectModel;
 using GALDALOR.Belvara.TextLogger;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using SYDEVO.Base.Geometry;
 using SYDEVO.FE.ObjectModel;
 using SYDEVO.FE.ObjectModel.Geometry;
-using SYDEVO.FE.ObjectModel.Geometry.Accessors;
+//using SYDEVO.FE.ObjectModel.Geometry.Accessors;
 using SYDEVO.FE.ObjectModel.Vessel;
-using SYDEVO.FE.ObjectModel.Vessel.Properties.LoadCase;
+//using SYDEVO.FE.ObjectModel.Vessel.Properties.LoadCase;
 
 namespace SYDEVO.Base.Rules.ShearFlow;
 
@@ -240,9 +243,11 @@ public class CrossSectionBuilder
         {
             Logger.NewLine();
             Logger.Info(null, "ERROR: Was not able to create closed cell(s) for cross section.");
+#if WINDOWS
             SfDebugPlotForm form = new SfDebugPlotForm();
-            form.PlotSfCrossSection(crossSection, null, "");
+            form.PlotSfCrossSection(crossSection);
             form.ShowDialog();
+#endif
             return;
         }
 

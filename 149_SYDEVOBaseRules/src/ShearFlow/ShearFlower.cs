@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using Allegro.TaskExecution;
-using GALDALOR.Common;
+//using GALDALOR.Common;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow.SFObjectModel;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow.SfCalculation;
 using GALDALOR.Belvara.TextLogger;

@@ -1,5 +1,5 @@
-using SYDEVO.Base.Panels;
-using SYDEVO.Base.Colors;
+//using SYDEVO.Base.Panels;
+//using SYDEVO.Base.Colors;
 using SYDEVO.Base.Geometry;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow.SFObjectModel;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow;
@@ -11,7 +11,7 @@ using System.Drawing.Imaging;
 using System.Drawing.Text;
 using System.Windows.Forms;
 using System.Linq;
-using SYDEVO.Base.FuncTest;
+//using SYDEVO.Base.FuncTest;
 
 namespace SYDEVO.Base.Rules.ShearFlow.Debug
 {
