@@ -184,9 +184,9 @@ namespace SYDEVO.CSRH.Rules
             // The peak dictionaries are passed by reference and fill in later when Mvpeak and
             // Mhpeak are first evaluated.
             exporter.Add(new ExporterOfDoubles() { LoadCaseNumber = femLLC, Name = "M_v_peak [Nm]", Values = mvpeakDict });
-            exporter.Add(new ExporterOfDoubles() { LoadCaseNumber = femLLC, Name = "M_v_targ [Nm]", Values = new() });
+            exporter.Add(new ExporterOfDoubles() { LoadCaseNumber = femLLC, Name = "M_v_targ [Nm]", Values = new Dictionary<double, double>() });
             exporter.Add(new ExporterOfDoubles() { LoadCaseNumber = femLLC, Name = "M_h_peak [Nm]", Values = mhpeakDict });
-            exporter.Add(new ExporterOfDoubles() { LoadCaseNumber = femLLC, Name = "M_h_targ [Nm]", Values = new() });
+            exporter.Add(new ExporterOfDoubles() { LoadCaseNumber = femLLC, Name = "M_h_targ [Nm]", Values = new Dictionary<double, double>() });
 
             if (ShouldAdjustVbm())
             {
@@ -279,9 +279,9 @@ namespace SYDEVO.CSRH.Rules
             {
                 _mhpeakDict[kv.Key] = kv.Value + Mhend;
             }
-            exporter.Add(new ExporterOfDoubles() { LoadCaseNumber = femLLC, Name = "mvi [Nm]", Values = new() });
+            exporter.Add(new ExporterOfDoubles() { LoadCaseNumber = femLLC, Name = "mvi [Nm]", Values = new Dictionary<double, double>() });
             exporter.Add(new ExporterOfDoubles() { LoadCaseNumber = femLLC, Name = "M_V(x) [Nm]", Values = _mvpeakDict });
-            exporter.Add(new ExporterOfDoubles() { LoadCaseNumber = femLLC, Name = "mhi [Nm]", Values = new() });
+            exporter.Add(new ExporterOfDoubles() { LoadCaseNumber = femLLC, Name = "mhi [Nm]", Values = new Dictionary<double, double>() });
             exporter.Add(new ExporterOfDoubles() { LoadCaseNumber = femLLC, Name = "M_H(x) [Nm]", Values = _mhpeakDict });
             return exporter;
         }

@@ -105,10 +105,10 @@ public class BendMomentOutMidApplier
 	private double GetPosition()
 	{
 		double pos = 0;
-		if (region == CargoHoldRegion.Fore ||
-		    region == CargoHoldRegion.Port ||
-		    region == CargoHoldRegion.Starboard ||
-		    region == CargoHoldRegion.AftCompanionway)
+		if (region == CargoHoldRegion.Forward ||
+		    region == CargoHoldRegion.Aft ||
+		    region == CargoHoldRegion.ForemostCargoHold ||
+		    region == CargoHoldRegion.AftmostCargoHold)
 		{
 			pos = forePos;
 		}

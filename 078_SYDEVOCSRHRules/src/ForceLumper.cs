@@ -50,11 +50,11 @@ class ForceLumper
 				// are then not lumped.
 				if (loadSource.TryGetValue(element.Id, out List<Beload1> beloadPressureLoads))
 				{
-					Forcer.LumpForceForNodeAvg(element, beloadPressureLoads, ref lumpedLineLoadForce);
+					Forcer.LumpForceForNodeAvg(element, beloadPressureLoads, out lumpedLineLoadForce);
 				}
 				else if (loadSource.TryGetValue(element.Id, out List<Bello2> beloadLineLoads))
 				{
-					Forcer.LumpForceForNodeAvg(element, node, beloadLineLoads, ref lumpedLineLoadForce);
+					Forcer.LumpForceForNodeAvg(element, node, beloadLineLoads, out lumpedLineLoadForce);
 				}
 
 				// Zero contributions add no entry, so a node with only zero line loads is left
@@ -121,7 +121,7 @@ class ForceLumper
 	private static Dictionary<Node, Vector3d> LumpPressures(LoadContainer loadSource, FeModel feModel)
 	{
 		Dictionary<Node, Vector3d> forcesFromPressures = new Dictionary<Node, Vector3d>();
-		// The same vector is passed by ref for every element, so whatever Forcer leaves in it is
+		// The same vector is passed as out for every element, so whatever Forcer leaves in it is
 		// added to each node in turn.
 		Vector3d lumpedLineLoadForce = new Vector3d();
 		foreach (KeyValuePair<Node, List<FE.ObjectModel.Vessel.Element>> i in feModel.ModelData)
@@ -132,7 +132,7 @@ class ForceLumper
 				// The return value is not checked; when there is no entry, beloadPressureLoads is
 				// null and is still passed to Forcer.
 				loadSource.TryGetValue(element.Id, out List<Beuslo> beloadPressureLoads);
-				Forcer.LumpForceForNodeAvg(element, beloadPressureLoads, ref lumpedLineLoadForce);
+				Forcer.LumpForceForNodeAvg(element, beloadPressureLoads, out lumpedLineLoadForce);
 				if (!forcesFromPressures.ContainsKey(i.Key))
 				{
 					forcesFromPressures[node] = new Vector3d();

@@ -15,12 +15,12 @@ using Base;
 using Base.CommandLine;
 using Base.Geometry;
 using Base.Rules;
-using Base.Rules.RuleConstants;
+//using Base.Rules.RuleConstants;
 using Base.Rules.ShearFlow;
 using Base.Rules.Tools;
-using GALDALOR.Belvara.Commons.IO.SifLib.Types;
+//using GALDALOR.Belvara.Commons.IO.SifLib.Types;
 using RuleLoad;
-using RuleLoad.Rule;
+//using RuleLoad.Rule;
 using VerticalShearForce;
 
 public class MainApplier
@@ -319,7 +319,7 @@ public class MainApplier
         summaryResults.Add(exexceed);
         // When the target is Exceeded no adjustment counts as applied, so the delta and W columns
         // stay empty. When the applier did not run they show 0 instead.
-        bool applied = loadDataSource.RuleLoads[nhLLC].VsfAdjust != VsfAdjust.Exceeded;
+        bool applied = loadDataSource.RuleLoads[nhLLC].VsfAdjust != VsfAdjust.TargetExceeded;
 
         var exdqafnd = new ExporterOfStrings { Name = "Delta_q_aft [kN]", LoadCaseNumber = femLLC};
         exdqafnd.Values[femLLC] = applied ? Env.FormatForce(vsfd.ShearForceCalculator.DeltaQaft) : string.Empty;
@@ -431,9 +431,8 @@ public class MainApplier
 
     private static bool IsApplied(TmAdjust tmadj)
     {
-        // A torsion target counts only if it is present and not exceeded. Any other TmAdjust value
-        // counts as applied.
-        return tmadj != TmAdjust.NotIn && tmadj != TmAdjust.Exceeded;
+        // A torsion target counts only if it is present. Any other TmAdjust value counts as applied.
+        return tmadj != TmAdjust.No;
     }
 
     private TorsionalMomentApplier AdjustTorsMom(CargoHoldRegion cargoHoldRegion, ForcesContainer container, IBasicCalcProvider hgfFromLocalLoads, out List<IExporter<double, double>> detailedResults)
@@ -610,8 +609,8 @@ public class MainApplier
 
         // For these regions an extra end column is added at the fore node X. It is keyed by
         // position, so it replaces any mapped target column already at that X.
-        if (arguments.CargoHoldRegion == CargoHoldRegion.AFore || arguments.CargoHoldRegion == CargoHoldRegion.Aft ||
-            arguments.CargoHoldRegion == CargoHoldRegion.FwdThrusterRoom || arguments.CargoHoldRegion == CargoHoldRegion.AftThrusterRoom)
+        if (arguments.CargoHoldRegion == CargoHoldRegion.Forward || arguments.CargoHoldRegion == CargoHoldRegion.Aft ||
+            arguments.CargoHoldRegion == CargoHoldRegion.ForemostCargoHold || arguments.CargoHoldRegion == CargoHoldRegion.AftmostCargoHold)
         {
             double findZ = femDataSource.NodeFore.Gcoord.X;
             var exm1 = new ExporterOfStrings { Name = $"mvend ({Env.FormatPosition(findZ, true, true)}) [kNm]", LoadCaseNumber = femLLC };
@@ -733,8 +732,8 @@ public class MainApplier
                 }
 
                 double QaKn = 0;
-                if (arguments.CargoHoldRegion == CargoHoldRegion.AftThrusterRoom ||
-                    arguments.CargoHoldRegion == CargoHoldRegion.FwdThrusterRoom)
+                if (arguments.CargoHoldRegion == CargoHoldRegion.AftmostCargoHold ||
+                    arguments.CargoHoldRegion == CargoHoldRegion.ForemostCargoHold)
                 {
                     // In thruster room regions each frame gets the full hold delta, without
                     // weighting.

@@ -27,7 +27,7 @@ namespace SYDEVO.CSRH.Rules
             this.mwtDict = mwtDict;
             // A fore-region model is loaded at its fore end node. Any other region is loaded at
             // its aft end node.
-            nodeId = region == CargoHoldRegion.Fore ? nodeForeId : nodeAftId;
+            nodeId = region == CargoHoldRegion.Forward ? nodeForeId : nodeAftId;
         }
 
         public Dictionary<double, double> AdjustToTarget(double tarPos, double target, IWriteStream storage, out double mwtlc, out double mtend)
@@ -73,7 +73,7 @@ namespace SYDEVO.CSRH.Rules
             // The fore end is flipped because a moment applied there has the opposite effect on
             // the station torsion than one applied at the aft end.
             double tmtMSign = target - mwtlc;
-            if (region == CargoHoldRegion.Fore)
+            if (region == CargoHoldRegion.Forward)
             {
                 tmtMSign = -tmtMSign;
             }

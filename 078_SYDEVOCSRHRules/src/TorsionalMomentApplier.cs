@@ -63,7 +63,7 @@ namespace SYDEVO.CSRH.Rules
                                 cargoHoldRegion, feModel.XPositions, cal.MwtDict);
             // A zero-crossing request targets 0 at the middle of the whole model and returns
             // early, so the target calculators below are never used for it.
-            if (ruleLoad.TmAdjust == TmAdjust.ZeroCrossing)
+            if (ruleLoad.TmAdjust == TmAdjust.YesNa)
             {
                 Logger.Info(this, "{Adjustment to zero crossing.}");
                 double midPos = chd.MidX;
@@ -78,11 +78,11 @@ namespace SYDEVO.CSRH.Rules
             }
             // With NoAdjustment, Mwtlc, Mtend and TargetOnPosition keep their defaults, and the
             // M_XX(x) exporter stays an empty dictionary.
-            if (ruleLoad.TmAdjust != TmAdjust.NoAdjustment)
+            if (ruleLoad.TmAdjust != TmAdjust.No)
             {
                 Logger.Info(this, "{Adjustment to target.}");
                 ITmTargetPositionCalculator targetCalculator;
-                if (cargoHoldRegion == CargoHoldRegion.Mid)
+                if (cargoHoldRegion == CargoHoldRegion.Midship)
                 {
                     // For the mid region, the middle hold's centre is converted to rule
                     // coordinates and passed together with the rule length. Other regions derive

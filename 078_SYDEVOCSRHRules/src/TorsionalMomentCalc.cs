@@ -147,7 +147,7 @@ namespace SYDEVO.CSRH.Rules
 
         private bool IsForemost
         {
-            get { return region == CargoHoldRegion.Foremost; }
+            get { return region == CargoHoldRegion.ForemostCargoHold; }
         }
 
         private Dictionary<double, double> CalculateMwti(IList<double> positions, double rhaft, double rhfore, double zr,

@@ -10,7 +10,7 @@ using SYDEVO.Base;
 using SYDEVO.Base.Geometry;
 using SYDEVO.Base.Rules.ShearFlow;
 using SYDEVO.FE.ObjectModel.Geometry;
-using SYDEVO.FE.ObjectModel.Maps;
+//using SYDEVO.FE.ObjectModel.Maps;
 using SYDEVO.FE.ObjectModel.Vessel;
 using Vector3d = SYDEVO.Base.Geometry.Vector3d;
 
@@ -49,7 +49,7 @@ namespace SYDEVO.CSRH.Rules
                     double deltaW = 0;
                     // End regions apply the full hold correction at every frame; other regions
                     // scale it by the frame's local length over the hold average.
-                    if (cargoHoldRegion == CargoHoldRegion.Foremost || cargoHoldRegion == CargoHoldRegion.Aftmost)
+                    if (cargoHoldRegion == CargoHoldRegion.ForemostCargoHold || cargoHoldRegion == CargoHoldRegion.AftmostCargoHold)
                     {
                         deltaW = verticalStrength;                        
                     }

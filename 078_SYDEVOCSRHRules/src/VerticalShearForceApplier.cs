@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
-using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.Interfaces;
-using GALDALOR.Belvara.Commons.IO.BasicLib.Data;
+//using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.Interfaces;
+//using GALDALOR.Belvara.Commons.IO.BasicLib.Data;
 using GALDALOR.Belvara.Commons.IO.SifLib.IO;
 using GALDALOR.Belvara.TextLogger;
 using SYDEVO.Base;
@@ -202,7 +202,7 @@ namespace SYDEVO.CSRH.Rules
                     Logger.Info(this, "Qfwd Target = " + Env.FormatForce(shearForceTargetProvider.QtargFwd));
                     AdjustWithMethod1(method);
                     UpdateTargetsOnPlots(qtargExporter);
-                    if (cargoHoldRegion == CargoHoldRegion.Aftmost || cargoHoldRegion == CargoHoldRegion.Foremost)
+                    if (cargoHoldRegion == CargoHoldRegion.AftmostCargoHold || cargoHoldRegion == CargoHoldRegion.ForemostCargoHold)
                     {
                         horizontalAndVerticalForcesApplied = AdjustWithMethod1AftmostAndForemost(femLlc, deltawExporter, qtargExporter, writer, method);
                     }

@@ -1,3 +1,4 @@
+using SYDEVO.Base;
 using SYDEVO.CSRH.Rules.VerticalShearForce;
 
 namespace SYDEVO.CSRH.Rules
@@ -173,7 +174,7 @@ namespace SYDEVO.CSRH.Rules
                     switch (Method.AdjustmentLocation)
                     {
                         case AdjustmentLocation.AftBdh:
-                            if(cargoHoldRegion == CargoHoldRegion.Aftmost) 
+                            if(cargoHoldRegion == CargoHoldRegion.AftmostCargoHold) 
                             {
                                 // Only the aftmost region puts load in hold 1 for a single
                                 // bulkhead method; elsewhere the value stays zero. The division
@@ -182,7 +183,7 @@ namespace SYDEVO.CSRH.Rules
                             }
                             break;
                         case AdjustmentLocation.FwdBhd:
-                            if (cargoHoldRegion == CargoHoldRegion.Aftmost)
+                            if (cargoHoldRegion == CargoHoldRegion.AftmostCargoHold)
                             {
                                 delta = (shearForceTargetProvider.QtargFwd - Qfwd + hgfFromLocalLoads.RvAft.Value) / ((spacing.Ni(0) - 1));
                             }
@@ -193,7 +194,7 @@ namespace SYDEVO.CSRH.Rules
                             // = l1 + 2*l2 + l3 - L, would give infinity or NaN.
                             delta = DeltaQaft * (2 * spacing.L - spacing.Li(1) - spacing.Li(2)) + DeltaQfwd * (spacing.Li(1) + spacing.Li(2));
                             delta /= (spacing.Ni(0) - 1) * (2 * spacing.L - spacing.Li(0) - 2 * spacing.Li(1) - spacing.Li(2));
-                            if(cargoHoldRegion == CargoHoldRegion.Aftmost)
+                            if(cargoHoldRegion == CargoHoldRegion.AftmostCargoHold)
                             {
                                 // In the aftmost region the aft reaction from outside the hold is
                                 // taken off, shared over the Ni(0) minus 1 frames of hold 1.
@@ -247,7 +248,7 @@ namespace SYDEVO.CSRH.Rules
                     switch (Method.AdjustmentLocation)
                     {
                         case AdjustmentLocation.AftBdh:
-                            if (cargoHoldRegion == CargoHoldRegion.Foremost)
+                            if (cargoHoldRegion == CargoHoldRegion.ForemostCargoHold)
                             {
                                 // The leading minus sign turns a shear increase into a load on
                                 // hold 3 acting against the one in hold 1, and the fore reaction
@@ -256,7 +257,7 @@ namespace SYDEVO.CSRH.Rules
                             }    
                             break;
                         case AdjustmentLocation.FwdBhd:
-                            if (cargoHoldRegion == CargoHoldRegion.Foremost)
+                            if (cargoHoldRegion == CargoHoldRegion.ForemostCargoHold)
                             {
                                 delta = -(shearForceTargetProvider.QtargFwd - Qfwd + hgfFromLocalLoads.RvFore.Value) / ((spacing.Ni(2) - 1));
                             }
@@ -264,7 +265,7 @@ namespace SYDEVO.CSRH.Rules
                         case AdjustmentLocation.AftAndFwdBhd:
                             delta = (-DeltaQfwd * (2 * spacing.L - spacing.Li(0) - spacing.Li(1)) - DeltaQaft * (spacing.Li(0) + spacing.Li(1)))
                                 / ((spacing.Ni(2) - 1) * (2 * spacing.L - spacing.Li(0) - 2 * spacing.Li(1) - spacing.Li(2)));
-                            if(cargoHoldRegion == CargoHoldRegion.Foremost)
+                            if(cargoHoldRegion == CargoHoldRegion.ForemostCargoHold)
                             {
                                 var rvFromOutsideCargoHold = -(shearForceTargetProvider.QtargFwd - Qfwd + shearForceTargetProvider.QtargAft - Qaft
                                     + 2 * hgfFromLocalLoads.RvFore.Value) / (2 * (spacing.Ni(2) - 1));

@@ -29,7 +29,7 @@ namespace SYDEVO.CSRH.Rules.VerticalShearForce
             IShearForceDeltaProvider deltaProvider, CargoHoldRegion cargoHoldRegion, double? mvvlc = null)
         {
             IMethod method = null;
-            if (loadAdjustOption == VsfAdjust.NoNeed)
+            if (loadAdjustOption == VsfAdjust.No)
                 return new NoAdjustmentMethod();
             if (loadAdjustOption == VsfAdjust.YesAft || loadAdjustOption == VsfAdjust.YesFwd ||
                 loadAdjustOption == VsfAdjust.YesCalculate)
@@ -38,7 +38,7 @@ namespace SYDEVO.CSRH.Rules.VerticalShearForce
                 method = CreateMethodForMaxSflc(requiredCargoHoldBulkhead, targetProvider, shearForceProvider, deltaProvider,
                     factory);
             }
-            else if (loadAdjustOption == VsfAdjust.NoMaxSflc)
+            else if (loadAdjustOption == VsfAdjust.TargetExceeded)
             {
                 method = CreateMethodForNoMaxSflc(targetProvider, shearForceProvider, deltaProvider, factory,
                     cargoHoldRegion);
@@ -66,7 +66,7 @@ namespace SYDEVO.CSRH.Rules.VerticalShearForce
                 var defaultMethod = factory.CreateNoAdjustmentMethod();
                 switch (cargoHoldRegion)
                 {
-                    case CargoHoldRegion.MiddleHold:
+                    case CargoHoldRegion.Midship:
                         // Provider and factory both get the new targets. The factory copies its
                         // targets when it builds a method, so it must be updated before the Create
                         // call.
@@ -75,7 +75,7 @@ namespace SYDEVO.CSRH.Rules.VerticalShearForce
                         factory.SetTargets(qaft, qfwd);
                         defaultMethod = factory.CreateMethod1OnFwd();
                         break;
-                    case CargoHoldRegion.AftHold:
+                    case CargoHoldRegion.Aft:
                         targetProvider.SetTargets(qaft, qfwd);
                         deltaProvider.SetDelta(0.0, 0.0);
                         factory.SetTargets(qaft, qfwd);

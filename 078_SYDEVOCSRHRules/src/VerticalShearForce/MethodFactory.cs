@@ -72,12 +72,12 @@ namespace SYDEVO.CSRH.Rules.VerticalShearForce
             IMethod method;
             switch (region)
             {
-                case CargoHoldRegion.MiddleHold:
+                case CargoHoldRegion.Midship:
                     method = new GeneralMethod("Method1",
                         new MomentsCalculatorMethod1(this.xFwd, this.xAft, this.qTargFwd, this.qFwd, rvAft, l1, region),
                         AdjustmentLocation.FwdBhd);
                     break;
-                case CargoHoldRegion.AftHold:
+                case CargoHoldRegion.Aft:
                     method = new GeneralMethod("Method1",
                         new MomentsCalculatorMethod1(this.xFwd, this.xAft, this.qTargFwd, this.qFwd, rvFwd, l3, region),
                         AdjustmentLocation.FwdBhd);
@@ -99,12 +99,12 @@ namespace SYDEVO.CSRH.Rules.VerticalShearForce
             IMethod method;
             switch (region)
             {
-                case CargoHoldRegion.MiddleHold:
+                case CargoHoldRegion.Midship:
                     method = new GeneralMethod("Method1",
                         new MomentsCalculatorMethod1(this.xFwd, this.xAft, this.qTargAft, this.qAft, rvAft, l1, region),
                         AdjustmentLocation.AftBdh);
                     break;
-                case CargoHoldRegion.AftHold:
+                case CargoHoldRegion.Aft:
                     method = new GeneralMethod("Method1",
                         new MomentsCalculatorMethod1(this.xFwd, this.xAft, this.qTargAft, this.qAft, rvFwd, l3, region),
                         AdjustmentLocation.AftBdh);

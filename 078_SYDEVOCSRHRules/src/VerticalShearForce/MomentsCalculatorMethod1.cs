@@ -13,7 +13,7 @@ namespace SYDEVO.CSRH.Rules.VerticalShearForce
             double rvTerm = 0.0;
             // The rv correction applies only in middle and aft holds, where the factory supplies
             // rv and l.
-            if (cargoHoldRegion == CargoHoldRegion.MiddleHold || cargoHoldRegion == CargoHoldRegion.AftHold)
+            if (cargoHoldRegion == CargoHoldRegion.Midship || cargoHoldRegion == CargoHoldRegion.Aft)
             {
                 rvTerm = l / 4 * (qTarg - q + rv);
             }

@@ -15,10 +15,10 @@ namespace SYDEVO.CSRH.Rules.VerticalShearForce
             // Other regions keep the rv term at zero.
             switch (cargoHoldRegion)
             {
-                case CargoHoldRegion.MiddleHold:
+                case CargoHoldRegion.Midship:
                     rvTerm = l1 * (qTargFwd - qFwd + qTargAft - qAft + 2 * rvAft) / 8;
                     break;
-                case CargoHoldRegion.AftHold:
+                case CargoHoldRegion.Aft:
                     rvTerm = l3 * (qTargFwd - qFwd + qTargAft - qAft + 2 * rvFwd) / 8;
                     break;
             }

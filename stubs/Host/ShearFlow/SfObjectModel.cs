@@ -56,6 +56,8 @@ namespace GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow.SFObjectModel
     {
         private readonly List<T> items = new List<T>();
         public T Item(int index) => items[index];
+        [System.Runtime.CompilerServices.IndexerName("ItemAt")]
+        public T this[int index] => items[index];
         public int Count() => items.Count;
         public void Add(T item) => items.Add(item);
         public void AddAtTail(T item) => items.Add(item);
