@@ -1,3 +1,4 @@
+using GALDALOR.Belvara.Commons.IO.SifLib;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -8,14 +8,14 @@ namespace SYDEVO.Main
     {
         public static string GetAdjustedFemFilePath(string inputFilePath)
         {
-            // The output folder takes a trailing backslash, and the input stem gets the CSRH_
-            // prefix. Example: C:\in\ship.txt gives <OuputPath>\CSRH_ship.FEM.
-            return Path.Combine($@"{Env.OuputPath}\", $@"CSRH_{Path.GetFileNameWithoutExtension(inputFilePath)}.FEM");
+            // The input stem gets the CSRH_ prefix in the output folder. Example: C:\in\ship.txt
+            // gives <OuputPath>\CSRH_ship.FEM.
+            return Path.Combine(Env.OuputPath, $@"CSRH_{Path.GetFileNameWithoutExtension(inputFilePath)}.FEM");
         }
 
         public static string GetLoadsFemFilePath(string inputFilePath)
         {
-            var fileNameStem = Path.Combine($@"{Env.OuputPath}\", $@"CSRH_{Path.GetFileNameWithoutExtension(inputFilePath)}");
+            var fileNameStem = Path.Combine(Env.OuputPath, $@"CSRH_{Path.GetFileNameWithoutExtension(inputFilePath)}");
             // A trailing T and digits becomes L and the same digits, case-insensitively. Example:
             // CSRH_ModelT12 gives CSRH_ModelL12, and CSRH_Modelt3 gives CSRH_ModelL3.
             var replaced = Regex.Replace(fileNameStem, @"T(\d+)$", @"L$1", RegexOptions.IgnoreCase);
@@ -24,7 +24,7 @@ namespace SYDEVO.Main
 
         public static string GetNodePositionFilePath(string inputFilePath)
         {
-            return Path.Combine($@"{Env.OuputPath}\", $@"CSRH_{Path.GetFileNameWithoutExtension(inputFilePath)}_node_positions.TXT");
+            return Path.Combine(Env.OuputPath, $@"CSRH_{Path.GetFileNameWithoutExtension(inputFilePath)}_node_positions.TXT");
         }
 
     }
