@@ -14,7 +14,7 @@ internal static class SydevoCase
     public static string Target(string apply, double fc, double x, string extra = "") =>
         $"<ApplyTargetValue>{apply}</ApplyTargetValue><F_c>{fc}</F_c><x_min>{x}</x_min><x_max>{x}</x_max><TargetValueRange>False</TargetValueRange>{extra}";
 
-    public static string WriteRuleLoads(string dir, string lengthUnit = "m", int verticalShearTargets = 4) =>
+    public static string WriteRuleLoads(string dir, string lengthUnit = "m", int verticalShearTargets = 4, string extraTargets = "") =>
         Write(dir, "loads.xml", $"""
             <GRAPI>
               <Admin><Units><ModelUnits><length>{lengthUnit}</length><force>kN</force></ModelUnits></Units></Admin>
@@ -31,6 +31,7 @@ internal static class SydevoCase
                           $"<ShearForce_Nxz>{Target("Never", -90, 12.5)}</ShearForce_Nxz>",
                       }.Take(verticalShearTargets))}
                       <BendingMoment_Mxy>{Target("Always", 2000, 30)}</BendingMoment_Mxy>
+                      {extraTargets}
                     </TargetValuesTank>
                   </LoadCondition>
                   <LoadCondition>
