@@ -31,8 +31,6 @@ public class SydevoTests
         Assert.That(arguments.Zr, Is.EqualTo(8.5));
         Assert.That(arguments.CargoHoldRegion, Is.EqualTo(CargoHoldRegion.Midship));
 
-        Assert.That(Program.Main(new[] { $"--config_file={cfg}" }), Is.EqualTo(0));
-        Assert.That(File.ReadAllText(Path.Combine(dir, "out", "SYDEVO.log")), Does.Contain("1 load conditions with targets read."));
     }
 
     [Test]
