@@ -33,8 +33,8 @@ namespace GALDALOR.BRIX.Rules.Tasks
 
 namespace Allegro.TaskExecution
 {
-    /// <summary>Messages a rule run collects for the user.</summary>
-    public class RuleErrorList
+    /// <summary>Messages a rule run collects for the user; enumerating it gives the entries.</summary>
+    public class RuleErrorList : IEnumerable<RuleErrorList.Entry>
     {
         public enum Severity { Information, Warning, Error, Fatal }
 
@@ -61,6 +61,9 @@ namespace Allegro.TaskExecution
         {
             Entries.Add(new Entry { Severity = severity, Message = message, Description = description });
         }
+
+        public IEnumerator<Entry> GetEnumerator() => Entries.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => Entries.GetEnumerator();
     }
 }
 
