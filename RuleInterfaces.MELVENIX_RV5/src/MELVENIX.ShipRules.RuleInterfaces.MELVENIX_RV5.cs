@@ -112,6 +112,14 @@ namespace MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5
         PI = 2
     }
 
+    public enum EnumStiffenerCategory
+    {
+        Longitudinal = 1,
+        Transverse = 2,
+        PSM = 3,
+        StiffOnPSM = 4
+    }
+
     public enum EnumStiffenerEndSupport
     {
         Simply = 1,
@@ -127,11 +135,20 @@ namespace MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5
     }
 
     [Serializable] public class GlobalData : global::RuleInterfaces.MELVENIX_RV5.GlobalData { }
+    [Serializable] public class HGSectModReq : global::RuleInterfaces.MELVENIX_RV5.HGSectModReq { }
     [Serializable] public class HSRCommonType : global::RuleInterfaces.MELVENIX_RV5.HSRCommonType { }
     [Serializable] public class HSRDesignLoadsType : global::RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType { }
+    [Serializable] public class HSR_Ch6_Sc3_Buckling_Interface : global::RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface { }
+    [Serializable] public class HighTensionSteel : global::RuleInterfaces.MELVENIX_RV5.HighTensionSteel { }
     [Serializable] public class HotSpotGeneral : global::RuleInterfaces.MELVENIX_RV5.HotSpotGeneral { }
     [Serializable] public class HotSpotLoadCase : global::RuleInterfaces.MELVENIX_RV5.HotSpotLoadCase { }
     [Serializable] public class HotSpotLoadCondition : global::RuleInterfaces.MELVENIX_RV5.HotSpotLoadCondition { }
+    [Serializable] public class HullGirderLoad : global::RuleInterfaces.MELVENIX_RV5.HullGirderLoad { }
+    [Serializable] public class IBucklingStiffener : global::RuleInterfaces.MELVENIX_RV5.IBucklingStiffener { }
+    [Serializable] public class ICorrPlate : global::RuleInterfaces.MELVENIX_RV5.ICorrPlate { }
+    [Serializable] public class ICorrPlateIACS : global::RuleInterfaces.MELVENIX_RV5.ICorrPlateIACS { }
+    [Serializable] public class ICorrStiffener : global::RuleInterfaces.MELVENIX_RV5.ICorrStiffener { }
+    [Serializable] public class ICorrStiffenerIACS : global::RuleInterfaces.MELVENIX_RV5.ICorrStiffenerIACS { }
     [Serializable] public class ISlendernessStiffener : global::RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener { }
     [Serializable] public class IceClassFrameResult : global::RuleInterfaces.MELVENIX_RV5.IceClassFrameResult { }
     public class ListBowImpactStiffener : global::RuleInterfaces.RU_NAV.RuleObjectList<BowImpactStiffener, ListBowImpactStiffener> { }
@@ -141,15 +158,20 @@ namespace MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5
     public class ListHotSpotGeneral : global::RuleInterfaces.RU_NAV.RuleObjectList<HotSpotGeneral, ListHotSpotGeneral> { }
     public class ListHotSpotLoadCase : global::RuleInterfaces.RU_NAV.RuleObjectList<HotSpotLoadCase, ListHotSpotLoadCase> { }
     public class ListHotSpotLoadCondition : global::RuleInterfaces.RU_NAV.RuleObjectList<HotSpotLoadCondition, ListHotSpotLoadCondition> { }
+    public class ListHullGirderLoad : global::RuleInterfaces.RU_NAV.RuleObjectList<HullGirderLoad, ListHullGirderLoad> { }
     public class ListIceClassFrameResult : global::RuleInterfaces.RU_NAV.RuleObjectList<IceClassFrameResult, ListIceClassFrameResult> { }
     public class ListMainFrameBracketYieldingResults : global::RuleInterfaces.RU_NAV.RuleObjectList<MainFrameBracketYieldingResults, ListMainFrameBracketYieldingResults> { }
     public class ListMainFrameBucklingResults : global::RuleInterfaces.RU_NAV.RuleObjectList<MainFrameBucklingResults, ListMainFrameBucklingResults> { }
     public class ListMainFrameIntermediateBucklingResults : global::RuleInterfaces.RU_NAV.RuleObjectList<MainFrameIntermediateBucklingResults, ListMainFrameIntermediateBucklingResults> { }
     public class ListMainFrameYieldingResults : global::RuleInterfaces.RU_NAV.RuleObjectList<MainFrameYieldingResults, ListMainFrameYieldingResults> { }
+    public class ListMelvenixPillarBucklingMemberProfile : global::RuleInterfaces.RU_NAV.RuleObjectList<MelvenixPillarBucklingMemberProfile, ListMelvenixPillarBucklingMemberProfile> { }
+    public class ListMelvenixPillarBucklingPositionLoads : global::RuleInterfaces.RU_NAV.RuleObjectList<MelvenixPillarBucklingPositionLoad, ListMelvenixPillarBucklingPositionLoads> { }
+    public class ListMelvenixPillarBucklingPositionResults : global::RuleInterfaces.RU_NAV.RuleObjectList<MelvenixPillarBucklingPositionResults, ListMelvenixPillarBucklingPositionResults> { }
     public class ListPolarClassFrameResult : global::RuleInterfaces.RU_NAV.RuleObjectList<PolarClassFrameResult, ListPolarClassFrameResult> { }
     public class ListPressureData : global::RuleInterfaces.RU_NAV.RuleObjectList<PressureData, ListPressureData> { }
     public class ListScantlingPlateSummary : global::RuleInterfaces.RU_NAV.RuleObjectList<ScantlingPlateSummary, ListScantlingPlateSummary> { }
     public class ListScantlingTrvStiffenerSummary : global::RuleInterfaces.RU_NAV.RuleObjectList<ScantlingTrvStiffenerSummary, ListScantlingTrvStiffenerSummary> { }
+    public class ListSigmaHgRequirement : global::RuleInterfaces.RU_NAV.RuleObjectList<SigmaHgRequirement, ListSigmaHgRequirement> { }
     public class ListStiffenerBucklingResults : global::RuleInterfaces.RU_NAV.RuleObjectList<StiffenerBucklingResults, ListStiffenerBucklingResults> { }
     public class ListStiffenerBucklingSummary : global::RuleInterfaces.RU_NAV.RuleObjectList<StiffenerBucklingSummary, ListStiffenerBucklingSummary> { }
     public class ListStiffenerIntermediateBucklingResults : global::RuleInterfaces.RU_NAV.RuleObjectList<StiffenerIntermediateBucklingResults, ListStiffenerIntermediateBucklingResults> { }
@@ -157,12 +179,32 @@ namespace MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5
     public class ListStiffenerOfIndependentGasTankResult : global::RuleInterfaces.RU_NAV.RuleObjectList<StiffenerOfIndependentGasTankResult, ListStiffenerOfIndependentGasTankResult> { }
     public class ListStiffenerSeaImpactResult : global::RuleInterfaces.RU_NAV.RuleObjectList<StiffenerSeaImpactResult, ListStiffenerSeaImpactResult> { }
     public class ListStiffenerSlendernessResults : global::RuleInterfaces.RU_NAV.RuleObjectList<StiffenerSlendernessResults, ListStiffenerSlendernessResults> { }
+    public class ListStiffenerSupportingMembraneTankResult : global::RuleInterfaces.RU_NAV.RuleObjectList<StiffenerSupportingMembraneTankResult, ListStiffenerSupportingMembraneTankResult> { }
     public class ListStiffenerYieldingResults : global::RuleInterfaces.RU_NAV.RuleObjectList<StiffenerYieldingResults, ListStiffenerYieldingResults> { }
+    public class ListTauHgRequirement : global::RuleInterfaces.RU_NAV.RuleObjectList<TauHgRequirement, ListTauHgRequirement> { }
+    public class ListTempDataForFactorCalculations : global::RuleInterfaces.RU_NAV.RuleObjectList<TempDataForFactorCalculations, ListTempDataForFactorCalculations> { }
     public class ListWeldingStiffenerResults : global::RuleInterfaces.RU_NAV.RuleObjectList<WeldingStiffenerResults, ListWeldingStiffenerResults> { }
+    public class ListWeldingTrvStiffenerResults : global::RuleInterfaces.RU_NAV.RuleObjectList<WeldingTrvStiffenerResults, ListWeldingTrvStiffenerResults> { }
     [Serializable] public class MainFrameBracketYieldingResults : global::RuleInterfaces.MELVENIX_RV5.MainFrameBracketYieldingResults { }
     [Serializable] public class MainFrameBucklingResults : global::RuleInterfaces.MELVENIX_RV5.MainFrameBucklingResults { }
     [Serializable] public class MainFrameIntermediateBucklingResults : global::RuleInterfaces.MELVENIX_RV5.MainFrameIntermediateBucklingResults { }
     [Serializable] public class MainFrameYieldingResults : global::RuleInterfaces.MELVENIX_RV5.MainFrameYieldingResults { }
+    public enum MelvenixBucklingCurveEnum
+    {
+        a = 0,
+        b = 1,
+        c = 2,
+        JohnsonOstenfeld = 3,
+        Auto = 4
+    }
+
+    [Serializable] public class MelvenixPillarBucklingGeneralOptions : global::RuleInterfaces.MELVENIX_RV5.MelvenixPillarBucklingGeneralOptions { }
+    [Serializable] public class MelvenixPillarBucklingMemberOptions : global::RuleInterfaces.MELVENIX_RV5.MelvenixPillarBucklingMemberOptions { }
+    [Serializable] public class MelvenixPillarBucklingMemberProfile : global::RuleInterfaces.MELVENIX_RV5.MelvenixPillarBucklingMemberProfile { }
+    [Serializable] public class MelvenixPillarBucklingPositionLoad : global::RuleInterfaces.MELVENIX_RV5.MelvenixPillarBucklingPositionLoad { }
+    [Serializable] public class MelvenixPillarBucklingPositionResults : global::RuleInterfaces.MELVENIX_RV5.MelvenixPillarBucklingPositionResults { }
+    [Serializable] public class PlateSeaImpactResult : global::RuleInterfaces.MELVENIX_RV5.PlateSeaImpactResult { }
+    [Serializable] public class PlateYieldingResults : global::RuleInterfaces.MELVENIX_RV5.PlateYieldingResults { }
     [Serializable] public class PolarClassFrameResult : global::RuleInterfaces.MELVENIX_RV5.PolarClassFrameResult { }
     [Serializable] public class PositionStiffenerSummary : global::RuleInterfaces.MELVENIX_RV5.PositionStiffenerSummary { }
     public enum PressureCoefficientPositionEnum
@@ -175,10 +217,16 @@ namespace MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5
     }
 
     [Serializable] public class PressureData : global::RuleInterfaces.MELVENIX_RV5.PressureData { }
+    [Serializable] public class RLOADS : global::RuleInterfaces.MELVENIX_RV5.RLOADS { }
     [Serializable] public class RLOAD_SCENARIO : global::RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO { }
+    [Serializable] public class RULEST : global::RuleInterfaces.MELVENIX_RV5.RULEST { }
     [Serializable] public class ScantlingPlateSummary : global::RuleInterfaces.MELVENIX_RV5.ScantlingPlateSummary { }
     [Serializable] public class ScantlingStiffenerSummary : global::RuleInterfaces.MELVENIX_RV5.ScantlingStiffenerSummary { }
     [Serializable] public class ScantlingTrvStiffenerSummary : global::RuleInterfaces.MELVENIX_RV5.ScantlingTrvStiffenerSummary { }
+    [Serializable] public class ShearStressRequirement : global::RuleInterfaces.MELVENIX_RV5.ShearStressRequirement { }
+    [Serializable] public class SigmaHgRequirement : global::RuleInterfaces.MELVENIX_RV5.SigmaHgRequirement { }
+    [Serializable] public class SigmaLRequirement : global::RuleInterfaces.MELVENIX_RV5.SigmaLRequirement { }
+    [Serializable] public class SigmaVRequirement : global::RuleInterfaces.MELVENIX_RV5.SigmaVRequirement { }
     [Serializable] public class StiffenerBucklingResults : global::RuleInterfaces.MELVENIX_RV5.StiffenerBucklingResults { }
     [Serializable] public class StiffenerBucklingSummary : global::RuleInterfaces.MELVENIX_RV5.StiffenerBucklingSummary { }
     [Serializable] public class StiffenerFinalResults : global::RuleInterfaces.MELVENIX_RV5.StiffenerFinalResults { }
@@ -187,8 +235,11 @@ namespace MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5
     [Serializable] public class StiffenerOfIndependentGasTankResult : global::RuleInterfaces.MELVENIX_RV5.StiffenerOfIndependentGasTankResult { }
     [Serializable] public class StiffenerSeaImpactResult : global::RuleInterfaces.MELVENIX_RV5.StiffenerSeaImpactResult { }
     [Serializable] public class StiffenerSlendernessResults : global::RuleInterfaces.MELVENIX_RV5.StiffenerSlendernessResults { }
+    [Serializable] public class StiffenerSupportingMembraneTankResult : global::RuleInterfaces.MELVENIX_RV5.StiffenerSupportingMembraneTankResult { }
     [Serializable] public class StiffenerYieldingResults : global::RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults { }
+    [Serializable] public class TauHgRequirement : global::RuleInterfaces.MELVENIX_RV5.TauHgRequirement { }
     [Serializable] public class TempDataForFactorCalculations : global::RuleInterfaces.MELVENIX_RV5.TempDataForFactorCalculations { }
     [Serializable] public class TempFatiguePlateContainer : global::RuleInterfaces.MELVENIX_RV5.TempFatiguePlateContainer { }
     [Serializable] public class WeldingStiffenerResults : global::RuleInterfaces.MELVENIX_RV5.WeldingStiffenerResults { }
+    [Serializable] public class WeldingTrvStiffenerResults : global::RuleInterfaces.MELVENIX_RV5.WeldingTrvStiffenerResults { }
 }
