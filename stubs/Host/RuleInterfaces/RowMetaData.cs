@@ -1,8 +1,6 @@
 // Stand-in for the hull application's result-table row metadata (GALDALOR.ShipRules.Common.Model.MetaData.RowMetaData)
 // and its item wrapper (GALDALOR.ShipRules.RuleServiceLibrary.ItemData<T>), absent host.
 using System;
-using System.Collections.Generic;
-using System.Reflection;
 
 namespace GALDALOR.ShipRules.Common.Model.MetaData
 {
