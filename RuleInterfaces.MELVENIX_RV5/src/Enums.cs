@@ -1,10 +1,88 @@
-// RuleInterfaces.MELVENIX_RV5: enumerations of the RV5 rows (members as in the sibling rule projects).
+// RuleInterfaces.MELVENIX_RV5: enumerations of the RV5 rows: the members of the sibling rule projects' enums,
+// then the further members the RV5 rule bases name.
 namespace RuleInterfaces.MELVENIX_RV5
 {
     public enum AssessmentType
     {
         Strength = 0,
-        Fatigue = 1
+        Fatigue = 1,
+        SimplifiedFatigueAssessmentApproach,
+        DirectCalculationApproach,
+        Scantlings,
+        YieldAssessment,
+        BucklingAssessment,
+        Ultimate,
+        ULTIMATE_STRENGTH,
+        FATIGUE,
+        CSR,
+        Strength_Assessment,
+        Fatigue_Assessment_RollMotion,
+        StaticStrength,
+        FatigueStrength,
+        ShortTerm,
+        ExtremeStill,
+        DSR,
+        Ultimate_Strength_Assessment,
+        Fatigue_Assessment,
+        GLOBAL,
+        Scantling,
+        Design,
+        LoadingConditionAssessment,
+        PermanentDeformation,
+        HULLGIRDER_FATIGUE,
+        HULLGIRDER,
+        LOCAL_STRENGTH,
+        Structural,
+        GLOBAL_STRENGTH,
+        ULS,
+        SFA,
+        Global,
+        RAW,
+        RU,
+        Permissible,
+        Survey,
+        Normal,
+        Assessment,
+        eFinal,
+        GlobalCargoHoldStrength,
+        OKLCF,
+        StrengthAssessment,
+        FatigueAssessment,
+        Omanic,
+        Strength_Annotated_,
+        Fatigue_Annotated_,
+        SPECIFIC,
+        StructuralStrength,
+        DailyOperation,
+        RV5,
+        e1_LocalSingle,
+        STRENGTH,
+        CalneFen,
+        MELVENIX_RV5_Fatigue,
+        Hull_Girder,
+        DesignVariation,
+        Prescriptive,
+        FLS,
+        FULL,
+        Main,
+        cargoHoldCargoTankFatigueStrength,
+        cargoTankOther,
+        MELVENIX_RULES,
+        IMO_SOLAS,
+        DetailedAlternativeAssessment,
+        FullReqs,
+        SingleVariable,
+        LoadCalculationFactors,
+        Yard,
+        Hull,
+        EvaluatePlate,
+        FatigueCheck,
+        HM,
+        General,
+        CompleteBucklingPanel,
+        Buckling,
+        LSA,
+        LCF
     }
 
     public enum EnumAcceptanceCriteriaSet
@@ -15,7 +93,44 @@ namespace RuleInterfaces.MELVENIX_RV5
         AC_II = 4,
         AC_III = 5,
         AC_IV = 6,
-        IACS_UR_S3 = 7
+        IACS_UR_S3 = 7,
+        ReliabilityBased,
+        CoatedReliabilityBased,
+        UncoatedReliabilityBased,
+        AC4,
+        AC3,
+        AC5,
+        CoalAndOreCarrier,
+        BulkCarrierBC_C,
+        noAC,
+        MELVENIX_RV5_DesignLoadSet_IGC,
+        AD,
+        BC4,
+        None,
+        ParkingTGoodWeather,
+        ConstantCargoLoading,
+        ConstantBallastCase,
+        AccessoryStructures,
+        e5_Tank,
+        e6_Tank_Pulldown,
+        e4_Tank_Max,
+        General,
+        Stiffener,
+        AcceptanceCriteria1,
+        AllACs,
+        AcceptanceCriteria2,
+        NewShip1,
+        NewShip2,
+        WSD,
+        ULS,
+        ULS_P,
+        ULS_L1,
+        ULS_L2,
+        LRFD,
+        LRFD_moderate,
+        ASD,
+        ReversedBending,
+        OperationInTransitStowedPos
     }
 
     public enum EnumAssessmentMethod
@@ -25,7 +140,20 @@ namespace RuleInterfaces.MELVENIX_RV5
         SP_A,
         SP_B,
         UP_A,
-        UP_B
+        UP_B,
+        Available,
+        Undefined,
+        SectionModulus,
+        InertiaMomentOfIntersection,
+        FEM,
+        GeneralizedBeginColumn,
+        BeginColumn,
+        General,
+        SimplifiedOther,
+        SimplifiedTankers,
+        NONE,
+        PA,
+        PSA
     }
 
     public enum EnumCurvedPlateBucklingCase
@@ -34,7 +162,13 @@ namespace RuleInterfaces.MELVENIX_RV5
         Case_2a = 2,
         Case_2b = 3,
         Case_3 = 4,
-        Case_4 = 5
+        Case_4 = 5,
+        _1,
+        _2,
+        _3,
+        _4,
+        _5,
+        Curved_panel
     }
 
     public enum EnumFEMVesselType
@@ -48,13 +182,23 @@ namespace RuleInterfaces.MELVENIX_RV5
         OreCarrier = 6,
         Passenger = 7,
         RoRo = 8,
-        Other = 9
+        Other = 9,
+        ContainerCarrier,
+        DryCargo,
+        Gas,
+        COfeatureCarrier,
+        ContainerShip,
+        FPSO,
+        FSO
     }
 
     public enum EnumHullGirderStrengthPos
     {
         Bottom = 1,
-        EquivalentDeckline = 2
+        EquivalentDeckline = 2,
+        Deck,
+        midShip,
+        endPoints
     }
 
     public enum EnumPSMLocTripBracket
@@ -74,7 +218,52 @@ namespace RuleInterfaces.MELVENIX_RV5
         OtherPrimarySupport = 6,
         SideStringer = 7,
         PeakTankFloor = 8,
-        PSMDeckhouseSuperstructure = 9
+        PSMDeckhouseSuperstructure = 9,
+        Floors_in_wing_tanks_cargo_region,
+        Girders_in_wing_tanks_cargo_region,
+        Floors_in_wing_tanks_within_cargo_blocks,
+        Lower_part_of_NegativeOrBuoyancy_Side_Transverse_webFrame_In_TKT,
+        Transverse_webFrames_buoyant_frame_other_than_WBT,
+        Transverse_webFrames_bulk_carrier_SH_in_double_side_bulk_carrier,
+        Vertical_webFrame_of_side_framing_within_cargo_block_double_side,
+        Vertical_webFrames_of_side_framing_in_topside_tank_single_side_bulk_carrier,
+        Vertical_webFrame_of_side_framing_single_side_bulk_carrier,
+        WEB_FRAME_IN_TANK,
+        VERTICAL_WEB_OUTSIDE_TANK,
+        WEB_IN_TANK_WITH_FREE_PASS_FOR_AIR_OIL_WATER,
+        VERTICAL_WEB_IN_BULK_OR_OBO_FORE_and_AFT_SIDE_TANK,
+        HORIZONTAL_WEB_IN_TANK,
+        HORIZONTAL_WEB_OUTSIDE_TANK,
+        VERTICAL_WEB_IN_DB_TANK,
+        HORIZONTAL_STRINGER_BULKHEAD_IN_TANK,
+        HORIZONTAL_STRINGER_VERTICAL_WEB_DECK_TRIPPING_BRACKET_BOTTOM_BRACKET,
+        WT_SID,
+        WT_CBHD,
+        WT_DECK,
+        BULKHEAD_WT_CBHD,
+        WT_INNER_LONGISUDINAL_BULKHEAD,
+        BULKHEAD_HORIZ_CORR,
+        BULKHEAD_VERT_CORR,
+        WT_INNER_TRANSVERSE_BULKHEAD,
+        WT_TRANSVERSE_BULKHEAD,
+        MainStrengthDeck,
+        WIthinBottomStructuve,
+        Tween,
+        InnerBottom,
+        Side,
+        SecondaryDeck,
+        WeatherDeck,
+        LowerDeck,
+        CentreGirders_Bottom_Deck,
+        WebInLowerTwoThirds,
+        WebInUpperThird,
+        WebForBeamsBetweenLowerAndMiddleThird,
+        WebForBeamsBetweenMiddleAndUpperThird,
+        WebForBeamsBetweenLowerAndUpperThird,
+        Face,
+        FaceAtSeaLevelPart,
+        FaceAboveTheDeck,
+        FaceBelowTheDeck
     }
 
     public enum EnumPlanePlateBucklingCase
@@ -97,7 +286,29 @@ namespace RuleInterfaces.MELVENIX_RV5
         Case_16 = 16,
         Case_17 = 17,
         Case_18 = 18,
-        Case_19 = 19
+        Case_19 = 19,
+        CaseNo1,
+        CaseNo2,
+        CaseNo15,
+        _1,
+        _12,
+        _10,
+        _14,
+        _2,
+        _6,
+        _7,
+        _8,
+        _15,
+        _16,
+        _17,
+        _18,
+        _19,
+        _3,
+        _4,
+        _5,
+        _9,
+        _11,
+        _13
     }
 
     public enum EnumPlateBoundary
@@ -111,7 +322,9 @@ namespace RuleInterfaces.MELVENIX_RV5
     {
         No = 0,
         Yes = 1,
-        ForCxOnly = 2
+        ForCxOnly = 2,
+        PlateNotValid,
+        Valid
     }
 
     public enum EnumPlateLocation
@@ -135,7 +348,68 @@ namespace RuleInterfaces.MELVENIX_RV5
         NontightTankBulkhead = 18,
         OtherNontightBulkhead = 19,
         WallInAccomodation = 20,
-        SeaChestBoundary = 21
+        SeaChestBoundary = 21,
+        Shell_below_DWL,
+        Shell_bilge_turn,
+        Shell_sides,
+        Shell_above_DWL,
+        Deck_inside_cargo_region,
+        Deck_weather_exposed_t_x_b_le_600,
+        Deck_lower_except_bottom_tank_top_multi_hull,
+        Deck_area_abt_10m_aft_fwd_perp,
+        Deck_weather_exposed_t_x_b_gt_600,
+        Deck_lower_bottom_and_top_TK_multi_hull,
+        Bottom_shell_central_part,
+        Bottom_shell_50pct_cargo_and_BIW,
+        Bottom_double_bottom_below_BIW,
+        Inner_bottom_around_bottom_openings,
+        Bottom_under_cargo_tanks,
+        Inner_bottom_under_cargo_tanks,
+        Pantoon_deck_portal_structure,
+        Superstructure_deckhouse_outer_walls,
+        Internal_structure_of_superstructures_outside_cargo_area,
+        Inboard,
+        B41,
+        B44,
+        B42,
+        B45,
+        B46,
+        B47,
+        SIDE_SHELL_ABOVE_MAX_DRAUGHT_10_AND_UP_TO_5_2_Mt_FROM_FORE_END,
+        SIDE_SHELL_BOW_AREA_ABOVE_MAX_DRAUGHT_UP_TO_INTERSECTION_WITH_WEATHER_DECK,
+        BOTTOM_SHELL,
+        SIDE_SHELL_ABOVE_MAX_DRAUGHT_FROM_5_2_Mt_FROM_FORE_END_AND_UP_TO_INTERSECTION_WITH_WEATHER_DECK,
+        SIDE_SHELL_BELOW_MAX_DRAUGHT,
+        SIDE_SHELL_IN_BEFORE_PEAK,
+        BOTTOM_IN_PEAKS,
+        INNER_BOTTOM,
+        SIDE_SHELL_IN_AFTER_PEAK,
+        FLAT_PLATE_KEEL,
+        DECK_STRENGTH,
+        DECK_PASSIVE_ZONE,
+        SIDE_SHELL_IN_SPACES_DESIGNED_FOR_CARGO,
+        LOWER_DECK,
+        INNER_SIDE,
+        UPPER_DECK_OR_UNDERSIDE_DECK,
+        BULKHEADS_ON_WEATHER_DECK,
+        BULKHEADS_BELOW_WEATHER_DECK,
+        DECK_AREA_AFT_OF_CL_EXPOSED_TO_WEATHER,
+        MainStrengthDeck,
+        SecondaryDeck,
+        LowerDeck,
+        Superstructure,
+        LongitudinalBhd,
+        Shell,
+        PlatformDeck,
+        Tween,
+        Inner,
+        TightWtTank_or_CoffDam,
+        TransverseBhd,
+        HFO,
+        HFO_Not_prone_to_corrosion,
+        Ballast,
+        Fuel_oil,
+        Not_Applicable
     }
 
     public enum EnumPlateTypeSlenderness
@@ -144,14 +418,26 @@ namespace RuleInterfaces.MELVENIX_RV5
         HullEnvelope = 2,
         Superstructure = 3,
         DeckHouse = 4,
-        InternalStructure = 5
+        InternalStructure = 5,
+        MainSupported,
+        SUPERSTRUCTURE,
+        STRENGTH_DECK,
+        OTHER_EXTERNAL,
+        NON_EXPOSED_OR_INTERNAL,
+        OTHER_INTERNAL
     }
 
     public enum EnumPressureActingOn
     {
         StiffenerSide = 1,
         PlateSide = 2,
-        Plate = 3
+        Plate = 3,
+        One_side,
+        On_OutsideCompartmentBoundaries,
+        On_InsideCompartmentBoundaries,
+        PRESSURE_ACTING_ON_STIFFENER_SIDE,
+        PRESSURE_ACTING_NOT_ON_STIFFENER_SIDE,
+        pressureActsOnPositiveSide
     }
 
     public enum EnumSlotType
@@ -164,13 +450,24 @@ namespace RuleInterfaces.MELVENIX_RV5
         Da = 6,
         DLa = 7,
         LLa = 8,
-        Sa = 9
+        Sa = 9,
+        UPPER_AND_LOWER_BRACKET_DOUBLE_WEBS,
+        UPPER_AND_LOWER_BRACKET_SINGLE_WEB,
+        LOWER_BRACKET_SINGLE_WEB_WITH_COLLAR,
+        UPPER_BRACKET_SINGLE_WEB_WITH_COLLAR,
+        LOWER_AND_UPPER_BRACKET_SINGLE_WEB_WITH_COLLAR_BOTTOM,
+        LOWER_AND_UPPER_BRACKET_SINGLE_WEB_WITH_COLLAR_TOP,
+        LOWER_AND_UPPER_BRACKET_DOUBLE_WEBS,
+        LOWER_AND_UPPER_BRACKET_DOUBLE_WEBS_WITH_COLLAR
     }
 
     public enum EnumStiffenerBucklingMode
     {
         SI = 1,
-        PI = 2
+        PI = 2,
+        NormalBuckling,
+        SidewayBuckling,
+        FlatBar
     }
 
     public enum EnumStiffenerCategory
@@ -178,14 +475,28 @@ namespace RuleInterfaces.MELVENIX_RV5
         Longitudinal = 1,
         Transverse = 2,
         PSM = 3,
-        StiffOnPSM = 4
+        StiffOnPSM = 4,
+        Normal,
+        Global,
+        Ordinary,
+        Local,
+        TransverseLarge,
+        Primary,
+        bottomStiffener,
+        Stiffener
     }
 
     public enum EnumStiffenerEndSupport
     {
         Simply = 1,
         SimplyFixed = 2,
-        FixedFixed = 3
+        FixedFixed = 3,
+        FIXED,
+        SIMPLY_SUPPORTED,
+        _MediumConstrainedAtTwoEnds,
+        _Clamped,
+        Both,
+        One
     }
 
     public enum EnumStiffenerLocation
@@ -196,7 +507,18 @@ namespace RuleInterfaces.MELVENIX_RV5
         OtherStructure = 4,
         DryBulkCargoHoldBoundary = 5,
         SingleStrengthDeck = 6,
-        ShellUpToFreeboardDeck = 7
+        ShellUpToFreeboardDeck = 7,
+        SIDE_AND_INNER_BOTTOM_IN_PEAKS,
+        INNER_SIDE_AND_SIDE_IN_SPACES_DESIGNED_FOR_CARGO,
+        INNER_BOTTOM_IN_SPACES_DESIGNED_FOR_CARGO,
+        SIDE_ABOVE_WEATHER_DECK,
+        HATCH_SIDE_COAMING_TOP,
+        STEM,
+        STERN_FRAME,
+        BottomAndBilge,
+        MainStrengthDeck,
+        WeatherDeck,
+        SideShell
     }
 
     public enum EnumStructuralComponent
@@ -207,14 +529,19 @@ namespace RuleInterfaces.MELVENIX_RV5
         Strut = 4,
         Pillar = 5,
         CrossTie = 6,
-        CorrugatedBulkhead = 7
+        CorrugatedBulkhead = 7,
+        ColumnBuckling
     }
 
     public enum EnumStructureTypeForReductionFactor
     {
         VerticallyStiffenedSideShellPanel = 1,
         CorrugatedBulkhead = 2,
-        Other = 3
+        Other = 3,
+        Plate,
+        TankCoffersWaterballastTankCoffers,
+        NoneCLP,
+        NoneTriplePlates
     }
 
     public enum FatigueWeldedDetailsTable4
@@ -225,7 +552,12 @@ namespace RuleInterfaces.MELVENIX_RV5
         LongAttachOnFlatOrBulb = 4,
         LongAttachUnsupAndLongSupItem5 = 5,
         DoublingPlatesItem6 = 6,
-        OtherWeldedDetails = 7
+        OtherWeldedDetails = 7,
+        FF7,
+        FBW3,
+        FDEPT,
+        FF11,
+        FF9
     }
 
     public enum MelvenixBucklingCurveEnum
@@ -243,7 +575,52 @@ namespace RuleInterfaces.MELVENIX_RV5
         WL_SB = 2,
         BL_PS = 3,
         BL_SB = 4,
-        CL = 5
+        CL = 5,
+        LowerDeck,
+        UpperDeck,
+        StarboardAtBilge,
+        PortSideAtBilge,
+        AtKeel,
+        Bottom,
+        PortUpper,
+        StbdUpper,
+        PortLower,
+        StbdLower,
+        BILGE,
+        BILGE_P,
+        BILGEKEEL,
+        HULL,
+        HULL_P,
+        Zero_Upper,
+        Zero_Lower,
+        Plus_1_at_x_L_s_Upper,
+        Plus_1_at_x_L_s_Lower,
+        Plus_Half_at_x_L_s_Upper,
+        Keel,
+        Bow_Port,
+        Bow_Starboard,
+        Bottom_Port,
+        Bottom_Starboard,
+        Middle,
+        PortSideAtHull,
+        StarboardSideAtHull,
+        PortSideAtKeel,
+        StarboardSideAtKeel,
+        Top,
+        Prt,
+        Stb,
+        Aft,
+        Fwd,
+        BottomShell,
+        PortShell,
+        StarbordShell,
+        PS_Bilge,
+        SB_Bilge,
+        SlammingForce,
+        MidDeck1Portside,
+        MidDeck2Starboard,
+        MidDeck3Portside,
+        MidDeck4Starboard
     }
 
     public enum ProfileType
@@ -273,7 +650,33 @@ namespace RuleInterfaces.MELVENIX_RV5
         VerticalWSF = 9,
         TorsionalWM = 10,
         SeaPressure = 11,
-        RollAcc = 12
+        RollAcc = 12,
+        speciallyDesignToWithstand,
+        SeaPressurePresented,
+        fpshear,
+        fpFatigue_Roll,
+        PRollHogging,
+        SeeRulesForHullGirderLoads,
+        BSP,
+        loadcase_sw_fs,
+        loadcase_hw_fs,
+        VerticalShearForce,
+        RollMotionAndTorsionalMoment,
+        PitchMotionAndVerticalBendingMoment,
+        SurgeAccelerationBowSlamming,
+        HeaveAccelerationAndSectionCoefficient,
+        alpha4,
+        alpha2,
+        FpDefault,
+        RollAM,
+        fRollPeriod,
+        SurgeSwayHeavePitchAM,
+        fResiduePeriod,
+        OK,
+        fpFatigue,
+        FP_FD_FE,
+        Roll,
+        Pitch
     }
 
 }

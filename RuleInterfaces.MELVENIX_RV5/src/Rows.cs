@@ -17,7 +17,7 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public class ConnectionAreaInput : global::RuleInterfaces.GALRETO.ConnectionAreaInput { }
     [Serializable] public class ConnectionAreaOutput : global::RuleInterfaces.GALRETO.ConnectionAreaOutput { }
     [Serializable] public class ConnectionStrengthData : global::RuleInterfaces.CSRH.ConnectionStrengthData { }
-    [Serializable] public class ConnectionStrengthDataImpact : global::RuleInterfaces.CSRH.ConnectionStrengthDataImpact { }
+    [Serializable] public partial class ConnectionStrengthDataImpact : global::RuleInterfaces.CSRH.ConnectionStrengthDataImpact { }
     [Serializable] public class ConversionStiffenerResults : global::RuleInterfaces.GALRETO.ConversionStiffenerResults { }
     [Serializable] public class CorrosionAdditionPcPlateEx : global::RuleInterfaces.CSRH.CorrosionAdditionPcPlateEx { }
     [Serializable] public class CorrosionAdditionPcStiffenerEx : global::RuleInterfaces.GALRETO.CorrosionAdditionPcStiffenerEx { }
@@ -25,7 +25,7 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public class CorrosionAdditionStiffener : global::RuleInterfaces.CSRH.CorrosionAdditionStiffener { }
     [Serializable] public class CorrosionAdditionTransverseStiffener : global::RuleInterfaces.CSRH.CorrosionAdditionTransverseStiffener { }
     [Serializable] public class CorrosionAdditionTransverseStiffenerEx : global::RuleInterfaces.GALRETO.CorrosionAdditionTransverseStiffenerEx { }
-    [Serializable] public class Corrugation : global::RuleInterfaces.CSRH.Corrugation { }
+    [Serializable] public partial class Corrugation : global::RuleInterfaces.CSRH.Corrugation { }
     [Serializable] public class CrossSectionDimensions : global::RuleInterfaces.CSRH.CrossSectionDimensions { }
     [Serializable] public class CrossSectionProperties : global::RuleInterfaces.CSRH.CrossSectionProperties { }
     [Serializable] public class DamageArea : global::RuleInterfaces.CSRH.DamageArea { }
@@ -37,12 +37,12 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public class DesignPressure : global::RuleInterfaces.GALRETO.DesignPressure { }
     [Serializable] public class EPPOffshoreFatigueResults : global::RuleInterfaces.GALRETO.EPPOffshoreFatigueResults { }
     [Serializable] public class FEMElementData : global::RuleInterfaces.CSRH.FEMElementData { }
-    [Serializable] public class FEMHotSpot : global::RuleInterfaces.CSRH.FEMHotSpot { }
-    [Serializable] public class FEMLoadCase : global::RuleInterfaces.CSRH.FEMLoadCase { }
+    [Serializable] public partial class FEMHotSpot : global::RuleInterfaces.CSRH.FEMHotSpot { }
+    [Serializable] public partial class FEMLoadCase : global::RuleInterfaces.CSRH.FEMLoadCase { }
     [Serializable] public class FEMLoadCase_CrackProp : global::RuleInterfaces.GALRETO.FEMLoadCase_CrackProp { }
     [Serializable] public class FEMLoadCase_FractMech : global::RuleInterfaces.GALRETO.FEMLoadCase_FractMech { }
     [Serializable] public class FEMLoadCase_LowCycle : global::RuleInterfaces.GALRETO.FEMLoadCase_LowCycle { }
-    [Serializable] public class FEMLoadCondition : global::RuleInterfaces.CSRH.FEMLoadCondition { }
+    [Serializable] public partial class FEMLoadCondition : global::RuleInterfaces.CSRH.FEMLoadCondition { }
     [Serializable] public class FEMLowCycleFatigue : global::RuleInterfaces.GALRETO.FEMLowCycleFatigue { }
     [Serializable] public class FEMLowCycleIntermediateResults : global::RuleInterfaces.GALRETO.FEMLowCycleIntermediateResults { }
     [Serializable] public class FatigueDamagePerLC : global::RuleInterfaces.CSRH.FatigueDamagePerLC { }
@@ -50,17 +50,17 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public class FatiguePlateIntermediateResult : global::RuleInterfaces.GALRETO.FatiguePlateIntermediateResult { }
     [Serializable] public class FileFEMstresses : global::RuleInterfaces.CSRH.FileFEMstresses { }
     [Serializable] public class FinalResultsDamage : global::RuleInterfaces.CSRH.FinalResultsDamage { }
-    [Serializable] public class FinalResultsIntact : global::RuleInterfaces.CSRH.FinalResultsIntact { }
-    [Serializable] public class FreeEdgeBeam : global::RuleInterfaces.CSRH.FreeEdgeBeam { }
-    [Serializable] public class GlobalData : global::RuleInterfaces.CSRH.GlobalData { }
+    [Serializable] public partial class FinalResultsIntact : global::RuleInterfaces.CSRH.FinalResultsIntact { }
+    [Serializable] public partial class FreeEdgeBeam : global::RuleInterfaces.CSRH.FreeEdgeBeam { }
+    [Serializable] public partial class GlobalData : global::RuleInterfaces.CSRH.GlobalData { }
     [Serializable] public class HGSectModReq : global::RuleInterfaces.GALRETO.HGSectModReq { }
     [Serializable] public class HSRCommonType : global::RuleInterfaces.CSRH.HSRCommonType { }
-    [Serializable] public class HSRDesignLoadsType : global::RuleInterfaces.CSRH.HSRDesignLoadsType { }
+    [Serializable] public partial class HSRDesignLoadsType : global::RuleInterfaces.CSRH.HSRDesignLoadsType { }
     [Serializable] public class HSR_Ch6_Sc3_Buckling_Interface : global::RuleInterfaces.CSRH.HSR_Ch6_Sc3_Buckling_Interface { }
     [Serializable] public class HighTensionSteel : global::RuleInterfaces.GALRETO.HighTensionSteel { }
     [Serializable] public class HighTensionSteelAutoDetect : global::RuleInterfaces.CSRH.HighTensionSteelAutoDetect { }
-    [Serializable] public class HotSpotGeneral : global::RuleInterfaces.CSRH.HotSpotGeneral { }
-    [Serializable] public class HotSpotLoadCase : global::RuleInterfaces.CSRH.HotSpotLoadCase { }
+    [Serializable] public partial class HotSpotGeneral : global::RuleInterfaces.CSRH.HotSpotGeneral { }
+    [Serializable] public partial class HotSpotLoadCase : global::RuleInterfaces.CSRH.HotSpotLoadCase { }
     [Serializable] public class HotSpotLoadCasePlate : global::RuleInterfaces.GALRETO.HotSpotLoadCasePlate { }
     [Serializable] public class HotSpotLoadCondPlate : global::RuleInterfaces.GALRETO.HotSpotLoadCondPlate { }
     [Serializable] public class HotSpotLoadCondition : global::RuleInterfaces.GALRETO.HotSpotLoadCondition { }
@@ -73,16 +73,16 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public class IBucklingPlateInteraction : global::RuleInterfaces.RU_NAV.IBucklingPlateInteraction { }
     [Serializable] public class IBucklingStiffener : global::RuleInterfaces.RU_NAV.IBucklingStiffener { }
     [Serializable] public class IBucklingVertCorrBhd : global::RuleInterfaces.RU_NAV.IBucklingVertCorrBhd { }
-    [Serializable] public class ICorrPlate : global::RuleInterfaces.CSRH.ICorrPlate { }
+    [Serializable] public partial class ICorrPlate : global::RuleInterfaces.CSRH.ICorrPlate { }
     [Serializable] public class ICorrPlateIACS : global::RuleInterfaces.GALRETO.ICorrPlateIACS { }
-    [Serializable] public class ICorrStiffener : global::RuleInterfaces.CSRH.ICorrStiffener { }
+    [Serializable] public partial class ICorrStiffener : global::RuleInterfaces.CSRH.ICorrStiffener { }
     [Serializable] public class ICorrStiffenerIACS : global::RuleInterfaces.GALRETO.ICorrStiffenerIACS { }
     [Serializable] public class ISlendernessPlate : global::RuleInterfaces.RU_NAV.ISlendernessPlate { }
-    [Serializable] public class ISlendernessStiffener : global::RuleInterfaces.HSLC.ISlendernessStiffener { }
+    [Serializable] public partial class ISlendernessStiffener : global::RuleInterfaces.RU_NAV.ISlendernessStiffener { }
     [Serializable] public class ISteelCoilInput : global::RuleInterfaces.GALRETO.ISteelCoilInput { }
     [Serializable] public class ISteelCoilOutput : global::RuleInterfaces.GALRETO.ISteelCoilOutput { }
     [Serializable] public class IStiffenerBucklingFEA : global::RuleInterfaces.CSRH.IStiffenerBucklingFEA { }
-    [Serializable] public class IceClassFrameResult : global::RuleInterfaces.CSRH.IceClassFrameResult { }
+    [Serializable] public partial class IceClassFrameResult : global::RuleInterfaces.CSRH.IceClassFrameResult { }
     [Serializable] public class IceClassPlateData : global::RuleInterfaces.CSRH.IceClassPlateData { }
     [Serializable] public class IceSigmaAHgRequirement : global::RuleInterfaces.GALRETO.IceSigmaAHgRequirement { }
     [Serializable] public class IceTauAHgRequirement : global::RuleInterfaces.GALRETO.IceTauAHgRequirement { }
@@ -109,27 +109,27 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public class PanelData : global::RuleInterfaces.GALRETO.PanelData { }
     [Serializable] public class PlateBerthingImpactResult : global::RuleInterfaces.GALRETO.PlateBerthingImpactResult { }
     [Serializable] public class PlateBucklingIntermediateResult : global::RuleInterfaces.RU_NAV.PlateBucklingIntermediateResult { }
-    [Serializable] public class PlateBucklingResults : global::RuleInterfaces.HSLC.PlateBucklingResults { }
-    [Serializable] public class PlateBucklingSummary : global::RuleInterfaces.CSRH.PlateBucklingSummary { }
+    [Serializable] public partial class PlateBucklingResults : global::RuleInterfaces.HSLC.PlateBucklingResults { }
+    [Serializable] public partial class PlateBucklingSummary : global::RuleInterfaces.CSRH.PlateBucklingSummary { }
     [Serializable] public class PlateEffectiveThicknessResults : global::RuleInterfaces.GALRETO.PlateEffectiveThicknessResults { }
     [Serializable] public class PlateFatigueFreeEdgeOverview : global::RuleInterfaces.GALRETO.PlateFatigueFreeEdgeOverview { }
     [Serializable] public class PlateFinalFatigueOverview : global::RuleInterfaces.GALRETO.PlateFinalFatigueOverview { }
-    [Serializable] public class PlateFinalResults : global::RuleInterfaces.GALRETO.PlateFinalResults { }
-    [Serializable] public class PlateFinalResultsFreeEdge : global::RuleInterfaces.GALRETO.PlateFinalResultsFreeEdge { }
+    [Serializable] public partial class PlateFinalResults : global::RuleInterfaces.GALRETO.PlateFinalResults { }
+    [Serializable] public partial class PlateFinalResultsFreeEdge : global::RuleInterfaces.GALRETO.PlateFinalResultsFreeEdge { }
     [Serializable] public class PlateGrabResults : global::RuleInterfaces.CSRH.PlateGrabResults { }
-    [Serializable] public class PlateMinThicknessResults : global::RuleInterfaces.CSRH.PlateMinThicknessResults { }
+    [Serializable] public partial class PlateMinThicknessResults : global::RuleInterfaces.CSRH.PlateMinThicknessResults { }
     [Serializable] public class PlateOfIndependentGasTankResult : global::RuleInterfaces.GALRETO.PlateOfIndependentGasTankResult { }
     [Serializable] public class PlateSeaImpactResult : global::RuleInterfaces.GALRETO.PlateSeaImpactResult { }
     [Serializable] public class PlateSlendernessResults : global::RuleInterfaces.CSRH.PlateSlendernessResults { }
     [Serializable] public class PlateSupportingMembraneTankResult : global::RuleInterfaces.GALRETO.PlateSupportingMembraneTankResult { }
-    [Serializable] public class PlateYieldingResults : global::RuleInterfaces.CSRH.PlateYieldingResults { }
-    [Serializable] public class PolarClassFrameResult : global::RuleInterfaces.CSRH.PolarClassFrameResult { }
+    [Serializable] public partial class PlateYieldingResults : global::RuleInterfaces.CSRH.PlateYieldingResults { }
+    [Serializable] public partial class PolarClassFrameResult : global::RuleInterfaces.CSRH.PolarClassFrameResult { }
     [Serializable] public class PolarClassPlateResult : global::RuleInterfaces.CSRH.PolarClassPlateResult { }
     [Serializable] public class PositionCorrugatedSummary : global::RuleInterfaces.CSRH.PositionCorrugatedSummary { }
     [Serializable] public class PositionHGStrengthSummary : global::RuleInterfaces.CSRH.PositionHGStrengthSummary { }
     [Serializable] public class PositionMainFrameSummary : global::RuleInterfaces.CSRH.PositionMainFrameSummary { }
     [Serializable] public class PositionPlateSummary : global::RuleInterfaces.GALRETO.PositionPlateSummary { }
-    [Serializable] public class PositionStiffenerSummary : global::RuleInterfaces.CSRH.PositionStiffenerSummary { }
+    [Serializable] public partial class PositionStiffenerSummary : global::CTasks_HSLC_WordPrescriptiveReport.Interfaces.PositionStiffenerSummary { }
     [Serializable] public class PositionTrvStiffenerSummary : global::RuleInterfaces.GALRETO.PositionTrvStiffenerSummary { }
     [Serializable] public class PositionULSSummary : global::RuleInterfaces.CSRH.PositionULSSummary { }
     [Serializable] public class PressureData : global::RuleInterfaces.GALRETO.PressureData { }
@@ -149,41 +149,41 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public class ScantlingMainFrameSummary : global::RuleInterfaces.CSRH.ScantlingMainFrameSummary { }
     [Serializable] public class ScantlingPlateSummary : global::RuleInterfaces.HSLC.ScantlingPlateSummary { }
     [Serializable] public class ScantlingShearFlow : global::RuleInterfaces.CSRH.ScantlingShearFlow { }
-    [Serializable] public class ScantlingStiffenerSummary : global::RuleInterfaces.CSRH.ScantlingStiffenerSummary { }
-    [Serializable] public class ScantlingTrvStiffenerSummary : global::RuleInterfaces.HSLC.ScantlingTrvStiffenerSummary { }
+    [Serializable] public partial class ScantlingStiffenerSummary : global::CTasks_HSLC_WordPrescriptiveReport.Interfaces.ScantlingStiffenerSummary { }
+    [Serializable] public partial class ScantlingTrvStiffenerSummary : global::CTasks_HSLC_WordPrescriptiveReport.Interfaces.ScantlingTrvStiffenerSummary { }
     [Serializable] public class ShearFlowResults : global::RuleInterfaces.CSRH.ShearFlowResults { }
-    [Serializable] public class ShearStress : global::RuleInterfaces.CSRH.ShearStress { }
-    [Serializable] public class ShearStressRequirement : global::RuleInterfaces.CSRH.ShearStressRequirement { }
-    [Serializable] public class ShearStressRequirementPlateLevel : global::RuleInterfaces.CSRH.ShearStressRequirementPlateLevel { }
-    [Serializable] public class SigmaHgRequirement : global::RuleInterfaces.HSLC.SigmaHgRequirement { }
+    [Serializable] public partial class ShearStress : global::RuleInterfaces.CSRH.ShearStress { }
+    [Serializable] public partial class ShearStressRequirement : global::RuleInterfaces.CSRH.ShearStressRequirement { }
+    [Serializable] public partial class ShearStressRequirementPlateLevel : global::RuleInterfaces.CSRH.ShearStressRequirementPlateLevel { }
+    [Serializable] public partial class SigmaHgRequirement : global::RuleInterfaces.RU_NAV.SigmaHgRequirement { }
     [Serializable] public class SigmaLRequirement : global::RuleInterfaces.GALRETO.SigmaLRequirement { }
     [Serializable] public class SigmaVRequirement : global::RuleInterfaces.HSLC.SigmaVRequirement { }
     [Serializable] public class SigmaWUtilizationData : global::RuleInterfaces.CSRH.SigmaWUtilizationData { }
     [Serializable] public class SlamRes : global::RuleInterfaces.GALRETO.SlamRes { }
-    [Serializable] public class StiffReq : global::RuleInterfaces.GALRETO.StiffReq { }
+    [Serializable] public partial class StiffReq : global::RuleInterfaces.GALRETO.StiffReq { }
     [Serializable] public class Stiffener : global::RuleInterfaces.GALRETO.Stiffener { }
     [Serializable] public class StiffenerBerthingImpactResult : global::RuleInterfaces.GALRETO.StiffenerBerthingImpactResult { }
-    [Serializable] public class StiffenerBucklingResults : global::RuleInterfaces.CSRH.StiffenerBucklingResults { }
-    [Serializable] public class StiffenerBucklingSummary : global::RuleInterfaces.CSRH.StiffenerBucklingSummary { }
+    [Serializable] public partial class StiffenerBucklingResults : global::RuleInterfaces.CSRH.StiffenerBucklingResults { }
+    [Serializable] public partial class StiffenerBucklingSummary : global::RuleInterfaces.CSRH.StiffenerBucklingSummary { }
     [Serializable] public class StiffenerFinalResults : global::RuleInterfaces.GALRETO.StiffenerFinalResults { }
-    [Serializable] public class StiffenerMinThicknessResults : global::RuleInterfaces.CSRH.StiffenerMinThicknessResults { }
+    [Serializable] public partial class StiffenerMinThicknessResults : global::RuleInterfaces.CSRH.StiffenerMinThicknessResults { }
     [Serializable] public class StiffenerOfIndependentGasTankResult : global::RuleInterfaces.GALRETO.StiffenerOfIndependentGasTankResult { }
     [Serializable] public class StiffenerResult : global::RuleInterfaces.GALRETO.StiffenerResult { }
     [Serializable] public class StiffenerSeaImpactResult : global::RuleInterfaces.GALRETO.StiffenerSeaImpactResult { }
     [Serializable] public class StiffenerSlendernessResults : global::RuleInterfaces.CSRH.StiffenerSlendernessResults { }
     [Serializable] public class StiffenerSupportingMembraneTankResult : global::RuleInterfaces.GALRETO.StiffenerSupportingMembraneTankResult { }
     [Serializable] public class StiffenerYieldingResults : global::RuleInterfaces.GALRETO.StiffenerYieldingResults { }
-    [Serializable] public class TauHgRequirement : global::RuleInterfaces.HSLC.TauHgRequirement { }
+    [Serializable] public partial class TauHgRequirement : global::RuleInterfaces.RU_NAV.TauHgRequirement { }
     [Serializable] public class TempDataForFactorCalculations : global::RuleInterfaces.GALRETO.TempDataForFactorCalculations { }
     [Serializable] public class TempFatiguePlateContainer : global::RuleInterfaces.GALRETO.TempFatiguePlateContainer { }
-    [Serializable] public class ThickReq : global::RuleInterfaces.GALRETO.ThickReq { }
+    [Serializable] public partial class ThickReq : global::RuleInterfaces.GALRETO.ThickReq { }
     [Serializable] public class VehicleLoad : global::RuleInterfaces.GALRETO.VehicleLoad { }
     [Serializable] public class WaveBendingShearBuckling : global::RuleInterfaces.GALRETO.WaveBendingShearBuckling { }
     [Serializable] public class WeightSummaryLong : global::RuleInterfaces.GALRETO.WeightSummaryLong { }
     [Serializable] public class WeightSummaryPc : global::RuleInterfaces.GALRETO.WeightSummaryPc { }
     [Serializable] public class WeightSummaryTrv : global::RuleInterfaces.GALRETO.WeightSummaryTrv { }
     [Serializable] public class WeldingPlateResults : global::RuleInterfaces.GALRETO.WeldingPlateResults { }
-    [Serializable] public class WeldingStiffenerResults : global::RuleInterfaces.CSRH.WeldingStiffenerResults { }
+    [Serializable] public partial class WeldingStiffenerResults : global::RuleInterfaces.CSRH.WeldingStiffenerResults { }
     [Serializable] public class WeldingTrvStiffenerResults : global::RuleInterfaces.CSRH.WeldingTrvStiffenerResults { }
 
 }
