@@ -1,4 +1,4 @@
-// RU_NAV rows that RU_NAV's lists and report (069) name in this namespace but that the sibling rule
+// RU_NAV rows that RU_NAV's lists, its report (069) and rule bases name in this namespace but that the sibling rule
 // projects hold: each is the sibling row of the same name (same columns and metadata).
 using System;
 
@@ -9,6 +9,21 @@ namespace RuleInterfaces.RU_NAV
     [Serializable] public class StiffenerBucklingResults : global::RuleInterfaces.HSLC.StiffenerBucklingResults { }
     [Serializable] public class SigmaVRequirement : global::RuleInterfaces.HSLC.SigmaVRequirement { }
     [Serializable] public class SigmaLRequirement : global::RuleInterfaces.HSLC.SigmaLRequirement { }
+    [Serializable] public class HSRDesignLoadsType : global::RuleInterfaces.HSLC.HSRDesignLoadsType { }
+    [Serializable] public class DesignLoadSet : global::RuleInterfaces.HSLC.DesignLoadSet { }
+    [Serializable] public class CrossSectionDimensions : global::RuleInterfaces.HSLC.CrossSectionDimensions { }
+    [Serializable] public class RulesExecuted : global::RuleInterfaces.HSLC.RulesExecuted { }
+    [Serializable] public class ScantlingShearFlow : global::RuleInterfaces.HSLC.ScantlingShearFlow { }
+    [Serializable] public class WetDeckSlammingStiffeners : global::RuleInterfaces.HSLC.WetDeckSlammingStiffeners { }
+    [Serializable] public class PitchSlammingStiffeners : global::RuleInterfaces.HSLC.PitchSlammingStiffeners { }
+    [Serializable] public class BowImpactStiffeners : global::RuleInterfaces.HSLC.BowImpactStiffeners { }
+    [Serializable] public class BottomSlammingStiffeners : global::RuleInterfaces.HSLC.BottomSlammingStiffeners { }
+    [Serializable] public class WetDeckSlammingPlates : global::RuleInterfaces.HSLC.WetDeckSlammingPlates { }
+    [Serializable] public class StiffenerMinThicknessResults : global::RuleInterfaces.HSLC.StiffenerMinThicknessResults { }
+    [Serializable] public class PitchSlammingPlates : global::RuleInterfaces.HSLC.PitchSlammingPlates { }
+    [Serializable] public class EPPYieldingResults : global::RuleInterfaces.HSLC.EPPYieldingResults { }
+    [Serializable] public class BowImpactPlates : global::RuleInterfaces.HSLC.BowImpactPlates { }
+    [Serializable] public class BottomSlammingPlates : global::RuleInterfaces.HSLC.BottomSlammingPlates { }
     [Serializable] public class HGSectModReq : global::RuleInterfaces.GALRETO.HGSectModReq { }
     [Serializable] public class Message : global::RuleInterfaces.GALRETO.Message { }
     [Serializable] public class PlateSeaImpactResult : global::RuleInterfaces.GALRETO.PlateSeaImpactResult { }
@@ -20,6 +35,9 @@ namespace RuleInterfaces.RU_NAV
     [Serializable] public class StiffenerBucklingSummary : global::RuleInterfaces.CSRH.StiffenerBucklingSummary { }
     [Serializable] public class PlateSlendernessResults : global::RuleInterfaces.CSRH.PlateSlendernessResults { }
 
+    public class ListDesignLoadSet : RuleObjectList<DesignLoadSet, ListDesignLoadSet> { }
+    public class ListRulesExecuted : RuleObjectList<RulesExecuted, ListRulesExecuted> { }
+    public class ListSigmaLRequirement : RuleObjectList<SigmaLRequirement, ListSigmaLRequirement> { }
     public class ListHGSectModReq : RuleObjectList<HGSectModReq, ListHGSectModReq> { }
     public class ListMessage : RuleObjectList<Message, ListMessage> { }
     public class ListPlateGrabResults : RuleObjectList<PlateGrabResults, ListPlateGrabResults> { }
