@@ -241,7 +241,7 @@ namespace Ixrivex.SelvaVan.Visualization {
 				System.IntPtr cPtr = visPINVOKE.View_HaloColor_get(swigCPtr);
 				// Returns an owned wrapper per read. The setter passes the value's pointer, so a
 				// null value is sent as a zero pointer.
-				Ixrivex.SelvaVan.Visualization.Color3f ret = (cPtr == System.IntPtr.Zero) ? null : new Ixrivex.SelvaVan.Visualization.Color3f(cPtr, true);
+				Ixrivex.SelvaVan.Color3f ret = (cPtr == System.IntPtr.Zero) ? null : new Ixrivex.SelvaVan.Color3f(cPtr, true);
 				if (visPINVOKE.SWIGPendingException.Pending) throw visPINVOKE.SWIGPendingException.Retrieve();
 			    return ret;
 			}

@@ -1,7 +1,6 @@
 namespace Ixrivex.SelvaVan.UnstructGrid {
 using System;
 using System.Runtime.InteropServices;
-using Ixrivex.SelvaVan.Core;
 
 /// <summary>
 /// Wraps one native result description. Disposal deletes the native object only while swigCMemOwn

@@ -3,7 +3,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Collections;
 using System.Collections.Generic;
-using Ixrivex.SelvaVan.Core;
 
 /// <summary>
 /// List of result descriptions kept in native memory. Items read through the indexer or the

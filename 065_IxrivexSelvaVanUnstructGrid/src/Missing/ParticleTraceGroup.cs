@@ -1,0 +1,35 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Ixrivex.SelvaVan.UnstructGrid {
+
+/// <summary>
+/// Wrapper of the native ParticleTraceGroup (generated half missing from the sources; members as its callers use them).
+/// </summary>
+public class ParticleTraceGroup : RefCountedObject {
+  private HandleRef swigCPtr;
+
+  public ParticleTraceGroup(IntPtr cPtr, bool cMemoryOwn) : base(ugPINVOKE.ParticleTraceGroup_SWIGUpcast(cPtr), cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public static HandleRef getCPtr(ParticleTraceGroup obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  protected override void Dispose(bool disposing) {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          ugPINVOKE.delete_ParticleTraceGroup(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+      base.Dispose(disposing);
+    }
+  }
+
+}
+
+}
