@@ -1,7 +1,7 @@
 using OBBEBEX.One.Graphics.Shared.C3DC;
-using static Ixrivex.IxrivexEnvision.Visualization.OverlayAxisCross;
-using IxrivexColor3f = Ixrivex.IxrivexEnvision.Color3f;
-using IxrivexOverlayAxisCross = Ixrivex.IxrivexEnvision.Visualization.OverlayAxisCross;
+using static Ixrivex.SelvaVan.Visualization.OverlayAxisCross;
+using IxrivexColor3f = Ixrivex.SelvaVan.Color3f;
+using IxrivexOverlayAxisCross = Ixrivex.SelvaVan.Visualization.OverlayAxisCross;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC
 {
@@ -11,7 +11,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
         /// The font is a 10 point size converted to DIPs and then scaled; it is fixed at
         /// construction.
         /// </summary>
-        public AxisCrossOverlayItem(Ixrivex.IxrivexEnvision.Visualization.Camera camera,
+        public AxisCrossOverlayItem(Ixrivex.SelvaVan.Visualization.Camera camera,
             LayoutCorner corner = LayoutCorner.BottomLeft, LayoutDirection direction = LayoutDirection.Horizontal) :
             base(new IxrivexOverlayAxisCross(camera, Fonts.GetFontScaled((int)Fonts.ConvertPtsToDip(10))), corner,
                 direction)

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
-using Ixrivex.IxrivexEnvision;
-using Ixrivex.IxrivexEnvision.Visualization;
+using Ixrivex.SelvaVan;
+using Ixrivex.SelvaVan.Visualization;
 using OBBEBEX.One.Geometry;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC
@@ -245,7 +245,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
                         case VerticalAlignment.Top:
                             yOffset = -1;
                             break;
-                        case VerticalAlignment.Middle:
+                        case VerticalAlignment.Center:
                             yOffset = -0.5;
                             break;
                         case VerticalAlignment.Bottom:

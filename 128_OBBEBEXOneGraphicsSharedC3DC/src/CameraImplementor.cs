@@ -15,9 +15,9 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
         /// </summary>
         private const double DoubleTolerance = 0.0001;
 
-        private Ixrivex.IxrivexEnvision.Visualization.Camera ixrivexCamera;
+        private Ixrivex.SelvaVan.Visualization.Camera ixrivexCamera;
 
-        private Ixrivex.IxrivexEnvision.Visualization.View ixrivexView;
+        private Ixrivex.SelvaVan.Visualization.View ixrivexView;
 
         /// <summary>
         /// The position of the camera
@@ -63,8 +63,8 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
         /// Settings made before this call are only stored, because the null camera makes every
         /// component call a no-op.
         /// </summary>
-        internal void Initialize(Ixrivex.IxrivexEnvision.Visualization.View view,
-                                Ixrivex.IxrivexEnvision.Visualization.Camera camera)
+        internal void Initialize(Ixrivex.SelvaVan.Visualization.View view,
+                                Ixrivex.SelvaVan.Visualization.Camera camera)
         {
             this.ixrivexView = view;
             ixrivexCamera = camera;

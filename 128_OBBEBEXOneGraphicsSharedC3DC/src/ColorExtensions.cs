@@ -10,7 +10,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
         /// </summary>
         /// <param name="color">The color to convert.</param>
         /// <returns>The converted color.</returns>
-        public static Color ToColor(this Ixrivex.IxrivexEnvision.Color3f color)
+        public static Color ToColor(this Ixrivex.SelvaVan.Color3f color)
         {
             // Channels above 1 wrap around in the byte cast instead of being clamped; 1.0 maps to
             // 255 and 0.5 to 127.
@@ -26,7 +26,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
         /// <param name="color">The color to convert.</param>
         /// <param name="opacity">The opacity to use.</param>
         /// <returns>The converted color.</returns>
-        public static Color ToColor(this Ixrivex.IxrivexEnvision.Color3f color, float opacity)
+        public static Color ToColor(this Ixrivex.SelvaVan.Color3f color, float opacity)
         {
             byte a = (byte)(opacity * 255);
             byte r = (byte)(color.R * 255);
@@ -40,13 +40,13 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
         /// </summary>
         /// <param name="color">The color to convert.</param>
         /// <returns>The converted color.</returns>
-        public static Ixrivex.IxrivexEnvision.Color3f ToColor3f(this Color color)
+        public static Ixrivex.SelvaVan.Color3f ToColor3f(this Color color)
         {
             // Alpha is dropped; use ToOpacity to get it separately.
             var r = color.R / 255.0f;
             var g = color.G / 255.0f;
             var b = color.B / 255.0f;
-            return new Ixrivex.IxrivexEnvision.Color3f(r, g, b);
+            return new Ixrivex.SelvaVan.Color3f(r, g, b);
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
 using System;
 using System.Windows;
-using Ixrivex.IxrivexEnvision;
+using Ixrivex.SelvaVan;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC
 {

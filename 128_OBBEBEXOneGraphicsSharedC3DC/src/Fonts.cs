@@ -4,8 +4,8 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Interop;
 using System.Windows.Media;
-using Ixrivex.IxrivexEnvision.Visualization;
-using Font = Ixrivex.IxrivexEnvision.Visualization.Font;
+using Ixrivex.SelvaVan.Visualization;
+using Font = Ixrivex.SelvaVan.Visualization.Font;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC;
 

@@ -1,5 +1,5 @@
 using System;
-using Ixrivex.IxrivexEnvision.Geometry;
+using Ixrivex.SelvaVan.Geometry;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC;
 

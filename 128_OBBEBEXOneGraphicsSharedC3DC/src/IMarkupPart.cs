@@ -1,4 +1,4 @@
-using Ixrivex.IxrivexEnvision.Visualization;
+using Ixrivex.SelvaVan.Visualization;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC;
 

@@ -1,5 +1,5 @@
 using System;
-using Ixrivex.IxrivexEnvision.Geometry;
+using Ixrivex.SelvaVan.Geometry;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC;
 
@@ -8,7 +8,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC;
 /// </summary>
 public interface IPart
 {
-    Part Target { get; }
+    Ixrivex.SelvaVan.Geometry.Part Target { get; }
     Boolean UsingWindowsCoordinates { get; }
 
     void SetData(IData data, Boolean usingWindowsCoordinates, Int32 windowHeight);

@@ -4,7 +4,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
 {
     public static class ImageConverter
     {
-        public static Ixrivex.IxrivexEnvision.Image ConvertToC3DCImageFromStream(System.IO.Stream stream)
+        public static Ixrivex.SelvaVan.Image ConvertToC3DCImageFromStream(System.IO.Stream stream)
         {
             // The decoded image is converted and then disposed; the cast fails if the stream holds
             // a non-bitmap image such as a metafile.

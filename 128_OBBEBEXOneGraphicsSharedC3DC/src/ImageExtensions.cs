@@ -6,7 +6,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
 {
     public static class ImageExtensions
     {
-        public static Bitmap ToBitmap(this Ixrivex.IxrivexEnvision.Image source)
+        public static Bitmap ToBitmap(this Ixrivex.SelvaVan.Image source)
         {
             // The pixel array holds four bytes per pixel in RGBA order, so a 2x3 image needs 24
             // bytes.
@@ -20,7 +20,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
                 for (var col = 0; col < width; col++)
                 {
                     var dataIndex = 4 * (row * width + col);
-                    var newPixel = Color.FromArgb(rgbArray[dataIndex + 3], rgbArray[dataIndex + 0],
+                    var newPixel = System.Drawing.Color.FromArgb(rgbArray[dataIndex + 3], rgbArray[dataIndex + 0],
                         rgbArray[dataIndex + 1], rgbArray[dataIndex + 2]);
                     // Rows are flipped vertically: row 0 of the source lands on the bottom row of
                     // the bitmap, because the component stores images bottom-up.
@@ -31,7 +31,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             return bitmap;
         }
 
-        public static Ixrivex.IxrivexEnvision.Image ToC3DCImage(this Bitmap source)
+        public static Ixrivex.SelvaVan.Image ToC3DCImage(this Bitmap source)
         {
             var height = source.Height;
             var width = source.Width;
@@ -59,7 +59,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
                 bgraValues[i + 3] = alpha;
             }
 
-            var c3DCImage = new Ixrivex.IxrivexEnvision.Image();
+            var c3DCImage = new Ixrivex.SelvaVan.Image();
             c3DCImage.setFromRgba(bgraValues, (uint) width, (uint) height);
             return c3DCImage;
         }

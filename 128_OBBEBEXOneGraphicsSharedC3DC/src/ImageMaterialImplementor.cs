@@ -1,4 +1,4 @@
-using Ixrivex.IxrivexEnvision;
+using Ixrivex.SelvaVan;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC
 {

@@ -32,7 +32,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             }
         }
 
-        public Ixrivex.IxrivexEnvision.Geometry.Data Target { get; private set; }
+        public Ixrivex.SelvaVan.Geometry.Data Target { get; private set; }
 
         public IList<Point3D> Vertices
         {
@@ -68,11 +68,11 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
                 {
                     // The window coordinate overload receives the window height, presumably to
                     // convert from a top-left origin.
-                    Target = new Ixrivex.IxrivexEnvision.Geometry.DataIndexedPolylines(vertices.ToVec3dArr(windowHeight), arrIndices);
+                    Target = new Ixrivex.SelvaVan.Geometry.DataIndexedPolylines(vertices.ToVec3dArr(windowHeight), arrIndices);
                 }
                 else
                 {
-                    Target = new Ixrivex.IxrivexEnvision.Geometry.DataIndexedPolylines(vertices.ToVec3dArr(), arrIndices);
+                    Target = new Ixrivex.SelvaVan.Geometry.DataIndexedPolylines(vertices.ToVec3dArr(), arrIndices);
                 }
 
                 // Inputs are released after the build, so changing only one list afterwards leaves

@@ -5,17 +5,19 @@ using System.Drawing.Drawing2D;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
-using Ixrivex.IxrivexEnvision;
-using Ixrivex.IxrivexEnvision.Geometry;
-using Ixrivex.IxrivexEnvision.UnstructGrid;
-using Ixrivex.IxrivexEnvision.Visualization;
-using Ixrivex.IxrivexEnvision.Win;
+using Ixrivex.SelvaVan;
+using Ixrivex.SelvaVan.Geometry;
+using Ixrivex.SelvaVan.UnstructGrid;
+using Ixrivex.SelvaVan.Visualization;
+using Ixrivex.SelvaVan.Win;
 using OBBEBEX.One.Geometry;
 using Color = OBBEBEX.One.Graphics.Color;
 using Colors = OBBEBEX.One.Graphics.Colors;
 using ColorExtensions = OBBEBEX.One.Graphics.ColorExtensions;
 using Font = System.Drawing.Font;
-using Image = Ixrivex.IxrivexEnvision.Image;
+using HitItem = Ixrivex.SelvaVan.Geometry.HitItem;
+using Image = Ixrivex.SelvaVan.Image;
+using PartHitItemsArr = Ixrivex.SelvaVan.Geometry.PartHitItemsArr;
 using Point = OBBEBEX.One.Geometry.Point;
 using Rectangle = System.Drawing.Rectangle;
 
@@ -37,13 +39,13 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
 
         private readonly string error;
 
-        private Ixrivex.IxrivexEnvision.Win.ViewerWin32 viewer;
+        private Ixrivex.SelvaVan.Win.ViewerWin32 viewer;
 
         private Rectangle? currentRectangle;
 
-        private Ixrivex.IxrivexEnvision.Visualization.Background background;
+        private Ixrivex.SelvaVan.Visualization.Background background;
 
-        private Ixrivex.IxrivexEnvision.Visualization.View view;
+        private Ixrivex.SelvaVan.Visualization.View view;
 
         private GeometryModel geometryModel;
 
@@ -127,7 +129,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
                         Handle.ToInt32());
                 }
 
-                NativeView = new Ixrivex.IxrivexEnvision.Visualization.View();
+                NativeView = new Ixrivex.SelvaVan.Visualization.View();
                 NativeView.attachToViewer(viewer);
                 // The viewport is set to the initial size. OnResize keeps it in step afterwards.
                 NativeView.Camera.setViewport(0, 0, (uint) Width, (uint) Height);
@@ -172,7 +174,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
         /// <summary>
         /// Gets the native view (mainly for internal use)
         /// </summary>
-        public Ixrivex.IxrivexEnvision.Visualization.View NativeView { get; }
+        public Ixrivex.SelvaVan.Visualization.View NativeView { get; }
 
         /// <summary>
         /// OnPaint override which renders the view in the attached viewer
@@ -305,7 +307,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             return message;
         }
 
-        public void ShowRectangle(Geometry.Rectangle rectangle)
+        public void ShowRectangle(OBBEBEX.One.Geometry.Rectangle rectangle)
         {
             // Both rectangles are kept in screen coordinates. DrawSelectionRectangle converts back
             // to client coordinates when painting.
@@ -406,10 +408,10 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             return luminance < 0.5d;
         }
 
-        private void Initialize(Ixrivex.IxrivexEnvision.Visualization.View nativeView)
+        private void Initialize(Ixrivex.SelvaVan.Visualization.View nativeView)
         {
             view = nativeView;
-            background = Ixrivex.IxrivexEnvision.Visualization.Background.createSingleColor(Colors.Azure.ToColor3f());
+            background = Ixrivex.SelvaVan.Visualization.Background.createSingleColor(Colors.Azure.ToColor3f());
             view.setBackground(background);
             // SyncRoot exists only after Initialize. If construction failed, every locked member
             // throws on a null lock.
@@ -427,7 +429,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
 
             // This matches the DepthPeelingFront option of the TransparencyMode setter and uses
             // the same 4 layers.
-            view.TransparencyMode = Ixrivex.IxrivexEnvision.Visualization.TransparencyMode.createDepthPeelingFront(4);
+            view.TransparencyMode = Ixrivex.SelvaVan.Visualization.TransparencyMode.createDepthPeelingFront(4);
             axisCross = new AxisCrossOverlayItem(view.Camera, LayoutCorner.BottomLeft, LayoutDirection.Horizontal)
             {
                 Target = {Visible = false}
@@ -509,25 +511,25 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
         {
             set
             {
-                Ixrivex.IxrivexEnvision.Visualization.TransparencyMode c3DCScheme;
+                Ixrivex.SelvaVan.Visualization.TransparencyMode c3DCScheme;
                 switch (value)
                 {
                     case OBBEBEX.One.Graphics.Shared.C3DC.TransparencyMode.Auto:
                         // Auto maps to the simple scheme, so reading the property back returns
                         // Simple rather than Auto.
-                        c3DCScheme = Ixrivex.IxrivexEnvision.Visualization.TransparencyMode.createSimple();
+                        c3DCScheme = Ixrivex.SelvaVan.Visualization.TransparencyMode.createSimple();
                         break;
                     case OBBEBEX.One.Graphics.Shared.C3DC.TransparencyMode.DepthPeeling:
-                        c3DCScheme = Ixrivex.IxrivexEnvision.Visualization.TransparencyMode.createDepthPeeling(4);
+                        c3DCScheme = Ixrivex.SelvaVan.Visualization.TransparencyMode.createDepthPeeling(4);
                         break;
                     case OBBEBEX.One.Graphics.Shared.C3DC.TransparencyMode.DepthPeelingFront:
-                        c3DCScheme = Ixrivex.IxrivexEnvision.Visualization.TransparencyMode.createDepthPeelingFront(4);
+                        c3DCScheme = Ixrivex.SelvaVan.Visualization.TransparencyMode.createDepthPeelingFront(4);
                         break;
                     case OBBEBEX.One.Graphics.Shared.C3DC.TransparencyMode.Simple:
-                        c3DCScheme = Ixrivex.IxrivexEnvision.Visualization.TransparencyMode.createSimple();
+                        c3DCScheme = Ixrivex.SelvaVan.Visualization.TransparencyMode.createSimple();
                         break;
                     case OBBEBEX.One.Graphics.Shared.C3DC.TransparencyMode.WeightedAverage:
-                        c3DCScheme = Ixrivex.IxrivexEnvision.Visualization.TransparencyMode.createWeightedAverage();
+                        c3DCScheme = Ixrivex.SelvaVan.Visualization.TransparencyMode.createWeightedAverage();
                         break;
                     default:
                         // An unknown value leaves the current scheme unchanged.
@@ -542,15 +544,15 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             {
                 switch (view.TransparencyMode.mode())
                 {
-                    case Ixrivex.IxrivexEnvision.Visualization.TransparencyMode.Mode.Automatic:
+                    case Ixrivex.SelvaVan.Visualization.TransparencyMode.Mode.AUTO:
                         return OBBEBEX.One.Graphics.Shared.C3DC.TransparencyMode.Auto;
-                    case Ixrivex.IxrivexEnvision.Visualization.TransparencyMode.Mode.Simple:
+                    case Ixrivex.SelvaVan.Visualization.TransparencyMode.Mode.SIMPLE:
                         return OBBEBEX.One.Graphics.Shared.C3DC.TransparencyMode.Simple;
-                    case Ixrivex.IxrivexEnvision.Visualization.TransparencyMode.Mode.DepthPeeling:
+                    case Ixrivex.SelvaVan.Visualization.TransparencyMode.Mode.DEPTH_PEELING:
                         return OBBEBEX.One.Graphics.Shared.C3DC.TransparencyMode.DepthPeeling;
-                    case Ixrivex.IxrivexEnvision.Visualization.TransparencyMode.Mode.DepthPeelingFrontLayers:
+                    case Ixrivex.SelvaVan.Visualization.TransparencyMode.Mode.DEPTH_PEELING_FRONT:
                         return OBBEBEX.One.Graphics.Shared.C3DC.TransparencyMode.DepthPeelingFront;
-                    case Ixrivex.IxrivexEnvision.Visualization.TransparencyMode.Mode.WeightedAverage:
+                    case Ixrivex.SelvaVan.Visualization.TransparencyMode.Mode.WEIGHTED_AVERAGE:
                         return OBBEBEX.One.Graphics.Shared.C3DC.TransparencyMode.WeightedAverage;
                     default:
                         // The getter throws for any native mode not listed here.
@@ -964,7 +966,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
                 HitItem hitItem = new HitItem();
                 for (uint i = 0; i < overlayGeometryModel.PartCount; i++)
                 {
-                    Part part = overlayGeometryModel.part(i);
+                    Ixrivex.SelvaVan.Geometry.Part part = overlayGeometryModel.part(i);
                     if (!IsPointInBoundingBox(p, part.BoundingBox))
                     {
                         continue;
@@ -988,7 +990,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             }
         }
 
-        public IEnumerable<HitTestResult> HitTest(Geometry.Rectangle rect, HitTestOptions options)
+        public IEnumerable<HitTestResult> HitTest(OBBEBEX.One.Geometry.Rectangle rect, HitTestOptions options)
         {
             lock (SyncRoot)
             {
@@ -1002,7 +1004,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
                     // Bottom = 400 gives Y = 200.
                     anySelected = geometryModel.regionIntersect((int) rect.Left, (int) (height - rect.Bottom),
                         (uint) rect.Width,
-                        (uint) rect.Height, view, options.RectangleHitMode == RectangleHitMode.WindowCrossing, parts);
+                        (uint) rect.Height, view, options.RectangleHitMode == RectangleHitMode.Partial, parts);
                 }
                 catch (ApplicationException)
                 {
@@ -1027,7 +1029,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             }
         }
 
-        public IEnumerable<PartHitTestResult> PartHitTest(Geometry.Rectangle rect, HitTestOptions options)
+        public IEnumerable<PartHitTestResult> PartHitTest(OBBEBEX.One.Geometry.Rectangle rect, HitTestOptions options)
         {
             lock (SyncRoot)
             {
@@ -1160,7 +1162,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             }
         }
 
-        public void AddClippingPlane(Geometry.Plane plane)
+        public void AddClippingPlane(OBBEBEX.One.Geometry.Plane plane)
         {
             lock (SyncRoot)
             {
@@ -1218,7 +1220,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             RequestRedraw();
         }
 
-        public void AddModel(Ixrivex.IxrivexEnvision.Visualization.Model model)
+        public void AddModel(Ixrivex.SelvaVan.Visualization.Model model)
         {
             if (model is UnstructGridModel grid)
             {

@@ -1,6 +1,6 @@
 using OBBEBEX.One.Graphics.Shared.C3DC;
-using Ixrivex.IxrivexEnvision.Visualization;
-using IxrivexOverlayItem = Ixrivex.IxrivexEnvision.Visualization.OverlayItem;
+using Ixrivex.SelvaVan.Visualization;
+using IxrivexOverlayItem = Ixrivex.SelvaVan.Visualization.OverlayItem;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC
 {
@@ -15,16 +15,16 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             switch (corner)
             {
                 case LayoutCorner.BottomLeft:
-                    return IxrivexOverlayItem.LayoutCorner.BottomLeft;
+                    return IxrivexOverlayItem.LayoutCorner.BOTTOM_LEFT;
                 
                 case LayoutCorner.BottomRight:
-                    return IxrivexOverlayItem.LayoutCorner.BottomRight;
+                    return IxrivexOverlayItem.LayoutCorner.BOTTOM_RIGHT;
 
                 case LayoutCorner.TopLeft:
-                    return IxrivexOverlayItem.LayoutCorner.TopLeft;
+                    return IxrivexOverlayItem.LayoutCorner.TOP_LEFT;
 
                 case LayoutCorner.TopRight:
-                    return IxrivexOverlayItem.LayoutCorner.TopRight;
+                    return IxrivexOverlayItem.LayoutCorner.TOP_RIGHT;
             }
 
             throw new System.NotSupportedException();

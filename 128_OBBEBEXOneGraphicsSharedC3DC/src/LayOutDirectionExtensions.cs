@@ -1,6 +1,6 @@
 using OBBEBEX.One.Graphics.Shared.C3DC;
-using Ixrivex.IxrivexEnvision.Visualization;
-using IxrivexOverlayItem = Ixrivex.IxrivexEnvision.Visualization.OverlayItem;
+using Ixrivex.SelvaVan.Visualization;
+using IxrivexOverlayItem = Ixrivex.SelvaVan.Visualization.OverlayItem;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC
 {
@@ -15,13 +15,13 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             switch (direction)
             {
                 case LayoutDirection.Horizontal:
-                    return IxrivexOverlayItem.LayoutDirection.Horizontal;           
+                    return IxrivexOverlayItem.LayoutDirection.HORIZONTAL;           
 
                 case LayoutDirection.Vertical:
-                    return IxrivexOverlayItem.LayoutDirection.Vertical;
+                    return IxrivexOverlayItem.LayoutDirection.VERTICAL;
 
                 case LayoutDirection.AbsolutePosition:
-                    return IxrivexOverlayItem.LayoutDirection.AbsolutePosition;
+                    return IxrivexOverlayItem.LayoutDirection.ABSOLUTE_POSITION;
             }
 
             throw new System.NotSupportedException();

@@ -43,7 +43,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             }
         }
 
-        public override void ApplyTransform(Ixrivex.IxrivexEnvision.Mat4d matrix)
+        public override void ApplyTransform(Ixrivex.SelvaVan.Mat4d matrix)
         {
             ApplyTransformToPart(Target.Target, matrix);
         }

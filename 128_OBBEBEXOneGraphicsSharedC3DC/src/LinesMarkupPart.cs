@@ -1,5 +1,5 @@
 using OBBEBEX.One.Graphics.Shared.C3DC;
-using IxrivexMarkupPartLines = Ixrivex.IxrivexEnvision.Visualization.MarkupPartLines;
+using IxrivexMarkupPartLines = Ixrivex.SelvaVan.Visualization.MarkupPartLines;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC
 {
@@ -25,7 +25,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
         /// <summary>
         /// Each call adds one separate segment from v1 to v2; segments are not joined.
         /// </summary>
-        public void Add(Ixrivex.IxrivexEnvision.Vec3d v1,Ixrivex.IxrivexEnvision.Vec3d v2)
+        public void Add(Ixrivex.SelvaVan.Vec3d v1,Ixrivex.SelvaVan.Vec3d v2)
         {
             this.Target.add(v1,v2);
         }

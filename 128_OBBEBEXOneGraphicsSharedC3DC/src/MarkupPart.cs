@@ -1,5 +1,5 @@
 using OBBEBEX.One.Graphics.Shared.C3DC;
-using IxrivexMarkupPart = Ixrivex.IxrivexEnvision.Visualization.MarkupPart;
+using IxrivexMarkupPart = Ixrivex.SelvaVan.Visualization.MarkupPart;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC
 {

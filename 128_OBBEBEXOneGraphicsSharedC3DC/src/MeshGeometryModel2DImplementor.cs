@@ -1,5 +1,5 @@
 using OBBEBEX.One.Geometry;
-using Mat4d = Ixrivex.IxrivexEnvision.Mat4d;
+using Mat4d = Ixrivex.SelvaVan.Mat4d;
 using System.Linq;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC

@@ -1,5 +1,5 @@
 using System;
-using Ixrivex.IxrivexEnvision;
+using Ixrivex.SelvaVan;
 using OBBEBEX.One.Geometry;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC

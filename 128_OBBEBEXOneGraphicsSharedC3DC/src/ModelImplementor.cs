@@ -1,9 +1,9 @@
 using System;
-using Ixrivex.IxrivexEnvision;
-using Ixrivex.IxrivexEnvision.Visualization;
+using Ixrivex.SelvaVan;
+using Ixrivex.SelvaVan.Visualization;
 using OBBEBEX.One.Geometry;
-using Part = Ixrivex.IxrivexEnvision.Geometry.Part;
-using Ray = Ixrivex.IxrivexEnvision.Ray;
+using Part = Ixrivex.SelvaVan.Geometry.Part;
+using Ray = Ixrivex.SelvaVan.Ray;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC
 {
@@ -219,7 +219,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
         /// </summary>
         /// <param name="part">The part to transform.</param>
         /// <param name="matrix">The transformation matrix.</param>
-        public void ApplyTransformToPart(Part part, Mat4d matrix)
+        public void ApplyTransformToPart(Ixrivex.SelvaVan.Geometry.Part part, Mat4d matrix)
         {
             // With neither a parent nor a local transform the part keeps whatever transformation
             // it already has; only a redraw is requested.

@@ -1,5 +1,5 @@
 using OBBEBEX.One.Graphics.Shared.C3DC;
-using IxrivexMarkupPartText3d = Ixrivex.IxrivexEnvision.Visualization.MarkupPartText3d;
+using IxrivexMarkupPartText3d = Ixrivex.SelvaVan.Visualization.MarkupPartText3d;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC
 {
@@ -18,8 +18,8 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             set => Target.TextColor = value.ToColor3f();
         }
 
-        public void AddLabel(string text, Ixrivex.IxrivexEnvision.Vec3d position, Ixrivex.IxrivexEnvision.Vec3d up,
-                             Ixrivex.IxrivexEnvision.Vec3d direction, double size)
+        public void AddLabel(string text, Ixrivex.SelvaVan.Vec3d position, Ixrivex.SelvaVan.Vec3d up,
+                             Ixrivex.SelvaVan.Vec3d direction, double size)
         {
             // The component takes direction before up, the reverse of this method's parameter
             // order.

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
-using Ixrivex.IxrivexEnvision;
-using Ixrivex.IxrivexEnvision.Visualization;
+using Ixrivex.SelvaVan;
+using Ixrivex.SelvaVan.Visualization;
 using OBBEBEX.One.Geometry;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC
@@ -253,7 +253,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
                     // size 10 and a factor of 0.1, Bottom moves the point 1 along up, Middle moves
                     // it −4 and Top moves it −9.
                     return position + GetBaseLineFactor() * size * upDirection;
-                case VerticalAlignment.Middle:
+                case VerticalAlignment.Center:
                     return position + (-size / 2 + GetBaseLineFactor() * size) * upDirection;
                 case VerticalAlignment.Top:
                     return position + (-size + GetBaseLineFactor() * size) * upDirection;

@@ -1,5 +1,5 @@
 using OBBEBEX.One.Graphics.Shared.C3DC;
-using IxrivexOverlayItem = Ixrivex.IxrivexEnvision.Visualization.OverlayItem;
+using IxrivexOverlayItem = Ixrivex.SelvaVan.Visualization.OverlayItem;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC
 {

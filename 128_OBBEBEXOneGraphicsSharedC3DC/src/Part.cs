@@ -1,4 +1,4 @@
-using Ixrivex.IxrivexEnvision.Geometry;
+using Ixrivex.SelvaVan.Geometry;
 
 using OBBEBEX.One.Geometry;
 
@@ -16,14 +16,14 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
 
         public Part()
         {
-            Target = new Ixrivex.IxrivexEnvision.Geometry.Part();
+            Target = new Ixrivex.SelvaVan.Geometry.Part();
         }
 
         public bool UsingWindowsCoordinates { get; set; }
 
-        public Ixrivex.IxrivexEnvision.Geometry.Part Target { get; private set; }
+        public Ixrivex.SelvaVan.Geometry.Part Target { get; private set; }
 
-        Ixrivex.IxrivexEnvision.Geometry.Part IPart.Target => Target;
+        Ixrivex.SelvaVan.Geometry.Part IPart.Target => Target;
 
         public bool Selectability
         {

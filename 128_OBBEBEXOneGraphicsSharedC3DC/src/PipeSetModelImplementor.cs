@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using OBBEBEX.One.Geometry;
 
-using Mat4d = Ixrivex.IxrivexEnvision.Mat4d;
+using Mat4d = Ixrivex.SelvaVan.Mat4d;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC
 {

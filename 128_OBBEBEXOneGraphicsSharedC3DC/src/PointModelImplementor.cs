@@ -1,5 +1,5 @@
-using Ixrivex.IxrivexEnvision;
-using Ixrivex.IxrivexEnvision.Visualization;
+using Ixrivex.SelvaVan;
+using Ixrivex.SelvaVan.Visualization;
 using OBBEBEX.One.Geometry;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC
@@ -96,7 +96,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
                 };
             }
 
-            Target.SetData(geometryImplementor.Data, false);
+            Target.SetData(geometryImplementor.Data, false, 0);
         }
 
         #endregion

@@ -1,4 +1,4 @@
-using Ixrivex.IxrivexEnvision.Geometry;
+using Ixrivex.SelvaVan.Geometry;
 
 using OBBEBEX.One.Geometry;
 

@@ -1,5 +1,5 @@
 using OBBEBEX.One.Graphics.Shared.C3DC;
-using IxrivexMarkupPartPoints = Ixrivex.IxrivexEnvision.Visualization.MarkupPartPoints;
+using IxrivexMarkupPartPoints = Ixrivex.SelvaVan.Visualization.MarkupPartPoints;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC
 {
@@ -24,7 +24,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
         /// <summary>
         /// Points stay until RemoveAll; nothing here removes a single point.
         /// </summary>
-        public void Add(Ixrivex.IxrivexEnvision.Vec3d vertex)
+        public void Add(Ixrivex.SelvaVan.Vec3d vertex)
         {
             this.Target.add(vertex);
         }

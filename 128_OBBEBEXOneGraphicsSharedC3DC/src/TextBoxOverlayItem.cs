@@ -2,8 +2,8 @@ using System;
 using OBBEBEX.One.Graphics.Shared.C3DC;
 using System.Linq.Expressions;
 using OBBEBEX.One.Geometry;
-using IxrivexColor3f = Ixrivex.IxrivexEnvision.Color3f;
-using IxrivexOverlayTextBox = Ixrivex.IxrivexEnvision.Visualization.OverlayTextBox;
+using IxrivexColor3f = Ixrivex.SelvaVan.Color3f;
+using IxrivexOverlayTextBox = Ixrivex.SelvaVan.Visualization.OverlayTextBox;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC
 {
@@ -73,7 +73,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             }
         }
 
-        public Geometry.Point Position
+        public OBBEBEX.One.Geometry.Point Position
         {
             set
             {

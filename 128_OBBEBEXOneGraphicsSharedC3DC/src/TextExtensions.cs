@@ -6,34 +6,34 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
     /// </summary>
     public static class TextExtensions
     {
-        public static Ixrivex.IxrivexEnvision.Visualization.MarkupPartLabels.HorizontalTextAlignment ToIxrivexAlignment(
+        public static Ixrivex.SelvaVan.Visualization.MarkupPartLabels.HorizontalTextAlignment ToIxrivexAlignment(
             this HorizontalAlignment alignment)
         {
             switch (alignment)
             {
                 case HorizontalAlignment.Left:
-                    return Ixrivex.IxrivexEnvision.Visualization.MarkupPartLabels.HorizontalTextAlignment.LEFT;
+                    return Ixrivex.SelvaVan.Visualization.MarkupPartLabels.HorizontalTextAlignment.LEFT;
                 case HorizontalAlignment.Right:
-                    return Ixrivex.IxrivexEnvision.Visualization.MarkupPartLabels.HorizontalTextAlignment.RIGHT;
+                    return Ixrivex.SelvaVan.Visualization.MarkupPartLabels.HorizontalTextAlignment.RIGHT;
                 case HorizontalAlignment.Center:
-                    return Ixrivex.IxrivexEnvision.Visualization.MarkupPartLabels.HorizontalTextAlignment.CENTER;
+                    return Ixrivex.SelvaVan.Visualization.MarkupPartLabels.HorizontalTextAlignment.CENTER;
                 // Any alignment without a match falls back to left, so an unknown value never
                 // throws.
                 default:
-                    return Ixrivex.IxrivexEnvision.Visualization.MarkupPartLabels.HorizontalTextAlignment.LEFT;
+                    return Ixrivex.SelvaVan.Visualization.MarkupPartLabels.HorizontalTextAlignment.LEFT;
             }
         }
 
         public static HorizontalAlignment ToOneGraphicsAlignment(
-            this Ixrivex.IxrivexEnvision.Visualization.MarkupPartLabels.HorizontalTextAlignment alignment)
+            this Ixrivex.SelvaVan.Visualization.MarkupPartLabels.HorizontalTextAlignment alignment)
         {
             switch (alignment)
             {
-                case Ixrivex.IxrivexEnvision.Visualization.MarkupPartLabels.HorizontalTextAlignment.LEFT:
+                case Ixrivex.SelvaVan.Visualization.MarkupPartLabels.HorizontalTextAlignment.LEFT:
                     return HorizontalAlignment.Left;
-                case Ixrivex.IxrivexEnvision.Visualization.MarkupPartLabels.HorizontalTextAlignment.RIGHT:
+                case Ixrivex.SelvaVan.Visualization.MarkupPartLabels.HorizontalTextAlignment.RIGHT:
                     return HorizontalAlignment.Right;
-                case Ixrivex.IxrivexEnvision.Visualization.MarkupPartLabels.HorizontalTextAlignment.CENTER:
+                case Ixrivex.SelvaVan.Visualization.MarkupPartLabels.HorizontalTextAlignment.CENTER:
                     return HorizontalAlignment.Center;
                 // Unmatched component alignments also fall back to left, matching the forward
                 // mapping.
@@ -43,37 +43,37 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
         }
 
 
-        public static Ixrivex.IxrivexEnvision.Visualization.MarkupPartLabels.Orientation
+        public static Ixrivex.SelvaVan.Visualization.MarkupPartLabels.Orientation
             ToIxrivexOrientation(
                 this TextOrientation orientation)
         {
             switch (orientation)
             {
                 case TextOrientation.Horizontal:
-                    return Ixrivex.IxrivexEnvision.Visualization.MarkupPartLabels.Orientation.Horizontal;
-                case TextOrientation.Vertical:
-                    return Ixrivex.IxrivexEnvision.Visualization.MarkupPartLabels.Orientation.Vertical;
-                case TextOrientation.RotatedVertical:
-                    return Ixrivex.IxrivexEnvision.Visualization.MarkupPartLabels.Orientation.RotatedVertical;
+                    return Ixrivex.SelvaVan.Visualization.MarkupPartLabels.Orientation.HORIZONTAL;
+                case TextOrientation.VerticalUp:
+                    return Ixrivex.SelvaVan.Visualization.MarkupPartLabels.Orientation.VERTICAL_UP;
+                case TextOrientation.VerticalDown:
+                    return Ixrivex.SelvaVan.Visualization.MarkupPartLabels.Orientation.VERTICAL_DOWN;
                 // Unknown orientations become horizontal, the same default that TextMarkupPart
                 // sets on construction.
                 default:
-                    return Ixrivex.IxrivexEnvision.Visualization.MarkupPartLabels.Orientation.Horizontal;
+                    return Ixrivex.SelvaVan.Visualization.MarkupPartLabels.Orientation.HORIZONTAL;
             }
         }
 
         public static TextOrientation
             ToOneGraphicsOrientation(
-                this Ixrivex.IxrivexEnvision.Visualization.MarkupPartLabels.Orientation orientation)
+                this Ixrivex.SelvaVan.Visualization.MarkupPartLabels.Orientation orientation)
         {
             switch (orientation)
             {
-                case Ixrivex.IxrivexEnvision.Visualization.MarkupPartLabels.Orientation.Horizontal:
+                case Ixrivex.SelvaVan.Visualization.MarkupPartLabels.Orientation.HORIZONTAL:
                     return TextOrientation.Horizontal;
-                case Ixrivex.IxrivexEnvision.Visualization.MarkupPartLabels.Orientation.Vertical:
-                    return TextOrientation.Vertical;
-                case Ixrivex.IxrivexEnvision.Visualization.MarkupPartLabels.Orientation.RotatedVertical:
-                    return TextOrientation.RotatedVertical;
+                case Ixrivex.SelvaVan.Visualization.MarkupPartLabels.Orientation.VERTICAL_UP:
+                    return TextOrientation.VerticalUp;
+                case Ixrivex.SelvaVan.Visualization.MarkupPartLabels.Orientation.VERTICAL_DOWN:
+                    return TextOrientation.VerticalDown;
                 // Unmatched component orientations map back to horizontal as well.
                 default:
                     return TextOrientation.Horizontal;

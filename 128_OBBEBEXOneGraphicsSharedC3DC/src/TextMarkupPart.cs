@@ -1,5 +1,5 @@
 using OBBEBEX.One.Graphics.Shared.C3DC;
-using IxrivexMarkupPartLabels = Ixrivex.IxrivexEnvision.Visualization.MarkupPartLabels;
+using IxrivexMarkupPartLabels = Ixrivex.SelvaVan.Visualization.MarkupPartLabels;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC
 {
@@ -11,8 +11,8 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             // switch these on per part.
             Target.DrawBackground = false;
             Target.DrawBorder = false;
-            Target.DrawMode = IxrivexMarkupPartLabels.LabelDrawMode.DRAW_NORMAL;
-            Target.LabelOrientation = IxrivexMarkupPartLabels.Orientation.Horizontal;
+            Target.DrawMode = IxrivexMarkupPartLabels.LabelDrawMode.DRAW_WITH_ZBUFFER_TEST;
+            Target.LabelOrientation = IxrivexMarkupPartLabels.Orientation.HORIZONTAL;
             // A 10 point default, converted to device-independent pixels before choosing the font.
             Size = Fonts.ConvertPtsToDip(10);
         }
@@ -74,7 +74,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             Target.setRelativeOffset(x, y);
         }
 
-        public void AddLabel(Ixrivex.IxrivexEnvision.Vec3d position, string text)
+        public void AddLabel(Ixrivex.SelvaVan.Vec3d position, string text)
         {
             Target.add(position, text);
         }

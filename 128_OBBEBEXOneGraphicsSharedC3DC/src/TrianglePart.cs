@@ -1,6 +1,6 @@
-using Ixrivex.IxrivexEnvision;
-using Ixrivex.IxrivexEnvision.Geometry;
-using Ixrivex.IxrivexEnvision.Visualization;
+using Ixrivex.SelvaVan;
+using Ixrivex.SelvaVan.Geometry;
+using Ixrivex.SelvaVan.Visualization;
 
 using OBBEBEX.One.Geometry;
 
@@ -270,9 +270,9 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             {
                 textureEffect = new EffectTexture
                 {
-                    WrapMode = EffectTexture.SamplerWrapMode.ClampToBorder,
-                    MinifyingFilter = EffectTexture.SamplerFilter.Linear,
-                    MagnificationFilter = EffectTexture.SamplerFilter.Linear,
+                    WrapMode = EffectTexture.SamplerWrapMode.CLAMP_TO_BORDER,
+                    MinifyingFilter = EffectTexture.SamplerFilter.LINEAR,
+                    MagnificationFilter = EffectTexture.SamplerFilter.LINEAR,
                     AmbientIntensity = 0.6f,
                     SpecularIntensity = 0.25f,
                 };
@@ -341,7 +341,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
         {
             // && binds tighter than ||. So window-coordinate parts always lose lighting, and
             // texture effects lose it unless EnableLightingOnTextureMaterial is set.
-            if (effect.EffectType == Effect.Type.Texture && !EnableLightingOnTextureMaterial || UsingWindowsCoordinates)
+            if (effect.EffectType == Effect.Type.TEXTURE && !EnableLightingOnTextureMaterial || UsingWindowsCoordinates)
             {
                 LightingEnabled = false;
             }

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Ixrivex.IxrivexEnvision;
+using Ixrivex.SelvaVan;
 using OBBEBEX.One.Geometry;
 using OBBEBEX.One.Graphics.Shared;
 using Plane = OBBEBEX.One.Geometry.Plane;
-using Ray = Ixrivex.IxrivexEnvision.Ray;
+using Ray = Ixrivex.SelvaVan.Ray;
 using Vector3D = OBBEBEX.One.Geometry.Vector3D;
 
 namespace OBBEBEX.One.Graphics.Shared.C3DC
@@ -278,9 +278,9 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
         /// </summary>
         /// <param name="p">The plane.</param>
         /// <returns>The converted Ixrivex plane.</returns>
-        public static Ixrivex.IxrivexEnvision.Plane ToC3DCPlane(this Plane p)
+        public static Ixrivex.SelvaVan.Plane ToC3DCPlane(this Plane p)
         {
-            return new Ixrivex.IxrivexEnvision.Plane(p.A, p.B, p.C, p.D);
+            return new Ixrivex.SelvaVan.Plane(p.A, p.B, p.C, p.D);
         }
     }
 }

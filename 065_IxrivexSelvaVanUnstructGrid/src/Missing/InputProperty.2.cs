@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 /// The generated properties of InputProperty (the half missing from the sources), as ToString reads them.
 /// </summary>
 public partial class InputProperty {
-  public Str Name { get { IntPtr cPtr = ugPINVOKE.InputProperty_Name_get(swigCPtr); Str ret = (cPtr == IntPtr.Zero) ? null : new Str(cPtr, true); if (ugPINVOKE.SWIGPendingException.Pending) throw ugPINVOKE.SWIGPendingException.Retrieve(); return ret; } }
+  public string Name { get { string ret = ugPINVOKE.InputProperty_Name_get(swigCPtr); if (ugPINVOKE.SWIGPendingException.Pending) throw ugPINVOKE.SWIGPendingException.Retrieve(); return ret; } }
   public int Id { get { int ret = ugPINVOKE.InputProperty_Id_get(swigCPtr); if (ugPINVOKE.SWIGPendingException.Pending) throw ugPINVOKE.SWIGPendingException.Retrieve(); return ret; } }
   public ResultType ResultType { get { ResultType ret = (ResultType)ugPINVOKE.InputProperty_ResultType_get(swigCPtr); if (ugPINVOKE.SWIGPendingException.Pending) throw ugPINVOKE.SWIGPendingException.Retrieve(); return ret; } }
   public InputPropertyValueFrequency ValueFrequency { get { InputPropertyValueFrequency ret = (InputPropertyValueFrequency)ugPINVOKE.InputProperty_ValueFrequency_get(swigCPtr); if (ugPINVOKE.SWIGPendingException.Pending) throw ugPINVOKE.SWIGPendingException.Retrieve(); return ret; } }

@@ -17,6 +17,10 @@ public class DataIndexedPolylines : Data {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
+  public DataIndexedPolylines(Vec3dArr vertices, ArrUIntArr polylineIndices) : this(geoPINVOKE.new_DataIndexedPolylines(Vec3dArr.getCPtr(vertices), ArrUIntArr.getCPtr(polylineIndices)), true) {
+    if (geoPINVOKE.SWIGPendingException.Pending) throw geoPINVOKE.SWIGPendingException.Retrieve();
+  }
+
   protected override void Dispose(bool disposing) {
     lock(this) {
       if (swigCPtr.Handle != IntPtr.Zero) {

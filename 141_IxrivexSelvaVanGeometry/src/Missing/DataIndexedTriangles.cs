@@ -17,6 +17,10 @@ public class DataIndexedTriangles : Data {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
+  public DataIndexedTriangles(Vec3dArr vertices, UIntArr indices) : this(geoPINVOKE.new_DataIndexedTriangles(Vec3dArr.getCPtr(vertices), UIntArr.getCPtr(indices)), true) {
+    if (geoPINVOKE.SWIGPendingException.Pending) throw geoPINVOKE.SWIGPendingException.Retrieve();
+  }
+
   protected override void Dispose(bool disposing) {
     lock(this) {
       if (swigCPtr.Handle != IntPtr.Zero) {

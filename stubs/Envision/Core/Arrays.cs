@@ -39,6 +39,7 @@ public abstract class CoreArr<T> : CoreObject, IEnumerable<T> {
 public class DoubleArr : CoreArr<double> {
   public DoubleArr(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
   public DoubleArr() { }
+  public DoubleArr(int capacity) { }
   public DoubleArr(IEnumerable<double> c) { foreach (double x in c) Add(x); }
 }
 public class FloatArr : CoreArr<float> {
@@ -54,12 +55,13 @@ public class IntArr : CoreArr<int> {
 public class UIntArr : CoreArr<uint> {
   public UIntArr(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
   public UIntArr() { }
+  public UIntArr(int capacity) { }
   public UIntArr(IEnumerable<uint> c) { foreach (uint x in c) Add(x); }
 }
-public class SizeTArr : CoreArr<ulong> {
+public class SizeTArr : CoreArr<uint> {
   public SizeTArr(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
   public SizeTArr() { }
-  public SizeTArr(IEnumerable<ulong> c) { foreach (ulong x in c) Add(x); }
+  public SizeTArr(IEnumerable<uint> c) { foreach (uint x in c) Add(x); }
 }
 public class StrArr : CoreArr<Str> {
   public StrArr(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
@@ -68,6 +70,7 @@ public class StrArr : CoreArr<Str> {
 public class Vec2fArr : CoreArr<Vec2f> {
   public Vec2fArr(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
   public Vec2fArr() { }
+  public Vec2fArr(int capacity) { }
 }
 public class Vec3fArr : CoreArr<Vec3f> {
   public Vec3fArr(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
@@ -76,10 +79,12 @@ public class Vec3fArr : CoreArr<Vec3f> {
 public class Vec3dArr : CoreArr<Vec3d> {
   public Vec3dArr(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
   public Vec3dArr() { }
+  public Vec3dArr(int capacity) { }
 }
 public class Color3fArr : CoreArr<Color3f> {
   public Color3fArr(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
   public Color3fArr() { }
+  public Color3fArr(int capacity) { }
 }
 public class Mat4dArr : CoreArr<Mat4d> {
   public Mat4dArr(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
@@ -101,6 +106,11 @@ public class BoolArr : CoreArr<bool> {
 public class PlaneArr : CoreArr<Plane> {
   public PlaneArr(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
   public PlaneArr() { }
+}
+public class ArrUIntArr : CoreArr<UIntArr> {
+  public ArrUIntArr(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
+  public ArrUIntArr() { }
+  public ArrUIntArr(int capacity) { }
 }
 public class ArrDoubleArr : CoreArr<DoubleArr> {
   public ArrDoubleArr(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }

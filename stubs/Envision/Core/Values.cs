@@ -12,6 +12,9 @@ public class Str : CoreObject {
   public static string TextOf(NativeHeap.Obj o) { object v; return o != null && o.Values.TryGetValue("text", out v) ? (string)v : null; }
   public override string ToString() { return TextOf(Native) ?? ""; }
   public bool isEmpty() { return ToString().Length == 0; }
+  public static implicit operator Str(string s) { return new Str(s); }
+  public static explicit operator string(Str s) { return s == null ? null : s.ToString(); }
+  public static Str operator +(Str a, Str b) { return new Str((a == null ? "" : a.ToString()) + (b == null ? "" : b.ToString())); }
 }
 
 public class Vec2f : CoreObject {
@@ -47,6 +50,7 @@ public class Vec3d : CoreObject {
   public double X { get { return Get<double>("x"); } set { Set("x", value); } }
   public double Y { get { return Get<double>("y"); } set { Set("y", value); } }
   public double Z { get { return Get<double>("z"); } set { Set("z", value); } }
+  public static Vec3d operator *(Vec3d v, double s) { return new Vec3d(v.X * s, v.Y * s, v.Z * s); }
 }
 
 public class Color3f : CoreObject {
@@ -71,6 +75,18 @@ public class Color4f : CoreObject {
 public class Mat4d : CoreObject {
   public Mat4d(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
   public Mat4d() : base("Mat4d") { setIdentity(); }
+  public Mat4d(Mat4d other) : base("Mat4d") { for (int r = 0; r < 4; r++) for (int c = 0; c < 4; c++) setRowCol(r, c, other.rowCol(r, c)); }
+  // Row by row.
+  public Mat4d(double m00, double m01, double m02, double m03, double m10, double m11, double m12, double m13,
+               double m20, double m21, double m22, double m23, double m30, double m31, double m32, double m33) : base("Mat4d") {
+    double[] m = { m00, m01, m02, m03, m10, m11, m12, m13, m20, m21, m22, m23, m30, m31, m32, m33 };
+    for (int i = 0; i < 16; i++) setRowCol(i / 4, i % 4, m[i]);
+  }
+  public static Mat4d operator *(Mat4d a, Mat4d b) {
+    Mat4d p = new Mat4d();
+    for (int r = 0; r < 4; r++) for (int c = 0; c < 4; c++) { double v = 0; for (int k = 0; k < 4; k++) v += a.rowCol(r, k) * b.rowCol(k, c); p.setRowCol(r, c, v); }
+    return p;
+  }
   public void setIdentity() { for (int r = 0; r < 4; r++) for (int c = 0; c < 4; c++) setRowCol(r, c, r == c ? 1.0 : 0.0); }
   public double rowCol(int row, int col) { return Get<double>("m" + row + col); }
   public void setRowCol(int row, int col, double value) { Set("m" + row + col, value); }
@@ -89,6 +105,9 @@ public class Plane : CoreObject {
 public class Ray : CoreObject {
   public Ray(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
   public Ray() : base("Ray") { }
+  public Vec3d Origin { get { return Vector("origin"); } set { Set("origin", value == null ? null : new Vec3d(value).Native); } }
+  public Vec3d Direction { get { return Vector("direction"); } set { Set("direction", value == null ? null : new Vec3d(value).Native); } }
+  Vec3d Vector(string key) { NativeHeap.Obj o = Get<NativeHeap.Obj>(key); return o == null ? new Vec3d() : new Vec3d(NativeHeap.Handle(o), true); }
 }
 
 public class BoundingBox : CoreObject {

@@ -246,6 +246,8 @@ public static class geoPINVOKE {
   public static void delete_PartHitItemsArr(HandleRef a0) { NativeHeap.Invoke("delete_PartHitItemsArr", typeof(void), a0); }
   public static void delete_PartSettings(HandleRef a0) { NativeHeap.Invoke("delete_PartSettings", typeof(void), a0); }
   public static void delete_TextureCoordinates(HandleRef a0) { NativeHeap.Invoke("delete_TextureCoordinates", typeof(void), a0); }
+  public static IntPtr new_DataIndexedPolylines(HandleRef a0, HandleRef a1) { return (IntPtr)NativeHeap.Invoke("new_DataIndexedPolylines", typeof(IntPtr), a0, a1); }
+  public static IntPtr new_DataIndexedTriangles(HandleRef a0, HandleRef a1) { return (IntPtr)NativeHeap.Invoke("new_DataIndexedTriangles", typeof(IntPtr), a0, a1); }
   public static IntPtr new_DataPoints__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_DataPoints__SWIG_0", typeof(IntPtr)); }
   public static IntPtr new_DataPoints__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_DataPoints__SWIG_1", typeof(IntPtr), a0); }
   public static IntPtr new_DataTriangleFan__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_DataTriangleFan__SWIG_0", typeof(IntPtr)); }

@@ -766,7 +766,7 @@ public static class ugPINVOKE {
   public static double InputProperty_CharacteristicDataMin_get(HandleRef a0) { return (double)NativeHeap.Invoke("InputProperty_CharacteristicDataMin_get", typeof(double), a0); }
   public static double InputProperty_CharacteristicValue_get(HandleRef a0) { return (double)NativeHeap.Invoke("InputProperty_CharacteristicValue_get", typeof(double), a0); }
   public static int InputProperty_Id_get(HandleRef a0) { return (int)NativeHeap.Invoke("InputProperty_Id_get", typeof(int), a0); }
-  public static IntPtr InputProperty_Name_get(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("InputProperty_Name_get", typeof(IntPtr), a0); }
+  public static string InputProperty_Name_get(HandleRef a0) { return (string)NativeHeap.Invoke("InputProperty_Name_get", typeof(string), a0); }
   public static int InputProperty_ResultType_get(HandleRef a0) { return (int)NativeHeap.Invoke("InputProperty_ResultType_get", typeof(int), a0); }
   public static IntPtr InputProperty_SWIGUpcast(IntPtr a0) { return (IntPtr)NativeHeap.Invoke("InputProperty_SWIGUpcast", typeof(IntPtr), a0); }
   public static int InputProperty_ValueClassification_get(HandleRef a0) { return (int)NativeHeap.Invoke("InputProperty_ValueClassification_get", typeof(int), a0); }

@@ -58,9 +58,9 @@ public static class VisualizationCommands
         SideViewCommand.InputGestures.Add(new KeyGesture(System.Windows.Input.Key.F7));
         TopViewCommand.InputGestures.Add(new KeyGesture(System.Windows.Input.Key.F8));
         // Alt with F6, F7 or F8 gives the opposite direction of the unmodified key's view.
-        RearViewCommand.InputGestures.Add(new KeyGesture(System.Windows.Input.Key.F6, ModifierKeys.Alt));
-        OtherSideViewCommand.InputGestures.Add(new KeyGesture(System.Windows.Input.Key.F7, ModifierKeys.Alt));
-        BottomViewCommand.InputGestures.Add(new KeyGesture(System.Windows.Input.Key.F8, ModifierKeys.Alt));
+        RearViewCommand.InputGestures.Add(new KeyGesture(System.Windows.Input.Key.F6, System.Windows.Input.ModifierKeys.Alt));
+        OtherSideViewCommand.InputGestures.Add(new KeyGesture(System.Windows.Input.Key.F7, System.Windows.Input.ModifierKeys.Alt));
+        BottomViewCommand.InputGestures.Add(new KeyGesture(System.Windows.Input.Key.F8, System.Windows.Input.ModifierKeys.Alt));
         FitModelToViewCommand.InputGestures.Add(new KeyGesture(System.Windows.Input.Key.F9));
     }
 
