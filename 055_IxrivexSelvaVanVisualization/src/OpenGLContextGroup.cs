@@ -6,7 +6,7 @@ namespace Ixrivex.SelvaVan.Visualization {
 /// <summary>
 /// Reference-counted group of graphics contexts. The base receives the upcast pointer.
 /// </summary>
-public class OpenGLContextGroup : RefCountedObject {
+public partial class OpenGLContextGroup : RefCountedObject {
   private HandleRef swigCPtr;
 
   public OpenGLContextGroup(IntPtr cPtr, bool cMemoryOwn) : base(visPINVOKE.OpenGLContextGroup_SWIGUpcast(cPtr), cMemoryOwn) {

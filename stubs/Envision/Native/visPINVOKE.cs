@@ -831,6 +831,7 @@ public static class visPINVOKE {
   public static IntPtr new_MarkupPartTriangles__SWIG_1(HandleRef a0, float a1, float a2, float a3) { return (IntPtr)NativeHeap.Invoke("new_MarkupPartTriangles__SWIG_1", typeof(IntPtr), a0, a1, a2, a3); }
   public static IntPtr new_MarkupText3dItem() { return (IntPtr)NativeHeap.Invoke("new_MarkupText3dItem", typeof(IntPtr)); }
   public static IntPtr new_MouseEvent(int a0, int a1, int a2, int a3) { return (IntPtr)NativeHeap.Invoke("new_MouseEvent", typeof(IntPtr), a0, a1, a2, a3); }
+  public static IntPtr new_OpenGLContextGroup() { return (IntPtr)NativeHeap.Invoke("new_OpenGLContextGroup", typeof(IntPtr)); }
   public static IntPtr new_OpenGLInfo__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_OpenGLInfo__SWIG_0", typeof(IntPtr)); }
   public static IntPtr new_OpenGLInfo__SWIG_1(HandleRef a0, HandleRef a1, HandleRef a2, HandleRef a3) { return (IntPtr)NativeHeap.Invoke("new_OpenGLInfo__SWIG_1", typeof(IntPtr), a0, a1, a2, a3); }
   public static IntPtr new_OpenGLInfo__SWIG_2(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_OpenGLInfo__SWIG_2", typeof(IntPtr), a0); }
