@@ -114,7 +114,7 @@ public static class NativeHeap {
     if (self == null) return Convert(null, ret);
 
     if (member.EndsWith("_set") && rest.Length == 1) { self.Values[member.Substring(0, member.Length - 4)] = Arg(rest[0]); return null; }
-    if (member.EndsWith("_get") && rest.Length == 0) { object v; self.Values.TryGetValue(member.Substring(0, member.Length - 4), out v); return Convert(v, ret); }
+    if (member.EndsWith("_get") && rest.Length == 0) member = member.Substring(0, member.Length - 4);
     if (member.StartsWith("set") && member.Length > 3 && char.IsUpper(member[3]) && rest.Length > 0) {
       string key = member.Substring(3);
       object[] vals = rest.Select(Arg).ToArray();

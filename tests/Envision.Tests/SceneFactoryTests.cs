@@ -1,0 +1,43 @@
+using OBBEBEX.One.Geometry;
+using OBBEBEX.One.Graphics;
+using OBBEBEX.One.Graphics.Shared.C3DC;
+
+namespace Envision.Tests;
+
+public class SceneFactoryTests
+{
+    [Test]
+    public void SphereModelFromTheFactoryPutsTriangleDataOnItsSdkPart()
+    {
+        var factory = new IxrivexGraphicsFactory();
+        var sphere = new SphereModel(factory) { Center = new Point3D(0, 0, 0), Diameter = 2 };
+
+        var implementor = (MeshGeometryModelImplementor)((AbstractObject)sphere).Implementor;
+        Assert.That(implementor.Target.Target, Is.InstanceOf<Ixrivex.SelvaVan.Geometry.Part>());
+        Assert.That(implementor.Target.Target.data(), Is.Not.Null);
+    }
+}
+
+public class SdkConversionTests
+{
+    [Test]
+    public void TransformRoundTripsThroughTheSdkMatrixWithTranslationInTheLastColumn()
+    {
+        var m = new Matrix3D(1, 2, 3, 0, 4, 5, 6, 0, 7, 8, 9, 0, 10, 11, 12, 1);
+
+        var mat = m.ToMat4d();
+
+        Assert.That(mat.rowCol(0, 3), Is.EqualTo(10));
+        Assert.That(mat.ToOne().ToArray(), Is.EqualTo(m.ToArray()));
+    }
+
+    [Test]
+    public void LineIndicesAreTakenInPairs()
+    {
+        var arr = new List<int> { 0, 1, 1, 2 }.ToArrUIntArr();
+
+        Assert.That(arr.Count, Is.EqualTo(2));
+        Assert.That(arr[1].ToArray(), Is.EqualTo(new uint[] { 1, 2 }));
+        Assert.Throws<ArgumentOutOfRangeException>(() => new List<int> { 0, 1, 2 }.ToArrUIntArr());
+    }
+}
