@@ -154,25 +154,8 @@ public static class geoPINVOKE {
   public static uint PartCollection_Count_get(HandleRef a0) { return (uint)NativeHeap.Invoke("PartCollection_Count_get", typeof(uint), a0); }
   public static void PartCollection_addPart(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("PartCollection_addPart", typeof(void), a0, a1); }
   public static IntPtr PartCollection_part(HandleRef a0, uint a1) { return (IntPtr)NativeHeap.Invoke("PartCollection_part", typeof(IntPtr), a0, a1); }
-  public static void PartHitItemsArr_Add(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("PartHitItemsArr_Add", typeof(void), a0, a1); }
-  public static void PartHitItemsArr_AddRange(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("PartHitItemsArr_AddRange", typeof(void), a0, a1); }
-  public static void PartHitItemsArr_Clear(HandleRef a0) { NativeHeap.Invoke("PartHitItemsArr_Clear", typeof(void), a0); }
-  public static IntPtr PartHitItemsArr_GetRange(HandleRef a0, int a1, int a2) { return (IntPtr)NativeHeap.Invoke("PartHitItemsArr_GetRange", typeof(IntPtr), a0, a1, a2); }
-  public static void PartHitItemsArr_Insert(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("PartHitItemsArr_Insert", typeof(void), a0, a1, a2); }
-  public static void PartHitItemsArr_InsertRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("PartHitItemsArr_InsertRange", typeof(void), a0, a1, a2); }
-  public static void PartHitItemsArr_RemoveAt(HandleRef a0, int a1) { NativeHeap.Invoke("PartHitItemsArr_RemoveAt", typeof(void), a0, a1); }
-  public static void PartHitItemsArr_RemoveRange(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("PartHitItemsArr_RemoveRange", typeof(void), a0, a1, a2); }
-  public static IntPtr PartHitItemsArr_Repeat(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("PartHitItemsArr_Repeat", typeof(IntPtr), a0, a1); }
-  public static void PartHitItemsArr_Reverse__SWIG_0(HandleRef a0) { NativeHeap.Invoke("PartHitItemsArr_Reverse__SWIG_0", typeof(void), a0); }
-  public static void PartHitItemsArr_Reverse__SWIG_1(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("PartHitItemsArr_Reverse__SWIG_1", typeof(void), a0, a1, a2); }
-  public static void PartHitItemsArr_SetRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("PartHitItemsArr_SetRange", typeof(void), a0, a1, a2); }
-  public static uint PartHitItemsArr_capacity(HandleRef a0) { return (uint)NativeHeap.Invoke("PartHitItemsArr_capacity", typeof(uint), a0); }
-  public static bool PartHitItemsArr_empty(HandleRef a0) { return (bool)NativeHeap.Invoke("PartHitItemsArr_empty", typeof(bool), a0); }
-  public static IntPtr PartHitItemsArr_getitem(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("PartHitItemsArr_getitem", typeof(IntPtr), a0, a1); }
-  public static IntPtr PartHitItemsArr_getitemcopy(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("PartHitItemsArr_getitemcopy", typeof(IntPtr), a0, a1); }
-  public static void PartHitItemsArr_reserve(HandleRef a0, uint a1) { NativeHeap.Invoke("PartHitItemsArr_reserve", typeof(void), a0, a1); }
-  public static void PartHitItemsArr_setitem(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("PartHitItemsArr_setitem", typeof(void), a0, a1, a2); }
-  public static uint PartHitItemsArr_size(HandleRef a0) { return (uint)NativeHeap.Invoke("PartHitItemsArr_size", typeof(uint), a0); }
+  public static IntPtr PartHitItemsArr_getitem(HandleRef a0, object a1) { return (IntPtr)NativeHeap.Invoke("PartHitItemsArr_getitem", typeof(IntPtr), a0, a1); }
+  public static int PartHitItemsArr_size(HandleRef a0) { return (int)NativeHeap.Invoke("PartHitItemsArr_size", typeof(int), a0); }
   public static IntPtr PartHitItems_ItemIndexArr_get(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("PartHitItems_ItemIndexArr_get", typeof(IntPtr), a0); }
   public static IntPtr PartHitItems_part(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("PartHitItems_part", typeof(IntPtr), a0); }
   public static IntPtr PartHitItems_polylineSubIndexArr(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("PartHitItems_polylineSubIndexArr", typeof(IntPtr), a0); }
@@ -277,9 +260,7 @@ public static class geoPINVOKE {
   public static IntPtr new_HitItem() { return (IntPtr)NativeHeap.Invoke("new_HitItem", typeof(IntPtr)); }
   public static IntPtr new_PartCollection__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_PartCollection__SWIG_0", typeof(IntPtr)); }
   public static IntPtr new_PartCollection__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_PartCollection__SWIG_1", typeof(IntPtr), a0); }
-  public static IntPtr new_PartHitItemsArr__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_PartHitItemsArr__SWIG_0", typeof(IntPtr)); }
-  public static IntPtr new_PartHitItemsArr__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_PartHitItemsArr__SWIG_1", typeof(IntPtr), a0); }
-  public static IntPtr new_PartHitItemsArr__SWIG_2(int a0) { return (IntPtr)NativeHeap.Invoke("new_PartHitItemsArr__SWIG_2", typeof(IntPtr), a0); }
+  public static IntPtr new_PartHitItemsArr() { return (IntPtr)NativeHeap.Invoke("new_PartHitItemsArr", typeof(IntPtr)); }
   public static IntPtr new_PartHitItems__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_PartHitItems__SWIG_0", typeof(IntPtr)); }
   public static IntPtr new_PartHitItems__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_PartHitItems__SWIG_1", typeof(IntPtr), a0); }
   public static IntPtr new_PartSettings() { return (IntPtr)NativeHeap.Invoke("new_PartSettings", typeof(IntPtr)); }

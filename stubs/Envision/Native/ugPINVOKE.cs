@@ -19,25 +19,6 @@ public static class ugPINVOKE {
   public static void BackgroundPropertyHandler_setPropertyValue(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("BackgroundPropertyHandler_setPropertyValue", typeof(void), a0, a1, a2); }
   public static bool BulkCalculation_getCutplaneValues(HandleRef a0, uint a1, int a2, int a3, HandleRef a4) { return (bool)NativeHeap.Invoke("BulkCalculation_getCutplaneValues", typeof(bool), a0, a1, a2, a3, a4); }
   public static bool BulkCalculation_getPartValues(HandleRef a0, uint a1, int a2, int a3, int a4, HandleRef a5) { return (bool)NativeHeap.Invoke("BulkCalculation_getPartValues", typeof(bool), a0, a1, a2, a3, a4, a5); }
-  public static void BulkValuesArr_Add(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("BulkValuesArr_Add", typeof(void), a0, a1); }
-  public static void BulkValuesArr_AddRange(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("BulkValuesArr_AddRange", typeof(void), a0, a1); }
-  public static void BulkValuesArr_Clear(HandleRef a0) { NativeHeap.Invoke("BulkValuesArr_Clear", typeof(void), a0); }
-  public static IntPtr BulkValuesArr_GetRange(HandleRef a0, int a1, int a2) { return (IntPtr)NativeHeap.Invoke("BulkValuesArr_GetRange", typeof(IntPtr), a0, a1, a2); }
-  public static void BulkValuesArr_Insert(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("BulkValuesArr_Insert", typeof(void), a0, a1, a2); }
-  public static void BulkValuesArr_InsertRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("BulkValuesArr_InsertRange", typeof(void), a0, a1, a2); }
-  public static void BulkValuesArr_RemoveAt(HandleRef a0, int a1) { NativeHeap.Invoke("BulkValuesArr_RemoveAt", typeof(void), a0, a1); }
-  public static void BulkValuesArr_RemoveRange(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("BulkValuesArr_RemoveRange", typeof(void), a0, a1, a2); }
-  public static IntPtr BulkValuesArr_Repeat(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("BulkValuesArr_Repeat", typeof(IntPtr), a0, a1); }
-  public static void BulkValuesArr_Reverse__SWIG_0(HandleRef a0) { NativeHeap.Invoke("BulkValuesArr_Reverse__SWIG_0", typeof(void), a0); }
-  public static void BulkValuesArr_Reverse__SWIG_1(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("BulkValuesArr_Reverse__SWIG_1", typeof(void), a0, a1, a2); }
-  public static void BulkValuesArr_SetRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("BulkValuesArr_SetRange", typeof(void), a0, a1, a2); }
-  public static uint BulkValuesArr_capacity(HandleRef a0) { return (uint)NativeHeap.Invoke("BulkValuesArr_capacity", typeof(uint), a0); }
-  public static bool BulkValuesArr_empty(HandleRef a0) { return (bool)NativeHeap.Invoke("BulkValuesArr_empty", typeof(bool), a0); }
-  public static IntPtr BulkValuesArr_getitem(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("BulkValuesArr_getitem", typeof(IntPtr), a0, a1); }
-  public static IntPtr BulkValuesArr_getitemcopy(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("BulkValuesArr_getitemcopy", typeof(IntPtr), a0, a1); }
-  public static void BulkValuesArr_reserve(HandleRef a0, uint a1) { NativeHeap.Invoke("BulkValuesArr_reserve", typeof(void), a0, a1); }
-  public static void BulkValuesArr_setitem(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("BulkValuesArr_setitem", typeof(void), a0, a1, a2); }
-  public static uint BulkValuesArr_size(HandleRef a0) { return (uint)NativeHeap.Invoke("BulkValuesArr_size", typeof(uint), a0); }
   public static double BulkValues_area_get(HandleRef a0) { return (double)NativeHeap.Invoke("BulkValues_area_get", typeof(double), a0); }
   public static void BulkValues_area_set(HandleRef a0, double a1) { NativeHeap.Invoke("BulkValues_area_set", typeof(void), a0, a1); }
   public static double BulkValues_averageValue_get(HandleRef a0) { return (double)NativeHeap.Invoke("BulkValues_averageValue_get", typeof(double), a0); }
@@ -399,29 +380,6 @@ public static class ugPINVOKE {
   public static bool DataReader_readTransformationResultSwigExplicitDataReader(HandleRef a0, int a1, uint a2, HandleRef a3, HandleRef a4) { return (bool)NativeHeap.Invoke("DataReader_readTransformationResultSwigExplicitDataReader", typeof(bool), a0, a1, a2, a3, a4); }
   public static bool DataReader_readVectorResult(HandleRef a0, int a1, uint a2, int a3, HandleRef a4, HandleRef a5) { return (bool)NativeHeap.Invoke("DataReader_readVectorResult", typeof(bool), a0, a1, a2, a3, a4, a5); }
   public static bool DataReader_readVectorResultSwigExplicitDataReader(HandleRef a0, int a1, uint a2, int a3, HandleRef a4, HandleRef a5) { return (bool)NativeHeap.Invoke("DataReader_readVectorResultSwigExplicitDataReader", typeof(bool), a0, a1, a2, a3, a4, a5); }
-  public static void DataResultDisplacementPtrArr_Add(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("DataResultDisplacementPtrArr_Add", typeof(void), a0, a1); }
-  public static void DataResultDisplacementPtrArr_AddRange(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("DataResultDisplacementPtrArr_AddRange", typeof(void), a0, a1); }
-  public static void DataResultDisplacementPtrArr_Clear(HandleRef a0) { NativeHeap.Invoke("DataResultDisplacementPtrArr_Clear", typeof(void), a0); }
-  public static bool DataResultDisplacementPtrArr_Contains(HandleRef a0, HandleRef a1) { return (bool)NativeHeap.Invoke("DataResultDisplacementPtrArr_Contains", typeof(bool), a0, a1); }
-  public static IntPtr DataResultDisplacementPtrArr_GetRange(HandleRef a0, int a1, int a2) { return (IntPtr)NativeHeap.Invoke("DataResultDisplacementPtrArr_GetRange", typeof(IntPtr), a0, a1, a2); }
-  public static int DataResultDisplacementPtrArr_IndexOf(HandleRef a0, HandleRef a1) { return (int)NativeHeap.Invoke("DataResultDisplacementPtrArr_IndexOf", typeof(int), a0, a1); }
-  public static void DataResultDisplacementPtrArr_Insert(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("DataResultDisplacementPtrArr_Insert", typeof(void), a0, a1, a2); }
-  public static void DataResultDisplacementPtrArr_InsertRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("DataResultDisplacementPtrArr_InsertRange", typeof(void), a0, a1, a2); }
-  public static int DataResultDisplacementPtrArr_LastIndexOf(HandleRef a0, HandleRef a1) { return (int)NativeHeap.Invoke("DataResultDisplacementPtrArr_LastIndexOf", typeof(int), a0, a1); }
-  public static bool DataResultDisplacementPtrArr_Remove(HandleRef a0, HandleRef a1) { return (bool)NativeHeap.Invoke("DataResultDisplacementPtrArr_Remove", typeof(bool), a0, a1); }
-  public static void DataResultDisplacementPtrArr_RemoveAt(HandleRef a0, int a1) { NativeHeap.Invoke("DataResultDisplacementPtrArr_RemoveAt", typeof(void), a0, a1); }
-  public static void DataResultDisplacementPtrArr_RemoveRange(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("DataResultDisplacementPtrArr_RemoveRange", typeof(void), a0, a1, a2); }
-  public static IntPtr DataResultDisplacementPtrArr_Repeat(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("DataResultDisplacementPtrArr_Repeat", typeof(IntPtr), a0, a1); }
-  public static void DataResultDisplacementPtrArr_Reverse__SWIG_0(HandleRef a0) { NativeHeap.Invoke("DataResultDisplacementPtrArr_Reverse__SWIG_0", typeof(void), a0); }
-  public static void DataResultDisplacementPtrArr_Reverse__SWIG_1(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("DataResultDisplacementPtrArr_Reverse__SWIG_1", typeof(void), a0, a1, a2); }
-  public static void DataResultDisplacementPtrArr_SetRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("DataResultDisplacementPtrArr_SetRange", typeof(void), a0, a1, a2); }
-  public static uint DataResultDisplacementPtrArr_capacity(HandleRef a0) { return (uint)NativeHeap.Invoke("DataResultDisplacementPtrArr_capacity", typeof(uint), a0); }
-  public static bool DataResultDisplacementPtrArr_empty(HandleRef a0) { return (bool)NativeHeap.Invoke("DataResultDisplacementPtrArr_empty", typeof(bool), a0); }
-  public static IntPtr DataResultDisplacementPtrArr_getitem(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("DataResultDisplacementPtrArr_getitem", typeof(IntPtr), a0, a1); }
-  public static IntPtr DataResultDisplacementPtrArr_getitemcopy(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("DataResultDisplacementPtrArr_getitemcopy", typeof(IntPtr), a0, a1); }
-  public static void DataResultDisplacementPtrArr_reserve(HandleRef a0, uint a1) { NativeHeap.Invoke("DataResultDisplacementPtrArr_reserve", typeof(void), a0, a1); }
-  public static void DataResultDisplacementPtrArr_setitem(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("DataResultDisplacementPtrArr_setitem", typeof(void), a0, a1, a2); }
-  public static uint DataResultDisplacementPtrArr_size(HandleRef a0) { return (uint)NativeHeap.Invoke("DataResultDisplacementPtrArr_size", typeof(uint), a0); }
   public static uint DataResultDisplacement_PartCount_get(HandleRef a0) { return (uint)NativeHeap.Invoke("DataResultDisplacement_PartCount_get", typeof(uint), a0); }
   public static int DataResultDisplacement_ResultId_get(HandleRef a0) { return (int)NativeHeap.Invoke("DataResultDisplacement_ResultId_get", typeof(int), a0); }
   public static IntPtr DataResultDisplacement_SWIGUpcast(IntPtr a0) { return (IntPtr)NativeHeap.Invoke("DataResultDisplacement_SWIGUpcast", typeof(IntPtr), a0); }
@@ -458,29 +416,6 @@ public static class ugPINVOKE {
   public static IntPtr DataResultGroup_vector(HandleRef a0, uint a1) { return (IntPtr)NativeHeap.Invoke("DataResultGroup_vector", typeof(IntPtr), a0, a1); }
   public static uint DataResultGroup_vectorIndex(HandleRef a0, int a1) { return (uint)NativeHeap.Invoke("DataResultGroup_vectorIndex", typeof(uint), a0, a1); }
   public static IntPtr DataResultGroup_visibility(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("DataResultGroup_visibility", typeof(IntPtr), a0); }
-  public static void DataResultScalarPtrArr_Add(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("DataResultScalarPtrArr_Add", typeof(void), a0, a1); }
-  public static void DataResultScalarPtrArr_AddRange(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("DataResultScalarPtrArr_AddRange", typeof(void), a0, a1); }
-  public static void DataResultScalarPtrArr_Clear(HandleRef a0) { NativeHeap.Invoke("DataResultScalarPtrArr_Clear", typeof(void), a0); }
-  public static bool DataResultScalarPtrArr_Contains(HandleRef a0, HandleRef a1) { return (bool)NativeHeap.Invoke("DataResultScalarPtrArr_Contains", typeof(bool), a0, a1); }
-  public static IntPtr DataResultScalarPtrArr_GetRange(HandleRef a0, int a1, int a2) { return (IntPtr)NativeHeap.Invoke("DataResultScalarPtrArr_GetRange", typeof(IntPtr), a0, a1, a2); }
-  public static int DataResultScalarPtrArr_IndexOf(HandleRef a0, HandleRef a1) { return (int)NativeHeap.Invoke("DataResultScalarPtrArr_IndexOf", typeof(int), a0, a1); }
-  public static void DataResultScalarPtrArr_Insert(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("DataResultScalarPtrArr_Insert", typeof(void), a0, a1, a2); }
-  public static void DataResultScalarPtrArr_InsertRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("DataResultScalarPtrArr_InsertRange", typeof(void), a0, a1, a2); }
-  public static int DataResultScalarPtrArr_LastIndexOf(HandleRef a0, HandleRef a1) { return (int)NativeHeap.Invoke("DataResultScalarPtrArr_LastIndexOf", typeof(int), a0, a1); }
-  public static bool DataResultScalarPtrArr_Remove(HandleRef a0, HandleRef a1) { return (bool)NativeHeap.Invoke("DataResultScalarPtrArr_Remove", typeof(bool), a0, a1); }
-  public static void DataResultScalarPtrArr_RemoveAt(HandleRef a0, int a1) { NativeHeap.Invoke("DataResultScalarPtrArr_RemoveAt", typeof(void), a0, a1); }
-  public static void DataResultScalarPtrArr_RemoveRange(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("DataResultScalarPtrArr_RemoveRange", typeof(void), a0, a1, a2); }
-  public static IntPtr DataResultScalarPtrArr_Repeat(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("DataResultScalarPtrArr_Repeat", typeof(IntPtr), a0, a1); }
-  public static void DataResultScalarPtrArr_Reverse__SWIG_0(HandleRef a0) { NativeHeap.Invoke("DataResultScalarPtrArr_Reverse__SWIG_0", typeof(void), a0); }
-  public static void DataResultScalarPtrArr_Reverse__SWIG_1(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("DataResultScalarPtrArr_Reverse__SWIG_1", typeof(void), a0, a1, a2); }
-  public static void DataResultScalarPtrArr_SetRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("DataResultScalarPtrArr_SetRange", typeof(void), a0, a1, a2); }
-  public static uint DataResultScalarPtrArr_capacity(HandleRef a0) { return (uint)NativeHeap.Invoke("DataResultScalarPtrArr_capacity", typeof(uint), a0); }
-  public static bool DataResultScalarPtrArr_empty(HandleRef a0) { return (bool)NativeHeap.Invoke("DataResultScalarPtrArr_empty", typeof(bool), a0); }
-  public static IntPtr DataResultScalarPtrArr_getitem(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("DataResultScalarPtrArr_getitem", typeof(IntPtr), a0, a1); }
-  public static IntPtr DataResultScalarPtrArr_getitemcopy(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("DataResultScalarPtrArr_getitemcopy", typeof(IntPtr), a0, a1); }
-  public static void DataResultScalarPtrArr_reserve(HandleRef a0, uint a1) { NativeHeap.Invoke("DataResultScalarPtrArr_reserve", typeof(void), a0, a1); }
-  public static void DataResultScalarPtrArr_setitem(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("DataResultScalarPtrArr_setitem", typeof(void), a0, a1, a2); }
-  public static uint DataResultScalarPtrArr_size(HandleRef a0) { return (uint)NativeHeap.Invoke("DataResultScalarPtrArr_size", typeof(uint), a0); }
   public static uint DataResultScalar_PartCount_get(HandleRef a0) { return (uint)NativeHeap.Invoke("DataResultScalar_PartCount_get", typeof(uint), a0); }
   public static int DataResultScalar_ResultId_get(HandleRef a0) { return (int)NativeHeap.Invoke("DataResultScalar_ResultId_get", typeof(int), a0); }
   public static int DataResultScalar_ResultMapping_get(HandleRef a0) { return (int)NativeHeap.Invoke("DataResultScalar_ResultMapping_get", typeof(int), a0); }
@@ -526,29 +461,6 @@ public static class ugPINVOKE {
   public static void DataResultTransformation_addPart(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("DataResultTransformation_addPart", typeof(void), a0, a1); }
   public static IntPtr DataResultTransformation_part(HandleRef a0, uint a1) { return (IntPtr)NativeHeap.Invoke("DataResultTransformation_part", typeof(IntPtr), a0, a1); }
   public static void DataResultTransformation_removeAllParts(HandleRef a0) { NativeHeap.Invoke("DataResultTransformation_removeAllParts", typeof(void), a0); }
-  public static void DataResultVectorPtrArr_Add(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("DataResultVectorPtrArr_Add", typeof(void), a0, a1); }
-  public static void DataResultVectorPtrArr_AddRange(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("DataResultVectorPtrArr_AddRange", typeof(void), a0, a1); }
-  public static void DataResultVectorPtrArr_Clear(HandleRef a0) { NativeHeap.Invoke("DataResultVectorPtrArr_Clear", typeof(void), a0); }
-  public static bool DataResultVectorPtrArr_Contains(HandleRef a0, HandleRef a1) { return (bool)NativeHeap.Invoke("DataResultVectorPtrArr_Contains", typeof(bool), a0, a1); }
-  public static IntPtr DataResultVectorPtrArr_GetRange(HandleRef a0, int a1, int a2) { return (IntPtr)NativeHeap.Invoke("DataResultVectorPtrArr_GetRange", typeof(IntPtr), a0, a1, a2); }
-  public static int DataResultVectorPtrArr_IndexOf(HandleRef a0, HandleRef a1) { return (int)NativeHeap.Invoke("DataResultVectorPtrArr_IndexOf", typeof(int), a0, a1); }
-  public static void DataResultVectorPtrArr_Insert(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("DataResultVectorPtrArr_Insert", typeof(void), a0, a1, a2); }
-  public static void DataResultVectorPtrArr_InsertRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("DataResultVectorPtrArr_InsertRange", typeof(void), a0, a1, a2); }
-  public static int DataResultVectorPtrArr_LastIndexOf(HandleRef a0, HandleRef a1) { return (int)NativeHeap.Invoke("DataResultVectorPtrArr_LastIndexOf", typeof(int), a0, a1); }
-  public static bool DataResultVectorPtrArr_Remove(HandleRef a0, HandleRef a1) { return (bool)NativeHeap.Invoke("DataResultVectorPtrArr_Remove", typeof(bool), a0, a1); }
-  public static void DataResultVectorPtrArr_RemoveAt(HandleRef a0, int a1) { NativeHeap.Invoke("DataResultVectorPtrArr_RemoveAt", typeof(void), a0, a1); }
-  public static void DataResultVectorPtrArr_RemoveRange(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("DataResultVectorPtrArr_RemoveRange", typeof(void), a0, a1, a2); }
-  public static IntPtr DataResultVectorPtrArr_Repeat(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("DataResultVectorPtrArr_Repeat", typeof(IntPtr), a0, a1); }
-  public static void DataResultVectorPtrArr_Reverse__SWIG_0(HandleRef a0) { NativeHeap.Invoke("DataResultVectorPtrArr_Reverse__SWIG_0", typeof(void), a0); }
-  public static void DataResultVectorPtrArr_Reverse__SWIG_1(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("DataResultVectorPtrArr_Reverse__SWIG_1", typeof(void), a0, a1, a2); }
-  public static void DataResultVectorPtrArr_SetRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("DataResultVectorPtrArr_SetRange", typeof(void), a0, a1, a2); }
-  public static uint DataResultVectorPtrArr_capacity(HandleRef a0) { return (uint)NativeHeap.Invoke("DataResultVectorPtrArr_capacity", typeof(uint), a0); }
-  public static bool DataResultVectorPtrArr_empty(HandleRef a0) { return (bool)NativeHeap.Invoke("DataResultVectorPtrArr_empty", typeof(bool), a0); }
-  public static IntPtr DataResultVectorPtrArr_getitem(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("DataResultVectorPtrArr_getitem", typeof(IntPtr), a0, a1); }
-  public static IntPtr DataResultVectorPtrArr_getitemcopy(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("DataResultVectorPtrArr_getitemcopy", typeof(IntPtr), a0, a1); }
-  public static void DataResultVectorPtrArr_reserve(HandleRef a0, uint a1) { NativeHeap.Invoke("DataResultVectorPtrArr_reserve", typeof(void), a0, a1); }
-  public static void DataResultVectorPtrArr_setitem(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("DataResultVectorPtrArr_setitem", typeof(void), a0, a1, a2); }
-  public static uint DataResultVectorPtrArr_size(HandleRef a0) { return (uint)NativeHeap.Invoke("DataResultVectorPtrArr_size", typeof(uint), a0); }
   public static IntPtr DataResultVector_SWIGUpcast(IntPtr a0) { return (IntPtr)NativeHeap.Invoke("DataResultVector_SWIGUpcast", typeof(IntPtr), a0); }
   public static IntPtr DataResultVisibility_SWIGUpcast(IntPtr a0) { return (IntPtr)NativeHeap.Invoke("DataResultVisibility_SWIGUpcast", typeof(IntPtr), a0); }
   public static uint DataSourceDirectory_GeometryCountPerState_get(HandleRef a0) { return (uint)NativeHeap.Invoke("DataSourceDirectory_GeometryCountPerState_get", typeof(uint), a0); }
@@ -743,25 +655,6 @@ public static class ugPINVOKE {
   public static bool Element_isVolumeElement(int a0) { return (bool)NativeHeap.Invoke("Element_isVolumeElement", typeof(bool), a0); }
   public static uint Element_nodesPerElement(int a0) { return (uint)NativeHeap.Invoke("Element_nodesPerElement", typeof(uint), a0); }
   public static uint Element_surfacesPerElement(int a0) { return (uint)NativeHeap.Invoke("Element_surfacesPerElement", typeof(uint), a0); }
-  public static void HitItemArr_Add(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("HitItemArr_Add", typeof(void), a0, a1); }
-  public static void HitItemArr_AddRange(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("HitItemArr_AddRange", typeof(void), a0, a1); }
-  public static void HitItemArr_Clear(HandleRef a0) { NativeHeap.Invoke("HitItemArr_Clear", typeof(void), a0); }
-  public static IntPtr HitItemArr_GetRange(HandleRef a0, int a1, int a2) { return (IntPtr)NativeHeap.Invoke("HitItemArr_GetRange", typeof(IntPtr), a0, a1, a2); }
-  public static void HitItemArr_Insert(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("HitItemArr_Insert", typeof(void), a0, a1, a2); }
-  public static void HitItemArr_InsertRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("HitItemArr_InsertRange", typeof(void), a0, a1, a2); }
-  public static void HitItemArr_RemoveAt(HandleRef a0, int a1) { NativeHeap.Invoke("HitItemArr_RemoveAt", typeof(void), a0, a1); }
-  public static void HitItemArr_RemoveRange(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("HitItemArr_RemoveRange", typeof(void), a0, a1, a2); }
-  public static IntPtr HitItemArr_Repeat(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("HitItemArr_Repeat", typeof(IntPtr), a0, a1); }
-  public static void HitItemArr_Reverse__SWIG_0(HandleRef a0) { NativeHeap.Invoke("HitItemArr_Reverse__SWIG_0", typeof(void), a0); }
-  public static void HitItemArr_Reverse__SWIG_1(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("HitItemArr_Reverse__SWIG_1", typeof(void), a0, a1, a2); }
-  public static void HitItemArr_SetRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("HitItemArr_SetRange", typeof(void), a0, a1, a2); }
-  public static uint HitItemArr_capacity(HandleRef a0) { return (uint)NativeHeap.Invoke("HitItemArr_capacity", typeof(uint), a0); }
-  public static bool HitItemArr_empty(HandleRef a0) { return (bool)NativeHeap.Invoke("HitItemArr_empty", typeof(bool), a0); }
-  public static IntPtr HitItemArr_getitem(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("HitItemArr_getitem", typeof(IntPtr), a0, a1); }
-  public static IntPtr HitItemArr_getitemcopy(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("HitItemArr_getitemcopy", typeof(IntPtr), a0, a1); }
-  public static void HitItemArr_reserve(HandleRef a0, uint a1) { NativeHeap.Invoke("HitItemArr_reserve", typeof(void), a0, a1); }
-  public static void HitItemArr_setitem(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("HitItemArr_setitem", typeof(void), a0, a1, a2); }
-  public static uint HitItemArr_size(HandleRef a0) { return (uint)NativeHeap.Invoke("HitItemArr_size", typeof(uint), a0); }
   public static double InputProperty_CharacteristicDataMax_get(HandleRef a0) { return (double)NativeHeap.Invoke("InputProperty_CharacteristicDataMax_get", typeof(double), a0); }
   public static double InputProperty_CharacteristicDataMin_get(HandleRef a0) { return (double)NativeHeap.Invoke("InputProperty_CharacteristicDataMin_get", typeof(double), a0); }
   public static double InputProperty_CharacteristicValue_get(HandleRef a0) { return (double)NativeHeap.Invoke("InputProperty_CharacteristicValue_get", typeof(double), a0); }
@@ -988,25 +881,6 @@ public static class ugPINVOKE {
   public static IntPtr OverlayImagePropertyHandler_propertySetClassType() { return (IntPtr)NativeHeap.Invoke("OverlayImagePropertyHandler_propertySetClassType", typeof(IntPtr)); }
   public static IntPtr OverlayImagePropertyHandler_propertyValue(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("OverlayImagePropertyHandler_propertyValue", typeof(IntPtr), a0, a1); }
   public static void OverlayImagePropertyHandler_setPropertyValue(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("OverlayImagePropertyHandler_setPropertyValue", typeof(void), a0, a1, a2); }
-  public static void PartHitItemsArr_Add(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("PartHitItemsArr_Add", typeof(void), a0, a1); }
-  public static void PartHitItemsArr_AddRange(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("PartHitItemsArr_AddRange", typeof(void), a0, a1); }
-  public static void PartHitItemsArr_Clear(HandleRef a0) { NativeHeap.Invoke("PartHitItemsArr_Clear", typeof(void), a0); }
-  public static IntPtr PartHitItemsArr_GetRange(HandleRef a0, int a1, int a2) { return (IntPtr)NativeHeap.Invoke("PartHitItemsArr_GetRange", typeof(IntPtr), a0, a1, a2); }
-  public static void PartHitItemsArr_Insert(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("PartHitItemsArr_Insert", typeof(void), a0, a1, a2); }
-  public static void PartHitItemsArr_InsertRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("PartHitItemsArr_InsertRange", typeof(void), a0, a1, a2); }
-  public static void PartHitItemsArr_RemoveAt(HandleRef a0, int a1) { NativeHeap.Invoke("PartHitItemsArr_RemoveAt", typeof(void), a0, a1); }
-  public static void PartHitItemsArr_RemoveRange(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("PartHitItemsArr_RemoveRange", typeof(void), a0, a1, a2); }
-  public static IntPtr PartHitItemsArr_Repeat(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("PartHitItemsArr_Repeat", typeof(IntPtr), a0, a1); }
-  public static void PartHitItemsArr_Reverse__SWIG_0(HandleRef a0) { NativeHeap.Invoke("PartHitItemsArr_Reverse__SWIG_0", typeof(void), a0); }
-  public static void PartHitItemsArr_Reverse__SWIG_1(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("PartHitItemsArr_Reverse__SWIG_1", typeof(void), a0, a1, a2); }
-  public static void PartHitItemsArr_SetRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("PartHitItemsArr_SetRange", typeof(void), a0, a1, a2); }
-  public static uint PartHitItemsArr_capacity(HandleRef a0) { return (uint)NativeHeap.Invoke("PartHitItemsArr_capacity", typeof(uint), a0); }
-  public static bool PartHitItemsArr_empty(HandleRef a0) { return (bool)NativeHeap.Invoke("PartHitItemsArr_empty", typeof(bool), a0); }
-  public static IntPtr PartHitItemsArr_getitem(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("PartHitItemsArr_getitem", typeof(IntPtr), a0, a1); }
-  public static IntPtr PartHitItemsArr_getitemcopy(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("PartHitItemsArr_getitemcopy", typeof(IntPtr), a0, a1); }
-  public static void PartHitItemsArr_reserve(HandleRef a0, uint a1) { NativeHeap.Invoke("PartHitItemsArr_reserve", typeof(void), a0, a1); }
-  public static void PartHitItemsArr_setitem(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("PartHitItemsArr_setitem", typeof(void), a0, a1, a2); }
-  public static uint PartHitItemsArr_size(HandleRef a0) { return (uint)NativeHeap.Invoke("PartHitItemsArr_size", typeof(uint), a0); }
   public static uint PartHitItems_ElementCount_get(HandleRef a0) { return (uint)NativeHeap.Invoke("PartHitItems_ElementCount_get", typeof(uint), a0); }
   public static IntPtr PartHitItems_ElementIndices_get(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("PartHitItems_ElementIndices_get", typeof(IntPtr), a0); }
   public static void PartHitItems_ElementIndices_set(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("PartHitItems_ElementIndices_set", typeof(void), a0, a1); }
@@ -1073,25 +947,6 @@ public static class ugPINVOKE {
   public static void PartSettingsTexture_RepeatFactor_set(HandleRef a0, float a1) { NativeHeap.Invoke("PartSettingsTexture_RepeatFactor_set", typeof(void), a0, a1); }
   public static IntPtr PartSettingsTexture_SWIGUpcast(IntPtr a0) { return (IntPtr)NativeHeap.Invoke("PartSettingsTexture_SWIGUpcast", typeof(IntPtr), a0); }
   public static IntPtr PartSettings_SWIGUpcast(IntPtr a0) { return (IntPtr)NativeHeap.Invoke("PartSettings_SWIGUpcast", typeof(IntPtr), a0); }
-  public static void ParticleTraceDataArr_Add(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("ParticleTraceDataArr_Add", typeof(void), a0, a1); }
-  public static void ParticleTraceDataArr_AddRange(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("ParticleTraceDataArr_AddRange", typeof(void), a0, a1); }
-  public static void ParticleTraceDataArr_Clear(HandleRef a0) { NativeHeap.Invoke("ParticleTraceDataArr_Clear", typeof(void), a0); }
-  public static IntPtr ParticleTraceDataArr_GetRange(HandleRef a0, int a1, int a2) { return (IntPtr)NativeHeap.Invoke("ParticleTraceDataArr_GetRange", typeof(IntPtr), a0, a1, a2); }
-  public static void ParticleTraceDataArr_Insert(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("ParticleTraceDataArr_Insert", typeof(void), a0, a1, a2); }
-  public static void ParticleTraceDataArr_InsertRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("ParticleTraceDataArr_InsertRange", typeof(void), a0, a1, a2); }
-  public static void ParticleTraceDataArr_RemoveAt(HandleRef a0, int a1) { NativeHeap.Invoke("ParticleTraceDataArr_RemoveAt", typeof(void), a0, a1); }
-  public static void ParticleTraceDataArr_RemoveRange(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("ParticleTraceDataArr_RemoveRange", typeof(void), a0, a1, a2); }
-  public static IntPtr ParticleTraceDataArr_Repeat(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("ParticleTraceDataArr_Repeat", typeof(IntPtr), a0, a1); }
-  public static void ParticleTraceDataArr_Reverse__SWIG_0(HandleRef a0) { NativeHeap.Invoke("ParticleTraceDataArr_Reverse__SWIG_0", typeof(void), a0); }
-  public static void ParticleTraceDataArr_Reverse__SWIG_1(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("ParticleTraceDataArr_Reverse__SWIG_1", typeof(void), a0, a1, a2); }
-  public static void ParticleTraceDataArr_SetRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("ParticleTraceDataArr_SetRange", typeof(void), a0, a1, a2); }
-  public static uint ParticleTraceDataArr_capacity(HandleRef a0) { return (uint)NativeHeap.Invoke("ParticleTraceDataArr_capacity", typeof(uint), a0); }
-  public static bool ParticleTraceDataArr_empty(HandleRef a0) { return (bool)NativeHeap.Invoke("ParticleTraceDataArr_empty", typeof(bool), a0); }
-  public static IntPtr ParticleTraceDataArr_getitem(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("ParticleTraceDataArr_getitem", typeof(IntPtr), a0, a1); }
-  public static IntPtr ParticleTraceDataArr_getitemcopy(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("ParticleTraceDataArr_getitemcopy", typeof(IntPtr), a0, a1); }
-  public static void ParticleTraceDataArr_reserve(HandleRef a0, uint a1) { NativeHeap.Invoke("ParticleTraceDataArr_reserve", typeof(void), a0, a1); }
-  public static void ParticleTraceDataArr_setitem(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("ParticleTraceDataArr_setitem", typeof(void), a0, a1, a2); }
-  public static uint ParticleTraceDataArr_size(HandleRef a0) { return (uint)NativeHeap.Invoke("ParticleTraceDataArr_size", typeof(uint), a0); }
   public static IntPtr ParticleTraceData_positions(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("ParticleTraceData_positions", typeof(IntPtr), a0); }
   public static IntPtr ParticleTraceData_scalarValues(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("ParticleTraceData_scalarValues", typeof(IntPtr), a0); }
   public static void ParticleTraceData_setPositions(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("ParticleTraceData_setPositions", typeof(void), a0, a1); }
@@ -1173,63 +1028,6 @@ public static class ugPINVOKE {
   public static void ResultInfo_setSectionIds(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("ResultInfo_setSectionIds", typeof(void), a0, a1); }
   public static void ResultInfo_setUnit(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("ResultInfo_setUnit", typeof(void), a0, a1); }
   public static IntPtr ResultInfo_unit(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("ResultInfo_unit", typeof(IntPtr), a0); }
-  public static void ResultsQueryItemArr_Add(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("ResultsQueryItemArr_Add", typeof(void), a0, a1); }
-  public static void ResultsQueryItemArr_AddRange(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("ResultsQueryItemArr_AddRange", typeof(void), a0, a1); }
-  public static void ResultsQueryItemArr_Clear(HandleRef a0) { NativeHeap.Invoke("ResultsQueryItemArr_Clear", typeof(void), a0); }
-  public static IntPtr ResultsQueryItemArr_GetRange(HandleRef a0, int a1, int a2) { return (IntPtr)NativeHeap.Invoke("ResultsQueryItemArr_GetRange", typeof(IntPtr), a0, a1, a2); }
-  public static void ResultsQueryItemArr_Insert(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("ResultsQueryItemArr_Insert", typeof(void), a0, a1, a2); }
-  public static void ResultsQueryItemArr_InsertRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("ResultsQueryItemArr_InsertRange", typeof(void), a0, a1, a2); }
-  public static void ResultsQueryItemArr_RemoveAt(HandleRef a0, int a1) { NativeHeap.Invoke("ResultsQueryItemArr_RemoveAt", typeof(void), a0, a1); }
-  public static void ResultsQueryItemArr_RemoveRange(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("ResultsQueryItemArr_RemoveRange", typeof(void), a0, a1, a2); }
-  public static IntPtr ResultsQueryItemArr_Repeat(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("ResultsQueryItemArr_Repeat", typeof(IntPtr), a0, a1); }
-  public static void ResultsQueryItemArr_Reverse__SWIG_0(HandleRef a0) { NativeHeap.Invoke("ResultsQueryItemArr_Reverse__SWIG_0", typeof(void), a0); }
-  public static void ResultsQueryItemArr_Reverse__SWIG_1(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("ResultsQueryItemArr_Reverse__SWIG_1", typeof(void), a0, a1, a2); }
-  public static void ResultsQueryItemArr_SetRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("ResultsQueryItemArr_SetRange", typeof(void), a0, a1, a2); }
-  public static uint ResultsQueryItemArr_capacity(HandleRef a0) { return (uint)NativeHeap.Invoke("ResultsQueryItemArr_capacity", typeof(uint), a0); }
-  public static bool ResultsQueryItemArr_empty(HandleRef a0) { return (bool)NativeHeap.Invoke("ResultsQueryItemArr_empty", typeof(bool), a0); }
-  public static IntPtr ResultsQueryItemArr_getitem(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("ResultsQueryItemArr_getitem", typeof(IntPtr), a0, a1); }
-  public static IntPtr ResultsQueryItemArr_getitemcopy(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("ResultsQueryItemArr_getitemcopy", typeof(IntPtr), a0, a1); }
-  public static void ResultsQueryItemArr_reserve(HandleRef a0, uint a1) { NativeHeap.Invoke("ResultsQueryItemArr_reserve", typeof(void), a0, a1); }
-  public static void ResultsQueryItemArr_setitem(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("ResultsQueryItemArr_setitem", typeof(void), a0, a1, a2); }
-  public static uint ResultsQueryItemArr_size(HandleRef a0) { return (uint)NativeHeap.Invoke("ResultsQueryItemArr_size", typeof(uint), a0); }
-  public static void ResultsQueryResultArr_Add(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("ResultsQueryResultArr_Add", typeof(void), a0, a1); }
-  public static void ResultsQueryResultArr_AddRange(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("ResultsQueryResultArr_AddRange", typeof(void), a0, a1); }
-  public static void ResultsQueryResultArr_Clear(HandleRef a0) { NativeHeap.Invoke("ResultsQueryResultArr_Clear", typeof(void), a0); }
-  public static IntPtr ResultsQueryResultArr_GetRange(HandleRef a0, int a1, int a2) { return (IntPtr)NativeHeap.Invoke("ResultsQueryResultArr_GetRange", typeof(IntPtr), a0, a1, a2); }
-  public static void ResultsQueryResultArr_Insert(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("ResultsQueryResultArr_Insert", typeof(void), a0, a1, a2); }
-  public static void ResultsQueryResultArr_InsertRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("ResultsQueryResultArr_InsertRange", typeof(void), a0, a1, a2); }
-  public static void ResultsQueryResultArr_RemoveAt(HandleRef a0, int a1) { NativeHeap.Invoke("ResultsQueryResultArr_RemoveAt", typeof(void), a0, a1); }
-  public static void ResultsQueryResultArr_RemoveRange(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("ResultsQueryResultArr_RemoveRange", typeof(void), a0, a1, a2); }
-  public static IntPtr ResultsQueryResultArr_Repeat(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("ResultsQueryResultArr_Repeat", typeof(IntPtr), a0, a1); }
-  public static void ResultsQueryResultArr_Reverse__SWIG_0(HandleRef a0) { NativeHeap.Invoke("ResultsQueryResultArr_Reverse__SWIG_0", typeof(void), a0); }
-  public static void ResultsQueryResultArr_Reverse__SWIG_1(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("ResultsQueryResultArr_Reverse__SWIG_1", typeof(void), a0, a1, a2); }
-  public static void ResultsQueryResultArr_SetRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("ResultsQueryResultArr_SetRange", typeof(void), a0, a1, a2); }
-  public static uint ResultsQueryResultArr_capacity(HandleRef a0) { return (uint)NativeHeap.Invoke("ResultsQueryResultArr_capacity", typeof(uint), a0); }
-  public static bool ResultsQueryResultArr_empty(HandleRef a0) { return (bool)NativeHeap.Invoke("ResultsQueryResultArr_empty", typeof(bool), a0); }
-  public static IntPtr ResultsQueryResultArr_getitem(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("ResultsQueryResultArr_getitem", typeof(IntPtr), a0, a1); }
-  public static IntPtr ResultsQueryResultArr_getitemcopy(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("ResultsQueryResultArr_getitemcopy", typeof(IntPtr), a0, a1); }
-  public static void ResultsQueryResultArr_reserve(HandleRef a0, uint a1) { NativeHeap.Invoke("ResultsQueryResultArr_reserve", typeof(void), a0, a1); }
-  public static void ResultsQueryResultArr_setitem(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("ResultsQueryResultArr_setitem", typeof(void), a0, a1, a2); }
-  public static uint ResultsQueryResultArr_size(HandleRef a0) { return (uint)NativeHeap.Invoke("ResultsQueryResultArr_size", typeof(uint), a0); }
-  public static void ResultsQueryResultPositionArr_Add(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("ResultsQueryResultPositionArr_Add", typeof(void), a0, a1); }
-  public static void ResultsQueryResultPositionArr_AddRange(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("ResultsQueryResultPositionArr_AddRange", typeof(void), a0, a1); }
-  public static void ResultsQueryResultPositionArr_Clear(HandleRef a0) { NativeHeap.Invoke("ResultsQueryResultPositionArr_Clear", typeof(void), a0); }
-  public static IntPtr ResultsQueryResultPositionArr_GetRange(HandleRef a0, int a1, int a2) { return (IntPtr)NativeHeap.Invoke("ResultsQueryResultPositionArr_GetRange", typeof(IntPtr), a0, a1, a2); }
-  public static void ResultsQueryResultPositionArr_Insert(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("ResultsQueryResultPositionArr_Insert", typeof(void), a0, a1, a2); }
-  public static void ResultsQueryResultPositionArr_InsertRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("ResultsQueryResultPositionArr_InsertRange", typeof(void), a0, a1, a2); }
-  public static void ResultsQueryResultPositionArr_RemoveAt(HandleRef a0, int a1) { NativeHeap.Invoke("ResultsQueryResultPositionArr_RemoveAt", typeof(void), a0, a1); }
-  public static void ResultsQueryResultPositionArr_RemoveRange(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("ResultsQueryResultPositionArr_RemoveRange", typeof(void), a0, a1, a2); }
-  public static IntPtr ResultsQueryResultPositionArr_Repeat(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("ResultsQueryResultPositionArr_Repeat", typeof(IntPtr), a0, a1); }
-  public static void ResultsQueryResultPositionArr_Reverse__SWIG_0(HandleRef a0) { NativeHeap.Invoke("ResultsQueryResultPositionArr_Reverse__SWIG_0", typeof(void), a0); }
-  public static void ResultsQueryResultPositionArr_Reverse__SWIG_1(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("ResultsQueryResultPositionArr_Reverse__SWIG_1", typeof(void), a0, a1, a2); }
-  public static void ResultsQueryResultPositionArr_SetRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("ResultsQueryResultPositionArr_SetRange", typeof(void), a0, a1, a2); }
-  public static uint ResultsQueryResultPositionArr_capacity(HandleRef a0) { return (uint)NativeHeap.Invoke("ResultsQueryResultPositionArr_capacity", typeof(uint), a0); }
-  public static bool ResultsQueryResultPositionArr_empty(HandleRef a0) { return (bool)NativeHeap.Invoke("ResultsQueryResultPositionArr_empty", typeof(bool), a0); }
-  public static IntPtr ResultsQueryResultPositionArr_getitem(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("ResultsQueryResultPositionArr_getitem", typeof(IntPtr), a0, a1); }
-  public static IntPtr ResultsQueryResultPositionArr_getitemcopy(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("ResultsQueryResultPositionArr_getitemcopy", typeof(IntPtr), a0, a1); }
-  public static void ResultsQueryResultPositionArr_reserve(HandleRef a0, uint a1) { NativeHeap.Invoke("ResultsQueryResultPositionArr_reserve", typeof(void), a0, a1); }
-  public static void ResultsQueryResultPositionArr_setitem(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("ResultsQueryResultPositionArr_setitem", typeof(void), a0, a1, a2); }
-  public static uint ResultsQueryResultPositionArr_size(HandleRef a0) { return (uint)NativeHeap.Invoke("ResultsQueryResultPositionArr_size", typeof(uint), a0); }
   public static bool ResultsQuery_maximumScalars(HandleRef a0, uint a1, int a2, int a3, uint a4, HandleRef a5) { return (bool)NativeHeap.Invoke("ResultsQuery_maximumScalars", typeof(bool), a0, a1, a2, a3, a4, a5); }
   public static bool ResultsQuery_maximumVectors(HandleRef a0, uint a1, int a2, int a3, uint a4, HandleRef a5) { return (bool)NativeHeap.Invoke("ResultsQuery_maximumVectors", typeof(bool), a0, a1, a2, a3, a4, a5); }
   public static bool ResultsQuery_minimumAndMaximumScalar(HandleRef a0, int a1, int a2, uint a3, HandleRef a4, HandleRef a5) { return (bool)NativeHeap.Invoke("ResultsQuery_minimumAndMaximumScalar", typeof(bool), a0, a1, a2, a3, a4, a5); }
@@ -1333,82 +1131,6 @@ public static class ugPINVOKE {
   public static void ScalarSettings_setNumericScaling(HandleRef a0, double a1, double a2) { NativeHeap.Invoke("ScalarSettings_setNumericScaling", typeof(void), a0, a1, a2); }
   public static void ScalarSettings_setRange(HandleRef a0, double a1, double a2) { NativeHeap.Invoke("ScalarSettings_setRange", typeof(void), a0, a1, a2); }
   public static void ScalarSettings_setSingleColorZeroRangeMode(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("ScalarSettings_setSingleColorZeroRangeMode", typeof(void), a0, a1); }
-  public static void SectionCategoryInfoArr_Add(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("SectionCategoryInfoArr_Add", typeof(void), a0, a1); }
-  public static void SectionCategoryInfoArr_AddRange(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("SectionCategoryInfoArr_AddRange", typeof(void), a0, a1); }
-  public static void SectionCategoryInfoArr_Clear(HandleRef a0) { NativeHeap.Invoke("SectionCategoryInfoArr_Clear", typeof(void), a0); }
-  public static IntPtr SectionCategoryInfoArr_GetRange(HandleRef a0, int a1, int a2) { return (IntPtr)NativeHeap.Invoke("SectionCategoryInfoArr_GetRange", typeof(IntPtr), a0, a1, a2); }
-  public static void SectionCategoryInfoArr_Insert(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("SectionCategoryInfoArr_Insert", typeof(void), a0, a1, a2); }
-  public static void SectionCategoryInfoArr_InsertRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("SectionCategoryInfoArr_InsertRange", typeof(void), a0, a1, a2); }
-  public static void SectionCategoryInfoArr_RemoveAt(HandleRef a0, int a1) { NativeHeap.Invoke("SectionCategoryInfoArr_RemoveAt", typeof(void), a0, a1); }
-  public static void SectionCategoryInfoArr_RemoveRange(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("SectionCategoryInfoArr_RemoveRange", typeof(void), a0, a1, a2); }
-  public static IntPtr SectionCategoryInfoArr_Repeat(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("SectionCategoryInfoArr_Repeat", typeof(IntPtr), a0, a1); }
-  public static void SectionCategoryInfoArr_Reverse__SWIG_0(HandleRef a0) { NativeHeap.Invoke("SectionCategoryInfoArr_Reverse__SWIG_0", typeof(void), a0); }
-  public static void SectionCategoryInfoArr_Reverse__SWIG_1(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("SectionCategoryInfoArr_Reverse__SWIG_1", typeof(void), a0, a1, a2); }
-  public static void SectionCategoryInfoArr_SetRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("SectionCategoryInfoArr_SetRange", typeof(void), a0, a1, a2); }
-  public static uint SectionCategoryInfoArr_capacity(HandleRef a0) { return (uint)NativeHeap.Invoke("SectionCategoryInfoArr_capacity", typeof(uint), a0); }
-  public static bool SectionCategoryInfoArr_empty(HandleRef a0) { return (bool)NativeHeap.Invoke("SectionCategoryInfoArr_empty", typeof(bool), a0); }
-  public static IntPtr SectionCategoryInfoArr_getitem(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("SectionCategoryInfoArr_getitem", typeof(IntPtr), a0, a1); }
-  public static IntPtr SectionCategoryInfoArr_getitemcopy(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("SectionCategoryInfoArr_getitemcopy", typeof(IntPtr), a0, a1); }
-  public static void SectionCategoryInfoArr_reserve(HandleRef a0, uint a1) { NativeHeap.Invoke("SectionCategoryInfoArr_reserve", typeof(void), a0, a1); }
-  public static void SectionCategoryInfoArr_setitem(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("SectionCategoryInfoArr_setitem", typeof(void), a0, a1, a2); }
-  public static uint SectionCategoryInfoArr_size(HandleRef a0) { return (uint)NativeHeap.Invoke("SectionCategoryInfoArr_size", typeof(uint), a0); }
-  public static void SectionGroupInfoArr_Add(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("SectionGroupInfoArr_Add", typeof(void), a0, a1); }
-  public static void SectionGroupInfoArr_AddRange(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("SectionGroupInfoArr_AddRange", typeof(void), a0, a1); }
-  public static void SectionGroupInfoArr_Clear(HandleRef a0) { NativeHeap.Invoke("SectionGroupInfoArr_Clear", typeof(void), a0); }
-  public static IntPtr SectionGroupInfoArr_GetRange(HandleRef a0, int a1, int a2) { return (IntPtr)NativeHeap.Invoke("SectionGroupInfoArr_GetRange", typeof(IntPtr), a0, a1, a2); }
-  public static void SectionGroupInfoArr_Insert(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("SectionGroupInfoArr_Insert", typeof(void), a0, a1, a2); }
-  public static void SectionGroupInfoArr_InsertRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("SectionGroupInfoArr_InsertRange", typeof(void), a0, a1, a2); }
-  public static void SectionGroupInfoArr_RemoveAt(HandleRef a0, int a1) { NativeHeap.Invoke("SectionGroupInfoArr_RemoveAt", typeof(void), a0, a1); }
-  public static void SectionGroupInfoArr_RemoveRange(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("SectionGroupInfoArr_RemoveRange", typeof(void), a0, a1, a2); }
-  public static IntPtr SectionGroupInfoArr_Repeat(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("SectionGroupInfoArr_Repeat", typeof(IntPtr), a0, a1); }
-  public static void SectionGroupInfoArr_Reverse__SWIG_0(HandleRef a0) { NativeHeap.Invoke("SectionGroupInfoArr_Reverse__SWIG_0", typeof(void), a0); }
-  public static void SectionGroupInfoArr_Reverse__SWIG_1(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("SectionGroupInfoArr_Reverse__SWIG_1", typeof(void), a0, a1, a2); }
-  public static void SectionGroupInfoArr_SetRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("SectionGroupInfoArr_SetRange", typeof(void), a0, a1, a2); }
-  public static uint SectionGroupInfoArr_capacity(HandleRef a0) { return (uint)NativeHeap.Invoke("SectionGroupInfoArr_capacity", typeof(uint), a0); }
-  public static bool SectionGroupInfoArr_empty(HandleRef a0) { return (bool)NativeHeap.Invoke("SectionGroupInfoArr_empty", typeof(bool), a0); }
-  public static IntPtr SectionGroupInfoArr_getitem(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("SectionGroupInfoArr_getitem", typeof(IntPtr), a0, a1); }
-  public static IntPtr SectionGroupInfoArr_getitemcopy(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("SectionGroupInfoArr_getitemcopy", typeof(IntPtr), a0, a1); }
-  public static void SectionGroupInfoArr_reserve(HandleRef a0, uint a1) { NativeHeap.Invoke("SectionGroupInfoArr_reserve", typeof(void), a0, a1); }
-  public static void SectionGroupInfoArr_setitem(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("SectionGroupInfoArr_setitem", typeof(void), a0, a1, a2); }
-  public static uint SectionGroupInfoArr_size(HandleRef a0) { return (uint)NativeHeap.Invoke("SectionGroupInfoArr_size", typeof(uint), a0); }
-  public static void SectionInfoArr_Add(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("SectionInfoArr_Add", typeof(void), a0, a1); }
-  public static void SectionInfoArr_AddRange(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("SectionInfoArr_AddRange", typeof(void), a0, a1); }
-  public static void SectionInfoArr_Clear(HandleRef a0) { NativeHeap.Invoke("SectionInfoArr_Clear", typeof(void), a0); }
-  public static IntPtr SectionInfoArr_GetRange(HandleRef a0, int a1, int a2) { return (IntPtr)NativeHeap.Invoke("SectionInfoArr_GetRange", typeof(IntPtr), a0, a1, a2); }
-  public static void SectionInfoArr_Insert(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("SectionInfoArr_Insert", typeof(void), a0, a1, a2); }
-  public static void SectionInfoArr_InsertRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("SectionInfoArr_InsertRange", typeof(void), a0, a1, a2); }
-  public static void SectionInfoArr_RemoveAt(HandleRef a0, int a1) { NativeHeap.Invoke("SectionInfoArr_RemoveAt", typeof(void), a0, a1); }
-  public static void SectionInfoArr_RemoveRange(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("SectionInfoArr_RemoveRange", typeof(void), a0, a1, a2); }
-  public static IntPtr SectionInfoArr_Repeat(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("SectionInfoArr_Repeat", typeof(IntPtr), a0, a1); }
-  public static void SectionInfoArr_Reverse__SWIG_0(HandleRef a0) { NativeHeap.Invoke("SectionInfoArr_Reverse__SWIG_0", typeof(void), a0); }
-  public static void SectionInfoArr_Reverse__SWIG_1(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("SectionInfoArr_Reverse__SWIG_1", typeof(void), a0, a1, a2); }
-  public static void SectionInfoArr_SetRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("SectionInfoArr_SetRange", typeof(void), a0, a1, a2); }
-  public static uint SectionInfoArr_capacity(HandleRef a0) { return (uint)NativeHeap.Invoke("SectionInfoArr_capacity", typeof(uint), a0); }
-  public static bool SectionInfoArr_empty(HandleRef a0) { return (bool)NativeHeap.Invoke("SectionInfoArr_empty", typeof(bool), a0); }
-  public static IntPtr SectionInfoArr_getitem(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("SectionInfoArr_getitem", typeof(IntPtr), a0, a1); }
-  public static IntPtr SectionInfoArr_getitemcopy(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("SectionInfoArr_getitemcopy", typeof(IntPtr), a0, a1); }
-  public static void SectionInfoArr_reserve(HandleRef a0, uint a1) { NativeHeap.Invoke("SectionInfoArr_reserve", typeof(void), a0, a1); }
-  public static void SectionInfoArr_setitem(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("SectionInfoArr_setitem", typeof(void), a0, a1, a2); }
-  public static uint SectionInfoArr_size(HandleRef a0) { return (uint)NativeHeap.Invoke("SectionInfoArr_size", typeof(uint), a0); }
-  public static void SetInfoArr_Add(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("SetInfoArr_Add", typeof(void), a0, a1); }
-  public static void SetInfoArr_AddRange(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("SetInfoArr_AddRange", typeof(void), a0, a1); }
-  public static void SetInfoArr_Clear(HandleRef a0) { NativeHeap.Invoke("SetInfoArr_Clear", typeof(void), a0); }
-  public static IntPtr SetInfoArr_GetRange(HandleRef a0, int a1, int a2) { return (IntPtr)NativeHeap.Invoke("SetInfoArr_GetRange", typeof(IntPtr), a0, a1, a2); }
-  public static void SetInfoArr_Insert(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("SetInfoArr_Insert", typeof(void), a0, a1, a2); }
-  public static void SetInfoArr_InsertRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("SetInfoArr_InsertRange", typeof(void), a0, a1, a2); }
-  public static void SetInfoArr_RemoveAt(HandleRef a0, int a1) { NativeHeap.Invoke("SetInfoArr_RemoveAt", typeof(void), a0, a1); }
-  public static void SetInfoArr_RemoveRange(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("SetInfoArr_RemoveRange", typeof(void), a0, a1, a2); }
-  public static IntPtr SetInfoArr_Repeat(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("SetInfoArr_Repeat", typeof(IntPtr), a0, a1); }
-  public static void SetInfoArr_Reverse__SWIG_0(HandleRef a0) { NativeHeap.Invoke("SetInfoArr_Reverse__SWIG_0", typeof(void), a0); }
-  public static void SetInfoArr_Reverse__SWIG_1(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("SetInfoArr_Reverse__SWIG_1", typeof(void), a0, a1, a2); }
-  public static void SetInfoArr_SetRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("SetInfoArr_SetRange", typeof(void), a0, a1, a2); }
-  public static uint SetInfoArr_capacity(HandleRef a0) { return (uint)NativeHeap.Invoke("SetInfoArr_capacity", typeof(uint), a0); }
-  public static bool SetInfoArr_empty(HandleRef a0) { return (bool)NativeHeap.Invoke("SetInfoArr_empty", typeof(bool), a0); }
-  public static IntPtr SetInfoArr_getitem(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("SetInfoArr_getitem", typeof(IntPtr), a0, a1); }
-  public static IntPtr SetInfoArr_getitemcopy(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("SetInfoArr_getitemcopy", typeof(IntPtr), a0, a1); }
-  public static void SetInfoArr_reserve(HandleRef a0, uint a1) { NativeHeap.Invoke("SetInfoArr_reserve", typeof(void), a0, a1); }
-  public static void SetInfoArr_setitem(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("SetInfoArr_setitem", typeof(void), a0, a1, a2); }
-  public static uint SetInfoArr_size(HandleRef a0) { return (uint)NativeHeap.Invoke("SetInfoArr_size", typeof(uint), a0); }
   public static IntPtr SimulationInfo_Description_get(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("SimulationInfo_Description_get", typeof(IntPtr), a0); }
   public static IntPtr SimulationInfo_FileName_get(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("SimulationInfo_FileName_get", typeof(IntPtr), a0); }
   public static int SimulationInfo_SolutionType_get(HandleRef a0) { return (int)NativeHeap.Invoke("SimulationInfo_SolutionType_get", typeof(int), a0); }
@@ -1426,66 +1148,11 @@ public static class ugPINVOKE {
   public static void SimulationInfo_setType(HandleRef a0, int a1) { NativeHeap.Invoke("SimulationInfo_setType", typeof(void), a0, a1); }
   public static IntPtr SimulationInfo_sourceInterfaceName(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("SimulationInfo_sourceInterfaceName", typeof(IntPtr), a0); }
   public static IntPtr Situation_SWIGUpcast(IntPtr a0) { return (IntPtr)NativeHeap.Invoke("Situation_SWIGUpcast", typeof(IntPtr), a0); }
-  public static void StateGroupInfoArr_Add(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("StateGroupInfoArr_Add", typeof(void), a0, a1); }
-  public static void StateGroupInfoArr_AddRange(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("StateGroupInfoArr_AddRange", typeof(void), a0, a1); }
-  public static void StateGroupInfoArr_Clear(HandleRef a0) { NativeHeap.Invoke("StateGroupInfoArr_Clear", typeof(void), a0); }
-  public static IntPtr StateGroupInfoArr_GetRange(HandleRef a0, int a1, int a2) { return (IntPtr)NativeHeap.Invoke("StateGroupInfoArr_GetRange", typeof(IntPtr), a0, a1, a2); }
-  public static void StateGroupInfoArr_Insert(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("StateGroupInfoArr_Insert", typeof(void), a0, a1, a2); }
-  public static void StateGroupInfoArr_InsertRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("StateGroupInfoArr_InsertRange", typeof(void), a0, a1, a2); }
-  public static void StateGroupInfoArr_RemoveAt(HandleRef a0, int a1) { NativeHeap.Invoke("StateGroupInfoArr_RemoveAt", typeof(void), a0, a1); }
-  public static void StateGroupInfoArr_RemoveRange(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("StateGroupInfoArr_RemoveRange", typeof(void), a0, a1, a2); }
-  public static IntPtr StateGroupInfoArr_Repeat(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("StateGroupInfoArr_Repeat", typeof(IntPtr), a0, a1); }
-  public static void StateGroupInfoArr_Reverse__SWIG_0(HandleRef a0) { NativeHeap.Invoke("StateGroupInfoArr_Reverse__SWIG_0", typeof(void), a0); }
-  public static void StateGroupInfoArr_Reverse__SWIG_1(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("StateGroupInfoArr_Reverse__SWIG_1", typeof(void), a0, a1, a2); }
-  public static void StateGroupInfoArr_SetRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("StateGroupInfoArr_SetRange", typeof(void), a0, a1, a2); }
-  public static uint StateGroupInfoArr_capacity(HandleRef a0) { return (uint)NativeHeap.Invoke("StateGroupInfoArr_capacity", typeof(uint), a0); }
-  public static bool StateGroupInfoArr_empty(HandleRef a0) { return (bool)NativeHeap.Invoke("StateGroupInfoArr_empty", typeof(bool), a0); }
-  public static IntPtr StateGroupInfoArr_getitem(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("StateGroupInfoArr_getitem", typeof(IntPtr), a0, a1); }
-  public static IntPtr StateGroupInfoArr_getitemcopy(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("StateGroupInfoArr_getitemcopy", typeof(IntPtr), a0, a1); }
-  public static void StateGroupInfoArr_reserve(HandleRef a0, uint a1) { NativeHeap.Invoke("StateGroupInfoArr_reserve", typeof(void), a0, a1); }
-  public static void StateGroupInfoArr_setitem(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("StateGroupInfoArr_setitem", typeof(void), a0, a1, a2); }
-  public static uint StateGroupInfoArr_size(HandleRef a0) { return (uint)NativeHeap.Invoke("StateGroupInfoArr_size", typeof(uint), a0); }
-  public static void StateInfoArr_Add(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("StateInfoArr_Add", typeof(void), a0, a1); }
-  public static void StateInfoArr_AddRange(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("StateInfoArr_AddRange", typeof(void), a0, a1); }
-  public static void StateInfoArr_Clear(HandleRef a0) { NativeHeap.Invoke("StateInfoArr_Clear", typeof(void), a0); }
-  public static IntPtr StateInfoArr_GetRange(HandleRef a0, int a1, int a2) { return (IntPtr)NativeHeap.Invoke("StateInfoArr_GetRange", typeof(IntPtr), a0, a1, a2); }
-  public static void StateInfoArr_Insert(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("StateInfoArr_Insert", typeof(void), a0, a1, a2); }
-  public static void StateInfoArr_InsertRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("StateInfoArr_InsertRange", typeof(void), a0, a1, a2); }
-  public static void StateInfoArr_RemoveAt(HandleRef a0, int a1) { NativeHeap.Invoke("StateInfoArr_RemoveAt", typeof(void), a0, a1); }
-  public static void StateInfoArr_RemoveRange(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("StateInfoArr_RemoveRange", typeof(void), a0, a1, a2); }
-  public static IntPtr StateInfoArr_Repeat(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("StateInfoArr_Repeat", typeof(IntPtr), a0, a1); }
-  public static void StateInfoArr_Reverse__SWIG_0(HandleRef a0) { NativeHeap.Invoke("StateInfoArr_Reverse__SWIG_0", typeof(void), a0); }
-  public static void StateInfoArr_Reverse__SWIG_1(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("StateInfoArr_Reverse__SWIG_1", typeof(void), a0, a1, a2); }
-  public static void StateInfoArr_SetRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("StateInfoArr_SetRange", typeof(void), a0, a1, a2); }
-  public static uint StateInfoArr_capacity(HandleRef a0) { return (uint)NativeHeap.Invoke("StateInfoArr_capacity", typeof(uint), a0); }
-  public static bool StateInfoArr_empty(HandleRef a0) { return (bool)NativeHeap.Invoke("StateInfoArr_empty", typeof(bool), a0); }
-  public static IntPtr StateInfoArr_getitem(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("StateInfoArr_getitem", typeof(IntPtr), a0, a1); }
-  public static IntPtr StateInfoArr_getitemcopy(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("StateInfoArr_getitemcopy", typeof(IntPtr), a0, a1); }
-  public static void StateInfoArr_reserve(HandleRef a0, uint a1) { NativeHeap.Invoke("StateInfoArr_reserve", typeof(void), a0, a1); }
-  public static void StateInfoArr_setitem(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("StateInfoArr_setitem", typeof(void), a0, a1, a2); }
-  public static uint StateInfoArr_size(HandleRef a0) { return (uint)NativeHeap.Invoke("StateInfoArr_size", typeof(uint), a0); }
+  public static int StateGroupInfoArr_size(HandleRef a0) { return (int)NativeHeap.Invoke("StateGroupInfoArr_size", typeof(int), a0); }
+  public static int StateInfoArr_size(HandleRef a0) { return (int)NativeHeap.Invoke("StateInfoArr_size", typeof(int), a0); }
   public static void SurfacePathQuery_enableSampling(HandleRef a0, bool a1) { NativeHeap.Invoke("SurfacePathQuery_enableSampling", typeof(void), a0, a1); }
   public static bool SurfacePathQuery_generatePath(HandleRef a0, HandleRef a1) { return (bool)NativeHeap.Invoke("SurfacePathQuery_generatePath", typeof(bool), a0, a1); }
   public static bool SurfacePathQuery_getScalarResultValues(HandleRef a0, int a1, HandleRef a2, HandleRef a3) { return (bool)NativeHeap.Invoke("SurfacePathQuery_getScalarResultValues", typeof(bool), a0, a1, a2, a3); }
-  public static void SymmetricTensorArr_Add(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("SymmetricTensorArr_Add", typeof(void), a0, a1); }
-  public static void SymmetricTensorArr_AddRange(HandleRef a0, HandleRef a1) { NativeHeap.Invoke("SymmetricTensorArr_AddRange", typeof(void), a0, a1); }
-  public static void SymmetricTensorArr_Clear(HandleRef a0) { NativeHeap.Invoke("SymmetricTensorArr_Clear", typeof(void), a0); }
-  public static IntPtr SymmetricTensorArr_GetRange(HandleRef a0, int a1, int a2) { return (IntPtr)NativeHeap.Invoke("SymmetricTensorArr_GetRange", typeof(IntPtr), a0, a1, a2); }
-  public static void SymmetricTensorArr_Insert(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("SymmetricTensorArr_Insert", typeof(void), a0, a1, a2); }
-  public static void SymmetricTensorArr_InsertRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("SymmetricTensorArr_InsertRange", typeof(void), a0, a1, a2); }
-  public static void SymmetricTensorArr_RemoveAt(HandleRef a0, int a1) { NativeHeap.Invoke("SymmetricTensorArr_RemoveAt", typeof(void), a0, a1); }
-  public static void SymmetricTensorArr_RemoveRange(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("SymmetricTensorArr_RemoveRange", typeof(void), a0, a1, a2); }
-  public static IntPtr SymmetricTensorArr_Repeat(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("SymmetricTensorArr_Repeat", typeof(IntPtr), a0, a1); }
-  public static void SymmetricTensorArr_Reverse__SWIG_0(HandleRef a0) { NativeHeap.Invoke("SymmetricTensorArr_Reverse__SWIG_0", typeof(void), a0); }
-  public static void SymmetricTensorArr_Reverse__SWIG_1(HandleRef a0, int a1, int a2) { NativeHeap.Invoke("SymmetricTensorArr_Reverse__SWIG_1", typeof(void), a0, a1, a2); }
-  public static void SymmetricTensorArr_SetRange(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("SymmetricTensorArr_SetRange", typeof(void), a0, a1, a2); }
-  public static uint SymmetricTensorArr_capacity(HandleRef a0) { return (uint)NativeHeap.Invoke("SymmetricTensorArr_capacity", typeof(uint), a0); }
-  public static bool SymmetricTensorArr_empty(HandleRef a0) { return (bool)NativeHeap.Invoke("SymmetricTensorArr_empty", typeof(bool), a0); }
-  public static IntPtr SymmetricTensorArr_getitem(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("SymmetricTensorArr_getitem", typeof(IntPtr), a0, a1); }
-  public static IntPtr SymmetricTensorArr_getitemcopy(HandleRef a0, int a1) { return (IntPtr)NativeHeap.Invoke("SymmetricTensorArr_getitemcopy", typeof(IntPtr), a0, a1); }
-  public static void SymmetricTensorArr_reserve(HandleRef a0, uint a1) { NativeHeap.Invoke("SymmetricTensorArr_reserve", typeof(void), a0, a1); }
-  public static void SymmetricTensorArr_setitem(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("SymmetricTensorArr_setitem", typeof(void), a0, a1, a2); }
-  public static uint SymmetricTensorArr_size(HandleRef a0) { return (uint)NativeHeap.Invoke("SymmetricTensorArr_size", typeof(uint), a0); }
   public static bool UnstructGridComponent_initialize(HandleRef a0) { return (bool)NativeHeap.Invoke("UnstructGridComponent_initialize", typeof(bool), a0); }
   public static bool UnstructGridComponent_isInitialized() { return (bool)NativeHeap.Invoke("UnstructGridComponent_isInitialized", typeof(bool)); }
   public static uint UnstructGridComponent_version() { return (uint)NativeHeap.Invoke("UnstructGridComponent_version", typeof(uint)); }
@@ -1771,9 +1438,7 @@ public static class ugPINVOKE {
   public static void delete_ResultInfo(HandleRef a0) { NativeHeap.Invoke("delete_ResultInfo", typeof(void), a0); }
   public static void delete_ResultInfoArr(HandleRef a0) { NativeHeap.Invoke("delete_ResultInfoArr", typeof(void), a0); }
   public static void delete_ResultsQuery(HandleRef a0) { NativeHeap.Invoke("delete_ResultsQuery", typeof(void), a0); }
-  public static void delete_ResultsQueryItem(HandleRef a0) { NativeHeap.Invoke("delete_ResultsQueryItem", typeof(void), a0); }
   public static void delete_ResultsQueryItemArr(HandleRef a0) { NativeHeap.Invoke("delete_ResultsQueryItemArr", typeof(void), a0); }
-  public static void delete_ResultsQueryResult(HandleRef a0) { NativeHeap.Invoke("delete_ResultsQueryResult", typeof(void), a0); }
   public static void delete_ResultsQueryResultArr(HandleRef a0) { NativeHeap.Invoke("delete_ResultsQueryResultArr", typeof(void), a0); }
   public static void delete_ResultsQueryResultPosition(HandleRef a0) { NativeHeap.Invoke("delete_ResultsQueryResultPosition", typeof(void), a0); }
   public static void delete_ResultsQueryResultPositionArr(HandleRef a0) { NativeHeap.Invoke("delete_ResultsQueryResultPositionArr", typeof(void), a0); }
@@ -1808,9 +1473,6 @@ public static class ugPINVOKE {
   public static IntPtr new_BackgroundPropertyHandler(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_BackgroundPropertyHandler", typeof(IntPtr), a0); }
   public static IntPtr new_BulkCalculation(HandleRef a0, uint a1) { return (IntPtr)NativeHeap.Invoke("new_BulkCalculation", typeof(IntPtr), a0, a1); }
   public static IntPtr new_BulkValues() { return (IntPtr)NativeHeap.Invoke("new_BulkValues", typeof(IntPtr)); }
-  public static IntPtr new_BulkValuesArr__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_BulkValuesArr__SWIG_0", typeof(IntPtr)); }
-  public static IntPtr new_BulkValuesArr__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_BulkValuesArr__SWIG_1", typeof(IntPtr), a0); }
-  public static IntPtr new_BulkValuesArr__SWIG_2(int a0) { return (IntPtr)NativeHeap.Invoke("new_BulkValuesArr__SWIG_2", typeof(IntPtr), a0); }
   public static IntPtr new_CameraPropertyHandler(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_CameraPropertyHandler", typeof(IntPtr), a0); }
   public static IntPtr new_ColorMapperContinuousPropertyHandler(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_ColorMapperContinuousPropertyHandler", typeof(IntPtr), a0); }
   public static IntPtr new_CustomResultFunction() { return (IntPtr)NativeHeap.Invoke("new_CustomResultFunction", typeof(IntPtr)); }
@@ -1844,21 +1506,12 @@ public static class ugPINVOKE {
   public static IntPtr new_DataPartVisibility() { return (IntPtr)NativeHeap.Invoke("new_DataPartVisibility", typeof(IntPtr)); }
   public static IntPtr new_DataReader() { return (IntPtr)NativeHeap.Invoke("new_DataReader", typeof(IntPtr)); }
   public static IntPtr new_DataResultDisplacement(int a0) { return (IntPtr)NativeHeap.Invoke("new_DataResultDisplacement", typeof(IntPtr), a0); }
-  public static IntPtr new_DataResultDisplacementPtrArr__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_DataResultDisplacementPtrArr__SWIG_0", typeof(IntPtr)); }
-  public static IntPtr new_DataResultDisplacementPtrArr__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_DataResultDisplacementPtrArr__SWIG_1", typeof(IntPtr), a0); }
-  public static IntPtr new_DataResultDisplacementPtrArr__SWIG_2(int a0) { return (IntPtr)NativeHeap.Invoke("new_DataResultDisplacementPtrArr__SWIG_2", typeof(IntPtr), a0); }
   public static IntPtr new_DataResultScalar(int a0, int a1) { return (IntPtr)NativeHeap.Invoke("new_DataResultScalar", typeof(IntPtr), a0, a1); }
-  public static IntPtr new_DataResultScalarPtrArr__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_DataResultScalarPtrArr__SWIG_0", typeof(IntPtr)); }
-  public static IntPtr new_DataResultScalarPtrArr__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_DataResultScalarPtrArr__SWIG_1", typeof(IntPtr), a0); }
-  public static IntPtr new_DataResultScalarPtrArr__SWIG_2(int a0) { return (IntPtr)NativeHeap.Invoke("new_DataResultScalarPtrArr__SWIG_2", typeof(IntPtr), a0); }
   public static IntPtr new_DataResultSymmetricTensor(int a0, int a1) { return (IntPtr)NativeHeap.Invoke("new_DataResultSymmetricTensor", typeof(IntPtr), a0, a1); }
   public static IntPtr new_DataResultSymmetricTensorPtrArr__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_DataResultSymmetricTensorPtrArr__SWIG_0", typeof(IntPtr)); }
   public static IntPtr new_DataResultSymmetricTensorPtrArr__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_DataResultSymmetricTensorPtrArr__SWIG_1", typeof(IntPtr), a0); }
   public static IntPtr new_DataResultSymmetricTensorPtrArr__SWIG_2(int a0) { return (IntPtr)NativeHeap.Invoke("new_DataResultSymmetricTensorPtrArr__SWIG_2", typeof(IntPtr), a0); }
   public static IntPtr new_DataResultTransformation() { return (IntPtr)NativeHeap.Invoke("new_DataResultTransformation", typeof(IntPtr)); }
-  public static IntPtr new_DataResultVectorPtrArr__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_DataResultVectorPtrArr__SWIG_0", typeof(IntPtr)); }
-  public static IntPtr new_DataResultVectorPtrArr__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_DataResultVectorPtrArr__SWIG_1", typeof(IntPtr), a0); }
-  public static IntPtr new_DataResultVectorPtrArr__SWIG_2(int a0) { return (IntPtr)NativeHeap.Invoke("new_DataResultVectorPtrArr__SWIG_2", typeof(IntPtr), a0); }
   public static IntPtr new_DataSourceMemory(int a0, uint a1) { return (IntPtr)NativeHeap.Invoke("new_DataSourceMemory", typeof(IntPtr), a0, a1); }
   public static IntPtr new_DataSourceReader(int a0, HandleRef a1) { return (IntPtr)NativeHeap.Invoke("new_DataSourceReader", typeof(IntPtr), a0, a1); }
   public static IntPtr new_DataSourceVTF(int a0) { return (IntPtr)NativeHeap.Invoke("new_DataSourceVTF", typeof(IntPtr), a0); }
@@ -1866,9 +1519,6 @@ public static class ugPINVOKE {
   public static IntPtr new_DataState(int a0, uint a1) { return (IntPtr)NativeHeap.Invoke("new_DataState", typeof(IntPtr), a0, a1); }
   public static IntPtr new_DataStateSpec() { return (IntPtr)NativeHeap.Invoke("new_DataStateSpec", typeof(IntPtr)); }
   public static IntPtr new_Element() { return (IntPtr)NativeHeap.Invoke("new_Element", typeof(IntPtr)); }
-  public static IntPtr new_HitItemArr__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_HitItemArr__SWIG_0", typeof(IntPtr)); }
-  public static IntPtr new_HitItemArr__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_HitItemArr__SWIG_1", typeof(IntPtr), a0); }
-  public static IntPtr new_HitItemArr__SWIG_2(int a0) { return (IntPtr)NativeHeap.Invoke("new_HitItemArr__SWIG_2", typeof(IntPtr), a0); }
   public static IntPtr new_Isosurface() { return (IntPtr)NativeHeap.Invoke("new_Isosurface", typeof(IntPtr)); }
   public static IntPtr new_IsosurfaceData() { return (IntPtr)NativeHeap.Invoke("new_IsosurfaceData", typeof(IntPtr)); }
   public static IntPtr new_IsosurfacePropertyHandler(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_IsosurfacePropertyHandler", typeof(IntPtr), a0); }
@@ -1878,9 +1528,6 @@ public static class ugPINVOKE {
   public static IntPtr new_MirrorSettingsPropertyHandler(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_MirrorSettingsPropertyHandler", typeof(IntPtr), a0); }
   public static IntPtr new_OverlayColorLegendPropertyHandler(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_OverlayColorLegendPropertyHandler", typeof(IntPtr), a0); }
   public static IntPtr new_OverlayImagePropertyHandler(HandleRef a0, HandleRef a1) { return (IntPtr)NativeHeap.Invoke("new_OverlayImagePropertyHandler", typeof(IntPtr), a0, a1); }
-  public static IntPtr new_PartHitItemsArr__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_PartHitItemsArr__SWIG_0", typeof(IntPtr)); }
-  public static IntPtr new_PartHitItemsArr__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_PartHitItemsArr__SWIG_1", typeof(IntPtr), a0); }
-  public static IntPtr new_PartHitItemsArr__SWIG_2(int a0) { return (IntPtr)NativeHeap.Invoke("new_PartHitItemsArr__SWIG_2", typeof(IntPtr), a0); }
   public static IntPtr new_PartHitItems__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_PartHitItems__SWIG_0", typeof(IntPtr)); }
   public static IntPtr new_PartHitItems__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_PartHitItems__SWIG_1", typeof(IntPtr), a0); }
   public static IntPtr new_PartInfoArr__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_PartInfoArr__SWIG_0", typeof(IntPtr)); }
@@ -1892,9 +1539,6 @@ public static class ugPINVOKE {
   public static IntPtr new_PartSettingsIterator__SWIG_0(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_PartSettingsIterator__SWIG_0", typeof(IntPtr), a0); }
   public static IntPtr new_PartSettingsIterator__SWIG_1(HandleRef a0, uint a1) { return (IntPtr)NativeHeap.Invoke("new_PartSettingsIterator__SWIG_1", typeof(IntPtr), a0, a1); }
   public static IntPtr new_PartSettingsPropertyHandler(HandleRef a0, HandleRef a1) { return (IntPtr)NativeHeap.Invoke("new_PartSettingsPropertyHandler", typeof(IntPtr), a0, a1); }
-  public static IntPtr new_ParticleTraceDataArr__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_ParticleTraceDataArr__SWIG_0", typeof(IntPtr)); }
-  public static IntPtr new_ParticleTraceDataArr__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_ParticleTraceDataArr__SWIG_1", typeof(IntPtr), a0); }
-  public static IntPtr new_ParticleTraceDataArr__SWIG_2(int a0) { return (IntPtr)NativeHeap.Invoke("new_ParticleTraceDataArr__SWIG_2", typeof(IntPtr), a0); }
   public static IntPtr new_ParticleTraceData__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_ParticleTraceData__SWIG_0", typeof(IntPtr)); }
   public static IntPtr new_ParticleTraceData__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_ParticleTraceData__SWIG_1", typeof(IntPtr), a0); }
   public static IntPtr new_ParticleTraceGroupPropertyHandler(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_ParticleTraceGroupPropertyHandler", typeof(IntPtr), a0); }
@@ -1912,40 +1556,10 @@ public static class ugPINVOKE {
   public static IntPtr new_ResultInfo__SWIG_4(int a0, HandleRef a1, int a2, HandleRef a3, HandleRef a4) { return (IntPtr)NativeHeap.Invoke("new_ResultInfo__SWIG_4", typeof(IntPtr), a0, a1, a2, a3, a4); }
   public static IntPtr new_ResultInfo__SWIG_5(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_ResultInfo__SWIG_5", typeof(IntPtr), a0); }
   public static IntPtr new_ResultsQuery(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_ResultsQuery", typeof(IntPtr), a0); }
-  public static IntPtr new_ResultsQueryItemArr__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_ResultsQueryItemArr__SWIG_0", typeof(IntPtr)); }
-  public static IntPtr new_ResultsQueryItemArr__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_ResultsQueryItemArr__SWIG_1", typeof(IntPtr), a0); }
-  public static IntPtr new_ResultsQueryItemArr__SWIG_2(int a0) { return (IntPtr)NativeHeap.Invoke("new_ResultsQueryItemArr__SWIG_2", typeof(IntPtr), a0); }
-  public static IntPtr new_ResultsQueryResultArr__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_ResultsQueryResultArr__SWIG_0", typeof(IntPtr)); }
-  public static IntPtr new_ResultsQueryResultArr__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_ResultsQueryResultArr__SWIG_1", typeof(IntPtr), a0); }
-  public static IntPtr new_ResultsQueryResultArr__SWIG_2(int a0) { return (IntPtr)NativeHeap.Invoke("new_ResultsQueryResultArr__SWIG_2", typeof(IntPtr), a0); }
-  public static IntPtr new_ResultsQueryResultPositionArr__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_ResultsQueryResultPositionArr__SWIG_0", typeof(IntPtr)); }
-  public static IntPtr new_ResultsQueryResultPositionArr__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_ResultsQueryResultPositionArr__SWIG_1", typeof(IntPtr), a0); }
-  public static IntPtr new_ResultsQueryResultPositionArr__SWIG_2(int a0) { return (IntPtr)NativeHeap.Invoke("new_ResultsQueryResultPositionArr__SWIG_2", typeof(IntPtr), a0); }
   public static IntPtr new_ScalarSettingsPropertyHandler(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_ScalarSettingsPropertyHandler", typeof(IntPtr), a0); }
-  public static IntPtr new_SectionCategoryInfoArr__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_SectionCategoryInfoArr__SWIG_0", typeof(IntPtr)); }
-  public static IntPtr new_SectionCategoryInfoArr__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_SectionCategoryInfoArr__SWIG_1", typeof(IntPtr), a0); }
-  public static IntPtr new_SectionCategoryInfoArr__SWIG_2(int a0) { return (IntPtr)NativeHeap.Invoke("new_SectionCategoryInfoArr__SWIG_2", typeof(IntPtr), a0); }
-  public static IntPtr new_SectionGroupInfoArr__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_SectionGroupInfoArr__SWIG_0", typeof(IntPtr)); }
-  public static IntPtr new_SectionGroupInfoArr__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_SectionGroupInfoArr__SWIG_1", typeof(IntPtr), a0); }
-  public static IntPtr new_SectionGroupInfoArr__SWIG_2(int a0) { return (IntPtr)NativeHeap.Invoke("new_SectionGroupInfoArr__SWIG_2", typeof(IntPtr), a0); }
-  public static IntPtr new_SectionInfoArr__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_SectionInfoArr__SWIG_0", typeof(IntPtr)); }
-  public static IntPtr new_SectionInfoArr__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_SectionInfoArr__SWIG_1", typeof(IntPtr), a0); }
-  public static IntPtr new_SectionInfoArr__SWIG_2(int a0) { return (IntPtr)NativeHeap.Invoke("new_SectionInfoArr__SWIG_2", typeof(IntPtr), a0); }
-  public static IntPtr new_SetInfoArr__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_SetInfoArr__SWIG_0", typeof(IntPtr)); }
-  public static IntPtr new_SetInfoArr__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_SetInfoArr__SWIG_1", typeof(IntPtr), a0); }
-  public static IntPtr new_SetInfoArr__SWIG_2(int a0) { return (IntPtr)NativeHeap.Invoke("new_SetInfoArr__SWIG_2", typeof(IntPtr), a0); }
   public static IntPtr new_SimulationInfo__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_SimulationInfo__SWIG_0", typeof(IntPtr)); }
   public static IntPtr new_SimulationInfo__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_SimulationInfo__SWIG_1", typeof(IntPtr), a0); }
-  public static IntPtr new_StateGroupInfoArr__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_StateGroupInfoArr__SWIG_0", typeof(IntPtr)); }
-  public static IntPtr new_StateGroupInfoArr__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_StateGroupInfoArr__SWIG_1", typeof(IntPtr), a0); }
-  public static IntPtr new_StateGroupInfoArr__SWIG_2(int a0) { return (IntPtr)NativeHeap.Invoke("new_StateGroupInfoArr__SWIG_2", typeof(IntPtr), a0); }
-  public static IntPtr new_StateInfoArr__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_StateInfoArr__SWIG_0", typeof(IntPtr)); }
-  public static IntPtr new_StateInfoArr__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_StateInfoArr__SWIG_1", typeof(IntPtr), a0); }
-  public static IntPtr new_StateInfoArr__SWIG_2(int a0) { return (IntPtr)NativeHeap.Invoke("new_StateInfoArr__SWIG_2", typeof(IntPtr), a0); }
   public static IntPtr new_SurfacePathQuery(HandleRef a0, uint a1, int a2, HandleRef a3) { return (IntPtr)NativeHeap.Invoke("new_SurfacePathQuery", typeof(IntPtr), a0, a1, a2, a3); }
-  public static IntPtr new_SymmetricTensorArr__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_SymmetricTensorArr__SWIG_0", typeof(IntPtr)); }
-  public static IntPtr new_SymmetricTensorArr__SWIG_1(HandleRef a0) { return (IntPtr)NativeHeap.Invoke("new_SymmetricTensorArr__SWIG_1", typeof(IntPtr), a0); }
-  public static IntPtr new_SymmetricTensorArr__SWIG_2(int a0) { return (IntPtr)NativeHeap.Invoke("new_SymmetricTensorArr__SWIG_2", typeof(IntPtr), a0); }
   public static IntPtr new_UnstructGridModel() { return (IntPtr)NativeHeap.Invoke("new_UnstructGridModel", typeof(IntPtr)); }
   public static IntPtr new_VTFxFileBrowser() { return (IntPtr)NativeHeap.Invoke("new_VTFxFileBrowser", typeof(IntPtr)); }
   public static IntPtr new_VTFxMemoryFile__SWIG_0() { return (IntPtr)NativeHeap.Invoke("new_VTFxMemoryFile__SWIG_0", typeof(IntPtr)); }
