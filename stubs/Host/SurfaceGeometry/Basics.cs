@@ -1,0 +1,92 @@
+// Stand-in for the hull application's surface-geometry kernel (GALDALOR.Commons.SurfaceGeometry):
+// tolerances, enums, points and external references that the OCX light-weight converters call.
+using System;
+using OBBEBEX.One.Geometry;
+
+namespace GALDALOR.Commons.SurfaceGeometry
+{
+    public static class Tolerance
+    {
+        public const double Default = 1e-6;
+        public const double Snap = 1e-3;
+        public const double SnapSquared = Snap * Snap;
+        public const double Intersect = 1e-3;
+    }
+
+    public enum EnumIntersectPlane { None, XY, XZ, YZ, OFFSET, InAllPlanes, XYPlane, XZPlane, YZPlane }
+
+    public enum GeometryRestrictions { None, SurfaceDependencyByPosition }
+
+    public enum EnumPlaneType { INTERSECTPLANE, Origin, Position }
+
+    public enum EnumProjection { None, XYZ, ByPoints, FlatPointListProjection, ProjectionNotDefined }
+
+    public enum EnumAngleCode { FLEXIBLE, FAIRED, Smooth }
+
+    public struct Point3DS
+    {
+        public Point3DS(double x, double y, double z)
+        {
+            X = x;
+            Y = y;
+            Z = z;
+        }
+
+        public double X { get; set; }
+        public double Y { get; set; }
+        public double Z { get; set; }
+    }
+
+    /// <summary>A point of a curve, in world coordinates, with the codes of the curve through it.</summary>
+    public class CurvePoint
+    {
+        public CurvePoint(Point3D point)
+        {
+            Point3D = point;
+        }
+
+        public CurvePoint(CurvePoint other) : this(other.Point3D)
+        {
+            AngleInCode = other.AngleInCode;
+            AngleOutCode = other.AngleOutCode;
+            RoundRadius = other.RoundRadius;
+            RoundTypeIn = other.RoundTypeIn;
+            RoundTypeOut = other.RoundTypeOut;
+        }
+
+        public Point3D Point3D { get; set; }
+        public double X => Point3D.X;
+        public double Y => Point3D.Y;
+        public double Z => Point3D.Z;
+        public EnumAngleCode AngleInCode { get; set; }
+        public EnumAngleCode AngleOutCode { get; set; }
+        public double RoundRadius { get; set; }
+        public int RoundTypeIn { get; set; }
+        public int RoundTypeOut { get; set; }
+
+        public double DistanceToSquared(CurvePoint other) => Point3D.DistanceToSquared(other.Point3D);
+    }
+}
+
+namespace GALDALOR.Commons.Plugin.Service.Model
+{
+    public interface IExternalReference
+    {
+        string ID { get; }
+        Guid GuidID { get; }
+        string Name { get; }
+    }
+
+    /// <summary>Link from a host object back to the item of an exchange file it came from.</summary>
+    public class ExternalReference : IExternalReference
+    {
+        public string ID { get; set; }
+        public Guid GuidID { get; set; }
+        public string Name { get; set; }
+
+        public bool IsEqualTo(IExternalReference other) =>
+            other != null && ((!string.IsNullOrEmpty(ID) && ID == other.ID) || (GuidID != Guid.Empty && GuidID == other.GuidID));
+
+        public string GetInfo() => $"{Name} (id={ID}, guid={GuidID})";
+    }
+}

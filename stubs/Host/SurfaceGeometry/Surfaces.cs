@@ -1,0 +1,224 @@
+// Stand-in for the hull application's surface-geometry kernel (GALDALOR.Commons.SurfaceGeometry):
+// surfaces, planes, bounded surfaces and their faces. Only planar surfaces bounded by limit curves
+// are built into faces here (the plates of an OCX file); other surfaces keep no faces.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using GALDALOR.Commons.Plugin.Service.Model;
+using OBBEBEX.One.Geometry;
+
+namespace GALDALOR.Commons.SurfaceGeometry
+{
+    public struct Vector3DS
+    {
+        public Vector3DS(double x, double y, double z)
+        {
+            X = x;
+            Y = y;
+            Z = z;
+        }
+
+        public double X { get; set; }
+        public double Y { get; set; }
+        public double Z { get; set; }
+        public Vector3D ToVector3D() => new Vector3D(X, Y, Z);
+    }
+
+    public class PointObject
+    {
+        public PointObject(Point3D point)
+        {
+            Point = point;
+        }
+
+        public Point3D Point { get; }
+    }
+
+    public class Face
+    {
+        public Face(Surface surface, SurfacePatch geometry)
+        {
+            Surface = surface;
+            Geometry = geometry;
+        }
+
+        public Surface Surface { get; }
+        public SurfacePatch Geometry { get; set; }
+    }
+
+    public class Surface
+    {
+        public string Name { get; set; }
+        public ExternalReference ExternalReference { get; set; }
+        public GeometryPart GeometryPart { get; set; }
+        public List<Face> Faces { get; } = new List<Face>();
+
+        /// <summary>Outward direction of the surface, where it has one.</summary>
+        public Vector3DS? Outside { get; set; }
+
+        public void Clear()
+        {
+            Faces.Clear();
+        }
+
+        /// <summary>Builds the faces of the surface from its definition.</summary>
+        public virtual void Prepare()
+        {
+        }
+    }
+
+    /// <summary>An unbounded plane, given by a point and normal or by an axis plane and its position.</summary>
+    public class PlaneObject : Surface
+    {
+        private Point3D _origin;
+        private Vector3D _normal;
+
+        public PlaneObject()
+        {
+        }
+
+        public PlaneObject(PointObject origin, Vector3D normal)
+        {
+            _origin = origin.Point;
+            _normal = normal.Normalized();
+            Outside = new Vector3DS(_normal.X, _normal.Y, _normal.Z);
+        }
+
+        public EnumPlaneType PlaneType { get; set; }
+        public EnumIntersectPlane Axis { get; set; }
+        public double Value { get; set; }
+
+        public Vector3D Normal => PlaneType == EnumPlaneType.INTERSECTPLANE ? AxisNormal(Axis) : _normal;
+
+        public Point3D Origin => PlaneType == EnumPlaneType.INTERSECTPLANE ? Point3D.Origin + AxisNormal(Axis) * Value : _origin;
+
+        private static Vector3D AxisNormal(EnumIntersectPlane axis) => axis switch
+        {
+            EnumIntersectPlane.YZ or EnumIntersectPlane.YZPlane => Vector3D.UnitX,
+            EnumIntersectPlane.XZ or EnumIntersectPlane.XZPlane => Vector3D.UnitY,
+            EnumIntersectPlane.XY or EnumIntersectPlane.XYPlane => Vector3D.UnitZ,
+            _ => throw new InvalidOperationException($"Plane axis {axis} has no normal.")
+        };
+
+        public Point3D Project(Point3D point)
+        {
+            var normal = Normal;
+            return point - normal * Vector3D.DotProduct(point - Origin, normal);
+        }
+    }
+
+    public class SurfaceLimit
+    {
+        public SurfaceLimit(Curve curve, GeometryRestrictions restrictions = GeometryRestrictions.None,
+            EnumIntersectPlane intersectPlane = EnumIntersectPlane.InAllPlanes)
+        {
+            Curve = curve;
+            Restrictions = restrictions;
+            IntersectPlane = intersectPlane;
+        }
+
+        public Curve Curve { get; }
+        public GeometryRestrictions Restrictions { get; }
+        public EnumIntersectPlane IntersectPlane { get; }
+    }
+
+    /// <summary>A surface bounded by limit curves on a base surface.</summary>
+    public class SurfaceObject : Surface
+    {
+        public SurfaceObject(Surface baseSurface)
+        {
+            BaseSurface = baseSurface;
+            GeometryPart = baseSurface?.GeometryPart;
+            Outside = baseSurface?.Outside;
+        }
+
+        public Surface BaseSurface { get; }
+        public List<SurfaceLimit> LimitSurfaces { get; } = new List<SurfaceLimit>();
+
+        /// <summary>
+        /// On a plane, the limit curves are joined end to start into one closed outline, projected
+        /// onto the plane, and make one planar face.
+        /// </summary>
+        public override void Prepare()
+        {
+            Clear();
+            if (BaseSurface is not PlaneObject plane)
+                return;
+            var outline = JoinLimitCurves().Select(plane.Project).ToList();
+            if (outline.Count >= 3)
+            {
+                Faces.Add(new Face(this, new SurfacePlanePatch(plane.Origin, plane.Normal, outline)));
+            }
+        }
+
+        private List<Point3D> JoinLimitCurves()
+        {
+            var remaining = LimitSurfaces.Select(l => l.Curve.CurvePoints.Select(p => p.Point3D).ToList())
+                .Where(c => c.Count > 0).ToList();
+            var outline = new List<Point3D>();
+            while (remaining.Count > 0)
+            {
+                List<Point3D> next;
+                if (outline.Count == 0)
+                {
+                    next = remaining[0];
+                }
+                else
+                {
+                    // The curve whose start or end lies nearest to the end of the outline follows it.
+                    var end = outline[^1];
+                    next = remaining.OrderBy(c => Math.Min(c[0].DistanceToSquared(end), c[^1].DistanceToSquared(end))).First();
+                    if (next[^1].DistanceToSquared(end) < next[0].DistanceToSquared(end))
+                    {
+                        next = Enumerable.Reverse(next).ToList();
+                    }
+                }
+
+                remaining.Remove(next);
+                foreach (var point in next)
+                {
+                    if (outline.Count == 0 || outline[^1].DistanceToSquared(point) >= Tolerance.SnapSquared)
+                        outline.Add(point);
+                }
+            }
+
+            // A closed outline repeats its first point at the end; it is kept once.
+            if (outline.Count > 1 && outline[0].DistanceToSquared(outline[^1]) < Tolerance.SnapSquared)
+            {
+                outline.RemoveAt(outline.Count - 1);
+            }
+
+            return outline;
+        }
+    }
+
+    /// <summary>The geometry container of a model: every surface made for it.</summary>
+    public class GeometryPart
+    {
+        private readonly object _lock = new object();
+
+        public List<Surface> Surfaces { get; } = new List<Surface>();
+
+        public PlaneObject CreatePlane()
+        {
+            var plane = new PlaneObject { GeometryPart = this };
+            lock (_lock)
+            {
+                Surfaces.Add(plane);
+            }
+
+            return plane;
+        }
+
+        public Surface CreateSurface()
+        {
+            var surface = new Surface { GeometryPart = this };
+            lock (_lock)
+            {
+                Surfaces.Add(surface);
+            }
+
+            return surface;
+        }
+    }
+}
