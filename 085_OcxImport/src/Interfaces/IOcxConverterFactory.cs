@@ -1,4 +1,3 @@
-using OcxConceptModel.Data;
 using OcxConceptModel.Interfaces;
 using OcxConceptModel.OcxConceptModel;
 

@@ -73,7 +73,7 @@ namespace GALDALOR.Commons.Plugin.Service.Model
     public interface IExternalReference
     {
         string ID { get; }
-        Guid GuidID { get; }
+        Guid? GuidID { get; }
         string Name { get; }
     }
 
@@ -81,11 +81,11 @@ namespace GALDALOR.Commons.Plugin.Service.Model
     public class ExternalReference : IExternalReference
     {
         public string ID { get; set; }
-        public Guid GuidID { get; set; }
+        public Guid? GuidID { get; set; }
         public string Name { get; set; }
 
         public bool IsEqualTo(IExternalReference other) =>
-            other != null && ((!string.IsNullOrEmpty(ID) && ID == other.ID) || (GuidID != Guid.Empty && GuidID == other.GuidID));
+            other != null && ((!string.IsNullOrEmpty(ID) && ID == other.ID) || (GuidID.HasValue && GuidID != Guid.Empty && GuidID == other.GuidID));
 
         public string GetInfo() => $"{Name} (id={ID}, guid={GuidID})";
     }

@@ -5,7 +5,6 @@ using OBBEBEX.One.Geometry;
 using GALDALOR.Commons.SurfaceGeometry;
 using GALDALOR.Commons.StructuralModel;
 using GALDALOR.Commons.StructuralModel.Export;
-using GALDALOR.Belvara.Commons.Geometry.Evaluation;
 
 namespace OcxImport.Tools.CgeoProvider
 {

@@ -173,9 +173,9 @@ namespace OcxImport.Tools.CgeoProvider
 
     private static bool IsDefined(FunctionType functionType)
     {
-      // A function type that is present but set to UNDEFINED counts as absent, so the parent's
+      // A function type that is present but Invalid (undefined) counts as absent, so the parent's
       // type is used instead.
-      return functionType != null && functionType.EnumValue != FunctionTypeEnum.UNDEFINED;
+      return functionType != null && functionType.EnumValue != FunctionTypeEnum.Invalid;
     }
   }
 }

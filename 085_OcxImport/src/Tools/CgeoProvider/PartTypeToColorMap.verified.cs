@@ -87,21 +87,16 @@ public class PartTypeToColorMap
         {
             switch (purpose.Value)
             {
-                case CompartmentPurpose.ballastwater:
+                // The purposes are named as in the concept model's CompartmentPurpose enum.
+                case CompartmentPurpose.eBallast:
                     return ColorGreen;
-                case CompartmentPurpose.drilling:
-                    return ColorBlue;
-                case CompartmentPurpose.dryspace:
-                case CompartmentPurpose.oil:
-                case CompartmentPurpose.pipetunnel:
+                case CompartmentPurpose.eVoid:
+                case CompartmentPurpose.eFuel:
+                case CompartmentPurpose.ePassageway:
                     return ColorRed;
-                case CompartmentPurpose.production:
-                case CompartmentPurpose.process:
-                case CompartmentPurpose.pump:
-                case CompartmentPurpose.reactor:
+                case CompartmentPurpose.eMachinery:
                     return ColorYellow;
-                case CompartmentPurpose.gas:
-                case CompartmentPurpose.invalid:
+                case CompartmentPurpose.Invalid:
                     return ColorGrey;
             }
         }

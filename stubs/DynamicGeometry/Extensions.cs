@@ -1,0 +1,17 @@
+// Stand-in for the DynamicGeometry library (Live Geometry): the sequence helpers the OCX import calls.
+using System;
+using System.Collections.Generic;
+
+namespace DynamicGeometry
+{
+    public static class Extensions
+    {
+        public static void ForEach<T>(this IEnumerable<T> items, Action<T> action)
+        {
+            foreach (var item in items)
+            {
+                action(item);
+            }
+        }
+    }
+}
