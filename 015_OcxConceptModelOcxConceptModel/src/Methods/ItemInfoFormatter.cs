@@ -17,12 +17,12 @@ namespace OcxConceptModel.OcxConceptModel.Methods
         /// Works for either base type. A value that is both yields two parenthesized groups, and a
         /// value that is neither yields an empty string.
         /// </summary>
-        public static string GetInputObjectInfo<T>(T inputData)
+        public static string GetInputObjectInfo<T>(this T inputData)
         {
             return EntityObjectInfo(inputData as EntityBase) + GeometryRepresentationInfo(inputData as GeometryRepresentationBase);
         }
 
-        public static string EntityObjectInfo(EntityBase entity)
+        public static string EntityObjectInfo(this EntityBase entity)
         {
             return entity != null
                        ? FormatInfoEntries(GetInfoEntries(entity))
@@ -54,7 +54,7 @@ namespace OcxConceptModel.OcxConceptModel.Methods
                        : string.Empty;
         }
 
-        public static IEnumerable<string> GetInfoEntries(EntityBase entity)
+        public static IEnumerable<string> GetInfoEntries(this EntityBase entity)
         {
             return new[]
                    {
@@ -64,7 +64,7 @@ namespace OcxConceptModel.OcxConceptModel.Methods
                    };
         }
 
-        public static IEnumerable<string> GetInfoEntries(DescriptionBase entity)
+        public static IEnumerable<string> GetInfoEntries(this DescriptionBase entity)
         {
             return new[]
             {

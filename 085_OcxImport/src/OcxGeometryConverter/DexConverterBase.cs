@@ -9,7 +9,6 @@ using GALDALOR.Commons.StructuralModel.Model;
 using GALDALOR.Commons.SurfaceConcepts;
 using GALDALOR.Commons.SurfaceConcepts.Curves;
 using GALDALOR.Commons.StructuralModel;
-using GALDALOR.Commons.StructuralModel.Helpers;
 using GALDALOR.Commons.StructuralModelConcept;
 using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.Attributes;
@@ -87,7 +86,7 @@ public abstract class DexConverterBase : ILoggable
         throw new InvalidDataException($"Error: Provided input data Invalid. {exceptionDetails}");
     }
 
-    protected Panel? CreatePanel(GALDALOR.Commons.SurfaceConcepts.SurfaceConceptBase panelSurface)
+    protected GALDALOR.Commons.StructuralModel.Model.Panel? CreatePanel(GALDALOR.Commons.SurfaceConcepts.SurfaceConceptBase panelSurface)
     {
         return panelSurface.CreateScantlingsPanel();
     }
@@ -231,14 +230,14 @@ public abstract class DexConverterBase : ILoggable
     
     protected Contour? GetOuterContour(PanelBase conceptPanel, GeometryPartConceptModel overrideModel = null)
     {
-        OcxCurvesConverter.OcxCurvesConverter? curveConverter = null;
+        OcxCurvesConverter? curveConverter = null;
         if (overrideModel == null)
         {
-            curveConverter = DexConverterFactory.Create<OcxCurvesConverter.OcxCurvesConverter>();
+            curveConverter = DexConverterFactory.Create<OcxCurvesConverter>();
         }
         else
         {
-            curveConverter = DexConverterFactory.Create<OcxCurvesConverter.OcxCurvesConverter>(overrideModel);
+            curveConverter = DexConverterFactory.Create<OcxCurvesConverter>(overrideModel);
         }
 
         var outerContour = conceptPanel.OuterContour;

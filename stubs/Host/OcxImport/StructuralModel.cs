@@ -6,15 +6,20 @@ using GALDALOR.Commons.SurfaceGeometry;
 
 namespace GALDALOR.Commons.StructuralModel
 {
-    public class StructuralPartModel
+    public class StructuralPartModel : SurfaceConcepts.GeometryPartConceptModel
     {
+        /// <summary>Writes the tables of the import results; the stand-in has no tables to write.</summary>
+        public void WriteImportResultsTables()
+        {
+        }
+
         public List<Model.StructuralObject> StructuralObjects { get; } = new List<Model.StructuralObject>();
     }
 }
 
 namespace GALDALOR.Commons.StructuralModelConcept
 {
-    public class StructuralPart : StructuralModel.StructuralPartModel
+    public partial class StructuralPart : StructuralModel.StructuralPartModel
     {
     }
 }
@@ -30,6 +35,7 @@ namespace GALDALOR.Commons.StructuralModel.Model
 
     public class Panel
     {
+        public string Name { get; set; }
         public List<PlateGroup> PlateGroups { get; } = new List<PlateGroup>();
         public List<StiffenerGroup> StiffenerGroups { get; } = new List<StiffenerGroup>();
         public List<FacePlateGroup> FacePlateGroups { get; } = new List<FacePlateGroup>();
@@ -73,6 +79,13 @@ namespace GALDALOR.Commons.StructuralModel.Model
         public StiffenerGroup StiffenerGroup { get; set; } = new StiffenerGroup();
     }
 
+    public class GeneralPlate
+    {
+        public string Name { get; set; }
+        public string ScriptableName { get; set; }
+        public ExternalReference ExternalReference { get; set; }
+    }
+
     public class Pillar
     {
         public ExternalReference ExternalReference { get; set; }
@@ -94,6 +107,14 @@ namespace GALDALOR.Commons.SurfaceConcepts
         public string Name { get; set; }
         public ExternalReference ExternalReference { get; set; }
         public Surface Surface { get; set; }
+        public StructuralModel.Model.Panel ScantlingsPanel { get; set; }
+
+        /// <summary>Makes the panel of scantlings that lies on this surface.</summary>
+        public StructuralModel.Model.Panel CreateScantlingsPanel()
+        {
+            ScantlingsPanel = new StructuralModel.Model.Panel { Name = Name };
+            return ScantlingsPanel;
+        }
     }
 
     public class SurfaceLimitConcept

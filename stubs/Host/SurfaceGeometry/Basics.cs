@@ -21,7 +21,8 @@ namespace GALDALOR.Commons.SurfaceGeometry
 
     public enum EnumProjection { None, XYZ, ByPoints, FlatPointListProjection, ProjectionNotDefined }
 
-    public enum EnumAngleCode { FLEXIBLE, FAIRED, Smooth }
+    /// <summary>How a curve passes a point; a fixed (or free) point is a knuckle, the default.</summary>
+    public enum EnumAngleCode { FIXED, FREE, FLEXIBLE, FAIRED, Smooth }
 
     public struct Point3DS
     {
@@ -35,17 +36,51 @@ namespace GALDALOR.Commons.SurfaceGeometry
         public double X { get; set; }
         public double Y { get; set; }
         public double Z { get; set; }
+
+        public static implicit operator Point3DS(Point3D p) => new Point3DS(p.X, p.Y, p.Z);
+        public static implicit operator Point3D(Point3DS p) => new Point3D(p.X, p.Y, p.Z);
+    }
+
+    /// <summary>A point in the parameter plane of a surface.</summary>
+    public struct PointUV
+    {
+        public PointUV(double u, double v)
+        {
+            U = u;
+            V = v;
+        }
+
+        public double U { get; set; }
+        public double V { get; set; }
+        public double X => U;
+        public double Y => V;
+
+        public double DistanceBetweenSquared(PointUV other) => (U - other.U) * (U - other.U) + (V - other.V) * (V - other.V);
     }
 
     /// <summary>A point of a curve, in world coordinates, with the codes of the curve through it.</summary>
-    public class CurvePoint
+    public class PointObject
     {
-        public CurvePoint(Point3D point)
+        public PointObject(Point3D point)
         {
             Point3D = point;
         }
 
-        public CurvePoint(CurvePoint other) : this(other.Point3D)
+        public Point3D Point3D { get; set; }
+    }
+
+    public class CurvePoint : PointObject
+    {
+        public CurvePoint(Point3D point) : base(point)
+        {
+        }
+
+        public CurvePoint(Point3D point, PointUV pointUV) : this(point)
+        {
+            PointUV = pointUV;
+        }
+
+        public CurvePoint(CurvePoint other) : this(other.Point3D, other.PointUV)
         {
             AngleInCode = other.AngleInCode;
             AngleOutCode = other.AngleOutCode;
@@ -54,7 +89,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
             RoundTypeOut = other.RoundTypeOut;
         }
 
-        public Point3D Point3D { get; set; }
+        public PointUV PointUV { get; set; }
         public double X => Point3D.X;
         public double Y => Point3D.Y;
         public double Z => Point3D.Z;
@@ -65,6 +100,9 @@ namespace GALDALOR.Commons.SurfaceGeometry
         public int RoundTypeOut { get; set; }
 
         public double DistanceToSquared(CurvePoint other) => Point3D.DistanceToSquared(other.Point3D);
+
+        public bool IsFixedOrFree() =>
+            AngleInCode is EnumAngleCode.FIXED or EnumAngleCode.FREE || AngleOutCode is EnumAngleCode.FIXED or EnumAngleCode.FREE;
     }
 }
 

@@ -22,16 +22,17 @@ namespace GALDALOR.Commons.SurfaceGeometry
         public double Y { get; set; }
         public double Z { get; set; }
         public Vector3D ToVector3D() => new Vector3D(X, Y, Z);
-    }
 
-    public class PointObject
-    {
-        public PointObject(Point3D point)
+        public void Normalize()
         {
-            Point = point;
+            var length = Math.Sqrt(X * X + Y * Y + Z * Z);
+            X /= length;
+            Y /= length;
+            Z /= length;
         }
 
-        public Point3D Point { get; }
+        public static implicit operator Vector3DS(Vector3D v) => new Vector3DS(v.X, v.Y, v.Z);
+        public static implicit operator Vector3D(Vector3DS v) => new Vector3D(v.X, v.Y, v.Z);
     }
 
     public class Face
@@ -79,7 +80,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
 
         public PlaneObject(PointObject origin, Vector3D normal)
         {
-            _origin = origin.Point;
+            _origin = origin.Point3D;
             _normal = normal.Normalized();
             Outside = new Vector3DS(_normal.X, _normal.Y, _normal.Z);
         }

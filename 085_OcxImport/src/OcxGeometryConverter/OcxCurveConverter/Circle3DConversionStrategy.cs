@@ -68,6 +68,14 @@ namespace OcxImport.OcxGeometryConverter.OcxCurveConverter
         protected override bool IsSegmentCurved(Circle3D segment) => true;
 
         /// <summary>
+        /// A circle runs the other way round when its normal is turned over.
+        /// </summary>
+        protected override void ChangeDirection(Circle3D segment)
+        {
+            segment.Normal = -segment.Normal;
+        }
+
+        /// <summary>
         /// Both indices give the same point, because a closed circle starts and ends in one place.
         /// </summary>
         protected override Point3D GetPointInLocalCoord(Circle3D segment, int pointIndex)

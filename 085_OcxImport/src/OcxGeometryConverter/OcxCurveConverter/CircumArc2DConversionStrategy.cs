@@ -18,6 +18,14 @@ namespace OcxImport.OcxGeometryConverter.OcxCurveConverter
     {
         const int CircumArc2DSegmentCount = 2;
 
+        /// <summary>
+        /// Like the 3D arc, the points are read from the global conversion.
+        /// </summary>
+        public override List<Point3D> ConvertToLocalCoords()
+        {
+            return this.ConvertToGlobalCoords().Select(x => x.Point3D).ToList();
+        }
+
         public CircumArc2DConversionStrategy(
             OcxCurve conceptCurve,
             IOcxConverterFactory factory,

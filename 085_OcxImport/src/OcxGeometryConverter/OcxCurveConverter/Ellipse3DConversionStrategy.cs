@@ -94,6 +94,28 @@ public class Ellipse3DConversionStrategy : OcxCurveConversionStrategyBase<Ellips
         return true;
     }
 
+    /// <summary>
+    /// Both indices give the first point of the closed ellipse, which is also its last.
+    /// </summary>
+    protected override Point3D GetPointInLocalCoord(Ellipse3D segment, int pointIndex)
+    {
+        if (pointIndex == 0 || pointIndex == 1)
+        {
+            return GetEllipseTransformation(segment).Transform(GetPointsOnEllipseCircumference(segment).First());
+        }
+
+        throw new ArgumentException("GetPoint method expects index range of 0 - 1 for Ellipse3D type.");
+    }
+
+    /// <summary>
+    /// An ellipse runs the other way round when its normal is turned over.
+    /// </summary>
+    protected override void ChangeDirection(Ellipse3D segment)
+    {
+        var normal = Vector3D.IsUndefined(segment.Normal) ? Vector3D.CrossProduct(segment.MinorAxis, segment.MajorAxis) : segment.Normal;
+        segment.Normal = -normal;
+    }
+
     protected override int GetSegmentCount(Ellipse3D segment)
     {
         return Ellipse3DSegmentCount;

@@ -7,9 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GALDALOR.Commons.DataFlowLibrary.PrimitiveModels;
-using GALDALOR.Commons.StructuralModelConcept.Concepts.Subconcepts;
 using GALDALOR.Nauticus.Hull.Basis;
-using GALDALOR.Nauticus.Hull.ProfileLibrary;
 
 namespace OcxImport.OcxGeometryConverter.Tools
 {
