@@ -47,7 +47,7 @@ namespace OcxConceptModel.OcxConceptModel.Methods
                        : string.Empty;
         }
 
-        public static string DescriptionInfo(DescriptionBase description)
+        public static string DescriptionInfo(this DescriptionBase description)
         {
             return description != null
                        ? FormatInfoEntries(GetInfoEntries(description))

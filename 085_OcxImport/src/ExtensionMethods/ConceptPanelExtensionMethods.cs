@@ -1,4 +1,5 @@
 using GALDALOR.Commons.StructuralModel.Services;
+using BoundingBox = GALDALOR.Commons.StructuralModel.Services.BoundingBox;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,7 +16,7 @@ using GALDALOR.Commons.SurfaceConcepts.Curves;
 
 namespace OcxImport.ExtensionMethods;
 
-public static class ConceptPanelExtensionMethods
+public static partial class ConceptPanelExtensionMethods
 {
     /// <summary>
     /// The list must hold one type; only the first item's type is checked, so a mixed list fails
@@ -59,22 +60,6 @@ public static class ConceptPanelExtensionMethods
     {
         // A null contour and an empty contour both count as no contour.
         return panel.OuterContour is not null && panel.OuterContour.Any();
-    }
-
-    public static bool IsTransverseBulkhead(this Panel panel)
-    {
-        // A null panel or a missing function type counts as not a transverse bulkhead.
-        if (panel?.FunctionType is null)
-            return false;
-
-        var panelFunction = panel.FunctionType;
-
-        return panelFunction.EnumValue == FunctionTypeEnum.GDSCBulkhead
-               || panelFunction.EnumValue == FunctionTypeEnum.GDSCSolidBulkhead
-               || panelFunction.EnumValue == FunctionTypeEnum.GDSCPerforatedBulkhead
-               || panelFunction.EnumValue == FunctionTypeEnum.GDSCWatertightBulkhead
-               || panelFunction.EnumValue == FunctionTypeEnum.GDSCSolidFloor
-               || panelFunction.EnumValue == FunctionTypeEnum.GDSCTrippingBracket;
     }
 
     public static BoundingBox GetBoundingBoxFromOuterContour(this PanelBase panel, IOcxConverterFactory converterFactory)

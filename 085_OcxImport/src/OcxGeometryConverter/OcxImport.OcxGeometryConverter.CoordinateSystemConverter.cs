@@ -1,29 +1,12 @@
 using GALDALOR.Commons.Plugin.Interfaces;
 using GALDALOR.Commons.StructuralModelConcept;
-using GALDALOR.Commons.StructuralModelConcept.Attributes.MainParticular;
-using GALDALOR.Commons.StructuralModelConcept.Attributes.Material;
-using GALDALOR.Commons.StructuralModelConcept.Tools.Property;
-using GALDALOR.Commons.StructuralModelConcept.Tools.SectionProfile;
-using GALDALOR.Commons.StructuralModelConcept.Topology.Domain;
-using GALDALOR.Commons.StructuralModelConcept.Topology.Structure;
-using OBBEBEX.Sigma.ModelCore.Geometry;
-using OBBEBEX.Sigma.ModelCore.Geometry.Analytic.Simple;
-using OBBEBEX.Sigma.ModelCore.Geometry.Curve;
-using OBBEBEX.Sigma.ModelCore.Geometry.Surface;
 using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.Attributes;
 using OcxImport.ExtensionMethods;
 using OcxImport.Interfaces;
-using OcxImport.SectionProfileMapper;
-using OcxImport.SectionProfileMapper.Mapping;
 using OcxXmlReader;
-using GALDALOR.Commons.StructuralModelConcept.Attributes.Common;
-using GALDALOR.Commons.StructuralModelConcept.Tools.Common;
-using log4net;
 using OcxConceptModel.OcxConceptModel.Compartments;
-using OcxImport.EntityRelationMappers;
 using OcxImport.Tools.CgeoProvider;
-using OcxImport.Tools.DataProvider;
 
 namespace OcxImport.OcxGeometryConverter
 {

@@ -4,13 +4,39 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GALDALOR.Commons.DataFlowLibrary.PrimitiveModels;
 using GALDALOR.Commons.Plugin.Service.Model;
 using GALDALOR.Commons.SurfaceGeometry;
 using OBBEBEX.One.Geometry;
 
 namespace GALDALOR.Commons.Plugin.Service.Model
 {
+    /// <summary>A length in metres.</summary>
+    public class LengthParameter
+    {
+        public LengthParameter()
+        {
+        }
+
+        public LengthParameter(double valueInMeter)
+        {
+            Value = valueInMeter;
+        }
+
+        public double Value { get; set; }
+
+        public double ValueInMeter
+        {
+            get => Value;
+            set => Value = value;
+        }
+
+        public double ValueInMillimeter
+        {
+            get => Value * 1000.0;
+            set => Value = value / 1000.0;
+        }
+    }
+
     /// <summary>Base of every model concept: it carries the link to the exchange-file item it came from.</summary>
     public class Concept
     {
@@ -141,6 +167,9 @@ namespace GALDALOR.Commons.SurfaceConcepts.Curves
     {
         public List<List<Point3D>> Segments { get; } = new List<List<Point3D>>();
 
+        /// <summary>The points of all segments, in order.</summary>
+        public IEnumerable<Point3D> GetPoints() => Segments.SelectMany(s => s);
+
         public void Set(List<List<Point3D>> segments)
         {
             Segments.Clear();
@@ -149,7 +178,7 @@ namespace GALDALOR.Commons.SurfaceConcepts.Curves
     }
 
     /// <summary>A contour made of contour curves.</summary>
-    public class Contour
+    public class Contour : SurfaceKnowledge.ISupportsBoundingBox
     {
         public Contour()
         {
@@ -167,35 +196,19 @@ namespace GALDALOR.Commons.SurfaceConcepts.Curves
         {
             Curves.AddRange(curves);
         }
-    }
-}
 
-namespace GALDALOR.Commons.DataFlowLibrary.PrimitiveModels
-{
-    /// <summary>A length in metres.</summary>
-    public class LengthParameter
-    {
-        public LengthParameter()
+        /// <summary>A contour holds at least one curve.</summary>
+        public bool IsValid => Curves.Any();
+
+        /// <summary>The box around every point of the contour; null for an empty contour.</summary>
+        public SurfaceKnowledge.IBoundingBox GetBoundingBox()
         {
-        }
-
-        public LengthParameter(double valueInMeter)
-        {
-            Value = valueInMeter;
-        }
-
-        public double Value { get; set; }
-
-        public double ValueInMeter
-        {
-            get => Value;
-            set => Value = value;
-        }
-
-        public double ValueInMillimeter
-        {
-            get => Value * 1000.0;
-            set => Value = value / 1000.0;
+            var points = Curves.SelectMany(c => c.Segments).SelectMany(s => s).ToList();
+            if (points.Count == 0)
+                return null;
+            return new SurfaceKnowledge.BoundingBox(
+                new Point3D(points.Min(p => p.X), points.Min(p => p.Y), points.Min(p => p.Z)),
+                new Point3D(points.Max(p => p.X), points.Max(p => p.Y), points.Max(p => p.Z)));
         }
     }
 }

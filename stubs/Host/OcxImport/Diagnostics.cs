@@ -3,7 +3,7 @@
 using System.Collections.Generic;
 using GALDALOR.Commons.Plugin.Service.Model;
 
-namespace GALDALOR.Commons.StructuralModelConcept
+namespace GALDALOR.Commons.Plugin.Interfaces
 {
     public enum EnumImportWarningCategory
     {
@@ -19,6 +19,11 @@ namespace GALDALOR.Commons.StructuralModelConcept
         SurfaceExtrusionFailedOnSortingOfCurves, SurfaceObjectDefinitionError, UnsuitableEndConnectionForStiffenerOrFlange,
         WrongDataInRepresentation
     }
+}
+
+namespace GALDALOR.Commons.StructuralModelConcept
+{
+    using GALDALOR.Commons.Plugin.Interfaces;
 
     public partial class StructuralPart
     {
@@ -42,6 +47,8 @@ namespace GALDALOR.Commons.StructuralModelConcept
 
 namespace GALDALOR.Commons.StructuralModelConcept.Diagnostics
 {
+    using GALDALOR.Commons.Plugin.Interfaces;
+
     public class ImportWarning
     {
         public ImportWarning(EnumImportWarningCategory category, string message)
@@ -57,6 +64,7 @@ namespace GALDALOR.Commons.StructuralModelConcept.Diagnostics
 
 namespace GALDALOR.Commons.StructuralModel.Diagnostics
 {
+    using GALDALOR.Commons.Plugin.Interfaces;
     using GALDALOR.Commons.StructuralModelConcept;
     using GALDALOR.Commons.StructuralModelConcept.Diagnostics;
 
@@ -78,6 +86,7 @@ namespace GALDALOR.Commons.StructuralModel.Diagnostics
 
 namespace GALDALOR.Commons.SurfaceConcepts.Diagnostics
 {
+    using GALDALOR.Commons.Plugin.Interfaces;
     using GALDALOR.Commons.StructuralModelConcept;
     using GALDALOR.Commons.StructuralModelConcept.Diagnostics;
 

@@ -9,10 +9,38 @@ using OBBEBEX.One.Geometry;
 
 namespace GALDALOR.Commons.StructuralModel.Graphics
 {
-    public static class GrStiffener
+    public static partial class GrStiffener
     {
         public static void CreateStiffenerMeshVertexAndIndices(Stiffener stiffener, List<Point3D> vertices, List<Vector3D> normals, List<int> indices)
         {
+        }
+    }
+
+    public static partial class GrStiffener
+    {
+        /// <summary>
+        /// The web of the profile as a strip along the curve: each point and the point a web height
+        /// away along its web direction, joined into two triangles per curve segment.
+        /// </summary>
+        public static void PrepareStiffenerWebAndFlange(ProfileProperties properties, PanelSides sides, FlangeOrientations flangeOrientation,
+            double flangeBreadth, ProfileOffset offset, List<CurvePoint> curvePoints, List<Vector3D> tangents,
+            List<Vector3D> webDirections, List<Point3D> vertices, List<Vector3D> normals, List<int> indices)
+        {
+            var height = properties.WebHeight.ValueInMeter;
+            for (var i = 0; i < curvePoints.Count && i < webDirections.Count; i++)
+            {
+                var foot = curvePoints[i].Point3D;
+                var first = vertices.Count;
+                vertices.Add(foot);
+                vertices.Add(foot + webDirections[i] * height);
+                var normal = i < tangents.Count ? Vector3D.CrossProduct(tangents[i], webDirections[i]) : Vector3D.Undefined;
+                normals.Add(normal);
+                normals.Add(normal);
+                if (i > 0)
+                {
+                    indices.AddRange(new[] { first - 2, first, first - 1, first - 1, first, first + 1 });
+                }
+            }
         }
     }
 

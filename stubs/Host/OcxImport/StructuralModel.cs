@@ -1,6 +1,7 @@
 // Stand-in for the hull application's structural model (GALDALOR.Commons.StructuralModel*,
 // GALDALOR.Commons.SurfaceConcepts): data holders that the OCX import and export code read and fill.
 using System.Collections.Generic;
+using System.Linq;
 using GALDALOR.Commons.Plugin.Service.Model;
 using GALDALOR.Commons.SurfaceGeometry;
 
@@ -46,17 +47,14 @@ namespace GALDALOR.Commons.StructuralModel.Model
         public List<Plate> Plates { get; } = new List<Plate>();
     }
 
-    /// <summary>The faces of a plate that come from one surface, and whether they are a cut-out.</summary>
-    public class PlateFaceGroup
-    {
-        public bool IsCutCutoutFace { get; set; }
-        public List<Face> Faces { get; } = new List<Face>();
-    }
-
     public class Plate
     {
         public ExternalReference ExternalReference { get; set; }
-        public List<PlateFaceGroup> Faces { get; } = new List<PlateFaceGroup>();
+        public global::GALDALOR.Commons.Plugin.Service.Model.LengthParameter T { get; } = new global::GALDALOR.Commons.Plugin.Service.Model.LengthParameter();
+        public int MaterialId { get; set; }
+        public int SteelTypeId { get; set; }
+        public EnumMaterialSides MaterialSide { get; set; }
+        public List<RefGeometry.RefFace> Faces { get; } = new List<RefGeometry.RefFace>();
     }
 
     public class StiffenerGroup
@@ -67,7 +65,66 @@ namespace GALDALOR.Commons.StructuralModel.Model
     public class Stiffener
     {
         public ExternalReference ExternalReference { get; set; }
+        public int MaterialId { get; set; }
+        public ProfileOffset ProfileOffset { get; set; } = new ProfileOffset(0, 0);
+        public List<ProfilePropertiesEntry> ProfilePropertyEntries { get; } = new List<ProfilePropertiesEntry>();
+
+        /// <summary>Adds a profile entry of the given profile type number and returns it.</summary>
+        public ProfilePropertiesEntry CreateProfileEntry(string profileTypeNumber)
+        {
+            var entry = new ProfilePropertiesEntry();
+            entry.Properties.ProfileType = int.Parse(profileTypeNumber);
+            ProfilePropertyEntries.Add(entry);
+            return entry;
+        }
     }
+
+    public class ProfileOffset
+    {
+        public ProfileOffset(double uInMm, double vInMm)
+        {
+            UInMm = uInMm;
+            VInMm = vInMm;
+        }
+
+        public double UInMm { get; }
+        public double VInMm { get; }
+    }
+
+    public class ProfilePropertiesEntry
+    {
+        public string Name { get; set; }
+        public ProfileProperties Properties { get; } = new ProfileProperties();
+    }
+
+    /// <summary>The cross-section of a profile; lengths in metres.</summary>
+    public class ProfileProperties
+    {
+        public int ProfileType { get; set; }
+        public string ProfileName { get; set; }
+        public global::GALDALOR.Commons.Plugin.Service.Model.LengthParameter WebHeight { get; } = new global::GALDALOR.Commons.Plugin.Service.Model.LengthParameter();
+        public global::GALDALOR.Commons.Plugin.Service.Model.LengthParameter WebThickness { get; } = new global::GALDALOR.Commons.Plugin.Service.Model.LengthParameter();
+        public global::GALDALOR.Commons.Plugin.Service.Model.LengthParameter FlangeBreadth { get; } = new global::GALDALOR.Commons.Plugin.Service.Model.LengthParameter();
+        public global::GALDALOR.Commons.Plugin.Service.Model.LengthParameter FlangeThickness { get; } = new global::GALDALOR.Commons.Plugin.Service.Model.LengthParameter();
+        public bool IsTBar { get; set; }
+        public bool IsIBar { get; set; }
+        public bool IsHollowBox { get; set; }
+        public bool IsCircularTube { get; set; }
+        public bool IsChannelBar { get; set; }
+    }
+
+    public class Profile
+    {
+        public ProfileProperties Properties { get; set; }
+    }
+
+    public enum StiffenerType { Longitudinal, Transverse, Beam, L }
+
+    public enum WebOrientations { Normal, ZOrientationVaryingY, StringerBodyZOrientation, TransversePlane, LongitudinalPlane, Perpendicular, Parallell, Vertical, XY, XZ, YZ }
+
+    public enum FlangeOrientations { None, Parallel, Opposite, NonTangent1, NonTangent2 }
+
+    public enum PanelSides { Both, SideA, SideB }
 
     public class FacePlateGroup
     {
@@ -79,11 +136,19 @@ namespace GALDALOR.Commons.StructuralModel.Model
         public StiffenerGroup StiffenerGroup { get; set; } = new StiffenerGroup();
     }
 
-    public class GeneralPlate
+    public enum EnumMaterialSides { Center, SideA, SideB, Port, Stbd }
+
+    public class GeneralPlate : Plate
     {
+        public List<string> SeamNames { get; } = new List<string>();
+
+        public void AddSeamReference(string seamName)
+        {
+            SeamNames.Add(seamName);
+        }
+
         public string Name { get; set; }
         public string ScriptableName { get; set; }
-        public ExternalReference ExternalReference { get; set; }
     }
 
     public class Pillar
@@ -100,6 +165,13 @@ namespace GALDALOR.Commons.SurfaceConcepts
         public T Value { get; set; }
 
         public static implicit operator ConceptReference<T>(T value) => new ConceptReference<T> { Value = value };
+    }
+
+    public class PointConcept : GALDALOR.Commons.Plugin.Service.Model.Concept
+    {
+        public global::GALDALOR.Commons.Plugin.Service.Model.LengthParameter X { get; set; }
+        public global::GALDALOR.Commons.Plugin.Service.Model.LengthParameter Y { get; set; }
+        public global::GALDALOR.Commons.Plugin.Service.Model.LengthParameter Z { get; set; }
     }
 
     public class SurfaceConceptBase
@@ -138,8 +210,51 @@ namespace GALDALOR.Commons.SurfaceConcepts
 
 namespace GALDALOR.Commons.RefGeometry
 {
-    /// <summary>Topology of the reference geometry of a model.</summary>
+    /// <summary>Topology of the reference geometry of a model: its faces.</summary>
     public class RefTopology
     {
+        public List<RefFace> Faces { get; } = new List<RefFace>();
+        public GeometryPart GeometryPart { get; } = new GeometryPart();
+
+        /// <summary>Adds a surface whose faces become faces of the topology.</summary>
+        public void Add(Surface surface, object owner)
+        {
+            GeometryPart.Surfaces.Add(surface);
+        }
+
+        public void ClearTopology()
+        {
+            Faces.Clear();
+        }
+
+        /// <summary>
+        /// Adds a curve that may split the faces. The stand-in does not split faces: it builds one
+        /// face per face of its surfaces and keeps the curve's seam names for grouping.
+        /// </summary>
+        public bool TryAddCurveAndEvaluateSplit(Curve curve, bool splitFaces, bool keepCurve, bool evaluateOnly)
+        {
+            if (Faces.Count == 0)
+            {
+                foreach (var face in GeometryPart.Surfaces.SelectMany(s => s.Faces))
+                {
+                    var refFace = new RefFace();
+                    refFace.Faces.Add(face);
+                    Faces.Add(refFace);
+                }
+            }
+
+            return false;
+        }
+
+        /// <summary>Groups of faces that no edge named by a seam separates; with no splits, one group per face.</summary>
+        public List<List<RefFace>> GetFaceGroups(HashSet<string> seamNames) =>
+            Faces.Select(f => new List<RefFace> { f }).ToList();
+    }
+
+    /// <summary>The faces of a plate that come from one surface, and whether they are a cut-out.</summary>
+    public class RefFace
+    {
+        public bool IsCutCutoutFace { get; set; }
+        public List<Face> Faces { get; } = new List<Face>();
     }
 }

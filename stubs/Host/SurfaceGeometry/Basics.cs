@@ -11,6 +11,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
         public const double Snap = 1e-3;
         public const double SnapSquared = Snap * Snap;
         public const double Intersect = 1e-3;
+        public const double Snap1D = 1e-3;
     }
 
     public enum EnumIntersectPlane { None, XY, XZ, YZ, OFFSET, InAllPlanes, XYPlane, XZPlane, YZPlane }
@@ -19,7 +20,15 @@ namespace GALDALOR.Commons.SurfaceGeometry
 
     public enum EnumPlaneType { INTERSECTPLANE, Origin, Position }
 
-    public enum EnumProjection { None, XYZ, ByPoints, FlatPointListProjection, ProjectionNotDefined }
+    public enum EnumProjection { None, XYZ, ByPoints, FlatPointListProjection, ProjectionNotDefined, XY, XZ, YZ }
+
+    public enum EnumSideCode { InAndOut }
+
+    public static class SProjectionHelper
+    {
+        /// <summary>The plane a curve lies in for a projection; the projection itself where it is a plane.</summary>
+        public static EnumProjection GetCurvePlaneFromLocation(EnumProjection projection) => projection;
+    }
 
     /// <summary>How a curve passes a point; a fixed (or free) point is a knuckle, the default.</summary>
     public enum EnumAngleCode { FIXED, FREE, FLEXIBLE, FAIRED, Smooth }
@@ -101,12 +110,18 @@ namespace GALDALOR.Commons.SurfaceGeometry
 
         public double DistanceToSquared(CurvePoint other) => Point3D.DistanceToSquared(other.Point3D);
 
+        public double DistanceTo(CurvePoint other) => Point3D.DistanceTo(other.Point3D);
+
+        public static explicit operator Point3D(CurvePoint point) => point.Point3D;
+
+        public static implicit operator CurvePoint(Point3D point) => new CurvePoint(point);
+
         public bool IsFixedOrFree() =>
             AngleInCode is EnumAngleCode.FIXED or EnumAngleCode.FREE || AngleOutCode is EnumAngleCode.FIXED or EnumAngleCode.FREE;
     }
 }
 
-namespace GALDALOR.Commons.Plugin.Service.Model
+namespace GALDALOR.Commons.Plugin.Interfaces
 {
     public interface IExternalReference
     {
@@ -114,6 +129,11 @@ namespace GALDALOR.Commons.Plugin.Service.Model
         Guid? GuidID { get; }
         string Name { get; }
     }
+}
+
+namespace GALDALOR.Commons.Plugin.Service.Model
+{
+    using GALDALOR.Commons.Plugin.Interfaces;
 
     /// <summary>Link from a host object back to the item of an exchange file it came from.</summary>
     public class ExternalReference : IExternalReference

@@ -8,7 +8,7 @@ using OBBEBEX.One.Geometry;
 
 namespace GALDALOR.Commons.SurfaceGeometry
 {
-    public enum EnumUVCurveType { Nurb, Nurbs, Nurbs3D, UVLine, UVSpaceCurve, Curve3D }
+    public enum EnumUVCurveType { Nurb, Nurbs, Nurbs3D, UVLine, UVSpaceCurve, Curve3D, Space3D }
 
     public enum EnumTrimType { Iso, Boundary, Include, Outer, TrimmedLoopExternal }
 
@@ -22,7 +22,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
         public List<Point3D> Points { get; } = new List<Point3D>();
     }
 
-    public class CurveUV
+    public partial class CurveUV
     {
         public EnumUVCurveType CurveType { get; set; }
         public EnumTrimType TrimType { get; set; }

@@ -9,8 +9,12 @@ using OBBEBEX.One.Geometry;
 
 namespace GALDALOR.Commons.SurfaceGeometry
 {
-    public struct Vector3DS
+    public class Vector3DS
     {
+        public Vector3DS()
+        {
+        }
+
         public Vector3DS(double x, double y, double z)
         {
             X = x;
@@ -45,6 +49,24 @@ namespace GALDALOR.Commons.SurfaceGeometry
 
         public Surface Surface { get; }
         public SurfacePatch Geometry { get; set; }
+        public List<Edge> Edges { get; } = new List<Edge>();
+    }
+
+    /// <summary>An edge of the geometry: its curve and the faces it bounds.</summary>
+    public class Edge
+    {
+        public Edge(Curve curve)
+        {
+            Curve = curve;
+        }
+
+        public Curve Curve { get; }
+        public List<Face> Faces { get; } = new List<Face>();
+        public int NumberOfFaces => Faces.Count;
+
+        /// <summary>The length of the edge's curve.</summary>
+        public double GetTParameterLength() =>
+            Curve.CurvePoints.Zip(Curve.CurvePoints.Skip(1), (a, b) => a.Point3D.DistanceTo(b.Point3D)).Sum();
     }
 
     public class Surface
@@ -55,12 +77,52 @@ namespace GALDALOR.Commons.SurfaceGeometry
         public List<Face> Faces { get; } = new List<Face>();
 
         /// <summary>Outward direction of the surface, where it has one.</summary>
-        public Vector3DS? Outside { get; set; }
+        public Vector3DS Outside { get; set; }
 
         public void Clear()
         {
             Faces.Clear();
         }
+
+        public Face CreateFace()
+        {
+            var face = new Face(this, null);
+            Faces.Add(face);
+            return face;
+        }
+
+        public void DeleteFace(Face face)
+        {
+            Faces.Remove(face);
+        }
+
+        /// <summary>Curves shared by the faces of the surface.</summary>
+        public List<CurveReference> Curves { get; } = new List<CurveReference>();
+
+        public void RemoveCurve(CurveReference curve)
+        {
+            Curves.Remove(curve);
+        }
+
+        /// <summary>Joins the trim curves of neighbouring NURBS faces into shared edges.</summary>
+        public void CreateCoEdgesFromTrimmedNurbsPatches(Dictionary<Face, List<CurveReference>> facesAndCurves)
+        {
+            foreach (var curve in facesAndCurves.Values.SelectMany(c => c).Where(c => !Curves.Contains(c)))
+                Curves.Add(curve);
+        }
+
+        /// <summary>Splits closed curves of the surface into open ones; the stand-in keeps no curves that close.</summary>
+        public void SplitClosedCurves()
+        {
+        }
+
+        /// <summary>The unit normal at a point; for a surface with a plane, the plane's normal.</summary>
+        public Vector3D GetSurfaceNormal(Point3D point) => this switch
+        {
+            PlaneObject plane => plane.Normal,
+            SurfaceObject { BaseSurface: { } baseSurface } => baseSurface.GetSurfaceNormal(point),
+            _ => Outside?.ToVector3D() ?? Vector3D.Undefined
+        };
 
         /// <summary>Builds the faces of the surface from its definition.</summary>
         public virtual void Prepare()

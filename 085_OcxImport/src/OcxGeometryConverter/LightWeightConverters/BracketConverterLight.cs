@@ -21,7 +21,7 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
     /// Converter class for brackets.
     /// </summary>
     /// <seealso cref="DexConverterBase" />
-    public class BracketConverterLight : DexConverterBase
+    public partial class BracketConverterLight : DexConverterBase
     {
         private Panel ConceptPanel { get; }
         public GeometryPart GeometryPart { get; private set; }
@@ -149,7 +149,7 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
                 reducedSurface = ConvertBracketSurface(panel);
             }
 
-            var bracketExtended = DexConverterFactory.Create<PlateConverterLight>(new object[] { panel, reducedSurface }).ConvertBracketPlate(panel);
+            var bracketExtended = DexConverterFactory.Create<PlateConverterLight>(new object[] { panel, reducedSurface }).ConvertBracketPlate(bracket);
 
             // A null result from the plate converter leaves the bracket out of the map and out of
             // meshing.
@@ -178,13 +178,6 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
             }
 
             return Surface;
-        }
-
-        private SurfaceConceptBase ConvertWithLimitCurves(PanelBase bracket, bool update,
-            UnboundedGeometryConverter unboundedGeometryConverter)
-        {
-            var curvesConcept = TrimCurvesConverter.ConvertToLocalCoords(bracket.OuterContour);
-            return unboundedGeometryConverter.ConvertWithLimitCurves(bracket.GetName(), curvesConcept, update);
         }
 
         public void ConvertStiffeners()

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using OBBEBEX.One.Geometry;
-using GALDALOR.Commons.GeometryAsyncService;
 using GALDALOR.Commons.Plugin.Interfaces;
 using GALDALOR.Commons.StructuralModelConcept;
 using GALDALOR.Commons.SurfaceGeometry;

@@ -1,16 +1,10 @@
 using OBBEBEX.One.Geometry;
-using GALDALOR.Commons.Logging;
 using GALDALOR.Commons.Plugin.Interfaces;
 using GALDALOR.Commons.StructuralModel;
 using GALDALOR.Commons.StructuralModel.Model;
 using GALDALOR.Commons.SurfaceGeometry;
 using GALDALOR.Commons.SurfaceGeometry.Model;
-using GALDALOR.Commons.SurfaceGeometry.Surfaces;
-using GALDALOR.Commons.SurfaceGeometry.Surfaces.Appearance;
-using GALDALOR.Commons.SurfaceGeometry.Surfaces.Series;
 using GALDALOR.Commons.StructuralModelConcept;
-using GALDALOR.Commons.Types;
-using GALDALOR.Nauticus.Hull.ProfileLibrary;
 using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.Attributes;
 using OcxConceptModel.OcxConceptModel.Enums;
@@ -22,6 +16,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Plate = OcxConceptModel.OcxConceptModel.Plate;
+using Panel = OcxConceptModel.OcxConceptModel.Panel;
 
 namespace OcxImport.OcxGeometryConverter.LightWeightConverters
 {
@@ -264,17 +259,17 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
                 // An XY reference plane is paired with the unit X normal here, and the other plane
                 // types follow the same mapping. This matches ConvertFromRefPlane in
                 // PlatesConverterLight.
-                if (refPlane.IntersectPlane == PlaneTypeEnum.XY)
+                if (refPlane.IntersectPlane == PlaneTypeEnum.X)
                 {
                     return AreVectorsInTheSameDirection(modelNormal, Vector3D.UnitX);
                 }
 
-                if (refPlane.IntersectPlane == PlaneTypeEnum.YZ)
+                if (refPlane.IntersectPlane == PlaneTypeEnum.Y)
                 {
                     return AreVectorsInTheSameDirection(modelNormal, Vector3D.UnitY);
                 }
 
-                if (refPlane.IntersectPlane == PlaneTypeEnum.ZX)
+                if (refPlane.IntersectPlane == PlaneTypeEnum.Z)
                 {
                     return AreVectorsInTheSameDirection(modelNormal, Vector3D.UnitZ);
                 }
@@ -298,6 +293,13 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
             }
 
             return true;
+        }
+
+        /// <summary>
+        /// Nothing is checked before conversion.
+        /// </summary>
+        protected override void Validate()
+        {
         }
     }
 }

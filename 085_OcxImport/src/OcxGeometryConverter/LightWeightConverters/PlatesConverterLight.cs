@@ -4,12 +4,9 @@ using GALDALOR.Commons.StructuralModelConcept;
 using GALDALOR.Commons.SurfaceConcepts.Curves;
 using GALDALOR.Commons.SurfaceGeometry;
 using GALDALOR.Commons.SurfaceGeometry.Model;
-using GALDALOR.Commons.SurfaceGeometry.Surfaces;
-using GALDALOR.Nauticus.Hull.ProfileLibrary;
 using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.Attributes;
 using OcxConceptModel.OcxConceptModel.Enums;
-using OcxConceptModel.OcxConceptModel.Interfaces;
 using OcxConceptModel.OcxConceptModel.Methods;
 using OcxConceptModel.OcxConceptModel.Methods.ExtensionMethods;
 using OcxImport.Interfaces;
@@ -192,7 +189,7 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
             switch (refPlane.IntersectPlane)
             {
                 //XY.
-                case PlaneTypeEnum.XY:
+                case PlaneTypeEnum.X:
                     normal = Vector3D.UnitX;
                     v = Vector3D.UnitY;
                     u = Vector3D.UnitZ;
@@ -202,14 +199,14 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
 
                     break;
                 //YZ.
-                case PlaneTypeEnum.YZ:
+                case PlaneTypeEnum.Y:
                     normal = Vector3D.UnitY;
                     v = Vector3D.UnitX;
                     u = Vector3D.UnitZ;
                     origin = new Point3D(0, positionValue, 0);
 
                     break;
-                case PlaneTypeEnum.ZX:
+                case PlaneTypeEnum.Z:
                     normal = Vector3D.UnitZ;
                     v = Vector3D.UnitX;
                     u = Vector3D.UnitY;
@@ -317,5 +314,12 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
         private void LogNoPlatesError() =>
             OcxLogger.LogError(
                 $"Seams are defined for the panel with one or zero plates (panel: {ConceptPanel.EntityObjectInfo()}). Import of plates is not performed.");
+
+        /// <summary>
+        /// Nothing is checked before conversion.
+        /// </summary>
+        protected override void Validate()
+        {
+        }
     }
 }

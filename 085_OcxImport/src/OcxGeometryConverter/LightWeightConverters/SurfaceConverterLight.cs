@@ -111,15 +111,15 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
                     // Any IntersectPlane value other than X_Z, Y_Z or X_Y falls back to OFFSET.
                     EnumIntersectPlane enumIntersectPlane = EnumIntersectPlane.OFFSET;
 
-                    if (ocxRefPlane.IntersectPlane == PlaneTypeEnum.X_Z)
+                    if (ocxRefPlane.IntersectPlane == PlaneTypeEnum.Y)
                     {
                         enumIntersectPlane = EnumIntersectPlane.XZ;
                     }
-                    else if (ocxRefPlane.IntersectPlane == PlaneTypeEnum.Y_Z)
+                    else if (ocxRefPlane.IntersectPlane == PlaneTypeEnum.X)
                     {
                         enumIntersectPlane = EnumIntersectPlane.YZ;
                     }
-                    else if (ocxRefPlane.IntersectPlane == PlaneTypeEnum.X_Y)
+                    else if (ocxRefPlane.IntersectPlane == PlaneTypeEnum.Z)
                     {
                         enumIntersectPlane = EnumIntersectPlane.XY;
                     }
@@ -324,7 +324,7 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
             var circlePlanePoints = new List<Point3D>();
             foreach (OcxCurve curve in cylinder3D.FaceBoundaryCurve)
             {
-                var converter = DexConverterFactory.Create<OcxCurveConverter>(curve);
+                var converter = DexConverterFactory.Create<OcxCurveConverter.OcxCurveConverter>(curve);
                 var curves = converter.GetUnsortedSegmentsForReporting();
                 if (curves != null && curves.Count > 1)
                 {
@@ -419,7 +419,7 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
 
             foreach (OcxCurve curve in curves)
             {
-                var converter = DexConverterFactory.Create<OcxCurveConverter>(curve, ItemLocalToWorldTransformation);
+                var converter = DexConverterFactory.Create<OcxCurveConverter.OcxCurveConverter>(curve, ItemLocalToWorldTransformation);
 
                 var segments = converter.GetUnsortedSegmentsForReporting();
                 if (segments != null && segments.Count > 1)
@@ -513,7 +513,7 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
 
         private bool ValidSurfaceRefExists()
         {
-            return UnboundedGeometry.SurfaceRef != null && UnboundedGeometry.SurfaceRef.RefType == RefType.Surface;
+            return UnboundedGeometry.SurfaceRef != null && UnboundedGeometry.SurfaceRef.RefType == RefType.eocx_Surface;
         }
 
         public Surface ConvertWithLimitCurves(string surfaceName, List<Curve> limitCurves, bool update)
@@ -613,5 +613,12 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
 
         private bool ValidExtrudedSurfaceExists() => UnboundedGeometry?.ExtrudedSurface != null &&
                                             UnboundedGeometry.ExtrudedSurface.Any();
+
+        /// <summary>
+        /// Nothing is checked before conversion.
+        /// </summary>
+        protected override void Validate()
+        {
+        }
     }
 }

@@ -37,12 +37,12 @@ namespace OcxImport.OcxGeometryConverter.ParametricHole2DConverters
                 return new OcxCurve()
                 {
                     Segments =
-                    [
+                    new System.Collections.ArrayList {
                         CreateLine2D(new Point3D(-halfW, halfH), new Point3D(halfW, halfH)),
                         CreateLine2D(new Point3D(halfW, halfH), new Point3D(halfW, -halfH)),
                         CreateLine2D(new Point3D(halfW, -halfH), new Point3D(-halfW, -halfH)),
                         CreateLine2D(new Point3D(-halfW, -halfH), new Point3D(-halfW, halfH))
-                    ]
+                    }
                 };
             }
 
@@ -156,7 +156,7 @@ namespace OcxImport.OcxGeometryConverter.ParametricHole2DConverters
 
             return new OcxCurve()
             {
-                Segments = [seg1, seg2, seg3, seg4, seg5, seg6, seg7, seg8]
+                Segments = new System.Collections.ArrayList { seg1, seg2, seg3, seg4, seg5, seg6, seg7, seg8 }
             };
         }
 

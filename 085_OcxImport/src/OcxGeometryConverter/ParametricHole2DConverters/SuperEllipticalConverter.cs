@@ -43,7 +43,7 @@ namespace OcxImport.OcxGeometryConverter.ParametricHole2DConverters
 
             return new OcxCurve()
             {
-                Segments = [new PolyLine3D {Points3D = polylinechangename}]
+                Segments = new System.Collections.ArrayList { new PolyLine3D {Points3D = polylinechangename} }
             };
         }
 

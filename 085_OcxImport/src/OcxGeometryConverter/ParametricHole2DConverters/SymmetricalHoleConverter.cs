@@ -44,7 +44,7 @@ namespace OcxImport.OcxGeometryConverter.ParametricHole2DConverters
                 // The segment order arc, line, arc, line keeps the outline continuous.
                 return new OcxCurve()
                 {
-                    Segments = [seg1, seg3, seg2, seg4]
+                    Segments = new System.Collections.ArrayList { seg1, seg3, seg2, seg4 }
                 };
             }
             else
@@ -64,7 +64,7 @@ namespace OcxImport.OcxGeometryConverter.ParametricHole2DConverters
 
                 return new OcxCurve()
                 {
-                    Segments = [seg1, seg3, seg2, seg4]
+                    Segments = new System.Collections.ArrayList { seg1, seg3, seg2, seg4 }
                 };
             }
         }

@@ -30,5 +30,12 @@ namespace OcxImport.OcxGeometryConverter.ProfileConverters
         }
 
         protected override string EntityName { get; } = "face plate";
+
+        /// <summary>
+        /// Nothing is checked before conversion.
+        /// </summary>
+        protected override void Validate()
+        {
+        }
     }
 }

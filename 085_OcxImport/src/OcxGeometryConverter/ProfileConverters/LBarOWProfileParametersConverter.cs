@@ -1,17 +1,12 @@
 using OBBEBEX.One.Geometry;
 using OBBEBEX.One.Graphics;
 
-using GALDALOR.Commons.GeometryAsyncService;
-using GALDALOR.Commons.OcxGeometryConverter;
 using GALDALOR.Commons.Plugin.Interfaces;
 using GALDALOR.Commons.Plugin.Utilities;
 using GALDALOR.Commons.StructuralModel;
 using GALDALOR.Commons.StructuralModelConcept;
 using GALDALOR.Nauticus.Hull.ProfileLibrary.ObjectModel;
-using GALDALOR.Nauticus.Hull.OcxImport;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.CsisModel.Plate;
-using GALDALOR.Nauticus.Hull.CsisModel.Shell;
 using OcxImport.OcxGeometryConverter;
 
 using OcxImport.Interfaces;

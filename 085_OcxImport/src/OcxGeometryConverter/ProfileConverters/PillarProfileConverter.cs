@@ -44,5 +44,12 @@ namespace OcxImport.OcxGeometryConverter.ProfileConverters
             : base(model, geometryService, vessel, dexConverterFactory, conceptPillar, modelStiffener, getNhMaterialId)
         {
         }
+
+        /// <summary>
+        /// Nothing is checked before conversion.
+        /// </summary>
+        protected override void Validate()
+        {
+        }
     }
 }

@@ -43,6 +43,16 @@ namespace OcxImport.OcxGeometryConverter.ProfileConverters
             GetNhMaterialId = getNhMaterialId;
         }
 
+        /// <summary>
+        /// The bar section the stiffener refers to in the vessel's catalogue; the default flat bar when
+        /// none matches.
+        /// </summary>
+        private BarSection GetBarSection(StiffenerBase stiffener)
+        {
+            return Vessel?.BarSections?.FirstOrDefault(x => OcxConceptModel.OcxConceptModel.Methods.ExtensionMethods.EntityRefBaseExtensionMethods.IsPointerTo(stiffener.SectionRef, x))
+                   ?? DefaultBarSection;
+        }
+
         protected void ConvertProfile()
         {
             // When GetNhMaterialId is false, material id 1 is used instead of resolving

@@ -8,9 +8,7 @@ using OBBEBEX.One.Graphics;
 using GALDALOR.Commons.Plugin.Interfaces;
 using GALDALOR.Commons.Plugin.Utilities;
 using GALDALOR.Commons.StructuralModel;
-using GALDALOR.Commons.StructuralModel.Helpers;
 using GALDALOR.Commons.StructuralModelConcept;
-using GALDALOR.Nauticus.Hull.OcxImport;
 
 using OcxImport.Interfaces;
 

@@ -1,4 +1,3 @@
-using com.altova.xml;
 
 using OBBEBEX.One.Graphics;
 

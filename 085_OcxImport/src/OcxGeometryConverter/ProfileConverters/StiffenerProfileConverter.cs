@@ -45,5 +45,12 @@ namespace OcxImport.OcxGeometryConverter.ProfileConverters
         {
           
         }
+
+        /// <summary>
+        /// Nothing is checked before conversion.
+        /// </summary>
+        protected override void Validate()
+        {
+        }
     }
 }

@@ -6,7 +6,6 @@ using GALDALOR.Commons.SurfaceGeometry;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GALDALOR.Commons.DataFlowLibrary.PrimitiveModels;
 using GALDALOR.Nauticus.Hull.Basis;
 
 namespace OcxImport.OcxGeometryConverter.Tools

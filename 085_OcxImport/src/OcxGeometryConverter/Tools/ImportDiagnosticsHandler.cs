@@ -101,6 +101,14 @@ namespace OcxImport.OcxGeometryConverter.Tools
         }
 
         /// <summary>
+        /// Adds a plate conversion warning about the entity to the import diagnostics.
+        /// </summary>
+        public static void SendErrorInfoToImportDiagnostics(StructuralPart structuralPart, EntityBase entity, string message)
+        {
+            SendErrorInfoToImportDiagnostics(EnumImportWarningCategory.PlateConversionErrorOrWarning, structuralPart, entity, message);
+        }
+
+        /// <summary>
         /// Add diagnostic information about input errors to the import diagnostics
         /// </summary>
         /// <param name="category">The category of the diagnostic entry</param>
