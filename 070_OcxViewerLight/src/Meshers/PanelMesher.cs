@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GALDALOR.Commons.PluginInterfaces;
 using GALDALOR.Commons.SurfaceGeometry;
 using GALDALOR.Commons.SurfaceGeometry.Services;
 using OcxConceptModel.Interfaces;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using GALDALOR.Commons.PluginInterfaces;
 using GALDALOR.Commons.SurfaceGeometry;
 using GALDALOR.Commons.SurfaceGeometry.Services;
 using OcxConceptModel.Interfaces;
