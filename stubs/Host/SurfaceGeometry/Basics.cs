@@ -18,7 +18,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
 
     public enum GeometryRestrictions { None, SurfaceDependencyByPosition }
 
-    public enum EnumPlaneType { INTERSECTPLANE, Origin, Position }
+    public enum EnumPlaneType { Origin, Position, INTERSECTPLANE }
 
     public enum EnumProjection { None, XYZ, ByPoints, FlatPointListProjection, ProjectionNotDefined, XY, XZ, YZ }
 
