@@ -4,9 +4,6 @@ using OcxConceptModel.OcxConceptModel.Enums;
 using OcxConceptModel.OcxConceptModel.Methods;
 using GALDALOR.Commons.Plugin.Model;
 using OcxConceptModel.OcxConceptModel.Equipment;
-using OcxReader287;
-using OcxReader300;
-using OcxReader310;
 using GALDALOR.Commons.StructuralModelConcept;
 
 namespace OcxImport;
@@ -33,12 +30,9 @@ public class SchemaReader
         }
         else
         {
-            OcxSchemaReaderFactory = _ocxSchemaVersion switch
-            {
-                OcxSchemaVersion.V31 => new OcxSchemaReaderFactory310(ocxFilePath, Logger),
-                OcxSchemaVersion.V3 => new OcxSchemaReaderFactory300(ocxFilePath, Logger),
-                _ => new OcxSchemaReaderFactory287(ocxFilePath, Logger)
-            };
+            // The Altova readers of schemas 2.8.7, 3.0.0 and 3.1.0 are not built, so every version
+            // is read through the XML reader.
+            OcxSchemaReaderFactory = new OcxXmlReader.OcxXmlReaderFactory(new OcxDocumentContainer(ocxFilePath, logger, importOptions ?? new OcxImportOptions(false, true, false)), logger);
         }
     }
 
@@ -59,50 +53,19 @@ public class SchemaReader
         }
         else
         {
-            // Files without a model return null here, so the importer skips conversion.
-            if (!OcxSchemaReaderFactory.HasOcxModel())
-            {
-                return null;
-            }
-
-            if (_ocxSchemaVersion == OcxSchemaVersion.V31)
-            {
-                Logger.LogInfo("Using Altova reader (schema 3.1.0) to read vessel.");
-                var dotNet310Reader = OcxSchemaReaderFactory.Create<OcxReader310.OcxSchemaReader.VesselReader>();
-                return dotNet310Reader.Read(_filtering);
-            }
-
-            if (_ocxSchemaVersion == OcxSchemaVersion.V3)
-            {
-                Logger.LogInfo("Using Altova reader (schema 3.0.0) to read vessel.");
-                var dotNet300Reader = OcxSchemaReaderFactory.Create<OcxReader300.OcxSchemaReader.VesselReader>();
-                return dotNet300Reader.Read(_filtering);
-            }
-            else
-            {
-                Logger.LogInfo("Using Altova reader (schema < 3.0.0) to read vessel.");
-                var dotNet287Reader = OcxSchemaReaderFactory.Create<OcxReader287.OcxSchemaReader.VesselReader>();
-                return dotNet287Reader.Read(_filtering);
-            }
+            // The XML reader is the only one built: its container holds no model until the file is
+            // read, so the model check of the Altova readers does not apply.
+            Logger.LogInfo("Using XML reader to read vessel.");
+            return OcxSchemaReaderFactory.Create<OcxXmlReader.OcxSchemaReader.XmlVesselReader>().Read(_filtering);
         }
     }
 
     /// <summary>
-    /// Equipment is read only for schemas 3.0.0 and 3.1.0; any other version returns null.
+    /// Equipment was read by the Altova readers of schemas 3.0.0 and 3.1.0, which are not built, so
+    /// this returns null.
     /// </summary>
     public Equipments? ReadEquipments()
     {
-        if (_ocxSchemaVersion == OcxSchemaVersion.V31)
-        {
-            var equipments = OcxSchemaReaderFactory.Create<OcxReader310.OcxSchemaReader.EquipmentReaders.EquipmentsReader>();
-            return equipments.Read();
-        }
-        else if (_ocxSchemaVersion == OcxSchemaVersion.V3)
-        {
-            var equipments = OcxSchemaReaderFactory.Create<OcxReader300.OcxSchemaReader.EquipmentReaders.EquipmentsReader>();
-            return equipments.Read();
-        }
-
         return null;
     }
 }

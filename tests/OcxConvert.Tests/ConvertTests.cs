@@ -121,3 +121,18 @@ public class ConvertTests
         Assert.That(File.Exists(present), Is.True);
     }
 }
+
+public class SchemaReaderTests
+{
+    [Test]
+    public void SchemaReader_ReadsA310FileThroughTheXmlReader()
+    {
+        var logger = new OcxImport.Tools.OcxConsoleLogger();
+        var factory = new OcxImport.OcxConverterFactory((GALDALOR.Commons.SurfaceGeometry.GeometryPart)null, null, logger);
+        var reader = new OcxImport.SchemaReader(OcxModel.WriteTwoPlates(), new OcxImport.Tools.Filtering(factory, logger), logger);
+
+        var vessel = reader.ReadVessel();
+
+        Assert.That(vessel.Panels.Single().Plates.Select(p => p.Name), Is.EqualTo(new[] { "pl1", "pl2" }));
+    }
+}
