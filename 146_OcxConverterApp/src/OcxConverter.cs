@@ -34,7 +34,7 @@ namespace OcxConverterApp
             GeometryAsyncService.Service = new GeometryAsyncService(_options.ParallelDegree);
             GeometryAsyncService.Service.Initialize();
             IOcxLogger logger = new OcxConsoleLogger();
-            var ocxViewer = new OcxViewer.OcxViewer(_options.InputFilePath, _options.OutputPath, _options.ParallelDegree, _options.ParallelRefSurface, logger);
+            var ocxViewer = new OcxViewer.OcxViewer(_options.InputFilePath, _options.OutputPath, _options.ParallelDegree, !_options.ParallelRefSurface, logger);
 
             if (_options.Format == "cgeo")
             {
