@@ -44,7 +44,7 @@ namespace GALDALOR.Nauticus.Hull.ProfileLibrary.ObjectModel
         }
     }
 
-    public class StiffenerProfile
+    public partial class StiffenerProfile
     {
         public StiffenerProfile(ProfileType profileType)
         {
