@@ -30,7 +30,7 @@ namespace OBBEBEX.ShipRules.PanelCalcComponent
 
             var sideSuc = PcLoadCalculator.GetSIDE_SUCTION(loadingcondition, loadcase);
             var suction = PcLoadCalculator.GetSUCTION(loadingcondition, loadcase);
-            ShipRule rule = (ShipRule)(pcRectPanel.Plate.Structure.Ship.ApplicableRules);
+            ShipRule rule = (ShipRule)(pcRectPanel.PcPlate.PcPanel.PcStructurePart.HullModelShip.ApplicableRules);
             DesignLoadSet = PcCalculatorHelper.GetDesignLoadSetVersion1(loadcase, loadingcondition.CsrhLoadConditionOption, rule.UseCurrentRulesForHullGirder);
             // Only the first character of the design load set name decides the version flag, so
             // the string must not be empty.

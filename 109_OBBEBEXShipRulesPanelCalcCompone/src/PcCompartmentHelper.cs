@@ -1,5 +1,4 @@
 using GALDALOR.Nauticus.Hull.Basis;
-using GALDALOR.Nauticus.Hull.Basis.GeomUtil;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 using GALDALOR.Nauticus.Hull.Model;

@@ -11,7 +11,7 @@ using GALDALOR.Nauticus.Hull.ProfileLibrary.ObjectModel;
 
 namespace OBBEBEX.ShipRules.PanelCalcComponent
 {
-	public static class PcUtils
+	public static partial class PcUtils
 	{
 		#region Calling from SA
 

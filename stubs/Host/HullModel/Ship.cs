@@ -5,7 +5,7 @@ using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 
 namespace GALDALOR.Nauticus.Hull.Model
 {
-    public class Ship
+    public partial class Ship
     {
         public MainDimensions MainDimensions { get; set; } = new MainDimensions();
         public GeneralShipData GeneralShipData { get; set; } = new GeneralShipData();
@@ -24,7 +24,7 @@ namespace GALDALOR.Nauticus.Hull.Model
         public int noDecksAbove07D { get; set; }
     }
 
-    public class DNVRV5CompartmentData
+    public partial class DNVRV5CompartmentData
     {
         public bool IsTank { get; set; }
         public VesselAreaEnum VesselArea { get; set; }
