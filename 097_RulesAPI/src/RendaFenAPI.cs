@@ -13,6 +13,7 @@ using RuleCalculatorModel=GALDALOR.Nauticus.Hull.RuleCalculator.Model;
 using NauticusHullModel=GALDALOR.Nauticus.Hull.Model;
 using System.Linq;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using CompAndLoadsDS = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 
 namespace RulesAPI
 {
@@ -358,7 +359,7 @@ namespace RulesAPI
         {
             if (compartments == null) { return; }
 
-            CompAndLoadsDS vCompAndLoad = _ship.CompAndLoads.DataSet;
+            var vCompAndLoad = _ship.CompAndLoads.DataSet;
             if (vCompAndLoad == null) { return; }
 
             compartments.Clear();

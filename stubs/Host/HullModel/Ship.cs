@@ -11,7 +11,7 @@ namespace GALDALOR.Nauticus.Hull.Model
         public GeneralShipData GeneralShipData { get; set; } = new GeneralShipData();
     }
 
-    public class MainDimensions
+    public partial class MainDimensions
     {
         /// <summary>Rule length L [m].</summary>
         public double L { get; set; }
@@ -19,7 +19,7 @@ namespace GALDALOR.Nauticus.Hull.Model
         public double Dll { get; set; }
     }
 
-    public class GeneralShipData
+    public partial class GeneralShipData
     {
         public int noDecksAbove07D { get; set; }
     }

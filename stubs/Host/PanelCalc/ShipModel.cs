@@ -42,7 +42,7 @@ namespace GALDALOR.Nauticus.Hull.Model
 namespace GALDALOR.Nauticus.Hull.CsisModel
 {
     /// <summary>The CSIS model of the ship: its compartments and loads.</summary>
-    public class CsisShip
+    public partial class CsisShip
     {
         public CompAndLoads CompAndLoads { get; set; } = new CompAndLoads();
     }
@@ -53,7 +53,7 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
     }
 
     /// <summary>Reads the CSIS compartment rows.</summary>
-    public static class CompartmentsDSF
+    public static partial class CompartmentsDSF
     {
         public static int GetCSISCompartmentCSRType(CCompartment compartment) => compartment.IsmCSRTypeNull() ? 0 : compartment.mCSRType;
 
