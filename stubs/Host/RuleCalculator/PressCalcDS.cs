@@ -1,6 +1,7 @@
 // Stand-in for the hull application's rule-calculator data set (GALDALOR.Nauticus.Hull.RuleCalculator.Model.PressCalcDS,
 // absent host): a typed DataSet read from / written to the calculator's .nhrc XML (namespace
-// http://tempuri.org/PressCalcDS.xsd), with the tables and columns the RulesAPI reads; other elements are ignored.
+// http://tempuri.org/PressCalcDS.xsd), with the tables and the input and result columns the RulesAPI writes and reads;
+// other elements are ignored.
 using System;
 using System.Data;
 
@@ -76,6 +77,18 @@ namespace GALDALOR.Nauticus.Hull.RuleCalculator.Model
             {
                 TableName = "ReqCalcLSM";
                 Columns.Add("ReqCalc_Id", typeof(int));
+                Columns.Add("mXPosMM", typeof(double));
+                Columns.Add("mXPos", typeof(string));
+                Columns.Add("mY", typeof(double));
+                Columns.Add("mZ", typeof(double));
+                Columns.Add("mSlope", typeof(double));
+                Columns.Add("mPositionLev1", typeof(int));
+                Columns.Add("mEppBreadth", typeof(double));
+                Columns.Add("mEppLength", typeof(double));
+                Columns.Add("mPlateThickness", typeof(double));
+                Columns.Add("mComp1OID", typeof(string));
+                Columns.Add("mComp2OID", typeof(string));
+                Columns.Add("mYield", typeof(double));
                 Columns.Add("mResPltTYieldGr", typeof(double));
                 Columns.Add("mResPltTBucklGr", typeof(double));
                 Columns.Add("mResPltTSlendGr", typeof(double));
@@ -114,6 +127,18 @@ namespace GALDALOR.Nauticus.Hull.RuleCalculator.Model
         public class ReqCalcLSMRow : DataRow
         {
             internal ReqCalcLSMRow(DataRowBuilder builder) : base(builder) { }
+            public double mXPosMM { get => (double)this["mXPosMM"]; set => this["mXPosMM"] = value; }
+            public string mXPos { get => (string)this["mXPos"]; set => this["mXPos"] = value; }
+            public double mY { get => (double)this["mY"]; set => this["mY"] = value; }
+            public double mZ { get => (double)this["mZ"]; set => this["mZ"] = value; }
+            public double mSlope { get => (double)this["mSlope"]; set => this["mSlope"] = value; }
+            public int mPositionLev1 { get => (int)this["mPositionLev1"]; set => this["mPositionLev1"] = value; }
+            public double mEppBreadth { get => (double)this["mEppBreadth"]; set => this["mEppBreadth"] = value; }
+            public double mEppLength { get => (double)this["mEppLength"]; set => this["mEppLength"] = value; }
+            public double mPlateThickness { get => (double)this["mPlateThickness"]; set => this["mPlateThickness"] = value; }
+            public string mComp1OID { get => (string)this["mComp1OID"]; set => this["mComp1OID"] = value; }
+            public string mComp2OID { get => (string)this["mComp2OID"]; set => this["mComp2OID"] = value; }
+            public double mYield { get => (double)this["mYield"]; set => this["mYield"] = value; }
 
             public int ReqCalc_Id { get => (int)this["ReqCalc_Id"]; set => this["ReqCalc_Id"] = value; }
             public double mResPltTYieldGr { get => (double)this["mResPltTYieldGr"]; set => this["mResPltTYieldGr"] = value; }
