@@ -619,6 +619,7 @@ namespace Scripting
         Load condition 18 to 21 OSA	flp_OSA
         */
 #pragma warning disable IDE1006 // (RuleBase) Naming Styles
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.13.cs
         public bool LCF_Jul2018_OK(int LC,   // LC 14-21 are STAGED load conditions which are not per rule Jul18 2.3.1
             double flp,
             double flp_OST, double flp_OSA, double fT, double L1,
@@ -1093,5 +1094,6 @@ namespace Scripting
                 new object[] { CWV, CQW, CWH, CWT, CXS, CXP, CXG, CYS, CYR, CYG, CZH, CZR, CZP });
             return r_value;
         }
+#endif
     }
 }

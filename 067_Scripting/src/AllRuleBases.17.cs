@@ -12,15 +12,11 @@ using System.Linq;
 using System.Reflection;
 
 using GALDALOR.BRIX.Rules;
-using GALDALOR.BRIX.Rules.Collections;
-using GALDALOR.BRIX.Rules.Reporting;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.BRIX.Rules.Utilities;
 using GALDALOR.Nauticus.Hull.Model;
 using RuleInterfaces.MELVENIX_RV5;
 
-using static GALDALOR.BRIX.Rules.Utilities.Globals;
 using cstring = System.String;
 
 namespace Scripting {

@@ -5,7 +5,6 @@ namespace Scripting
     using GALDALOR.Nauticus.Hull.CsisModel;
     using GALDALOR.Nauticus.Hull.HullModel;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-    using GALDALOR.ShipRules.Common.Commands;
     using GALDALOR.BRIX.Rules;
     using GALDALOR.BRIX.Rules.Runtime;
 

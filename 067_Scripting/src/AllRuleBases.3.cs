@@ -5,18 +5,6 @@ using System;
 using System.Reflection;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.Base;
-using GALDALOR.BRIX.Rules.Domain;
-using GALDALOR.BRIX.Rules.Expressions;
-using GALDALOR.BRIX.Rules.ExecutionStrategies;
-using GALDALOR.BRIX.Rules.Base.ExpressionRuleBases;
-using GALDALOR.ShipRules.RuleInterfaces.Expressions;
-using GALDALOR.ShipRules.RuleInterfaces.Formulas;
-using GALDALOR.ShipRules.RuleInterfaces.Queries;
-using GALDALOR.ShipRules.RuleInterfaces.Stress;
-using GALDALOR.ShipRules.RuleInterfaces.Stress.DomainModel;
-using GALDALOR.ShipRules.RuleInterfaces.TableExpansions;
-using GALDALOR.ShipRules.RuleInterfaces.Tables;
 
 
 namespace Scripting

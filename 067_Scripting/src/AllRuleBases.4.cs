@@ -3,9 +3,7 @@ using System.Linq;
 using System.Diagnostics;
 using System.Reflection;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.Nauticus.Hull.CsisModel.Problem;
 
-using static GALDALOR.BRIX.Rules.Runtime.CommonStatementExecutionHandler;
 
 #pragma warning disable CS1591
 

@@ -1,12 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using MELVENIX.ShipRules.Model.Dependencies;
-using GALDALOR.BRIX.Rules.Library;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.Common.MessageHandler;
-using GALDALOR.ShipRules.Common.Commands;
-using GALDALOR.ShipRules.Model.Dependencies;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using Decimal = System.Decimal;
 using Math = System.Math;

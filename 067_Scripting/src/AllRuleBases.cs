@@ -2,9 +2,6 @@ using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.Nauticus.Hull.Csis;
-using OBBEBEX.ShipRules.Rulebases.Services;
-using GALDALOR.Nauticus.Hull.IntactStability;
 /*-------------Shared Libraries, External Objects ------------------------
 $ALLEGRO_FRAMEWORK$\SharedLibraries\GALDALOR.Nauticus.Hull.HullModel.dll
 $ALLEGRO_FRAMEWORK$\SharedLibraries\GALDALOR.BRIX.Rules.Tasks.dll

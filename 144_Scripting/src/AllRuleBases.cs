@@ -62,6 +62,7 @@ namespace Scripting {
             }
         }
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.100.cs
         private void _FalseActionExceptionLog(System.Exception __x)
         {
             string __message = string.Format("False action failed:\r\n{0}\r\nSource: {1}\r\nDetails:\r\n{2}", __x.Message, __x.Source, __x.StackTrace);
@@ -72,5 +73,6 @@ namespace Scripting {
             }
             throw new System.ApplicationException(__message, __x);
         }
+#endif
     }
 }

@@ -15,7 +15,16 @@ namespace RuleInterfaces.MELVENIX_RV5
         AC_II = 4,
         AC_III = 5,
         AC_IV = 6,
-        IACS_UR_S3 = 7
+        IACS_UR_S3 = 7,
+        // Sets named by the 067 RV5 rule base (permissible stresses, CSR criteria)
+        WSD = 8,
+        ULS = 9,
+        ULS_P = 10,
+        ULS_L1 = 11,
+        ULS_L2 = 12,
+        CSR_UpperResponseLimit = 13,
+        CSR_IACS_Recommended_UR = 14,
+        CSR_finestructure = 15
     }
 
     public enum EnumAssessmentMethod
@@ -61,7 +70,10 @@ namespace RuleInterfaces.MELVENIX_RV5
     {
         Undefined = 0,
         DeckAndBottom = 1,
-        BulkheadsAndSide = 2
+        BulkheadsAndSide = 2,
+        // 067 RV5 rule base
+        AntiTripBracket = 3,
+        NonAntiTripBracket = 4
     }
 
     public enum EnumPSMLocation
@@ -154,7 +166,13 @@ namespace RuleInterfaces.MELVENIX_RV5
         HullEnvelope = 2,
         Superstructure = 3,
         DeckHouse = 4,
-        InternalStructure = 5
+        InternalStructure = 5,
+        // 067 RV5 rule base (slenderness of stiffened panels)
+        StiffenedPanelAtDeckWeather = 6,
+        StiffenedPanelAtDeckInnerAndLowerDecks = 7,
+        StiffenedPanelLongitudinallyFramed = 8,
+        StiffenedPanelTransverselyFramedWithCrossTies = 9,
+        DoubleBottom = 10
     }
 
     public enum EnumPressureActingOn
