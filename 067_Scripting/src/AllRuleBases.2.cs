@@ -792,10 +792,12 @@ namespace Scripting
         
         
         public AllRuleBases(){ }
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// The instance is created on first access and then shared. Setting RuntimeServices on it
         /// changes tracing for every caller that uses Instance.
         /// </summary>
         public static AllRuleBases Instance { get { if (_instance == null) { _instance = new AllRuleBases(); } return _instance; } }
+#endif
     }
 }

@@ -15,12 +15,14 @@ namespace Scripting
     public partial class AllRuleBases
     {
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// Private, so nothing outside this class can reach it. It starts null and is never
         /// assigned in this file, so any member that uses it must deal with the null case until
         /// something sets it.
         /// </summary>
         private IRuleRuntimeServices rts = null;
+#endif
 
         /// <summary>
         /// Each field from here on is a public, mutable bool that starts false. Writing "= false"
@@ -29,6 +31,7 @@ namespace Scripting
         /// </summary>
         public bool TableHSR_CorrAddTable_Tablerule_Executed = false;
         public bool TableHSR_CorrosionMinCorrosion_Tablerule_Executed = false;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool LCF_OK_Tablerule_Executed = false;
         public bool LCFFatigue_OK_Tablerule_Executed = false;
         public bool CoefficientbOfCh4Sc5_OK_Tablerule_Executed = false;
@@ -76,6 +79,7 @@ namespace Scripting
         public bool KpFatigue_HSM_OK_Tablerule_Executed = false;
         public bool KpFatigue_OST_OK_Tablerule_Executed = false;
         public bool PDmin_OK_Tablerule_Executed = false;
+#endif
         public bool ForceFlooded_OK_Tablerule_Executed = false;
         public bool PressureFlooded_OK_Tablerule_Executed = false;
         public bool TableHSR_Ch8_Sec2_StiffenerSlendernessCoefficients_Tablerule_Executed = false;
@@ -91,19 +95,23 @@ namespace Scripting
         public bool TableHSR_Ch6_Sc5_StiffeningAcceptanceCriteria_Tablerule_Executed = false;
         public bool TableHSR_Ch6_Sc3_StiffenerMinimumNetThickness_Tablerule_Executed = false;
         public bool TableHSR_Ch6_Sc3_PlateMinimumNetThickness_Tablerule_Executed = false;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool TableHSR_Ch6_Sc3_PrimSupportMemberMinimumNetThickness_Tablerule_Executed = false;
+#endif
         public bool TableHSR_Ch6_Sc4_PlatingAcceptanceCriteriaHCorrLongBhd_Tablerule_Executed = false;
         public bool TableHSR_Ch4_Sc6_4_Table9_Tablerule_Executed = false;
         public bool TableHSR_Ch4_Sc6_4_Table10_Dunnage_Llp_Tablerule_Executed = false;
         public bool TableHSR_Pt2_Ch1_Sc3_2_Table2_K3_Tablerule_Executed = false;
         public bool TableHSR_Ch3_Sc7_HP_Bulb_Profiles_Tablerule_Executed = false;
         public bool TableHSR_Ch3_Sc7_JIS_Bulb_Profiles_Tablerule_Executed = false;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool TableHSR_Ch4_Sc6_Table4_FloodedLevel_Tablerule_Executed = false;
         public bool TableHSR_Ch4_Sc6_Table5_StaticFloodedPressure_Tablerule_Executed = false;
         public bool TableHSR_Ch4_Sc6_Table6_StaticFloodedForce_Tablerule_Executed = false;
         public bool TableHSR_Ch4_Sc6_Table7_ResultantPressure_Tablerule_Executed = false;
         public bool TableHSR_Ch4_Sc6_Table7_ResultantForce_Tablerule_Executed = false;
         public bool TableRV5_Pt3_Ch4_Sec6_TestingLoadHeight_Tablerule_Executed = false;
+#endif
         public bool TableRV5_Pt3_Ch10_Sec4_PermissibleBendingStressCoeff_Tablerule_Executed = false;
         public bool TableCh5_Sec1_PermissableHullGirderBendingStress_Tablerule_Executed = false;
         public bool TableHSR_Ch6_Sc6_Table2_PSM_Definitions_Bs_As_And_Cs_Max_Tablerule_Executed = false;
@@ -114,14 +122,18 @@ namespace Scripting
         public bool TableOBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_Fc_Tablerule_Executed = false;
         public bool TableOBBEBEX_Pt3_Ch13_Welding_Table1_MinLegLength_Tablerule_Executed = false;
         public bool TableOBBEBEX_Pt3_Ch6_Sc7_AcceptanceCriteriaConnectionStrength_Tablerule_Executed = false;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// A flag with a dated suffix is a different field from the one without the suffix.
         /// Ka_OSA_Jan2017_OK and Ka_OSA_OK are tracked on their own.
         /// </summary>
         public bool Ka_OSA_Jan2017_OK_Tablerule_Executed = false;
         public bool TableRV5_Pt3_Ch4_Sec6_TestingLoadHeight_Jan2017_Tablerule_Executed = false;
+#endif
         public bool PlatingAcceptanceCriteria_Jan2017_OK_Tablerule_Executed = false;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool LCF_Jan2017_OK_Tablerule_Executed = false;
+#endif
         public bool TableOBBEBEX_Pt3_Ch10_Sc5_PlatingAcceptanceCriteriaWheelLoading_Tablerule_Executed = false;
         /// <summary>
         /// The CorrAddTable flags each carry their own suffix and are all distinct fields. None of
@@ -129,10 +141,14 @@ namespace Scripting
         /// </summary>
         public bool TableOBBEBEX_CorrAddTableJan2018_Tablerule_Executed = false;
         public bool TableOBBEBEX_CorrAddTableJul2019_Tablerule_Executed = false;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool TableOBBEBEX_Pt3_Ch4_Sec2_LoadCombinationFactorsFatigue_Jan2018_Tablerule_Executed = false;
+#endif
         public bool TableOBBEBEX_Pt3_Ch6_Sec6_Table_2_Alpha_Beta_Cs_Max_Ct_Tablerule_Executed = false;
         public bool TableOBBEBEX_Ch6_Sc5_StiffeningAccepatnceCriteria_Jan2017_Tablerule_Executed = false;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool LCF_Jul2018_OK_Tablerule_Executed = false;
+#endif
         public bool TableDNVGLS11A_CorrAddTableJul2018_Tablerule_Executed = false;
         public bool TableHSR_Ch6_Sc3_StiffenerMinimumNetThickness_Jul2018_Tablerule_Executed = false;
         public bool TableHSR_Ch6_Sc3_PlateMinimumNetThickness_Jul2019_Tablerule_Executed = false;
@@ -141,10 +157,14 @@ namespace Scripting
         public bool TableOBBEBEX_Pt5_Ch2_Sc5_StiffeningAcceptanceCriteria_Jul2020_Tablerule_Executed = false;
         public bool TableOBBEBEX_Pt6_Ch1_Sc4_Bulk_HC_StiffeningAcceptanceCriteria_Jul2020_Tablerule_Executed = false;
         public bool TableOBBEBEX_Pt6_Ch1_Sc5_OreCargo_StiffeningAcceptanceCriteria_Jul2020_Tablerule_Executed = false;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool TableRV5_Pt3_Ch4_Sec6_TestingLoadHeight_July2020_Tablerule_Executed = false;
+#endif
         public bool TableHSR_Ch6_Sc3_PlateMinimumNetThickness_Jul2021_Tablerule_Executed = false;
         public bool TableHSR_Ch6_Sc3_PrimSupportMemberMinimumNetThickness_Jul2022_Tablerule_Executed = false;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool TableRV5_Pt3_Ch4_Sec6_TestingLoadHeight_July2023_Tablerule_Executed = false;
+#endif
         public bool TableOBBEBEX_Pt3_Ch13_Welding_Table2_Fweld_Jul2023_Tablerule_Executed = false;
         public bool TableMELVENIX_Pt3_Ch8_Sec2_Table4_UnsuppFlangeLength_Tablerule_Executed = false;
         public bool TableHSR_Ch8_Sec2_StiffenerSlendernessCoefficients_Jul2021_Tablerule_Executed = false;
@@ -216,6 +236,7 @@ namespace Scripting
         public bool HSR_TotalCorrosionAddition_GetAppliedCorrAddForStiffener_OK_Executed = false;
         public bool HSR_TotalCorrosionAddition_GetAppliedCorrAdd_OK_Executed = false;
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// The motions and accelerations flags begin here. Fp_OK appears with several different
         /// suffixes, and each suffix is its own field.
@@ -290,7 +311,9 @@ namespace Scripting
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fr1_OK_Executed = false;
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AX_Param_OKReferenceAccelerationLongitudinal_Executed = false;
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AY_Param_OKReferenceAccelerationTransverse_Executed = false;
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// Each of the hull girder load flags is independent. Pairs such as QWV_OK...Positive and
         /// ...Negative, or the numbered Msw_SectionScantlings_OK variants, are separate fields.
@@ -417,7 +440,9 @@ namespace Scripting
         public bool HSR_Ch4_Sc3_HullGirderLoads_Fmx_WaveShearForce_OKFunctionFmX_Executed = false;
         public bool HSR_Ch4_Sc3_HullGirderLoads_Fnlvh_OKNonlinearEffectsHogStrengthAssessment_Executed = false;
         public bool HSR_Ch4_Sc3_HullGirderLoads_Fnlvs_OKNonlinearEffectsSagStrengthAssessment_Executed = false;
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// The load case flags come in OKLCFFatigue and OKLCF pairs. Each member of a pair is its
         /// own field.
@@ -489,12 +514,16 @@ namespace Scripting
         public bool HSR_Ch4_Sc4_LoadCases_Flp_OSA_OKFactorForTorsionalMomentOSA_Executed = false;
         public bool HSR_Ch4_Sc4_LoadCases_LC_Enum_OKLoadCaseEDW_Executed = false;
         public bool HSR_Ch4_Sc4_LoadCases_TR_NonDim_OKNonDimensionalRollPeriod_Executed = false;
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// This is the only field in its group.
         /// </summary>
         public bool HSR_CommonValues_CommonValues_Executed = false;
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// The Ch1 symbols flags begin here. Names such as Pi_OK or G_OK are still ordinary
         /// instance bools, not constants.
@@ -527,11 +556,15 @@ namespace Scripting
         public bool HSR_Ch1_Symbols_Cb_LC_OKTotalBlockCoefficientLoadingConditionDependent_Executed = false;
         public bool HSR_Ch1_Symbols_Cwp_OKWaterplaneCoefficient_Executed = false;
         public bool HSR_Ch1_Symbols_Cwp_LC_OKWaterplaneCoefficientLoadingConditionDependent_Executed = false;
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool UtilityMethods_IsInnerBottomPlating_OK_Executed = false;
         public bool UtilityMethods_IsInnerSidePlate_OK_Executed = false;
         public bool UtilityMethods_IsSideShellPlating_OK_Executed = false;
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// The PExternalPressure and PExternalPressureStatic flags further down are separate sets,
         /// even where their suffixes match.
@@ -542,7 +575,9 @@ namespace Scripting
         public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKExposedDeck_Executed = false;
         public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKExternalSeaPressureGeneral_Executed = false;
         public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKNoExternalPressure_Executed = false;
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Ps_OKHydrostaticPressure_Executed = false;
         public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthBSPFatigue_Executed = false;
         public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthBSP_Executed = false;
@@ -777,8 +812,10 @@ namespace Scripting
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKHSM1HSA1FSM1OSA1OST1BSP1PBSP1S_Executed = false;
         public bool HSR_Ch4_Sc5_ExternalPressure_PWWL_IACS_OK_Executed = false;
         public bool HSR_Ch4_Sc5_ExternalPressure_Ka3_OSA_Jan2017_OKOSA_Executed = false;
+#endif
         public bool HSR_Ch4_Sc5_ExternalPressure_RollAmplitudeForPBSR_OK_Executed = false;
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// The internal pressure flags span this group and the next one. The blank line between
         /// them has no effect on the code.
@@ -937,7 +974,9 @@ namespace Scripting
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_F_R_OKResultantForceFloodingTrvBHD_Executed = false;
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsFlooded_OK_Executed = false;
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsLiquidCargo_OK_Executed = false;
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// This group continues the InternalPressuresAndForces flags. The Param variants are
         /// separate from the same names without Param.
@@ -973,6 +1012,7 @@ namespace Scripting
         public bool HSR_Ch4_DesignLoads_GetFromLocalStruct_XG_DistributedLoad_OKCentreOfGravityOfDistributedLoadReferenceCoordinateX_Executed = false;
         public bool HSR_Ch4_DesignLoads_GetFromLocalStruct_YG_DistributedLoad_OKCentreOfGravityOfDistributedLoadReferenceCoordinateY_Executed = false;
         public bool HSR_Ch4_DesignLoads_GetFromLocalStruct_ZG_DistributedLoad_OKCentreOfGravityOfDistributedLoadReferenceCoordinateZ_Executed = false;
+#endif
 
         public bool HSR_Ch8_Sc5_BucklingCapacity_Sigma_E_OKReferenceStress_Executed = false;
         public bool HSR_Ch8_Sc5_BucklingCapacity_F_Long_OKCorrFactorForBCOfStiffeners_Executed = false;
@@ -1082,6 +1122,7 @@ namespace Scripting
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_F_D_St_OK_Executed = false;
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_F_D_Wt_OK_Executed = false;
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch8_Sc3_PrescriptiveBucklingRequirements_Tau_Hg_OKHullGirderShearStress_Executed = false;
         public bool HSR_Ch8_Sc3_PrescriptiveBucklingRequirements_T_Eq_Buc_OKEquivalentThicknessBuckling_Executed = false;
         public bool HSR_Ch8_Sc3_PrescriptiveBucklingRequirements_NormalStressesBucklingPSMGrillage_OKNormalStressesToBeUsedInBucklingCalculationsForPSMGrillage_Executed = false;
@@ -1100,6 +1141,7 @@ namespace Scripting
         public bool UtilityMethodsPrescriptive_BulkheadPlateLocationForCalculationOfMinThk_Executed = false;
         public bool UtilityMethodsPrescriptive_CopyPlateYieldingResultPropertiesCopyAllPlateYieldingResultProertiesFromOneObjectToAnother_Executed = false;
         public bool UtilityMethodsPrescriptive_PMSLocation_RC_OKPrimarySupportingMemberLocationForCalculationOfMinThkInRuleCalculator_Executed = false;
+#endif
 
         public bool HSR_Ch6_Sc4_Plating_Alpha_P_OKCorrectionFactorForPanelAspectRatio_Executed = false;
         public bool HSR_Ch6_Sc4_Plating_T_Net_Min_Lat_OKMinNetThicknessLaterlaPressure_Executed = false;
@@ -1144,10 +1186,12 @@ namespace Scripting
         public bool HSR_Ch3_Sc7_StructuralIdealisation_Alpha_OK_Executed = false;
         public bool HSR_Ch3_Sc7_StructuralIdealisation_P_TrvStiffener_OKPressureTransverseStiffener_Executed = false;
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool StrengthCarachteristics_Ch5_Sec1_EquivalentDeckLineMembersAboveDeckLine_Executed = false;
         public bool StrengthCarachteristics_Ch5_Sec1_IsMemberAboveLine_Executed = false;
         public bool StrengthCarachteristics_Ch5_Sec1_SectionModulusAtBottom_Executed = false;
         public bool StrengthCarachteristics_Ch5_Sec1_SectionModulusAtDeck_Executed = false;
+#endif
 
         public bool HSR_Pt2_Ch1_Sc5_HullLocalScantlings_L_SF_OKSideFrameSpan_Executed = false;
         public bool HSR_Pt2_Ch1_Sc5_HullLocalScantlings_Alpha_M_OKCoefficient_Executed = false;
@@ -1204,11 +1248,14 @@ namespace Scripting
         public bool HSR_Ch4_Sc5_32_BottomSlammingPressure_C1_Executed = false;
         public bool HSR_Ch4_Sc5_32_BottomSlammingPressure_CSL_Ft_Executed = false;
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch3_Sc1_Material_MaterialFactor_K_OK_Executed = false;
         public bool HSR_Ch3_Sc1_Material_SteelGradeFormYield_Executed = false;
+#endif
 
         #region Common Functions for use in procedural method
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// The region directive only groups lines for editors. It has no effect on compilation or
         /// behaviour.
@@ -1222,6 +1269,7 @@ namespace Scripting
         public bool CommonFunctions_QuadraticInterpolation_Executed = false;
         public bool CommonFunctions_LineParameters_Executed = false;
         public bool CommonFunctions_FxL_To_DistAP_OK_Executed = false;
+#endif
 
         #endregion
 
@@ -1230,6 +1278,7 @@ namespace Scripting
         public bool CSRH_Pt1_Ch3_Sec2_General_CeilThicknessToHalfMM_Executed = false;
         public bool CSRH_Pt1_Ch3_Sec2_General_RoundToHalfUnit_Executed = false;
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_T_Net_Min_Superstructure_Deck_OKMinNetThicknessOfDecksOfSuperstructures_Executed = false;
         public bool HSR_Ch6_Sc8_Superstructure_T_Net_Min_Superstructure_End_OKMinNetThicknessOfEndBulkheadOfSuperstructures_Executed = false;
         public bool HSR_Ch6_Sc8_Superstructure_Dll_OK_Executed = false;
@@ -1242,6 +1291,7 @@ namespace Scripting
         public bool HSR_Ch6_Sc8_Superstructure_IsDeckhouseSide_Executed = false;
         public bool HSR_Ch6_Sc8_Superstructure_FactorForSuperstucturePlating_Executed = false;
         public bool HSR_Ch6_Sc8_Superstructure_FactorForSuperstuctureStiffeners_Executed = false;
+#endif
 
         public bool MELVENIX_RV5_Pt3_Ch10_Sc7_SpecialHullStructures_IsWithinFenderContactZone_Executed = false;
         public bool MELVENIX_RV5_Pt3_Ch10_Sc7_SpecialHullStructures_NetThicknessOfSidePlatingWithinFenderContactZone_Executed = false;
@@ -1500,8 +1550,11 @@ namespace Scripting
         public bool OBBEBEX_Pt3_Ch6_Sc6_PSMandPillars_MaximumFlangeArea_PSM_Executed = false;
         public bool OBBEBEX_Pt3_Ch6_Sc6_PSMandPillars_F_Shr_PSM_OKBendingMomentFactor_Executed = false;
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Check_Parameter_Executed = false;
+#endif
         public bool MELVENIX_Pt5_Ch2_OBBEBEX_Check_Parameter_Executed = false;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Secx_Y_A_A_Executed = false;
         public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_2_CWL_Executed = false;
         public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_2_Executed = false;
@@ -1519,6 +1572,7 @@ namespace Scripting
         public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec4_2_4_2_Gamma_Executed = false;
         public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec4_2_4_2_Perm_Executed = false;
         public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec4_2_2_Executed = false;
+#endif
         public bool MELVENIX_Pt5_Ch2_OBBEBEX_Pt5_Ch2_Sec5_2_1_2_Tmc_Executed = false;
         public bool MELVENIX_Pt5_Ch2_OBBEBEX_Pt5_Ch2_Sec5_2_1_3_Tms_Executed = false;
 
@@ -1529,6 +1583,7 @@ namespace Scripting
         public bool MELVENIX_Pt5_Ch12_FishingVessels_MinThicknessSternTrawler_OK_Executed = false;
         public bool MELVENIX_Pt5_Ch12_FishingVessels_MinThicknessSternTrawler_TrawlRamp_OK_Executed = false;
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// The coefficient flags run from A to H for each loading code. Lref, F, G and H use
         /// combined suffixes such as HSMFSM, which are single fields, not a shorthand for several.
@@ -1583,6 +1638,7 @@ namespace Scripting
         public bool ExternalPressure_Coefficients_H_Coeff_OKOST_Executed = false;
         public bool ExternalPressure_Coefficients_H_Coeff_OKOSA_Executed = false;
         public bool ExternalPressure_Coefficients_H_Coeff_OKHSMFSMHSABSPBSR_Executed = false;
+#endif
 
         /// <summary>
         /// The C_WV_0, C_QW_0, C_WH_0 and C_WT_0 flags each have one field per loading code.
@@ -1659,11 +1715,13 @@ namespace Scripting
         public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_DishedEndsTmin_Executed = false;
         public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_SphericalShellsTmin_Executed = false;
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// Private and static, so a single reference is shared by every AllRuleBases in the
         /// process. It starts null and is never assigned in this file.
         /// </summary>
         static AllRuleBases _instance = null;
+#endif
 
 
     }

@@ -1,0 +1,54 @@
+using Scripting;
+
+namespace RulesRV5.Tests;
+
+/// <summary>The rules runtime's part: 067's RV5 predicates evaluated on the loaded rule base.</summary>
+public class RV5PermissibleStressTests
+{
+    private static AllRuleBases Rules()
+    {
+        AllRuleBases.Instance = null;
+        return AllRuleBases.Instance;
+    }
+
+    // Pt.3 Ch.10 Sec.4 permissible bending stress coefficient: C_s = beta_s - alpha_s·|sigma_hg|/R_eH, capped at C_s_max.
+    [Test]
+    public void CsSlh_FixedEndsWithoutLateralPressure_TakesTheFormulaBelowTheCap()
+    {
+        var rules = Rules();
+        rules.TableRV5_Pt3_Ch10_Sec4_PermissibleBendingStressCoeff_Tablerule_Executed = false;
+
+        var fired = rules.C_s_slh_OK(100.0, -10.0, "F-F", 1.0, 0.95, 235.0, 0.85, out var cs);
+
+        Assert.That(fired, Is.True);
+        Assert.That(cs, Is.EqualTo(0.95 - 100.0 / 235.0).Within(1e-12));   // 0.52447
+        Assert.That(rules.TableRV5_Pt3_Ch10_Sec4_PermissibleBendingStressCoeff_Tablerule_Executed, Is.True);
+    }
+
+    [Test]
+    public void CsSlh_BoundaryConditionsAndPressureSideChooseFormulaCapOrMax()
+    {
+        var rules = Rules();
+
+        // Low hull-girder stress: 0.95 - 10/235 = 0.907 is capped at 0.85
+        rules.C_s_slh_OK(10.0, -10.0, "F-S", 1.0, 0.95, 235.0, 0.85, out var capped);
+        Assert.That(capped, Is.EqualTo(0.85));
+        // Simply supported ends without lateral pressure take C_s_max directly
+        rules.C_s_slh_OK(100.0, -10.0, "S-S", 1.0, 0.95, 235.0, 0.85, out var ss);
+        Assert.That(ss, Is.EqualTo(0.85));
+        // Pressure on the other side swaps the cases: S-S takes the formula, F-F the maximum
+        rules.C_s_slh_OK(100.0, 10.0, "S-S", 0.9, 1.0, 315.0, 0.85, out var ssPressed);
+        Assert.That(ssPressed, Is.EqualTo(1.0 - 0.9 * 100.0 / 315.0).Within(1e-12));
+        rules.C_s_slh_OK(100.0, 10.0, "F-F", 0.9, 1.0, 315.0, 0.85, out var ffPressed);
+        Assert.That(ffPressed, Is.EqualTo(0.85));
+    }
+
+    [Test]
+    public void CsSlh_UnknownBoundaryConditionIsFalseWithZero()
+    {
+        var fired = Rules().C_s_slh_OK(100.0, -10.0, "f-f", 1.0, 0.95, 235.0, 0.85, out var cs);
+
+        Assert.That(fired, Is.False);
+        Assert.That(cs, Is.EqualTo(0.0));
+    }
+}
