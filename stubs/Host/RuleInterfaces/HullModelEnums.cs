@@ -431,13 +431,13 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
 {
     /// <summary>A stiffener of the cross-section model.</summary>
     [Serializable]
-    public class MStiffener
+    public partial class MStiffener
     {
     }
 
     /// <summary>An end connection of a stiffener in the cross-section model.</summary>
     [Serializable]
-    public class MEndConnection
+    public partial class MEndConnection
     {
     }
 }

@@ -1,0 +1,47 @@
+// Stand-in for the hull application's cross-section stiffener model (GALDALOR.Nauticus.Hull.CrossSection,
+// absent host): the stiffener and end-connection data the RV5 effective-span rules read and correct.
+// Plain data holders; a run or test fills them.
+namespace GALDALOR.Nauticus.Hull.CrossSection
+{
+    // Member names as the RV5 rule bases name them.
+    public enum EHeelType
+    {
+        None, Heel25, Heel50, HeelNone, HeelFace, HeelBorder, Flanged, Radiused, Square, Straight
+    }
+
+    public enum ESuppStiffener
+    {
+        None, No, AStiff, FStiff, Facemat, Fender, Afterward, Forward, AfterwardTriBracketOnly, ForwardTriBracketOnly,
+        SuppStiffenerNone, SuppStiffenerNoSide, SuppStiffenerAft, SuppStiffenerFwd, SuppStiffenerBothSides
+    }
+
+    public enum EBracketType
+    {
+        None, BktNone, BktTriangular, BktCircleCutout
+    }
+
+    public partial class MStiffener
+    {
+        public MStiffenerProperties Properties { get; set; } = new MStiffenerProperties();
+        /// <summary>Distance between the supporting webs (span before end deductions) [m].</summary>
+        public double WebDist { get; set; }
+        public MEndConnection EndConnectionAft { get; set; }
+        public MEndConnection EndConnectionFwd { get; set; }
+    }
+
+    public partial class MEndConnection
+    {
+        public EHeelType HeelType { get; set; }
+        public ESuppStiffener SupportStiffener { get; set; }
+        public EBracketType BracketTypeAft { get; set; }
+        public EBracketType BracketTypeFwd { get; set; }
+        public double BracketLenghtAft { get; set; }
+        public double BracketLenghtFwd { get; set; }
+        public double BracketRadiusAft { get; set; }
+        public double BracketRadiusFwd { get; set; }
+        public double TriBracketBottom { get; set; }
+        public bool SoftToe { get; set; }
+        public double SoftToelength { get; set; }
+        public double SoftToeRadius { get; set; }
+    }
+}
