@@ -18,6 +18,28 @@ namespace Scripting
     {
         #region Generated Runtime Services Definitions
         // This block will be recreated at the next build
+        private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_DensityForLiquidPressureLiquidPressure_Executed;
+        public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_3_GasTypeAB_LBHD_OKHarbourCargoTanksGasCarrierPrismatic_Executed;
+        public bool HSR_Ch6_Sc8_Superstructure_T_Net_Min_Superstructure_Deck_OKMinNetThicknessOfDecksOfSuperstructures_Executed;
+        public bool HSR_Ch6_Sc8_Superstructure_T_Net_Min_Superstructure_End_OKMinNetThicknessOfEndBulkheadOfSuperstructures_Executed;
+        public bool HSR_Ch6_Sc8_Superstructure_Dll_OK_Executed;
+        public bool HSR_Ch6_Sc8_Superstructure_T_Net_Min_SuperstructureYieldingCheck_Executed;
+        public bool HSR_Ch6_Sc8_Superstructure_MinNetThicknessOfSuperstructureInternallWall_Executed;
+        public bool HSR_Ch6_Sc8_Superstructure_SetSuperstructureAndDeckHouseCode_Executed;
+        public bool HSR_Ch6_Sc8_Superstructure_IsSuperstructureSide_Executed;
+        public bool HSR_Ch6_Sc8_Superstructure_IsSuperstructureFrontAftBhd_Executed;
+        public bool HSR_Ch6_Sc8_Superstructure_Z_Min_Net_SuperstructureYieldingCheck_Executed;
+        public bool HSR_Ch6_Sc8_Superstructure_IsDeckhouseSide_Executed;
+        public bool HSR_Ch6_Sc8_Superstructure_FactorForSuperstucturePlating_Executed;
+        public bool HSR_Ch6_Sc8_Superstructure_FactorForSuperstuctureStiffeners_Executed;
+        public bool UtilityMethods_IsInnerBottomPlating_OK_Executed;
+        public bool UtilityMethods_IsInnerSidePlate_OK_Executed;
+        public bool UtilityMethods_IsSideShellPlating_OK_Executed;
+        public bool HSR_Ch3_Sc1_Material_MaterialFactor_K_OK_Executed;
+        public bool HSR_Ch3_Sc1_Material_SteelGradeFormYield_Executed;
+        public bool RV5_Pt3_Ch10_Sec5_WheelLoading_DesignDeckPressure_Executed;
+        public bool RV5_Pt3_Ch10_Sec5_WheelLoading_DesignDeckPressureFootprintKnown_Executed;
 
         #endregion
 

@@ -2,12 +2,15 @@ namespace Scripting
 {
    public partial class AllRuleBases
    {
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
       /// <summary>
       /// Runtime services reference for the rule engine. As a reference-type field it starts null,
       /// and nothing in this part of the class assigns it.
       /// </summary>
       private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
       /// <summary>
       /// Each flag below is a plain public field rather than a property, so any holder of an
       /// instance can read or write it directly. Every flag starts false. This part of the class
@@ -1082,11 +1085,14 @@ namespace Scripting
       public bool HSR_Ch6_Sc3_Plating_T_Min_Net_PSM_Core_OK_Executed;
       public bool HSR_Ch6_Sc3_Plating_SetIsCargoShip_OK_Executed;
       public bool HSR_Ch6_Sc3_Plating_T_Min_Net_PSM_RC_OK_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
       /// <summary>
       /// Static field for a single instance. It is shared across all threads and all instances of
       /// the class, and it starts null.
       /// </summary>
       private static AllRuleBases _instance;
+#endif
    }
 }

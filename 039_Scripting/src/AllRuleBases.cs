@@ -1,9 +1,7 @@
 using System;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using Allegro.Core;
 using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting
@@ -11,6 +9,7 @@ namespace Scripting
 	//---- default Beta Action Issue Base ---------------
 	  public partial class AllRuleBases
 	  {
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.100.cs
 		private void _FalseActionExceptionLog(Exception __x)
 			  {
 					string _msg = string.Format("False action failed:\r\n{0}\r\nSource: {1}\r\nDetails:\r\n{2}", __x.Message, __x.Source, __x.StackTrace);
@@ -28,6 +27,7 @@ namespace Scripting
 					// The original exception is kept as the inner exception.
 					throw new System.ApplicationException(_msg, __x);          
 			  }
+#endif
 
       } // RuleBase
 } // Scripting namespace

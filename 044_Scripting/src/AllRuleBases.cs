@@ -1,22 +1,4 @@
 using System;
-using GALDALOR.BRIX.Domain_specific_languages.Datatype_library;
-using GALDALOR.BRIX.Domain_specific_languages.Generic_expression_library;
-using GALDALOR.BRIX.Domain_specific_languages.Output_elements;
-using GALDALOR.BRIX.Domain_specific_languages.Tabular_rules_language;
-using GALDALOR.BRIX.Rules.Attributes;
-using GALDALOR.Common.QuantityCheck;
-using GALDALOR.Nauticus.Hull.GlobalULSComponent.HGUltimateStrength;
-using GALDALOR.Nauticus.Hull.CsisModel.Domain_specific_languages.Generated_datatype_library;
-using GALDALOR.Nauticus.Hull.CsisModel.Domain_specific_languages.Generated_function_library;
-using GALDALOR.Nauticus.Hull.CsisModel.Domain_specific_languages.Generated_relation_library;
-using GALDALOR.Nauticus.Hull.CsisModel.Domain_specific_languages.Generic_expression_library;
-using GALDALOR.Nauticus.Hull.CsisModel.Domain_specific_languages.Interfaces;
-using GALDALOR.Nauticus.Hull.CsisModel.Domain_specific_languages.Predefined_datatype_library;
-using GALDALOR.Nauticus.Hull.CsisModel.Domain_specific_languages.Predefined_function_library;
-using GALDALOR.Nauticus.Hull.CsisModel.Domain_specific_languages.Predefined_relation_library;
-using GALDALOR.Nauticus.Hull.CsisModel.Domain_specific_languages.RuleInterfaces;
-using GALDALOR.Nauticus.Hull.CsisModel.Domain_specific_languages.Rules_language;
-using GALDALOR.Nauticus.Hull.HullModel.HullDomainAbstraction.CoordinateSystem;
 
 
 
@@ -24,13 +6,16 @@ namespace Scripting
 {
     public partial class AllRuleBases
     {
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// Runtime services handle for the rule engine. It is never assigned in this file and has
         /// no initializer, so it stays null until other code sets it.
         /// </summary>
         private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
+#endif
         //Flags to check if the tab is Executed
         public Boolean TableDamageExtentCollision_Tablerule_Executed = false;
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// Each flag is a public, writable field that starts false. Nothing in this file sets one
         /// to true or back to false, so any "already run" state is kept only by whatever code
@@ -39,7 +24,9 @@ namespace Scripting
         public Boolean TableHSR_CorrAddTable_Tablerule_Executed = false;
         public Boolean TableHSR_CorrosionMinCorrosion_Tablerule_Executed = false;
         public Boolean TableHSR_Ch8_Sec5_F_Long_Tablerule_Executed = false;
+#endif
         public Boolean TableCH5_Sec2_PartialSafetyFactors_Tablerule_Executed = false;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// The LCF, LCF_Jul2018, LCF_Jan2017 and LCFFatigue table flags are separate fields.
         /// Setting one has no effect on the others, so each variant is tracked on its own.
@@ -145,6 +132,7 @@ namespace Scripting
         public Boolean HSR_TotalCorrosionAddition_GetMax_TC_Executed = false;
         public Boolean HSR_TotalCorrosionAddition_GetAppliedCorrAddForStiffener_OK_Executed = false;
         public Boolean HSR_TotalCorrosionAddition_GetAppliedCorrAdd_OK_Executed = false;
+#endif
         /// <summary>
         /// Flags for the load-end shortening curve methods, one per method in that rule group.
         /// </summary>
@@ -185,6 +173,7 @@ namespace Scripting
         public Boolean IncrementalIterative_Ch5_Sec3_3_3_ElementStrain_Executed = false;
         public Boolean IncrementalIterative_Ch5_Sec3_3_3_AngleHardCornerLimit_OK_Executed = false;
         public Boolean IncrementalIterative_Ch5_Sec3_3_3_HardCornerElementExtentFactor_OK_Executed = false;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean StrengthCarachteristics_Ch5_Sec1_EquivalentDeckLineMembersAboveDeckLine_Executed = false;
         public Boolean StrengthCarachteristics_Ch5_Sec1_IsMemberAboveLine_Executed = false;
         public Boolean StrengthCarachteristics_Ch5_Sec1_SectionModulusAtBottom_Executed = false;
@@ -246,6 +235,7 @@ namespace Scripting
         public Boolean HSR_Ch8_Sc5_BucklingCapacity_Sigma_Cx_OKUltimateBucklingStresses_Executed = false;
         public Boolean HSR_Ch8_Sc5_BucklingCapacity_Sigma_Cy_OKUltimateBucklingStresses_Executed = false;
         public Boolean HSR_Ch8_Sc5_BucklingCapacity_CurvedPlateInteractionFormula_OK_Executed = false;
+#endif
         /// <summary>
         /// Flags for the ultimate strength criteria and safety factor methods.
         /// </summary>
@@ -256,6 +246,7 @@ namespace Scripting
         public Boolean HullGirderUltimateStrength_Ch5_Sec2_SafetyFactorMaterialGeometricPrediction_OK_Executed = false;
         public Boolean HullGirderUltimateStrength_Ch5_Sec2_CH5_Sec2_PartialSafetyFactors_OK_Executed = false;
         public Boolean HullGirderUltimateStrength_Ch5_Sec2_SafetyFactorWideContainerShips_OK_Executed = false;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// Hull girder load flags. Condition checks such as IsSaggingCondition and
         /// IsNotHarbourCondition each have their own field, even where one is the negation of
@@ -1009,10 +1000,12 @@ namespace Scripting
         public Boolean HSR_Ch3_Sc7_StructuralIdealisation_EquivalentBulbDimensions_OK_Executed = false;
         public Boolean HSR_Ch3_Sc7_StructuralIdealisation_Alpha_OK_Executed = false;
         public Boolean HSR_Ch3_Sc7_StructuralIdealisation_P_TrvStiffener_OKPressureTransverseStiffener_Executed = false;
+#endif
         public Boolean HullGirderUltimateStrength_Ch5_Sec2_Residual_HGBendingMomentCriteria_OK_Executed = false;
         public Boolean HullGirderUltimateStrength_Ch5_Sec2_Residual_UltimateBendingLoads_OK_Executed = false;
         public Boolean HullGirderUltimateStrength_Ch5_Sec2_DamageExtentGrounding_OK_Executed = false;
         public Boolean HullGirderUltimateStrength_Ch5_Sec2_NeutralAxisCoefficient_OK_Executed = false;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch6_Sc8_Superstructure_T_Net_Min_Superstructure_Deck_OKMinNetThicknessOfDecksOfSuperstructures_Executed = false;
         public Boolean HSR_Ch6_Sc8_Superstructure_T_Net_Min_Superstructure_End_OKMinNetThicknessOfEndBulkheadOfSuperstructures_Executed = false;
         public Boolean HSR_Ch6_Sc8_Superstructure_Dll_OK_Executed = false;
@@ -1157,5 +1150,6 @@ namespace Scripting
         public Boolean LoadCalculationFactors_FTL_LC_OK_Executed = false;
         public Boolean LoadCalculationFactors_FBL_OK_Executed = false;
         private static AllRuleBases _instance = null;
+#endif
     }
 }

@@ -1,13 +1,10 @@
-using GALDALOR.BRIX.Rules.Basics.Commons;
-using Allegro.TaskExecution.Authoring;
-using Allegro.Core.Base;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.Exceptions;
 
 namespace Scripting
 {
 	public partial class AllRuleBases
 	{
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.2.cs
 		public AllRuleBases() {}
 		/// <summary>
 		/// The instance is created on first access and reused afterwards.
@@ -17,7 +14,9 @@ namespace Scripting
 				if (_instance == null) { _instance = new AllRuleBases();} return _instance;
 			}
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.2.cs
 		/// <summary>
 		/// When this is null, the tables still compute but skip all predicate logging.
 		/// </summary>
@@ -29,6 +28,7 @@ namespace Scripting
 				this.rts = value;
 			}
 		}
+#endif
 		
 		/// <summary>
 		/// Every compartment type gets a value. Ballast tanks, ore cargo tanks and the lower part
@@ -103,6 +103,7 @@ namespace Scripting
 			return result;
 		}
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.2.cs
 		/// <summary>
 		/// Each odd LC from 1 to 21 negates every coefficient of the even LC before it. Editing one
 		/// case without its partner breaks that pairing. LC -1 returns true with all zeros, and any
@@ -517,7 +518,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
 		/// <summary>
 		/// Covers LC 0, 1, 4 to 17 and -1. LC 2, 3 and 18 to 21 fall to the final else and return
 		/// false with zero outputs. The odd-negates-even pairing holds here as well.
@@ -835,7 +838,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
 		/// <summary>
 		/// Returns b, which equals 1 at x/L = 0.45 and grows with the square of the distance from
 		/// it. Points at or above 0.45 get a weight of 1.5.
@@ -898,7 +903,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
 		/// <summary>
 		/// Returns cf, which is 1 from x/L = 0.2 onward and rises linearly toward the low end, with
 		/// x/L held at no less than 0.1. The two parts meet at 0.2, so cf is continuous there.
@@ -961,7 +968,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
 		/// <summary>
 		/// Defined only for LC 10 to 13. The sign of y swaps which formula a pair uses, so LC 10/11
 		/// with y &gt;= 0 match LC 12/13 with y &lt; 0. y = 0 counts as the y &gt;= 0 side.
@@ -1044,5 +1053,6 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 	}
 }

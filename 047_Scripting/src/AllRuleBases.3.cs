@@ -8,6 +8,7 @@ namespace Scripting
 
     public partial class AllRuleBases
     {
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
         /// <summary>
         /// Vertical factor for load cases 18 to 21 (0x12 to 0x15). The side of y picks which pair
         /// gets the larger coefficients. Returns true only for those cases and a non-NaN y;
@@ -108,7 +109,9 @@ namespace Scripting
             }
             return flag;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
         /// <summary>
         /// Vertical factor for load cases 14 to 17 (0x10 and 0x11 are 16 and 17). It mirrors across
         /// y = 0 in the same way as fyz_OSA_OK. Any other LC returns false with fyz 0.
@@ -194,7 +197,9 @@ namespace Scripting
             }
             return flag;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
         /// <summary>
         /// Fatigue vertical factor for load cases 10 to 13, driven by fyb1. It uses the same
         /// mirroring across y = 0 as the other fyz rules.
@@ -278,7 +283,9 @@ namespace Scripting
             }
             return flag;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
         /// <summary>
         /// Fatigue vertical factor for load cases 14 to 17. It has the same shape as fyz_OST_OK but
         /// different coefficients, and both sides carry an fyb term.
@@ -361,7 +368,9 @@ namespace Scripting
             }
             return flag;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
         /// <summary>
         /// Side wave pressure for load cases 10 to 13. At or below the draught, the even cases use
         /// +PBSP and the odd cases use -PBSP. Above the draught all four cases share one linear
@@ -507,7 +516,9 @@ namespace Scripting
             }
             return flag;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
         /// <summary>
         /// Side wave pressure for load cases 6 to 9. The sign pattern and bands are the same as in
         /// pW_BSP_OK, with PBSR as the case pressure.
@@ -634,7 +645,9 @@ namespace Scripting
             }
             return flag;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
         /// <summary>
         /// Side wave pressure for load cases 4 and 5. The sign pattern is the reverse of pW_BSP_OK:
         /// the even case takes -PFS and the odd case takes +PFS.
@@ -724,7 +737,9 @@ namespace Scripting
             }
             return flag;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
         /// <summary>
         /// Side wave pressure for load cases 2 and 3, with case 2 taking -PHS and case 3 taking
         /// +PHS. The bands are the same as in pW_BSP_OK.
@@ -813,7 +828,9 @@ namespace Scripting
             }
             return flag;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
         /// <summary>
         /// Side wave pressure for load cases 0 and 1. It uses the same sign pattern and PHS input
         /// as pW_HSA_OK, but for different case numbers.
@@ -902,7 +919,9 @@ namespace Scripting
             }
             return flag;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
         /// <summary>
         /// Side wave pressure for load cases 18 to 21. Cases 18 and 20 use +POSA and cases 19 and
         /// 21 use -POSA.
@@ -1031,7 +1050,9 @@ namespace Scripting
             }
             return flag;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
         /// <summary>
         /// Side wave pressure for load cases 14 to 17. Cases 14 and 16 use +POST and cases 15 and
         /// 17 use -POST.
@@ -1158,7 +1179,9 @@ namespace Scripting
             }
             return flag;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
         /// <summary>
         /// Fatigue form of pW_BSP_OK. The case pressure and the band below the draught are
         /// unchanged. Above the draught the band is twice as tall with half the gradient, so both
@@ -1289,7 +1312,9 @@ namespace Scripting
             }
             return flag;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
         /// <summary>
         /// Fatigue form of pW_BSR_OK for load cases 6 to 9. It uses the doubled band and halved
         /// gradient of pWFatigue_BSP_OK.
@@ -1416,7 +1441,9 @@ namespace Scripting
             }
             return flag;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
         /// <summary>
         /// Fatigue form of pW_FSM_OK for load cases 4 and 5. The even case keeps the negated PFS at
         /// or below the draught.
@@ -1505,5 +1532,6 @@ namespace Scripting
             }
             return flag;
         }
+#endif
     }
 }

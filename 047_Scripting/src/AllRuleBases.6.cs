@@ -1,7 +1,3 @@
-using Allegro.Runtime.Scripting;
-using BrixLibrary.RuleLibraryTypes;
-using BrixLibrary.Rules.Internal;
-using GALDALOR.Brix.Units;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using System;
@@ -121,6 +117,7 @@ public partial class AllRuleBases
         return ret;
     }
     
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.13.cs
     /// <summary>
     /// Load combination factors for one fatigue load case in the Jan2018 table. LC 0, 1, 4 to 17
     /// and -1 set the thirteen factors and return true. LC 2, 3 and any other value return false
@@ -905,5 +902,6 @@ public partial class AllRuleBases
         if (needLog) rts.ExitPredicate(new string[]{"CWV","CQW","CWH","CWT","CXS","CXP","CXG","CYS","CYR","CYG","CZH","CZR","CZP"}, new object[]{CWV,CQW,CWH,CWT,CXS,CXP,CXG,CYS,CYR,CYG,CZH,CZR,CZP});
         return ret;
     }
+#endif
 }
 }

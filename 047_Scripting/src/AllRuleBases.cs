@@ -2,11 +2,13 @@ using GALDALOR.BRIX.Rules.Runtime;
 
 namespace Scripting {
     public partial class AllRuleBases {
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// Private and not assigned in this file, so it holds null until some other member of this
         /// partial class sets it. Anything that reads it before then gets a null reference.
         /// </summary>
         IRuleRuntimeServices rts;
+#endif
         /// <summary>
         /// A public mutable double that starts at 0.0. Code that reads it before a rule assigns it
         /// gets zero, not an error, so a read that comes too early fails silently. Any instance can
@@ -20,6 +22,7 @@ namespace Scripting {
         /// class clears the flags.
         /// </summary>
         public bool TableCSRHFatigue_TimeInCorrosiveEnvironment_Tablerule_Executed;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// Names ending in _OK_Tablerule_Executed and names ending only in _Tablerule_Executed are
         /// separate fields, even where the stem is the same. Setting one has no effect on the
@@ -76,15 +79,19 @@ namespace Scripting {
         public bool PDmin_OK_Tablerule_Executed;
         public bool ForceFlooded_OK_Tablerule_Executed;
         public bool PressureFlooded_OK_Tablerule_Executed;
+#endif
         public bool TableFatigue_Table2_Tablerule_Executed;
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool TableHSR_CorrAddTable_Tablerule_Executed;
         public bool TableHSR_CorrosionMinCorrosion_Tablerule_Executed;
+#endif
         public bool TableHP2Equivalent_Tablerule_Executed;
         public bool TableConnType_Tablerule_Executed;
         public bool EffSpanTable_Tablerule_Executed;
         public bool TableConnTypeMirrored_Tablerule_Executed;
         public bool TableEffSpanTableMirr_Tablerule_Executed;
         public bool TableKdStressFactorRelDisp_Tablerule_Executed;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool TableHSR_Ch4_Sc6_Table4_FloodedLevel_Tablerule_Executed;
         public bool TableHSR_Ch4_Sc6_Table5_StaticFloodedPressure_Tablerule_Executed;
         public bool TableHSR_Ch4_Sc6_Table7_ResultantPressure_Tablerule_Executed;
@@ -104,14 +111,19 @@ namespace Scripting {
         public bool TableOBBEBEX_Pt3_Ch4_Sec2_LoadCombinationFactorsFatigue_Jan2018_Tablerule_Executed;
         public bool LCF_Jul2018_OK_Tablerule_Executed;
         public bool TableDNVGLS11A_CorrAddTableJul2018_Tablerule_Executed;
+#endif
         public bool TableFatigue_Table2_Jan2018_Tablerule_Executed;
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool TableCh5_Sec1_PermissableHullGirderBendingStress_Tablerule_Executed;
+#endif
         public bool TableS_N_CurvesAir_Tablerule_Executed;
         public bool TableThicknExponent_Tablerule_Executed;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool TableRV5_Pt3_Ch4_Sec6_TestingLoadHeight_July2020_Tablerule_Executed;
         public bool TableRV5_Pt3_Ch4_Sec6_TestingLoadHeight_July2023_Tablerule_Executed;
         public bool TableCorrAddTable_IACS_MELVENIX_Tablerule_Executed;
         public bool TableCorrAddTable_IACS_S11_Tablerule_Executed;
+#endif
         public bool TableS_N_CurvesAir_Jul2024_Tablerule_Executed;
         /// <summary>
         /// From here on, names follow a group_subgroup_rule_Executed pattern. The pattern is only a
@@ -192,6 +204,7 @@ namespace Scripting {
         public bool CSRHFatigue_Evaluation_Ch9Sec3_Ti_OKStressPeriodForLoadCase_BSP_Executed;
         public bool CSRHFatigue_Evaluation_Ch9Sec3_Ti_OKStressPeriodForLoadCase_BSR_Executed;
         public bool CSRHFatigue_Evaluation_Ch9Sec3_Ti_OKStressPeriodForLoadCase_HSMFSM_Executed;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// The symbol flags, such as L, G, T and Pi, are plain bools with nothing linking them to
         /// each other. A true value here does not set any dependent flag further down.
@@ -435,10 +448,15 @@ namespace Scripting {
         public bool HSR_Ch4_Sc3_HullGirderLoads_Fax_WaveShearForce_OKFunctionFaX_Executed;
         public bool HSR_Ch4_Sc3_HullGirderLoads_Ffx_WaveShearForce_OKFunctionFfX_Executed;
         public bool HSR_Ch4_Sc3_HullGirderLoads_Fmx_WaveShearForce_OKFunctionFmX_Executed;
+#endif
         public bool HSR_Ch4_Sc3_HullGirderLoads_Fnlvh_OKNonlinearEffectsHogFatiguehAssessment_Executed;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Fnlvh_OKNonlinearEffectsHogStrengthAssessment_Executed;
+#endif
         public bool HSR_Ch4_Sc3_HullGirderLoads_Fnlvs_OKNonlinearEffectsSagFatigueAssessment_Executed;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Fnlvs_OKNonlinearEffectsSagStrengthAssessment_Executed;
+#endif
         public bool HSR_Ch4_Sc3_HullGirderLoads_Fm_OKWaveVBMDistributionFactor_Executed;
         public bool HSR_Ch4_Sc3_HullGirderLoads_Mwh_Max_OKMaxHorizontalWaveBendingMoment_Executed;
         public bool HSR_Ch4_Sc3_HullGirderLoads_Mwh_Aft_OKAftTorsionalWaveBendingMoment_Executed;
@@ -447,6 +465,7 @@ namespace Scripting {
         public bool HSR_Ch4_Sc3_HullGirderLoads_Ffx_OKFunctionFfX_Executed;
         public bool HSR_Ch4_Sc3_HullGirderLoads_VSFpos_OKWaveShearForce_Executed;
         public bool HSR_Ch4_Sc3_HullGirderLoads_VSFneg_OKWaveShearForce_Executed;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// The load-case factor flags come in LCF and LCFFatigue pairs. Only CWH also has an
         /// LCFStrength flag, so not every group has the same three members.
@@ -471,7 +490,9 @@ namespace Scripting {
         public bool HSR_Ch4_Sc4_LoadCases_CZR_OKLCF_Executed;
         public bool HSR_Ch4_Sc4_LoadCases_CWV_OKLCFFatigue_Executed;
         public bool HSR_Ch4_Sc4_LoadCases_CWV_OKLCF_Executed;
+#endif
         public bool HSR_Ch4_Sc4_LoadCases_CWH_OKLCFStrength_Executed;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc4_LoadCases_CWH_OKLCFFatigue_Executed;
         public bool HSR_Ch4_Sc4_LoadCases_CWH_OKLCF_Executed;
         public bool HSR_Ch4_Sc4_LoadCases_IsAbaftOfAmidships_OK_Executed;
@@ -776,8 +797,10 @@ namespace Scripting {
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKBSR1PBSR1S_Executed;
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKHSM2HSA2FSM2OSA2OST2BSP2_Executed;
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKHSM1HSA1FSM1OSA1OST1BSP1PBSP1S_Executed;
+#endif
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKZGtTLCAndZLt2HwPlusTLCFatigue_Executed;
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKZGt2HwPlusTLCFatigue_Executed;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PWWL_IACS_OK_Executed;
         public bool HSR_Ch4_Sc5_ExternalPressure_Ka3_OSA_Jan2017_OKOSA_Executed;
         public bool HSR_Ch4_Sc5_ExternalPressure_RollAmplitudeForPBSR_OK_Executed;
@@ -977,11 +1000,13 @@ namespace Scripting {
         public bool UtilityMethods_IsInnerBottomPlating_OK_Executed;
         public bool UtilityMethods_IsInnerSidePlate_OK_Executed;
         public bool UtilityMethods_IsSideShellPlating_OK_Executed;
+#endif
         public bool GeometryFunctions_CircularBracket_Executed;
         public bool GeometryFunctions_TriangularBracket_Executed;
         public bool GeometryFunctions_TrippingBracketAndBracket_Executed;
         public bool GeometryFunctions_Name_GetDefaultToeHeight_Executed;
         public bool GeometryFunctions_SoftToe_Executed;
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// The corrosion-addition flags include S11A variants, such as Get_TC1side and
         /// Get_TC1sideS11A, as distinct fields.
@@ -996,10 +1021,12 @@ namespace Scripting {
         public bool HSR_TotalCorrosionAddition_GetAppliedCorrAddForStiffener_OK_Executed;
         public bool HSR_TotalCorrosionAddition_GetAppliedCorrAdd_OK_Executed;
         public bool GetCorrZoneBelowDeck_GetCorrZoneBelowDeck_Executed;
+#endif
         public bool EffectiveBendingSpan_EffBendingSpanDoubleSkin_Executed;
         public bool EffectiveBendingSpan_EffBendingSpanHS1andHS2_Executed;
         public bool EffectiveBendingSpan_GetConnTypeNo_Executed;
         public bool WarpingSpan_GetWarpingSpan_Executed;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_T_Net_Min_Superstructure_Deck_OKMinNetThicknessOfDecksOfSuperstructures_Executed;
         public bool HSR_Ch6_Sc8_Superstructure_T_Net_Min_Superstructure_End_OKMinNetThicknessOfEndBulkheadOfSuperstructures_Executed;
         public bool HSR_Ch6_Sc8_Superstructure_Dll_OK_Executed;
@@ -1061,6 +1088,7 @@ namespace Scripting {
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_FBeta_Hgs_OKHeadingCorrectionFactorForHullGirderStrength_Executed;
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_F_D_St_OK_Executed;
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_F_D_Wt_OK_Executed;
+#endif
         /// <summary>
         /// The relative deflection estimate flags come in With and Without Stringers pairs for both
         /// the static and the dynamic case. That is four independent fields.
@@ -1074,6 +1102,7 @@ namespace Scripting {
         public bool CN30_7_Sec4_RelativeDeflectionSignFactor_Executed;
         public bool CN30_7_Sec4_GetSymmetricLoadCase_Executed;
         public bool CN30_7_Sec4_Ki_OK_Executed;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch3_Sc1_Material_MaterialFactor_K_OK_Executed;
         public bool HSR_Ch3_Sc1_Material_SteelGradeFormYield_Executed;
         public bool HSR_Ch8_Sc3_PrescriptiveBucklingRequirements_Tau_Hg_OKHullGirderShearStress_Executed;
@@ -1084,6 +1113,7 @@ namespace Scripting {
         public bool StrengthCarachteristics_Ch5_Sec1_IsMemberAboveLine_Executed;
         public bool StrengthCarachteristics_Ch5_Sec1_SectionModulusAtBottom_Executed;
         public bool StrengthCarachteristics_Ch5_Sec1_SectionModulusAtDeck_Executed;
+#endif
         /// <summary>
         /// The fatigue strength flags (design life, damage, S-N parameters) are separate from the
         /// log10K2 field above. Setting any of them does not assign log10K2, and assigning log10K2
@@ -1096,6 +1126,7 @@ namespace Scripting {
         public bool CG0129_Sec3_FatigueStrengthRepr_ChangeInSlopeOfSNCurve_Executed;
         public bool CG0129_Sec3_FatigueStrengthRepr_CorrectionFactorFcFEAnalysis_Executed;
         public bool CG0129_Sec3_FatigueStrengthRepr_S_N_ParamsAir_Executed;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// The S11A group names repeat the OBBEBEX_Pt5_Ch2 prefix inside the field name. That doubled
         /// prefix is part of the identifier and must be kept when referring to these fields.
@@ -1118,6 +1149,7 @@ namespace Scripting {
         public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec4_2_4_2_Gamma_Executed;
         public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec4_2_4_2_Perm_Executed;
         public bool OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec4_2_2_Executed;
+#endif
         /// <summary>
         /// The FatiguePlate flags are separate from the CSRHFatigue stiffener flags above,
         /// including ones with similar stems such as HotSpotStressRange.
@@ -1138,6 +1170,7 @@ namespace Scripting {
         public bool MELVENIX_CG0129_AppD_TransversePlateBendingStressAtLongEdgeStatic_OK_Executed;
         public bool MELVENIX_CG0129_AppD_LongitudinalPlateBendingStressAtShortEdgeWave_OK_Executed;
         public bool MELVENIX_CG0129_AppD_LongitudinalPlateBendingStressAtShortEdgeStatic_OK_Executed;
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// The coefficient flags A to E each have seven load-case variants. Lref combines HSM and
         /// FSM into one flag, and F, G and H merge several load cases into one. So the sets are not
@@ -1242,5 +1275,6 @@ namespace Scripting {
         /// process, not one per instance.
         /// </summary>
         static AllRuleBases _instance;
+#endif
     }
 }

@@ -1,5 +1,4 @@
 using GALDALOR.ShipRules.Common;
-using Allegro.RuleObjectModel;
 using Allegro.TaskExecution;
 using GALDALOR.Nauticus.Hull.CrossSection;
 

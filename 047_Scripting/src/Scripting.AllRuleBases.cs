@@ -4,6 +4,7 @@ namespace Scripting;
 
 public partial class AllRuleBases
 {
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.6.cs
     /// <summary>
     /// Minimum design pressure table. The row is picked by xll/Lll against 0.75 and by Lll against
     /// 100. The method returns false only when no row matches.
@@ -140,6 +141,7 @@ public partial class AllRuleBases
         }
         return ret;
     }
+#endif
     /// <summary>
     /// Force from a flooded hold. The formula depends on whether the flood level zF reaches the
     /// cargo top hC + hDB.
@@ -685,6 +687,7 @@ public partial class AllRuleBases
         return ret;
     }
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.2.cs
     /// <summary>
     /// Corrosion addition by compartment type. Only the swash and narrow tank group reads
     /// isLowerPart and isIB3Notation. Only the cargo and deck group reads isUpperSurfaceOfDeck.
@@ -821,7 +824,9 @@ public partial class AllRuleBases
         }
         return ret;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.2.cs
     /// <summary>
     /// Minimum corrosion addition. When thisIsaPlate is false only theStiffener is read, and when
     /// it is true only thePlate is read, so the other may be null. A null in the one that is read
@@ -920,6 +925,7 @@ public partial class AllRuleBases
         }
         return ret;
     }
+#endif
 
     /// <summary>
     /// Flat-bar equivalent of a bulb profile. stiffH must equal one of the listed heights within

@@ -1,31 +1,10 @@
-using GALDALOR.Nauticus.Hull.MessagingSystem;
-using GALDALOR.Nauticus.Hull.MessagingSystem.Message; 
-using GALDALOR.Nauticus.Hull.MessagingSystem.MessagingHandles;
-
-using GALDALOR.Brix.Tools;
 
 
-using GALDALOR.Brix.Rules.Tasks.Common.Commands;
-using GALDALOR.Brix.Rules.Tasks.Common;
-using GALDALOR.Brix.Rules.Tasks.Common.CommandResults;
-using GALDALOR.Nauticus.CommonUtilities;
+
 
 using GALDALOR.BRIX.Rules;
-using GALDALOR.Brix.Rules.Tasks.Common.Enums;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.Core.Results;
-using GALDALOR.BRIX.Rules.Core.Statements.Executables;
-using GALDALOR.BRIX.Rules.Core.Expressions.Basic;
-using GALDALOR.BRIX.Rules.Core.Expressions.Variabled;
-using GALDALOR.BRIX.Rules.Core.Expressions.VariablesPackages.Accessors;
-using GALDALOR.BRIX.Rules.Core.Expressions.Enumerations;
-using GALDALOR.BRIX.Rules.Core.Expressions.Scopings;
-using GALDALOR.BRIX.Rules.Core.Expressions.Operators.Unary;
-using GALDALOR.BRIX.Rules.Core.Expressions.Operators.BooleanOperators;
-using GALDALOR.BRIX.Rules.Core.Expressions.ClassTypes;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.Brix.Rules.Tasks.Common.Models;
-using GALDALOR.Brix.Rules.Tasks.Common.Interfaces;
 
 
 
@@ -33,6 +12,7 @@ namespace Scripting
 {
 	public partial class AllRuleBases
 	{
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		/// <summary>
 		/// Shared state for one test run. The public bool fields below each record whether one rule
 		/// table or formula case has run. This field holds the rule runtime services the
@@ -2007,12 +1987,15 @@ namespace Scripting
 		public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_CylindricalShellsTmin_Executed;
 		public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_DishedEndsTmin_Executed;
 		public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_SphericalShellsTmin_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		/// <summary>
 		/// Static, so one slot is shared by every AllRuleBases object in the process. It is null
 		/// until assigned.
 		/// </summary>
 		private static AllRuleBases _instance;
+#endif
 	}
 
 }

@@ -6,13 +6,25 @@ namespace Scripting
     using System.Linq;
     using System.Reflection;
     using GALDALOR.BRIX.Rules.Runtime;
+    using GALDALOR.BRIX.Rules.Interface;
+    using GALDALOR.BRIX.Rules.Registration;
+    using GALDALOR.BRIX.Rules.Output;
+    using GALDALOR.BRIX.Rules.Message;
+    using GALDALOR.ShipRules.Common.Commands;
+    using GALDALOR.Common.MessageHandler.CustomMessageTarget;
     using GALDALOR.ShipRules.RuleServiceLibrary;
+    using GALDALOR.Nauticus.Hull.PanelRuleInterface;
     using GALDALOR.Nauticus.Hull.Basis;
+    using GALDALOR.Nauticus.Hull.Basis.Core;
     using GALDALOR.Nauticus.Hull.HullModel;
     using GALDALOR.Nauticus.Hull.Model;
     using RuleInterfaces.MELVENIX_RV5;
     using GALDALOR.Nauticus.Hull.CsisModel;
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+    using GALDALOR.Nauticus.Hull.MetaDataModel;
+    using GALDALOR.Nauticus.Hull.CrossSectionComponent;
+    using OBBEBEX.ShipRules.PanelCalcComponent.Data;
+    using GALDALOR.Common.MessageHandler;
     using System.Collections.Concurrent;
     using Allegro;
 

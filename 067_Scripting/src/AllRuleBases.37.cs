@@ -4,6 +4,7 @@ using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using RuleInterfaces.MELVENIX_RV5;
+using OBBEBEX.ShipRules.PanelCalcComponent;
 
 
 namespace Scripting

@@ -1,7 +1,9 @@
 using System;
+using Allegro.Core;
 using Allegro.TaskExecution;
 using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
 using MELVENIX.ShipRules.RuleInterfaces;
+using GALDALOR.Common.MessageHandler;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CsisModel;

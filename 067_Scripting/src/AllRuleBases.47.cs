@@ -1,8 +1,13 @@
 using System;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Anonymous;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using System.Linq;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Basis.Core;
+using GALDALOR.Nauticus.Hull.CoSSeTModel;
+using GALDALOR.Nauticus.Hull.LoadingCondition;
+using GALDALOR.Nauticus.Hull.TargetValueModel;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullModel;

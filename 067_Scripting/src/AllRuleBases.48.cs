@@ -3,7 +3,10 @@ using System.Linq;
 using System.Reflection;
 
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.ShipRules.Common.Applications.HullBasisCommands;
+using GALDALOR.ShipRules.Common.Registry;
 using GALDALOR.Nauticus.Hull.Basis;
+using GALDALOR.ShipRules.Common.Applications;
 using GALDALOR.BRIX.Rules.Runtime;
 
 namespace Scripting

@@ -1,11 +1,14 @@
 using System;
+using GALDALOR.BRIX.Rules.Base.ScriptingSupport;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using RuleInterfaces.MELVENIX_RV5;
+using static GALDALOR.Nauticus.Hull.CsisModel.Enums.EnumStiffenerEndFixity;
 namespace Scripting{
 /// <summary>
 /// Rule base code used in scripted rules

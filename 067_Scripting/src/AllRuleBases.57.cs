@@ -4,13 +4,19 @@ using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 using System.Reflection;
+using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using RuleInterfaces.MELVENIX_RV5;
 using Enums = GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.Model;
+using OBBEBEX;
 using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.DnCollectionProvider;
+using GALDALOR.Nauticus.Hull.Model.Ship;
 using ShipModel = GALDALOR.Nauticus.Hull.Model.Ship;
 using CrossSection = GALDALOR.Nauticus.Hull.CrossSectionComponent;
+using static OBBEBEX.ShipRules.PanelCalcComponent.AnalysisToolInternal.BuckPlateScv;
+using GALDALOR.Nauticus.Hull.Basis.Core;
 namespace Scripting
 {
     public partial class AllRuleBases
@@ -1192,7 +1198,7 @@ namespace Scripting
             return retval;
         }
 
-        public bool C_s_mf_OK(RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet AC, out double C_s)
+        public bool C_s_mf_OK(EnumAcceptanceCriteriaSet AC, out double C_s)
         {
 
             bool retval = false;

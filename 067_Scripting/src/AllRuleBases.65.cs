@@ -2,13 +2,17 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Reflection;
 using System.Resources;
+using GALDALOR.Common.MessageHandler;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using Core = GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.HullModel;
+using GALDALOR.Nauticus.Hull.HullModel.Geometry;
+using GALDALOR.Nauticus.Hull.HullModel.Hierarchy;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.RuleServiceLibrary;
+using OBBEBEX.ShipRules.PanelCalcComponent;
 using RuleInterfaces.MELVENIX_RV5;
 using RulesCommon = GALDALOR.ShipRules.Common;
 

@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.Common;
 using GALDALOR.Nauticus.Hull.Model;
 using RuleInterfaces.MELVENIX_RV5;
 

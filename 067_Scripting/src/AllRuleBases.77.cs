@@ -5,6 +5,7 @@ using GALDALOR.Nauticus.Hull.Model;
 using System.Reflection;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.BRIX.Rules;
+using OBBEBEX.ShipRules.PanelCalcComponent;
 
 namespace Scripting
 {

@@ -9,10 +9,14 @@ namespace Scripting
     using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
     using GALDALOR.ShipRules.RuleServiceLibrary;
+using GalreTo.Utilities;
+    using static RuleInterfaces.MELVENIX_RV5.RuleInterface_MELVENIX_RV5;
+    using GALDALOR.BRIX.Rules.Commands;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
     using GALDALOR.ShipRules.RuleServiceLibrary;
 using MR = GALDALOR.ShipRules.RuleServiceLibrary.ModelReader;
+    using GALDALOR.Common.MessageHandler;
     using MELVENIX_RV5_MODEL = GALDALOR.Nauticus.Hull.HullModel;
     using DNKV = GALDALOR.ShipRules.RuleServiceLibrary.MELVENIXKeyValue;
 using System.Transactions;

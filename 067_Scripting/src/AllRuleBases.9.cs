@@ -13,6 +13,7 @@ using GALDALOR.Nauticus.Hull.Model;
 /// </summary>
 namespace Scripting {
 public partial class AllRuleBases {
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     IRuleRuntimeServices rts;
 public bool TableHSR_Ch4_Sc6_4_Table10_Dunnage_Llp_Tablerule_Executed = false;
 public bool TableHSR_Pt2_Ch1_Sc3_2_Table2_K3_Tablerule_Executed = false;
@@ -24,6 +25,7 @@ public bool TableHSR_Ch4_Sc6_Table6_StaticFloodedForce_Tablerule_Executed = fals
 public bool TableHSR_Ch4_Sc6_Table7_ResultantPressure_Tablerule_Executed = false;
 public bool TableHSR_Ch4_Sc6_Table7_ResultantForce_Tablerule_Executed = false;
 public bool TableRV5_Pt3_Ch4_Sec6_TestingLoadHeight_Tablerule_Executed = false;
+#endif
     
     
 public bool Tbl_Dunnage_Llp(	int n2, int n3,	double Lst,	double Bdun, out double Llp	)
@@ -436,6 +438,7 @@ cond=false;}
 if(f)this.rts.ExitPredicate(new string[]{"d_w", "b_f_gr", "t_f_gr", "b_f_ctr", "h_f_ctr"},new Object[]{d_w, b_f_gr, t_f_gr, b_f_ctr, h_f_ctr});return cond; // tablerule
 }
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.2.cs
 public bool z_F_trvbhd_OK(	bool IsBCLessThan50000dwtAndBFreeboard,	bool bulkDensityLessThan1p78,	bool foremostBhd,	double D1,	out        double z_F	)
 { // tablerule
 bool cond=false;if(this.rts!=null)_=this.rts.ExhaustiveEvaluation;bool f = this.rts!=null ? this.rts.ServiceLevel == RuntimeServiceLevel.Application : false; if(f) {rts.EnterPredicate((MethodBase)MethodInfo.GetCurrentMethod(),new string[]{"IsBCLessThan50000dwtAndBFreeboard","bulkDensityLessThan1p78","foremostBhd","D1"},new Object[]{IsBCLessThan50000dwtAndBFreeboard,bulkDensityLessThan1p78,foremostBhd,D1});}
@@ -496,7 +499,9 @@ _FalseLog();
 cond=false;}
 if(f)this.rts.ExitPredicate(new string[]{"z_F"},new Object[]{z_F});return cond; // tablerule
 }
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.2.cs
 public bool P_bf_s_trvbhd_OK(	double z_C ,	double	z_F	,	                double h_DB , double	z,	   double rho_C	,	double rho	,	double K_C_f,	double perm,	    out double	P_bf_s	)
 { // tablerule
 bool cond=false;if(this.rts!=null)_=this.rts.ExhaustiveEvaluation;bool f = this.rts!=null ? this.rts.ServiceLevel == RuntimeServiceLevel.Application : false; if(f) {rts.EnterPredicate((MethodBase)MethodInfo.GetCurrentMethod(),new string[]{"z_C","z_F","h_DB","z","rho_C","rho","K_C_f","perm"},new Object[]{z_C,z_F,h_DB,z,rho_C,rho,K_C_f,perm});}
@@ -546,7 +551,9 @@ _FalseLog();
 cond=false;}
 if(f)this.rts.ExitPredicate(new string[]{"P_bf_s"},new Object[]{P_bf_s});return cond; // tablerule
 }
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.2.cs
 public bool F_bf_s_trvbhd_OK(	double z_C,	double	z_F	,	double s_C	,	double rho_C	,	double rho	,	double K_C_f	,	double P_bf_s_LE	,	                double h_DB	,	                double h_LS	,	            out double  F_bf_s	)
 { // tablerule
 bool cond=false;if(this.rts!=null)_=this.rts.ExhaustiveEvaluation;bool f = this.rts!=null ? this.rts.ServiceLevel == RuntimeServiceLevel.Application : false; if(f) {rts.EnterPredicate((MethodBase)MethodInfo.GetCurrentMethod(),new string[]{"z_C","z_F","s_C","rho_C","rho","K_C_f","P_bf_s_LE","h_DB","h_LS"},new Object[]{z_C,z_F,s_C,rho_C,rho,K_C_f,P_bf_s_LE,h_DB,h_LS});}
@@ -584,7 +591,9 @@ _FalseLog();
 cond=false;}
 if(f)this.rts.ExitPredicate(new string[]{"F_bf_s"},new Object[]{F_bf_s});return cond; // tablerule
 }
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.2.cs
 public bool P_R_trvbhd_OK(	LoadingTypeEnum condition,	double P_bf_s, 	                              double P_bs,	    out double P_R	)
 { // tablerule
 bool cond=false;if(this.rts!=null)_=this.rts.ExhaustiveEvaluation;bool f = this.rts!=null ? this.rts.ServiceLevel == RuntimeServiceLevel.Application : false; if(f) {rts.EnterPredicate((MethodBase)MethodInfo.GetCurrentMethod(),new string[]{"condition","P_bf_s","P_bs"},new Object[]{condition,P_bf_s,P_bs});}
@@ -620,7 +629,9 @@ _FalseLog();
 cond=false;}
 if(f)this.rts.ExitPredicate(new string[]{"P_R"},new Object[]{P_R});return cond; // tablerule
 }
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.2.cs
 public bool F_R_trvbhd_OK(	LoadingTypeEnum condition,	double F_bf_s, 	                double F_bs,	    out double F_R	)
 { // tablerule
 bool cond=false;if(this.rts!=null)_=this.rts.ExhaustiveEvaluation;bool f = this.rts!=null ? this.rts.ServiceLevel == RuntimeServiceLevel.Application : false; if(f) {rts.EnterPredicate((MethodBase)MethodInfo.GetCurrentMethod(),new string[]{"condition","F_bf_s","F_bs"},new Object[]{condition,F_bf_s,F_bs});}
@@ -656,7 +667,9 @@ _FalseLog();
 cond=false;}
 if(f)this.rts.ExitPredicate(new string[]{"F_R"},new Object[]{F_R});return cond; // tablerule
 }
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.2.cs
 public bool z_ST_OK(	double zBulkheadDeck,	DNVRV5CompartmentData compData,	double pressureValveSettingS,	out double	z_ST	)
 { // tablerule
 bool cond=false;if(this.rts!=null)_=this.rts.ExhaustiveEvaluation;bool f = this.rts!=null ? this.rts.ServiceLevel == RuntimeServiceLevel.Application : false; if(f) {rts.EnterPredicate((MethodBase)MethodInfo.GetCurrentMethod(),new string[]{"zBulkheadDeck","compData","pressureValveSettingS"},new Object[]{zBulkheadDeck,compData,pressureValveSettingS});}
@@ -700,5 +713,6 @@ _FalseLog();
 cond=false;}
 if(f)this.rts.ExitPredicate(new string[]{"z_ST"},new Object[]{z_ST});return cond; // tablerule
 }
+#endif
 }
 }

@@ -2,9 +2,21 @@ using System;
 using System.Reflection;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel;
+using GALDALOR.Nauticus.Hull.Basis.Core;
+using GALDALOR.Nauticus.Hull.Helpers;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent.Enums;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.Model.Services.ProPlat;
+using GALDALOR.ShipRules.Common.ModelConnection;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.GenericRules;
+using GALDALOR.BRIX.Rules.HullGenericRules;
+using GALDALOR.BRIX.Rules.Extensions;
+using GALDALOR.BRIX.Rules.Enums;
+using GALDALOR.Nauticus.Hull.ShipRules.PrescriptiveCalcComponent.ClassicalBeamTheory.LinearProgramming;
+using GALDALOR.Nauticus.Hull.ShipRules.PanelCalcComponent;
 using RuleInterfaces.MELVENIX_RV5;
+using static RuleInterfaces.MELVENIX_RV5.RuleHelpers;
 using Comps = GALDALOR.BRIX.Rules.Helpers;
 namespace Scripting
 {

@@ -1,8 +1,4 @@
-using GALDALOR.BRIX.Rules.Common.Definitions;
-using GALDALOR.BRIX.RuleBaseLibrary.Common.Structures;
-using Scripting.Links;
 using System;
-using GALDALOR.ShipRules.Common.Attributes;
 using GALDALOR.ShipRules.Common;
 using RuleInterfaces.MELVENIX_RV5;
 

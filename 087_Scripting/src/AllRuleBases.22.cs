@@ -1,37 +1,4 @@
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.Commands;
-using GALDALOR.MessageHandler;
-using GALDALOR.Nauticus.Hull.Modeling.Basis;
-using GALDALOR.Nauticus.Hull.Modeling;
-using GALDALOR.Nauticus.Hull.Modeling.Hld;
-using GALDALOR.Nauticus.Hull.Modeling.Principle;
-using GALDALOR.Nauticus.Hull.Modeling.Grid;
-using GALDALOR.Nauticus.Hull.Modeling.Section;
-using GALDALOR.Nauticus.Hull.CsisModel.Model;
-using GALDALOR.Nauticus.Hull.CsisModel.Utilities;
-using GALDALOR.Nauticus.Hull.HullConventionManager;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Containers;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Containers.Resistance_Container;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.CsisModel.Extensions;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.CsisModel.HullGrid;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Interfaces;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Patrons;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Utility;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Utility.Helpers;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Utility.HullCsisEntityUtils;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Utility.HullCsisEntityUtils.Helpers;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Utility.HullCsisEntityUtils.Interfaces;
-using GALDALOR.Nauticus.Hull.RuleInterfaces.MELVENIX_RV5;
-using GALDALOR.Nauticus.Hull.RuleInterfaces.MELVENIX_RV5.Containers;
-using GALDALOR.Nauticus.Hull.RuleInterfaces.MELVENIX_RV5.Extensions;
-using GALDALOR.Nauticus.Hull.RuleInterfaces.MELVENIX_RV5.HullCsisInterfaces;
-using GALDALOR.Nauticus.Hull.RuleInterfaces.MELVENIX_RV5.Implementation;
-using GALDALOR.Nauticus.Hull.RuleInterfaces.MELVENIX_RV5.LoadGeneration;
-using GALDALOR.Nauticus.Hull.RuleInterfaces.MELVENIX_RV5.LoadScenarios;
-using GALDALOR.Nauticus.Hull.RuleInterfaces.MELVENIX_RV5.Patrons;
-using GALDALOR.Nauticus.Hull.RuleInterfaces.MELVENIX_RV5.Results;
-using GALDALOR.Nauticus.Hull.RuleInterfaces.MELVENIX_RV5.Tasks;
 
 namespace Scripting
 {
@@ -42,6 +9,7 @@ namespace Scripting
     {
 
         // Fields
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private IRuleRuntimeServices rts;
         /// <summary>
         /// Every flag below is a plain public bool, so it starts as false when an AllRuleBases
@@ -1563,12 +1531,15 @@ namespace Scripting
         public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_CylindricalShellsTmin_Executed;
         public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_DishedEndsTmin_Executed;
         public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_SphericalShellsTmin_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// This is static, so a single reference is shared by every caller in the process. It stays
         /// null until it is assigned. Nothing shown here assigns it or guards concurrent access, so
         /// the flags reached through it are shared state for all users of the instance.
         /// </summary>
         private static AllRuleBases _instance;
+#endif
     }
 }

@@ -1,7 +1,6 @@
 using System;
 
 using Allegro.TaskExecution;
-using Allegro.Core;
 
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
@@ -19,6 +18,7 @@ using FCG = System.Collections.Generic;
 namespace Scripting {
     public partial class AllRuleBases {
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.2.cs
 		/// <summary>
 		/// Maps a load-case index to thirteen combination factors. Only LC 0 to 21 and -1 are
 		/// recognised; any other value leaves every output at zero and returns false. Most factors
@@ -468,7 +468,9 @@ namespace Scripting {
 				rts.ExitPredicate(new string[] { "CWV", "CQW", "CWH", "CWT", "CXS", "CXP", "CXG", "CYS", "CYR", "CYG", "CZH", "CZR", "CZP" }, new object[] { CWV, CQW, CWH, CWT, CXS, CXP, CXG, CYS, CYR, CYG, CZH, CZR, CZP });
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
 		/// <summary>
 		/// Returns b from the relative position x/L. The quadratic term is 1.5 times heavier aft of
 		/// 0.45 than fore of it. For example, x/L = 0.65 and Cb = 0.8 give 1 + 1.5 * (0.2 / 1.0)^2
@@ -514,7 +516,9 @@ namespace Scripting {
 				rts.ExitPredicate(new string[] { "b" }, new object[] { b });
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.2.cs
 		/// <summary>
 		/// Flooded level z_F as a fraction of D1. The fraction drops by 0.05 when the bulk-density
 		/// flag is true and by 0.1 for a bulkhead that is not the foremost. The set with the first
@@ -607,7 +611,9 @@ namespace Scripting {
 				rts.ExitPredicate(new string[] { "z_F" }, new object[] { z_F });
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.2.cs
 		/// <summary>
 		/// Static flooded pressure at height z, using g = 9.81. The outer branch depends on whether
 		/// the cargo top z_C lies above or below z_F. If z is below h_DB, or if z_C is below h_DB
@@ -681,7 +687,9 @@ namespace Scripting {
 				rts.ExitPredicate(new string[] { "P_bf_s" }, new object[] { P_bf_s });
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.2.cs
 		/// <summary>
 		/// Resultant force on the bulkhead. Only the two longitudinal-bulkhead directions are
 		/// handled; any other enum value leaves F_R at 0 and returns false. For pushing, F_bf_s =
@@ -725,7 +733,9 @@ namespace Scripting {
 				rts.ExitPredicate(new string[] { "F_R" }, new object[] { F_R });
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.2.cs
 		/// <summary>
 		/// Testing load height. Branches are tried in order and the first match wins, so a side
 		/// tank is decided before the valve checks. MaxZ is divided by 1000 while TopOfAirPipe and
@@ -788,5 +798,6 @@ namespace Scripting {
 				rts.ExitPredicate(new string[] { "z_ST" }, new object[] { z_ST });
 			return result;
 		}
+#endif
     }
 }

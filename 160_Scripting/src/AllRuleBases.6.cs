@@ -5,6 +5,7 @@ namespace Scripting
 {
 	public partial class AllRuleBases
 	{
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
 		/// <summary>
 		/// Table check for pW in load cases 2 and 3 only; any other LC returns false with pW = 0.
 		/// Between TLC and TLC+hW pressure falls linearly from PWWL, and above that it is zero.
@@ -80,7 +81,9 @@ namespace Scripting
 			}
 			return returnValue;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
 		/// <summary>
 		/// Same three z bands as pW_HSA_OK but keyed on load cases 0 and 1; the minus-PHS floor
 		/// belongs to LC 0 and the plus-PHS floor to LC 1.
@@ -145,7 +148,9 @@ namespace Scripting
 			}
 			return returnValue;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
 		/// <summary>
 		/// Covers load cases 18 to 21 only; the band above TLC+hW always gives pW = 0.
 		/// </summary>
@@ -225,7 +230,9 @@ namespace Scripting
 			}
 			return returnValue;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
 		public bool pW_OST_OK(int LC, double z, double TLC, double hW, double POST, double rho, double g, double PWWL, out double pW)
 		{
 			bool returnValue = false;
@@ -302,6 +309,7 @@ namespace Scripting
 			}
 			return returnValue;
 		}
+#endif
 
 		public bool pDmin_OK(double xll, double Lll, double a, bool isFEA, out double pDmin)
 		{
@@ -382,6 +390,7 @@ namespace Scripting
 			return returnValue;
 		}
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
 		private bool fyz_BSP_OK(int LC, double y, double z, double Tlc, double fyb1, out double fyz)
 		{
 			bool returnValue = false;
@@ -456,7 +465,9 @@ namespace Scripting
 			}
 			return returnValue;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
 		private bool fyz_OSA_OK(int LC, double y, double z, double Tlc, double fyb, out double fyz)
 		{
 			bool returnValue = false;
@@ -527,7 +538,9 @@ namespace Scripting
 			}
 			return returnValue;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
 		private bool fyz_OST_OK(int LC, double y, double z, double Tlc, double fyb, out double fyz)
 		{
 			bool returnValue = false;
@@ -600,7 +613,9 @@ namespace Scripting
 			}
 			return returnValue;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
 		private bool fyzFatigue_BSP_OK(int LC, double y, double z, double Tlc, double fyb1, out double fyz)
 		{
 			bool returnValue = false;
@@ -673,7 +688,9 @@ namespace Scripting
 			}
 			return returnValue;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
 		private bool fyzFatigue_OST_OK(int LC, double y, double z, double Tlc, double fyb, out double fyz)
 		{
 			bool returnValue = false;
@@ -746,7 +763,9 @@ namespace Scripting
 			}
 			return returnValue;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
 		private bool ka_FSM_OK(int LC, double fxl, double fyb, double fT, double Cb, out double ka)
 		{
 			bool returnValue = false;
@@ -824,7 +843,9 @@ namespace Scripting
 			}
 			return returnValue;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
 		private bool ka_HSA_OK(int LC, double fxl, double fyb, double fT, double Cb, out double ka)
 		{
 			bool returnValue = false;
@@ -901,7 +922,9 @@ namespace Scripting
 			}
 			return returnValue;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
 		/// <summary>
 		/// Same formulas as ka_HSA_OK, keyed on load cases 0 and 1 instead of 2 and 3.
 		/// </summary>
@@ -975,7 +998,9 @@ namespace Scripting
 			}
 			return returnValue;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
 		public bool ka_OSA_OK(int LC, double y, double fxl, double fyb, double fT, double ka1, double ka2, out double ka)
 		{
 			bool returnValue = false;
@@ -1162,5 +1187,6 @@ namespace Scripting
 			}
 			return returnValue;
 		}
+#endif
 	}
 }

@@ -5,14 +5,9 @@ using System.Xml.XPath;
 using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.Services;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.Common;
-using GALDALOR.Common.MessageHandler;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullModel;
-using GALDALOR.Nauticus.Hull.HullModel.Shell.MaterialPropertyComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.ShipRules.RuleServiceLibrary;
@@ -22,6 +17,7 @@ namespace Scripting
     public partial class AllRuleBases
     {
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
         /// <summary>
         /// Older edition of the load combination factor table. It accepts LC 0, 1, 4 to 17 and -1.
         /// LC 2, 3 and 18 and above are not in this table, so they fail like any other unlisted
@@ -366,6 +362,7 @@ namespace Scripting
             if (runtimelog) this.rts.ExitPredicate(new string[] { "CWV", "CQW", "CWH", "CWT", "CXS", "CXP", "CXG", "CYS", "CYR", "CYG", "CZH", "CZR", "CZP" }, new dynamic[] { CWV, CQW, CWH, CWT, CXS, CXP, CXG, CYS, CYR, CYG, CZH, CZR, CZP });
             return _result_of_rule;
         }
+#endif
 
         /// <summary>
         /// Jan 2017 edition of the load combination factor table. It accepts LC 0 to 21 and -1.

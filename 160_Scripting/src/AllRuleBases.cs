@@ -1,37 +1,18 @@
 using GALDALOR.BRIX.Rules.Runtime;
 using Allegro.TaskExecution;
-using GALDALOR.BRIX.Rules.Tasks.Common;
-using GALDALOR.BRIX.Rules.Tasks.Common.ParameterArguments;
-using GALDALOR.BRIX.Rules.Runtime.InstanceModel;
-using Allegro.Core.Services.ConsoleArgLexer;
-using MELVENIX.Rules.Interfaces;
-using GALDALOR.BRIX.RuleBase.RuleFQN;
-using GALDALOR.BRIX.Rules.Tasks.Common.Results;
-using GALDALOR.MessageHandler;
-using GALDALOR.BRIX.Rules.Runtime.Result;
-using GALDALOR.Rules.Interfaces;
-using GALDALOR.BRIX.Rules.Tasks.Dom.Results.ScatteredMLStorage;
 using System.Collections.Concurrent;
-using GALDALOR.BRIX.Rules.Tasks.Common.Commands;
-using GALDALOR.BRIX.Rules.Tasks.Dom.ModelBase;
-using GALDALOR.BRIX.Rules.Runtime.Dom.Results.ScatteredMLStorage;
-using MELVENIX.ShipRules.Interfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.HullModel;
 using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
-using GALDALOR.Nauticus.PrescriptiveModel;
-using GALDALOR.Nauticus.HullCalcComponent;
-using GALDALOR.Nauticus.ModelBaseLib;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using OBBEBEX.ShipRules.Interfaces.Common;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using OBBEBEX.ShipRules.PanelCalcComponent;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 
 
 namespace Scripting
 {
     public partial class AllRuleBases
     {
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// This is the runtime services handle for this object. As a reference field it is null
         /// until assigned, so any member that dereferences it depends on that assignment having
@@ -1185,5 +1166,6 @@ namespace Scripting
         /// keeps its value until something assigns it again.
         /// </summary>
         private static AllRuleBases _instance;
+#endif
     }
 }
