@@ -130,7 +130,10 @@ namespace RuleInterfaces.MELVENIX_RV5
         LRFD_moderate,
         ASD,
         ReversedBending,
-        OperationInTransitStowedPos
+        OperationInTransitStowedPos,
+        CSR_UpperResponseLimit,
+        CSR_IACS_Recommended_UR,
+        CSR_finestructure
     }
 
     public enum EnumAssessmentMethod
@@ -205,7 +208,10 @@ namespace RuleInterfaces.MELVENIX_RV5
     {
         Undefined = 0,
         DeckAndBottom = 1,
-        BulkheadsAndSide = 2
+        BulkheadsAndSide = 2,
+        // 067 RV5 rule base
+        AntiTripBracket = 3,
+        NonAntiTripBracket = 4
     }
 
     public enum EnumPSMLocation
@@ -433,7 +439,12 @@ namespace RuleInterfaces.MELVENIX_RV5
         STRENGTH_DECK,
         OTHER_EXTERNAL,
         NON_EXPOSED_OR_INTERNAL,
-        OTHER_INTERNAL
+        OTHER_INTERNAL,
+        StiffenedPanelAtDeckWeather,
+        StiffenedPanelAtDeckInnerAndLowerDecks,
+        StiffenedPanelLongitudinallyFramed,
+        StiffenedPanelTransverselyFramedWithCrossTies,
+        DoubleBottom
     }
 
     public enum EnumPressureActingOn
