@@ -1,0 +1,99 @@
+// Stand-in for the hull application's workspace model and service (GALDALOR.Commons.Plugin.Model.PluginWorkspace,
+// GALDALOR.Commons.Plugin.Service.WorkspaceService): plain holders of the open workspace and its items.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+
+namespace GALDALOR.Commons.Plugin.Model
+{
+    /// <summary>An item of a workspace (a part, an analysis...).</summary>
+    public partial interface IWorkspaceItem
+    {
+        string Name { get; }
+    }
+
+    public partial interface IWorkspace
+    {
+        string VesselId { get; set; }
+
+        string FileName { get; set; }
+
+        string RelativePath { get; set; }
+    }
+
+    /// <summary>Selection of the workspace.</summary>
+    public partial class SelectionContext
+    {
+        public object Selected { get; set; }
+
+        public List<object> SelectedObjects { get; } = new List<object>();
+    }
+
+    /// <summary>The open workspace: its items, the current item, selection and messages.</summary>
+    public partial class PluginWorkspace : IWorkspace
+    {
+        private static PluginWorkspace _current;
+
+        public PluginWorkspace()
+        {
+            _current = this;
+        }
+
+        public static string ActiveProgramName { get; set; }
+
+        public static bool ShowSystemErrors { get; set; }
+
+        public static bool AreComponentsLoaded { get; private set; }
+
+        public static PluginWorkspace CurrentInstance() => _current;
+
+        public static void SetComponentsLoaded() => AreComponentsLoaded = true;
+
+        public ObservableCollection<IWorkspaceItem> Children { get; } = new ObservableCollection<IWorkspaceItem>();
+
+        public IWorkspaceItem CurrentItem { get; set; }
+
+        public SelectionContext SelectionContext { get; } = new SelectionContext();
+
+        public string VesselId { get; set; }
+
+        public string FileName { get; set; }
+
+        public string RelativePath { get; set; } = string.Empty;
+    }
+
+    /// <summary>Observable base of the plug-in models: the model core's.</summary>
+    public abstract partial class Observable : GALDALOR.Commons.ModelCore.Observable
+    {
+    }
+}
+
+namespace GALDALOR.Commons.Plugin.Service
+{
+    using GALDALOR.Commons.Plugin.Model;
+
+    public partial interface IWorkspaceService
+    {
+        IWorkspace CurrentWorkspace { get; set; }
+    }
+
+}
+
+namespace GALDALOR.Commons.Plugin.Service.Services
+{
+    using GALDALOR.Commons.Plugin.Model;
+
+    /// <summary>Holds the current workspace; Save runs the custom save action when one is set.</summary>
+    public partial class WorkspaceService : IWorkspaceService
+    {
+        public static string VesselsDirectoryName { get; set; } = "Vessels";
+
+        public static bool SaveGeometryAndGraphics { get; set; }
+
+        public IWorkspace CurrentWorkspace { get; set; }
+
+        public Action CustomSaveAction { get; set; }
+
+        public void Save() => CustomSaveAction?.Invoke();
+    }
+}

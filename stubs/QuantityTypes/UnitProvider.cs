@@ -1,0 +1,52 @@
+// Stand-in for QuantityTypes (UnitProvider, Length): a unit registry keyed by quantity type.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+
+namespace QuantityTypes
+{
+    /// <summary>Length in metres.</summary>
+    public partial struct Length
+    {
+        public Length(double metres)
+        {
+            Value = metres;
+        }
+
+        public double Value { get; }
+
+        /// <summary>Units of length, by symbol: factor to metres.</summary>
+        public static readonly IReadOnlyDictionary<string, double> Units = new Dictionary<string, double>
+        {
+            ["m"] = 1.0,
+            ["mm"] = 0.001,
+            ["cm"] = 0.01,
+            ["km"] = 1000.0,
+        };
+    }
+
+    /// <summary>Known units of the registered quantity types, parsed with one culture.</summary>
+    public partial class UnitProvider
+    {
+        private readonly Dictionary<Type, IReadOnlyDictionary<string, double>> _units = new Dictionary<Type, IReadOnlyDictionary<string, double>>();
+
+        public UnitProvider(CultureInfo culture)
+        {
+            Culture = culture;
+        }
+
+        public static UnitProvider Default { get; set; } = new UnitProvider(CultureInfo.InvariantCulture);
+
+        public CultureInfo Culture { get; }
+
+        /// <summary>Registers the units a quantity type lists in its static Units field.</summary>
+        public void RegisterUnits(Type quantityType)
+        {
+            var field = quantityType.GetField("Units");
+            if (field?.GetValue(null) is IReadOnlyDictionary<string, double> units)
+                _units[quantityType] = units;
+        }
+
+        public bool IsRegistered(Type quantityType) => _units.ContainsKey(quantityType);
+    }
+}
