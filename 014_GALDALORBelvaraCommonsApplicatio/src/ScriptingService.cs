@@ -13,7 +13,7 @@ using GALDALOR.Commons.ModelCore;
 
 namespace GALDALOR.Belvara.Commons.ApplicationCore
 {
-	public class ScriptingService : IScriptingService
+	public partial class ScriptingService : IScriptingService
 	{
 		public ScriptingService(IScriptableQuantityProvider quantityProvider)
 		{
@@ -95,7 +95,7 @@ namespace GALDALOR.Belvara.Commons.ApplicationCore
 				if (onStatementExecuted != null) expression.NotifyOnStatementExecuted((s, l, p) => onStatementExecuted(s, l, p));
 
 				if (!command.EndsWith("\n")) command += "\n";
-				expression.Parse(command);
+				expression.Parse(ConvertBeforeExecution(command));
 
 				return expression.Evaluate(context);
 			}

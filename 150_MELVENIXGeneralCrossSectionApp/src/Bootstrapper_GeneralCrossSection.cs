@@ -23,6 +23,8 @@ using GALDALOR.Nauticus.GeneralCrossSection.Plugin.ViewModels;
 using GALDALOR.Nauticus.GeneralCrossSection.Plugin.Commands;
 using GALDALOR.Nauticus.GlobalGeometryAndRoomsService;
 using GALDALOR.Belvara.Commons.ApplicationCore;
+using GALDALOR.Belvara.Commons.PresentationCore;
+using GALDALOR.Belvara.Commons.Workbench.UI;
 using OBBEBEX.One.Graphics;
 using Console = System.Console;
 
@@ -46,6 +48,7 @@ using System.IO;
 using System.Globalization;
 using System.Windows;
 using System.Threading.Tasks;
+using OBBEBEX.Sigma.Scripting.Core;
 
 using OBBEBEX.One.Graphics.Desktop.C3DC;
 

@@ -61,7 +61,7 @@ namespace MELVENIX.GeneralCrossSectionApp
                 try
                 {
                     Version version = null;
-                    String versionNumber = GeneralCrossSectionApplicationMenuPlugin.ApplicationMenuPlugin.GetVersionText(ref version);
+                    String versionNumber = GeneralCrossSectionApplicationMenuPlugin.ApplicationMenuPlugin.GetVersionText(out version);
                     MainStatusBar.Content = versionNumber;
 
                     // Any minor version below 31 paints the status bar red. For example, 2.30

@@ -39,14 +39,22 @@ namespace QuantityTypes
 
         public CultureInfo Culture { get; }
 
+        internal void Register(Type quantityType, IReadOnlyDictionary<string, double> units) => _units[quantityType] = units;
+
+        public bool IsRegistered(Type quantityType) => _units.ContainsKey(quantityType);
+    }
+}
+
+namespace QuantityTypes
+{
+    public static partial class UnitProviderExtensions
+    {
         /// <summary>Registers the units a quantity type lists in its static Units field.</summary>
-        public void RegisterUnits(Type quantityType)
+        public static void RegisterUnits(this UnitProvider provider, Type quantityType)
         {
             var field = quantityType.GetField("Units");
             if (field?.GetValue(null) is IReadOnlyDictionary<string, double> units)
-                _units[quantityType] = units;
+                provider.Register(quantityType, units);
         }
-
-        public bool IsRegistered(Type quantityType) => _units.ContainsKey(quantityType);
     }
 }

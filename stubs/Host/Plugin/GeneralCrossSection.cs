@@ -30,6 +30,8 @@ namespace GALDALOR.Nauticus.GeneralCrossSection.Plugin.Commands
 
     public static partial class GeneralCrossSectionCommands
     {
+        public static bool KeepOnlyOneGeneralCrossSectionInWorkspace { get; set; }
+
         public static GeneralCrossSectionPart NewGeneralCrossSection(string name)
         {
             var part = new GeneralCrossSectionPart { Name = name };
@@ -51,6 +53,9 @@ namespace GALDALOR.Nauticus.GeneralCrossSection.Plugin.Commands
         {
             var workspace = PluginWorkspace.CurrentInstance();
             if (workspace == null) return;
+            if (KeepOnlyOneGeneralCrossSectionInWorkspace)
+                foreach (var old in System.Linq.Enumerable.ToList(System.Linq.Enumerable.OfType<GeneralCrossSectionPart>(workspace.Children)))
+                    workspace.Children.Remove(old);
             workspace.Children.Add(part);
             workspace.CurrentItem = part;
         }

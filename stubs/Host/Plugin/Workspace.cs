@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.IO;
 
 namespace GALDALOR.Commons.Plugin.Model
 {
@@ -10,6 +11,12 @@ namespace GALDALOR.Commons.Plugin.Model
     public partial interface IWorkspaceItem
     {
         string Name { get; }
+    }
+
+    /// <summary>A workspace item whose name is set when it is created.</summary>
+    public partial interface INamedConcept : IWorkspaceItem
+    {
+        new string Name { get; set; }
     }
 
     public partial interface IWorkspace
@@ -60,6 +67,10 @@ namespace GALDALOR.Commons.Plugin.Model
         public string FileName { get; set; }
 
         public string RelativePath { get; set; } = string.Empty;
+
+        public bool SkipJournalFile { get; set; }
+
+        public List<GALDALOR.Common.Message> MessageLog { get; } = new List<GALDALOR.Common.Message>();
     }
 
     /// <summary>Observable base of the plug-in models: the model core's.</summary>
@@ -93,6 +104,25 @@ namespace GALDALOR.Commons.Plugin.Service.Services
         public IWorkspace CurrentWorkspace { get; set; }
 
         public Action CustomSaveAction { get; set; }
+
+        public bool UseStorageService { get; set; } = true;
+
+        /// <summary>Opens a new workspace for the vessel.</summary>
+        public PluginWorkspace Create(string name, string vesselId)
+        {
+            var workspace = new PluginWorkspace { FileName = name, VesselId = vesselId, RelativePath = Path.Combine(VesselsDirectoryName, vesselId) };
+            CurrentWorkspace = workspace;
+            return workspace;
+        }
+
+        /// <summary>Creates a concept and adds it to the workspace's items.</summary>
+        public T CreateConcept<T>(IWorkspace workspace, string name) where T : IWorkspaceItem, new()
+        {
+            var concept = new T();
+            if (concept is INamedConcept named) named.Name = name;
+            (workspace as PluginWorkspace)?.Children.Add(concept);
+            return concept;
+        }
 
         public void Save() => CustomSaveAction?.Invoke();
     }

@@ -1,0 +1,30 @@
+// Stand-in for the hull application's plug-in container controls (GALDALOR.Commons.Plugin.Container.UserControls)
+// and the General Cross Section plug-in's properties view: plain WPF controls.
+using System.Threading.Tasks;
+using System.Windows.Controls;
+
+namespace GALDALOR.Commons.Plugin.Container.UserControls
+{
+    /// <summary>The property panel: shows the content it is given.</summary>
+    public partial class PropertiesControl : UserControl
+    {
+    }
+
+    /// <summary>The host's main docking view: the place of the ribbon and the docked views.</summary>
+    public partial class MainDockingViewControl : UserControl
+    {
+        public void LoadWindowLayout()
+        {
+        }
+
+        public Task StoreWindowLayout() => Task.CompletedTask;
+    }
+}
+
+namespace GALDALOR.Nauticus.GeneralCrossSection.Plugin.UserControls
+{
+    /// <summary>The section properties panel of the General Cross Section plug-in.</summary>
+    public partial class GeneralCrossSectionProperties : UserControl
+    {
+    }
+}
