@@ -36,12 +36,6 @@ namespace GALDALOR.Nauticus.FrameTable.Plugin.Model
         }
     }
 
-    /// <summary>Frame-number notation in scripts: "#12" becomes "Fr(12)".</summary>
-    public static partial class FrameExpression
-    {
-        public static string ConvertHashToFr(string script) =>
-            script == null ? null : Regex.Replace(script, @"#(-?\d+(\.\d+)?)", "Fr($1)");
-    }
 }
 
 namespace GALDALOR.Nauticus.FrameTable.Plugin.Commands
@@ -109,6 +103,13 @@ namespace GALDALOR.Nauticus.Scantlings.Plugin.ColorPlot.ViewModel
 
 namespace GALDALOR.Brix.Scripting
 {
+    /// <summary>Frame-number notation in scripts: "#12" becomes "Fr(12)".</summary>
+    public static partial class FrameExpression
+    {
+        public static string ConvertHashToFr(string script) =>
+            script == null ? null : Regex.Replace(script, @"#(-?\d+(\.\d+)?)", "Fr($1)");
+    }
+
     /// <summary>Quantities in scripts as plain numbers.</summary>
     public partial class ScriptableQuantityProvider : OBBEBEX.Sigma.Scripting.Core.IScriptableQuantityProvider
     {

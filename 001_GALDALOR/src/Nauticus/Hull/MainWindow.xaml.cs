@@ -304,7 +304,7 @@ public partial class MainWindow : IUserControl
                 {
                     // UseShellExecute lets the shell open the folder in Explorer instead of trying
                     // to run it as a program.
-                    Process.Start(new ProcessStartInfo { FileName = fullPath, UseShellExecute = true });
+                    System.Diagnostics.Process.Start(new ProcessStartInfo { FileName = fullPath, UseShellExecute = true });
                 }
             }
         }

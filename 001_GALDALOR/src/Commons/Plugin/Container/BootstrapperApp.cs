@@ -24,6 +24,9 @@ using GALDALOR.Nauticus.Hull.ApplicationMenu.Service;
 using GALDALOR.Nauticus.RuleCalculations;
 using GALDALOR.Nauticus.Scantlings.Plugin.ColorPlot.ViewModel;
 using GALDALOR.Belvara.Commons.ApplicationCore;
+using GALDALOR.Belvara.Commons.PresentationCore;
+using GALDALOR.Belvara.Commons.Workbench.UI;
+using OBBEBEX.Sigma.Scripting.Core;
 using System;
 using System.Linq;
 using OBBEBEX.Nauticus.DataFlow;
@@ -51,7 +54,7 @@ namespace GALDALOR.Commons.Plugin.Container
             // registration of the same interface takes precedence over the defaults listed here.
             Container.RegisterTypeIfMissing<IUndoRedoService, Service.NauticusHullUndoRedoService>();
             Container.RegisterTypeIfMissing<IScriptBuilder, JavaScriptBuilder>();
-            Container.RegisterTypeIfMissing<IScriptingService, Service.ScriptingService>();
+            Container.RegisterTypeIfMissing<IScriptingService, ScriptingService>();
             Container.RegisterTypeIfMissing<IScriptableQuantityProvider, ScriptableQuantityProvider>();
             Container.RegisterTypeIfMissing<IJournalService, JournalService>();
             Container.RegisterTypeIfMissing<IEventAggregator, EventAggregator>();
