@@ -9,12 +9,20 @@ namespace ActiproSoftware.Windows.Controls.Editors
     public partial class PartEditBoxBase<T> : TextBox where T : struct
     {
         public static readonly DependencyProperty ValueProperty =
-            DependencyProperty.Register(nameof(Value), typeof(T?), typeof(PartEditBoxBase<T>));
+            DependencyProperty.Register(nameof(Value), typeof(T?), typeof(PartEditBoxBase<T>),
+                new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault,
+                    (d, e) => ((PartEditBoxBase<T>)d).OnValueChanged((T?)e.OldValue, (T?)e.NewValue)));
 
         public T? Value
         {
             get => (T?)GetValue(ValueProperty);
             set => SetValue(ValueProperty, value);
+        }
+
+        /// <summary>Shows the new value as text.</summary>
+        protected virtual void OnValueChanged(T? oldValue, T? newValue)
+        {
+            Text = newValue?.ToString() ?? string.Empty;
         }
     }
 
