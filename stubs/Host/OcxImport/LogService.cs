@@ -5,22 +5,9 @@ using log4net;
 
 namespace GALDALOR.Commons.Plugin.Service
 {
-    public static class LogService
+    public static partial class LogService
     {
         public static ILog Log { get; } = LogManager.GetLogger(typeof(LogService));
-
-        public static void InfoMessage(string category, string message, bool doWriteConsole = true, bool doWriteToLogFile = true)
-        {
-            if (doWriteConsole)
-                Console.WriteLine(message);
-            if (doWriteToLogFile)
-                Log.Info($"{category}: {message}");
-        }
-
-        public static void WarningMessage(string category, string message)
-        {
-            Log.Warn($"{category}: {message}");
-        }
 
         public static void ErrorMessage(string category, string message, Exception exception = null)
         {
@@ -31,7 +18,7 @@ namespace GALDALOR.Commons.Plugin.Service
 
 namespace GALDALOR.Commons.Plugin.Service.Model
 {
-    public static class Constants
+    public static partial class Constants
     {
         public const string LogServiceImportCategory = "Import";
     }

@@ -8,7 +8,7 @@ using GALDALOR.Commons.Plugin.Interfaces;
 
 namespace GALDALOR.Commons.Plugin.Interfaces
 {
-    public interface IGeometryAsyncService
+    public partial interface IGeometryAsyncService
     {
         void Initialize();
         void WaitForPatchMeshingToFinish();
@@ -18,7 +18,7 @@ namespace GALDALOR.Commons.Plugin.Interfaces
 
 namespace GALDALOR.Commons.SurfaceGeometry.Services
 {
-    public class GeometryAsyncService : IGeometryAsyncService
+    public partial class GeometryAsyncService : IGeometryAsyncService
     {
         private readonly object _lock = new object();
         private readonly List<Task> _meshingTasks = new List<Task>();
