@@ -1,4 +1,3 @@
-using MELVENIX.Nauticus.Hull.HullModel;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 

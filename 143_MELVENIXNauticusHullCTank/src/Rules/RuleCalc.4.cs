@@ -1,14 +1,8 @@
 using System.Windows;
 using System.Windows.Media;
 using MELVENIX.Nauticus.Hull.CTank.ViewModels;
-using GALDALOR.Nauticus.Hull.Basis.Ship;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.Nauticus.Hull.Rules;
-using RuleParameters = GALDALOR.ShipRules.Common.RuleParameters;
-using GALDALOR.Nauticus.Hull.Common;
-using MELVENIX.Nauticus.Hull.CTank.Model;
-using GALDALOR.Nauticus.Hull.Basis.Core;
 using MELVENIX.Nauticus.Hull.Entitlement;
 
 namespace MELVENIX.Nauticus.Hull.CTank.Rules

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Media;
 
 using MELVENIX.Nauticus.Hull.CTank.ViewModels;
-using GALDALOR.ShipRules.MELVENIX_RV5.Commands;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules;
@@ -13,11 +12,6 @@ namespace MELVENIX.Nauticus.Hull.CTank.Rules
 {
     public partial class RuleCalc
     {
-        public static RuleInprocClient RuleClient
-        {
-            get; private set;
-        }
-
         /// <summary>
         /// Inputs are forwarded unchanged to the rule service. Returns false and leaves tmin at 0
         /// when no client is set, so callers must check the result before using tmin.

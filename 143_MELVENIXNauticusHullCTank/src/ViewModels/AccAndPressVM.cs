@@ -1,12 +1,6 @@
-using ActiproSoftware.Windows.Media;
 using MELVENIX.Nauticus.Hull.CTank.Models;
 using MELVENIX.Nauticus.Hull.CTank.Rules;
 using MELVENIX.Nauticus.Hull.CTank.Views;
-using GALDALOR.Nauticus.Hull.Basis.Core.Interfaces;
-using GALDALOR.Nauticus.Hull.Basis.Core.Models.Uom;
-using GALDALOR.Nauticus.Hull.Basis.UserControls;
-using GALDALOR.Nauticus.Hull.BasisWpf.WpfControls;
-using GALDALOR.ShipRules.MELVENIX_RV5.Commands.Tanktest;
 using Microsoft.Win32;
 using System;
 using System.Collections.ObjectModel;
@@ -17,7 +11,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using System.Xml.Serialization;
-using TypeC_Tank.Services;
 
 namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
 {

@@ -1,7 +1,5 @@
-using MELVENIX.Nauticus.Hull.CTank.Properties;
 using MELVENIX.Nauticus.Hull.CTank.Rules;
 using GALDALOR.Nauticus.Hull.Basis;
-using GALDALOR.Nauticus.Hull.Basis.WpfControls.Utilities;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using System;
 using System.Collections.ObjectModel;

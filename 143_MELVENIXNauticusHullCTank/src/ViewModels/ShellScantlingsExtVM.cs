@@ -2,9 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Xml.Serialization;
 
-using GALDALOR.Nauticus.Hull.Basis.WpfControls.ViewModels;
-using MELVENIX.Nauticus.Loc.CsisModel.IntCsis;
-using GALDALOR.Nauticus.Hull.Basis.Core;
 using MELVENIX.Nauticus.Hull.CTank.Rules;
 
 using System.Windows.Media;

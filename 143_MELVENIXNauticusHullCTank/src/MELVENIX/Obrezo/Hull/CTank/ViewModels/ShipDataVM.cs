@@ -5,10 +5,10 @@ using System.Windows.Media;
 using System.Windows.Input;
 using System.Xml.Serialization;
 using Microsoft.Win32;
-using GALDALOR.Obrezo.Hull.CsisModel;
-using MELVENIX.Obrezo.Hull.CTank.Rules;
+using GALDALOR.Nauticus.Hull.CsisModel;
+using MELVENIX.Nauticus.Hull.CTank.Rules;
 
-namespace MELVENIX.Obrezo.Hull.CTank.ViewModels
+namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
 {
     public class ShipDataVM : BaseVM
     {      
