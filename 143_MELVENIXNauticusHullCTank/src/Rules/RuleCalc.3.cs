@@ -1,3 +1,4 @@
+using MELVENIX.Nauticus.Hull.CTank.Model;
 using MELVENIX.Nauticus.Hull.CTank.ViewModels;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.ShipRules.Common;

@@ -1,6 +1,7 @@
 using System.Windows;
 using System.Windows.Media;
 using MELVENIX.Nauticus.Hull.CTank.ViewModels;
+using MELVENIX.Nauticus.Hull.CTank.Model;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.ShipRules.Common;
 using MELVENIX.Nauticus.Hull.Entitlement;

@@ -65,6 +65,8 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
             return true;
         }
 
+        protected bool SetProperty<T>(ref T storage, T value, bool trackChanges, [CallerMemberName] string propertyName = "") => this.SetProperty(ref storage, value, propertyName, trackChanges);
+
     }//End of Class
 
 }//End of Namespace

@@ -258,7 +258,7 @@ namespace GALDALOR.Nauticus.Hull.Model
 
     /// <summary>A DNV RV5 loading condition of the ship.</summary>
     [Serializable]
-    public class DNVRV5LoadingCondition
+    public partial class DNVRV5LoadingCondition
     {
     }
 }

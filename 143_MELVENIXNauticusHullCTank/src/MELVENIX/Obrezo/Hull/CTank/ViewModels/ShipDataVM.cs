@@ -110,8 +110,7 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
                 if (!shipData.CVesselShipDataAttr.IsmVNull()) { this.V = shipData.CVesselShipDataAttr.mV; }
 
                 // The success message is added only after every present value has been assigned.
-                FlowMessages.Instance.Add("Ship data imported from " + file,
-                    color: Brushes.Green, backcolor: null, bringIntoView: null, onNextLine: null);
+                FlowMessages.Instance.Add("Ship data imported from " + file, Brushes.Green);
             }
             catch(Exception ex)
             {
