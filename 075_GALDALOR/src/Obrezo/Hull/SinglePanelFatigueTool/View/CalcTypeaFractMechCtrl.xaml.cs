@@ -4,15 +4,15 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using System.Windows.Media.Media3D;
 
-using GALDALOR.Obrezo.Hull.Basis.Core;
-using GALDALOR.Obrezo.Hull.Basis.WpfControls;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.ViewModel;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel.Run;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel.External.FEF;
+using GALDALOR.Nauticus.Hull.Basis.Core;
+using GALDALOR.Nauticus.Hull.Basis.WpfControls;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Run;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.External.FEF;
 using GALDALOR.Common;
 
-namespace GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.View
+namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.View
 {
     public partial class CalcTypeaFractMechCtrl : UserControl
     {

@@ -6,16 +6,16 @@ using System.Windows.Threading;
 using System.Windows.Media.Media3D;
 using System.Linq;
 
-using GALDALOR.Obrezo.Hull.Basis.Core;
-using GALDALOR.Obrezo.Hull.Basis.WpfControls;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.ViewModel;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel.Run;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel.External.FEF;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel.Results;
+using GALDALOR.Nauticus.Hull.Basis.Core;
+using GALDALOR.Nauticus.Hull.Basis.WpfControls;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Run;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.External.FEF;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Results;
 using GALDALOR.Common;
 
-namespace GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.View
+namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.View
 {
     /// <summary>
     /// Delivers view for the highcycle fatigue calculation type of the OBBEBEX calc model

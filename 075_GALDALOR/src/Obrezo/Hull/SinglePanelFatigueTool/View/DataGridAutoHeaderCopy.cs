@@ -1,9 +1,9 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel.External;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.External;
 
-namespace GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.View
+namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.View
 {
     /// <summary>
     /// DataGrid that copies with headers, but drops the header row when only part of the columns is

@@ -7,7 +7,7 @@ using System.ComponentModel;
 
 using GALDALOR.Common;
 
-namespace GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.View
+namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.View
 {
     /// <summary>
     /// Delivers view for messages

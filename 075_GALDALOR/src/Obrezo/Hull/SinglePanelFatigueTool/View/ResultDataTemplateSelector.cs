@@ -1,9 +1,9 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.ViewModel;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel;
 
-namespace GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.View
+namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.View
 {
     /// <summary>
     /// Chooses the low cycle result template only for the OBBEBEX high cycle view model when the

@@ -2,12 +2,12 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel.Results;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.ViewModel;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Results;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel;
 using GALDALOR.Common.ErrorHandling;
 using GALDALOR.Common;
 
-namespace GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.View
+namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.View
 {
     /// <summary>
     /// Delivers view for results for a crack propagation calculation type.

@@ -2,7 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 
-namespace GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.View;
+namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.View;
 
 /// <summary>
 /// Interaction logic for ResultViewFractMech.xaml

@@ -3,9 +3,9 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Documents;
 using System.Windows.Input;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.ViewModel;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel;
 
-namespace GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.View;
+namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.View;
 
 /// <summary>
 /// Interaction logic for ResultViewOBBEBEX.xaml

@@ -4,11 +4,11 @@ using System.Reflection;
 using System.Text;
 using System.Windows;
 using System.Windows.Input;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.View;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.View;
 using Microsoft.Win32;
 
-namespace GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.ViewModel;
+namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel;
 
 public class CommandsViewModel : ViewModelBase
 {
@@ -351,7 +351,7 @@ public class CommandsViewModel : ViewModelBase
         Log.DebugFormat("{0}", MethodBase.GetCurrentMethod());
         try
         {
-            var aboutWindow = new GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.View.About();
+            var aboutWindow = new GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.View.About();
             aboutWindow.ShowDialog();
         }
         catch (Exception e)

@@ -1,7 +1,7 @@
 using GALDALOR.Common;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel.Enums;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.ModelHelpers;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ModelHelpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,7 +9,7 @@ using System.Text;
 using System.Windows;
 using System.Windows.Input;
 
-namespace GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.ViewModel
+namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel
 {
     /// <summary>
     /// Base for one hot spot's screen. Derived classes must set _hsBase and MainVM in their

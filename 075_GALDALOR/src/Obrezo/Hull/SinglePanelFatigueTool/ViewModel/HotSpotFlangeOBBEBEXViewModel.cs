@@ -1,8 +1,8 @@
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.ModelHelpers;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ModelHelpers;
 using System.Collections.Generic;
 
-namespace GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.ViewModel
+namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel
 {
     /// <summary>
     /// Cruciform flange hot spot screen with the Kp choice table. Low-cycle and no-result-file

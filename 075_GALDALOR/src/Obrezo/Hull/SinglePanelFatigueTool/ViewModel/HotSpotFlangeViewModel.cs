@@ -1,7 +1,7 @@
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.ModelHelpers;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ModelHelpers;
 
-namespace GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.ViewModel
+namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel
 {
     /// <summary>
     /// Cruciform flange hot spot screen without a Kp table; it offers t2 thickness instead of ta,

@@ -1,10 +1,10 @@
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel.Enums;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.ModelHelpers;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ModelHelpers;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.ViewModel
+namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel
 {
     /// <summary>
     /// Free edge hot spot screen with a variable element count and a choice of S-N curve.

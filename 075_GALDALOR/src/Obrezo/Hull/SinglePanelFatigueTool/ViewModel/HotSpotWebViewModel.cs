@@ -1,7 +1,7 @@
-namespace GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.ViewModel
+namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel
 {
-	using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel;
-	using GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.ModelHelpers;
+	using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
+	using GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ModelHelpers;
 
     /// <summary>
     /// This view model class represents a UI specific abstraction of HotSpotCruciformWeb model class

@@ -1,6 +1,6 @@
-namespace GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.ViewModel
+namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel
 {
-	using global::GALDALOR.Obrezo.Hull.SinglePanelFatigueModel;
+	using global::GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
 
     /// <summary>
     /// Load Case View Model - used in Load Case window

@@ -1,6 +1,6 @@
-namespace GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.ViewModel
+namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel
 {
-	using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel;
+	using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
 
     /// <summary>
     /// Load Condition View Model - used in Load Condition window
