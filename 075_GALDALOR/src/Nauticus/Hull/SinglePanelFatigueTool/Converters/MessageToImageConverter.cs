@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Media;
-using GALDALOR.Common;
 
 namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.Converters
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums;
-using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.StateMessages;
 
 namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ModelHelpers
 {

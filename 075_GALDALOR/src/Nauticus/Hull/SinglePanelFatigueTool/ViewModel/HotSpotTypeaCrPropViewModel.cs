@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using MELVENIX.Nauticus.Tools.Diagnostics;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ModelHelpers;
 

@@ -1,4 +1,3 @@
-using GALDALOR.Common;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel;
 using System;
 using System.Collections.Generic;

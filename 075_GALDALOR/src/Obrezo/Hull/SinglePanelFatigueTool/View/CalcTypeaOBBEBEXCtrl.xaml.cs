@@ -6,14 +6,9 @@ using System.Windows.Threading;
 using System.Windows.Media.Media3D;
 using System.Linq;
 
-using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.Basis.WpfControls;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
-using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Run;
-using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.External.FEF;
-using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Results;
-using GALDALOR.Common;
 
 namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.View
 {

@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 
-using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.External;
 
 namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.View
 {

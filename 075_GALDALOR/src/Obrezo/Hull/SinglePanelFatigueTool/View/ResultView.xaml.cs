@@ -2,10 +2,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 
-using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Results;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel;
-using GALDALOR.Common.ErrorHandling;
-using GALDALOR.Common;
 
 namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.View
 {
