@@ -24,7 +24,7 @@ namespace GALDALOR.Nauticus.Hull.Model
         public int noDecksAbove07D { get; set; }
     }
 
-    public class DNVRV5CompartmentData
+    public partial class DNVRV5CompartmentData
     {
         public bool IsTank { get; set; }
         public VesselAreaEnum VesselArea { get; set; }
