@@ -13,7 +13,7 @@ namespace MELVENIX.Nauticus.Hull.CTank.Model
         public static void UpdateShipData(double Lrule, double Lpp, double B, double CB, double T, double V)
         {
             theShip.MainDimensions.L = Lrule;
-            theShip.MainDimensions.Lpp = Lpp;
+            theShip.MainDimensions.Lbp = Lpp;
             theShip.MainDimensions.B = B;
             theShip.MainDimensions.Cb = CB;
             theShip.MainDimensions.T = T;

@@ -1,55 +1,68 @@
 // Stand-in for the hull application's CSIS ship data file (GALDALOR.Nauticus.Hull.CsisModel.CsisShipData,
-// ShipData.xml) that the Type C tank tool (143) imports main dimensions from: a plain holder read
-// back from its own XML form.
-using System.IO;
-using System.Xml.Serialization;
+// ShipData.xml) as the Type C tank tool (143) imports main dimensions from it: the file is read into
+// the ship data set, and the principal-data and ship-data rows are read from its tables.
+using System;
+using System.Data;
+using System.Globalization;
 
 namespace GALDALOR.Nauticus.Hull.CsisModel
 {
     public partial class CsisShipData
     {
-        public CVesselPrincipleData CVesselPrincipleDataAttr { get; set; } = new CVesselPrincipleData();
-
-        public CVesselShipData CVesselShipDataAttr { get; set; } = new CVesselShipData();
-
         public void ReadFile(string file)
         {
-            using (var stream = File.OpenRead(file))
-            {
-                var read = (CsisShipData)new XmlSerializer(typeof(CsisShipData)).Deserialize(stream);
-                this.CVesselPrincipleDataAttr = read.CVesselPrincipleDataAttr;
-                this.CVesselShipDataAttr = read.CVesselShipDataAttr;
-            }
+            this.DataSet.ReadXml(file, XmlReadMode.InferSchema);
         }
+
+        public CVesselPrincipleDataRow CVesselPrincipleDataAttr => new CVesselPrincipleDataRow(this.FirstRow("CVesselPrincipleData"));
+
+        public CVesselShipDataRow CVesselShipDataAttr => new CVesselShipDataRow(this.FirstRow("CVesselShipData"));
+
+        private DataRow FirstRow(string table)
+            => this.DataSet.Tables.Contains(table) && this.DataSet.Tables[table].Rows.Count > 0 ? this.DataSet.Tables[table].Rows[0] : null;
     }
 
-    public class CVesselPrincipleData
+    /// <summary>A row of a CSIS table: a value is null when the row or column is absent or empty.</summary>
+    public abstract class CsisRow
     {
-        public double? Lpp { get; set; }
-        public double? Lrule { get; set; }
-        public double? Lll { get; set; }
-        public double? B { get; set; }
-        public double? Cb { get; set; }
-        public double? T { get; set; }
+        private readonly DataRow row;
 
-        [XmlIgnore] public double mLpp => this.Lpp ?? 0;
-        [XmlIgnore] public double mLrule => this.Lrule ?? 0;
-        [XmlIgnore] public double mLll => this.Lll ?? 0;
-        [XmlIgnore] public double mB => this.B ?? 0;
-        [XmlIgnore] public double mCb => this.Cb ?? 0;
-        [XmlIgnore] public double mT => this.T ?? 0;
+        protected CsisRow(DataRow row)
+        {
+            this.row = row;
+        }
 
-        public bool IsmLppNull() => this.Lpp == null;
-        public bool IsmLllNull() => this.Lll == null;
-        public bool IsmTNull() => this.T == null;
+        protected bool IsNull(string column) => this.row == null || !this.row.Table.Columns.Contains(column) || this.row.IsNull(column);
+
+        protected double Get(string column) => Convert.ToDouble(this.row[column], CultureInfo.InvariantCulture);
     }
 
-    public class CVesselShipData
+    public class CVesselPrincipleDataRow : CsisRow
     {
-        public double? V { get; set; }
+        public CVesselPrincipleDataRow(DataRow row) : base(row)
+        {
+        }
 
-        [XmlIgnore] public double mV => this.V ?? 0;
+        public double mLpp => this.Get("mLpp");
+        public double mLrule => this.Get("mLrule");
+        public double mLll => this.Get("mLll");
+        public double mB => this.Get("mB");
+        public double mCb => this.Get("mCb");
+        public double mT => this.Get("mT");
 
-        public bool IsmVNull() => this.V == null;
+        public bool IsmLppNull() => this.IsNull("mLpp");
+        public bool IsmLllNull() => this.IsNull("mLll");
+        public bool IsmTNull() => this.IsNull("mT");
+    }
+
+    public class CVesselShipDataRow : CsisRow
+    {
+        public CVesselShipDataRow(DataRow row) : base(row)
+        {
+        }
+
+        public double mV => this.Get("mV");
+
+        public bool IsmVNull() => this.IsNull("mV");
     }
 }

@@ -10,8 +10,6 @@ namespace GALDALOR.ShipRules.Common
 {
     public partial class RuleInprocClient
     {
-        public int RuleEdition { get; set; }
-
         public dynamic Rules { get; } = new RuleModelSet();
 
         public dynamic Classes { get; } = new RuleModelSet();
@@ -69,7 +67,7 @@ namespace GALDALOR.ShipRules.Common.Clients
         public static RuleInprocClient GetRuleInprocClient(string ruleBaseFolder, int ruleEdition, string projectFile, string startupScript, string taskModelScript)
         {
             string project = Path.Combine(ruleBaseFolder.Replace('\\', Path.DirectorySeparatorChar), projectFile);
-            return File.Exists(project) ? new RuleInprocClient { RuleEdition = ruleEdition } : null;
+            return File.Exists(project) ? new RuleInprocClient(ruleBaseFolder, ruleEdition) : null;
         }
     }
 }

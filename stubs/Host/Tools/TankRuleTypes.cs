@@ -6,10 +6,6 @@ namespace GALDALOR.Nauticus.Hull.Model
 {
     public partial class MainDimensions
     {
-        public double Lpp { get; set; }
-        public double B { get; set; }
-        public double Cb { get; set; }
-        public double T { get; set; }
         /// <summary>Service speed [knots].</summary>
         public double V { get; set; }
     }
