@@ -105,7 +105,7 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel
     }
 }
 
-namespace GALDALOR
+namespace GALDALOR.Common
 {
     public enum MessageType { Error, Warning, Info }
 

@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Media;
+using GALDALOR.Common;
 
 namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.Converters
 {

@@ -1,3 +1,4 @@
+using GALDALOR.Common;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel;
 using System;
 using System.Collections.Generic;

@@ -11,6 +11,7 @@ using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
 namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.View
 {
     /// <summary>
+using GALDALOR.Common;
     /// Delivers view for the highcycle fatigue calculation type
     /// </summary>
     public partial class CalcTypeaCtrl : UserControl

@@ -10,6 +10,7 @@ using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
 
 namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.View
 {
+using GALDALOR.Common;
     public partial class CalcTypeaFractMechCtrl : UserControl
     {
         /// <summary>

@@ -13,6 +13,7 @@ using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
 namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.View
 {
     /// <summary>
+using GALDALOR.Common;
     /// Delivers view for the highcycle fatigue calculation type of the OBBEBEX calc model
     /// </summary>
     public partial class CalcTypeaOBBEBEXCtrl : UserControl

@@ -11,6 +11,7 @@ using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
 namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.View
 {
     /// <summary>
+using GALDALOR.Common;
     /// Delivers view for the webplate fatigue calculation type of OBBEBEX calc model
     /// </summary>
     public partial class CalcWebOBBEBEXCtrl : UserControl

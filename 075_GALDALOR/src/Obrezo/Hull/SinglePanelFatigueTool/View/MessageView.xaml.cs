@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.ComponentModel;
 
+using GALDALOR.Common;
 
 namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.View
 {

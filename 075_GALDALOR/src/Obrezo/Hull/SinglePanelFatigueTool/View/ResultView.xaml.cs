@@ -4,6 +4,8 @@ using System.Windows.Input;
 
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel;
 
+using GALDALOR.Common;
+
 namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.View
 {
     /// <summary>

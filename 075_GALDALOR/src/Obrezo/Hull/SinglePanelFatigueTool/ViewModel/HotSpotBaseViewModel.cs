@@ -1,3 +1,4 @@
+using GALDALOR.Common;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ModelHelpers;
