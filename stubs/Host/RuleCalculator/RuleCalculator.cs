@@ -51,7 +51,7 @@ namespace GALDALOR.ShipRules.Common
         Application, UnitTest
     }
 
-    public static class Misc
+    public static partial class Misc
     {
         public static EnumMiscProjectRunningType ProjectRunningType { get; set; }
     }
@@ -60,7 +60,7 @@ namespace GALDALOR.ShipRules.Common
 namespace GALDALOR.Nauticus.Hull.Basis
 {
     /// <summary>Folders of the installation and of the vessels.</summary>
-    public static class HullPath
+    public static partial class HullPath
     {
         private static readonly Dictionary<string, string> SpecialVesselFolders = new Dictionary<string, string>();
 
