@@ -97,17 +97,21 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel
         public List<ResultCase> ResultCaseDictionaryLowCycle { get; set; } = new List<ResultCase>();
         [XmlIgnore] public List<string> LoadCaseList { get; private set; } = new List<string>();
 
-        /// <summary>The load case names of the calculation: those of the no-result-file list, or LC1..LC4 with k = 1, 2.</summary>
+        /// <summary>The rules' fatigue load cases LC1..LC8, in order.</summary>
+        private static readonly string[] LoadCaseNames = { "HSM", "FSM", "BSRP", "BSRS", "BSPP", "BSPS", "OSTP", "OSTS" };
+
+        /// <summary>The load case names of the calculation: each rule load case with k = 1, 2, or the hand-entered ones when there is no result file.</summary>
         public void UpdateLoadCaseList()
         {
             LoadCaseList = ResultFileAvailable
-                ? new List<string> { "LC1", "LC2", "LC3", "LC4" }.SelectMany(lc => new[] { GetLoadCaseNameAndk(lc, 1), GetLoadCaseNameAndk(lc, 2) }).ToList()
+                ? LoadCaseNames.SelectMany(name => new[] { name + "-1", name + "-2" }).ToList()
                 : LoadCaseList_NoResultFile.Select(lc => lc.Name).ToList();
         }
 
-        public string GetLoadCaseName(string loadCase) => loadCase;
+        /// <summary>The rule name of load case "LCn" (n = 1..8).</summary>
+        public string GetLoadCaseName(string loadCase) => LoadCaseNames[int.Parse(loadCase.Substring(2)) - 1];
 
-        public string GetLoadCaseNameAndk(string loadCase, int k) => loadCase + "-" + k;
+        public string GetLoadCaseNameAndk(string loadCase, int k) => GetLoadCaseName(loadCase) + "-" + k;
     }
 
     public partial class FEMFatigueLoadCondition
