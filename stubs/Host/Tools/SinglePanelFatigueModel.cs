@@ -381,14 +381,10 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel
 
 namespace GALDALOR.Common
 {
-    public enum MessageType { Error, Warning, Info }
-
-    /// <summary>A message of a calculation: type, text, description, the object it concerns and the exception behind it.</summary>
+    /// <summary>A message of a calculation (type and description: stubs/Host/Plugin/Messages.cs): text, the object it concerns, the exception behind it, its time.</summary>
     public partial class Message
     {
-        public MessageType Type { get; set; }
         public string Text { get; set; }
-        public string Description { get; set; }
         public object ReferenceObject { get; set; }
         public Exception RelatedException { get; set; }
         public DateTime Time { get; set; } = DateTime.Now;
