@@ -4,18 +4,14 @@ using System.Windows.Input;
 using System.Windows.Threading;
 using System.Windows.Media.Media3D;
 
-using GALDALOR.Obrezo.Hull.Basis.Core;
-using GALDALOR.Obrezo.Hull.Basis.WpfControls;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.ViewModel;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel.Run;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel.External.FEF;
-using GALDALOR.Obrezo.Hull.SinglePanelFatigueModel.Results;
-using GALDALOR.Common;
+using GALDALOR.Nauticus.Hull.Basis.WpfControls;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
 
-namespace GALDALOR.Obrezo.Hull.SinglePanelFatigueTool.View
+namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.View
 {
     /// <summary>
+using GALDALOR.Common;
     /// Delivers view for the webplate fatigue calculation type
     /// </summary>
     public partial class CalcWebCtrl : UserControl

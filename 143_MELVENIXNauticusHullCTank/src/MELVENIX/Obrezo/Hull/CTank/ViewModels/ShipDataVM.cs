@@ -5,10 +5,10 @@ using System.Windows.Media;
 using System.Windows.Input;
 using System.Xml.Serialization;
 using Microsoft.Win32;
-using GALDALOR.Obrezo.Hull.CsisModel;
-using MELVENIX.Obrezo.Hull.CTank.Rules;
+using GALDALOR.Nauticus.Hull.CsisModel;
+using MELVENIX.Nauticus.Hull.CTank.Rules;
 
-namespace MELVENIX.Obrezo.Hull.CTank.ViewModels
+namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
 {
     public class ShipDataVM : BaseVM
     {      
@@ -110,8 +110,7 @@ namespace MELVENIX.Obrezo.Hull.CTank.ViewModels
                 if (!shipData.CVesselShipDataAttr.IsmVNull()) { this.V = shipData.CVesselShipDataAttr.mV; }
 
                 // The success message is added only after every present value has been assigned.
-                FlowMessages.Instance.Add("Ship data imported from " + file,
-                    color: Brushes.Green, backcolor: null, bringIntoView: null, onNextLine: null);
+                FlowMessages.Instance.Add("Ship data imported from " + file, Brushes.Green);
             }
             catch(Exception ex)
             {
