@@ -72,12 +72,12 @@ namespace CTasks_GenericDataReport.Source
             context["NHBuild"] = NHBuild;
             context["isHulsChapterRelevant"] = isHulsChapterRelevant;
 
-            ListInt hulsChapterIds;
+            ListInt hulsChapterIds = null;
             TaskGenerateReport.RunLinkCompiled(
                 context, ship, (ListString)null, false,
                 TemplatePath, TemplateFile,
                 ReportPath, ReportFile,
-                out hulsChapterIds, lErrorList, true);
+                ref hulsChapterIds, lErrorList, true);
 
             // Written back so later steps see errors from the report generator, even when an error
             // list was not supplied.

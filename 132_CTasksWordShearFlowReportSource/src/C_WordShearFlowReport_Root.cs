@@ -402,10 +402,10 @@ namespace CTasks_WordShearFlowReport.Source
                 context["reportPath"] = reportPath;
                 context["reportFile"] = reportFile;
 
-                Scripting.ListInt FolderNames_btemp;
+                Scripting.ListInt FolderNames_btemp = null;
  
                 TaskGenerateReport.RunLinkCompiled(context, Ship, null, false, templatePath, templateFile, reportPath, reportFile,
-                                            out FolderNames_btemp, ErrorList);
+                                            ref FolderNames_btemp, ErrorList, true);
                 // The error list is written back so that errors gathered while generating the
                 // report stay in the context for the next frame and for the caller.
                 context["ErrorList"] = ErrorList;

@@ -25,7 +25,7 @@ namespace GALDALOR.ShipRules.Common
     }
 
     /// <summary>An in-process client of a loaded rule base: the row calculations the rule base performs.</summary>
-    public class RuleInprocClient
+    public partial class RuleInprocClient
     {
         public RuleInprocClient(string ruleBase, int ruleEdition)
         {
@@ -60,7 +60,7 @@ namespace GALDALOR.ShipRules.Common
 namespace GALDALOR.Nauticus.Hull.Basis
 {
     /// <summary>Folders of the installation and of the vessels.</summary>
-    public static class HullPath
+    public static partial class HullPath
     {
         private static readonly Dictionary<string, string> SpecialVesselFolders = new Dictionary<string, string>();
 
@@ -117,7 +117,7 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
         }
     }
 
-    public class CsisShipData
+    public partial class CsisShipData
     {
         public ShipDataDS DataSet { get; set; } = new ShipDataDS();
         public CVesselClassNotationsAttr CVesselClassNotationsAttr { get; } = new CVesselClassNotationsAttr();

@@ -14,7 +14,7 @@ using GALDALOR.BRIX.Rules.Tasks;
 namespace GALDALOR.BRIX.Rules.Tasks
 {
     /// <summary>Named values a task reads and writes while it runs.</summary>
-    public class DualRuleTaskExecutionContext
+    public partial class DualRuleTaskExecutionContext
     {
         private readonly Dictionary<string, object> variables = new Dictionary<string, object>();
 
@@ -34,7 +34,7 @@ namespace GALDALOR.BRIX.Rules.Tasks
 namespace Allegro.TaskExecution
 {
     /// <summary>Messages a rule run collects for the user; enumerating it gives the entries.</summary>
-    public class RuleErrorList : IEnumerable<RuleErrorList.Entry>
+    public partial class RuleErrorList : IEnumerable<RuleErrorList.Entry>
     {
         public enum Severity { Information, Warning, Error, Fatal }
 

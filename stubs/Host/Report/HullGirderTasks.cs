@@ -1,0 +1,152 @@
+// Stand-in for the hull application's cross-section model and hull-girder calculation tasks
+// (GALDALOR.Nauticus.Hull.CrossSection, GALDALOR.Nauticus.Hull.HullGirderCalcComponent(.Tasks); absent host):
+// a section of straight plate strakes, and the plain section properties the shear-flow report shows.
+// Each task property names the context value it uses.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Allegro.TaskExecution;
+using GALDALOR.Nauticus.Hull.CrossSection;
+
+namespace GALDALOR.Nauticus.Hull.CrossSection
+{
+    /// <summary>A straight plate strake of the section, ends (Y1,Z1)-(Y2,Z2) [mm], thickness [mm].</summary>
+    public class MPlate
+    {
+        public double Y1 { get; set; }
+        public double Z1 { get; set; }
+        public double Y2 { get; set; }
+        public double Z2 { get; set; }
+        public double Thickness { get; set; }
+        /// <summary>Counts in the hull girder when only efficient material is taken.</summary>
+        public bool IsEfficient { get; set; } = true;
+        public bool IsCutOut { get; set; }
+    }
+
+    /// <summary>Scantlings of the hull at one position.</summary>
+    public class MCrossSection
+    {
+        public double XPos { get; set; }
+        public string Date { get; set; }
+        public string Sign { get; set; }
+        public List<string> DrawingNos { get; } = new List<string>();
+        public List<string> DrawingRevisions { get; } = new List<string>();
+        public List<MPlate> Plates { get; } = new List<MPlate>();
+
+        /// <summary>Hull-girder elements made by CreateHgObjects.</summary>
+        public List<MPlate> HgElements { get; set; }
+        /// <summary>Neutral axis above base [mm] and moment of inertia about it [mm^4].</summary>
+        public double NeutralAxisZ { get; set; }
+        public double Iyy { get; set; }
+        /// <summary>Area factor of the last section-property calculation (corrosion deduction).</summary>
+        public double AreaFactor { get; set; } = 1;
+
+        public string GetDrawingNo(int index) => index < DrawingNos.Count ? DrawingNos[index] : "";
+        public string GetDrawingRevision(int index) => index < DrawingRevisions.Count ? DrawingRevisions[index] : "";
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.HullGirderCalcComponent
+{
+    public enum MEnumEfficiencyType
+    {
+        All, Efficient
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.HullGirderCalcComponent.Tasks
+{
+    /// <summary>Makes the hull-girder elements of the section from its plates.</summary>
+    public class CreateHgObjects
+    {
+        public string CrossSection { get; set; }
+        public string Ship { get; set; }
+
+        public void Execute(IExecutionContext context)
+        {
+            var section = (MCrossSection)context[CrossSection];
+            section.HgElements = section.Plates.Where(p => p.Thickness > 0).ToList();
+        }
+    }
+
+    /// <summary>
+    /// Neutral axis and moment of inertia of the hull-girder elements: efficient ones only when the efficiency
+    /// type says so, cut-outs left out when SubtractCutOuts is true, areas reduced by the corrosion fraction [%].
+    /// </summary>
+    public class CalculateNeutralAxisAndMomentOfInertia
+    {
+        public string CrossSection { get; set; }
+        public string EfficiencyType { get; set; }
+        public string SubtractCutOuts { get; set; }
+        public string CorrosionFractionPercent { get; set; }
+        public string ErrorList { get; set; }
+        public string Ship { get; set; }
+
+        public void Execute(IExecutionContext context)
+        {
+            var section = (MCrossSection)context[CrossSection];
+            var errors = context.HasVariable(ErrorList) ? context[ErrorList] as RuleErrorList : null;
+            bool efficientOnly = context.HasVariable(EfficiencyType) && Equals(context[EfficiencyType], MEnumEfficiencyType.Efficient);
+            bool subtractCutOuts = context.HasVariable(SubtractCutOuts) && Convert.ToBoolean(context[SubtractCutOuts]);
+            double fraction = context.HasVariable(CorrosionFractionPercent) ? Convert.ToDouble(context[CorrosionFractionPercent]) : 0;
+
+            var elements = (section.HgElements ?? new List<MPlate>())
+                .Where(e => (!efficientOnly || e.IsEfficient) && (!subtractCutOuts || !e.IsCutOut)).ToList();
+            section.HgElements = elements;
+            section.AreaFactor = 1 - fraction / 100;
+            double area = elements.Sum(Area) * section.AreaFactor;
+            if (area <= 0)
+            {
+                errors?.AddError("The cross section has no hull-girder elements.", "");
+                return;
+            }
+            double z = elements.Sum(e => Area(e) * (e.Z1 + e.Z2) / 2) * section.AreaFactor / area;
+            double i = elements.Sum(e =>
+            {
+                double a = Area(e), dz = e.Z2 - e.Z1, zc = (e.Z1 + e.Z2) / 2 - z;
+                return a * (zc * zc + dz * dz / 12);
+            }) * section.AreaFactor;
+            section.NeutralAxisZ = z;
+            section.Iyy = i;
+        }
+
+        internal static double Area(MPlate e) => Math.Sqrt(Math.Pow(e.Y2 - e.Y1, 2) + Math.Pow(e.Z2 - e.Z1, 2)) * e.Thickness;
+    }
+
+    /// <summary>
+    /// Section values the shear-flow report shows: neutral axis [m], moment of inertia [m^4], first moment of the
+    /// area above the neutral axis [m^3] and the shear flow per unit shear force there, q/Q = S/I [1/m].
+    /// </summary>
+    public class PrepareShearFlowReport
+    {
+        public string CrossSection { get; set; }
+        public string Ship { get; set; }
+        public string ErrorList { get; set; }
+
+        public void Execute(IExecutionContext context)
+        {
+            var section = (MCrossSection)context[CrossSection];
+            if (section.Iyy <= 0)
+            {
+                (context.HasVariable(ErrorList) ? context[ErrorList] as RuleErrorList : null)?.AddError("Section properties are not calculated.", "");
+                return;
+            }
+            double na = section.NeutralAxisZ, s = 0;
+            foreach (var e in section.HgElements)
+            {
+                // The part of the strake above the neutral axis, by its share of the height.
+                double lo = Math.Min(e.Z1, e.Z2), hi = Math.Max(e.Z1, e.Z2);
+                if (hi <= na)
+                    continue;
+                double share = hi == lo ? 1 : (hi - Math.Max(lo, na)) / (hi - lo);
+                double zc = hi == lo ? hi : (hi + Math.Max(lo, na)) / 2;
+                s += CalculateNeutralAxisAndMomentOfInertia.Area(e) * share * (zc - na);
+            }
+            s *= section.AreaFactor;
+            context["NeutralAxis"] = na / 1e3;
+            context["MomentOfInertia"] = section.Iyy / 1e12;
+            context["FirstMomentAtNA"] = s / 1e9;
+            context["UnitShearFlowAtNA"] = (s / 1e9) / (section.Iyy / 1e12);
+        }
+    }
+}
