@@ -6,6 +6,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.ShipRules.Common;
@@ -51,10 +52,12 @@ namespace GALDALOR.Nauticus.Hull.Basis
 {
     public static partial class HullPath
     {
-        /// <summary>Folder holding the RuleBase folder; callers append relative fragments to it.</summary>
+        /// <summary>Folder holding the RuleBase folder (default: the installation folder).</summary>
         public static string RuleBaseParent { get; set; }
 
-        public static string RuleBaseParentDir() => RuleBaseParent ?? InstallDir();
+        /// <summary>The rule-base parent folder ending in a separator: callers append relative fragments to it.</summary>
+        public static string RuleBaseParentDir()
+            => Path.TrimEndingDirectorySeparator(RuleBaseParent ?? InstallDir()) + Path.DirectorySeparatorChar;
     }
 }
 
