@@ -24,7 +24,7 @@ namespace GALDALOR.ShipRules.Common.Model.MetaData
 
     /// <summary>Column kind code (0..4).</summary>
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
-    public class ColumnType : Attribute
+    public partial class ColumnType : Attribute
     {
         public const int Input = 0;
         public const int STRING = 0;
@@ -60,7 +60,7 @@ namespace GALDALOR.ShipRules.Common.Model.MetaData
 
     /// <summary>Visibility code (0..3).</summary>
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
-    public class ColumnVisible : Attribute
+    public partial class ColumnVisible : Attribute
     {
         public const int Visible = 0;
         public const int Hidden = 1;
