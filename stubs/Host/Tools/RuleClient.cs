@@ -10,7 +10,7 @@ namespace GALDALOR.ShipRules.Common
 {
     public partial class RuleInprocClient
     {
-        public dynamic Rules { get; } = new RuleModelSet();
+        public dynamic Rules { get; set; } = new RuleModelSet();
 
         public dynamic Classes { get; } = new RuleModelSet();
     }
