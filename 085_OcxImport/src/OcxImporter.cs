@@ -10,12 +10,6 @@ using GALDALOR.Commons.SurfaceGeometry;
 using OcxImport.Interfaces;
 using OcxImport.Tools;
 using OcxImport.Tools.cgeoProvider;
-using OcxReader287;
-using OcxReader300;
-using OcxReader310;
-using OcxReader.OcxSchemaReader.ModelStripper;
-using OcxReader300.OcxSchemaReader.ModelStripper;
-using OcxReader310.OcxSchemaReader.ModelStripper;
 using OcxXmlReader;
 using OcxConceptModel.OcxConceptModel.Rudder;
 using OcxConceptModel.OcxConceptModel.Methods;
@@ -63,12 +57,11 @@ public class OcxImporter
         }
         else
         {
-            _ocxReaderFactory = _ocxSchemaVersion switch
-            {
-                OcxSchemaVersion.V31 => new OcxSchemaReaderFactory310(ocxFilePath, OcxLogger),
-                OcxSchemaVersion.V3 => new OcxSchemaReaderFactory300(ocxFilePath, OcxLogger),
-                _ => new OcxSchemaReaderFactory287(ocxFilePath, OcxLogger)
-            };
+            // The Altova readers of schemas 2.8.7, 3.0.0 and 3.1.0 are not built, so every version
+            // is read through the XML reader (as in SchemaReader).
+            importOptions = new OcxImportOptions(false, true, false);
+            _ocxDocumentContainer = new OcxDocumentContainer(_ocxFilePath, OcxLogger, importOptions);
+            _ocxReaderFactory = new OcxXmlReaderFactory(_ocxDocumentContainer, OcxLogger);
         }
 
         DexConverterFactory = dexConverterFactory;
@@ -136,24 +129,9 @@ public class OcxImporter
             // it.
             if (Directory.Exists(Path.GetDirectoryName(ImportOptions.SiInputFilePath)))
             {
-                if (_ocxSchemaVersion == OcxSchemaVersion.V32)
-                {
-                    OcxLogger.LogWarning("Generating SI input for schema 3.2.0 is not implemented.");
-                }
-                else
-                {
-                    // The stripper has to match the schema version of the reader factory it wraps.
-                    IOcxModelStripper modelStripper = _ocxSchemaVersion switch
-                    {
-                        OcxSchemaVersion.V31 => new OcxModelStripper310(_ocxReaderFactory),
-                        OcxSchemaVersion.V3 => new OcxModelStripper300(_ocxReaderFactory),
-                        _ => new OcxModelStripper287(_ocxReaderFactory)
-                    };
-
-                    StructuralPart? structuralPart = Model as StructuralPart;
-                    new CgeoProvider(structuralPart, structuralPart?.ImportedCompartmentsPart,
-                        ImportOptions.SiInputFilePath, _ocxFilePath, Vessel, OcxLogger, modelStripper).Save();
-                }
+                // The model strippers of the Altova readers (2.8.7, 3.0.0, 3.1.0) are not built, and
+                // the XML reader, which now reads every version, has none.
+                OcxLogger.LogWarning("Generating SI input needs the Altova model strippers, which are not built.");
             }
             else
             {
@@ -169,30 +147,14 @@ public class OcxImporter
             GALDALOR.Commons.SurfaceGeometry.Services.GeometryAsyncService.Service?.WaitForPatchMeshingToFinish();
 
             // Use XML validator when XML reader is enabled
-            if (ImportOptions.UseXmlReader || _ocxSchemaVersion == OcxSchemaVersion.V32)
+            // Every version is read through the XML reader (the Altova readers the 2.8.7, 3.0.0 and
+            // 3.1.0 validators walk are not built), so the XML validator checks them all.
             {
                 Import.Tools.OcxImportXmlReaderValidator @validXmle = new(Model, Vessel, _ocxFilePath, _ocxReaderFactory, _ocxDocumentContainer, OcxLogger);
                 @validXmle.Validate();
                 @validXmle.Summarize();
             }
-            else if (_ocxSchemaVersion == OcxSchemaVersion.V31)
-            {
-                Import.Tools.OcxImportValidator310 validator310 = new(Model, Vessel, _ocxFilePath, _ocxReaderFactory, OcxLogger);
-                validator310.Validate();
-                validator310.Summarize();
-            }
-            else if (_ocxSchemaVersion == OcxSchemaVersion.V3)
-            {
-                Import.Tools.OcxImportValidator300 validator300 = new(Model, Vessel, _ocxFilePath, _ocxReaderFactory, OcxLogger);
-                validator300.Validate();
-                validator300.Summarize();
-            }
-            else
-            {
-                Import.Tools.OcxImportValidator287 validator287 = new(Model, Vessel, _ocxFilePath, _ocxReaderFactory, OcxLogger);
-                validator287.Validate();
-                validator287.Summarize();
-            }
+
         }
 
         // Done.
