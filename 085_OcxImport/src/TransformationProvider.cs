@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using OBBEBEX.One.Geometry;
-using GALDALOR.Commons.Model;
 using GALDALOR.Commons.SurfaceGeometry.Model;
 using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.Methods;

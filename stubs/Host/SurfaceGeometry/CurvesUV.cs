@@ -172,7 +172,7 @@ namespace GALDALOR.Commons.SurfaceGeometry.Model
     using OBBEBEX.One.Geometry;
 
     /// <summary>A transformation of the kernel; rows as in OBBEBEX.One.Geometry.Matrix3D.</summary>
-    public class Matrix3DS : Matrix3D
+    public partial class Matrix3DS : Matrix3D
     {
         public Matrix3DS()
         {
