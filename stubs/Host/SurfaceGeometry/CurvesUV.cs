@@ -60,7 +60,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
         /// Points along the curve: arcs and circles through their three points, lines and polylines
         /// through their corners, NURBS evaluated at even parameter steps.
         /// </summary>
-        public List<Point3D> GetPointList3D(int numberOfPoints, bool includeStart, bool includeEnd, bool evenly, double tolerance)
+        public List<Point3D> GetPointList3D(int numberOfPoints, bool includeStart = true, bool includeEnd = true, bool evenly = true, double tolerance = 0.1)
         {
             var points = new List<Point3D>();
             foreach (var definition in Definitions)
