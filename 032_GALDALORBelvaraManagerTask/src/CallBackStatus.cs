@@ -9,7 +9,14 @@ namespace GALDALOR.Belvara.Manager.Task
         /// Success is the first member, so a default(CallBackResult) value also means success.
         /// </summary>
         Success,
-        Failed
+        Failed,
+
+        // The names the Manager's activity versions use for the same two outcomes.
+        Succeeded = Success,
+        Succees = Success,
+        Fail = Failed,
+        Failure = Failed,
+        Error = Failed
     }
 
     /// <summary>
