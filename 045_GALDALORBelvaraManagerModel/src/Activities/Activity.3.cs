@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.Dynamic;
 using System.Runtime.CompilerServices;
 using System.Windows;
@@ -6,7 +7,7 @@ using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Commons.ObservableModel.Scripting;
 using GALDALOR.Commons.ObservableModel.Serialization;
 using GALDALOR.Commons.ObservableModel.UndoRedo;
-using GALDALOR.Commons.Geometry;
+using OBBEBEX.One.Geometry;
 using GALDALOR.Belvara.Manager.Presentation.Core;
 using MethodBoundaryAspect.Fody.Attributes;
 

@@ -1,4 +1,5 @@
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using GALDALOR.BRIX.TaskExecution.TaskProcessing.TaskExecution;
 using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;

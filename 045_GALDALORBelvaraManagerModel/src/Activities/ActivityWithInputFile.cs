@@ -1,4 +1,5 @@
 using System;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using GALDALOR.Commons.ObservableModel;

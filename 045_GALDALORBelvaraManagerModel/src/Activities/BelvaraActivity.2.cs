@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;

@@ -1,4 +1,5 @@
 using System;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -20,7 +21,7 @@ using GALDALOR.Belvara.Manager.Presentation.Core.ReturnCodes;
 using GALDALOR.Belvara.Commons.ExecutionModel.Execution;
 using GALDALOR.Belvara.Commons.ExecutionModel.Execution.Environment;
 using GALDALOR.Belvara.Commons.ExecutionModel.Execution.Scripting;
-using GALDALOR.Commons.Geometry;
+using OBBEBEX.One.Geometry;
 using GALDALOR.Belvara.Manager.Common.Global;
 using GALDALOR.Belvara.Manager.Common.Localization;
 using GALDALOR.Belvara.Manager.Common.Settings;

@@ -1,4 +1,5 @@
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using GALDALOR.Commons.Scripting.AutoCompletion;
 using GALDALOR.Belvara.Manager.BackgroundTask.Job;
 using GALDALOR.Belvara.Manager.Commons.Db;

@@ -1,6 +1,7 @@
 #region Imports
 
 using System;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;

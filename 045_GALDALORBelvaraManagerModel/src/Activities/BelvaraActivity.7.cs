@@ -1,6 +1,7 @@
 #region
 
 using System;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.Text;
 using GALDALOR.Belvara.Manager.Aspect;
 using GALDALOR.Belvara.Manager.Log;

@@ -1,4 +1,5 @@
 using System;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -9,7 +10,7 @@ using CommandLine;
 using GALDALOR.ApplicationVersionManager.Core;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
 using OBBEBEX.Sigma.ApplicationCore;
-using GALDALOR.Commons.Geometry;
+using OBBEBEX.One.Geometry;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Commons.ExecutionModel;
 using GALDALOR.Belvara.Manager.Aspect;

@@ -1,4 +1,5 @@
 using GALDALOR.ApplicationVersionManager.Core;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using GALDALOR.BRIX.ComponentModel;
 using GALDALOR.BRIX.ExecutionModel;
 using GALDALOR.BRIX.Scripting;

@@ -1,4 +1,5 @@
 using GALDALOR.Commons.ObservableModel;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using GALDALOR.Commons.ObservableModel.Utilities;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
 using GALDALOR.Belvara.Manager.Common;

@@ -1,4 +1,5 @@
 using GALDALOR.ApplicationVersionManager.Core;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Manager.Common;

@@ -1,4 +1,5 @@
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using GALDALOR.Belvara.Manager;
 using System.IO;
 using System.Text;

@@ -1,6 +1,7 @@
 namespace GALDALOR.Belvara.Manager.Model.Activities
 {
     using System;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.IO;

@@ -1,7 +1,8 @@
 #region Using Directives
 
 using OBBEBEX.Sigma.ApplicationCore;
-using GALDALOR.Commons.Geometry;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
+using OBBEBEX.One.Geometry;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;

@@ -1,4 +1,5 @@
 using System;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;

@@ -1,5 +1,6 @@
 using System.ComponentModel;
-using GALDALOR.Commons.Geometry;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
+using OBBEBEX.One.Geometry;
 using GALDALOR.Belvara.Commons.ExecutionModel.Helpers;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.ElementDescription;

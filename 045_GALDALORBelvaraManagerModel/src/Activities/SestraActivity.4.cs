@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel.TaskParameters;
 using GALDALOR.Commons.ObservableModel;

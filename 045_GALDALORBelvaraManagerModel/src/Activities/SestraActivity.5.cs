@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.Services;
 using GALDALOR.Belvara.Manager.Model.Utilities;

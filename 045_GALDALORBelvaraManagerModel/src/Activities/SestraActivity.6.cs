@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities

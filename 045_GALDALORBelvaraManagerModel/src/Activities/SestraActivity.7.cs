@@ -1,6 +1,7 @@
 namespace GALDALOR.Belvara.Manager.Model.Activities
 {
   using System.ComponentModel;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
   using System.IO;
   using GALDALOR.Commons.ObservableModel.Attributes;
   using GALDALOR.Belvara.Manager.Conversion;

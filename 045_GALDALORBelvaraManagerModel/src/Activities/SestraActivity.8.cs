@@ -1,4 +1,5 @@
 using CommandLine;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel.ConfigurationModule;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel.ExtensionModule;
 using GALDALOR.Belvara.Manager.Common;

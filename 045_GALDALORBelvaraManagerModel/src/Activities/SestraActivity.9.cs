@@ -1,4 +1,5 @@
 using OBBEBEX.Sigma.ApplicationCore;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Commons.Scripting.AutoCompletion;
 using GALDALOR.Belvara.Commons.ExecutionModel;

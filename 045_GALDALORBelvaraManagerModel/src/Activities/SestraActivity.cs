@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.ComponentModel;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
 using GALDALOR.Commons.ObservableModel;

@@ -1,4 +1,5 @@
 using GALDALOR.Belvara.Manager.Model.Utilities;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,6 +1,6 @@
 using System;
 using System.Text.RegularExpressions;
-using GALDALOR.Commons.Geometry;
+using OBBEBEX.One.Geometry;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Manager.Model.Activities;
 using System.Globalization;

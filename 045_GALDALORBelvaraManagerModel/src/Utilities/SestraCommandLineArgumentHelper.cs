@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.Text;
 using GALDALOR.Belvara.Manager.Model.Activities;
 

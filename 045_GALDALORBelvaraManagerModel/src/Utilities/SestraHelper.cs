@@ -1,4 +1,5 @@
 using MethodBoundaryAspect.Fody.Attributes;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System;
 using System.Collections.Generic;
 using System.IO;

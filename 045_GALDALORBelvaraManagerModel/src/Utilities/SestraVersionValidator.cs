@@ -1,4 +1,5 @@
 using System;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using GALDALOR.Belvara.Manager.Model.Activities;
 using GALDALOR.Commons.ObservableModel;
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using GALDALOR.Commons.Geometry;
+using OBBEBEX.One.Geometry;
 using GALDALOR.Belvara.Manager.Log;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities.InputGenerator

@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Text.RegularExpressions;
-using GALDALOR.Commons.Geometry;
+using OBBEBEX.One.Geometry;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities.InputGenerator
 {

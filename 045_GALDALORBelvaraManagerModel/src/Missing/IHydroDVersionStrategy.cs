@@ -1,0 +1,21 @@
+// Interface extracted from its only implementation, HydroDVersion5Strategy (Activities/Strategy/HydroDVersion5Strategy.cs).
+using System.Runtime.CompilerServices;
+using System.Text;
+using System;
+
+namespace GALDALOR.Belvara.Manager.Model.Activities.Strategy
+{
+    public interface IHydroDVersionStrategy
+    {
+        bool IsMassUnitDropdownEnabled { get; }
+        bool IsLengthUnitDropdownEnabled { get; }
+        bool IsForceUnitDropdownEnabled { get; }
+        bool IsTemperatureUnitDropdownEnabled { get; }
+        string DefaultMassUnit { get; }
+        string DefaultLengthUnit { get; }
+        Force DefaultForceUnit { get; }
+        Temperature DefaultTemperatureUnit { get; }
+        string GenerateCommandFileContent(HydroDActivity activity);
+        string GetCommandLineArgs(bool usePredefined, HydroDActivity hydroDActivity);
+    }
+}
