@@ -1,8 +1,6 @@
 using System;
 using System.ComponentModel;
 using GALDALOR.Belvara.Manager.Common;
-using GALDALOR.Belvara.Manager.Common.Localization;
-using GALDALOR.Belvara.Manager.Resource;
 using ApplicationVersionManagerModel = GALDALOR.ApplicationVersionManager.Core.Model;
 
 namespace GALDALOR.Belvara.Manager.Model

@@ -16,19 +16,19 @@ namespace GALDALOR.Belvara.Manager.Model
         /// The Option help text and the usage text below describe batch differently ("Exit." versus
         /// "Run the job and exit"), so both need editing together.
         /// </summary>
-        [Option("batch", DefaultValue = false,
+        [Option("batch", Default = false,
           Required = false,
           HelpText = "Exit.")]
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model", ApplyToStateMachine = false)]
         public bool Batch { get; set; }
 
-        [Option("new", DefaultValue = false,
+        [Option("new", Default = false,
           Required = false,
           HelpText = "Overwrite the existing job.")]
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model", ApplyToStateMachine = false)]
         public bool New { get; set; }
 
-        [Option("run", DefaultValue = false,
+        [Option("run", Default = false,
           Required = false,
           HelpText = "Run the job.")]
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model", ApplyToStateMachine = false)]
@@ -38,7 +38,7 @@ namespace GALDALOR.Belvara.Manager.Model
         /// Empty string is the default, so an absent /com switch leaves the property empty rather
         /// than null.
         /// </summary>
-        [Option("com", DefaultValue = "",
+        [Option("com", Default = "",
           Required = false,
           HelpText = "Javascript file to be imported.")]
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model", ApplyToStateMachine = false)]
@@ -48,7 +48,7 @@ namespace GALDALOR.Belvara.Manager.Model
         /// Timeout is a long so the whole documented range fits; -1 is the default and means no
         /// timeout.
         /// </summary>
-        [Option("timeout", DefaultValue = (long)-1,
+        [Option("timeout", Default = (long)-1,
           Required = false,
           HelpText = "The range of the allowed number is from -1 to 9,223,372,036,854,775. -1 means no timeout. The default value is -1.")]
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model", ApplyToStateMachine = false)]

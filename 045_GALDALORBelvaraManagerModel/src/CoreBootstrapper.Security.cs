@@ -12,7 +12,6 @@ namespace GALDALOR.Belvara.Manager.Model
     using GALDALOR.Commons.ObservableModel.Serialization;
     using GALDALOR.Commons.ObservableModel.UndoRedo;
     using GALDALOR.Commons.Scripting.AutoCompletion;
-    using GALDALOR.Belvara.Commons.ExecutionModel.Tasks;
     using GALDALOR.Belvara.Manager.Common;
     using GALDALOR.Belvara.Manager.Log;
     using GALDALOR.Belvara.Manager.Model.Activities;

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using Activity = GALDALOR.Belvara.Manager.Model.Activities.Activity;
 using System.IO;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Manager.Common;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using Activity = GALDALOR.Belvara.Manager.Model.Activities.Activity;
 using System.IO;
 using System.Linq;
 using GALDALOR.Commons.ObservableModel;

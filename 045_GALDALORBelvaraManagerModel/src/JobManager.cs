@@ -5,7 +5,6 @@ using System.Linq;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.Activities;
-using GALDALOR.Belvara.Manager.Model.JsEngine;
 using GALDALOR.Belvara.Manager.Model.Utilities;
 using GALDALOR.Belvara.Manager.Presentation.Core;
 using OBBEBEX.Sigma.ApplicationCore;

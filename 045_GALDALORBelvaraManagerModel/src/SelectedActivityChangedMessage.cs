@@ -2,6 +2,7 @@ using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.Activities;
 using MethodBoundaryAspect.Fody.Attributes;
 using System.Diagnostics;
+using Activity = GALDALOR.Belvara.Manager.Model.Activities.Activity;
 using System.Runtime.CompilerServices;
 
 namespace GALDALOR.Belvara.Manager.Model

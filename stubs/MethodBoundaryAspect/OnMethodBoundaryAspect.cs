@@ -8,7 +8,7 @@ namespace MethodBoundaryAspect.Fody.Attributes
     /// regular expressions, which namespaces, types and methods a weaver would apply the aspect to.
     /// </summary>
     [Serializable]
-    [AttributeUsage(AttributeTargets.Assembly | AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Constructor, AllowMultiple = true)]
+    [AttributeUsage(AttributeTargets.Assembly | AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Constructor | AttributeTargets.Event, AllowMultiple = true)]
     public abstract class OnMethodBoundaryAspect : Attribute
     {
         public string NamespaceFilter { get; set; }

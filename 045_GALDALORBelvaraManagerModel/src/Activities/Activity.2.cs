@@ -1,4 +1,3 @@
-using GALDALOR.BRIX.Explorer.Core;
 using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using GALDALOR.BRIX.TaskExecution.TaskProcessing;
 using OBBEBEX.Sigma.ApplicationCore;

@@ -16,10 +16,6 @@ using GALDALOR.Commons.ObservableModel.Serialization;
 
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;
-using GALDALOR.Belvara.Manager.Model.Locks;
-using GALDALOR.Belvara.Manager.Model.Workspaces.Security;
-using GALDALOR.Belvara.Manager.ScriptLibrary;
-using GALDALOR.Belvara.Manager.Updates;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities
 {

@@ -1,20 +1,11 @@
 using System;
 using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using Autofac;
-using GALDALOR.Belvara.Manager.Aspect;
 using GALDALOR.Belvara.Manager.Common;
-using GALDALOR.Belvara.Manager.Common.Path;
 using GALDALOR.Belvara.Manager.Log;
-using GALDALOR.Belvara.Manager.Model.Commands.Input;
-using GALDALOR.Belvara.Manager.Model.Commands.Output;
-using GALDALOR.Belvara.Manager.Presentation.Core.Extensions;
-using GALDALOR.Belvara.Manager.Utility;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 using System.ComponentModel;
 using GALDALOR.Belvara.Commons.ExecutionModel;
-using GALDALOR.Belvara.Manager.Common.Settings;
-using GALDALOR.Belvara.Manager.Exceptions;
-using GALDALOR.Belvara.Manager.Model.Settings;
 
 
 namespace GALDALOR.Belvara.Manager.Model.Activities

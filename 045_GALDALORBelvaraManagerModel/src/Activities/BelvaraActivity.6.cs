@@ -17,10 +17,7 @@ using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 
 using GALDALOR.Belvara.Manager.Common;
-using GALDALOR.Belvara.Manager.Config;
-using GALDALOR.Belvara.Manager.Execution;
 using GALDALOR.Belvara.Manager.Log;
-using GALDALOR.Belvara.Manager.Model.Environment;
 using OBBEBEX.Sigma.ApplicationCore.Autofac;
 
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;

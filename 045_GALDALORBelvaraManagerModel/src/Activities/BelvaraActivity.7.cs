@@ -3,9 +3,7 @@
 using System;
 using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.Text;
-using GALDALOR.Belvara.Manager.Aspect;
 using GALDALOR.Belvara.Manager.Log;
-using GALDALOR.Belvara.Manager.Model.Input;
 using GALDALOR.Belvara.Manager.Presentation.Core;
 using GALDALOR.Commons.ObservableModel;
 

@@ -3,13 +3,8 @@ using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.IO;
 using System.Linq;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
-using GALDALOR.BRIX.TaskExecution.TaskProcessing.Processes;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Common;
-using GALDALOR.Belvara.Manager.Common.ApplicationService;
-using GALDALOR.Belvara.Manager.Model.Login;
-using GALDALOR.Belvara.Manager.Model.Scope;
-using GALDALOR.Belvara.Manager.Script;
 using MethodBoundaryAspect.Fody.Attributes;
 using ApplicationService = GALDALOR.Belvara.Manager.Common.ApplicationService.ApplicationService;
 

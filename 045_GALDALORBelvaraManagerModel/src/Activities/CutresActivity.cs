@@ -7,10 +7,8 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
 using GALDALOR.Commons.ObservableModel;
-using GALDALOR.Belvara.Manager.Aspect;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;
-using GALDALOR.Belvara.Manager.Model.DataObjects;
 using GALDALOR.Belvara.Manager.Model.Utilities;
 using OBBEBEX.Sigma.ApplicationCore;
 

@@ -6,7 +6,6 @@ using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
     using System.ComponentModel;
     using System.Diagnostics;
     using System.Linq;
-    using GALDALOR.BRIX.ExecutionModel;
     using GALDALOR.Commons.ObservableModel;
     using GALDALOR.Belvara.Manager.Log;
     using GALDALOR.Belvara.Manager.Model.Utilities;

@@ -8,13 +8,10 @@ using System.Linq;
 using System.Text;
 using System.Windows.Input;
 
-using GALDALOR.BRIX.Explorer;
 using GALDALOR.BRIX.Rules;
 using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Commons.ObservableModel.Utilities;
-using GALDALOR.Belvara.Commons.ExecutionModel.Tasks;
-using GALDALOR.Belvara.Commons.ExecutionModel.Tasks.GeniETasks;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.Services;

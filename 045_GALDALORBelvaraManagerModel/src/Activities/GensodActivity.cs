@@ -37,7 +37,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// </summary>
         public override string CmdInputFileFilter
         {
-            [LogAllMethodsAspectAttribute]
+            [LogAllMethodsAspect]
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
             get
             {
@@ -54,7 +54,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Browsable(false)]
         public override string ApplicationName
         {
-            [LogAllMethodsAspectAttribute]
+            [LogAllMethodsAspect]
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
             get
             {
@@ -71,10 +71,10 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Browsable(false)]
         public DatabaseStatus DatabaseStatus
         {
-            [LogAllMethodsAspectAttribute]
+            [LogAllMethodsAspect]
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
             get { return base.DatabaseStatus; }
-            [LogAllMethodsAspectAttribute]
+            [LogAllMethodsAspect]
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
             set { base.DatabaseStatus = value; }
         }
@@ -86,10 +86,10 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Browsable(false)]
         public InputMode InputMode
         {
-            [LogAllMethodsAspectAttribute]
+            [LogAllMethodsAspect]
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
             get { return base.InputMode; }
-            [LogAllMethodsAspectAttribute]
+            [LogAllMethodsAspect]
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
             set { base.InputMode = value; }
         }
@@ -102,7 +102,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         protected override IEnumerable<string> InputFilePatterns
         {
             // An empty list means no extra input files are matched beyond the command input file.
-            [LogAllMethodsAspectAttribute]
+            [LogAllMethodsAspect]
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
             get { return new List<string>(); }
         }
@@ -115,7 +115,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         protected override IEnumerable<string> OutputFilePatterns
         {
             // SOIL.10 is the file this activity expects the program to generate.
-            [LogAllMethodsAspectAttribute]
+            [LogAllMethodsAspect]
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
             get { return new List<string> { "SOIL.10" }; }
         }
@@ -127,7 +127,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Browsable(false)]
         public override string DefaultCmdInputFileName
         {
-            [LogAllMethodsAspectAttribute]
+            [LogAllMethodsAspect]
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
             get { return GensodInpFileName; }
         }
@@ -135,7 +135,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// <summary>
         /// Prepares the CMD input file.
         /// </summary>
-        [LogAllMethodsAspectAttribute]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         protected override void PrepareCmdInputFile()
         {
@@ -152,7 +152,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// <summary>
         /// Checks the execution log.
         /// </summary>
-        [LogAllMethodsAspectAttribute]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         protected override void CheckExecutionLog()
         {
@@ -167,7 +167,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// <returns>
         /// 	<c>true</c> if this instance is run as background; otherwise, <c>false</c>.
         /// </returns>
-        [LogAllMethodsAspectAttribute]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         protected internal override bool IsRunAsBackground()
         {
@@ -180,7 +180,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// </summary>
         /// <param name="usePredefined">if set to <c>true</c>, uses predefined command line arguments.</param>
         /// <returns>the command line arg</returns>
-        [LogAllMethodsAspectAttribute]
+        [LogAllMethodsAspect]
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         protected override string GetCommandLineArgs(bool usePredefined = false)
         {

@@ -10,14 +10,10 @@ using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using System.Windows.Input;
 
-using GALDALOR.BRIX.Explorer;
 using GALDALOR.Belvara.Manager.Common;
-using GALDALOR.Belvara.Manager.Common.Extensions;
-using GALDALOR.Belvara.Manager.GeoPara;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.Activities.Strategy;
 using GALDALOR.Belvara.Manager.Model.Utilities;
-using GALDALOR.Belvara.Manager.Resources;
 
 using GALDALOR.ApplicationVersionManager.Core;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;

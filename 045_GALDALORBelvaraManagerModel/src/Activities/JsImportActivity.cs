@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Threading;
-using GALDALOR.BRIX.Explorer;
 using GALDALOR.Belvara.Commons.ExecutionModel;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
 using GALDALOR.Belvara.Manager.Common;

@@ -10,7 +10,6 @@ using System.Threading;
 using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel.UndoRedo;
 using GALDALOR.Commons.ObservableModel.Utilities;
-using GALDALOR.Belvara.Manager.Aspect;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.Script;

@@ -10,13 +10,10 @@ using System.Xml.Serialization;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Commons.ExecutionModel;
-using GALDALOR.Belvara.Manager.Aspect;
 using GALDALOR.Belvara.Manager.Common;
-using GALDALOR.Belvara.Manager.Model.Animations.Base;
 using GALDALOR.Belvara.Manager.Model.Utilities;
 using GALDALOR.Belvara.Manager.Task;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
-using GALDALOR.Belvara.Manager.Model.Results.Base;
 using System.ComponentModel;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities

@@ -7,7 +7,6 @@ using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.Utilities;
-using GALDALOR.Belvara.Resources;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities

@@ -10,14 +10,11 @@ using System.Text;
 using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Manager.Common;
-using GALDALOR.Belvara.Manager.Common.Utilities;
 using GALDALOR.Belvara.Manager.Model.Activities.InputGenerator;
 using GALDALOR.Belvara.Manager.Model.Utilities;
-using GALDALOR.Belvara.Manager.Validation;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 using GALDALOR.Belvara.Manager.Log;
 using System.Windows;
-using GALDALOR.Belvara.Manager.Log.Utilities;
 using MethodBoundaryAspect.Fody.Attributes;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities

@@ -10,18 +10,10 @@ using System.Xml.Serialization;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Commons.ExecutionModel;
-using GALDALOR.Belvara.Commons.ExecutionModel.Serialization;
-using GALDALOR.Belvara.Commons.ExecutionModel.Serialization.ExecutionLog;
-using GALDALOR.Belvara.Manager.Aspect;
 using GALDALOR.Belvara.Manager.Common;
-using GALDALOR.Belvara.Manager.Common.Utilities;
-using GALDALOR.Belvara.Manager.Common.Wrappers;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.Utilities;
-using GALDALOR.Belvara.Manager.Model.ViewData;
-using GALDALOR.Belvara.Manager.ModelResources;
 using Xceed.Wpf.Toolkit;
-using GALDALOR.Belvara.Commons.Exceptions;
 using GALDALOR.BRIX.TaskExecution.TaskProcessing;
 using OBBEBEX.Sigma.ApplicationCore;
 

@@ -6,32 +6,15 @@ using System.Linq;
 using System.Xml;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
-using GALDALOR.BRIX.TaskExecution.TaskProcessing.Helpers;
 using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
-using GALDALOR.Belvara.Manager.Aspect;
 using GALDALOR.Belvara.Manager.Common;
-using GALDALOR.Belvara.Manager.Commons;
-using GALDALOR.Belvara.Manager.Commons.Model.Utilities;
 using GALDALOR.Belvara.Manager.Log;
-using GALDALOR.Belvara.Manager.Model.Configuration;
-using GALDALOR.Belvara.Manager.Model.Management.Extension;
-using GALDALOR.Belvara.Manager.Model.Manager;
 using GALDALOR.Belvara.Manager.Model.Properties;
-using GALDALOR.Belvara.Manager.Model.Resources;
 using GALDALOR.Belvara.Manager.Model.Utilities;
 using GALDALOR.Belvara.Manager.Presentation.Core.Interfaces;
-using GALDALOR.Belvara.Manager.Task.RuleEngine;
 using GALDALOR.Belvara.Manager.ScriptConverter;
-using GALDALOR.Belvara.Manager.ScriptConverter.CodeAnalysis.Script;
-using GALDALOR.Belvara.Manager.ScriptConverter.ScriptCommands.Executors;
-using GALDALOR.Belvara.Manager.ScriptConverter.ScriptCommands.Parameters.Base;
-using GALDALOR.Belvara.Manager.ScriptConverter.ScriptCommands.Parameters.Enum;
-using GALDALOR.Belvara.Manager.ScriptConverter.ScriptCommands.Parameters.Omc;
-using GALDALOR.Belvara.Manager.ScriptConverter.Variables.VariableManager.Static;
 using GALDALOR.Belvara.Manager.Task;
-using GALDALOR.Belvara.Project.ManagerLib;
-using GALDALOR.Belvara.Manager.Updater.AVM;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities
 {

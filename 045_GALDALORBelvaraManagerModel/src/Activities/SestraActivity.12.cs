@@ -6,16 +6,10 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Text;
-using GALDALOR.Belvara.Manager.Aspect;
 using GALDALOR.Belvara.Manager.Common;
-using GALDALOR.Belvara.Manager.Commons;
-using GALDALOR.Belvara.Manager.DataServices;
-using GALDALOR.Belvara.Manager.Explorer;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.Utilities;
 using GALDALOR.Belvara.Manager.Presentation.Core;
-using GALDALOR.Belvara.Manager.Settings;
-using GALDALOR.Belvara.Manager.Task.Property;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities
 {

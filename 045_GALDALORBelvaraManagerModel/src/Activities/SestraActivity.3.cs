@@ -1,13 +1,8 @@
 using System.ComponentModel;
 using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using OBBEBEX.One.Geometry;
-using GALDALOR.Belvara.Commons.ExecutionModel.Helpers;
 using GALDALOR.Belvara.Manager.Log;
-using GALDALOR.Belvara.Manager.Model.ElementDescription;
 using GALDALOR.Belvara.Manager.Model.Utilities;
-using GALDALOR.Belvara.Manager.Model.WB;
-using GALDALOR.Belvara.Manager.Preferences;
-using GALDALOR.Belvara.Manager.Presentation.Util;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 
 

@@ -1,16 +1,10 @@
 using System.ComponentModel;
 using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
-using GALDALOR.BRIX.TaskExecution.ExecutionModel.TaskParameters;
 using GALDALOR.Commons.ObservableModel;
-using GALDALOR.Belvara.Manager.Commons;
-using GALDALOR.Belvara.Manager.Model.Commands;
-using GALDALOR.Belvara.Manager.Model.Data;
 using GALDALOR.Belvara.Manager.Model.Utilities;
 using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Belvara.Commons.ExecutionModel;
-using GALDALOR.Belvara.Manager.Commons.Extensions;
-using GALDALOR.Belvara.Manager.Commons.StringTable;
 using GALDALOR.Belvara.Manager.Log;
 using Xceed.Wpf.Toolkit.PropertyGrid;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;

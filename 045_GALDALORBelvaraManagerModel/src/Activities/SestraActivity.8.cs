@@ -1,17 +1,8 @@
 using CommandLine;
 using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
-using GALDALOR.BRIX.TaskExecution.ExecutionModel.ConfigurationModule;
-using GALDALOR.BRIX.TaskExecution.ExecutionModel.ExtensionModule;
 using GALDALOR.Belvara.Manager.Common;
-using GALDALOR.Belvara.Manager.Common.CommandLine.Options.Sestra.InputFileEntities.ExternalLoadPositions;
-using GALDALOR.Belvara.Manager.Common.CommandLine.Options.Sestra.InputFileEntities.GeneralOptions;
-using GALDALOR.Belvara.Manager.Common.CommandLine.Options.Sestra.InputFileEntities.NonStructureElements;
-using GALDALOR.Belvara.Manager.Common.CommandLine.Options.Sestra.InputFileEntities.OptionsAndControlInformation;
-using GALDALOR.Belvara.Manager.Common.TaskComponents;
 using GALDALOR.Belvara.Manager.Model.Utilities;
 using GALDALOR.Belvara.Manager.ScriptConverter;
-using GALDALOR.Belvara.Manager.Task.Options.Sestra.DeclarativeCommandLine;
-using GALDALOR.Belvara.Manager.Task.Options.Sestra.Settings;
 using System.ComponentModel;
 using System.Security;
 using Activities = GALDALOR.Belvara.Manager.Common.TaskComponents.Activities;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Commons.ExecutionModel;
-using GALDALOR.Belvara.Manager.Aspect;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Model.Utilities;
 using GALDALOR.Belvara.Manager.ScriptConverter;

@@ -6,7 +6,6 @@ using System.IO;
 using System.Text;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Commons.ExecutionModel;
-using GALDALOR.Belvara.Manager.TaskProcessing.ScriptProcessing;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities

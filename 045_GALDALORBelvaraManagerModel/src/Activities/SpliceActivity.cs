@@ -3,7 +3,6 @@ using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.ComponentModel;
 using System.IO;
 using System.Text;
-using GALDALOR.Belvara.Manager.Model.Common.Attributes;
 using GALDALOR.Belvara.Manager.Task.Util;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities

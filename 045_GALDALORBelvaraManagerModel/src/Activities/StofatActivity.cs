@@ -11,7 +11,6 @@ using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.Utilities;
 using GALDALOR.Belvara.Manager.Presentation.Core;
-using GALDALOR.Belvara.Manager.Presentation.Core.Sal;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities
 {

@@ -10,7 +10,6 @@ using System.Text;
 using System.IO;
 using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
-using GALDALOR.Belvara.Manager.Services.ScriptConverter;
 using GALDALOR.Belvara.Manager.Log;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.ComponentModel;
-using GALDALOR.Belvara.Manager.Utilities;
 using System.Runtime.CompilerServices;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities

@@ -3,9 +3,7 @@ using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.ComponentModel;
 using System.IO;
 using System.Text;
-using GALDALOR.Belvara.Manager.Aspect.AnnotationProcess;
 using GALDALOR.Belvara.Manager.Log;
-using GALDALOR.Belvara.Manager.Model.Resources.Documents;
 using GALDALOR.Belvara.Manager.Task.Util;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities

@@ -1,5 +1,4 @@
 using System;
-using GALDALOR.Belvara.Manager.Common.Model;
 using System.Net.NetworkInformation;
 using System.ComponentModel;
 using GALDALOR.Belvara.Manager.Common;

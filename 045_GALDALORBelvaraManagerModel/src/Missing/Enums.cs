@@ -175,3 +175,54 @@ namespace GALDALOR.Belvara.Manager.Model
         lb
     }
 }
+
+namespace GALDALOR.Belvara.Manager.Model
+{
+    /// <summary>The programs the Manager's activities run (names as the AVM knows them).</summary>
+    public enum BelvaraApplication
+    {
+        BelvaraManager,
+        Manager,
+        Calmer,
+        Cutres,
+        DeepC,
+        FatigueManager,
+        Flow,
+        FlowList,
+        Framework,
+        Generic,
+        GeniE,
+        Gensod,
+        Haptic,
+        HydroD,
+        Installjac,
+        Job_Parallel,
+        Job_Sequential,
+        JsImport,
+        Mimosa,
+        MultiUserEditor,
+        PatranPre,
+        Pilgen,
+        Platework,
+        Postresp,
+        Postresp_time,
+        Prefem,
+        Preframe,
+        Prepost,
+        Presel,
+        RCS,
+        Sestra,
+        Sima,
+        Splice,
+        Stofat,
+        Submod,
+        Trond,
+        Usfos,
+        Wajac,
+        Waloco,
+        Waveship,
+        XJint,
+        Xbin,
+        Xtract
+    }
+}

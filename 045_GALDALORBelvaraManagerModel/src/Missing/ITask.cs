@@ -34,7 +34,7 @@ namespace GALDALOR.Belvara.Manager.Model
         DateTime? EndTime { get; }
         event EventHandler Aborted;
         event EventHandler Completed;
-        event EventHandler<FaultedEventArgs> Faulted;
+        event EventHandler<Task.FaultedEventArgs> Faulted;
         void Execute();
         void Abort();
         void Await();

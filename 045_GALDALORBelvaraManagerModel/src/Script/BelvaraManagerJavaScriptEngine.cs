@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using GALDALOR.BRIX.Rules.ExpressionParsing.JavaScript;
-using GALDALOR.BRIX.Rules.Expressions;
 using GALDALOR.Commons.ObservableModel.Scripting;
 
 namespace GALDALOR.Belvara.Manager.Model.Script

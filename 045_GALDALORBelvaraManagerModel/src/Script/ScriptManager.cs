@@ -7,7 +7,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel.Scripting;
-using GALDALOR.Belvara.Manager.Aspect;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.ScriptConverter;
 using Xceed.Wpf.Toolkit;

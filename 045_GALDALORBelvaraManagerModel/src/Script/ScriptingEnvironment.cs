@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Globalization;
 using System.IO;
-using GALDALOR.Assure.Manager.Common;
 using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Commons.ObservableModel.UndoRedo;

@@ -4,7 +4,6 @@ using System.IO;
 using System.Xml;
 using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Belvara.Manager.Common;
-using GALDALOR.Belvara.Manager.Common.Service;
 using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using Ionic.Zip;
 using GALDALOR.Belvara.Manager.Log;

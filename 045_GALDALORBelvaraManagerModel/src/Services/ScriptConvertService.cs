@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GALDALOR.Belvara.Manager.Common.Service;
 using GALDALOR.Belvara.Manager.ScriptConverter.Core;
 using GALDALOR.Belvara.Manager.Log;
 using MethodBoundaryAspect.Fody.Attributes;

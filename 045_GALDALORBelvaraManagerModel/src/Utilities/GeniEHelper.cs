@@ -6,11 +6,9 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using System.Xml.XPath;
-using GALDALOR.Commons.Log;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.Activities;
-using GALDALOR.Commons.Validation;
 
 namespace GALDALOR.Belvara.Manager.Model.Utilities
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using System.IO;
-using GALDALOR.Belvara.Manager.Model.Activities.ScriptGen;
 using GALDALOR.Belvara.Manager.Model.Utilities;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities.InputGenerator
