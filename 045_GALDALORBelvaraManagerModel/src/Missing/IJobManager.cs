@@ -3,7 +3,6 @@ using Environment = System.Environment;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.Activities;
-using GALDALOR.Belvara.Manager.Model.JsEngine;
 using GALDALOR.Belvara.Manager.Model.Utilities;
 using GALDALOR.Belvara.Manager.Presentation.Core;
 using GALDALOR.Commons.ObservableModel.UndoRedo;

@@ -1,5 +1,4 @@
 // Interface extracted from its only implementation, PrepostSpringToGroundInputGenerator (Activities/InputGenerator/PrepostSpringToGroundInputGenerator.cs).
-using GALDALOR.Belvara.Manager.Model.Activities.ScriptGen;
 using GALDALOR.Belvara.Manager.Model.Utilities;
 using System.Globalization;
 using System.IO;

@@ -1,5 +1,4 @@
 // Interface extracted from its only implementation, ScriptConvertService (Services/ScriptConvertService.cs).
-using GALDALOR.Belvara.Manager.Common.Service;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.ScriptConverter.Core;
 using MethodBoundaryAspect.Fody.Attributes;

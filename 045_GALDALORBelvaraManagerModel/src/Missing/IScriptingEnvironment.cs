@@ -1,5 +1,4 @@
 // Interface extracted from its only implementation, ScriptingEnvironment (Script/ScriptingEnvironment.cs).
-using GALDALOR.Assure.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.Activities;
 using GALDALOR.Commons.ObservableModel.UndoRedo;

@@ -1,5 +1,4 @@
 // Interface extracted from its only implementation, BelvaraExplorerScriptConverterService (Services/BelvaraExplorerScriptConverterService.cs).
-using GALDALOR.Belvara.Manager.Common.Service;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
