@@ -20,13 +20,6 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
     public abstract partial class Activity : RelationalObject, IScriptableObject, ISupportInitialize, ISupportsCustomDeserialization, ISupportsCustomScriptSerialization
     {
         /// <summary>
-        /// Settable as a whole, so a caller may swap in a different collection instead of editing
-        /// the existing one. Handlers attached to the old collection do not follow the swap.
-        /// </summary>
-        [Browsable(false)]
-        public ObservableCollection<string> Messages { get; set; }
-
-        /// <summary>
         /// Get-only, so the value can be assigned only during construction of this class.
         /// Browsable(false) keeps it out of the property grid.
         /// </summary>
@@ -40,20 +33,6 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         public virtual string Tooltip { get; }
 
         /// <summary>
-        /// Plain auto-property: assigning it does not call OnIsActiveChanged, so code that changes
-        /// the value must raise that hook itself.
-        /// </summary>
-        [Browsable(false)]
-        public bool IsActive { get; set; }
-
-        /// <summary>
-        /// Settable as a whole, like Messages, so a caller may replace the collection rather than
-        /// edit it.
-        /// </summary>
-        [Browsable(false)]
-        public StringCollection Attachments { get; set; }
-
-        /// <summary>
         /// Called when the local IsActive value was changed, i.e. the "Active" property
         /// in workspace explorer.
         /// </summary>
@@ -61,16 +40,6 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         {
 
         }
-
-        /// <summary>
-        /// Called after the activity script name has been initialized, i.e. set for
-        /// the first time, from a valid script after script conversion.
-        /// Does not trigger OnNameChanged().
-        /// </summary>
-        private void OnScriptNameInitialized(string oldName, string newName)
-        {
-        }
-
         /// <summary>
         /// Upgrades the activity (and any sub elements) to the latest version. This function is
         /// called on primary load, i.e. outside of script execution in order to ensure that the script

@@ -38,7 +38,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// </summary>
         public virtual void ChangeWorkspace(string newWorkspace, bool isSuspendUndo = false)
         {
-            ChangeWorkspaceCore(newWorkspace, isSuspendUndo);
+            SetWorkspace(newWorkspace, isSuspendUndo);
         }
         
 
@@ -49,7 +49,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Log.LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model", ApplyToStateMachine = false)]
         public void MoveTo(int newIndex, CompositeActivity newParent)
         {
-            MoveToCore(newIndex, newParent);           
+            Internal_MoveTo(newIndex, newParent);           
         }
 
         /// <summary>
@@ -59,7 +59,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Log.LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model", ApplyToStateMachine = false)]
         public void TraceWorkspace(string oldWorkspace, string newWorkspace)
         {
-            TraceWorkspaceCore(oldWorkspace, newWorkspace);
+            Internal_HandleWorkspaceChangedEvent(oldWorkspace, newWorkspace);
         }
         
         [Log.LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model", ApplyToStateMachine = false)]
@@ -68,7 +68,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// </summary>
         public virtual void ValidateName(string newName, ValidationArgs args)
         {
-            ValidateNameCore(newName, args);
+            Internal_ValidateName(newName, args);
         }
         
 
@@ -84,7 +84,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// <returns>A valid name based on <paramref name="baseValue"/>.</returns>
         protected virtual string CoerceName(string baseValue)
         {
-            return CoerceNameCore(baseValue);
+            return Internal_CoerceName(baseValue);
         }
         
         [Log.LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model", ApplyToStateMachine = false)]
@@ -96,7 +96,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// <param name="newName">The name after the change.</param>
         protected virtual void OnNameChanged(string oldName, string newName)
         { 
-            OnNameChangedCore(oldName, newName);
+            Internal_HandleNameChangedLogic(oldName, newName);
         }
         
         
@@ -107,7 +107,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// </summary>
         protected virtual void ValidateWorkspace(string newWorkspace, ValidationArgs args)
         {
-            ValidateWorkspaceCore(newWorkspace, args);
+            Internal_ValidateWorkspace(newWorkspace, args);
         }
         
         [Log.LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model", ApplyToStateMachine = false)]
@@ -118,13 +118,13 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// <returns>A valid workspace based on <paramref name="baseValue"/>.</returns>
         protected virtual string CoerceWorkspace(string baseValue)
         {
-            return CoerceWorkspaceCore(baseValue);
+            return Internal_CoerceWorkspace(baseValue);
         }
         
         [Log.LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model", ApplyToStateMachine = false)]
         protected virtual void OnWorkspaceChanged(string oldWorkspace, string newWorkspace)
         {
-            OnWorkspaceChangedCore(oldWorkspace, newWorkspace);
+            Internal_HandleWorkspaceChangedLogic(oldWorkspace, newWorkspace);
         }               
 
         /// <summary>
@@ -133,7 +133,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Log.LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model", ApplyToStateMachine = false)]
         protected void BindVariable(string variableName, object obj)
         {
-            BindVariableCore(variableName, obj);
+            Internal_BindVariable(variableName, obj);
         }
 
         /// <summary>
@@ -142,7 +142,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Log.LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model", ApplyToStateMachine = false)]
         protected void UnbindVariable(string variableName)
         {
-            UnbindVariableCore(variableName);
+            Internal_UnbindVariable(variableName);
         }
         #endregion
 
@@ -156,7 +156,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Log.LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model", ApplyToStateMachine = false)]
         private static UndoDescription CoerceNameCommand(Activity activity, string oldName, string newName)
         {
-            return CoerceNameCommandCore(activity, oldName, newName);
+            return Internal_GeneratePropertyEditUndoDescription(activity, oldName, newName);
         }
         
 
@@ -170,7 +170,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// </summary>
         private static void ValidateWorkspace(Activity owner, string s, ValidationArgs args)
         {
-            ValidateWorkspaceCore(owner, s, args);            
+            Internal_ValidateWorkspace(owner, s, args);            
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// </summary>
         private static string CoerceWorkspace(Activity owner, string s)
         {
-            return CoerceWorkspaceCore(owner, s);
+            return Internal_CoerceWorkspace(owner, s);
         }
 
         #endregion

@@ -74,33 +74,6 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// <summary> Cache the PropertyInfo's in the hierarchy to improve serialization performance. </summary>
         protected static Dictionary<ObservableProperty, int> PropertyOrderMap = new Dictionary<ObservableProperty, int>();
 
-        public bool IsWorkspaceEnabled
-        {
-            [MethodImpl(MethodImplOptions.AggressiveInlining)]
-            get { return GetValue(IsWorkspaceEnabledProperty); }
-
-            [MethodImpl(MethodImplOptions.AggressiveInlining)]
-            set { SetValue(IsWorkspaceEnabledProperty, value); }
-        }
-
-        public RunningStatus Status
-        {
-            [MethodImpl(MethodImplOptions.AggressiveInlining)]
-            get { return GetValue(StatusProperty); }
-
-            [MethodImpl(MethodImplOptions.AggressiveInlining)]
-            set { SetValue(StatusProperty, value); }
-        }
-
-        public bool IsRunning
-        {
-            [MethodImpl(MethodImplOptions.AggressiveInlining)]
-            get { return GetValue(IsRunningProperty); }
-
-            [MethodImpl(MethodImplOptions.AggressiveInlining)]
-            set { SetValue(IsRunningProperty, value); }
-        }
-
         public ObservableCollection<string> Messages
         {
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
@@ -156,10 +129,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// <summary>
         /// Gets a value indicating whether the committed workspace is unset, missing or holds no files.
         /// </summary>
-        public bool IsWorkspaceEmpty
+        private bool IsWorkspaceEmptyCore()
         {
-            [MethodImpl(MethodImplOptions.AggressiveInlining)]
-            get
             {
                 // This reads the committed value, not a pending one, so an unsaved workspace edit
                 // does not affect the result.
@@ -188,18 +159,6 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
             return serializationService.GetSerializedString(this, PropertyOrderMap);
         }
 
-        protected virtual void InitializeScriptPostprocessing()
-        {
-            PostDeserializationActions.Enqueue(() =>
-            {
-                // This runs after deserialization and marks a nested activity's name with a
-                // leading "*". The StartsWith check keeps repeated runs from stacking prefixes.
-                if (ParentNode != null && Name.StartsWith("*") == false)
-                {
-                    OnNameChanged(Name, string.Format("*{0}", Name));
-                }
-            });
-        }
 
         /// <summary>
         /// Customs the property setter script.
@@ -208,34 +167,9 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// <param name="script">The script.</param>
         string ISupportsCustomScriptSerialization.CustomPropertySetterScript(ObservableProperty observableProperty, string script)
         {
-            return Postprocess(observableProperty, script);
+            return ApplyPostprocess(observableProperty, script);
         }
 
-        /// <summary>
-        /// Postprocesses the specified observable property.
-        /// </summary>
-        /// <param name="observableProperty">The observable property.</param>
-        /// <param name="script">The script.</param>
-        /// <returns></returns>
-        private string Postprocess(ObservableProperty observableProperty, string script)
-        {
-            // If the name setter were kept in the script, running the script would call the setter
-            // again and the postprocessing step would prefix "*" once more.
-            if (observableProperty == NameProperty)
-            {
-                // Suppress the name setter script call to avoid multiple * being added to the start of the name.
-                return String.Empty;
-            }
-            // Status and IsRunning are dropped from scripts, so a replayed script can never change
-            // run state.
-            if ((observableProperty == StatusProperty) || (observableProperty == IsRunningProperty))
-            {
-                // If the Status is changes by the serializer, we nead to suppress the call since
-                // the Status should only be set by execution
-                return string.Empty;
-            }
-            return script;
-        }
 
         IComparer<ObservableProperty> ISupportsCustomScriptSerialization.GetPropertyComparer()
         {

@@ -84,7 +84,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 		}
 
 		[MethodImpl(MethodImplOptions.AggressiveInlining)]
-		private void InitializeScriptPostprocessing()
+		protected virtual void InitializeScriptPostprocessing()
 		{
 			// Workspace is dropped from activity-template and copy-paste scripts, while plain JS
 			// export keeps it.
