@@ -1,4 +1,4 @@
-// Interface extracted from its only implementation, HydroDVersion5Strategy (Activities/Strategy/HydroDVersion5Strategy.cs).
+// Interface extracted from its implementations (members both HydroDVersion4Strategy and HydroDVersion5Strategy have), HydroDVersion5Strategy (Activities/Strategy/HydroDVersion5Strategy.cs).
 using System.Runtime.CompilerServices;
 using System.Text;
 using System;
@@ -11,7 +11,6 @@ namespace GALDALOR.Belvara.Manager.Model.Activities.Strategy
         bool IsLengthUnitDropdownEnabled { get; }
         bool IsForceUnitDropdownEnabled { get; }
         bool IsTemperatureUnitDropdownEnabled { get; }
-        string DefaultMassUnit { get; }
         string DefaultLengthUnit { get; }
         Force DefaultForceUnit { get; }
         Temperature DefaultTemperatureUnit { get; }
