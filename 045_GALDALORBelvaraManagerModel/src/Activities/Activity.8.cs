@@ -693,7 +693,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 
             var taskExecutionService = GetService<ITaskExecutionService>();
             return taskExecutionService
-                .AddPendingTask(this, task, context,
+                .CreateTask(this, task, context,
                                 executionData, description,
                                 (obj) => OnExecutionCompleted(obj),
                                 OnExecutionFaulted,

@@ -504,11 +504,10 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
             var result = new CompositeExecutableTask();
             result.NotifyProgress(TaskProgressNotified, true);
 
-            var syncContext = SynchronizationContext.Current;
+            var syncContext = SynchronizationContext.Current ?? new SynchronizationContext();
 
             // Runs on a worker thread; the work itself is marshalled back to the captured
-            // SynchronizationContext, so this method must be called on a thread that has one (the
-            // UI thread), otherwise syncContext is null and Send throws.
+            // SynchronizationContext (the UI thread's), or runs in place when there was none.
             var preTask = new ExecuteActionTask<object>((scope, o) =>
             {
                 var callBackStatus = new CallBackStatus

@@ -98,10 +98,9 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         {
             var synchronizedExecutableTask = new CompositeExecutableTask();
             synchronizedExecutableTask.NotifyProgress(TaskProgressNotified, true);
-            // Captured while the task graph is built, which must happen on the UI thread; if this
-            // is called where SynchronizationContext.Current is null, the pre and post tasks fail
-            // on Send when they run.
-            var syncContext = SynchronizationContext.Current;
+            // Captured while the task graph is built; off the UI thread (no current context) the
+            // pre and post tasks run their work in place.
+            var syncContext = SynchronizationContext.Current ?? new SynchronizationContext();
             var preCommandTask = new ExecuteActionTask<object>((scope, o) =>
             {
                 var status = new CallBackStatus { Result = CallBackResult.Success };

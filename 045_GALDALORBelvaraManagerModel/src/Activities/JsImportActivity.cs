@@ -166,9 +166,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 			compositeTask.NotifyProgress(TaskProgressNotified, true);
 
 			// Captured while building the task, on the calling thread; the sub-tasks later marshal
-			// their work back to this context. If there is no current context this stays null and
-			// Send would fail at run time.
-			var syncContext = SynchronizationContext.Current;
+			// their work back to this context, or run it in place when there is none.
+			var syncContext = SynchronizationContext.Current ?? new SynchronizationContext();
 
 			var setupTask = new ExecuteActionTask<object>((scope, o) =>
 			{

@@ -112,7 +112,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 
             // Captured here, while the task is still being created, because the lambdas below run
             // later on a worker thread where Current differs.
-            var syncContext = SynchronizationContext.Current;
+            var syncContext = SynchronizationContext.Current ?? new SynchronizationContext();
 
             ExecuteActionTask<object> preTask = new ExecuteActionTask<object>(
                 (scope, o) =>
