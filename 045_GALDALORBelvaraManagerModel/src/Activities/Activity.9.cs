@@ -1,4 +1,5 @@
 using System;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
@@ -6,12 +7,9 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
-using GALDALOR.Commons.ObservableModel.Annotations;
 using GALDALOR.Commons.ObservableModel.Scripting;
 using GALDALOR.Commons.ObservableModel.Serialization;
 using GALDALOR.Belvara.Commons.ExecutionModel;
-using GALDALOR.Belvara.Commons.ExecutionModel.RuntimeContext;
-using GALDALOR.Belvara.Manager.Aspect;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Model.Utilities;
 using GALDALOR.Belvara.Manager.Presentation.Core;
@@ -86,7 +84,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 		}
 
 		[MethodImpl(MethodImplOptions.AggressiveInlining)]
-		private void InitializeScriptPostprocessing()
+		protected virtual void InitializeScriptPostprocessing()
 		{
 			// Workspace is dropped from activity-template and copy-paste scripts, while plain JS
 			// export keeps it.

@@ -1,6 +1,7 @@
 #region Imports
 
 using System;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -16,10 +17,7 @@ using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 
 using GALDALOR.Belvara.Manager.Common;
-using GALDALOR.Belvara.Manager.Config;
-using GALDALOR.Belvara.Manager.Execution;
 using GALDALOR.Belvara.Manager.Log;
-using GALDALOR.Belvara.Manager.Model.Environment;
 using OBBEBEX.Sigma.ApplicationCore.Autofac;
 
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;

@@ -1,13 +1,12 @@
 using System;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Xml.Serialization;
-using GALDALOR.BRIX.ExecutionModel;
 using GALDALOR.Commons.ObservableModel;
-using GALDALOR.Belvara.Manager.Constants;
 using GALDALOR.Belvara.Manager.Model.Utilities;
 using GALDALOR.Belvara.Manager.Task.Util;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;

@@ -1,11 +1,11 @@
 using System;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Text;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Commons.ExecutionModel;
-using GALDALOR.Belvara.Manager.TaskProcessing.ScriptProcessing;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities

@@ -1,4 +1,5 @@
 using System;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
@@ -10,7 +11,6 @@ using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.Utilities;
 using GALDALOR.Belvara.Manager.Presentation.Core;
-using GALDALOR.Belvara.Manager.Presentation.Core.Sal;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities
 {
