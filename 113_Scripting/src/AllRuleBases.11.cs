@@ -3,7 +3,6 @@ using System.Reflection;
 
 using GALDALOR.BRIX.Rules.Runtime;
 
-using GALDALOR.Common.MessageHandler;
 
 namespace Scripting
 {
@@ -660,7 +659,7 @@ namespace Scripting
         /// WeldingType, split into 0 versus any other value. Unhandled combinations return false
         /// with all outputs at their defaults.
         /// </summary>
-        public bool CSRH_Pt1_Ch3_Sc6_AcceptanceCriteriaConnectionStrength_OK(MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet AC, int ConnectionType, int WeldingType, double ReH, out bool isSigma, out bool isFN2Applicable, out double PermStress )
+        public bool CSRH_Pt1_Ch3_Sc6_AcceptanceCriteriaConnectionStrength_OK(RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet AC, int ConnectionType, int WeldingType, double ReH, out bool isSigma, out bool isFN2Applicable, out double PermStress )
         {
 			bool localResult = false;
 
@@ -683,7 +682,7 @@ namespace Scripting
 					// the full ReH.
 					if( ( ConnectionType == 0 ) )
 					{
-																		if( ( AC == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHC ) )
+																		if( ( AC == RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHC ) )
 																		{
 																			isSigma = true ;
 					
@@ -692,7 +691,7 @@ namespace Scripting
 																			PermStress = ( 0.83 * ReH ) ;
 					
 																		}
-																		else	if( ( AC == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHA ) )
+																		else	if( ( AC == RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHA ) )
 																		{
 																			isSigma = true ;
 					
@@ -701,7 +700,7 @@ namespace Scripting
 																			PermStress = ReH ;
 					
 																		}
-																		else	if( ( AC == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHB ) )
+																		else	if( ( AC == RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHB ) )
 																		{
 																			isSigma = true ;
 					
@@ -717,7 +716,7 @@ namespace Scripting
 																		}
 																		else	if( ( ( ConnectionType == 1 ) && ( WeldingType == 0 ) ) )
 					{
-																		if( ( AC == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHC ) )
+																		if( ( AC == RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHC ) )
 																		{
 																			isSigma = true ;
 					
@@ -726,7 +725,7 @@ namespace Scripting
 																			PermStress = ( 0.58 * ReH ) ;
 					
 																		}
-																		else	if( ( AC == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHA ) )
+																		else	if( ( AC == RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHA ) )
 																		{
 																			isSigma = true ;
 					
@@ -735,7 +734,7 @@ namespace Scripting
 																			PermStress = ( 0.7 * ReH ) ;
 					
 																		}
-																		else	if( ( AC == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHB ) )
+																		else	if( ( AC == RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHB ) )
 																		{
 																			isSigma = true ;
 					
@@ -751,7 +750,7 @@ namespace Scripting
 																		}
 																		else	if( ( ( ConnectionType == 1 ) && ( WeldingType != 0 ) ) )
 					{
-																		if( ( AC == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHC ) )
+																		if( ( AC == RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHC ) )
 																		{
 																			isSigma = true ;
 					
@@ -760,7 +759,7 @@ namespace Scripting
 																			PermStress = ( 0.83 * ReH ) ;
 					
 																		}
-																		else	if( ( AC == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHA ) )
+																		else	if( ( AC == RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHA ) )
 																		{
 																			isSigma = true ;
 					
@@ -769,7 +768,7 @@ namespace Scripting
 																			PermStress = ReH ;
 					
 																		}
-																		else	if( ( AC == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHB ) )
+																		else	if( ( AC == RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHB ) )
 																		{
 																			isSigma = true ;
 					
@@ -785,7 +784,7 @@ namespace Scripting
 					}
 					else	if( ( ConnectionType == 2 ) )
 					{
-																		if( ( AC == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHC ) )
+																		if( ( AC == RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHC ) )
 																		{
 																			isSigma = true ;
 					
@@ -794,7 +793,7 @@ namespace Scripting
 																			PermStress = ( 0.5 * ReH ) ;
 					
 																		}
-																		else	if( ( AC == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHA ) )
+																		else	if( ( AC == RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHA ) )
 																		{
 																			isSigma = true ;
 					
@@ -803,7 +802,7 @@ namespace Scripting
 																			PermStress = ( 0.6 * ReH ) ;
 					
 																		}
-																		else	if( ( AC == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHB ) )
+																		else	if( ( AC == RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHB ) )
 																		{
 																			isSigma = true ;
 					
@@ -823,7 +822,7 @@ namespace Scripting
 																		// false), so the factor is divided by √3. For
 																		// example, ReH=355 under CSRHC gives 0.71·355/1.732,
 																		// about 145.5.
-																		if( ( AC == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHC ) )
+																		if( ( AC == RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHC ) )
 																		{
 																			isSigma = false ;
 					
@@ -832,7 +831,7 @@ namespace Scripting
 																			PermStress = ( ( 0.71 * ReH ) / System.Math.Sqrt(( 3 )) ) ;
 					
 																		}
-																		else	if( ( AC == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHA ) )
+																		else	if( ( AC == RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHA ) )
 																		{
 																			isSigma = false ;
 					
@@ -841,7 +840,7 @@ namespace Scripting
 																			PermStress = ( ( 0.85 * ReH ) / System.Math.Sqrt(( 3 )) ) ;
 					
 																		}
-																		else	if( ( AC == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHB ) )
+																		else	if( ( AC == RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHB ) )
 																		{
 																			isSigma = false ;
 					
@@ -857,7 +856,7 @@ namespace Scripting
 					}
 					else	if( ( ConnectionType == 4 ) )
 					{
-																		if( ( AC == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHC ) )
+																		if( ( AC == RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHC ) )
 																		{
 																			isSigma = false ;
 					
@@ -866,7 +865,7 @@ namespace Scripting
 																			PermStress = ( ( 0.83 * ReH ) / System.Math.Sqrt(( 3 )) ) ;
 					
 																		}
-																		else	if( ( AC == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHA ) )
+																		else	if( ( AC == RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHA ) )
 																		{
 																			isSigma = false ;
 					
@@ -875,7 +874,7 @@ namespace Scripting
 																			PermStress = ( ReH / System.Math.Sqrt(( 3 )) ) ;
 					
 																		}
-																		else	if( ( AC == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHB ) )
+																		else	if( ( AC == RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet.CSRHB ) )
 																		{
 																			isSigma = false ;
 					

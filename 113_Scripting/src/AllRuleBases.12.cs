@@ -1,5 +1,4 @@
 using System;
-using Allegro.Core;
 using System.Reflection;
 namespace Scripting
 {

@@ -3,13 +3,8 @@ using System.Reflection;
 
 using RuleInterfaces;
 using RuleInterfaces.CSRH;
-using GALDALOR.Nauticus.Hull.CsisModel.SDO;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.ApiAdapter;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
-using GALDALOR.Nauticus.Hull.PrescriptiveService.CalculationCS;
-using static OBBEBEX.ShipRules.PanelCalcComponent.pr02320.CSR_BUCK;
 
 namespace Scripting {
     public partial class AllRuleBases

@@ -1,17 +1,14 @@
 using System;
 using GALDALOR.BRIX;
-using GALDALOR.BRIX.Hull;
 using GALDALOR.BRIX.Rules;
 using Nauticus = GALDALOR.Nauticus.Hull.Model.EEDI;
-using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces.CSRH;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.Runtime.CalculationResult;
-using OBBEBEX.ShipRules.PanelLibrary;
 
 /* This class contains predicates from this rule layer.
  * Rule layer base name: HSR_Ch4_Sc2_MotionsAndAccelerations */
 namespace Scripting
 {
+	using RuleInterfaces = global::RuleInterfaces.CSRH;
 	public partial class AllRuleBases
 	{		
 		// Rule predicate tests -----------------------------------------------

@@ -1,6 +1,5 @@
 using System.Reflection;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
-using GALDALOR.BRIX.Rules.External;
+using RuleInterfaces.CSRH;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.Model;
 using System.Linq;

@@ -1,12 +1,9 @@
 using System;
 using System.Reflection;
-using GALDALOR.IRIS.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Runtime;
 using RuleInterfaces.CSRH;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Model.ABTypes;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.IRIS.Hull.CrossSectionComponent;
 
 /// <summary>
 /// Generated Rule Tasks support
@@ -16,8 +13,6 @@ using GALDALOR.IRIS.Hull.CrossSectionComponent;
 #pragma warning disable 618
 namespace Scripting {
     public partial class AllRuleBases {
-        private IRuleRuntimeServices rts;
-        public bool HSR_Ch4_Sc3_HullGirderLoads_IsHoggingCondition_OK_Executed = false;
 
         bool IsHoggingCondition_OK(RLOAD_SCENARIO rlsdef)
         {
@@ -65,7 +60,6 @@ namespace Scripting {
 
             return ReturnValue;
         }
-        public bool HSR_Ch4_Sc3_HullGirderLoads_IsIntactCondition_OK_Executed = false;
 
         bool IsIntactCondition_OK(RLOAD_SCENARIO rlsdef)
         {
@@ -105,7 +99,6 @@ namespace Scripting {
 
             return ReturnValue;
         }
-        public bool HSR_Ch4_Sc3_HullGirderLoads_IsFloodedCondition_OK_Executed = false;
 
         bool IsFloodedCondition_OK(RLOAD_SCENARIO rlsdef)
         {
@@ -143,7 +136,6 @@ namespace Scripting {
 
             return ReturnValue;
         }
-        public bool HSR_Ch4_Sc3_HullGirderLoads_IsHarbourCondition_OK_Executed = false;
 
         bool IsHarbourCondition_OK(RLOAD_SCENARIO rlsdef)
         {
@@ -183,7 +175,6 @@ namespace Scripting {
         }
         // Checks a Predicate
 
-        public bool HSR_Ch4_Sc3_HullGirderLoads_Mwvs_OKVerticalWaveBendingMomentSagging_Executed = false;
 
         public bool Mwvs_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double Mwvs)
         {
@@ -247,7 +238,6 @@ namespace Scripting {
 
             return ReturnValue;
         }
-        public bool HSR_Ch4_Sc3_HullGirderLoads_IsNotHarbourCondition_OK_Executed = false;
 
         bool IsNotHarbourCondition_OK(RLOAD_SCENARIO rlsdef)
         {
@@ -314,7 +304,6 @@ namespace Scripting {
             result = Mwv_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, bucklinginf, assessment, out Mwv) || result;
             return result;
         }
-        public bool HSR_Ch4_Sc3_HullGirderLoads_IsSectionScantlings_OK_Executed = false;
 
         bool IsSectionScantlings_OK(HSRDesignLoadsType HSRDesignLoads)
         {
@@ -352,7 +341,6 @@ namespace Scripting {
 
             return ReturnValue;
         }
-        public bool HSR_Ch4_Sc3_HullGirderLoads_IsNotSectionScantlings_OK_Executed = false;
 
         bool IsNotSectionScantlings_OK(HSRDesignLoadsType HSRDesignLoads)
         {
@@ -394,7 +382,6 @@ namespace Scripting {
         }
         // Checks a Predicate
 
-        public bool HSR_Ch4_Sc3_HullGirderLoads_IsNotFloodedCondition_OK_Executed = false;
 
         bool IsNotFloodedCondition_OK(RLOAD_SCENARIO rlsdef)
         {
@@ -453,7 +440,6 @@ namespace Scripting {
             result = Cw_OK_Sub4(shipHM, HSRCommon, out Cw) || result;
             return result;
         }
-        public bool HSR_Ch4_Sc3_HullGirderLoads_FBeta_OKHeadingCorrectionFactor_Executed = false;
         // Checks a Predicate
 
         public bool fBeta_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double fBeta)
@@ -566,7 +552,6 @@ namespace Scripting {
             result = fm_OK_Sub5(shipHM, x_dist, out fm) || result;
             return result;
         }
-        public bool HSR_Ch4_Sc3_HullGirderLoads_Mswhmin_OKMinimumVerticalStillWaterBendingMomentHogging_Executed = false;
 
         bool Mswhmin_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, HSR_Ch6_Sc3_Buckling_Interface bucklinginf, AssessmentType assessment, out double Mswhmin)
         {
@@ -639,7 +624,6 @@ namespace Scripting {
 
             return ReturnValue;
         }
-        public bool HSR_Ch4_Sc3_HullGirderLoads_Mswsmin_OKMinumumVerticalStillWaterBendingMomentSagging_Executed = false;
 
         bool Mswsmin_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, HSR_Ch6_Sc3_Buckling_Interface bucklinginf, AssessmentType assessment, out double Mswsmin)
         {
@@ -707,7 +691,6 @@ namespace Scripting {
 
             return ReturnValue;
         }
-        public bool HSR_Ch4_Sc3_HullGirderLoads_Mswpmin_OKVerticalStillWaterBendingMomentHarbour_Executed = false;
 
         bool Mswp_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, HSR_Ch6_Sc3_Buckling_Interface bucklinginf, AssessmentType assessment, out double Mswp)
         {
@@ -821,7 +804,6 @@ namespace Scripting {
             result = fqneg_OK_Sub9(shipHM, x_dist, assessment, out fqneg) || result;
             return result;
         }
-        public bool HSR_Ch4_Sc3_HullGirderLoads_Qwvpos_OKVerticalWaveShearForcePositive_Executed = false;
 
         public bool Qwvpos_OK(Ship shipHM, HSRCommonType HSRCommon, double dist_AP, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double Qwvpos)
         {

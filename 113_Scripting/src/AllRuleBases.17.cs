@@ -2,31 +2,18 @@ using System;
 using System.Reflection;
 
 using GALDALOR.BRIX.Rules.Runtime;
-using Allegro.Common;
-using Allegro.Core;
 using Allegro.TaskExecution;
-using GALDALOR.BRIX.Rules.Runtime.Monitoring;
-using GALDALOR.BRIX.Rules.Client;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
+using RuleInterfaces.CSRH;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Model.Geometry;
-using GALDALOR.Core.Numerics.Mathematics;
-using GALDALOR.Nauticus.Hull.Model.Structure;
-using MELVENIX.ShipRules.Comm;
-using CsisData = GALDALOR.Nauticus.Hull.CsisModel.ModelDataSet;
-using GALDALOR.Core.Numerics.FiniteElements;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 
-using CoUtil = Scripting.UtilClass;
-using CoParameters = Scripting.Parameters;
-using CoExtraProcedures = Scripting.ExtraProceduresClass;  
 
 
 namespace Scripting { 	
 	public partial class AllRuleBases {
 		#region Predicates
 		// VerticalWaveShearForceNegative
-		public bool Qwvneg_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon,double dist_AP,MELVENIX.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,MELVENIX.ShipRules.RuleInterfaces.CSRH.AssessmentType assessment, out double Qwvneg) {
+		public bool Qwvneg_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,RuleInterfaces.CSRH.HSRCommonType HSRCommon,double dist_AP,RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,RuleInterfaces.CSRH.AssessmentType assessment, out double Qwvneg) {
 			// Every predicate returns true only when all the values it depends on resolve. On
 			// false, the out value keeps its default of 0.0.
 			bool predicateResult = false;
@@ -90,7 +77,7 @@ namespace Scripting {
 		}
 
 		// WaveTorsionalMomentDistributionFactor
-		bool ft1_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon,double x_dist, out double ft1) {
+		bool ft1_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,RuleInterfaces.CSRH.HSRCommonType HSRCommon,double x_dist, out double ft1) {
 			bool predicateResult = false;
 			bool exhuastiveEvaluation = rts == null? false : rts.ExhaustiveEvaluation;
 			bool loggingEnabled = ( rts == null? false :  rts.ServiceLevel == RuntimeServiceLevel.Diagnostic ); 
@@ -147,7 +134,7 @@ namespace Scripting {
 		}
 
 		// WaveTorsionalMomentDistributionFactor
-		bool ft2_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon,double x_dist, out double ft2) {
+		bool ft2_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,RuleInterfaces.CSRH.HSRCommonType HSRCommon,double x_dist, out double ft2) {
 			bool predicateResult = false;
 			bool exhuastiveEvaluation = rts == null? false : rts.ExhaustiveEvaluation;
 			bool loggingEnabled = ( rts == null? false :  rts.ServiceLevel == RuntimeServiceLevel.Diagnostic ); 
@@ -201,7 +188,7 @@ namespace Scripting {
 		}
 
 		// WaveTorsionalMomentComponent
-		bool Mwt1_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon,double x_dist,MELVENIX.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, out double Mwt1) {
+		bool Mwt1_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,RuleInterfaces.CSRH.HSRCommonType HSRCommon,double x_dist,RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, out double Mwt1) {
 			bool predicateResult = false;
 			bool exhuastiveEvaluation = rts == null? false : rts.ExhaustiveEvaluation;
 			bool loggingEnabled = ( rts == null? false :  rts.ServiceLevel == RuntimeServiceLevel.Diagnostic ); 
@@ -252,7 +239,7 @@ namespace Scripting {
 		}
 
 		// WaveTorsionalMomentComponent
-		bool Mwt2_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon,double x_dist,MELVENIX.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, out double Mwt2) {
+		bool Mwt2_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,RuleInterfaces.CSRH.HSRCommonType HSRCommon,double x_dist,RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, out double Mwt2) {
 			bool predicateResult = false;
 			bool exhuastiveEvaluation = rts == null? false : rts.ExhaustiveEvaluation;
 			bool loggingEnabled = ( rts == null? false :  rts.ServiceLevel == RuntimeServiceLevel.Diagnostic ); 
@@ -299,7 +286,7 @@ namespace Scripting {
 		}
 
 		// WaveTorsionalMoment
-		public bool Mwt_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon,double dist_AP,MELVENIX.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,MELVENIX.ShipRules.RuleInterfaces.CSRH.AssessmentType assessment, out double Mwt) {
+		public bool Mwt_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,RuleInterfaces.CSRH.HSRCommonType HSRCommon,double dist_AP,RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,RuleInterfaces.CSRH.AssessmentType assessment, out double Mwt) {
 			bool predicateResult = false;
 			bool exhuastiveEvaluation = rts == null? false : rts.ExhaustiveEvaluation;
 			bool loggingEnabled = ( rts == null? false :  rts.ServiceLevel == RuntimeServiceLevel.Diagnostic ); 
@@ -347,7 +334,7 @@ namespace Scripting {
 		/// <summary>
 		/// The load-condition vertical bending moment is chosen from two alternative rule branches.
 		/// </summary>
-		public bool MwvLC_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon, double dist_AP, MELVENIX.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, MELVENIX.ShipRules.RuleInterfaces.CSRH.AssessmentType assessment, out double MwvLC) {
+		public bool MwvLC_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.CSRH.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef, RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.CSRH.AssessmentType assessment, out double MwvLC) {
 			bool predicateResult = false;
 			bool exhaustiveEvaluation = (rts != null) ? rts.ExhaustiveEvaluation : false;
 			bool loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Diagnostic);
@@ -364,7 +351,7 @@ namespace Scripting {
 		/// <summary>
 		/// The load-condition vertical shear force uses the same two-branch dispatch as MwvLC_OK.
 		/// </summary>
-		public bool QwvLC_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon, double dist_AP, MELVENIX.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, MELVENIX.ShipRules.RuleInterfaces.CSRH.AssessmentType assessment, out double QwvLC) {
+		public bool QwvLC_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.CSRH.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef, RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.CSRH.AssessmentType assessment, out double QwvLC) {
 			bool predicateResult = false;
 			bool exhaustiveEvaluation = (rts != null) ? rts.ExhaustiveEvaluation : false;
 			bool loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Diagnostic);
@@ -375,7 +362,7 @@ namespace Scripting {
 			return predicateResult;
 		}
 
-		public bool MwhLC_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon,double dist_AP,MELVENIX.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,MELVENIX.ShipRules.RuleInterfaces.CSRH.AssessmentType assessment, out double MwhLC) {
+		public bool MwhLC_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,RuleInterfaces.CSRH.HSRCommonType HSRCommon,double dist_AP,RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,RuleInterfaces.CSRH.AssessmentType assessment, out double MwhLC) {
 			bool predicateResult = false;
 			bool exhuastiveEvaluation = rts == null? false : rts.ExhaustiveEvaluation;
 			bool loggingEnabled = ( rts == null? false :  rts.ServiceLevel == RuntimeServiceLevel.Diagnostic ); 
@@ -420,7 +407,7 @@ namespace Scripting {
 			return predicateResult;
 		}
 
-		public bool MwtLC_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon,double dist_AP,MELVENIX.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,MELVENIX.ShipRules.RuleInterfaces.CSRH.AssessmentType assessment, out double MwtLC) {
+		public bool MwtLC_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,RuleInterfaces.CSRH.HSRCommonType HSRCommon,double dist_AP,RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,RuleInterfaces.CSRH.AssessmentType assessment, out double MwtLC) {
 			bool predicateResult = false;
 			bool exhuastiveEvaluation = rts == null? false : rts.ExhaustiveEvaluation;
 			bool loggingEnabled = ( rts == null? false :  rts.ServiceLevel == RuntimeServiceLevel.Diagnostic ); 
@@ -466,7 +453,7 @@ namespace Scripting {
 
 
 
-		bool IsSeagoingExtremeCondition_OK(MELVENIX.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef) {
+		bool IsSeagoingExtremeCondition_OK(RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef) {
 			bool predicateResult = false;
 			bool exhuastiveEvaluation = rts == null? false : rts.ExhaustiveEvaluation;
 			bool loggingEnabled = ( rts == null? false :  rts.ServiceLevel == RuntimeServiceLevel.Diagnostic ); 
@@ -498,7 +485,7 @@ namespace Scripting {
 		}
 
 
-		bool IsHarbourSCondition_OK(MELVENIX.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef) {
+		bool IsHarbourSCondition_OK(RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef) {
 			bool predicateResult = false;
 			bool exhuastiveEvaluation = rts == null? false : rts.ExhaustiveEvaluation;
 			bool loggingEnabled = ( rts == null? false :  rts.ServiceLevel == RuntimeServiceLevel.Diagnostic ); 
@@ -532,7 +519,7 @@ namespace Scripting {
 		/// <summary>
 		/// The nonlinear coefficient is resolved from two rule branches, with Sub1 tried first.
 		/// </summary>
-		bool fnlvh_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.CSRH.AssessmentType assessment, out double fnlvh) {
+		bool fnlvh_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.CSRH.AssessmentType assessment, out double fnlvh) {
 			bool predicateResult = false;
 			bool exhaustiveEvaluation = (rts != null) ? rts.ExhaustiveEvaluation : false;
 			bool loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Diagnostic);
@@ -546,7 +533,7 @@ namespace Scripting {
 		/// <summary>
 		/// This uses the same dispatch as fnlvh_OK. The result is true if either branch succeeds.
 		/// </summary>
-		bool fnlvs_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.CSRH.AssessmentType assessment, out double fnlvs) {
+		bool fnlvs_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.CSRH.AssessmentType assessment, out double fnlvs) {
 			bool predicateResult = false;
 			bool exhaustiveEvaluation = (rts != null) ? rts.ExhaustiveEvaluation : false;
 			bool loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Diagnostic);
@@ -555,7 +542,7 @@ namespace Scripting {
 			return predicateResult;
 		}
 
-		bool IsFloodedSCondition_OK(MELVENIX.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef) {
+		bool IsFloodedSCondition_OK(RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef) {
 			bool predicateResult = false;
 			bool exhuastiveEvaluation = rts == null? false : rts.ExhaustiveEvaluation;
 			bool loggingEnabled = ( rts == null? false :  rts.ServiceLevel == RuntimeServiceLevel.Diagnostic ); 
@@ -586,7 +573,7 @@ namespace Scripting {
 		}
 
 
-		bool IsFloodedSDCondition_OK(MELVENIX.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef) {
+		bool IsFloodedSDCondition_OK(RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef) {
 			bool predicateResult = false;
 			bool exhuastiveEvaluation = rts == null? false : rts.ExhaustiveEvaluation;
 			bool loggingEnabled = ( rts == null? false :  rts.ServiceLevel == RuntimeServiceLevel.Diagnostic ); 
@@ -618,7 +605,7 @@ namespace Scripting {
 
 
 		// CoefficientForNonlinearEffects
-		bool fnlh_OK(MELVENIX.ShipRules.RuleInterfaces.CSRH.AssessmentType assessment, out double fnlh) {
+		bool fnlh_OK(RuleInterfaces.CSRH.AssessmentType assessment, out double fnlh) {
 			bool predicateResult = false;
 			bool exhuastiveEvaluation = rts == null? false : rts.ExhaustiveEvaluation;
 			bool loggingEnabled = ( rts == null? false :  rts.ServiceLevel == RuntimeServiceLevel.Diagnostic ); 
@@ -669,7 +656,7 @@ namespace Scripting {
 		/// Cw is computed from Lref rather than the ship's own L. Sub2 is used when Sub1 fails or
 		/// exhaustive evaluation is on.
 		/// </summary>
-		public bool Cw_IACS_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double Lref, MELVENIX.ShipRules.RuleInterfaces.CSRH.AssessmentType assessment, out double Cw) {
+		public bool Cw_IACS_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double Lref, RuleInterfaces.CSRH.AssessmentType assessment, out double Cw) {
 			bool predicateResult = false;
 			bool exhaustiveEvaluation = (rts != null) ? rts.ExhaustiveEvaluation : false;
 			bool loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Diagnostic);
@@ -683,7 +670,7 @@ namespace Scripting {
 		/// This uses the same two-branch dispatch, and fx holds the output of the last branch that
 		/// ran.
 		/// </summary>
-		public bool fx_shipOperationFactor_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double Lref, MELVENIX.ShipRules.RuleInterfaces.CSRH.AssessmentType assessment, out double fx) {
+		public bool fx_shipOperationFactor_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double Lref, RuleInterfaces.CSRH.AssessmentType assessment, out double fx) {
 			bool predicateResult = false;
 			bool exhaustiveEvaluation = (rts != null) ? rts.ExhaustiveEvaluation : false;
 			bool loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Diagnostic);
@@ -692,7 +679,7 @@ namespace Scripting {
 			return predicateResult;
 		}
 
-		public bool fax_OK(double x_marked, MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double fax) {
+		public bool fax_OK(double x_marked, RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double fax) {
 			bool predicateResult = false;
 			bool exhuastiveEvaluation = rts == null? false : rts.ExhaustiveEvaluation;
 			bool loggingEnabled = ( rts == null? false :  rts.ServiceLevel == RuntimeServiceLevel.Diagnostic ); 
@@ -745,7 +732,7 @@ namespace Scripting {
 		}
 
 
-		public bool fmx_OK(double x_marked, MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double fmx) {
+		public bool fmx_OK(double x_marked, RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double fmx) {
 			bool predicateResult = false;
 			bool exhuastiveEvaluation = rts == null? false : rts.ExhaustiveEvaluation;
 			bool loggingEnabled = ( rts == null? false :  rts.ServiceLevel == RuntimeServiceLevel.Diagnostic ); 
@@ -797,7 +784,7 @@ namespace Scripting {
 		}
 
 
-		public bool ffx_OK(double x_marked, MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double ffx) {
+		public bool ffx_OK(double x_marked, RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double ffx) {
 			bool predicateResult = false;
 			bool exhuastiveEvaluation = rts == null? false : rts.ExhaustiveEvaluation;
 			bool loggingEnabled = ( rts == null? false :  rts.ServiceLevel == RuntimeServiceLevel.Diagnostic ); 

@@ -8,7 +8,6 @@
       using RuleInterfaces.CSRH;
       using GALDALOR.Nauticus.Hull.Model;
       using GALDALOR.Nauticus.Hull.CsisModel;
-      using Plugin.BRIXCommon;
 
       namespace Scripting
       {

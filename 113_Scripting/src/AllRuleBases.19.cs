@@ -1,4 +1,3 @@
-using MELVENIX.ShipRules.Rule.Interfaces;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.BRIX.Rules.Runtime;
 

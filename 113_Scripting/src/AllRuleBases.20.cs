@@ -1,6 +1,5 @@
 using System;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.Definition;
 namespace Scripting
 {
    public partial class AllRuleBases

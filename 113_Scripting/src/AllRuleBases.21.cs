@@ -3,15 +3,8 @@ using System.Reflection;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using RuleInterfaces.CSRH;
-using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Model.Agent;
-using GALDALOR.Nauticus.Hull.Model.Agent.Common;
-using GALDALOR.Nauticus.Hull.CsisModel.Agent;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using GALDALOR.Nauticus.Hull.CsisModel.Geometry;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Agent;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Enums;
 
 namespace Scripting
 {
@@ -19,13 +12,8 @@ namespace Scripting
   /// This class holds the rule checks used in the assessment. Each check returns whether its
   /// condition held and, if it did, applies its formula. Optional tracing goes through rts.
   /// </summary>
-  public class AllRuleBases
+  public partial class AllRuleBases
   {
-    /// <summary>
-    /// rts may be null, and every use of it is guarded by the null checks in each method.
-    /// </summary>
-    IRuleRuntimeServices rts;
-		  public bool HSR_Ch1_Symbols_Rho_Seawater_OKDensityOfSeawater_Executed = false;
     public bool rho_seawater_OK(HSRCommonType HSRCommon , out double rho)
     {
       bool ret = false;
@@ -72,7 +60,6 @@ namespace Scripting
       if (exitEval) rts.ExitPredicate(new string[]{"rho"}, new object[]{rho});
       return ret;
     }
-		  public bool HSR_Ch1_Symbols_Cw_90To300_OKWaveCoefficient_Executed = false;
     /// <summary>
     /// Check: Cw coefficient for rule length between 90 and 300
     /// </summary>
@@ -114,7 +101,6 @@ namespace Scripting
       if (exitEval) rts.ExitPredicate(new string[]{}, new object[]{});
       return ret;
     }
-		  public bool HSR_Ch1_Symbols_Cw_ToStruct_OKWaveCoefficient_Executed = false;
     public bool Cw_ToStruct_OK(Ship shipHM , HSRCommonType HSRCommon)
     {
       bool ret = false;
@@ -144,7 +130,6 @@ namespace Scripting
       if (exitEval) rts.ExitPredicate(new string[]{}, new object[]{});
       return ret;
     }
-		  public bool HSR_Ch1_Symbols_Cw_300To350_OKWaveCoefficient_Executed = false;
     /// <summary>
     /// Check: Cw coefficient for rule length between 300 and 350
     /// </summary>
@@ -185,7 +170,6 @@ namespace Scripting
       if (exitEval) rts.ExitPredicate(new string[]{}, new object[]{});
       return ret;
     }
-		  public bool HSR_Ch1_Symbols_Cw_350To500_OKWaveCoefficient_Executed = false;
     /// <summary>
     /// Check: Cw coefficient for rule length between 350 and 500
     /// </summary>
@@ -227,7 +211,6 @@ namespace Scripting
       if (exitEval) rts.ExitPredicate(new string[]{}, new object[]{});
       return ret;
     }
-		  public bool HSR_Ch1_Symbols_DegreesToRadians_OK2_Executed = false;
     private bool DegreesToRadians_OK(HSRCommonType HSRCommon , double deg , out double rad)
     {
       bool ret = false;
@@ -266,7 +249,6 @@ namespace Scripting
       if (exitEval) rts.ExitPredicate(new string[]{"rad"}, new object[]{rad});
       return ret;
     }
-		  public bool HSR_Ch1_Symbols_Lbp_OKLengthBetweenPerpendiculars_Executed = false;
     private bool Lbp_OK(Ship shipHM , out double Lbp)
     {
       bool ret = false;
@@ -304,7 +286,6 @@ namespace Scripting
       if (exitEval) rts.ExitPredicate(new string[]{"Lbp"}, new object[]{Lbp});
       return ret;
     }
-		  public bool HSR_Ch1_Symbols_X_R_OK_Executed = false;
     public bool x_r_OK(Ship shipHM , double x , out double x_r)
     {
       bool ret = false;
@@ -347,7 +328,6 @@ namespace Scripting
       if (exitEval) rts.ExitPredicate(new string[]{"x_r"}, new object[]{x_r});
       return ret;
     }
-		  public bool HSR_Ch1_Symbols_L2_OKRuleLength_Executed = false;
     /// <summary>
     /// check: rule length L2, limited to 300
     /// </summary>
@@ -390,7 +370,6 @@ namespace Scripting
       if (exitEval) rts.ExitPredicate(new string[]{"L2"}, new object[]{L2});
       return ret;
     }
-		  public bool HSR_Ch1_Symbols_Cb_LC_OKTotalBlockCoefficient_Executed = false;
     public bool Cb_LC_OK(Ship shipHM , RLOAD_SCENARIO rlsdef , out double Cb)
     {
       bool ret = false;
@@ -434,7 +413,6 @@ namespace Scripting
       if (exitEval) rts.ExitPredicate(new string[]{"Cb"}, new object[]{Cb});
       return ret;
     }
-		  public bool HSR_Ch1_Symbols_Cwp_LC_OKWaterplaneCoefficient_Executed = false;
     public bool Cwp_LC_OK(Ship shipHM , RLOAD_SCENARIO rlsdef , out double Cwp)
     {
       bool ret = false;
@@ -475,7 +453,6 @@ namespace Scripting
       if (exitEval) rts.ExitPredicate(new string[]{"Cwp"}, new object[]{Cwp});
       return ret;
     }
-		  public bool HSR_Ch1_Symbols_Cwp_OKWaterplaneCoefficient_Executed = false;
     public bool Cwp_OK(Ship shipHM , out double Cwp)
     {
       bool ret = false;
@@ -516,7 +493,6 @@ namespace Scripting
       if (exitEval) rts.ExitPredicate(new string[]{"Cwp"}, new object[]{Cwp});
       return ret;
     }
-		  public bool UtilityMethods_IsInnerBottomPlating_OK_Executed = false;
     private bool IsInnerBottomPlating_OK(MEnumLevel1 level1Pos)
     {
       bool ret = false;
@@ -545,7 +521,6 @@ namespace Scripting
       if (exitEval) rts.ExitPredicate(new string[]{}, new object[]{});
       return ret;
     }
-		  public bool UtilityMethods_IsInnerSidePlate_OK_Executed = false;
     private bool IsInnerSidePlate_OK(MEnumLevel1 level1Pos)
     {
       bool ret = false;
@@ -572,7 +547,6 @@ namespace Scripting
       if (exitEval) rts.ExitPredicate(new string[]{}, new object[]{});
       return ret;
     }
-		  public bool UtilityMethods_IsSideShellPlating_OK_Executed = false;
     private bool IsSideShellPlating_OK(MEnumLevel1 level1Pos , MEnumLevel2 level2Pos)
     {
       bool ret = false;
@@ -601,7 +575,6 @@ namespace Scripting
       if (exitEval) rts.ExitPredicate(new string[]{}, new object[]{});
       return ret;
     }
-		  public bool HSR_Ch4_Sc5_ExternalPressure_Ps_OKHydrostaticPressure_Executed = false;
     /// <summary>
     /// This dispatcher logs no predicate trace of its own; only the variants it calls can trace.
     /// The outputs are zeroed first so they have a value even before any variant runs.

@@ -3,16 +3,11 @@ using System.Diagnostics.CodeAnalysis;
 using System.Reflection;
 using RuleInterfaces.CSRH;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.BRIX.Rules.Extensions;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Tasks;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using GALDALOR.Nauticus.Hull.CsisModel.HullModel;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.ShipRules.Common.Commands;
 using MEnumLevel1 = GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1;
 using MEnumLevel2 = GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2;
-using MEnumLevel3 = GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel3;
 namespace Scripting
 	{
 	/// <summary>

@@ -1,18 +1,10 @@
 using System;
-using GALDALOR.BRIX.Rules.Base;
 using Scripting;
-using GALDALOR.BRIX.Rules.Helpers;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using MELVENIX.ShipRules.Hull;
-using MELVENIX.ShipRules.Hull.CommonCheckLibrary.ShellStiffening.PlateStiffenerRules;
-using GALDALOR.ShipRules.Common.Helpers;
 using GALDALOR.BRIX.Rules.Runtime;
 using System.Reflection;
 using GALDALOR.BRIX.Rules;
-using MELVENIX.ShipRules.RuleLib.HsrGenericRulesLibrary.LocalCheck;
-using MELVENIX.ShipRules.RuleLib.CsrHGenericRespRuleLib.HullModelSearch;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.Nauticus.Hull.Common;
 using GALDALOR.Nauticus.Hull.CsisModel;
 
 

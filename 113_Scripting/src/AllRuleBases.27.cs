@@ -2,24 +2,11 @@ using System;
 
 using GALDALOR.BRIX;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.BRIX.Rules.Actions;
-using GALDALOR.BRIX.Rules.Attributes;
-using GALDALOR.BRIX.Rules.Conversions;
-using GALDALOR.BRIX.Rules.Functions;
-using GALDALOR.BRIX.Rules.Natives;
-using GALDALOR.BRIX.Rules.ObjectModel;
-using GALDALOR.BRIX.Rules.Operators;
-using GALDALOR.BRIX.Rules.Outcomes;
-using GALDALOR.BRIX.Rules.ParameterSets;
 
-using Rules.Parameters;
 
-using OBBEBEX.ShipRules.PanelCalcComponent;
 
-using GALDALOR.Common.MessageHandler;
 
 using GALDALOR.Nauticus.Hull;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.Model;
@@ -27,7 +14,6 @@ using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.ShipRules.Common.Commands;
 using Scripting;
 
 namespace Scripting

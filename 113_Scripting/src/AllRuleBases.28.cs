@@ -2,7 +2,6 @@ using System;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 

@@ -9,20 +9,7 @@ namespace Scripting
   /// </summary>
   public partial class AllRuleBases
   {
-    /// <summary>
-    /// When rts is null, all verification logging is skipped and exhaustive evaluation is off.
-    /// </summary>
-    private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
     #region Instrumentation Flags
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Lh_HeavyBulkBelowHopper_Executed;
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Bh_HeavyBulkBelowHopper_Executed;
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsTopOfTank_OK_Executed;
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsCargoTank_OK_Executed;
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsNotCargoTank_OK_Executed;
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Pdrop_OKOverpressure_Executed;
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PsiX_OKRotationAngleToFindReferencePoint_Executed;
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PsiY_OKRotationAngleToFindReferencePoint_Executed;
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Ztk_OK_Executed;
     #endregion // Instrumentation Flags
 
     /// <summary>

@@ -5,13 +5,9 @@ using System.Reflection;
 using static System.Console;
 using static System.Math;
 using Allegro;
-using Allegro.Util;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using RuleInterfaces.CSRH;
-using GALDALOR.Nauticus.RLCS.Data.Structure;
-using GALDALOR.Common.MessageHandling.LBS;
-using GALDALOR.Nauticus.RuleDevelopment.Base.Validation;
 using GALDALOR.Nauticus.Hull.Model;
 
 namespace Scripting

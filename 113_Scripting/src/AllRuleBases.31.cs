@@ -1,6 +1,5 @@
 using System;
 
-using GALDALOR.Common.MessageHandler;
 
 using GALDALOR.BRIX.Rules;
 
@@ -8,10 +7,8 @@ using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.BRIX.Rules.Tasks;
 
-using Allegro.Core;
 
 namespace Scripting {
   /// <summary>

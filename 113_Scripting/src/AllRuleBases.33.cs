@@ -1,9 +1,8 @@
 using System;
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
+using RuleInterfaces.CSRH;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.Common.MessageHandler;
 
 namespace Scripting
 {

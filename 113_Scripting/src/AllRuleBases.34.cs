@@ -8,12 +8,7 @@ using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using CSISHM = GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
-using MELVENIX.ShipRules.RuleInterfaces.Common.Model;
-using MELVENIX.ShipRules.RuleInterfaces.Input;
-using MELVENIX.ShipRules.RuleInterfaces.Result;
-using OBBEBEX.ShipRules.PanelCalcComponent;
-using OBBEBEX.ShipRules.PanelCalcComponent.Model;
+using RuleInterfaces.CSRH;
 
 namespace Scripting
 {

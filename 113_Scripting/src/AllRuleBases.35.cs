@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
-using GALDALOR.BRIX.Rules.Operands;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.Metadata;
 using GALDALOR.Nauticus.Hull.Model;
 using CS=RuleInterfaces.CSRH;
 namespace Scripting

@@ -1,6 +1,5 @@
 #pragma warning disable 219
 using System;
-using Allegro.Core;
 using GALDALOR.BRIX.Rules.Runtime;
 using Refs = RuleInterfaces.CSRH;
 

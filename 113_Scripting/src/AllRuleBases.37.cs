@@ -3,9 +3,7 @@ using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 using RuleInterfaces;
 using RuleInterfaces.CSRH;
-using MELVENIX.RuleInterfaces.Base;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.ShipRules.RuleServiceLibrary.StructuralService;
 using System.Linq;
 
 namespace Scripting

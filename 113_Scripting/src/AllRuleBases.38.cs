@@ -1,30 +1,11 @@
 using System;
 using System.Collections.Generic;
-using Allegro.Core;
-using Allegro.Model.AllegroResult;
-using Allegro.SectionProperties;
-using OBBEBEX.ShipRules.PanelCalcComponent;
-using GALDALOR.ShipRules.Buckling.Interfaces;
-using MELVENIX.ShipRules.RuleInterfaces;
-using GALDALOR.BRIX.Rules.Attributes;
-using GALDALOR.BRIX.Rules.Model;
-using GALDALOR.BRIX.Rules.Model.Exceptions;
-using GALDALOR.BRIX.Rules.Model.Rule;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.BRIX.Rules.Tasks.Rule;
-using GALDALOR.Common.ModellingLanguage.Variable;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.ShipRules.Common.Commands;
-using GALDALOR.ShipRules.RuleServiceLibrary.Attributes;
-using GALDALOR.ShipRules.RuleServiceLibrary.Commands;
-using GALDALOR.ShipRules.RuleServiceLibrary.Rules;
-using GALDALOR.ShipRules.RuleServiceLibrary.Rules.DynamicTypes;
-using GALDALOR.ShipRules.RuleServiceLibrary.Rules.OperatorAttachments.DotNetAlgorithms;
-using Allegro.Mathematics;
+using OBBEBEX.ShipRules.PanelCalcComponent;
 using System.Linq;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.BRIX.Rules.Event;
 
 
 namespace Scripting

@@ -2,25 +2,10 @@ using System;
 using System.Linq;
 using System.Diagnostics;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.BRIX.Rules.Contracts;
-using GALDALOR.BRIX.Rules.Contracts.Actions;
-using GALDALOR.BRIX.Rules.Contracts.Predicates;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.ShipRules.Common.Extensibility;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.BRIX.Rules.Clients;
-using BrixNativeRTS;
-using GALDALOR.ShipRules.Common.Reporting.Report;
-using GALDALOR.ShipRules.Common.Reporting.Collections;
-using GALDALOR.ShipRules.Caches;
-using GALDALOR.BRIX.Rules.Client.Components;
-using GALDALOR.BRIX.Rules.Client;
-using GALDALOR.BRIX.Controls.Widgets;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.BRIX.Common.Contracts;
-using GALDALOR.Common.Exceptions;
 
 
 

@@ -5,14 +5,9 @@ using System.Runtime.CompilerServices;
 using System.Diagnostics;
 
 using GALDALOR.BRIX.Rules;
-using GALDALOR.BRIX.Rules.Base;
-using GALDALOR.BRIX.Rules.Enums;
-using GALDALOR.BRIX.Rules.Basis;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.BRIX.Rules.Enums.Logging;
 
-using GALDALOR.ShipRules.Validation.Common;
 
 using NauticusBasis = GALDALOR.Nauticus.Hull.Basis;
 
@@ -20,16 +15,6 @@ namespace Scripting
 {
   public partial class AllRuleBases
   {
-    private IRuleRuntimeServices rts;
-/// <summary>
-/// Each flag is set to true as soon as its table method starts, whether or not a row then matches.
-/// It records that the table was consulted, not that it covered the input.
-/// </summary>
-public bool TableHSR_CorrosionMinCorrosion_Tablerule_Executed;
-public bool LCF_OK_Tablerule_Executed;
-public bool LCFFatigue_OK_Tablerule_Executed;
-public bool CoefficientbOfCh4Sc5_OK_Tablerule_Executed;
-public bool DistributionFactorCF_OK_Tablerule_Executed;
 /// <summary>
 /// Gives the minimum corrosion addition tCmin for a plate (thisIsaPlate true) or a stiffener
 /// (false). Only the member that matches thisIsaPlate is read, because every test on it sits behind

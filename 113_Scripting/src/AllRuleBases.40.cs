@@ -1,5 +1,4 @@
 using System;
-using GALDALOR.BRIX.Rules.Support;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.CsisModel;

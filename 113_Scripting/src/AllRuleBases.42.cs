@@ -6,13 +6,6 @@ using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.VesselProps;
-using GALDALOR.Nauticus.Hull.StructuralProperties.Services.Model;
-using GALDALOR.Nauticus.Hull.StructuralProperties;
-using GALDALOR.Nauticus.Hull.StructuralProperties.Services;
-using GALDALOR.Nauticus.Hull.MidshipSectionModulus;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
-using GALDALOR.BRIX.Rules.Runtime.Core;
 using GALDALOR.Nauticus.Hull.Basis;
 namespace Scripting {
 public partial class AllRuleBases {

@@ -6,17 +6,10 @@ namespace Scripting
 {
 	using Basis = global::GALDALOR.Nauticus.Hull.Basis;
 	using Collections = System.Collections;
-	using Container = global::GALDALOR.Nauticus.Hull.Container.Universal;
-	using CsisBasis = global::GALDALOR.Nauticus.Hull.CsisModel.Basis;
 	using CsisEnums = global::GALDALOR.Nauticus.Hull.CsisModel.Enums;
-	using GridSectionModel = global::GALDALOR.Nauticus.Hull.Container.GridSectionModel;
 	using IO = System.IO;
-	using Maths = global::GALDALOR.MaCs.Maths;
 	using Model = global::GALDALOR.Nauticus.Hull.Model;
-	using Models = global::GALDALOR.Nauticus.Hull.CsisModel.Models;
 	using Reflection = System.Reflection;
-	using ReflectionExtensions = global::Allegro.ReflectionExtensions;
-	using RuleInterfaces = global::MELVENIX.ShipRules.RuleInterfaces;
 	using Runtime = global::GALDALOR.BRIX.Rules.Runtime;
 	using System;
 	using Text = System.Text;

@@ -1,20 +1,9 @@
-using GALDALOR.BRIX.Rules.SystemLibrary;
 using GALDALOR.BRIX.Rules.Runtime;
-using MELVENIX.PC;
 using System;
 using RuleInterfaces.CSRH;
 using System.Linq;
 using System.Collections.Concurrent;
-using System.Composition.Convention;
-using System.Composition;
-using System.CommandLine;
-using static Program;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.Common.XmlDataAccess;
-using GALDALOR.Common.PerformanceScorecard;
-using GALDALOR.BRIX.Intro.Common;
-using GALDALOR.BRIX.Intro.Persistence;
-using MesType = GALDALOR.Common.MessageHandler.Message.MessageType;
 
 namespace Scripting
 {

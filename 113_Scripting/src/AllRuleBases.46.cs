@@ -2,19 +2,12 @@ using System;
 using System.Reflection;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.Types;
 using GALDALOR.BRIX.Rules.Tasks;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
-using GALDALOR.Nauticus.Hull.BaseApplication.Core.Data.ShipModel;
+using RuleInterfaces.CSRH;
 using Allegro.TaskExecution;
-using Allegro.Core;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.Common;
-using OBBEBEX.ShipRules.PanelCalcComponent;
-using MELVENIX.BRIX.Rules.ATRules;
-using GALDALOR.BRIX.Rules.ATRules;
 
 
 namespace Scripting

@@ -3,13 +3,9 @@ using System.Linq;
 using GALDALOR.BRIX.Rules.Runtime;
 using CSRHrules = RuleInterfaces.CSRH;
 using PCCTypes = RuleInterfaces.CSRH;
-using TLRTypes = RuleInterfaces.Strategies.RulePositions;
 using SRV = RuleInterfaces.CSRH;
 
 using Model = GALDALOR.Nauticus.Hull.Model;
-using ShipArea = GALDALOR.Nauticus.Hull.Model.Global.ShipArea;
-using GALDALOR.BRIX.Rules.Database.Common;
-using TCexpaf_sx1sx2_MemberArray = GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.TCexpaf_sx1sx2_MemberArray;
 
 //====================================================================
 

@@ -1,7 +1,5 @@
 using System;
 using GALDALOR.BRIX.Rules.Runtime;
-using fT = RuleInterfaces.CSRH.fTEnum;
-using fIS = RuleInterfaces.CSRH.fIS;
 using System.Reflection;
 using GALDALOR.Nauticus.Hull.Model;
 using RuleInterfaces.CSRH;

@@ -4,18 +4,14 @@ using System.Xml.Serialization;
 using GALDALOR.BRIX.Rules.Runtime;
 using BRIX = GALDALOR.BRIX.Rules;
 using Tasks = GALDALOR.BRIX.Rules.Tasks;
-using Csis = GALDALOR.Nauticus.Hull.CsisModel.Types.Csis;
 using PrescriptiveCalcComponent = GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using PanelCalcComponent = OBBEBEX.ShipRules.PanelCalcComponent;
 using Model = GALDALOR.Nauticus.Hull.Model;
 using HM = GALDALOR.Nauticus.Hull.Model;
-using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces.CSRH;
-using RS = GALDALOR.ShipRules.RuleServiceLibrary.RuleService;
-using RCS = GALDALOR.ShipRules.RuleServiceLibrary.RuleService;
-using XS = GALDALOR.Nauticus.Hull.CrossSectionComponent;
 
 namespace Scripting
 {
+	using RuleInterfaces = global::RuleInterfaces.CSRH;
     public partial class AllRuleBases
     {
         #region Rule predicate implementations
@@ -28,7 +24,7 @@ namespace Scripting
         /// short-circuits, so Mwvs_OK is never called for a hogging scenario, and Mwv then keeps
         /// the 0 set below.
         /// </summary>
-        private bool Mwv_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon, double dist_AP, MELVENIX.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.AssessmentType assessment, out double Mwv)
+        private bool Mwv_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.CSRH.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef, RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.AssessmentType assessment, out double Mwv)
         {
             var result = false;  if (rts != null) { var exhaustive = rts.ExhaustiveEvaluation; }
             var trace = (rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug);
@@ -53,7 +49,7 @@ namespace Scripting
         /// <summary>
         /// Hogging counterpart of Mwv_OK_Sub1. Mwvh_OK runs only when IsHoggingCondition_OK holds.
         /// </summary>
-        private bool Mwv_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon, double dist_AP, MELVENIX.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.AssessmentType assessment, out double Mwv)
+        private bool Mwv_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.CSRH.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef, RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.AssessmentType assessment, out double Mwv)
         {
             var result = false;  if (rts != null) { var exhaustive = rts.ExhaustiveEvaluation; }
             var trace = (rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug);
@@ -80,7 +76,7 @@ namespace Scripting
         /// <param name="shipHM"></param>
         /// <param name="Cw"></param>
         /// <returns>By BRIX convention: Yes=true, No=false</returns>
-        private bool Cw_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double Cw)
+        private bool Cw_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double Cw)
         {
             var result = false;  if (rts != null) { var exhaustive = rts.ExhaustiveEvaluation; }
             var trace = (rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug);
@@ -112,7 +108,7 @@ namespace Scripting
         /// <param name="shipHM"></param>
         /// <param name="Cw"></param>
         /// <returns>By BRIX convention: Yes=true, No=false</returns>
-        private bool Cw_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double Cw)
+        private bool Cw_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double Cw)
         {
             var result = false; if (rts != null) { var exhaustive = rts.ExhaustiveEvaluation; }
             var trace = (rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug);
@@ -142,7 +138,7 @@ namespace Scripting
         /// <param name="shipHM"></param>
         /// <param name="Cw"></param>
         /// <returns>By BRIX convention: Yes=true, No=false</returns>
-        private bool Cw_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double Cw)
+        private bool Cw_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double Cw)
         {
             var result = false; if (rts != null) { var exhaustive = rts.ExhaustiveEvaluation; }
             var trace = (rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug);
@@ -173,7 +169,7 @@ namespace Scripting
         /// <param name="HSRCommon"></param>
         /// <param name="Cw"></param>
         /// <returns>By BRIX convention: Yes=true, No=false</returns>
-        private bool Cw_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double Cw)
+        private bool Cw_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double Cw)
         {
             var result = false;
             if (rts != null) { var exhaustive = rts.ExhaustiveEvaluation; }

@@ -2,47 +2,24 @@ namespace Scripting
 {
     using System;
     using System.Reflection;
-    using MELVENIX.Geometry;
     using GALDALOR.BRIX.Rules;
     using GALDALOR.BRIX.Rules.Runtime;
 
     public partial class AllRuleBases {
-        /// <summary>
-        /// rts may be null, and every rule then runs without tracing.
-        /// </summary>
-        private IRuleRuntimeServices rts;
 
-        /// <summary>
-        /// Each flag turns true on the first call of its rule and stays true. Callers can read
-        /// which tables ran.
-        /// </summary>
-        public Boolean Fyz_BSP_OK_Tablerule_Executed;
 
-        public Boolean Fyz_OSA_OK_Tablerule_Executed;
 
-        public Boolean Fyz_OST_OK_Tablerule_Executed;
 
-        public Boolean FyzFatigue_BSP_OK_Tablerule_Executed;
 
-        public Boolean FyzFatigue_OST_OK_Tablerule_Executed;
 
-        public Boolean PW_BSP_Tablerule_Executed;
 
-        public Boolean PW_BSR_Tablerule_Executed;
 
-        public Boolean PW_FSM_Tablerule_Executed;
 
-        public Boolean PW_HSA_Tablerule_Executed;
 
-        public Boolean PW_HSM_Tablerule_Executed;
 
-        public Boolean PW_OSA_Tablerule_Executed;
 
-        public Boolean PW_OST_Tablerule_Executed;
 
-        public Boolean PWFatigue_BSP_Tablerule_Executed;
 
-        public Boolean PWFatigue_BSR_Tablerule_Executed;
 
         /// <summary>
         /// Load-position factor for LC 10 to 13. It returns false with fyz = 0.0 for any other load

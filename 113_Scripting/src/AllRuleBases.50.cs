@@ -1,7 +1,6 @@
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
+using RuleInterfaces.CSRH;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.Model;
 using System;

@@ -1,23 +1,16 @@
 using System;
 using System.Reflection;
 using GALDALOR.Nauticus.Hull.Model;
-using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces;
 using ShipOperationEnum = GALDALOR.ShipRules.Model.ModelDataSetInterface.ShipOperationEnum;
 
 namespace Scripting
 {
     public partial class AllRuleBases
     {
-        private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
         
 
         
 
-        /// <summary>
-        /// HSR_Ch4_Sc3_HullGirderLoads_Fnlvh_OKNonlinearEffectsHogStrengthAssessment
-        /// Fnlvh OK
-        /// </summary>
-        public bool HSR_Ch4_Sc3_HullGirderLoads_Fnlvh_OKNonlinearEffectsHogStrengthAssessment_Executed;// variable with a default value
          
         /// <summary>
         /// Generated Code
@@ -86,11 +79,6 @@ namespace Scripting
             return _Result;
         }
         
-        /// <summary>
-        /// HSR_Ch4_Sc3_HullGirderLoads_Fnlvs_OKNonlinearEffectsSagFatigueAssessment
-        /// Fnlvs OK
-        /// </summary>
-        public bool HSR_Ch4_Sc3_HullGirderLoads_Fnlvs_OKNonlinearEffectsSagFatigueAssessment_Executed;// variable with a default value
          
         /// <summary>
         /// Generated Code
@@ -150,11 +138,6 @@ namespace Scripting
             return _Result;
         }
         
-        /// <summary>
-        /// HSR_Ch4_Sc3_HullGirderLoads_Fnlvs_OKNonlinearEffectsSagStrengthAssessment
-        /// Fnlvs OK
-        /// </summary>
-        public bool HSR_Ch4_Sc3_HullGirderLoads_Fnlvs_OKNonlinearEffectsSagStrengthAssessment_Executed;// variable with a default value
          
         /// <summary>
         /// Generated Code
@@ -218,11 +201,6 @@ namespace Scripting
             return _Result;
         }
         
-        /// <summary>
-        /// HSR_Ch4_Sc3_HullGirderLoads_Cw_IACS_OKWaveCoefficient2
-        /// Cw IACS OK
-        /// </summary>
-        public bool HSR_Ch4_Sc3_HullGirderLoads_Cw_IACS_OKWaveCoefficient2_Executed;// variable with a default value
          
         /// <summary>
         /// Generated Code
@@ -290,11 +268,6 @@ namespace Scripting
             return _Result;
         }
         
-        /// <summary>
-        /// HSR_Ch4_Sc3_HullGirderLoads_Cw_IACS_OKWaveCoefficient1
-        /// Cw IACS OK
-        /// </summary>
-        public bool HSR_Ch4_Sc3_HullGirderLoads_Cw_IACS_OKWaveCoefficient1_Executed;// variable with a default value
          
         /// <summary>
         /// Generated Code
@@ -362,11 +335,6 @@ namespace Scripting
             return _Result;
         }
         
-        /// <summary>
-        /// HSR_Ch4_Sc3_HullGirderLoads_Fx_OKShipOperationFactorFatigue
-        /// fx OK
-        /// </summary>
-        public bool HSR_Ch4_Sc3_HullGirderLoads_Fx_OKShipOperationFactorFatigue_Executed;// variable with a default value
          
         /// <summary>
         /// Generated Code
@@ -444,11 +412,6 @@ namespace Scripting
             return _Result;
         }
         
-        /// <summary>
-        /// HSR_Ch4_Sc3_HullGirderLoads_Fx_OKShipOperationFactorStrength
-        /// fx OK
-        /// </summary>
-        public bool HSR_Ch4_Sc3_HullGirderLoads_Fx_OKShipOperationFactorStrength_Executed;// variable with a default value
          
         /// <summary>
         /// Generated Code
@@ -522,11 +485,6 @@ namespace Scripting
             return _Result;
         }
         
-        /// <summary>
-        /// HSR_Ch4_Sc3_HullGirderLoads_XPrime_Vwsf_OKXPrimeForVerticalWaveShearForceFatigue
-        /// xPrime_vwsf OK
-        /// </summary>
-        public bool HSR_Ch4_Sc3_HullGirderLoads_XPrime_Vwsf_OKXPrimeForVerticalWaveShearForceFatigue_Executed;// variable with a default value
          
         /// <summary>
         /// Generated Code
@@ -601,11 +559,6 @@ namespace Scripting
             return _Result;
         }
         
-        /// <summary>
-        /// HSR_Ch4_Sc3_HullGirderLoads_XPrime_Vwsf_OKXPrimeForVerticalWaveShearForceStrength
-        /// xPrime_vwsf OK
-        /// </summary>
-        public bool HSR_Ch4_Sc3_HullGirderLoads_XPrime_Vwsf_OKXPrimeForVerticalWaveShearForceStrength_Executed;// variable with a default value
          
         /// <summary>
         /// Generated Code
@@ -684,11 +637,6 @@ namespace Scripting
             return _Result;
         }
         
-        /// <summary>
-        /// HSR_Ch4_Sc3_HullGirderLoads_XPrime_Vwbm_OKXPrimeForVerticalWaveBendingMomentFatigue
-        /// xPrime_vwbm OK
-        /// </summary>
-        public bool HSR_Ch4_Sc3_HullGirderLoads_XPrime_Vwbm_OKXPrimeForVerticalWaveBendingMomentFatigue_Executed;// variable with a default value
          
         /// <summary>
         /// Generated Code
@@ -773,11 +721,6 @@ namespace Scripting
             return _Result;
         }
         
-        /// <summary>
-        /// HSR_Ch4_Sc3_HullGirderLoads_XPrime_Vwbm_OKXPrimeForVerticalWaveBendingMomentStrength
-        /// xPrime_vwbm OK
-        /// </summary>
-        public bool HSR_Ch4_Sc3_HullGirderLoads_XPrime_Vwbm_OKXPrimeForVerticalWaveBendingMomentStrength_Executed;// variable with a default value
          
         /// <summary>
         /// Generated Code
@@ -866,11 +809,6 @@ namespace Scripting
             return _Result;
         }
         
-        /// <summary>
-        /// HSR_Ch4_Sc4_LoadCases_CXG_OKLCFFatigue
-        /// CXG OK
-        /// </summary>
-        public bool HSR_Ch4_Sc4_LoadCases_CXG_OKLCFFatigue_Executed;// variable with a default value
          
         /// <summary>
         /// Generated Code
@@ -942,11 +880,6 @@ namespace Scripting
             return _Result;
         }
         
-        /// <summary>
-        /// HSR_Ch4_Sc4_LoadCases_CXG_OKLCF
-        /// CXG OK
-        /// </summary>
-        public bool HSR_Ch4_Sc4_LoadCases_CXG_OKLCF_Executed;// variable with a default value
          
         /// <summary>
         /// Generated Code
@@ -1014,11 +947,6 @@ namespace Scripting
             return _Result;
         }
         
-        /// <summary>
-        /// HSR_Ch4_Sc4_LoadCases_CXP_OKLCFFatigue
-        /// CXP OK
-        /// </summary>
-        public bool HSR_Ch4_Sc4_LoadCases_CXP_OKLCFFatigue_Executed;// variable with a default value
          
         /// <summary>
         /// Generated Code
@@ -1088,11 +1016,6 @@ namespace Scripting
             return _Result;
         }
         
-        /// <summary>
-        /// HSR_Ch4_Sc4_LoadCases_CXP_OKLCF
-        /// CXP OK
-        /// </summary>
-        public bool HSR_Ch4_Sc4_LoadCases_CXP_OKLCF_Executed;// variable with a default value
          
         /// <summary>
         /// Generated Code
@@ -1159,11 +1082,6 @@ namespace Scripting
             return _Result;
         }
         
-        /// <summary>
-        /// HSR_Ch4_Sc4_LoadCases_CXS_OKLCFFatigue
-        /// CXS OK
-        /// </summary>
-        public bool HSR_Ch4_Sc4_LoadCases_CXS_OKLCFFatigue_Executed;// variable with a default value
          
         /// <summary>
         /// Generated Code

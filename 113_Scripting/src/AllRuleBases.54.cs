@@ -1,21 +1,11 @@
-using MELVENIX.HXPOC.Logging;
-using GALDALOR.BRIX.Rules.Common;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.ShipRules.Buckling;
-using GALDALOR.ShipRules.Buckling.CsrhStiffenedPlate;
 using System;
 using GALDALOR.BRIX.Rules;
 using System.Linq;
 using System.Reflection;
-using Builtins = GALDALOR.BRIX.Rules.Tasks.Builtins;
-using Convert = GALDALOR.BRIX.Rules.Tasks.Convert;
 using GALDALOR.Nauticus.Hull.Model;
 using RuleInterfaces.CSRH;
-using GALDALOR.ShipRules.CrossSection;
-using GALDALOR.ShipRules.Pressure;
-using GALDALOR.ShipRules.CSRCommon.LoadCalcComponentFactory;
-using GALDALOR.MUnit;
 
 namespace Scripting
 {

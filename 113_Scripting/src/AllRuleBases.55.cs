@@ -1,73 +1,24 @@
 using System;
 using System.Reflection;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.BRIX.Rules.Decisions;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.Graphs;
-using GALDALOR.BRIX.Rules.Text;
 
 
 using GALDALOR.BRIX.Rules.Tasks;
-using MELVENIX.ShipRules.RuleInterfaces;
 using System.Collections.Immutable;
 
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Model.PropulsionAndMachinery;
 
-using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces;
 using ShipEnums = GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using SectionProperties = GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.OutputInterface.SectionProperties;
 
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 
-using HSR_Ch4_Sc5_GlobalLoads;
 
 namespace Scripting
 {
   public partial class AllRuleBases
   {
-    IRuleRuntimeServices rts;
 
-    /// <summary>
-    /// Automatic calculation of the coefficiant p_WWL_OSA according to IACS UR S11 2.2.1.2.
-    /// </summary>
-    ///
-    /// <param name="shipHM">
-    /// Ship Hull Model
-    /// </param>
-    ///
-    /// <param name="HSRCommon">
-    /// HSR common parameters
-    /// </param>
-    ///
-    /// <param name="x_dist">
-    /// x-distance of the hull cross section
-    /// </param>
-    ///
-    /// <param name="yl">
-    /// y position on the cross section
-    /// </param>
-    ///
-    /// <param name="rlsdef">
-    /// Global design load at the hull cross section
-    /// </param>
-    ///
-    /// <param name="HSRDesignLoads">
-    /// Shipyard defined design loads
-    /// </param>
-    ///
-    /// <param name="assessment">
-    /// Assessment (ULS or FLS)
-    /// </param>
-    ///
-    /// <param name ="p">
-    /// p_WWL_OK value
-    /// </param>
-    ///
-    /// <returns>
-    /// Boolean
-    /// </returns>
-    public bool HSR_Ch4_Sc5_ExternalPressure_PWWL_OKOSA_Executed = false;
     /// <summary>
     /// Evaluates p_WWL for the OSA load case. Returns false and leaves p at 0 when the scenario is
     /// not OSA or any input lookup fails. The chain of checks stops at the first false, so later

@@ -5,26 +5,9 @@ using Microsoft.VisualBasic;
 using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.Services;
-using GALDALOR.BRIX.Rules.PresentationSupport;
-using GALDALOR.Nauticus.Hull.Model.Collective;
-using GALDALOR.Nauticus.Hull.UI.Collective;
-using GALDALOR.Nauticus.Hull.BLC.Collective;
-using GALDALOR.ShipRules.CSRHBulker;
-using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.AnalysisCalcComponent.CalcEngine;
-using GALDALOR.ShipRules.Common.Commands;
-using GALDALOR.BRIX.Rules.Services.Predication;
-using GALDALOR.BRIX.Rules.Predicates;
-using GALDALOR.BRIX.Rules.UI;
-using GALDALOR.BRIX.Rules.Presentation;
 using System.Windows;
-using GALDALOR.Nauticus.Hull.AnalysisCalcComponent.Actions.Colors;
-using GALDALOR.Nauticus.Hull.AnalysisCalcComponent.Settings;
-using GALDALOR.BRIX.Rules.Services.Presents;
-using GALDALOR.ShipRules.KontainerSkibCH5;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
+using RuleInterfaces.CSRH;
 
 namespace Scripting
 {

@@ -1,11 +1,6 @@
 using System;
 using System.Reflection;
-using GALDALOR.Common.TypeConversion;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Scripting.RuleDeclarative.ERR;
-using GALDALOR.Nauticus.Scripting.RuleDeclarative.ROP;
-using GALDALOR.Nauticus.Hull.Model.Interface;
-using GALDALOR.BRIX.Rules.Allegro;
 using GALDALOR.BRIX.Rules.Runtime;
 								using OBBEBEX.ShipRules.RuleGlobalHelpers;	using GALDALOR.Nauticus.Scripting.RuleHost.Exceptions;
 

@@ -5,33 +5,14 @@ using System.Reflection;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.BRIX.Rules.Tasks.Services;
-using GALDALOR.BRIX.Rules.Tasks.UserControls;
-using GALDALOR.BRIX.Rules.Functions;
-using GALDALOR.BRIX.Rules.Reporting;
-using static GALDALOR.BRIX.Rules.Runtime.RuntimeServices;
-using GALDALOR.BRIX.Rules.Blocks;
 using System.Linq;
 
 namespace Scripting
 {
     public partial class AllRuleBases
     {
-        private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
 
 		#region TABLERULE STATE
-        public bool PWFatigue_FSM_Tablerule_Executed = false;
-        public bool PWFatigue_HSM_Tablerule_Executed = false;
-        public bool PWFatigue_OST_Tablerule_Executed = false;
-        public bool Ka_FSM_OK_Tablerule_Executed = false;
-        public bool Ka_HSA_OK_Tablerule_Executed = false;
-        public bool Ka_HSM_OK_Tablerule_Executed = false;
-        public bool Ka_OSA_OK_Tablerule_Executed = false;
-        public bool Ka_OST_OK_Tablerule_Executed = false;
-        public bool KaFatigue_FSM_OK_Tablerule_Executed = false;
-        public bool KaFatigue_HSM_OK_Tablerule_Executed = false;
-        public bool KaFatigue_OST_OK_Tablerule_Executed = false;
-        public bool Kp_FSM_Tablerule_Executed = false;
 		#endregion TABLERULE STATE
 
 		#region PREDICATES

@@ -4,7 +4,6 @@ using System.Runtime.Serialization.Formatters;
 using System.Reflection;
 using System.Diagnostics.CodeAnalysis;
 
-using GALDALOR.BRIX.Rules.Common;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 
@@ -15,7 +14,6 @@ using GALDALOR.Nauticus.Hull.CsisModel.Enums;   // Material enum API
 using GALDALOR.BRIX.Rules; // EvaluationException API
 using GALDALOR.ShipRules.BucklingPLate;   // OBBEBEX.ShipRules.Buckling API
 using GALDALOR.ShipRules.PanelCalculations;   // OBBEBEX.ShipRules.PanelCalculations API
-using DNVAC = GALDALOR.Allegro.Core;
 namespace Scripting
 {
   public partial class AllRuleBases

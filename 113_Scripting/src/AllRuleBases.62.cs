@@ -4,10 +4,7 @@ using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.Common.MessageHandler;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.Nauticus.Hull.CalcServices;
-using RuleInterfaces.CSRH.CalcOptions;
 using RuleInterfaces.CSRH;
 
 namespace Scripting

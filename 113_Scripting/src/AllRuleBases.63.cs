@@ -6,20 +6,12 @@ using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.Model;
 using Allegro.TaskExecution;
-using Allegro.Logic.Ternary;
-using static Allegro.TaskExecution.ContractTask;
 using static System.Math;
 
 namespace Scripting {
   public partial class AllRuleBases {
 
-    IRuleRuntimeServices rts;
 
-    /// <summary>
-    /// Public flag that shows whether the BC-A/BC-B density rule has been evaluated. It is set on
-    /// every call, whatever the result.
-    /// </summary>
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_RhoC_BC_A_And_BC_B_OKDensityOfBulkCargo_Executed = false;
 
     private bool RhoC_BC_A_and_BC_B_OK_Sub4(
       Ship shipHM,
@@ -70,7 +62,6 @@ namespace Scripting {
       return result;
     }
 
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_GetPanelAlpha_90_Executed = false;
 
     /// <summary>
     /// Gives a 90 degree slope for panels treated as vertical: transverse and longitudinal
@@ -118,7 +109,6 @@ namespace Scripting {
       return result;
     }
 
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_GetPanelAlpha_0_Executed = false;
 
     /// <summary>
     /// Gives a 0 degree slope for inner bottom plating, which is treated as horizontal.
@@ -162,7 +152,6 @@ namespace Scripting {
       return result;
     }
 
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_GetPanelAlpha_Value_Executed = false;
 
     /// <summary>
     /// Works out the slope of a hopper tank top from the hopper height and the breadth difference
@@ -218,7 +207,6 @@ namespace Scripting {
       return result;
     }
 
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK8_Executed = false;
 
     /// <summary>
     /// Section-scantlings, fatigue case with a Loaded or LadenOrBallastArrival hold. The density is
@@ -264,7 +252,6 @@ namespace Scripting {
       return result;
     }
 
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK7_Executed = false;
 
     /// <summary>
     /// Section-scantlings, fatigue case with bulk cargo. The volume also includes the hatch volume
@@ -313,7 +300,6 @@ namespace Scripting {
       return result;
     }
 
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK6_Executed = false;
 
     /// <summary>
     /// Section-scantlings case that is not fatigue, with a Loaded or LadenOrBallastArrival hold.
@@ -357,7 +343,6 @@ namespace Scripting {
       return result;
     }
 
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK5_Executed = false;
 
     /// <summary>
     /// Section-scantlings case that is not fatigue, with bulk cargo. This is the only
@@ -401,7 +386,6 @@ namespace Scripting {
       return result;
     }
 
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK4_Executed = false;
 
     /// <summary>
     /// Fatigue case that is not section scantlings, with a Loaded or LadenOrBallastArrival hold.
@@ -445,7 +429,6 @@ namespace Scripting {
       return result;
     }
 
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK2_Executed = false;
 
     /// <summary>
     /// Case that is neither section scantlings nor fatigue, with a Loaded or LadenOrBallastArrival
@@ -494,7 +477,6 @@ namespace Scripting {
       return result;
     }
 
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK3_Executed = false;
 
     /// <summary>
     /// Fatigue case that is not section scantlings, with bulk cargo. It uses compData.Mh over the
@@ -539,7 +521,6 @@ namespace Scripting {
       return result;
     }
 
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK_Executed = false;
 
     /// <summary>
     /// Case that is neither section scantlings nor fatigue, with bulk cargo. The density is floored
@@ -583,7 +564,6 @@ namespace Scripting {
       return result;
     }
 
-    public bool HSR_Ch4_Sc6_InternalPressuresAndForces_HC_OKPartiallyFilledCargoHold_Executed = false;
 
     /// <summary>
     /// Cargo height in a hold that is not loaded to the upper deck. It is the filling height above

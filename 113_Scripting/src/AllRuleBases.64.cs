@@ -1,12 +1,8 @@
-using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.Common.MessageHandler;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.ShipRules.Common.Commands;
 using RuleInterfaces.CSRH;
 using System;
 using System.Reflection;
@@ -17,7 +13,6 @@ namespace Scripting
 	{
 
 
-		private IRuleRuntimeServices rts;
 
 		#region subrules
 
@@ -641,29 +636,17 @@ namespace Scripting
 
 		#region coverage helpers
 
-		public bool HSR_Ch4_Sc6_InternalPressuresAndForces_HC_OKFullCargoHold_Executed;
 
-		public bool HSR_Ch4_Sc6_InternalPressuresAndForces_YB_Value_OK2_Executed;
 
-		public bool HSR_Ch4_Sc6_InternalPressuresAndForces_YB_Value_OK_Executed;
 
-		public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_L_OKUllageFactorLongAccOtherFatigue_Executed;
 
-		public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_L_OKUllageFactorLongAccCargoFatigue_Executed;
 
-		public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_L_OKUllageFactorLongAccOther_Executed;
 
-		public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_L_OKUllageFactorLongAccCargo_Executed;
 
-		public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_T_OKUllageFactorTransAccOtherFatigue_Executed;
 
-		public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_T_OKUllageFactorTransAccCargoFatigue_Executed;
 
-		public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_T_OKUllageFactorTransAccOther_Executed;
 
-		public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_T_OKUllageFactorTransAccCargo_Executed;
 
-		public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Pld_OKDynamicLiquidPressureOpenSegment_Executed;
 		#endregion coverage helpers
 
 	}

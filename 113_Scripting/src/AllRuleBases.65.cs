@@ -2,16 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
-using static BRIXBuiltinOperators;
-using CompressionFlag = BRIXBuiltinOperators.CompressionFlag;
-using RuleServices.RuntimeServices;
-using RuleServices;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
-using BuildingBlocks;
-using LogicalBuildingBlocks;
-using MethodologyMapping;
-using GALDALOR.MOC.MessageHandling;
-using BuiltinBridge=GALDALOR.BRIX.Rules.Builtins.BuiltinBridge;
+using RuleInterfaces.CSRH;
 
 namespace Scripting
 {

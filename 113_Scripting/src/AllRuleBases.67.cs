@@ -10,18 +10,13 @@ using RuleInterfaces.CSRH;
 using System.Diagnostics;
 
 using Hull = GALDALOR.Nauticus.Hull;
-using LoadComponent = GALDALOR.Nauticus.Hull.LoadComponent;
-using LoadPointComponent = GALDALOR.Nauticus.Hull.CsisModel.LoadPointComponent;
-using CgAdapter = GALDALOR.Nauticus.Hull.CsisModel.CgAdapter;
 
 namespace Scripting
 {
     public partial class AllRuleBases        
     {
-        private IRuleRuntimeServices rts;
 
     
-   public bool ExternalPressure_Coefficients_C_Coeff_OKHSM_Executed;  public bool ExternalPressure_Coefficients_D_Coeff_OKBSR_Executed;  public bool ExternalPressure_Coefficients_D_Coeff_OKBSP_Executed;  public bool ExternalPressure_Coefficients_D_Coeff_OKOST_Executed;  public bool ExternalPressure_Coefficients_D_Coeff_OKOSA_Executed;  public bool ExternalPressure_Coefficients_D_Coeff_OKHSA_Executed;
    /// <summary>
    /// Returns whether the load case passes IsLoadCaseHSM_OK; only when it does are c1..c5 filled
    /// from the table for the given assessment and position. A false result always leaves all five

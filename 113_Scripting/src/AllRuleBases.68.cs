@@ -8,16 +8,6 @@ namespace Scripting
     public partial class AllRuleBases
     {
         /// <summary>
-        /// Runtime services for this partial class. They may be null, so every use below checks for
-        /// null first and tracing is skipped when they are absent.
-        /// </summary>
-        IRuleRuntimeServices rts;
-        /// <summary>
-        /// Set to true each time d_coeff_OK_Sub6 runs, whether or not the FSM load case matched. It
-        /// records that the method was evaluated, not that it succeeded.
-        /// </summary>
-        public bool ExternalPressure_Coefficients_D_Coeff_OKFSM_Executed = false;
-        /// <summary>
         /// Picks the five d coefficients for the FSM load case by position and assessment type. It
         /// returns false, with all outputs 0.0, when rlsdef is not an FSM case. It returns true
         /// with all outputs still 0.0 when the position or assessment type matches no branch below.
@@ -140,11 +130,6 @@ namespace Scripting
 
 
         /// <summary>
-        /// Set to true each time d_coeff_OK_Sub7 runs, before the HSM load-case check, so it does
-        /// not mean that the case matched.
-        /// </summary>
-        public bool ExternalPressure_Coefficients_D_Coeff_OKHSM_Executed = false;
-        /// <summary>
         /// This is the HSM counterpart of d_coeff_OK_Sub6, with the same branch structure and the
         /// same default of zeros. It returns false only when rlsdef is not an HSM case.
         /// </summary>
@@ -255,10 +240,6 @@ namespace Scripting
         }
 
 
-        /// <summary>
-        /// Set to true each time e_coeff_OK_Sub1 runs, before the BSR load-case check.
-        /// </summary>
-        public bool ExternalPressure_Coefficients_E_Coeff_OKBSR_Executed = false;
         /// <summary>
         /// Picks the five e coefficients for the BSR load case. Deck uses a single set. The other
         /// positions are mirrored between the port (1P/2P) and starboard (1S/2S) variants, so the
@@ -422,10 +403,6 @@ namespace Scripting
 
 
         /// <summary>
-        /// Set to true each time e_coeff_OK_Sub2 runs, before the BSP load-case check.
-        /// </summary>
-        public bool ExternalPressure_Coefficients_E_Coeff_OKBSP_Executed = false;
-        /// <summary>
         /// This is the BSP counterpart of e_coeff_OK_Sub1. Deck comes first and is independent of
         /// the variant. The remaining positions are mirrored between the 1P/2P and 1S/2S variants,
         /// and zeros are returned with true when no variant matches.
@@ -576,10 +553,6 @@ namespace Scripting
             return (Value);
         }
 
-        /// <summary>
-        /// Set to true each time e_coeff_OK_Sub3 runs, before the OST load-case check.
-        /// </summary>
-        public bool ExternalPressure_Coefficients_E_Coeff_OKOST_Executed = false;
         /// <summary>
         /// This is the OST counterpart of the e methods above, with the same Deck-first order, the
         /// same port and starboard mirroring, and the same default of zeros with a true result when

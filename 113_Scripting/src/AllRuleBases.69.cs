@@ -5,28 +5,15 @@ using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.Nauticus.Hull.Model;
 using Model = GALDALOR.Nauticus.Hull.Model;
-using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces;
-using AssessmentType = MELVENIX.ShipRules.RuleInterfaces.CSRH.AssessmentType;
-using PressureCoefficientPositionEnum = MELVENIX.ShipRules.RuleInterfaces.CSRH.PressureCoefficientPositionEnum;
+using AssessmentType = RuleInterfaces.CSRH.AssessmentType;
+using PressureCoefficientPositionEnum = RuleInterfaces.CSRH.PressureCoefficientPositionEnum;
 
 
 namespace Scripting
 {
   public partial class AllRuleBases	
   {
-    private IRuleRuntimeServices rts;
 
-    public bool ExternalPressure_Coefficients_E_Coeff_OKOSA_Executed;
-    public bool ExternalPressure_Coefficients_E_Coeff_OKHSA_Executed;
-    public bool ExternalPressure_Coefficients_E_Coeff_OKFSM_Executed;
-    public bool ExternalPressure_Coefficients_E_Coeff_OKHSM_Executed;
-    public bool ExternalPressure_Coefficients_Lref_OKBSR_Executed;
-    public bool ExternalPressure_Coefficients_Lref_OKBSP_Executed;
-    public bool ExternalPressure_Coefficients_Lref_OKOST_Executed;
-    public bool ExternalPressure_Coefficients_Lref_OKOSA_Executed;
-    public bool ExternalPressure_Coefficients_Lref_OKHSA_Executed;
-    public bool ExternalPressure_Coefficients_Lref_OKHSMFSM_Executed;
-    public bool ExternalPressure_Coefficients_F_Coeff_OKOST_Executed;
     
     #region RULE METHODS
 

@@ -1,8 +1,6 @@
 using System;
 using GALDALOR.BRIX.Rules.Runtime;
 using System.Runtime;
-using GALDALOR.BRIX.Rules.Runtime.Scripting;
-using GALDALOR.BRIX.Rules.Compiler;
 using System.Reflection;
 
 namespace Scripting {

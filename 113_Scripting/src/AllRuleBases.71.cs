@@ -1,25 +1,12 @@
 using System;
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using Allegro.Core;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.BRIX.Rules.Actions;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.Runtime.Monitoring;
 using Allegro.TaskExecution;
-using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using Clamp = GALDALOR.BRIX.Rules.Helpers.Globals_BRIX.Clamp;
-using GALDALOR.BRIX.Rules.Helpers.Strings;
-using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces;
-using Globals = GALDALOR.ShipRules.Common.Commands.Globals;
-using Bridge = GALDALOR.ShipRules.Common.Commands.Bridge;
-using FaultHandler = GALDALOR.ShipRules.Common.Commands.FaultHandler;
-using ModelServices = GALDALOR.ShipRules.Common.Commands.ModelServices;
-using ucm = GALDALOR.Nauticus.Hull.CsisModel.UnifiedClassificationModel;
-using static GALDALOR.Nauticus.Hull.CsisModel.UnifiedClassificationModel.Helpers;
 
 
 namespace Scripting{

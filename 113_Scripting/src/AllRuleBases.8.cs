@@ -1,4 +1,3 @@
-using GALDALOR.BRIX.Rules.Core;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 using System;

@@ -3,11 +3,7 @@ namespace Scripting
 	using System;
 	using System.Diagnostics;
 	using System.Reflection;
-	using Allegro.Console;
 	using GALDALOR.BRIX.Rules.Tasks;
-	using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces;
-	using GALDALOR.Model.Commands;
-	using GALDALOR.ShipRules.Common.Commands;
 
 
 	/// <summary>

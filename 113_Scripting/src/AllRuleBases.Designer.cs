@@ -12,7 +12,7 @@ namespace Scripting {
         /// <summary>
         /// This method will evaluate the rule base predicate 'f_FB'. The predicate is generated from rule source 'OBBEBEX-RU-SHIP-Pt3Ch6.Sc7.3.3'.
         /// </summary>
-        public bool fFB(double xR, MELVENIX.ShipRules.RuleInterfaces.CSRH.BowImpact BIMP) {
+        public bool fFB(double xR, RuleInterfaces.CSRH.BowImpact BIMP) {
             bool result = false;
             if ((rts != null)) {
                 bool _ = rts.ExhaustiveEvaluation;
@@ -81,7 +81,7 @@ namespace Scripting {
         /// <summary>
         /// This method will evaluate the rule base predicate 'c_FB'. The predicate is generated from rule source 'OBBEBEX-RU-SHIP-Pt3Ch6.Sc7.3.4'.
         /// </summary>
-        public bool cFB(MELVENIX.ShipRules.RuleInterfaces.CSRH.BowImpact BIMP) {
+        public bool cFB(RuleInterfaces.CSRH.BowImpact BIMP) {
             bool result = false;
             if ((rts != null)) {
                 bool _ = rts.ExhaustiveEvaluation;
@@ -142,7 +142,7 @@ namespace Scripting {
         /// <summary>
         /// This method will evaluate the rule base predicate 'Vim'. The predicate is generated from rule source 'OBBEBEX-RU-SHIP-Pt3Ch6.Sc7.3.2'.
         /// </summary>
-        public bool Vim(MELVENIX.ShipRules.RuleInterfaces.CSRH.BowImpact BIMP) {
+        public bool Vim(RuleInterfaces.CSRH.BowImpact BIMP) {
             bool result = false;
             if ((rts != null)) {
                 bool _ = rts.ExhaustiveEvaluation;
@@ -575,7 +575,7 @@ namespace Scripting {
         /// <summary>
         /// This method will evaluate the rule base predicate 'CS_W1_Ok'. The predicate is generated from rule source 'OBBEBEX-RU-SHIP-Pt3Ch6.Sc7.3.5'.
         /// </summary>
-        public bool CS_W1_Ok(bool IsConnected, bool IsSymmetrical, MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumSlotType SlotType, double W, double Alpha_a, double A1, double Aw, double ld, double lc, out double fc, out double W1) {
+        public bool CS_W1_Ok(bool IsConnected, bool IsSymmetrical, RuleInterfaces.CSRH.EnumSlotType SlotType, double W, double Alpha_a, double A1, double Aw, double ld, double lc, out double fc, out double W1) {
             bool result = false;
             if ((rts != null)) {
                 bool _ = rts.ExhaustiveEvaluation;
@@ -720,7 +720,7 @@ namespace Scripting {
         /// <summary>
         /// This method will evaluate the rule base predicate 'CS_W2_Ok'. The predicate is generated from rule source 'OBBEBEX-RU-SHIP-Pt3Ch6.Sc7.3.6'.
         /// </summary>
-        public bool CS_W2_Ok(bool IsConnected, bool IsSymmetrical, MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumSlotType SlotType, double W, double Alpha_a, double A1, double Aw, double ld, double lc, out double W2) {
+        public bool CS_W2_Ok(bool IsConnected, bool IsSymmetrical, RuleInterfaces.CSRH.EnumSlotType SlotType, double W, double Alpha_a, double A1, double Aw, double ld, double lc, out double W2) {
             bool result = false;
             if ((rts != null)) {
                 bool _ = rts.ExhaustiveEvaluation;
@@ -962,7 +962,7 @@ namespace Scripting {
         /// <summary>
         /// This method will evaluate the rule base predicate 'CS_A1_Ok'. The predicate is generated from rule source 'OBBEBEX-RU-SHIP-Pt3Ch6.Sc7.4.4'.
         /// </summary>
-        public bool CS_A1_Ok(MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumSlotType SlotType, double A1d, double A1c, out double A1) {
+        public bool CS_A1_Ok(RuleInterfaces.CSRH.EnumSlotType SlotType, double A1d, double A1c, out double A1) {
             bool result = false;
             if ((rts != null)) {
                 bool _ = rts.ExhaustiveEvaluation;
@@ -992,13 +992,13 @@ namespace Scripting {
                     _TrueLog();
                 }
                 try {
-                    if (((SlotType == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumSlotType.BTO) 
-                                || (SlotType == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumSlotType.BTOToUnknown))) {
+                    if (((SlotType == RuleInterfaces.CSRH.EnumSlotType.BTO) 
+                                || (SlotType == RuleInterfaces.CSRH.EnumSlotType.BTOToUnknown))) {
                         A1 = (2 * A1d);
                     }
                     else {
-                        if (((SlotType == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumSlotType.T) 
-                                    || (SlotType == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumSlotType.UnknownToT))) {
+                        if (((SlotType == RuleInterfaces.CSRH.EnumSlotType.T) 
+                                    || (SlotType == RuleInterfaces.CSRH.EnumSlotType.UnknownToT))) {
                             A1 = (2 * A1c);
                         }
                         else {
@@ -1151,7 +1151,7 @@ namespace Scripting {
         /// <summary>
         /// This method will evaluate the rule base predicate 'CS_ls_Ok'. The predicate is generated from rule source 'OBBEBEX-RU-SHIP-Pt3Ch6.Sc7.4.5'.
         /// </summary>
-        public bool CS_ls_Ok(MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumSlotType SlotType, double ld, double lc, out double ls) {
+        public bool CS_ls_Ok(RuleInterfaces.CSRH.EnumSlotType SlotType, double ld, double lc, out double ls) {
             bool result = false;
             if ((rts != null)) {
                 bool _ = rts.ExhaustiveEvaluation;
@@ -1181,15 +1181,15 @@ namespace Scripting {
                     _TrueLog();
                 }
                 try {
-                    if (((((SlotType == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumSlotType.BTO) 
-                                    || (SlotType == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumSlotType.BTS)) 
-                                    || (SlotType == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumSlotType.BTOToUnknown)) 
-                                    || (SlotType == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumSlotType.BTSToUnknown))) {
+                    if (((((SlotType == RuleInterfaces.CSRH.EnumSlotType.BTO) 
+                                    || (SlotType == RuleInterfaces.CSRH.EnumSlotType.BTS)) 
+                                    || (SlotType == RuleInterfaces.CSRH.EnumSlotType.BTOToUnknown)) 
+                                    || (SlotType == RuleInterfaces.CSRH.EnumSlotType.BTSToUnknown))) {
                         ls = ld;
                     }
                     else {
-                        if (((SlotType == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumSlotType.T) 
-                                    || (SlotType == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumSlotType.UnknownToT))) {
+                        if (((SlotType == RuleInterfaces.CSRH.EnumSlotType.T) 
+                                    || (SlotType == RuleInterfaces.CSRH.EnumSlotType.UnknownToT))) {
                             ls = lc;
                         }
                         else {

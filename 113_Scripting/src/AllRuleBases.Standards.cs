@@ -1,50 +1,14 @@
 using System;
-using Allegro.Core;
-using OBBEBEX.ShipRules.Messages;
-using OBBEBEX.ShipRules.PanelModel;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Model.Frames;
-using GALDALOR.Nauticus.Hull.Model.Structures.Plating;
-using GALDALOR.Nauticus.Hull.Model.Structures.Stiffeners;
-using GALDALOR.Nauticus.Hull.Model.Structures.Stiffeners.MasterClassifications;
-using GALDALOR.Nauticus.Hull.PrescriptiveModel;
-using PanelObject;
 using RuleInterfaces;
 using RuleInterfaces.CSRH;
-using GALDALOR.Nauticus.Hull.Model.Utilities;
 
 namespace Scripting
 {
     public partial class AllRuleBases
     {
-        /// <summary>
-        /// The runtime services may be null. Every use below checks for null first, and all tracing
-        /// is skipped unless the service level is DebugService.
-        /// </summary>
-        private IRuleRuntimeServices rts;
-        /// <summary>
-        /// One flag per rule variant. Each is set to true on entry to its method whether or not the
-        /// rule applies, and nothing in this part resets it.
-        /// </summary>
-        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKBSRBallastWaterExchange_Executed;
-        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKBSRExtremeOperationAtSea_Executed;
-        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKFSMBallastWaterExchange_Executed;
-        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKFSMExtremeOperationAtSea_Executed;
-        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSAExtremeOperationAtSea_Executed;
-        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSMExtremeOperationAtSea_Executed;
-        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSABallastWaterExchange_Executed;
-        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSMBallastWaterExchange_Executed;
-        public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSAHarbourAndShelteredWater_Executed;
-        public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKOSTFatigue_Executed;
-        public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKFSMFatigue_Executed;
-        public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKHSMFatigue_Executed;
-        public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKOSA_Executed;
-        public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKOST_Executed;
-        public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKFSM_Executed;
-        public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKHSA_Executed;
-        public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKHSM_Executed;
         /// <summary>
         /// Returns true only when the load case is BSR, the assessment is ULSES and the scenario is
         /// ballast water exchange. In that case fnl is 1; otherwise the method returns false with

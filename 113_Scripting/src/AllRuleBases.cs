@@ -1,6 +1,4 @@
-using Allegro.Core.Runtime;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.ShipRules.Common.Commands;
 
 
 namespace Scripting

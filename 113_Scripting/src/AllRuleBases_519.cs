@@ -1,32 +1,23 @@
 using System;
 using System.Reflection;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.BRIX.Rules.Decisions;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.Graphs;
-using GALDALOR.BRIX.Rules.Text;
 
 
 using GALDALOR.BRIX.Rules.Tasks;
-using MELVENIX.ShipRules.RuleInterfaces;
 using System.Collections.Immutable;
 
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Model.PropulsionAndMachinery;
 
-using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces;
 using ShipEnums = GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using SectionProperties = GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.OutputInterface.SectionProperties;
 
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 
-using HSR_Ch4_Sc5_GlobalLoads;
 
 namespace Scripting
 {
   public partial class AllRuleBases
   {
-    public bool HSR_Ch4_Sc5_ExternalPressure_Coefficient_N_OfCh4Sc5_OK2_Executed = false;
     /// <summary>
     /// n = 10 + L_L2/12 for an unprotected front bulkhead in the 2nd tier only.
     /// </summary>

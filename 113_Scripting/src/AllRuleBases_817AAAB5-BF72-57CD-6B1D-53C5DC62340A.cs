@@ -1,33 +1,11 @@
 using System;
 using System.Reflection;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.CrossSection.Model;
-using GALDALOR.Nauticus.Hull.CrossSection.PanelService;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using GALDALOR.Nauticus.Hull.CsisModel.Facade.Implementation.Model;
-using GALDALOR.Nauticus.Hull.CsisModel.Facade.Implementation.Propagation;
-using GALDALOR.Nauticus.Hull.CsisModel.TypeLibrary;
-using GALDALOR.Nauticus.Hull.Model.Commands;
-using GALDALOR.Nauticus.Hull.Model.HullModelData;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Facade.Enums;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Facade.Model.Loading;
-using GALDALOR.Nauticus.Hull.Cms.ChangeManagement.Model.TypeLibrary;
-using GALDALOR.Nauticus.Hull.Plugin.StructurePart;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.Runtime.Implementation;
-using SSB = GALDALOR.BRIX.Rules.AssessmentNodes.SSB;
-using MELVENIX = MELVENIX.ShipRules.RuleInterfaces;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
-using GALDALOR.Nauticus.Enums;
-using controlPointWC = GALDALOR.Nauticus.Hull.Model.HullModelData.IControlPointWC;
-using commandGet      = GALDALOR.Nauticus.Hull.Model.Commands.GetByIdsCommand;
-using commandFind     = GALDALOR.Nauticus.Hull.Model.Commands.FindByPropertiesCommand; 
-using GALDALOR.BRIX.Rules.AssessmentNodes;
+using MELVENIX = RuleInterfaces;
+using RuleInterfaces.CSRH;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShipRules.RuleServiceLibrary.Pipeline;
-using TypeLibrary = GALDALOR.Nauticus.Hull.CsisModel.TypeLibrary;
-using DoubleArray1 = GALDALOR.Nauticus.Hull.CrossSection.Model.DoubleArray1;
-using FemGenHull = GALDALOR.Nauticus.Hull.CsisModel.Facade.Implementation.Model.FemGenHull;
 
 namespace Scripting
 {

@@ -6,10 +6,6 @@ using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.CsisModel.Components;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
-using OBBEBEX.ShipRules.PanelCalcComponent;
-using GALDALOR.ShipRules.Common.Commands;
 
 
 

@@ -5,38 +5,15 @@ using System.Data.Sql;
 using System.Data.SqlTypes;
 using Microsoft.SqlServer.Server;
 
-using OBBEBEX.ShipRules.LinearInterpolatorComponent;
-using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.BRIX.Rules.DataSources.SPG;
-using GALDALOR.BRIX.Rules.DataSources.SQL;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.Runtime.RuleTypes;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.Common.MessageHandler;
-using GALDALOR.Nauticus.Hull.CrossSection.Model.Geometry;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent.SQLAdaptor;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.ModelComponent;
-using GALDALOR.Nauticus.Hull.ModelInterface.Geometry;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Model;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Model.Common.Entities;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Model.CSRH;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Model.CSRH.Common;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Model.CSRH.Entities;
-using GALDALOR.ShipRules.RuleInterfaces.CSRH;
-using GALDALOR.ShipRules.RuleInterfaces.CSRH.RuleInterfaces.HullStructure;
-using GALDALOR.ShipRules.RuleInterfaces.CSRH.RuleInterfaces.HullStructure.PrimaryStructure;
-using GALDALOR.ShipRules.RuleInterfaces.Exceptions;
 using RuleInterfaces.CSRH;
-using Allegro.Api;
 using Allegro.TaskExecution;
-using GALDALOR.Nauticus.Hull.Model.TransversalModel;
-using GALDALOR.Nauticus.Hull.Model.Tasks;
 
 namespace Scripting
 {

@@ -1,8 +1,5 @@
 namespace Scripting;
 
-using static global::GALDALOR.BRIX.Rules.Sdk.Json.Flat.DocumentFactoryExtensions;
-using global::GALDALOR.BRIX.Rules.Sdk.Json.Attributes;
-using global::GALDALOR.BRIX.Rules.Sdk;
 
 public partial class AllRuleBases
 {

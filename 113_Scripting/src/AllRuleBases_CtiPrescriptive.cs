@@ -1,10 +1,7 @@
 using System;
-using Allegro.Core;
-using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.Nauticus.Hull.CsisModel.Structure;
 using GALDALOR.Nauticus.Hull.Model;
 using RuleInterfaces.CSRH;
 

@@ -1,16 +1,8 @@
 using System;
 using System.Reflection;
 
-using IO = GALDALOR.BRIX.Rules.Tasks.RuntimeIO;
-using GALDALOR.CallbackInterfaces;
-using GALDALOR.Common.PanelCalcInterface;
-using MELVENIX.ShipRules.DataModels.CSRH;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.Tasks.Scripting;
-using GALDALOR.ShipRules.CSRH;
-using GALDALOR.ShipRules.CSRH.HullPanelCalc;
-using GALDALOR.ShipRules.CSRH.HullPanelCalc.Buckling;
 using ss = System.Collections.Specialized;
 using rts = System.Runtime.Serialization;
 using string_ = System.String;

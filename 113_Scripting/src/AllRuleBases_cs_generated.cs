@@ -4,10 +4,6 @@ using System.Reflection;
 
 using GALDALOR.BRIX.Rules;
 
-using MelveNix = OBBEBEX.CS.CSRH;
-using DnVQS = OBBEBEX.CS.CSRH.QuasiStatic;
-using HwX = OBBEBEX.CS;
-using HwXQS = OBBEBEX.CS.QuasiStatic;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel;

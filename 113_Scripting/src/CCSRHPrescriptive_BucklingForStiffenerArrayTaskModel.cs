@@ -1,19 +1,14 @@
 namespace Scripting
 {
     using System;
-    using Allegro.Core;
     using Allegro.TaskExecution;
     using RuleInterfaces.CSRH;
-    using OBBEBEX.ShipRules.PanelCalcComponent;
     using GALDALOR.BRIX.Rules.Tasks;
-    using GALDALOR.Common.MessageHandler;
-    using GALDALOR.Nauticus.Hull.Calculation;
     using GALDALOR.Nauticus.Hull.CrossSection;
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
     using GALDALOR.Nauticus.Hull.Model;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
     using GALDALOR.ShipRules.Common;
-    using GALDALOR.ShipRules.Common.Commands;
     using GALDALOR.ShipRules.RuleServiceLibrary;
     using IRuleService = GALDALOR.ShipRules.Common.IRuleService;
 

@@ -1,9 +1,7 @@
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.ShipRules.Common;
 using RuleInterfaces.CSRH;
-using RuleServiceLibrary;
 using System;
-using TaskExecution;
 
 namespace Scripting
 {

@@ -3,16 +3,8 @@ namespace Scripting
 	using System;
 	using GALDALOR.ShipRules.Common;
 	using GALDALOR.BRIX.Rules;
-	using GALDALOR.ShipRules.RuleService;
-	using GALDALOR.ShipRules.Rules.CSRH;
 	using RuleInterfaces.CSRH;
-	using GALDALORToRulesCSRHConverter;
-	using RuleInterfaces.RAS;
-	using GALDALOR.ShipRules.RuleInterface.RAS;
 	using GALDALOR.BRIX.Rules.Tasks;
-	using GALDALOR.BRIX.Rules.Tasks.CSRH;
-	using GALDALOR.BRIX.RulesTestLib;
-	using GALDALOR.BRIX.Rules.Tasks.ShellProperty;
 
 	public class CCSRHPrescriptive_BucklingStiffenerInteractionTaskModel : GALDALOR.ShipRules.Common.TaskDiagramBase
 	{

@@ -3,12 +3,9 @@ using System;
 
 
 using GALDALOR.ShipRules.Common;
-using GALDALOR.BRIX.Rules.Rule;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using OBBEBEX.ShipRules.PanelCalcComponent;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using RuleInterfaces.CSRH;
 
 namespace Scripting

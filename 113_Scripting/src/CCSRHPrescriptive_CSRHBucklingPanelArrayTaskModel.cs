@@ -2,7 +2,6 @@ using System;
 using RuleInterfaces.CSRH;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.Common.RuleInterfaces;
 using GALDALOR.ShipRules.Common;
 
 namespace Scripting

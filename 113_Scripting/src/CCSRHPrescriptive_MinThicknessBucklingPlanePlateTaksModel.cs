@@ -1,6 +1,6 @@
 using System;
 using GALDALOR.ShipRules.Common;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
+using RuleInterfaces.CSRH;
 
 namespace Scripting
 {

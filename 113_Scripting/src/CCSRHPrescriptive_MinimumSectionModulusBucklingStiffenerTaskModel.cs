@@ -1,21 +1,12 @@
 using System;
 using System.Linq;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.Common.MessageHandler;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
-using OBBEBEX.ShipRules.PanelCalcComponent;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
-using GALDALOR.ShipRules.RuleInterfaces.Common.Rules;
+using RuleInterfaces.CSRH;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.ShipRules.HullTasks;
-using Allegro.TaskExecution.Exceptions;
-using Allegro.Core.Types;
-using Allegro.Core.Units;
 
 #pragma warning disable 0219, 1591, 1572, 1573, 0105
 namespace Scripting
@@ -58,11 +49,11 @@ namespace Scripting
     <param name="curLoop" scope="local" peb="int">curLoop</param>
     <param name="maxLoop" scope="local" peb="int">maxLoop</param>
     <param name="t_w_red" scope="local" peb="double">t_w_red</param>
-    <param name="resultsSB" scope="local" peb="MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerBucklingResults">resultsSB</param>
-    <param name="resultsPB1_cur" scope="local" peb="MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults">resultsPB1_cur</param>
-    <param name="resultsPB2_cur" scope="local" peb="MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults">resultsPB2_cur</param>
-    <param name="resultsPB1" scope="local" peb="MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults">resultsPB1</param>
-    <param name="resultsPB2" scope="local" peb="MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults">resultsPB2</param>
+    <param name="resultsSB" scope="local" peb="RuleInterfaces.CSRH.StiffenerBucklingResults">resultsSB</param>
+    <param name="resultsPB1_cur" scope="local" peb="RuleInterfaces.CSRH.PlateBucklingResults">resultsPB1_cur</param>
+    <param name="resultsPB2_cur" scope="local" peb="RuleInterfaces.CSRH.PlateBucklingResults">resultsPB2_cur</param>
+    <param name="resultsPB1" scope="local" peb="RuleInterfaces.CSRH.PlateBucklingResults">resultsPB1</param>
+    <param name="resultsPB2" scope="local" peb="RuleInterfaces.CSRH.PlateBucklingResults">resultsPB2</param>
     <param name="IBPP1" scope="local" peb="any">IBPP1</param>
     <param name="IBPP2" scope="local" peb="any">IBPP2</param>
     <param name="prEPP1" scope="local" peb="GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP">prEPP1</param>
@@ -90,7 +81,7 @@ namespace Scripting
     <param name="isFEACalc" scope="local" peb="System.Boolean">isFEACalc</param>
     <remarks/>
     */
-    public static bool Variables4deff892_7b9a_48c4_bf55_3b42cfc92a70(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double t_f_orig, ref double h_w_orig, ref double t_w_orig, ref double b_f_orig, ref double t_p_orig, ref double tau_orig, ref double eta_act_orig, ref double t_f_cur, ref double h_w_cur, ref double t_w_cur, ref double b_f_cur, ref double t_p_cur, ref double eta_upper, ref double eta_lower, ref double eta_cur, ref double scale_upper, ref double scale_lower, ref double scale_cur, ref double scale_step, ref int curLoop, ref int maxLoop, ref double t_w_red, ref MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerBucklingResults resultsSB, ref MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults resultsPB1_cur, ref MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults resultsPB2_cur, ref MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults resultsPB1, ref MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults resultsPB2, ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingPlanePlate IBPP1, ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingPlanePlate IBPP2, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP1, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP2, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP_FEA, ref double E, ref double nu, ref double C_x1, ref double C_x2, ref double C_x_FEA, ref double sigma_x1, ref double sigma_x2, ref double sigma_y1, ref double sigma_y2, ref double psi_x1, ref double psi_x2, ref double psi_y1, ref double psi_y2, ref double tau_1, ref double tau_2, ref double S, ref System.Boolean isTrvStiffener, ref double b_1, ref double b_2, ref System.Boolean isFEACalc, IRuleService Service = null)
+    public static bool Variables4deff892_7b9a_48c4_bf55_3b42cfc92a70(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double t_f_orig, ref double h_w_orig, ref double t_w_orig, ref double b_f_orig, ref double t_p_orig, ref double tau_orig, ref double eta_act_orig, ref double t_f_cur, ref double h_w_cur, ref double t_w_cur, ref double b_f_cur, ref double t_p_cur, ref double eta_upper, ref double eta_lower, ref double eta_cur, ref double scale_upper, ref double scale_lower, ref double scale_cur, ref double scale_step, ref int curLoop, ref int maxLoop, ref double t_w_red, ref RuleInterfaces.CSRH.StiffenerBucklingResults resultsSB, ref RuleInterfaces.CSRH.PlateBucklingResults resultsPB1_cur, ref RuleInterfaces.CSRH.PlateBucklingResults resultsPB2_cur, ref RuleInterfaces.CSRH.PlateBucklingResults resultsPB1, ref RuleInterfaces.CSRH.PlateBucklingResults resultsPB2, ref RuleInterfaces.CSRH.IBucklingPlanePlate IBPP1, ref RuleInterfaces.CSRH.IBucklingPlanePlate IBPP2, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP1, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP2, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP_FEA, ref double E, ref double nu, ref double C_x1, ref double C_x2, ref double C_x_FEA, ref double sigma_x1, ref double sigma_x2, ref double sigma_y1, ref double sigma_y2, ref double psi_x1, ref double psi_x2, ref double psi_y1, ref double psi_y2, ref double tau_1, ref double tau_2, ref double S, ref System.Boolean isTrvStiffener, ref double b_1, ref double b_2, ref System.Boolean isFEACalc, IRuleService Service = null)
     {
       t_f_orig = IBST.t_f;
       h_w_orig = IBST.h_w;
@@ -160,7 +151,7 @@ namespace Scripting
     <param name="IBST" scope="local" peb="any">IBST</param>
     <remarks/>
     */
-    public static bool Initializeef5a0bac_5d31_4287_be7c_fbb57934d6b5(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, IRuleService Service = null)
+    public static bool Initializeef5a0bac_5d31_4287_be7c_fbb57934d6b5(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, IRuleService Service = null)
     {
       // The requirements are cleared first, so a stiffener that already passes reports zero
       // instead of values from an earlier run.
@@ -178,7 +169,7 @@ namespace Scripting
     <param name="prStiffener" scope="class" peb="any" kind="ref">prStiffener</param>
     <remarks/>
     */
-    public static bool Regenerate_section_properties(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, IRuleService Service = null)
+    public static bool Regenerate_section_properties(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, IRuleService Service = null)
     {
       // prStiffener must carry the current effective width and net plate thickness before scaled
       // section properties are requested from it.
@@ -197,7 +188,7 @@ namespace Scripting
     <param name="scale_step" scope="local" peb="double">scale_step</param>
     <remarks/>
     */
-    public static bool Set_upper_iteration_limit993f27f8_a444_46c1_9ad8_c5df3d99f0ca(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double eta_upper, ref double eta_lower, ref double scale_upper, ref double scale_cur, ref double scale_step, IRuleService Service = null)
+    public static bool Set_upper_iteration_limit993f27f8_a444_46c1_9ad8_c5df3d99f0ca(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double eta_upper, ref double eta_lower, ref double scale_upper, ref double scale_cur, ref double scale_step, IRuleService Service = null)
     {
       eta_upper = IBST.eta_act;
       scale_upper = 1;
@@ -230,7 +221,7 @@ namespace Scripting
     <param name="newSectProp" scope="local" peb="OBBEBEX.ShipRules.PanelCalcComponent.SectionVariableProperties">newSectProp</param>
     <remarks/>
     */
-    public static bool Set_section_properties(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref double t_f_orig, ref double h_w_orig, ref double t_w_orig, ref double b_f_orig, ref double t_f_cur, ref double h_w_cur, ref double t_w_cur, ref double b_f_cur, ref double scale_cur, ref double scale_step, ref double t_w_red, ref OBBEBEX.ShipRules.PanelCalcComponent.SectionVariableProperties newSectProp, IRuleService Service = null)
+    public static bool Set_section_properties(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref double t_f_orig, ref double h_w_orig, ref double t_w_orig, ref double b_f_orig, ref double t_f_cur, ref double h_w_cur, ref double t_w_cur, ref double b_f_cur, ref double scale_cur, ref double scale_step, ref double t_w_red, ref OBBEBEX.ShipRules.PanelCalcComponent.SectionVariableProperties newSectProp, IRuleService Service = null)
     {
       // Each call adds scale_step to the running factor. Every dimension is taken from the
       // original value, not the previous trial, so rounding does not build up across steps.
@@ -269,7 +260,7 @@ namespace Scripting
       IBST.w_na = (newSectProp.NetNeutralAxisPlateEffectiveWidth) + (prStiffener.PlateNetThickness / 2);
       // The buckling mode picks which section modulus becomes IBST.Z. Plate-connection bending
       // takes the top fibre; every other mode takes the bottom fibre.
-      if (IBST.bucklingMode == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumStiffenerBucklingMode.BendingAboutStiffenerPlateConnection)
+      if (IBST.bucklingMode == RuleInterfaces.CSRH.EnumStiffenerBucklingMode.BendingAboutStiffenerPlateConnection)
       {
         IBST.Z = newSectProp.NetSectionModulusTopOfStiffenerPlateEffectiveWidth;
       }
@@ -287,7 +278,7 @@ namespace Scripting
     <param name="IBST" scope="local" peb="any">IBST</param>
     <remarks/>
     */
-    public static bool Call_CCSRHPrescriptive_BucklingStiffenerInteractionTaskModel_190001(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, IRuleService Service = null)
+    public static bool Call_CCSRHPrescriptive_BucklingStiffenerInteractionTaskModel_190001(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, IRuleService Service = null)
     {
       CCSRHPrescriptive_BucklingStiffenerInteractionTaskModel.RunLinkCompiled(ref IBST, Service);
       return true;
@@ -301,7 +292,7 @@ namespace Scripting
     <param name="scale_cur" scope="local" peb="double">scale_cur</param>
     <remarks/>
     */
-    public static bool Save_resulting_etadddcf8fe_8a1d_46db_95bc_054a4e9a3a9f(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double eta_lower, ref double scale_lower, ref double scale_cur, IRuleService Service = null)
+    public static bool Save_resulting_etadddcf8fe_8a1d_46db_95bc_054a4e9a3a9f(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double eta_lower, ref double scale_lower, ref double scale_cur, IRuleService Service = null)
     {
       // The last trial becomes the lower bracket whether it passed or not. The loop condition on
       // eta_lower decides whether growth continues.
@@ -352,7 +343,7 @@ namespace Scripting
     <param name="scale_step" scope="local" peb="double">scale_step</param>
     <remarks/>
     */
-    public static bool Set_lower_iteration_limite7a56b0a_2097_43c5_8770_883c01fe1d79(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double eta_lower, ref double scale_lower, ref double scale_cur, ref double scale_step, IRuleService Service = null)
+    public static bool Set_lower_iteration_limite7a56b0a_2097_43c5_8770_883c01fe1d79(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double eta_lower, ref double scale_lower, ref double scale_cur, ref double scale_step, IRuleService Service = null)
     {
       // The shrinking search treats the passing start section as the lower bracket.
       eta_lower = IBST.eta_act;
@@ -382,7 +373,7 @@ namespace Scripting
     <param name="newSectProp" scope="local" peb="OBBEBEX.ShipRules.PanelCalcComponent.SectionVariableProperties">newSectProp</param>
     <remarks/>
     */
-    public static bool Set_section_properties3b01e7e8_0c54_4b66_a61a_a1341a52f275(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref double t_f_orig, ref double h_w_orig, ref double t_w_orig, ref double b_f_orig, ref double t_f_cur, ref double h_w_cur, ref double t_w_cur, ref double b_f_cur, ref double scale_cur, ref double scale_step, ref double t_w_red, ref OBBEBEX.ShipRules.PanelCalcComponent.SectionVariableProperties newSectProp, IRuleService Service = null)
+    public static bool Set_section_properties3b01e7e8_0c54_4b66_a61a_a1341a52f275(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref double t_f_orig, ref double h_w_orig, ref double t_w_orig, ref double b_f_orig, ref double t_f_cur, ref double h_w_cur, ref double t_w_cur, ref double b_f_cur, ref double scale_cur, ref double scale_step, ref double t_w_red, ref OBBEBEX.ShipRules.PanelCalcComponent.SectionVariableProperties newSectProp, IRuleService Service = null)
     {
       // The scale is reduced from 1 in fixed steps. Each trial's dimensions come from the original
       // values.
@@ -411,7 +402,7 @@ namespace Scripting
       IBST.A_f = (newSectProp.NetArea) * 100 - (IBST.A_w);
       IBST.A_s = (newSectProp.NetArea) * 100;
       IBST.w_na = (newSectProp.NetNeutralAxisPlateEffectiveWidth) + (prStiffener.PlateNetThickness / 2);
-      if (IBST.bucklingMode == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumStiffenerBucklingMode.BendingAboutStiffenerPlateConnection)
+      if (IBST.bucklingMode == RuleInterfaces.CSRH.EnumStiffenerBucklingMode.BendingAboutStiffenerPlateConnection)
       {
         IBST.Z = newSectProp.NetSectionModulusTopOfStiffenerPlateEffectiveWidth;
       }
@@ -429,7 +420,7 @@ namespace Scripting
     <param name="IBST" scope="local" peb="any">IBST</param>
     <remarks/>
     */
-    public static bool Call_CCSRHPrescriptive_BucklingStiffenerInteractionTaskModel_190001bcf5739d_3955_4856_b105_8829b67194e0(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, IRuleService Service = null)
+    public static bool Call_CCSRHPrescriptive_BucklingStiffenerInteractionTaskModel_190001bcf5739d_3955_4856_b105_8829b67194e0(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, IRuleService Service = null)
     {
       CCSRHPrescriptive_BucklingStiffenerInteractionTaskModel.RunLinkCompiled(ref IBST, Service);
       return true;
@@ -443,7 +434,7 @@ namespace Scripting
     <param name="scale_cur" scope="local" peb="double">scale_cur</param>
     <remarks/>
     */
-    public static bool Save_resulting_etaf9d80f97_fe63_4b66_8726_7a54c7d83783(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double eta_upper, ref double scale_upper, ref double scale_cur, IRuleService Service = null)
+    public static bool Save_resulting_etaf9d80f97_fe63_4b66_8726_7a54c7d83783(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double eta_upper, ref double scale_upper, ref double scale_cur, IRuleService Service = null)
     {
       // Each shrinking trial becomes the upper bracket.
       eta_upper = IBST.eta_act;
@@ -512,7 +503,7 @@ namespace Scripting
     <param name="newSectProp" scope="local" peb="OBBEBEX.ShipRules.PanelCalcComponent.SectionVariableProperties">newSectProp</param>
     <remarks/>
     */
-    public static bool Set_section_propertiesfb14900c_8014_49e2_b610_10f1aa0d8c24(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref double t_f_orig, ref double h_w_orig, ref double t_w_orig, ref double b_f_orig, ref double t_f_cur, ref double h_w_cur, ref double t_w_cur, ref double b_f_cur, ref double scale_upper, ref double scale_lower, ref double scale_cur, ref double t_w_red, ref OBBEBEX.ShipRules.PanelCalcComponent.SectionVariableProperties newSectProp, IRuleService Service = null)
+    public static bool Set_section_propertiesfb14900c_8014_49e2_b610_10f1aa0d8c24(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref double t_f_orig, ref double h_w_orig, ref double t_w_orig, ref double b_f_orig, ref double t_f_cur, ref double h_w_cur, ref double t_w_cur, ref double b_f_cur, ref double scale_upper, ref double scale_lower, ref double scale_cur, ref double t_w_red, ref OBBEBEX.ShipRules.PanelCalcComponent.SectionVariableProperties newSectProp, IRuleService Service = null)
     {
       // The trial scale is the midpoint of the bracket. In this file the scale stored as
       // scale_upper belongs to the failing, smaller section, and scale_lower belongs to the
@@ -542,7 +533,7 @@ namespace Scripting
       IBST.A_f = (newSectProp.NetArea) * 100 - (IBST.A_w);
       IBST.A_s = (newSectProp.NetArea) * 100;
       IBST.w_na = (newSectProp.NetNeutralAxisPlateEffectiveWidth) + (prStiffener.PlateNetThickness / 2);
-      if (IBST.bucklingMode == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumStiffenerBucklingMode.BendingAboutStiffenerPlateConnection)
+      if (IBST.bucklingMode == RuleInterfaces.CSRH.EnumStiffenerBucklingMode.BendingAboutStiffenerPlateConnection)
       {
         IBST.Z = newSectProp.NetSectionModulusTopOfStiffenerPlateEffectiveWidth;
       }
@@ -560,7 +551,7 @@ namespace Scripting
     <param name="IBST" scope="local" peb="any">IBST</param>
     <remarks/>
     */
-    public static bool Call_CCSRHPrescriptive_BucklingStiffenerInteractionTaskModel_190001ad0c2b53_7e92_4ff8_951f_ed0004193fbc(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, IRuleService Service = null)
+    public static bool Call_CCSRHPrescriptive_BucklingStiffenerInteractionTaskModel_190001ad0c2b53_7e92_4ff8_951f_ed0004193fbc(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, IRuleService Service = null)
     {
       CCSRHPrescriptive_BucklingStiffenerInteractionTaskModel.RunLinkCompiled(ref IBST, Service);
       return true;
@@ -578,7 +569,7 @@ namespace Scripting
     <param name="curLoop" scope="local" peb="int">curLoop</param>
     <remarks/>
     */
-    public static bool Prepare_next_step7407cf65_c900_4378_8297_ad82f38a99a9(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double eta_upper, ref double eta_lower, ref double eta_cur, ref double scale_upper, ref double scale_lower, ref double scale_cur, ref int curLoop, IRuleService Service = null)
+    public static bool Prepare_next_step7407cf65_c900_4378_8297_ad82f38a99a9(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double eta_upper, ref double eta_lower, ref double eta_cur, ref double scale_upper, ref double scale_lower, ref double scale_cur, ref int curLoop, IRuleService Service = null)
     {
       eta_cur = IBST.eta_act;
       // A failing trial replaces the failing bracket and a passing trial replaces the passing
@@ -622,11 +613,11 @@ namespace Scripting
     <remarks>CallTask activity class</remarks>
     <param name="XPositionInmm" scope="local" peb="double">XPositionInmm</param>
     <param name="prGeneralStiffener" scope="local" peb="GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrGeneralStiffener">prGeneralStiffener</param>
-    <param name="slendernessResult" scope="local" peb="MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerSlendernessResults">slendernessResult</param>
+    <param name="slendernessResult" scope="local" peb="RuleInterfaces.CSRH.StiffenerSlendernessResults">slendernessResult</param>
     <param name="ruleEdition" scope="local" peb="System.Int32">ruleEdition</param>
     <remarks/>
     */
-    public static bool Call_CCSRHPrescriptive_SlendernessRequirementsStiffenerTaskModel_190001(ref double XPositionInmm, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrGeneralStiffener prGeneralStiffener, ref MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerSlendernessResults slendernessResult, ref System.Int32 ruleEdition, IRuleService Service = null)
+    public static bool Call_CCSRHPrescriptive_SlendernessRequirementsStiffenerTaskModel_190001(ref double XPositionInmm, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrGeneralStiffener prGeneralStiffener, ref RuleInterfaces.CSRH.StiffenerSlendernessResults slendernessResult, ref System.Int32 ruleEdition, IRuleService Service = null)
     {
       CCSRHPrescriptive_SlendernessRequirementsStiffenerTaskModel.RunLinkCompiled(ref prGeneralStiffener, ref XPositionInmm, ref slendernessResult, ref ruleEdition, Service);
       return true;
@@ -641,10 +632,10 @@ namespace Scripting
     <param name="b_f_cur" scope="local" peb="double">b_f_cur</param>
     <param name="curLoop" scope="local" peb="int">curLoop</param>
     <param name="maxLoop" scope="local" peb="int">maxLoop</param>
-    <param name="slendernessResult" scope="local" peb="MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerSlendernessResults">slendernessResult</param>
+    <param name="slendernessResult" scope="local" peb="RuleInterfaces.CSRH.StiffenerSlendernessResults">slendernessResult</param>
     <remarks/>
     */
-    public static bool Set_result3c4e8a5c_5b78_4939_a0f2_fa25d2a7c1ef(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double t_f_cur, ref double h_w_cur, ref double t_w_cur, ref double b_f_cur, ref int curLoop, ref int maxLoop, ref MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerSlendernessResults slendernessResult, IRuleService Service = null)
+    public static bool Set_result3c4e8a5c_5b78_4939_a0f2_fa25d2a7c1ef(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double t_f_cur, ref double h_w_cur, ref double t_w_cur, ref double b_f_cur, ref int curLoop, ref int maxLoop, ref RuleInterfaces.CSRH.StiffenerSlendernessResults slendernessResult, IRuleService Service = null)
     {
       // The scaled dimensions are accepted when the search ended within its budget or when the
       // final utilisation is within 0.1 of the allowed value. Each required dimension, apart from
@@ -683,7 +674,7 @@ namespace Scripting
     <param name="newSectProp" scope="local" peb="OBBEBEX.ShipRules.PanelCalcComponent.SectionVariableProperties">newSectProp</param>
     <remarks/>
     */
-    public static bool Reset_interface_object(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref double t_f_orig, ref double h_w_orig, ref double t_w_orig, ref double b_f_orig, ref double eta_act_orig, ref int curLoop, ref double t_w_red, ref OBBEBEX.ShipRules.PanelCalcComponent.SectionVariableProperties newSectProp, IRuleService Service = null)
+    public static bool Reset_interface_object(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref double t_f_orig, ref double h_w_orig, ref double t_w_orig, ref double b_f_orig, ref double eta_act_orig, ref int curLoop, ref double t_w_red, ref OBBEBEX.ShipRules.PanelCalcComponent.SectionVariableProperties newSectProp, IRuleService Service = null)
     {
       // The original profile and utilisation are restored, so the plate search starts from the
       // unscaled stiffener and not from the last bisection trial.
@@ -708,7 +699,7 @@ namespace Scripting
       IBST.A_f = (newSectProp.NetArea) * 100 - (IBST.A_w);
       IBST.A_s = (newSectProp.NetArea) * 100;
       IBST.w_na = (newSectProp.NetNeutralAxisPlateEffectiveWidth) + (prStiffener.PlateNetThickness / 2);
-      if (IBST.bucklingMode == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumStiffenerBucklingMode.BendingAboutStiffenerPlateConnection)
+      if (IBST.bucklingMode == RuleInterfaces.CSRH.EnumStiffenerBucklingMode.BendingAboutStiffenerPlateConnection)
       {
         IBST.Z = newSectProp.NetSectionModulusTopOfStiffenerPlateEffectiveWidth;
       }
@@ -725,11 +716,11 @@ namespace Scripting
     /**
     <summary>Get EPP results</summary>
     <param name="prStiffener" scope="local" peb="GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener">prStiffener</param>
-    <param name="resultsSB" scope="local" peb="MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerBucklingResults">resultsSB</param>
-    <param name="resultsPB1_cur" scope="local" peb="MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults">resultsPB1_cur</param>
-    <param name="resultsPB2_cur" scope="local" peb="MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults">resultsPB2_cur</param>
-    <param name="resultsPB1" scope="local" peb="MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults">resultsPB1</param>
-    <param name="resultsPB2" scope="local" peb="MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults">resultsPB2</param>
+    <param name="resultsSB" scope="local" peb="RuleInterfaces.CSRH.StiffenerBucklingResults">resultsSB</param>
+    <param name="resultsPB1_cur" scope="local" peb="RuleInterfaces.CSRH.PlateBucklingResults">resultsPB1_cur</param>
+    <param name="resultsPB2_cur" scope="local" peb="RuleInterfaces.CSRH.PlateBucklingResults">resultsPB2_cur</param>
+    <param name="resultsPB1" scope="local" peb="RuleInterfaces.CSRH.PlateBucklingResults">resultsPB1</param>
+    <param name="resultsPB2" scope="local" peb="RuleInterfaces.CSRH.PlateBucklingResults">resultsPB2</param>
     <param name="prEPP1" scope="local" peb="GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP">prEPP1</param>
     <param name="prEPP2" scope="local" peb="GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP">prEPP2</param>
     <param name="isFEACalc" scope="local" peb="System.Boolean">isFEACalc</param>
@@ -737,7 +728,7 @@ namespace Scripting
     <param name="found" scope="local" peb="System.Boolean">found</param>
     <remarks/>
     */
-    public static bool Get_EPP_results(ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerBucklingResults resultsSB, ref MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults resultsPB1_cur, ref MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults resultsPB2_cur, ref MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults resultsPB1, ref MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults resultsPB2, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP1, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP2, ref System.Boolean isFEACalc, ref System.Int32 i, ref System.Boolean found, IRuleService Service = null)
+    public static bool Get_EPP_results(ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref RuleInterfaces.CSRH.StiffenerBucklingResults resultsSB, ref RuleInterfaces.CSRH.PlateBucklingResults resultsPB1_cur, ref RuleInterfaces.CSRH.PlateBucklingResults resultsPB2_cur, ref RuleInterfaces.CSRH.PlateBucklingResults resultsPB1, ref RuleInterfaces.CSRH.PlateBucklingResults resultsPB2, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP1, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP2, ref System.Boolean isFEACalc, ref System.Int32 i, ref System.Boolean found, IRuleService Service = null)
     {
       prStiffener.GetAttachedEPPs(ref prEPP1, ref prEPP2);
       // The direct strength panel is used only when at least one attached plate panel is missing
@@ -748,12 +739,12 @@ namespace Scripting
       {
         // The stiffener result with the highest utilisation defines the load combination that the
         // plate results must match.
-        resultsSB = (prStiffener.MaxBucklingUtilisationBucklingResultsObject as MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerBucklingResults);
+        resultsSB = (prStiffener.MaxBucklingUtilisationBucklingResultsObject as RuleInterfaces.CSRH.StiffenerBucklingResults);
         found = false;
         i = 0;
         while (i < prEPP1.BucklingResults.Count && !found)
         {
-          resultsPB1_cur = (prEPP1.BucklingResults[i] as MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults);
+          resultsPB1_cur = (prEPP1.BucklingResults[i] as RuleInterfaces.CSRH.PlateBucklingResults);
           // A plate result matches only if load scenario, condition, case, sag/hog and stress
           // combination case are all equal. The first match wins. If nothing matches, resultsPB1
           // stays null and the plate data falls back to IBST.
@@ -768,7 +759,7 @@ namespace Scripting
         i = 0;
         while (i < prEPP2.BucklingResults.Count && !found)
         {
-          resultsPB2_cur = (prEPP2.BucklingResults[i] as MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults);
+          resultsPB2_cur = (prEPP2.BucklingResults[i] as RuleInterfaces.CSRH.PlateBucklingResults);
           if (resultsPB2_cur.loadScenario == resultsSB.loadScenario && resultsPB2_cur.loadCondition == resultsSB.loadCondition && resultsPB2_cur.loadCase == resultsSB.loadCase && resultsPB2_cur.SagHog == resultsSB.SagHog && resultsPB2_cur.stressCombinationCase == resultsSB.stressCombinationCase)
           {
             found = true;
@@ -791,7 +782,7 @@ namespace Scripting
     <param name="scale_step" scope="local" peb="double">scale_step</param>
     <remarks/>
     */
-    public static bool Set_upper_iteration_limit2c1c6da7_b00a_48eb_a9f0_a74e0502c9de(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double eta_upper, ref double eta_lower, ref double scale_upper, ref double scale_cur, ref double scale_step, IRuleService Service = null)
+    public static bool Set_upper_iteration_limit2c1c6da7_b00a_48eb_a9f0_a74e0502c9de(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double eta_upper, ref double eta_lower, ref double scale_upper, ref double scale_cur, ref double scale_step, IRuleService Service = null)
     {
       eta_upper = IBST.eta_act;
       scale_upper = 1;
@@ -826,8 +817,8 @@ namespace Scripting
     <param name="IBST" scope="local" peb="any">IBST</param>
     <param name="t_p_orig" scope="local" peb="double">t_p_orig</param>
     <param name="t_p_cur" scope="local" peb="double">t_p_cur</param>
-    <param name="resultsPB1" scope="local" peb="MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults">resultsPB1</param>
-    <param name="resultsPB2" scope="local" peb="MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults">resultsPB2</param>
+    <param name="resultsPB1" scope="local" peb="RuleInterfaces.CSRH.PlateBucklingResults">resultsPB1</param>
+    <param name="resultsPB2" scope="local" peb="RuleInterfaces.CSRH.PlateBucklingResults">resultsPB2</param>
     <param name="prEPP1" scope="local" peb="GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP">prEPP1</param>
     <param name="prEPP2" scope="local" peb="GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP">prEPP2</param>
     <param name="sigma_x1" scope="local" peb="double">sigma_x1</param>
@@ -843,7 +834,7 @@ namespace Scripting
     <param name="S" scope="local" peb="double">S</param>
     <remarks/>
     */
-    public static bool Initialize_plate_buckling_data(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double t_p_orig, ref double t_p_cur, ref MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults resultsPB1, ref MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults resultsPB2, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP1, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP2, ref double sigma_x1, ref double sigma_x2, ref double sigma_y1, ref double sigma_y2, ref double psi_x1, ref double psi_x2, ref double psi_y1, ref double psi_y2, ref double tau_1, ref double tau_2, ref double S, IRuleService Service = null)
+    public static bool Initialize_plate_buckling_data(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double t_p_orig, ref double t_p_cur, ref RuleInterfaces.CSRH.PlateBucklingResults resultsPB1, ref RuleInterfaces.CSRH.PlateBucklingResults resultsPB2, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP1, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP2, ref double sigma_x1, ref double sigma_x2, ref double sigma_y1, ref double sigma_y2, ref double psi_x1, ref double psi_x2, ref double psi_y1, ref double psi_y2, ref double tau_1, ref double tau_2, ref double S, IRuleService Service = null)
     {
       if (prEPP1 != null && resultsPB1 != null)
       {
@@ -1077,7 +1068,7 @@ namespace Scripting
     <param name="b_eff_1" scope="local" peb="double">b_eff_1</param>
     <remarks/>
     */
-    public static bool Update_stiffener_buckling_interface_object(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref double t_p_orig, ref double tau_orig, ref double t_p_cur, ref double C_x1, ref double C_x2, ref OBBEBEX.ShipRules.PanelCalcComponent.SectionVariableProperties newSectProp, ref double b_eff, ref double b_eff_1, IRuleService Service = null)
+    public static bool Update_stiffener_buckling_interface_object(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref double t_p_orig, ref double tau_orig, ref double t_p_cur, ref double C_x1, ref double C_x2, ref OBBEBEX.ShipRules.PanelCalcComponent.SectionVariableProperties newSectProp, ref double b_eff, ref double b_eff_1, IRuleService Service = null)
     {
       IBST.C_x1 = C_x1;
       IBST.C_x2 = C_x2;
@@ -1102,7 +1093,7 @@ namespace Scripting
       IBST.A_f = (newSectProp.NetArea) * 100 - (IBST.A_w);
       IBST.A_s = (newSectProp.NetArea) * 100;
       IBST.w_na = (newSectProp.NetNeutralAxisPlateEffectiveWidth) + (prStiffener.PlateNetThickness / 2);
-      if (IBST.bucklingMode == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumStiffenerBucklingMode.BendingAboutStiffenerPlateConnection)
+      if (IBST.bucklingMode == RuleInterfaces.CSRH.EnumStiffenerBucklingMode.BendingAboutStiffenerPlateConnection)
       {
         IBST.Z = newSectProp.NetSectionModulusTopOfStiffenerPlateEffectiveWidth;
       }
@@ -1120,7 +1111,7 @@ namespace Scripting
     <param name="IBST" scope="local" peb="any">IBST</param>
     <remarks/>
     */
-    public static bool Call_CCSRHPrescriptive_BucklingStiffenerInteractionTaskModel_1900017a96c15f_ee1a_4b0f_821a_3d7172d77eda(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, IRuleService Service = null)
+    public static bool Call_CCSRHPrescriptive_BucklingStiffenerInteractionTaskModel_1900017a96c15f_ee1a_4b0f_821a_3d7172d77eda(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, IRuleService Service = null)
     {
       CCSRHPrescriptive_BucklingStiffenerInteractionTaskModel.RunLinkCompiled(ref IBST, Service);
       return true;
@@ -1134,7 +1125,7 @@ namespace Scripting
     <param name="scale_cur" scope="local" peb="double">scale_cur</param>
     <remarks/>
     */
-    public static bool Save_resulting_etaec4926de_85c3_48f7_a1ff_307a1cc6ae51(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double eta_lower, ref double scale_lower, ref double scale_cur, IRuleService Service = null)
+    public static bool Save_resulting_etaec4926de_85c3_48f7_a1ff_307a1cc6ae51(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double eta_lower, ref double scale_lower, ref double scale_cur, IRuleService Service = null)
     {
       eta_lower = IBST.eta_act;
       scale_lower = scale_cur;
@@ -1158,7 +1149,7 @@ namespace Scripting
     <param name="eta_cur" scope="local" peb="double">eta_cur</param>
     <remarks/>
     */
-    public static bool Initialize0217d801_9391_46ca_a51b_48f8100c7bca(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double eta_cur, IRuleService Service = null)
+    public static bool Initialize0217d801_9391_46ca_a51b_48f8100c7bca(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double eta_cur, IRuleService Service = null)
     {
       eta_cur = IBST.eta_all + 1;
       return true;
@@ -1187,8 +1178,8 @@ namespace Scripting
     <param name="IBST" scope="local" peb="any">IBST</param>
     <param name="t_p_orig" scope="local" peb="double">t_p_orig</param>
     <param name="t_p_cur" scope="local" peb="double">t_p_cur</param>
-    <param name="resultsPB1" scope="local" peb="MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults">resultsPB1</param>
-    <param name="resultsPB2" scope="local" peb="MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults">resultsPB2</param>
+    <param name="resultsPB1" scope="local" peb="RuleInterfaces.CSRH.PlateBucklingResults">resultsPB1</param>
+    <param name="resultsPB2" scope="local" peb="RuleInterfaces.CSRH.PlateBucklingResults">resultsPB2</param>
     <param name="prEPP1" scope="local" peb="GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP">prEPP1</param>
     <param name="prEPP2" scope="local" peb="GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP">prEPP2</param>
     <param name="sigma_x1" scope="local" peb="double">sigma_x1</param>
@@ -1204,7 +1195,7 @@ namespace Scripting
     <param name="S" scope="local" peb="double">S</param>
     <remarks/>
     */
-    public static bool Initialize_plate_buckling_data2af0e31b_1892_41a8_ac33_774a7a4bf918(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double t_p_orig, ref double t_p_cur, ref MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults resultsPB1, ref MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults resultsPB2, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP1, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP2, ref double sigma_x1, ref double sigma_x2, ref double sigma_y1, ref double sigma_y2, ref double psi_x1, ref double psi_x2, ref double psi_y1, ref double psi_y2, ref double tau_1, ref double tau_2, ref double S, IRuleService Service = null)
+    public static bool Initialize_plate_buckling_data2af0e31b_1892_41a8_ac33_774a7a4bf918(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double t_p_orig, ref double t_p_cur, ref RuleInterfaces.CSRH.PlateBucklingResults resultsPB1, ref RuleInterfaces.CSRH.PlateBucklingResults resultsPB2, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP1, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP2, ref double sigma_x1, ref double sigma_x2, ref double sigma_y1, ref double sigma_y2, ref double psi_x1, ref double psi_x2, ref double psi_y1, ref double psi_y2, ref double tau_1, ref double tau_2, ref double S, IRuleService Service = null)
     {
       if (prEPP1 != null && resultsPB1 != null)
       {
@@ -1405,7 +1396,7 @@ namespace Scripting
     <param name="b_eff" scope="local" peb="double">b_eff</param>
     <remarks/>
     */
-    public static bool Update_stiffener_buckling_interface_objecta1477154_67eb_4e57_ba2d_eeca0e54f04a(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref double t_p_orig, ref double tau_orig, ref double t_p_cur, ref double C_x1, ref double C_x2, ref OBBEBEX.ShipRules.PanelCalcComponent.SectionVariableProperties newSectProp, ref double b_eff_1, ref double b_eff, IRuleService Service = null)
+    public static bool Update_stiffener_buckling_interface_objecta1477154_67eb_4e57_ba2d_eeca0e54f04a(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref double t_p_orig, ref double tau_orig, ref double t_p_cur, ref double C_x1, ref double C_x2, ref OBBEBEX.ShipRules.PanelCalcComponent.SectionVariableProperties newSectProp, ref double b_eff_1, ref double b_eff, IRuleService Service = null)
     {
       IBST.C_x1 = C_x1;
       IBST.C_x2 = C_x2;
@@ -1424,7 +1415,7 @@ namespace Scripting
       IBST.A_f = (newSectProp.NetArea) * 100 - (IBST.A_w);
       IBST.A_s = (newSectProp.NetArea) * 100;
       IBST.w_na = (newSectProp.NetNeutralAxisPlateEffectiveWidth) + (prStiffener.PlateNetThickness / 2);
-      if (IBST.bucklingMode == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumStiffenerBucklingMode.BendingAboutStiffenerPlateConnection)
+      if (IBST.bucklingMode == RuleInterfaces.CSRH.EnumStiffenerBucklingMode.BendingAboutStiffenerPlateConnection)
       {
         IBST.Z = newSectProp.NetSectionModulusTopOfStiffenerPlateEffectiveWidth;
       }
@@ -1442,7 +1433,7 @@ namespace Scripting
     <param name="IBST" scope="local" peb="any">IBST</param>
     <remarks/>
     */
-    public static bool Call_CCSRHPrescriptive_BucklingStiffenerInteractionTaskModel_1900017af712f9_a5f9_41dd_b95f_6700e959d62f(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, IRuleService Service = null)
+    public static bool Call_CCSRHPrescriptive_BucklingStiffenerInteractionTaskModel_1900017af712f9_a5f9_41dd_b95f_6700e959d62f(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, IRuleService Service = null)
     {
       CCSRHPrescriptive_BucklingStiffenerInteractionTaskModel.RunLinkCompiled(ref IBST, Service);
       return true;
@@ -1460,7 +1451,7 @@ namespace Scripting
     <param name="curLoop" scope="local" peb="int">curLoop</param>
     <remarks/>
     */
-    public static bool Prepare_next_stepef21a5c6_a5d2_4c12_8de3_72ceeeae0a43(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double eta_upper, ref double eta_lower, ref double eta_cur, ref double scale_upper, ref double scale_lower, ref double scale_cur, ref int curLoop, IRuleService Service = null)
+    public static bool Prepare_next_stepef21a5c6_a5d2_4c12_8de3_72ceeeae0a43(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double eta_upper, ref double eta_lower, ref double eta_cur, ref double scale_upper, ref double scale_lower, ref double scale_cur, ref int curLoop, IRuleService Service = null)
     {
       eta_cur = IBST.eta_act;
       if (eta_cur > IBST.eta_all)
@@ -1486,7 +1477,7 @@ namespace Scripting
     <param name="maxLoop" scope="local" peb="int">maxLoop</param>
     <remarks/>
     */
-    public static bool Set_resulta068b5d0_94e6_42b0_b572_d0869eb2c1f6(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double t_p_cur, ref int curLoop, ref int maxLoop, IRuleService Service = null)
+    public static bool Set_resulta068b5d0_94e6_42b0_b572_d0869eb2c1f6(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref double t_p_cur, ref int curLoop, ref int maxLoop, IRuleService Service = null)
     {
       // t_p_req is written only when the plate search finished within the loop budget. Otherwise
       // it keeps its incoming value.
@@ -1506,7 +1497,7 @@ namespace Scripting
     <param name="XPositionInmm" scope="parent" peb="any" kind="ref">XPositionInmm</param>
     <remarks/>
     */
-    public static bool RunLinkCompiled(ref MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingStiffener IBST, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref System.Double XPositionInmm, IRuleService Service = null)
+    public static bool RunLinkCompiled(ref RuleInterfaces.CSRH.IBucklingStiffener IBST, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref System.Double XPositionInmm, IRuleService Service = null)
     {
       // Define service
       if (Service == null)
@@ -1539,13 +1530,13 @@ namespace Scripting
       // This zero is replaced by 100 in Variables before any loop runs.
       int maxLoop = 0;
       double t_w_red = 0;
-      MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerBucklingResults resultsSB = null;
-      MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults resultsPB1_cur = null;
-      MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults resultsPB2_cur = null;
-      MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults resultsPB1 = null;
-      MELVENIX.ShipRules.RuleInterfaces.CSRH.PlateBucklingResults resultsPB2 = null;
-      MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingPlanePlate IBPP1 = null;
-      MELVENIX.ShipRules.RuleInterfaces.CSRH.IBucklingPlanePlate IBPP2 = null;
+      RuleInterfaces.CSRH.StiffenerBucklingResults resultsSB = null;
+      RuleInterfaces.CSRH.PlateBucklingResults resultsPB1_cur = null;
+      RuleInterfaces.CSRH.PlateBucklingResults resultsPB2_cur = null;
+      RuleInterfaces.CSRH.PlateBucklingResults resultsPB1 = null;
+      RuleInterfaces.CSRH.PlateBucklingResults resultsPB2 = null;
+      RuleInterfaces.CSRH.IBucklingPlanePlate IBPP1 = null;
+      RuleInterfaces.CSRH.IBucklingPlanePlate IBPP2 = null;
       GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP1 = null;
       GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP2 = null;
       GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP_FEA = null;
@@ -1578,7 +1569,7 @@ namespace Scripting
       {
         int test_var = 0;
         GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrGeneralStiffener prGeneralStiffener = null;
-        MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerSlendernessResults slendernessResult = null;
+        RuleInterfaces.CSRH.StiffenerSlendernessResults slendernessResult = null;
         GALDALOR.ShipRules.Common.IRuleService ruleServiceInterface = null;
         int ruleEdition = 0;
         Regenerate_section_properties(ref IBST, ref prStiffener, Service);
@@ -1629,7 +1620,7 @@ namespace Scripting
         Set_result3c4e8a5c_5b78_4939_a0f2_fa25d2a7c1ef(ref IBST, ref t_f_cur, ref h_w_cur, ref t_w_cur, ref b_f_cur, ref curLoop, ref maxLoop, ref slendernessResult, Service);
         // The plate thickness search runs only for bending about the unsupported plate edge, and
         // only when the original section failed.
-        if (IBST.bucklingMode == MELVENIX.ShipRules.RuleInterfaces.CSRH.EnumStiffenerBucklingMode.BendingAboutPlateUnsupportedEdge && eta_act_orig > IBST.eta_all)
+        if (IBST.bucklingMode == RuleInterfaces.CSRH.EnumStiffenerBucklingMode.BendingAboutPlateUnsupportedEdge && eta_act_orig > IBST.eta_all)
         {
           int i = 0;
           bool found = false;

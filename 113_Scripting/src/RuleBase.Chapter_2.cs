@@ -1,30 +1,13 @@
 using System;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
-using OBBEBEX.ShipRules.PanelCalcComponent;
+using RuleInterfaces.CSRH;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.Common.Description;
-using GALDALOR.Common.DescriptiveClass;
-using GALDALOR.Common.DynamicObjectData;
-using GALDALOR.Common.FileTools;
-using GALDALOR.Common.Functions;
-using GALDALOR.Common.MessageHandler;
-using GALDALOR.Common.Structures;
 using GALDALOR.Nauticus.Hull.Basis;
-using GALDALOR.Nauticus.Hull.Common;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using GALDALOR.Nauticus.Hull.CsisModel.UI.SectionModulusUI;
-using GALDALOR.Nauticus.Hull.CsisModel.UI.UIReport;
-using GALDALOR.Nauticus.Hull.CsisModel.UX;
-using GALDALOR.Nauticus.Hull.CsisModel.UX.PredictionComponent;
-using GALDALOR.Nauticus.Hull.CsisModel.UX.ShipHullModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.Tools;
-using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using RuleTaskExecution.Messages;
 using System.Linq;
 
 

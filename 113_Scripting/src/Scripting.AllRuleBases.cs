@@ -2,19 +2,11 @@ namespace Scripting {
 using System;
 using System.Reflection;
 
-using GALDALOR.BRIX.Rules.TypeSystem;
 
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Model.Geometry;
-using GALDALOR.Nauticus.Hull.Model.Materials;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Api;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Loading;
-using OBBEBEX.ShipRules.PanelCalcComponent;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent.CrossSection;
 using RuleInterfaces.CSRH;
 public partial class AllRuleBases {
     

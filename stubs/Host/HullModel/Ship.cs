@@ -5,13 +5,13 @@ using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 
 namespace GALDALOR.Nauticus.Hull.Model
 {
-    public class Ship
+    public partial class Ship
     {
         public MainDimensions MainDimensions { get; set; } = new MainDimensions();
         public GeneralShipData GeneralShipData { get; set; } = new GeneralShipData();
     }
 
-    public class MainDimensions
+    public partial class MainDimensions
     {
         /// <summary>Rule length L [m].</summary>
         public double L { get; set; }
@@ -19,7 +19,7 @@ namespace GALDALOR.Nauticus.Hull.Model
         public double Dll { get; set; }
     }
 
-    public class GeneralShipData
+    public partial class GeneralShipData
     {
         public int noDecksAbove07D { get; set; }
     }

@@ -14,9 +14,9 @@ namespace GALDALOR.BRIX.Rules.Runtime
 
         IRuleLogging Logging { get; }
 
-        void EnterPredicate(MethodBase predicate, string[] argumentNames, object[] argumentValues);
+        void EnterPredicate(MethodBase predicate, string[] argumentNames, params object[] argumentValues);
 
-        void ExitPredicate(string[] resultNames, object[] resultValues);
+        void ExitPredicate(string[] resultNames, params object[] resultValues);
 
         void TraceLog(string rule, string source, string description, string outcome,
             string detail, int line, string file, Exception exception);
