@@ -1,7 +1,6 @@
 using System;
 using GALDALOR.BRIX;
 using GALDALOR.BRIX.Rules;
-using Nauticus = GALDALOR.Nauticus.Hull.Model.EEDI;
 using GALDALOR.BRIX.Rules.Runtime;
 
 /* This class contains predicates from this rule layer.

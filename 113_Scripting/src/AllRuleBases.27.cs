@@ -14,6 +14,7 @@ using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.BRIX.Rules.Runtime;
+using OBBEBEX.ShipRules.PanelCalcComponent;
 using Scripting;
 
 namespace Scripting

@@ -12,6 +12,7 @@ using RuleInterfaces.CSRH;
 
 namespace Scripting
 {
+using OBBEBEX.ShipRules.PanelCalcComponent;
     ///
     /// Container of Rule Base tasks save those already contained in various "TypeBases"
     ///

@@ -219,7 +219,7 @@ namespace Scripting
 					if (((System.Collections.Generic.List<OBBEBEX.ShipRules.PanelCalcComponent.IPcLoadCalculationPoint>)LCPs).Count == 1)
 					{
 						
-						((System.Collections.Generic.List<OBBEBEX.ShipRules.PanelCalcComponent.IPcLoadCalculationPoint>)LCPs)[0].GetPressure(pressureSide, ref pS, ref pD, ref pTot);
+						((System.Collections.Generic.List<OBBEBEX.ShipRules.PanelCalcComponent.IPcLoadCalculationPoint>)LCPs)[0].GetPressure(pressureSide, out pS, out pD, out pTot);
 						
 					}
 					else if (((System.Collections.Generic.List<OBBEBEX.ShipRules.PanelCalcComponent.IPcLoadCalculationPoint>)LCPs).Count > 1)
@@ -228,11 +228,11 @@ namespace Scripting
 						pS1 = 0;
 						pD1 = 0;
 						pTot1 = 0;
-						((System.Collections.Generic.List<OBBEBEX.ShipRules.PanelCalcComponent.IPcLoadCalculationPoint>)LCPs)[0].GetPressure(pressureSide, ref pS1, ref pD1, ref pTot1);
+						((System.Collections.Generic.List<OBBEBEX.ShipRules.PanelCalcComponent.IPcLoadCalculationPoint>)LCPs)[0].GetPressure(pressureSide, out pS1, out pD1, out pTot1);
 						pS2 = 0;
 						pD2 = 0;
 						pTot2 = 0;
-						((System.Collections.Generic.List<OBBEBEX.ShipRules.PanelCalcComponent.IPcLoadCalculationPoint>)LCPs)[((System.Collections.Generic.List<OBBEBEX.ShipRules.PanelCalcComponent.IPcLoadCalculationPoint>)LCPs).Count - 1].GetPressure(pressureSide, ref pS2, ref pD2, ref pTot2);
+						((System.Collections.Generic.List<OBBEBEX.ShipRules.PanelCalcComponent.IPcLoadCalculationPoint>)LCPs)[((System.Collections.Generic.List<OBBEBEX.ShipRules.PanelCalcComponent.IPcLoadCalculationPoint>)LCPs).Count - 1].GetPressure(pressureSide, out pS2, out pD2, out pTot2);
 						// Span is the LengthAlongMember of the last point, so the points are taken
 						// to be ordered along the member.
 						span = ((System.Collections.Generic.List<OBBEBEX.ShipRules.PanelCalcComponent.IPcLoadCalculationPoint>)LCPs)[((System.Collections.Generic.List<OBBEBEX.ShipRules.PanelCalcComponent.IPcLoadCalculationPoint>)LCPs).Count - 1].LengthAlongMember;
@@ -258,7 +258,7 @@ namespace Scripting
 								pS_act = 0;
 								pD_act = 0;
 								pTot_act = 0;
-								((System.Collections.Generic.List<OBBEBEX.ShipRules.PanelCalcComponent.IPcLoadCalculationPoint>)LCPs)[preLLCPIndex].GetPressure(pressureSide, ref pS_act, ref pD_act, ref pTot_act);
+								((System.Collections.Generic.List<OBBEBEX.ShipRules.PanelCalcComponent.IPcLoadCalculationPoint>)LCPs)[preLLCPIndex].GetPressure(pressureSide, out pS_act, out pD_act, out pTot_act);
 								if (Math.Abs(pTot_act) < 0.001)
 								{
 									
@@ -279,7 +279,7 @@ namespace Scripting
 						retpS = 0;
 						retpD = 0;
 						retpTot = 0;
-						((System.Collections.Generic.List<OBBEBEX.ShipRules.PanelCalcComponent.IPcLoadCalculationPoint>)LCPs)[mid].GetPressure(pressureSide, ref retpS, ref retpD, ref retpTot);
+						((System.Collections.Generic.List<OBBEBEX.ShipRules.PanelCalcComponent.IPcLoadCalculationPoint>)LCPs)[mid].GetPressure(pressureSide, out retpS, out retpD, out retpTot);
 						// The mid point replaces the end-based result only if its total pressure
 						// is larger in magnitude. Ties keep the end-based values.
 						if (Math.Abs(retpTot) > Math.Abs(pTot))

@@ -5,6 +5,7 @@ using GALDALOR.Nauticus.Hull.Model;
 using RuleInterfaces.CSRH;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
+using OBBEBEX.ShipRules.PanelCalcComponent;
 using OBBEBEXShipModel = GALDALOR.Nauticus.Hull.Model;
 using System.Diagnostics;
 

@@ -14,7 +14,6 @@ namespace Scripting
 	using System;
 	using Text = System.Text;
 	using Threading = System.Threading;
-	using Xml = global::MELVENIX.Xml;
 
 	public partial class AllRuleBases
 	{

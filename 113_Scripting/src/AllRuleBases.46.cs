@@ -12,6 +12,7 @@ using GALDALOR.ShipRules.Common;
 
 namespace Scripting
 {
+using OBBEBEX.ShipRules.PanelCalcComponent;
     public partial class AllRuleBases 
     {
 

@@ -24,7 +24,7 @@ namespace Scripting
         /// short-circuits, so Mwvs_OK is never called for a hogging scenario, and Mwv then keeps
         /// the 0 set below.
         /// </summary>
-        private bool Mwv_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.CSRH.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef, RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.AssessmentType assessment, out double Mwv)
+        private bool Mwv_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, global::RuleInterfaces.CSRH.HSRCommonType HSRCommon, double dist_AP, global::RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef, global::RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.AssessmentType assessment, out double Mwv)
         {
             var result = false;  if (rts != null) { var exhaustive = rts.ExhaustiveEvaluation; }
             var trace = (rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug);
@@ -49,7 +49,7 @@ namespace Scripting
         /// <summary>
         /// Hogging counterpart of Mwv_OK_Sub1. Mwvh_OK runs only when IsHoggingCondition_OK holds.
         /// </summary>
-        private bool Mwv_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.CSRH.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef, RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.AssessmentType assessment, out double Mwv)
+        private bool Mwv_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, global::RuleInterfaces.CSRH.HSRCommonType HSRCommon, double dist_AP, global::RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef, global::RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.AssessmentType assessment, out double Mwv)
         {
             var result = false;  if (rts != null) { var exhaustive = rts.ExhaustiveEvaluation; }
             var trace = (rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug);
@@ -76,7 +76,7 @@ namespace Scripting
         /// <param name="shipHM"></param>
         /// <param name="Cw"></param>
         /// <returns>By BRIX convention: Yes=true, No=false</returns>
-        private bool Cw_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double Cw)
+        private bool Cw_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, global::RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double Cw)
         {
             var result = false;  if (rts != null) { var exhaustive = rts.ExhaustiveEvaluation; }
             var trace = (rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug);
@@ -108,7 +108,7 @@ namespace Scripting
         /// <param name="shipHM"></param>
         /// <param name="Cw"></param>
         /// <returns>By BRIX convention: Yes=true, No=false</returns>
-        private bool Cw_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double Cw)
+        private bool Cw_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, global::RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double Cw)
         {
             var result = false; if (rts != null) { var exhaustive = rts.ExhaustiveEvaluation; }
             var trace = (rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug);
@@ -138,7 +138,7 @@ namespace Scripting
         /// <param name="shipHM"></param>
         /// <param name="Cw"></param>
         /// <returns>By BRIX convention: Yes=true, No=false</returns>
-        private bool Cw_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double Cw)
+        private bool Cw_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, global::RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double Cw)
         {
             var result = false; if (rts != null) { var exhaustive = rts.ExhaustiveEvaluation; }
             var trace = (rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug);
@@ -169,7 +169,7 @@ namespace Scripting
         /// <param name="HSRCommon"></param>
         /// <param name="Cw"></param>
         /// <returns>By BRIX convention: Yes=true, No=false</returns>
-        private bool Cw_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double Cw)
+        private bool Cw_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, global::RuleInterfaces.CSRH.HSRCommonType HSRCommon, out double Cw)
         {
             var result = false;
             if (rts != null) { var exhaustive = rts.ExhaustiveEvaluation; }

@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.BRIX.Rules.Runtime;
-								using OBBEBEX.ShipRules.RuleGlobalHelpers;	using GALDALOR.Nauticus.Scripting.RuleHost.Exceptions;
 
 
 

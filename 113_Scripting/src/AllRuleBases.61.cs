@@ -9,11 +9,8 @@ using GALDALOR.BRIX.Rules.Tasks;
 
 using RuleInterfaces.CSRH;   // Rule interface namespace
 using GALDALOR.Nauticus.Hull.Model; // HullModel data base API
-using GALDALOR.Nauticus.Hull.Model.Structure;   // Structural model API
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;   // Material enum API
 using GALDALOR.BRIX.Rules; // EvaluationException API
-using GALDALOR.ShipRules.BucklingPLate;   // OBBEBEX.ShipRules.Buckling API
-using GALDALOR.ShipRules.PanelCalculations;   // OBBEBEX.ShipRules.PanelCalculations API
 namespace Scripting
 {
   public partial class AllRuleBases

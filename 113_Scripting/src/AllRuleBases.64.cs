@@ -1,3 +1,4 @@
+using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;

@@ -1,8 +1,6 @@
 namespace Scripting
 {
     using System;
-    using global::Rules.Domain.Base;
-    using global::Rules.Domain.Base.ClassExtensions;
     using GALDALOR.BRIX.Rules.Runtime;
 
     public partial class AllRuleBases

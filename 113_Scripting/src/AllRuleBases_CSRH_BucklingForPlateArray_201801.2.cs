@@ -8,6 +8,7 @@ using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.CsisModel;
 
 
+using OBBEBEX.ShipRules.PanelCalcComponent;
 
 namespace Scripting
 {

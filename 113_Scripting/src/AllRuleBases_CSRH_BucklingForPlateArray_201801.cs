@@ -6,6 +6,7 @@ using System.Data.SqlTypes;
 using Microsoft.SqlServer.Server;
 
 using GALDALOR.BRIX.Rules;
+using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.CsisModel;

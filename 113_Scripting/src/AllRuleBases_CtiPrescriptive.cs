@@ -1,5 +1,6 @@
 using System;
 using GALDALOR.BRIX.Rules;
+using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.Model;

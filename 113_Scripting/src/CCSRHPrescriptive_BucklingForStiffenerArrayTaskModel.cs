@@ -4,6 +4,7 @@ namespace Scripting
     using Allegro.TaskExecution;
     using RuleInterfaces.CSRH;
     using GALDALOR.BRIX.Rules.Tasks;
+using OBBEBEX.ShipRules.PanelCalcComponent;
     using GALDALOR.Nauticus.Hull.CrossSection;
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
     using GALDALOR.Nauticus.Hull.Model;

@@ -3,6 +3,7 @@ using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using RuleInterfaces.CSRH;
+using OBBEBEX.ShipRules.PanelCalcComponent;
 
 namespace Scripting
 {

@@ -9,7 +9,7 @@ namespace Scripting
     /// </summary>
     public class CCSRHPrescriptive_MinThicknessBucklingCurvedPlateTaksModel : GALDALOR.ShipRules.Common.TaskDiagramBase
     {
-        public static GALDALOR.ShipRules.Common.AllRuleBases Rules => GALDALOR.ShipRules.Common.AllRuleBases.Instance;
+        public static AllRuleBases Rules => AllRuleBases.Instance;
         /// <summary>
         /// Sets up the search state: keeps the original thickness and shear stress so shear can be
         /// rescaled, and caps every search loop at 100 passes.

@@ -9,7 +9,7 @@ namespace Scripting
     /// </summary>
     public class CCSRHPrescriptive_MinThicknessBucklingPlanePlateTaksModel : GALDALOR.ShipRules.Common.TaskDiagramBase
     {
-        public static GALDALOR.ShipRules.Common.AllRuleBases Rules => GALDALOR.ShipRules.Common.AllRuleBases.Instance;
+        public static AllRuleBases Rules => AllRuleBases.Instance;
         /// <summary>
         /// Sets up the root search for f(t) = eta_act - eta_all: tol is both the x tolerance and
         /// the f tolerance, and epsilon scales the relative x tolerance.

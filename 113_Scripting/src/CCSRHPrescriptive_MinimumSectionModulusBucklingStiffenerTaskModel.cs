@@ -8,6 +8,7 @@ using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using RuleInterfaces.CSRH;
 using GALDALOR.Nauticus.Hull.Model;
 
+using OBBEBEX.ShipRules.PanelCalcComponent;
 #pragma warning disable 0219, 1591, 1572, 1573, 0105
 namespace Scripting
 {

@@ -1,5 +1,6 @@
 using System;
 using RuleInterfaces.CSRH;
+using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.Basis;

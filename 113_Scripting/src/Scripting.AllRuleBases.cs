@@ -8,6 +8,7 @@ using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using RuleInterfaces.CSRH;
+using OBBEBEX.ShipRules.PanelCalcComponent;
 public partial class AllRuleBases {
     
     /// <summary>
