@@ -1,5 +1,5 @@
 // Stand-in for the hull application's CSR-H compartment model (GALDALOR.Nauticus.Hull.Model.CSRHCompartmentData,
-// CSRHCompartmentLoadFatigue and GALDALOR.Nauticus.Hull.CsisModel.CompLoadTypeEnum, absent host): plain data
+// CSRHCompartmentLoadFatigue, their bases CompartmentData/CompartmentLoad, and GALDALOR.Nauticus.Hull.CsisModel.CompLoadTypeEnum, absent host): plain data
 // holders a run or test fills, with the members the CSR-H rule bases read.
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CsisModel;
@@ -15,11 +15,17 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
 
 namespace GALDALOR.Nauticus.Hull.Model
 {
-    /// <summary>A compartment of the CSR-H ship model: geometry, type and hatch data.</summary>
-    public class CSRHCompartmentData
+    /// <summary>A compartment of the ship model: geometry, type and hatch data.</summary>
+    public class CompartmentData
     {
         public string Name { get; set; }
         public CSRCompartmentTypeEnum Type { get; set; }
+        public GALDALOR.Nauticus.Hull.CsisModel.Enums.VesselAreaEnum VesselArea { get; set; }
+        public double MinZ { get; set; }
+        public double TankTopBreadth { get; set; }
+        public double TankTopLength { get; set; }
+        public double OverpumpingPressure { get; set; }
+        public bool BallastWaterExchangeByFlowThrough { get; set; }
         public bool IsExternal { get; set; }
         /// <summary>Length, breadths and heights [mm]; volumes [m3]; centre of gravity [mm].</summary>
         public double Length { get; set; }
@@ -39,7 +45,11 @@ namespace GALDALOR.Nauticus.Hull.Model
         /// <summary>Cargo mass in the hold [t] for the full and the homogeneous-design condition.</summary>
         public double Mh { get; set; }
         public double Mhd { get; set; }
+    }
 
+    /// <summary>A compartment of the CSR-H ship model.</summary>
+    public class CSRHCompartmentData : CompartmentData
+    {
         /// <summary>Reference point of the compartment for an acceleration direction (a test sets it).</summary>
         public double ReferenceX { get; set; }
         public double ReferenceY { get; set; }
@@ -53,19 +63,25 @@ namespace GALDALOR.Nauticus.Hull.Model
         }
     }
 
-    /// <summary>The load of a CSR-H compartment in one loading condition.</summary>
-    public class CSRHCompartmentLoadFatigue
+    /// <summary>The load of a compartment in one loading condition.</summary>
+    public class CompartmentLoad
     {
         public CompLoadTypeEnum LoadType { get; set; }
-        public string LoadTypeString { get; set; }
-        public bool IsWaterBallastLoad { get; set; }
-        /// <summary>Density [t/m3], filling height [mm], angle of repose [deg], permeability, valve setting [kN/m2].</summary>
+        /// <summary>Density [t/m3], filling height [mm], angle of repose [deg], permeability, bulk cargo mass [t].</summary>
         public double Density { get; set; }
         public double FillingHeight { get; set; }
         public double AngleOfRepose { get; set; }
         public double Permeability { get; set; }
-        public double PressureValveSettingS { get; set; }
         public double BulkCargoMass { get; set; }
+    }
+
+    /// <summary>The load of a CSR-H compartment in one loading condition.</summary>
+    public class CSRHCompartmentLoadFatigue : CompartmentLoad
+    {
+        public string LoadTypeString { get; set; }
+        public bool IsWaterBallastLoad { get; set; }
+        /// <summary>Pressure valve setting [kN/m2].</summary>
+        public double PressureValveSettingS { get; set; }
         /// <summary>Steel coil data: coil diameter, length, mass, tiers, key coils, dunnage.</summary>
         public double dsc { get; set; }
         public double lsc { get; set; }

@@ -1,8 +1,5 @@
-// Stand-in for the hull application's prescriptive cross section and plain compartment
-// (GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrCrossSection, GALDALOR.Nauticus.Hull.Model.CompartmentData,
-// absent host): plain data holders a run or test fills, with the members the CSR-H rule bases read.
-using GALDALOR.Nauticus.Hull.Basis;
-
+// Stand-in for the hull application's prescriptive cross section
+// (GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrCrossSection, absent host): plain data holders a run or test fills, with the members the CSR-H rule bases read.
 namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 {
     /// <summary>The cross section a prescriptive check runs on: deck height and topside (wing) tank heights [mm].</summary>
@@ -27,14 +24,5 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
             zBH = TopWingBottomHopperZ;
             zTH = TopWingTopHopperZ;
         }
-    }
-}
-
-namespace GALDALOR.Nauticus.Hull.Model
-{
-    /// <summary>A compartment of the ship model.</summary>
-    public class CompartmentData
-    {
-        public CSRCompartmentTypeEnum Type { get; set; }
     }
 }

@@ -16,12 +16,11 @@ namespace GALDALOR.ShipRules.Model.ModelDataSetInterface
 
 namespace GALDALOR.Nauticus.Hull.Model
 {
-    /// <summary>Bulk carrier rule bases a ship can be assessed to.</summary>
-    public enum ApplicableRuleBases
+    /// <summary>Bulk carrier rule base codes a ship can be assessed to (the rule bases compare the code with these and with the numbers 12, 13).</summary>
+    public static class ApplicableRuleBases
     {
-        None,
-        BulkCarrierHSRPart1,
-        BulkCarrierHSRPart1LR
+        public const int BulkCarrierHSRPart1 = 12;
+        public const int BulkCarrierHSRPart1LR = 13;
     }
 
     public partial class Ship
@@ -34,7 +33,7 @@ namespace GALDALOR.Nauticus.Hull.Model
         public bool IsCSR { get; set; }
         public bool Is1A1 { get; set; }
         public bool IsCSRCombinationCarrier { get; set; }
-        public ApplicableRuleBases Bulkcarrier { get; set; }
+        public int Bulkcarrier { get; set; }
         public ShipOperationEnum ShipOperationType { get; set; }
     }
 
@@ -46,13 +45,7 @@ namespace GALDALOR.Nauticus.Hull.Model
 
     public partial class MainDimensions
     {
-        /// <summary>Length between perpendiculars, load-line length, breadth, depth, draught [m]; block coefficient.</summary>
-        public double Lbp { get; set; }
-        public double Lll { get; set; }
-        public double B { get; set; }
-        public double D { get; set; }
-        public double T { get; set; }
-        public double Cb { get; set; }
+        /// <summary>Length of the forward end freeboard [m] (Lbp, Lll, B, D, T, Cb: RuleCalculator/ShipModelCalculator.cs).</summary>
         public double FwdEndFreeboardLength { get; set; }
     }
 
@@ -66,5 +59,14 @@ namespace GALDALOR.Nauticus.Hull.Model
         public int freeboardType { get; set; }
         public bool deadWeightLessThan50000t { get; set; }
         public bool BulkCargoLessThan1p78 { get; set; }
+        public bool BilgeKeel { get; set; }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.Model
+{
+    public partial class CSRHLoadingCondition
+    {
+        public GALDALOR.Nauticus.Hull.CsisModel.Enums.LoadingTypeEnum Condition { get; set; }
     }
 }

@@ -18,7 +18,9 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
     public enum LoadingTypeEnum
     {
         Ballast,
-        Flood
+        Flood,
+        // Names the CSR-H rule bases (113) also compare with.
+        AllFuelAndLoadLine, BallastFilled_G5, BulkCarrierBallast, BulkCarrierHoldLoaded, BulkCarrierHoldLoadedHolds3Loaded, CargoTankFlooded, DoubleHull_Flooded, Harbor, HoldLoading, LOAD_TYPE_FLOODING, LOAD_TYPE_INTACT, OilTankFilled_G4, OilTankFlooded, ReturnVoyage
     }
 
     public enum MEnumLevel1

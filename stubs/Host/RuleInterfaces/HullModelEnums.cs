@@ -252,7 +252,7 @@ namespace GALDALOR.Nauticus.Hull.Model
 
     /// <summary>A CSR-H loading condition of the ship.</summary>
     [Serializable]
-    public class CSRHLoadingCondition
+    public partial class CSRHLoadingCondition
     {
     }
 

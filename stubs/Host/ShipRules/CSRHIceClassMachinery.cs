@@ -1,16 +1,7 @@
-// Stand-in for the hull application's ice class machinery rules (GALDALOR.ShipRules.Common.IceClassRulesMachinery)
-// and the CSIS ship data they read (GALDALOR.Nauticus.Hull.CsisModel.CsisShipData), absent host. The required
-// propulsion output is the host's calculation over its CSIS ship model, which is not here: the call fails
+// Stand-in for the hull application's ice class machinery rules (GALDALOR.ShipRules.Common.IceClassRulesMachinery,
+// absent host). The required propulsion output is the host's calculation over its CSIS ship model, which is not here: the call fails
 // plainly and the rule base logs it as a failed action.
 using System;
-
-namespace GALDALOR.Nauticus.Hull.CsisModel
-{
-    /// <summary>The CSIS data set of a ship.</summary>
-    public class CsisShipData
-    {
-    }
-}
 
 namespace GALDALOR.ShipRules.Common
 {
