@@ -1,4 +1,5 @@
 using System;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.ComponentModel;
@@ -20,9 +21,6 @@ using GALDALOR.Commons.ObservableModel.Utilities;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Common.Helpers;
 using GALDALOR.Belvara.Manager.Log;
-using GALDALOR.Belvara.Manager.Model.Inspectors;
-using GALDALOR.Belvara.Manager.Model.Json.Converters;
-using GALDALOR.Belvara.Manager.Model.Serialization;
 using GALDALOR.Belvara.Manager.Model.Utilities;
 using GALDALOR.Belvara.Manager.Presentation.Core;
 using GALDALOR.Belvara.Manager.Model.Script;
@@ -695,7 +693,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 
             var taskExecutionService = GetService<ITaskExecutionService>();
             return taskExecutionService
-                .AddPendingTask(this, task, context,
+                .CreateTask(this, task, context,
                                 executionData, description,
                                 (obj) => OnExecutionCompleted(obj),
                                 OnExecutionFaulted,

@@ -1,10 +1,9 @@
 #region
 
 using System;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.Text;
-using GALDALOR.Belvara.Manager.Aspect;
 using GALDALOR.Belvara.Manager.Log;
-using GALDALOR.Belvara.Manager.Model.Input;
 using GALDALOR.Belvara.Manager.Presentation.Core;
 using GALDALOR.Commons.ObservableModel;
 

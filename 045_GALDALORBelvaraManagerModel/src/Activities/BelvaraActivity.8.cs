@@ -1,4 +1,5 @@
 using System;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -9,10 +10,9 @@ using CommandLine;
 using GALDALOR.ApplicationVersionManager.Core;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
 using OBBEBEX.Sigma.ApplicationCore;
-using GALDALOR.Commons.Geometry;
+using OBBEBEX.One.Geometry;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Commons.ExecutionModel;
-using GALDALOR.Belvara.Manager.Aspect;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Model.Utilities;
 using GALDALOR.Belvara.Manager.Task;
@@ -504,11 +504,10 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
             var result = new CompositeExecutableTask();
             result.NotifyProgress(TaskProgressNotified, true);
 
-            var syncContext = SynchronizationContext.Current;
+            var syncContext = SynchronizationContext.Current ?? new SynchronizationContext();
 
             // Runs on a worker thread; the work itself is marshalled back to the captured
-            // SynchronizationContext, so this method must be called on a thread that has one (the
-            // UI thread), otherwise syncContext is null and Send throws.
+            // SynchronizationContext (the UI thread's), or runs in place when there was none.
             var preTask = new ExecuteActionTask<object>((scope, o) =>
             {
                 var callBackStatus = new CallBackStatus

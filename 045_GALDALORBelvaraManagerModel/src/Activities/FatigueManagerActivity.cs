@@ -1,11 +1,11 @@
 namespace GALDALOR.Belvara.Manager.Model.Activities
 {
     using System;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Diagnostics;
     using System.Linq;
-    using GALDALOR.BRIX.ExecutionModel;
     using GALDALOR.Commons.ObservableModel;
     using GALDALOR.Belvara.Manager.Log;
     using GALDALOR.Belvara.Manager.Model.Utilities;

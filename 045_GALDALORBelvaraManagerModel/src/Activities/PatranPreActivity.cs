@@ -1,4 +1,5 @@
 using System;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -9,13 +10,10 @@ using System.Xml.Serialization;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Commons.ExecutionModel;
-using GALDALOR.Belvara.Manager.Aspect;
 using GALDALOR.Belvara.Manager.Common;
-using GALDALOR.Belvara.Manager.Model.Animations.Base;
 using GALDALOR.Belvara.Manager.Model.Utilities;
 using GALDALOR.Belvara.Manager.Task;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
-using GALDALOR.Belvara.Manager.Model.Results.Base;
 using System.ComponentModel;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities
@@ -114,7 +112,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 
             // Captured here, while the task is still being created, because the lambdas below run
             // later on a worker thread where Current differs.
-            var syncContext = SynchronizationContext.Current;
+            var syncContext = SynchronizationContext.Current ?? new SynchronizationContext();
 
             ExecuteActionTask<object> preTask = new ExecuteActionTask<object>(
                 (scope, o) =>

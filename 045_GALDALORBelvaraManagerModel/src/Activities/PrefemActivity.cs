@@ -1,4 +1,5 @@
 using System;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
@@ -6,7 +7,6 @@ using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.Utilities;
-using GALDALOR.Belvara.Resources;
 using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities
