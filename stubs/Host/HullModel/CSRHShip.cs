@@ -30,7 +30,6 @@ namespace GALDALOR.Nauticus.Hull.Model
 
     public partial class ShipRule
     {
-        public bool IsCSR { get; set; }
         public bool Is1A1 { get; set; }
         public bool IsCSRCombinationCarrier { get; set; }
         public int Bulkcarrier { get; set; }
