@@ -2,13 +2,10 @@ using System;
 using System.Linq;
 using System.Reflection;
 using GALDALOR.Nauticus.Hull.Model;
-using MELVENIX.ShipRules.RuleInterfaces.Defaults;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
-using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces;
-using OBBEBEX.ShipRules.Scripting;
-using OBBEBEX.ShipRules.PanelCalcComponent;
+using RuleInterfaces.CSRH;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
+using OBBEBEX.ShipRules.PanelCalcComponent;
 using OBBEBEXShipModel = GALDALOR.Nauticus.Hull.Model;
 using System.Diagnostics;
 

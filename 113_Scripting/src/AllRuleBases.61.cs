@@ -4,18 +4,13 @@ using System.Runtime.Serialization.Formatters;
 using System.Reflection;
 using System.Diagnostics.CodeAnalysis;
 
-using GALDALOR.BRIX.Rules.Common;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 
 using RuleInterfaces.CSRH;   // Rule interface namespace
 using GALDALOR.Nauticus.Hull.Model; // HullModel data base API
-using GALDALOR.Nauticus.Hull.Model.Structure;   // Structural model API
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;   // Material enum API
 using GALDALOR.BRIX.Rules; // EvaluationException API
-using GALDALOR.ShipRules.BucklingPLate;   // OBBEBEX.ShipRules.Buckling API
-using GALDALOR.ShipRules.PanelCalculations;   // OBBEBEX.ShipRules.PanelCalculations API
-using DNVAC = GALDALOR.Allegro.Core;
 namespace Scripting
 {
   public partial class AllRuleBases

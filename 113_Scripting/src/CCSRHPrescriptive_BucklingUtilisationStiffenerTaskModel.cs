@@ -3,13 +3,11 @@ using System;
 
 
 using GALDALOR.ShipRules.Common;
-using GALDALOR.BRIX.Rules.Rule;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using OBBEBEX.ShipRules.PanelCalcComponent;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using RuleInterfaces.CSRH;
+using OBBEBEX.ShipRules.PanelCalcComponent;
 
 namespace Scripting
 {
