@@ -38,6 +38,12 @@ namespace SigmaScripting.Tests
         }
 
         [Test]
+        public void Job2_ClassWithMethod()
+        {
+            Assert.That(Run("class A { function f(x) { return x*2; } } var a = new A(); a.f(3);"), Is.EqualTo(6));
+        }
+
+        [Test]
         public void Job3_SyntaxErrorIsScriptExceptionWithLineAndColumn()
         {
             var ex = Assert.Throws<ScriptException>(() => new JavaScriptExpression().Parse("var a = 1;\nvar b = a +* 2;"));

@@ -116,8 +116,10 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
 
         public void BindType()
         {
-            throw new NotImplementedException();
-
+            // Instances of a script class are ClassInstance objects; the type is made once per
+            // member change.
+            _type = typeof(ClassInstance);
+            _Untouch();
         }
 
         public IScope ClassScope
@@ -138,6 +140,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
             internal set
             {
                 _outerScope = value;
+                _classScope = new Scope(value);
             }
         }
 
@@ -150,7 +153,14 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
 
         public object CreateInstance(object[] constructorArgs)
         {
-            throw new NotImplementedException("Class.CreateInstance not implemented");
+            if (!TypeIsMade)
+                BindType();
+            object baseInstance = null;
+            if (_baseClass != null)
+                baseInstance = _baseClass.CreateInstance(constructorArgs);
+            else if (_baseType != null)
+                baseInstance = Activator.CreateInstance(_baseType, constructorArgs);
+            return new ClassInstance(this, baseInstance);
         }
 
         public string Namespace { get; private set; }
@@ -250,7 +260,9 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
         {
             get
             {
-                throw new NotImplementedException();
+                if (!TypeIsMade)
+                    BindType();
+                return _type;
             }
         }
         public static Property Property(Type t, string name)
@@ -268,14 +280,22 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
             return new Method(name, functionExpression);
         }
 
+        private readonly System.Collections.Generic.Dictionary<string, object> _values = new System.Collections.Generic.Dictionary<string, object>();
+
         public object GetProperty(string propertyName)
         {
-            throw new NotImplementedException();
+            if (!HasProperty(propertyName))
+                throw new MissingMemberException(FullName, propertyName);
+            object value;
+            _values.TryGetValue(propertyName, out value);
+            return value;
         }
 
         public void SetProperty(string propertyName, object value)
         {
-            throw new NotImplementedException();
+            if (!HasProperty(propertyName))
+                throw new MissingMemberException(FullName, propertyName);
+            _values[propertyName] = value;
         }
 
         /// <summary>
@@ -293,13 +313,19 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
 
         public object InvokeMethod(string methodName, object[] arguments)
         {
-            throw new NotImplementedException();
+            if (!HasMethod(methodName))
+                throw new MissingMethodException(FullName, methodName);
+            return _methods[methodName].InstanceMethodBody(this, arguments);
         }
 
         private void _Touch()
         {
             _isDirty = true;
-            throw new NotImplementedException();
+        }
+
+        internal Class BaseScriptClass
+        {
+            get { return _baseClass; }
         }
 
         private void _Untouch()

@@ -300,6 +300,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
                 case 228:
                 case 229:
                     return new FunctionExpression(nt);
+                case 234: return new ClassDeclaration(nt, _scope);
                 default:
                     return new JavaScriptElement(nt);
             }

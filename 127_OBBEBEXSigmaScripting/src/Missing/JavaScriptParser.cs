@@ -120,6 +120,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
 137 <Statement> ::= <IterationStatement>
 140 <Statement> ::= <ReturnStatement>
 147 <Statement> ::= <FunctionDeclaration>
+146 <Statement> ::= <ClassDeclaration>
 149 <Statement> ::= <UseNamespaceStatement>
 253 <ExpressionStatement> ::= <Expression> ';'
 150 <Block> ::= '{' '}'
@@ -164,6 +165,13 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
 226 <FunctionDeclaration> ::= <FunctionPrefix> Identifier '(' ')' ':' <Type> '{' <FunctionBody> '}'
 228 <FunctionExpression> ::= function '(' ')' '{' <FunctionBody> '}'
 229 <FunctionExpression> ::= function '(' <FormalParameterList> ')' '{' <FunctionBody> '}'
+232 <ClassPrefix> ::= class
+233 <ClassPrefix> ::= <MemberAttribute> class
+234 <ClassDeclaration> ::= <ClassPrefix> Identifier '{' <ClassInheritance> <SourceElements> '}'
+235 <ClassInheritance> ::= extends <MemberExpression>
+236 <ClassInheritance> ::= implements <TypeList>
+237 <ClassInheritance> ::= extends <MemberExpression> implements <TypeList>
+238 <ClassInheritance> ::=
 239 <FormalParameterList> ::= <Variable>
 240 <FormalParameterList> ::= <ParameterAttribute> <Variable>
 241 <FormalParameterList> ::= <FormalParameterList> ',' <Variable>
