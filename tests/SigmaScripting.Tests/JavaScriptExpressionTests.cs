@@ -41,6 +41,7 @@ namespace SigmaScripting.Tests
         public void Job2_ClassWithMethod()
         {
             Assert.That(Run("class A { function f(x) { return x*2; } } var a = new A(); a.f(3);"), Is.EqualTo(6));
+            Assert.That(Run("class A { var k = 3; function f(x) { return x*this.k; } }\nclass B { extends A function g() { return 1; } }\nvar b = new B(); b.f(2) + b.g();"), Is.EqualTo(7));
         }
 
         [Test]

@@ -55,7 +55,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
         public bool HasMethod(string methodName)
         {
             return _class.HasMethod(methodName) || (Base is IDynamicObject d && d.HasMethod(methodName))
-                || (Base != null && Base.GetType().GetMethod(methodName) != null);
+                || (Base != null && Base.GetType().GetMember(methodName, System.Reflection.MemberTypes.Method, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).Length > 0);
         }
 
         public object InvokeMethod(string methodName, object[] arguments)
