@@ -1,15 +1,11 @@
 // CSR-H buckling rows that the CSR-H rule bases (025, 108, 113) name in RuleInterfaces.CSRH but that only
 // RU_NAV (and HSLC) hold: each is the RU_NAV / HSLC row of the same name. They live in this project because
-// 020 cannot build on 138 (138 builds on 020).
+// 020 cannot build on 138 (138 builds on 020). The IBuckling* input rows are 020's own (020/src/Missing).
 using System;
 
 namespace RuleInterfaces.CSRH
 {
-    [Serializable] public class IBucklingStiffener : global::RuleInterfaces.RU_NAV.IBucklingStiffener { }
-    [Serializable] public class IBucklingPlanePlate : global::RuleInterfaces.RU_NAV.IBucklingPlanePlate { }
-    [Serializable] public class IBucklingCurvedPlate : global::RuleInterfaces.RU_NAV.IBucklingCurvedPlate { }
     [Serializable] public class IBucklingVertCorrBhd : global::RuleInterfaces.RU_NAV.IBucklingVertCorrBhd { }
-    [Serializable] public class IBucklingPlateInteraction : global::RuleInterfaces.RU_NAV.IBucklingPlateInteraction { }
     [Serializable] public class ISlendernessPlate : global::RuleInterfaces.RU_NAV.ISlendernessPlate { }
     [Serializable] public class PlateBucklingResults : global::RuleInterfaces.RU_NAV.PlateBucklingResults { }
     [Serializable] public class PlateBucklingIntermediateResult : global::RuleInterfaces.RU_NAV.PlateBucklingIntermediateResult { }
