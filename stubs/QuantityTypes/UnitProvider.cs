@@ -1,4 +1,4 @@
-// Stand-in for QuantityTypes (UnitProvider, Length): a unit registry keyed by quantity type.
+// Stand-in for QuantityTypes (UnitProvider, Length): a unit registry keyed by quantity type; GetUnit gives one unit as a quantity.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -42,6 +42,17 @@ namespace QuantityTypes
         internal void Register(Type quantityType, IReadOnlyDictionary<string, double> units) => _units[quantityType] = units;
 
         public bool IsRegistered(Type quantityType) => _units.ContainsKey(quantityType);
+
+        /// <summary>The unit with this symbol as a quantity of its registered type (one unit of it); null if no type lists it.</summary>
+        public object GetUnit(string unit)
+        {
+            foreach (var entry in _units)
+            {
+                if (entry.Value.TryGetValue(unit, out var factor))
+                    return Activator.CreateInstance(entry.Key, factor);
+            }
+            return null;
+        }
     }
 }
 
