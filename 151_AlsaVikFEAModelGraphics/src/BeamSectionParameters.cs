@@ -1,5 +1,5 @@
-using Ixrivex.IxrivexEnvision;
-using Ixrivex.IxrivexEnvision.VTFx;
+using Ixrivex.SelvaVan;
+using Ixrivex.SelvaVan.VTFx;
 using System;
 
 namespace AlsaVik.FEAModelGraphics

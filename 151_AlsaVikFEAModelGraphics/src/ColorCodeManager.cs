@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Ixrivex.IxrivexEnvision;
-using Ixrivex.IxrivexEnvision.UnstructGrid;
+using Ixrivex.SelvaVan;
+using Ixrivex.SelvaVan.UnstructGrid;
 using AlsaVik.FEAModelGraphics.Graphics;
 using AlsaVik.FEAModelGraphics.NET10;
 using MELVENIX.Belvara.SifApi.DataTypes;

@@ -1,8 +1,8 @@
 namespace AlsaVik.FEAModelGraphics
 {
-    using Ixrivex.IxrivexEnvision;
-    using Ixrivex.IxrivexEnvision.UnstructGrid;
-    using Ixrivex.IxrivexEnvision.VTFx;
+    using Ixrivex.SelvaVan;
+    using Ixrivex.SelvaVan.UnstructGrid;
+    using Ixrivex.SelvaVan.VTFx;
     using MELVENIX.Belvara.SifApi.DataTypes;
     using AlsaVik.FEAModelGraphics.NET10;
     using System;

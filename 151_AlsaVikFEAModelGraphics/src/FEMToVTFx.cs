@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using Ixrivex.IxrivexEnvision;
-using Ixrivex.IxrivexEnvision.UnstructGrid;
-using Ixrivex.IxrivexEnvision.VTFx;
+using Ixrivex.SelvaVan;
+using Ixrivex.SelvaVan.UnstructGrid;
+using Ixrivex.SelvaVan.VTFx;
 using AlsaVik.FEAModelGraphics.NET10;
 using OBBEBEX.One.Geometry;
 using log4net;
@@ -46,7 +46,7 @@ namespace AlsaVik.FEAModelGraphics
                 ? Path.Combine(Path.GetDirectoryName(femDataProvider.FileName) ?? string.Empty, vtfxFileName) 
                 : Path.Combine(vtfxFolderPath, vtfxFileName);
 
-            var vtf = new Ixrivex.IxrivexEnvision.VTFx.File();
+            var vtf = new Ixrivex.SelvaVan.VTFx.File();
             var file_settings = new FileSettings
             {
                 ApplicationName = "VTFx: VTFxMinimal",

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Ixrivex.IxrivexEnvision;
-using Ixrivex.IxrivexEnvision.UnstructGrid;
-using Ixrivex.IxrivexEnvision.Visualization;
+using Ixrivex.SelvaVan;
+using Ixrivex.SelvaVan.UnstructGrid;
+using Ixrivex.SelvaVan.Visualization;
 using OBBEBEX.One.Geometry;
 using OBBEBEX.One.Graphics.Shared.C3DC;
 using Color = OBBEBEX.One.Graphics.Color;

@@ -1,4 +1,3 @@
-using IxrivexEnvision.UnstructGrid.Mesh;
 using GALDALOR.Commons.Plugin.Messages;
 using GALDALOR.Commons.Plugin.Model;
 using GALDALOR.Commons.Plugin.Service;

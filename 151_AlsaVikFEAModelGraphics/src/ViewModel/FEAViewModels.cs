@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using log4net;
-using IxrivexEnvision.UnstructGrid.Mesh;
 using GALDALOR.Commons.Plugin.Messages;
 using GALDALOR.Commons.Plugin.Model;
 using GALDALOR.Commons.Plugin.Service;
