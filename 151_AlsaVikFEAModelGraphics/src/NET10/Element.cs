@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using MELVENIX.Belvara.SifApi.DataTypes;
-using GALDALOR.Commons.SurfaceGeometry;
+using GALDALOR.Commons.StructuralModel.Services;
 using OBBEBEX.One.Geometry;
 
 namespace AlsaVik.FEAModelGraphics.NET10
