@@ -15,3 +15,16 @@ namespace DynamicGeometry
         }
     }
 }
+
+namespace DynamicGeometry
+{
+    /// <summary>The math helpers of the geometry library.</summary>
+    public static class Math
+    {
+        public const double PI = System.Math.PI;
+
+        public static double Sqr(double x) => x * x;
+
+        public static double Abs(double x) => System.Math.Abs(x);
+    }
+}

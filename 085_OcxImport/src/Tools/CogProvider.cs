@@ -73,10 +73,10 @@ public class CogProvider(StructuralPartModel model)
             var sum = new Vector3D(0, 0, 0);
             var totalWeigth = 0.0;
 
-            foreach (var plate in plates)
+            foreach (var panelPlate in plates)
             {
-                var ctr = GetCog(plate);
-                var weight = DataProvider.GetDryWeight(plate);
+                var ctr = GetCog(panelPlate);
+                var weight = DataProvider.GetDryWeight(panelPlate);
                 // Members with a NaN or infinite centre, or with zero weight, are skipped so they
                 // cannot spoil the weighted sum.
                 if (IsValid(ctr) && weight != 0)
@@ -86,10 +86,10 @@ public class CogProvider(StructuralPartModel model)
                 }
             }
 
-            foreach (var stiffener in stiffeners)
+            foreach (var panelStiffener in stiffeners)
             {
-                var ctr = GetCog(stiffener);
-                var weight = DataProvider.GetDryWeight(stiffener);
+                var ctr = GetCog(panelStiffener);
+                var weight = DataProvider.GetDryWeight(panelStiffener);
                 if (IsValid(ctr) && weight != 0)
                 {
                     sum += ctr * weight;

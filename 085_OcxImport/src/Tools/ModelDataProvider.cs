@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using GALDALOR.Commons.Hull.Model;
-using GALDALOR.Commons.Model.Hull;
 using GALDALOR.Commons.StructuralModel;
 using GALDALOR.Commons.StructuralModel.Model;
 using GALDALOR.Commons.StructuralModel.Extentions;

@@ -27,29 +27,28 @@ namespace GALDALOR.Commons.StructuralModelConcept
 
 namespace GALDALOR.Commons.StructuralModel.Model
 {
-    public class StructuralObject
+    using GALDALOR.Commons.Plugin.Service.Model;
+
+    public class StructuralObject : CompositeConcept
     {
-        public string Name { get; set; }
         public List<Panel> Panels { get; } = new List<Panel>();
         public List<Pillar> Pillars { get; } = new List<Pillar>();
     }
 
-    public class Panel
+    public partial class Panel : CompositeConcept
     {
-        public string Name { get; set; }
         public List<PlateGroup> PlateGroups { get; } = new List<PlateGroup>();
         public List<StiffenerGroup> StiffenerGroups { get; } = new List<StiffenerGroup>();
         public List<FacePlateGroup> FacePlateGroups { get; } = new List<FacePlateGroup>();
     }
 
-    public class PlateGroup
+    public partial class PlateGroup : CompositeConcept
     {
         public List<Plate> Plates { get; } = new List<Plate>();
     }
 
-    public class Plate
+    public partial class Plate : CompositeConcept
     {
-        public ExternalReference ExternalReference { get; set; }
         public global::GALDALOR.Commons.Plugin.Service.Model.LengthParameter T { get; } = new global::GALDALOR.Commons.Plugin.Service.Model.LengthParameter();
         public int MaterialId { get; set; }
         public int SteelTypeId { get; set; }
@@ -57,14 +56,13 @@ namespace GALDALOR.Commons.StructuralModel.Model
         public List<RefGeometry.RefFace> Faces { get; } = new List<RefGeometry.RefFace>();
     }
 
-    public class StiffenerGroup
+    public partial class StiffenerGroup : CompositeConcept
     {
         public List<Stiffener> Stiffeners { get; } = new List<Stiffener>();
     }
 
-    public class Stiffener
+    public partial class Stiffener : CompositeConcept
     {
-        public ExternalReference ExternalReference { get; set; }
         public int MaterialId { get; set; }
         public ProfileOffset ProfileOffset { get; set; } = new ProfileOffset(0, 0);
         public List<ProfilePropertiesEntry> ProfilePropertyEntries { get; } = new List<ProfilePropertiesEntry>();
@@ -126,19 +124,19 @@ namespace GALDALOR.Commons.StructuralModel.Model
 
     public enum PanelSides { Both, SideA, SideB }
 
-    public class FacePlateGroup
+    public partial class FacePlateGroup : CompositeConcept
     {
         public List<FacePlate> FacePlates { get; } = new List<FacePlate>();
     }
 
-    public class FacePlate
+    public partial class FacePlate : CompositeConcept
     {
         public StiffenerGroup StiffenerGroup { get; set; } = new StiffenerGroup();
     }
 
     public enum EnumMaterialSides { Center, SideA, SideB, Port, Stbd }
 
-    public class GeneralPlate : Plate
+    public partial class GeneralPlate : Plate
     {
         public List<string> SeamNames { get; } = new List<string>();
 
@@ -147,13 +145,11 @@ namespace GALDALOR.Commons.StructuralModel.Model
             SeamNames.Add(seamName);
         }
 
-        public string Name { get; set; }
         public string ScriptableName { get; set; }
     }
 
-    public class Pillar
+    public partial class Pillar : CompositeConcept
     {
-        public ExternalReference ExternalReference { get; set; }
     }
 }
 
@@ -174,7 +170,7 @@ namespace GALDALOR.Commons.SurfaceConcepts
         public global::GALDALOR.Commons.Plugin.Service.Model.LengthParameter Z { get; set; }
     }
 
-    public class SurfaceConceptBase
+    public partial class SurfaceConceptBase
     {
         public string Name { get; set; }
         public ExternalReference ExternalReference { get; set; }
@@ -185,6 +181,7 @@ namespace GALDALOR.Commons.SurfaceConcepts
         public StructuralModel.Model.Panel CreateScantlingsPanel()
         {
             ScantlingsPanel = new StructuralModel.Model.Panel { Name = Name };
+            ScantlingsPanel.SurfaceConcepts.Add(this);
             return ScantlingsPanel;
         }
     }
@@ -195,14 +192,15 @@ namespace GALDALOR.Commons.SurfaceConcepts
         public bool AllowExtrapolation { get; set; }
     }
 
-    public class CompartmentConcept
+    public partial class CompartmentConcept
     {
+        public SurfaceGeometry.Compartment Compartment { get; set; }
         public string Name { get; set; }
         public ExternalReference ExternalReference { get; set; }
         public List<SurfaceLimitConcept> RoomLimits { get; } = new List<SurfaceLimitConcept>();
     }
 
-    public class ImportedCompartmentsPart
+    public partial class ImportedCompartmentsPart
     {
         public List<CompartmentConcept> Compartments { get; } = new List<CompartmentConcept>();
     }
@@ -252,7 +250,7 @@ namespace GALDALOR.Commons.RefGeometry
     }
 
     /// <summary>The faces of a plate that come from one surface, and whether they are a cut-out.</summary>
-    public class RefFace
+    public partial class RefFace
     {
         public bool IsCutCutoutFace { get; set; }
         public List<Face> Faces { get; } = new List<Face>();

@@ -56,7 +56,7 @@ namespace GALDALOR.Nauticus.Libraries.Plugin.Model
 
 namespace GALDALOR.Nauticus.ShipData.Plugin.Model
 {
-    public static partial class Materials
+    public partial class Materials
     {
         public static bool IsStaticMaterialsListUpdated { get; private set; }
 

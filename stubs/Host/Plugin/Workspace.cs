@@ -56,8 +56,6 @@ namespace GALDALOR.Commons.Plugin.Model
 
         public static void SetComponentsLoaded() => AreComponentsLoaded = true;
 
-        public ObservableCollection<IWorkspaceItem> Children { get; } = new ObservableCollection<IWorkspaceItem>();
-
         public IWorkspaceItem CurrentItem { get; set; }
 
         public SelectionContext SelectionContext { get; } = new SelectionContext();

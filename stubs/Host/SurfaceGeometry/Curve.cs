@@ -23,7 +23,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
             Start.Point3D + (End.Point3D - Start.Point3D) * relativePosition;
     }
 
-    public class Curve
+    public partial class Curve
     {
         public string Name { get; set; }
         public List<CurvePoint> CurvePoints { get; } = new List<CurvePoint>();

@@ -40,7 +40,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
     public class TriangularMesh
     {
         public List<Point3D> Positions { get; } = new List<Point3D>();
-        public List<int> TriangleIndices { get; } = new List<int>();
+        public int[] TriangleIndices { get; set; } = new int[0];
     }
 
     /// <summary>A mesh given as a grid of points over the patch parameters (rows along u).</summary>
@@ -60,7 +60,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
                 for (var j = 0; j + 1 < cols; j++)
                 {
                     int a = i * cols + j, b = a + 1, c = a + cols, d = c + 1;
-                    mesh.TriangleIndices.AddRange(new[] { a, b, d, a, d, c });
+                    mesh.TriangleIndices = mesh.TriangleIndices.Concat(new[] { a, b, d, a, d, c }).ToArray();
                 }
             }
 
@@ -68,7 +68,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
         }
     }
 
-    public class SurfacePatch
+    public partial class SurfacePatch
     {
         public MeshBase Mesh { get; set; }
 

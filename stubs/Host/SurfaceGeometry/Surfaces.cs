@@ -39,7 +39,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
         public static implicit operator Vector3D(Vector3DS v) => new Vector3D(v.X, v.Y, v.Z);
     }
 
-    public class Face
+    public partial class Face
     {
         public Face(Surface surface, SurfacePatch geometry)
         {
@@ -53,7 +53,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
     }
 
     /// <summary>An edge of the geometry: its curve and the faces it bounds.</summary>
-    public class Edge
+    public partial class Edge
     {
         public Edge(Curve curve)
         {
@@ -69,7 +69,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
             Curve.CurvePoints.Zip(Curve.CurvePoints.Skip(1), (a, b) => a.Point3D.DistanceTo(b.Point3D)).Sum();
     }
 
-    public class Surface
+    public partial class Surface
     {
         public string Name { get; set; }
         public ExternalReference ExternalReference { get; set; }
