@@ -5,6 +5,7 @@ using OBBEBEX.ShipRules.PanelCalcComponent;
 using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.Attributes;
 using OcxExport.Model;
+using Material = OcxConceptModel.OcxConceptModel.Material;
 
 namespace OcxExport.Exporters;
 

@@ -2,10 +2,8 @@ using GALDALOR.Commons.Plugin.Model;
 using GALDALOR.Commons.Plugin.Service;
 using GALDALOR.Commons.Plugin.Service.Model;
 using GALDALOR.Commons.StructuralModel;
-using GALDALOR.Commons.StructuralModel.Helpers;
 using GALDALOR.Commons.StructuralModel.Model;
 using GALDALOR.Commons.SurfaceConcepts;
-using GALDALOR.Commons.SurfaceConcepts.Interfaces;
 using GALDALOR.Commons.SurfaceGeometry;
 using GALDALOR.Commons.SurfaceGeometry.Services;
 using GALDALOR.Nauticus.Hull.CsisModel;
@@ -15,11 +13,12 @@ using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.Attributes;
 using OcxConceptModel.OcxConceptModel.Enums;
 using OcxExport.Exporters.GeometryExporters;
-using OcxExport.Exporters.PropertyExporters;
 using OcxExport.Model;
-using OcxImport.OcxCreate;
+using static OcxImport.OcxCreate;
 using OcxImport.OcxGeometryConverter.Tools;
 using OcxImport.Tools;
+using Panel = GALDALOR.Commons.StructuralModel.Model.Panel;
+using Stiffener = GALDALOR.Commons.StructuralModel.Model.Stiffener;
 
 namespace OcxExport.Exporters
 {

@@ -1,13 +1,10 @@
 using GALDALOR.Commons.Plugin.Service.Model;
 using GALDALOR.Commons.SurfaceConcepts;
-using GALDALOR.Commons.SurfaceConcepts.Threading;
 using GALDALOR.Commons.SurfaceGeometry;
-using GALDALOR.Commons.Threading;
 using OBBEBEX.One.Geometry;
 using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.Attributes;
 using OcxExport.Exporters.GeometryExporters;
-using OcxExport.Mappings;
 using OcxExport.Model;
 using Enums = OcxConceptModel.OcxConceptModel.Enums;
 

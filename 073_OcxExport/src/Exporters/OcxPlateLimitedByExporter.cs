@@ -1,18 +1,13 @@
 using GALDALOR.Commons.Plugin.Service.Model;
-using GALDALOR.Commons.StructuralModel.Enums;
 using GALDALOR.Commons.StructuralModel.Model;
 using GALDALOR.Commons.SurfaceConcepts;
-using GALDALOR.Commons.SurfaceConcepts.Threading;
 using GALDALOR.Commons.SurfaceGeometry;
 using OBBEBEX.One.Geometry;
-using GALDALOR.Commons.StructuralModel.Tools;
 using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.Attributes;
 using OcxExport.Exporters.GeometryExporters;
-using OcxExport.Mappings;
 using OcxExport.Model;
 using OcxImport.Tools;
-using OcxXmlWriter.Extentions;
 using Panel = GALDALOR.Commons.StructuralModel.Model.Panel;
 using Plate = GALDALOR.Commons.StructuralModel.Model.Plate;
 

@@ -1,15 +1,11 @@
 using GALDALOR.Commons.Plugin;
-using GALDALOR.Commons.Plugin.Enum.Commons;
 using GALDALOR.Commons.Plugin.Model;
 using GALDALOR.Commons.Plugin.Service.Model;
-using GALDALOR.Commons.Plugin.Service.OcxExport;
-using GALDALOR.Commons.Plugin.CustomQuantities;
 using OcxConceptModel.OcxConceptModel.ShipData;
 using GALDALOR.Nauticus.ShipData.Plugin.Model;
 using OcxConceptModel.OcxConceptModel.Enums;
 using System.Linq;
 using OcxExport.Model;
-using OBBEBEX.ShipRules.PanelCalcComponent.Extensions;
 
 namespace OcxExport.Exporters
 {

@@ -2,18 +2,13 @@ using System.Collections.Generic;
 using System.Linq;
 using OBBEBEX.One.Geometry;
 using GALDALOR.Commons.Plugin.Service.Model;
-using GALDALOR.Commons.Plugin.Service.OcxExport;
-using GALDALOR.Commons.StructuralModel.Geometry;
-using GALDALOR.Commons.StructuralModel.Helpers;
 using GALDALOR.Commons.StructuralModel.Model;
-using GALDALOR.Commons.StructuralModel.Properties;
 using OcxConceptModel.OcxConceptModel;
 using OcxExport.Exporters.ProfileExporters;
 using GALDALOR.Commons.SurfaceGeometry;
 using OcxConceptModel.OcxConceptModel.Attributes;
 using OcxExport.Model;
 using OcxImport;
-using PanelSides = OcxConceptModel.OcxConceptModel.Enums.PanelSides;
 using SectionRef = OcxConceptModel.OcxConceptModel.SectionRef;
 using Stiffener = GALDALOR.Commons.StructuralModel.Model.Stiffener;
 

@@ -32,7 +32,7 @@ namespace GALDALOR.Nauticus.ShipData.Plugin.Model
     using GALDALOR.Commons.Plugin.Service.Model;
 
     /// <summary>The ship data of a workspace: its materials.</summary>
-    public class ShipData : CompositeConcept
+    public partial class ShipData : CompositeConcept
     {
         public Materials Materials { get; set; } = new Materials();
     }
@@ -43,7 +43,7 @@ namespace GALDALOR.Nauticus.ShipData.Plugin.Model
         public List<Material> MaterialList { get; } = new List<Material>();
     }
 
-    public class Material
+    public partial class Material
     {
         public int mId { get; set; }
         public string Name { get; set; }

@@ -11,7 +11,7 @@ namespace GALDALOR.Nauticus.Hull.ProfileLibrary.ObjectModel
         RectangularTube, Pipe, Sniped, Local, UserDefinedProfile, Maximus_User_Defined_Profile
     }
 
-    public class ProfileDimension
+    public partial class ProfileDimension
     {
         public double ProfileHeightInMillimeter { get; set; }
         public double WebThicknessInMillimeter { get; set; }

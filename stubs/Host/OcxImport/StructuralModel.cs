@@ -122,7 +122,7 @@ namespace GALDALOR.Commons.StructuralModel.Model
 
     public enum FlangeOrientations { None, Parallel, Opposite, NonTangent1, NonTangent2 }
 
-    public enum PanelSides { Both, SideA, SideB }
+    public enum PanelSides { Both, SideA, SideB, Port, Starboard, Upper, Lower, Fore, Aft }
 
     public partial class FacePlateGroup : CompositeConcept
     {
@@ -170,10 +170,8 @@ namespace GALDALOR.Commons.SurfaceConcepts
         public global::GALDALOR.Commons.Plugin.Service.Model.LengthParameter Z { get; set; }
     }
 
-    public partial class SurfaceConceptBase
+    public partial class SurfaceConceptBase : GALDALOR.Commons.Plugin.Service.Model.Concept
     {
-        public string Name { get; set; }
-        public ExternalReference ExternalReference { get; set; }
         public Surface Surface { get; set; }
         public StructuralModel.Model.Panel ScantlingsPanel { get; set; }
 
@@ -186,7 +184,7 @@ namespace GALDALOR.Commons.SurfaceConcepts
         }
     }
 
-    public class SurfaceLimitConcept
+    public partial class SurfaceLimitConcept : GALDALOR.Commons.Plugin.Service.Model.Concept
     {
         public ConceptReference<SurfaceConceptBase> Surface { get; set; }
         public bool AllowExtrapolation { get; set; }

@@ -4,7 +4,6 @@ using OcxExport.Interfaces;
 using OcxExport.Model;
 using System.Collections.Generic;
 using GALDALOR.Commons.SurfaceGeometry.NurbsLib;
-using GALDALOR.Commons.SurfaceGeometry.Attributes;
 
 namespace OcxExport.Exporters.GeometryExporters
 {

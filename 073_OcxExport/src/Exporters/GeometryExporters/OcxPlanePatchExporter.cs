@@ -1,7 +1,6 @@
 using GALDALOR.Commons.SurfaceGeometry;
 using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.Attributes;
-using OcxConceptModel.OcxConceptModel.Geometry.ReductionTypes;
 using OcxExport.Model;
 
 namespace OcxExport.Exporters.GeometryExporters

@@ -6,11 +6,7 @@ using GALDALOR.Commons.SurfaceGeometry;
 using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.Attributes;
 using OcxConceptModel.OcxConceptModel.Enums;
-using OcxExport.Exporters.Elements;
-using OcxExport.Helpers;
-using OcxExport.Mappings;
 using OcxExport.Model;
-using Face = OcxConceptModel.OcxConceptModel.Face;
 using Surface = GALDALOR.Commons.SurfaceGeometry.Surface;
 
 

@@ -1,12 +1,10 @@
 using GALDALOR.Commons.Plugin.Service.Model;
 using GALDALOR.Commons.StructuralModel.Model;
-using GALDALOR.Nauticus.Hull.ProfileLibrary.HelperMethods;
 using GALDALOR.Nauticus.Hull.ProfileLibrary.ObjectModel;
 using OcxConceptModel.Interfaces;
 using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.Enums;
 using OcxExport.Interfaces;
-using OcxImport.HelperMethods;
 
 namespace OcxExport.Exporters.ProfileExporters
 {

@@ -1,6 +1,5 @@
 using OBBEBEX.One.Geometry;
 using GALDALOR.Commons.SurfaceGeometry;
-using GALDALOR.Nauticus.ShipDataPlugin.Exporters.GeometryExporters;
 using OcxConceptModel.OcxConceptModel;
 using OcxExport.Model;
 using Rhino.Geometry;
