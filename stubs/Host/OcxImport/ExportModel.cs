@@ -145,7 +145,10 @@ namespace GALDALOR.Commons.SurfaceGeometry
         public double VMin { get; set; }
         public double VMax { get; set; } = 1;
     }
+}
 
+namespace GALDALOR.Commons.SurfaceGeometry.Model
+{
     /// <summary>A room of the geometry part, with its volume and centre of gravity.</summary>
     public class Compartment
     {

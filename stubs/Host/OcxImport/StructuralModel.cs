@@ -192,7 +192,7 @@ namespace GALDALOR.Commons.SurfaceConcepts
 
     public partial class CompartmentConcept
     {
-        public SurfaceGeometry.Compartment Compartment { get; set; }
+        public SurfaceGeometry.Model.Compartment Compartment { get; set; }
         public string Name { get; set; }
         public ExternalReference ExternalReference { get; set; }
         public List<SurfaceLimitConcept> RoomLimits { get; } = new List<SurfaceLimitConcept>();
