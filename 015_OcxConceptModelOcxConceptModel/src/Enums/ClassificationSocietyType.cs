@@ -43,6 +43,8 @@ namespace OcxConceptModel.OcxConceptModel.Enums
         /// <summary>
         /// Invalid is not the default; default(ClassificationSocietyType) is ABS.
         /// </summary>
-        Invalid
+        Invalid,
+        /// <summary>A society not in the list (written as "Other").</summary>
+        Other
     }
 }

@@ -3,6 +3,7 @@ using GALDALOR.Commons.Plugin.Service;
 using GALDALOR.Commons.Plugin.Service.Model;
 using GALDALOR.Commons.StructuralModel;
 using GALDALOR.Commons.StructuralModel.Model;
+using GALDALOR.Commons.StructuralModel.Helpers;
 using GALDALOR.Commons.SurfaceConcepts;
 using GALDALOR.Commons.SurfaceGeometry;
 using GALDALOR.Commons.SurfaceGeometry.Services;
@@ -14,11 +15,12 @@ using OcxConceptModel.OcxConceptModel.Attributes;
 using OcxConceptModel.OcxConceptModel.Enums;
 using OcxExport.Exporters.GeometryExporters;
 using OcxExport.Model;
-using static OcxImport.OcxCreate;
+using OcxImport;
 using OcxImport.OcxGeometryConverter.Tools;
 using OcxImport.Tools;
 using Panel = GALDALOR.Commons.StructuralModel.Model.Panel;
 using Stiffener = GALDALOR.Commons.StructuralModel.Model.Stiffener;
+using Plate = GALDALOR.Commons.StructuralModel.Model.Plate;
 
 namespace OcxExport.Exporters
 {
@@ -500,7 +502,7 @@ namespace OcxExport.Exporters
             bool isWaterTight = panel.GetSurfaceConceptsOnPanel().Exists(s => s.IsWaterTight.Value);
             ocxPanel.Tightness = new Tightness
             {
-                EnumValue = isWaterTight ? TightnessType.Tight : TightnessType.Loose
+                EnumValue = isWaterTight ? TightnessType.eWaterTight : TightnessType.eNonTight
             };
         }
 
@@ -537,7 +539,7 @@ namespace OcxExport.Exporters
             foreach (var seamTuple in seamMap)
             {
                 var itemPtr = GetRefTo<OcxItemPtr>(seamTuple.Item2);
-                itemPtr.RefType = RefType.Seam;
+                itemPtr.RefType = RefType.eocx_Seam;
                 itemPtr.Name = seamTuple.Item1;
                 seamDictionary[seamTuple.Item1] = itemPtr;
             }

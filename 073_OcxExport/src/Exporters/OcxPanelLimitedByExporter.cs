@@ -71,7 +71,7 @@ public class OcxPanelLimitedByExporter : OcxExporterBase<SurfaceConceptBase, Lim
 					else if (Mappings.NhPanelToOcxMapping.TryGetValue(surface.Name, out var value))
 					{
 						OcxItemPtr refTo = GetRefTo<OcxItemPtr>(value);
-						refTo.RefType = Enums.RefType.Panel;
+						refTo.RefType = Enums.RefType.eocx_Panel;
 						((DescriptionBase)refTo).Name = ((DescriptionBase)value).Name;
 						LimitingObject limitingObject2 = new LimitingObject
 						{

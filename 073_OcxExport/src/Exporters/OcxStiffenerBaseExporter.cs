@@ -3,6 +3,7 @@ using System.Linq;
 using OBBEBEX.One.Geometry;
 using GALDALOR.Commons.Plugin.Service.Model;
 using GALDALOR.Commons.StructuralModel.Model;
+using GALDALOR.Commons.StructuralModel.Helpers;
 using OcxConceptModel.OcxConceptModel;
 using OcxExport.Exporters.ProfileExporters;
 using GALDALOR.Commons.SurfaceGeometry;

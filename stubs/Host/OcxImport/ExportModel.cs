@@ -58,15 +58,48 @@ namespace GALDALOR.Nauticus.ShipData.Plugin.Model
 
 namespace GALDALOR.Commons.SurfaceGeometry.NurbsLib
 {
-    /// <summary>A NURBS surface: control points by rows of constant u, degrees, knots and weights.</summary>
+    /// <summary>
+    /// A NURBS surface of the geometry library: degrees, knots without the end repeats (as Rhino keeps
+    /// them), control points [u, v] and weights [u][v].
+    /// </summary>
     public class NurbsSurface
     {
         public int DegreeU { get; set; }
         public int DegreeV { get; set; }
-        public List<double> KnotsU { get; } = new List<double>();
-        public List<double> KnotsV { get; } = new List<double>();
-        public List<List<Point3D>> ControlPoints { get; } = new List<List<Point3D>>();
-        public List<List<double>> Weights { get; } = new List<List<double>>();
+        public double[] KnotsU { get; set; } = new double[0];
+        public double[] KnotsV { get; set; } = new double[0];
+        public Point3DS[,] Points { get; set; } = new Point3DS[0, 0];
+        public double[][] Weights { get; set; } = new double[0][];
+        public bool IsDegeneratedUStart { get; set; }
+        public bool IsDegeneratedUEnd { get; set; }
+        public bool IsDegeneratedVStart { get; set; }
+        public bool IsDegeneratedVEnd { get; set; }
+
+        public bool IsRational => Weights.Any(r => r.Any(w => Math.Abs(w - 1) > 1e-12));
+
+        public void GetParameterRangeU(out double min, out double max)
+        {
+            min = KnotsU.FirstOrDefault();
+            max = KnotsU.LastOrDefault();
+        }
+
+        public void GetParameterRangeV(out double min, out double max)
+        {
+            min = KnotsV.FirstOrDefault();
+            max = KnotsV.LastOrDefault();
+        }
+
+        public void GetNurbsParameters(out int degreeU, out int degreeV, out double[] knotsU, out double[] knotsV,
+            out Point3DS[,] points, out double[][] weights, out bool isRational)
+        {
+            degreeU = DegreeU;
+            degreeV = DegreeV;
+            knotsU = KnotsU;
+            knotsV = KnotsV;
+            points = Points;
+            weights = Weights;
+            isRational = IsRational;
+        }
 
         /// <summary>
         /// The iso-curve at a boundary parameter of a clamped surface: the boundary row (u) or column (v)
@@ -76,20 +109,19 @@ namespace GALDALOR.Commons.SurfaceGeometry.NurbsLib
         {
             var atU = direction == EnumUVCoordinate.U;
             var knots = atU ? KnotsU : KnotsV;
-            var atStart = knots.Count == 0 || Math.Abs(parameter - knots.First()) <= Math.Abs(parameter - knots.Last());
-            var points = atU
-                ? ControlPoints[atStart ? 0 : ControlPoints.Count - 1]
-                : ControlPoints.Select(r => r[atStart ? 0 : r.Count - 1]).ToList();
-            var weights = Weights.Count == 0 ? points.Select(_ => 1.0).ToList()
-                : atU ? Weights[atStart ? 0 : Weights.Count - 1] : Weights.Select(r => r[atStart ? 0 : r.Count - 1]).ToList();
-            var degree = atU ? DegreeV : DegreeU;
+            var atStart = knots.Length == 0 || Math.Abs(parameter - knots.First()) <= Math.Abs(parameter - knots.Last());
+            int nu = Points.GetLength(0), nv = Points.GetLength(1);
+            var count = atU ? nv : nu;
+            var curve = new Rhino.Geometry.NurbsCurve(3, true, (atU ? DegreeV : DegreeU) + 1, count);
+            for (var k = 0; k < count; k++)
+            {
+                int i = atU ? (atStart ? 0 : nu - 1) : k, j = atU ? k : (atStart ? 0 : nv - 1);
+                Point3D p = Points[i, j];
+                curve.Points.SetPoint(k, new Rhino.Geometry.Point3d(p.X, p.Y, p.Z), Weights.Length > i && Weights[i].Length > j ? Weights[i][j] : 1);
+            }
             var curveKnots = atU ? KnotsV : KnotsU;
-            var curve = new Rhino.Geometry.NurbsCurve(3, true, degree + 1, points.Count);
-            for (var i = 0; i < points.Count; i++)
-                curve.Points.SetPoint(i, new Rhino.Geometry.Point3d(points[i].X, points[i].Y, points[i].Z), weights[i]);
-            // Rhino keeps no end knots: n + degree - 1 knots.
-            for (var i = 0; i < curve.Knots.Count && i + 1 < curveKnots.Count; i++)
-                curve.Knots[i] = curveKnots[i + 1];
+            for (var k = 0; k < curve.Knots.Count && k < curveKnots.Length; k++)
+                curve.Knots[k] = curveKnots[k];
             return curve;
         }
     }
@@ -133,7 +165,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
     }
 
     /// <summary>A patch on a NURBS surface whose sides are each made of several edges.</summary>
-    public class Surface4MultiEdges : SurfacePatch
+    public partial class Surface4MultiEdges : SurfacePatch
     {
         public NurbsSurface NurbsSurface { get; set; } = new NurbsSurface();
         public List<Edge> EdgeListMinUDir { get; } = new List<Edge>();
@@ -203,8 +235,6 @@ namespace GALDALOR.Commons.StructuralModel.Extentions
         /// <summary>One curve through the points of each contour curve.</summary>
         public static List<Curve> CreateCurvesFromContour(this Contour contour) =>
             contour.Curves.Select(c => Curve.CreateCurveCurvedSegments(c.GetPoints().Select(p => new CurvePoint(p)).ToList())).ToList();
-
-        public static Curve CreateCurveFromEdge(this Edge edge) => edge.Curve;
     }
 }
 
@@ -287,7 +317,7 @@ namespace GALDALOR.Commons.StructuralModel.Model
     }
 
     /// <summary>The path of a stiffener or pillar: a curve, or a wire of co-edges.</summary>
-    public class PathDefinition
+    public partial class PathDefinition
     {
         public Wire Wire { get; set; } = new Wire();
         public Curve Curve { get; set; }

@@ -169,17 +169,3 @@ namespace GALDALOR.Commons.StructuralModel.Model
         public Curve GetCurve() => Curve;
     }
 }
-
-namespace GALDALOR.Commons.SurfaceGeometry
-{
-    /// <summary>A corner point of the topology, where edges meet.</summary>
-    public class Vertex
-    {
-        public Vertex(OBBEBEX.One.Geometry.Point3D point)
-        {
-            Point = point;
-        }
-
-        public OBBEBEX.One.Geometry.Point3D Point { get; }
-    }
-}

@@ -23,7 +23,7 @@ namespace GALDALOR.Nauticus.Hull.ProfileLibrary.ObjectModel
             ProfileHeightInMillimeter, WebThicknessInMillimeter, FlangeWidthInMillimeter, FlangeThicknessInMillimeter);
     }
 
-    public class DimensionsForCircularTube : ProfileDimension
+    public partial class DimensionsForCircularTube : ProfileDimension
     {
         public DimensionsForCircularTube(double radius, double thickness, double a, double b, double c, double d)
         {

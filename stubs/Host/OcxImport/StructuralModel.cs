@@ -7,7 +7,7 @@ using GALDALOR.Commons.SurfaceGeometry;
 
 namespace GALDALOR.Commons.StructuralModel
 {
-    public class StructuralPartModel : SurfaceConcepts.GeometryPartConceptModel
+    public partial class StructuralPartModel : SurfaceConcepts.GeometryPartConceptModel
     {
         /// <summary>Writes the tables of the import results; the stand-in has no tables to write.</summary>
         public void WriteImportResultsTables()
@@ -138,11 +138,12 @@ namespace GALDALOR.Commons.StructuralModel.Model
 
     public partial class GeneralPlate : Plate
     {
-        public List<string> SeamNames { get; } = new List<string>();
+        public List<PlateSeamLimit> SeamNames { get; } = new List<PlateSeamLimit>();
+        public List<string> LimitNames { get; } = new List<string>();
 
         public void AddSeamReference(string seamName)
         {
-            SeamNames.Add(seamName);
+            SeamNames.Add(new PlateSeamLimit { Name = seamName });
         }
 
         public string ScriptableName { get; set; }

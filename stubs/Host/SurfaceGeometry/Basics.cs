@@ -5,7 +5,7 @@ using OBBEBEX.One.Geometry;
 
 namespace GALDALOR.Commons.SurfaceGeometry
 {
-    public static class Tolerance
+    public static partial class Tolerance
     {
         public const double Default = 1e-6;
         public const double Snap = 1e-3;

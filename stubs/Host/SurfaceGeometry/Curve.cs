@@ -7,7 +7,7 @@ using OBBEBEX.One.Geometry;
 
 namespace GALDALOR.Commons.SurfaceGeometry
 {
-    public class CurveSegment
+    public partial class CurveSegment
     {
         public CurveSegment(CurvePoint start, CurvePoint end)
         {

@@ -10,10 +10,10 @@ using OBBEBEX.One.Geometry;
 
 namespace GALDALOR.Commons.SurfaceGeometry
 {
-    public enum EnumUVCoordinate { U, V }
+    public enum EnumUVCoordinate { U, V, U_Coordinate = U, V_Coordinate = V }
 
     /// <summary>A curve used by a face, held by reference so faces can share it.</summary>
-    public class CurveReference
+    public partial class CurveReference
     {
         public CurveReference(Curve curve)
         {
@@ -24,16 +24,15 @@ namespace GALDALOR.Commons.SurfaceGeometry
     }
 
     /// <summary>A NURBS patch bounded by trim curves in its parameter space.</summary>
-    public class SurfaceTrimmedPatch : SurfacePatch
+    public partial class SurfaceTrimmedPatch : SurfacePatch
     {
-        public Face Face { get; set; }
         public List<CurveUV> TrimCurves { get; } = new List<CurveUV>();
         public bool IsPlane { get; set; }
         public int USize { get; private set; }
         public int VSize { get; private set; }
         public double[] UKnots { get; private set; }
         public double[] VKnots { get; private set; }
-        public Point3DS[,] ControlPoints { get; private set; }
+        public Point3DS[,] ControlPointGrid { get; private set; }
         public double[][] Weights { get; private set; }
 
         public void CreatePatch(int uSize, int vSize, int uKnotCount, int vKnotCount, double[] uKnots, double[] vKnots,
@@ -43,7 +42,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
             VSize = vSize;
             UKnots = uKnots;
             VKnots = vKnots;
-            ControlPoints = controlPoints;
+            ControlPointGrid = controlPoints;
             Weights = weights;
         }
 
@@ -60,14 +59,14 @@ namespace GALDALOR.Commons.SurfaceGeometry
         /// <summary>Closed when the first and last rows of control points meet.</summary>
         public bool IsClosed(EnumUVCoordinate direction)
         {
-            if (ControlPoints == null)
+            if (ControlPointGrid == null)
                 return false;
             var n = direction == EnumUVCoordinate.U ? USize : VSize;
             var m = direction == EnumUVCoordinate.U ? VSize : USize;
             for (var j = 0; j < m; j++)
             {
-                Point3D first = direction == EnumUVCoordinate.U ? ControlPoints[0, j] : ControlPoints[j, 0];
-                Point3D last = direction == EnumUVCoordinate.U ? ControlPoints[n - 1, j] : ControlPoints[j, n - 1];
+                Point3D first = direction == EnumUVCoordinate.U ? ControlPointGrid[0, j] : ControlPointGrid[j, 0];
+                Point3D last = direction == EnumUVCoordinate.U ? ControlPointGrid[n - 1, j] : ControlPointGrid[j, n - 1];
                 if (first.DistanceToSquared(last) > Tolerance.SnapSquared)
                     return false;
             }

@@ -170,7 +170,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
         }
     }
 
-    public class SurfaceLimit
+    public partial class SurfaceLimit
     {
         public SurfaceLimit(Curve curve, GeometryRestrictions restrictions = GeometryRestrictions.None,
             EnumIntersectPlane intersectPlane = EnumIntersectPlane.InAllPlanes)
@@ -186,7 +186,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
     }
 
     /// <summary>A surface bounded by limit curves on a base surface.</summary>
-    public class SurfaceObject : Surface
+    public partial class SurfaceObject : Surface
     {
         public SurfaceObject(Surface baseSurface)
         {

@@ -8,6 +8,7 @@ using OcxConceptModel.OcxConceptModel.Attributes;
 using OcxConceptModel.OcxConceptModel.Enums;
 using OcxExport.Model;
 using Surface = GALDALOR.Commons.SurfaceGeometry.Surface;
+using Panel = GALDALOR.Commons.StructuralModel.Model.Panel;
 
 
 namespace OcxExport.Exporters.GeometryExporters;
@@ -216,7 +217,7 @@ public class OcxUnboundedGeometryExporter : OcxExporterBase<WorkspaceObject, Unb
     {
         var surfaceCollection = GetOcxGeometryRepresentation<SurfaceCollection>(name, "surface");
         var surfaceCollectionRef = GetRefTo<OcxItemPtr>(surfaceCollection);
-        surfaceCollectionRef.RefType = RefType.UnboundedGeometry;
+        surfaceCollectionRef.RefType = RefType.eocx_Surface;
         surfaceCollectionRef.Name = name;
 
         // Faces are written into the collection's own geometry and not into the caller's, so the
@@ -304,7 +305,7 @@ public class OcxUnboundedGeometryExporter : OcxExporterBase<WorkspaceObject, Unb
     private OcxItemPtr AddOcxPlaneToReferencedSurfaces(Plane3D ocxPlane, UnboundedGeometry unboundedGeometry)
     {
         var surfaceCollectionRef = GetRefTo<OcxItemPtr>(ocxPlane);
-        surfaceCollectionRef.RefType = RefType.UnboundedGeometry;
+        surfaceCollectionRef.RefType = RefType.eocx_Surface;
         surfaceCollectionRef.Name = ocxPlane.Name;
 
         unboundedGeometry.SurfaceRefs ??= [];
@@ -326,7 +327,7 @@ public class OcxUnboundedGeometryExporter : OcxExporterBase<WorkspaceObject, Unb
         unboundedGeometry.NurbsSurface ??= [];
 
         var surfaceCollectionRef = GetRefTo<OcxItemPtr>(ocxNurbs);
-        surfaceCollectionRef.RefType = RefType.UnboundedGeometry;
+        surfaceCollectionRef.RefType = RefType.eocx_Surface;
         surfaceCollectionRef.Name = ocxNurbs.Name;
 
         unboundedGeometry.SurfaceRefs ??= [];

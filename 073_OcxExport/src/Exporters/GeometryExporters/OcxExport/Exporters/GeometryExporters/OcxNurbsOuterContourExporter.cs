@@ -47,7 +47,7 @@ namespace OcxExport.Exporters.GeometryExporters.OcxExport.Exporters.GeometryExpo
                     // Every control point gets weight 1, so the exported curve is non-rational.
                     OcxCurve curveUMin = OcxCurveWithId(OcxImport.OcxCreate.GetOcxCurve(OcxCreate.GetNurbs3DList(rhinoCurveUMin.Points.Select(x =>
                     OcxCreate.GetControlPt3D(new Point3D(x.X, x.Y, x.Z)
-                    , 1)).ToList(), knots1, rhinoCurveUMin.Order)), false, null);
+                    , 1)).ToList(), knots1, rhinoCurveUMin.Order), false, null));
                     curveUMin.Name = patch.Face.Name + "_CurveUMin";
                     curves.Add(curveUMin);
                 }
@@ -64,7 +64,7 @@ namespace OcxExport.Exporters.GeometryExporters.OcxExport.Exporters.GeometryExpo
                     knots1.Add(knots1[knots1.Count - 1]);
                     OcxCurve curveUMax = OcxCurveWithId(OcxImport.OcxCreate.GetOcxCurve(OcxCreate.GetNurbs3DList(rhinoCurveUMax.Points.Select(x =>
                     OcxCreate.GetControlPt3D(new Point3D(x.X, x.Y, x.Z)
-                    , 1)).ToList(), knots1, rhinoCurveUMax.Order)), false, null);
+                    , 1)).ToList(), knots1, rhinoCurveUMax.Order), false, null));
                     curveUMax.Name = patch.Face.Name + "_CurveUMax";
                     curves.Add(curveUMax);
                 }
@@ -81,7 +81,7 @@ namespace OcxExport.Exporters.GeometryExporters.OcxExport.Exporters.GeometryExpo
                     knots1.Add(knots1[knots1.Count - 1]);
                     OcxCurve curveVMin = OcxCurveWithId(OcxImport.OcxCreate.GetOcxCurve(OcxCreate.GetNurbs3DList(rhinoCurveVMin.Points.Select(x =>
                     OcxCreate.GetControlPt3D(new Point3D(x.X, x.Y, x.Z)
-                    , 1)).ToList(), knots1, rhinoCurveVMin.Order)), false, null);
+                    , 1)).ToList(), knots1, rhinoCurveVMin.Order), false, null));
                     curveVMin.Name = patch.Face.Name + "_CurveVMin";
                     curves.Add(curveVMin);
                 }
@@ -97,7 +97,7 @@ namespace OcxExport.Exporters.GeometryExporters.OcxExport.Exporters.GeometryExpo
                     knots1.Add(knots1[knots1.Count - 1]);
                     OcxCurve curveVMax = OcxCurveWithId(OcxImport.OcxCreate.GetOcxCurve(OcxCreate.GetNurbs3DList(rhinoCurveVMax.Points.Select(x =>
                     OcxCreate.GetControlPt3D(new Point3D(x.X, x.Y, x.Z)
-                    , 1)).ToList(), knots1, rhinoCurveVMax.Order)), false, null);
+                    , 1)).ToList(), knots1, rhinoCurveVMax.Order), false, null));
                     curveVMax.Name = patch.Face.Name + "_CurveVMax";
                     curves.Add(curveVMax);
                 }
