@@ -1,13 +1,10 @@
 using GALDALOR.Commons.Plugin.Service.Model;
 using GALDALOR.Commons.SurfaceConcepts;
-using GALDALOR.Commons.SurfaceConcepts.Threading;
 using GALDALOR.Commons.SurfaceGeometry;
-using GALDALOR.Commons.Threading;
 using OBBEBEX.One.Geometry;
 using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.Attributes;
 using OcxExport.Exporters.GeometryExporters;
-using OcxExport.Mappings;
 using OcxExport.Model;
 using Enums = OcxConceptModel.OcxConceptModel.Enums;
 
@@ -74,7 +71,7 @@ public class OcxPanelLimitedByExporter : OcxExporterBase<SurfaceConceptBase, Lim
 					else if (Mappings.NhPanelToOcxMapping.TryGetValue(surface.Name, out var value))
 					{
 						OcxItemPtr refTo = GetRefTo<OcxItemPtr>(value);
-						refTo.RefType = Enums.RefType.Panel;
+						refTo.RefType = Enums.RefType.eocx_Panel;
 						((DescriptionBase)refTo).Name = ((DescriptionBase)value).Name;
 						LimitingObject limitingObject2 = new LimitingObject
 						{
