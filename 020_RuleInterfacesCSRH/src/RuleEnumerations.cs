@@ -459,6 +459,21 @@ namespace RuleInterfaces.CSRH
         EngineCasingInCargoArea = 23,
         EngineCasingAccommodation = 24,
         DeckInternalTankBoundary = 25,
+        // Members the CSR-H rule bases (113) also name.
+        Undefined = 0,
+        EquipmentFoundation = 26,
+        OtherDecks = 27,
+        InnerSide = 28,
+        GenericTankBoundary = 29,
+        HopperTankTop = 30,
+        TopSideTankBottom = 31,
+        LongitudinalBulkhead = 32,
+        AftPeakTankBulkhead = 33,
+        NonWaterTightBulkhead = 34,
+        OtherBulkhead = 35,
+        LowerStool = 36,
+        CasingToCargoArea = 37,
+        CasingToNonCargoArea = 38,
     }
 
     public enum EnumPressureActingOn
@@ -483,7 +498,13 @@ namespace RuleInterfaces.CSRH
         GirderDuctKeel = 3,
         BottomFloor = 4,
         AftPeakFloor = 5,
-        OtherPrimarySupport = 6
+        OtherPrimarySupport = 6,
+        // Members the CSR-H rule bases (113) also name.
+        Undefined = 0,
+        SingeSidePrimarySuppMemb = 7,
+        DblBottomCenterLine = 8,
+        DblBottomOtherLongMemb = 9,
+        DblBottomFloor = 10
     }
 
     public enum EnumSectModPos

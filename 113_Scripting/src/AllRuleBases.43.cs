@@ -494,6 +494,7 @@ namespace Scripting
 			return ret0_;
 		}
 
+#if CSRH_RV5_PREDICATES // left out: calls PlateMinimumNetThickness_OK(location, vesselArea, L2, s, out t), which no CSR-H part holds (only RV5, 067/160, with other arguments)
 		/* Corrugated Bulkhead/MinimumNetThicknessOfPlateCBH/NetRequiredMinimumThickness_OK */
 		public bool NetRequiredMinimumThickness_OK(Model.Ship shipHM, RuleInterfaces.CSRH.EnumPlateLocation location, CsisEnums.VesselAreaEnum vesselArea, double s, out double t_min_net)
 		{
@@ -526,6 +527,7 @@ namespace Scripting
 			if (logPredicates) rts.ExitPredicate(new string[]{"t_min_net"}, new object[]{t_min_net});
 			return check0_;
 		}
+#endif
 
 		/* Corrugated Bulkhead/T_Net_Min_Lat_Corrbhd_Different_Tw_And_Tf/T_Net_Min_Lat_Corrbhd_Different_Tw_And_Tf_OK */
 		public bool t_net_min_lat_corrbhd_different_tw_and_tf_OK(double t_thinner, double b_p, double p, double C_CB, double ReH, out double t_min_thicker_net)

@@ -175,7 +175,7 @@ public partial class AllRuleBases
       {
         // When rlsdef matches none of HSM, FSM, BSR, BSP or OST, no branch assigns, and CXS_0
         // stays at its initial 0 and still passes the clamp.
-        void Actions39()
+        void Actions39(ref double CXS_0)
         {
           if (IsLoadCaseHSM_OK(rlsdef) is var cp_38 && cp_38)
           {
@@ -207,7 +207,7 @@ public partial class AllRuleBases
           CXS_0 = System.Math.Min(CXS_0, 1);
           CXS_0 = System.Math.Max(CXS_0, -1);
         }
-        Actions39();
+        Actions39(ref CXS_0);
       }
       catch (global::System.Exception ex)
       {
@@ -253,7 +253,7 @@ public partial class AllRuleBases
       }
       try
       {
-        void Actions52()
+        void Actions52(ref double CXP_0)
         {
           if (IsLoadCaseHSM_OK(rlsdef) is var cp_51 && cp_51)
           {
@@ -281,7 +281,7 @@ public partial class AllRuleBases
           CXP_0 = System.Math.Min(CXP_0, 1);
           CXP_0 = System.Math.Max(CXP_0, -1);
         }
-        Actions52();
+        Actions52(ref CXP_0);
       }
       catch (global::System.Exception ex)
       {
@@ -324,7 +324,7 @@ public partial class AllRuleBases
       }
       try
       {
-        void Actions66()
+        void Actions66(ref double CXG_0)
         {
           if (IsLoadCaseHSM_OK(rlsdef) is var cp_65 && cp_65)
           {
@@ -350,7 +350,7 @@ public partial class AllRuleBases
           CXG_0 = System.Math.Min(CXG_0, 1);
           CXG_0 = System.Math.Max(CXG_0, -1);
         }
-        Actions66();
+        Actions66(ref CXG_0);
       }
       catch (global::System.Exception ex)
       {
@@ -392,7 +392,7 @@ public partial class AllRuleBases
       }
       try
       {
-        void Actions80()
+        void Actions80(ref double CYS_0)
         {
           if (IsLoadCaseHSM_OK(rlsdef) is var cp_79 && cp_79)
           {
@@ -420,7 +420,7 @@ public partial class AllRuleBases
           CYS_0 = System.Math.Min(CYS_0, 1);
           CYS_0 = System.Math.Max(CYS_0, -1);
         }
-        Actions80();
+        Actions80(ref CYS_0);
       }
       catch (global::System.Exception ex)
       {
@@ -461,7 +461,7 @@ public partial class AllRuleBases
       }
       try
       {
-        void Actions94()
+        void Actions94(ref double CYG_0)
         {
           if (IsLoadCaseHSM_OK(rlsdef) is var cp_93 && cp_93)
           {
@@ -488,7 +488,7 @@ public partial class AllRuleBases
           CYG_0 = System.Math.Min(CYG_0, 1);
           CYG_0 = System.Math.Max(CYG_0, -1);
         }
-        Actions94();
+        Actions94(ref CYG_0);
       }
       catch (global::System.Exception ex)
       {
@@ -529,7 +529,7 @@ public partial class AllRuleBases
       }
       try
       {
-        void Actions108()
+        void Actions108(ref double CYR_0)
         {
           if (IsLoadCaseHSM_OK(rlsdef) is var cp_107 && cp_107)
           {
@@ -557,7 +557,7 @@ public partial class AllRuleBases
           CYR_0 = System.Math.Min(CYR_0, 1);
           CYR_0 = System.Math.Max(CYR_0, -1);
         }
-        Actions108();
+        Actions108(ref CYR_0);
       }
       catch (global::System.Exception ex)
       {

@@ -5,7 +5,11 @@ using System;
 
 namespace RuleInterfaces.CSRH
 {
-    [Serializable] public class IBucklingVertCorrBhd : global::RuleInterfaces.RU_NAV.IBucklingVertCorrBhd { }
+    [Serializable] public class IBucklingVertCorrBhd : global::RuleInterfaces.RU_NAV.IBucklingVertCorrBhd
+    {
+        /// <summary>The CSR-H rule bases set the shear buckling case from the CSR-H case list.</summary>
+        public new EnumPlanePlateBucklingCase tableCase_tau { get; set; }
+    }
     [Serializable] public class ISlendernessPlate : global::RuleInterfaces.RU_NAV.ISlendernessPlate { }
     [Serializable] public class PlateBucklingResults : global::RuleInterfaces.RU_NAV.PlateBucklingResults { }
     [Serializable] public class PlateBucklingIntermediateResult : global::RuleInterfaces.RU_NAV.PlateBucklingIntermediateResult { }

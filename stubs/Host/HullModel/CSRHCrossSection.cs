@@ -11,10 +11,59 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double TopWingTopPlateZ { get; set; }
         public double TopWingBottomHopperZ { get; set; }
         public double TopWingTopHopperZ { get; set; }
+        /// <summary>Lower and upper z of the hopper tank's sloping plate.</summary>
+        public double HopperBottomZ { get; set; }
+        public double HopperTopZ { get; set; }
+        public bool HasInnerBottom { get; set; }
+        /// <summary>Inner bottom height at the centre line, and its half breadth (flat part).</summary>
+        public double InnerBottomHeightCL { get; set; }
+        public double InnerBottomBreadth { get; set; }
+        /// <summary>Inner bottom heights at transverse positions y (ascending y); linear between them.</summary>
+        public double[] InnerBottomY { get; set; } = new double[0];
+        public double[] InnerBottomZ { get; set; } = new double[0];
+        public double FreeboardDeckHeightAtSide { get; set; }
+        /// <summary>The host's cross-section model this prescriptive section was made from.</summary>
+        public object CrossSection { get; set; }
 
         public double GetDeckHeightAtCL()
         {
             return DeckHeightAtCL;
+        }
+
+        public void GetHopperData(ref double zBot, ref double zTop)
+        {
+            zBot = HopperBottomZ;
+            zTop = HopperTopZ;
+        }
+
+        public double GetInnerBottomHeightCL()
+        {
+            return InnerBottomHeightCL;
+        }
+
+        public double GetInnerBottomBreadth()
+        {
+            return InnerBottomBreadth;
+        }
+
+        public double GetFreeboardDeckHeightAtSide()
+        {
+            return FreeboardDeckHeightAtSide;
+        }
+
+        public double GetInnerBottomHeight(double y)
+        {
+            if (InnerBottomY.Length == 0)
+                return InnerBottomHeightCL;
+            int i = 1;
+            while (i < InnerBottomY.Length - 1 && InnerBottomY[i] < y)
+                i++;
+            if (InnerBottomY.Length == 1 || y <= InnerBottomY[0])
+                return InnerBottomZ[0];
+            if (y >= InnerBottomY[InnerBottomY.Length - 1])
+                return InnerBottomZ[InnerBottomY.Length - 1];
+            double f = (y - InnerBottomY[i - 1]) / (InnerBottomY[i] - InnerBottomY[i - 1]);
+            return InnerBottomZ[i - 1] + f * (InnerBottomZ[i] - InnerBottomZ[i - 1]);
         }
 
         public void GetTopWingData(ref double zBP, ref double zTP, ref double zBH, ref double zTH)

@@ -59,6 +59,8 @@ namespace GALDALOR.Nauticus.Hull.Model
         public bool deadWeightLessThan50000t { get; set; }
         public bool BulkCargoLessThan1p78 { get; set; }
         public bool BilgeKeel { get; set; }
+        /// <summary>Deepest equilibrium waterline in the damaged conditions [m].</summary>
+        public double deepestEquilibriumWLDamaged { get; set; }
     }
 }
 

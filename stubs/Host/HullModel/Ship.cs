@@ -47,7 +47,7 @@ namespace GALDALOR.Nauticus.Hull.Model
 
 namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 {
-    public class PrPlate
+    public partial class PrPlate
     {
         /// <summary>Types of the compartments the plate bounds.</summary>
         public ListCSRCompartmentTypeEnum CompartmentTypes { get; set; } = new ListCSRCompartmentTypeEnum();

@@ -14,7 +14,7 @@ namespace GALDALOR.BRIX.Rules.Runtime
 
         IRuleLogging Logging { get; }
 
-        void EnterPredicate(MethodBase predicate, string[] argumentNames, params object[] argumentValues);
+        string EnterPredicate(MethodBase predicate, string[] argumentNames, params object[] argumentValues);
 
         void ExitPredicate(string[] resultNames, params object[] resultValues);
 

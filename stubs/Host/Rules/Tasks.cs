@@ -70,7 +70,7 @@ namespace Allegro.TaskExecution
 namespace GALDALOR.ShipRules.Common
 {
     /// <summary>The host's services to a running rule task.</summary>
-    public interface IRuleService
+    public partial interface IRuleService
     {
         RuleErrorList ErrorList { get; }
     }
