@@ -187,6 +187,14 @@ namespace RuleInterfaces.CSRH
         BC_A = 11,
         BC_B = 12,
         BC_C = 13,
+        // Members the CSR-H fatigue rule base (153) also names: its task sets HC/BC_A_*, its table reads the others.
+        HC = 14,
+        BC_A_BLP = 15,
+        BC_A_BLC = 16,
+        BC_A_B = 17,
+        NORMAL_BULK_SUFFIX = 18,
+        STRENGTHENED_BULK = 19,
+        STRENGTHENED_FOR_LONG_VOYAGE = 20,
     }
 
     public enum EnumFEMCases
@@ -251,6 +259,9 @@ namespace RuleInterfaces.CSRH
         Undefined = 0,
         BulkCarrier = 1,
         Tanker = 2,
+        // The CSR-H fatigue rule base's table (153) names the same two types in capitals.
+        BULK_CARRIER = BulkCarrier,
+        TANKER = Tanker,
     }
 
     public enum EnumHighTensionSteelPos

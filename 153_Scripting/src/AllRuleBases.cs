@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Reflection;
-using GALDALOR.BRIX.Rules.Foundation;
 using GALDALOR.BRIX.Rules.Runtime;
 using System.Collections.Immutable;
 
@@ -16,13 +15,14 @@ namespace Scripting
 	/// at 0 or Undefined on failure. Each method sets its *_Executed flag on entry, whether or not
 	/// it succeeds.
 	/// </summary>
-	public class  AllRuleBases
+	public partial class  AllRuleBases
 	{
 		public bool TableS_N_Curves_Tablerule_Executed;
 		public bool TableTimeInLoadCond_Tablerule_Executed;
 		public bool TableThicknExponent_Tablerule_Executed;
 		public bool TableNonWeldedJointsTable_Tablerule_Executed;
 		public bool TableStressMagnificationFactor_Tablerule_Executed;
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
 		public bool CommonFunctions_X_Rule_Executed;
 		public bool CommonFunctions_Deg2Rad_Executed;
 		public bool CommonFunctions_Rad2Deg_Executed;
@@ -35,6 +35,7 @@ namespace Scripting
 		public bool CommonFunctions_RuleLengthL1_Executed;
 		public bool CommonFunctions_RuleLengthL2_Executed;
 		public bool CommonFunctions_FxL_To_DistAP_OK_Executed;
+#endif
 		public bool HSR_Ch9Sec2_D_EJ_Executed;
 		public bool HSR_Ch9Sec2_MuJ_Executed;
 		public bool HSR_Ch9Sec2_DJCombined_Executed;
@@ -55,6 +56,7 @@ namespace Scripting
 		public bool HSR_Ch9Sec2_Sigma_HS_Executed;
 		public bool HSR_Ch9Sec2_StressGradientFactor_Fw_Executed;
 		public bool HSR_Ch9Sec2_SupportFactor_Fs_Executed;
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch1_Symbols_L_OKRuleLength_Executed;
 		public bool HSR_Ch1_Symbols_G_OKGravitationalConstant_Executed;
 		public bool HSR_Ch1_Symbols_T_OKDraughtOfShip_Executed;
@@ -75,12 +77,18 @@ namespace Scripting
 		public bool HSR_Ch1_Symbols_Cb_LC_OKTotalBlockCoefficient_Executed;
 		public bool HSR_Ch1_Symbols_Cwp_LC_OKWaterplaneCoefficient_Executed;
 		public bool HSR_Ch1_Symbols_Cwp_OKWaterplaneCoefficient_Executed;
+#endif
 	// Static Rulebase Object Holder
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
 		private static AllRuleBases _instance;
+#endif
 	// Empty Ctor
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.2.cs
 		public AllRuleBases() { }
+#endif
 			// Static Instance Accessor:
 			//	Accessor to ensure that the RB is singleton
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.2.cs
 		public static AllRuleBases Instance
 		{
 			// Lazy singleton with no locking. Concurrent first access can create two instances,
@@ -96,11 +104,15 @@ namespace Scripting
 				return _instance;
 			}
 		}
+#endif
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.Predicates.cs
 		/// <summary>
 		/// When this is null, no tracing or logging happens, but exceptions are still rethrown by
 		/// the log helpers.
 		/// </summary>
 		IRuleRuntimeServices rts = null;
+#endif
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.2.cs
 		public IRuleRuntimeServices RuntimeServices
 		{
 			get
@@ -112,6 +124,7 @@ namespace Scripting
 				this.rts = value;
 			}
 		}
+#endif
 	/// <summary>
 	/// Table function for: Tbl_S_N_params
 	/// </summary>
@@ -767,6 +780,7 @@ namespace Scripting
 		}
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.42.cs
 		public bool x_Rule(
 		double xAP, double Lpp, double L, out double xR)
 		{
@@ -823,8 +837,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.42.cs
 		public bool Deg2Rad(
 		double angDeg, out double angRad)
 		{
@@ -880,8 +896,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.42.cs
 		public bool Rad2Deg(
 		double angRad, out double angDeg)
 		{
@@ -935,8 +953,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.42.cs
 		public bool GetLinYofX(
 		double x1, double x2, double y1, double y2, double Xpos, out double YofX)
 		{
@@ -998,8 +1018,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.42.cs
 		/// <summary>
 		/// No spline is computed. The method always returns true with YofX = 0, so callers get 0
 		/// whatever the inputs.
@@ -1055,8 +1077,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.43.cs
 		public bool GetPrincipalStress(
 		double SigX, double SigY, double TauXY, out double Sig1, out double Sig2, out double fi_deg)
 		{
@@ -1132,8 +1156,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.43.cs
 		public bool GetParabYofX(
 		ListDouble x, ListDouble y, double Xpos, out double YofX)
 		{
@@ -1211,8 +1237,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.43.cs
 		public bool GetLineParams(
 		double x1, double y1, double x2, double y2, out double K, out double C)
 		{
@@ -1285,8 +1313,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.43.cs
 		public bool RuleLength_L0(
 		Ship shipHM, out double L0)
 		{
@@ -1343,8 +1373,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.43.cs
 		public bool RuleLength_L1(
 		Ship shipHM, out double L1)
 		{
@@ -1400,8 +1432,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.43.cs
 		public bool RuleLength_L2(
 		Ship shipHM, out double L2)
 		{
@@ -1465,8 +1499,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.43.cs
 		public bool fxL_to_distAP_OK(
 		Ship shipHM, double fxl, out double dist_AP)
 		{
@@ -1523,6 +1559,7 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
 		public bool D_Ej(
@@ -2768,6 +2805,7 @@ namespace Scripting
 		}
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.20.cs
 		bool L_OK(
 		Ship shipHM, out double L)
 		{
@@ -2821,8 +2859,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.20.cs
 		bool g_OK(
 		HSRCommonType HSRCommon, out double g)
 		{
@@ -2876,8 +2916,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.20.cs
 		bool T_OK(
 		Ship shipHM, out double T)
 		{
@@ -2931,8 +2973,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.20.cs
 		bool Tlc_OK(
 		RLOAD_SCENARIO rlsdef, out double Tlc)
 		{
@@ -2988,8 +3032,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.20.cs
 		bool pi_OK(
 		HSRCommonType HSRCommon, out double pi)
 		{
@@ -3043,8 +3089,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.20.cs
 		bool B_OK(
 		Ship shipHM, out double B)
 		{
@@ -3098,8 +3146,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.20.cs
 		bool D_OK(
 		Ship shipHM, out double D)
 		{
@@ -3153,8 +3203,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.20.cs
 		public bool Cb_OK(
 		Ship shipHM, out double Cb)
 		{
@@ -3208,8 +3260,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.21.cs
 		public bool rho_seawater_OK(
 		HSRCommonType HSRCommon, out double rho)
 		{
@@ -3263,8 +3317,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.21.cs
 		bool Cw_90To300_OK(
 		Ship shipHM, HSRCommonType HSRCommon)
 		{
@@ -3321,8 +3377,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.21.cs
 		public bool Cw_ToStruct_OK(
 		Ship shipHM, HSRCommonType HSRCommon)
 		{
@@ -3365,8 +3423,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.21.cs
 		bool Cw_300To350_OK(
 		Ship shipHM, HSRCommonType HSRCommon)
 		{
@@ -3421,8 +3481,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.21.cs
 		bool DegreesToRadians_OK(
 		HSRCommonType HSRCommon, double deg, out double rad)
 		{
@@ -3480,8 +3542,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.21.cs
 		bool Lbp_OK(
 		Ship shipHM, out double Lbp)
 		{
@@ -3535,8 +3599,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.21.cs
 		public bool x_r_OK(
 		Ship shipHM, double x, out double x_r)
 		{
@@ -3595,8 +3661,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.21.cs
 		bool Cw_350To500_OK(
 		Ship shipHM, HSRCommonType HSRCommon)
 		{
@@ -3652,8 +3720,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.21.cs
 		bool L2_OK(
 		Ship shipHM, out double L2)
 		{
@@ -3708,8 +3778,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.21.cs
 		public bool Cb_LC_OK(
 		Ship shipHM, RLOAD_SCENARIO rlsdef, out double Cb)
 		{
@@ -3770,8 +3842,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.21.cs
 		public bool Cwp_LC_OK(
 		Ship shipHM, RLOAD_SCENARIO rlsdef, out double Cwp)
 		{
@@ -3831,8 +3905,10 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.21.cs
 		public bool Cwp_OK(
 		Ship shipHM, out double Cwp)
 		{
@@ -3890,6 +3966,7 @@ namespace Scripting
 			}
 			return _returnValue;
 		}
+#endif
 		
 	
 		bool Get_f_thick_Sub1(
@@ -4110,6 +4187,7 @@ namespace Scripting
 		}
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.74.cs
 		/// <summary>
 		/// Logs at the Normal or Full service level, then always rethrows wrapped in an
 		/// ApplicationException. The try/catch blocks in the rules therefore never swallow a
@@ -4127,8 +4205,10 @@ namespace Scripting
 			}
 			throw new ApplicationException(logText, __x);
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.74.cs
 		void _TrueLog()
 		{
 			if ((this.rts != null) && (this.rts.ServiceLevel == RuntimeServiceLevel.Full))
@@ -4136,8 +4216,10 @@ namespace Scripting
 				this.rts.Logging.Log("Condition = true");
 			}
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.74.cs
 		/// <summary>
 		/// Same as the pre-action logger, so an exception in a rule's calculation always propagates
 		/// to the caller.
@@ -4154,8 +4236,10 @@ namespace Scripting
 			}
 			throw new ApplicationException(logText, __x);
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.74.cs
 		void _FalseLog()
 		{
 			if ((this.rts != null) && (this.rts.ServiceLevel == RuntimeServiceLevel.Full))
@@ -4163,8 +4247,10 @@ namespace Scripting
 				this.rts.Logging.Log("Condition = false");
 			}
 		}
+#endif
 		
 	
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.74.cs
 		void _FalseActionExceptionLog(Exception __x)
 		{
 			string logText = string.Format("False action failed:\r\n{0}\r\nSource: {1}\r\nDetails:\r\n{2}", __x.Message, __x.Source, __x.StackTrace);
@@ -4177,5 +4263,6 @@ namespace Scripting
 			}
 			throw new ApplicationException(logText, __x);
 		}
+#endif
 	}
 }

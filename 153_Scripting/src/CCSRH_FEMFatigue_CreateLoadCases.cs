@@ -1,30 +1,12 @@
 using RuleInterfaces.CSRH;
-using GALDALOR.Nauticus.Hull.Interfaces;
 using GALDALOR.Nauticus.Hull.Model;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.Nauticus.Hull.Geometry;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.CsisModel.YourStructure;
 using GALDALOR.Nauticus.Hull.HullModel;
-using GALDALOR.Nauticus.Hull.HullModel.MathUtility;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
-using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Classes;
-using GALDALOR.Nauticus.Hull.ClassRules;
-using GALDALOR.Nauticus.Hull.FatigueComponent;
-using Allegro.FormMFC;
-using Allegro.Common;
-using Allegro.Core;
-using Allegro.XmlDSL;
 using Allegro.TaskExecution;
-using Allegro.ObjectModel;
-using Allegro.DataLayer;
-using Allegro.RuleExpressions;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.RuleTaskBase;
 using GALDALOR.BRIX.Rules;
-using Allegro.HdfTables;
-using HDF.PInvoke;
 
 
 namespace Scripting

@@ -2,9 +2,7 @@ using System;
 using Allegro.TaskExecution;
 using GALDALOR.ShipRules.Common;
 using RuleInterfaces.CSRH;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.FatigueComponent;
 
 namespace Scripting {
     /// <summary>

@@ -1,9 +1,7 @@
 using Allegro.TaskExecution;
 using GALDALOR.ShipRules.Common;
 using RuleInterfaces.CSRH;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.FatigueComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums;
 

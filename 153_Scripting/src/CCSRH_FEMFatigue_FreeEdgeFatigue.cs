@@ -2,16 +2,9 @@ namespace Scripting
 {
 	using System;
 	using GALDALOR.ShipRules.Common;
-	using RuleBasis;
 	using Allegro.TaskExecution;
-	using RuleInterpolation;
 	using RuleInterfaces.CSRH;
-	using RuleInterfaces.CSRH.Enums;
-	using Extensions;
-	using RuleExpressions;
-	using RuleInterfaces.CSRH.Extensions;
 	using GALDALOR.BRIX.Rules.Tasks;
-	using PanelResultComponent;
 	using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
 	using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums;
 	public class CCSRH_FEMFatigue_FreeEdgeFatigue : TaskDiagramBase

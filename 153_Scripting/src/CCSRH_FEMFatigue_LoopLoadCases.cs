@@ -3,21 +3,12 @@ using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.FatigueComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
-using GALDALOR.Nauticus.Hull.Rule.Plugins;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
-using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.DomainModel;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums;
-using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.FeMesh;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.RuleLibrary;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShipRules.RuleServiceLibrary.Gws;
-using GALDALOR.ShipRules.RuleServiceLibrary.Wls;
-using GALDALOR.ShipRules.RuleServiceLibrary.Wls.Common;
 using RuleInterfaces.CSRH;
-using RuleInterpolation;
 using System.Linq;
 
 namespace Scripting

@@ -3,11 +3,8 @@ namespace Scripting
     #region Using directives
 
 
-    using GALDALOR.ShipRules.Validation;
-    using GALDALOR.Belvara.Commons.RuleInterpolation.CLR;
     using GALDALOR.ShipRules;
     using RuleInterfaces.CSRH;
-    using Allegro.FileMgr;
     using Allegro.TaskExecution;
 
     #endregion

@@ -3,7 +3,6 @@ namespace Scripting
     #region Using directives
 
     using GALDALOR.ShipRules;
-    using GALDALOR.ShipRules.Validation;
     using Allegro.TaskExecution;
     using RuleInterfaces.CSRH;
 

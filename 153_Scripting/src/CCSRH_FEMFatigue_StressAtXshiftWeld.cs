@@ -3,8 +3,6 @@ namespace Scripting
     #region Using directives
 
     using GALDALOR.ShipRules;
-    using GALDALOR.ShipRules.Validation;
-    using GALDALOR.Belvara.Commons.RuleInterpolation.CLR;
     using Allegro.TaskExecution;
     using RuleInterfaces.CSRH;
 

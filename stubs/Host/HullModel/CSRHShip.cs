@@ -34,6 +34,9 @@ namespace GALDALOR.Nauticus.Hull.Model
         public bool IsCSRCombinationCarrier { get; set; }
         public int Bulkcarrier { get; set; }
         public ShipOperationEnum ShipOperationType { get; set; }
+        public bool IsTanker { get; set; }
+        public bool IsBulkCarrier { get; set; }
+        public GALDALOR.Nauticus.Hull.CsisModel.EnumClassNotationsBulk BulkcarrierEnum { get; set; }
     }
 
     /// <summary>Water-plane data [m2].</summary>

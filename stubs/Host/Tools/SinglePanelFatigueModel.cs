@@ -20,7 +20,9 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums
 
     public enum StructuralDetailCategory
     {
-        _0_Undefined, _1_BracketToeLongitudinalStiffener, _2_BracketToeTransverseStiffener, _3_KnuckleConnection
+        _0_Undefined, _1_BracketToeLongitudinalStiffener, _2_BracketToeTransverseStiffener, _3_KnuckleConnection,
+        // Names the CSR-H fatigue rule base (153) also compares with.
+        TopOfExisting_HolePlate_1, Flangepr, StiffenerFlange, UnsymettricalStiffenerWelds, SymmetricalStiffenerWelds
     }
 }
 
