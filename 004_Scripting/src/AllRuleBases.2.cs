@@ -1,8 +1,6 @@
 using System;
 using System.Reflection;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.DomainExtensions.FeatureExtentions.PhysicalDimensions;
-using static GALDALOR.BRIX.Rules.Runtime.TraceHelper;
 using va_Location = RuleInterfaces.RU_NAV.EnumPlateLocation;
 using va_StiffenerLocation = RuleInterfaces.RU_NAV.EnumStiffenerLocation;
 

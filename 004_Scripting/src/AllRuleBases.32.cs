@@ -3,7 +3,7 @@ using System.Reflection;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.ShipRules.RuleInterfaces.RU_NAV;
+using global::RuleInterfaces.RU_NAV;
 
 namespace Scripting
 {

@@ -3,9 +3,7 @@ namespace Scripting
     using System;
     using System.Reflection;
     using GALDALOR.BRIX.Rules.Runtime;
-    using GALDALOR.Brix.Units;
     using GALDALOR.ShipRules.Common;
-    using GALDALOR.ShipRules.Common.SpecializedComponents;
     using RuleInterfaces.RU_NAV;
 
     /// <summary>

@@ -2,11 +2,8 @@ namespace Scripting
 {
     using System;
     using GALDALOR.BRIX.Rules.Runtime;
-    using GALDALOR.Brix.Units;
     using GALDALOR.ShipRules.Common;
-    using GALDALOR.ShipRules.Common.SpecializedComponents;
     using RuleInterfaces.RU_NAV;
-    using GALDALOR.ShipRules.RuleServices.TaskExecution;
     
     
     /// <summary>

@@ -2,12 +2,10 @@ namespace Scripting
 {
   using Allegro.TaskExecution;
   using RuleInterfaces.RU_NAV;
-  using GALDALOR.Brix.Rules.Tasks.TaskMessages;
   using GALDALOR.Nauticus.Hull.CsisModel.Enums;
   using GALDALOR.Nauticus.Hull.HullModel;
   using GALDALOR.Nauticus.Hull.Model;
   using GALDALOR.ShipRules.Common;
-  using GALDALOR.ShipRules.Services;
   using System;
   using System.Linq;
 

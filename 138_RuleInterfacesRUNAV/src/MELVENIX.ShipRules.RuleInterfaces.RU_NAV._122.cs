@@ -15,6 +15,12 @@ namespace RuleInterfaces.RU_NAV
         SI = 1,
 
         [EnumMember]
-        PI = 2
+        PI = 2,
+        // Names the rule bases use.
+        ALS = 3,
+        Sidesway = 4,
+        TorsionalWeakAxis = 5,
+        Tripping = 6,
+        ULS = 7
     }
 }

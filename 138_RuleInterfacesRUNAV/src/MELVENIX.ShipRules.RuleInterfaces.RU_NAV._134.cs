@@ -18,6 +18,15 @@ namespace RuleInterfaces.RU_NAV
         SimplyFixed = 2,
 
         [EnumMember]
-        FixedFixed = 3
+        FixedFixed = 3,
+        // Names the rule bases use.
+        CLAMPED_END_SUPPORT = 4,
+        Clamped = 5,
+        FixedBothEnds = 6,
+        FreeRotationAndDisplacement = 7,
+        SIMPLE_END_SUPPORT = 8,
+        SimpleSupport = 9,
+        SimplySupportedBothEnds = 10,
+        WeltedOrTapered = 11
     }
 }

@@ -31,6 +31,13 @@ namespace RuleInterfaces.RU_NAV
         AC_IV = 6,
 
         [EnumMember]
-        IACS_UR_S3 = 7
+        IACS_UR_S3 = 7,
+        // Names the rule bases use.
+        Fatigue = 8,
+        MaximumExtent = 9,
+        PermissibleLoadLimit = 10,
+        Plate_Capacity_in_Global_sense = 11,
+        Stiffener_Capacity_with_lateral_pressure = 12,
+        Stiffener_Capacity_without_lateral_pressure = 13
     }
 }

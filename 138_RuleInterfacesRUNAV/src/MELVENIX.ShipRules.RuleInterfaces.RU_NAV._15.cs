@@ -26,6 +26,16 @@ namespace RuleInterfaces.RU_NAV
         UP_A = 3,
 
         [EnumMember]
-        UP_B = 4
+        UP_B = 4,
+        // Names the rule bases use.
+        Deck_Cb_096 = 5,
+        Default = 6,
+        RESIDUAL_STRENGTH_RIGAFKR = 7,
+        RESIDUAL_STRENGTH_RIGAKKS = 8,
+        RESIDUAL_STRENGTH_RIGAKR = 9,
+        Simplified = 10,
+        SimplifiedPrescriptive = 11,
+        Tank_Cb_070 = 12,
+        Undefined = 13
     }
 }

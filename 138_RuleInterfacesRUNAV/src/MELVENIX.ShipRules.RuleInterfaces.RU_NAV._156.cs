@@ -30,6 +30,14 @@ namespace RuleInterfaces.RU_NAV
         CrossTie = 6,
 
         [EnumMember]
-        CorrugatedBulkhead = 7
+        CorrugatedBulkhead = 7,
+        // Names the rule bases use.
+        BoxGirders = 8,
+        CorrugatedDeckPanel = 9,
+        LateralPressureGirders = 10,
+        LongitudinalStrength = 11,
+        PrimarySupportingMembers = 12,
+        StiffenedDeckPanels = 13,
+        TransverseStrength = 14
     }
 }

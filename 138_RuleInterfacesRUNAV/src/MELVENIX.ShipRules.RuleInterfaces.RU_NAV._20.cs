@@ -25,6 +25,17 @@ namespace RuleInterfaces.RU_NAV
         Case_3 = 4,
 
         [EnumMember]
-        Case_4 = 5
+        Case_4 = 5,
+        // Names the rule bases use.
+        AXIAL_COMPRESSION_DOMINATING = 6,
+        CurvedPanelA1 = 7,
+        CurvedPanelA2 = 8,
+        CurvedPanelA3 = 9,
+        CurvedPanelA4 = 10,
+        CurvedPanelA5 = 11,
+        LATERAL_COMPRESSION_DOMINATING = 12,
+        LATERAL_COMPRESSION_WITH_AXIAL_TENSION = 13,
+        LATERAL_TENSION_DOMINATING = 14,
+        SHEAR_DOMINATING = 15
     }
 }

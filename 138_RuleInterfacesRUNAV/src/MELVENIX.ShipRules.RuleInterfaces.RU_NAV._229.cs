@@ -18,6 +18,9 @@ namespace RuleInterfaces.RU_NAV
         CorrugatedBulkhead = 2,
 
         [EnumMember]
-        Other = 3
+        Other = 3,
+        // Names the rule bases use.
+        AllOtherStructureTypes = 4,
+        TankerOrBulkCarrier = 5
     }
 }

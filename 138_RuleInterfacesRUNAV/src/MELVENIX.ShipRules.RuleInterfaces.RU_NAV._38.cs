@@ -18,6 +18,10 @@ namespace RuleInterfaces.RU_NAV
         DeckAndBottom = 1,
 
         [EnumMember]
-        BulkheadsAndSide = 2
+        BulkheadsAndSide = 2,
+        // Names the rule bases use.
+        BulkheadsOrSide = 3,
+        DeckOrBottom = 4,
+        None = 5
     }
 }

@@ -85,6 +85,40 @@ namespace RuleInterfaces.RU_NAV
         GC_LS = 24,
 
         [EnumMember]
-        LS_Yield = 25
+        LS_Yield = 25,
+        // Names the rule bases use.
+        GammaSGammaW = 26,
+        LoadSafetyFactorGammaG = 27,
+        OBBEBEX = 28,
+        PSFactorsBendingStiffener = 29,
+        PSFactorsBuckling = 30,
+        PSFactorsBucklingAL = 31,
+        PSFactorsConcreteVessel = 32,
+        PSFactorsELKavvalue = 33,
+        PSFactorsLoadOnPLateStatStiffenerAL = 34,
+        PSFactorsLoadOnPlateDyn = 35,
+        PSFactorsLoadOnShearAreaStiffenerAL = 36,
+        PSFactorsMomInertiaGirdersOrStiffeners = 37,
+        PSFactorsPlatingBucklingFE = 38,
+        PSFactorsPlatingCompressionFE = 39,
+        PSFactorsSecModAndAreaAL = 40,
+        PSFactorsShearStiffenerAL = 41,
+        PSFactorsShearStressInWeb = 42,
+        PSFactorsShellDyn = 43,
+        PSFactorsShellOrPlateSufaceIron = 44,
+        PSFactorsShellStat = 45,
+        PSFactorsSherStressPlateFE = 46,
+        PSFactorsSteelIron = 47,
+        PSFactorsStiffenerBuckling = 48,
+        PSFactorsSuperStructureDyn = 49,
+        PSFactorsSuperStructureStat = 50,
+        PSFactorsWelds = 51,
+        SafetyFactorPressureHeadPT1PT2 = 52,
+        SafetyFactorPressureHeadPT2 = 53,
+        SafetyFactorPressureHeadPT3 = 54,
+        _ACC = 55,
+        _LTA = 56,
+        _ULSa_Corrosion = 57,
+        _ULSa_FillingPressure = 58
     }
 }

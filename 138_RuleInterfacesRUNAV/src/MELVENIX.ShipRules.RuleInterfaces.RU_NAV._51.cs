@@ -24,6 +24,12 @@ namespace RuleInterfaces.RU_NAV
         DeckHouse = 4,
 
         [EnumMember]
-        InternalStructure = 5
+        InternalStructure = 5,
+        // Names the rule bases use.
+        ContinuousStraightFlange = 6,
+        ContinuousStraightFlangeWithEndBrackets = 7,
+        Girder = 8,
+        NonContinuousStraightFlange = 9,
+        Stiffener = 10
     }
 }

@@ -181,6 +181,162 @@ namespace RuleInterfaces.RU_NAV
         SuperstructureDeck = 55,
 
         [EnumMember]
-        Foundations = 56
+        Foundations = 56,
+
+        // The locations the RU_NAV rule base (004) tables name.
+        [EnumMember]
+        AbovePlatingFreeboardDeck = 57,
+        [EnumMember]
+        AccommodationAndServiceDeckPlating = 58,
+        [EnumMember]
+        BilgeRegion = 59,
+        [EnumMember]
+        BottomOrInnerbottom = 60,
+        [EnumMember]
+        BottomPlate = 61,
+        [EnumMember]
+        BottomStructure = 62,
+        [EnumMember]
+        BottomUnderWaterline = 63,
+        [EnumMember]
+        Cargo_Tanks_CentralCargoTank_Bhd = 64,
+        [EnumMember]
+        Cargo_Tanks_CentralCargoTank_Deck = 65,
+        [EnumMember]
+        CollisionBulkheadPlate = 66,
+        [EnumMember]
+        DeckForCargoLoadings = 67,
+        [EnumMember]
+        DeckHouse_1st = 68,
+        [EnumMember]
+        DeckHouse_2nd = 69,
+        [EnumMember]
+        DeckhouseOrSuperstructureEndBulkhead = 70,
+        [EnumMember]
+        DeckhouseOrSuperstructureSide = 71,
+        [EnumMember]
+        FirstBulkhead_Fwd = 72,
+        [EnumMember]
+        ForepeakTank_CollisionBhd = 73,
+        [EnumMember]
+        FreeboardDeck = 74,
+        [EnumMember]
+        Hull_DoubleBottomTank_WaterTank_Bottom = 75,
+        [EnumMember]
+        Hull_DoubleBottomTank_WaterTank_LonBhd = 76,
+        [EnumMember]
+        InnerBottomPlating = 77,
+        [EnumMember]
+        KEEL = 78,
+        [EnumMember]
+        MachineryRoom_DoubleBottom_MachineryRoomCaissonDoubleBottomTank = 79,
+        [EnumMember]
+        MainDeckHorizontalPlate = 80,
+        [EnumMember]
+        NA = 81,
+        [EnumMember]
+        None = 82,
+        [EnumMember]
+        OtherPlatingExceptDeckSupport = 83,
+        [EnumMember]
+        Outside04L = 84,
+        [EnumMember]
+        Outside04LHull = 85,
+        [EnumMember]
+        Outside04LHullHopper = 86,
+        [EnumMember]
+        Outside04LHullTank = 87,
+        [EnumMember]
+        Outside04LLISlamming = 88,
+        [EnumMember]
+        PlatingAbovePrimarySuleDeckInLessThan010L = 89,
+        [EnumMember]
+        PlatingBelowFreeboardDeck = 90,
+        [EnumMember]
+        PlatingExceptPrimarySuleDeckInLessThan010L = 91,
+        [EnumMember]
+        PlatingForBoundariesOfTanksAndCofDams = 92,
+        [EnumMember]
+        RuleAreaOfShipSidesExposedToWeather = 93,
+        [EnumMember]
+        SideShell = 94,
+        [EnumMember]
+        StrengthDeckForwardQuarterLength = 95,
+        [EnumMember]
+        StrengthDeckMidLengthAftQuarterLength = 96,
+        [EnumMember]
+        StrengthDeckOfWetDeckStrip = 97,
+        [EnumMember]
+        StructureBetweenIDBAndStrengthDeckExceptSide = 98,
+        [EnumMember]
+        StructurePlatingAboveFreeboardDeckExceptStrengthDeck = 99,
+        [EnumMember]
+        StructurePlatingBelowFreeboardDeckExceptStrengthDeck = 100,
+        [EnumMember]
+        StructureUnderBilgeUpToStrengthDeckExceptSide = 101,
+        [EnumMember]
+        SuperstructureAndDeckhouseDecks = 102,
+        [EnumMember]
+        SuperstructuresAndDeckhouses_Bulkhead_Side = 103,
+        [EnumMember]
+        SuperstructuresAndDeckhouses_Deck = 104,
+        [EnumMember]
+        SuperstructuresAndDeckhouses_SSDeck_ExposedSuperstructureDecksInTheRegion = 105,
+        [EnumMember]
+        SuperstructuresAndDeckhouses_SSSinkDPBhd_ExposedSuperstructureBulkheads = 106,
+        [EnumMember]
+        SuperstructuresAndDeckhouses_SSSinkShell_ExposedSuperstructureShell = 107,
+        [EnumMember]
+        TransverseBulkheadResponsibleForTransverseStrength = 108,
+        [EnumMember]
+        Unknown = 109,
+        [EnumMember]
+        WTBulkHeadPlate = 110,
+        [EnumMember]
+        WTBulkHeadPlateFreeEdge = 111,
+        [EnumMember]
+        WatertightBhd = 112,
+        [EnumMember]
+        WeatherExposedPlatingFaceArea = 113,
+        [EnumMember]
+        WithinL025WithoutLongitStiffeners = 114,
+        [EnumMember]
+        WithinL025WithoutLongitStiffenersHull = 115,
+        [EnumMember]
+        WithinL025WithoutLongitStiffenersHullHopper = 116,
+        [EnumMember]
+        WithinL025WithoutLongitStiffenersHullLISlamming = 117,
+        [EnumMember]
+        WithinL025WithoutLongitStiffenersHullTank = 118,
+        [EnumMember]
+        WithinL025WithoutLongitStiffenersHullTankLISlamming = 119,
+        [EnumMember]
+        WithinL025WithoutLongitStiffenersLISlamming = 120,
+        [EnumMember]
+        WithinO4LAbovePowerZbarSAEq2summyOverA = 121,
+        [EnumMember]
+        WithinO4LAbovePowerZbarSAEq2summyOverAHull = 122,
+        [EnumMember]
+        WithinO4LAbovePowerZbarSAEq2summyOverALISlamming = 123,
+        [EnumMember]
+        WithinO4LAbovePowerZbarSAEq2sumyOverA_ = 124,
+        [EnumMember]
+        WithinO4LBetweenZbarSA_KandKyHull = 125,
+        [EnumMember]
+        WithinO4LBetweenZbarSA_KandKyHullHopper = 126,
+        [EnumMember]
+        WithinO4LBetweenZbarSA_KandKyHullTank = 127,
+        [EnumMember]
+        WithinO4LBetweenZbarSA_Powers1over2KandKyBottom = 128,
+        [EnumMember]
+        WithinO4LBetweenZbarSA_powers1over2KandKyDeck = 129,
+        [EnumMember]
+        WithinO4LBetweenZbarSA_powers1over2KandKyDeck_LISlamming = 130,
+        [EnumMember]
+        WithinO4LBetweenZbarSA_powers1over2KandKyHull = 131,
+        [EnumMember]
+        WithinO4LBetweenZbarSA_powers1over2KandKyRup = 132,
+        [EnumMember]
+        WithinO4LBetweenZbarSA_powers1over2KandKyRup_LISlamming = 133
     }
 }

@@ -1,0 +1,58 @@
+using System.Reflection;
+using RuleInterfaces.RU_NAV;
+using Scripting;
+
+namespace RulesOther.Tests;
+
+/// <summary>The rules runtime's part: the RU_NAV rule base (004) evaluated as the host calls it, without runtime services.</summary>
+public class RUNAVPredicateTests
+{
+    private static AllRuleBases Rules()
+    {
+        // The host hands its runtime services to the rule base's rts field; none here (no tracing).
+        typeof(AllRuleBases).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        return AllRuleBases.Instance;
+    }
+
+    [Test]
+    public void VL36PlateWithin04LUnderSeaPressure_AllowableBendingStressIs120TimesF1()
+    {
+        var rules = Rules();
+
+        Assert.That(rules.Get_f1(355, out var f1, out var grade), Is.True);
+        Assert.That((f1, grade), Is.EqualTo((1.39, "VL-36")));
+
+        // deck location, plate, within 0.4L, sea pressure, longitudinally stiffened, ZA < ZR: 120 · 1.39 = 166.8
+        Assert.That(rules.Get_Stress_sigmaTable(true, true, EnumPlateLocation.WithinO4LBetweenZbarSA_powers1over2KandKyDeck, f1,
+            true, false, false, false, true, false, false, false, out var sigma), Is.True);
+        Assert.That(sigma, Is.EqualTo(166.8).Within(1e-9));
+        Assert.That(rules.TableAllowableBendingStress_Tablerule_Executed, Is.True);
+    }
+
+    [Test]
+    public void F1_BandEdgesGoToTheLowerGradeAndYieldAbove460MatchesNoBand()
+    {
+        var rules = Rules();
+
+        rules.Get_f1(315, out var f1At315, out var gradeAt315);
+        Assert.That((f1At315, gradeAt315), Is.EqualTo((1.28, "VL-32")));
+
+        Assert.That(rules.Get_f1(500, out var f1, out var grade), Is.False);
+        Assert.That((f1, grade), Is.EqualTo((0.0, (string)null)));
+    }
+
+    [Test]
+    public void C1_LateralPressureWithSimplifiedMethodIsZeroElseOneMinusInverseAlpha()
+    {
+        var rules = Rules();
+
+        rules.c_1_OK(EnumAssessmentMethod.Simplified, EnumAcceptanceCriteriaSet.Stiffener_Capacity_with_lateral_pressure,
+            EnumStructureTypeForReductionFactor.TankerOrBulkCarrier, 2.0, out var c1Lateral);
+        rules.c_1_OK(EnumAssessmentMethod.Default, EnumAcceptanceCriteriaSet.Stiffener_Capacity_without_lateral_pressure,
+            EnumStructureTypeForReductionFactor.TankerOrBulkCarrier, 2.0, out var c1);
+        rules.c_1_OK(EnumAssessmentMethod.Default, EnumAcceptanceCriteriaSet.Stiffener_Capacity_without_lateral_pressure,
+            EnumStructureTypeForReductionFactor.TankerOrBulkCarrier, 0.5, out var c1Small);
+
+        Assert.That((c1Lateral, c1, c1Small), Is.EqualTo((0.0, 0.5, 0.0)));
+    }
+}
