@@ -3,6 +3,7 @@ using Allegro.TaskExecution;
 using CTasks_RUNAV_WordPrescriptiveReport.Interfaces;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.ShipRules.Common;
+using CompartmentLoad = CTasks_RUNAV_WordPrescriptiveReport.Interfaces.CompartmentLoad;
 
 
 

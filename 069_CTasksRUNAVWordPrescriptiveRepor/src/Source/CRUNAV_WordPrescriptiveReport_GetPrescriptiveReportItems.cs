@@ -17,13 +17,9 @@ using Paragraph = DocumentFormat.OpenXml.Wordprocessing.Paragraph;
 using Text = DocumentFormat.OpenXml.Wordprocessing.Text;
 
 using SFr = GALDALOR.Nauticus.Hull.CrossSection.MFrame;
-using StfP = RuleInterfaces.RU_NAV.ListStiffenerPanelResults;
 using YldP = Scripting.ListString;
 using GrbP = RuleInterfaces.RU_NAV.ListPlateGrabResults;
 using mnThk = RuleInterfaces.RU_NAV.ListPlateMinThicknessResults;
-using BSnd = RuleInterfaces.RU_NAV.ListStifBeamSlendernessResults;
-using ESnd = RuleInterfaces.RU_NAV.ListStifEuler1SlendernessResults;
-using TSnd = RuleInterfaces.RU_NAV.ListStifEuler2SlendernessResults;
 using SlndP = RuleInterfaces.RU_NAV.ListPlateSlendernessResults;
 using MnBkl = RuleInterfaces.RU_NAV.ListPlateBucklingSummary;
 

@@ -175,9 +175,9 @@ namespace CTasks_RUNAV_WordPrescriptiveReport.Source
             // views below depend on Compartments, so this call must come first.
             CRUNAV_WordPrescriptiveReport_LoadDataFromShip.RunLinkCompiled(ref theShip, ref theFrameTable, ref Bhds, ref Compartments, ref theFrames, ref showComponent, ref hasComponent);
 
-            CompartmentsGeneralData = new Report_RUNAVCompartmentList(Compartments, EnumCompartmentDataTable.GENERAL);
-            CompartmentsTankData = new Report_RUNAVCompartmentList(Compartments, EnumCompartmentDataTable.TANK);
-            CompartmentsWashBulkheadsData = new Report_RUNAVCompartmentList(Compartments, EnumCompartmentDataTable.WASHBULKHEAD);
+            CompartmentsGeneralData = new Report_RUNAVCompartmentList(Compartments, EnumCompartmentDataTable.General);
+            CompartmentsTankData = new Report_RUNAVCompartmentList(Compartments, EnumCompartmentDataTable.Tank);
+            CompartmentsWashBulkheadsData = new Report_RUNAVCompartmentList(Compartments, EnumCompartmentDataTable.WashBulkhead);
 
             // Calculations####################################################################################
 

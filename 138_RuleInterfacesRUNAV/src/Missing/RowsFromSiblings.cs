@@ -24,15 +24,15 @@ namespace RuleInterfaces.RU_NAV
     [Serializable] public class EPPYieldingResults : global::RuleInterfaces.HSLC.EPPYieldingResults { }
     [Serializable] public class BowImpactPlates : global::RuleInterfaces.HSLC.BowImpactPlates { }
     [Serializable] public class BottomSlammingPlates : global::RuleInterfaces.HSLC.BottomSlammingPlates { }
-    [Serializable] public class HGSectModReq : global::RuleInterfaces.GALRETO.HGSectModReq { }
+    [Serializable] public class HGSectModReq : global::RuleInterfaces.HSLC.HGSectModReq { }
     [Serializable] public class Message : global::RuleInterfaces.GALRETO.Message { }
-    [Serializable] public class PlateSeaImpactResult : global::RuleInterfaces.GALRETO.PlateSeaImpactResult { }
-    [Serializable] public class StiffenerSeaImpactResult : global::RuleInterfaces.GALRETO.StiffenerSeaImpactResult { }
+    [Serializable] public class PlateSeaImpactResult : global::RuleInterfaces.HSLC.PlateSeaImpactResult { }
+    [Serializable] public class StiffenerSeaImpactResult : global::RuleInterfaces.HSLC.StiffenerSeaImpactResult { }
     [Serializable] public class WeightSummaryLong : global::RuleInterfaces.GALRETO.WeightSummaryLong { }
     [Serializable] public class WeightSummaryTrv : global::RuleInterfaces.GALRETO.WeightSummaryTrv { }
-    [Serializable] public class PlateGrabResults : global::RuleInterfaces.CSRH.PlateGrabResults { }
+    [Serializable] public class PlateGrabResults : global::RuleInterfaces.HSLC.PlateGrabResults { }
     [Serializable] public class ShearStressRequirement : global::RuleInterfaces.CSRH.ShearStressRequirement { }
-    [Serializable] public class StiffenerBucklingSummary : global::RuleInterfaces.CSRH.StiffenerBucklingSummary { }
+    [Serializable] public class StiffenerBucklingSummary : global::RuleInterfaces.HSLC.StiffenerBucklingSummary { }
     [Serializable] public class PlateSlendernessResults : global::RuleInterfaces.CSRH.PlateSlendernessResults { }
 
     public class ListDesignLoadSet : RuleObjectList<DesignLoadSet, ListDesignLoadSet> { }

@@ -67,7 +67,7 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     }
 
     /// <summary>Profile data of a cross-section stiffener: type code and dimensions [mm].</summary>
-    public class MStiffenerProperties
+    public partial class MStiffenerProperties
     {
         public int IdNo { get; set; }
         public string RussianCode { get; set; }

@@ -11,7 +11,7 @@ using GALDALOR.Nauticus.Hull.CrossSection;
 namespace GALDALOR.Nauticus.Hull.CrossSection
 {
     /// <summary>A straight plate strake of the section, ends (Y1,Z1)-(Y2,Z2) [mm], thickness [mm].</summary>
-    public class MPlate
+    public partial class MPlate
     {
         public double Y1 { get; set; }
         public double Z1 { get; set; }
@@ -24,7 +24,7 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     }
 
     /// <summary>Scantlings of the hull at one position.</summary>
-    public class MCrossSection
+    public partial class MCrossSection
     {
         public double XPos { get; set; }
         public string Date { get; set; }

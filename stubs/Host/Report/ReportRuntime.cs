@@ -74,7 +74,7 @@ namespace GALDALOR.Nauticus.Hull.Model
 {
     public partial class Ship
     {
-        public ShipCalculations Calculations { get; set; } = new ShipCalculations();
+        public Calculations Calculations { get; set; } = new Calculations();
 
         /// <summary>Folder the ship's reports are written to.</summary>
         public string ReportFolderPath { get; set; }
@@ -84,11 +84,12 @@ namespace GALDALOR.Nauticus.Hull.Model
         public FrameTable FrameTable => new FrameTable(this);
 
         /// <summary>The ship's defined cross sections (scantlings at positions).</summary>
-        public List<MCrossSection> CrossSections { get; } = new List<MCrossSection>();
+        private CrossSectionCollection crossSections;
+        public CrossSectionCollection CrossSections => crossSections ??= new CrossSectionCollection(this);
     }
 
     /// <summary>Version info of the hull application that made the calculations.</summary>
-    public class ShipCalculations
+    public partial class Calculations
     {
         public string Version { get; set; }
         public string Build { get; set; }

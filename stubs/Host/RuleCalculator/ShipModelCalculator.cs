@@ -42,7 +42,7 @@ namespace GALDALOR.Nauticus.Hull.Model
     }
 
     /// <summary>The ship's materials: id and yield stress [N/mm2].</summary>
-    public class ShipMaterials
+    public partial class ShipMaterials
     {
         public List<(int Id, double ReH)> Items { get; } = new List<(int, double)>();
 

@@ -1,0 +1,78 @@
+// Stand-in for the hull application's RU_NAV compartments and prescriptive loading conditions as the RU-NAV
+// Word report (069) reads them (GALDALOR.Nauticus.Hull.Model, absent host): plain data holders a run or test
+// fills, and the ship's wave coefficient.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace GALDALOR.Nauticus.Hull.Model
+{
+    public class RUNAVCompartmentData
+    {
+        public string Name { get; set; }
+        /// <summary>Aft and forward ends [mm].</summary>
+        public double MinX { get; set; }
+        public double MaxX { get; set; }
+        public bool IsTank { get; set; }
+        public bool HasWashBulkhead { get; set; }
+        public double Volume { get; set; }
+    }
+
+    public class RUNAVCompartmentList : List<RUNAVCompartmentData> { }
+
+    /// <summary>The content of a compartment in a loading condition.</summary>
+    public class RUNAVCompartmentLoad
+    {
+        public string CompartmentName { get; set; }
+        public double Density { get; set; }
+        public double FillingHeight { get; set; }
+        public double Permeability { get; set; }
+    }
+
+    public class RUNAVLoadingCondition
+    {
+        public string Name { get; set; }
+        public List<RUNAVCompartmentLoad> Loads { get; } = new List<RUNAVCompartmentLoad>();
+
+        /// <summary>The load of the compartment in this condition, or null when it is empty.</summary>
+        public RUNAVCompartmentLoad CompartmentLoadFromCompData(RUNAVCompartmentData comp)
+            => Loads.FirstOrDefault(l => l.CompartmentName == comp.Name);
+    }
+
+    public class RUNAVPrescriptiveLoads
+    {
+        public List<RUNAVLoadingCondition> AllLoadingConditions { get; } = new List<RUNAVLoadingCondition>();
+        public List<RUNAVLoadingCondition> LoadingConditionsFlooding { get; } = new List<RUNAVLoadingCondition>();
+    }
+
+    public partial class ShipLoads
+    {
+        public RUNAVPrescriptiveLoads RUNAVPrescriptive { get; } = new RUNAVPrescriptiveLoads();
+    }
+
+    public partial class ShipCompartments
+    {
+        public RUNAVCompartmentList RUNAV { get; } = new RUNAVCompartmentList();
+
+        /// <summary>A copy of the RU_NAV compartments (the report filters it).</summary>
+        public RUNAVCompartmentList GetRUNAVCompartments()
+        {
+            var list = new RUNAVCompartmentList();
+            list.AddRange(RUNAV);
+            return list;
+        }
+    }
+
+    public partial class Ship
+    {
+        /// <summary>Wave coefficient from the rule length L [m] (IACS UR S11).</summary>
+        public double GetRUNAVCw()
+        {
+            double l = MainDimensions.L;
+            if (l < 90) return 0.0792 * l;
+            if (l <= 300) return 10.75 - Math.Pow((300 - l) / 100, 1.5);
+            if (l <= 350) return 10.75;
+            return 10.75 - Math.Pow((l - 350) / 150, 1.5);
+        }
+    }
+}
