@@ -207,7 +207,7 @@ namespace CTasks_RUNAV_WordPrescriptiveReport.Source
             // dependence on theFrames, crossSection and Compartments, their order does not matter.
             CRUNAV_WordPrescriptiveReport_GetCompartmentLoads.RunLinkCompiled(ref theShip, ref Compartments, ref PrescrLoadConds, ref PrescrCompLoads, ref FloodLoadConds, ref FloodCompLoads);
 
-            CRUNAV_WordPrescriptiveReport_GetPrescriptiveReportItems.RunLinkCompiled(ref theFrames, ref crossSection, ref reportPanel, ref GrTabPlateData, ref GrTabStiffenerData, ref theShip, ref GrTabTRVStiffenerData);
+            CRUNAV_WordPrescriptiveReport_GetPrescriptiveReportItems.RunLinkCompiled(ref theFrames, ref crossSection, ref reportPanel, ref GrTabStiffenerData, ref GrTabPlateData, ref theShip, ref GrTabTRVStiffenerData);
 
             // This call also fills the summary plot lists and the rule-calculation message table.
             // The "any" flags below read that table.

@@ -1,6 +1,6 @@
 // Stand-in for the hull application's Word report writer (GALDALOR.Nauticus.Hull.Report.CommonTasks.TaskGenerateReport;
 // absent host): fills a .docx template from the execution context with DocumentFormat.OpenXml. A content control
-// whose tag names a context value gets that value; one naming a list fills the control's table, one row per item,
+// whose tag names a context value (or Value.Property) gets that value; one naming a list fills the control's table, one row per item,
 // from the row's controls tagged with the item's property names; one naming a false any* flag is removed.
 using System;
 using System.Collections;
@@ -52,9 +52,13 @@ namespace GALDALOR.Nauticus.Hull.Report.CommonTasks
                     if (sdt.Parent == null || !sdt.Ancestors<Body>().Any())
                         continue;
                     var key = Tag(sdt);
-                    if (key == null || !context.HasVariable(key))
+                    var path = key?.Split('.');
+                    if (key == null || !context.HasVariable(path[0]))
                         continue;
-                    Fill(sdt, context[key]);
+                    object value = context[path[0]];
+                    foreach (var name in path.Skip(1))
+                        value = value?.GetType().GetProperty(name)?.GetValue(value);
+                    Fill(sdt, value);
                 }
                 doc.MainDocumentPart.Document.Save();
             }

@@ -63,3 +63,18 @@ write('RuleBase/MELVENIX_RV5/ReportTemplates/Prescriptive/RepTmpl_ShearFlowRepor
       HEAD + [table('tableCrossSectionInfo', ['Frame', 'DistFromAP', 'Date', 'Sign', 'DrawingNo', 'DrawingRevision']),
               field('xAP'), field('CorrosionFraction'), field('NeutralAxis'), field('MomentOfInertia'),
               field('FirstMomentAtNA'), field('UnitShearFlowAtNA')])
+
+write('RuleBase/RU_NAV/ReportTemplates/Prescriptive/RepTmpl_OBBEBEX_RUNAV_Report.docx', 'RU-NAV prescriptive report',
+      HEAD + [field('calcDate'), field('FramePositions'), field('Cw'),
+              field('GradeBT'), field('f1BT'), field('GradeSD'), field('GradeDK'), field('GradeADK'),
+              field('CSProperties.A_gross'), field('CSProperties.Ih_gross'), field('CSProperties.Zbot_gross'),
+              field('CSProperties.A_gross_lessCutOut'), field('CSProperties.Ih_gross_lessCutOut'),
+              section('anyCompartmentsGeneralData', table('CompartmentsGeneralData', ['Name', 'MinX', 'MaxX'])),
+              table('PrescrCompLoads', ['LCName', 'CompName']),
+              table('GrTabPlateData', ['PlateId', 'Thickness', 'Breadth', 'GrossArea', 'f1', 'MaterialSide']),
+              table('GrTabStiffenerData', ['FirstIdNumber', 'LastIdNumber', 'Type', 'Dimension', 'Material']),
+              table('GrTabPlateResults', ['Name', 'Frame']),
+              table('GrTabStiffenerResults', ['Name', 'Frame']),
+              section('anyDLSWB', table('GrTabDLSWB', ['Condition', 'Description', 'RuleValue', 'UserValue'])),
+              section('anyDLWB', table('GrTabDLWB', ['Condition', 'Description', 'RuleValue', 'UserValue'])),
+              section('anyRuleCalculationMessages', table('GrTabRuleCalculationMessages', ['Type', 'Text', 'Description']))])

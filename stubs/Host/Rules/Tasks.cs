@@ -13,14 +13,14 @@ using GALDALOR.BRIX.Rules.Tasks;
 
 namespace GALDALOR.BRIX.Rules.Tasks
 {
-    /// <summary>Named values a task reads and writes while it runs.</summary>
+    /// <summary>Named values a task reads and writes while it runs; a name never set reads as null.</summary>
     public partial class DualRuleTaskExecutionContext
     {
         private readonly Dictionary<string, object> variables = new Dictionary<string, object>();
 
         public object this[string name]
         {
-            get { return variables[name]; }
+            get { return variables.TryGetValue(name, out var value) ? value : null; }
             set { variables[name] = value; }
         }
 
