@@ -192,7 +192,7 @@ namespace GALDALOR.Belvara.Commons.ApplicationCore
 
 		protected JavaScriptExpression.StringUnquotingOptions StringUnquotingOption { get; set; }
 
-		private readonly JavaScriptExecutionContext context;
+		protected readonly JavaScriptExecutionContext context;
 		private readonly IList<object> globalObjects = new List<object>();
 		private readonly IList<Type> globalTypes = new List<Type>();
 		private readonly IList<Type> knownTypes = new List<Type>();

@@ -3,7 +3,6 @@ namespace GALDALOR.Belvara.Manager.Model
     using System;
     using System.Linq.Expressions;
 
-    using GALDALOR.BRIX.Rules.ExpressionParsing.JavaScript;
     using GALDALOR.BRIX.TaskExecution.TaskProcessing;
     using OBBEBEX.Sigma.ApplicationCore;
     using OBBEBEX.Sigma.ApplicationCore.Autofac;

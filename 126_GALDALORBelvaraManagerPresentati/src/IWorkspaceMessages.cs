@@ -1,5 +1,4 @@
 using System;
-using GALDALOR.Belvara.Manager.Presentation.Core.Services;
 
 namespace GALDALOR.Belvara.Manager.Presentation.Core
 {

@@ -12,6 +12,9 @@ namespace GALDALOR.Commons.ObservableModel.Scripting
         event EventHandler<ObservableObjectCreatedEventArgs> ObservableObjectCreatedAndAssigned;
 
         void AddWellKnownType(Type type);
+
+        /// <summary>Puts the engine back in a usable state after a failed script.</summary>
+        void Reset();
     }
 
     public class ObservableObjectCreatedEventArgs : EventArgs

@@ -5,7 +5,6 @@ using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Commons.ObservableModel.ComponentModel;
 using GALDALOR.Commons.ObservableModel.Scripting;
 using GALDALOR.Commons.ObservableModel.Serialization;
-using GALDALOR.Commons.Scripting.AutoCompletion;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Task;
 using System;

@@ -11,7 +11,6 @@ using GALDALOR.BRIX.TaskExecution.TaskProcessing;
 using OBBEBEX.Sigma.ApplicationCore;
 using OBBEBEX.Sigma.ApplicationCore.Autofac;
 using GALDALOR.Belvara.Manager.Presentation.Core;
-using GALDALOR.Belvara.Manager.Presentation.Core.Interfaces;
 using OBBEBEX.One.Geometry;
 using GALDALOR.Belvara.Manager.Log;
 using DefaultSignal = GALDALOR.BRIX.TaskExecution.TaskProcessing.DefaultSignal;
@@ -20,7 +19,6 @@ using System.Windows;
 using static GALDALOR.Belvara.Manager.Model.Properties.Resources;
 using MethodBoundaryAspect.Fody.Attributes;
 using Ionic.Zip;
-using MethodTimeLogger = GALDALOR.Belvara.Manager.Log.MethodTimeLogger;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities
 {

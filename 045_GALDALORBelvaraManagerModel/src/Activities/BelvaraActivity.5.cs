@@ -1,6 +1,5 @@
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
 using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
-using GALDALOR.Commons.Scripting.AutoCompletion;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.ScriptConverter;
 using MethodBoundaryAspect.Fody.Attributes;
@@ -8,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using static EasyPhoto.PhotoManager;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities
 {

@@ -2,7 +2,6 @@ using GALDALOR.ApplicationVersionManager.Core;
 using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
-using GALDALOR.Commons.Scripting.AutoCompletion;
 using GALDALOR.Belvara.Commons.ExecutionModel;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;

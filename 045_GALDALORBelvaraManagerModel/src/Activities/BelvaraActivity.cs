@@ -6,7 +6,6 @@ using GALDALOR.BRIX.TaskExecution.ExecutionModel;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Common;
 using MethodBoundaryAspect.Fody.Attributes;
-using ApplicationService = GALDALOR.Belvara.Manager.Common.ApplicationService.ApplicationService;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities
 {

@@ -8,7 +8,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Input;
 
-using GALDALOR.BRIX.Rules;
 using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Commons.ObservableModel.Utilities;

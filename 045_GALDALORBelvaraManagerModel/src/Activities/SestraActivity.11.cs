@@ -12,7 +12,6 @@ using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.Properties;
 using GALDALOR.Belvara.Manager.Model.Utilities;
-using GALDALOR.Belvara.Manager.Presentation.Core.Interfaces;
 using GALDALOR.Belvara.Manager.ScriptConverter;
 using GALDALOR.Belvara.Manager.Task;
 

@@ -191,10 +191,6 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         {
             this.SetValue(TCLoadCasesProperty, value);
         }
-        [MethodImpl(MethodImplOptions.AggressiveInlining)] private int GetSuperElementNumber()
-        {
-            return this.GetValue(SuperElementNumberProperty);
-        }
         [MethodImpl(MethodImplOptions.AggressiveInlining)] private void SetSuperElementNumber(int value)
         {
             this.SetValue(SuperElementNumberProperty, value);

@@ -622,12 +622,6 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         }
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        private string GetDefaultCmdInputFileContent()
-        {
-            return SestraHelper.GetDefaultCmdInputFileContent(this);
-        }
-
-        [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private void SetUserDefinedCmdInputFile(string newCmdInputFile)
         {
             // Setting the analysis type before the file keeps the command input file from being

@@ -16,14 +16,10 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(7)]
         public bool EnableSteadyStateDetection
         {
-            get { return mEnableSteadyStateDetection; }
+            get { return GetEnableSteadyStateDetection(); }
             set
             {
-                // Only an actual change triggers a full descriptor refresh, so the property grid
-                // can re-query which properties to show after this switch flips. Writing the same
-                // value again skips that refresh.
-                if (SetPropertyValue(() => mEnableSteadyStateDetection, value))
-                    NotifyAllTypeDescriptor(() => this);
+                SetEnableSteadyStateDetection(value);
             }
         }
 
@@ -33,10 +29,10 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(8)]
         public double SteadyStateTolerance
         {
-            get { return mSteadyStateTolerance; }
+            get { return GetSteadyStateTolerance(); }
             set
             {
-                SetPropertyValue(() => mSteadyStateTolerance, value);
+                SetSteadyStateTolerance(value);
             }
         }
 
@@ -46,10 +42,10 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(9)]
         public int MaxCycles
         {
-            get { return mMaxCycles; }
+            get { return GetMaxCycles(); }
             set
             {
-                SetPropertyValue(() => mMaxCycles, value);
+                SetMaxCycles(value);
             }
         }
 
@@ -59,8 +55,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(10)]
         public int StoreCycles
         {
-            get { return mStoreCycles; }
-            set { SetPropertyValue(() => mStoreCycles, value); }
+            get { return GetStoreCycles(); }
+            set { SetStoreCycles(value); }
         }
 
         [Category("Dynamic")]
@@ -69,13 +65,10 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(11)]
         public bool StoreReactionForces
         {
-            get { return mStoreReactionForces; }
+            get { return GetStoreReactionForces(); }
             set
             {
-                // Only a real change refreshes the whole type descriptor, so the grid can rebuild
-                // its property list whenever reaction-force storage is switched.
-                if (SetPropertyValue(() => mStoreReactionForces, value))
-                    NotifyAllTypeDescriptor(() => this);
+                SetStoreReactionForces(value);
             }
         }
 
@@ -85,8 +78,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(12)]
         public string ReactionForcesCentre
         {
-            get { return mReactionForcesCentre; }
-            set { SetPropertyValue(() => mReactionForcesCentre, value); }
+            get { return GetReactionForcesCentre(); }
+            set { SetReactionForcesCentre(value); }
         }
 
         /// <summary>
@@ -97,7 +90,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         public double ReactionForcesCentreX
         {
             get { return mReactionForcesCentreX; }
-            set { SetPropertyValue(() => mReactionForcesCentreX, value); }            
+            set { mReactionForcesCentreX = value; }            
         }
     }
 }

@@ -5,7 +5,6 @@ using GALDALOR.Belvara.Manager.Model.Utilities;
 using GALDALOR.Belvara.Manager.ScriptConverter;
 using System.ComponentModel;
 using System.Security;
-using Activities = GALDALOR.Belvara.Manager.Common.TaskComponents.Activities;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities
 {

@@ -1,7 +1,6 @@
 using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using GALDALOR.Commons.ObservableModel;
-using GALDALOR.Commons.Scripting.AutoCompletion;
 using GALDALOR.Belvara.Commons.ExecutionModel;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Model.Utilities;

@@ -1,14 +1,16 @@
 using System.Runtime.CompilerServices;
-using GALDALOR.BRIX.Rules.ExpressionParsing.JavaScript;
+using GALDALOR.Belvara.Commons.ApplicationCore;
+using OBBEBEX.Sigma.Scripting;
+using OBBEBEX.Sigma.Scripting.JavaScript;
 using GALDALOR.Commons.ObservableModel.Scripting;
 
 namespace GALDALOR.Belvara.Manager.Model.Script
 {
-   public class BelvaraManagerJavaScriptEngine : JavaScriptEngine
+   public partial class BelvaraManagerJavaScriptEngine : ScriptingService
    {
-      public BelvaraManagerJavaScriptEngine()
+      public BelvaraManagerJavaScriptEngine() : base(null)
       {
-         StringUnquotionOption = JavaScriptExpression.StringUnquotingOptions.Yes;
+         StringUnquotingOption = JavaScriptExpression.StringUnquotingOptions.Explicit;
       }
 
       /// <summary>
@@ -18,10 +20,9 @@ namespace GALDALOR.Belvara.Manager.Model.Script
       public IContext Context => context;
 
       /// <summary>
-      /// Reset only switches callbacks back on; it does not call the base Reset, so any other
-      /// engine state is kept.
+      /// Reset only switches callbacks back on; any other engine state is kept.
       /// </summary>
-      public override void Reset()
+      public void Reset()
       {
          ((Context)context).CallbacksActivated = true;
       }

@@ -10,8 +10,8 @@ using GALDALOR.Commons.ObservableModel.Scripting;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.ScriptConverter;
 using Xceed.Wpf.Toolkit;
-using IJobManager = GALDALOR.Belvara.Manager.Common.IJobManager;
-using JobManager = GALDALOR.Belvara.Manager.Common.JobManager;
+using IJobManager = GALDALOR.Belvara.Manager.Model.IJobManager;
+using JobManager = GALDALOR.Belvara.Manager.Model.JobManager;
 using ServiceContainer = OBBEBEX.Sigma.ApplicationCore.ServiceContainer;
 
 namespace GALDALOR.Belvara.Manager.Model.Script

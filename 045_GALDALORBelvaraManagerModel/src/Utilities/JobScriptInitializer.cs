@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel.Scripting;
 using GALDALOR.Belvara.Manager.Model.Activities;
-using GALDALOR.Belvara.Manager.Model.Hydro;
 using GALDALOR.Belvara.Manager.Model.Script;
 using GALDALOR.Commons.ObservableModel.UndoRedo;
 using OBBEBEX.Sigma.ApplicationCore.Autofac;
 using GALDALOR.Belvara.Manager.Log;
-using GeometricContext = GALDALOR.Belvara.Manager.Model.Hydro.GeometricContext;
 
 namespace GALDALOR.Belvara.Manager.Model.Utilities
 {

@@ -91,6 +91,9 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
 
         public bool UseDispatcher { get; set; }
 
+        /// <summary>Which assemblies scripts may load (set by the Belvara Manager's bootstrapper).</summary>
+        public static Func<System.Reflection.AssemblyName, bool> AssemblyFilter { get; set; }
+
         public bool IsVariable => _tree is PrimaryExpression || (_tree is MemberExpression m && m.IsPrimary);
 
         public IList<string> Variables
