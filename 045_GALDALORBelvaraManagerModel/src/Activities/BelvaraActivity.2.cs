@@ -20,46 +20,6 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 	public abstract partial class BelvaraActivity : LeafActivity
     {
         /// <summary>
-        /// Generate statement for copying from source file to target file, and creating the target file directory if not exists.
-        /// </summary>
-        /// <param name="source">Source file to copy from.</param>
-        /// <param name="target">Target file to copy to.</param>
-        /// <param name="isCopyNewest">
-        /// A custom Fortran subroutine added to environment.f:
-        /// <code>
-        ///     This subroutine is used to move if newer function of moving only newer file to other opened files.
-        ///     This subroutine uses COMPUTE command which is available in SIM but not in DBV
-        /// </code>
-        /// </param>
-        /// <returns>Generated statement</returns>
-        protected static string GenerateCopyStatement(string source, string target, bool isCopyNewest = false)
-        {
-            // Both copy and move pass isCopyNewest straight through to the statement templates;
-            // this class adds no logic of its own.
-            return BelvaraStatementGenerationTemplates.MvfileHowTo(source, target, isCopyNewest);
-        }
-
-        /// <summary>
-        /// Generate statement for moving from source file to target file, and creating the target file directory if not exists.
-        /// </summary>
-        /// <param name="source">Source file to move from.</param>
-        /// <param name="target">Target file to move to.</param>
-        /// <param name="isCopyNewest">
-        /// Whether IS keyword is needed to use for CopyNewest custom command
-        /// Subroutine added in environment.f
-        /// <code>
-        ///    This subroutine is used to move if newer function of moving only
-        ///    newer file to other opened files.
-        ///    This subroutine uses COMPUTE command which is available in SIM but not in DBV
-        /// </code>
-        /// </param>
-        /// <returns>Generated statement</returns>
-        protected static string GenerateMoveStatement(string source, string target, bool isCopyNewest = false)
-        {
-            return BelvaraStatementGenerationTemplates.MvfileMove(source, target, isCopyNewest);
-        }
-
-        /// <summary>
         /// Copy default inp file to <c>IBelvaraApplicationService#Workspace</c> if not exists.
         /// </summary>
         protected void CopyDefaultInpFileToWorkspace()

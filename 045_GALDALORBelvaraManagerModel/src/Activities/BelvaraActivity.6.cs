@@ -162,31 +162,6 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         }
 
         /// <summary>
-        /// Generates the misc pre execute script.
-        /// </summary>
-        /// <returns>The misc pre execute script.</returns>
-        protected virtual string GenerateMiscPreExecuteScript()
-        {
-            var sb = new StringBuilder();
-
-            // Invalid operational properties give an empty script instead of a PreExecution call.
-            if (!this.IsOperationsPropertiesValid())
-                return sb.ToString();
-
-            // The default command input file is generated before its runtime path is read below,
-            // so that read sees the newly created file.
-            this.GenerateDefaultCmdInputFile();
-
-            var runtimeCmdInputFile = this.GetRuntimeCmdInputFile();
-            var sier = ExecutionEnvironment.BELVARARuntimeEnvironment.Environment;
-            sb.AppendLine(
-                string.Format(
-                @"BrixExecutionEngineMethods.PreExecution(""{0}"", ""{1}"");",
-                    sier, runtimeCmdInputFile));
-            return sb.ToString();
-        }
-
-        /// <summary>
         /// Generates the misc post execute script.
         /// </summary>
         /// <returns>The misc post execute script.</returns>
@@ -232,18 +207,6 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         }
 
         /// <summary>
-        /// This method is invoked by autofac when InputMode had been changed.
-        /// </summary>
-        /// <param name="oldValue">The old value of InputMode.</param>
-        /// <param name="newValue">The new value of InputMode.</param>
-        protected virtual void InputModeChanged(InputMode oldValue, 
-            InputMode newValue)
-        {
-            //set property's  status to default value
-            SetPropertyStatus();
-        }
-
-        /// <summary>
         /// Determines whether this instance is run as background.
         /// </summary>
         protected internal virtual bool IsRunAsBackground()
@@ -275,37 +238,6 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
             if (!this.IsOperationsPropertiesValid())
                 return;
             RelayOnBelvaraRuntimeOperationalPropertiesChanged();
-        }
-
-        /// <summary>
-        /// Called when <see cref="ActivityModel.Name"/> changed.
-        /// </summary>
-        /// <param name="oldName">The old name.</param>
-        /// <param name="newName">The new name.</param>
-        protected override void OnNameChanged(string oldName, string newName)
-        {
-            // Name changes during loading are ignored, so restoring a saved activity does not
-            // relay runtime property changes.
-            if (IsLoading)
-                return;
-            if (!this.IsOperationsPropertiesValid())
-                return;
-            RelayOnBelvaraRuntimeOperationalPropertiesChanged();
-        }
-
-        protected override void OnWorkspaceChanged(string oldWorkspace,
-            string newWorkspace)
-        {
-            // The base handler runs first so the workspace change is applied before the command
-            // input file is checked.
-            base.OnWorkspaceChanged(oldWorkspace, newWorkspace);
-            var progressMeter = Analysis?.ProgressMeter;
-            // Progress is reset when no command input file exists, so stale progress is not shown
-            // for the new workspace.
-            if (!File.Exists(CmdInputFile))
-            {
-                progressMeter?.ResetProgress();
-            }
         }
 
         /// <summary>

@@ -157,11 +157,6 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
     {
     }
 
-    private static void CmdInputFilePropertyChanged(BelvaraActivity activity,
-      ObservablePropertyChangedEventArgs e)
-    {
-    }
-
     /// <summary>
     /// A version change rebuilds the command line. Overrides must keep this call, or call base, or
     /// CommandLine will lag the selected version.
@@ -171,20 +166,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
       BuildCommandLine();
     }
 
-    private void BuildCurrentVersionDescription()
-    {
-    }
-
-    private Version GetDefaultVersion()
-    {
-      return null;
-    }
-
     private void InitializeProgramVersion()
-    {
-    }
-
-    private static void InputModePropertyChanged(ObservableObject sender, ObservablePropertyChangedEventArgs e)
     {
     }
 
@@ -197,14 +179,5 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
     {
     }
 
-    private static ILogger GetLogger()
-    {
-      return null;
-    }
-
-    private static void DatabaseStatusPropertyChanged(ObservableObject sender,
-      ObservablePropertyChangedEventArgs e)
-    {
-    }
   }
 }

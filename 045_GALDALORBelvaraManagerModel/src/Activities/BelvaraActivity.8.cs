@@ -17,7 +17,6 @@ using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Model.Utilities;
 using GALDALOR.Belvara.Manager.Task;
 using Application = GALDALOR.ApplicationVersionManager.Core.Application;
-using FileInfoEventArgs = GALDALOR.Belvara.Manager.Common.FileInfoEventArgs;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities
 {
@@ -84,7 +83,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// <summary>
         /// Gets the execution log files.
         /// </summary>
-        private IEnumerable<String> GetExecutionLogFiles()
+        protected virtual IEnumerable<String> GetExecutionLogFiles()
         {
             string[] executionLogPatterns = { "*.LIS", "*.LOG", "*.MLG", "*.MSG" };
             return FileManagerHelper.EnumerateNewFiles(Workspace, executionLogPatterns, SearchOption.TopDirectoryOnly,
@@ -113,13 +112,13 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
             return String.Join(Environment.NewLine, copyOutputFiles, miscScript);
         }
 
-        private IEnumerable<string> GetCopyInputFilesStatements()
+        protected virtual IEnumerable<string> GetCopyInputFilesStatements()
         {
             return InputFilePatterns.Select(x
                 => GenerateCopyStatement(GenerateRepositoryFileName(x), CurrentWorkspaceIdentifier));
         }
 
-        private IEnumerable<string> GetCopyOutputFilesStatements()
+        protected virtual IEnumerable<string> GetCopyOutputFilesStatements()
         {
             return OutputFilePatterns.Select(x
                 => GenerateCopyStatement(GenerateWorkspaceFileName(x), JobRepositoryIdentifier, true));
@@ -136,7 +135,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
                        StringComparison.OrdinalIgnoreCase);
         }
 
-        private string GenerateWorkspaceFileName(string name)
+        protected string GenerateWorkspaceFileName(string name)
         {
             // Returns script source, not a path: the workspace is read at script run time and
             // concatenated with the quoted name.
@@ -160,14 +159,14 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
             return IOHelper.AppendBackslash(Path.GetDirectoryName(CmdInputFile));
         }
 
-        private static string GenerateRepositoryFileName(string name)
+        protected static string GenerateRepositoryFileName(string name)
         {
             // Repository files are addressed relative to the script's working directory under
             // "_repository".
             return $"@\"_repository\\{name}\"";
         }
 
-        private static string GenerateCopyStatement(string source, string target, bool isCopyNewest = false)
+        protected static string GenerateCopyStatement(string source, string target, bool isCopyNewest = false)
         {
             // With isCopyNewest, the start time is passed so that only files written by this run
             // are copied.
@@ -175,7 +174,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
                 $"Copy({source}, {target}{(isCopyNewest ? ", CurrentActivity.StartExecutionTime" : String.Empty)});";
         }
 
-        private static string GenerateMoveStatement(string source, string target, bool isCopyNewest = false)
+        protected static string GenerateMoveStatement(string source, string target, bool isCopyNewest = false)
         {
             return
                 $"Move({source}, {target}{(isCopyNewest ? ", CurrentActivity.StartExecutionTime" : String.Empty)});";
@@ -184,7 +183,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// <summary>
         /// Throws rather than returns, so the caller stops before any file is copied.
         /// </summary>
-        private void CheckCmdInputFile()
+        protected void CheckCmdInputFile()
         {
             if (string.IsNullOrWhiteSpace(CmdInputFile))
                 throw new InvalidOperationException($"Please specify the CmdInputFile of {Name}.");

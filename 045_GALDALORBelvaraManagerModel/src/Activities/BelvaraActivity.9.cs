@@ -19,11 +19,6 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         #region Helper Methods
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        private void CheckCmdInputFile()
-        {
-        }
-
-        [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private void CheckCmdInputFileCore()
         {
             CheckCmdInputFile();
@@ -61,7 +56,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         }
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        protected virtual String GetDefaultCmdInputFileContent()
+        public virtual String GetDefaultCmdInputFileContent()
         {
             return String.Empty;
         }
@@ -90,7 +85,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         }
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        private void InputModeChanged(InputMode oldValue, InputMode newValue)
+        protected virtual void InputModeChanged(InputMode oldValue, InputMode newValue)
         {
             /* By design, no default implementation. */
         }

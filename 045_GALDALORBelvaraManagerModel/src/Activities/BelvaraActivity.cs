@@ -50,12 +50,6 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         }
 
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
-        protected virtual IEnumerable<string> GetExecutionLogFiles()
-        {
-            return ApplicationLogFilePattern.ToList();
-        }
-
-        [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
         protected string GenerateFileCopyPreExecuteScript()
         {
             return GenerateScript(GetCopyInputFilesStatements());
@@ -90,58 +84,11 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 		}
 
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
-        protected virtual IEnumerable<string> GetCopyInputFilesStatements()
-        {
-            // The workspace directory is created while the pre-execute script is being built,
-            // before any generated statement refers to it.
-            base.CreateWorkspaceDirectory();
-
-            var statements = new List<string>();
-
-            statements.AddRange(CommonAspect.Value.ToList());
-            statements.AddRange(AddCurrentActivityToList(StatementForStartProcessStatus()));
-            statements.AddRange(GetAutoImportInputList());
-            statements.AddRange(GetAutoExportPrepareInputList());
-
-            // Running from the working directory and creating the output directories happen before
-            // input files are copied.
-            statements.AddRange(AddCurrentActivityToList(StatementForExecutionFromWorkingDirectory(false)));
-            statements.AddRange(AddCurrentActivityToList(StatementForCreateDirectory(OutputFilePatterns, true)));
-            statements.AddRange(GetFileCopyStatements(InputFilePatterns));
-
-            statements.AddRange(StatementForEventHandlers());
-            return statements;
-        }
-
-        [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
-        protected virtual IEnumerable<string> GetCopyOutputFilesStatements()
-	    {
-	        var statements = new List<string>();
-
-            // With the Search or Direct copy rule, no copy-back statements are generated, so the
-            // post-execute copy script is empty.
-            if (!this.UseRemoteCmdInputFile())
-            {
-                statements.AddRange(AddCurrentActivityToList(StatementForExecutionFromWorkingDirectory(true)));
-                statements.AddRange(AddCurrentActivityToList(StatementForCreateDirectory(OutputFilePatterns)));
-                statements.AddRange(GetFileCopyStatements(OutputFilePatterns));
-            }
-			
-			return statements;
-        }
-
-        [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
 	    protected bool UseRemoteCmdInputFile()
 	    {
 	        // The Search and Direct copy rules are the only ones counted as remote.
 	        return CopyRule == CopyFoldersRule.Search || CopyRule == CopyFoldersRule.Direct;
 	    }
-
-        [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
-	    protected string GenerateWorkspaceFileName(string name)
-        {
-            return Path.Combine(Workspace.BelvaraFilePath, name);
-        }
 
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
 	    protected string GenerateWorkingDirectoryFileName(string name)
@@ -160,14 +107,6 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
                 return $@"%'{filePath}'%";
 	        }
             return filePath;
-	    }
-
-        [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
-	    protected static string GenerateRepositoryFileName(string name)
-        {
-            // This builds a repository reference in script syntax, for example "a.lis" becomes
-            // %repo('a.lis')%.
-            return $@"%repo('{name}')%";
 	    }
 
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
