@@ -100,10 +100,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(9)]
         public string CmdInputFile
         {
-            // Stored on CmdFileInput rather than in this class, so the command line transform and
-            // the file filter read the same value.
-            get { return CmdFileInput.CmdInputFile; }
-            set { CmdFileInput.CmdInputFile = value; }
+            get { return GetValue(CmdInputFileProperty); }
+            set { SetValue(CmdInputFileProperty, value); }
         }
         
         /// <summary>
@@ -125,14 +123,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(36)]
         public string AdditionalArguments
         {
-            get { return _additionalArguments; }
-            set
-            {
-                _additionalArguments = value;
-                // Setting the extra arguments always rebuilds CommandLine through the command-file
-                // input, so CommandLine is derived and only changes here or through a subclass.
-                CommandLine = CmdFileInput.TransformCommandLine(_additionalArguments);
-            }
+            get { return GetValue(AdditionalArgumentsProperty); }
+            set { SetValue(AdditionalArgumentsProperty, value); }
         }
 		
         /// <summary>
@@ -144,14 +136,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(37)]
         public string CommandLine
         {
-            get { return _commandLine; }
-            protected set
-            {
-                _commandLine = value;
-                // The property name string must match the property exactly, or bound views in the
-                // property grid will not refresh.
-                NotifyPropertyChanged("CommandLine");
-            }
+            get { return GetValue(CommandLineProperty); }
+            protected set { SetValue(CommandLineProperty, value); }
         }
 
         /// <summary>
@@ -160,13 +146,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Browsable(false)]
         public string CurrentVersionDescription
         {
-            get { return _currentVersionDescription; }
-            set
-            {
-                _currentVersionDescription = value;
-                // Raised on every set, even when the new value equals the old one.
-                NotifyPropertyChanged("CurrentVersionDescription");
-            }
+            get { return GetValue(CurrentVersionDescriptionProperty); }
+            set { SetValue(CurrentVersionDescriptionProperty, value); }
         }
 
 
