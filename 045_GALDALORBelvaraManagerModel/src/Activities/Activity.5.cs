@@ -21,51 +21,51 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return ComputeHashCode();
+		    return Internal_GetHashCode();
 		}
 
 		public virtual bool CopyAttachmentTo(string oldAttachmentPath, string newAttachmentPath)
 		{
-			return CopyAttachmentToCore(oldAttachmentPath, newAttachmentPath);
+		    return Internal_UpdateAttachedFileNameIfNeeded(oldAttachmentPath, newAttachmentPath);
 		}
 
 		protected void AddMessage(string message)
 		{
-			AddMessageCore(message);
+		    Internal_WriteInternalErrorMessage(message);
 		}
 
 		protected string GetRepository()
 		{
-			return GetRepositoryCore();
+		    return Internal_GetRepository();
 		}
 
 		protected static string GetRepositoryRelativeToWorkspace(Activity activity)
 		{
-			return GetRepositoryRelativeToWorkspaceCore(activity);
+		    return Internal_GetRelativeRepoistory(activity);
 		}
 
 		public bool HasWorkspaceWithinDirectory(string directory)
 		{
-			return HasWorkspaceWithinDirectoryCore(directory);
+		    return Internal_BelongToJobWorkspace(directory);
 		}
 
 		protected static bool IsParentInitializing(Activity activity)
 		{
-			return IsParentInitializingCore(activity);
+		    return Internal_IsInJobInitialization(activity);
 		}
 
 		protected static void ValidateFileExtension(string value, IEnumerable<string> extensions, ValidationArgs args)
 		{
-			ValidateFileExtensionCore(value, extensions, args);
+		    Internal_ValidateExtensions(value, extensions, args);
 		}
 
 		protected static string CoerceRelativePathToJobWorkspace(Activity owner, string baseValue, bool keepEmptyValue = true)
 		{
-			return CoerceRelativePathToJobWorkspaceCore(owner, baseValue, keepEmptyValue);
+		    return Internal_CoerceRelativePathToJobWorkspace(owner, baseValue, keepEmptyValue);
 		}
 
 		[Browsable(false)]
-		public long ExecutionTimeout { get; set; }
+		public long ExecutionTimeout { get { return Internal_GetExecutionTimeout(); } set { Internal_SetExecutionTimeout(value); } }
 
 		/// <summary>
 		/// Checks if it's possible for the activity to run under the criterias set up if false.
@@ -75,24 +75,13 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 		/// </summary>
 		public bool CanRun()
 		{
-			// Runnable only when ready and either held directly by a scriptable activity list, or
-			// held by a TaskChain whose IntentParent is already Running. Any other parent,
-			// including null, makes this false.
-			return Status == Status.ReadyToRun 
-				&& (Parent is IScriptableList<Activity> || (Parent is TaskChain && ((TaskChain)Parent).IntentParent.Status == Status.Running));
+		    return Internal_CanExecute();
 		}
 
 
 		public bool IsRunningOrHold()
 		{
-            // Ignored counts here alongside the hold and running states, so an ignored activity is
-            // reported the same as one in progress or waiting.
-            return Status == Status.HoldDueToDependantActivity
-                || Status == Status.HoldDueToDependantFailure
-                || Status == Status.HoldDueToDependantWarnings
-                || Status == Status.Ignored
-                || Status == Status.Running
-                || Status == Status.RunningWithErrors;
+		    return Internal_Running();
 		}
 		
 		/// <summary>
@@ -100,9 +89,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 		/// </summary>
 		public Task Run()
 		{
-			// Execute is passed as a delegate, so WrapExecute decides when it is invoked and sets
-			// the status around it.
-			return this.WrapExecute(Execute);
+		    return Internal_CreatePendingTask();
 		}
 		
 		/// <summary>
@@ -110,9 +97,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 		/// </summary>
 		public Task Execute()
 		{
-			// The base returns null rather than a Task, so WrapExecute receives a null task when
-			// nothing else supplies one.
-			return null;
+		    return Internal_RunWithoutPrePostAction();
 		}
 	}
 

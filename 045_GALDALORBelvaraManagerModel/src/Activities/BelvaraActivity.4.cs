@@ -39,31 +39,15 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(33)]
         public Version ProgramVersion
         {
-            get => _programVersion;
-            set
-            {
-                // An equal value returns early, so the dependency is not registered again and no
-                // change notification is raised.
-                if (_programVersion == value)
-                    return;
-                _programVersion = value;
-                AssemblyVersionResolver versionResolver;
-                // A newly chosen version always turns off the default command input file.
-                _useDefaultCmdInputFile = false;
-                versionResolver = GlobalServiceProvider.Container.Resolve<AssemblyVersionResolver>();
-                // Registers the program and version as a dependency, so the resolver uses this
-                // version for this executable.
-                versionResolver.AddDependency(Path, Exe, _programVersion);
-                // An empty property name notifies that all properties changed, because the version
-                // can affect other displayed values.
-                OnPropertyChanged(string.Empty);
-            }
+            get { return GetValue(ProgramVersionProperty); }
+            set { SetValue(ProgramVersionProperty, value); }
         }
 
         [Browsable(false)]
         public string RecentCmdInputFileTag
         {
-            get => _recentInputFileTag;
+            // No tag of its own: the file picker then starts in its default folder.
+            get => null;
         }
 
         [Browsable(false)]
@@ -82,42 +66,25 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(10)]
         public bool UseLocalCmdInputFile
         {
-            get { return _useLocalCmdInputFile; }
-
-            set
-            {
-                // Unchanged values return early to avoid needless change notifications.
-                if (_useLocalCmdInputFile == value)
-                    return;
-                _useLocalCmdInputFile = value;
-                OnPropertyChanged();
-            }
+            get { return GetValue(UseLocalCmdInputFileProperty); }
+            set { SetValue(UseLocalCmdInputFileProperty, value); }
         }
 
         /// <summary>
         /// Available versions
         /// </summary>
         [Browsable(false)]
-        public IList<Version> Versions => null;
+        public IList<Version> Versions => RequestVersionsImpl();
 
         #endregion
 
         /// <summary>
-        /// Sets ProgramVersion to the version pinned in the version manager repository for this
-        /// executable, if one can be read.
+        /// Pins a default or latest ProgramVersion to the concrete version of the application it
+        /// currently stands for, if that application is found.
         /// </summary>
         public void PinDefaultLatestVersionInAvm()
         {
-            var manager = AvmRepositoryFactory.GetOrCreateRepository(
-                GlobalServiceProvider.Container.Resolve<IApplicationSettingManager>(),
-                CurrentApplication);
-            // If the pinned version cannot be parsed, the result stays null and the current
-            // version is kept.
-            ReProgramVersion.TryParse(manager.GetPinnedVersion(RepositoryReport.ModuleNameBelvara, Exe),
-                RepositoryReport.ModuleNameBelvara, Exe, out var resProgramVersion);
-
-            if (resProgramVersion != null)
-                ProgramVersion = resProgramVersion;
+            AlignProgramVersion();
         }
 
         #region Protected Properties
@@ -126,8 +93,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// The current application
         /// </summary>
         [Browsable(false)]
-        protected GALDALOR.ApplicationVersionManager.Core.Application CurrentApplication =>
-            GlobalServiceProvider.Container.Resolve<IApplicationService>().CurrentApplication;
+        protected GALDALOR.ApplicationVersionManager.Core.Application CurrentApplication => FindCurrentApp();
 
         /// <summary>
         /// Expected return code for this activity
@@ -147,24 +113,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 
         public void BuildCommandLine()
         {
-            // When no version is pinned, the latest version is used so script commands are
-            // resolved against some concrete version.
-            ScriptService.SuppressAssemblyVersion(ProgramVersion ?? GetLatestVersion());
-            // Results from the previous build are cleared first, so repeated builds do not
-            // accumulate commands.
-            Cmd.GetAllCommandResult.Clear();
-            // The layers are applied in a fixed order: ambient, variable, job, group, then
-            // explicit command line. Changing the order changes which setting ends up in the
-            // arguments.
-            ChangeProgramArgsAmbient(Scope.Collection);
-            ChangeProgramArgsVariable(Scope.Collection);
-            ChangeProgramArgsJob(Scope.Collection);
-            ChangeProgramArgsGroup(Scope.Collection);
-            ChangeProgramArgsCommandLine(Scope.Collection);
-            // Must run after all five Change calls, since they fill the command line that
-            // GetEffectiveCommandLineArgs reads back.
-            ProgramArguments = GetEffectiveCommandLineArgs();
-            ScriptService.ResolveScriptCommand(ProgramArguments);
+            BuildCommandLineImpl();
         }
 
         /// <summary>
@@ -173,16 +122,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// <returns>current command line string.</returns>
         protected string GetEffectiveCommandLineArgs(bool usePredefined = false)
         {
-            // The first non-empty value is cached. Later calls reuse it even if Cmd.CmdLine has
-            // changed, until the field is emptied again.
-            _recentCmdLineArgs = _recentCmdLineArgs == null || _recentCmdLineArgs.Length == 0
-                ? Cmd?.CmdLine
-                : _recentCmdLineArgs;
-
-            // With usePredefined, a single null entry is passed instead of the cached arguments.
-            var args = new[] { usePredefined ? null : _recentCmdLineArgs };
-
-            return Utility.GenerateCommandLineArgs(args);
+            return GetCurrentVersionDescription(usePredefined);
         }
 
         #region HashSet<string> AllowedDropFileExtensions
@@ -191,7 +131,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// Array of allowed file extensions for dropping files.
         /// Be sure to explicitly add extensions in derived classes otherwise dropping files won't work.
         /// </summary>
-        public override HashSet<string> AllowedDropFileExtensions => _allowedDropFileExtensions;
+        public override HashSet<string> AllowedDropFileExtensions => GetValidDropExtensions();
 
         #endregion
     }

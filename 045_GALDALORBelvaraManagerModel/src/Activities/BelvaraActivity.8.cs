@@ -459,7 +459,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 
         private HashSet<String> GetValidDropExtensions()
         {
-            return ActivityHelper.GetAllowedDropFileExtensions(AllowedDropFileExtensions, CmdInputFileFilter);
+            return ActivityHelper.GetAllowedDropFileExtensions(base.AllowedDropFileExtensions, CmdInputFileFilter);
         }
 
         private IEnumerable<Tuple<string, Action, Func<bool>>> GetDropFileCommandDataImpl(string targetFile)

@@ -26,35 +26,5 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
             }
         }
 
-        /// <summary>Copies an attachment file and puts the copy in the attachment list in its place.</summary>
-        public virtual bool CopyAttachmentTo(string oldAttachmentPath, string newAttachmentPath)
-        {
-            try
-            {
-                File.Copy(oldAttachmentPath, newAttachmentPath, true);
-            }
-            catch (IOException)
-            {
-                return false;
-            }
-            catch (UnauthorizedAccessException)
-            {
-                return false;
-            }
-
-            var index = Attachments.IndexOf(oldAttachmentPath);
-            if (index >= 0)
-            {
-                Attachments[index] = newAttachmentPath;
-            }
-            return true;
-        }
-
-        /// <summary>A path relative to the job's workspace made rooted there.</summary>
-        protected static string CoerceRelativePathToJobWorkspace(Activity owner, string baseValue, bool keepEmptyValue = true)
-        {
-            var job = owner.FindJob();
-            return RelativePathHelper.CoerceRelativePathToRootedPath(job?.Workspace, baseValue, keepEmptyValue);
-        }
     }
 }
