@@ -15,7 +15,16 @@ namespace GALDALOR.Belvara.Manager.Common
         /// </summary>
         KeepNewOnlyForAll,
         KeepOldForAll,
-        KeepBothForAll
+        KeepBothForAll,
+
+        /// <summary>
+        /// The answers the Manager model's file copies read (Activity attachments, CopyMoveFileOperation).
+        /// </summary>
+        ReadyToOverwriteFile,
+        OverwriteNotConfirmed,
+        Overwrite,
+        OverwriteAll,
+        Skip
     }
 
     public interface IOverwriteFileDialogService

@@ -6,7 +6,9 @@ namespace GALDALOR.Belvara.Manager.Common
     public enum MessageBoxButtons
     {
         Ok,
+        OK = Ok,
         OkCancel,
+        OKCancel = OkCancel,
         AbortRetryIgnore,
         YesNoCancel,
         YesNo,

@@ -93,7 +93,7 @@ namespace GALDALOR.Belvara.Manager.Model
                 var errorMessage = commandLineParser.FormatErrorMessage(null);
                 if (!string.IsNullOrWhiteSpace(errorMessage))
                 {
-                    _messageBoxService.Show("Invalid command line parameters: \r\n\r\n" + errorMessage, ApplicationName, messageBoxIcon: MessageBoxIcon.Warning);
+                    _messageBoxService.Show("Invalid command line parameters: \r\n\r\n" + errorMessage, ApplicationName, icon: MessageBoxIcon.Warning);
                 }
             }
 
@@ -162,7 +162,7 @@ namespace GALDALOR.Belvara.Manager.Model
                 {
                     //If opening a job in command line with -new, using msg box with Yes or No to confirm if overwrite existing job
                     if (_messageBoxService.Show(string.Format(OverwriteExistingJobMessage, workflowFile), ApplicationName,
-                            buttons: MessageBoxButtons.YesNo, messageBoxIcon: MessageBoxIcon.Question) == DialogResult.Yes)
+                            buttons: MessageBoxButtons.YesNo, icon: MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         job = OverwriteExistingJob(workspace, workflowFile);
                     }
@@ -205,7 +205,7 @@ namespace GALDALOR.Belvara.Manager.Model
                 if (!_applicationService.IsExiting)
                 {
                     _messageBoxService.Show(string.Format("Run command line arguments failed.\r\nDetails: \r\n{0}", ex.Message),
-                        ApplicationName, messageBoxIcon: MessageBoxIcon.Error);
+                        ApplicationName, icon: MessageBoxIcon.Error);
                 }
 
                 exception = true;

@@ -10,6 +10,7 @@ namespace GALDALOR.Belvara.Manager.Model
     using GALDALOR.Commons.ObservableModel.Scripting;
     using GALDALOR.Commons.ObservableModel.Serialization;
     using GALDALOR.Commons.ObservableModel.UndoRedo;
+    using OBBEBEX.Sigma.Scripting.JavaScript;
     using GALDALOR.Commons.Scripting.AutoCompletion;
     using GALDALOR.Belvara.Manager.Common;
     using GALDALOR.Belvara.Manager.Log;

@@ -1,3 +1,4 @@
+using GALDALOR.Commons.Scripting.AutoCompletion;
 using System;
 using System.Collections.Generic;
 using System.IO;

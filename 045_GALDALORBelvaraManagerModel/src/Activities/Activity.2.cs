@@ -20,11 +20,11 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
     public abstract partial class Activity : RelationalObject, IScriptableObject, ISupportInitialize, ISupportsCustomDeserialization, ISupportsCustomScriptSerialization
     {
         /// <summary>
-        /// Get-only, so the value can be assigned only during construction of this class.
+        /// The activity's unique id (RelationalObject.UniqueID, renewed by RenewUid).
         /// Browsable(false) keeps it out of the property grid.
         /// </summary>
         [Browsable(false)]
-        public Guid Uid { get; }
+        public Guid Uid => UniqueID;
 
         /// <summary>
         /// A short description displayed when hovering over the activity.

@@ -603,7 +603,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
             // Only the activity that started the run logs its Run command; nested activities in
             // the same dictionary keep the default.
             executionData[Uid].IsLoggingCommands = true;
-            return RunInternal(hasPrePostAction: true,
+            return RunInternal(hasPrepostAction: true,
                 executionData: executionData,
                 description: null);
         }
@@ -613,7 +613,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         {
             var executionData = GetAllActivityProperties(x => x.Uid).ToDictionary(x => x, x => new ActivityExecutionData(x));
             executionData[Uid].IsLoggingCommands = true;
-            return RunInternal(hasPrePostAction: false,
+            return RunInternal(hasPrepostAction: false,
                 executionData: executionData,
                 description: null);
         }
@@ -631,7 +631,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
             // state.
             SaveJobBeforeExecution();
             // exceute belvara task
-            Task task = CreatePendingTask(hasPrepostAction: hasPrepostAction,
+            Task task = CreatePendingTask(hasPrePostAction: hasPrepostAction,
                 executionData: executionData,
                 description: description);
             GetService<ITaskExecutionService>().ExecuteTask(task);

@@ -43,7 +43,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         protected override Guid ServiceLifetimeID
         {
             [LogAllMethodsAspect]
-            get { return ID; }
+            get { return UniqueID; }
         }
 
         [Description("Name")]

@@ -32,14 +32,14 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         {
             // True only when input is non-interactive and no command input file is used; either
             // condition failing makes it false.
-            get { return InputMode == InputMode.NotInteractive && !IsCmdInputFileEnabled; }
+            get { return InputMode == InputMode.Background && !IsCmdInputFileEnabled; }
             // Setting true forces both conditions; setting false only re-enables the command input
             // file and leaves InputMode unchanged, so reading back may not mirror the value set.
             set
             {
                 if (value)
                 {
-                    InputMode = InputMode.NotInteractive;
+                    InputMode = InputMode.Background;
                     IsCmdInputFileEnabled = false;
                 }
                 else

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Text;
+using GALDALOR.BRIX.Explorer;
 using System.Windows.Input;
 
 using OBBEBEX.Sigma.ApplicationCore;

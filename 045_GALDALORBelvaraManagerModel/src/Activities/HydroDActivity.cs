@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
+using GALDALOR.BRIX.Explorer;
 using System.Windows.Input;
 
 using GALDALOR.Belvara.Manager.Common;

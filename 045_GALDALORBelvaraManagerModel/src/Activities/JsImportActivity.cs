@@ -8,6 +8,7 @@ using GALDALOR.Belvara.Commons.ExecutionModel;
 using GALDALOR.BRIX.TaskExecution.ExecutionModel;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Model.Script;
+using GALDALOR.BRIX.Explorer;
 using System.Windows.Input;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Belvara.Manager.Log;

@@ -230,10 +230,10 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         {
             var hasCmdInputFile = !string.IsNullOrWhiteSpace(CmdInputFile);
             IsInputModeEnabled = false;
-            // Input mode follows CmdInputFile: any non-blank path selects CmdFile, and a null or
-            // blank one selects GUI. The user cannot switch it because IsInputModeEnabled is
+            // Input mode follows CmdInputFile: any non-blank path selects Background, and a null or
+            // blank one selects Interactive. The user cannot switch it because IsInputModeEnabled is
             // always false here.
-            InputMode = hasCmdInputFile ? InputMode.CmdFile : InputMode.GUI;
+            InputMode = hasCmdInputFile ? InputMode.Background : InputMode.Interactive;
         }
 
         /// <summary>

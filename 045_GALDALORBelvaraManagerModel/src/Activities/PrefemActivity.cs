@@ -302,7 +302,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
             base.OnNameChanged(oldName, newName);
 
             // update for runtime model
-            if (DatabaseStatus == DatabaseStatus.NEW)
+            if (DatabaseStatus == DatabaseStatus.New)
             {
                 using (this.SuspendUndo())
                 {

@@ -31,9 +31,8 @@ namespace GALDALOR.Belvara.Manager.Model.Script
             {
                 foreach (var name in GetAllVariables().ToList())
                 {
-                    if (GetValue(name) is ObservableObject instance &&
-                        !(before.TryGetValue(name, out var old) && ReferenceEquals(old, instance)) &&
-                        !before.Values.Any(v => ReferenceEquals(v, instance)))
+                    var instance = GetValue(name) as ObservableObject;
+                    if (instance != null && !before.Values.Any(v => ReferenceEquals(v, instance)))
                     {
                         handler(this, new ObservableObjectCreatedEventArgs(instance, name));
                     }

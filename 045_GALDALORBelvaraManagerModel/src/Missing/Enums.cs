@@ -56,12 +56,6 @@ namespace GALDALOR.Belvara.Manager.Model
         Hidden
     }
 
-    public enum GraphicDriver
-    {
-        Hardware,
-        Software
-    }
-
     public enum DefaultFileType
     {
         SIN,
@@ -120,6 +114,7 @@ namespace GALDALOR.Belvara.Manager.Model
 
     public enum Keyword
     {
+        @this,
         ActivityName,
         CurrentActivity
     }
@@ -224,5 +219,14 @@ namespace GALDALOR.Belvara.Manager.Model
         XJint,
         Xbin,
         Xtract
+    }
+}
+
+namespace GALDALOR.Belvara.Manager.Model.Activities
+{
+    public enum GraphicDriver
+    {
+        Hardware,
+        Software
     }
 }

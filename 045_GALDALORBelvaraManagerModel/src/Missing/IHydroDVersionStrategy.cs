@@ -16,5 +16,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities.Strategy
         Temperature DefaultTemperatureUnit { get; }
         string GenerateCommandFileContent(HydroDActivity activity);
         string GetCommandLineArgs(bool usePredefined, HydroDActivity hydroDActivity);
+        string[] LengthUnits { get; }
+        Tuple<string, string, string> ParseCommandFile(string cmdInputFile);
     }
 }

@@ -29,6 +29,17 @@ namespace GALDALOR.Belvara.Manager.Model
 {
     public interface IImportExportService
     {
-
+        void ExportJs(string fileName, Job job);
+        void ExportXml(string fileName, Job job);
+        void ExportZip(string zipFileName, Job job, IsCancelledCallback isCancelled);
+        void ExportZip(string zipFileName, Job job, IEnumerable<FilePathTuple> filesToZip, IsCancelledCallback isCanceled);
+        void ImportJnl(string fileName, Job targetJob);
+        void ImportJnl(string content, Job job, string fileName);
+        bool ImportBelvaraExplorerJob(Dictionary<string, string> content, Job job, string fileName, bool keepWorkspaceReferences);
+        void ImportBelvaraExplorerJob(string fileName, Job job, bool useDefaultFileHandling, bool keepWorkspaceReferences);
+        void ImportJs(string fileName, Job job);
+        void ImportXml(string fileName, Job job);
+        void ImportZip(string fileName, Job job);
+        Job UnzipJob(string fileName, Job job);
     }
 }

@@ -14,6 +14,7 @@ namespace GALDALOR.Belvara.Manager.Model
 {
     public interface IRecentJobsProvider
     {
+        RecentJobItem GetRecentJob(Guid id);
         IEnumerable<RecentJobItem> FindRecentJobs();
         void ToggleRecentJobPinStatus(Guid id);
         void RemoveRecentJob(Guid id);

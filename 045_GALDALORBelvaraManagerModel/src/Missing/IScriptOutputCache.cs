@@ -11,6 +11,7 @@ namespace GALDALOR.Belvara.Manager.Model
 {
     public interface IScriptOutputCache
     {
+        void AppendScriptOutput(Guid id, string script);
         void RemoveScriptOutput(Guid id, string script);
         void CloseScriptOutput(Guid id);
         string GetScriptOutput(Guid id);

@@ -4,7 +4,6 @@ using GALDALOR.BRIX.TaskExecution;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.Activities;
-using GALDALOR.Belvara.Manager.Presentation.Core;
 using System.Collections.Generic;
 using System.Linq;
 using System;
@@ -15,5 +14,26 @@ namespace GALDALOR.Belvara.Manager.Model
     {
         int NumberOfProcessors { get; set; }
         string EndPoint { get; set; }
+
+        int JobCount { get; }
+
+        Task CreateTask<T>(
+            Activity owner,
+            IExecutableTask workTask,
+            T context,
+            IDictionary<Guid, ActivityExecutionData> executionData,
+            string description = null,
+            Action<T> completedAction = null,
+            Action<Exception> faultedAction = null,
+            Action<Task> abortedAction = null,
+            Action<Task> progressNotification = null,
+            int priority = 1)
+            where T : class;
+
+        void ExecuteTask(Task task);
+
+        void DeleteTask(Guid taskId);
+
+        IEnumerable<Task> GetTasks();
     }
 }

@@ -1,6 +1,7 @@
 using System.Runtime.CompilerServices;
 using GALDALOR.Belvara.Commons.ApplicationCore;
 using OBBEBEX.Sigma.Scripting;
+using OBBEBEX.Sigma.Scripting.Core;
 using OBBEBEX.Sigma.Scripting.JavaScript;
 using GALDALOR.Commons.ObservableModel.Scripting;
 

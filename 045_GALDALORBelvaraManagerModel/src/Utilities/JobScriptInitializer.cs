@@ -1,3 +1,4 @@
+using GALDALOR.Commons.ObservableModel;
 using System;
 using System.Collections.Generic;
 using OBBEBEX.Sigma.ApplicationCore;

@@ -1,15 +1,20 @@
-// Members of Activity that this version's files call and no file of it holds (Activity.5, another version,
-// names them as wrappers of bodies that no part holds).
+// Members of Activity that this version's files call and no file of it holds.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using GALDALOR.Belvara.Manager.Common.Helpers;
+using GALDALOR.Commons.ObservableModel;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities
 {
     public abstract partial class Activity
     {
+        /// <summary>True when the value is the property's committed value, so it needs no new validation.</summary>
+        protected static bool NoNeedToValidate<TProperty>(Activity owner, ObservableProperty<TProperty> property, TProperty value)
+        {
+            return Internal_IsPropertyValueUnchanged(owner, property, value);
+        }
+
         /// <summary>The selector applied to this activity and to every activity under it, depth first.</summary>
         public IEnumerable<T> GetAllActivityProperties<T>(Func<Activity, T> selector)
         {
