@@ -64,7 +64,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// </summary>
         public virtual void    ResetStatus(bool resetChilden = false)
         {
-            Status = EnumActivityStatus.TaskNotExecuted;
+            Internal_CleanStatus(resetChilden);
         }
 
         /// <summary>
@@ -79,24 +79,12 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 
         public virtual void OnActivityInserted(bool needApplyJobValue)
         {
-           
+            Internal_InitializeTheActiveState(needApplyJobValue);
         }
 
         private static void OnStatusChanged(Activity activity, ObservablePropertyChangedEventArgs e)
         {
-            var newValue         = (EnumActivityStatus)e.NewValue;
-            activity.UpdateImage = newValue           != EnumActivityStatus.Executing;
-            // Keeps the node expanded while it runs or after a reset, and collapses it on any
-            // other status.
-            activity.IsExpanded  = newValue           == EnumActivityStatus.Executing || newValue == EnumActivityStatus.TaskNotExecuted;
-            // An activity without a parent has no Job to update, so the job status is only
-            // recomputed for attached activities.
-            if (activity.Parent != null)
-            {
-                var root = activity.FindJob();
-                if (root != null)
-                    root.Status = root.AccumulateActivityStatus();
-            }
+            Internal_HandleStatusChange(activity, e);
         }
 
 
@@ -112,18 +100,12 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 
         protected void NotifyAttachmentsChanged()
         {
-            var job = FindJob();
-            if (job != null)
-            {
-                // Any change to attachments marks the whole job as modified and is ignored when
-                // the activity is not under a Job.
-                job.IsModified = true;
-                job.AreAttachmentsModified = true;
-            }
+            Internal_NotifyAttachmentsChanged();
         }
 
         protected virtual void UpdateAttachmentsPath(string oldWorkspace, string newWorkspace)
         {
+            Internal_HandleAttachmentsHandleChangedLogic(oldWorkspace, newWorkspace);
         }
 
         [OnDeserializing]
@@ -139,7 +121,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
             // Requires the exact same runtime type, so a base and a derived activity never compare
             // equal.
             if (obj.GetType() != GetType()) return false;
-            return Equals((Activity)obj);
+            return Internal_Equals(obj);
         }
     }
 }

@@ -173,43 +173,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 
         IComparer<ObservableProperty> ISupportsCustomScriptSerialization.GetPropertyComparer()
         {
-            // The map is static and shared by all subclasses. ForAnalysisElementProperty is
-            // written last, so it marks a finished fill and later calls skip the rebuild. Only the
-            // first subclass to call this decides which extra properties get slots.
-            if (PropertyOrderMap.ContainsKey(ForAnalysisElementProperty) == false)
-            {
-                int index = 0;
-
-                PropertyOrderMap[NameProperty] = index++;
-                PropertyOrderMap[TaskTypePropertyHelper.TaskTypeProperty] = index++;
-                PropertyOrderMap[IsActiveProperty] = index++;
-                PropertyOrderMap[DescriptionProperty] = index++;
-                PropertyOrderMap[WorkspaceProperty] = index++;
-
-                var propertyInfos = EnumerateProperties(GetType()).Where(x => x.GetIsObservablePropertyOperationHookItem(typeof(ISerializationService))).ToList();
-                // Hook properties of the concrete type go between Workspace and Context, shorter
-                // names first. For example, with Name through Workspace at 0 to 4, two hook
-                // properties take 5 and 6, Context gets 7 and ForAnalysisElement ends at 11.
-                foreach (var info in propertyInfos.OrderBy(x => x.Name.Length))
-                {
-                    PropertyOrderMap[info.AsObservableProperty()] = index++;
-                }
-
-                PropertyOrderMap[ContextProperty] = index++;
-                PropertyOrderMap[ExecutionTimeoutProperty] = index++;
-                PropertyOrderMap[AttachmentsProperty] = index++;
-                PropertyOrderMap[LocksProperty] = index++;
-
-                // Written without increment and after all other entries, because the existence
-                // check above relies on this key being the last one added.
-                PropertyOrderMap[ForAnalysisElementProperty] = index;
-            }
-
-             // Properties absent from the order map rank as -1, so they sort before Name. Adding a
-             // property to the map moves it into a fixed slot and changes the exported order for
-             // every activity type.
-             return DelegateComparer.Ascending<ObservableProperty>(
-                x => PropertyOrderMap.ContainsKey(x) ? PropertyOrderMap[x] : -1);
+            return GetActivityPropertyComparer();
         }
 
         #region Helper methods

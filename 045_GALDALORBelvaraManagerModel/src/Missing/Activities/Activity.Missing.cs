@@ -9,6 +9,32 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 {
     public abstract partial class Activity
     {
+        // The property hooks the registrations in Activity.7 name, handing over to the instance members.
+        private static void ValidateNameProperty(Activity owner, string value, ValidationArgs args)
+        {
+            owner.ValidateName(value, args);
+        }
+
+        private static void OnNameChanged(Activity owner, ObservablePropertyChangedEventArgs e)
+        {
+            owner.OnNameChanged((string)e.OldValue, (string)e.NewValue);
+        }
+
+        private static void OnWorkspaceChanged(Activity owner, ObservablePropertyChangedEventArgs e)
+        {
+            owner.OnWorkspaceChanged((string)e.OldValue, (string)e.NewValue);
+        }
+
+        private static void OnDescriptionChanged(Activity owner, ObservablePropertyChangedEventArgs e)
+        {
+            owner.Internal_RefreshView();
+        }
+
+        private static void OnIsActiveChanged(Activity owner, ObservablePropertyChangedEventArgs e)
+        {
+            owner.OnIsActiveChanged();
+        }
+
         /// <summary>True when the value is the property's committed value, so it needs no new validation.</summary>
         protected static bool NoNeedToValidate<TProperty>(Activity owner, ObservableProperty<TProperty> property, TProperty value)
         {
