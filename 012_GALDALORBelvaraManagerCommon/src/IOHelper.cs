@@ -12,7 +12,7 @@ using GALDALOR.Belvara.Manager.Log;
 namespace GALDALOR.Belvara.Manager.Common
 {
     [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Common")]
-    public class IOHelper
+    public partial class IOHelper
     {
         public const string RelativePathValidatePattern = @"(\\.\\.|\\.|[^\\\\<>:""|?*/]+)+";
         public const string FileNamePattern = @"^(?!^(PRN|AUX|CLOCK\$|NUL|CON|COM\d|LPT\d|\..*)(\..+)?$)[^\x00-\x1f\\?*:\"";|/]+$";

@@ -30,5 +30,8 @@ namespace GALDALOR.Belvara.Manager.Common
     public interface IOverwriteFileDialogService
     {
         OverwriteFileOption ShowDialog(string title, string sourceFile, string targetFile);
+
+        /// <summary>Set for unattended (batch) runs: the dialog then answers without showing.</summary>
+        bool BackgroundMode { get; set; }
     }
 }

@@ -122,9 +122,7 @@ namespace GALDALOR.Belvara.Manager.Model
                     //Freeze UI
                     FreezeUI();
                     // In background mode the overwrite dialog must not block an unattended run.
-                    // The cast yields null for any other implementation, which is then left
-                    // unchanged.
-                    var overwriteDialog = ServiceContainer.Current.Resolve<IOverwriteFileDialogService>() as OverwriteFileDialogService;
+                    var overwriteDialog = ServiceContainer.Current.Resolve<IOverwriteFileDialogService>();
                     if (overwriteDialog != null)
                     {
                         overwriteDialog.BackgroundMode = true;

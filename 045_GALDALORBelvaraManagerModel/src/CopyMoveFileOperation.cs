@@ -124,10 +124,10 @@ namespace GALDALOR.Belvara.Manager.Model
             // The destination is split once into directory, full name, name without extension and
             // extension; the extension of each destination file comes from its source, not from
             // here.
-            this.DestinationDirectory = IOHelper.NormalizePath(Path.GetDirectoryName(FileOperationParameter.Destination));
-            this.DestinationFileName = Path.GetFileName(FileOperationParameter.Destination);
-            this.DestinationFileNameWithoutExtension = Path.GetFileNameWithoutExtension(FileOperationParameter.Destination);
-            this.DestinationFileExtension = Path.GetExtension(FileOperationParameter.Destination);
+            this.DestinationDirectory = IOHelper.NormalizePath(Path.GetDirectoryName(Parameter.Destination));
+            this.DestinationFileName = Path.GetFileName(Parameter.Destination);
+            this.DestinationFileNameWithoutExtension = Path.GetFileNameWithoutExtension(Parameter.Destination);
+            this.DestinationFileExtension = Path.GetExtension(Parameter.Destination);
         }
 
         /// <summary>

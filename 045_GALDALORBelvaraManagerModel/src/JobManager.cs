@@ -429,7 +429,7 @@ namespace GALDALOR.Belvara.Manager.Model
                         continue;
                     }
                     DirectoryInfo directoryInfo = new DirectoryInfo(item);
-                    var jobFiles = isJobFolder ? Job.GetJobFiles(item) : new string[0];
+                    var jobFiles = isJobFolder ? Job.GetJobFiles(item, null) : new string[0];
                     // A folder counts as empty if it holds no files at any depth, other than the
                     // job files excluded for job folders. Non-empty folders are only logged and
                     // never deleted.

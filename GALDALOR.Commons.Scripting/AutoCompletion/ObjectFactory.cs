@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Reflection;
+using GALDALOR.Commons.ObservableModel.Scripting;
 
 namespace GALDALOR.Commons.Scripting.AutoCompletion
 {
@@ -9,11 +9,14 @@ namespace GALDALOR.Commons.Scripting.AutoCompletion
     {
         void RegisterAssembly(Assembly assembly);
 
-        object CreateObject(Type type, params object[] args);
+        object CreateObject(Type type, string scriptName);
+
+        T CreateObject<T>(string scriptName) where T : class;
     }
 
     /// <summary>
-    /// Creates objects of the types of registered assemblies (the model classes scripts and views create).
+    /// Creates the model objects (types of registered assemblies) that scripts and views create,
+    /// each under the script name given.
     /// </summary>
     public class ObjectFactory : IObjectFactory
     {
@@ -27,7 +30,7 @@ namespace GALDALOR.Commons.Scripting.AutoCompletion
             }
         }
 
-        public object CreateObject(Type type, params object[] args)
+        public object CreateObject(Type type, string scriptName)
         {
             if (type == null)
             {
@@ -37,7 +40,17 @@ namespace GALDALOR.Commons.Scripting.AutoCompletion
             {
                 throw new InvalidOperationException($"The type {type.FullName} is not in a registered assembly.");
             }
-            return Activator.CreateInstance(type, args);
+            var instance = Activator.CreateInstance(type);
+            if (instance is IScriptableObject scriptable && !string.IsNullOrEmpty(scriptName))
+            {
+                scriptable.ScriptName = scriptName;
+            }
+            return instance;
+        }
+
+        public T CreateObject<T>(string scriptName) where T : class
+        {
+            return (T)CreateObject(typeof(T), scriptName);
         }
     }
 }

@@ -20,8 +20,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
     {
         private static readonly ObservableProperty<int> SuperElementNumberProperty = ObservableProperty.Register<FrameworkActivity, int>(x => x.SuperElementNumber, 1,
                                                                                                                                          PropertyMetadataOptions.AffectsBuildCommandLine | PropertyMetadataOptions.Copyable,
-                                                                                                                                         OnValidating: null,
-                                                                                                                                         OnPropertyChanged: SuperElementChanged);
+                                                                                                                                         null,
+                                                                                                                                         SuperElementChanged);
 
         private static readonly ObservableProperty<int> SuperElementKeyProperty = ObservableProperty.Register<FrameworkActivity, int>(x=>x.SuperElementKey, 1,
                                                                                                                                       PropertyMetadataOptions.AffectsBuildCommandLine | PropertyMetadataOptions.Copyable);
@@ -32,9 +32,9 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
             ObservableProperty.Register<FrameworkActivity, string>(x => x.ResultsFile,
                                                                    string.Empty,
                                                                    PropertyMetadataOptions.AffectsBuildCommandLine | PropertyMetadataOptions.Copyable,
-                                                                   OnValidating: null,
-                                                                   OnPropertyChanged: OnResultFileChanged,
-                                                                   CoerceValue: (owner, s) => CoerceRelativePathToJobWorkspace(owner, s));
+                                                                   null,
+                                                                   OnResultFileChanged,
+                                                                   coerceValueCallback: (owner, s) => CoerceRelativePathToJobWorkspace(owner, s));
 
         private static readonly ObservableProperty<bool> IsResultsFileEnabledProperty = ObservableProperty.Register<FrameworkActivity, bool>(x => x.IsResultsFileEnabled, true);
 

@@ -97,6 +97,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         private static readonly ObservableProperty<StringCollection> SelectedLicensesProperty =
             ObservableProperty.Register<HydroDActivity, StringCollection>(
                 x => x.SelectedLicenses,
+                PropertyMetadataOptions.None,
                 (activity, e) => activity.BuildCommandLine());
 
         private static readonly ObservableProperty<string> DatabaseNameProperty =

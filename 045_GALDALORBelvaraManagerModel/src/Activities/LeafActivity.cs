@@ -321,7 +321,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
             var job = FindJob();
             if (job == null) return;
             if (!string.IsNullOrWhiteSpace(oldWorkspace) && !job.IsInitializing)
-                IOHelper.CopyFolder(oldWorkspace, newWorkspace);
+                IOHelper.CopyFolder(oldWorkspace, newWorkspace, null, true);
         }
 
         /// <summary>

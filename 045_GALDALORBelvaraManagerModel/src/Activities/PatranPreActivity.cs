@@ -39,7 +39,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
                 PropertyMetadataOptions.Serializable |
                 PropertyMetadataOptions.RaiseChanged
                 | PropertyMetadataOptions.AffectsExecutableTask
-                , new PropertyChangedCallback<PatranPreActivity>(OnDatabaseNameChanged));
+                , null, OnDatabaseNameChanged);
 
 
         [Category(" General")]

@@ -41,7 +41,7 @@ using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
                 x => x.SuperElementNumber,
                 1,
                 PropertyMetadataOptions.BindsTwoWayByDefault | PropertyMetadataOptions.InvalidateSource,
-                onPropertyChanged: SupperElementChanged);
+                SupperElementChanged);
 
         private static readonly ObservableProperty<bool> IsSuperElementNumberEnabledProperty =
             ObservableProperty.Register<PlateworkActivity, bool>(
@@ -55,8 +55,8 @@ using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
             ObservableProperty.Register<PlateworkActivity, string>(
                 x => x.DatabaseName,
                 PropertyMetadataOptions.BindsTwoWayByDefault | PropertyMetadataOptions.InvalidateSource,
-                validate: ValidateDatabaseName,
-                onPropertyChanged: OnDatabaseNameChanged);
+                ValidateDatabaseName,
+                OnDatabaseNameChanged);
 
         /// <summary>
         /// Initializes a new instance of the <see cref="PlateworkActivity"/> class. 

@@ -452,7 +452,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
             // commands. The report path is taken relative to the workspace.
             using (StreamWriter writer = new StreamWriter(CmdInputFile))
             {
-                PrepostSpringToGroundInputParser inputParser = new GenieSpringToGroundSpringParser().ParseElementsAndNodesReport(Path.Combine(Workspace, nodesAndElementsReportPath));
+                GenieSpringToGroundElementProvider inputParser = new GenieSpringToGroundSpringParser().ParseElementsAndNodesReport(Path.Combine(Workspace, nodesAndElementsReportPath));
                 PrepostSpringToGroundInputGenerator inputGenerator = new PrepostSpringToGroundInputGenerator(inputParser);
                 inputGenerator.GenerateInputCommands(this, writer);
             }

@@ -762,8 +762,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
                 case SuperelementScopeGlobalModel.All:
                     activity.IsSuperelementDataEnabled = false;
                     break;
-                case SuperelementScopeGlobalModel.Specify:
-                case SuperelementScopeGlobalModel.Table:
+                case SuperelementScopeGlobalModel.Include:
+                case SuperelementScopeGlobalModel.Exclude:
                     // The scope change only enables superelement data when in Specify mode. This
                     // keeps UserDefined mode from re-enabling fields it disabled.
                     if (activity.AnalysisType == SubmodAnalysisType.Specify)

@@ -14,10 +14,13 @@ namespace GALDALOR.Belvara.Manager.Model.Script
     public interface IScriptingEnvironment
     {
         Job OwnerJob { get; set; }
+        Job CreateJob();
         Job CreateJob(String workflowFile);
         Job OpenJob(String workflowFile);
         void CloseJob();
         void CloseJob(String workflowFile);
+        void Rename(Activity activity, String newName);
+        void ImportJs(String fileName);
         void ExportJs(String fileName);
         void ImportXml(String fileName);
         void ExportXml(String fileName);
@@ -26,6 +29,7 @@ namespace GALDALOR.Belvara.Manager.Model.Script
         void ImportJnl(string fileName);
         void ImportBelvaraExplorerJob(String fileName, bool useDefaultFileHandling, bool keepWorkspaceReferences);
         void Exit(bool forceExit);
+        void Copy(string source, string destination);
         void Copy(string source, string destination, string minCreationTime);
         void Copy(string source, string destination, FileFilter fileFilter);
         void Copy(string source, string destination, string minCreationTime, FileFilter fileFilter);

@@ -7,6 +7,7 @@ using GALDALOR.Commons.ObservableModel.Utilities;
 using GALDALOR.Belvara.Manager.Model.Activities;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using MethodBoundaryAspect.Fody.Attributes;
 
 namespace GALDALOR.Belvara.Manager.Model.Utilities
@@ -173,9 +174,9 @@ namespace GALDALOR.Belvara.Manager.Model.Utilities
             // per table row.
             inpBuilder.AppendFormat("{0} {1} {2} {3}\r\n", GlobalSuperelementScope, activity.SuperelementTableGlobalModel.Count + 1, (int) activity.SuperelementScopeGlobalModel,
                                     activity.SuperelementTableGlobalModel.Count);
-            // With scope No the rows are skipped, yet the header still states the table count; the
+            // With scope All the rows are skipped, yet the header still states the table count; the
             // count is written unchanged either way.
-            if (activity.SuperelementScopeGlobalModel != DefaultList.No)
+            if (activity.SuperelementScopeGlobalModel != SuperelementScopeGlobalModel.All)
             {
                 foreach (var item in activity.SuperelementTableGlobalModel)
                 {

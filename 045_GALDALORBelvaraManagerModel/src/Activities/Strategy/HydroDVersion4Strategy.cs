@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Model.Utilities;
+using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using MethodBoundaryAspect.Fody.Attributes;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities.Strategy

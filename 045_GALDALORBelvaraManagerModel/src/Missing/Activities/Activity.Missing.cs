@@ -35,6 +35,11 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
             owner.OnIsActiveChanged();
         }
 
+        protected static void ValidateFileExtension(string value, string extension, ValidationArgs args)
+        {
+            ValidateFileExtension(value, new[] { extension }, args);
+        }
+
         /// <summary>True when the value is the property's committed value, so it needs no new validation.</summary>
         protected static bool NoNeedToValidate<TProperty>(Activity owner, ObservableProperty<TProperty> property, TProperty value)
         {
@@ -42,20 +47,20 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         }
 
         /// <summary>The selector applied to this activity and to every activity under it, depth first.</summary>
-        public IEnumerable<T> GetAllActivityProperties<T>(Func<Activity, T> selector)
+        public IList<T> GetAllActivityProperties<T>(Func<Activity, T> selector)
         {
-            yield return selector(this);
+            var result = Internal_RetrieveActivityProperties(selector);
             if (this is CompositeActivity composite)
             {
-                foreach (var child in composite.Activities.ToList())
+                foreach (var child in composite.Activities)
                 {
                     foreach (var item in child.GetAllActivityProperties(selector))
                     {
-                        yield return item;
+                        result.Add(item);
                     }
                 }
             }
+            return result;
         }
-
     }
 }
