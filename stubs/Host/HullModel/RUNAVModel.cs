@@ -19,7 +19,7 @@ namespace GALDALOR.Nauticus.Hull.Model
     }
 
     /// <summary>A compartment of the RU-NAV ship model.</summary>
-    public class RUNAVCompartmentData : CompartmentData
+    public partial class RUNAVCompartmentData : CompartmentData
     {
         public bool IsTank { get; set; }
         public bool IsSeaChest { get; set; }
@@ -28,7 +28,7 @@ namespace GALDALOR.Nauticus.Hull.Model
     }
 
     /// <summary>The load of an RU-NAV compartment in one loading condition.</summary>
-    public class RUNAVCompartmentLoad : CompartmentLoad
+    public partial class RUNAVCompartmentLoad : CompartmentLoad
     {
         public string LoadTypeString { get; set; }
         public RUNAVLoadingCondition LoadingCondition { get; set; }

@@ -7,31 +7,24 @@ using System.Linq;
 
 namespace GALDALOR.Nauticus.Hull.Model
 {
-    public class RUNAVCompartmentData
+    public partial class RUNAVCompartmentData
     {
-        public string Name { get; set; }
         /// <summary>Aft and forward ends [mm].</summary>
         public double MinX { get; set; }
         public double MaxX { get; set; }
-        public bool IsTank { get; set; }
         public bool HasWashBulkhead { get; set; }
-        public double Volume { get; set; }
     }
 
     public class RUNAVCompartmentList : List<RUNAVCompartmentData> { }
 
     /// <summary>The content of a compartment in a loading condition.</summary>
-    public class RUNAVCompartmentLoad
+    public partial class RUNAVCompartmentLoad
     {
         public string CompartmentName { get; set; }
-        public double Density { get; set; }
-        public double FillingHeight { get; set; }
-        public double Permeability { get; set; }
     }
 
-    public class RUNAVLoadingCondition
+    public partial class RUNAVLoadingCondition
     {
-        public string Name { get; set; }
         public List<RUNAVCompartmentLoad> Loads { get; } = new List<RUNAVCompartmentLoad>();
 
         /// <summary>The load of the compartment in this condition, or null when it is empty.</summary>

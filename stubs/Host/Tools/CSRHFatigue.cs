@@ -2,11 +2,14 @@
 // (GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums, absent host): the members the CSR-H FEM fatigue rule base (153) names.
 namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums
 {
-    /// <summary>Fatigue assessment (FA) or empty-and-cargo (EAC) hold condition.</summary>
+    /// <summary>Fatigue assessment (FA) or empty-and-cargo (EAC) hold condition; the fatigue tool (075) spells them _1_FA/_2_EAC.</summary>
     public enum FAorEAC
     {
-        FA,
-        EAC
+        _0_Undefined,
+        _1_FA,
+        _2_EAC,
+        FA = _1_FA,
+        EAC = _2_EAC
     }
 }
 

@@ -28,8 +28,6 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums
 
 namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel
 {
-    public enum FAorEAC { _0_Undefined, _1_FA, _2_EAC }
-
     public enum FEMFatigeWeldedType { TypeA, TypeB, TypeC }
 
     /// <summary>The FE fatigue calculation file (.nhfef): general data, hot spots and the SIN result files.</summary>
