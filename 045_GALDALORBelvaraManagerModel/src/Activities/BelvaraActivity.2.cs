@@ -20,46 +20,6 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 	public abstract partial class BelvaraActivity : LeafActivity
     {
         /// <summary>
-        /// Generate statement for copying from source file to target file, and creating the target file directory if not exists.
-        /// </summary>
-        /// <param name="source">Source file to copy from.</param>
-        /// <param name="target">Target file to copy to.</param>
-        /// <param name="isCopyNewest">
-        /// A custom Fortran subroutine added to environment.f:
-        /// <code>
-        ///     This subroutine is used to move if newer function of moving only newer file to other opened files.
-        ///     This subroutine uses COMPUTE command which is available in SIM but not in DBV
-        /// </code>
-        /// </param>
-        /// <returns>Generated statement</returns>
-        protected static string GenerateCopyStatement(string source, string target, bool isCopyNewest = false)
-        {
-            // Both copy and move pass isCopyNewest straight through to the statement templates;
-            // this class adds no logic of its own.
-            return BelvaraStatementGenerationTemplates.MvfileHowTo(source, target, isCopyNewest);
-        }
-
-        /// <summary>
-        /// Generate statement for moving from source file to target file, and creating the target file directory if not exists.
-        /// </summary>
-        /// <param name="source">Source file to move from.</param>
-        /// <param name="target">Target file to move to.</param>
-        /// <param name="isCopyNewest">
-        /// Whether IS keyword is needed to use for CopyNewest custom command
-        /// Subroutine added in environment.f
-        /// <code>
-        ///    This subroutine is used to move if newer function of moving only
-        ///    newer file to other opened files.
-        ///    This subroutine uses COMPUTE command which is available in SIM but not in DBV
-        /// </code>
-        /// </param>
-        /// <returns>Generated statement</returns>
-        protected static string GenerateMoveStatement(string source, string target, bool isCopyNewest = false)
-        {
-            return BelvaraStatementGenerationTemplates.MvfileMove(source, target, isCopyNewest);
-        }
-
-        /// <summary>
         /// Copy default inp file to <c>IBelvaraApplicationService#Workspace</c> if not exists.
         /// </summary>
         protected void CopyDefaultInpFileToWorkspace()
@@ -140,10 +100,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(9)]
         public string CmdInputFile
         {
-            // Stored on CmdFileInput rather than in this class, so the command line transform and
-            // the file filter read the same value.
-            get { return CmdFileInput.CmdInputFile; }
-            set { CmdFileInput.CmdInputFile = value; }
+            get { return GetValue(CmdInputFileProperty); }
+            set { SetValue(CmdInputFileProperty, value); }
         }
         
         /// <summary>
@@ -165,14 +123,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(36)]
         public string AdditionalArguments
         {
-            get { return _additionalArguments; }
-            set
-            {
-                _additionalArguments = value;
-                // Setting the extra arguments always rebuilds CommandLine through the command-file
-                // input, so CommandLine is derived and only changes here or through a subclass.
-                CommandLine = CmdFileInput.TransformCommandLine(_additionalArguments);
-            }
+            get { return GetValue(AdditionalArgumentsProperty); }
+            set { SetValue(AdditionalArgumentsProperty, value); }
         }
 		
         /// <summary>
@@ -184,14 +136,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(37)]
         public string CommandLine
         {
-            get { return _commandLine; }
-            protected set
-            {
-                _commandLine = value;
-                // The property name string must match the property exactly, or bound views in the
-                // property grid will not refresh.
-                NotifyPropertyChanged("CommandLine");
-            }
+            get { return GetValue(CommandLineProperty); }
+            protected set { SetValue(CommandLineProperty, value); }
         }
 
         /// <summary>
@@ -200,13 +146,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Browsable(false)]
         public string CurrentVersionDescription
         {
-            get { return _currentVersionDescription; }
-            set
-            {
-                _currentVersionDescription = value;
-                // Raised on every set, even when the new value equals the old one.
-                NotifyPropertyChanged("CurrentVersionDescription");
-            }
+            get { return GetValue(CurrentVersionDescriptionProperty); }
+            set { SetValue(CurrentVersionDescriptionProperty, value); }
         }
 
 

@@ -2,10 +2,9 @@ using GALDALOR.Commons.Plugin.Model;
 using GALDALOR.Commons.Plugin.Service;
 using GALDALOR.Commons.Plugin.Service.Model;
 using GALDALOR.Commons.StructuralModel;
-using GALDALOR.Commons.StructuralModel.Helpers;
 using GALDALOR.Commons.StructuralModel.Model;
+using GALDALOR.Commons.StructuralModel.Helpers;
 using GALDALOR.Commons.SurfaceConcepts;
-using GALDALOR.Commons.SurfaceConcepts.Interfaces;
 using GALDALOR.Commons.SurfaceGeometry;
 using GALDALOR.Commons.SurfaceGeometry.Services;
 using GALDALOR.Nauticus.Hull.CsisModel;
@@ -15,11 +14,13 @@ using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.Attributes;
 using OcxConceptModel.OcxConceptModel.Enums;
 using OcxExport.Exporters.GeometryExporters;
-using OcxExport.Exporters.PropertyExporters;
 using OcxExport.Model;
-using OcxImport.OcxCreate;
+using OcxImport;
 using OcxImport.OcxGeometryConverter.Tools;
 using OcxImport.Tools;
+using Panel = GALDALOR.Commons.StructuralModel.Model.Panel;
+using Stiffener = GALDALOR.Commons.StructuralModel.Model.Stiffener;
+using Plate = GALDALOR.Commons.StructuralModel.Model.Plate;
 
 namespace OcxExport.Exporters
 {
@@ -501,7 +502,7 @@ namespace OcxExport.Exporters
             bool isWaterTight = panel.GetSurfaceConceptsOnPanel().Exists(s => s.IsWaterTight.Value);
             ocxPanel.Tightness = new Tightness
             {
-                EnumValue = isWaterTight ? TightnessType.Tight : TightnessType.Loose
+                EnumValue = isWaterTight ? TightnessType.eWaterTight : TightnessType.eNonTight
             };
         }
 
@@ -538,7 +539,7 @@ namespace OcxExport.Exporters
             foreach (var seamTuple in seamMap)
             {
                 var itemPtr = GetRefTo<OcxItemPtr>(seamTuple.Item2);
-                itemPtr.RefType = RefType.Seam;
+                itemPtr.RefType = RefType.eocx_Seam;
                 itemPtr.Name = seamTuple.Item1;
                 seamDictionary[seamTuple.Item1] = itemPtr;
             }
