@@ -24,29 +24,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// </summary>
         protected void CopyDefaultInpFileToWorkspace()
         {
-            var service = ServiceContainer.Current.Resolve<IBelvaraApplicationService>();
-            var manifest = ServiceContainer.Current.Resolve<IManifestService>().Get<MacroManifest>();
-
-            var workspace = service.Workspace;
-            // DirectoryInfo does not require the directory to exist; Exists is read once here and
-            // is not refreshed, so a workspace created later in this method is still seen as
-            // missing.
-            var workspaceDir = new DirectoryInfo(workspace);
-            bool workspaceExist = workspaceDir.Exists;
-
-            // Copy inp file to workspace if it does not exist
-            var fileName = ArgsUtilities.ComposeDefaultInpName(manifest.MacroName, workspace);
-            var destinationPath = Path.Combine(workspace, fileName);
-            // The copy runs when the target file is missing, or when the workspace exists but
-            // holds no files at all; because && binds tighter than ||, the empty-workspace test is
-            // only a second way in. File.Copy without overwrite throws if the target already
-            // exists, so the empty-workspace branch only copies cleanly when the target is absent
-            // too.
-            if (!File.Exists(destinationPath) ||
-                workspaceExist && workspaceDir.GetFiles().Length == 0)
-            {
-                File.Copy(FileLocations.GetFilePath(FileLocations.Belvara.DefaultMacroInp), destinationPath);
-            }
+            UseDefaultCmdInputFileIfNecessary();
         }
 
         /// <summary>
@@ -56,31 +34,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// <param name="args">The <see cref="ValidationArgs"/> instance containing the event data.</param>
         public void ValidateCommandLine(string value, ValidationArgs args)
         {
-            var versionInfo = _belvaraApplicationService.RuntimeVersion;
-
-            // The argument limit is only enforced for runtime major version 21 and later; a null
-            // version, or an older one, skips validation and leaves args.Result untouched.
-            if (versionInfo != null && versionInfo.Major >= 21)
-            {
-                int argCount = EnvironmentUtilities.GetArgCount(value);
-                // Up to 99 arguments are accepted; 100 or more sets an error result. Below the
-                // limit no result is written, so any earlier result in args stays as it was.
-                if (argCount > 99)
-                {
-                    // The parameter info of this method is used as the origin token, so the
-                    // message points at the parameter "value"; paramInfo[0] depends on "value"
-                    // staying the first parameter.
-                    var curMethod = MethodBase.GetCurrentMethod();
-                    Debug.Assert(curMethod != null);
-                    var paramInfo = curMethod.GetParameters();
-
-                    args.Result = new ValidationResult(
-                        ValidationLevel.Error,
-                        new ValidationResultMessage(
-                            (OriginToken)KeyValueArg.Create(Constants.ResourceKeys.Param_Value, paramInfo[0]),
-                            (MessageToken)Constants.ResourceKeys.TooManyArgs));
-                }
-            }
+            ValidateExecutablePath(value, args);
         }
 
         protected BelvaraActivity()
@@ -111,7 +65,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Browsable(false)]
         public virtual string CmdInputFileFilter
         {
-            get { return CmdFileInput.CmdInputFileFilter; }
+            // No filter of its own: activities with a command input file give theirs.
+            get { return string.Empty; }
         }
 
         /// <summary>

@@ -53,33 +53,31 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Category(" General")]
         [Browsable(true)]
         [PropertyOrder(30)]
-        public InputMode InputMode { get; set; }
+        public InputMode InputMode { get { return GetValue(InputModeProperty); } set { SetValue(InputModeProperty, value); } }
 
         [Browsable(false)]
-        public bool IsCmdInputFileEnabled { get; set; }
+        public bool IsCmdInputFileEnabled { get { return GetValue(IsCmdInputFileEnabledProperty); } set { SetValue(IsCmdInputFileEnabledProperty, value); } }
 
         [Browsable(false)]
         public bool IsCmdInputFileUnderWorkspace
         {
-            get { return CmdInputContent.IsFileUnderWorkspace(); }
+            get { return GetValue(IsCmdInputFileUnderWorkspaceProperty); }
         }
 
         [Browsable(false)]
         public bool IsDatabaseNew
         {
-            // The database counts as new only when neither the database file nor the sesdat
-            // directory exists.
-            get { return !DatabaseFileInfo.FileExists() && !SesdatDirectory.DirectoryExists(); }
+            get { return DatabaseStatus == DatabaseStatus.New; }
         }
 
 
         [Browsable(false)]
-        public bool IsInputModeEnabled { get; set; }
+        public bool IsInputModeEnabled { get { return GetValue(IsInputModeEnabledProperty); } set { SetValue(IsInputModeEnabledProperty, value); } }
 
         [Description("Previous command input file")]
         [Category(" General")]
         [Browsable(true)]
         [PropertyOrder(11)]
-        public string PreviousCmdInputFile { get; set; }
+        public string PreviousCmdInputFile { get { return GetValue(PreviousCmdInputFileProperty); } set { SetValue(PreviousCmdInputFileProperty, value); } }
     }
 }

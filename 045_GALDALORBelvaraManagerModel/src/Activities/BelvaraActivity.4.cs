@@ -46,8 +46,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Browsable(false)]
         public string RecentCmdInputFileTag
         {
-            // No tag of its own: the file picker then starts in its default folder.
-            get => null;
+            get => RecentCmdInputFileTagValue;
         }
 
         [Browsable(false)]

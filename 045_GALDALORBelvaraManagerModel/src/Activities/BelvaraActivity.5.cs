@@ -71,22 +71,14 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 
         public void Refresh()
         {
-            // Children are rebuilt before the outputs are synced with them, so that sync sees the
-            // current child list.
-            populateChildren();
-            syncOutputingFilesWithChildren();
-            ResetControlPoint();
-            if (Project.VersionControlDomain != null)
-            {
-                Project.VersionControlDomain.UpdateLeafInVersionTreeByRun(this);
-            }
+            NotifyCmdInputFileChanged();
         }
 
         public override void RemoveOutputFiles()
         {
-            // A null output list means there is nothing to delete.
-            if (OutputingFiles == null) return;
-            PathUtil.DeleteFiles(OutputingFiles.Select(f => f.Path).ToList());
+            foreach (var outputFile in FileManagerHelper.EnumerateFiles(Workspace, OutputFilePatterns, SearchOption.TopDirectoryOnly).ToList())
+                GALDALOR.Belvara.Manager.Common.IOHelper.DeleteFileInfo(outputFile);
+            base.RemoveOutputFiles();
         }
 
         protected override void AfterExecutePreScript()
@@ -96,16 +88,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 
         protected virtual void CheckExecutionLog()
         {
-            // The execution log is tracked as an input only when RemoveLogFile is set and neither
-            // the 0x80000000 bit nor the 0x2 bit of NodeType is set.
-            if (!Conf.RemoveLogFile)
-                return;
-            if (((ActivityProperty.NodeType & 0x80000000) != 0) ||
-                ((ActivityProperty.NodeType & 0x2) != 0))
-                return;
-            var eventOrcFile = this.getEventOrcFile();
-            if (eventOrcFile != null)
-                InputingFiles.Add(new XFile(eventOrcFile));
+            DetectErrorsImpl();
         }
     }
 }

@@ -97,19 +97,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// <returns>The misc post execute script.</returns>
         protected virtual string GenerateMiscPostExecuteScript()
         {
-            var sb = new StringBuilder();
-            if (!this.IsOperationsPropertiesValid())
-                return sb.ToString();
-            var runtimeCmdInputFile = this.GetRuntimeCmdInputFile().Trim();
-            // With no runtime command input file the PostExecution call is emitted behind "// ",
-            // so the generated script still compiles but skips that call.
-            string value = runtimeCmdInputFile == string.Empty
-                ? "// "
-                : string.Empty;
-            sb.AppendLine(
-                @"{0}BrixExecutionEngineMethods.PostExecution(""Default BELVARA Manager cmdInFile"");"
-                    .With(value));
-            return sb.ToString();
+            return String.Empty;
         }
 
         /// <summary>
@@ -147,16 +135,6 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 
         protected virtual void OnDatabaseStatusChanged()
         {
-            // Background runs leave database state and runtime properties untouched.
-            if (ExecutionUtility.IsBackgroundExecution)
-                return;
-            // The install status is reset before the validity check, so it is cleared even when
-            // the operational properties are invalid.
-            if (RelayCaseManager != null)
-                RelayCaseManager.ResetInstallStatus();
-            if (!this.IsOperationsPropertiesValid())
-                return;
-            RelayOnBelvaraRuntimeOperationalPropertiesChanged();
         }
 
         /// <summary>
@@ -173,16 +151,6 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// </summary>
         protected virtual void SetPropertyStatus()
         {
-            if (!this.IsOperationsPropertiesValid())
-                return;
-            // Without a container provider there are no operational properties to reset, and the
-            // method does nothing.
-            if (ContainerProvider != null)
-            {
-                BelvaraRuntimeOperationalProperties classProperty = new BelvaraRuntimeOperationalProperties(
-                    this, ContainerProvider.ObtainContainer());
-                classProperty.SetPropertyStatus();
-            }         
         }
 
         /// <summary>

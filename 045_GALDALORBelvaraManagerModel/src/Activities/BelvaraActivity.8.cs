@@ -311,9 +311,9 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         }
 
         /// <summary>
-        /// Scope key per application, e.g. an application named "X" gives "X_CmdInputFile".
+        /// Recent-file tag per application, e.g. an application named "X" gives "X_CmdInputFile".
         /// </summary>
-        private string ServiceLifetimeID => ApplicationName + "_CmdInputFile";
+        private string RecentCmdInputFileTagValue => ApplicationName + "_CmdInputFile";
 
         private bool UseDefaultCmdInputFileValue
         {

@@ -294,7 +294,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         }
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        private static ILogger GetLogger()
+        protected static ILogger GetLogger()
         {
             return ServiceContainer.Current.Resolve<ILogger>();
         }

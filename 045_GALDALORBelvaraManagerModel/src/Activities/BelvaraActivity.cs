@@ -52,80 +52,44 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
         protected string GenerateFileCopyPreExecuteScript()
         {
-            return GenerateScript(GetCopyInputFilesStatements());
+            return GenerateCopyInputFilesPreExecScript();
         }
 
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
 		protected string GenerateFileCopyPostExecuteScript()
         {
-            return GenerateScript(GetCopyOutputFilesStatements());
+            return GenerateCopyOutputFilesPostExecScript();
         }
 
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
 	    public sealed override string GenerateDefaultPostExecuteScript()
 		{
-            // Statement order fixes the order of steps in the generated post-execute script: start
-            // status, collect outputs and logs, auto import, auto export, end status, event
-            // handlers. The outputs and logs must be collected before import and export can act on
-            // them.
-            var statements = new List<string>(StatementForStartProcessStatus());
-
-            //need oer by oef, because collect output file will also collect oer oef. 
-            statements.AddRange(AddCurrentActivityToList(StatementForCollectOutputFileList(OutputFilePatterns.Concat(GetExecutionLogFiles()))));
-            statements.AddRange(GetAutoImportOutputtableFilesList());
-
-            //need oer by oef
-            statements.AddRange(GetAutoExportOutputtableFilesList());
-
-            statements.AddRange(StatementForEndProcessStatus());
-            statements.AddRange(StatementForEventHandlers());
-
-			return GenerateScript(statements);
+		    return GenerateBelvaraActivityPostExecuteScript();
 		}
 
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
 	    protected bool UseRemoteCmdInputFile()
 	    {
-	        // The Search and Direct copy rules are the only ones counted as remote.
-	        return CopyRule == CopyFoldersRule.Search || CopyRule == CopyFoldersRule.Direct;
+	        return ShouldGenerateCopyLocalCmdInputFileScript();
 	    }
 
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
 	    protected string GenerateWorkingDirectoryFileName(string name)
 	    {
-	        return Path.Combine(this.GetWorkingDirectory(), name);
+	        return GenerateCurrentProjectPath(name);
 	    }
 
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
 	    protected string GenerateWorkingDirectory()
 	    {
-	        var filePath = this.GetWorkingDirectory();
-	        if (!string.IsNullOrWhiteSpace(filePath))
-	        {
-                // A non-blank path is wrapped as %'path'% for the script, for example C:\work
-                // becomes %'C:\work'%. A null or blank path is returned as it is.
-                return $@"%'{filePath}'%";
-	        }
-            return filePath;
+	        return GenerateCurrentProjectDir();
 	    }
 
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
 	    private string GetWorkingDirectory()
 	    {
-	        // The nearest IBelvaraActivity ancestor that yields a non-blank directory wins. Only
-	        // when none does is this activity's own workspace path used, and that can be null when
-	        // Workspace is null.
-	        string filePath = null;
-	        var parent = this.Parent as IBelvaraActivity;
-	        if (parent != null)
-	        {
-	            filePath = parent.GetWorkingDirectory();
-	        }
-	        if (string.IsNullOrWhiteSpace(filePath))
-	        {
-	            filePath = this.Workspace?.BelvaraFilePath;
-	        }
-	        return filePath;
+	        // The activity works in its own workspace.
+	        return Workspace;
 	    }
     }
 }

@@ -14,6 +14,11 @@ namespace GALDALOR.Belvara.Manager.Model
             Platform = platform ?? string.Empty;
         }
 
+        public Version(VersionType type)
+            : this(type, string.Empty, string.Empty)
+        {
+        }
+
         public Version(Version other)
             : this(other.Type, other.VersionNumber, other.Platform)
         {
