@@ -26,29 +26,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(1)]
         public StaticEquationSolver StaticEquationSolver
         {
-            get => staticEquationSolver;
-            // Unlike the other setters, this one assigns the field directly instead of through
-            // SetValue, so no change-notification callback defined there runs for this property.
-            set
-            {
-                // Project can be null (for example before the activity is attached), in which case
-                // only the local field is set.
-                if (Project != null)
-                {
-                    // When the project has an earthquake activity, its equation solver is kept in
-                    // step with this one so both analyses use the same solver.
-                    var earthquake = Project.ActivityCalls.Get<EarthquakeActivity>();
-                    // Get can return null when the project has no earthquake activity; then there
-                    // is nothing to sync.
-                    if (earthquake != null)
-                    {
-                        earthquake.Parameters.EquationSolver = value;
-                    }
-                }
-                // The local value is stored after the earthquake activity is updated, so a throw
-                // from that update leaves this property unchanged.
-                staticEquationSolver = value;
-            }
+            get { return GetStaticEquationSolver(); }
+            set { SetStaticEquationSolver(value); }
         }
 
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
@@ -58,8 +37,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(5)]
         public StringCollection StoreForPostprocessing
         {
-            get => storeForPostprocessing;
-            set => SetValue(ref storeForPostprocessing, value);
+            get { return GetStoreForPostprocessing(); }
+            set { SetStoreForPostprocessing(value); }
         }
 
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
@@ -69,8 +48,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(2)]
         public bool PileSoilInteraction
         {
-            get => pileSoilInteraction;
-            set => SetValue(ref pileSoilInteraction, value);
+            get { return GetPileSoilInteraction(); }
+            set { SetPileSoilInteraction(value); }
         }
 
         #endregion
@@ -87,10 +66,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(0)]
         public bool EarthquakeAnalysis
         {
-            get => earthquakeAnalysis;
-            // The callback ignores the old and new values and runs OnEarthquakeAnalysisChanged,
-            // which is where any dependent settings react to the toggle.
-            set => SetValue(ref earthquakeAnalysis, value, (oldValue,newValue) => OnEarthquakeAnalysisChanged());
+            get { return GetEarthquakeAnalysis(); }
+            set { SetEarthquakeAnalysis(value); }
         }
 
         /// <summary>
@@ -103,8 +80,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(1)]
         public EigenvalueSolver EigenvalueSolver
         {
-            get => eigenvalueSolver;
-            set => SetValue(ref eigenvalueSolver, value);
+            get { return GetEigenvalueSolver(); }
+            set { SetEigenvalueSolver(value); }
         }
 
 
@@ -118,10 +95,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(2)]
         public int NumberOfModes
         {
-            get => numberOfModes;
-            // Stored as given: the setter applies no range check, so zero or negative counts are
-            // accepted here.
-            set => SetValue(ref numberOfModes, value);
+            get { return GetNumberOfModes(); }
+            set { SetNumberOfModes(value); }
         }
 
 
@@ -135,9 +110,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(3)]
         public string Shift
         {
-            // Kept as a string, so any text is accepted and is not parsed as a number here.
-            get => shift;
-            set => SetValue(ref shift, value);
+            get { return GetShift(); }
+            set { SetShift(value); }
         }
 
         #endregion

@@ -89,8 +89,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Browsable(false)]
         public double ReactionForcesCentreX
         {
-            get { return mReactionForcesCentreX; }
-            set { mReactionForcesCentreX = value; }            
+            get { return GetXCoordinate(); }
+            set { SetXCoordinate(value); }            
         }
     }
 }

@@ -3,10 +3,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
   using System.ComponentModel;
 using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
   using System.IO;
-  using GALDALOR.Commons.ObservableModel.Attributes;
-  using GALDALOR.Belvara.Manager.Conversion;
   using GALDALOR.Belvara.Manager.Model.Utilities;
-  using GALDALOR.Belvara.Manager.Path;
   using Xceed.Wpf.Toolkit.PropertyGrid.Attributes;
 
   /// <summary>
@@ -21,10 +18,8 @@ using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
     [Browsable(false)]
     public double ReactionForcesCentreY
     {
-      // The reaction centre coordinates map directly onto the Sutra coordinate fields, so writing
-      // either name updates the same stored value.
-      get => this.SutraYcoord;
-      set => this.SutraYcoord = value;
+      get => this.GetYCoordinate();
+      set => this.SetYCoordinate(value);
     }
 
     /// <summary>
@@ -33,8 +28,8 @@ using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
     [Browsable(false)]
     public double ReactionForcesCentreZ
     {
-      get => this.SutraZcoord;
-      set => this.SutraZcoord = value;
+      get => this.GetZCoordinate();
+      set => this.SetZCoordinate(value);
     }
 
     /// <summary>
@@ -46,10 +41,8 @@ using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
     [PropertyOrder(29)]
     public bool MasterSlave
     {
-      // The stored value is kept even when IsMasterSlaveEnabled is false, so it reappears if
-      // AnalysisType later switches back to Eigenvalue or Dynamic.
-      get => this.MasterSlaveHelper;
-      set => this.MasterSlaveHelper = value;
+        get { return GetMasterSlave(); }
+        set { SetMasterSlave(value); }
     }
 
     /// <summary>
@@ -59,20 +52,8 @@ using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
     [Browsable(false)]
     public bool IsMasterSlaveEnabled
     {
-      get
-      {
-        // Only Eigenvalue and Dynamic analysis types count as enabled; every other AnalysisType
-        // yields false, whatever MasterSlave holds.
-        return this.AnalysisType == SestraAnalysisType.Eigenvalue ||
-               this.AnalysisType == SestraAnalysisType.Dynamic;
-      }
-
-      // The setter discards the value, so the flag always tracks AnalysisType; assigning it has no
-      // effect.
-      set
-      {
-        // nothing
-      }
+        get { return GetIsMasterSlaveEnabled(); }
+        set { SetIsMasterSlaveEnabled(value); }
     }
 
     /// <summary>
@@ -108,12 +89,7 @@ using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
     [Browsable(false)]
     public string TensionCompressionExeFilePath
     {
-      get
-      {
-        // This resolves under the current installation's bin\x64 folder and returns the same path
-        // as ContactGapExeFilePath, since both combine PathStrings.MainExe.
-        return Path.Combine(this.Paths.CurrentInstallationPath, "bin", "x64", PathStrings.MainExe);
-      }
+        get { return GetTensionCompressionExeFilePath(); }
     }
 
     /// <summary>
@@ -122,12 +98,7 @@ using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
     [Browsable(false)]
     public string ContactGapExeFilePath
     {
-      get
-      {
-        // The result changes whenever Paths.CurrentInstallationPath changes, because the path is
-        // rebuilt on every read.
-        return Path.Combine(this.Paths.CurrentInstallationPath, "bin", "x64", PathStrings.MainExe);
-      }
+        get { return GetContactGapExeFilePath(); }
     }
   }
 }

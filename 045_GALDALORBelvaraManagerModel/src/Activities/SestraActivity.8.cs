@@ -18,11 +18,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Browsable(false)]
         public bool IsPileSoilInteractionEnabled
         {
-            // The activity keeps no copy of this flag. Every read and write goes to whatever
-            // object GetOptionsInst returns at that call, so the value follows that options
-            // instance.
-            get { return GetOptionsInst().IsPileSoilInteractionEnabled; }
-            set { GetOptionsInst().IsPileSoilInteractionEnabled = value; }
+            get { return GetIsPileSoilInteractionEnabled(); }
+            set { SetIsPileSoilInteractionEnabled(value); }
         }
 
         #endregion
@@ -35,16 +32,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Browsable(false)]
         public bool IsPrintReactionEnabled
         {
-            // This is the same pass-through as the PSI flag. Nothing is cached here, so a change
-            // made directly on the options object shows on the next read.
-            get
-            {
-                return GetOptionsInst().IsPrintReactionEnabled;
-            }
-            set
-            {
-                GetOptionsInst().IsPrintReactionEnabled = value;
-            }
+            get { return GetIsPrintReactionEnabled(); }
+            set { SetIsPrintReactionEnabled(value); }
         }
 
         #endregion
@@ -58,8 +47,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Browsable(false)]
         public bool IsStaticEquationSolverEnabled
         {
-            get { return GetOptionsInst().IsStaticEquationSolverEnabled; }
-            set { GetOptionsInst().IsStaticEquationSolverEnabled = value; }
+            get { return GetIsStaticEquationSolverEnabled(); }
+            set { SetIsStaticEquationSolverEnabled(value); }
         }
 
         #endregion
@@ -69,8 +58,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Browsable(false)]
         public bool IsNumberOfModesEnabled
         {
-            get { return GetOptionsInst().IsNumberOfModesEnabled; }
-            set { GetOptionsInst().IsNumberOfModesEnabled = value; }
+            get { return GetIsNumberOfModesEnabled(); }
+            set { SetIsNumberOfModesEnabled(value); }
         }
 
         #endregion
@@ -80,8 +69,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Browsable(false)]
         public bool IsShiftEnabled
         {
-            get { return GetOptionsInst().IsShiftEnabled; }
-            set { GetOptionsInst().IsShiftEnabled = value; }
+            get { return GetIsShiftEnabled(); }
+            set { SetIsShiftEnabled(value); }
         }
 
         #endregion
@@ -91,8 +80,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Browsable(false)]
         public bool IsEarthquakeAnalysisEnabled
         {
-            get { return GetOptionsInst().IsEarthquakeAnalysisEnabled; }
-            set { GetOptionsInst().IsEarthquakeAnalysisEnabled = value; }
+            get { return GetIsEarthquakeAnalysisEnabled(); }
+            set { SetIsEarthquakeAnalysisEnabled(value); }
         }
 
         #endregion
@@ -106,8 +95,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Browsable(false)]
         public bool IsEigenvalueSolverEnabled
         {
-            get { return GetOptionsInst().IsEigenvalueSolverEnabled; }
-            set { GetOptionsInst().IsEigenvalueSolverEnabled = value; }
+            get { return GetIsEigenvalueSolverEnabled(); }
+            set { SetIsEigenvalueSolverEnabled(value); }
         }
 
         #endregion

@@ -15,8 +15,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 		private static readonly ObservableProperty<string> DatabaseNameProperty
 			= ObservableProperty.Register<SimaActivity, string>(
 				x => x.DatabaseName,
-				MemberValidationModes.SaveFilter | MemberValidationModes.LoadFilter | MemberValidationModes.ValidateFilter
-					| MemberValidationModes.RefreshUIFilter);
+				PropertyMetadataOptions.None);
 
 		/// <summary>
 		/// Setting a task file is coerced to a path relative to the job workspace. Every change
@@ -25,8 +24,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 		private static readonly ObservableProperty<string> TaskFileProperty
 			= ObservableProperty.Register<SimaActivity, string>(
 				x => x.TaskFile, string.Empty,
-				MemberValidationModes.SaveFilter | MemberValidationModes.LoadFilter | MemberValidationModes.ValidateFilter
-				| MemberValidationModes.RefreshUIFilter,
+				PropertyMetadataOptions.None,
 				null,
 				(owner, e) => { owner.OnPropertiesChanged(); },
 				null,
@@ -35,8 +33,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 		private static readonly ObservableProperty<string> TaskProperty
 			= ObservableProperty.Register<SimaActivity, string>(
 				x => x.Task, string.Empty,
-				MemberValidationModes.SaveFilter | MemberValidationModes.LoadFilter| MemberValidationModes.ValidateFilter
-				| MemberValidationModes.RefreshUIFilter,
+				PropertyMetadataOptions.None,
 				null,
 				(owner, e) => { owner.OnPropertiesChanged(); },
 				null);
@@ -44,8 +41,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 		private static readonly ObservableProperty<string> WorkflowProperty
 			= ObservableProperty.Register<SimaActivity, string>(
 				x => x.Workflow, string.Empty,
-				MemberValidationModes.SaveFilter | MemberValidationModes.LoadFilter | MemberValidationModes.ValidateFilter
-				| MemberValidationModes.RefreshUIFilter,
+				PropertyMetadataOptions.None,
 				null,
 				(owner, e) => { owner.OnPropertiesChanged(); },
 				null);
@@ -53,8 +49,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 		private static readonly ObservableProperty<string> VariablesProperty
 			= ObservableProperty.Register<SimaActivity, string>(
 				x => x.Variables, string.Empty,
-				MemberValidationModes.SaveFilter | MemberValidationModes.LoadFilter | MemberValidationModes.ValidateFilter
-				| MemberValidationModes.RefreshUIFilter,
+				PropertyMetadataOptions.None,
 				null,
 				(owner, e) => { owner.OnPropertiesChanged(); },
 				null);
@@ -65,8 +60,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 		private static readonly ObservableProperty<bool> SaveProperty
 			= ObservableProperty.Register<SimaActivity, bool>(
 				x => x.Save, true,
-				MemberValidationModes.SaveFilter | MemberValidationModes.LoadFilter | MemberValidationModes.ValidateFilter
-				| MemberValidationModes.RefreshUIFilter,
+				PropertyMetadataOptions.None,
 				null,
 				(owner, e) => { owner.OnPropertiesChanged(); });
 
@@ -77,8 +71,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 		private static readonly ObservableProperty<string> ImportFileProperty
 			= ObservableProperty.Register<SimaActivity, string>(
 				x => x.ImportFile, string.Empty,
-				MemberValidationModes.SaveFilter | MemberValidationModes.LoadFilter | MemberValidationModes.ValidateFilter
-				| MemberValidationModes.RefreshUIFilter,
+				PropertyMetadataOptions.None,
 				null,
 				(owner, e) => { owner.OnPropertiesChanged(); },
 				null,
