@@ -10,6 +10,10 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer
         UserDefined,
         StaticReduction,
         StaticRetracking,
-        TensionCompression
+        TensionCompression,
+
+        // Analysis types the Manager model's Sestra activity also offers.
+        Dynamic,
+        ContactGap
     }
 }

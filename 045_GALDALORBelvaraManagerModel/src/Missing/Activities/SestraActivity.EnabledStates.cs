@@ -1,0 +1,30 @@
+// SestraActivity's enabled-state properties that its bodies (SestraActivity.15) set and whose accessors
+// SestraActivity.14 holds, but no Sestra file declares.
+using System.ComponentModel;
+
+namespace GALDALOR.Belvara.Manager.Model.Activities
+{
+    public partial class SestraActivity
+    {
+        [Browsable(false)]
+        public bool IsStoreForPostprocessingEnabled { get { return GetIsStoreForPostprocessingEnabled(); } set { SetIsStoreForPostprocessingEnabled(value); } }
+
+        [Browsable(false)]
+        public bool IsOutputFilePathEnabled { get { return GetIsOutputFilePathEnabled(); } set { SetIsOutputFilePathEnabled(value); } }
+
+        [Browsable(false)]
+        public bool IsOutputFilePrefixEnabled { get { return GetIsOutputFilePrefixEnabled(); } set { SetIsOutputFilePrefixEnabled(value); } }
+
+        [Browsable(false)]
+        public bool IsSuperElementNumberEnabled { get { return GetIsSuperElementNumberEnabled(); } set { SetIsSuperElementNumberEnabled(value); } }
+
+        [Browsable(false)]
+        public bool IsOutputFileFormatEnabled { get { return GetIsOutputFileFormatEnabled(); } set { SetIsOutputFileFormatEnabled(value); } }
+
+        [Browsable(false)]
+        public bool IsCenterOfGravityEnabled { get { return GetIsCenterOfGravityEnabled(); } set { SetIsCenterOfGravityEnabled(value); } }
+
+        [Browsable(false)]
+        public bool IsDataCheckOnlyEnabled { get { return GetIsDataCheckOnlyEnabled(); } set { SetIsDataCheckOnlyEnabled(value); } }
+    }
+}
