@@ -187,7 +187,7 @@ namespace GALDALOR.Belvara.Manager.Model
         {
             // Other static solvers never get a SOLM card; the multifrontal one gets it only on
             // versions below the new-Sestra static threshold.
-            if (activity.StaticEquationSolver != StaticEquationSolver.MultiFrontal)
+            if (activity.StaticEquationSolver != StaticEquationSolver.Multifront)
             {
                 return false;
             }
@@ -745,7 +745,7 @@ namespace GALDALOR.Belvara.Manager.Model
         {
             var sb = new StringBuilder();
             var solverComment = "Supermatrix solver used"; //weird, but this is what you get by default in Sestra if you leave it out
-            if (activity.StaticEquationSolver == StaticEquationSolver.MultiFrontal)
+            if (activity.StaticEquationSolver == StaticEquationSolver.Multifront)
             {
                 solverComment = "Multifront solver used";
             }

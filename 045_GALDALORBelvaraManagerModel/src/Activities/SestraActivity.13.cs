@@ -27,12 +27,12 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// </summary>
         public EventDescriptorCollection GetEvents(Attribute[] attributes)
         {
-            return new EventDescriptorCollection(null);
+            return GetEventsAspect(attributes);
         }
 
         public PropertyDescriptorCollection GetProperties()
         {
-            return GetProperties(new Attribute[0]);
+            return GetPropertiesAspect();
         }
 
         /// <summary>
@@ -41,17 +41,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// </summary>
         public PropertyDescriptorCollection GetProperties(Attribute[] attributes)
         {
-            return GetPropertyDescriptorsForPropertyNames(
-                PropertiesSerializationOrder.Concat(new[]
-                {
-                    SaveCommandLineOnlyParameter.Definition.Name,
-                    OutputFilePathProperty.Name,
-                    OutputFilePrefixProperty.Name,
-                    LoadFilePathProperty.Name,
-                    LoadFilePrefixProperty.Name,
-                    TCLoadCasesProperty.Name,
-                    LoadActionProperty.Name,
-                }));
+            return GetPropertiesAspect(attributes);
         }
 
         /// <summary>
@@ -59,16 +49,12 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// </summary>
         private PropertyDescriptorCollection GetPropertyDescriptorsForPropertyNames(IEnumerable<string> propertyNames)
         {
-            var pdCollection =
-                new PropertyDescriptorCollection(
-                    propertyNames.Select(CreatePropertyDescriptor).Where(each => each != null).ToArray());
-            return pdCollection;
+            return GetProperties(propertyNames);
         }
 
         private PropertyDescriptor CreatePropertyDescriptor(string propertyName)
         {
-            // Each descriptor reads and writes through this activity, matching GetPropertyOwner.
-            return propertyName == null ? null : new CustomPropertyDescriptor(propertyName, this);
+            return GetProperty(propertyName);
         }
 
         /// <summary>
@@ -77,8 +63,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// </summary>
         private Type GetPropertyType(string propertyName)
         {
-            return this.GetProperties().Cast<PropertyDescriptor>().Where(pd => pd.Name == propertyName).Select(
-                pd => pd.PropertyType).FirstOrDefault();
+            return GetDeclaredPropertyType(propertyName);
         }
 
         /// <summary>
@@ -87,7 +72,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// </summary>
         public object GetPropertyOwner(PropertyDescriptor pd)
         {
-            return this;
+            return GetOwner(pd);
         }
         #endregion
 

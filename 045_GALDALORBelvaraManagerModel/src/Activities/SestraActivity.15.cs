@@ -532,7 +532,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         private PropertyDescriptorCollection GetPropertiesAspect()
         {
             // Null means no attribute filter.
-            return GetProperties(null);
+            return GetProperties((Attribute[])null);
         }
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]

@@ -11,83 +11,36 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
     public partial class SestraActivity : ActivityWithInputFile, ICustomTypeDescriptor, IHasReactionForcesCentre
     {
         /// <summary>
-        /// Hidden from the property grid; an empty application name is returned for this step.
+        /// Hidden from the property grid.
         /// </summary>
         [Browsable(false)]
         public override string ApplicationName
         {
-            get { return string.Empty; }
+            get { return GetApplicationName(); }
         }
 
         [Browsable(false)]
         public override string DefaultCmdInputFileName
         {
-            // Returns null when there are no input files, since FirstOrDefault yields the default
-            // for an empty sequence.
-            get
-            {
-                // For now just take the name from the existing files
-                return InputFileNames.FirstOrDefault();
-            }
+            get { return GetInputFileName(); }
         }
 
-        /// <summary>
-        /// The default input file is used only when exactly one input file exists; with none or
-        /// several the user must choose.
-        /// </summary>
         [Browsable(false)]
-        public override bool UseDefaultCmdInputFile => InputFileNames.Count == 1;
+        public override bool UseDefaultCmdInputFile => GetIsDefaultInputFileUsed();
 
         [Browsable(false)]
         protected override IEnumerable<string> InputFilePatterns
         {
-            get
-            {
-                // Each pattern is a file-name suffix; the asterisk in the distributed-load pattern
-                // matches any number of such files.
-                return new List<string>
-                {
-                    "_Structure.sin",
-                    "_Structure.str",
-                    "_Loads.lsi",
-                    "_Loads.lsf",
-                    "_DistributedLoad_*.lsi",
-                    "_thermal.tmp",
-                    "_pullout.str",
-                    "_Settings.zres"
-                };
-            }
+            get { return GetModelFilePatterns(); }
         }
 
         [Browsable(false)]
         protected override IEnumerable<string> OutputFilePatterns
         {
-            get
-            {
-                // Log names mirror the input suffixes, so each input file has a matching log among
-                // the outputs.
-                return new List<string>
-                {
-                    "_Structure.SRCP",
-                    "_Structure.log",
-                    "_Structure.SIF",
-                    "_Loads.log",
-                    "_DistributedLoad_*.log",
-                    "_thermal.log",
-                    "_pullout.log",
-                    "_ConcreteParts_.log",
-                    "_Reinforcement_.log",
-                    "_RCSG.log",
-                    "_.log",
-                    "_Results.ast",
-                    "_Results.rsu",
-                    "_Results.rwd",
-                    "_Results.sin",
-                };
-            }
+            get { return GetResultFilePatterns(); }
         }
 
-        public ObservableCollection<string> DistributedLoads { get; } = new ObservableCollection<string>();
+        public ObservableCollection<string> DistributedLoads => GetDistributedLoads();
 
         #region Visible properties on GUI
         /// <summary>

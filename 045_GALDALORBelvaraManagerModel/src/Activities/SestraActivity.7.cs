@@ -63,8 +63,8 @@ using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
     [Browsable(false)]
     public DatabaseStatus DatabaseStatus
     {
-      get => this.DatabaseStatusProperty;
-      set => this.DatabaseStatusProperty = value;
+      get => this.GetActivityDatabaseStatus();
+      set => this.SetActivityDatabaseStatus(value);
     }
 
     /// <summary>
@@ -73,15 +73,15 @@ using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
     [Browsable(false)]
     public InputMode InputMode
     {
-      get => this.InputModeValue;
-      set => this.InputModeValue = value;
+      get => this.GetActivityInputMode();
+      set => this.SetActivityInputMode(value);
     }
 
     /// <summary>
     /// Gets the path to the executable file.
     /// </summary>
     [Browsable(false)]
-    public override string ExecutablePath => this.ExecutablePathHelper;
+    public override string ExecutablePath => this.GetExeFilePath();
 
     /// <summary>
     /// Gets the path to the Tension Compression executable file.

@@ -97,12 +97,6 @@ namespace GALDALOR.Belvara.Manager.Model
         UserDefined
     }
 
-    public enum DynamicDomain
-    {
-        FrequencyDomain,
-        TimeDomain
-    }
-
     public enum ElementsAndNodesParserState
     {
         LookingForElements,
@@ -228,5 +222,11 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
     {
         Hardware,
         Software
+    }
+
+    public enum DynamicDomain
+    {
+        FrequencyDomain,
+        TimeDomain
     }
 }

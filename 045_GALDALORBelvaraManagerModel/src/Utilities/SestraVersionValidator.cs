@@ -94,18 +94,18 @@ namespace GALDALOR.Belvara.Manager.Model.Utilities
             if (_activity.AnalysisType == SestraAnalysisType.Dynamic)
             {
                 return _activity.DynamicDomain == DynamicDomain.TimeDomain ?
-                        versionHelper.IsSelectedVersionAtLeast(_activity.ProgramVersion, AvmApplication.Sestra.Name, LowestVersionForDynamicSpectralFatigueInTimeDomain) :
+                        versionHelper.IsSelectedVersionAtLeast(_activity.ProgramVersion, _activity.ApplicationName, LowestVersionForDynamicSpectralFatigueInTimeDomain) :
                         (_activity.DynamicDomain == DynamicDomain.FrequencyDomain ?
-                            versionHelper.IsSelectedVersionAtLeast(_activity.ProgramVersion, AvmApplication.Sestra.Name, LowestVersionForDynamicSpectralFatigueInFrequencyDomain) :
+                            versionHelper.IsSelectedVersionAtLeast(_activity.ProgramVersion, _activity.ApplicationName, LowestVersionForDynamicSpectralFatigueInFrequencyDomain) :
                             false);
             }
             else if (_activity.AnalysisType == SestraAnalysisType.Static)
             {
-                return versionHelper.IsSelectedVersionAtLeast(_activity.ProgramVersion, AvmApplication.Sestra.Name, LowestVersionForStaticAnalysisInNewSestra);
+                return versionHelper.IsSelectedVersionAtLeast(_activity.ProgramVersion, _activity.ApplicationName, LowestVersionForStaticAnalysisInNewSestra);
             }
             else if (_activity.AnalysisType == SestraAnalysisType.Eigenvalue)
             {
-                return versionHelper.IsSelectedVersionAtLeast(_activity.ProgramVersion, AvmApplication.Sestra.Name, LowestVersionForEigenvalueAnalysisInNewSestra);
+                return versionHelper.IsSelectedVersionAtLeast(_activity.ProgramVersion, _activity.ApplicationName, LowestVersionForEigenvalueAnalysisInNewSestra);
             }
             return false;
         }
@@ -136,12 +136,12 @@ namespace GALDALOR.Belvara.Manager.Model.Utilities
 
         private bool IsTensionCompressionValid(Version value)
         {
-            return _versionHelper.IsSelectedVersionAtLeast(value, AvmApplication.Sestra.Name, LowestVersionForTensionCompression);
+            return _versionHelper.IsSelectedVersionAtLeast(value, _activity.ApplicationName, LowestVersionForTensionCompression);
         }
 
         private bool IsContactGapValid(Version value)
         {
-            return _versionHelper.IsSelectedVersionAtLeast(value, AvmApplication.Sestra.Name, LowestVersionForContactGap);
+            return _versionHelper.IsSelectedVersionAtLeast(value, _activity.ApplicationName, LowestVersionForContactGap);
         }
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace GALDALOR.Belvara.Manager.Model.Utilities
         /// </summary>
         private bool IsDynamicSpectralFatigueAnalysisValid(Version value)
         {
-            return _versionHelper.IsSelectedVersionAtLeast(value, AvmApplication.Sestra.Name, LowestVersionForDynamicSpectralFatigueInTimeDomain);
+            return _versionHelper.IsSelectedVersionAtLeast(value, _activity.ApplicationName, LowestVersionForDynamicSpectralFatigueInTimeDomain);
         }
     }
 }

@@ -1,4 +1,4 @@
-// SestraActivity's enabled-state properties that its bodies (SestraActivity.15) set and whose accessors
+// SestraActivity's coordinate fields and the enabled-state properties that its bodies (SestraActivity.15) set and whose accessors
 // SestraActivity.14 holds, but no Sestra file declares.
 using System.ComponentModel;
 
@@ -6,6 +6,12 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 {
     public partial class SestraActivity
     {
+        // The reaction forces centre coordinates (ReactionForcesCentreX/Y/Z) that the accessors of
+        // SestraActivity.14 keep, in plain fields as PostrespActivity keeps them.
+        private double _xCoordinate;
+        private double _yCoordinate;
+        private double _zCoordinate;
+
         [Browsable(false)]
         public bool IsStoreForPostprocessingEnabled { get { return GetIsStoreForPostprocessingEnabled(); } set { SetIsStoreForPostprocessingEnabled(value); } }
 
