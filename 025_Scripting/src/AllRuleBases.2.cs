@@ -1,41 +1,29 @@
 #pragma warning disable RS1035
 using System;
 using GALDALOR.Common.MessageHandler;
-using GALDALOR.Brix.Units;
 using System.Reflection;
-using BrixFunctions =
-          GALDALOR.ShipRules.Consequence.Rule.RuleBase.BrixFunctions;
-using BrixFunctionsNew =
-          GALDALOR.ShipRules.Consequence.Rule.RuleBase.BrixFunctionsNew;
-using GALDALOR.ShipRules.Consequence.Rule.RuleBase;
 
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.Basis.Core;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.BRIX.Permissions;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Scenarios;
-using GALDALOR.BRIX.Scenarios.Tasks;
-using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces;
-using GALDALOR.ShipRules.RuleServiceLibrary.RuleInformation;
 using RuleServiceLibrary = GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShipRules.RuleServiceLibrary.Objects;
-using GALDALOR.ShipRules.Common.Commands;
 
 namespace Scripting
 {
 public partial class AllRuleBases
 {
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.Predicates.cs
   private IRuleRuntimeServices rts = null;
+#endif
 
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthBSPFatigue_Executed;
     public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthBSRFatigue_Executed;
     public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthFSMFatigue_Executed;
@@ -53,8 +41,10 @@ public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthBSPFatigue_Executed;
     public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKOSTExtremeOperationAtSea_Executed;
     public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKBSPBallastWaterExchange_Executed;
     public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKBSPExtremeOperationAtSea_Executed;
+#endif
 
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.54.cs
   private bool lambda_OK_Sub2(
   Ship shipHM, 
  RuleInterfaces.CSRH.HSRCommonType HSRCommon, 
@@ -1239,6 +1229,7 @@ else if (retVal_0 == false)
 
                         return retVal_0;
  }
+#endif
 }
 }
 #pragma warning restore RS1035

@@ -12,6 +12,7 @@ namespace Scripting
 {
     public partial class AllRuleBases
     {
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.Standards.cs
         /// <summary>
         /// Applies only to a BSR load case in a static assessment under ballast water exchange. fnl
         /// is then 1, so the external pressure is not reduced. Otherwise the method returns false
@@ -80,7 +81,9 @@ namespace Scripting
 
                     return ret_val;
                 }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.Standards.cs
         /// <summary>
         /// Same as Sub7 but for extreme sea-going conditions. fnl is again 1.
         /// </summary>
@@ -130,7 +133,9 @@ namespace Scripting
 
                     return ret_val;
                 }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.Standards.cs
         /// <summary>
         /// Applies to an FSM load case under ballast water exchange. External pressure is reduced
         /// by a flat factor of 0.95.
@@ -181,7 +186,9 @@ namespace Scripting
 
                     return ret_val;
                 }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.Standards.cs
         /// <summary>
         /// Applies to an FSM load case in extreme sea-going conditions. The flat factor is 0.90,
         /// below the 0.95 used for ballast water exchange.
@@ -232,7 +239,9 @@ namespace Scripting
 
                     return ret_val;
                 }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.Standards.cs
         /// <summary>
         /// Applies to an HSA load case in extreme sea-going conditions. fnl depends on fxl in three
         /// bands: up to 0.30, from 0.30 to 0.70, and above 0.70.
@@ -308,7 +317,9 @@ namespace Scripting
 
                     return ret_val;
                 }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.Standards.cs
         /// <summary>
         /// HSM counterpart of Sub11, using the same bands and the same values 0.70, 0.90 and 0.60.
         /// </summary>
@@ -370,7 +381,9 @@ namespace Scripting
 
                     return ret_val;
                 }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.Standards.cs
         /// <summary>
         /// Applies to an HSA load case under ballast water exchange. It uses the same fxl bands as
         /// in extreme conditions but milder values: 0.85 rising to 0.95, flat at 0.95, then falling
@@ -436,7 +449,9 @@ namespace Scripting
 
                     return ret_val;
                 }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.Standards.cs
         /// <summary>
         /// HSM counterpart of Sub13, using the same bands and values 0.85, 0.95 and 0.80.
         /// </summary>
@@ -498,7 +513,9 @@ namespace Scripting
 
                     return ret_val;
                 }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.Standards.cs
         /// <summary>
         /// Applies to an HSA load case in harbour and sheltered water. fnl is 1 regardless of
         /// position, so fxl is never evaluated.
@@ -549,7 +566,9 @@ namespace Scripting
 
                     return ret_val;
                 }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.Standards.cs
         /// <summary>
         /// Fatigue kp for the OST load case. kp comes straight from the last call in the chain;
         /// there is no separate action block.
@@ -605,7 +624,9 @@ namespace Scripting
 
                     return ret_val;
                 }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.Standards.cs
         /// <summary>
         /// Fatigue kp for the FSM load case. Unlike OST there is no y_OK step, and yl reaches the
         /// result only through fyb_OK.
@@ -652,7 +673,9 @@ namespace Scripting
 
                     return ret_val;
                 }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.Standards.cs
         /// <summary>
         /// Fatigue kp for the HSM load case. It takes the same inputs as the FSM fatigue rule and
         /// has no y_OK step.
@@ -697,7 +720,9 @@ namespace Scripting
 
                     return ret_val;
                 }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.Standards.cs
         /// <summary>
         /// Static kp for the OSA load case. Like the OST rules, it needs yLocPos from y_OK in
         /// addition to fxl, fT and fyb.
@@ -745,7 +770,9 @@ namespace Scripting
 
                     return ret_val;
                 }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.Standards.cs
         /// <summary>
         /// Static kp for the OST load case. The chain is the same as in the OST fatigue rule but
         /// ends in kp_OST_OK instead of kpFatigue_OST_OK.
@@ -791,7 +818,9 @@ namespace Scripting
 
                     return ret_val;
                 }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.Standards.cs
         /// <summary>
         /// Static kp for the FSM load case, without the y_OK step.
         /// </summary>
@@ -835,7 +864,9 @@ namespace Scripting
 
                     return ret_val;
                 }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.Standards.cs
         /// <summary>
         /// Static kp for the HSA load case, without the y_OK step.
         /// </summary>
@@ -879,7 +910,9 @@ namespace Scripting
 
                     return ret_val;
                 }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.Standards.cs
         /// <summary>
         /// Static kp for the HSM load case, without the y_OK step.
         /// </summary>
@@ -923,5 +956,6 @@ namespace Scripting
 
                     return ret_val;
                 }
+#endif
     }
 }

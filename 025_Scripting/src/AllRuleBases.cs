@@ -4,6 +4,7 @@ namespace Scripting
 {
     public partial class AllRuleBases
     {
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool IsSuperDeck_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos)
         {
             bool MethodBase_Local_1 = false;
@@ -54,7 +55,9 @@ namespace Scripting
             // Returns true only for the SuperDeck position.
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool Is3rdOrAboveTierOfDeckhouse_OK(RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads)
         {
             bool MethodBase_Local_1 = false;
@@ -95,7 +98,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool Is4thOrAboveTierOfDeckhouse_OK(RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads)
         {
             bool MethodBase_Local_1 = false;
@@ -136,7 +141,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool b1_OK(RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, out double b1)
         {
             bool MethodBase_Local_1 = false;
@@ -184,7 +191,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool B1_OK(RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, out double B1)
         {
             bool MethodBase_Local_1 = false;
@@ -231,7 +240,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool Lll_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Lll)
         {
             bool MethodBase_Local_1 = false;
@@ -277,7 +288,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool IsExposedWheelHouseTop_OK(RuleInterfaces.CSRH.RLOADS lo)
         {
             bool MethodBase_Local_1 = false;
@@ -317,7 +330,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool IsSideOfSuperstructure_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 position)
         {
             bool MethodBase_Local_1 = false;
@@ -337,7 +352,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool Is1stTierOfDeckhouse_OK(RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads)
         {
             bool MethodBase_Local_1 = false;
@@ -376,7 +393,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool IsProtectedFrontBulkhead_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, bool IsFrontBhdProtectedBehindOtherDeckhouse)
         {
             bool MethodBase_Local_1 = false;
@@ -418,7 +437,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool IsSideBulkhead_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos)
         {
             bool MethodBase_Local_1 = false;
@@ -458,7 +479,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool IsAftEndBulkhead_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos)
         {
             bool MethodBase_Local_1 = false;
@@ -499,7 +522,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool IsFrontBulkhead_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos)
         {
             bool MethodBase_Local_1 = false;
@@ -540,7 +565,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool Bx_OK(RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef, out double Bx)
         {
             bool MethodBase_Local_1 = false;
@@ -587,7 +614,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool Tlci_OK(RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef, out double Tlci)
         {
             bool MethodBase_Local_1 = false;
@@ -630,7 +659,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool IsNotAftEndBulkhead_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos)
         {
             bool MethodBase_Local_1 = false;
@@ -671,7 +702,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool IsExposedPartOfMachineryCasing_OK(RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads)
         {
             bool MethodBase_Local_1 = false;
@@ -711,7 +744,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool IsNotExposedPartOfMachineryCasing_OK(RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads)
         {
             bool MethodBase_Local_1 = false;
@@ -752,7 +787,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool IsUnitLoad_OK(RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads)
         {
             bool MethodBase_Local_1 = false;
@@ -793,7 +830,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool IsDistributedLoad_OK(RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads)
         {
             bool MethodBase_Local_1 = false;
@@ -833,7 +872,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool IsTypeBFreeboardShip_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM)
         {
             bool MethodBase_Local_1 = false;
@@ -873,7 +914,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool IsTypeB60FreeboardShip_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM)
         {
             bool MethodBase_Local_1 = false;
@@ -913,7 +956,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool IsTypeB100FreeboardShip_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM)
         {
             bool MethodBase_Local_1 = false;
@@ -953,7 +998,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool IsNotTypeBFreeboardShip_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM)
         {
             bool MethodBase_Local_1 = false;
@@ -995,7 +1042,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool IsExposedDeck_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos)
         {
             bool MethodBase_Local_1 = false;
@@ -1037,7 +1086,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         public bool IsExternalSeaPressureToBeCalculated_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos)
         {
             bool MethodBase_Local_1 = false;
@@ -1079,7 +1130,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool IsNotExposedDeck_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos)
         {
             bool MethodBase_Local_1 = false;
@@ -1120,7 +1173,9 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.22.cs
         private bool IsNotForecastleDeck_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos)
         {
             bool MethodBase_Local_1 = false;
@@ -1161,5 +1216,6 @@ namespace Scripting
 
             return MethodBase_Local_1;
         }
+#endif
     }
 }

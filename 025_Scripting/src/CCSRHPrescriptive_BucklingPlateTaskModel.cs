@@ -2,11 +2,8 @@ namespace Scripting
 {
     using System;
     using GALDALOR.Nauticus.Hull.Model;
-    using GALDALOR.Utilities.CoreServices;
     using GALDALOR.ShipRules.Common;
     using Allegro.TaskExecution;
-    using Allegro.TaskFramework;
-    using Allegro.DataModelFramework;
     using RuleInterfaces.CSRH;
     using GALDALOR.Nauticus.Hull.CrossSection;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;

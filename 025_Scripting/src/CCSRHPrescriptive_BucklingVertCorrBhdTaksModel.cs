@@ -3,11 +3,8 @@ using GALDALOR.ShipRules.Common;
 using GALDALOR.Nauticus.Hull;
 using static GALDALOR.ShipRules.Common.GlobalFunctions;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShipRules.RuleServiceLibrary.Extensions;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.BRIX.Rules.Utility;
-using GALDALOR.Common.MessageHandler.Model;
 using RuleInterfaces.CSRH;
 namespace Scripting
 {

@@ -12,7 +12,6 @@
 namespace Scripting
 {
     using System;
-    using MELVENIX.ShipRules.RuleInterfaces.CSRH;
     
     
     public class CCSRHPrescriptive_CSRH_PanelCalc_CorrosionAddition : GALDALOR.ShipRules.Common.TaskDiagramBase

@@ -13,12 +13,8 @@ namespace Scripting
     using GALDALOR.Nauticus.Hull.CsisModel;
     using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-    using GALDALOR.Nauticus.Hull.DataProviders;
     using GALDALOR.Nauticus.Hull.Model;
     using OBBEBEX.ShipRules.PanelCalcComponent;
-    using GALDALOR.Nauticus.Hull.Model.InterpolationPowerNorm.ExBe;
-    using GALDALOR.Nauticus.Hull.Model.WaveInducedLoads;
-    using GALDALOR.Nauticus.Hull.Model.MSLDeck.Panel;
     using GALDALOR.BRIX.Rules;
     using GALDALOR.BRIX.Rules.Tasks;
 

@@ -1,21 +1,17 @@
 #pragma warning disable 105
 using System;
-using Allegro.Core;
 using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.Commands;
 using OBBEBEX.ShipRules.PanelCalcComponent;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using RuleInterfaces.CSRH;
-using GALDALOR.Nauticus.Hull.Basis.Core;
 
 #pragma warning restore 105
 

@@ -5,7 +5,6 @@ using RS = RuleInterfaces.CSRH;
 using CsisCompAndLoads = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShipRules.Common.Commands;
 
 namespace Scripting {
     [SuppressMessage("StyleCop.CSharp.MaintainabilityRules", "SA1402:FileMayOnlyContainASingleClass", Justification = "Generated code")]

@@ -1,11 +1,8 @@
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using DNVSW.Nauticus.Hull;
 using GALDALOR.ShipRules.Common;
 using RuleInterfaces.CSRH;
-using GALDALOR.Nauticus.Hull.Rules;
-using GALDALOR.ShipRules.Common.Commands;
 namespace Scripting
 {
     /// <summary>

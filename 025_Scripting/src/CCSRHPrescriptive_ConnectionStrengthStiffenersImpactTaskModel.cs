@@ -1,16 +1,11 @@
 using RuleInterfaces.CSRH;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.CrossSection.Enums;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.BRIX.Rules.Tasks.ErrorHandling;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using DNVSW.Nauticus.Hull;
 using System;
-using GALDALOR.Nauticus.Hull.Rules;
-using GALDALOR.ShipRules.Common.Commands;
 namespace Scripting
 {
     /// <summary>

@@ -3,14 +3,11 @@ namespace Scripting
     using System;
     using System.ComponentModel.DataAnnotations;
 
-    using Allegro.Core;
     using Allegro.TaskExecution;
 
     using GALDALOR.BRIX.Rules;
     using GALDALOR.BRIX.Rules.Tasks;
     using GALDALOR.ShipRules.Common;
-    using GALDALOR.Common.MessageHandler.Extensions;
-    using GALDALOR.Nauticus.Hull.Basis.Core;
     using GALDALOR.Nauticus.Hull.CrossSection;
     using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
     using GALDALOR.Nauticus.Hull.Model;

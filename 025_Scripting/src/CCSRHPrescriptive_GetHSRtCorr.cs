@@ -4,7 +4,6 @@ using Shared = GALDALOR.ShipRules.Common;
 using RS = RuleInterfaces.CSRH;
 using CsisCompAndLoads = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShipRules.Common.Commands;
 
 namespace Scripting {
     [SuppressMessage("StyleCop.CSharp.MaintainabilityRules", "SA1402:FileMayOnlyContainASingleClass", Justification = "Generated code")]

@@ -8,7 +8,6 @@ using GALDALOR.BRIX.Rules.Tasks;
 using Allegro.TaskExecution;
 using System;
 using System.Linq;
-using GALDALOR.Brix.Units;
 
 namespace Scripting
 {

@@ -1,16 +1,12 @@
 namespace Scripting
 {
     using System;
-    using GALDALOR.Brix.Rules;
     using GALDALOR.ShipRules.Common;
-    using GALDALOR.ShipRules.Common.Commands;
-    using GALDALOR.ShipRules.ExecutionContext;
 	
 	using GALDALOR.Nauticus.Hull.CsisModel;
 	using GALDALOR.Nauticus.Hull;
 	
 	using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-	using GALDALOR.ShipRules.Common.Tasks;
 	
 	using GALDALOR.Nauticus.Hull.Model;
 	using Allegro.TaskExecution;

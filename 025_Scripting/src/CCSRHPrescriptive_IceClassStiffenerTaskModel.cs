@@ -1,5 +1,4 @@
 using System;
-using Allegro.Core;
 using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.ShipRules.Common;

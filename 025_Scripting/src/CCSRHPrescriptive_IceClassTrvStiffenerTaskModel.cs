@@ -4,37 +4,18 @@ namespace Scripting
 	using System.Linq;
 	using System.Collections.Generic;
     using Allegro.TaskExecution;
-	using Allegro.Core;
 	using RuleInterfaces.CSRH;
 	using GALDALOR.Nauticus.Hull.CrossSection;
-	using GALDALOR.Nauticus.Hull.CrossSectionIceClass;
-	using GALDALOR.Nauticus.Hull.Lasi;
 	using GALDALOR.Nauticus.Hull.Model;
-	using GALDALOR.Nauticus.Hull.Model.CrossSections;
 	using GALDALOR.Nauticus.Hull.CsisModel;
-	using GALDALOR.Nauticus.Hull.Basis.Core;
-    using GALDALOR.Brix.Units;
-	using GALDALOR.Nauticus.Hull.VesselCalcComponent;
 	using GALDALOR.ShipRules.Common;
-	using GALDALOR.ShipRules.Common.Commands;
 	using OBBEBEX.ShipRules.PanelCalcComponent;
-	using GALDALOR.Nauticus.Hull.Model.Pp;
 	using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-	using GALDALOR.Nauticus.Hull.PrescriptiveExecutor;
-	using GALDALOR.Nauticus.Hull.ResultService;
-	using GALDALOR.Nauticus.Hull.ResultsContainer;
 	using GALDALOR.ShipRules.RuleServiceLibrary;
     using GALDALOR.Common.MessageHandler;
 	using static System.Math;
-    using RuleEngine.Compile.Tasks.Math;
-    using GALDALOR.ShipRules.Common.CSRH;
     using GALDALOR.BRIX.Rules;
     using GALDALOR.BRIX.Rules.Tasks;
-    using GALDALOR.BRIX.Rules.Tasks.RuleTasks;
-	using GALDALOR.ShipRules.Common.Tasks;
-	using GALDALOR.ShipRules.Common.Tasks.Helpers;
-    using GALDALOR.ShipRules.Services.DataTransferObjects.RuleTasks;
-	using RuleEngine.Compile.Tasks.Vectors;
 
     //
 	// Model representation of the diagram: Check typical ice belt stiffener

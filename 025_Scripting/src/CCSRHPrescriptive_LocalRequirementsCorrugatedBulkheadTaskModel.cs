@@ -5,12 +5,8 @@ using GALDALOR.Common.MessageHandler;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.BRIX.Units;
-using GALDALOR.BRIX.Rules.Tasks.Condition;
-using GALDALOR.BRIX.Rules.Tasks.Optimization;
 using RuleInterfaces.CSRH;
 using ConditionEvaluator = GALDALOR.BRIX.Rules.Tasks.Condition.ConditionEvaluator;
-using GALDALOR.Nauticus.CrossSectionInterface;
 
 namespace Scripting
 {

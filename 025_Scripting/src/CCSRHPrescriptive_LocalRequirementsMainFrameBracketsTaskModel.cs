@@ -4,14 +4,8 @@ using GALDALOR.Common.MessageHandler;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.BRIX.Units;
-using GALDALOR.BRIX.Rules.Tasks.Condition;
-using GALDALOR.BRIX.Rules.Tasks.Optimization;
 using ConditionEvaluator = GALDALOR.BRIX.Rules.Tasks.Condition.ConditionEvaluator;
 using RuleInterfaces.CSRH;
-using GALDALOR.ShipRules.Common.Commands;
-using GALDALOR.Nauticus.CrossSectionInterface;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent.Implementation.CrossSectionReader;
 
 namespace Scripting
 {

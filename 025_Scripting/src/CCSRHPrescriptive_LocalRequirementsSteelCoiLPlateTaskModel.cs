@@ -3,12 +3,6 @@ using GALDALOR.ShipRules.Common;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.HullModel;
-using GALDALOR.Nauticus.Hull.Basis.Core;
-using GALDALOR.Nauticus.Hull.Utilities;
-using GALDALOR.ShipRules.DesktopComponent.Common.Ship;
-using GALDALOR.ShipRules.Messages.Messages;
-using GALDALOR.ShipRules.Messages.Messages.Basis;
-using GALDALOR.ShipRules.RuleService.Diagnostics;
 
 using RuleInterfaces.CSRH;
 

@@ -1,10 +1,8 @@
 using System.Xml.XPath;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.BRIX.Rules.Objects;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.ShipRules.Common;
 using Allegro.TaskExecution;
-using Allegro.TaskExecution.Tasks;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.Model;

@@ -3,35 +3,20 @@ using System.CodeDom;
 using System.Linq;
 
 using Allegro;
-using Allegro.AllegroData;
-using Allegro.Plot;
-using Allegro.Math;
 using Allegro.TaskExecution;
-using Allegro.TaskExecution.Base;
 
-using GALDALOR.Brix.Units;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.MessageHandler;
 
-using GALDALOR.Nauticus.Hull.Convergence.AllegroDataConvergence;
 
-using GALDALOR.Nauticus.Hull.AssemblyCodeSections;
-using GALDALOR.Nauticus.Hull.Basis.Core;
-using GALDALOR.Nauticus.Hull.BuoyancyComponent;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
-using GALDALOR.Nauticus.Hull.LocalStrengthComponent;
-using GALDALOR.Nauticus.Hull.NauticusHull;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 
-using GALDALOR.ShipRules.Applications.Tasks;
 using GALDALOR.ShipRules.Common;
 
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
 
 using OBBEBEX.ShipRules.PanelCalcComponent;
 

@@ -1,6 +1,5 @@
 namespace Scripting
 {
-    using GALDALOR.ShipRules.RuleLibrary;
     using GALDALOR.ShipRules.Common;
     using GALDALOR.Nauticus.Hull.Model;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;

@@ -4,7 +4,6 @@ using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.Rules.CSRH.BulkCarrier.Part1Chapter6_Ch6;
 using GALDALOR.ShipRules.Common;
 using System;
 

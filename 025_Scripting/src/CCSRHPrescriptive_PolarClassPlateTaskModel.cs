@@ -1,28 +1,11 @@
 using System;
 using System.Linq;
 using Allegro.TaskExecution;
-using GALDALOR.Brix.Units;
-using GALDALOR.Common.ErrorHandling;
 using GALDALOR.Common.MessageHandler;
-using GALDALOR.Nauticus.Hull.Basis.Core;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.CyclicBufferTaskService;
 using GALDALOR.Nauticus.Hull.HullModel;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Rules.PolarClass;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.ShipLoads;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.Extensions;
-using GALDALOR.ShipRules.Common.Task_models;
-using GALDALOR.ShipRules.Common.Task_models.Rules;
-using GALDALOR.ShipRules.Common.Tasks.Common;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.BRIX.Rules.CommonServices;
-using GALDALOR.BRIX.Rules.CommonServices.UnitLib;
-using GALDALOR.BRIX.Rules.Compiler.Rule;
-using GALDALOR.BRIX.Rules.Compiler.RuleUnit;
-using GALDALOR.BRIX.Rules.Flags;
-using GALDALOR.BRIX.Rules.CommonServices.DebugHandling;
 
 namespace Scripting
 {

@@ -1,16 +1,12 @@
 using System;
 
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
 
-using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.ShipRules.RuleServiceLibrary; 
-using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.Nauticus.Hull.CrossSection;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.Model;
 

@@ -4,7 +4,6 @@ using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.RuleInterfaces.CSRH;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.Model;
 

@@ -1,25 +1,8 @@
 using System;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.Nauticus.Hull.Base;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.HullModel.DataSources;
-using GALDALOR.Nauticus.Hull.Basis.Vertex;
-using GALDALOR.Nauticus.Hull.Basis.Curve;
-using GALDALOR.Nauticus.Hull.Basis.Plane;
-using GALDALOR.Nauticus.Hull.Basis.Property;
-using GALDALOR.Nauticus.Hull.Basis.Surface;
-using GALDALOR.Nauticus.Hull.Basis.Volume;
-using GALDALOR.Nauticus.Hull.Core.GraphicsModel;
-using GALDALOR.Nauticus.Hull.CrossSection.Utils;
-using GALDALOR.Nauticus.Hull.CrossSection.Stiffener_;
-using GALDALOR.Nauticus.Hull.Core.LinkMechanism;
-using GALDALOR.Nauticus.Hull.Core.GeneratedEnums;
-using GALDALOR.Nauticus.Base.ExpressionEvaluation;
-using GALDALOR.Nauticus.Hull.Core.UserObject;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using GALDALOR.Nauticus.Core.Relation;
-using GALDALOR.Nauticus.Hull.Basis.Penetration;
 using RuleInterfaces.CSRH;
 
 namespace Scripting {

@@ -1,23 +1,12 @@
 using System;
-using GALDALOR.BCC.RulesTools;
-using GALDALOR.Brix.Units;
-using GALDALOR.CoreCalcWrapper;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CrossSection;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.CsisModel.Bdf;
-using GALDALOR.Nauticus.Hull.LoadComponent;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.Utilities.Logging;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using RuleInterfaces.CSRH;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.BCC.RuleServiceLibrary;
-using GALDALOR.Nauticus.Hull.Basis.Core;
-using GALDALOR.Nauticus.Hull.Basis.Core.Interfaces;
-using GALDALOR.Brix.CCXParser;
 using Scripting;
 using GALDALOR.Common.MessageHandler;
 

@@ -1,12 +1,10 @@
 using System;
 using System.Linq;
-using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.BRIX.Rules;
 using RuleInterfaces.CSRH;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.Nauticus.Hull.CrossSection;
-using GALDALOR.Nauticus.Hull.Base;
 using GALDALOR.Nauticus.Hull.Model;
 
 namespace Scripting

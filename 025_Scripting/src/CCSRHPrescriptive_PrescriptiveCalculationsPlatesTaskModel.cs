@@ -1,8 +1,6 @@
 namespace Scripting
 {
     using System;
-    using Allegro.Model;
-    using Allegro.Rule;
     using Allegro.TaskExecution;
     using GALDALOR.BRIX.Rules.Tasks;
     using GALDALOR.Nauticus.Hull.Basis;
@@ -11,18 +9,7 @@ namespace Scripting
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
     using GALDALOR.Nauticus.Hull.Model;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-    using GALDALOR.Rules.Basis.Specification;
     using GALDALOR.ShipRules.Common;
-    using GALDALOR.ShipRules.Rules.CommonBasis;
-    using GALDALOR.ShipRules.Rules.CSR;
-    using GALDALOR.ShipRules.Rules.Task;
-    using GALDALOR.ShipRules.RuleService;
-    using GALDALOR.ShipRules.RuleService.Formula;
-    using GALDALOR.ShipRules.RuleService.Import;
-    using GALDALOR.ShipRules.RuleService.Report;
-    using GALDALOR.ShipRules.RuleService.Task;
-    using GALDALOR.Task;
-    using GALDALOR.Utility;
     using OBBEBEX.ShipRules.PanelCalcComponent;
     using RuleInterfaces.CSRH;
 

@@ -1,13 +1,5 @@
 using System;
-using GALDALOR.ShipRules.TaskExecution;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.Brix.MetaData;
-using GALDALOR.Rules;
-using GALDALOR.BRIX.Tasks.Model;
-using GALDALOR.Brix.BasicModel.Rules;
-using GALDALOR.Brix.BasicModel.BrixTasks;
-using GALDALOR.Brix.MessageHandler;
-using GALDALOR.Brix.TaskExecution;
 
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CrossSection;

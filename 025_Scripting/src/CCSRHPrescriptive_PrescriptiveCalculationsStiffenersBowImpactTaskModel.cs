@@ -2,28 +2,17 @@
 
 using System;
 using System.Linq;
-using GALDALOR.Brix.Compiler;
-using GALDALOR.DynamicAssembly;
-using GALDALOR.ResourceStrings;
 using RuleInterfaces;
 using RuleInterfaces.CSRH;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.Common.MessageHandler;
-using GALDALOR.Common.Commands.RuleCommands;
-using GALDALOR.Common.Commands.PrintingCommand;
-using GALDALOR.Common.Commands.RuleCommands.TaskManager;
-using GALDALOR.Common.Commands.SessionCommands;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.CrossSection;
-using GALDALOR.Brix.Units.Conversion;
-using GALDALOR.ShipRules.Common.Framework;
 using Scripting;
 using OBBEBEX.ShipRules.PanelCalcComponent;
-using GALDALOR.Nauticus.Hull.PanelCalcComponent;
 
-using CTasks_CSRHPrescriptive_201801;
 
 #endregion
 

@@ -1,14 +1,9 @@
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
-using GALDALOR.BRIX.Units.Length;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
-using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.PassTwoCalculations;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.IO.ComponentTransfer;
 using System;
 
 namespace Scripting

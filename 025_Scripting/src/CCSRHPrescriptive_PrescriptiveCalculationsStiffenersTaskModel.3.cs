@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShipRules.Common.Commands;
 using RuleInterfaces.CSRH;
 
 namespace Scripting

@@ -1,22 +1,14 @@
 using Scripting;
 using System;
 using System.Xml.Serialization;
-using GALDALOR.ShipRules.Common.Shared;
-using GALDALOR.ShipRules.Common.Categories;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.Data;
-using GALDALOR.ShipRules.Common.Runtime;
 
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
-using GALDALOR.Nauticus.DataStorage.Services;
-using GALDALOR.Nauticus.PanelCalcComponent;
 
 using RuleInterfaces.CSRH;
 

@@ -1,32 +1,11 @@
 using System;
 using System.Collections.Generic;
 using Allegro.TaskExecution;
-using BRIX.Tasks;
-using BRIX.Tasks.Diagrams;
-using BRIX.Tasks.Diagrams.Commands;
-using GALDALOR.Brix.Units;
 using GALDALOR.ShipRules;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.Database;
-using GALDALOR.RuleServiceLibrary.Builders;
-using GALDALOR.Utilities.Algorithm;
-using GALDALOR.Utilities.Common;
-using GALDALOR.Utilities.DTO;
-using GALDALOR.Nauticus.Hull.Basis.Core;
-using GALDALOR.Nauticus.Hull.Basis.Core.Math;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Model.MaterialLib;
-using GALDALOR.Nauticus.Hull.Rule.Melvenix;
-using GALDALOR.Nauticus.Hull.Rule.Solas;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH.ClosedForm;
-using GALDALOR.ShipRules.RuleInterfaces.CSRH.DeckStructure;
-using GALDALOR.ShipRules.RuleInterfaces.CSRH.ClosedForm;
-using GALDALOR.Nauticus.Hull.CSIS.Components;
-using GALDALOR.Nauticus.Hull.CSIS.Components.FieldCalculator;
 
 namespace Scripting
 {

@@ -1,23 +1,13 @@
-using Allegro.Core;
-using Allegro.Core.Registry;
 using Allegro.TaskExecution;
-using Allegro.TaskExecution.Parameters;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.BRIX.Rules.Components;
-using GALDALOR.BRIX.Rules.Contexts;
-using GALDALOR.BRIX.Rules.Utilities;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.ShipRules.Common.Requests.Context;
-using GALDALOR.ShipRules.Common.Commands.Context;
-using GALDALOR.Brix.Units;
 using RuleInterfaces.CSRH;
 
 namespace Scripting

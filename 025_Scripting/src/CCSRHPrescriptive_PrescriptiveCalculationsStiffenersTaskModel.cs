@@ -3,15 +3,11 @@
 namespace Scripting
 {
 using System;
-using GALDALOR.Brix.Units;
 using Allegro.TaskExecution;
-using Allegro.TaskExecution.CNX;
 using GALDALOR.ShipRules.Common;
 using S=GALDALOR.ShipRules.Common.CSharpComponentFunctions;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShipRules.Common.Commands;
-using GALDALOR.ShipRules.Common.Exceptions;
 using static GALDALOR.ShipRules.Common.Input;
 using DataContainer = GALDALOR.ShipRules.Common.DataContainer;
 using CTMethod = Allegro.TaskExecution.Method;
@@ -19,12 +15,6 @@ using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
-using GALDALOR.Nauticus.HullCreation;
-using GALDALOR.ShipRules.Dynamics;
-using GALDALOR.ShipRules.Dynamics.Arrays;
-using GALDALOR.ShipRules.Dynamics.Global;
-using GALDALOR.ShipRules.Dynamics.Data;
-using GALDALOR.ShipRules.Dynamics.Cargo;
 using RuleInterfaces.CSRH;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using OBBEBEX.ShipRules.PanelCalcComponent;

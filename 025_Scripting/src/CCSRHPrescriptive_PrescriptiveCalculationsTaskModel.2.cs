@@ -2,10 +2,8 @@ using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 
-using GALDALOR.Brix.Units;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull;
-using GALDALOR.Nauticus.Hull.Basis.Core;
 
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel;
@@ -24,7 +22,6 @@ using RuleInterfaces.CSRH;
 using IRuleService = GALDALOR.ShipRules.Common.IRuleService;
 
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.Commands;
 
 
 namespace Scripting

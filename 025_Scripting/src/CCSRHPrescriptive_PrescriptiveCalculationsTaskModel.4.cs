@@ -2,10 +2,6 @@ using System;
 using System.Linq;
 using Scripting;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.RuleService;
-using GALDALOR.Brix.Domain.Rules.Tasks;
-using GALDALOR.Common.MessageHandler.Model;
-using GALDALOR.Brix.Domain;
 
 namespace Scripting
 {

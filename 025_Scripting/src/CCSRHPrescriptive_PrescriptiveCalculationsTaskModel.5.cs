@@ -4,15 +4,11 @@ using Scripting;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.Nauticus.Hull.Basis;
-using GALDALOR.Nauticus.Hull.Basis.Core;
-using GALDALOR.Nauticus.Hull.Basis.DtoServices.StructureDto;
-using GALDALOR.Nauticus.Hull.CsisModelComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using RuleInterfaces.CSRH;
-using GALDALOR.Brix.Units;
 
 namespace Scripting
 {

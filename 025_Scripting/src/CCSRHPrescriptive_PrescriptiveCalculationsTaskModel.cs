@@ -1,5 +1,4 @@
 using System;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;

@@ -4,20 +4,12 @@ using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShipRules.Common.ConstructionCommands;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.BRIX.Rules.Tasks.CustomLoop;
-using GALDALOR.Nauticus.Hull.CrossSection.Commands;
-using RuleInterfaces.CSR;
 using RuleInterfaces.CSRH;
-using GALDALOR.Nauticus.Hull.CsisModel.Typespace.Win32;
 using GALDALOR.Nauticus.Hull.CrossSection;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.DataModel;
 using GALDALOR.Nauticus.Hull;
-using GALDALOR.Nauticus.Hull.Basis.Core.Base;
 
 namespace Scripting
 {

@@ -1,29 +1,20 @@
 using System;
 
 using Allegro;
-using GALDALOR.Units;
-using GALDALOR.BRIX.Core; 
 using GALDALOR.ShipRules;
 using OBBEBEX.ShipRules;
 
-using OBBEBEX.ShipRules.Spatial;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.ShipRules.Common;
 
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.Basis;
-using GALDALOR.ShipRules.Common.Commands;
-using OBBEBEX.ShipRules.Steel;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.Enums;
 using RuleInterfaces.CSRH;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using RuleInterfaces.MELVENIX;
 using GALDALOR.Nauticus.Hull.HullModel;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent.Steel;
 
 namespace Scripting { 
 public class CCSRHPrescriptive_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiagramBase

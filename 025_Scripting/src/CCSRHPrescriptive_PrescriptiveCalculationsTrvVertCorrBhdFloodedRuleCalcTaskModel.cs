@@ -10,11 +10,6 @@ namespace Scripting
 	using GALDALOR.ShipRules.Common;
 	using GALDALOR.BRIX.Rules;
 	using GALDALOR.BRIX.Rules.Tasks;
-	using GALDALOR.BRIX.ParameterInterfaces;
-	using GALDALOR.Brix.Units;
-	using GALDALOR.Nauticus.Hull.Basis.Core;
-	using GALDALOR.Nauticus.Hull.Basis.Core.Units;
-	using GALDALOR.ShipRules.Common.Commands;
 	using static GALDALOR.Nauticus.Hull.Model.Ship;
 	using static GALDALOR.ShipRules.Common.TaskDiagramBase;
 

@@ -2,19 +2,10 @@ using System;
 using System.Collections.Generic;
 
 using GALDALOR.ShipRules.Common;
-using GALDALOR.Nauticus.Brix.Rules;
-using GALDALOR.Nauticus.Brix.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.CrossSection;
-using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.Curve;
-using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.AnalysisModel;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow;
-using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow.SFFacade;
-using GALDALOR.Nauticus.Toolkit.Panel;
-using GALDALOR.Nauticus.Hull.Basis.Core;
 
 using RuleInterfaces.CSRH;
-using Common.Session;
-using GALDALOR.Brix.Units;
 
 namespace Scripting
 {

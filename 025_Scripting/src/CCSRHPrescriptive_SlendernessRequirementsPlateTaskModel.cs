@@ -1,15 +1,10 @@
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.Nauticus.Brix.Rules;
-using GALDALOR.Nauticus.Brix.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.Model;
 
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.DLL;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.DLL.Geometry;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.DLL.Results;
 
 using RuleInterfaces.CSRH;
 

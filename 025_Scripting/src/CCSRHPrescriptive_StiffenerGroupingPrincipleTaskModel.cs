@@ -1,24 +1,12 @@
 using System;
 using System.Linq;
-using Allegro.Core;
 using Allegro.TaskExecution;
-using Allegro.TaskExecution.DataNodes;
 using System.Threading.Tasks;
-using GALDALOR.Brix.Rules.CodedRule;
-using GALDALOR.Brix.Rules.Compute;
-using GALDALOR.Brix.Rules.Compute.Annotations;
-using GALDALOR.Brix.Rules.DataSource;
-using GALDALOR.Brix.Rules.Execution;
-using GALDALOR.Brix.Rules.Model;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Generic.Tasks;
 
 
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.ShipRules.Common.Interfaces.Experimental;
 using GALDALOR.Nauticus.Hull.CrossSection;
-using GALDALOR.ShipRules.RuleInterfaces.CSRH;
-using GALDALOR.ShipRules.Common.Commands;
 
 
 namespace Scripting

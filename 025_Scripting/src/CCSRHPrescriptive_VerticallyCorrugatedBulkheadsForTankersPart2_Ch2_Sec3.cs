@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using GALDALOR.BRIX.Rules;
 using RuleInterfaces;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
 
 namespace Scripting
 {

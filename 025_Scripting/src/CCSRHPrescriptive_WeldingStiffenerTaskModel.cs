@@ -1,22 +1,14 @@
 using System;
 using System.Linq;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.BRIX.Rules.Tasks.CalculateWeldingFlat;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.Basis.Core.DomainModel;
-using GALDALOR.Nauticus.Hull.Basis.Core.Services;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShipRules.Common.Commands;
-using GALDALOR.Nauticus.Hull.CsisModel.HullDS.GirderCrossSection;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.ShipRules.Common;
-using Options;
-using GALDALOR.Brix.Units;
 using static GALDALOR.Brix.Units.Ops;
 
 namespace Scripting

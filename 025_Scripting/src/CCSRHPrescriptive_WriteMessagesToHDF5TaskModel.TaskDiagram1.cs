@@ -1,25 +1,18 @@
 using System;
 using RuleInterfaces.CSRH;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
-using Allegro.Core.Expressions;
 using Messages = System.Collections.Generic;
 using Console = System.Console;
-using GALDALOR.BRIX.Units;
 using GALDALOR.Nauticus.Hull;
 using GALDALOR.Nauticus.Hull.Basis;
-using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using OBBEBEX.ShipRules.PanelCalcComponent;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShipRules.Common.Commands;
-using GALDALOR.Brix.Units;
 using NHM = GALDALOR.Nauticus.Hull.HullModel;
 using NSM = GALDALOR.Nauticus.Hull.CsisModel;
 

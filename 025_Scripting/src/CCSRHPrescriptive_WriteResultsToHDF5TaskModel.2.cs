@@ -7,9 +7,7 @@ using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.CrossSection;
-using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.Brix.Units;
 
 // Code Automatically Generated for CTasks_CSRHPrescriptive_201801
 // Code Automatically Generated for CTasks_CSRHPrescriptive_201801

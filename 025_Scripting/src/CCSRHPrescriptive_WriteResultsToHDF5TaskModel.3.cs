@@ -1,8 +1,5 @@
 using System;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.Logging;
-using GALDALOR.ShipRules.Common.MessageHandling;
-using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CrossSection;

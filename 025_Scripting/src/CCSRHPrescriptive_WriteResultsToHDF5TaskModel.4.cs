@@ -1,34 +1,11 @@
 using System.Linq;
 
-using Allegro.Common;
-using Allegro.Extensions;
-using GALDALOR.BRIX.Rules.Common;
-using GALDALOR.BRIX.Rules.LoadCases;
-using Allegro.Core.Collections;
-using Allegro.Eventing;
-using Allegro.ModelDatabase;
-using Allegro.Schema.Generated;
 using Allegro.TaskExecution;
-using GALDALOR.BRIX.Rules.Common.Helpers;
-using Allegro.Core.Units;
-using Allegro.Schema;
-using Allegro.Core;
-using Allegro.MDB;
-using Allegro.Data;
-using Allegro.Communications;
 using GALDALOR.BRIX.Rules.Tasks;
-using Allegro.RuleModule.DataRepository;
 
 using GALDALOR.ShipRules.Common;
-using Rules.Services;
-using GALDALOR.ShipRules.Common.Commands;
 using RuleInterfaces.CSRH;
-using GALDALOR.Nauticus.Hull.Basis.Core;
-using RuleInterfaces.CSRH.Abstractions;
-using GALDALOR.Nauticus.Hull.PlateInterfaces;
 using GALDALOR.Nauticus.Hull.CrossSection;
-using GALDALOR.BRIX.Rules.Tasks.LoadCombinations;
-using GALDALOR.Nauticus.Hull.Commands;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 

@@ -1,7 +1,6 @@
 namespace Scripting
 {
 	using GALDALOR.ShipRules.Common;
-	using GALDALOR.Brix.Units;
 
     public partial class CCSRHPrescriptive_WriteResultsToHDF5TaskModel : TaskDiagramBase 
     {

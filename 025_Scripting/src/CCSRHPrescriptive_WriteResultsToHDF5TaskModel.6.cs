@@ -1,4 +1,3 @@
-using GALDALOR.ShipRules.Common.Commands;
 
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.BRIX.Rules;

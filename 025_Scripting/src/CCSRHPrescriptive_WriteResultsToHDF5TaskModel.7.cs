@@ -1,12 +1,7 @@
 using Tasks = GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.MessageHandling;
 
-using GALDALOR.ShipRules.Common.Commands;
-using GALDALOR.Nauticus.Hull.HullModel.Commands;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.ObjectReferences;
-using GALDALOR.Brix.Units;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 

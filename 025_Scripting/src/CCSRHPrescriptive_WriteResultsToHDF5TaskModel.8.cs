@@ -1,7 +1,5 @@
-using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Interface;
 using GALDALOR.ShipRules.Common;
 using RuleInterfaces.CSRH;
 

@@ -7,17 +7,13 @@ namespace Scripting
 {
     using System;
     using System.Collections.Generic;
-    using Allegro.Core;
     using GALDALOR.ShipRules.RuleServiceLibrary;
     using Allegro.TaskExecution;
     using RuleInterfaces.CSRH;
     using GALDALOR.Nauticus.Hull.Model;
     using System.Reflection.Emit;
     using GALDALOR.Nauticus.Hull.CrossSection;
-    using GALDALOR.Nauticus.Hull.CrossSectionServiceBaseClasses;
-    using GALDALOR.ShipRules.LoadcaseService;
     using System.Threading.Tasks;
-    using RuleInterfaces.CSRH.Basis;
     
     
     public partial class CCSRHPrescriptive_WriteResultsToHDF5TaskModel : GALDALOR.ShipRules.Common.TaskDiagramBase

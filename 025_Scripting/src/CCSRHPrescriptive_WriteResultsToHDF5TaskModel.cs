@@ -1,9 +1,7 @@
 namespace Scripting
 {
     using System;
-    using GALDALOR.Brix.Units;
     using GALDALOR.ShipRules.Common;
-    using GALDALOR.ShipRules.Common.Commands;
     using RuleInterfaces.CSRH;
     using GALDALOR.Nauticus.Hull.Model;
     using OBBEBEX.ShipRules.PanelCalcComponent;

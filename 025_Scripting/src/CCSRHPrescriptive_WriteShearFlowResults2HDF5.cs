@@ -2,9 +2,7 @@ using System;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.BRIX.Rules.Tasks;
 using Allegro.TaskExecution;
-using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow.SFFacade;
 using GALDALOR.Nauticus.Hull.CrossSection;
-using GALDALOR.Brix.Units;
 
 namespace Scripting
 {

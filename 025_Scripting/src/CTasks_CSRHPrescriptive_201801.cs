@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
-using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using Scripting;namespace Scripting {

@@ -9,17 +9,8 @@ using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.Tasks;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using OBBEBEX.Brix.Model.Version;
-using OBBEBEX.ShipRules.Rules.Version;
-using GALDALOR.Brix.Units;
 using GALDALOR.Common;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.Commands;
-using OBBEBEX.ShipRules.Rules.Versions.v26_10_0.RuleBases.Rule_Bases.BALLAST_DRY_BULKCARRIER_190001____8B24C7E440FD4635A8CBB512E28D72B3;
-using OBBEBEX.ShipRules.Rules.Versions.v26_10_0.RuleBases.Rule_Bases.HULLGIRDERSTRENGTHREQ_190001____46D1AF683C92452E86F4462D357DD94B;
-using OBBEBEX.ShipRules.Rules.Versions.v26_10_0.RuleBases.Rule_Bases.MINIMUMPROPERTIES_190001____44DF0C8C1A314E2E8A673B79BD39ECEF;
-using GALDALOR.Nauticus.Common.Utilities;
-using OBBEBEX.ShipRules.Tasks.Versions.v29_3_0.TaskModels.Framework.Task_Models.Tasks.Model_Input;
 
 public class CCSRHPrescriptive_PrescriptiveTaskModel : GALDALOR.ShipRules.Common.TaskDiagramBase
 {

@@ -1,38 +1,18 @@
 using System;
 using System.Linq;
 using System.Linq.Expressions;
-using Allegro.Core;
 using Allegro.TaskExecution;
 using RuleInterfaces.CSRH;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH.Components;
-using GALDALOR.Brix.Rules;
-using GALDALOR.Brix.Rules.Task;
-using GALDALOR.Brix.Rules.Task.Node;
-using GALDALOR.Brix.Rules.Task.SpecialCase;
-using GALDALOR.Brix.Rules.Tasks;
-using GALDALOR.Nauticus.Hull.Basis.Core.Extensions;
-using GALDALOR.Nauticus.Hull.Basis.Core.Helpers;
-using GALDALOR.Nauticus.Hull.ClassificationSociety;
-using GALDALOR.Nauticus.Hull.ClassificationSociety.Model.Common;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using GALDALOR.Nauticus.Hull.HndrModelComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Rule.CalculationEngine;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.Results;
-using GALDALOR.ShipRules.RuleServiceLibrary.CSR;
 using OBBEBEX.ShipRules.PanelCalcComponent;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH.Enums;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH.Results;
 using Brix = GALDALOR.Brix.Rules.Script;
 using GALDALOR.Common.MessageHandler;
-using GALDALOR.Brix.Units;
-using Allegro.TaskExecution.Core;
 
 namespace Scripting
 {
