@@ -15,11 +15,23 @@ namespace GALDALOR.Belvara.Manager.Common
         /// </summary>
         KeepNewOnlyForAll,
         KeepOldForAll,
-        KeepBothForAll
+        KeepBothForAll,
+
+        /// <summary>
+        /// The answers the Manager model's file copies read (Activity attachments, CopyMoveFileOperation).
+        /// </summary>
+        ReadyToOverwriteFile,
+        OverwriteNotConfirmed,
+        Overwrite,
+        OverwriteAll,
+        Skip
     }
 
     public interface IOverwriteFileDialogService
     {
         OverwriteFileOption ShowDialog(string title, string sourceFile, string targetFile);
+
+        /// <summary>Set for unattended (batch) runs: the dialog then answers without showing.</summary>
+        bool BackgroundMode { get; set; }
     }
 }

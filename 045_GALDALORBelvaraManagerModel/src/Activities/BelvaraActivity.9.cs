@@ -2,7 +2,6 @@ using GALDALOR.ApplicationVersionManager.Core;
 using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
 using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
-using GALDALOR.Commons.Scripting.AutoCompletion;
 using GALDALOR.Belvara.Commons.ExecutionModel;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Log;
@@ -18,11 +17,6 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
     public abstract partial class BelvaraActivity : LeafActivity
     {
         #region Helper Methods
-
-        [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        private void CheckCmdInputFile()
-        {
-        }
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private void CheckCmdInputFileCore()
@@ -62,7 +56,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         }
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        protected virtual String GetDefaultCmdInputFileContent()
+        public virtual String GetDefaultCmdInputFileContent()
         {
             return String.Empty;
         }
@@ -91,7 +85,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         }
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
-        private void InputModeChanged(InputMode oldValue, InputMode newValue)
+        protected virtual void InputModeChanged(InputMode oldValue, InputMode newValue)
         {
             /* By design, no default implementation. */
         }
