@@ -91,4 +91,15 @@ public class ExportTests
         Assert.That(read.Select(p => p.Name), Is.EqualTo(new[] { "P1", "P2" }));
         Assert.That(read.Select(p => p.PlateMaterial.ThicknessInMilimeter), Is.EqualTo(new[] { 12.0, 15.0 }));
     }
+
+    [Test]
+    public async Task Export_OfNoPluginWorkspace_WritesNothing()
+    {
+        var file = Path.Combine(Path.GetTempPath(), $"export-{Guid.NewGuid():N}.3docx");
+
+        var written = await new ExportOcxEntry().Export(file, new object());
+
+        Assert.That(written, Is.False);
+        Assert.That(File.Exists(file), Is.False);
+    }
 }
