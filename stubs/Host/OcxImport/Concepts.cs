@@ -98,7 +98,7 @@ namespace GALDALOR.Commons.SurfaceConcepts
     }
 
     /// <summary>A curve of the model given by its points; BuildGeometry makes its geometry curve.</summary>
-    public class CurveConcept : Concept
+    public partial class CurveConcept : Concept
     {
         public List<CurvePointConcept> CurvePoints { get; } = new List<CurvePointConcept>();
         public Curve Curve { get; private set; }

@@ -529,3 +529,44 @@ namespace GALDALOR.Commons.StructuralModel.Model
         public List<EnumSurfaceFunctionTypeLevel2> FunctionTypesLevel2 => SurfaceConcepts.Select(s => s.FunctionTypeLevel2).Distinct().ToList();
     }
 }
+
+namespace GALDALOR.Commons.SurfaceGeometry.Interfaces
+{
+    /// <summary>A concept that carries a geometry curve.</summary>
+    public interface ICurveConcept
+    {
+        Curve Curve { get; }
+    }
+}
+
+namespace GALDALOR.Commons.SurfaceConcepts
+{
+    public partial class CurveConcept : GALDALOR.Commons.SurfaceGeometry.Interfaces.ICurveConcept
+    {
+    }
+}
+
+namespace GALDALOR.Commons.SurfaceGeometry
+{
+    public partial class Curve
+    {
+        /// <summary>The first point where the straight pieces of the two curves meet (within the snap tolerance), or null.</summary>
+        public CurvePoint IntersectCurveCurve(Curve other)
+        {
+            for (var i = 0; i + 1 < CurvePoints.Count; i++)
+            for (var j = 0; j + 1 < other.CurvePoints.Count; j++)
+            {
+                Point3D p = CurvePoints[i].Point3D, q = other.CurvePoints[j].Point3D;
+                Vector3D d1 = CurvePoints[i + 1].Point3D - p, d2 = other.CurvePoints[j + 1].Point3D - q, r = p - q;
+                double a = Vector3D.DotProduct(d1, d1), b = Vector3D.DotProduct(d1, d2), c = Vector3D.DotProduct(d2, d2);
+                double d = Vector3D.DotProduct(d1, r), e = Vector3D.DotProduct(d2, r), den = a * c - b * b;
+                if (a <= 0 || c <= 0 || Math.Abs(den) < 1e-15) continue;
+                double s = Math.Clamp((b * e - c * d) / den, 0, 1), t = Math.Clamp((a * e - b * d) / den, 0, 1);
+                Point3D onThis = p + d1 * s, onOther = q + d2 * t;
+                if ((onThis - onOther).Length <= Tolerance.Snap)
+                    return new CurvePoint(onThis);
+            }
+            return null;
+        }
+    }
+}
