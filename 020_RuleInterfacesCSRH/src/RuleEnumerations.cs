@@ -187,6 +187,14 @@ namespace RuleInterfaces.CSRH
         BC_A = 11,
         BC_B = 12,
         BC_C = 13,
+        // Members the CSR-H fatigue rule base (153) also names: its task sets HC/BC_A_*, its table reads the others.
+        HC = 14,
+        BC_A_BLP = 15,
+        BC_A_BLC = 16,
+        BC_A_B = 17,
+        NORMAL_BULK_SUFFIX = 18,
+        STRENGTHENED_BULK = 19,
+        STRENGTHENED_FOR_LONG_VOYAGE = 20,
     }
 
     public enum EnumFEMCases
@@ -251,6 +259,9 @@ namespace RuleInterfaces.CSRH
         Undefined = 0,
         BulkCarrier = 1,
         Tanker = 2,
+        // The CSR-H fatigue rule base's table (153) names the same two types in capitals.
+        BULK_CARRIER = BulkCarrier,
+        TANKER = Tanker,
     }
 
     public enum EnumHighTensionSteelPos
@@ -459,6 +470,21 @@ namespace RuleInterfaces.CSRH
         EngineCasingInCargoArea = 23,
         EngineCasingAccommodation = 24,
         DeckInternalTankBoundary = 25,
+        // Members the CSR-H rule bases (113) also name.
+        Undefined = 0,
+        EquipmentFoundation = 26,
+        OtherDecks = 27,
+        InnerSide = 28,
+        GenericTankBoundary = 29,
+        HopperTankTop = 30,
+        TopSideTankBottom = 31,
+        LongitudinalBulkhead = 32,
+        AftPeakTankBulkhead = 33,
+        NonWaterTightBulkhead = 34,
+        OtherBulkhead = 35,
+        LowerStool = 36,
+        CasingToCargoArea = 37,
+        CasingToNonCargoArea = 38,
     }
 
     public enum EnumPressureActingOn
@@ -483,7 +509,13 @@ namespace RuleInterfaces.CSRH
         GirderDuctKeel = 3,
         BottomFloor = 4,
         AftPeakFloor = 5,
-        OtherPrimarySupport = 6
+        OtherPrimarySupport = 6,
+        // Members the CSR-H rule bases (113) also name.
+        Undefined = 0,
+        SingeSidePrimarySuppMemb = 7,
+        DblBottomCenterLine = 8,
+        DblBottomOtherLongMemb = 9,
+        DblBottomFloor = 10
     }
 
     public enum EnumSectModPos

@@ -3,7 +3,6 @@ namespace GALDALOR.Belvara.Manager.Model
     using System;
     using System.Linq.Expressions;
 
-    using GALDALOR.BRIX.Rules.ExpressionParsing.JavaScript;
     using GALDALOR.BRIX.TaskExecution.TaskProcessing;
     using OBBEBEX.Sigma.ApplicationCore;
     using OBBEBEX.Sigma.ApplicationCore.Autofac;
@@ -11,6 +10,7 @@ namespace GALDALOR.Belvara.Manager.Model
     using GALDALOR.Commons.ObservableModel.Scripting;
     using GALDALOR.Commons.ObservableModel.Serialization;
     using GALDALOR.Commons.ObservableModel.UndoRedo;
+    using OBBEBEX.Sigma.Scripting.JavaScript;
     using GALDALOR.Commons.Scripting.AutoCompletion;
     using GALDALOR.Belvara.Manager.Common;
     using GALDALOR.Belvara.Manager.Log;

@@ -6,9 +6,9 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Text;
+using GALDALOR.BRIX.Explorer;
 using System.Windows.Input;
 
-using GALDALOR.BRIX.Rules;
 using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.ObservableModel;
 using GALDALOR.Commons.ObservableModel.Utilities;

@@ -34,6 +34,9 @@ namespace GALDALOR.Nauticus.Hull.Model
         public bool IsCSRCombinationCarrier { get; set; }
         public int Bulkcarrier { get; set; }
         public ShipOperationEnum ShipOperationType { get; set; }
+        public bool IsTanker { get; set; }
+        public bool IsBulkCarrier { get; set; }
+        public GALDALOR.Nauticus.Hull.CsisModel.EnumClassNotationsBulk BulkcarrierEnum { get; set; }
     }
 
     /// <summary>Water-plane data [m2].</summary>
@@ -59,6 +62,8 @@ namespace GALDALOR.Nauticus.Hull.Model
         public bool deadWeightLessThan50000t { get; set; }
         public bool BulkCargoLessThan1p78 { get; set; }
         public bool BilgeKeel { get; set; }
+        /// <summary>Deepest equilibrium waterline in the damaged conditions [m].</summary>
+        public double deepestEquilibriumWLDamaged { get; set; }
     }
 }
 

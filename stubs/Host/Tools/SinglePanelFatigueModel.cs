@@ -20,14 +20,14 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums
 
     public enum StructuralDetailCategory
     {
-        _0_Undefined, _1_BracketToeLongitudinalStiffener, _2_BracketToeTransverseStiffener, _3_KnuckleConnection
+        _0_Undefined, _1_BracketToeLongitudinalStiffener, _2_BracketToeTransverseStiffener, _3_KnuckleConnection,
+        // Names the CSR-H fatigue rule base (153) also compares with.
+        TopOfExisting_HolePlate_1, Flangepr, StiffenerFlange, UnsymettricalStiffenerWelds, SymmetricalStiffenerWelds
     }
 }
 
 namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel
 {
-    public enum FAorEAC { _0_Undefined, _1_FA, _2_EAC }
-
     public enum FEMFatigeWeldedType { TypeA, TypeB, TypeC }
 
     /// <summary>The FE fatigue calculation file (.nhfef): general data, hot spots and the SIN result files.</summary>
