@@ -46,7 +46,7 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     }
 
     /// <summary>A structural member of the prescriptive model with its place in the hull.</summary>
-    public class PrLocalScantling
+    public partial class PrLocalScantling
     {
         public MEnumLevel1 Level1Position { get; set; }
     }

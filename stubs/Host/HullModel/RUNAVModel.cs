@@ -1,5 +1,6 @@
-// Stand-in for the hull application's RU-NAV ship model (GALDALOR.Nauticus.Hull.Model RUNAV* types and
-// GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling, absent host): plain data holders a run or
+// Stand-in for the hull application's RU-NAV ship model (GALDALOR.Nauticus.Hull.Model RUNAV* enums and the
+// roles of GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling, absent host; the RU-NAV compartments
+// and loading conditions are in ReportRUNAV.cs): plain data holders a run or
 // test fills, with the members the RU_NAV rule bases (004) read.
 namespace GALDALOR.Nauticus.Hull.Model
 {
@@ -16,30 +17,6 @@ namespace GALDALOR.Nauticus.Hull.Model
     public enum RUNAVSagHogCreHolEnum
     {
         Hogging, RUNAVSagHogCreHolHo, RUNAVSagHogCreHolSa, RuleNav, Sag, Sagging
-    }
-
-    /// <summary>A compartment of the RU-NAV ship model.</summary>
-    public class RUNAVCompartmentData : CompartmentData
-    {
-        public bool IsTank { get; set; }
-        public bool IsSeaChest { get; set; }
-        /// <summary>Waterline height in the damaged condition [mm].</summary>
-        public double WaterlineHeightInDamagedCondition { get; set; }
-    }
-
-    /// <summary>The load of an RU-NAV compartment in one loading condition.</summary>
-    public class RUNAVCompartmentLoad : CompartmentLoad
-    {
-        public string LoadTypeString { get; set; }
-        public RUNAVLoadingCondition LoadingCondition { get; set; }
-    }
-
-    /// <summary>A loading condition of the RU-NAV ship model.</summary>
-    public partial class RUNAVLoadingCondition
-    {
-        public string Name { get; set; }
-        /// <summary>Heel angle [deg].</summary>
-        public double HeelAngle { get; set; }
     }
 }
 
