@@ -6,6 +6,7 @@ namespace Scripting {
   using GALDALOR.BRIX.Rules.Runtime;
   using System.Reflection;
 
+#if PULS_REPEAT // one copy: 008_Scripting/src/CPULSProject_NonLinCheckS3.cs
   public class AllRuleBases {
     private IRuleRuntimeServices rts;
     /// <summary>
@@ -241,6 +242,7 @@ namespace Scripting {
     }
   }
 
+#endif
   /// <summary>
   /// 
   /// Description: The full calculation using ListS3ElementInterface.

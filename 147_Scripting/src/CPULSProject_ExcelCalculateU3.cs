@@ -1,10 +1,8 @@
 using System;
-using GALDALOR.BRIX.Rules.WPF.Dialog;
 using System.Windows;
 using Allegro.TaskExecution;
 using System.Xml.XPath;
 using System.Linq;
-using GALDALOR.ShipRules.RuleServiceAPI;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.ShipRules.Common;
 

@@ -46,7 +46,7 @@ namespace GALDALOR.ShipRules.Common
     /// context's HDF5Path. With a key variable only rows whose column ReplaceKeyColumnIndex equals its value are
     /// read; RowIndexFirst/RowCount (-1: all) take a slice. A missing file or table gives an empty list.
     /// </summary>
-    public class ReadRuleObjectsFromHDF5
+    public partial class ReadRuleObjectsFromHDF5
     {
         public string HDF5Group { get; set; }
         public string HDF5Table { get; set; }

@@ -93,7 +93,7 @@ namespace GALDALOR.ShipRules.Common
         public string ListRowInterfaceId { get; set; }
         public string ItemsListArrayName { get; set; }
 
-        public void Execute(DualRuleTaskExecutionContext context)
+        public void Execute(IExecutionContext context)
         {
             var list = (IList)context[ItemsListArrayName];
             var separator = (string)context[ItemsSeperatorChar];
@@ -123,7 +123,7 @@ namespace GALDALOR.ShipRules.Common
         public string ItemsSeperatorChar { get; set; }
         public string ItemsListArrayName { get; set; }
 
-        public void Execute(DualRuleTaskExecutionContext context)
+        public void Execute(IExecutionContext context)
         {
             var list = (IList)context[ItemsListArrayName];
             var separator = (string)context[ItemsSeperatorChar];
