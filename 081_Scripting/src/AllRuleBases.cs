@@ -164,7 +164,7 @@ namespace Scripting
     /// Looks up the buckling-curve parameters for the given curve. For any enum value other than
     /// the four listed, it returns false and leaves both outputs at 0.0.
     /// </summary>
-    public bool MELVENIX_Table1_BucklingCurveData_OK(RuleInterfaces.MelvenixBucklingCurveEnum bucklingCurve, out Double lambda_o, out Double alfa) 
+    public bool MELVENIX_Table1_BucklingCurveData_OK(RuleInterfaces::MelvenixBucklingCurveEnum bucklingCurve, out Double lambda_o, out Double alfa) 
     { 
       var isExhaustive = rts == null ? false : rts.ExhaustiveEvaluation;
       var rtsIsErrorLogged = rts == null ? false : rts.ServiceLevel == RuntimeServiceLevel.Logging;
@@ -185,22 +185,22 @@ namespace Scripting
       {
         // Assume a match. The final else clears this when no branch applies.
         ret_value = true;
-        if (bucklingCurve == RuleInterfaces.MelvenixBucklingCurveEnum.Curve_A)
+        if (bucklingCurve == RuleInterfaces::MelvenixBucklingCurveEnum.Curve_A)
         {
           lambda_o = 0.2;
           alfa = 0.2;
         }
-        else if (bucklingCurve == RuleInterfaces.MelvenixBucklingCurveEnum.Curve_B)
+        else if (bucklingCurve == RuleInterfaces::MelvenixBucklingCurveEnum.Curve_B)
         {
           lambda_o = 0.2;
           alfa = 0.35;
         }
-        else if (bucklingCurve == RuleInterfaces.MelvenixBucklingCurveEnum.Curve_C)
+        else if (bucklingCurve == RuleInterfaces::MelvenixBucklingCurveEnum.Curve_C)
         {
           lambda_o = 0.2;
           alfa = 0.5;
         }
-        else if (bucklingCurve == RuleInterfaces.MelvenixBucklingCurveEnum.Tubular)
+        else if (bucklingCurve == RuleInterfaces::MelvenixBucklingCurveEnum.Tubular)
         {
           lambda_o = 1.14142;
           alfa = 0.0;
@@ -260,7 +260,7 @@ namespace Scripting
     /// frame: ret_value is always true, the false branch is never taken, and a failure in the try
     /// block is rethrown through _TrueActionExceptionLog, so no partial outputs reach the caller.
     /// </summary>
-    public bool Calculate_KLy(RuleInterfaces.MelvenixPillarBucklingMemberOptions options, out Double KLy) 
+    public bool Calculate_KLy(RuleInterfaces::MelvenixPillarBucklingMemberOptions options, out Double KLy) 
     { 
       var isExhaustive = rts == null ? false : rts.ExhaustiveEvaluation;
       var rtsIsErrorLogged = rts == null ? false : rts.ServiceLevel == RuntimeServiceLevel.Logging;
@@ -317,7 +317,7 @@ namespace Scripting
     /// <summary>
     /// Same as Calculate_KLy: the z-axis factor is fixed at 1.0 whatever the options.
     /// </summary>
-    public bool Calculate_KLz(RuleInterfaces.MelvenixPillarBucklingMemberOptions options, out Double KLz) 
+    public bool Calculate_KLz(RuleInterfaces::MelvenixPillarBucklingMemberOptions options, out Double KLz) 
     { 
       var isExhaustive = rts == null ? false : rts.ExhaustiveEvaluation;
       var rtsIsErrorLogged = rts == null ? false : rts.ServiceLevel == RuntimeServiceLevel.Logging;

@@ -1,6 +1,6 @@
 using System;
 using GALDALOR.ShipRules.Common;
-using RuleInterfaces.MELVENIX_RV5;
+using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting
 {

@@ -555,13 +555,13 @@ namespace Scripting
                         , My025: My025
                         , My05: My05
                         , My075: My075
-                        , MyMax: MyMax
+                        , Mymax: MyMax
                         , Mz0: Mz0
                         , Mz1: Mz1
                         , Mz025: Mz025
                         , Mz05: Mz05
                         , Mz075: Mz075
-                        , MzMax: MzMax
+                        , Mzmax: MzMax
                         , theta: theta
                     );
                 }

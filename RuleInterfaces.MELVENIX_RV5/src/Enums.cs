@@ -586,7 +586,13 @@ namespace RuleInterfaces.MELVENIX_RV5
         b = 1,
         c = 2,
         JohnsonOstenfeld = 3,
-        Auto = 4
+        Auto = 4,
+        // Names the rule bases use.
+        Curve_A = 5,
+        Curve_B = 6,
+        Curve_C = 7,
+        Tubular = 8,
+        a0 = 9
     }
 
     public enum PressureCoefficientPositionEnum
