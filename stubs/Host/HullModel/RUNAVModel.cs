@@ -1,5 +1,6 @@
-// Stand-in for the hull application's RU-NAV ship model (GALDALOR.Nauticus.Hull.Model RUNAV* types and
-// GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling, absent host): plain data holders a run or
+// Stand-in for the hull application's RU-NAV ship model (GALDALOR.Nauticus.Hull.Model RUNAV* enums and the
+// roles of GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling, absent host; the RU-NAV compartments
+// and loading conditions are in ReportRUNAV.cs): plain data holders a run or
 // test fills, with the members the RU_NAV rule bases (004) read.
 namespace GALDALOR.Nauticus.Hull.Model
 {
