@@ -7,13 +7,14 @@ using GALDALOR.Common.MessageHandler;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using MELVENIX_RV5 = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using MELVENIX_RV5 = RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.BRIX.Rules.Runtime;
 
 namespace Scripting
 {
     public partial class AllRuleBases
     {
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.14.cs
         /// <summary>
         /// Looks up the a and b coefficients for minimum net plate thickness from the plate
         /// location, using the July 2019 table. Both outputs start at zero, so a location with no
@@ -781,6 +782,7 @@ namespace Scripting
             }
             return result;
         }
+#endif
         /// <summary>
         /// Returns the three bending moment factors for load models A to F. The match is
         /// case-insensitive only for those single letters; any other string, including an empty
@@ -939,7 +941,7 @@ namespace Scripting
         /// Permissible bending stress coefficient. It is 0.7 for the ReliabilityBased set and 0.85
         /// for the coated and uncoated sets. Any other set returns false with C_s = 0.
         /// </summary>
-        public bool C_s_PSM_OK(global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet AC, out double C_s)
+        public bool C_s_PSM_OK(global::RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet AC, out double C_s)
         {
             // Execute entry expressions.
             bool rid_Unprotected = rts?.ExhaustiveEvaluation == false;
@@ -962,9 +964,9 @@ namespace Scripting
             }
 
             // Only the three reliability-based criteria sets are accepted.
-            bool result = AC == global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet.ReliabilityBased
-                       || AC == global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet.CoatedReliabilityBased
-                       || AC == global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet.UncoatedReliabilityBased;
+            bool result = AC == global::RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet.ReliabilityBased
+                       || AC == global::RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet.CoatedReliabilityBased
+                       || AC == global::RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet.UncoatedReliabilityBased;
             if( result )
             {
                 if( isTracing ) { _TrueLog(); };
@@ -974,7 +976,7 @@ namespace Scripting
                     // 0.7 is the default, and the line below raises it to 0.85 for the coated and
                     // uncoated variants. Keep the assignment order if this is edited.
                     C_s = 0.7;
-                    if (AC == global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet.CoatedReliabilityBased || AC == global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet.UncoatedReliabilityBased)
+                    if (AC == global::RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet.CoatedReliabilityBased || AC == global::RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet.UncoatedReliabilityBased)
                     { C_s = 0.85; }
                 }
                 catch( Exception ex )
@@ -1059,7 +1061,7 @@ namespace Scripting
         /// 0.85 values as C_s_PSM_OK. The output parameter is named C_s but is meant to be passed
         /// as C_t to A_shr_PSM_OK.
         /// </summary>
-        public bool C_t_PSM_OK(global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet AC, out double C_s)
+        public bool C_t_PSM_OK(global::RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet AC, out double C_s)
         {
             // Execute entry expressions.
             bool rid_Unprotected = rts?.ExhaustiveEvaluation == false;
@@ -1081,9 +1083,9 @@ namespace Scripting
                 _PreActionExceptionLog( ex );
             }
 
-            bool result = AC == global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet.ReliabilityBased
-                       || AC == global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet.CoatedReliabilityBased
-                       || AC == global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet.UncoatedReliabilityBased;
+            bool result = AC == global::RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet.ReliabilityBased
+                       || AC == global::RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet.CoatedReliabilityBased
+                       || AC == global::RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet.UncoatedReliabilityBased;
             if( result )
             {
                 if( isTracing ) { _TrueLog(); };
@@ -1091,7 +1093,7 @@ namespace Scripting
                 try
                 {
                     C_s = 0.7;
-                    if (AC == global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet.CoatedReliabilityBased || AC == global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet.UncoatedReliabilityBased)
+                    if (AC == global::RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet.CoatedReliabilityBased || AC == global::RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet.UncoatedReliabilityBased)
                     { C_s = 0.85; }
                 }
                 catch( Exception ex )

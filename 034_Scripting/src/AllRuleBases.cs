@@ -26,7 +26,7 @@ namespace Scripting {
 
 
 #region "Tasks"
-	public class AllRuleBases
+	public partial class AllRuleBases
 	{
                  private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
                  static AllRuleBases _instance;

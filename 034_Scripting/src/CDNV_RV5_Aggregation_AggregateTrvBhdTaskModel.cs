@@ -1,22 +1,15 @@
-using GALDALOR.Nauticus.Hull.Common;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
-using GALDALOR.Nauticus.Hull.Util;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.HullModel;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using Allegro.TaskExecution;
-using melvenix.ruleinterfaces;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
-using GALDALOR.Nauticus.Hull.HullModel.Evaluation;
-using GALDALOR.BRIX.Rules.Tasks.DataToolkit;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Common;
 using System.Collections.Generic;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.Nauticus.Hull.Model.External;
 using GALDALOR.BRIX.Rules;
 
 namespace Scripting
@@ -38,8 +31,8 @@ namespace Scripting
         // 	1st argument: theShip - of type GALDALOR.Nauticus.Hull.Model.Ship by ref
         // 	2nd argument: HDF5Path - of type System.String by ref
         // 	3rd argument: thisTaskName - of type System.String by ref
-        // 	4th argument: ScantPlatesSum - of type MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListScantlingPlateSummary by ref
-        // 	5th argument: PcStiffenerSum - of type MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListScantlingTrvStiffenerSummary by ref
+        // 	4th argument: ScantPlatesSum - of type RuleInterfaces.MELVENIX_RV5.ListScantlingPlateSummary by ref
+        // 	5th argument: PcStiffenerSum - of type RuleInterfaces.MELVENIX_RV5.ListScantlingTrvStiffenerSummary by ref
         // 	6th argument: isTrvBhd - of type System.Boolean by ref
         public static bool Start_task(ref Ship theShip, ref string HDF5Path, ref string thisTaskName, ref ListScantlingPlateSummary ScantPlatesSum, ref ListScantlingTrvStiffenerSummary PcStiffenerSum, ref bool isTrvBhd, IRuleService Service = null)
 		{
@@ -98,7 +91,7 @@ namespace Scripting
 		// 	1st argument: theShip - of type GALDALOR.Nauticus.Hull.Model.Ship by ref
 		// 	2nd argument: xPositionsList - of type System.Collections.Generic.List`1[[System.Double, System.Runtime, Version=10.0.0.0, Culture=neutral, PublicKeyToken=7cec85d7bea7798e]] by ref
 		// 	3rd argument: HDF5Path - of type System.String by ref
-		// 	4th argument: ScantPlatesSum - of type MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListScantlingPlateSummary by ref
+		// 	4th argument: ScantPlatesSum - of type RuleInterfaces.MELVENIX_RV5.ListScantlingPlateSummary by ref
 		// 	5th argument: yieldPath - of type System.String by ref
 		// 	6th argument: minThickPath - of type System.String by ref
 		// 	7th argument: slendReqPath - of type System.String by ref
@@ -135,7 +128,7 @@ namespace Scripting
 		// 	1st argument: theShip - of type GALDALOR.Nauticus.Hull.Model.Ship by ref
 		// 	2nd argument: xPositionsList - of type System.Collections.Generic.List`1[[System.Double, System.Runtime, Version=10.0.0.0, Culture=neutral, PublicKeyToken=7cec85d7bea7798e]] by ref
 		// 	3rd argument: HDF5Path - of type System.String by ref
-		// 	4th argument: PcStiffenerSum - of type MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListScantlingTrvStiffenerSummary by ref
+		// 	4th argument: PcStiffenerSum - of type RuleInterfaces.MELVENIX_RV5.ListScantlingTrvStiffenerSummary by ref
 		// 	5th argument: yieldPath - of type System.String by ref
 		// 	6th argument: minThickPath - of type System.String by ref
 		// 	7th argument: slendReqPath - of type System.String by ref

@@ -1,23 +1,16 @@
-using GALDALOR.Nauticus.Hull.Common;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
-using GALDALOR.Nauticus.Hull.Util;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.HullModel;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using Allegro.TaskExecution;
-using melvenix.ruleinterfaces;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
-using GALDALOR.Nauticus.Hull.HullModel.Evaluation;
-using GALDALOR.BRIX.Rules.Tasks.DataToolkit;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Common;
 using System.Collections.Generic;
 using System.Linq;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.Nauticus.Hull.Model.External;
 using GALDALOR.BRIX.Rules;
 
 namespace Scripting

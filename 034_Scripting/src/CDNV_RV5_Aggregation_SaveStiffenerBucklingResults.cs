@@ -1,26 +1,17 @@
-using GALDALOR.Nauticus.Hull.Common;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
-using GALDALOR.Nauticus.Hull.Util;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.HullModel;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using Allegro.TaskExecution;
-using GALDALOR.Nauticus.Hull.HullModel.Evaluation;
-using GALDALOR.BRIX.Rules.Tasks.DataToolkit;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Common;
 using System.Collections.Generic;
 using System.Linq;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.Nauticus.Hull.Model.External;
 using GALDALOR.BRIX.Rules;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.Evaluators;
-using melvenix.ruleinterfaces;
-using MELVENIX.ShipRules.RuleInterfaces;
+using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting
 {
@@ -38,15 +29,15 @@ namespace Scripting
         //function name: Save_buckling_result
         //function arguments: 
         // 	1st argument: resultsContainer - of type GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrResultsContainer by ref
-        // 	2nd argument: PosStiffener - of type MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PositionStiffenerSummary by ref
-        // 	3rd argument: ScantStiffener - of type MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ScantlingStiffenerSummary by ref
+        // 	2nd argument: PosStiffener - of type RuleInterfaces.MELVENIX_RV5.PositionStiffenerSummary by ref
+        // 	3rd argument: ScantStiffener - of type RuleInterfaces.MELVENIX_RV5.ScantlingStiffenerSummary by ref
         // 	4th argument: scriptId - of type System.String by ref
         // 	5th argument: xPosition - of type System.Double by ref
         // 	6th argument: requirements - of type GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrRequirements by ref
         // 	7th argument: hasResults - of type System.Boolean by ref
         // 	8th argument: frameNo - of type System.String by ref
-        // 	9th argument: stiffenerBucklingSummariesList - of type System.Collections.Generic.List`1[[MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerBucklingSummary, RuleInterfaces, Version=21.3.2609.1503, Culture=neutral, PublicKeyToken=null]] by ref
-        // 	10th argument: stiffenerBucklingSummary - of type MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerBucklingSummary by ref
+        // 	9th argument: stiffenerBucklingSummariesList - of type System.Collections.Generic.List`1[[RuleInterfaces.MELVENIX_RV5.StiffenerBucklingSummary, RuleInterfaces, Version=21.3.2609.1503, Culture=neutral, PublicKeyToken=null]] by ref
+        // 	10th argument: stiffenerBucklingSummary - of type RuleInterfaces.MELVENIX_RV5.StiffenerBucklingSummary by ref
         public static bool Save_buckling_result(ref PrResultsContainer resultsContainer, ref PositionStiffenerSummary PosStiffener, ref ScantlingStiffenerSummary ScantStiffener, ref string scriptId, ref double xPosition, ref PrRequirements requirements, ref bool hasResults, ref string frameNo, ref System.Collections.Generic.List<StiffenerBucklingSummary> stiffenerBucklingSummariesList, ref StiffenerBucklingSummary stiffenerBucklingSummary, IRuleService Service = null)
 		{
 		// The relative values are reset before the lookup, so a position with no result reports 0

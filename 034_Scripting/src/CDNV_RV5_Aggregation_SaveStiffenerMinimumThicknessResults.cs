@@ -1,26 +1,17 @@
-using GALDALOR.Nauticus.Hull.Common;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
-using GALDALOR.Nauticus.Hull.Util;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.HullModel;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using Allegro.TaskExecution;
-using GALDALOR.Nauticus.Hull.HullModel.Evaluation;
-using GALDALOR.BRIX.Rules.Tasks.DataToolkit;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Common;
 using System.Collections.Generic;
 using System.Linq;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.Nauticus.Hull.Model.External;
 using GALDALOR.BRIX.Rules;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.Evaluators;
-using melvenix.ruleinterfaces;
-using MELVENIX.ShipRules.RuleInterfaces;
+using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting
 {
@@ -38,15 +29,15 @@ namespace Scripting
         //function name: Save_minimum_thickess_result
         //function arguments: 
         // 	1st argument: resultsContainer - of type GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrResultsContainer by ref
-        // 	2nd argument: PosStiffener - of type MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PositionStiffenerSummary by ref
-        // 	3rd argument: ScantStiffener - of type MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ScantlingStiffenerSummary by ref
+        // 	2nd argument: PosStiffener - of type RuleInterfaces.MELVENIX_RV5.PositionStiffenerSummary by ref
+        // 	3rd argument: ScantStiffener - of type RuleInterfaces.MELVENIX_RV5.ScantlingStiffenerSummary by ref
         // 	4th argument: scriptId - of type System.String by ref
         // 	5th argument: xPosition - of type System.Double by ref
         // 	6th argument: requirements - of type GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrRequirements by ref
         // 	7th argument: hasResults - of type System.Boolean by ref
         // 	8th argument: frameNo - of type System.String by ref
-        // 	9th argument: stiffenerMinThicknessResultsList - of type System.Collections.Generic.List`1[[MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerMinThicknessResults, RuleInterfaces, Version=21.3.2609.1503, Culture=neutral, PublicKeyToken=null]] by ref
-        // 	10th argument: stiffenerMinThicknessResult - of type MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerMinThicknessResults by ref
+        // 	9th argument: stiffenerMinThicknessResultsList - of type System.Collections.Generic.List`1[[RuleInterfaces.MELVENIX_RV5.StiffenerMinThicknessResults, RuleInterfaces, Version=21.3.2609.1503, Culture=neutral, PublicKeyToken=null]] by ref
+        // 	10th argument: stiffenerMinThicknessResult - of type RuleInterfaces.MELVENIX_RV5.StiffenerMinThicknessResults by ref
         public static bool Save_minimum_thickess_result(ref PrResultsContainer resultsContainer, ref PositionStiffenerSummary PosStiffener, ref ScantlingStiffenerSummary ScantStiffener, ref string scriptId, ref double xPosition, ref PrRequirements requirements, ref bool hasResults, ref string frameNo, ref System.Collections.Generic.List<StiffenerMinThicknessResults> stiffenerMinThicknessResultsList, ref StiffenerMinThicknessResults stiffenerMinThicknessResult, IRuleService Service = null)
 		{
 		// Both relative values are reset to 0 first, so a missing web or flange check leaves 0 and

@@ -1,16 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GALDALOR.Nauticus.Hull.ShipRules.Common;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.RuleLibrary.MELVENIX_RV5;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ErrorList;
-using Allegro.Core.Debug;
-using GALDALOR.ShipRules.Common.CalculationExplorer;
 using CDNV_RV5_Aggregation_SaveStiffenerSlendernessResults_Helper_0_0 = Scripting.CDNV_RV5_Aggregation_SaveStiffenerSlendernessResults;
 namespace Scripting
 {
@@ -23,7 +17,7 @@ namespace Scripting
         /// <summary>
         /// Diagram.RunLink 
         /// </summary>
-        public static  bool Save_slenderness_result(ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrResultsContainer resultsContainer, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PositionStiffenerSummary PosStiffener, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ScantlingStiffenerSummary ScantStiffener, ref System.String scriptId, ref System.Double xPosition, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrRequirements requirements, ref System.Boolean hasResults, ref System.String frameNo, ref System.Collections.Generic.List<MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerSlendernessResults> stiffenerSlendernessResultsList, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerSlendernessResults stiffenerSlendernessResult, IRuleService Service = null)
+        public static  bool Save_slenderness_result(ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrResultsContainer resultsContainer, ref RuleInterfaces.MELVENIX_RV5.PositionStiffenerSummary PosStiffener, ref RuleInterfaces.MELVENIX_RV5.ScantlingStiffenerSummary ScantStiffener, ref System.String scriptId, ref System.Double xPosition, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrRequirements requirements, ref System.Boolean hasResults, ref System.String frameNo, ref System.Collections.Generic.List<RuleInterfaces.MELVENIX_RV5.StiffenerSlendernessResults> stiffenerSlendernessResultsList, ref RuleInterfaces.MELVENIX_RV5.StiffenerSlendernessResults stiffenerSlendernessResult, IRuleService Service = null)
         {
            // The four relative values are cleared before the lookup, so a position with no
            // slenderness result, or with duplicates, leaves them at zero rather than carrying over
@@ -145,13 +139,13 @@ namespace Scripting
         /// <summary>
         /// Static method for calling Diagram from code.
         /// </summary>
-        public static bool RunLinkCompiled(ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrResultsContainer resultsContainer, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PositionStiffenerSummary PosStiffener, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ScantlingStiffenerSummary ScantStiffener, ref System.String scriptId, ref System.Double xPosition, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrRequirements requirements, ref System.Boolean hasResults, ref System.String frameNo, IRuleService Service = null)
+        public static bool RunLinkCompiled(ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrResultsContainer resultsContainer, ref RuleInterfaces.MELVENIX_RV5.PositionStiffenerSummary PosStiffener, ref RuleInterfaces.MELVENIX_RV5.ScantlingStiffenerSummary ScantStiffener, ref System.String scriptId, ref System.Double xPosition, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrRequirements requirements, ref System.Boolean hasResults, ref System.String frameNo, IRuleService Service = null)
         {
             // Falls back to the shared service so the duplicate warning has an error list to write
             // to.
             Service = Service ?? GlobalService;
-            System.Collections.Generic.List<MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerSlendernessResults> stiffenerSlendernessResultsList = default(System.Collections.Generic.List<MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerSlendernessResults>);
-            MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerSlendernessResults stiffenerSlendernessResult = default(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerSlendernessResults);
+            System.Collections.Generic.List<RuleInterfaces.MELVENIX_RV5.StiffenerSlendernessResults> stiffenerSlendernessResultsList = default(System.Collections.Generic.List<RuleInterfaces.MELVENIX_RV5.StiffenerSlendernessResults>);
+            RuleInterfaces.MELVENIX_RV5.StiffenerSlendernessResults stiffenerSlendernessResult = default(RuleInterfaces.MELVENIX_RV5.StiffenerSlendernessResults);
             Save_slenderness_result(ref resultsContainer, ref PosStiffener, ref ScantStiffener, ref scriptId, ref xPosition, ref requirements, ref hasResults, ref frameNo, ref stiffenerSlendernessResultsList, ref stiffenerSlendernessResult, Service);
             return true;
         }

@@ -1,16 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GALDALOR.Nauticus.Hull.ShipRules.Common;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.RuleLibrary.MELVENIX_RV5;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ErrorList;
-using Allegro.Core.Debug;
-using GALDALOR.ShipRules.Common.CalculationExplorer;
 using CDNV_RV5_Aggregation_SaveStiffenerYieldingResults_Helper_0_0 = Scripting.CDNV_RV5_Aggregation_SaveStiffenerYieldingResults;
 namespace Scripting
 {
@@ -23,7 +17,7 @@ namespace Scripting
         /// <summary>
         /// Diagram.RunLink 
         /// </summary>
-        public static  bool Save_yielding_results(ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrResultsContainer resultsContainer, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PositionStiffenerSummary PosStiffener, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ScantlingStiffenerSummary ScantStiffener, ref System.String scriptId, ref System.Double xPosition, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrRequirements requirements, ref System.Boolean hasResults, ref System.String frameNo, ref System.Collections.Generic.List<MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults> stiffenerYieldingResultsList, ref System.Int32 nResults, ref System.Int32 iResult, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults stiffenerYieldingResult, IRuleService Service = null)
+        public static  bool Save_yielding_results(ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrResultsContainer resultsContainer, ref RuleInterfaces.MELVENIX_RV5.PositionStiffenerSummary PosStiffener, ref RuleInterfaces.MELVENIX_RV5.ScantlingStiffenerSummary ScantStiffener, ref System.String scriptId, ref System.Double xPosition, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrRequirements requirements, ref System.Boolean hasResults, ref System.String frameNo, ref System.Collections.Generic.List<RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults> stiffenerYieldingResultsList, ref System.Int32 nResults, ref System.Int32 iResult, ref RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults stiffenerYieldingResult, IRuleService Service = null)
         {
            // Only the relative values are cleared; Z_loc_req and tw_loc_req keep whatever the
            // position already holds, so earlier results at this position take part in the maximum
@@ -135,15 +129,15 @@ namespace Scripting
         /// <summary>
         /// Static method for calling Diagram from code.
         /// </summary>
-        public static bool RunLinkCompiled(ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrResultsContainer resultsContainer, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PositionStiffenerSummary PosStiffener, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ScantlingStiffenerSummary ScantStiffener, ref System.String scriptId, ref System.Double xPosition, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrRequirements requirements, ref System.Boolean hasResults, ref System.String frameNo, IRuleService Service = null)
+        public static bool RunLinkCompiled(ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrResultsContainer resultsContainer, ref RuleInterfaces.MELVENIX_RV5.PositionStiffenerSummary PosStiffener, ref RuleInterfaces.MELVENIX_RV5.ScantlingStiffenerSummary ScantStiffener, ref System.String scriptId, ref System.Double xPosition, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrRequirements requirements, ref System.Boolean hasResults, ref System.String frameNo, IRuleService Service = null)
         {
             // Falls back to the shared service when none is supplied; the working variables are
             // local because only the summaries and flags are of interest to the caller.
             Service = Service ?? GlobalService;
-            System.Collections.Generic.List<MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults> stiffenerYieldingResultsList = default(System.Collections.Generic.List<MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults>);
+            System.Collections.Generic.List<RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults> stiffenerYieldingResultsList = default(System.Collections.Generic.List<RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults>);
             System.Int32 nResults = default(System.Int32);
             System.Int32 iResult = default(System.Int32);
-            MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults stiffenerYieldingResult = default(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults);
+            RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults stiffenerYieldingResult = default(RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults);
             Save_yielding_results(ref resultsContainer, ref PosStiffener, ref ScantStiffener, ref scriptId, ref xPosition, ref requirements, ref hasResults, ref frameNo, ref stiffenerYieldingResultsList, ref nResults, ref iResult, ref stiffenerYieldingResult, Service);
             return true;
         }

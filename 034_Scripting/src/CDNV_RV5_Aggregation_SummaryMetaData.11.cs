@@ -5,7 +5,7 @@ namespace Scripting
     /// <summary>
     /// Adds no members of its own; all behaviour comes from TaskDiagramBase.
     /// </summary>
-    public class CDNV_RV5_Aggregation_SummaryMetaData : TaskDiagramBase
+    public partial class CDNV_RV5_Aggregation_SummaryMetaData : TaskDiagramBase
     {
         public CDNV_RV5_Aggregation_SummaryMetaData()
         {

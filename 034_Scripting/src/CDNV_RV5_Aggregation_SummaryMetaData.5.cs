@@ -1,6 +1,5 @@
 using GALDALOR.ShipRules.Common;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.ShipRules.Common.CreateMetaData;
 using GALDALOR.ShipRules.Common.Model.MetaData;
 
 namespace Scripting
@@ -8,7 +7,7 @@ namespace Scripting
   /// <summary>
   /// Column metadata settings for the aggregation summary
   /// </summary>
-  public class CDNV_RV5_Aggregation_SummaryMetaData : TaskDiagramBase
+  public partial class CDNV_RV5_Aggregation_SummaryMetaData : TaskDiagramBase
   {
 	/// <summary>
     /// Set the path of the MetaData tables

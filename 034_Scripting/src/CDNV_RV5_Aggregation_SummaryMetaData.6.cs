@@ -1,13 +1,12 @@
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.CreateMetaData;
 using GALDALOR.ShipRules.Common.Model.MetaData;
 
 
 namespace Scripting
 {
-  public class CDNV_RV5_Aggregation_SummaryMetaData : TaskDiagramBase
+  public partial class CDNV_RV5_Aggregation_SummaryMetaData : TaskDiagramBase
   {
     /// <summary>
     /// isTrvBhd is passed by ref but only read, never written. The method always returns true, and

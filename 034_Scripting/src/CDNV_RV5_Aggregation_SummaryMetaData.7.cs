@@ -4,28 +4,17 @@ namespace Scripting {
     using System.Collections.Generic;
 
 
-    using GALDALOR.BRIX.Utilities.Constants;
     using GALDALOR.ShipRules.Common;
-    using GALDALOR.ShipRules.Common.StandardExtensions;
     using GALDALOR.ShipRules.Common.Model;
-    using GALDALOR.ShipRules.Common.Model.Entities.Panel;
-    using GALDALOR.ShipRules.Common.Model.Libraries.Filters;
     using GALDALOR.ShipRules.Common.Model.MetaData;
-    using GALDALOR.ShipRules.Common.Document;
-    using GALDALOR.ShipRules.Common.Extensions;
     using GALDALOR.Common.MessageHandler;
-    using GALDALOR.ShipRules.Common.Model.Entities.Plate;
-    using GALDALOR.ShipRules.Common.NauticusIntegration;
-    using GALDALOR.ShipRules.Common.Components;
-    using GALDALOR.ShipRules.Common.MessageHandler;
-    using GALDALOR.ShipRules.Common.Units;
 
     /// <summary>
     /// CDNV_RV5_Aggregation_SummaryMetaData class.
     /// Metadata for the summary  
     /// Application: Scripting For Panel or Plate
     /// </summary>
-    public class CDNV_RV5_Aggregation_SummaryMetaData : TaskDiagramBase {
+    public partial class CDNV_RV5_Aggregation_SummaryMetaData : TaskDiagramBase {
 
 
         /// <Summary>

@@ -1,11 +1,10 @@
 using System.Collections.Generic;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.CreateMetaData;
 using GALDALOR.ShipRules.Common.Model.MetaData;
 
 namespace Scripting
 {
-    public class CDNV_RV5_Aggregation_SummaryMetaData : TaskDiagramBase
+    public partial class CDNV_RV5_Aggregation_SummaryMetaData : TaskDiagramBase
     {
         public static bool Custom_attributes_for_transverse_stiffener_ice_result(ref CustomMetaDataAttributesList customIceClassTransverseStiffenerAttributes, ref CustomMetaDataAttributesList customPolarClassTransverseStiffenerAttributes, IRuleService Service = null)
         {

@@ -1,20 +1,15 @@
 using Allegro.TaskExecution;
-using Allegro.TaskExecution.RuleData;
-using Allegro.TaskExecution.RuleDataResults;
 using System.IO;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.CreateMetaData;
 using GALDALOR.ShipRules.Common.Model;
-using GALDALOR.ShipRules.Common.Model.AdvancedTypes;
 using GALDALOR.ShipRules.Common.Model.MetaData;
-using GALDALOR.ShipRules.Common.Model.HullModel;
 using Path = GALDALOR.ShipRules.Common.Model.HullModel.Path;
 
 namespace Scripting {
     /// <summary>
     /// This is a modified version of the RV5 SummaryMetaData task diagram - it includes the aggregation functionality.
     /// </summary>
-    public class CDNV_RV5_Aggregation_SummaryMetaData : TaskDiagramBase {
+    public partial class CDNV_RV5_Aggregation_SummaryMetaData : TaskDiagramBase {
         /// <summary>
         /// Custom attributes for welding
         /// </summary>

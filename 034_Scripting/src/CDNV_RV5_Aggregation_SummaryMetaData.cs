@@ -1,12 +1,8 @@
 using GALDALOR.BRIX.Rules;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Model.Cylinder;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.Common.Model.MetaData;
-using ClassifySRVC;
-using GALDALOR.ShipRules.Common.CreateMetaData;
-using GALDALOR.Nauticus.Hull.Model.HullGirder;
 
 namespace Scripting
 {
@@ -14,7 +10,7 @@ namespace Scripting
     /// Rule-check task steps that set the result-table storage paths and column settings. Every
     /// step returns true and passes its results back through ref parameters.
     /// </summary>
-    public class CDNV_RV5_Aggregation_SummaryMetaData : TaskDiagramBase
+    public partial class CDNV_RV5_Aggregation_SummaryMetaData : TaskDiagramBase
     {
         #region Rule base access
         public static AllRuleBases Rules { get { return AllRuleBases.Instance; } }

@@ -1,4 +1,3 @@
-using Allegro.Core;
 using Allegro.TaskExecution;
 using System;
 using System.Collections.Generic;

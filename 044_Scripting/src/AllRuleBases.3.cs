@@ -3,6 +3,7 @@ namespace Scripting
 
 	public partial class AllRuleBases
 	{
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
 		public bool TableHSR_Ch4_Sc6_Table6_StaticFloodedForce_Tablerule_Executed = false;
 		public bool F_bf_s_trvbhd_OK(double z_C, double z_F, double s_C, double rho_C, double rho, double K_C_f, double P_bf_s_LE, double h_DB, double h_LS, out double F_bf_s)
@@ -383,5 +384,6 @@ namespace Scripting
 				this.rts.ExitPredicate(new string[] { "tC1side" }, tC1side);
 			return _RetVal;
 		}
+#endif
 	}
 }

@@ -3,23 +3,14 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.BRIX.Rules.Predicates;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.ShipRules.RuleInterfaces;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
-using GALDALOR.Common.Numerics;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Basis;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent.DataModel;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent.Utilities;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using GALDALOR.Nauticus.Hull.HullModel.BulkheadLevels;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.RVPreScantlingsComponent.Utils;
-using GALDALOR.Nauticus.Model;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShipRules.RuleServiceLibrary.Model;
 
 namespace Scripting
 {
@@ -27,6 +18,7 @@ namespace Scripting
     {
         // z_ST_OK
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.15.cs
         ///  z_ST_OK, section default Rule Version as of 2020-07
         ///  Corresponding Pt3 Ch3 Sec1 [2.2.2]
         ///  z_ST_OK_July2020 = true,
@@ -260,6 +252,7 @@ namespace Scripting
             return _ret_val_;
 
         }
+#endif
 
 
 
@@ -268,6 +261,7 @@ namespace Scripting
 
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.15.cs
         ///  z_ST_OK, section 26 Par7 Ch2 Sec2 [3.2.1.10].  Rule Version. 2023-07-01
         ///  Corresponding Pt3 Ch3 Sec1 [2.2.2]
         ///  z_ST_OK_July2023 = true,
@@ -531,9 +525,11 @@ namespace Scripting
             return _ret_val_;
 
         }
+#endif
 
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases_cs.cs
         ///  Get_tC1side, section default   Rule Version. 
         ///  Corresponding Pt3 Ch4 Sec3 Tab6
         public bool Get_tC1side_IACS_MELVENIX(GALDALOR.Nauticus.Hull.Basis.CSRCompartmentTypeEnum compType, bool isLowerPart, bool isIB3Notation, bool isUpperSurfaceOfDeck, bool isWithinCorrosionZone, bool isWeatherDeckPlate, bool isWatertightPlate, out double tC1side)
@@ -808,5 +804,6 @@ namespace Scripting
             return _ret_val_;
 
         }
+#endif
     }
 }

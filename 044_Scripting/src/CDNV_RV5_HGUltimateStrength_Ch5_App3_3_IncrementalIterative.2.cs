@@ -13,7 +13,7 @@ namespace Scripting
     /// <summary>
     /// MELVENIX-RU:MELVENIX_RV5_HGUltimateStrength_IncrementalIterative106
     /// </summary>
-    public class CDNV_RV5_HGUltimateStrength_Ch5_App3_3_IncrementalIterative
+    public partial class CDNV_RV5_HGUltimateStrength_Ch5_App3_3_IncrementalIterative
     {
 }
 }

@@ -8,7 +8,6 @@ using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.Model;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.ShipRules.CommonInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Basis;
 using static GALDALOR.ShipRules.Common.Convert;
 using static GALDALOR.ShipRules.Common.ShipOperations;
@@ -17,7 +16,7 @@ using static GALDALOR.ShipRules.Common.ShipOperations;
 #line hidden
 namespace Scripting
 {
-    public class CDNV_RV5_HGUltimateStrength_Ch5_App3_3_IncrementalIterative : TaskDiagramBase
+    public partial class CDNV_RV5_HGUltimateStrength_Ch5_App3_3_IncrementalIterative : TaskDiagramBase
     {
         public static AllRuleBases Rules { get { return AllRuleBases.Instance; } }
 

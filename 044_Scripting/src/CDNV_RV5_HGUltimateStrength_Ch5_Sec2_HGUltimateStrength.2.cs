@@ -13,7 +13,7 @@ namespace Scripting
     /// <summary>
     /// MELVENIX-RU:MELVENIX_RV5_HGUltimateStrength_PostProsessing107
     /// </summary>
-    public class CDNV_RV5_HGUltimateStrength_Ch5_Sec2_HGUltimateStrength
+    public partial class CDNV_RV5_HGUltimateStrength_Ch5_Sec2_HGUltimateStrength
     {
 }
 }

@@ -1,13 +1,11 @@
 using System;
 using System.Security.AccessControl;
-using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.ShipRules.Common; 
 using RuleInterfaces.MELVENIX_RV5; 
 using GALDALOR.BRIX.Rules; 
 using GALDALOR.BRIX.Rules.Tasks; 
-using Allegro.Core; 
 using Allegro.TaskExecution; 
 using GALDALOR.Common;
 using GALDALOR.Nauticus.Hull.CsisModel;
@@ -20,7 +18,7 @@ namespace Scripting
     /// safety factors, assigns the section capacity, runs the criteria check and appends the rows
     /// to HDF5. Each step returns true, and that return value is never used as a failure signal.
     /// </summary>
-    public class CDNV_RV5_HGUltimateStrength_Ch5_Sec2_HGUltimateStrength : TaskDiagramBase
+    public partial class CDNV_RV5_HGUltimateStrength_Ch5_Sec2_HGUltimateStrength : TaskDiagramBase
     {
         /// <summary>
         /// Shared rule-base singleton used for every Rules.* call in this task.

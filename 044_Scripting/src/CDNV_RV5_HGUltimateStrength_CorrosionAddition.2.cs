@@ -13,7 +13,7 @@ namespace Scripting
     /// <summary>
     /// MELVENIX-RU:MELVENIX_RV5_HGUltimateStrength_CorrosionAddition112
     /// </summary>
-    public class CDNV_RV5_HGUltimateStrength_CorrosionAddition
+    public partial class CDNV_RV5_HGUltimateStrength_CorrosionAddition
     {
 }
 }

@@ -1,19 +1,16 @@
 namespace Scripting
 {
-  using Allegro.Core;
   using Allegro.TaskExecution;
   using GALDALOR.BRIX.Rules;
   using GALDALOR.BRIX.Rules.Tasks;
   using GALDALOR.Nauticus.Hull.CrossSection;
   using GALDALOR.Nauticus.Hull.CsisModel.Enums;
   using GALDALOR.Nauticus.Hull.Model;
-  using GALDALOR.Nauticus.Hull.ProjectDatabase;
   using GALDALOR.ShipRules.Common;
   using GALDALOR.ShipRules.RuleServiceLibrary;
   using System;
-  using v170;
 
-  public class CDNV_RV5_HGUltimateStrength_CorrosionAddition : TaskDiagramBase
+  public partial class CDNV_RV5_HGUltimateStrength_CorrosionAddition : TaskDiagramBase
   {
     public static AllRuleBases Rules { get { return AllRuleBases.Instance; } }
 

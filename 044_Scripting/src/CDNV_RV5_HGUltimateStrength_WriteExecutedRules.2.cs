@@ -9,7 +9,7 @@ using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting
 {
-	public class CDNV_RV5_HGUltimateStrength_WriteExecutedRules : TaskDiagramBase
+	public partial class CDNV_RV5_HGUltimateStrength_WriteExecutedRules : TaskDiagramBase
 	{
 		public static AllRuleBases Rules
 		{

@@ -1,5 +1,4 @@
 using System;
-using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces;
 using GALDALOR.BRIX.Rules.Runtime;
 using System.Reflection;
 

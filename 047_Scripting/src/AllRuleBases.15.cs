@@ -4,17 +4,11 @@ using Wrapper = RuleInterfaces.MELVENIX_RV5;
 using Wrapper_RV5 = RuleInterfaces.MELVENIX_RV5;
 
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Tools;
-using GALDALOR.Nauticus.Hull.Tools.uHull;
-using GALDALOR.Nauticus.Hull.Tools.StfCreator;
-using GALDALOR.Nauticus.Hull.FatigueServices.Objects;
 
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.Registry;
 using GALDALOR.BRIX.Rules.Tasks;
 
-using Rules.Base;
 
 namespace Scripting {
     /// <summary>
@@ -22,7 +16,7 @@ namespace Scripting {
     /// could be obtained, and hands its value back through an out parameter. On failure that value
     /// stays at 0.
     /// </summary>
-    public class AllRuleBases {
+    public partial class AllRuleBases {
         #pragma warning disable 649, 162, 219, 109, 105, 169, 168
         /// <summary>
         /// Predicate tracing happens only when this is non-null and its ServiceLevel is REFERENCE.

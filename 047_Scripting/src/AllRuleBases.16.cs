@@ -2,123 +2,24 @@ using System.Reflection;
 using GALDALOR.BRIX.Rules.Runtime;
 
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.CsisModel.DataCatalogues;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using GALDALOR.Nauticus.Hull.CsisModel.GeometricModel;
-using GALDALOR.Nauticus.Hull.CsisModel.GlobalModel;
-using GALDALOR.Nauticus.Hull.CsisModel.InternalStructureModel;
-using GALDALOR.Nauticus.Hull.CsisModel.InternalStructureModel.GirderSystems;
-using GALDALOR.Nauticus.Hull.CsisModel.InternalStructureModel.GlobalInternalModel;
-using GALDALOR.Nauticus.Hull.CsisModel.InternalStructureModel.Plates.BucklingPlates;
-using GALDALOR.Nauticus.Hull.CsisModel.Loading;
-using GALDALOR.Nauticus.Hull.CsisModel.Loading.DirectLoads;
-using GALDALOR.Nauticus.Hull.CsisModel.Methods;
-using GALDALOR.Nauticus.Hull.CsisModel.ModelBaseElements;
-using GALDALOR.Nauticus.Hull.CsisModel.Operations;
-using GALDALOR.Nauticus.Hull.CsisModel.SectionProperty;
-using GALDALOR.Nauticus.Hull.CsisModel.Standard;
 
-using GALDALOR.Nauticus.Hull.CrossSectionComponent.Analysis;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent.Model;
-using GALDALOR.Nauticus.Hull.HullModel.Model;
-using GALDALOR.BRIX.Rules.Runtime.BrixReflection;
-using GALDALOR.BRIX.Rules.Runtime.Patterns;
-using GALDALOR.BRIX.Rules.Runtime.Services;
-using GALDALOR.BRIX.Rules.Runtime.Results;
-using GALDALOR.BRIX.Rules.Runtime.Logging;
-using GALDALOR.BRIX.Rules.Runtime.Configuration;
-using GALDALOR.BRIX.Rules.Runtime.Common;
-using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Model;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShipRules.RuleServiceLibrary.Services;
-using GALDALOR.ShipRules.RuleServiceLibrary.Commands;
-using GALDALOR.ShipRules.RuleServiceLibrary.CommandResults;
-using GALDALOR.ShipRules.RuleServiceLibrary.Conditions;
-using GALDALOR.ShipRules.RuleServiceLibrary.Common;
-using GALDALOR.ShipRules.RuleServiceLibrary.Common.Hull;
-using GALDALOR.ShipRules.RuleServiceLibrary.Common.Hull.RuleRules;
-using GALDALOR.ShipRules.RuleServiceLibrary.Common.Hull.ShipRules.ShipSection;
-using GALDALOR.ShipRules.RuleServiceLibrary.Common.Hull.Section.OverallStrengthVer2.Model;
-using GALDALOR.ShipRules.RuleServiceLibrary.Common.Hull.Section.OverallStrengthVer2.Model.IF;
-using GALDALOR.ShipRules.RuleServiceLibrary.Common.Logging;
-using GALDALOR.ShipRules.RuleServiceLibrary.Common.UI;
-using GALDALOR.ShipRules.RuleServiceLibrary.Macros;
-using GALDALOR.ShipRules.RuleServiceLibrary.Mapping.Macro;
-using GALDALOR.ShipRules.RuleServiceLibrary.Utilities;
-using GALDALOR.ShipRules.RuleServiceLibrary.Utilities.FileIO;
-using GALDALOR.ShipRules.RuleServiceLibrary.Utilities.Jit;
-using GALDALOR.ShipRules.RuleServiceLibrary.Utilities.LWTCalculation;
-using GALDALOR.ShipRules.RuleServiceLibrary.Utilities.MessageProcessing;
-using GALDALOR.ShipRules.RuleServiceLibrary.Utilities.PatternMatching;
 
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.DataStructures;
-using GALDALOR.ShipRules.PanelCalcComponent.Buckling.Analysis;
-using GALDALOR.ShipRules.PanelCalcComponent.Buckling.GridCommon;
 
-using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.Exceptions;
-using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.GirderStrengthAssessmentService;
-using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.GirderStrengthAssessmentService.Messages;
-using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.GirderStrengthAssessmentService.Results;
-using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.GirderStrengthAssessmentService.SectionProperties;
-using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.GirderStrengthAssessmentService.Targets.Panels;
-using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.Helper;
-using GALDALOR.ShipRules.RuleServiceLibrary.Services.FileIO;
 
-using GALDALOR.BRIX.Rules.Runtime.Common.Convert;
-using GALDALOR.Nauticus.Hull.HullModel.Model.Utilities;
-using GALDALOR.ShipRules.RuleServiceLibrary.CommandResults.RuleModel;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
-using Common.Hull;
+using RuleInterfaces.MELVENIX_RV5;
 
 
 using System;
 using System.Linq;
 
 
-using MELVENIX.GALDALOR.CS.RuleFunctions.OBBEBEX.MB;
-using MELVENIX.GALDALOR.CS.RuleFunctions.OBBEBEX.RI.LR;
-using MELVENIX.GALDALOR.CS.RuleFunctions.OBBEBEX.RI.MELVENIX;
 
-using GALDALOR.BRIX.Rules.Runtime.Actions;
-using GALDALOR.Brix.Units;
 using Dimension = GALDALOR.Brix.Units.Dimension;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Model.Helpers;
-using GALDALOR.Nauticus.Hull.Fatigue.Helpers;
-using GALDALOR.ShipRules.RuleServiceLibrary.Common.Hull.WeightAndStability.Curves;
 
 using static GALDALOR.ShipRules.RuleServiceLibrary.Services.RuleService.FileServices;
-using GALDALOR.ShipRules.RuleServiceLibrary.Common.Hull.WeightAndStability.Containers;
-using GALDALOR.ShipRules.RuleServiceLibrary.Common.Logging.ShipEvents;
-using GALDALOR.ShipRules.RuleServiceLibrary.Common.Logging.UserEvent;
-using GALDALOR.Nauticus.Hull.CsisModel.GlobalModel.GeneralShipData;
-using GALDALOR.Nauticus.Hull.CsisModel.GlobalModel.MainDimensions;
-using GALDALOR.Nauticus.Hull.CsisModel.LoadingManualData.Conditions;
-using GALDALOR.Nauticus.Hull.CsisModel.Methods.Strength.StrengthSetup.Acl;
-using GALDALOR.Nauticus.Hull.HullModel.Model.Targets;
-using GALDALOR.ShipRules.RuleServiceLibrary.Common.Hull.Acl.ShipHull;
-using GALDALOR.ShipRules.RuleServiceLibrary.Common.Hull.Acl.ShipHull.RuleModelShip;
-using GALDALOR.ShipRules.RuleServiceLibrary.Common.Hull.Acl.ShipHull.ShipStructure;
-using GALDALOR.ShipRules.PanelCalcComponent.Buckling.Macro;
-using GALDALOR.ShipRules.PanelCalcComponent.Panel;
-using GALDALOR.ShipRules.Runtime.Services.FileIO;
-using GALDALOR.BRIX.Rules.Runtime.Common.Format;
-using MELVENIX.GALDALOR.CS.RuleFunctions.OBBEBEX.RI.SC;
-using MELVENIX.ShipRules.RuleInterfaces.IZ_HullGirder_E1;
-using GALDALOR.Nauticus.Hull.CsisModel.InternalStructureModel.CylindricalSections;
-using GALDALOR.Nauticus.Hull.CsisModel.Methods.Strength;
-using GALDALOR.Nauticus.Hull.CsisModel.Methods.StrengthSetup;
-using GALDALOR.Nauticus.Hull.CsisModel.Methods.Vcg;
-using GALDALOR.Nauticus.Hull.Model.Exceptions;
-using GALDALOR.ShipRules.PanelCalcComponent.DataStructures;
-using GALDALOR.ShipRules.PanelCalcComponent.Panel.Analysis;
-using GALDALOR.ShipRules.RuleServiceLibrary.Common.Interpolation;
-using GALDALOR.ShipRules.RuleServiceLibrary.Common.Messages;
-using GALDALOR.ShipRules.RuleServiceLibrary.Common.Pastel;
-using GALDALOR.ShipRules.RuleServiceLibrary.Common.UnitConvert;
-using GALDALOR.ShipRules.RuleServiceLibrary.Common.UserEvent;
-using GALDALOR.ShipRules.RuleServiceLibrary.Delegates;
-using GALDALOR.ShipRules.Runtime.QueryObjects;
                 
 
 

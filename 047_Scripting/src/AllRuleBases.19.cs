@@ -2,7 +2,7 @@ namespace Scripting
 {
 	using System;
 	using System.CodeDom.Compiler;
-	using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+	using RuleInterfaces.MELVENIX_RV5;
 	using GALDALOR.Nauticus.Hull.Model;
 	using GALDALOR.Nauticus.Hull.CrossSection;
 	using GALDALOR.Nauticus.Hull.CsisModel.Enums;

@@ -6,7 +6,7 @@ namespace Scripting
     /// condition and, when it holds, sets its out values and returns true. Each also sets its own
     /// Executed flag and writes enter and exit traces when the service level is Full.
     /// </summary>
-    public class AllRuleBases
+    public partial class AllRuleBases
     {
         /// <summary>
         /// Every use is guarded by isFull, which is false when rts is null, so a missing runtime

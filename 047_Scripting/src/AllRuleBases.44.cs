@@ -7,10 +7,7 @@ using System.Runtime;
 
 using GALDALOR.BRIX;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.BRIX.Rules.CLI;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Units;  
-using GALDALOR.Brix.Units;
 using GALDALOR.BRIX.Rules.Tasks;
 
 using static GALDALOR.BRIX.Rules.CLI.BX;

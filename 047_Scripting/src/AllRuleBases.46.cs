@@ -1,7 +1,6 @@
 using System;
 using GALDALOR.BRIX.Rules.Runtime;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.Composite;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Model;
 
 namespace Scripting

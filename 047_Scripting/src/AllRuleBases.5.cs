@@ -131,6 +131,7 @@ namespace Scripting
         }
 
         //** START Rule Table LCF.Jan2017 {method_signature}
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.8.cs
         public bool LCF_Jan2017_OK(int LC, double flp, double flp_OST, double flp_OSA, double fT, out double CWV, out double CQW, out double CWH, out double CWT, out double CXS, out double CXP, out double CXG, out double CYS, out double CYR, out double CYG, out double CZH, out double CZR, out double CZP)
         {
            // Load-case factors for the dynamic load case LC. Cases 0 to 21 each set all thirteen
@@ -240,8 +241,10 @@ namespace Scripting
             return rtrn;
             //** END   Rule Table LCF.Jan2017 {method_exit}
         }
+#endif
 
         //** START Rule Table Ka_OSA.Jan2017 {method_signature}
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.7.cs
         public bool ka_OSA_Jan2017_OK(int LC, double y, double fxl, double fyb, double fT, double ka1, double ka2, double ka3, out double ka)
         {
            // Acceleration factor ka for the oblique-sea cases 18 to 21 only. Any other LC returns
@@ -339,6 +342,7 @@ namespace Scripting
             return rtrn;
             //** END   Rule Table Ka_OSA.Jan2017 {method_exit}
         }
+#endif
 
         //** START Rule Table tC1sideTableJan2018 {method_signature}
         public bool Get_tC1sideTableJan2018(CSRCompartmentTypeEnum compType, bool isLowerPart, bool isIB3Notation, bool isUpperSurfaceOfDeck, out double tC1side)

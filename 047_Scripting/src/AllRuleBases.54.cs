@@ -2,9 +2,7 @@ using System;
 
 using System.Reflection;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.TaskExecution;
 
-using GALDALOR.Common.Interfaces.Units;
 
 using DefaultRuleInterface = GALDALOR.Nauticus.RuleInterfaces.OBBEBEX_XSC.DefaultRuleInterface;
 using DefaultRuleInterfaceODem = GALDALOR.Nauticus.RuleInterfaces.ODEM.DefaultRuleInterface;
@@ -17,7 +15,7 @@ using DefaultRuleInterfaceTNU = GALDALOR.Nauticus.RuleInterfaces.TNU.DefaultRule
 using DefaultRuleInterfaceDNVRV1 = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV1.DefaultRuleInterface;
 using DefaultRuleInterfaceDNVRV2 = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV2.DefaultRuleInterface;
 using DefaultRuleInterfaceDNVRV4 = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV4.DefaultRuleInterface;
-using DefaultRuleInterfaceGALRETO = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.DefaultRuleInterface;
+using DefaultRuleInterfaceGALRETO = RuleInterfaces.MELVENIX_RV5.DefaultRuleInterface;
 
 using DefaultRuleInterfaceRV1 = RuleInterfaces.MELVENIX_RV1.DefaultRuleInterface;
 using DefaultRuleInterfaceRV2 = RuleInterfaces.MELVENIX_RV2.DefaultRuleInterface;
@@ -28,7 +26,7 @@ using DefaultRuleInterfaceY302 = OBBEBEX.ShipRules.RuleInterfaces.Y302.DefaultRu
 using MELVENIX_RV1_OldRuleClasses = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV1;
 using MELVENIX_RV2_OldRuleClasses = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV2;
 using MELVENIX_RV4_OldRuleClasses = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV4;
-using MELVENIX_RV5_OldRuleClasses = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using MELVENIX_RV5_OldRuleClasses = RuleInterfaces.MELVENIX_RV5;
 
 using ShipHM = GALDALOR.Nauticus.Hull.Model.Ship;
 

@@ -5,7 +5,7 @@ namespace Scripting
 	/// applies and its value is computed. The out value means something only when the return is
 	/// true.
 	/// </summary>
-	public class AllRuleBases
+	public partial class AllRuleBases
 	{
 		/// <summary>
 		/// Runtime services used only for tracing. Every use checks for null first, so the

@@ -2,17 +2,8 @@
 using System;
 using System.Reflection;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.AutomationModel;
-using GALDALOR.BRIX.ScriptFile.ScriptAutomation;
-using GALDALOR.CSIS.Rules.Integration;
-using GALDALOR.BRIX.Rules.ExpressionParser;
-using GALDALOR.BRIX.Rules.ExpressionParser.Context;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.BRIX.Rules.Tasks.RuleBases;
-using GALDALOR.BRIX.Rules.Tasks.Reporting.TextCommands;
-using GALDALOR.BRIX.Rules.Tasks.Reporting.AlfaCommands;
-using GALDALOR.BRIX.Rules.Tasks.Reporting.HtmlCommands;
-using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces = RuleInterfaces.MELVENIX_RV5;
 #endregion
 
 namespace Scripting

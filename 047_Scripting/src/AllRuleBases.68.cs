@@ -1,5 +1,5 @@
 namespace Scripting {
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Model;
 using System;
 
@@ -10,7 +10,7 @@ public partial class AllRuleBases
 /// Upper and lower deck share one row, and the two bilges share another. An unmatched approach or
 /// position leaves all five at 0 but still returns true.
 /// </summary>
-private bool e_coeff_OK_Sub7(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double e1, out double e2, out double e3, out double e4, out double e5)
+private bool e_coeff_OK_Sub7(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double e1, out double e2, out double e3, out double e4, out double e5)
 {
 	 var b__rv = false;
 	 //predicate trace
@@ -41,10 +41,10 @@ private bool e_coeff_OK_Sub7(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.Pres
 	 	if (__traceIsTrace) { _TrueLog(); }
 	try
 	{
-		if (assessment == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.SimplifiedFatigueAssessmentApproach)
+		if (assessment == RuleInterfaces.MELVENIX_RV5.AssessmentType.SimplifiedFatigueAssessmentApproach)
 			{
 			// Simplified-approach table. Each row holds e1 to e5 for one position group.
-			if (posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck || posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck)
+			if (posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck || posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck)
 				{
 				e1 = 0.09;
 				e2 = 0.51;
@@ -52,7 +52,7 @@ private bool e_coeff_OK_Sub7(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.Pres
 				e4 = -0.25;
 				e5 = 1.11;
 				}
-			else if (posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge || posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge)
+			else if (posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge || posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge)
 				{
 				e1 = 0.02;
 				e2 = 0.86;
@@ -60,7 +60,7 @@ private bool e_coeff_OK_Sub7(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.Pres
 				e4 = -0.07;
 				e5 = 0.99;
 				}
-			else if (posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.AtKeel)
+			else if (posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.AtKeel)
 				{
 				e1 = -0.25;
 				e2 = -0.97;
@@ -69,10 +69,10 @@ private bool e_coeff_OK_Sub7(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.Pres
 				e5 = 1.62;
 				}
 			}
-		else if (assessment == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.DirectCalculationApproach)
+		else if (assessment == RuleInterfaces.MELVENIX_RV5.AssessmentType.DirectCalculationApproach)
 			{
 			// Direct-calculation table. It uses the same position groups with different values.
-			if (posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck || posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck)
+			if (posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck || posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck)
 				{
 				e1 = -0.387;
 				e2 = 0.383;
@@ -80,7 +80,7 @@ private bool e_coeff_OK_Sub7(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.Pres
 				e4 = -0.35;
 				e5 = 1.756;
 				}
-			else if (posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge || posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge)
+			else if (posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge || posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge)
 				{
 				e1 = -1.03;
 				e2 = 4.153;
@@ -88,7 +88,7 @@ private bool e_coeff_OK_Sub7(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.Pres
 				e4 = 0.241;
 				e5 = 1.594;
 				}
-			else if (posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.AtKeel)
+			else if (posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.AtKeel)
 				{
 				e1 = -1.388;
 				e2 = 5.592;
@@ -121,7 +121,7 @@ private bool e_coeff_OK_Sub7(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.Pres
 /// Gives the reference length Lref for the BSR scenario. L, g and Tr must all be obtained,
 /// otherwise the method returns false with Lref 0.
 /// </summary>
-private bool Lref_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
+private bool Lref_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
 {
 	 var b__rv = false;
 	 //predicate trace
@@ -172,7 +172,7 @@ private bool Lref_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.Shi
 /// <summary>
 /// Gives Lref for the BSP scenario. The draught comes from rlsdef.Tlc, not from Tr_OK.
 /// </summary>
-private bool Lref_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
+private bool Lref_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
 {
 	 var b__rv = false;
 	 //predicate trace
@@ -213,7 +213,7 @@ private bool Lref_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.Shi
 /// Gives Lref for the OST scenario. It has the same shape as the BSP rule but a different factor
 /// and exponent.
 /// </summary>
-private bool Lref_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
+private bool Lref_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
 {
 	 var b__rv = false;
 	 //predicate trace
@@ -253,7 +253,7 @@ private bool Lref_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.Shi
 /// <summary>
 /// Gives Lref for the OSA scenario from the length-to-breadth ratio. Both L and B must be obtained.
 /// </summary>
-private bool Lref_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
+private bool Lref_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
 {
 	 var b__rv = false;
 	 //predicate trace
@@ -294,7 +294,7 @@ private bool Lref_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.Shi
 /// <summary>
 /// The HSA scenario uses a fixed Lref that does not depend on the ship.
 /// </summary>
-private bool Lref_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
+private bool Lref_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
 {
 	 var b__rv = false;
 	 //predicate trace
@@ -333,7 +333,7 @@ private bool Lref_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.Shi
 /// Gives Lref for the HSM and FSM scenarios from the scenario's waterplane coefficient. Either
 /// scenario qualifies, but Cwp must also be obtained.
 /// </summary>
-private bool Lref_OK_Sub6(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
+private bool Lref_OK_Sub6(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
 {
 	 var b__rv = false;
 	 //predicate trace
@@ -376,7 +376,7 @@ private bool Lref_OK_Sub6(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.Shi
 /// Gives F for the OST scenario. It returns true for any OST scenario, even when no position branch
 /// matches (for example, an OST case that is none of 1P, 2P, 1S or 2S). In that case F stays 0.
 /// </summary>
-private bool f_coeff_OK_Sub1(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double F)
+private bool f_coeff_OK_Sub1(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double F)
 {
 	 var b__rv = false;
 	 //predicate trace
@@ -394,15 +394,15 @@ private bool f_coeff_OK_Sub1(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.Pres
 	 	if (__traceIsTrace) { _TrueLog(); }
 	try
 	{
-		if (assessment == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.SimplifiedFatigueAssessmentApproach)
+		if (assessment == RuleInterfaces.MELVENIX_RV5.AssessmentType.SimplifiedFatigueAssessmentApproach)
 			{
-			if (posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.AtKeel)
+			if (posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.AtKeel)
 				{
 				// AtKeel sits on the centreline, so it takes one value whatever the port or
 				// starboard variant of the scenario.
 				F = 7.528;
 				}
-			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck)
+			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck)
 				{
 				// && binds tighter than ||, so this reads as (port case at lower deck) or
 				// (starboard case at upper deck). The table is mirrored: a starboard case at one
@@ -410,40 +410,40 @@ private bool f_coeff_OK_Sub1(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.Pres
 				// branches follow the same pattern.
 				F = 72.176;
 				}
-			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge)
+			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge)
 				{
 				F = 4.143;
 				}
-			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge)
+			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge)
 				{
 				F = 2.624;
 				}
-			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck)
+			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck)
 				{
 				F = 9.557;
 				}
 			}
-		else if (assessment == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.DirectCalculationApproach)
+		else if (assessment == RuleInterfaces.MELVENIX_RV5.AssessmentType.DirectCalculationApproach)
 			{
-			if (posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.AtKeel)
+			if (posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.AtKeel)
 				{
 				F = 1.646;
 				}
-			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck)
+			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck)
 				{
 				F = 0.299;
 				}
-			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge)
+			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge)
 				{
 				F = 19.607;
 				}
-			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge)
+			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge)
 				{
 				// Direct-calculation F values can be negative, unlike the simplified ones, so
 				// callers must not treat F as a magnitude.
 				F = -0.496;
 				}
-			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck)
+			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck)
 				{
 				F = -1.043;
 				}
@@ -468,7 +468,7 @@ private bool f_coeff_OK_Sub1(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.Pres
 /// Gives F for the OSA scenario. Only the simplified approach has values. Under
 /// DirectCalculationApproach, F stays 0 and the method still returns true.
 /// </summary>
-private bool f_coeff_OK_Sub2(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double F)
+private bool f_coeff_OK_Sub2(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double F)
 {
 	 var b__rv = false;
 	 //predicate trace
@@ -487,25 +487,25 @@ private bool f_coeff_OK_Sub2(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.Pres
 	try
 	{
 		// Under the simplified approach, a position that matches no branch leaves F at 0.
-		if (assessment == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.SimplifiedFatigueAssessmentApproach)
+		if (assessment == RuleInterfaces.MELVENIX_RV5.AssessmentType.SimplifiedFatigueAssessmentApproach)
 			{
-			if (posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.AtKeel)
+			if (posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.AtKeel)
 				{
 				F = 8.656;
 				}
-			else if ((IsLoadCaseOSA_1P_OK(rlsdef) || IsLoadCaseOSA_2P_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck || (IsLoadCaseOSA_1S_OK(rlsdef) || IsLoadCaseOSA_2S_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck)
+			else if ((IsLoadCaseOSA_1P_OK(rlsdef) || IsLoadCaseOSA_2P_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck || (IsLoadCaseOSA_1S_OK(rlsdef) || IsLoadCaseOSA_2S_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck)
 				{
 				F = 2.758;
 				}
-			else if ((IsLoadCaseOSA_1P_OK(rlsdef) || IsLoadCaseOSA_2P_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge || (IsLoadCaseOSA_1S_OK(rlsdef) || IsLoadCaseOSA_2S_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge)
+			else if ((IsLoadCaseOSA_1P_OK(rlsdef) || IsLoadCaseOSA_2P_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge || (IsLoadCaseOSA_1S_OK(rlsdef) || IsLoadCaseOSA_2S_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge)
 				{
 				F = 1.874;
 				}
-			else if ((IsLoadCaseOSA_1P_OK(rlsdef) || IsLoadCaseOSA_2P_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge || (IsLoadCaseOSA_1S_OK(rlsdef) || IsLoadCaseOSA_2S_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge)
+			else if ((IsLoadCaseOSA_1P_OK(rlsdef) || IsLoadCaseOSA_2P_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge || (IsLoadCaseOSA_1S_OK(rlsdef) || IsLoadCaseOSA_2S_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge)
 				{
 				F = 1.408;
 				}
-			else if ((IsLoadCaseOSA_1P_OK(rlsdef) || IsLoadCaseOSA_2P_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck || (IsLoadCaseOSA_1S_OK(rlsdef) || IsLoadCaseOSA_2S_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck)
+			else if ((IsLoadCaseOSA_1P_OK(rlsdef) || IsLoadCaseOSA_2P_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck || (IsLoadCaseOSA_1S_OK(rlsdef) || IsLoadCaseOSA_2S_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck)
 				{
 				// This value is far larger than the other entries in the same table. It is used as
 				// it stands.
@@ -532,7 +532,7 @@ private bool f_coeff_OK_Sub2(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.Pres
 /// Covers the scenarios whose F is zero under both approaches. Returning true tells the caller the
 /// scenario was matched, so a 0 here is a real table value and not a miss.
 /// </summary>
-private bool f_coeff_OK_Sub3(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double F)
+private bool f_coeff_OK_Sub3(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double F)
 {
 	 var b__rv = false;
 	 //predicate trace
@@ -553,11 +553,11 @@ private bool f_coeff_OK_Sub3(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.Pres
 	{
 		// Both approaches give 0. The branches are kept so the table has an entry for each
 		// approach.
-		if (assessment == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.SimplifiedFatigueAssessmentApproach)
+		if (assessment == RuleInterfaces.MELVENIX_RV5.AssessmentType.SimplifiedFatigueAssessmentApproach)
 			{
 			F = 0d;
 			}
-		else if (assessment == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.DirectCalculationApproach)
+		else if (assessment == RuleInterfaces.MELVENIX_RV5.AssessmentType.DirectCalculationApproach)
 			{
 			F = 0d;
 			}
@@ -581,7 +581,7 @@ private bool f_coeff_OK_Sub3(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.Pres
 /// Gives G for the OST scenario, using the same mirrored port and starboard layout as
 /// f_coeff_OK_Sub1. Unmatched positions leave G at 0 with a true result.
 /// </summary>
-private bool g_coeff_OK_Sub1(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double G)
+private bool g_coeff_OK_Sub1(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double G)
 {
 	 var b__rv = false;
 	 //predicate trace
@@ -599,52 +599,52 @@ private bool g_coeff_OK_Sub1(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.Pres
 	 	if (__traceIsTrace) { _TrueLog(); }
 	try
 	{
-		if (assessment == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.SimplifiedFatigueAssessmentApproach)
+		if (assessment == RuleInterfaces.MELVENIX_RV5.AssessmentType.SimplifiedFatigueAssessmentApproach)
 			{
-			if (posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.AtKeel)
+			if (posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.AtKeel)
 				{
 				// As in the F table, AtKeel ignores the port or starboard variant.
 				G = 0.214;
 				}
-			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck)
+			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck)
 				{
 				// The same mirrored condition as in the F table: a port case at lower deck pairs
 				// with a starboard case at upper deck.
 				G = 0.963;
 				}
-			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge)
+			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge)
 				{
 				G = 0.249;
 				}
-			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge)
+			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge)
 				{
 				G = 0.367;
 				}
-			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck)
+			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck)
 				{
 				G = 0.339;
 				}
 			}
-		else if (assessment == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.DirectCalculationApproach)
+		else if (assessment == RuleInterfaces.MELVENIX_RV5.AssessmentType.DirectCalculationApproach)
 			{
-			if (posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.AtKeel)
+			if (posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.AtKeel)
 				{
 				G = 1.228;
 				}
-			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck)
+			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck)
 				{
 				G = 0.531;
 				}
-			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge)
+			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge)
 				{
 				// Only this entry is strongly negative. Sign and size are kept exactly as given.
 				G = -3.849;
 				}
-			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge)
+			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.PortSideAtBilge || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.StarboardAtBilge)
 				{
 				G = 0.731;
 				}
-			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck)
+			else if ((IsLoadCaseOST_1P_OK(rlsdef) || IsLoadCaseOST_2P_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.UpperDeck || (IsLoadCaseOST_1S_OK(rlsdef) || IsLoadCaseOST_2S_OK(rlsdef)) && posEnum == RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.LowerDeck)
 				{
 				G = 0.145;
 				}

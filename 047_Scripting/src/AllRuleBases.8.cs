@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using GALDALOR.Brix.Units;
 using RR = RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting

@@ -1,17 +1,11 @@
 using System;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CrossSection;
-using GALDALOR.ShipRules.RuleServices;
 using GALDALOR.ShipRules.Common;
-using MELVENIX.ShipRules.RuleInterfaces;
-using GALDALOR.ShipRules.RuleInterfaces;
-using GALDALOR.Nauticus.Hull.FatigueComponent;
 using Allegro.TaskExecution;
-using Allegro.Core;
-using GALDALOR.Brix.Units;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
 using GALDALOR.BRIX.Rules;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting;
 
@@ -95,7 +89,7 @@ public class CDNV_RV5_Fatigue_FatPlate_FindFactors_FreeEdge : TaskDiagramBase
 
     // BEGIN DiagramNode: Adjust factors
     // Comment: You should normally only need to use the Service parameter in the method signature. 
-    public static bool Adjust_factorsc358d1b5_5db0_483d_85c5_bf3bdb7604cc(ref double T_DF, ref double D_air, ref double D, ref double m, ref double stressFactor, ref double T_F, ref double stressMin, ref double stressMax, ref bool stressMinSet, ref bool stressMaxSet, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.TempFatiguePlateContainer temporaryDataforContainer, IRuleService Service = null)
+    public static bool Adjust_factorsc358d1b5_5db0_483d_85c5_bf3bdb7604cc(ref double T_DF, ref double D_air, ref double D, ref double m, ref double stressFactor, ref double T_F, ref double stressMin, ref double stressMax, ref bool stressMinSet, ref bool stressMaxSet, ref RuleInterfaces.MELVENIX_RV5.TempFatiguePlateContainer temporaryDataforContainer, IRuleService Service = null)
     {
         // Adjust stressFactor
         {
@@ -149,7 +143,7 @@ public class CDNV_RV5_Fatigue_FatPlate_FindFactors_FreeEdge : TaskDiagramBase
 
     // BEGIN DiagramNode: Elementary fatigue damage
     // Comment: You should normally only need to use the Service parameter in the method signature. 
-    public static bool Elementary_fatigue_damageea5bd81b_2ba5_4893_a2af_bbe52a5ac868(ref double L, ref double m, ref double K_2, ref double delta_Sigma_q, ref double v_j, ref double mu_j, ref double D_E_j, ref double stressFactor, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.TempDataForFactorCalculations loadCond, ref double N_D, IRuleService Service = null)
+    public static bool Elementary_fatigue_damageea5bd81b_2ba5_4893_a2af_bbe52a5ac868(ref double L, ref double m, ref double K_2, ref double delta_Sigma_q, ref double v_j, ref double mu_j, ref double D_E_j, ref double stressFactor, ref RuleInterfaces.MELVENIX_RV5.TempDataForFactorCalculations loadCond, ref double N_D, IRuleService Service = null)
     {
         // Calculate elementary fatigueDamage
         {
@@ -163,7 +157,7 @@ public class CDNV_RV5_Fatigue_FatPlate_FindFactors_FreeEdge : TaskDiagramBase
 
     // BEGIN DiagramNode: Combined fatigue damage
     // Comment: You should normally only need to use the Service parameter in the method signature. 
-    public static bool Combined_fatigue_damagec87918d7_80d5_4556_8474_b79886eb673e(ref double f0, ref bool isContainerCarrier, ref double T_C_25, ref double T_DF, ref double D_air, ref double D, ref double D_E_j, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.TempFatiguePlateContainer temporaryDataforContainer, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.TempDataForFactorCalculations loadCond, ref double D_j, ref double alpha_j, IRuleService Service = null)
+    public static bool Combined_fatigue_damagec87918d7_80d5_4556_8474_b79886eb673e(ref double f0, ref bool isContainerCarrier, ref double T_C_25, ref double T_DF, ref double D_air, ref double D, ref double D_E_j, ref RuleInterfaces.MELVENIX_RV5.TempFatiguePlateContainer temporaryDataforContainer, ref RuleInterfaces.MELVENIX_RV5.TempDataForFactorCalculations loadCond, ref double D_j, ref double alpha_j, IRuleService Service = null)
     {
         // Calculate combined fatigue damage
         {
@@ -204,7 +198,7 @@ public class CDNV_RV5_Fatigue_FatPlate_FindFactors_FreeEdge : TaskDiagramBase
 
     // BEGIN DiagramNode: Special container vessel handling
     // Comment: You should normally only need to use the Service parameter in the method signature. 
-    public static bool Special_container_vessel_handlingf9aeb9ec_c2b3_42b0_94ab_13f9f5998b76(ref bool isContainerCarrier, ref double D_air, ref double D, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.TempFatiguePlateContainer temporaryDataforContainer, IRuleService Service = null)
+    public static bool Special_container_vessel_handlingf9aeb9ec_c2b3_42b0_94ab_13f9f5998b76(ref bool isContainerCarrier, ref double D_air, ref double D, ref RuleInterfaces.MELVENIX_RV5.TempFatiguePlateContainer temporaryDataforContainer, IRuleService Service = null)
     {
         // Special container vessel handling
         {

@@ -12,7 +12,6 @@ using GALDALOR;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.TaskLibrary;
 using RuleInterfaces.MELVENIX_RV5;
 using Scripting;
 

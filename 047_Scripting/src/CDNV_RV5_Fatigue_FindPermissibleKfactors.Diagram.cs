@@ -1,17 +1,11 @@
 using System;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CrossSection;
-using GALDALOR.ShipRules.RuleServices;
 using GALDALOR.ShipRules.Common;
-using MELVENIX.ShipRules.RuleInterfaces;
-using GALDALOR.ShipRules.RuleInterfaces;
-using GALDALOR.Nauticus.Hull.FatigueComponent;
 using Allegro.TaskExecution;
-using Allegro.Core;
-using GALDALOR.Brix.Units;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
 using GALDALOR.BRIX.Rules;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting;
 
@@ -88,7 +82,7 @@ public class CDNV_RV5_Fatigue_FindPermissibleKfactors : TaskDiagramBase
 
     // BEGIN DiagramNode: Reset parameters
     // Comment: You should normally only need to use the Service parameter in the method signature. 
-    public static bool Reset_parameters(ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerFinalResults stiffenerFinalResults, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HotSpotGeneral hotSpotGeneral, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ConversionStiffenerResults conversionStiffenerResult, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListHotSpotGeneral hotSpotGeneralArray, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListHotSpotLoadCondition hotSpotLoadCondArray, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListPressureData pressureDataArray, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListHotSpotLoadCase hotSpotLoadCaseArray, ref bool stiffenerOk, IRuleService Service = null)
+    public static bool Reset_parameters(ref RuleInterfaces.MELVENIX_RV5.StiffenerFinalResults stiffenerFinalResults, ref RuleInterfaces.MELVENIX_RV5.HotSpotGeneral hotSpotGeneral, ref RuleInterfaces.MELVENIX_RV5.ConversionStiffenerResults conversionStiffenerResult, ref RuleInterfaces.MELVENIX_RV5.ListHotSpotGeneral hotSpotGeneralArray, ref RuleInterfaces.MELVENIX_RV5.ListHotSpotLoadCondition hotSpotLoadCondArray, ref RuleInterfaces.MELVENIX_RV5.ListPressureData pressureDataArray, ref RuleInterfaces.MELVENIX_RV5.ListHotSpotLoadCase hotSpotLoadCaseArray, ref bool stiffenerOk, IRuleService Service = null)
     {
         // Reset parameters that are "out" for rule COM call.
         {
@@ -189,7 +183,7 @@ public class CDNV_RV5_Fatigue_FindPermissibleKfactors : TaskDiagramBase
 
     // BEGIN DiagramNode: Call C#-rule CDNV_RV5_Fatigue_FatigueAnalysisForHotSpot (190001)
     // Comment: You should normally only need to use the Service parameter in the method signature. 
-    public static bool Call_CDNV_RV5_Fatigue_FatigueAnalysisForHotSpot_190001(ref Ship theShip, ref int hotSpotIndex, ref MStiffener theStiffener, ref MCrossSection crossSection, ref FatigueStiffener fatStiffener, ref RuleErrorList ErrorList, ref double corrosionFraction, ref string RelDispId, ref double XPositionInmm, ref string XPosition, ref double xPosTBHDInmm, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.GlobalData fatGlobalData, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.GlobalData fwdFatigueGlobalData, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.GlobalData aftFatigueGlobalData, ref double ScalingFactor_Sag_M_w, ref double ScalingFactor_Hog_M_w, ref ComApiUtilCommand comAPI, ref bool isRelativeDisplacementEstimated, ref double z_b1, ref double z_b2, ref double b, ref double T_DF, ref PrescriptiveRelativeDeflections prescriptiveRelativeDeflectionsAft, ref PrescriptiveRelativeDeflections prescriptiveRelativeDeflectionsForward, ref double XPositionFirstAft, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListEnumCSRHFatLoadCases FatigueLoadCaseList, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HotSpotGeneral hotSpotGeneral, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ConversionStiffenerResults conversionStiffenerResult, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListHotSpotGeneral hotSpotGeneralArray, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListHotSpotLoadCondition hotSpotLoadCondArray, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListPressureData pressureDataArray, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListHotSpotLoadCase hotSpotLoadCaseArray, ref bool stiffenerOk, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerFinalResults stiffenerFinalResult, IRuleService Service = null)
+    public static bool Call_CDNV_RV5_Fatigue_FatigueAnalysisForHotSpot_190001(ref Ship theShip, ref int hotSpotIndex, ref MStiffener theStiffener, ref MCrossSection crossSection, ref FatigueStiffener fatStiffener, ref RuleErrorList ErrorList, ref double corrosionFraction, ref string RelDispId, ref double XPositionInmm, ref string XPosition, ref double xPosTBHDInmm, ref RuleInterfaces.MELVENIX_RV5.GlobalData fatGlobalData, ref RuleInterfaces.MELVENIX_RV5.GlobalData fwdFatigueGlobalData, ref RuleInterfaces.MELVENIX_RV5.GlobalData aftFatigueGlobalData, ref double ScalingFactor_Sag_M_w, ref double ScalingFactor_Hog_M_w, ref ComApiUtilCommand comAPI, ref bool isRelativeDisplacementEstimated, ref double z_b1, ref double z_b2, ref double b, ref double T_DF, ref PrescriptiveRelativeDeflections prescriptiveRelativeDeflectionsAft, ref PrescriptiveRelativeDeflections prescriptiveRelativeDeflectionsForward, ref double XPositionFirstAft, ref RuleInterfaces.MELVENIX_RV5.ListEnumCSRHFatLoadCases FatigueLoadCaseList, ref RuleInterfaces.MELVENIX_RV5.HotSpotGeneral hotSpotGeneral, ref RuleInterfaces.MELVENIX_RV5.ConversionStiffenerResults conversionStiffenerResult, ref RuleInterfaces.MELVENIX_RV5.ListHotSpotGeneral hotSpotGeneralArray, ref RuleInterfaces.MELVENIX_RV5.ListHotSpotLoadCondition hotSpotLoadCondArray, ref RuleInterfaces.MELVENIX_RV5.ListPressureData pressureDataArray, ref RuleInterfaces.MELVENIX_RV5.ListHotSpotLoadCase hotSpotLoadCaseArray, ref bool stiffenerOk, ref RuleInterfaces.MELVENIX_RV5.StiffenerFinalResults stiffenerFinalResult, IRuleService Service = null)
     {
         // Call Fatigue analysis rule.
         CDNV_RV5_Fatigue_FatigueAnalysisForHotSpot.RunLinkCompiled(ref theShip, ref hotSpotIndex, ref theStiffener, ref crossSection, ref fatStiffener, ref stiffenerFinalResult, ref hotSpotGeneral, ref stiffenerOk, ref ErrorList, ref hotSpotGeneralArray, ref corrosionFraction, ref RelDispId, ref XPositionInmm, ref XPosition, ref xPosTBHDInmm, ref conversionStiffenerResult, ref fatGlobalData, ref fwdFatigueGlobalData, ref aftFatigueGlobalData, ref hotSpotLoadCaseArray, ref pressureDataArray, ref ScalingFactor_Sag_M_w, ref ScalingFactor_Hog_M_w, ref comAPI, ref isRelativeDisplacementEstimated, ref prescriptiveRelativeDeflectionsAft, ref prescriptiveRelativeDeflectionsForward, ref z_b1, ref z_b2, ref b, ref T_DF, ref hotSpotLoadCondArray, ref XPositionFirstAft, ref FatigueLoadCaseList, Service: Service);
@@ -199,7 +193,7 @@ public class CDNV_RV5_Fatigue_FindPermissibleKfactors : TaskDiagramBase
 
     // BEGIN DiagramNode: Evaluate run
     // Comment: You should normally only need to use the Service parameter in the method signature. 
-    public static bool Evaluate_run(ref Ship theShip, ref int hotSpotIndex, ref double T_DF, ref double T_F, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerFinalResults stiffenerFinalResults, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ConversionStiffenerResults conversionStiffenerResult, ref double adjustmentMax, ref double adjustmentMin, ref double adjustmentFactorPrevious, ref bool adjustmentMaxSet, ref bool adjustmentMinSet, ref bool continueRun, ref int counter, ref double adjustmentFactor, ref double diff, IRuleService Service = null)
+    public static bool Evaluate_run(ref Ship theShip, ref int hotSpotIndex, ref double T_DF, ref double T_F, ref RuleInterfaces.MELVENIX_RV5.StiffenerFinalResults stiffenerFinalResults, ref RuleInterfaces.MELVENIX_RV5.ConversionStiffenerResults conversionStiffenerResult, ref double adjustmentMax, ref double adjustmentMin, ref double adjustmentFactorPrevious, ref bool adjustmentMaxSet, ref bool adjustmentMinSet, ref bool continueRun, ref int counter, ref double adjustmentFactor, ref double diff, IRuleService Service = null)
     {
         // Evaluate the stiffener and set new parameters for next iteration.
         {
@@ -302,18 +296,18 @@ public class CDNV_RV5_Fatigue_FindPermissibleKfactors : TaskDiagramBase
 
     #endregion
 
-    public static bool RunLinkCompiled(ref Ship theShip, ref int hotSpotIndex, ref MStiffener theStiffener, ref MCrossSection crossSection, ref FatigueStiffener fatStiffener, ref RuleErrorList ErrorList, ref double corrosionFraction, ref string RelDispId, ref double XPositionInmm, ref string XPosition, ref double xPosTBHDInmm, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.GlobalData fatGlobalData, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.GlobalData fwdFatigueGlobalData, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.GlobalData aftFatigueGlobalData, ref double ScalingFactor_Sag_M_w, ref double ScalingFactor_Hog_M_w, ref ComApiUtilCommand comAPI, ref bool isRelativeDisplacementEstimated, ref double z_b1, ref double z_b2, ref double b, ref double T_DF, ref PrescriptiveRelativeDeflections prescriptiveRelativeDeflectionsAft, ref PrescriptiveRelativeDeflections prescriptiveRelativeDeflectionsForward, ref double XPositionFirstAft, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListEnumCSRHFatLoadCases FatigueLoadCaseList, ref double T_F, ref double Ka_existing, ref double Kb_existing, ref double Ka_permissible, ref double Kb_permissible, IRuleService Service = null)
+    public static bool RunLinkCompiled(ref Ship theShip, ref int hotSpotIndex, ref MStiffener theStiffener, ref MCrossSection crossSection, ref FatigueStiffener fatStiffener, ref RuleErrorList ErrorList, ref double corrosionFraction, ref string RelDispId, ref double XPositionInmm, ref string XPosition, ref double xPosTBHDInmm, ref RuleInterfaces.MELVENIX_RV5.GlobalData fatGlobalData, ref RuleInterfaces.MELVENIX_RV5.GlobalData fwdFatigueGlobalData, ref RuleInterfaces.MELVENIX_RV5.GlobalData aftFatigueGlobalData, ref double ScalingFactor_Sag_M_w, ref double ScalingFactor_Hog_M_w, ref ComApiUtilCommand comAPI, ref bool isRelativeDisplacementEstimated, ref double z_b1, ref double z_b2, ref double b, ref double T_DF, ref PrescriptiveRelativeDeflections prescriptiveRelativeDeflectionsAft, ref PrescriptiveRelativeDeflections prescriptiveRelativeDeflectionsForward, ref double XPositionFirstAft, ref RuleInterfaces.MELVENIX_RV5.ListEnumCSRHFatLoadCases FatigueLoadCaseList, ref double T_F, ref double Ka_existing, ref double Kb_existing, ref double Ka_permissible, ref double Kb_permissible, IRuleService Service = null)
     {
         Service ??= GlobalService;
 
         // Variables
-        MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerFinalResults stiffenerFinalResults = null;
-        MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HotSpotGeneral hotSpotGeneral = null;
-        MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ConversionStiffenerResults conversionStiffenerResult = null;
-        MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListHotSpotGeneral hotSpotGeneralArray = null;
-        MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListHotSpotLoadCondition hotSpotLoadCondArray = null;
-        MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListPressureData pressureDataArray = null;
-        MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListHotSpotLoadCase hotSpotLoadCaseArray = null;
+        RuleInterfaces.MELVENIX_RV5.StiffenerFinalResults stiffenerFinalResults = null;
+        RuleInterfaces.MELVENIX_RV5.HotSpotGeneral hotSpotGeneral = null;
+        RuleInterfaces.MELVENIX_RV5.ConversionStiffenerResults conversionStiffenerResult = null;
+        RuleInterfaces.MELVENIX_RV5.ListHotSpotGeneral hotSpotGeneralArray = null;
+        RuleInterfaces.MELVENIX_RV5.ListHotSpotLoadCondition hotSpotLoadCondArray = null;
+        RuleInterfaces.MELVENIX_RV5.ListPressureData pressureDataArray = null;
+        RuleInterfaces.MELVENIX_RV5.ListHotSpotLoadCase hotSpotLoadCaseArray = null;
         bool stiffenerOk = false;
         double corrosionFractionCopy = 0;
         FatigueStiffener fatStiffenerCopy = null;

@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.RuntimeObjects;
 using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting

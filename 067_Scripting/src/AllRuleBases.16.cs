@@ -4,9 +4,7 @@ using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Common.MessageHandler;
-using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 
 using RuleInterfaces.MELVENIX_RV5;

@@ -2,34 +2,17 @@
 #pragma warning disable 162  // Unreachable code
 using System;
 using GALDALOR.Common.MessageHandler;
-using GALDALOR.BRIX.Common.Parameters;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.View;
 using OBBEBEX.ShipRules.PanelCalcComponent;
-using GALDALOR.ShipRules.RuleChecker.Utility;
 using System.Reflection;
-using GALDALOR.BRIX.Rules.Services.Discovery;
-using GALDALOR.BRIX.Rules.Services.Discovery.ApplicationService;
-using GALDALOR.BRIX.Rules.Services.Discovery.Domain.Hull;
-using GALDALOR.BRIX.Rules.Services.Discovery.Domain.Metadata;
-using GALDALOR.ShipRules.RuleChecker.Commands.Hull;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShipRules.Common.Commands;
-using GALDALOR.ShipRules.RuleChecker.Utility.Log;
 using RulesConditionExecutionStatus = GALDALOR.BRIX.Rules.Services.Discovery.Domain.RulesConditionExecutionStatus;
 using RulesRuleExecutionStatus = GALDALOR.BRIX.Rules.Services.Discovery.Domain.RulesRuleExecutionStatus;
 using RulesCaseExecutionStatus = GALDALOR.BRIX.Rules.Services.Discovery.Domain.RulesCaseExecutionStatus;
-using ResultSeverity = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ResultSeverity;
-using GALDALOR.Nauticus.Hull.Basis.Model;
-using GALDALOR.Nauticus.Hull.CsisModel.Utilities;
+using ResultSeverity = RuleInterfaces.MELVENIX_RV5.ResultSeverity;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using GALDALOR.Nauticus.Hull.CsisModel.Hull;
-using GALDALOR.Nauticus.Hull.CsisModel.RuleData;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
-using MELVENIX.ShipRules.RuleInterfaces.Hull;
-using GALDALOR.ShipRules.Declaration;
-using GALDALOR.ShipRules.Common.Commands.Interfaces;
+using RuleInterfaces.MELVENIX_RV5;
 namespace Scripting
 {
     public partial class AllRuleBases

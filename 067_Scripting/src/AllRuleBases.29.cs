@@ -2,18 +2,13 @@ using System;
 using System.Collections.Immutable;
 using System.Linq.Expressions;
 using System.Reflection;
-using Allegro.Basis;
 using Allegro.TaskExecution;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.BRIX.Rules.Tasks.Context;
-using GALDALOR.BRIX.RuleServices;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.ShipRules.Common.Commands;
-using GALDALOR.ShipRules.RuleInterfaces;
 using OBBEBEX.ShipRules;
 
 namespace Scripting

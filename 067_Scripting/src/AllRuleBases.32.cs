@@ -1,19 +1,12 @@
 using System;
 using System.Reflection;
-using Allegro.Core;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Model.Commands;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShipRules.RuleServiceLibrary.TaskInterface;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.BRIX.Rules.Implements;
-using GALDALOR.BRIX.Rules.Modifiers;
-using GALDALOR.BRIX.Rules.Recording;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.BRIX.Rules.Utilities;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting
 {

@@ -1,35 +1,13 @@
 using System;
 using System.Reflection;
 
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Common.MessageHandler;
-using GALDALOR.Nauticus.Hull.Basis.Core;
-using GALDALOR.Nauticus.Hull.Basis.CsisUtilities;
-using GALDALOR.Nauticus.Hull.CsisModel.AccessModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using GALDALOR.Nauticus.Hull.CsisModel.Helpers;
-using GALDALOR.Nauticus.Hull.CsisModel.Primitives;
-using GALDALOR.Nauticus.Hull.DomainData.Enums;
-using GALDALOR.Nauticus.Hull.EasyAccessModel;
-using GALDALOR.Nauticus.Hull.GenericGeometry;
-using GALDALOR.Nauticus.Hull.GenericGeometry.Impl;
-using GALDALOR.Nauticus.Hull.HullModel.Substructure.Pillars.Data;
-using GALDALOR.Nauticus.Hull.HullModel.Substructure.Pillars.Helpers;
-using GALDALOR.Nauticus.Hull.HullModel.SimpleTypes;
-using GALDALOR.Nauticus.Hull.HullStructureDefinition;
-using GALDALOR.Nauticus.Hull.Intersection.Data;
-using GALDALOR.Nauticus.Hull.Intersection.Services;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Model.Primitives;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalc.HullGirder;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalc.Osp;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShipRules.RuleServiceLibrary.Classes.MELVENIX.Xtra.RV5;
-using GALDALOR.ShipRules.RuleServiceLibrary.RuleInterfaceHelpers;
-using GALDALOR.ShipRules.RuleServiceLibrary.RuleInterfaceHelpers.MELVENIX.Xtra.RV5;
-using GALDALOR.ShipRules.RuleServiceLibrary.WorkerTask;
 
 namespace Scripting
 {

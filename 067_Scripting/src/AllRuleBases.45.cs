@@ -2,13 +2,11 @@ using System;
 using System.Reflection;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.ModelProviders;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using GALDALOR.Nauticus.Hull.Model.Classic;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.BRIX.Rules.Runtime;
@@ -43,7 +41,7 @@ namespace Scripting
 		/// with P_R = 0 when the flooded load is neither dry bulk with all its inputs available nor
 		/// flooding water.
 		/// </summary>
-		public bool P_R_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5LoadingCondition loadingCondition, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compDataFlooded, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compDataNonFlooded, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoadFlooded, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoadNonFlooded, double yl, double zl, double innerBottomHeightAtCL, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, double D1, out double P_R) {
+		public bool P_R_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5LoadingCondition loadingCondition, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compDataFlooded, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compDataNonFlooded, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoadFlooded, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoadNonFlooded, double yl, double zl, double innerBottomHeightAtCL, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, double D1, out double P_R) {
 			bool returnValue = default(bool);
 			if (rts != null) {
 				bool exhaustive = rts.ExhaustiveEvaluation;
@@ -118,7 +116,7 @@ namespace Scripting
 		/// compDataNonFlooded comes before compDataFlooded here, the reverse of P_R_OK. Callers
 		/// must match this order, because both have the same type and a swap compiles silently.
 		/// </summary>
-		public bool F_R_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5LoadingCondition loadingCondition, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compDataNonFlooded, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compDataFlooded, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoadFlooded, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoadNonFlooded, double yl, double zl, double innerBottomHeightAtCL, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, double s_C, double h_LS, double D1, out double F_R) {
+		public bool F_R_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5LoadingCondition loadingCondition, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compDataNonFlooded, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compDataFlooded, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoadFlooded, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoadNonFlooded, double yl, double zl, double innerBottomHeightAtCL, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, double s_C, double h_LS, double D1, out double F_R) {
 			bool returnValue = default(bool);
 			if (rts != null) {
 				bool exhaustive = rts.ExhaustiveEvaluation;
@@ -241,7 +239,7 @@ namespace Scripting
 			return returnValue;
 		}
 		
-		public bool pInternalDeckDistributedLoad_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, bool isDynamicLoadScenario, bool useEnvelopeAcc, out double xG, out double yG, out double aZ, out double p_dl_s, out double p_dl_d) {
+		public bool pInternalDeckDistributedLoad_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, bool isDynamicLoadScenario, bool useEnvelopeAcc, out double xG, out double yG, out double aZ, out double p_dl_s, out double p_dl_d) {
 			bool returnValue = default(bool);
 			if (rts != null) {
 				bool exhaustive = rts.ExhaustiveEvaluation;
@@ -302,7 +300,7 @@ namespace Scripting
 		/// Always returns true. If reading HSRDesignLoads throws, pS stays 0 and the result is
 		/// still true.
 		/// </summary>
-		private bool pInternalDistributedLoad_OK(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, out double pS) {
+		private bool pInternalDistributedLoad_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, out double pS) {
 			bool returnValue = default(bool);
 			if (rts != null) {
 				bool exhaustive = rts.ExhaustiveEvaluation;
@@ -352,7 +350,7 @@ namespace Scripting
 			return returnValue;
 		}
 		
-		public bool Pls_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double zl, bool isWaterTight, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Pls) {
+		public bool Pls_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double zl, bool isWaterTight, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Pls) {
 			bool returnValue = default(bool);
 			if (rts != null) {
 				bool exhaustive = rts.ExhaustiveEvaluation;
@@ -518,7 +516,7 @@ namespace Scripting
 			return returnValue;
 		}
 		
-		public bool P_ls_4_OK(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double zl, bool isWaterTight, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double P_ls_4) {
+		public bool P_ls_4_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double zl, bool isWaterTight, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double P_ls_4) {
 			bool returnValue = default(bool);
 			if (rts != null) {
 				bool exhaustive = rts.ExhaustiveEvaluation;

@@ -1,8 +1,6 @@
 using System;
-using Allegro.Core;
 using Allegro.TaskExecution;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
-using MELVENIX.ShipRules.RuleInterfaces;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.Basis;
@@ -52,7 +50,7 @@ namespace Scripting
         private  bool h_drop_OK(
     GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData ,
     GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad ,
-    MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment ,
+    RuleInterfaces.MELVENIX_RV5.AssessmentType assessment ,
     out double h_drop)
         {
             bool res=false;;
@@ -194,7 +192,7 @@ namespace Scripting
         /// MARs SP10152
         /// </summary>
         public bool P_fs_Param_OK(
-    MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon ,
+    RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon ,
     double z_DAM ,
     double zl ,
     bool isWatertight ,
@@ -244,12 +242,12 @@ namespace Scripting
         /// Predicate: AllRuleBases.HSR_Ch4_Sc6_InternalPressuresAndForces.P_ls_1_Param_OK
         /// </summary>
         public bool P_ls_1_Param_OK(
-    MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon ,
+    RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon ,
     GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData ,
     GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad ,
     double zl ,
     bool isWaterTight ,
-    MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment ,
+    RuleInterfaces.MELVENIX_RV5.AssessmentType assessment ,
     double zTop ,
     double Ppv ,
     out double P_ls_1)
@@ -320,7 +318,7 @@ namespace Scripting
         public bool Pld_Param_OK(
     GALDALOR.Nauticus.Hull.Model.Ship shipHM ,
     GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compartment ,
-    MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon ,
+    RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon ,
     GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad ,
     double x_dist ,
     double yl ,
@@ -334,9 +332,9 @@ namespace Scripting
     double xG ,
     double yG ,
     bool isWatertight ,
-    MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef ,
-    MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads ,
-    MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment ,
+    RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef ,
+    RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads ,
+    RuleInterfaces.MELVENIX_RV5.AssessmentType assessment ,
     bool isCurrentTank ,
     bool isPartiallyFilled ,
     out double Pld ,
@@ -438,9 +436,9 @@ namespace Scripting
     GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad ,
     double zl ,
     bool isWaterTight ,
-    MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon ,
-    MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef ,
-    MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment ,
+    RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon ,
+    RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef ,
+    RuleInterfaces.MELVENIX_RV5.AssessmentType assessment ,
     double zTop ,
     double Ppv ,
     out double P_ls_3)
@@ -499,12 +497,12 @@ namespace Scripting
         /// MARs: SP9866, SP10904
         /// </summary>
         public bool P_ls_4_Param_OK(
-    MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon ,
+    RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon ,
     GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData ,
     GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad ,
     double zl ,
     bool isWaterTight ,
-    MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment ,
+    RuleInterfaces.MELVENIX_RV5.AssessmentType assessment ,
     double zTop ,
     out double P_ls_4)
         {
@@ -555,8 +553,8 @@ namespace Scripting
     GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad ,
     double zl ,
     bool isWaterTight ,
-    MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon ,
-    MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment ,
+    RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon ,
+    RuleInterfaces.MELVENIX_RV5.AssessmentType assessment ,
     double zTop ,
     out double Pls)
         {
@@ -649,9 +647,9 @@ namespace Scripting
     GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad ,
     double zl ,
     bool isWaterTight ,
-    MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon ,
-    MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef ,
-    MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment ,
+    RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon ,
+    RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef ,
+    RuleInterfaces.MELVENIX_RV5.AssessmentType assessment ,
     out double P_ls_3)
         {
             bool res=false;;

@@ -1,18 +1,13 @@
 using System;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.Anonymous;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using System.Linq;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Basis.Core;
-using GALDALOR.Nauticus.Hull.CoSSeTModel;
-using GALDALOR.Nauticus.Hull.LoadingCondition;
-using GALDALOR.Nauticus.Hull.TargetValueModel;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.BRIX.Rules.Tasks;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 namespace Scripting
 {
     public partial class AllRuleBases
@@ -24,7 +19,7 @@ namespace Scripting
         /// division by zero throws nothing and yields Infinity or NaN, which passes through
         /// unlogged.
         /// </summary>
-        public bool xG_DistributedLoad_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double xCg)
+        public bool xG_DistributedLoad_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double xCg)
         {
             bool __predicateOutcome = false;
             _ = rts is not null && rts.ExhaustiveEvaluation;
@@ -76,7 +71,7 @@ namespace Scripting
             return __predicateOutcome;
         }
 
-        public bool yG_DistributedLoad_OK(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double yCg)
+        public bool yG_DistributedLoad_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double yCg)
         {
             bool __predicateOutcome = false;
             _ = rts is not null && rts.ExhaustiveEvaluation;
@@ -117,7 +112,7 @@ namespace Scripting
             return __predicateOutcome;
         }
 
-        public bool zG_DistributedLoad_OK(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double zCg)
+        public bool zG_DistributedLoad_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double zCg)
         {
             bool __predicateOutcome = false;
             _ = rts is not null && rts.ExhaustiveEvaluation;
@@ -274,7 +269,7 @@ namespace Scripting
         /// assign all out values, so in exhaustive mode c, lambda_c and C_x come from the last
         /// branch run, even if that branch returned false. The result is true if any branch held.
         /// </summary>
-        public bool C_x_ppp_OK(double sigma_x, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumPlanePlateBucklingCase Case, double lambda, double psi, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumAssessmentMethod assessmentMethod, out double c, out double lambda_c, out double C_x)
+        public bool C_x_ppp_OK(double sigma_x, RuleInterfaces.MELVENIX_RV5.EnumPlanePlateBucklingCase Case, double lambda, double psi, RuleInterfaces.MELVENIX_RV5.EnumAssessmentMethod assessmentMethod, out double c, out double lambda_c, out double C_x)
         {
             // The outcome must be known at the end of the rule base
             bool __predicateOutcome = false;
@@ -308,7 +303,7 @@ namespace Scripting
         /// Same branch order and exhaustive rule as C_x_ppp_OK, across five branches. In exhaustive
         /// mode all nine out values come from Sub5, whatever its outcome.
         /// </summary>
-        public bool C_y_ppp_OK(double sigma_y, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumPlanePlateBucklingCase Case, double lambda, double psi, double alpha, double K, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumAssessmentMethod assessmentMethod, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet loadType, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumStructureTypeForReductionFactor structureTypeForReductionFactor, double F_tran, bool isUProfile, out double c, out double lambda_c, out double R, out double lambda_p_sqr, out double c_1, out double F, out double T, out double H, out double C_y)
+        public bool C_y_ppp_OK(double sigma_y, RuleInterfaces.MELVENIX_RV5.EnumPlanePlateBucklingCase Case, double lambda, double psi, double alpha, double K, RuleInterfaces.MELVENIX_RV5.EnumAssessmentMethod assessmentMethod, RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet loadType, RuleInterfaces.MELVENIX_RV5.EnumStructureTypeForReductionFactor structureTypeForReductionFactor, double F_tran, bool isUProfile, out double c, out double lambda_c, out double R, out double lambda_p_sqr, out double c_1, out double F, out double T, out double H, out double C_y)
         {
             // The outcome must be known at the end of the rule base
             bool __predicateOutcome = false;
@@ -346,7 +341,7 @@ namespace Scripting
         /// Two-branch dispatcher. Sub2 runs only when Sub1 fails or exhaustive evaluation is on,
         /// and then it overwrites C_tau.
         /// </summary>
-        public bool C_tau_ppp_OK(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumPlanePlateBucklingCase Case, double lambda, out double C_tau)
+        public bool C_tau_ppp_OK(RuleInterfaces.MELVENIX_RV5.EnumPlanePlateBucklingCase Case, double lambda, out double C_tau)
         {
             // The outcome must be known at the end of the rule base
             bool __predicateOutcome = false;
@@ -368,7 +363,7 @@ namespace Scripting
             return __predicateOutcome;
         }
 
-        public bool C_ax_cpp_OK(double sigma_ax, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumCurvedPlateBucklingCase Case, bool curvedSingleField, double lambda, out double C_ax)
+        public bool C_ax_cpp_OK(double sigma_ax, RuleInterfaces.MELVENIX_RV5.EnumCurvedPlateBucklingCase Case, bool curvedSingleField, double lambda, out double C_ax)
         {
             // The outcome must be known at the end of the rule base
             bool __predicateOutcome = false;
@@ -390,7 +385,7 @@ namespace Scripting
             return __predicateOutcome;
         }
 
-        public bool C_tg_cpp_OK(double sigma_tg, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumCurvedPlateBucklingCase Case, bool curvedSingleField, double lambda, out double C_tg)
+        public bool C_tg_cpp_OK(double sigma_tg, RuleInterfaces.MELVENIX_RV5.EnumCurvedPlateBucklingCase Case, bool curvedSingleField, double lambda, out double C_tg)
         {
             // The outcome must be known at the end of the rule base
             bool __predicateOutcome = false;
@@ -412,7 +407,7 @@ namespace Scripting
             return __predicateOutcome;
         }
 
-        public bool C_tau_cpp_OK(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumCurvedPlateBucklingCase Case, double lambda, out double C_tau)
+        public bool C_tau_cpp_OK(RuleInterfaces.MELVENIX_RV5.EnumCurvedPlateBucklingCase Case, double lambda, out double C_tau)
         {
             // The outcome must be known at the end of the rule base
             bool __predicateOutcome = false;
@@ -808,7 +803,7 @@ namespace Scripting
             return __predicateOutcome;
         }
 
-        public bool w_1_sc_OK(double P, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumStiffenerEndSupport endSupport, double C_i, double spacing, double l_stf, double E, double I, out double w_1)
+        public bool w_1_sc_OK(double P, RuleInterfaces.MELVENIX_RV5.EnumStiffenerEndSupport endSupport, double C_i, double spacing, double l_stf, double E, double I, out double w_1)
         {
             bool __predicateOutcome = false;
             _ = rts is not null && rts.ExhaustiveEvaluation;
@@ -837,9 +832,9 @@ namespace Scripting
 
                     // The end support only scales the base value: by 5 for medium constrained
                     // ends, by 2 for clamped ends, and by 1 for any other value.
-                    if (endSupport == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumStiffenerEndSupport._MediumConstrainedAtTwoEnds)
+                    if (endSupport == RuleInterfaces.MELVENIX_RV5.EnumStiffenerEndSupport._MediumConstrainedAtTwoEnds)
                         w_1 = 5 * magnification;
-                    else if (endSupport == MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumStiffenerEndSupport._Clamped)
+                    else if (endSupport == RuleInterfaces.MELVENIX_RV5.EnumStiffenerEndSupport._Clamped)
                         w_1 = 2 * magnification;
                     else
                         w_1 = magnification;
@@ -859,7 +854,7 @@ namespace Scripting
             return __predicateOutcome;
         }
 
-        public bool w_0_sc_OK(double l_stf, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumStiffenerEndSupport endConstraint, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumStiffenerBucklingMode bucklingMode, double w_na, out double w_0)
+        public bool w_0_sc_OK(double l_stf, RuleInterfaces.MELVENIX_RV5.EnumStiffenerEndSupport endConstraint, RuleInterfaces.MELVENIX_RV5.EnumStiffenerBucklingMode bucklingMode, double w_na, out double w_0)
         {
             bool __predicateOutcome = false;
             _ = rts is not null && rts.ExhaustiveEvaluation;

@@ -3,24 +3,24 @@ using System.Linq;
 using System.Reflection;
 
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.ShipRules.Common.Applications.HullBasisCommands;
-using GALDALOR.ShipRules.Common.Registry;
 using GALDALOR.Nauticus.Hull.Basis;
-using GALDALOR.ShipRules.Common.Applications;
 using GALDALOR.BRIX.Rules.Runtime;
 
 namespace Scripting
 {
     public partial class AllRuleBases
     {
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// A null rts disables all tracing, but every calculation still runs and returns its
         /// result.
         /// </summary>
         private IRuleRuntimeServices rts;
+#endif
 
         #region -----Action flags-----
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// Each flag is set on entry to its method, before any calculation, and none of these
         /// methods clears it. It stays true even if the calculation throws.
@@ -43,6 +43,7 @@ namespace Scripting
         public bool HSR_Ch8_Sc5_BucklingCapacity_C_1_OKFactorC1_Executed;
         public bool HSR_Ch8_Sc5_BucklingCapacity_B_Eff_1_Sc_OKEffectiveBreadthOfAttachedPlatesWithoutShearLag_Executed;
         public bool HSR_Ch8_Sc5_BucklingCapacity_F_Tran_OKCorrFactor_Executed;
+#endif
 
         #endregion
 

@@ -10,13 +10,10 @@ using RuleInterfaces.MELVENIX_RV5;
 using Enums = GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.Model;
 using OBBEBEX;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.DnCollectionProvider;
-using GALDALOR.Nauticus.Hull.Model.Ship;
+using RuleInterfaces.MELVENIX_RV5;
 using ShipModel = GALDALOR.Nauticus.Hull.Model.Ship;
 using CrossSection = GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using static OBBEBEX.ShipRules.PanelCalcComponent.AnalysisToolInternal.BuckPlateScv;
-using GALDALOR.Nauticus.Hull.Basis.Core;
 namespace Scripting
 {
     public partial class AllRuleBases

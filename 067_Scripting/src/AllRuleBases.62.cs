@@ -4,16 +4,10 @@ using System.Reflection;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.Basis;
-using GALDALOR.Nauticus.Hull.Basis.Extensions;
-using GALDALOR.Nauticus.Hull.Basis.Extended;
-using GALDALOR.Nauticus.Hull.Basis.Extensions.StructuralTransformations.Common;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.Model;
-using EnumPlateLocation = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.EnumPlateLocation;
+using EnumPlateLocation = RuleInterfaces.MELVENIX_RV5.EnumPlateLocation;
 
-using GALDALOR.Nauticus.Hull.Basis.Extended.CSRHullGirderStrength;
-using GALDALOR.Nauticus.Hull.Basis.Extended.CorrugatedBulkhead;
 
 namespace Scripting
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using GALDALOR.BRIX.Rules.Design;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using RuleInterfaces.MELVENIX_RV5;
@@ -13,7 +12,7 @@ namespace Scripting
 /// Rule-table predicates. Each one writes its outputs to out parameters and returns whether the
 /// inputs fell in a range the table defines.
 /// </summary>
-public class AllRuleBases
+public partial class AllRuleBases
 {
     /// <summary>
     /// Runtime services. When null, tracing is off and exhaustive evaluation reads as false.

@@ -2,19 +2,12 @@ using System;
 using System.Linq;
 using System.Reflection;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.BRIX.Rules.Utilities;
-using GALDALOR.BRIX.Rules.DataTable;
-using GALDALOR.BRIX.Rules.Reporting;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Common.MessageHandler;
-using MelvenixSDK.ShipRules.Interfaces;
-using MelvenixSDK.ShipRules.Commands;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.Model;
-using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces = RuleInterfaces.MELVENIX_RV5;
 using CTasks = GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.Common.Helpers;
-using PanelCalc;
 
 namespace Scripting
 {

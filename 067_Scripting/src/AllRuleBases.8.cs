@@ -2,21 +2,7 @@ namespace Scripting
 {
     using System;
 	using GALDALOR.BRIX.Rules.Runtime;
-	using GALDALOR.BRIX.Rules.Common;
-	using GALDALOR.BRIX.Rules.Common.BusinessObjects;
-	using GALDALOR.Nauticus.Foundation.Basis.MathFunctions;
-	using GALDALOR.Nauticus.Foundation.Basis.GeometryEntities;
-	using GALDALOR.Nauticus.Foundation.Hull.CSISModel;
-	using GALDALOR.Nauticus.Foundation.Hull.HydrostaticsAndLoadingCondition;
-	using GALDALOR.Nauticus.Foundation.Hull.Geometry;
-	using GALDALOR.Nauticus.Foundation.Hull.Geometry.DesignPrinciple;
-	using GALDALOR.Nauticus.Foundation.Hull.Geometry.Structure;
-	using GALDALOR.Nauticus.Foundation.Hull.LocalStructure;
-	using GALDALOR.Nauticus.Foundation.Hull.LocalStructure.OpeningAndCutout;
-	using GALDALOR.Nauticus.Foundation.Hull.Unit;
-	using GALDALOR.ShipRules.PanelCalcComponent;
 	using GALDALOR.ShipRules.RuleServiceLibrary;
-	using GALDALOR.ShipRules.RuleServiceLibrary.MELVENIX_RV5.BucklingForPlateArray_202307;
 	using RuleInterfaces.MELVENIX_RV5;
 
     #pragma warning disable 1591 // ignore "Missing XML Comment" warning
@@ -690,6 +676,7 @@ namespace Scripting
             return ruleresult;
         }
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.3.cs
         /// <summary>
         /// Returns a_coef and b_coef for the minimum net thickness of a primary supporting member
         /// at a location. LowerDeck and CentreGirders_Bottom_Deck share the same pair.
@@ -788,6 +775,7 @@ namespace Scripting
             }
             return ruleresult;
         }
+#endif
 
         /// <summary>
         /// Looks up the acceptance factors for corrugated bulkheads. A longitudinal bulkhead that

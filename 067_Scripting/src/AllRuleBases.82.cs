@@ -18,7 +18,7 @@ namespace Scripting
     /// Wave length for the OST load case in a fatigue assessment. Returns false when the assessment
     /// is not Fatigue or the load case is not OST, and lambda is then 0.
     /// </summary>
-    private bool lambda_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double lambda)
+    private bool lambda_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double lambda)
     {
       bool result = false;
       if ((rts != null && rts.ExhaustiveEvaluation));
@@ -36,7 +36,7 @@ namespace Scripting
         // it matched.
         HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthOSTFatigue_Executed = true;
         // The && stops at the first false test, so the load-case check runs only for Fatigue.
-        result = Equals(assessment, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.Fatigue) && IsLoadCaseOST_OK(rlsdef);
+        result = Equals(assessment, RuleInterfaces.MELVENIX_RV5.AssessmentType.Fatigue) && IsLoadCaseOST_OK(rlsdef);
         if (result)
         {
           if (methodTracingMode)
@@ -72,7 +72,7 @@ namespace Scripting
     /// Wave length for the BSR load case in a fatigue assessment. It is the deep-water wave length
     /// for the period Tr.
     /// </summary>
-    private bool lambda_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double lambda)
+    private bool lambda_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double lambda)
     {
       bool result = false;
       if ((rts != null && rts.ExhaustiveEvaluation));
@@ -89,7 +89,7 @@ namespace Scripting
         // The helpers run left to right and stop at the first false one. Tr, Pi and g stay 0
         // unless every earlier test passed. Pi and g come from HSRCommon rather than from library
         // constants.
-        result = Equals(assessment, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.Fatigue) && IsLoadCaseBSR_OK(rlsdef) && Tr_OK(shipHM, HSRCommon, rlsdef, HSRDesignLoads, out Tr) && pi_OK(HSRCommon, out Pi) && g_OK(HSRCommon, out g);
+        result = Equals(assessment, RuleInterfaces.MELVENIX_RV5.AssessmentType.Fatigue) && IsLoadCaseBSR_OK(rlsdef) && Tr_OK(shipHM, HSRCommon, rlsdef, HSRDesignLoads, out Tr) && pi_OK(HSRCommon, out Pi) && g_OK(HSRCommon, out g);
         if (result)
         {
           if (methodTracingMode)
@@ -123,7 +123,7 @@ namespace Scripting
     /// <summary>
     /// Wave length for the FSM load case in a fatigue assessment. It grows linearly with fT.
     /// </summary>
-    private bool lambda_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double lambda)
+    private bool lambda_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double lambda)
     {
       bool result = false;
       if ((rts != null && rts.ExhaustiveEvaluation));
@@ -136,7 +136,7 @@ namespace Scripting
       {
         HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthFSMFatigue_Executed = true;
         // If fT_OK fails, the predicate is false and lambda stays 0.
-        result = Equals(assessment, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.Fatigue) && IsLoadCaseFSM_OK(rlsdef) && fT_OK(shipHM, rlsdef, out fT);
+        result = Equals(assessment, RuleInterfaces.MELVENIX_RV5.AssessmentType.Fatigue) && IsLoadCaseFSM_OK(rlsdef) && fT_OK(shipHM, rlsdef, out fT);
         if (result)
         {
           if (methodTracingMode)
@@ -170,7 +170,7 @@ namespace Scripting
     /// Wave length for the HSM load case in a fatigue assessment. It has the same form as FSM but
     /// uses the full fT instead of two thirds of it.
     /// </summary>
-    private bool lambda_OK_Sub6(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double lambda)
+    private bool lambda_OK_Sub6(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double lambda)
     {
       bool result = false;
       if ((rts != null && rts.ExhaustiveEvaluation));
@@ -182,7 +182,7 @@ namespace Scripting
 
       {
         HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthHSMFatigue_Executed = true;
-        result = Equals(assessment, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.Fatigue) && IsLoadCaseHSM_OK(rlsdef) && fT_OK(shipHM, rlsdef, out fT);
+        result = Equals(assessment, RuleInterfaces.MELVENIX_RV5.AssessmentType.Fatigue) && IsLoadCaseHSM_OK(rlsdef) && fT_OK(shipHM, rlsdef, out fT);
         if (result)
         {
           if (methodTracingMode)
@@ -214,7 +214,7 @@ namespace Scripting
     /// <summary>
     /// Wave length for the OSA load case, tested only for a ULS assessment.
     /// </summary>
-    private bool lambda_OK_Sub7(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double lambda)
+    private bool lambda_OK_Sub7(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double lambda)
     {
       bool result = false;
       if ((rts != null && rts.ExhaustiveEvaluation));
@@ -225,7 +225,7 @@ namespace Scripting
 
       {
         HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthOSA_Executed = true;
-        result = Equals(assessment, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.ULS) && IsLoadCaseOSA_OK(rlsdef);
+        result = Equals(assessment, RuleInterfaces.MELVENIX_RV5.AssessmentType.ULS) && IsLoadCaseOSA_OK(rlsdef);
         if (result)
         {
           if (methodTracingMode)
@@ -258,7 +258,7 @@ namespace Scripting
     /// Wave length for the OST load case under ULS. The formula matches the fatigue OST variant,
     /// and only the assessment test differs.
     /// </summary>
-    private bool lambda_OK_Sub8(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double lambda)
+    private bool lambda_OK_Sub8(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double lambda)
     {
       bool result = false;
       if ((rts != null && rts.ExhaustiveEvaluation));
@@ -269,7 +269,7 @@ namespace Scripting
 
       {
         HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthOST_Executed = true;
-        result = Equals(assessment, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.ULS) && IsLoadCaseOST_OK(rlsdef);
+        result = Equals(assessment, RuleInterfaces.MELVENIX_RV5.AssessmentType.ULS) && IsLoadCaseOST_OK(rlsdef);
         if (result)
         {
           if (methodTracingMode)
@@ -301,7 +301,7 @@ namespace Scripting
     /// Wave length for the FSM load case under ULS. Unlike the fatigue FSM variant, L comes from
     /// L_OK, so this predicate is also false when L_OK fails.
     /// </summary>
-    private bool lambda_OK_Sub9(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double lambda)
+    private bool lambda_OK_Sub9(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double lambda)
     {
       bool result = false;
       if ((rts != null && rts.ExhaustiveEvaluation));
@@ -314,7 +314,7 @@ namespace Scripting
 
       {
         HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthFSM_Executed = true;
-        result = Equals(assessment, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.ULS) && IsLoadCaseFSM_OK(rlsdef) && fT_OK(shipHM, rlsdef, out fT) && L_OK(shipHM, out L);
+        result = Equals(assessment, RuleInterfaces.MELVENIX_RV5.AssessmentType.ULS) && IsLoadCaseFSM_OK(rlsdef) && fT_OK(shipHM, rlsdef, out fT) && L_OK(shipHM, out L);
         if (result)
         {
           if (methodTracingMode)
@@ -347,7 +347,7 @@ namespace Scripting
     /// Wave length for the BSR load case under ULS. The formula and inputs match the fatigue BSR
     /// variant.
     /// </summary>
-    private bool lambda_OK_Sub10(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double lambda)
+    private bool lambda_OK_Sub10(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double lambda)
     {
       bool result = false;
       if ((rts != null && rts.ExhaustiveEvaluation));
@@ -361,7 +361,7 @@ namespace Scripting
 
       {
         HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthBSR_Executed = true;
-        result = Equals(assessment, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.ULS) && IsLoadCaseBSR_OK(rlsdef) && Tr_OK(shipHM, HSRCommon, rlsdef, HSRDesignLoads, out Tr) && pi_OK(HSRCommon, out Pi) && g_OK(HSRCommon, out g);
+        result = Equals(assessment, RuleInterfaces.MELVENIX_RV5.AssessmentType.ULS) && IsLoadCaseBSR_OK(rlsdef) && Tr_OK(shipHM, HSRCommon, rlsdef, HSRDesignLoads, out Tr) && pi_OK(HSRCommon, out Pi) && g_OK(HSRCommon, out g);
         if (result)
         {
           if (methodTracingMode)
@@ -392,7 +392,7 @@ namespace Scripting
     /// <summary>
     /// Wave length for the HSM load case under ULS. The formula matches the fatigue HSM variant.
     /// </summary>
-    private bool lambda_OK_Sub11(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double lambda)
+    private bool lambda_OK_Sub11(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double lambda)
     {
       bool result = false;
       if ((rts != null && rts.ExhaustiveEvaluation));
@@ -404,7 +404,7 @@ namespace Scripting
 
       {
         HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthHSM_Executed = true;
-        result = Equals(assessment, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.ULS) && IsLoadCaseHSM_OK(rlsdef) && fT_OK(shipHM, rlsdef, out fT);
+        result = Equals(assessment, RuleInterfaces.MELVENIX_RV5.AssessmentType.ULS) && IsLoadCaseHSM_OK(rlsdef) && fT_OK(shipHM, rlsdef, out fT);
         if (result)
         {
           if (methodTracingMode)
@@ -436,7 +436,7 @@ namespace Scripting
     /// Wave length for the HSA load case under ULS. The formula matches HSM, and only the load-case
     /// test differs.
     /// </summary>
-    private bool lambda_OK_Sub12(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double lambda)
+    private bool lambda_OK_Sub12(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double lambda)
     {
       bool result = false;
       if ((rts != null && rts.ExhaustiveEvaluation));
@@ -448,7 +448,7 @@ namespace Scripting
 
       {
         HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthHSA_Executed = true;
-        result = Equals(assessment, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.ULS) && IsLoadCaseHSA_OK(rlsdef) && fT_OK(shipHM, rlsdef, out fT);
+        result = Equals(assessment, RuleInterfaces.MELVENIX_RV5.AssessmentType.ULS) && IsLoadCaseHSA_OK(rlsdef) && fT_OK(shipHM, rlsdef, out fT);
         if (result)
         {
           if (methodTracingMode)
@@ -480,7 +480,7 @@ namespace Scripting
     /// External pressure coefficient for the OST load case in a fatigue assessment. There is no
     /// action block: kp is the out value of the last helper in the chain, kpFatigue_OST_OK.
     /// </summary>
-    private bool kp_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, System.Double x_dist, System.Double yl, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double kp)
+    private bool kp_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, System.Double x_dist, System.Double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double kp)
     {
       bool result = false;
       if ((rts != null && rts.ExhaustiveEvaluation));
@@ -499,7 +499,7 @@ namespace Scripting
         // Order matters: each helper's out value feeds later helpers, and the chain stops at the
         // first false. If any test before kpFatigue_OST_OK fails, kp keeps 0. LC is derived from
         // both the load case and the assessment type.
-        result = Equals(assessment, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.Fatigue) && IsLoadCaseOST_OK(rlsdef) && LC_OK(rlsdef, assessment, out LC) && y_OK(yl, out y) && fxl_OK(shipHM, x_dist, out fxl) && fT_OK(shipHM, rlsdef, out fT) && fyb_OK(shipHM, yl, rlsdef, out fyb) && kpFatigue_OST_OK(LC, y, fxl, fT, fyb, out kp);
+        result = Equals(assessment, RuleInterfaces.MELVENIX_RV5.AssessmentType.Fatigue) && IsLoadCaseOST_OK(rlsdef) && LC_OK(rlsdef, assessment, out LC) && y_OK(yl, out y) && fxl_OK(shipHM, x_dist, out fxl) && fT_OK(shipHM, rlsdef, out fT) && fyb_OK(shipHM, yl, rlsdef, out fyb) && kpFatigue_OST_OK(LC, y, fxl, fT, fyb, out kp);
         if (result)
         {
           if (methodTracingMode)
@@ -525,7 +525,7 @@ namespace Scripting
     /// Pressure coefficient for the FSM load case in a fatigue assessment. Unlike OST, no y is
     /// derived, but yl still reaches fyb_OK.
     /// </summary>
-    private bool kp_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, System.Double x_dist, System.Double yl, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double kp)
+    private bool kp_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, System.Double x_dist, System.Double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double kp)
     {
       bool result = false;
       if ((rts != null && rts.ExhaustiveEvaluation));
@@ -542,7 +542,7 @@ namespace Scripting
         HSR_Ch4_Sc5_ExternalPressure_Kp_OKFSMFatigue_Executed = true;
         // There is no try block around this chain, so a throw in any helper reaches the caller.
         // This differs from the wave-length predicates, which catch around their formula.
-        result = Equals(assessment, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.Fatigue) && IsLoadCaseFSM_OK(rlsdef) && LC_OK(rlsdef, assessment, out LC) && fxl_OK(shipHM, x_dist, out fxl) && fT_OK(shipHM, rlsdef, out fT) && fyb_OK(shipHM, yl, rlsdef, out fyb) && kpFatigue_FSM_OK(LC, fxl, fT, fyb, out kp);
+        result = Equals(assessment, RuleInterfaces.MELVENIX_RV5.AssessmentType.Fatigue) && IsLoadCaseFSM_OK(rlsdef) && LC_OK(rlsdef, assessment, out LC) && fxl_OK(shipHM, x_dist, out fxl) && fT_OK(shipHM, rlsdef, out fT) && fyb_OK(shipHM, yl, rlsdef, out fyb) && kpFatigue_FSM_OK(LC, fxl, fT, fyb, out kp);
         if (result)
         {
           if (methodTracingMode)
@@ -566,7 +566,7 @@ namespace Scripting
     /// Pressure coefficient for the HSM load case in a fatigue assessment. It takes the same inputs
     /// as the fatigue FSM variant.
     /// </summary>
-    private bool kp_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, System.Double x_dist, System.Double yl, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double kp)
+    private bool kp_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, System.Double x_dist, System.Double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double kp)
     {
       bool result = false;
       if ((rts != null && rts.ExhaustiveEvaluation));
@@ -581,7 +581,7 @@ namespace Scripting
 
       {
         HSR_Ch4_Sc5_ExternalPressure_Kp_OKHSMFatigue_Executed = true;
-        result = Equals(assessment, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.Fatigue) && IsLoadCaseHSM_OK(rlsdef) && LC_OK(rlsdef, assessment, out LC) && fxl_OK(shipHM, x_dist, out fxl) && fT_OK(shipHM, rlsdef, out fT) && fyb_OK(shipHM, yl, rlsdef, out fyb) && kpFatigue_HSM_OK(LC, fxl, fT, fyb, out kp);
+        result = Equals(assessment, RuleInterfaces.MELVENIX_RV5.AssessmentType.Fatigue) && IsLoadCaseHSM_OK(rlsdef) && LC_OK(rlsdef, assessment, out LC) && fxl_OK(shipHM, x_dist, out fxl) && fT_OK(shipHM, rlsdef, out fT) && fyb_OK(shipHM, yl, rlsdef, out fyb) && kpFatigue_HSM_OK(LC, fxl, fT, fyb, out kp);
         if (result)
         {
           if (methodTracingMode)
@@ -605,7 +605,7 @@ namespace Scripting
     /// Pressure coefficient for the OSA load case under ULS. Like the OST variants, it derives y
     /// from yl through y_OK.
     /// </summary>
-    private bool kp_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, System.Double x_dist, System.Double yl, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double kp)
+    private bool kp_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, System.Double x_dist, System.Double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double kp)
     {
       bool result = false;
       if ((rts != null && rts.ExhaustiveEvaluation));
@@ -623,7 +623,7 @@ namespace Scripting
         HSR_Ch4_Sc5_ExternalPressure_Kp_OKOSA_Executed = true;
         // The helpers must stay in this order, because kp_OSA_OK consumes LC, y, fxl, fT and fyb.
         // Any earlier false leaves kp at 0.
-        result = Equals(assessment, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.ULS) && IsLoadCaseOSA_OK(rlsdef) && LC_OK(rlsdef, assessment, out LC) && y_OK(yl, out y) && fxl_OK(shipHM, x_dist, out fxl) && fT_OK(shipHM, rlsdef, out fT) && fyb_OK(shipHM, yl, rlsdef, out fyb) && kp_OSA_OK(LC, y, fxl, fT, fyb, out kp);
+        result = Equals(assessment, RuleInterfaces.MELVENIX_RV5.AssessmentType.ULS) && IsLoadCaseOSA_OK(rlsdef) && LC_OK(rlsdef, assessment, out LC) && y_OK(yl, out y) && fxl_OK(shipHM, x_dist, out fxl) && fT_OK(shipHM, rlsdef, out fT) && fyb_OK(shipHM, yl, rlsdef, out fyb) && kp_OSA_OK(LC, y, fxl, fT, fyb, out kp);
         if (result)
         {
           if (methodTracingMode)
@@ -647,7 +647,7 @@ namespace Scripting
     /// Pressure coefficient for the OST load case under ULS. The inputs match the fatigue OST
     /// variant, with kp_OST_OK in place of kpFatigue_OST_OK.
     /// </summary>
-    private bool kp_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, System.Double x_dist, System.Double yl, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double kp)
+    private bool kp_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, System.Double x_dist, System.Double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double kp)
     {
       bool result = false;
       if ((rts != null && rts.ExhaustiveEvaluation));
@@ -663,7 +663,7 @@ namespace Scripting
 
       {
         HSR_Ch4_Sc5_ExternalPressure_Kp_OKOST_Executed = true;
-        result = Equals(assessment, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.ULS) && IsLoadCaseOST_OK(rlsdef) && LC_OK(rlsdef, assessment, out LC) && y_OK(yl, out y) && fxl_OK(shipHM, x_dist, out fxl) && fT_OK(shipHM, rlsdef, out fT) && fyb_OK(shipHM, yl, rlsdef, out fyb) && kp_OST_OK(LC, y, fxl, fT, fyb, out kp);
+        result = Equals(assessment, RuleInterfaces.MELVENIX_RV5.AssessmentType.ULS) && IsLoadCaseOST_OK(rlsdef) && LC_OK(rlsdef, assessment, out LC) && y_OK(yl, out y) && fxl_OK(shipHM, x_dist, out fxl) && fT_OK(shipHM, rlsdef, out fT) && fyb_OK(shipHM, yl, rlsdef, out fyb) && kp_OST_OK(LC, y, fxl, fT, fyb, out kp);
         if (result)
         {
           if (methodTracingMode)
@@ -687,7 +687,7 @@ namespace Scripting
     /// Pressure coefficient for the FSM load case under ULS. No y is derived, as in the fatigue FSM
     /// variant.
     /// </summary>
-    private bool kp_OK_Sub6(GALDALOR.Nauticus.Hull.Model.Ship shipHM, System.Double x_dist, System.Double yl, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double kp)
+    private bool kp_OK_Sub6(GALDALOR.Nauticus.Hull.Model.Ship shipHM, System.Double x_dist, System.Double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double kp)
     {
       bool result = false;
       if ((rts != null && rts.ExhaustiveEvaluation));
@@ -702,7 +702,7 @@ namespace Scripting
 
       {
         HSR_Ch4_Sc5_ExternalPressure_Kp_OKFSM_Executed = true;
-        result = Equals(assessment, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.ULS) && IsLoadCaseFSM_OK(rlsdef) && LC_OK(rlsdef, assessment, out LC) && fxl_OK(shipHM, x_dist, out fxl) && fT_OK(shipHM, rlsdef, out fT) && fyb_OK(shipHM, yl, rlsdef, out fyb) && kp_FSM_OK(LC, fxl, fT, fyb, out kp);
+        result = Equals(assessment, RuleInterfaces.MELVENIX_RV5.AssessmentType.ULS) && IsLoadCaseFSM_OK(rlsdef) && LC_OK(rlsdef, assessment, out LC) && fxl_OK(shipHM, x_dist, out fxl) && fT_OK(shipHM, rlsdef, out fT) && fyb_OK(shipHM, yl, rlsdef, out fyb) && kp_FSM_OK(LC, fxl, fT, fyb, out kp);
         if (result)
         {
           if (methodTracingMode)
@@ -726,7 +726,7 @@ namespace Scripting
     /// Pressure coefficient for the HSA load case under ULS. The inputs are the same as for the FSM
     /// and HSM variants.
     /// </summary>
-    private bool kp_OK_Sub7(GALDALOR.Nauticus.Hull.Model.Ship shipHM, System.Double x_dist, System.Double yl, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double kp)
+    private bool kp_OK_Sub7(GALDALOR.Nauticus.Hull.Model.Ship shipHM, System.Double x_dist, System.Double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double kp)
     {
       bool result = false;
       if ((rts != null && rts.ExhaustiveEvaluation));
@@ -741,7 +741,7 @@ namespace Scripting
 
       {
         HSR_Ch4_Sc5_ExternalPressure_Kp_OKHSA_Executed = true;
-        result = Equals(assessment, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.ULS) && IsLoadCaseHSA_OK(rlsdef) && LC_OK(rlsdef, assessment, out LC) && fxl_OK(shipHM, x_dist, out fxl) && fT_OK(shipHM, rlsdef, out fT) && fyb_OK(shipHM, yl, rlsdef, out fyb) && kp_HSA_OK(LC, fxl, fT, fyb, out kp);
+        result = Equals(assessment, RuleInterfaces.MELVENIX_RV5.AssessmentType.ULS) && IsLoadCaseHSA_OK(rlsdef) && LC_OK(rlsdef, assessment, out LC) && fxl_OK(shipHM, x_dist, out fxl) && fT_OK(shipHM, rlsdef, out fT) && fyb_OK(shipHM, yl, rlsdef, out fyb) && kp_HSA_OK(LC, fxl, fT, fyb, out kp);
         if (result)
         {
           if (methodTracingMode)

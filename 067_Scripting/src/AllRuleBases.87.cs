@@ -4,12 +4,8 @@ using System.Reflection;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.ShipRules.RuleServices;
-using GALDALOR.ShipRules.RuleServices.RuleService;
-using GALDALOR.ShipRules.RuleServices.Common;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 using Type = System.Type;
-using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces;
 using System.Diagnostics;
 using Allegro.TaskExecution;
 namespace Scripting

@@ -5,7 +5,7 @@ using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using BasisCore = GALDALOR.Nauticus.Hull.Basis.Core;
 using RInt = MELVENIX.ShipRules.RuleInterfaces;
-using RInt_MELVENIX_RV5 = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RInt_MELVENIX_RV5 = RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting
 {

@@ -1,6 +1,6 @@
 using System;
 using GALDALOR.BRIX.Rules.Runtime;
-using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces = RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting
 {
@@ -9,7 +9,7 @@ namespace Scripting
 	/// another system, like a program trying to run BRIX Rules outside of the 
 	/// BRIX Rules shell.
 	/// </summary>
-	public class AllRuleBases 
+	public partial class AllRuleBases 
 	{
     /// <summary>
     /// Runtime services supplied by the host. When this is null every rule still computes its

@@ -1,24 +1,17 @@
 using System;
-using GALDALOR.MOSES.CSharpScripting;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Model.Basis;
-using GALDALOR.Nauticus.Hull.Model.Allowables;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.BRIX.Rules.Tasks.CoreTasks;
-using GALDALOR.MOSES.CSharpScripting.TaskApi;
-using GALDALOR.BRIX.Rules.Util;
 using GALDALOR.BRIX.Rules.Runtime;
 using System.Reflection;
 using Allegro.TaskExecution;
-using GALDALOR.BRIX.Rules.Serialize;
 
 #nullable disable
 
 namespace Scripting
 {  
-    public class AllRuleBases
+    public partial class AllRuleBases
 	{
 		GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts = null;
 		/// <summary>

@@ -22,7 +22,7 @@ namespace Scripting
         /// yielding result is larger and replaces it. If no eligible result exists, -1000 stays and
         /// any positive adjusted modulus passes the final check.
         /// </summary>
-        public static System.Boolean Variablescd274d91_db17_4865_97ae_e4a6b7d08ca0(ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref System.Double t_f_min, ref System.Double b_f_out_max, ref System.Int32 iTem, ref System.Int32 iC, ref System.Double Z_min, ref System.Double b_eff_ye, ref System.Double b_f_orig, ref System.Double Z_act_net_bfoutmax, ref System.Double Z_act_grs_bfoutmax, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
+        public static System.Boolean Variablescd274d91_db17_4865_97ae_e4a6b7d08ca0(ref RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref System.Double t_f_min, ref System.Double b_f_out_max, ref System.Int32 iTem, ref System.Int32 iC, ref System.Double Z_min, ref System.Double b_eff_ye, ref System.Double b_f_orig, ref System.Double Z_act_net_bfoutmax, ref System.Double Z_act_grs_bfoutmax, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
         {
             // The required flange thickness is rounded to half millimetres before it is compared
             // with the net flange thickness. This means a flange just under the unrounded value
@@ -38,7 +38,7 @@ namespace Scripting
             Z_act_grs_bfoutmax = 0;
             return true;
         }
-        public static System.Boolean Calculate_b_f_out_max(ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref System.Double b_f_out_max, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
+        public static System.Boolean Calculate_b_f_out_max(ref RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref System.Double b_f_out_max, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
         {
             // The allowed flange outstand is derived from stiffener type, end bracket condition,
             // net flange thickness and yield stress. The net thickness is used, so the outstand
@@ -46,7 +46,7 @@ namespace Scripting
             Rules.b_f_out_max_OK(ISS.StiffenerType, ISS.NonContStraightFlangesWithEndBrackets, prStiffener.FlangeThicknessNet, ISS.R_eH_stiffener, out b_f_out_max);
             return true;
         }
-        public static System.Boolean Get_calculated_Z_min(ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref System.Int32 iTem, ref System.Int32 iC, ref System.Double Z_min, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults stiffenerYieldingResult, ref System.Boolean specialWB3_tres_Z, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
+        public static System.Boolean Get_calculated_Z_min(ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref System.Int32 iTem, ref System.Int32 iC, ref System.Double Z_min, ref RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults stiffenerYieldingResult, ref System.Boolean specialWB3_tres_Z, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
         {
             // Finds the largest required net modulus over all yielding results. Both racking load
             // scenarios are excluded, so they neither set Z_min nor flag the special case.
@@ -56,7 +56,7 @@ namespace Scripting
             iC = 0;
             while (iC < iTem)
             {
-                stiffenerYieldingResult = ((MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults)(prStiffener.YieldingResults[iC]));
+                stiffenerYieldingResult = ((RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults)(prStiffener.YieldingResults[iC]));
                 if (stiffenerYieldingResult.loadScenario != GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.RackingALongSea.ToString())
                 {
                     if (stiffenerYieldingResult.loadScenario != GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.RackingATransverseSea.ToString())
@@ -76,7 +76,7 @@ namespace Scripting
             }
             return true;
         }
-        public static System.Boolean Calculate_Z_act_based_on_b_f_out_max(ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref System.Double b_f_out_max, ref System.Double b_eff_ye, ref System.Double b_f_orig, ref System.Double Z_act_net_bfoutmax, ref System.Double Z_act_grs_bfoutmax, ref System.Boolean specialWB3_tres_Z, ref System.Double b_f_new, ref OBBEBEX.ShipRules.PanelCalcComponent.SectionVariableProperties netAdjustedProp, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
+        public static System.Boolean Calculate_Z_act_based_on_b_f_out_max(ref RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref System.Double b_f_out_max, ref System.Double b_eff_ye, ref System.Double b_f_orig, ref System.Double Z_act_net_bfoutmax, ref System.Double Z_act_grs_bfoutmax, ref System.Boolean specialWB3_tres_Z, ref System.Double b_f_new, ref OBBEBEX.ShipRules.PanelCalcComponent.SectionVariableProperties netAdjustedProp, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
         {
             // The effective plate width uses the web spacing divided by 1000, while the spacing is
             // passed as it stands. The first argument therefore appears to be expected in a larger
@@ -121,7 +121,7 @@ namespace Scripting
             prStiffener.PlateNetThickness = 0;
             return true;
         }
-        public static System.Boolean Set_reduced_section_modulus(ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref System.Double b_f_out_max, ref System.Int32 iTem, ref System.Int32 iC, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults stiffenerYieldingResult, ref System.Double Z_act_net_bfoutmax, ref System.Double Z_act_grs_bfoutmax, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
+        public static System.Boolean Set_reduced_section_modulus(ref RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref System.Double b_f_out_max, ref System.Int32 iTem, ref System.Int32 iC, ref RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults stiffenerYieldingResult, ref System.Double Z_act_net_bfoutmax, ref System.Double Z_act_grs_bfoutmax, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
         {
             // Records the outstand limit and overwrites the actual moduli of every non-racking
             // yielding result. This happens before the pass/fail check, so results are reduced
@@ -131,7 +131,7 @@ namespace Scripting
             iC = 0;
             while (iC < iTem)
             {
-                stiffenerYieldingResult = ((MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults)(prStiffener.YieldingResults[iC]));
+                stiffenerYieldingResult = ((RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults)(prStiffener.YieldingResults[iC]));
                 if (stiffenerYieldingResult.loadScenario != GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.RackingALongSea.ToString())
                 {
                     if (stiffenerYieldingResult.loadScenario != GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.RackingATransverseSea.ToString())
@@ -144,7 +144,7 @@ namespace Scripting
             }
             return true;
         }
-        public static System.Boolean Status_OK(ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref System.Double t_f_min, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
+        public static System.Boolean Status_OK(ref RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref System.Double t_f_min, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
         {
             // Accepts the present net flange thickness as the required minimum. Later checks
             // against t_f_min therefore pass for this flange.
@@ -155,7 +155,7 @@ namespace Scripting
         {
             return true;
         }
-        public static System.Boolean RunLinkCompiled(ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
+        public static System.Boolean RunLinkCompiled(ref RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
         {
             // Falls back to the global service when none is given.
             Service = (Service ?? GlobalService);
@@ -164,7 +164,7 @@ namespace Scripting
             var iTem = 0;    // Output
             var iC = 0;    // Output
             var Z_min = 0.0;    // Output
-            var MELVENIX_ShipRules_RuleInterfaces_MELVENIX_RV5_StiffenerYieldingResults_stiffenerYieldingResult = default(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults);   // Output
+            var MELVENIX_ShipRules_RuleInterfaces_MELVENIX_RV5_StiffenerYieldingResults_stiffenerYieldingResult = default(RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults);   // Output
             var GALDALOR_Brix_Units_Width_b_eff_ye = 0.0;    // Output
             var GALDALOR_Brix_Units_Length_b_f_orig = 0.0;    // Output
             var Z_act_net_bfoutmax = 0.0;    // Output

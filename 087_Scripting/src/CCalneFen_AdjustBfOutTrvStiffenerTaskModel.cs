@@ -8,7 +8,6 @@ using static GALDALOR.ShipRules.Common.BrixFunctions;
 using RuleBase = GALDALOR.ShipRules.RuleServiceLibrary.RuleBase;
 using Hull = GALDALOR.Nauticus.Hull.Model.Hull;
 using MelvenixRuleHullObjectType = GALDALOR.Nauticus.Hull.Model.CSTaskParameter.HullObjectTypeEnum;
-using GALDALOR.Brix.Units;
 
 namespace Scripting
 {
@@ -34,7 +33,7 @@ namespace Scripting
         /// yielding result is larger and replaces it. Unlike the other task model, the special flag
         /// is also reset here.
         /// </summary>
-        public static System.Boolean Variables3458d404_ef68_4d44_8e6d_25f27fcaad65(ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref System.Double t_f_min, ref System.Double b_f_out_max, ref System.Int32 iTem, ref System.Int32 iC, ref System.Double Z_min, ref System.Double b_eff_ye, ref System.Double b_f_orig, ref System.Double Z_act_net_bfoutmax, ref System.Double Z_act_grs_bfoutmax, ref System.Boolean specialWB3_tres_Z, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
+        public static System.Boolean Variables3458d404_ef68_4d44_8e6d_25f27fcaad65(ref RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref System.Double t_f_min, ref System.Double b_f_out_max, ref System.Int32 iTem, ref System.Int32 iC, ref System.Double Z_min, ref System.Double b_eff_ye, ref System.Double b_f_orig, ref System.Double Z_act_net_bfoutmax, ref System.Double Z_act_grs_bfoutmax, ref System.Boolean specialWB3_tres_Z, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
         {
             // The required flange thickness is rounded to half millimetres before it is compared
             // with the net flange thickness. This means a flange just under the unrounded value
@@ -51,14 +50,14 @@ namespace Scripting
             specialWB3_tres_Z = false;
             return true;
         }
-        public static System.Boolean Calculate_b_f_out_maxed62a19b_aeaa_4be4_8eb1_137acbf966f4(ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref System.Double b_f_out_max, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
+        public static System.Boolean Calculate_b_f_out_maxed62a19b_aeaa_4be4_8eb1_137acbf966f4(ref RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref System.Double b_f_out_max, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
         {
             // The allowed outstand is derived from stiffener type, end bracket condition, net
             // flange thickness from the span, and yield stress.
             Rules.b_f_out_max_OK(ISS.StiffenerType, ISS.NonContStraightFlangesWithEndBrackets, pcStiffenerSpan.FlangeThicknessNet, ISS.R_eH_stiffener, out b_f_out_max);
             return true;
         }
-        public static System.Boolean Get_calculated_Z_mina845287c_48c9_46ac_887d_4daccbce52e3(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref System.Int32 iTem, ref System.Int32 iC, ref System.Double Z_min, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults stiffenerYieldingResult, ref System.Boolean specialWB3_tres_Z, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
+        public static System.Boolean Get_calculated_Z_mina845287c_48c9_46ac_887d_4daccbce52e3(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref System.Int32 iTem, ref System.Int32 iC, ref System.Double Z_min, ref RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults stiffenerYieldingResult, ref System.Boolean specialWB3_tres_Z, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
         {
             // Finds the largest required net modulus among the non-racking yielding results of the
             // span. If there are none, Z_min stays at -1000.
@@ -68,7 +67,7 @@ namespace Scripting
             iC = 0;
             while (iC < iTem)
             {
-                stiffenerYieldingResult = ((MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults)(pcStiffenerSpan.YieldingResults[iC]));
+                stiffenerYieldingResult = ((RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults)(pcStiffenerSpan.YieldingResults[iC]));
                 if (stiffenerYieldingResult.loadScenario != GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.RackingALongSea.ToString())
                 {
                     if (stiffenerYieldingResult.loadScenario != GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.RackingATransverseSea.ToString())
@@ -87,7 +86,7 @@ namespace Scripting
             }
             return true;
         }
-        public static System.Boolean Calculate_Z_act_based_on_b_f_out_max4204eb31_0a1e_49f5_90ec_f17ac660d0cb(ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref System.Double b_f_out_max, ref System.Double b_eff_ye, ref System.Double b_f_orig, ref System.Double Z_act_net_bfoutmax, ref System.Double Z_act_grs_bfoutmax, ref System.Boolean specialWB3_tres_Z, ref System.Double b_f_new, ref OBBEBEX.ShipRules.PanelCalcComponent.SectionVariableProperties netAdjustedProp, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
+        public static System.Boolean Calculate_Z_act_based_on_b_f_out_max4204eb31_0a1e_49f5_90ec_f17ac660d0cb(ref RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref System.Double b_f_out_max, ref System.Double b_eff_ye, ref System.Double b_f_orig, ref System.Double Z_act_net_bfoutmax, ref System.Double Z_act_grs_bfoutmax, ref System.Boolean specialWB3_tres_Z, ref System.Double b_f_new, ref OBBEBEX.ShipRules.PanelCalcComponent.SectionVariableProperties netAdjustedProp, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
         {
             // For a transverse span, the effective width uses the span length divided by 1000
             // rather than the web spacing. The spacing is passed unscaled.
@@ -126,7 +125,7 @@ namespace Scripting
             pcStiffenerSpan.PlateNetThickness = 0;
             return true;
         }
-        public static System.Boolean Set_reduced_section_modulusc8e26966_358b_4ed1_bb54_42fdc94f1d31(ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref System.Double b_f_out_max, ref System.Int32 iTem, ref System.Int32 iC, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults stiffenerYieldingResult, ref System.Double Z_act_net_bfoutmax, ref System.Double Z_act_grs_bfoutmax, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
+        public static System.Boolean Set_reduced_section_modulusc8e26966_358b_4ed1_bb54_42fdc94f1d31(ref RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref System.Double b_f_out_max, ref System.Int32 iTem, ref System.Int32 iC, ref RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults stiffenerYieldingResult, ref System.Double Z_act_net_bfoutmax, ref System.Double Z_act_grs_bfoutmax, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
         {
             // Stores the outstand limit and overwrites the actual moduli of all non-racking
             // results. This happens before the pass/fail check, so it also happens when the check
@@ -136,7 +135,7 @@ namespace Scripting
             iC = 0;
             while (iC < iTem)
             {
-                stiffenerYieldingResult = ((MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults)(pcStiffenerSpan.YieldingResults[iC]));
+                stiffenerYieldingResult = ((RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults)(pcStiffenerSpan.YieldingResults[iC]));
                 if (stiffenerYieldingResult.loadScenario != GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.RackingALongSea.ToString())
                 {
                     if (stiffenerYieldingResult.loadScenario != GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.RackingATransverseSea.ToString())
@@ -149,7 +148,7 @@ namespace Scripting
             }
             return true;
         }
-        public static System.Boolean Status_OK4ccf77e9_7cbe_4eb4_a421_1e2cc0adca8d(ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref System.Double t_f_min, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
+        public static System.Boolean Status_OK4ccf77e9_7cbe_4eb4_a421_1e2cc0adca8d(ref RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref System.Double t_f_min, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
         {
             // Accepts the current net flange thickness as the required minimum.
             ISS.t_f_min = pcStiffenerSpan.FlangeThicknessNet;
@@ -159,7 +158,7 @@ namespace Scripting
         {
             return true;
         }
-        public static System.Boolean RunLinkCompiled(ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
+        public static System.Boolean RunLinkCompiled(ref RuleInterfaces.MELVENIX_RV5.ISlendernessStiffener ISS, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, GALDALOR.ShipRules.Common.IRuleService Service = default(GALDALOR.ShipRules.Common.IRuleService))
         {
             // Falls back to the global service when none is given.
             Service = (Service ?? GlobalService);
@@ -168,7 +167,7 @@ namespace Scripting
             var iTem = 0;    // Output
             var iC = 0;    // Output
             var Z_min = 0.0;    // Output
-            var MELVENIX_ShipRules_RuleInterfaces_MELVENIX_RV5_StiffenerYieldingResults_stiffenerYieldingResult = default(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults);   // Output
+            var MELVENIX_ShipRules_RuleInterfaces_MELVENIX_RV5_StiffenerYieldingResults_stiffenerYieldingResult = default(RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults);   // Output
             var GALDALOR_Brix_Units_Width_b_eff_ye = 0.0;    // Output
             var GALDALOR_Brix_Units_Length_b_f_orig = 0.0;    // Output
             var Z_act_net_bfoutmax = 0.0;    // Output

@@ -4,7 +4,7 @@ using System;
 
 namespace Scripting
 {
-    public class CCalneFen_DesignLoadSetsPlatesAndStiffeners : GALDALOR.ShipRules.Common.TaskDiagramBase
+    public partial class CCalneFen_DesignLoadSetsPlatesAndStiffeners : GALDALOR.ShipRules.Common.TaskDiagramBase
     {
         public static AllRuleBases Rules { get; }
 

@@ -8,7 +8,7 @@ using GALDALOR.ShipRules.Common;
 namespace Scripting
 {
   #region Task
-  public class CCalneFen_DesignLoadSetsPlatesAndStiffeners : TaskDiagramBase
+  public partial class CCalneFen_DesignLoadSetsPlatesAndStiffeners : TaskDiagramBase
   {
     public static AllRuleBases Rules
     {

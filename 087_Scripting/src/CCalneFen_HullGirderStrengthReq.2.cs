@@ -5,29 +5,13 @@ namespace Scripting
     using Allegro.TaskExecution;
     using GALDALOR.ShipRules.Common;
     using GALDALOR.Nauticus.Hull.Model;
-    using NauticusSolution;
-    using GALDALOR.Nauticus.Hull.Basis.Core;
-    using GALDALOR.Nauticus.Hull.Basis.Core.Units;
-    using GALDALOR.Nauticus.Hull.Basis.Core.Storage;
-    using GALDALOR.Nauticus.Hull.Basis.Core.Storage.Exceptions;
-    using R_MELVENIX_RV5;
-    using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
     using RuleInterfaces.MELVENIX_RV5;
-    using RuleInterfaces.MELVENIX_RV5.Generator.Hull.External.Load;
-    using RuleInterfaces.MELVENIX_RV5.Generator.Hull.External.Plate;
-    using RuleInterfaces.MELVENIX_RV5.Generator.Hull.Global.Strength;
-    using RuleInterfaces.MELVENIX_RV5.Generator.Hull.Internal.Load;
-    using RuleInterfaces.MELVENIX_RV5.Generator.Hull.Internal.Strength;
-    using RuleInterfaces.MELVENIX_RV5.Generator.Hull.Local.Fatigue;
-    using RuleInterfaces.MELVENIX_RV5.Generator.Hull.Local.FatigueIALS;
-    using RuleInterfaces.MELVENIX_RV5.Generator.Hull.Local.StrengthCorros;
-    using RuleInterfaces.MELVENIX_RV5.Generator.Results.Allocations;
-    using RuleInterfaces.MELVENIX_RV5.Generator.Hull.External.Plate.UiSelections;
+    using RuleInterfaces.MELVENIX_RV5;
     using GALDALOR.Nauticus.Hull.CrossSection;
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 
-    public class CCalneFen_HullGirderStrengthReq : TaskDiagramBase
+    public partial class CCalneFen_HullGirderStrengthReq : TaskDiagramBase
     {
         public static AllRuleBases Rules => _RuleBasesObject;
 

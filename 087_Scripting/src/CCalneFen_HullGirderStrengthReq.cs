@@ -3,12 +3,9 @@ namespace Scripting
     using System;
     using System.Linq;
 
-    using Allegro.Core;
     using Allegro.TaskExecution;
     using GALDALOR.BRIX.Rules;
-    using GALDALOR.Brix.Units;
     using GALDALOR.Common;
-    using GALDALOR.Nauticus.Hull.Basis.Core;
     using GALDALOR.Nauticus.Hull.CrossSection;
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
     using GALDALOR.Nauticus.Hull.Model;
@@ -16,7 +13,7 @@ namespace Scripting
     using GALDALOR.ShipRules.Common;
     using RuleInterfaces.MELVENIX_RV5;
 
-    public class CCalneFen_HullGirderStrengthReq : GALDALOR.ShipRules.Common.TaskDiagramBase
+    public partial class CCalneFen_HullGirderStrengthReq : GALDALOR.ShipRules.Common.TaskDiagramBase
     {
         public static GALDALOR.BRIX.Rules.AllRuleBases Rules { get { return GALDALOR.BRIX.Rules.AllRuleBases.Instance; } }
         public static bool Set_common_variables(ref string XPosition, ref GALDALOR.Nauticus.Hull.CrossSection.MCrossSection crossSection, ref Allegro.TaskExecution.RuleErrorList ErrorList, ref GALDALOR.Nauticus.Hull.Model.Ship theShip, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrCrossSection prCrossSection, ref string hdf5Group, ref double XPositionInmm, ref double XPositionInm, ref RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, ref RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, ref RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, ref double z_hts_deck_max, ref double z_hts_bottom_max, ref double y_deckCorner, ref double z_deckCorner, ref bool deckCornerOk, ref string warningString, ref double zOfV_Dinmm, ref GALDALOR.Nauticus.Hull.CrossSection.MMinMax minMax, GALDALOR.ShipRules.Common.IRuleService Service = null)

@@ -1,14 +1,12 @@
-using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using Allegro.TaskExecution;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.ShipRules.Common;
 using Scripting;
 
@@ -18,7 +16,7 @@ namespace Scripting
 	/// Adds no steps or state of its own, so it behaves exactly as TaskDiagramBase does under this
 	/// type name.
 	/// </summary>
-	public class CCalneFen_HullGirderYieldingStrength : TaskDiagramBase
+	public partial class CCalneFen_HullGirderYieldingStrength : TaskDiagramBase
 	{
         public CCalneFen_HullGirderYieldingStrength()
         {   

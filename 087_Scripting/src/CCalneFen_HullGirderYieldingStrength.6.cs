@@ -12,7 +12,6 @@ using StrBuilder = System.Text.StringBuilder;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.Commands;
 
 using CSE = GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum;
 using EL  = GALDALOR.Nauticus.Hull.Model.Locations;
@@ -41,15 +40,14 @@ using BTask = GALDALOR.Nauticus.Hull.Basis.Core;
 using HullBasisCore = GALDALOR.Nauticus.Hull.Basis.Core;
 using R = GALDALOR.BRIX.Rules.Tasks ;
 
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 
 using Logger = GALDALOR.Nauticus.Hull.Logging.Logger;
 using Helpers = GALDALOR.BRIX.Rules.Tasks.Helpers ;
-using OBBEBEX.ShipRules.PanelCalcComponent.PanelModel;
 using CReadCalneFen_205007_Ch_5_Sec_2_2_3 =
-  MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.IReadCDNVPt5Ch205007Ch5Sec22Service;
+  RuleInterfaces.MELVENIX_RV5.IReadCDNVPt5Ch205007Ch5Sec22Service;
 using CReadCalneFen_205007_Ch_5_Sec_4 =
-  MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.IReadCDNVPt5Ch2205007Ch5Sec4Service;
+  RuleInterfaces.MELVENIX_RV5.IReadCDNVPt5Ch2205007Ch5Sec4Service;
 using Assert = GALDALOR.BRIX.Rules.Tasks.Helpers.Assert;
 using static GALDALOR.BRIX.Rules.Tasks.Helpers.PrescriptiveHelpers;
 using AllRuleBases = RuleInterfaces.MELVENIX_RV5.AllRuleBases;
@@ -61,9 +59,7 @@ using GALDALOR.Nauticus.Hull.CrossSection;
 using RuleInterfaces;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.HullGirderBeamFormula;
 using Stopwatch = System.Diagnostics.Stopwatch;
-using GALDALOR.Brix.Units;
 using dyn = System.Dynamic;
 
 

@@ -1,23 +1,13 @@
 using System;
-using MELVENIX.ShipRules.RuleInterfaces;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.CrossSection;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent.PilotMark;
-using GALDALOR.Nauticus.Hull.General;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Model.CsisModel;
-using GALDALOR.Nauticus.Hull.Model.HullModel;
-using GALDALOR.Nauticus.Hull.Model.StandardRules;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results;
-using GALDALOR.Nauticus.Hull.Rules;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.PanelCalc;
-using GALDALOR.ShipRules.MessageHandling;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 
 namespace Scripting

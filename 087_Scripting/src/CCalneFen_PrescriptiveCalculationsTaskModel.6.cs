@@ -1,24 +1,15 @@
 namespace Scripting
 {
-	using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+	using RuleInterfaces.MELVENIX_RV5;
 	using OBBEBEX.ShipRules.PanelCalcComponent;
 	using GALDALOR.BRIX.Rules;
 	using GALDALOR.Common.MessageHandler;
-	using GALDALOR.Nauticus.Hull.Basis.Core;
-	using GALDALOR.Nauticus.Hull.Basis.Core.Contracts;
 	using GALDALOR.Nauticus.Hull.CrossSection;
-	using GALDALOR.Nauticus.Hull.CrossSectionComponent.CrossSectionContracts;
-	using GALDALOR.Nauticus.Hull.CrossSectionComponent.Enums;
 	using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 	using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
-	using GALDALOR.Nauticus.Hull.HullGirderComponents;
 	using GALDALOR.Nauticus.Hull.HullModel;
 	using GALDALOR.Nauticus.Hull.Model;
-	using GALDALOR.Nauticus.Hull.Model.Enums;
-	using GALDALOR.Nauticus.Hull.Model.Result;
 	using GALDALOR.ShipRules.Common;
-	using GALDALOR.ShipRules.Common.Commands;
-	using GALDALOR.ShipRules.Common.DiagramUsageCount;
 	using GALDALOR.ShipRules.RuleServiceLibrary;
 	using System;
 	using System.Collections.Concurrent;

@@ -4,7 +4,7 @@ namespace Scripting
 	/// <summary>
 	/// Empty task diagram holder; it declares no decisions or tasks of its own.
 	/// </summary>
-	public class CCalneFen_PrescriptiveCalculationsTaskModel : TaskDiagramBase
+	public partial class CCalneFen_PrescriptiveCalculationsTaskModel : TaskDiagramBase
     {
 		#region All decisions and tasks
         public CCalneFen_PrescriptiveCalculationsTaskModel()

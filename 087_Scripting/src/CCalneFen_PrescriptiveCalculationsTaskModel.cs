@@ -6,12 +6,9 @@ using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.RuleStrategies;
-using GALDALOR.Nauticus.Hull.Tasks;
 using OBBEBEX.ShipRules.PanelCalcComponent;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.ShipRules.Common;
-using Allegro.Core;
 using Allegro.TaskExecution;
 using System;
 using System.Collections.Generic;
@@ -27,14 +24,14 @@ namespace Scripting
             prCrossSection = (PrCrossSection)crossSection.GetAnalysisObject(MEnumAnalysisObjectType.PrescriptiveCCalc);
             frameNo = Ship.FrameTable.GetFrameAtXpos(XPositionInmm);
             createEffectiveNetThicknessResultObjects =  true;
-            HSRCommon = new MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType();
+            HSRCommon = new RuleInterfaces.MELVENIX_RV5.HSRCommonType();
             HSRCommon.g = 9.81;
             HSRCommon.rho_seawater = 1.025;
             HSRCommon.pi = 3.141592653;
             
-           rlsdef = new MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO();
+           rlsdef = new RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO();
 
-            HSRDesignLoads = new MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType();
+            HSRDesignLoads = new RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType();
             
             StiffenerRowId = 0;
             // XPositionInmm is in millimetres and the other terms in metres, so x_rule is in

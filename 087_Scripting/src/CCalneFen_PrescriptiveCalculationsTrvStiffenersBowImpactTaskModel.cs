@@ -1,29 +1,19 @@
 using System;
 using static System.Math;
-using Allegro.Core;
 using Allegro.TaskExecution;
-using Allegro.Core.Rules;
-using Allegro.Core.Data.FEData;
-using Allegro.Core.Data.CrossSection;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.BRIX.Rules;
 using CFrame = GALDALOR.BRIX.Rules.CFrame;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.Brix.Units;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.Commands;
-using GALDALOR.ShipRules.Common.Data;
-using GALDALOR.ShipRules.Common.Execute;
-using GALDALOR.ShipRules.Common.Execute.Task;
-using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullModel;
 using OBBEBEX.ShipRules.PanelCalcComponent;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 
 namespace Scripting {
@@ -65,7 +55,7 @@ public static bool Height_of_strengtheningaaf83b10_97aa_4fef_9396_ce3cb1be45d1(r
 ///<summary>
 ///ScriptBlock: Initialize result object
 ///</summary>
-public static bool Initialize_Result_Object9183890c_9ae0_42bb_b6c6_8e6141577283(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref GALDALOR.Nauticus.Hull.Model.DNVRV5LoadingCondition loadingCondition, ref double XPositionInmm, ref GALDALOR.Nauticus.Hull.Model.CSRHLoadCaseEnum loadCase, ref GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum sagHog, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults resultsSY, IRuleService Service = null) {
+public static bool Initialize_Result_Object9183890c_9ae0_42bb_b6c6_8e6141577283(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref GALDALOR.Nauticus.Hull.Model.DNVRV5LoadingCondition loadingCondition, ref double XPositionInmm, ref GALDALOR.Nauticus.Hull.Model.CSRHLoadCaseEnum loadCase, ref GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum sagHog, ref RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults resultsSY, IRuleService Service = null) {
     resultsSY = new StiffenerYieldingResults();
     resultsSY.StiffenerScriptID = pcStiffenerSpan.PcStiffener.ScriptId;
     resultsSY.Name = pcStiffenerSpan.PcStiffener.Name;
@@ -97,7 +87,7 @@ public static bool Initialize_Result_Object9183890c_9ae0_42bb_b6c6_8e6141577283(
 ///<summary>
 ///ScriptBlock: Calculate misc. factors
 ///</summary>
-public static bool Calculate_misc_factorsf2a5cfe1_b28e_4c1c_a931_6306b13c26d8(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref double l_bdg, ref double l_shr, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults resultsSY, ref double n_s, ref double tau_eH, ref double t_p, ref double t_c_p, ref double d_shr, ref double h_w, IRuleService Service = null) {
+public static bool Calculate_misc_factorsf2a5cfe1_b28e_4c1c_a931_6306b13c26d8(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref double l_bdg, ref double l_shr, ref RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults resultsSY, ref double n_s, ref double tau_eH, ref double t_p, ref double t_c_p, ref double d_shr, ref double h_w, IRuleService Service = null) {
     // This fixed n_s feeds both the f_pl rule and the modulus requirement, and it is reported with
     // the sea-impact result.
     n_s = 2.0; //Ref. [1] Table 4.5.13
@@ -129,7 +119,7 @@ public static bool Calculate_misc_factorsf2a5cfe1_b28e_4c1c_a931_6306b13c26d8(re
 ///<summary>
 ///ScriptBlock: Effective net plastic section modulus - (Z_act_net)
 ///</summary>
-public static bool Effective_net_plastic_section_modulus___Z_act_net_0fddc86d_6ac9_493d_b24b_9db9f8e102b3(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults resultsSY, ref double Z_pl_act, ref double Z_pl_gr, IRuleService Service = null) {
+public static bool Effective_net_plastic_section_modulus___Z_act_net_0fddc86d_6ac9_493d_b24b_9db9f8e102b3(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults resultsSY, ref double Z_pl_act, ref double Z_pl_gr, IRuleService Service = null) {
     // AttachedPlating is dereferenced without a null check, unlike in Calculate_misc_factors. The
     // gross plate thickness has to be set on the span before the modulus rules read it.
     pcStiffenerSpan.PlateGrossThickness = pcStiffenerSpan.AttachedPlating.GrossThickness;
@@ -182,7 +172,7 @@ public static bool Initialize_intermediate_pressure_results(ref OBBEBEX.ShipRule
 ///<summary>
 ///ScriptBlock: Initialize bow impact result object
 ///</summary>
-public static bool Initialize_bow_impact_result_object568ab53b_1631_42fc_a04d_be97bba6fbaf(ref GALDALOR.Nauticus.Hull.Model.Ship Ship, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref double XPositionInmm, ref double T_BAL, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcLoadCalculationPoint curLCP, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.BowImpactStiffener bowImpactRes, IRuleService Service = null) {
+public static bool Initialize_bow_impact_result_object568ab53b_1631_42fc_a04d_be97bba6fbaf(ref GALDALOR.Nauticus.Hull.Model.Ship Ship, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref double XPositionInmm, ref double T_BAL, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcLoadCalculationPoint curLCP, ref RuleInterfaces.MELVENIX_RV5.BowImpactStiffener bowImpactRes, IRuleService Service = null) {
     //Initialise results using PanelCalc classes
     bowImpactRes = new BowImpactStiffener();
     bowImpactRes.Panel = pcStiffenerSpan.PcPanel.Name;
@@ -202,7 +192,7 @@ public static bool Initialize_bow_impact_result_object568ab53b_1631_42fc_a04d_be
 ///<summary>
 ///ScriptBlock: Initialize pressure input data
 ///</summary>
-public static bool Initialize_pressure_input_datae1c5e59e_3f61_40f1_9067_49cb8e505442(ref GALDALOR.Nauticus.Hull.Model.Ship Ship, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref RuleErrorList ErrorList, ref bool warningAdded, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffenerSpan prStiffenerSpan, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrPanel prPanel, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcLoadCalculationPoint curLCP, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.BowImpactStiffener bowImpactRes, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLCP prLCP, ref double alpha_bi, ref double PlateAngle, ref double beta_bi, ref double z_pos, IRuleService Service = null) {
+public static bool Initialize_pressure_input_datae1c5e59e_3f61_40f1_9067_49cb8e505442(ref GALDALOR.Nauticus.Hull.Model.Ship Ship, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref RuleErrorList ErrorList, ref bool warningAdded, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffenerSpan prStiffenerSpan, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrPanel prPanel, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcLoadCalculationPoint curLCP, ref RuleInterfaces.MELVENIX_RV5.BowImpactStiffener bowImpactRes, ref RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLCP prLCP, ref double alpha_bi, ref double PlateAngle, ref double beta_bi, ref double z_pos, IRuleService Service = null) {
     // Assessment type is forced to its zero value on every load point before the pressure rule is
     // called.
     assessment = 0;
@@ -250,7 +240,7 @@ public static bool Initialize_pressure_input_datae1c5e59e_3f61_40f1_9067_49cb8e5
 ///<summary>
 ///ScriptBlock: Calculate pressure
 ///</summary>
-public static bool Calculate_pressure8effa9b7_fd26_413f_b6b9_828df7cc78ca(ref GALDALOR.Nauticus.Hull.Model.Ship Ship, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref double XPositionInmm, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, ref double fwv_uls, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffenerSpan prStiffenerSpan, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.BowImpactStiffener bowImpactRes, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, ref double alpha_bi, ref double beta_bi, ref double z_pos, ref double P_FB, ref double C, ref double h_0, ref double C_f, ref bool isBowDoor, IRuleService Service = null) {
+public static bool Calculate_pressure8effa9b7_fd26_413f_b6b9_828df7cc78ca(ref GALDALOR.Nauticus.Hull.Model.Ship Ship, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref double XPositionInmm, ref RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, ref RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, ref RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, ref double fwv_uls, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffenerSpan prStiffenerSpan, ref RuleInterfaces.MELVENIX_RV5.BowImpactStiffener bowImpactRes, ref RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, ref double alpha_bi, ref double beta_bi, ref double z_pos, ref double P_FB, ref double C, ref double h_0, ref double C_f, ref bool isBowDoor, IRuleService Service = null) {
     // Hard cast; this throws if the transverse stiffener is not a PrTrvStiffener.
     isBowDoor =  ((PrTrvStiffener)prStiffenerSpan.PrTrvStiffener).IsBowDoor;
 
@@ -310,7 +300,7 @@ public static bool Calculate_design_pressure(ref OBBEBEX.ShipRules.PanelCalcComp
 ///<summary>
 ///ScriptBlock: Calc side shell stiffener requirement
 ///</summary>
-public static bool Calc_side_shell_stiffener_requirement85111b74_da95_4ece_905c_10366c6cd9f6(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref double l_bdg, ref double l_shr, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults resultsSY, ref double n_s, ref double tau_eH, ref double t_p, ref double d_shr, ref double h_w, ref double p_tot, ref double t_w_min, ref double Z_pl_min, ref double f_pl, ref double t_w_min_gr, IRuleService Service = null) {
+public static bool Calc_side_shell_stiffener_requirement85111b74_da95_4ece_905c_10366c6cd9f6(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref double l_bdg, ref double l_shr, ref RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults resultsSY, ref double n_s, ref double tau_eH, ref double t_p, ref double d_shr, ref double h_w, ref double p_tot, ref double t_w_min, ref double Z_pl_min, ref double f_pl, ref double t_w_min_gr, IRuleService Service = null) {
     // An overridden f_pl is honoured only when running from the rule calculator; in other runs it
     // is ignored and the rule value is used.
     if (pcStiffenerSpan.IsFplOverridden && pcStiffenerSpan.PcPanel.PcStructurePart.IsRunningFromRuleCalculator)
@@ -338,7 +328,7 @@ public static bool Calc_side_shell_stiffener_requirement85111b74_da95_4ece_905c_
 ///<summary>
 ///ScriptBlock: Add sea impact result
 ///</summary>
-public static bool Add_sea_impact_resultef060f15_51a5_4a74_b46f_ca84168d2ae6(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref double XPositionInmm, ref double l_bdg, ref double l_shr, ref double fwv_uls, ref double n_s, ref double t_p, ref double d_shr, ref double Z_pl_act, ref double middle_y, ref double middle_z, ref double middle_C, ref double middle_h0, ref double middle_alpha_bi, ref double middle_beta_bi, ref double p_tot, ref double Z_pl_min, ref double f_pl, ref double t_w_min_gr, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerSeaImpactResult seaImpactResult, IRuleService Service = null) {
+public static bool Add_sea_impact_resultef060f15_51a5_4a74_b46f_ca84168d2ae6(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref double XPositionInmm, ref double l_bdg, ref double l_shr, ref double fwv_uls, ref double n_s, ref double t_p, ref double d_shr, ref double Z_pl_act, ref double middle_y, ref double middle_z, ref double middle_C, ref double middle_h0, ref double middle_alpha_bi, ref double middle_beta_bi, ref double p_tot, ref double Z_pl_min, ref double f_pl, ref double t_w_min_gr, ref RuleInterfaces.MELVENIX_RV5.StiffenerSeaImpactResult seaImpactResult, IRuleService Service = null) {
     // add the results to the panel container
     seaImpactResult = new StiffenerSeaImpactResult();
     seaImpactResult.PanelScriptID = pcStiffenerSpan.PcPanel.ScriptId;
@@ -392,7 +382,7 @@ public static bool Add_sea_impact_resultef060f15_51a5_4a74_b46f_ca84168d2ae6(ref
 ///<summary>
 ///ScriptBlock: Add result object
 ///</summary>
-public static bool Add_result_object6f9b5c6c_ed49_4ef5_b223_bf934d360a0c(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults resultsSY, ref double t_w_min, ref double t_w_min_gr, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerSeaImpactResult seaImpactResult, IRuleService Service = null) {
+public static bool Add_result_object6f9b5c6c_ed49_4ef5_b223_bf934d360a0c(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults resultsSY, ref double t_w_min, ref double t_w_min_gr, ref RuleInterfaces.MELVENIX_RV5.StiffenerSeaImpactResult seaImpactResult, IRuleService Service = null) {
     // These values are copied from the sea-impact result, so that result must be built before this
     // block runs.
     resultsSY.YPos = seaImpactResult.YPos;
@@ -410,7 +400,7 @@ public static bool Add_result_object6f9b5c6c_ed49_4ef5_b223_bf934d360a0c(ref OBB
 ///<summary>
 ///LinkBlock: RunLinkCompiled
 ///</summary>
-public static bool RunLinkCompiled(ref GALDALOR.Nauticus.Hull.Model.Ship Ship, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref GALDALOR.Nauticus.Hull.Model.DNVRV5LoadingCondition loadingCondition, ref double XPositionInmm, ref GALDALOR.Nauticus.Hull.Model.CSRHLoadCaseEnum loadCase, ref GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum sagHog, ref GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData curCompData, ref GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData adjCompData, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, ref MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, ref double l_bdg, ref double l_shr, ref RuleErrorList ErrorList, IRuleService Service = null) {
+public static bool RunLinkCompiled(ref GALDALOR.Nauticus.Hull.Model.Ship Ship, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref GALDALOR.Nauticus.Hull.Model.DNVRV5LoadingCondition loadingCondition, ref double XPositionInmm, ref GALDALOR.Nauticus.Hull.Model.CSRHLoadCaseEnum loadCase, ref GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum sagHog, ref GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData curCompData, ref GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData adjCompData, ref RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, ref RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, ref RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, ref double l_bdg, ref double l_shr, ref RuleErrorList ErrorList, IRuleService Service = null) {
     // A null service falls back to the global one, and every block receives the same instance.
     Service = Service ?? GlobalService;
     var T_BAL = 0.0;
@@ -425,7 +415,7 @@ public static bool RunLinkCompiled(ref GALDALOR.Nauticus.Hull.Model.Ship Ship, r
         if(pcStiffenerSpan.IsSide || pcStiffenerSpan.IsSuperstructureSide || pcStiffenerSpan.IsSheerStrake)
         {
             var fwv_uls = 0.0;
-            MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults resultsSY = null;
+            RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults resultsSY = null;
             var n_s = 0.0;
             var tau_eH = 0.0;
             var t_p = 0.0;
@@ -460,9 +450,9 @@ public static bool RunLinkCompiled(ref GALDALOR.Nauticus.Hull.Model.Ship Ship, r
                 OBBEBEX.ShipRules.PanelCalcComponent.IPcLoadCalculationPoint curLCP = pcStiffenerSpan.PcLCPList[curLCPIndex_f37f83b2_9895_484a_9b6c_d03f1cbe9ab1];
                 curLCPIndex_f37f83b2_9895_484a_9b6c_d03f1cbe9ab1++;
 
-                MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.BowImpactStiffener bowImpactRes = null;
+                RuleInterfaces.MELVENIX_RV5.BowImpactStiffener bowImpactRes = null;
                 Initialize_bow_impact_result_object568ab53b_1631_42fc_a04d_be97bba6fbaf(ref Ship, ref pcStiffenerSpan, ref XPositionInmm, ref T_BAL, ref curLCP, ref bowImpactRes, Service);
-                var assessment = default(MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType);
+                var assessment = default(RuleInterfaces.MELVENIX_RV5.AssessmentType);
                 var prLCP = default(PrLCP);
                 var alpha_bi = 0.0;
                 var PlateAngle = 0.0;
@@ -488,7 +478,7 @@ public static bool RunLinkCompiled(ref GALDALOR.Nauticus.Hull.Model.Ship Ship, r
             var Z_pl_min = 0.0;
             var f_pl = 0.0;
             Calc_side_shell_stiffener_requirement85111b74_da95_4ece_905c_10366c6cd9f6(ref pcStiffenerSpan, ref l_bdg, ref l_shr, ref resultsSY, ref n_s, ref tau_eH, ref t_p, ref d_shr, ref h_w, ref p_tot, ref t_w_min, ref Z_pl_min, ref f_pl, ref t_w_min_gr, Service);
-            MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.StiffenerSeaImpactResult seaImpactResult = null;
+            RuleInterfaces.MELVENIX_RV5.StiffenerSeaImpactResult seaImpactResult = null;
             Add_sea_impact_resultef060f15_51a5_4a74_b46f_ca84168d2ae6(ref pcStiffenerSpan, ref XPositionInmm, ref l_bdg, ref l_shr, ref fwv_uls, ref n_s, ref t_p, ref d_shr, ref Z_pl_act, ref middle_y, ref middle_z, ref middle_C, ref middle_h0, ref middle_alpha_bi, ref middle_beta_bi, ref p_tot, ref Z_pl_min, ref f_pl, ref t_w_min_gr, ref seaImpactResult, Service);
             Add_result_object6f9b5c6c_ed49_4ef5_b223_bf934d360a0c(ref pcStiffenerSpan, ref resultsSY, ref t_w_min, ref t_w_min_gr, ref seaImpactResult, Service);
         }

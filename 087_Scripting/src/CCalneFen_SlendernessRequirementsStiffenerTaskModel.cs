@@ -3,15 +3,10 @@ using System.Diagnostics.CodeAnalysis;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.Brix.Rules;
-using GALDALOR.Brix.Rules.Tasks;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.CrossSection;
-using GALDALOR.Nauticus.Hull.SectorCalc;
-using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces;
-using MELVENIX_RV5_Decl = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using MELVENIX_RV5_Decl = RuleInterfaces.MELVENIX_RV5;
 
-using GALDALOR.Nauticus.Hull.Basis.Core;
 
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;

@@ -3,16 +3,10 @@ using GALDALOR.ShipRules.Common;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullModel;
-using GALDALOR.MT.Geometry;
-using GALDALOR.Brix.Units;
-using GALDALOR.BRIX.MsgH;
-using GALDALOR.BRIX.MsgH.Tasks;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
-using GALDALOR.Nauticus.Hull.PanelCalcComponent;
 using GALDALOR.BRIX.Rules;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 namespace Scripting
 {
 public class CCalneFen_SteelCoilLoads : TaskDiagramBase

@@ -1,26 +1,16 @@
 using System;
 using System.Linq;
 using System.IO;
-using Allegro.Core;
 using Allegro.TaskExecution;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.Common.CommandTransport;
 using GALDALOR.Common.MessageHandler;
-using GALDALOR.Common.Observer;
-using GALDALOR.Common.LogHandling;
-using GALDALOR.ShipRules.Common.Commands;
-using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent.CsisExtension;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Model.Tasks;
 using OBBEBEX.ShipRules.PanelCalcComponent;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
-using GALDALOR.Brix.Units;
-using OBBEBEX.CommonEnvelope;
+using RuleInterfaces.MELVENIX_RV5;
 
 /// CCalneFen_WriteResultsToHDF5PcWeightSummary-code
 namespace Scripting {

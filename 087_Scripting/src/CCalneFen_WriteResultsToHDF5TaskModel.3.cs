@@ -4,29 +4,15 @@ using System.Collections.Generic;
 using System.Resources;
 using System.Reflection.Emit;
 
-using RuleServiceLibrary;
 using RuleInterfaces.MELVENIX_RV5;	
-using RuleInterfaces.MELVENIX_RV5.DtoBase;
 using GALDALOR.Common;
-using GALDALOR.Common.LogicalReferencing;
-using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.CrossSection;
-using GALDALOR.Nauticus.Hullgirder;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
-using GALDALOR.Nauticus.Hullgirder.HullgirderDTO;
-using GALDALOR.Nauticus.Hullgirder.HullgirderTransferObjects;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent.DTO;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using OBBEBEX.ShipRules.PanelCalcComponent;
-using GALDALOR.Brix.Rules;
-using GALDALOR.Brix.Rules.Tasks;
-using GALDALOR.Brix.Rules.Diagnostics;
-using GALDALOR.Brix.Rules.RuleParameters;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.Nauticus.Hull.Common.Tasks;
 using Parameters = GALDALOR.Brix.Rules.RuleParameters;
 	
 namespace Scripting

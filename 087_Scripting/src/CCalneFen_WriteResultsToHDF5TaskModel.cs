@@ -2,52 +2,28 @@
 
 using System;
 
-using GALDALOR.ShipRules.DataAccess;
 
-using GALDALOR.Brix.Common.Kernel;
-using GALDALOR.Brix.Common.KernelObjectHelpers;
 
 using RuleInterfaces.MELVENIX_RV5;
 
-using GALDALOR.MessageHandler;
-using GALDALOR.MessageHandler.MessageObjects;
-using GALDALOR.MessageHandler.MessageLocalization;
 
-using GALDALOR.ShipRules.TypeLibrary.ShipType.ShipDataCollection;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.Commands;
-using GALDALOR.ShipRules.Common.Execution;
-using GALDALOR.ShipRules.Common.KernelObjects;
-using GALDALOR.ShipRules.Common.Rules;
-using GALDALOR.ShipRules.PrescriptiveRule.TypeLibrary;
 
-using OBBEBEX.ShipRules.PrAllegroAccess;
-using OBBEBEX.ShipRules.PanelCalcComponentAccess;
-using OBBEBEX.ShipRules.CsisModelComponentAccess;
-using OBBEBEX.ShipRules.MelvenixRvRulesetAccess;
-using HullModelComponentAccess;
 
 using GALDALOR.Nauticus.Hull.CrossSection;
-using GALDALOR.Nauticus.Hull.Basis.Geometry;
-using GALDALOR.Nauticus.Hull.Basis.Models;
-using GALDALOR.Nauticus.Hull.Basis.Calculations;
-using CsisModel;
 
 using GALDALOR.Nauticus.Hull.HullModel;
 
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.PanelCalcComponent;
 
-using GALDALOR.Brix.Rules.Tasks;
 
-using GALDALOR.Brix.Units;
 
 namespace Scripting
 {
 #pragma warning disable CS0105
-  public class CCalneFen_WriteResultsToHDF5TaskModel : TaskDiagramBase
+  public partial class CCalneFen_WriteResultsToHDF5TaskModel : TaskDiagramBase
   {
 
      

@@ -3,33 +3,17 @@ using System.Collections.Generic;
 using System.Linq;
 
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.Helpers;
-using GALDALOR.ShipRules.Common.Commands.GenericCommands;
-using GALDALOR.ShipRules.Common.Contracts;
 
 using Allegro.TaskExecution;
 
-using GALDALOR.Common.MessageHandler.Log;
-using GALDALOR.ShipRules.Common.Messaging;
-using GALDALOR.ShipRules.Common.Helpers.Reporting;
 
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.CrossSection;
-using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
-using GALDALOR.Nauticus.Hull.PanelCalcComponent;
-using GALDALOR.Nauticus.Hull.CalcComponent;
 
-using GALDALOR.Brix.Rules;
-using GALDALOR.Brix.Rules.Tasks.CP_Nauticus_Generic;
-using GALDALOR.Brix.Rules.Tasks.CP2_Scantling_Criteria;
-using GALDALOR.Brix.Rules.Messages;
-using GALDALOR.ShipRules.Common.Extensions;
-using GALDALOR.Brix.Units;
 
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting
 {

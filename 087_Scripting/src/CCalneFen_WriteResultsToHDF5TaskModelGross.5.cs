@@ -1,30 +1,19 @@
 using Allegro.TaskExecution;
-using Allegro.Tasks;
-using Allegro.ObjectBrowser;
 using System.Collections.Generic;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.BRIX;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.Commands;
-using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_STR;
 using GALDALOR.Nauticus.Hull;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.ShipRules.RuleServiceLibrary.FoundationService;
-using GALDALOR.BRIX.Units;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
-using GALDALOR.Nauticus.Hull.Basis.Core;
-using GALDALOR.Nauticus.Hull.CommandLineNamingModel;
-using GALDALOR.BRIX.Report.Hull.ShipRules.RuleInterfaces;
 
 
-using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.CommandLineCommands;
 
 namespace Scripting
 {

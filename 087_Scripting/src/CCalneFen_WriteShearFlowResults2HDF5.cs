@@ -2,7 +2,6 @@ using System;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.ShipRules.Common;
 using RuleInterfaces.MELVENIX_RV5;
-using RuleInterfaces.MELVENIX_RV5.RuleLib;
 
 namespace Scripting
 {

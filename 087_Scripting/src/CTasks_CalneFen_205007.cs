@@ -4,7 +4,7 @@ using System.Linq;
 
 using RuleInterfaces.MELVENIX_RV5;
 
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting
 {   public class CCalneFen_LocalRequirementsSteelCoilPlateTaskModel : GALDALOR.ShipRules.Common.TaskDiagramBase

@@ -9,7 +9,7 @@ namespace Scripting
     /// whether its condition held, and reports through the runtime services only at Audit level.
     /// The flags are never reset here, so they accumulate over the instance's lifetime.
     /// </summary>
-    public class AllRuleBases
+    public partial class AllRuleBases
     {
         private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
 

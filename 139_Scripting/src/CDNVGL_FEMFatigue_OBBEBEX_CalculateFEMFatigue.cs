@@ -1,6 +1,5 @@
 using System;
 using Allegro.TaskExecution;
-using Allegro.Core;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums;
 using RuleInterfaces.MELVENIX_RV5;

@@ -4,7 +4,6 @@ using RuleInterfaces.MELVENIX_RV5;
 using System;
 using Allegro.TaskExecution;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.CLRImport;
 #endregion
 
 namespace Scripting {

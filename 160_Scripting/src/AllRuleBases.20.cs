@@ -2,27 +2,14 @@ using System;
 using System.Linq;
 using System.Reflection;
 
-using GALDALOR.Rules;
-using GALDALOR.Rules.Tasks;
-using GALDALOR.Rules.Runtime;
-using GALDALOR.Rules.Tasks.DataModel;
 
-using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.Nauticus.Hull.CsisModel.Model;
-using GALDALOR.Nauticus.Hull.CsisModel.Calculations;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Model.Calculations;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.Model.Model;
-using GALDALOR.Nauticus.Hull.Model.Calculations;
-using GALDALOR.Nauticus.Hull.Model.Plugins;
-using OBBEBEX.Nauticus.Hull.FEAComponent;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
-using GALDALOR.ShipRules.RuleInterfaces;
+using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting {
     public partial class AllRuleBases

@@ -1,10 +1,8 @@
 using System;
-using MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using MELVENIX_RV5.Utility;
 
 namespace Scripting
 {

@@ -9,7 +9,7 @@ using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.Basis;
 
 using GALDALOR.BRIX.Rules.Runtime;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 
 //To use .NET Framework Collections, use these namespaces:
 using FC = System.Collections;

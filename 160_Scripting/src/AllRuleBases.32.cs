@@ -2,9 +2,7 @@
 
 using GALDALOR.BRIX.Rules.Runtime;
 
-using GALDALOR.BRIX.Rules.Runtime.Attributes;
 
-using GALDALOR.BRIX.Rules.Constraints;
 
 
 

@@ -1,24 +1,14 @@
 using System;
 using System.Linq;
-using GALDALOR.Nauticus.Hull.Rules;
 using GALDALOR.Nauticus.Hull.Model;
-using OBBEBEX.ShipRules.Hull;
-using OBBEBEX.ShipRules.Hull.MELVENIX_RV5;
-using MELVENIX.ShipRules.RuleInterfaces;
-using OBBEBEX.Nauticus.Rules.Runtime;
 using OBBEBEX.ShipRules.PanelCalcComponent;
-using RuleInterfaces=MELVENIX.ShipRules.RuleInterfaces;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using GALDALOR.BRIX.Rules.Model;
 using MessageEnumHandler=GALDALOR.Nauticus.Hull.CsisModel.MessageEnumHandler;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.BRIX.Rules.Task.Implementation;
-using GALDALOR.BRIX.Rules.Task.Base;
-using CoreOMMocks;
 
 namespace Scripting
 {
@@ -29,7 +19,7 @@ namespace Scripting
 				/// the segment is not watertight, the load is not liquid, the assessment is not
 				/// fatigue, or the filling height is 0 or less.
 				/// </summary>
-				public bool Pls_Param_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double zl, bool isWaterTight, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double zTop, out double Pls)
+				public bool Pls_Param_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double zl, bool isWaterTight, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double zTop, out double Pls)
 		{
 			bool result = false;
 			if (rts != null)
@@ -52,7 +42,7 @@ namespace Scripting
 			// out-parameter helpers later in the chain are only called when the earlier tests
 			// pass, so RhoL, g and ztk keep their zero defaults otherwise. The pressure applies
 			// only to fatigue assessment of a partly filled liquid load.
-			result =  IsSegmentWatertight_OK(isWaterTight) &&  IsLiquidLoad_OK(compLoad.LoadType) && assessment==MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType.Fatigue && compLoad.FillingHeight>0 &&  RhoL_OK(compLoad.Density, out RhoL) &&  g_OK(HSRCommon, out g) &&  ztk_OK(zl, zTop, out ztk)   ;
+			result =  IsSegmentWatertight_OK(isWaterTight) &&  IsLiquidLoad_OK(compLoad.LoadType) && assessment==RuleInterfaces.MELVENIX_RV5.AssessmentType.Fatigue && compLoad.FillingHeight>0 &&  RhoL_OK(compLoad.Density, out RhoL) &&  g_OK(HSRCommon, out g) &&  ztk_OK(zl, zTop, out ztk)   ;
 			if (result)
 			{
 				if (isLoggingServiceLevel)
@@ -140,7 +130,7 @@ namespace Scripting
 				/// Prepares zTop and the density and hands the full decision and the P_ls_3 value
 				/// to P_ls_3_Param_OK.
 				/// </summary>
-				public bool P_ls_3_GasTypeAB_LBHD_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double zl, bool isWaterTight, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double P_ls_3)
+				public bool P_ls_3_GasTypeAB_LBHD_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double zl, bool isWaterTight, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double P_ls_3)
 		{
 			bool result = false;
 			if (rts != null)

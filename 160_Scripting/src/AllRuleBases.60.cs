@@ -2,12 +2,10 @@ using System;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Reflection;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
-using MELVENIX.ShipRules.RuleInterfaces;
+using RuleInterfaces.MELVENIX_RV5;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.BuildingBlocks;
 
 
 namespace Scripting

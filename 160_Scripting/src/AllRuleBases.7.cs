@@ -430,6 +430,7 @@ namespace Scripting
         }
 
         /* bool KaFatigue_OST_OK_Tablerule() */
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.2.cs
         private bool kaFatigue_OST_OK(int LC, double y, double fxl, double fyb, double fT, out double ka){
 			bool _result = false;
 			
@@ -538,8 +539,10 @@ namespace Scripting
 			// No post action or postcondition.
             return _result;
         }
+#endif
 
         /* bool PWFatigue_BSP_Tablerule() */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
         public bool pWFatigue_BSP_OK(int LC, double z, double TLC, double hW, double PBSP, double rho, double g, double PWWL, out double pW){
 			// Only LC 10 to 13 are accepted; odd cases use -PBSP as the floor below TLC, and even
 			// cases use +PBSP.
@@ -632,8 +635,10 @@ namespace Scripting
 			// No post action or postcondition.
             return _result;
         }
+#endif
 
         /* bool PWFatigue_BSR_Tablerule() */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
         public bool pWFatigue_BSR_OK(int LC, double z, double TLC, double hW, double PBSR, double rho, double g, double PWWL, out double pW){
 			// Only LC 6 to 9 are accepted; LC 7 and 9 use -PBSR as the floor.
 			bool _result = false;
@@ -721,8 +726,10 @@ namespace Scripting
 			// No post action or postcondition.
             return _result;
         }
+#endif
 
         /* bool PWFatigue_FSM_Tablerule() */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
         public bool pWFatigue_FSM_OK(int LC, double z, double TLC, double hW, double PFS, double rho, double g, double PWWL, out double pW){
 			// Only LC 4 and 5 are accepted. The sign is reversed relative to the other pW rules:
 			// LC 4 uses -PFS and LC 5 uses +PFS.
@@ -791,8 +798,10 @@ namespace Scripting
 			// No post action or postcondition.
             return _result;
         }
+#endif
 
         /* bool PWFatigue_HSM_Tablerule() */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
         public bool pWFatigue_HSM_OK(int LC, double z, double TLC, double hW, double PHS, double rho, double g, double PWWL, out double pW){
 			// Only LC 0 and 1 are accepted; LC 0 uses -PHS and LC 1 uses +PHS.
 			bool _result = false;
@@ -860,8 +869,10 @@ namespace Scripting
 			// No post action or postcondition.
             return _result;
         }
+#endif
 
         /* bool PWFatigue_OST_Tablerule() */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
         public bool pWFatigue_OST_OK(int LC, double z, double TLC, double hW, double POST, double rho, double g, double PWWL, out double pW){
 			// Only LC 14 to 17 are accepted; LC 15 and 17 use -POST as the floor.
 			bool _result = false;
@@ -949,5 +960,6 @@ namespace Scripting
 			// No post action or postcondition.
             return _result;
         }
+#endif
     } // class
 } // namespace

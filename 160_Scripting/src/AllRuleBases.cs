@@ -2,7 +2,7 @@ using GALDALOR.BRIX.Rules.Runtime;
 using Allegro.TaskExecution;
 using System.Collections.Concurrent;
 using GALDALOR.Nauticus.Hull.HullModel;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using OBBEBEX.ShipRules.PanelCalcComponent;

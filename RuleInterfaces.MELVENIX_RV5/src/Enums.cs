@@ -82,7 +82,51 @@ namespace RuleInterfaces.MELVENIX_RV5
         CompleteBucklingPanel,
         Buckling,
         LSA,
-        LCF
+        LCF,
+        AMIDSHIP_SECTION_MODULUS,
+        Assessmenttypeonboard,
+        BUCKLING,
+        Beam,
+        DFF,
+        DesignStress,
+        FFT,
+        FatigueLimitState,
+        FullStrength,
+        HFP,
+        LC,
+        Local,
+        Normal_Strength,
+        Plate,
+        SE,
+        SERVICE,
+        SMV,
+        STEEL,
+        Shakedown,
+        SingleCompartmentFlooding,
+        Static,
+        Stiffener,
+        ULS_Flooded,
+        ULS_Intact,
+        UlsStrength,
+        UltimateLimitStatesSafetyLimitStates,
+        Yielding,
+        eComplianceVerification,
+        fatigue,
+        strength,
+        ALS,
+        Allowable,
+        CSR_REDUCED,
+        Critical,
+        DesignAssessment,
+        EXPECTED,
+        FL,
+        FLN,
+        LCFFatigue,
+        MinimumShipsHullGirder,
+        PublicationNo110,
+        Rules,
+        SA,
+        Yield
     }
 
     public enum EnumAcceptanceCriteriaSet
@@ -133,7 +177,34 @@ namespace RuleInterfaces.MELVENIX_RV5
         OperationInTransitStowedPos,
         CSR_UpperResponseLimit,
         CSR_IACS_Recommended_UR,
-        CSR_finestructure
+        CSR_finestructure,
+        AC1,
+        AC2,
+        A_BOT_ForFloorsAnd_GirdersOfOreCarrier,
+        Accidental,
+        B_ForSingleSkinTypeBottomZones,
+        BulbousPlateCriteria,
+        Combined,
+        EnumAC_PlatingDef,
+        EnumAC_TopPl_BottPl_Pillar,
+        NormalAndShearCriteria,
+        NormalOnlyCriteria,
+        PlateAndEEF,
+        PlateOnly,
+        Plating,
+        PlatingAndStiffeners,
+        ReducedScantlingsAcceptable_normalpressure,
+        ReducedScantlings_noPressureAllowed,
+        RolledSteelShapesCriteria,
+        RuleMinimum,
+        Sea,
+        Seakeeping,
+        Seastate,
+        StrengthAndAtmObstruc,
+        StrengthAndAtmObstrucBigL,
+        StrengthAndAtmObstrucShortV,
+        Typical,
+        UR_S11_S15_S17_First_Loading_Condition_Approach
     }
 
     public enum EnumAssessmentMethod
@@ -156,7 +227,9 @@ namespace RuleInterfaces.MELVENIX_RV5
         SimplifiedTankers,
         NONE,
         PA,
-        PSA
+        PSA,
+        general,
+        regulatoryOnly
     }
 
     public enum EnumCurvedPlateBucklingCase
@@ -211,7 +284,10 @@ namespace RuleInterfaces.MELVENIX_RV5
         BulkheadsAndSide = 2,
         // 067 RV5 rule base
         AntiTripBracket = 3,
-        NonAntiTripBracket = 4
+        NonAntiTripBracket = 4,
+        BULKHEADS_OR_SIDE,
+        DECK_OR_BOTTOM,
+        NO_DEFAULT_VALUE
     }
 
     public enum EnumPSMLocation
@@ -278,7 +354,17 @@ namespace RuleInterfaces.MELVENIX_RV5
         Face,
         FaceAtSeaLevelPart,
         FaceAboveTheDeck,
-        FaceBelowTheDeck
+        FaceBelowTheDeck,
+        BottomAndSideLongitudinalsInCargoArea,
+        CarCheckStructure,
+        LongitudinalBulkheadStructureAndStringers,
+        NotDefined,
+        OuterBottom,
+        ST_Outside_Cargo_Area,
+        SideshellFrames,
+        SingleSkinBulkCarrierSideFrames,
+        StructuresInDeckArea,
+        TransverseBulkheads
     }
 
     public enum EnumPlanePlateBucklingCase
@@ -323,14 +409,44 @@ namespace RuleInterfaces.MELVENIX_RV5
         _5,
         _9,
         _11,
-        _13
+        _13,
+        Case11_AllEdgesFixed_psix,
+        Case11_AllEdgesFixed_psiy,
+        Case12_TableConstant,
+        Case13_TableConstant_Openings,
+        Case14_Lower_Simple_Upper_Free,
+        Case14_Upper_Free_Lower_Simple_psix1,
+        Case14_Upper_Free_Lower_Simple_psix2,
+        Case15_Left_Simple_Right_Free_psiy1,
+        Case15_Left_Simple_Right_Free_psiy2,
+        Case15_Right_Simple_Left_Free,
+        Case1_AllEdgesSimple,
+        Case2_LeftAndRightEdgesSimple_psix,
+        Case2_LeftAndRightEdgesSimple_psiy,
+        Case3_LeftAndRight_Free_Clamped_psix1,
+        Case4_ShearStress,
+        Case5_LeftAndRightEdgesFixed_psix,
+        Case5_LeftAndRightEdgesFixed_psiy,
+        Case6_UpperAndLowerEdgesFixed_psix,
+        Case6_UpperAndLowerEdgesFixed_psiy,
+        NotDefined,
+        planePlateBucklingCase1,
+        planePlateBucklingCase11,
+        planePlateBucklingCase13,
+        planePlateBucklingCase3,
+        planePlateBucklingCase4,
+        planePlateBucklingCase5,
+        planePlateBucklingCase9
     }
 
     public enum EnumPlateBoundary
     {
         freeEdge = 1,
         simplSupport = 2,
-        clampedEdge = 3
+        clampedEdge = 3,
+        Clamped,
+        Free,
+        Simple
     }
 
     public enum EnumPlateBucklingResultValid
@@ -339,7 +455,8 @@ namespace RuleInterfaces.MELVENIX_RV5
         Yes = 1,
         ForCxOnly = 2,
         PlateNotValid,
-        Valid
+        Valid,
+        OutsideSmallPartialBoundaryConditionLimit
     }
 
     public enum EnumPlateLocation
@@ -424,7 +541,67 @@ namespace RuleInterfaces.MELVENIX_RV5
         HFO_Not_prone_to_corrosion,
         Ballast,
         Fuel_oil,
-        Not_Applicable
+        Not_Applicable,
+        BOT_Midship_OutsideCargoArea,
+        BottomAfterFwdShell,
+        BottomContributingStrengthTo,
+        BottomLongl,
+        BottomPlateBetweenCofferdams,
+        BottomPlateBtwnTransBhd,
+        BottomPlateInCofferdam,
+        BottomPlateOutsideCofferdam,
+        BottomShellPlate,
+        Bottom_GroundBulbous,
+        CarChecks,
+        CofferdamAndSolidTransverseFloorBhXabhC,
+        ContainingCargo,
+        Deck,
+        DeckInWayOfPeakTanks,
+        DeepFramedOrDeepFloor,
+        HatchCoamingPlate,
+        InnerBottom,
+        InnerBottomPlate,
+        IsNotBHadjtoWT,
+        KeelPlate,
+        LongitudinalBulkheads,
+        NoadjTanks,
+        NotDefined,
+        OpPtBhdAtSideHopperBoxHeight,
+        OuterBottomPlate,
+        PeakBulkheads,
+        PtIntOpDeckAndHullSideShell,
+        PtMiscBhd,
+        PtOpBhdAtSideTkAboveTopHopper,
+        PtOpBhdAtTkTop,
+        PtOpBhdAtTopHopper2mGreater,
+        PtOpBhdAtTopHopperBoxHeightcompletelyBelBotLine,
+        PtOpBhdInTkOrHold,
+        PtOpPtifWby10cmDodwArea,
+        ShellAtBelLineAtSideOutsideMidShipRegion,
+        ShellAtBelLineMidShip,
+        ShellAtBelLinePipingArea,
+        ShellAtDeckATSideMidShip,
+        ShellAtKeel,
+        SideAboveTollWaterLine,
+        SideAtTollWaterLine,
+        SideBelowLoadWaterLine,
+        SideImmersed,
+        SideImmersed_CargoBlockAft,
+        SideShellAtPipeing,
+        SideShellAtSideTankBoundary,
+        SideShellAtWLAbove,
+        SideShellAtWLBelow,
+        SideShellUnderTanks,
+        TransverseBulkheads,
+        TrsBhd,
+        TwoMetreBelowDeck,
+        UpperDeck,
+        VDFSide,
+        VDFTrsBlkHd,
+        VDFUnderFloor,
+        WTBHAdjTank2,
+        WTBHCorrugatedLongitudinalOnSteelHull,
+        WatertightCenterlineBulkhead
     }
 
     public enum EnumPlateTypeSlenderness
@@ -478,7 +655,10 @@ namespace RuleInterfaces.MELVENIX_RV5
         LOWER_AND_UPPER_BRACKET_SINGLE_WEB_WITH_COLLAR_BOTTOM,
         LOWER_AND_UPPER_BRACKET_SINGLE_WEB_WITH_COLLAR_TOP,
         LOWER_AND_UPPER_BRACKET_DOUBLE_WEBS,
-        LOWER_AND_UPPER_BRACKET_DOUBLE_WEBS_WITH_COLLAR
+        LOWER_AND_UPPER_BRACKET_DOUBLE_WEBS_WITH_COLLAR,
+        Closed,
+        Discontinuous,
+        None
     }
 
     public enum EnumStiffenerBucklingMode
@@ -487,7 +667,8 @@ namespace RuleInterfaces.MELVENIX_RV5
         PI = 2,
         NormalBuckling,
         SidewayBuckling,
-        FlatBar
+        FlatBar,
+        SimpleTripping
     }
 
     public enum EnumStiffenerCategory
@@ -503,7 +684,9 @@ namespace RuleInterfaces.MELVENIX_RV5
         TransverseLarge,
         Primary,
         bottomStiffener,
-        Stiffener
+        Stiffener,
+        General,
+        OrdinaryStiffener
     }
 
     public enum EnumStiffenerEndSupport
@@ -538,7 +721,21 @@ namespace RuleInterfaces.MELVENIX_RV5
         BottomAndBilge,
         MainStrengthDeck,
         WeatherDeck,
-        SideShell
+        SideShell,
+        BelowDll,
+        BottomGirderOrLonGirder,
+        BottomLonOnly,
+        BottomPlate,
+        BottomSingle,
+        Fuel_Ballast_Cargo_Oil_Water,
+        InnerBottomPlate,
+        NotDefined,
+        OneSideBallastOneSideCargo,
+        OtherDecks,
+        Side,
+        StructureAboveFreeboardDeck,
+        UpperDeckOfMidShip,
+        VehicleDeckTransverse
     }
 
     public enum EnumStructuralComponent
@@ -550,7 +747,13 @@ namespace RuleInterfaces.MELVENIX_RV5
         Pillar = 5,
         CrossTie = 6,
         CorrugatedBulkhead = 7,
-        ColumnBuckling
+        ColumnBuckling,
+        CircularBarSectionStiffener,
+        CorrugatedBhdPlating,
+        FlatBarSectionStiffener,
+        FlatPlate,
+        StiffenerEF,
+        StiffenerPF
     }
 
     public enum EnumStructureTypeForReductionFactor
@@ -577,7 +780,9 @@ namespace RuleInterfaces.MELVENIX_RV5
         FBW3,
         FDEPT,
         FF11,
-        FF9
+        FF9,
+        EndOfClause,
+        Unspecified
     }
 
     public enum MelvenixBucklingCurveEnum
@@ -586,7 +791,8 @@ namespace RuleInterfaces.MELVENIX_RV5
         b = 1,
         c = 2,
         JohnsonOstenfeld = 3,
-        Auto = 4
+        Auto = 4,
+        a0
     }
 
     public enum PressureCoefficientPositionEnum
@@ -640,7 +846,46 @@ namespace RuleInterfaces.MELVENIX_RV5
         MidDeck1Portside,
         MidDeck2Starboard,
         MidDeck3Portside,
-        MidDeck4Starboard
+        MidDeck4Starboard,
+        AFT_BHD_P,
+        AFT_BHD_S,
+        AMIDSHIP_BP,
+        BilgePort,
+        BilgeStarboard,
+        Bow,
+        CL_BOT,
+        Centreline,
+        DECK,
+        FP,
+        FP_HSA,
+        FSC,
+        FSC_HSA,
+        FSM,
+        FWD_BHD_P,
+        FWD_BHD_S,
+        LONGBHD_PORT,
+        LONGBHD_STB,
+        None,
+        PortSide,
+        QUARTER_PORT,
+        QUARTER_STARBOARD,
+        SIDE_PORT,
+        SIDE_SHELL_PORT,
+        SIDE_SHELL_STB,
+        SIDE_STARBOARD,
+        UnknownPortSide,
+        UnknownSide,
+        WaterlinePort,
+        WaterlineStarboard,
+        Back,
+        Deck,
+        Port,
+        Starboard,
+        shell_bottom,
+        shell_side_port,
+        shell_side_stb,
+        shell_top_port,
+        shell_top_stb
     }
 
     public enum ProfileType
@@ -696,7 +941,59 @@ namespace RuleInterfaces.MELVENIX_RV5
         fpFatigue,
         FP_FD_FE,
         Roll,
-        Pitch
+        Pitch,
+        Block,
+        ForeAftPeakAccelerationSurge,
+        ForeAftPeakAccelerationSway,
+        Hogging,
+        InternalSwash,
+        MidshipAcceleration,
+        MidshipMotion,
+        None,
+        RLALS,
+        RollAcceleration,
+        RollAmplitude,
+        Storage,
+        TORSIONWAVEBENDNV,
+        VSHEARNEG,
+        Vertical,
+        fp10,
+        fp11,
+        fp12,
+        fp4,
+        fp6,
+        fp7,
+        fp9,
+        fp_HSM,
+        horizontalWaveBendingMoment,
+        positiveVerticalWaveBendingMomentHogging,
+        AccelerationHeaveVertical,
+        AccelerationSurgeLongitudinal,
+        AccelerationSwayTransverse,
+        Fp1amidships,
+        Fp_eq20,
+        Mean,
+        OKFatigueHorizontalWBM,
+        OKFatiguePitchAcc,
+        OKFatigueRollAcc,
+        OKFatigueSeaPressure,
+        OKFatigueSwayAcc,
+        OKFatigueTorsionalWM,
+        OKFatigueVerticalWBM,
+        OKFatigueVerticalWSF,
+        PitchAmplitude,
+        fatigue,
+        fyra
     }
 
+}
+
+namespace RuleInterfaces.MELVENIX_RV5
+{
+    /// <summary>Offshore load scenarios the rule bases single out by number (RLOAD_SCENARIO.loadScenario).</summary>
+    public enum LoadScenario
+    {
+        RCBL,
+        ALSBL
+    }
 }

@@ -21,6 +21,8 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         Flood,
         // Names the CSR-H rule bases (113) also compare with.
         AllFuelAndLoadLine, BallastFilled_G5, BulkCarrierBallast, BulkCarrierHoldLoaded, BulkCarrierHoldLoadedHolds3Loaded, CargoTankFlooded, DoubleHull_Flooded, Harbor, HoldLoading, LOAD_TYPE_FLOODING, LOAD_TYPE_INTACT, OilTankFilled_G4, OilTankFlooded, ReturnVoyage
+        // Names the RV5 rule bases also compare with.
+        , Allowable, Arrival, BallastExchange, BallastExchangeDD, BallastExchangeOP, Cargo, Departure, Design, DirectLoadInput, HarborCondition, Homogenous, PartiallyLoaded, UNKNOWN
     }
 
     public enum MEnumLevel1

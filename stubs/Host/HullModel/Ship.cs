@@ -38,7 +38,7 @@ namespace GALDALOR.Nauticus.Hull.Model
         public double OverpumpingPressure { get; set; }
     }
 
-    public class DNVRV5CompartmentLoad
+    public partial class DNVRV5CompartmentLoad
     {
         public double Density { get; set; }
         public double FillingHeight { get; set; }

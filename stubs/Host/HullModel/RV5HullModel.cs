@@ -1,0 +1,344 @@
+// Stand-in for the hull application's ship model as the RV5 rule bases read it (GALDALOR.Nauticus.Hull.Model,
+// GALDALOR.Nauticus.Hull.CsisModel.Enums, absent host): notations of the applied rules, directly calculated
+// loads, the current loading condition, RV5 compartment data and loads, the message log. Plain data holders a
+// run or test fills; the look-ups read back what was filled.
+using System;
+using System.Collections.Generic;
+using GALDALOR.Nauticus.Hull.Basis;
+using GALDALOR.Nauticus.Hull.CsisModel;
+using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.Model;
+
+namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
+{
+    /// <summary>Dry cargo notations (every name the RV5 rule bases use).</summary>
+    public enum DryCargoNotationsEnum
+    {
+        None, BARGE, BC_A_Notation, BC_B_Notation, BC_C_Notation, Bulk, BulkCarrier, BulkCarriers, Bulkcarrier,
+        CSR_BC_BULK_CARRIER_ESP, CarDeck_Tanker, Combination, DIAMOND, DIVISION_TIGHT_PRIMARY, DryBulkCargo, DryCargoEnum5,
+        GeneralDryCargo, MELVENIX_DC_12_DryCargoCompartment_Enabled, MPV_Ship, Ore
+    }
+
+    /// <summary>Load cases of the directly calculated hull girder loads.</summary>
+    public enum HSRLoadCaseEnum
+    {
+        HOG, HSR, HogeNeutral, Hogging, Qwv_H_m1, Qwv_H_p2, Qwvh_pos, Qwvs_neg, Sagging, Seagoing, VerticalShearWaveSA, WV_HM, WV_SM, lcQpos
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.Model
+{
+    public partial class Ship
+    {
+        public DirectCalculatedLoads DirectCalculatedLoads { get; set; } = new DirectCalculatedLoads();
+        public ShipLoads Loads { get; set; } = new ShipLoads();
+        public ShipHullGirderLoads HullGirderLoads { get; set; } = new ShipHullGirderLoads();
+    }
+
+    public partial class ShipRule
+    {
+        public bool IsMelvenix_IACS { get; set; }
+        public bool UseS11corrosions { get; set; }
+        public DryCargoNotationsEnum DryCargoEnum { get; set; }
+        public bool IsDryCargo { get; set; }
+        public bool IsBulkCarrier { get; set; }
+        public bool IsOreCarrier { get; set; }
+        public bool IsGrab { get; set; }
+        public bool IsAdditionalNotationGrab3HCOrOCApplicable { get; set; }
+        /// <summary>Grab notation level (3: IB3) and grab weight [t].</summary>
+        public int GrabLoadingDischarging { get; set; }
+        public double GrabWeight { get; set; }
+        public bool IsPassenger { get; set; }
+        public bool IsRoRo { get; set; }
+        public bool IsTanker { get; set; }
+        public bool IsTankerForCompressedGas { get; set; }
+        public bool IsTankerForLiquefiedGas { get; set; }
+        public bool IsTankerForLiquefiedGasC { get; set; }
+        public bool IsTankerForLiquefiedGasSubnotation { get; set; }
+        public bool HasLargeDeckOpening { get; set; }
+        public bool IsProductionAndStorageUnit { get; set; }
+        public bool IsOffshoreHarshEnvironment { get; set; }
+        public bool IsOffshoreBenignRestictedTransit { get; set; }
+        public bool IsWellInterventionUnit { get; set; }
+        public bool IsWIV { get; set; }
+        public bool IsOSVNone { get; set; }
+        public bool IsOSVPlus { get; set; }
+        public bool IsStandbyVesselNone { get; set; }
+        public bool IsStandbyVesselS { get; set; }
+        public bool IsNAABSA { get; set; }
+        public bool IsSteelFendersFitted { get; set; }
+        /// <summary>Distance from AP to the forward engine-room bulkhead [mm].</summary>
+        public double DistanceAPTofwdERBhd { get; set; }
+        public double GammaWH_Alpha { get; set; }
+        public double GammaWH_V { get; set; }
+        /// <summary>Container mass [t] and the most 20 ft containers carried.</summary>
+        public double MassOf20ftContainer { get; set; }
+        public int MaxNumberOf20ftContainer { get; set; }
+        public double MaxStaticTorsionalMoment { get; set; }
+        /// <summary>User-defined largest significant wave height [m].</summary>
+        public double UserDefinedMaxHs { get; set; }
+        public double fBeta { get; set; }
+        public RestrictedServiceTypes ServiceCode { get; set; }
+    }
+
+    /// <summary>Linear look-ups of the hull model.</summary>
+    public static class UtilityMethods
+    {
+        /// <summary>The value at x on the line through (x1, y1) and (x2, y2).</summary>
+        public static double InterpolateValue(double x1, double x2, double y1, double y2, double x)
+            => y1 + (y2 - y1) * (x - x1) / (x2 - x1);
+    }
+
+    public partial class GeneralShipData
+    {
+        /// <summary>Mean draught [m], bulkhead deck height [m], deck height at FP [m], areas at FP [m2].</summary>
+        public double Tm { get; set; }
+        public double ZBulkheadDeck { get; set; }
+        public double zDeckAtFP { get; set; }
+        public double AdkFwd { get; set; }
+        public double AwpFwd { get; set; }
+        public bool HasLargeFlare { get; set; }
+        public bool IsTwoIsland { get; set; }
+    }
+
+    /// <summary>Hull girder loads and motions from a direct calculation, per dynamic load case.</summary>
+    public class DirectCalculatedLoads
+    {
+        public bool HasData { get; set; }
+        /// <summary>Accelerations [m/s2] by dynamic load case number.</summary>
+        public Dictionary<int, double> Heave { get; } = new Dictionary<int, double>();
+        public Dictionary<int, double> Sway { get; } = new Dictionary<int, double>();
+        public Dictionary<int, double> Surge { get; } = new Dictionary<int, double>();
+        public Dictionary<int, double> Roll { get; } = new Dictionary<int, double>();
+        public Dictionary<int, double> Pitch { get; } = new Dictionary<int, double>();
+        /// <summary>Sea pressure [kN/m2] and its factor by load case and transverse position [mm]; the
+        /// pressure's reference point and direction (+1/-1) by load case.</summary>
+        public Dictionary<(int, double), double> SeaPressure { get; } = new Dictionary<(int, double), double>();
+        public Dictionary<(int, double), double> SeaPressureFactor { get; } = new Dictionary<(int, double), double>();
+        public Dictionary<int, (double X, double Y, double Z, double PosNeg)> SeaPressureDatum { get; } = new Dictionary<int, (double, double, double, double)>();
+
+        public double aHeave(int loadCase) => Heave[loadCase];
+        public double aSway(int loadCase) => Sway[loadCase];
+        public double aSurge(int loadCase) => Surge[loadCase];
+        public double aRoll(int loadCase) => Roll[loadCase];
+        public double aPitch(int loadCase) => Pitch[loadCase];
+        public double GetSeaPressure(int loadCase, double y) => SeaPressure[(loadCase, y)];
+        public double GetSeaPressureFactor(int loadCase, double y) => SeaPressureFactor[(loadCase, y)];
+        public void SetSeaPressureFactor(int loadCase, double y, double factor) => SeaPressureFactor[(loadCase, y)] = factor;
+        public double GetSeaPressureCoordX(int loadCase) => SeaPressureDatum[loadCase].X;
+        public double GetSeaPressureCoordY(int loadCase) => SeaPressureDatum[loadCase].Y;
+        public double GetSeaPressureCoordZ(int loadCase) => SeaPressureDatum[loadCase].Z;
+        public double GetSeaPressurePosNeg(int loadCase) => SeaPressureDatum[loadCase].PosNeg;
+        public double GetSeaPressureCoordY(int loadCase, double y) => SeaPressureDatum[loadCase].Y;
+        /// <summary>Load combination factors (Cwv, Cwh, Cxg, ...) by name and load case.</summary>
+        public Dictionary<(string, int), double> Factors { get; } = new Dictionary<(string, int), double>();
+        public double Cwv(int loadCase) => Factors[("Cwv", loadCase)];
+        public double Cwh(int loadCase) => Factors[("Cwh", loadCase)];
+        public double Cwt(int loadCase) => Factors[("Cwt", loadCase)];
+        public double Cqw(int loadCase) => Factors[("Cqw", loadCase)];
+        public double Cxg(int loadCase) => Factors[("Cxg", loadCase)];
+        public double Cxp(int loadCase) => Factors[("Cxp", loadCase)];
+        public double Cxs(int loadCase) => Factors[("Cxs", loadCase)];
+        public double Cyg(int loadCase) => Factors[("Cyg", loadCase)];
+        public double Cyr(int loadCase) => Factors[("Cyr", loadCase)];
+        public double Cys(int loadCase) => Factors[("Cys", loadCase)];
+        public double Czh(int loadCase) => Factors[("Czh", loadCase)];
+        public double Czp(int loadCase) => Factors[("Czp", loadCase)];
+        public double Czr(int loadCase) => Factors[("Czr", loadCase)];
+        /// <summary>Horizontal and torsional wave moments [kNm] by load case.</summary>
+        public Dictionary<int, double> HorizontalMoment { get; } = new Dictionary<int, double>();
+        public Dictionary<int, double> TorsionalMoment { get; } = new Dictionary<int, double>();
+        public double Mwh(int loadCase, double x) => HorizontalMoment[loadCase];
+        public double Mwt(int loadCase, double x) => TorsionalMoment[loadCase];
+        /// <summary>Vertical wave bending moment [kNm] and shear force [kN] curves: (x from AP [m], value) per load case, linear between points.</summary>
+        public Dictionary<HSRLoadCaseEnum, List<(double X, double Value)>> VerticalMoment { get; } = new Dictionary<HSRLoadCaseEnum, List<(double, double)>>();
+        public Dictionary<HSRLoadCaseEnum, List<(double X, double Value)>> VerticalShear { get; } = new Dictionary<HSRLoadCaseEnum, List<(double, double)>>();
+        public double Mwv(HSRLoadCaseEnum loadCase, double x) => Interpolate(VerticalMoment[loadCase], x);
+        public double Qwv(HSRLoadCaseEnum loadCase, double x) => Interpolate(VerticalShear[loadCase], x);
+
+        private static double Interpolate(List<(double X, double Value)> curve, double x)
+        {
+            if (x <= curve[0].X) return curve[0].Value;
+            for (int i = 1; i < curve.Count; i++)
+            {
+                if (x <= curve[i].X)
+                    return curve[i - 1].Value + (curve[i].Value - curve[i - 1].Value) * (x - curve[i - 1].X) / (curve[i].X - curve[i - 1].X);
+            }
+            return curve[curve.Count - 1].Value;
+        }
+    }
+
+    /// <summary>User-given hull girder loads: which curves the user gave per load scenario, and the offshore dynamic load factors along the hull (x from AP [m]).</summary>
+    public class ShipHullGirderLoads
+    {
+        public HashSet<CSRHLoadScenarioEnum> UserVerticalWaveBendingMoment { get; } = new HashSet<CSRHLoadScenarioEnum>();
+        public HashSet<CSRHLoadScenarioEnum> UserHorizontalWaveBendingMoment { get; } = new HashSet<CSRHLoadScenarioEnum>();
+        public HashSet<CSRHLoadScenarioEnum> UserVerticalShearForce { get; } = new HashSet<CSRHLoadScenarioEnum>();
+        public HashSet<CSRHLoadScenarioEnum> UserWaveTorsionMoment { get; } = new HashSet<CSRHLoadScenarioEnum>();
+        public double OffshoreFactorULS { get; set; } = 1.0;
+        public double OffshoreFactorFLS { get; set; } = 1.0;
+
+        public bool IsUserSpecifiedVerticalWaveBendingMomentApplicable(CSRHLoadScenarioEnum scenario) => UserVerticalWaveBendingMoment.Contains(scenario);
+        public bool IsUserSpecifiedHorizontallWaveBendingMomentApplicable(CSRHLoadScenarioEnum scenario) => UserHorizontalWaveBendingMoment.Contains(scenario);
+        public bool IsUserSpecifiedVerticalShearForceApplicable(CSRHLoadScenarioEnum scenario) => UserVerticalShearForce.Contains(scenario);
+        public bool IsUserSpecifiedWaveTorsionMomentApplicable(CSRHLoadScenarioEnum scenario) => UserWaveTorsionMoment.Contains(scenario);
+        /// <summary>The same questions for a load scenario given by its number.</summary>
+        public bool IsUserSpecifiedVerticalWaveBendingMomentApplicable(int scenario) => IsUserSpecifiedVerticalWaveBendingMomentApplicable((CSRHLoadScenarioEnum)scenario);
+        public bool IsUserSpecifiedHorizontallWaveBendingMomentApplicable(int scenario) => IsUserSpecifiedHorizontallWaveBendingMomentApplicable((CSRHLoadScenarioEnum)scenario);
+        public bool IsUserSpecifiedVerticalShearForceApplicable(int scenario) => IsUserSpecifiedVerticalShearForceApplicable((CSRHLoadScenarioEnum)scenario);
+        public bool IsUserSpecifiedWaveTorsionMomentApplicable(int scenario) => IsUserSpecifiedWaveTorsionMomentApplicable((CSRHLoadScenarioEnum)scenario);
+        public double OffshoreDynamicHullLoadsFactorULS(double x, int scenario) => OffshoreFactorULS;
+        public double OffshoreDynamicHullLoadsFactorULS(double x) => OffshoreFactorULS;
+        public double OffshoreDynamicHullLoadsFactorULS(double x, CSRHLoadScenarioEnum scenario) => OffshoreFactorULS;
+        public double OffshoreDynamicHullLoadsFactorFLS(double x) => OffshoreFactorFLS;
+    }
+
+    /// <summary>The ship's loading conditions and the one being assessed.</summary>
+    public class ShipLoads
+    {
+        public DNVRV5LoadingCondition CurrentLoadingCondition { get; set; }
+        public LoadingTypeEnum CurrentCondition { get; set; }
+    }
+
+    public partial class DNVRV5LoadingCondition
+    {
+        public string Name { get; set; }
+        public LoadingTypeEnum Condition { get; set; }
+        /// <summary>Draught at midship [m] and metacentric height [m].</summary>
+        public double TlcMid { get; set; }
+        public double GM { get; set; }
+        /// <summary>User-given motions; below -1000 when not given.</summary>
+        public double UserHeaveAcceleration { get; set; } = -1e6;
+        public double UserSwayAcceleration { get; set; } = -1e6;
+        public double UserSurgeAcceleration { get; set; } = -1e6;
+        public double UserRollAcceleration { get; set; } = -1e6;
+        public double UserPitchAcceleration { get; set; } = -1e6;
+        public double UserRollAngle { get; set; } = -1e6;
+        public double UserPitchAngle { get; set; } = -1e6;
+        public double DynamicExternalSeaPressureFactor { get; set; } = 1.0;
+        public bool IsFSRUmode { get; set; }
+        public double? LongitudinalAccelerationIGC { get; set; }
+        public double? TransverseAccelerationIGC { get; set; }
+        public double? VerticalAccelerationIGC { get; set; }
+
+        public double GetDynamicExternalSeaPressureFactor() => DynamicExternalSeaPressureFactor;
+
+        /// <summary>User-given wave moments [kNm] along the hull (x from AP [m]) per load scenario and, for the
+        /// vertical moment, hogging/sagging; ice loads along the hull. Absent curves read as zero.</summary>
+        public Dictionary<(CSRHLoadScenarioEnum, CSRHSagHogEnum), Func<double, double>> UserWaveBendingMoment { get; } = new Dictionary<(CSRHLoadScenarioEnum, CSRHSagHogEnum), Func<double, double>>();
+        public Dictionary<CSRHLoadScenarioEnum, Func<double, double>> UserWaveHorizontalMoment { get; } = new Dictionary<CSRHLoadScenarioEnum, Func<double, double>>();
+        public Dictionary<CSRHLoadScenarioEnum, Func<double, double>> UserWaveTorsionMoment { get; } = new Dictionary<CSRHLoadScenarioEnum, Func<double, double>>();
+        public Func<double, double> IceBendingMoment { get; set; }
+        public Func<bool, double, double> IceShearForce { get; set; }
+
+        public double GetUserSpecifiedWaveBendingMomentSA(CSRHLoadScenarioEnum scenario, CSRHSagHogEnum sagHog, double x)
+            => UserWaveBendingMoment.TryGetValue((scenario, sagHog), out var curve) ? curve(x) : 0.0;
+        public double GetUserSpecifiedWaveHorizontalMomentSA(CSRHLoadScenarioEnum scenario, double x)
+            => UserWaveHorizontalMoment.TryGetValue(scenario, out var curve) ? curve(x) : 0.0;
+        public double GetUserSpecifiedWaveTorsionMomentSA(CSRHLoadScenarioEnum scenario, double x)
+            => UserWaveTorsionMoment.TryGetValue(scenario, out var curve) ? curve(x) : 0.0;
+        public double GetIceBendingMomentSA(double x, ref bool isApplicable)
+        {
+            isApplicable = IceBendingMoment != null;
+            return isApplicable ? IceBendingMoment(x) : 0.0;
+        }
+        public double GetIceShearForceSA(bool isPositive, double x, ref bool isApplicable)
+        {
+            isApplicable = IceShearForce != null;
+            return isApplicable ? IceShearForce(isPositive, x) : 0.0;
+        }
+    }
+
+    public partial class DNVRV5CompartmentData : CompartmentData
+    {
+        public bool IsMoonpool { get; set; }
+        public bool IsSeaChest { get; set; }
+        public bool IsCellularConstruction { get; set; }
+        public bool IsLiquefiedGasTank { get; set; }
+        public bool IsPressureValveApplicable { get; set; }
+        public bool IsTankDesignedForEmptyingWithAirOverpressure { get; set; }
+        public bool IsmTestHeightUserInpDefined { get; set; }
+        public bool NoBoundaryToSea { get; set; }
+        public bool OverpressureFlowThroughBWE { get; set; }
+        /// <summary>Heights [m], pressures [kN/m2].</summary>
+        public double TestingLoadHeightUserInp { get; set; }
+        public double TopOfChainPipe { get; set; }
+        public double TopOfFlowThroughBWE { get; set; }
+        public double MaximumTankHeight { get; set; }
+        public double P0_TanksDesignedForEmptyingWithAirOverpressure { get; set; }
+        /// <summary>Sloshing design density [t/m3] and filling height [m].</summary>
+        public double DensitySloshing { get; set; }
+        public double FillingHeightSloshing { get; set; }
+        /// <summary>User-given corrosion addition [mm]; NaN when none is given.</summary>
+        public double UserSpecifiedCorrosionAddition { get; set; } = double.NaN;
+
+        public bool GetUserSpecifiedCorrosionAddition(ref double tC)
+        {
+            if (double.IsNaN(UserSpecifiedCorrosionAddition))
+                return false;
+            tC = UserSpecifiedCorrosionAddition;
+            return true;
+        }
+    }
+
+    public partial class DNVRV5CompartmentLoad : CompartmentLoad
+    {
+        public string LoadTypeString { get; set; }
+        public bool IsWaterBallastLoad { get; set; }
+        public double DensityFactorFcd { get; set; }
+        /// <summary>Pressure valve settings at sea and in harbour [kN/m2].</summary>
+        public double PressureValveSettingS { get; set; }
+        public double PressureValveSettingS_Harbour { get; set; }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.CsisModel
+{
+    /// <summary>Restricted service notations (every name the RV5 rule bases use).</summary>
+    public enum RestrictedServiceTypes
+    {
+        None, NoRestriction, OpenUnrestricted, Unrestricted, UnRestricted, Restricted, Restricted3, Restricted6, Restricted9, Restricted12, Restricted15,
+        R1, R2, R3, R4, R5, R6, R7, COAST_A, COAST_B, COAST_C, COAST_D, COAST_E, COAST_F, Service_Oceangoing, RestrictedNavigationoperation,
+        RestrictedInSheltedWatersIncludingOpenSeaFullLoadingOnlyCCS1_0_6, RestrictedInSheltedWatersIncludingOpenSeaFullLoadingOnlyCCS2_0_5,
+        RestrictedInSheltedWatersIncludingOpenSeaFullLoadingOnlyCCS3_0_4, RestrictedInSheltedWatersIncludingOpenSeaFullLoadingOnlyCCS41_0_3,
+        RestrictedInSheltedWatersIncludingOpenSeaFullLoadingOnlyCCS42_0_2, RestrictedInSheltedWatersIncludingOpenSeaPartialLoadingonlyCCSRR,
+        EmbarkationDisembarkation, Evacuation, HelicopterLanding, HelicopterLandingAndTakingOff, HelicopterTakingOff, NoPassengers
+    }
+
+    public partial class CsisShipData
+    {
+        public CVesselFlareRow CVesselFlareAttr => new CVesselFlareRow(this.DataSet.Tables.Contains("CVesselFlare") && this.DataSet.Tables["CVesselFlare"].Rows.Count > 0 ? this.DataSet.Tables["CVesselFlare"].Rows[0] : null);
+    }
+
+    /// <summary>The flare data of the vessel: deck height at FP [m], areas [m2], the large-flare flag.</summary>
+    public class CVesselFlareRow : CsisRow
+    {
+        public CVesselFlareRow(System.Data.DataRow row) : base(row)
+        {
+        }
+
+        public double mZDeckFP => this.Get("mZDeckFP");
+        public double mWaterplaneAreaAtTSC => this.Get("mWaterplaneAreaAtTSC");
+        public double mWLArea => this.Get("mWLArea");
+        public double mDeckArea => this.Get("mDeckArea");
+        public bool mHasLargeFlare => this.Get("mHasLargeFlare") != 0;
+
+        public bool IsmZDeckFPNull() => this.IsNull("mZDeckFP");
+        public bool IsmWaterplaneAreaAtTSCNull() => this.IsNull("mWaterplaneAreaAtTSC");
+        public bool IsmWLAreaNull() => this.IsNull("mWLArea");
+        public bool IsmDeckAreaNull() => this.IsNull("mDeckArea");
+        public bool IsmHasLargeFlareNull() => this.IsNull("mHasLargeFlare");
+    }
+}
+
+namespace GALDALOR.Common
+{
+    public partial class MessageLog
+    {
+        public void AddError(string text, string description)
+            => Add(new Message { Type = MessageType.Error, Text = text, Description = description });
+
+        public void AddInformation(string text, string description, Exception exception)
+            => Add(new Message { Type = MessageType.Info, Text = text, Description = description });
+    }
+}
