@@ -1,8 +1,13 @@
 using System;
 using GALDALOR.BRIX.Rules.Tasks;
 using Allegro.TaskExecution;
+using Allegro.Core.Mathematics;
 using GALDALOR.Nauticus.Hull.CsisModel;
+using GALDALOR.Nauticus.Hull.CsisModel.Checks;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Model.Checks;
+using GALDALOR.Nauticus.Hull.Model.CodeParameters;
+using GALDALOR.Nauticus.Hull.Model.UserDefinedOutputs;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.ShipRules.Common;

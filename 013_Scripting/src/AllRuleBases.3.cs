@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.Nauticus.GeoModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.BRIX.Rules;

@@ -48,14 +48,17 @@ namespace Scripting {
 	/**
 	 * Nauticus hull reportdata 
 	 */
+	using GALDALOR.Nauticus.Hull.ReportModel;
 	
 	/**
 	 * Nauticus hull report 
 	 */
+	using GALDALOR.Nauticus.Hull.Reports;
 	
 	/**
 	 * Nauticus hull report design tool 
 	 */
+	using GALDALOR.Nauticus.Hull.Reports.Design;
 	
 	/**
 	 * Nauticus hull model access
@@ -65,6 +68,7 @@ namespace Scripting {
 	/**
 	 * Nauticus hull model geometry access
 	 */
+	using GALDALOR.Nauticus.Hull.Geometry3D;
 	
 	/**
 	 * Nauticus hull CSIS model access
@@ -76,30 +80,37 @@ namespace Scripting {
 	 * Nauticus hull Basis model access
 	 */
 	using GALDALOR.Nauticus.Hull.Basis;
+	using GALDALOR.Nauticus.Hull.Basis.Collision;
 	
 	/**
 	 * Nauticus hull report service support
 	 */
+	using GALDALOR.Nauticus.Hull.ReportHandler;
 	
 	/**
 	 * Nauticus hull methods
 	 */
+	using GALDALOR.Nauticus.Hull.Methods;
 	
 	/**
 	 * Nauticus hull service access
 	 */
+	using GALDALOR.Nauticus.Hull.Handler;
 	
 	/**
 	 * Nauticus hull math extensions
 	 */
+	using GALDALOR.Nauticus.Hull.Math;
 	
 	/**
 	 * Nauticus hull solvers
 	 */
+	using GALDALOR.Nauticus.Hull.Solver;
 	
 	/**
 	 * Nauticus Hull Exceptions
 	 */
+	using GALDALOR.Nauticus.Hull.Exceptions;
 	
 	/**
 	 * Prescriptive classes
@@ -108,11 +119,13 @@ namespace Scripting {
 	/**
 	 * Prescriptive consts
 	 */
+	using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Constants;
 	
 	/**
 	 * Panel classes
 	 */
 	using OBBEBEX.ShipRules.PanelCalcComponent;
+	using OBBEBEX.ShipRules.PanelCalcComponent.PlatingColumn;
 	
 	/**
 	 * External Wrapper functions for Script

@@ -1,10 +1,14 @@
 #pragma warning disable 1591, 219
 using System;
+using Allegro.TaskRuntimeTypes;
 using Allegro.TaskExecution;
+using Allegro.Graph;
+using Allegro.Taskdiagram;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.RuleServiceLibrary;
+using AllegroSolver;
 using GALDALOR.Nauticus.Hull.Basis;
 
 namespace Scripting

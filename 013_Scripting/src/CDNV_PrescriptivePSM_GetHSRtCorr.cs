@@ -1,6 +1,12 @@
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Tables;
+using GALDALOR.ShipRules.Common.Collections;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.ShipRules.OBBEBEXLoad;
+using GALDALOR.ShipRules.OBBEBEXLoad.Scripting;
+using GALDALOR.ShipRules.HullStrength.Scripting;
 using GALDALOR.Nauticus.Hull.Basis;
+using GALDALOR.Nauticus.Hull.ComputationalModel;
 using GALDALOR.Nauticus.Hull.Model;
 
 

@@ -1,12 +1,28 @@
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Tables;
+using GALDALOR.ShipRules.Common.Collections;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.ShipRules.OBBEBEXLoad;
+using GALDALOR.ShipRules.OBBEBEXLoad.Scripting;
+using GALDALOR.ShipRules.HullStrength.Scripting;
 using GALDALOR.Nauticus.Hull.Basis;
+using GALDALOR.Nauticus.Hull.ComputationalModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Collections;
+using GALDALOR.ShipRules.Common.Serialization;
+using GALDALOR.ShipRules.Common.Tables;
+using GALDALOR.ShipRules.OBBEBEXLoad;
+using GALDALOR.ShipRules.OBBEBEXLoad.Scripting;
+using GALDALOR.ShipRules.HullStrength.Scripting;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
+using GALDALOR.Nauticus.Hull.HullModel.Interfaces;
+using GALDALOR.Nauticus.Hull.HullModel.Tasks;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.ShipRules.PanelCalcComponent;
 
 
 namespace Scripting

@@ -6,15 +6,24 @@ namespace Scripting
 	using System.Linq;
 	using Allegro;
 	using Allegro.TaskExecution;
+	using Nauticus.Hull.Model.Hull.BMCU;
+	using Nauticus.Hull.Model.Hull.BMCU.CSRH_H1;
+	using Nauticus.MessageHandler;
 	using GALDALOR.ShipRules.Common;
 	using GALDALOR.ShipRules.RuleServiceLibrary;
 	using GALDALOR.Nauticus.Hull.Model;
+	using GALDALOR.Nauticus.Hull.Model.Loads;
+	using GALDALOR.Model;
 	using RuleInterfaces=global::RuleInterfaces.MELVENIX_RV5;
 	using CsisEnums = GALDALOR.Nauticus.Hull.CsisModel.Enums;
 	using PrlRuleIf = GALDALOR.ShipRules.Common.ICalneFen_RuleBase;
 	using DSL=GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.DSL;
 	using SDMV1=GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrescriptiveCsrhDataModel_V1;
+	using OBBEBEX.ShipRules.ShipDataModel;
+	using OBBEBEX.ShipRules.Common.PropertyPageHelpers;
+	using OBBEBEX.ShipRules.MainDesignView.VesselDataEditor.VesselDataViewModel;
 	using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+	using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results;
 	// End user code
 	public class CDNV_PrescriptivePSM_PrescriptivePSMTaskModel: GALDALOR.ShipRules.Common.TaskDiagramBase
 	{

@@ -6,6 +6,7 @@ using GALDALOR.BRIX.Rules.Runtime;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.CsisModel;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using GeneralFunctions;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.ShipRules.Common;
 using Allegro.TaskExecution;

@@ -5,7 +5,6 @@ using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using CDNV_RV5_Aggregation_SaveStiffenerSlendernessResults_Helper_0_0 = Scripting.CDNV_RV5_Aggregation_SaveStiffenerSlendernessResults;
 namespace Scripting
 {
     /// <summary>

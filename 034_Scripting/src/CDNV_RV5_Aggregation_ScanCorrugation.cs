@@ -3,12 +3,20 @@ namespace Scripting
     using System.Collections.Generic;
     using System.Linq;
     using GALDALOR.BRIX.Rules.Tasks;
+    using GALDALOR.Nauticus.Hull.NAHTask;
+    using GALDALOR.Nauticus.Hull.NAHUtility;
     using Allegro.TaskExecution;
+    using GALDALOR.BRIX.Common;
+    using GALDALOR.MessageHandler;
+    using GALDALOR.RuleService.Engine.Rules;
     using GALDALOR.ShipRules.Common;
     using GALDALOR.Nauticus.Hull.CrossSection;
     using GALDALOR.Nauticus.Hull.Model;
+    using GALDALOR.Nauticus.Hull.OditmsttModel;
+    using GALDALOR.Nauticus.Hull.ShipModel;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
     using RuleInterfaces.MELVENIX_RV5;
+    using GALDALOR.Nauticus.Hull.NA;
 
     /// <summary>
     /// Task diagram that, for each plate of one corrugated bulkhead panel and each x position,

@@ -2,11 +2,19 @@ namespace Scripting
 {
     using System.Collections.Generic;
     using GALDALOR.BRIX.Rules.Tasks;
+    using GALDALOR.Nauticus.Hull.NAHTask;
+    using GALDALOR.Nauticus.Hull.NAHUtility;
     using Allegro.TaskExecution;
+    using GALDALOR.BRIX.Common;
+    using GALDALOR.MessageHandler;
+    using GALDALOR.RuleService.Engine.Rules;
     using GALDALOR.ShipRules.Common;
     using GALDALOR.Nauticus.Hull.CrossSection;
     using GALDALOR.Nauticus.Hull.Model;
+    using GALDALOR.Nauticus.Hull.OditmsttModel;
+    using GALDALOR.Nauticus.Hull.ShipModel;
     using RuleInterfaces.MELVENIX_RV5;
+    using GALDALOR.Nauticus.Hull.NA;
 
     /// <summary>
     /// Task diagram that reads the intact hull-girder ultimate strength results of one cross

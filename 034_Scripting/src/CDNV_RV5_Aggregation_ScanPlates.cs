@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Allegro.Core;
 using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;

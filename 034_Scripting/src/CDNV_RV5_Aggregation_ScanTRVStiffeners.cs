@@ -7,6 +7,7 @@ using GALDALOR.Nauticus.Hull.CrossSection;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.CsisModel;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.ShipRules.RuleServiceLibrary;

@@ -1,6 +1,12 @@
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.CreateMetaData;
+using GALDALOR.ShipRules.Common.Hull;
 using GALDALOR.ShipRules.Common.Model.MetaData;
+using GALDALOR.ShipRules.Common.Hull.SurfaceNormal;
+using GALDALOR.ShipRules.Common.Model.Results;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Common.CsisConfig;
+using GALDALOR.Common.Utilities;
 
 namespace Scripting
 {

@@ -2,6 +2,8 @@ using System;
 using Allegro.TaskExecution;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.Common.Model.MetaData;
+using GALDALOR.ShipRules.Common.CreateMetaData;
+using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Model;
 

@@ -1,7 +1,11 @@
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.Common.Model;
+using GALDALOR.ShipRules.Common.Attributes;
+using GALDALOR.ShipRules.Common.Model.Enums;
+using GALDALOR.ShipRules.Common.LogMessage;
 using GALDALOR.ShipRules.Common.Model.MetaData;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.ShipRules.Common.CreateMetaData;
 
 namespace Scripting
 {

@@ -3,7 +3,6 @@ using System.IO;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.Common.Model;
 using GALDALOR.ShipRules.Common.Model.MetaData;
-using Path = GALDALOR.ShipRules.Common.Model.HullModel.Path;
 
 namespace Scripting {
     /// <summary>

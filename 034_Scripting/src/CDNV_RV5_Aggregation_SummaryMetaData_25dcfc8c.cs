@@ -1,5 +1,6 @@
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.Common.Model.MetaData;
+using GALDALOR.ShipRules.Common.CreateMetaData;
 using GALDALOR.Nauticus.Hull.Model;
 
 namespace Scripting

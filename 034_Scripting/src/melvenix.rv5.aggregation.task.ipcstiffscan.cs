@@ -1,3 +1,4 @@
+using Allegro.Core;
 using Allegro.TaskExecution;
 using System;
 using System.Collections.Generic;

@@ -9,6 +9,7 @@ using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.Basis;
 using OBBEBEX.ShipRules.PanelCalcComponent;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using System.Linq;
 using RestrictedServiceTypes = GALDALOR.Nauticus.Hull.CsisModel.RestrictedServiceTypes;
 

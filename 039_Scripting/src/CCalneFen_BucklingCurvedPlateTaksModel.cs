@@ -1,12 +1,15 @@
 using System;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Common.MessageHandler;
+using GALDALOR.Nauticus.Hull.CsisModel.Comp;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.ShipRules.RuleServiceLibrary;
+using GALDALOR.ShipRules.Common.Commands;
 using System.Linq;
 using GALDALOR.ShipRules.Common;
 

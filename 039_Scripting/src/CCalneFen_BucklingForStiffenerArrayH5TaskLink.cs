@@ -4,9 +4,12 @@ using GALDALOR.Common.MessageHandler;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.Nauticus.Hull.Basis.Core;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.HullModel;   
 using GALDALOR.ShipRules.RuleServiceLibrary;
+using GALDALOR.ShipRules.Common.Commands;
 using System.Linq;
 using GALDALOR.ShipRules.Common;
 

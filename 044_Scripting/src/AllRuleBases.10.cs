@@ -3,10 +3,30 @@ using System.Linq;
 using System.Reflection;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.Nauticus.Hull.Basis.Core;
+using GALDALOR.Nauticus.Hull.Basis.Core.AttemrInterface;
+using GALDALOR.Nauticus.Hull.Basis.Core.RuntimeServices;
+using GALDALOR.Nauticus.Hull.Basis.Core.Services;
+using GALDALOR.Nauticus.Hull.CrossSection.Basis;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent.Services;
+using GALDALOR.Nauticus.Hull.Logic.Services;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Model.Comparer;
+using GALDALOR.Nauticus.Hull.Model.Enums;
+using GALDALOR.Nauticus.Hull.Model.ExtControlDataSets;
+using GALDALOR.Nauticus.Hull.Model.Loads;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalc.Rules.Global_Strength;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalc.Services;
+using GALDALOR.ShipRules.RuleServices;
+using GALDALOR.ShipRules.RuleServices.Data;
+using GALDALOR.ShipRules.SalamisInterface;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Common;
+using GALDALOR.Nauticus.Hull.Basis.Core.ServicesLib;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent.LibraryInterface;
+using GALDALOR.Nauticus.Hull.Logic.Services.Interfaces;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalc.LibraryInterface;
 
 
 namespace Scripting

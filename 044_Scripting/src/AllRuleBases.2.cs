@@ -3,9 +3,15 @@ using System.Runtime.InteropServices;
 using System.Reflection;
 using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Tasks.TemplateLibrary;
+using GALDALOR.BRIX.Rules.Tasks.Runtime.HSLLibrary;
+using GALDALOR.BRIX.Rules.Tasks.Runtime;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Model;
+using GALDALOR.Nauticus.Hull.HullGirderCalc;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.Common.Checkpoint;
 using GALDALOR.BRIX.Rules;
 
 namespace Scripting

@@ -4,6 +4,7 @@ using System.Reflection;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.Nauticus.Hull.CsisModel;      
+using GALDALOR.BRIX.Rules.Entities;
 namespace Scripting
 {
     public partial class AllRuleBases

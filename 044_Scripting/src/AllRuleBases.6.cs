@@ -1,3 +1,5 @@
+using Allegro.TaskExecution.InputOutput;
+using Allegro.TaskExecution.Metadata;
 using System;
 
 using System.Runtime.InteropServices;
@@ -8,12 +10,21 @@ using GALDALOR.Common.MessageHandler;
 
 using GALDALOR.ShipRules.RuleServiceLibrary;
 
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Scripting.OBBEBEX.Geometry;
+using GALDALOR.Nauticus.Hull.Scripting.OBBEBEX.MechanicalProperties;
+using GALDALOR.Nauticus.Hull.Methods;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 
+using GALDALOR.Nauticus.Hull.Scripting.Macro;
+using GALDALOR.Nauticus.Hull.HullModel.Loads;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.GlobalULSComponent;
 using GALDALOR.Nauticus.Hull.GlobalULSComponent.CSRH;
+using GALDALOR.Nauticus.Hull.HullModel.UserDef;
 using GALDALOR.Nauticus.Hull.HullModel;
+using GALDALOR.Nauticus.Hull.Scripting;
 
 using OBBEBEX.ShipRules.PanelCalcComponent;
 

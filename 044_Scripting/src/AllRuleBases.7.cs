@@ -3,7 +3,12 @@ namespace Scripting {
     using System.Reflection;
     using GALDALOR.BRIX.Rules.Runtime;
     using RuleInterfaces.MELVENIX_RV5;
+    using GALDALOR.BRIX.Rules.Model.Ruler;
     using GALDALOR.Nauticus.Hull.Model;
+    using GALDALOR.Nauticus.Hull.Model.Bulk;
+    using GALDALOR.Nauticus.Hull.Model.Bulk.CSR;
+    using GALDALOR.Nauticus.Hull.Model.Stiffener;
+    using GALDALOR.Nauticus.Hull.HullModel.Details;
     using GALDALOR.Nauticus.Hull.GlobalULSComponent;
     using GALDALOR.Nauticus.Hull.GlobalULSComponent.CSRH;
     public partial class AllRuleBases {

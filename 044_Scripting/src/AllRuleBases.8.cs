@@ -3,20 +3,27 @@ using System.Collections;  // Array etc.
 using System.Reflection;
 using System.Linq;
 using System.Diagnostics;
+using GALDALOR.IAnT.RuleBases;
 using Database = GALDALOR.MOC.Database;
+using IAnT.Services.Data.RuleBook;
 using Trace = System.Diagnostics.Debug;
 using Debug = System.Diagnostics.Debug;
 using Console = System.Console;
 using Convert = System.Convert;
+using GALDALOR.IAnT.Services.BasisSpace;
+using GALDALOR.IAnT.BasisTaskImplementation;
 using Math = System.Math;
 using GALDALOR.Nauticus.Hull;
 using static System.FormattableString;
 namespace Scripting
 {
+    using GALDALOR.MOC.RuleBook;
     using GALDALOR.Nauticus.Hull.Model;
+    using GALDALOR.BRIX.Rules.Core;
     using Backup = GALDALOR.BRIX.Rules.Core.Backup;
     using RuleInterfaces.MELVENIX_RV5;
     using GALDALOR.BRIX.Rules;
+    using GALDALOR.BRIX.Rules.Agent;
     using GALDALOR.Common.MessageHandler;
     using GALDALOR.BRIX.Rules.Runtime;
     using ThisRule = GALDALOR.BRIX.Rules.RuleBasis.Connectors.NRulesRuleBookConnector.RuleDataAccess;

@@ -2,10 +2,13 @@ using System;
 using System.Linq;
 using System.Reflection;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.Description;
+using GALDALOR.BRIX.Rules.Exchange;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Basis.GeometricData.Common;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using RuleInterfaces;
 

@@ -1,15 +1,28 @@
 namespace Scripting
 {
+    using GALDALOR.Nauticus.Hull.CommandManagement;
     using GALDALOR.Nauticus.Hull.CrossSection;
+    using GALDALOR.Nauticus.Hull.Data;
+    using GALDALOR.Nauticus.Hull.FEModel;
     using GALDALOR.Nauticus.Hull.Model;
+    using GALDALOR.Nauticus.Hull.Mathematics;
+    using GALDALOR.Nauticus.Hull.Original.Reports;
+    using GALDALOR.Nauticus.Hull.ModelMethod;
+    using GALDALOR.Nauticus.Hull.Position;
+    using GALDALOR.Nauticus.Hull.ObjectModel;
+    using GALDALOR.Nauticus.Hull.Chart;
     using GALDALOR.Common.MessageHandler;
+    using GALDALOR.Nauticus.Hull.Reports;
     
     using GALDALOR.Nauticus.Hull.Model;
 
     using GALDALOR.BRIX.Rules.Tasks;
     using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.Tasks;
+    using GALDALOR.ShipRules.Common.ErrorHandling;
+    using GALDALOR.ShipRules.Common.CreateMetaData;
 
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+    using PanelCalcComponent;
 
 
     /// <summary>

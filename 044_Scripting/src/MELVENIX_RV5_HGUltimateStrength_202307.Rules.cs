@@ -7,10 +7,7 @@ using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.Model;
 using HullBase = GALDALOR.Nauticus.Hull.Basis;
-using HullData = GALDALOR.Nauticus.Hull.Data;
 using CSIS_Enums = GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using Logging = GALDALOR.BRIX.Rules.Tasks.RuleTaskLoggingExtensions;
-using MCACsisModel = GALDALOR.Nauticus.Hull.Model.CsisModel;
 
 
 
@@ -20,6 +17,7 @@ namespace Scripting
 	public partial class AllRuleBases
 	{
 		//----------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.8.cs
 		public bool LCF_Jan2017_OK(int LC, double flp, double flp_OST, double flp_OSA, double fT, out double CWV, out double CQW, out double CWH, out double CWT,
 			out double CXS, out double CXP, out double CXG, out double CYS, out double CYR, out double CYG, out double CZH, out double CZR, out double CZP)
 		{
@@ -464,8 +462,10 @@ namespace Scripting
 			_returnValue = _retVal;
 			return _returnValue;
 		}
+#endif
 
 		//----------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.7.cs
 		public bool ka_OSA_Jan2017_OK(int LC, double y, double fxl, double fyb, double fT, double ka1, double ka2, double ka3, out double ka)
 		{
 			bool _returnValue = default(bool);
@@ -689,8 +689,10 @@ namespace Scripting
 			_returnValue = _retVal;
 			return _returnValue;
 		}
+#endif
 
 		//----------------------
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.5.cs
 		public bool z_ST_OK_Jan2017(double zBulkheadDeck, DNVRV5CompartmentData compData, double pressureValveSettingS, out double z_ST)
 		{
 			bool _returnValue = default(bool);
@@ -779,8 +781,10 @@ namespace Scripting
 			_returnValue = _retVal;
 			return _returnValue;
 		}
+#endif
 
 		//----------------------
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.14.cs
 		public bool Get_tC1sideS11ATableJul2018(CSRCompartmentTypeEnum compType, bool isLowerPart, bool isIB3Notation, bool isUpperSurfaceOfDeck, out double tC1side)
 		{
 			bool _returnValue = default(bool);
@@ -897,6 +901,7 @@ namespace Scripting
 			_returnValue = _retVal;
 			return _returnValue;
 		}
+#endif
 
 	}	// All Rule Bases
 	#endregion

@@ -8,6 +8,8 @@ using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks; 
 using Allegro.TaskExecution;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Model.Components;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 #endregion

@@ -1,4 +1,5 @@
 using System;
+using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces;
 using GALDALOR.BRIX.Rules.Runtime;
 using System.Reflection;
 

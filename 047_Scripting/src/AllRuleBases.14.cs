@@ -4,9 +4,16 @@ using System.Reflection;
 using GALDALOR.Nauticus.Hull;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.Brix.Units;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Runtime.Extensions;
+using GALDALOR.BRIX.Rules.Variables;
+using GALDALOR.BRIX.Rules.Variables.VariableExtensions;
+using GALDALOR.BRIX.Rules.Variables.VariableExtensions.FuncGetTMExtension;
 using GALDALOR.BRIX.Rules.Tasks;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.Nauticus.Hull.Model.Base;
+using GALDALOR.Brix.ResourceManager;
 using System.Resources;
 
 namespace Scripting

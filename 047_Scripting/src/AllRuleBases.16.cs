@@ -16,7 +16,6 @@ using System.Linq;
 
 
 
-using Dimension = GALDALOR.Brix.Units.Dimension;
 using GALDALOR.Nauticus.Hull.Model;
 
 using static GALDALOR.ShipRules.RuleServiceLibrary.Services.RuleService.FileServices;

@@ -1,7 +1,11 @@
 namespace Scripting
 {
     using Allegro.TaskExecution;
+    using Allegro.Core;
+    using GALDALOR.Nauticus.Hull.CsisModel.Utils;
+    using GALDALOR.BRIX.Rules.Collections;
     using GALDALOR.BRIX.Rules.Runtime;
+    using GALDALOR.Brix.Units;
     using System;
     using System.Reflection;
     using ConvertToRVP = GALDALOR.Nauticus.Hull.Model.Services.Reporting.ConvertSpecialIndicesToReportValueParams;

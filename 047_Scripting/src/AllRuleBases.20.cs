@@ -2,9 +2,14 @@ using System;
 using System.Linq;
 using System.Reflection;
 using Allegro.TaskExecution;
+using Allegro.Core;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.ShipRules.RuleServices;
+using GALDALOR.MessageHandling;
 using RuleInterfaces.MELVENIX_RV5;
 using RuleInterfaces;
+using GALDALOR.Brix.Units;
+using GALDALOR.BRIX.Rules.PredicateLogic;
 using GALDALOR.BRIX.Rules.Runtime;
 
 namespace Scripting

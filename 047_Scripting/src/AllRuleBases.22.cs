@@ -3,6 +3,7 @@ namespace Scripting
     using System;
     using System.Linq;
     using GALDALOR.BRIX.Rules.Runtime;
+    using GALDALOR.Brix.Units;
     using static GALDALOR.BRIX.Rules.Runtime.RuntimeServices;
     using CS = GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum;
     using FP = RuleInterfaces.MELVENIX_RV5.fpEnum;

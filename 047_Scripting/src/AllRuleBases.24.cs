@@ -1,7 +1,13 @@
 using System;
 using System.Reflection;
+using ExceptionCategoryClasses;
+using ResultClasses;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Bindings;
+using RuleTaskTranslator.MELVENIX_RV5;
+using GALDALOR.Brix.Units;
+using GALDALOR.BRIX.Rules.Messages;
 
 namespace Scripting
 {

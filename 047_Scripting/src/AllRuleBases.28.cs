@@ -4,14 +4,19 @@ using System.Reflection;
 
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.BRIX.Rules.Tasks.Runtime;
 
+using GALDALOR.Brix.Units;
+using GALDALOR.ShipRules.Library;
 
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 
+using GALDALOR.Nauticus.Hull.Component.CrossSection;
 
+using GALDALOR.Nauticus.Hull.Component.HullGirder;
 
 using GALDALOR.Common.MessageHandler;
 

@@ -1,13 +1,19 @@
+using CTaskContext;
+using CTaskContext.TaskDefinition;
 using Allegro.TaskExecution;
+using Allegro.Core;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullModel;
+using GALDALOR.Nauticus.Hull.FatigueComponent;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.ShipRules.RuleServiceLibrary;
+using GALDALOR.ShipRules.RuleServiceLibrary.Attributes;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Tasks.Utilities;
 using System;
 using System.Reflection;
 

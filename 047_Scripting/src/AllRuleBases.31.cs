@@ -1,9 +1,13 @@
 #pragma warning disable 1591
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Common.MessageHandler;
+using GALDALOR.Common.MessageHandler.ExtensionMethods.MH;
 using GALDALOR.Nauticus.Hull.Basis;
+using GALDALOR.Nauticus.Hull.Components.Basis;
 using GALDALOR.Nauticus.Hull.CrossSection;
+using GALDALOR.Nauticus.Hull.CrossSection.SingleHullParts;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.FatigueComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
@@ -15,6 +19,12 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using GALDALOR.Nauticus.Hull.CsisModel;
+using GALDALOR.Brix.Units.BasicQuantities;
+using GALDALOR.Brix.Units;
+using GALDALOR.Nauticus.Hull.CrossSection.ExtensionMethods;
+using GALDALOR.Common.MessageHandler.ExtensionMethods;
+using GALDALOR.Nauticus.Hull.CsisModel.DesignCase;
+using GALDALOR.Nauticus.Hull.CsisModel.Properties;
 
 namespace Scripting
 {

@@ -1,7 +1,11 @@
 using System;
 using System.Reflection;
+using GALDALOR.BRIX.Units;
 using Allegro;
+using Rules.ScriptLibrary;
+using OBBEBEX.ShipRules.RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.Common.Util;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.BRIX.Rules.Runtime;

@@ -3,8 +3,11 @@ using System.Linq;
 using System.Reflection;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Aspects;
 using Allegro.TaskExecution;
+using Allegro.Core;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.BRIX.Rules.FormulaContext;
 
 #pragma warning disable RCS1181, RCS1090, RCS1186, RCS1118, RCS1139
 //RCS1181 - Convert comment to documentation comment. This code is auto generated.

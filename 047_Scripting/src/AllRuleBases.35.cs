@@ -1,7 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using GALDALOR.BRIX.ISR.RuleEngine.Utility;
+using GALDALOR.BRIX.PCAlgorithms;
+using GALDALOR.BRIX.RuleInterfaces.High;
+using GALDALOR.BRIX.Rules.Runtime.InvokeControl;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Runtime.Utility;
+using GALDALOR.BRIX.RuleInterfaces;
+using GALDALOR.BRIX.RuleTasks;
 using GALDALOR.Common;
 
 namespace Scripting

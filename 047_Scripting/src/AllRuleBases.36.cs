@@ -3,10 +3,18 @@ using System.Linq;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Common;
 using System.Reflection;
+using GALDALOR.BRIX.Units;
+using GALDALOR.Brix.Units;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Interfaces;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Services;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.ShipRules;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using RuleInterfaces.MELVENIX_RV5;
+using OBBEBEX.ShipRules.PanelCalcComponent.Interface.PanelEnums;
+using OBBEBEX.ShipRules.PanelCalcComponent.Interface.PanelClasses;
+using MELVENIX.ShipRules.Externals;
 
 
 namespace Scripting

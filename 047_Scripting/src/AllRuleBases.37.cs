@@ -1,8 +1,22 @@
 using System;
+using GALDALOR.BRIX.Rules.Debugging;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.Brix.Units;
 using GALDALOR.Common;
+using GALDALOR.Common.Coll;
+using GALDALOR.Nauticus.Hull.Calc;
 using GALDALOR.Nauticus.Hull.CrossSection;
+using GALDALOR.Nauticus.Hull.CrossSection.Accessories;
+using GALDALOR.Nauticus.Hull.Fatigue;
+using GALDALOR.Nauticus.Hull.HullGirderLoad;
+using GALDALOR.Nauticus.Hull.LocalLoad;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Model.Accessories;
+using GALDALOR.Nauticus.Hull.Model.Interfaces;
+using GALDALOR.Nauticus.Hull.Model.InterfacesExtension;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalculations;
+using GALDALOR.Nauticus.Hull.Tools;
+using GALDALOR.ShipRules.ShipPanel.LinearPanel;
 using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting;

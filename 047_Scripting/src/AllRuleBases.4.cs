@@ -4,13 +4,22 @@ using System.Linq.Expressions;
 using System.Reflection;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.Brix.Units;
+using Allegro.Core;
 using Allegro.TaskExecution;
 using GALDALOR.Common.MessageHandler;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using rulebases;
 using GALDALOR.Nauticus.Hull.CsisModel;
+using GALDALOR.Nauticus.Hull.FatigueComponent;
+using GALDALOR.Nauticus.Hull.Markers;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.ShipRules.RuleServiceLibrary.DRM;
+using GALDALOR.ShipRules.RuleServiceLibrary.Enums;
 
 namespace Scripting {
 public partial class AllRuleBases

@@ -4,7 +4,9 @@ using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CrossSection;
+using GALDALOR.Nauticus.Hull.FatigueComponent;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Brix.Units;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 
 namespace Scripting {

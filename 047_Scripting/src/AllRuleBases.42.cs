@@ -2,14 +2,30 @@ namespace Scripting
 {
     using System;
     using System.Xml.XPath;
+    using GALDALOR.Brix.Units;
     using System.Reflection;
     using System.Runtime.CompilerServices;
     using RuleInterfaces.MELVENIX_RV5;
+    using RuleServicesNS.Functions;
+    using RuleServicesNS.RuleServices;
 
     using GALDALOR.BRIX.Rules;
     using GALDALOR.Nauticus.Hull.Model;
+    using OBBEBEX.ShipRules.RuleAPI.ApplicableRuleTest;
+    using OBBEBEX.ShipRules.Panel.Analysis.FemPreference;
+    using OBBEBEX.ShipRules.Panel.Analysis.PanelModelFem;
+    using OBBEBEX.ShipRules.Panel.Analysis.SingleLoadCaseAnalysis;
+    using OBBEBEX.ShipRules.Panel.Analysis.MultiLoadCaseAnalysis;
+    using OBBEBEX.ShipRules.Panel.Data.PanelData;
+    using OBBEBEX.ShipRules.Panel.Data.PanelLoadCaseData;
+    using OBBEBEX.ShipRules.PanelCalc.ResultUniversity;
+    using GALDALOR.Hull.PrescriptiveCalc.ULautoData;
+    using GALDALOR.Hull.PrescriptiveCalc.BucklingCalc;
     using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
     using GALDALOR.Nauticus.Hull.CsisModel;    
+    using DataCarrier_General;
+    using PreProcessorData;
+    using UnitConvert;
 
     public partial class AllRuleBases
     {

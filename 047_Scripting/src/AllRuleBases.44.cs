@@ -7,7 +7,10 @@ using System.Runtime;
 
 using GALDALOR.BRIX;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.CLI;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Units;  
+using GALDALOR.Brix.Units;
 using GALDALOR.BRIX.Rules.Tasks;
 
 using static GALDALOR.BRIX.Rules.CLI.BX;

@@ -1,10 +1,13 @@
 using System;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Tasks.Base;
+using GALDALOR.Port;
 using GALDALOR.Nauticus.Hull.Model;
 using RuleInterfaces.MELVENIX_RV5;
 using static GALDALOR.Nauticus.Hull.Model.Enums;
 using static RuleInterfaces.MELVENIX_RV5.CommonEnums;
 using static RuleInterfaces.MELVENIX_RV5.StructuralElementsEnums;
+using GALDALOR.BRIX.NAUTICUS.Common;
 
 
 

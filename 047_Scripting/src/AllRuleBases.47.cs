@@ -1,9 +1,15 @@
 using System;
 using System.Linq;
+using Allegro.Core;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Brix.Units;
+using GALDALOR.BRIX.Rules.Core;
+using GALDALOR.BRIX.Rules.Services.Item;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Meta;
+using GALDALOR.BRIX.Rules.Meta.Validation;
 using GALDALOR.BRIX.Rules.Tasks;
 
 namespace Scripting

@@ -3,6 +3,7 @@ using GALDALOR.Nauticus.Hull.Model;
 using System.Reflection;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.BrixTypes;
 using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting

@@ -1,6 +1,15 @@
 using GALDALOR.BRIX.Rules.Runtime;
 using static Qel3.Qel_Integration;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Model.BasicGeometry;
+using GALDALOR.Model.Diagnostics;
+using GALDALOR.Nauticus.Hull.Model.Diagnostics;
+using GALDALOR.Nauticus.Hull.Data.Cs;
+using GALDALOR.Nauticus.Hull.Data.Hm;
+using GALDALOR.Nauticus.Hull.Data.Csis;
+using GALDALOR.Nauticus.Hull.Data.Shell;
+using GALDALOR.Nauticus.Hull.Data.Ls;
+using GALDALOR.Nauticus.Hull.Data;
 using System;
 
 using RuleInterfaces.MELVENIX_RV5;
@@ -9,10 +18,12 @@ using static RuleInterfaces.MELVENIX_RV5.CRegEnums;
 using PC = GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using SPFM = GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.SPFMInterface;
 using System.Windows.Forms;
+using GALDALOR.Brix.Units;
 using BX = GALDALOR.Nauticus.Hull.CrossSectionComponent.BasicX;
 using CS = GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using Scripting;
 using CH3CA = GALDALOR.Nauticus.Hull.CrossSectionComponent.HullGirderConstantsCalc;
+using Sc6k;
 
 using NauticusUnits = GALDALOR.Nauticus.Common.Units.UnitConstants;
 using RuleUnits = GALDALOR.BRIX.Rules.Runtime.RuleUnitConstants;

@@ -1,13 +1,17 @@
 using System;
 using System.Linq;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Utility;
 using System.Reflection;
 using System.Diagnostics.Contracts;
 using System.Runtime.CompilerServices;
+using Tasks_MELVENIX_RV5;
+using Tasks_MELVENIX_RV5.Utilities;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using M = GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1;
+using GALDALOR.Brix.Units;
 using GALDALOR.BRIX.Rules.Tasks;
 #pragma warning disable S2235
 

@@ -1,5 +1,6 @@
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.Brix.Units;
 using System;
 using System.Reflection;
 

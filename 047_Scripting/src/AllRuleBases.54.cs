@@ -5,30 +5,11 @@ using GALDALOR.BRIX.Rules.Runtime;
 
 
 using DefaultRuleInterface = GALDALOR.Nauticus.RuleInterfaces.OBBEBEX_XSC.DefaultRuleInterface;
-using DefaultRuleInterfaceODem = GALDALOR.Nauticus.RuleInterfaces.ODEM.DefaultRuleInterface;
-using DefaultRuleInterfaceSTR1 = GALDALOR.Nauticus.RuleInterfaces.STR1.DefaultRuleInterface;
-using DefaultRuleInterfaceULS1 = GALDALOR.Nauticus.RuleInterfaces.ULS1.DefaultRuleInterface;
-using DefaultRuleInterfaceNE1 = GALDALOR.Nauticus.RuleInterfaces.NE1.DefaultRuleInterface;
-using DefaultRuleInterfaceSSC = GALDALOR.Nauticus.RuleInterfaces.SSC.DefaultRuleInterface;
-using DefaultRuleInterfaceSG1 = GALDALOR.Nauticus.RuleInterfaces.SG1.DefaultRuleInterface;
-using DefaultRuleInterfaceTNU = GALDALOR.Nauticus.RuleInterfaces.TNU.DefaultRuleInterface;
-using DefaultRuleInterfaceDNVRV1 = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV1.DefaultRuleInterface;
-using DefaultRuleInterfaceDNVRV2 = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV2.DefaultRuleInterface;
-using DefaultRuleInterfaceDNVRV4 = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV4.DefaultRuleInterface;
-using DefaultRuleInterfaceGALRETO = RuleInterfaces.MELVENIX_RV5.DefaultRuleInterface;
 
-using DefaultRuleInterfaceRV1 = RuleInterfaces.MELVENIX_RV1.DefaultRuleInterface;
-using DefaultRuleInterfaceRV2 = RuleInterfaces.MELVENIX_RV2.DefaultRuleInterface;
-using DefaultRuleInterfaceRV5 = RuleInterfaces.MELVENIX_RV5.DefaultRuleInterface;
 
-using DefaultRuleInterfaceY302 = OBBEBEX.ShipRules.RuleInterfaces.Y302.DefaultRuleInterface;
 
-using MELVENIX_RV1_OldRuleClasses = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV1;
-using MELVENIX_RV2_OldRuleClasses = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV2;
-using MELVENIX_RV4_OldRuleClasses = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV4;
 using MELVENIX_RV5_OldRuleClasses = RuleInterfaces.MELVENIX_RV5;
 
-using ShipHM = GALDALOR.Nauticus.Hull.Model.Ship;
 
 namespace Scripting
 {

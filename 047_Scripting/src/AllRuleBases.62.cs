@@ -1,6 +1,8 @@
 using System;
 using System.Reflection;
+using GALDALOR.Brix.Units;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.BRIX.Rules.Tasks.Services;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using RuleInterfaces.MELVENIX_RV5;

@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Timers;
 
+using GALDALOR.Shared;
+using GALDALOR.BRIX.Rules.Library.ComponentCalculation;
 using CassUtilities = GALDALOR.BRIX.Rules.Library.ComponentCalculation.CassUtilities;
 
 namespace Scripting

@@ -6,7 +6,9 @@ using System.Data;
 
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Services;
 
+using GALDALOR.Brix.Units;
 
 using System.Reflection;
 

@@ -2,10 +2,12 @@ using System;
 using Region = System.Collections.Generic.Dictionary<string, object>;
 
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.Catalog;
 using GALDALOR.BRIX.Rules.Runtime;
 
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.Nauticus.Hull.HullModel;
+using Allegro.Core.Diagnostics.Logging;
 
 using MELVENIX_RV5 = RuleInterfaces.MELVENIX_RV5;
 

@@ -6,11 +6,17 @@ using System.Reflection;
 using static System.Console;
 using static System.Math;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.Validation;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.Brix.Rules.Tasks;
+using GALDALOR.Nauticus.Hull.Model.HullField;
 using Allegro.TaskExecution;
 using U = GALDALOR.Brix.Units.Units;
+using GALDALOR.Nauticus.Hull.Scantling.Frames;
+using GALDALOR.Nauticus.Hull.Model.Panel;
+using GALDALOR.Nauticus.Hull.CrossSectionComponents;
 using CSR = GALDALOR.Nauticus.Hull.Model.Services.Services;
 
 namespace Scripting

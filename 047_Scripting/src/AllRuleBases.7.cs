@@ -1,13 +1,22 @@
 using System;
 using System.Reflection;
+using GALDALOR.BRIX.Rules.Runtime.Definition;
+using GALDALOR.BRIX.Rules.Attributes;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Runtime.Code;
+using GALDALOR.BRIX.Rules.Services.DataIndexer;
+using GALDALOR.BRIX.Rules.Services.Calculation;
+using GALDALOR.BRIX.Rules.Runtime.SubmodelContext;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel;
+using GALDALOR.Nauticus.Hull.CsisConnector.Exceptions;
 using Exceptions = GALDALOR.Nauticus.Hull.CsisConnector.Exceptions;
 using CSMUtils = GALDALOR.Nauticus.Hull.CsisConnector.CSMUtilities;
+using GALDALOR.BRIX.Rules.Utils.Message;
 using GALDALOR.Nauticus.Hull.HullModel;
+using GALDALOR.Brix.Units;
 
 namespace Scripting
 {

@@ -1,6 +1,9 @@
 using System;
+using GALDALOR.Brix.Units;
 using GALDALOR.Nauticus.Hull.Model;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.BRIX.Units;
+using GALDALOR.BRIX.Units.Conversion;
 using Printout = GALDALOR.BRIX.Rules.Runtime.RulePrintout;
 
 namespace Scripting {

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using GALDALOR.Brix.Units;
 using RR = RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting

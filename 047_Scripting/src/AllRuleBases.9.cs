@@ -1,14 +1,19 @@
 using System;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.RuleImplementations;
+using GALDALOR.BRIX.Rules.Tasks.Json;
 
 using GALDALOR.BRIX.Rules.Runtime;
 using static GALDALOR.BRIX.Rules.Runtime.DebugHelper;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalc;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalc.GALRETO;
 using MessageType = GALDALOR.Nauticus.Hull.CalneFen.cpp.MES_MessageTypes;
 
 using MStiffener = GALDALOR.Nauticus.Hull.CrossSection.MStiffener;
 using MEndConnection = GALDALOR.Nauticus.Hull.CrossSection.MEndConnection;
+using GALDALOR.Nauticus.Hull.FatigueComponent;
 
 namespace Scripting {
 public partial class AllRuleBases {

@@ -7,7 +7,10 @@ namespace Scripting
     using GALDALOR.Nauticus.Hull.CrossSection;
     using GALDALOR.Nauticus.Hull.CsisModel;
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+    using GALDALOR.Nauticus.Hull.FatigueComponent;
     using GALDALOR.Nauticus.Hull.Model;
+    using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results;
+    using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Tasks;
     using GALDALOR.ShipRules.Common;
 
     public class CDNV_RV5_Fatigue_FatigueCalculation : GALDALOR.ShipRules.Common.TaskDiagramBase

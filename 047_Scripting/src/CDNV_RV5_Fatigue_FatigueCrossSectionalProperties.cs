@@ -3,6 +3,7 @@ using System;
 using System.Linq;
 using Allegro.TaskExecution;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.Brix.Units;
 namespace Scripting
 {
     using BasicTaskExecutionContext = Allegro.TaskExecution.BasicTaskExecutionContext;
@@ -12,10 +13,15 @@ namespace Scripting
     using ContainerTask = GALDALOR.BRIX.Rules.Tasks.ContainerTask;
     using ParallelTasks = GALDALOR.BRIX.Rules.Tasks.ParallelTasks;
     using SequentialTasks = GALDALOR.BRIX.Rules.Tasks.SequentialTasks;
+    using GALDALOR.Nauticus.MaterialModel;
     using GALDALOR.Nauticus.Hull.Model;
     using GALDALOR.Nauticus.Hull.CrossSection;
+    using GALDALOR.ShipRules.RuleInterface;
+    using GALDALOR.Nauticus.Hull.FatigueComponent;
+    using GALDALOR.Nauticus.Hull.FatigueComponent.Tasks;
     using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
     using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.Tasks;
+    using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow.SFFacade;
     /// <summary>
     /// Builds the fatigue cross-section properties for one hot spot at one longitudinal position.
     /// It sets ship-level torsion and bending data in the global fatigue data, then a

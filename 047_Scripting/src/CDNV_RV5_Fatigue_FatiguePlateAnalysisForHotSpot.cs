@@ -12,6 +12,7 @@ using GALDALOR;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.TaskLibrary;
 using RuleInterfaces.MELVENIX_RV5;
 using Scripting;
 

@@ -1,14 +1,21 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using GALDALOR.ShipRules.RuleInterfaces;
+using GALDALOR.Brix.Rule;
 using Allegro.TaskExecution;
+using Allegro.TaskExecution.Base.Expressions;
 
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
+using GALDALOR.Nauticus.Hull.Spatial;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
 using RuleInterfaces.MELVENIX_RV5;
+using OBBEBEX.ShipRules.PanelCalcComponent.Results;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results;
+using GALDALOR.Brix.Units;
 using GALDALOR.ShipRules.Common;
 
 namespace Scripting 

@@ -1,13 +1,43 @@
 namespace Scripting
 {
     using System.Runtime.CompilerServices;
+    using Allegro.Core;
+    using Allegro.Editors.Task;
+    using Allegro.MathTools;
     using Allegro.TaskExecution;
+    using MELVENIX_UnitsAndDimensions;
+    using MELVENIX_UnitsAndDimensions.SIUnits.Types;
+    using MELVENIX.Data;
     using RuleInterfaces.MELVENIX_RV5;
+    using MELVENIX.ShipRules.TaskActivities;
+    using MELVENIX.ShipRules.Utilities;
     using GALDALOR.BRIX.Rules;
+    using GALDALOR.BRIX.Rules.Elements;
     using GALDALOR.BRIX.Rules.Tasks;
+    using GALDALOR.Common.FileSystemInterfaces;
     using GALDALOR.Nauticus.Hull.CrossSection;
     using GALDALOR.Nauticus.Hull.Model;
+    using GALDALOR.Nauticus.Hull.Model.AssemblyModel;
+    using GALDALOR.Nauticus.Hull.Model.BrixLoadModel;
+    using GALDALOR.Nauticus.Hull.Model.BuildingBlocksModel;
+    using GALDALOR.Nauticus.Hull.Model.ComponentModel;
+    using GALDALOR.Nauticus.Hull.Model.ComponentModel.PrescriptiveStressCalculation.Combination;
+    using GALDALOR.Nauticus.Hull.Model.EngineeringModel;
+    using GALDALOR.Nauticus.Hull.Model.StaticsModel;
+    using GALDALOR.Nauticus.Hull.Model.Structure;
+    using GALDALOR.Nauticus.Hull.Model.Structure.Components;
+    using GALDALOR.Nauticus.Hull.Model.Structure.Components.Geometry;
+    using GALDALOR.Nauticus.Hull.Model.Structure.Components.Properties;
+    using GALDALOR.Nauticus.Hull.Model.Structure.Components.Properties.Material;
+    using GALDALOR.Nauticus.Hull.Model.Structure.Components.Properties.Plate;
+    using GALDALOR.Nauticus.Hull.Model.Structure.Components.Properties.Stiffener;
+    using GALDALOR.Nauticus.Hull.Model.Structure.Components.Properties.Tank;
+    using GALDALOR.Nauticus.Hull.Model.Structure.Enums;
+    using GALDALOR.Nauticus.Hull.Model.UserSpecificModules;
     using GALDALOR.ShipRules.Common;
+    using GALDALOR.ShipRules.Iacs.Rules;
+    using GALDALOR.ShipRules.Rule;
+    using GALDALOR.ShipRules.RuleTypeInterfaces;
     
     
     /// <summary>

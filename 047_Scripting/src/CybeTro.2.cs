@@ -1,4 +1,6 @@
 using GALDALOR.ShipRules.Common;
+using GALDALOR.Brix.Rules;
+using GALDALOR.Brix.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel;
@@ -6,6 +8,7 @@ using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
+using GALDALOR.Nauticus.Hull.FatigueComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
 using Allegro;
 using Allegro.TaskExecution;

@@ -2,9 +2,18 @@ using System;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.HullModel;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Services;
+using GALDALOR.Nauticus.Hull.HullModel.Constants;
 using GALDALOR.Common;
+using GALDALOR.Nauticus.Hull.FatigueComponent;
 using GALDALOR.ShipRules.RuleServiceLibrary;
+using GALDALOR.Nauticus.Hull.FatigueComponent.Interfaces;
+using GALDALOR.Nauticus.Hull.HullModel.Integrity;
+using GALDALOR.BRIX.Units;
+using GALDALOR.Brix.Units;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
+using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Interfaces;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 
 namespace Scripting
 {

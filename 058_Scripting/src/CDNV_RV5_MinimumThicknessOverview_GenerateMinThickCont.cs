@@ -1,8 +1,12 @@
 using System;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Classes;
 using GALDALOR.Common;
 using GALDALOR.BRIX.Rules.Tasks;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.Nauticus.Hull.PrescriptiveModel;
+using GALDALOR.Nauticus.Hull.CrossSectionModel;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 
 
 

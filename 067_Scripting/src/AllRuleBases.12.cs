@@ -3,12 +3,22 @@ namespace Scripting {
     using System.Runtime.CompilerServices;
     using System.Reflection;
     using GALDALOR.BRIX.Rules.Runtime;
+    using GALDALOR.BRIX.Rules.Interop.Runtime;
     using GALDALOR.Common.MessageHandler;
     using GALDALOR.Nauticus.Hull.Basis;
     using GALDALOR.Nauticus.Hull.HullModel;
+    using GALDALOR.Nauticus.Hull.CrossSectionComponent.ScantlingInterface;
+    using GALDALOR.Nauticus.Hull.CrossSectionComponent.Commands;
+    using GALDALOR.Nauticus.Hull.CrossSectionComponent;
+    using GALDALOR.ShipRules.Common.Commands;
     using GALDALOR.Nauticus.Hull.CsisModel;
+    using GALDALOR.Nauticus.Hull.Basis.Core;
     using OBBEBEX.ShipRules.PanelCalcComponent;
     using RuleInterfaces.MELVENIX_RV5;
+    using GALDALOR.ShipRules.RuleService.Error;
+    using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.IRuleService;
+    using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.RuleService;
+    using ScriptingWriteDataClasses;
     using Err = ScriptingWriteDataClasses.ErrorsAndWarnings;
 
 

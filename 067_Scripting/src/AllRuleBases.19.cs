@@ -2,6 +2,7 @@ using System;
 using System.Reflection;
 using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules.Runtime;
+using Allegro.Core;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Model;
 

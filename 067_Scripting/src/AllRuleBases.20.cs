@@ -4,10 +4,21 @@ using System.Collections.Concurrent;
 using System.Reflection;
 using System.Linq;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.Locations;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.BRIX.Rules.Runtime.Eventing;
+using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullModel;
+using GALDALOR.Nauticus.Hull.HullModel.ExternalPressures;
+using GALDALOR.Nauticus.Hull.HullModel.IceTypes;
+using GALDALOR.Nauticus.Hull.HullModel.InternalPressures;
+using GALDALOR.Nauticus.Hull.HullModel.Loads;
+using GALDALOR.Nauticus.Hull.HullModel.Materials;
+using GALDALOR.Nauticus.Hull.HullModel.Sections;
+using GALDALOR.Nauticus.Hull.HullModel.Services;
+using GALDALOR.Nauticus.Hull.HullModel.Stiffening;
 namespace Scripting {
 using RuleInterfaces.MELVENIX_RV5;
 

@@ -4,6 +4,7 @@ using System.Xml.Serialization;
 using System.Linq;
 using System.Linq.Expressions;
 
+using Allegro.Core;
 
 using CsisModel_API = GALDALOR.Nauticus.Hull.Model;
 using RULES_API     = GALDALOR.BRIX.Rules.Runtime;

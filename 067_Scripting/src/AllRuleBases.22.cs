@@ -1,14 +1,23 @@
 using System;
 using System.Linq;
 // Task base support
+using Allegro.TaskExecution.TaskModels;
 using GALDALOR.BRIX.Rules.Tasks;
 using System.Reflection;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.BusinessRules;
+using GALDALOR.BRIX.Rules.DataModel;
+using GALDALOR.BRIX.Rules.DataTypes;
+using GALDALOR.BRIX.Rules.Formatting;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Utility;
 
 using GALDALOR.Nauticus.Hull.Model;
 using HullModel = GALDALOR.Nauticus.Hull.Model;
 using HullModelCommon = GALDALOR.Nauticus.Hull.Model.Common.MeasuredValueNavigationClasses;
+using GALDALOR.BRIX.Rules.RuleLibrary.Numeric;
+using GALDALOR.BRIX.Rules.RuleLibrary.Text;
+using GALDALOR.BRIX.Rules.Tasks.CompareRulesResults;
 namespace Scripting
 {
     /// <summary>

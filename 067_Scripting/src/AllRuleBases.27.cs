@@ -7,10 +7,6 @@ using GALDALOR.Nauticus.Hull.Model;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using System.Reflection;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using RulesConditionExecutionStatus = GALDALOR.BRIX.Rules.Services.Discovery.Domain.RulesConditionExecutionStatus;
-using RulesRuleExecutionStatus = GALDALOR.BRIX.Rules.Services.Discovery.Domain.RulesRuleExecutionStatus;
-using RulesCaseExecutionStatus = GALDALOR.BRIX.Rules.Services.Discovery.Domain.RulesCaseExecutionStatus;
-using ResultSeverity = RuleInterfaces.MELVENIX_RV5.ResultSeverity;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using RuleInterfaces.MELVENIX_RV5;
 namespace Scripting

@@ -3,9 +3,12 @@ using GALDALOR.BRIX.Rules.Tasks;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.Common.MessageHandler;
 using System.Reflection;
+using GALDALOR.Nauticus.Hull.Panels.Calculators;
+using GALDALOR.Nauticus.Hull.Panels;
 
 namespace Scripting
 {

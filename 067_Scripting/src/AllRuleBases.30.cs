@@ -1,10 +1,20 @@
 using System;
 using System.Reflection;
+using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Model.MainDimensions;
+using GALDALOR.Nauticus.Hull.Model.Structure;
+using GALDALOR.Nauticus.Hull.Model.Structure.Plating;
+using GALDALOR.ShipRules.RuleInterfaces;
+using GALDALOR.ShipRules.StructureType.RuleEnums;
+using GALDALOR.ShipRules.StructureType.RuleInterfaces;
+using GALDALOR.ShipRules.RuleInterfaces.RRDatabaseProperties;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.BRIX.Rules.Runtime.Enums;
+using GALDALOR.BRIX.Rules.Tasks.DimensionCalcTask;
 
 namespace Scripting
 {

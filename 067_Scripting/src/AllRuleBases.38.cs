@@ -1,11 +1,26 @@
 using System;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.Common;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.Nauticus.Hull.Basis.Core.Attributes;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.ShipRules.RuleServiceLibrary;
+using Allegro.Core;
+using Allegro.Core.Utilities;
+using Allegro.Core.ExtendedTypes;
+using GALDALOR.BRIX.Rules.Tasks.Core.Utilities;
+using GALDALOR.Nauticus.Hull.Basis.Core;
+using GALDALOR.Nauticus.Hull.Basis.Core.Utilities;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.HullModel.Enums;
+using GALDALOR.ShipRules.PrescriptiveCalcComponent;
+using OBBEBEX.ShipRules.PanelCalcComponent.Structures.Panel_FBPanels;
+using OBBEBEX.ShipRules.PanelCalcComponent.Common.AttributeClasses;
+using GALDALOR.ShipRules.CrossSectionComponent;
+using GALDALOR.Nauticus.Hull.Model.DrawingPlane.Types;
+using CTasks_MELVENIX_RV5_BucklingForPlateArray_202307;
 
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using RuleInterfaces.MELVENIX_RV5;

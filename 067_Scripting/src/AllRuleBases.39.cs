@@ -5,11 +5,56 @@ namespace Scripting
     using System.Reflection;
     using GALDALOR.Common.MessageHandler;
     using GALDALOR.Nauticus.Hull.HullModel;
+    using GALDALOR.Nauticus.Hull.Model.Basis;
     using GALDALOR.Nauticus.Hull.Model;
+    using GALDALOR.Nauticus.Hull.Model.Basis.DoubleNon;
+    using GALDALOR.Nauticus.Hull.Model.Basis.IntegerNon;
+    using GALDALOR.Nauticus.Hull.Model.Enums;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+    using GALDALOR.ShipRules.PanelCalcComponent;
+    using GALDALOR.ShipRules.RuleInterfaces.Common;
+    using GALDALOR.ShipRules.RuleInterfaces.Common.Data.DoubleValues;
+    using GALDALOR.ShipRules.RuleInterfaces.Common.Data.LargeBinaryResults;
+    using GALDALOR.ShipRules.RuleInterfaces.Common.Data.VariantValues;
+    using GALDALOR.ShipRules.RuleInterfaces.Common.Data.Project;
+    using GALDALOR.ShipRules.RuleInterfaces.Common.Data.Project.AxesSystems;
+    using GALDALOR.ShipRules.RuleInterfaces.Common.Data.Project.UnitSystems;
+    using GALDALOR.ShipRules.RuleInterfaces.Common.Data.StringValues;
+    using GALDALOR.ShipRules.RuleInterfaces.Common.X509Result;
+    using GALDALOR.ShipRules.RuleInterfaces.Common.X509Result.BinaryX509Results;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV13;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV13.RuleSurrogates;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV13.RuleSurrogates.BasisDelegates;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV13.RuleSurrogates.OBBEBEX_RU_SHIP_Pt3Ch3;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV13.RuleSurrogates.OBBEBEX_RU_SHIP_Pt3Ch3.ModuleSurrogates;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5.RuleSurrogates;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5.RuleSurrogates.BasisDelegates;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5.RuleSurrogates.MELVENIX_RV13;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5.RuleSurrogates.MELVENIX_RV2C7;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5.RuleSurrogates.MELVENIX_RV33;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5.RuleSurrogates.MELVENIX_RV5;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5.RuleSurrogates.HrCommon_Surrogates;
     using GALDALOR.ShipRules.RuleServiceLibrary;
+    using GALDALOR.Nauticus.Hull.CrossSectionComponent;
+    using OBBEBEX_RU_SHIP_Part3_Ch3_SectionX.Buckling;
+    using GALDALOR.Nauticus.Hull.Model.Basis.Core;
+    using MELVENIX_SHIP_Rules_PrescriptiveComponents.Comp_Plate_Taper_v2;
+    using OBBEBEX_RU_SHIP_Part3_Ch3_SecB.TransverseFramesOfAnyContourIntegrallyAttachedToCylindricalAndConicalShellPlating;
+    using OBBEBEX_RU_SHIP_Part3_Ch3_SecB2.PrimaryStiffenersOfTflatbarAndGirderGirdersI;
+    using OBBEBEX_RU_SHIP_Part3_Ch3_SecH3.LocalBucklingForBendAndFlangesAndShellPlatingTanksAndHulls;
+    using OBBEBEX_RU_SHIP_Part3_Ch3_SecB1.TransverseFramesOfTFlatBarGirders;
+    using GALDALOR.AMT.Asplus.Common.Arrays;
+    using GALDALOR.AMT.Asplus.Core.Api;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5.RuleSurrogates.MELVENIX_RV33.Interfaces;
+    using OBBEBEX_RU_SHIP_Part3_Ch3_SecD.HormRingCalcSurrogates;
 
+    using GALDALOR.Allegro.RuleChecker;
+    using GALDALOR.Nauticus.Hull.Operation;
 
+    using OBBEBEX_RU_SHIP_Part3_Ch3_DesignLoads;
+    using OBBEBEX_RU_SHIP_Part3_Ch3_SecB1;
+    using OBBEBEX_RU_SHIP_Part3_Ch3_SecB2;
 
     using RuleInterfaces.MELVENIX_RV5;
 
@@ -17,11 +62,64 @@ namespace Scripting
     #region 
     
 
+    using MELVENIX_RV5_Container_BucklingForPlateArray_202306;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV13.RuleSurrogates.BasisDelegates.InterfacesOverBasisCore;
+    using OBBEBEX_RU_SHIP_Part6_Ch2_MachSystemsPipingEtc.PipingSystemsContinued;
+    using OBBEBEX_RU_SHIP_Part3_Ch3_SecH4.AxialCompression;
+    using GALDALOR.Allegro.RuleChecker.CScriptSetExecution;
+    using GALDALOR.AMT.Asplus.AsplsReports.Api;
+    using GALDALOR.AMT.Asplus.AsplsSubmodel.Interfaces;
+    using GALDALOR.AMT.Asplus.Core.Interfaces;
+    using GALDALOR.AMT.Asplus.Core.ProjectInterfaces;
+    using GALDALOR.AMT.Asplus.Executions.Api.ModelInterfaces;
+    using GALDALOR.AMT.Asplus.Loads;
+    using GALDALOR.AMT.Asplus.RuleCheck.Models;
+    using GALDALOR.AMT.Asplus.RuleCheck.Models.RuleProvision;
+    using GALDALOR.AMT.Asplus.Rules.ApiInternal;
+    using GALDALOR.AMT.Asplus.Rules.CalculationModels;
+    using GALDALOR.AMT.Asplus.Rules.RuleProvisionInterface;
+    using GALDALOR.AMT.Asplus.Rules.RuleProvisionInterface.Rules.Property;
+    using GALDALOR.AMT.Filter;
+    using GALDALOR.BRIX.Rules.Ctasks.Legacy.IO;
+    using GALDALOR.ShipRules.BrixRules.Custom.MELVENIX_RV5;
+    using GALDALOR.ShipRules.RuleInterfaces.Common.Data.DoubleValues;
+    using GALDALOR.ShipRules.RuleInterfaces.Common.Data.LargeBinaryResults;
+    using GALDALOR.ShipRules.RuleInterfaces.Common.Data.Project;
+    using GALDALOR.ShipRules.RuleInterfaces.Common.Data.StringValues;
+    using GALDALOR.ShipRules.RuleInterfaces.Common.Data.VariantValues;
+    using GALDALOR.ShipRules.RuleInterfaces.Common.X509Result;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV13;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV13.RuleSurrogates;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5.RuleSurrogates;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5.RuleSurrogates.MELVENIX_RV2C7;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5.RuleSurrogates.MELVENIX_RV33;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5.RuleSurrogates.MELVENIX_RV4;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5.RuleSurrogates.MELVENIX_RV5;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV6;
+    using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV70;
+    using GALDALOR.ShipRules.RuleInterfaces.LR_6B13I_2;
+    using GALDALOR.ShipRules.RuleInterfaces.RuleNotations.Interfaces;
+    using GALDALOR.ShipRules.RuleInterfaces.TankerVerifications.AmidshipsLiquidVolumes.DoubleBottom.PairingDoubleBottomWing;
 
     using System.Reflection;
     using GALDALOR.BRIX.Rules;
+    using GALDALOR.BRIX.Rules.AppTypes;
+    using GALDALOR.BRIX.Rules.Export;
     using GALDALOR.BRIX.Rules.Runtime;
+    using MELVENIX_SHIP_Rules_PrescriptiveComponents.LongitudinallyFramedVessel_IsCoreDoublesidedCombo_CargoHold;
 
+    using OBBEBEX_RU_SHIP_Part3_Ch7;
+    using GALDALOR.Nauticus.Hull.CrossSectionComponent.CsisModelPlanes;
+    using MELVENIX_SHIP_Rules_PrescriptiveComponents.LongitudinallyFramedVessel_IsCoreDoublesidedCombo_CargoHold_v3;
+    using OBBEBEX_RU_SHIP_Part3_Ch7_SecA1_SecA2;
+    using OBBEBEX_RU_SHIP_Part3_Ch7_SecF_SecBoundaryParts;
+    using OBBEBEX_RU_SHIP_Part3_Ch7_SecAXXI;
+    using OBBEBEX_RU_SHIP_Part3_Ch7_SecKXXX;
+    using OBBEBEX_RU_SHIP_Part3_Ch3;
+    using GALDALOR.ShipRules.BrixRules.Custom.OBBEBEX_RU_SHIP;
+    using OBBEBEX_RU_SHIP_Part3_Ch3_SecB2;
+    using OBBEBEX_RU_SHIP_Part3_Ch3_SecB1;
     #endregion
 
     public partial class AllRuleBases

@@ -1,10 +1,13 @@
 using System;
 using System.Reflection;
 
+using Allegro.Core;
+using Allegro.DataModel;
 using Allegro.TaskExecution;
 
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.Basis; // For CSRCompartmentTypeEnum.
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Model; // For DNVRV5CompartmentData etc.
 using GALDALOR.Nauticus.Hull.CsisModel.Enums; // For MEnumLevel1 etc.

@@ -1,16 +1,33 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 
+using GALDALOR.BRIX.Rules.Extensions;
+using GALDALOR.BRIX.Rules.Interfaces;
 using GALDALOR.BRIX.Rules.Runtime;
 
+using GALDALOR.Common.MessageHandler.Interfaces;
 
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.CsisModel.PrescriptiveCalc;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Model.ApplicabilityQuerySystem.SyntaxTree;
+using GALDALOR.Nauticus.Hull.Model.CreationRuleBases;
+using GALDALOR.Nauticus.Hull.Model.MelvenixPanelCalc;
+using GALDALOR.Nauticus.Hull.Model.Reports;
+using GALDALOR.Nauticus.Hull.Model.RuleInterfaces;
+using GALDALOR.Nauticus.Hull.Model.SuperStructureCalc;
+using GALDALOR.Nauticus.Hull.Utilities;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent.AreaModel2D;
 
+using RuleInterfaces.MELVENIX_RV3;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.ShipRules.Common.Commands;
+using OBBEBEX.ShipRules.PanelCalcComponent.Interfaces.MelvenixPanelCalc.Types.Models.CalculationPointsModel;
+using GALDALOR.ShipRules.RuleServiceLibrary.Tasks;
 
 namespace Scripting 
 {

@@ -3,6 +3,7 @@ using System.Linq;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.ShipRules.Common.Commands;
 namespace Scripting {
     public partial class AllRuleBases {
         /// <summary>

@@ -1,10 +1,25 @@
 using System;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.CodeDom;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.Common.Util;
+using GALDALOR.Nauticus.Hull.CsisModel.Commands.Parameter;
+using GALDALOR.Nauticus.Hull.CsisModel.CrossSection.Component;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.CsisModel.Structure;
+using GALDALOR.Nauticus.Hull.CsisModel.Structure.Element;
+using GALDALOR.Nauticus.Hull.CsisModel.Structure.Support;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.DotNetCore;
+using GALDALOR.ShipRules.Common.Interrogators;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.ShipRules.Runtime;
+using GALDALOR.ShipRules.Runtime.FiniteElementService.Interrogator;
+using GALDALOR.ShipRules.Runtime.HullModel.Design;
+using GALDALOR.ShipRules.Runtime.HullModel.Query;
+using GALDALOR.ShipRules.Runtime.Queries;
+using GALDALOR.ShipRules.Runtime.Queries.System.Collections;
 
 namespace Scripting
 {

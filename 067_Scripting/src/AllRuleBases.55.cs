@@ -1,4 +1,5 @@
 using System;
+using GALDALOR.BRIX.Rules.Base.ScriptingSupport;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullModel;

@@ -11,8 +11,6 @@ using Enums = GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.Model;
 using OBBEBEX;
 using RuleInterfaces.MELVENIX_RV5;
-using ShipModel = GALDALOR.Nauticus.Hull.Model.Ship;
-using CrossSection = GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using static OBBEBEX.ShipRules.PanelCalcComponent.AnalysisToolInternal.BuckPlateScv;
 namespace Scripting
 {

@@ -15,7 +15,6 @@ using System;
 using GALDALOR.BRIX.Rules.Runtime;
 using System.Diagnostics;
 using System.Linq;
-using Contracts = GALDALOR.BRIX.Rules.Contracts;
 using GALDALOR.BRIX.Rules.Tasks;
 using Scripting;
 using System.Runtime.CompilerServices;

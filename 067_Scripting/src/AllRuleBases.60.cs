@@ -1,7 +1,9 @@
 using System;
+using Allegro.Core;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.LoadingCondition;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.BRIX.Rules.Tasks;

@@ -6,13 +6,20 @@ using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
+using GALDALOR.Nauticus.Hull.Utility.ShipComponent;
+using GALDALOR.Nauticus.Hull.Utility.RCommand;
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.Model;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.Nauticus.Hull.ScantlingCalculation;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using OBBEBEX.ShipRules.PanelCalcComponent;
+using Scripting.My.Extensions;
+using GALDALOR.Common.Util;
 
 
 

@@ -8,6 +8,8 @@ using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using Core = GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.HullModel;
+using GALDALOR.Nauticus.Hull.HullModel.Geometry;
+using GALDALOR.Nauticus.Hull.HullModel.Hierarchy;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using OBBEBEX.ShipRules.PanelCalcComponent;

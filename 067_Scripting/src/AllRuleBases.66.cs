@@ -1,21 +1,32 @@
 using GALDALOR.Nauticus.Hull.Model;
+using OBBEBEX.Rules.RuntimeTypes;
+using OBBEBEX.Rules.Runtime;
+using OBBEBEX.Rules.Packaging;
+using OBBEBEX.Rules.Metadata.Runtime;
+using OBBEBEX.Rules.Definitions;
 
 using System.Collections.Immutable;
 
 using System;
 using System.Reflection;
 using System.Linq;
+using DelegateDecompiler;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.Model.Data;
 //Do not add "using" statements here
 //Use the custom section below
 //<CustomUsingStatements>
 using System;
 using System.Linq;
 using System.Linq.Expressions;
+using MathNet.Numerics.LinearAlgebra;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.Nauticus.Hull.Model;
+using MELVENIX.ShipRules.Services.DataAccess;
 
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.Contract;
+using GALDALOR.BRIX.Rules.Contract.Tasks;
 using GALDALOR.BRIX.Rules.Runtime;
 //</CustomUsingStatements>
 namespace Scripting {

@@ -1,28 +1,88 @@
 #pragma warning disable CS0105
 #region "Using statements"
 
+using Allegro.Common;
+using Allegro.Common.Collections;
 
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.General;
+using GALDALOR.BRIX.Rules.Exceptions;
 using GALDALOR.BRIX.Rules.Runtime;
+using Allegro.Logging;
+using Allegro.Logging.Utility;
 using GALDALOR.BRIX.Rules.Tasks;
+using Allegro.Core;
 using Allegro.TaskExecution;
+using Allegro.Unification;
+using Allegro.Vault;
 
+using GALDALOR.Nauticus.Hull.BasisCore.Common;
+using GALDALOR.Nauticus.Hull.BasisCore.Common.Core;
+using GALDALOR.Nauticus.Hull.ContextCore;
 using GALDALOR.Nauticus.Hull.CsisModel;
+using GALDALOR.Nauticus.Hull.CsisModel.Basis;
+using GALDALOR.Nauticus.Hull.CsisModel.Basis.Serializer;
+using GALDALOR.Nauticus.Hull.CsisModel.Basis.XMLSerializer;
+using GALDALOR.Nauticus.Hull.CsisModel.Containers;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.CsisModel.Factories;
+using GALDALOR.Nauticus.Hull.CsisModel.Script;
 
+using GALDALOR.Nauticus.Hull.PrescriptiveBasis.Complex;
+using GALDALOR.Nauticus.Utilities;
 
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.CrossSection.CoreUtilities;
+using GALDALOR.Nauticus.Hull.CrossSection.MathUtilities;
+using GALDALOR.Nauticus.Hull.CrossSection.Factories;
 using GALDALOR.Nauticus.Hull.CrossSection;
+using GALDALOR.Nauticus.Hull.CrossSection.Basis;
 
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Models;
 using GALDALOR.Common.MessageHandler;
+using GALDALOR.PanelCalcComponent.Common;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Compartment.DomainConcepts;
+using GALDALOR.ShipRules.Compartment.DomainConcepts.Utilities;
+using GALDALOR.ShipRules.Compartment.Model;
+using GALDALOR.ShipRules.Compartment.Service;
+using GALDALOR.ShipRules.Compartment.Service.Component;
+using GALDALOR.ShipRules.RuleServices;
+using GALDALOR.ShipRules.RuleServices.Criteria;
+using GALDALOR.ShipRules.Utilities;
 
+using Allegro.Taskflow;
+using Allegro.Taskflow.Base;
+using Allegro.Taskflow.Filters;
+using Allegro.Taskflow.Reflection;
+using Allegro.Taskflow.Utility;
+using Allegro.Taskflow.Base.Fluent;
+using Allegro.Expression;
+using Allegro.Variant;
+using Allegro.Common.Collections.Generic;
+using Allegro.TaskExecution.Errors;
+using Allegro.Vault.JobCatalog;
+using Allegro.Common.Collections.Evaluation;
+using Allegro.Common.Extensions;
 using System.Xml.XPath;
+using Allegro.ExpressionParser;
+using Allegro.RuleCatalog;
 
+using GALDALOR.BRIX.ExternalPanelFEM;
+using GALDALOR.BRIX.Utility;
+using GALDALOR.BRIX.Comm;
+using GALDALOR.ShipRules.Common.Commands;
 
 using RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5.CriticalStructure;
+using RuleInterfaces.MELVENIX_RV5.CriticalStructure.Enums;
+using RuleInterfaces.MELVENIX_RV5.CriticalStructure.ResultStructures;
+using RuleInterfaces.MELVENIX_RV5.CriticalStructure.Utils.ApacManualModelebuilder;
+using RuleInterfaces.MELVENIX_RV5.CriticalStructure.Utils.SubrutineCalculation;
+using RuleInterfaces.MELVENIX_RV5.ProdArea;
 using static RuleInterfaces.MELVENIX_RV5.CriticalStructure.Enums.CargoTankRuleEnumeration;
 
 #pragma warning restore CS0105

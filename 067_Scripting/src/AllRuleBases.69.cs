@@ -2,9 +2,13 @@ using System;
 using System.Linq;
 using System.Reflection;
 
+using GALDALOR.Common.Messages;
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.Types;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 

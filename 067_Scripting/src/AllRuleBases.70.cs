@@ -4,6 +4,8 @@ using System;
 using System.Reflection;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Services;
+using GALDALOR.BRIX.Rules.SupportObjects;
 
 using RuleInterfaces.MELVENIX_RV5;
 

@@ -2,6 +2,7 @@ using System;
 using GALDALOR.Common;
 using GALDALOR.BRIX.Rules.Runtime;
 using System.Reflection;
+using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.Model;
 using RuleInterfaces.MELVENIX_RV5;

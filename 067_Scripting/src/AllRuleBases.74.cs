@@ -1,17 +1,23 @@
 using System;
 using System.Reflection;
+using GALDALOR.Common.Cts;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.Nauticus.Hull;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Common.Util;
+using GALDALOR.Nauticus.Main;
 
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using RuleInterfaces.MELVENIX_RV5;
+using MELVENIX.UR.Lib.OpenHullPatch;
 
 namespace Scripting
 {

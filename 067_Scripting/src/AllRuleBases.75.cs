@@ -6,7 +6,20 @@ using GALDALOR.BRIX.Rules.Runtime;
 using Allegro;
 using Allegro.TaskExecution;
 using UUID = System.String;
+using GALDALOR.ShipRules.Common.Commands;
+using GALDALOR.ShipRules.PanelCalc;
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.UtilCmd;
+using GALDALOR.Nauticus.Hull.UtilCmd.Hierarchy;
+using GALDALOR.Nauticus.Hull.UtilCmd.Common;
+using GALDALOR.Nauticus.Hull.UtilCmd.KeyParameterSet;
+using GALDALOR.Nauticus.Hull.UtilCmd.Documentation;
+using GALDALOR.Nauticus.Hull.UtilCmd.TransversSectionComponent;
+using GALDALOR.Nauticus.Hull.UtilCmd.PanelCalc;
+using GALDALOR.Nauticus.Hull.UtilCmd.PlatingScantlingsComponent;
+using GALDALOR.Nauticus.Hull.UtilCmd.CsisModel;
+using GALDALOR.Nauticus.Hull.UtilCmd.RuleRunner;
 
 
 namespace Scripting

@@ -2,7 +2,9 @@ using System;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Common.SystemUnits;
 using MELVENIX_SR = MELVENIX.ShipRules;
+using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5_LoadGenerationStrategies;
 using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting

@@ -1,7 +1,16 @@
 using System;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.Common;
+using GALDALOR.BRIX.Rules.Liaisons;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.BRIX.Rules.Tasks.Common;
+using GALDALOR.BRIX.Rules.Tasks.Common.Entity;
+using GALDALOR.BRIX.Rules.Tasks.Common.Expression;
+using GALDALOR.BRIX.Rules.Tasks.Common.StatementBlock;
+using GALDALOR.BRIX.Rules.Tasks.Common.Value;
+using GALDALOR.BRIX.Rules.Tasks.Common.VariableDefinition;
+using GALDALOR.BRIX.RuleBases.Tasks;
 namespace Scripting
 {
     public partial class AllRuleBases

@@ -1,6 +1,9 @@
+using Allegro.Core;
 using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.Nauticus.Hull.CalculationModel;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.ShipRules.Rules.Helpers;
 using RuleInterfaces.MELVENIX_RV5;
 using System;
 using System.Reflection;

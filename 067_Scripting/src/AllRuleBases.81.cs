@@ -7,11 +7,15 @@ namespace Scripting
     using System.Runtime;
     using System.Runtime.CompilerServices;
     
+    using AllScenarioDefs;
     using GALDALOR.BRIX.Rules.Runtime;
     using RuleInterfaces;
     using RuleInterfaces.MELVENIX_RV5;
     using GALDALOR.Nauticus.Hull.Model;
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+    using GALDALOR.ShipRules.LCR;
+    using GALDALOR.Nauticus.Hull.CrossSectionComponent;
+    using GALDALOR.Nauticus.Hull.Basis.BeamProperties;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
     
     public partial class AllRuleBases

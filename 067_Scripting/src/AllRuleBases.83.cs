@@ -5,6 +5,7 @@ using GALDALOR.BRIX.Rules.Runtime;
 using CIM = GALDALOR.Nauticus.Hull.Common;
 using IM = GALDALOR.Nauticus.Hull.Model;
 using HM = GALDALOR.Nauticus.Hull.ProductInterface;
+using GALDALOR.Nauticus.Hull.CodeReviewAttributes;
 using System;
 using static GALDALOR.BRIX.Rules.RunTime;
 

@@ -5,10 +5,29 @@ using System.Xml.Serialization;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.BRIX.Rules.Tasks.Runner;
+using GALDALOR.BRIX.Rules.Tasks.Source.SourceObject;
+using GALDALOR.BRIX.Rules.Tasks.Source.ActionObject;
+using GALDALOR.BRIX.Rules.Tasks.Source.BrixXml;
+using GALDALOR.BRIX.Rules.Tasks.Source.BrixXml.LHSemanticAnalysis;
+using GALDALOR.BRIX.Rules.Tasks.Source.BrixCommon;
+using GALDALOR.Brix.Rules.Tasks.Build;
+using GALDALOR.BRIX.Rules.Tasks.Source.FunctionalRules;
+using GALDALOR.BRIX.Rules.Tasks.Source.SourceObject.FunctionalRules;
+using GALDALOR.BRIX.Rules.Tasks.IO;
+using GALDALOR.BRIX.Rules.Tasks.RuleLibrary;
+using GALDALOR.BRIX.Rules.Tasks.Runtime;
+using GALDALOR.Brix.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Tasks.RuntimeEnforce;
 using Allegro;
 using Allegro.TaskExecution;
 using GALDALOR.ShipRules.RuleServiceLibrary;
+using GALDALOR.ShipRules.Common.Commands;
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Model.Structure;
+using GALDALOR.Nauticus.Hull.Model.Tank;
+using GALDALOR.Nauticus.Hull.Model.Equipment;
 
 namespace Scripting
 {

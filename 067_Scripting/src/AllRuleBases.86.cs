@@ -10,6 +10,7 @@ using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Model.Common;
 using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting

@@ -1,8 +1,16 @@
+using MELVENIX.ShipRules.RuleClasses;
+using MELVENIX.ShipRules.RuleInterfaces;
+using OBBEBEX.ShipRules.StructuralAnalysis;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.Document;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Script;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Model.Hold;
+using GALDALOR.Nauticus.Hull.Model.MeshModel;
 using GALDALOR.ShipRules.RuleServiceLibrary;
+using ShipRules.FormulaProcessor;
 using System;
 using System.Linq;
 using System.Reflection;

@@ -9,7 +9,9 @@ namespace Scripting
     using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
     using GALDALOR.ShipRules.RuleServiceLibrary;
+using GalreTo.Utilities;
     using static RuleInterfaces.MELVENIX_RV5.RuleInterface_MELVENIX_RV5;
+    using GALDALOR.BRIX.Rules.Commands;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
     using GALDALOR.ShipRules.RuleServiceLibrary;

@@ -7,6 +7,7 @@ using System.Linq;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using Allegro.TaskExecution;
+using GALDALOR.BRIX.Rules.Tasks.TestExecution;
 namespace Scripting
 {
 #pragma warning disable 642, 627, 1761

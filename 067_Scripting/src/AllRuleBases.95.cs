@@ -2,16 +2,41 @@ using System;
 using System.Reflection;
 
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.Markup;
+using GALDALOR.BRIX.Rules.Markup.Common;
 using GALDALOR.BRIX.Rules.Runtime;
 
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Basis.Core;
+using GALDALOR.Nauticus.Hull.CSIS.BasicModel;
+using GALDALOR.Nauticus.Hull.CSIS.HullModel;
+using GALDALOR.Nauticus.Hull.Structures.Panels;
+using GALDALOR.Nauticus.Hull.Structures.Plates;
+using GALDALOR.Nauticus.Hull.Stiffeners;
 using GALDALOR.Nauticus.Hull.CrossSection;
+using GALDALOR.Nauticus.Hull.CSIS.ConstsTypeMappingManagement;
+using GALDALOR.Nauticus.Hull.Structures.Basis;
+using GALDALOR.Nauticus.Hull.Basis.Core.Attribute;
+using GALDALOR.Nauticus.Hull.TankManagement;
 
 using RuleInterfaces.MELVENIX_RV5;
 using MELVENIX_RV5 = RuleInterfaces.MELVENIX_RV5;
+using MELVENIX.RuleManager;
+using MELVENIX.RuleManager.HSRChapter;
+using MELVENIX.RuleManager.HSRChapter.PanelBuckling;
+using MELVENIX.RuleManager.RendaFen.PanelBuckling;
+using MELVENIX.RuleManager.RendaFen.ShipStrength;
+using GALDALOR.Nauticus.Hull.WaveLoad;
+using GALDALOR.Nauticus.Hull.WaveLoad.Pressure;
+using GALDALOR.Nauticus.Hull.StrengthAssessment;
+using GALDALOR.Nauticus.Hull.StrengthAssessment.Common;
+using GALDALOR.Nauticus.Hull.StrengthAssessment.Prescriptive;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.Nauticus.Hull.PrescriptiveSupport.Model;
 
 using OBBEBEX.ShipRules.PanelCalcComponent;
+using OBBEBEX.ShipRules.PanelCalcComponent.HSRChapter;
+using OBBEBEX.ShipRules.PanelCalcComponent.RendaFen;
 
 using GALDALOR.Common;
 

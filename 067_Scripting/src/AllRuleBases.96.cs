@@ -6,8 +6,15 @@ using System.Reflection;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.ShipRules.RuleServiceLibrary;
+using GALDALOR.ShipRules.RuleServiceLibrary.Basis;
+using GALDALOR.ShipRules.RuleServiceLibrary.Internals;
+using GALDALOR.ShipRules.RuleServiceLibrary.Mathematica;
+using GALDALOR.ShipRules.RuleServiceLibrary.MessageFilter;
+using GALDALOR.ShipRules.RuleServiceLibrary.Properties;
 using GALDALOR.Nauticus.Hull.HullModel;
+using GALDALOR.ShipRulesServices;
 
 using GALDALOR.Nauticus.Hull.Model;
 using RuleInterfaces.MELVENIX_RV5;

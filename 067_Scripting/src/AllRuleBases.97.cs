@@ -7,6 +7,8 @@ namespace Scripting
     using GALDALOR.BRIX.Rules.Runtime;
     using GALDALOR.BRIX.Rules.Tasks;
     using GALDALOR.BRIX.Rules;
+    using GALDALOR.Nauticus.Hull.Basis.Core;
+    using GALDALOR.Nauticus.Hull.CrossSectionComponent;
     using GALDALOR.Nauticus.Hull.CsisModel;
     using GALDALOR.Nauticus.Hull.HullModel;
     using GALDALOR.Nauticus.Hull.Model;

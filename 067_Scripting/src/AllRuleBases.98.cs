@@ -3,8 +3,6 @@ using System.Reflection;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using BasisCore = GALDALOR.Nauticus.Hull.Basis.Core;
-using RInt = MELVENIX.ShipRules.RuleInterfaces;
 using RInt_MELVENIX_RV5 = RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting

@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Tasks.Runtime;
 using RuleInterfaces.MELVENIX_RV5;
+using RuleServiceLibrary;
 
 namespace Scripting
 {

@@ -1,11 +1,17 @@
+using Allegro.Core;
+using Allegro.Core.Contracts;
+using Allegro.Execution;
 using Allegro.TaskExecution;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.Process.Events;
+using GALDALOR.BRIX.Rules.Process.Tasks;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull;
 using GALDALOR.Nauticus.Hull.Basis;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.ShipRules.Common;
 using System;
 

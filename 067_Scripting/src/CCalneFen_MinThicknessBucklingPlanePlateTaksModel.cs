@@ -4,11 +4,14 @@ using System;
 
 
 using GALDALOR.Nauticus.Hull.CsisModel;
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 
 using GALDALOR.ShipRules.RuleServiceLibrary;
+using GALDALOR.ShipRules.Common.Commands;
 
 using GALDALOR.ShipRules.Common;
 using Scripting;
@@ -19,6 +22,8 @@ using System.Reflection.Emit;
 
 
 using GALDALOR.Common.MessageHandler;
+using HullModel;
+using PrescriptiveCalcComponent;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using Scripting;

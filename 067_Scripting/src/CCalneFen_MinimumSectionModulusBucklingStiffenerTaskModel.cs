@@ -1,14 +1,17 @@
 namespace Scripting
 {
     using System;
+    using Allegro.Core;
     using Allegro.TaskExecution;
     using OBBEBEX.ShipRules.PanelCalcComponent;
     using GALDALOR.BRIX.Rules.Tasks;
+    using GALDALOR.Nauticus.Hull.CrossSectionComponent;
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
     using GALDALOR.Nauticus.Hull.HullModel;
     using GALDALOR.Nauticus.Hull.Model;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
     using GALDALOR.ShipRules.Common;
+    using FinalSolution;
     using RuleInterfaces.MELVENIX_RV5;
     
     

@@ -1,15 +1,25 @@
 using System;
 using System.Runtime;
 using System.Reflection;
+using MELVENIX.Common.RuleInterfaces;
+using NauticusHull.Model;
+using NauticusHull.Model.Csis;
+using NauticusHull.Calculation;
 
 //Parallel tasks library
 using System.Threading.Tasks;
 
+using GALDALOR.Brix.Units;
 using System.Runtime.CompilerServices;
+using GALDALOR.BRIX.Rules.Commands;
+using GALDALOR.BRIX.Rules.Executor;
+using GALDALOR.BRIX.Rules.FPO;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Common.MessageHandler;
+using GALDALOR.Nauticus.Hull.Assessment.Mapping;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.ShipRules.Services;
 
 namespace Scripting
 {

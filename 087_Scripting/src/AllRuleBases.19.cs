@@ -1,11 +1,20 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using GALDALOR.Hull.ShipRules.Common;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Model.Primitives;
+using GALDALOR.Nauticus.Hull.Param;
+using GALDALOR.ShipRules.Common.Messaging.MessageHandler;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.BRIX.Rules;
 using Allegro.TaskExecution;
+using Allegro.TaskExecution.Interface;
+using GALDALOR.Nauticus.Hull.Basis.Model;
+using GALDALOR.Hull.PanelCalcComponent;
+using GALDALOR.Hull.CrossSectionComponentModel;
 using GALDALOR.Nauticus.Hull.CsisModel;
+using GALDALOR.Hull.Primitives;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 
 namespace Scripting

@@ -5,6 +5,7 @@ namespace Scripting
     using System.Xml.Serialization;
     using System.Reflection;
 
+    using GALDALOR.Shared.CrossTypeCollections;
     using GALDALOR.Common.MessageHandler;
     using GALDALOR.BRIX.Rules.Runtime;
     using RuleInterfaces.MELVENIX_RV5;

@@ -3,9 +3,11 @@ namespace Scripting
     using System;
     using GALDALOR.BRIX.Rules;
     using GALDALOR.BRIX.Rules.Runtime;
+    using GALDALOR.Common.MelvenixIoc;
     using GALDALOR.Common.MessageHandler;
     using GALDALOR.Nauticus.Hull.Model;
     using GALDALOR.ShipRules.RuleServiceLibrary;
+    using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces;
 
     public partial class AllRuleBases
     {

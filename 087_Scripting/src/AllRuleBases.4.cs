@@ -9,6 +9,7 @@ namespace Scripting
 	using GALDALOR.BRIX.Rules;
 	using GALDALOR.Nauticus.Hull.Model;
 	using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+	using GALDALOR.ShipRules.Generic;
 
 	public partial class AllRuleBases
 	{

@@ -1,9 +1,14 @@
 using System;
 using System.Reflection;
+using GALDALOR.BRIX.Rules.Domain;
 using GALDALOR.BRIX.Rules.Runtime;
+using AuxiliaryClasses;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.Nauticus.Hull.Domain;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Core;
+using Utilities;
 namespace Scripting {
     public partial class AllRuleBases {
         IRuleRuntimeServices rts;

@@ -1,13 +1,10 @@
 using System;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.Nauticus.Hull.Model;
-using CSRule = GALDALOR.Nauticus.Hull.Model.CSRule;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using static GALDALOR.ShipRules.RuleServiceLibrary.CsRuleLibrary;
 using static GALDALOR.ShipRules.Common.BrixFunctions;
-using RuleBase = GALDALOR.ShipRules.RuleServiceLibrary.RuleBase;
 using Hull = GALDALOR.Nauticus.Hull.Model.Hull;
-using MelvenixRuleHullObjectType = GALDALOR.Nauticus.Hull.Model.CSTaskParameter.HullObjectTypeEnum;
 
 namespace Scripting
 {

@@ -2,20 +2,29 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 
+using GALDALOR.Brix.Units;
 
 using GALDALOR.ShipRules.Common;
 
 using Allegro.TaskExecution;
 
+using LineOfWheelVessel;
 
 using RuleInterfaces.MELVENIX_RV5;
 using OBBEBEX.ShipRules.PanelCalcComponent;
+using GALDALOR.BRIX.Rules.Extensions;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.Basis.Trigonometry;
+using GALDALOR.Nauticus.Hull.CsisModel.CommonBasicTypes;
+using GALDALOR.Nauticus.Hull.CsisModel.CommonEnums;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
+using GALDALOR.Nauticus.Hull.Linq;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Model.DataWindow;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using MELVENIX.ShipRules.RuleInterfaces.CommonRuleEnums;
 namespace Scripting
 {
 	/// <summary>

@@ -1,3 +1,5 @@
+using Allegro.Core;
+using GALDALOR.BRIX.Rules.MELVENIX;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;

@@ -3,6 +3,8 @@ using Allegro.TaskExecution;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.Brix.Units;
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
@@ -10,6 +12,7 @@ using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.Tasks;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Commands;
 using RuleInterfaces.MELVENIX_RV5;
 using System.Collections.Generic;
 namespace Scripting

@@ -1,12 +1,21 @@
 namespace Scripting
 {
 using Allegro.TaskExecution;
+using Allegro.Core;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.Units;
+using MELVENIX.ShipRules.ExternalCalculations;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.HullModel.RuleNodes;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Basis.Core;
+using GALDALOR.Nauticus.PanelModel;
 using GALDALOR.ShipRules;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Commands;
+using GALDALOR.ShipRules.Common.Commands.Panel;
+using GALDALOR.Nauticus.Hull.Model.Services;
 
 using RuleInterfaces.MELVENIX_RV5;
 

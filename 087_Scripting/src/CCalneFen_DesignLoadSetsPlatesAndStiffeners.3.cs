@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Utilities;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CsisModel;
@@ -8,8 +9,11 @@ using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.ShipRules.Common.Commands;
 using RuleInterfaces;
 using RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV3;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 
 
 namespace Scripting

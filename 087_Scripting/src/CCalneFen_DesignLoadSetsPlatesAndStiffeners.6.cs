@@ -5,6 +5,8 @@ using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.Basis;
+using GALDALOR.Nauticus.Hull.Basis.Core;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
@@ -12,6 +14,7 @@ using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 
 #pragma warning disable CS0219 // Suppress unused variable warning, incase declared but unused

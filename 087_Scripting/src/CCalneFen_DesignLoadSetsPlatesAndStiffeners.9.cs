@@ -1,17 +1,30 @@
 using System;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Commands;
+using GALDALOR.ShipRules.Common.Commands.ExecutionState;
+using GALDALOR.Brix.Rules.Tasks;
+using GALDALOR.Brix.Rules;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5.Commands;
 using GALDALOR.BRIX.Rules;
 using Allegro.TaskExecution;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.Basis;
+using GALDALOR.Brix.Units;
+using Allegro.Core.CatoConversion;
+using GALDALOR.Nauticus.Hull.Basis.Core;
+using GALDALOR.Nauticus.Hull.Rule.GALRETO;
+using GALDALOR.Nauticus.Hull.Rule.GALRETO.Commands;
 using OBBEBEX.ShipRules.PanelCalcComponent;
+using GALDALOR.Nauticus.Hull.Rule.GALRETO.RL_PM;
+using RuleInterfaces.MELVENIX_RV5.RL_PM;
 
 
 namespace Scripting{

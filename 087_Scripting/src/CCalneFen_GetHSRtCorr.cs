@@ -1,9 +1,13 @@
+using MELVENIX.ShipRules.RuleInterfaces;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.Interfaces;
+using GALDALOR.Common.History;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.Brix.Units;
 using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting

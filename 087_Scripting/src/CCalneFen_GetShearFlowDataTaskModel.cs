@@ -1,9 +1,16 @@
 using System;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.Interfaces;
+using GALDALOR.Common.History;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.GoverningHull;
 using GALDALOR.Nauticus.Hull.CrossSection;
+using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow.SFFacade;
+using GALDALOR.Nauticus.Hull.CsisModel.Support.UnitsOfMeasurement;
+using MELVENIX.ShipRules.RuleInterfaces;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.Brix.Units;
 using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting

@@ -1,8 +1,13 @@
 using System;
 using Allegro.TaskExecution;
+using OBBEBEX.Hull.ShipModel.Panels;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.RuleServiceLibrary;
+using GALDALOR.Nauticus.Hull.Utilities.ShipPropertyReader;
+using GALDALOR.ShipRules.TaskExecution;
 using OBBEBEX.ShipRules.PanelCalcComponent;
+using GALDALOR.Nauticus.Hull.Models;
+using MELVENIX.RuleBase.RV3.Enums;
 using Ship = GALDALOR.Nauticus.Hull.Model.Ship;
 using IPcShip = GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.IPcShip;
 using RuleInterfaces.MELVENIX_RV5;

@@ -22,13 +22,20 @@ using NautRuleResultWarningType = Allegro.TaskExecution.RuleResultWarningType;
 using NautRuleResultWarningTypes = Allegro.TaskExecution.RuleResultWarningTypes;
 using NautIRuleTask = Allegro.TaskExecution.IRuleTask;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.Nauticus.Hull.Basis.Core.Schedule;
+using GALDALOR.Nauticus.Hull.Model.Internal;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.CsisModel.Interfaces.Dtos;
 using static GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLoadConditionType;
 using static GALDALOR.Nauticus.Hull.HullModel.Enums.HullGirderEnums;
 using static Scripting.Library.CCalneFenAppInit;
 using static Allegro.TaskExecution.RuleErrorList;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Csis.Calculators;
 
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Structure;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Structure.HullGirderStrength;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Structure.Helpers;
 using RuleInterfaces.MELVENIX_RV5;
 
 

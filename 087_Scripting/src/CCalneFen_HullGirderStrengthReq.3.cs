@@ -2,9 +2,16 @@ namespace Scripting
 {
 	using System;
 	using GALDALOR.ShipRules.Common;
+	using GALDALOR.ShipRules.Common.Exceptions;
 	using Allegro.TaskExecution;
+	using Allegro.TaskExecution.Activities;
+	using Allegro.TaskExecution.Animation;
+	using GALDALOR.ShipRules.Common.Tasks;
 	using GALDALOR.Nauticus.Hull.Model;
 	using GALDALOR.Nauticus.Hull.CrossSection;
+	using GALDALOR.Nauticus.Hull.IShipAPI;
+	using Allegro.Core;
+	using Allegro.Core.Operators;
 	using RuleInterfaces.MELVENIX_RV5;
 	using static GALDALOR.Nauticus.Hull.Model.CasualtyLeakageCategoriesEnum;
 	using static GALDALOR.Nauticus.Hull.Model.CasualtyResidualStrengthConditionEnum;
@@ -18,6 +25,7 @@ namespace Scripting
 	using static GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.HullGirderStrengthPointAndId;
 	using static RuleInterfaces.MELVENIX_RV5.EnumHullGirderStrengthPos;
 	
+	using GALDALOR.ShipRules.Common.Commands;
 	using GALDALOR.BRIX.Rules;
 	using GALDALOR.BRIX.Rules.Tasks;
 	

@@ -8,9 +8,17 @@ using RuleBaseFunctions = Rules.RuleBaseFunctions;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.Nauticus.Hull.Basis.Core;
 
+using GALDALOR.Nauticus.Hull.HullModelling;
 using GALDALOR.Nauticus.Hull.CrossSection;
 
+using GALDALOR.ShipRules.Common.Model.Ruleconnect;
+using GALDALOR.ShipRules.Common.MessageHandler;
+using GALDALOR.Nauticus.Hull.HullGirderCalc;
+using GALDALOR.Nauticus.Hull.PanelCalc;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalc;
+using GALDALOR.Nauticus.Hull.Commands;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Model;

@@ -1,14 +1,19 @@
+using GALDALOR.Brix.Units;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Common.MessageHandler;
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.CrossSection;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.ShipRules.RuleServiceLibrary;
+using Allegro.Core;
 using Allegro.TaskExecution;
 
 namespace Scripting

@@ -1,6 +1,5 @@
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.ShipRules.Common;
-using ShearStressRequirementPlateLevel = RuleInterfaces.MELVENIX_RV5.ShearStressRequirementPlateLevel;
 
 namespace Scripting
 {

@@ -2,11 +2,18 @@ using System.Linq.Expressions;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.HullModel;
+using GALDALOR.Nauticus.Hull.Conversion;
+using GALDALOR.Nauticus.Hull.Rules.Api;
+using GALDALOR.Nauticus.Hull.Rules;
+using GALDALOR.Nauticus.Hull.Model.Helpers;
+using GALDALOR.Brix.Rules;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using RuleInterfaces.MELVENIX_RV5;
 using COR = GALDALOR.Nauticus.Hull.CsisModel.CSR_OB;
 using COB = GALDALOR.Nauticus.Hull.CsisModel.CSRHullCSRBulkCarrier;
+using GALDALOR.Nauticus.Common.Errors;
+using GALDALOR.Nauticus.Hull.Model.Utilities;
 // <Reference path="OBBEBEX_RULES_Code.cs"/>
 
 namespace Scripting

@@ -1,10 +1,12 @@
 using System;
 using Allegro.TaskExecution;
+using Allegro.Core;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.Brix.Units;
 
 namespace Scripting
 {

@@ -1,5 +1,10 @@
 using System;
 using Scripting;
+using Model;
+using GALDALOR.Rules;
+using GALDALOR.Rules.Tasks;
+using GALDALOR.Rules.Validation.Base;
+using Basis;
 using GALDALOR.Common;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.HullModel;
@@ -8,8 +13,10 @@ using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Commands;
 namespace Scripting
 {
 	public partial class CCalneFen_HullGirderYieldingStrength : GALDALOR.ShipRules.Common.TaskDiagramBase

@@ -13,47 +13,18 @@ using GALDALOR.Common.MessageHandler;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.ShipRules.Common;
 
-using CSE = GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum;
-using EL  = GALDALOR.Nauticus.Hull.Model.Locations;
-using E   = GALDALOR.Nauticus.Hull.Model.Enumerations;
-using ELCM= GALDALOR.Nauticus.Hull.Model.LoadingConditionMethodology;
-using ELS = GALDALOR.Nauticus.Hull.Model.LoadScenario;
-using ELSE= GALDALOR.Nauticus.Hull.Model.LoadScenarioSelection;
-using ELSP= GALDALOR.Nauticus.Hull.Model.LoadScenarioPoint;
-using ELSPE= GALDALOR.Nauticus.Hull.Model.LoadScenarioPointSelectionEnum;
-using ESIF = GALDALOR.Nauticus.Hull.Model.LoadScenarioShearForceEnum;
-using C   = GALDALOR.Nauticus.Hull.Model.Ship2;
-using ECDL= GALDALOR.Nauticus.Hull.Model.CouplingDataLoad;
-using ECDC= GALDALOR.Nauticus.Hull.Model.CouplingDataCompare;
-using L   = GALDALOR.Nauticus.Hull.Model.Load;
-using LBC = GALDALOR.Nauticus.Hull.Model.LoadingCondition;
-using LM  = GALDALOR.Nauticus.Hull.Model.LoadManual;
-using T   = GALDALOR.Nauticus.Hull.Model.Tanktest;
-using WFS = GALDALOR.Nauticus.Hull.Model.WeightFactorSector;
-using Warn = GALDALOR.IWOAPAS.NAUTICUS.HULL._Warnings.Warning ;
-using DynItem = GALDALOR.ShipRules.Common.DynamicItem ;
-using MD  = MELVENIX.Gml.BRIX.ModelData_Fe ;
-using FeilStruct = GALDALOR.IWOAPAS.BRIX.Rules.FEILStruct ;
-using SafeNavigation = GALDALOR.BRIX.Rules.SafeNavigation;
-using BTask = GALDALOR.Nauticus.Hull.Basis.Core;
 
-using HullBasisCore = GALDALOR.Nauticus.Hull.Basis.Core;
 using R = GALDALOR.BRIX.Rules.Tasks ;
 
 using RuleInterfaces.MELVENIX_RV5;
 
-using Logger = GALDALOR.Nauticus.Hull.Logging.Logger;
 using Helpers = GALDALOR.BRIX.Rules.Tasks.Helpers ;
 using CReadCalneFen_205007_Ch_5_Sec_2_2_3 =
   RuleInterfaces.MELVENIX_RV5.IReadCDNVPt5Ch205007Ch5Sec22Service;
 using CReadCalneFen_205007_Ch_5_Sec_4 =
   RuleInterfaces.MELVENIX_RV5.IReadCDNVPt5Ch2205007Ch5Sec4Service;
-using Assert = GALDALOR.BRIX.Rules.Tasks.Helpers.Assert;
 using static GALDALOR.BRIX.Rules.Tasks.Helpers.PrescriptiveHelpers;
-using AllRuleBases = RuleInterfaces.MELVENIX_RV5.AllRuleBases;
 using static GALDALOR.Nauticus.Hull.Basis.Core.BasisFunctions;
-using R2009 = GALDALOR.Rules._2009;
-using R2023 = GALDALOR.Rules._2023;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using RuleInterfaces;

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Allegro.Core;
 using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;

@@ -1,19 +1,36 @@
 using System.CodeDom;
 
+using GALDALOR.Brix.Units;
 
+using Allegro.Core;
 using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Common.MessageHandler;
+using GALDALOR.Nauticus.Hull.Basis.Core.MathUtilities;
+using GALDALOR.Nauticus.Hull.Basis.Core.MathUtilities.InterpolationMethods;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
+using GALDALOR.Nauticus.Hull.HullModel.Concretizer;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Model.Commands;
+using GALDALOR.Nauticus.Hull.Model.Commands.Enumerator_List;
+using GALDALOR.Nauticus.Hull.Model.Enums;
+using GALDALOR.Nauticus.Hull.Model.Utilities;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.DesignLoads;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.SteelWeight;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Utilities;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Utilities.Design_objects;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Commands;
+using OBBEBEX.ShipRules.PanelCalcComponent.DataStructs;
+using OBBEBEX.ShipRules.PanelCalcComponent.Utilities;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.ShipRules.RuleServiceLibrary;
+using GALDALOR.Nauticus.Hull.Model.Utilities.Enumerator_List;
 
 namespace Scripting
 {

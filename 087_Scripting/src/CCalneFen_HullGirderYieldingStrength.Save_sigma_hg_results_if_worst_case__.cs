@@ -3,11 +3,18 @@ namespace Scripting {
     using System;
     using GALDALOR.ShipRules.Common;
     using GALDALOR.BRIX.Rules.Tasks;
+    using MELVENIX.ShipRules.Scripting;
     using GALDALOR.Nauticus.Hull.Model;
+    using DNVB.Nauticus.Hull.Tasks;
     using GALDALOR.Nauticus.Hull.CrossSection;
     using GALDALOR.Nauticus.Hull.HullModel;
+    using GALDALOR.Nauticus.Hull.CrossSection.Utility;
+    using GALDALOR.Nauticus.Hull.Basis.Core;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+    using GALDALOR.Nauticus.Hull.CrossSectionComponent;
+    using GALDALOR.Nauticus.Hull.CrossSectionComponent.Utility;
     using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
+    using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Utility;
 
     public partial class CCalneFen_HullGirderYieldingStrength : GALDALOR.ShipRules.Common.TaskDiagramBase {
         /// <summary>

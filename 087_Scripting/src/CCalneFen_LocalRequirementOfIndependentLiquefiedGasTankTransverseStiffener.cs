@@ -1,4 +1,6 @@
+using OBBEBEX.ShipRules.PanelCalcComponent.Extensions;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.Nauticus.Data.Utilities.Extensions;
 using GALDALOR.Nauticus.Hull.Basis.Trigonometry;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.Model;

@@ -1,16 +1,21 @@
+using Allegro.Core;
 using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Basis;
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.Basis.Trigonometry;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.PanelCalcComponent;
+using GALDALOR.ShipRules.RuleService;
 using GALDALOR.ShipRules.RuleServiceLibrary;
+using GALDALOR.ShipRules.RuleServiceLibrary.Commands;
 using RuleInterfaces.MELVENIX_RV5;
 namespace Scripting
 {

@@ -6,7 +6,6 @@ using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Basis.Trigonometry;
-using HullPoints = GALDALOR.Nauticus.Hull.CsisModel.Services;
 using GALDALOR.BRIX.Rules;
 
 namespace Scripting

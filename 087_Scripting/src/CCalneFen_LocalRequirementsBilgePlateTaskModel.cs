@@ -1,13 +1,18 @@
 using System;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.RemoteHull.ScantlingAPI;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.CsisModel.Interfaces;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.Nauticus.Hull.BasisCore;
 using RI = RuleInterfaces;
 
+using RuleInterfaces.MELVENIX_RV1MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.ShipRules.Rules;
 
 namespace Scripting
 {

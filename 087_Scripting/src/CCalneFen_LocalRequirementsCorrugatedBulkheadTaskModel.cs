@@ -1,4 +1,7 @@
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Commands;
+using GALDALOR.ShipRules.Common.ComponentSystem;
+using GALDALOR.ShipRules.Common.RuleSystem;
 using GALDALOR.BRIX.Rules.Tasks;
 
 namespace Scripting

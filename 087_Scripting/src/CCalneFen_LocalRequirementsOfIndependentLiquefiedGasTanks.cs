@@ -1,21 +1,32 @@
 namespace Scripting {
 using System;
 using System.Collections.Generic;
+using Rules;
+using Rules.Tasks;
+using Allegro.Core;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.Basis;
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.Nauticus.Hull.Model.Enums;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Enums;
+using GALDALOR.Brix.Units;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Commands;
 using RuleInterfaces.MELVENIX_RV5;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using static GALDALOR.Nauticus.Hull.Model.CrossSectionExtensions;
+using ShipRules.Makros;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent.Services;
+using MELVENIX_RV5;
 using CCompartment = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment;
 public  class CCalneFen_LocalRequirementsOfIndependentLiquefiedGasTanks : TaskDiagramBase
 {

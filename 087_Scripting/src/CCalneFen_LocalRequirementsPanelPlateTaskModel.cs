@@ -3,6 +3,7 @@ namespace Scripting
 	using System;
 	using System.Threading.Tasks;
 	using GALDALOR.ShipRules.Common;
+	using GALDALOR.ShipRules.Common.Commands;
 	using GALDALOR.Nauticus.Hull.CsisModel;
 	using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 	using GALDALOR.Nauticus.Hull.Model;

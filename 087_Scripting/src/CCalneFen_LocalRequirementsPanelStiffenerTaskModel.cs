@@ -1,18 +1,25 @@
+using Allegro.GenUtil;
+using Allegro.MessageHandler;
 using Allegro.TaskExecution;
 using RuleInterfaces.MELVENIX_RV5;
 using System;
 using System.Linq;
 using OBBEBEX.ShipRules.PanelCalcComponent;
+using OBBEBEX.ShipRules.StructureCommon;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Common.MessageHandler;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.Extension;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
+using GALDALOR.Nauticus.Hull.HullModel.BasisCurveTypes;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 
 namespace Scripting

@@ -4,8 +4,11 @@
 using GALDALOR;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull;
+using GALDALOR.Nauticus.Hull.Program;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.Constants;
 using GALDALOR.BRIX;
+using GALDALOR.BRIX.VB;
 using BRIX = GALDALOR.BRIX.VB.BrixBuilder;
 using Scripting;
 namespace Scripting

@@ -1,13 +1,18 @@
 using System;
 using System.Linq;
+using GALDALOR.Nauticus.Hull.Csis;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.Nauticus.Hull.Model;
 using OBBEBEX.ShipRules;
 using OBBEBEX.ShipRules.PanelCalcComponent;
+using OBBEBEX.PanelCalculator;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.Model.Enums;
+using GALDALOR.Brix.Units;
 using RuleInterfaces;
 using RuleInterfaces.MELVENIX_RV5;
 

@@ -2,10 +2,17 @@ using System;
 using System.Globalization;
 using System.Threading.Tasks.Dataflow;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.Statements;
+using GALDALOR.BRIX.Rules.Expressions;
+using GALDALOR.BRIX.Rules.Core;
+using GALDALOR.BRIX.Rules.Description;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.BRIX.Units;
 using System.Threading.Tasks;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.ShipRules.Common;
+using Allegro.Core;
+using GALDALOR.Nauticus.Hull.Basis.Core.Validation;
 using MELVENIX_RV5 = RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
@@ -13,9 +20,17 @@ using MELVENIX = GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using OBBEBEX.ShipRules.PanelCalcComponent;
+using GALDALOR.Nauticus.Hull.CsisModel.Instances;
 using axes = Allegro.Core.Maths.Axes;
+using GALDALOR.Nauticus.Hull.HullGirder;
+using GALDALOR.ShipRules.Common.Commands;
+using GALDALOR.ShipRules.Common.Core;
 using GALDALOR.ShipRules.RuleServiceLibrary;
+using GALDALOR.Nauticus.Hull.HullModel.Unit;
+using GALDALOR.Common.Exceptions;
 using coords = GALDALOR.Brix.Units.Enums.CoordinateSystemEnum;
+using DryCargoBulkCarrierDefinitions;
+using InboardProfileDefinitions;
 
 
 

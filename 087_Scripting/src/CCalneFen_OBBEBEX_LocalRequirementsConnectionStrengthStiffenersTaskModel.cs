@@ -4,6 +4,7 @@ using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Commands;
 using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting

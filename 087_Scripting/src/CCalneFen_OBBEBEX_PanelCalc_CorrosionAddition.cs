@@ -1,14 +1,18 @@
 using System;
 using System.Linq;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.ShipRules.MELVENIX_RV5;
 using GALDALOR.BRIX.Rules.Tasks;
+using Allegro.Core;
 using Allegro.TaskExecution;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.CsisModel.Documentation;
+using GALDALOR.Nauticus.Hull.CsisModel.Exceptions;
 using RuleInterfaces.MELVENIX_RV5;
 
 

@@ -1,12 +1,16 @@
 using System;
 using System.Runtime;
+using Allegro.FormatReaderWriter;
 using Allegro.TaskExecution;
+using GALDALOR.Brix.Units;
 using GALDALOR.Common.MessageHandler;
 // RuleBases
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 // Model(s)
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.Model;
 // Task Diagrams
 using RuleInterfaces.MELVENIX_RV5;

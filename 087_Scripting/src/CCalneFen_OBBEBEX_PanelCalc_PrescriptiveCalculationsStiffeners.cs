@@ -5,12 +5,16 @@ using System.Linq;
 using System.Xml.Serialization;
 
 using Allegro.TaskExecution;
+using Allegro.Core;
 
 using GALDALOR.ShipRules.Common;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
+using GALDALOR.ShipRules.RuleService.Library;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 

@@ -2,15 +2,20 @@ using System;
 using System.Collections;
 using System.Runtime;
 using System.Collections.Generic;
+using Allegro.FormatReaderWriter;
 using Allegro.TaskExecution;
+using GALDALOR.Brix.Units;
 using GALDALOR.Common.MessageHandler;
 // RuleBases
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 // Model(s)
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results;
 // Task Diagrams
 using RuleInterfaces.MELVENIX_RV5;
 using OBBEBEX.ShipRules.PanelCalcComponent;

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 
+using Allegro.Core;
 using Allegro.TaskExecution;
 
 
@@ -12,6 +13,8 @@ using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
 
 using GALDALOR.Nauticus.Hull.CsisModel;
+using GALDALOR.Nauticus.Hull.CsisModel.DataSystemLogic;
+using GALDALOR.Nauticus.Hull.CsisModel.Shared;
 
 namespace Scripting
 {

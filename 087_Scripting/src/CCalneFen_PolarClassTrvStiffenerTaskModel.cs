@@ -7,6 +7,7 @@ using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Tasks;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using RuleInterfaces.MELVENIX_RV5;
 

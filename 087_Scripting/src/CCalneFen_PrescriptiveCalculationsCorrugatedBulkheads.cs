@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
+using GALDALOR.Brix.Rules;
+using GALDALOR.Brix.Rules.Tasks;
 using GALDALOR.ShipRules.Common;
 using DoubleArray = System.Collections.Generic.List<double>;
 using DoubleArray2 = System.Collections.Generic.List<System.Collections.Generic.List<double>>;
@@ -12,8 +14,15 @@ using DynIntArray = System.Collections.Generic.List<System.Collections.Generic.L
 using DynStringArray = System.Collections.Generic.List<System.Collections.Generic.List<string>>;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.Basis;
+using GALDALOR.Nauticus.Hull.CsisModel.DataMarkers.Enums;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.CsisModel.Types;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Model.Ctg.Enums;
+using GALDALOR.Nauticus.Hull.Model.DataMarkers.Enums;
+using GALDALOR.Nauticus.Hull.Model.DataMarkers.Types;
+using GALDALOR.Nauticus.Hull.Model.Enums;
+using GALDALOR.Nauticus.Hull.Model.Types;
 namespace Scripting
 {
     public class CCalneFen_PrescriptiveCalculationsCorrugatedBulkheads : GALDALOR.ShipRules.Common.TaskDiagramBase

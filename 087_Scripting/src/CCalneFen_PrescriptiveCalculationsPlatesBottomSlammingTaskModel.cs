@@ -4,18 +4,28 @@ namespace Scripting
     using System.Linq;
     using System.Diagnostics.CodeAnalysis;
 
+    using GALDALOR.Brix.Rules.ExpressionItems;
     using GALDALOR.BRIX.Rules;
+    using GALDALOR.BRIX.Rules.Parameter;
     using GALDALOR.BRIX.Rules.Tasks;
     using GALDALOR.Nauticus.Hull.Basis;
     using GALDALOR.Nauticus.Hull.CrossSection;
+    using GALDALOR.Nauticus.Hull.CrossSection.Algorithm;
+    using GALDALOR.Nauticus.Hull.CrossSection.Utilities;
+    using GALDALOR.Nauticus.Hull.CrossSectionComponent;
+    using GALDALOR.Nauticus.Hull.HullGirder.Analysis.Results;
     using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
     using GALDALOR.Nauticus.Hull.Model;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+    using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results;
     using GALDALOR.ShipRules.Common;
     using GALDALOR.ShipRules.RuleServiceLibrary;
+    using GALDALOR.Nauticus.Hull.Basis.Core;
+    using Allegro.Json;
     using GALDALOR.Common.MessageHandler;
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
     
+    using GALDALOR.Brix.Units;
 
 
 

@@ -2,6 +2,7 @@ namespace Scripting
 {
     using System;
 
+    using Allegro.Core;
 
     using Allegro.TaskExecution;
 
@@ -15,6 +16,7 @@ namespace Scripting
     using GALDALOR.Nauticus.Hull.HullModel;
     using GALDALOR.Nauticus.Hull.Model;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+    using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results;
     using GALDALOR.ShipRules.RuleServiceLibrary;
 
     using CSRHLoadCaseEnum = GALDALOR.Nauticus.Hull.Model.CSRHLoadCaseEnum;

@@ -1,14 +1,22 @@
 using System;
 using GALDALOR.ShipRules.Common;
+using Allegro.Core;
 using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.Results;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using System.Linq;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
+using GALDALOR.Nauticus.Hull.Basis.Core;
+using GALDALOR.Nauticus.Hull.Panel.Model;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results;
 namespace Scripting
 {
     using RuleInterfaces.MELVENIX_RV5;
+    using GALDALOR.ShipRules.RuleServiceLibrary.Impl.MELVENIX_defaults.CSR_Common;
+    using GALDALOR.ShipRules.RuleServiceLibrary.Impl.MELVENIX_defaults.CSR_Common.Rules;//WheelLoading logic
 
     public class CCalneFen_PrescriptiveCalculationsPlatesWheelLoadingTaskModel : TaskDiagramBase
     {

@@ -1,18 +1,27 @@
 using System;
+using GALDALOR.BRIX.Units;
 using Allegro.TaskExecution;
+using Allegro.Basis.Units;
+using Allegro.Shared;
+using Allegro.Core;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 
 using GALDALOR.ShipRules.Common;
+using GALDALORAllegro.Common;
 
+using GALDALORAllegro;
+using GALDALOR.MessageHandler;
 
 using GALDALOR.Nauticus.Hull.Basis;
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.CrossSection;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using OBBEBEX.ShipRules.PanelCalcComponent;

@@ -1,8 +1,11 @@
 using System;
+using Allegro.Core;
 using Allegro.TaskExecution;
 
 using GALDALOR.Nauticus.Hull;
+using GALDALOR.Nauticus.Hull.GenericType;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using DShipRules = GALDALOR.ShipRules.Common;
 using RuleInterfaces.MELVENIX_RV5;
  

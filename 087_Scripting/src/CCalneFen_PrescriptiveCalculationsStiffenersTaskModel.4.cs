@@ -3,9 +3,18 @@ using GALDALOR.BRIX.Rules;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
+using ALGOS3D;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.Model;
+using QUANTITIES;
+using QUANTITIES.OBJECTS;
 using RuleInterfaces;
+using RuleInterfaces.BasicQuantities;
+using RuleInterfaces.Common;
+using RuleInterfaces.Common.Model.Parameter;
+using RuleInterfaces.CSFrame;
+using RuleInterfaces.CSIModel;
 using RuleInterfaces.MELVENIX_RV5;
 using System.Runtime.CompilerServices;
 using GALDALOR.Nauticus.Hull.HullModel;
@@ -13,8 +22,11 @@ using GALDALOR.Nauticus.Hull.HullModel;
 namespace Scripting
 {
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+    using GALDALOR.Nauticus.Hull.CrossSectionComponent;
     using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+    using GALDALOR.Nauticus.Hull.Model.Exceptions;
+    using GALDALOR.Nauticus.Hull.PanelCalcComponent;
 
     public partial class CCalneFen_PrescriptiveCalculationsStiffenersTaskModel : TaskDiagramBase
     {

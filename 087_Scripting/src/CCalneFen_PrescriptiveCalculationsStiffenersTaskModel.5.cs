@@ -1,8 +1,11 @@
+using GALDALOR.Common.Command.Utility;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.ShipRules.RuleServiceLibrary;
+using GALDALOR.Shipx.ArrayWrapper;
 using RuleInterfaces.MELVENIX_RV5;
 
 

@@ -8,7 +8,6 @@ using GALDALOR.ShipRules.Common;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.BRIX.Rules;
 using RuleInterfaces.MELVENIX_RV5;
-using BrixUnits = GALDALOR.BRIX.Rules.Units;
 
 
 #endregion

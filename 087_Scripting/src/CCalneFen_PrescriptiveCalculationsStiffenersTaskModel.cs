@@ -2,13 +2,19 @@ namespace Scripting
 {
     using System;
     using GALDALOR.ShipRules.Common;
+    using Allegro.Core.Scripting.Service;
+    using GALDALOR.Brix.Rules;
     using GALDALOR.Nauticus.Hull.Model;
     using GALDALOR.Nauticus.Hull.Basis;
     using GALDALOR.Nauticus.Hull.CsisModel;
     using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+    using GALDALOR.Nauticus.Hull.CsisModel.G3Objects;
     using GALDALOR.Nauticus.Hull.HullModel;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+    using GALDALOR.Nauticus.Hull.CrossSectionComponent;
+    using GALDALOR.Nauticus.Hull.CrossSectionComponent.CSCalc;
+    using GALDALOR.Nauticus.Hull.CrossSectionComponent.HULLGIRDERCalc;
     using RuleInterfaces.MELVENIX_RV5;
     
     public partial class CCalneFen_PrescriptiveCalculationsStiffenersTaskModel : TaskDiagramBase

@@ -10,6 +10,9 @@ namespace Scripting
     using GALDALOR.ShipRules.Common;
     using System.Collections.Generic;
     using System;
+    using GALDALOR.Nauticus.Hull.Basis.Core.Results;
+	using GALDALOR.BRIX.Rules.Infrastructure;
+	using GALDALOR.BRIX.Rules.Infrastructure.Persistence;
     
     public partial class CCalneFen_PrescriptiveCalculationsTaskModel : TaskDiagramBase
     {

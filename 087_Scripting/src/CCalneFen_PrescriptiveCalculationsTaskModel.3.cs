@@ -1,18 +1,28 @@
 using System;
+using GALDALOR.Brix.Scripting.Common.ScriptingGenerator.Helper;
 using Allegro.TaskExecution;
 using GALDALOR.Nauticus.Hull.Model;
 using System.ComponentModel.Composition;
 using GALDALOR.Brix.Scripting;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.Tasks.Common;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.Nauticus.Hull.CsisModel;
+using GALDALOR.Nauticus.Hull.CsisModel.MaterialTableDS;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.Brix.Scripting.Common.ScriptingTypes;
 
+using GALDALOR.ShipRules.Common.MessageHandling;
+using GALDALOR.Nauticus.Hull.HullGirder.SteelMastery.Constants;
 using RuleBase = GALDALOR.BRIX.Rules.RuleBase;
 using IRuleBase = GALDALOR.BRIX.Rules.IRuleBase;
+using GALDALOR.Nauticus.Hull.HullGirder;
+using Allegro.TaskExecution.ScriptObjects;
 using Scripting;
+using GALDALOR.ShipRules.Common.KeyValueCollection;
 using GALDALOR.Nauticus.Hull.CrossSection;
+using GALDALOR.ShipRules.RuleClasses.Common.Helper;
 
 namespace Scripting {
     /// <summary>

@@ -2,14 +2,20 @@ using System;
 using System.Collections.Generic;
 using MELVENIX = RuleInterfaces.MELVENIX_RV5;
 using Allegro.TaskExecution;
+using GALDALOR.BRIX.Rules.Calculation;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using OBBEBEX.ShipRules.PanelCalcComponent;
+using GALDALOR.Nauticus.Hull.HullGirder;
+using GALDALOR.ShipRules.Common.Commands;
 using CalneFen = RuleInterfaces.MELVENIX_RV5.Prescriptive;
 using GALDALOR.Nauticus.Hull.Basis;
+using GALDALOR.BRIX.Units;
 using GALDALOR.ShipRules.Common;
+using Allegro.TaskExecution.Converters;
 using GALDALOR.Common.MessageHandler;
+using GALDALOR.ShipRules.Common.WebConfiguration;
 
 namespace Scripting
 {

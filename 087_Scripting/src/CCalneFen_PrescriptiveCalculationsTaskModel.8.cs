@@ -5,11 +5,18 @@ using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.Nauticus.Hull.Model;
 using DNVC=GALDALOR.Nauticus.Hull.CsisModel.Common;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Hull;
+using GALDALOR.ShipRules.Interface;
 using GALDALOR.Common.MessageHandler;
+using OBBEBEX.ShipRules.PanelCalcComponent.Enums;
 using OBBEBEX.ShipRules.PanelCalcComponent;
+using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.BRIX.Rules.Tasks;
 using Console=System.Console;
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.CrossSection;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
+using GALDALOR.Brix.Units;
 
 namespace Scripting
 {

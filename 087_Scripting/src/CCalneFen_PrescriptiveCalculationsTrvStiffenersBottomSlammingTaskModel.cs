@@ -10,9 +10,17 @@ namespace Scripting
     using GALDALOR.Nauticus.Hull.Model;
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
     using GALDALOR.Nauticus.Hull.Basis;
+    using GALDALOR.Nauticus.Hull.HullModel.Basis;
+    using GALDALOR.Nauticus.Hull.HullModel.Items;
+    using GALDALOR.Nauticus.Hull.Basis.Core.GeoPrimitives;
+    using GALDALOR.Nauticus.Hull.Basis.Util;
+    using GALDALOR.Nauticus.Hull.Basis.Tolerances;
+    using GALDALOR.Nauticus.Hull.Basis.Core.BrixGenerics;
+    using GALDALOR.Nauticus.Hull.Basis.Core;
     using GALDALOR.ShipRules.Common;
     using GALDALOR.ShipRules.RuleServiceLibrary;
     using OBBEBEX.ShipRules.PanelCalcComponent;
+    using OBBEBEX.ShipRules.BeamCalcComponent;
     using Rules = Scripting.AllRuleBases;
     using MelvenixRV5E = RuleInterfaces.MELVENIX_RV5.EnumStiffenerCategory;
     using GalreTo = RuleInterfaces.MELVENIX_RV5;

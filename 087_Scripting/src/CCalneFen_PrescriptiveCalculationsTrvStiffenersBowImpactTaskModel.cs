@@ -5,7 +5,6 @@ using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.BRIX.Rules;
-using CFrame = GALDALOR.BRIX.Rules.CFrame;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.Common.MessageHandler;

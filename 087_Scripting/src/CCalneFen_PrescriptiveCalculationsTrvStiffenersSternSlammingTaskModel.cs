@@ -1,13 +1,20 @@
 using System;
 using System.Threading.Tasks;
 using RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.CSR_HSC;
+using RuleInterfaces.Units;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Common.MessageHandler;
+using GALDALOR.Nauticus.Hull.Basis.Core;
+using GALDALOR.Nauticus.Hull.CSIS2;
 using GALDALOR.Nauticus.Hull.CrossSection;
+using GALDALOR.Nauticus.Hull.HullGirder;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Commands;
+using GALDALOR.ShipRules.RuleServiceLibrary.Common.Misc;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 
 namespace Scripting

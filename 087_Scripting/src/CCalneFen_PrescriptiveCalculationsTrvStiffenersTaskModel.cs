@@ -1,6 +1,8 @@
+using Allegro.Core;
 using Allegro.TaskExecution;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.Brix.Units;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
@@ -8,6 +10,7 @@ using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Shared;
 using RuleInterfaces.MELVENIX_RV5;
 using System;
 using System.Threading.Tasks;

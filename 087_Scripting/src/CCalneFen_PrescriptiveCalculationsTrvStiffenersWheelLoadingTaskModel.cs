@@ -1,7 +1,10 @@
 using System;
 using GALDALOR.Nauticus.Hull.Model;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.BRIX.Rules.Basics;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.BRIX.Rules.Units;
+using GALDALOR.BRIX.Rules.CalcResult;
 using GALDALOR.ShipRules.Common;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;

@@ -2,16 +2,23 @@ namespace Scripting
 {
     using System;
     using System.Collections.Generic;
+    using Allegro.Core;
     using Allegro.TaskExecution;
+    using GALDALOR.Brix.Units;
     using GALDALOR.BRIX.Rules;
     using GALDALOR.BRIX.Rules.Tasks;
     using GALDALOR.Common;
+    using GALDALOR.Nauticus.Hull.Basis.Core;
+    using GALDALOR.Nauticus.Hull.CalcComponent;
     using GALDALOR.Nauticus.Hull.CrossSection;
     using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
     using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.Tasks;
     using GALDALOR.Nauticus.Hull.Model;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+    using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Tasks;
     using GALDALOR.ShipRules.Common;
+    using GALDALOR.ShipRules.Common.Commands;
+    using GALDALOR.ShipRules.Common.ItemTransfer;
     using GALDALOR.ShipRules.RuleServiceLibrary;
     using RuleInterfaces.MELVENIX_RV5;
 

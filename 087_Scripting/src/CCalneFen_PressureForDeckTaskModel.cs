@@ -1,11 +1,25 @@
+using Allegro.Core;
+using Allegro.Core.GraphObjects;
+using Allegro.Core.Mathematics;
+using Allegro.Core.Mathematics.VectorMath;
 using Allegro.TaskExecution;
+using Allegro.TaskExecution.Core;
+using Allegro.TaskExecution.Core.Filter;
+using Allegro.TaskExecution.Core.Graph;
+using Allegro.TaskExecution.Core.Search;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.CsisModel;
+using GALDALOR.Nauticus.Hull.CsisModel.CrossSectionHierarchy;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.CsisModel.Model;
+using GALDALOR.Nauticus.Hull.CsisModel.SubGroups;
+using GALDALOR.Nauticus.Hull.HullModel.ModelObjects;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.PanelCalcComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
 using RuleInterfaces.MELVENIX_RV5;
+using Rules.BRIX.SharedLib;
 using System;
 using System.Linq;
 

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Allegro.TaskExecution;
+using GALDALOR.Brix.Units;
+using Allegro.Core;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.BRIX.Rules;

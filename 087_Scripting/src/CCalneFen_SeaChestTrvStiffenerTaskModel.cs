@@ -9,17 +9,42 @@ using Microsoft.CSharp;
 
 
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Attributes;
+using GALDALOR.ShipRules.Common.Extentions;
+using GALDALOR.ShipRules.Common.Spatial;
+using GALDALOR.ShipRules.Common.Geometric;
+using GALDALOR.ShipRules.Common.Commands;
+using GALDALOR.ShipRules.Common.DataItems;
+using GALDALOR.ShipRules.Common.Units;
 
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.CsisModel.Geometry;
 using GALDALOR.Nauticus.Hull.HullModel;
+using GALDALOR.Nauticus.Hull.Registers;
+using GALDALOR.Nauticus.Hull.Structure;
+using GALDALOR.Nauticus.Hull.StructureAnalysis;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.StructureProperties;
+using GALDALOR.Nauticus.Hull.CoordinateSystem;
+using GALDALOR.Nauticus.Hull.Basis.Core;
+using GALDALOR.Nauticus.Hull.Model.Enums;
+using GALDALOR.Nauticus.Hull.Design;
+using GALDALOR.Nauticus.Hull.Design.StrengthStandard;
+using GALDALOR.Nauticus.Hull.Design.StrengthStandard.Register;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
+using GALDALOR.Nauticus.Hull.Service;
+using GALDALOR.Nauticus.Hull.MatMechCompEngine;
+using GALDALOR.Nauticus.Hull.Properties;
 
+using MELVENIX.ShipRules.Objects;
+using MELVENIX.ShipRules.Objects.Enums;
 using OBBEBEX.ShipRules.PanelCalcComponent;
+using GALDALOR.Nauticus.Hull.Model.Spatial;
 
 using Compartment = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment;
 using SecondRankCross = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CSecondRankCross;
@@ -35,8 +60,24 @@ using Enum_MELVENIX_RelLocation = GALDALOR.Nauticus.Hull.CsisModel.Enums.EnumRel
 using Enum_MELVENIX_ConstructionType = GALDALOR.Nauticus.Hull.CsisModel.Enums.EnumSubstructureConstructionType;
 using Side = GALDALOR.Nauticus.Hull.Model.Enums.EnumStructureSide;
 /* common Enums: FiberType, NeutralAxisPosition, BottomPosition, SideType, EnumVerticalPosition, PlaneType, PrincipalDirection, GirderAreaPosition, GirkType */
+using GALDALOR.Nauticus.Hull.CsisModel.ComponentDS;
+using GALDALOR.Nauticus.Hull.StructureAnalysisV1;
+using GALDALOR.Nauticus.Hull.Structure.Systems;
+using GALDALOR.Nauticus.Hull.Structure.StructureTypes;
+using GALDALOR.Nauticus.Hull.JobManagement;
+using GALDALOR.Nauticus.Hull.Basis.Classes.PilotObjects.Actions;
+using GALDALOR.Nauticus.Hull.Basis.Classes.Configurations;
+using GALDALOR.Nauticus.Hull.Basis.UI;
+using GALDALOR.Nauticus.Hull.Basis.ConfigurationUI;
 
+using GALDALOR.ShipRules.Common.Rules;
+using GALDALOR.ShipRules.Common.Omi;
+using GALDALOR.ShipRules.Common.Units;
+using GALDALOR.ShipRules.Doe.Spatial;
+using GALDALOR.ShipRules.Doe.Structure;
 using GALDALOR.ShipRules.RuleServiceLibrary;
+using GALDALOR.ShipRules.RuleServiceLibrary.Capabilities;
+using GALDALOR.ShipRules.Common.Commands;
 
 
 using StiffenerTypes = GALDALOR.Nauticus.Hull.CsisModel.Enums.EnumStiffenerType;

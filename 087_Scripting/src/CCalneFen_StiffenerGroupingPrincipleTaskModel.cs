@@ -3,6 +3,7 @@ using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.CrossSection;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
@@ -10,6 +11,7 @@ using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using RuleInterfaces.MELVENIX_RV5;
 using System.Runtime.CompilerServices;
+using GALDALOR.ShipRules.RuleServiceLibrary.Extensions;
 
 namespace Scripting
 {

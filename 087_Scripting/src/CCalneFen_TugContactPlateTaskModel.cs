@@ -8,6 +8,7 @@ using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using RuleInterfaces.MELVENIX_RV5;
 using System.Runtime.CompilerServices;
+using GALDALOR.ShipRules.RuleServiceLibrary.Extensions;
 
 namespace Scripting
 {

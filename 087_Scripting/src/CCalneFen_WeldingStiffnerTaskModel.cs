@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Web;
 
+using Allegro.Core;
 using Allegro.TaskExecution;
 
 using GALDALOR.ShipRules.Common;

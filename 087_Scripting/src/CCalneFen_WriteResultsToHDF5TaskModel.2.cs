@@ -6,6 +6,10 @@ using System.Linq;
 
 using GALDALOR.ShipRules.Common;
 using Service = GALDALOR.ShipRules.Common.IRuleService;
+using GALDALOR.ShipRules.Common.PagedData;
+using GALDALOR.ShipRules.Common.Commands;
+using GALDALOR.ShipRules.Common.Abstract;
+using GALDALOR.ShipRules.Common.Results;
 
 namespace Scripting
 {

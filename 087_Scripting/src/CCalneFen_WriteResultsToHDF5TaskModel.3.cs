@@ -13,7 +13,6 @@ using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.ShipRules.Common;
-using Parameters = GALDALOR.Brix.Rules.RuleParameters;
 	
 namespace Scripting
 {

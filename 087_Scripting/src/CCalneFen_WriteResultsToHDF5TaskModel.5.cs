@@ -1,10 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
+using Allegro.TypeUtils;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.BRIX.Rules.Tasks.CommandProcessor;
+using GALDALOR.BRIX.Rules.Tasks.MessageProcessor;
+using GALDALOR.BRIX.Rules.Tasks.Processors;
+using GALDALOR.BRIX.Rules.Tasks.TaskValidators;
+using GALDALOR.Brix.Units;
 using GALDALOR.Common.MessageHandler;
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.CrossSection;
+using GALDALOR.Nauticus.Hull.CrossSection.Profile;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
@@ -12,8 +21,12 @@ using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5.MELVENIX_RV5_Config;
+using OBBEBEX.ShipRules.PanelCalcComponent.Interface.Connection;
+using OBBEBEX.ShipRules.PanelCalcComponent.Interface.Panel;
 using ActivePanel = OBBEBEX.ShipRules.PanelCalcComponent.Interface.Panel.Panel;
 
 namespace Scripting

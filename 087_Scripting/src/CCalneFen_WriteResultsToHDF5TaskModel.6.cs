@@ -1,6 +1,10 @@
 using GALDALOR.BRIX.Rules;
+using GALDALOR.Nauticus.Hull.BasisCoreTypes;
+using GALDALOR.Nauticus.Hull.BasisCoreTypes.DomainObjects;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel;
+using GALDALOR.Nauticus.Hull.DataClasses;
+using GALDALOR.Nauticus.Hull.Girder;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
@@ -11,6 +15,7 @@ using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Common.MessageHandler;
 using System;
 using System.Collections.Generic;
+using GALDALOR.Brix.Units;
 
 namespace Scripting
 {

@@ -1,27 +1,41 @@
 using Allegro;
 using Allegro.TaskExecution;
+using Allegro.Core;
 
 using GALDALOR.BRIX.Rules;
 
+using GALDALOR.Common.Tasks;
+using GALDALOR.Common.Communication;
+using GALDALOR.Brix.Units;
 using System.IO.Compression;
 using GALDALOR.Nauticus.Hull.CsisModel;
 
+using GALDALOR.ShipRules.Common.Repository.Function;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
+using GALDALOR.Nauticus.Hull.PanelCalcComponent;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CrossSection;
+using GALDALOR.Nauticus.Hull.PanelCalcComponent.GirderProperties;
 using CrossSectionComponent = GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using PrescriptiveCalcComponent = GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.Nauticus.Hull.CrossSection.Tools;
 
 using GALDALOR.ShipRules.RuleServiceLibrary;
+using GALDALOR.Common.Components;
 
 
 using System.Drawing;
 using SD = System.Drawing.Color;
+using GALDALOR.ShipRules.Common.Commands;
 
 using GALDALOR.Common.MessageHandler;
+using GALDALOR.Nauticus.Hull.PanelCalcComponent.Wrappers;
+using GALDALOR.Common.Services;
 
 namespace Scripting {
     using RuleInterfaces = global::RuleInterfaces.MELVENIX_RV5;

@@ -1,12 +1,14 @@
 namespace Scripting {
   using GALDALOR.BRIX.Rules;
   using GALDALOR.BRIX.Rules.Tasks;
+  using GALDALOR.Brix.Units;
   using GALDALOR.Common.MessageHandler;
   using GALDALOR.Nauticus.Hull.CsisModel;
   using GALDALOR.Nauticus.Hull.CrossSection;
   using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
   using GALDALOR.Nauticus.Hull.HullModel;
   using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+  using GALDALOR.ShipRules.Common.Commands;
   using GALDALOR.ShipRules.Common;
   using GALDALOR.ShipRules.RuleServiceLibrary;
   using RuleInterfaces.MELVENIX_RV5;
@@ -15,6 +17,7 @@ namespace Scripting {
   using System.Diagnostics;
   using System.Linq;
   using Allegro.TaskExecution;
+  using Allegro.Core;
 
 
     /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using GALDALOR.Brix.Rules.Full.Specification;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CS = GALDALOR.Nauticus.Hull.CrossSection;
 using CSIS = GALDALOR.Nauticus.Hull.CsisModel;
-using HC = GALDALOR.Nauticus.Hull.Basis.Core;
 using HM = GALDALOR.Nauticus.Hull.HullModel;
 using Pr = GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 namespace Scripting

@@ -1,19 +1,36 @@
 using GALDALOR.ShipRules.Common;
 using System;
+using GALDALOR.Common.Services;
+using GALDALOR.Nauticus.Rule.UI;
+using GALDALOR.Nauticus.Hull.Rule.Services;
+using GALDALOR.Brix.Units.Dm.Mechanical;
+using Scripting.Prescriptive;
+using GALDALOR.Nauticus.Hull.Scantlingcalc.Output;
 using Brix = GALDALOR.Shipdata.Scantlings;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.CrossSection;
+using GALDALOR.Nauticus.Enum.PennWEB;
 using Object = System.Object;
+using GALDALOR.Nauticus.Hull.Nomogram;
+using GALDALOR.Nauticus.Hull.Rule.Interfaces.Parameters;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.BRIX.PanelHammer.WebClient.Types;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.Nauticus.Hull.CalcComponentCommands;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using static GALDALOR.Nauticus.Hull.HullModel.StaticHullFunctions;
 using System.Numerics;
 using Microsoft.CodeAnalysis.Formatting;
+using GALDALOR.Nauticus.Hull.MaintenanceUI.Logic;
+using GALDALOR.BRIX.MRB.WebClient.Types;
 using System.Net.Http.Headers;
+using GALDALOR.CorrosionCalc.RuleInterfaces;
+using GALDALOR.Nauticus.Hull.Tasks;
 using Microsoft.Data.Sqlite;
+using GALDALOR.Nauticus.Arrange.Services.Projects;
+using GALDALOR.Nauticus.Arrange.Services.Projects.Results;
 namespace Scripting
 {
   public partial class CCalneFen_WriteResultsToHDF5TaskModelGross : TaskDiagramBase

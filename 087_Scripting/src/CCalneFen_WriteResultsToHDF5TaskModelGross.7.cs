@@ -13,19 +13,31 @@ namespace Scripting
     using PropertyCategory = GALDALOR.ShipRules.Common.PropertyCategory;
 
     using GALDALOR.BRIX.Rules;
+    using RuleInterfaces = GALDALOR.BRIX.Rules.RuleInterfaces;
     using GALDALOR.ShipRules.RuleServiceLibrary;
     using GALDALOR.Nauticus.Hull.HullModel;
+    using GALDALOR.Nauticus.Hull.Basis.Core;
     using GALDALOR.Nauticus.Hull.CrossSection;
+    using GALDALOR.Nauticus.Hull.Panel;
+    using GALDALOR.Nauticus.Hull.CSIS;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
     using GALDALOR.Nauticus.Hull.CsisModel;
+    using GALDALOR.Nauticus.Hull.CrossSectionComponent;
+    using GALDALOR.Nauticus.Hull.CrossSectionCalculator;
     using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
     using GALDALOR.Common.MessageHandler;
     using CSisStiffenerPointData         = GALDALOR.Nauticus.Hull.CsisModel.Panels.CSisStiffenerPointData;
+    using GALDALOR.Nauticus.Hull.Basis.Core.HullData;
+    using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrImportantNumbers;
+    using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrDerivedOutput;
+    using GALDALOR.Nauticus.Hull.Basis.Core.LocalPoint;
 
     using TableBackup = GALDALOR.ShipRules.Common.TaskParameterValue;
+    using GALDALOR.ShipRules.Common.Commands;
     using GALDALOR.BRIX.Rules.Tasks;
     using Io = GALDALOR.BRIX.Units.Io;
 
+     using Allegro.TaskExecution.DataDefinition;
 
     public partial class CCalneFen_WriteResultsToHDF5TaskModelGross : TaskDiagramBase
     {

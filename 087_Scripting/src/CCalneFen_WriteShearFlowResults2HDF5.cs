@@ -2,6 +2,7 @@ using System;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.ShipRules.Common;
 using RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5.RuleLib;
 
 namespace Scripting
 {

@@ -1,13 +1,20 @@
 using System;
 using System.Collections.Generic;
+using Allegro.Configuration;
+using Allegro.Core;
 using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.Nauticus.Hull.Basis.Core;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
+using GALDALOR.Nauticus.Hull.HullDocument;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.PanelCalcComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using MELVENIX_RV5 = RuleInterfaces.MELVENIX_RV5;
 

@@ -1,9 +1,14 @@
 using System.Collections.Generic;
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.DomainUtility;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.ShipRules.Rule.Common;
+using GALDALOR.Nauticus.Hull.HullItemService;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.Nauticus.Hull.BasisVariables;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.ShipRules.Common;

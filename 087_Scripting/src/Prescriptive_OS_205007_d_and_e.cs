@@ -1,13 +1,21 @@
+using Allegro.ArchiX;
+using Allegro.Core;
+using Allegro.ExpressionEvaluation;
 using Allegro.TaskExecution;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.CrossSection;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.CsisModel.Helpers;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.PanelCalcComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using MyTypes=GALDALOR.Nauticus.Hull.Basis.Core;
 using RuleInterfaces.MELVENIX_RV5;
+using Scripting.Helpers;
 
 namespace Scripting
 {

@@ -1,11 +1,17 @@
+using Allegro.Core.DataTypes;
 using Allegro.TaskExecution;
 using OBBEBEX.ShipRules.PanelCalcComponent;
+using GALDALOR.Brix.Rules;
+using GALDALOR.Nauticus.Hull.CsisModel.Services.Serialization;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Rule_Helpers.GrossAndNetScantlings.CalcCategories;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using RuleInterfaces.MELVENIX_RV5;
 using System;
+using GALDALOR.Nauticus.Hull.Basis.Common.MessageHandling;
+using GALDALOR.Nauticus.Hull.CsisModel.Model;
 using GALDALOR.Nauticus.Hull.Basis.Trigonometry;
 using HullPoints = GALDALOR.Nauticus.Hull.CsisModel.Services;
 using GALDALOR.BRIX.Rules;

@@ -1,5 +1,7 @@
 using System;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.Rules;
+using RuleServices;
 using GALDALOR.Nauticus.Hull.CrossSection;
 namespace Scripting
 {

@@ -1,5 +1,6 @@
 using System;
 using Allegro.TaskExecution;
+using Allegro.Core;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums;
 using RuleInterfaces.MELVENIX_RV5;

@@ -3,6 +3,7 @@
 using RuleInterfaces.MELVENIX_RV5;
 using Allegro.TaskExecution;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.CLRImport;
 #endregion
 namespace Scripting {
 	public class CDNVGL_FEMFatigue_OBBEBEX_FEMMeanStress : TaskDiagramBase {

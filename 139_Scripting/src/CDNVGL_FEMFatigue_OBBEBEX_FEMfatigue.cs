@@ -4,6 +4,7 @@ using RuleInterfaces.MELVENIX_RV5;
 using System;
 using Allegro.TaskExecution;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.ShipRules.CLRImport;
 #endregion
 
 namespace Scripting {

@@ -4,6 +4,8 @@ using RuleInterfaces.MELVENIX_RV5;
 using System;
 using Allegro.TaskExecution;
 using GALDALOR.ShipRules.Common;
+using GALDALOR.Nauticus.Shared;
+using GALDALOR.ShipRules.CLRImport;
 using GALDALOR.BRIX.Rules.Tasks;
 #endregion
 namespace Scripting {

@@ -1,7 +1,11 @@
 using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.ShipRules.MathLibrary;
 using GALDALOR.BRIX.Rules;
 using RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.ClassNotations;
+using GALDALOR.Nauticus.Hull.FatigueComponent.Enumerations;
+using GALDALOR.ShipRules.CADData.SpatialFunctions;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
 using Scripting;
 

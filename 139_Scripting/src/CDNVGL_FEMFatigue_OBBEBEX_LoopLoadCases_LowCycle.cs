@@ -1,9 +1,15 @@
+using ISOLib;
+using ISOLib.ExceptionHandling;
 using RuleInterfaces.MELVENIX_RV5;
 using System;
 
+using GALDALOR.Nauticus.Hull.FatigueComponent.Enums;
+using GALDALOR.Nauticus.Hull.HullModel.Enums;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums;
+using Allegro.Core;
 using Allegro.TaskExecution;
 using GALDALOR.ShipRules.Common;
+using RuleInterfaces.Rec126;
 
 using GALDALOR.BRIX.Rules.Tasks;
 

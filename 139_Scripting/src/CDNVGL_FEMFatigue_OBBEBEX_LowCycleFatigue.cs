@@ -4,6 +4,7 @@ namespace Scripting
     using Allegro.TaskExecution; 
     using GALDALOR.ShipRules.Common; 
     using GALDALOR.Nauticus.Hull.HullModel; 
+    using GALDALOR.Nauticus.Hull.FatigueComponent; 
     using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel; 
     using static GALDALOR.ShipRules.Common.DiagramLink; 
 	using RuleInterfaces.MELVENIX_RV5;

@@ -1,9 +1,17 @@
 using System;
 using GALDALOR.ShipRules.Common;
+using Allegro.Core;
+using Allegro.Extensions;
 using Allegro.TaskExecution;
+using Allegro.TaskExecution.DiagramModel;
+using Allegro.TaskExecution.DiagramModel.Attributes;
+using Allegro.Core.Runtime;
 
+using GALDALOR.ShipRules.RuleInterfacesCL;
+using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using Allegro;
+using GALDALOR.Belvara.Commons.RuleInterpolation.CLR;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums;
 
 namespace Scripting

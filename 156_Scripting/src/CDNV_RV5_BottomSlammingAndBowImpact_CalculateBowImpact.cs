@@ -1,8 +1,10 @@
+using Allegro.Core;
 using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.RuleServiceLibrary;
+using mdl.BRIX.Rules;
 using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting { 

@@ -8,6 +8,7 @@ namespace Scripting
     using System.Reflection;
 
     using GALDALOR.BRIX.Rules;
+    using GALDALOR.BRIX.Rules.Plugins;
     using GALDALOR.BRIX.Rules.Runtime;
 
     using System = global::System;
@@ -16,12 +17,19 @@ namespace Scripting
 
     using GALDALOR.Nauticus.Hull.Basis;
     using GALDALOR.Nauticus.Hull.Model;
+    using GALDALOR.Nauticus.Hull.Model.FESYS;
     using GALDALOR.Nauticus.Hull.CsisModel;
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+    using GALDALOR.Nauticus.Hull.CsisModel.Extents;
     using inf = GALDALOR.Nauticus.Hull.CsisModel.Interfaces;
+    using GALDALOR.Nauticus.Hull.CsisModel.Cargos;
+    using GALDALOR.Nauticus.Hull.CsisModel.Loads;
+    using GALDALOR.Nauticus.Hull.CsisModel.Topology;
+    using GALDALOR.Nauticus.Hull.CsisModel.Compartments;
     using csism = GALDALOR.Nauticus.Hull.CsisModel;
 
     using rls = RuleInterfaces.MELVENIX_RV5;
+    using GALDALOR.Nauticus.Hull.CsisModel.CompartmentPlates;
     using hminf = GALDALOR.Nauticus.Hull.Model.Interfaces;
 
     using GALDALOR.Common.MessageHandler;
@@ -29,6 +37,7 @@ namespace Scripting
 
     using HM = GALDALOR.Nauticus.Hull.CsisModel;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+    using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponentInterface;
     using logUtil = GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.LogUtil;
 
     using GALDALOR.ShipRules.RuleServiceLibrary;

@@ -5,6 +5,8 @@ using Allegro.TaskExecution;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Assembly;
+using GALDALOR.Nauticus.Hull.Analysis;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using RuleInterfaces.MELVENIX_RV5;

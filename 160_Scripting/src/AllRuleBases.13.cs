@@ -1,5 +1,8 @@
 using System;
 
+using CTasks;
+using CTasks.IO;
+using CTasks.RuntimeEnvironment;
 
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.ShipRules.RuleServiceLibrary;

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 
+using GALDALOR.BRIX.Rules.Attributes;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using Object = GALDALOR.Common.Rules.Object;
 using Vec3d = GALDALOR.Common.Math.Vec3d;
@@ -12,7 +13,12 @@ using System;
 using System.Reflection;
 using GALDALOR.Common;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.Annotation;
+using GALDALOR.BRIX.Rules.Attributes;
+using GALDALOR.BRIX.Rules.Enums;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.BRIX.Rules.Tasks.Interfaces;
+using GALDALOR.BRIX.Rules.Utility;
 using GALDALOR.BRIX.Rules.Runtime;
 using static GALDALOR.BRIX.Rules.Tasks.StandardEnums;
 //Global Usings specified in Inputs to Autogeneration
@@ -21,16 +27,28 @@ using static GALDALOR.BRIX.Rules.Tasks.StandardEnums;
 using System.Windows.Forms;
 using GALDALOR.BRIX.Rules.Runtime;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.Common.Rules;
 using GALDALOR.Common;
+using GALDALOR.Nauticus.Hull.ApplicabilityRulesComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.CsisModel.Enums.PartLocationConstants;
+using GALDALOR.Nauticus.Hull.CalcElements.Misc;
+using GALDALOR.Nauticus.Hull.DataUtilities;
+using GALDALOR.Nauticus.Hull.EnvironmentModel;
+using GALDALOR.Nauticus.Hull.Loads;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Model.Enums;
+using GALDALOR.Nauticus.Hull.Model.Panels;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.Nauticus.Hull.Rules.Common;
+using GALDALOR.Nauticus.Hull.Utilities;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using static GALDALOR.Nauticus.Hull.CsisModel.CsisUtility.OBBEBEXCloneExpander;
 using System.Collections.Concurrent;
 using System.Collections.Immutable;
 using System.Linq;
+using OBBEBEX.ShipRules.PanelCalcComponent.IOViaPanelModel;
 
 
 

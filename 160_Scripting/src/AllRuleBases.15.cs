@@ -7,7 +7,11 @@ using System.Reflection;
 using GALDALOR.BRIX.Rules.Runtime;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.PrescriptiveCalcComponent;
+using GALDALOR.Nauticus.PanelCalcComponent;
+using GALDALOR.Nauticus.Common;
 using GALDALOR.Common;
+using RuleLib.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 
 namespace Scripting

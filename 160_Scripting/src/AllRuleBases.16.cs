@@ -1,9 +1,16 @@
 using System;
 using System.Linq;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Facts;
+using GALDALOR.BRIX.Rules.Library;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Model.Exceptions;
+using GALDALOR.Nauticus.Hull.Model.Helpers;
+using GALDALOR.Nauticus.Hull.HullModelRV5;
 using System.Reflection;
 using OBBEBEX.ShipRules.PanelCalcComponent;
+using GALDALOR.Nauticus.Hull.Model.Interfaces;
+using MELVENIX.ShipRules;
 using GALDALOR.Common.MessageHandler;
 using RuleInterfaces.MELVENIX_RV5;
 namespace Scripting

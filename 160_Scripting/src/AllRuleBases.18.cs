@@ -1,11 +1,21 @@
 using System.Collections.Generic;
 using System.Linq;
+using CommonLibrary;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Model.Enumerations;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalc;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalc.Services;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.Nauticus.Hull.Model.CodeNumbers;
 using System;
+using GALDALOR.Nauticus.Hull.Model.Criteria.Minimum.MELVENIX_Offshore;
 using DesignLCTable = System.Collections.Generic.SortedList<double, GALDALOR.Nauticus.Hull.Model.Loads.MultipleLoads>;
+using OBBEBEX.ShipRules.LoadsLib;
+using OBBEBEX.ShipRules.Async;
+using OBBEBEX.ShipRules.LoadsLib2;
+using OBBEBEX.ShipRules.GeoLib;
 using MELVENIX_RV5 = RuleInterfaces.MELVENIX_RV5;
 
 

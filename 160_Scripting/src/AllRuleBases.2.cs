@@ -1,9 +1,20 @@
 using System;
 using System.Reflection;
+using MELVENIX.ShipRules.Panel.DataClasses;
 using MELVENIX_RV5 = RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Tasks.IfElseRule;
+using GALDALOR.BRIX.Rules.Tasks.PropertyTestRule;
+using GALDALOR.BRIX.Rules.Tasks.SequenceRule;
+using GALDALOR.BRIX.Rules.Tasks.WhileRule;
 using global::Scripting;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Data.Root.AuxiliaryData.SmallParts;
 using static MELVENIX.ShipRules.PanelCalcComponent.DataClasses.PanelModelName;
+using MELVENIX.ShipRules.PanelCalcComponent.DataClasses;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Data.Root.Result;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Data.Root.ConstructionFile.General;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Data.Root.ConstructionFile.Hull.Primary;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Data.Root.ConstructionFile.Hull.LongitudinalBases;
 
 namespace Scripting
 {

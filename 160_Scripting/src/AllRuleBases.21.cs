@@ -1,10 +1,15 @@
 using System;
 using System.Xml.Serialization;
 using System.Reflection;
+using GALDALOR.Shared.Messaging;
 using GALDALOR.BRIX;
+using GALDALOR.BRIX.Rules.Attribute;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.BRIX.Rules.IO;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.KernelModel;
+using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5;
 using static GALDALOR.Nauticus.Hull.Model.UnitConversion;
 using System.Runtime.CompilerServices;
 

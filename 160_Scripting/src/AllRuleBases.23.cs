@@ -2,6 +2,9 @@ using GALDALOR.BRIX.Rules;
 using System;
 using System.Reflection;
 using System.Linq;
+using GALDALOR.BRIX.Physical.MakeSI;
+using GALDALOR.BRIX.Physical.MakeSI.DimensionProviders.FrenchSI;
+using GALDALOR.BRIX.Rules.RuleSetMgmt;
 using GALDALOR.BRIX.Rules.Runtime;
 
 namespace Scripting {

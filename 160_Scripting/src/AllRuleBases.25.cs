@@ -1,8 +1,10 @@
 using System;
+using MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using MELVENIX_RV5.Utility;
 
 namespace Scripting
 {

@@ -6,6 +6,7 @@ using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using RuleInterfaces.MELVENIX_RV5;

@@ -2,7 +2,9 @@
 
 using GALDALOR.BRIX.Rules.Runtime;
 
+using GALDALOR.BRIX.Rules.Runtime.Attributes;
 
+using GALDALOR.BRIX.Rules.Constraints;
 
 
 

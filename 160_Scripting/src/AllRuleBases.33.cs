@@ -1,12 +1,19 @@
 using System;
+using GALDALOR.BRIX.Rules.RuntimeSystem;
 using System.Reflection;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.DataModel;
 using System.Runtime.InteropServices;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.BRIX.Rules.Rules;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Model.Collection;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.Nauticus.Hull.CsisModel.Assessment;
+using GALDALOR.Nauticus.Hull.CsisModel.Assessment.Prescriptive;
+using GALDALOR.Nauticus.Hull.CsisModel.Assessment.Panel;
 
 
 namespace Scripting {

@@ -11,8 +11,11 @@ using GALDALOR.Nauticus.Hull.Model;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.CsisModel.Persistent;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
+using GALDALOR.Nauticus.Hull.PanelCalcComponent;
 using GALDALOR.Nauticus.Hull.Basis;
 
 namespace Scripting

@@ -1,11 +1,20 @@
 using System;
 using System.Linq;
+using OBBEBEX.ShipRules.Library.PredicateToRuleExceptionWrappers;
+using OBBEBEX.ShipRules.Library.RuleToPredicateExceptionWrappers;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.Attributes;
+using GALDALOR.BRIX.Rules.Attributes.MethodMessage;
+using GALDALOR.BRIX.Rules.Language.Command;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Services;
+using GALDALOR.BRIX.Rules.Stereotypes;
+using GALDALOR.Nauticus.Hull.CSIS;
 using System.Reflection;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.Model;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.Nauticus.Hull.WellKnown;
 
 namespace Scripting
 {

@@ -1,5 +1,8 @@
 using System;
+using GALDALOR.Rules;
+using GALDALOR.Allegro;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Support;
 using RuleInterfaces.MELVENIX_RV5;
 using MELVENIX_RV5 = RuleInterfaces.MELVENIX_RV5;
 
@@ -7,9 +10,14 @@ using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent.Enums;
+using GALDALOR.Nauticus.Hull.Model.Spi;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 
 using GALDALOR.BRIX.Rules;
+using GALDALOR.BRIX.Rules.Exceptions;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Spi;
 
 
 

@@ -4,6 +4,7 @@ using System.Reflection;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.Basis;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;

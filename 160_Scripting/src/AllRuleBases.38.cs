@@ -7,7 +7,6 @@ using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using MessageEnumHandler=GALDALOR.Nauticus.Hull.CsisModel.MessageEnumHandler;
 using GALDALOR.BRIX.Rules.Tasks;
 
 namespace Scripting

@@ -6,6 +6,7 @@ using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.Panels;
 using GALDALOR.Nauticus.Hull.HullModel;
 
 namespace Scripting

@@ -2,10 +2,12 @@
 
 using System;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.Common.Units;
 using GALDALOR.Nauticus.Hull.Model;
 using RuleInterfaces.MELVENIX_RV5;
 using PanelCalcComponent = GALDALOR.Nauticus.Hull.PanelCalcComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using EnumLongiStressMap = GALDALOR.Nauticus.Hull.CSISEvaluator.EnumLongiStressMap;
 using MeasurementUnitMetricType = GALDALOR.Nauticus.MeasurementUnit.MeasurementUnitMetricType;
 

@@ -1,11 +1,14 @@
 using System;
 using System.Reflection;
 using System.Collections.Generic;
+using Allegro.Core;
 using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Serialization;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Model;
 using static Scripting.RuleBaseRuntime;
+using GALDALOR.BRIX.Rules.PredicatesASTNodes;
 using CS2 = System.Collections.Generic.HashSet<System.Double>;
 using System2 = System;
 namespace Scripting

@@ -4,11 +4,17 @@ namespace Scripting
     using System.Diagnostics;
     using GALDALOR.Common;
     using GALDALOR.BRIX.Rules;
+    using GALDALOR.BRIX.Rules.Attributes;
     using GALDALOR.BRIX.Rules.Runtime;
     using GALDALOR.Nauticus.Hull;
     using GALDALOR.Nauticus.Hull.CsisModel;
+    using GALDALOR.Nauticus.Hull.CsisModel.Structure;
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+    using GALDALOR.Nauticus.Hull.CsisModel.Loads;
+    using GALDALOR.Nauticus.Hull.CsisModel.RendaFenCsis;
+    using GALDALOR.Nauticus.Hull.CsisModel.OBBEBEXRulesCsis;
     using GALDALOR.Nauticus.Hull.Model;
+    using GALDALOR.ShipRules.MaterialLib;
 
 
     using RuleInterfaces.MELVENIX_RV5;

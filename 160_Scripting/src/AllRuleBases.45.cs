@@ -2,9 +2,13 @@ using System;
 using GALDALOR.BRIX.Rules.Runtime;
 using RuleBase = Scripting.AllRuleBases;
 using Debug = System.Diagnostics.Debug;
+using GALDALOR.ShipRules.RuleServiceLibrary.Outputs.Special;
 
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Common.Graphs;
+using GALDALOR.Nauticus.Common.Graphs.Serialization.Xml;
+using GALDALOR.Nauticus.Calculation.Mathematics;
 using VCP = GALDALOR.Nauticus.Calculation.Mathematics.VCP;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 

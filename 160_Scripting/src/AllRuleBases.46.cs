@@ -1,8 +1,10 @@
 using System;
 using System.Linq;
+using CTasks;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.ShipRules.DecisionSupportTool;
 using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting

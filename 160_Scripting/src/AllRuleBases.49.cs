@@ -3,7 +3,11 @@ using System.Reflection;
 using GALDALOR.BRIX.Rules.Runtime;
 using RuleInterfaces;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.Nauticus.MessageHandler;
+using Allegro.Core;
+using Allegro.TaskExecution.Task;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Geometry.Model;
 
 using PredicateBoolean = System.Nullable<bool>;   //To spell out the original "bool?" ...
 

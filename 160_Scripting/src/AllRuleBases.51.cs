@@ -2,16 +2,25 @@ using System;
 using System.Linq;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules;
+using GALDALOR.Common.Attributes;
 using GALDALOR.Common.MessageHandler;
 using System.Reflection;
 using GALDALOR;
+using MELVENIX.ShipRules.MELVENIX_RV5;
 using GALDALOR.ShipRules.RuleServiceLibrary;
+using MELVENIX.ShipRules;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullModel;
+using GALDALOR.Nauticus.Stability;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.Nauticus.Hull.CsisModel.Entities;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.CsisModel.Entities.Curvatures;
+using GALDALOR.Nauticus.Hull.Line;
+using GALDALOR.Nauticus.Hull.HullModel.RulePars;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Tank;
 
 namespace Scripting
 {

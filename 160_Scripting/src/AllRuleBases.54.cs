@@ -2,12 +2,24 @@ using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
+using GALDALOR.BRIX.Rules.Annotation;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.Runtime.FrameworkClasses;
+using GALDALOR.BRIX.Rules.Runtime.Providers;
+using GALDALOR.BRIX.Rules.Runtime.Services;
+using GALDALOR.BRIX.Rules.System;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.BRIX.Rules.Threading;
+using Analysis;
+using GALDALOR.Common.Messages;
+using GALDALOR.Nauticus.Hull.CrossSectionLib;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.CsisModel.Model;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.ShipRules.RuleServiceLibrary.Messaging;
 using RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.LDM;
 
 ///////////////////////////////////////////
 // GENERATED CLASSES - DO NOT ALTER

@@ -1,11 +1,22 @@
 using System;
 using System.Reflection;
+using Allegro.RuleFramework.CSharp;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.Model.Enums;
 using GALDALOR.Nauticus.Hull.HullModel;
+using GALDALOR.Nauticus.Hull.CSIS.Core;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.BRIX.Rules.Enums;
+using GALDALOR.BRIX.Rules.Messages;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.ShipRules.RuleServiceLibrary.Context;
+using GALDALOR.ShipRules.RuleServiceLibrary.Text;
 using RuleInterfaces.MELVENIX_RV5;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.ContextObjects.Common;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.ContextObjects.Prescriptive;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.RuleBases;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.RuleBases.MELVENIX_RV5.MELVENIX_RV5_Ch4_CargoCarryingSpaces;
 
 namespace Scripting
 {

@@ -1,10 +1,13 @@
 using System;
+using GALDALOR.Common.UnitConv;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using System.Reflection;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.HullModel;
+using GALDALOR.Nauticus.Hull.PanelInterfaces;
 using RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5.OtherStructure;
 
 namespace Scripting {
     public partial class AllRuleBases {

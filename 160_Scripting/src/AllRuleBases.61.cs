@@ -4,6 +4,7 @@ namespace Scripting{
 	using GALDALOR.BRIX.Rules.Runtime;
 	using RO = RuleObjects.MELVENIX_RV5;
 	using RI = RuleInterfaces.MELVENIX_RV5;
+	using GALDALOR.MOSES.RuleObjects;
 	using RSL = GALDALOR.MOSES.RuleServiceLibrary;
 	using BT=GALDALOR.MOSES.RuleObjects.MELVENIXStrings.BoolTxt;
 	using DNVM = GALDALOR.BRIX.MathLib;

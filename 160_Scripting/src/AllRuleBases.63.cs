@@ -1,6 +1,7 @@
 using System;
 using Common = GALDALOR.BRIX.Rules.Common;
 using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.BRIX.Rules.DataAccess;
 using RuleInterfaces.MELVENIX_RV5;
 using CsisModel = GALDALOR.Nauticus.Hull.CsisModel;
 using HullModel = GALDALOR.Nauticus.Hull.HullModel;

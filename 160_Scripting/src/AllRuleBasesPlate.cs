@@ -1,4 +1,6 @@
+using Allegro.Core;
 using Allegro.TaskExecution;
+using MELVENIX.ShipRules.RuleInterface;
 using RuleInterfaces.MELVENIX_RV5;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.BRIX.Rules.Runtime;
@@ -6,6 +8,8 @@ using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrescriptiveRules;
+using GALDALOR.ShipRules.PanelCalcComponent;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using System;
 using System.Reflection;

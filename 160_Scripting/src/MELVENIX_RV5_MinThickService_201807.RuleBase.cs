@@ -1,13 +1,24 @@
 using System;
 using System.CodeDom;
+using MessageHandling;
+using OBBEBEX.ShipRules.SiConversion;
+using RuleInterfaces.MELVENIX_RV5.ShipRulesLibraryV5;
 using System.Windows.Forms; //allows for Error Message Display
+using CSISFEMModel;
 using CSIS=CSISFEMModel.CSISModel;
 using TCM=GALDALOR.Nauticus.Hull.Task.Common.Model;
+using GALDALOR.Nauticus.Hull.Model.XSec;
+using PanelGeometry.Common.GeometryUtilities; // CpoStrip.dll, CborStrip.dll PanelCalcComponent.dll
 using GALDALOR.Nauticus.Hull.Model;
 using System.Collections; // Allegro.dll, Allegro.Core.dll, Allegro.TaskExecution.dll,
 using System.Reflection;
+using OBBEBEX.ShipRules.Hull;
+using OBBEBEX.Scripting.RuleRuntime;
+using OBBEBEX.Scripting.Runtime;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
+using GALDALOR.Nauticus.Hull.Model.Extensions;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Model;
 namespace Scripting
 {
 	public partial class AllRuleBases
