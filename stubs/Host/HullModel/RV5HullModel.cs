@@ -11,14 +11,6 @@ using GALDALOR.Nauticus.Hull.Model;
 
 namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
 {
-    /// <summary>Dry cargo notations (every name the RV5 rule bases use).</summary>
-    public enum DryCargoNotationsEnum
-    {
-        None, BARGE, BC_A_Notation, BC_B_Notation, BC_C_Notation, Bulk, BulkCarrier, BulkCarriers, Bulkcarrier,
-        CSR_BC_BULK_CARRIER_ESP, CarDeck_Tanker, Combination, DIAMOND, DIVISION_TIGHT_PRIMARY, DryBulkCargo, DryCargoEnum5,
-        GeneralDryCargo, MELVENIX_DC_12_DryCargoCompartment_Enabled, MPV_Ship, Ore
-    }
-
     /// <summary>Load cases of the directly calculated hull girder loads.</summary>
     public enum HSRLoadCaseEnum
     {
@@ -31,7 +23,6 @@ namespace GALDALOR.Nauticus.Hull.Model
     public partial class Ship
     {
         public DirectCalculatedLoads DirectCalculatedLoads { get; set; } = new DirectCalculatedLoads();
-        public ShipLoads Loads { get; set; } = new ShipLoads();
         public ShipHullGirderLoads HullGirderLoads { get; set; } = new ShipHullGirderLoads();
     }
 
@@ -39,9 +30,6 @@ namespace GALDALOR.Nauticus.Hull.Model
     {
         public bool IsMelvenix_IACS { get; set; }
         public bool UseS11corrosions { get; set; }
-        public DryCargoNotationsEnum DryCargoEnum { get; set; }
-        public bool IsDryCargo { get; set; }
-        public bool IsBulkCarrier { get; set; }
         public bool IsOreCarrier { get; set; }
         public bool IsGrab { get; set; }
         public bool IsAdditionalNotationGrab3HCOrOCApplicable { get; set; }
@@ -50,7 +38,6 @@ namespace GALDALOR.Nauticus.Hull.Model
         public double GrabWeight { get; set; }
         public bool IsPassenger { get; set; }
         public bool IsRoRo { get; set; }
-        public bool IsTanker { get; set; }
         public bool IsTankerForCompressedGas { get; set; }
         public bool IsTankerForLiquefiedGas { get; set; }
         public bool IsTankerForLiquefiedGasC { get; set; }
@@ -194,7 +181,7 @@ namespace GALDALOR.Nauticus.Hull.Model
     }
 
     /// <summary>The ship's loading conditions and the one being assessed.</summary>
-    public class ShipLoads
+    public partial class ShipLoads
     {
         public DNVRV5LoadingCondition CurrentLoadingCondition { get; set; }
         public LoadingTypeEnum CurrentCondition { get; set; }

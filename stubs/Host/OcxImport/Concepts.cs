@@ -38,7 +38,7 @@ namespace GALDALOR.Commons.Plugin.Service.Model
     }
 
     /// <summary>Base of every model concept: it carries the link to the exchange-file item it came from.</summary>
-    public class Concept
+    public class Concept : WorkspaceObject
     {
         public string Name { get; set; }
         public ExternalReference ExternalReference { get; set; }
@@ -98,7 +98,7 @@ namespace GALDALOR.Commons.SurfaceConcepts
     }
 
     /// <summary>A curve of the model given by its points; BuildGeometry makes its geometry curve.</summary>
-    public class CurveConcept : Concept
+    public partial class CurveConcept : Concept
     {
         public List<CurvePointConcept> CurvePoints { get; } = new List<CurvePointConcept>();
         public Curve Curve { get; private set; }
