@@ -1,16 +1,14 @@
 using Allegro;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.Commands;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using CS = GALDALOR.Nauticus.Hull.CrossSection;
 using CSIS = GALDALOR.Nauticus.Hull.CsisModel;
-using HC = GALDALOR.Nauticus.Hull.Basis.Core;
 using HM = GALDALOR.Nauticus.Hull.HullModel;
 using Pr = GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 namespace Scripting

@@ -14,7 +14,11 @@ namespace GALDALOR.Nauticus.Hull.Model
 
     public enum DryCargoNotationsEnum
     {
-        None, BulkCarrier
+        None, BulkCarrier,
+        // Names the RV5 rule bases also compare with.
+        BARGE, BC_A_Notation, BC_B_Notation, BC_C_Notation, Bulk, BulkCarriers, Bulkcarrier,
+        CSR_BC_BULK_CARRIER_ESP, CarDeck_Tanker, Combination, DIAMOND, DIVISION_TIGHT_PRIMARY, DryBulkCargo, DryCargoEnum5,
+        GeneralDryCargo, MELVENIX_DC_12_DryCargoCompartment_Enabled, MPV_Ship, Ore
     }
 
     public partial class ShipRule
