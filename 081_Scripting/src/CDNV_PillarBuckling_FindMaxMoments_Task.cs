@@ -1,6 +1,6 @@
 using System;
 using GALDALOR.ShipRules.Common;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting
 {

@@ -69,7 +69,7 @@ namespace GALDALOR.Nauticus.Hull.Model
     }
 
     /// <summary>Linear look-ups of the hull model.</summary>
-    public static class UtilityMethods
+    public static partial class UtilityMethods
     {
         /// <summary>The value at x on the line through (x1, y1) and (x2, y2).</summary>
         public static double InterpolateValue(double x1, double x2, double y1, double y2, double x)

@@ -208,7 +208,7 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
 
 }
 
-namespace GALDALOR.Nauticus.Hull.Calculation.Helpers
+namespace GALDALOR.Nauticus.Hull.Model
 {
     /// <summary>Hull-girder moment and shear curves of the ship, rule and user values by position [m].</summary>
     public static partial class UtilityMethods
