@@ -11,14 +11,11 @@ using GALDALOR.Nauticus.Hull.Basis.Core;
 using OBBEBEX.ShipRules.Rule.Rule;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using ruleservicelibrary;
-using Category = GALDALOR.ShipRules.Common.Category;
-using Detail = GALDALOR.ShipRules.Common.Detail;
 using Allegro.Core;
 using Allegro.TaskExecution;
 using Scripting;
 using GALDALOR.Common;
 using CTasks_CSRH_WordTrvBhdReport.Interfaces;
-using Script = Scripting.Script;
 
 namespace CTasks_CSRH_WordTrvBhdReport.Source
 {

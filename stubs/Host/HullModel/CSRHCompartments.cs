@@ -16,7 +16,7 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
 namespace GALDALOR.Nauticus.Hull.Model
 {
     /// <summary>A compartment of the ship model: geometry, type and hatch data.</summary>
-    public class CompartmentData
+    public partial class CompartmentData
     {
         public string Name { get; set; }
         public CSRCompartmentTypeEnum Type { get; set; }

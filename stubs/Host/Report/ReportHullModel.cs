@@ -158,11 +158,17 @@ namespace GALDALOR.Nauticus.Hull.Model
     public partial class Ship
     {
         public Bulkheads Bulkheads { get; } = new Bulkheads();
-        public ShipCompartments Compartments { get; } = new ShipCompartments();
+        private ShipCompartments compartments;
+        public ShipCompartments Compartments => compartments ??= new ShipCompartments(this);
         public ShipLoads Loads { get; } = new ShipLoads();
     }
 
-    public partial class ShipCompartments { }
+    public partial class ShipCompartments
+    {
+        private readonly Ship ship;
+
+        public ShipCompartments(Ship ship) { this.ship = ship; }
+    }
 
     public partial class ShipLoads { }
 
@@ -314,5 +320,15 @@ namespace GALDALOR.Nauticus.Hull.Report.CommonTasks
                     list?.Add(new PlotFile { FileName = element.FileName, Position = xPos });
             return true;
         }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.Report.ObjectModel
+{
+    /// <summary>A position the user picked for a report: its name and frame number.</summary>
+    public class XPosReport
+    {
+        public string Name { get; set; }
+        public string FramePos { get; set; }
     }
 }
