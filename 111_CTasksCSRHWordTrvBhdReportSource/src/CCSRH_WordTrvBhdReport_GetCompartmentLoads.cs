@@ -3,6 +3,7 @@ using System.Linq;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.Nauticus.Hull.Model;
 using CTasks_CSRH_WordTrvBhdReport.Interfaces;
+using CompartmentLoad = CTasks_CSRH_WordTrvBhdReport.Interfaces.CompartmentLoad;
 
 namespace CTasks_CSRH_WordTrvBhdReport.Source
 {

@@ -390,21 +390,21 @@ namespace CTasks_CSRH_WordTrvBhdReport.Source
 			// This fills theFrameTable, Bhds and Compartments. Compartments must be non-null
 			// afterwards, because Count is read unguarded further down.
 			CCSRH_WordTrvBhdReport_LoadDataFromShip.RunLinkCompiled (ref Ship, ref theFrameTable, ref Bhds, ref Compartments, ref FrameNos, ref optListComp, ref optCrossSectCompOnly, null);
-            CompartmentsGeneralData = new Report_CSRHCompartmentList(Compartments, EnumCompartmentDataTable.CompartmentsGeneral);
-            CompartmentsTankData = new Report_CSRHCompartmentList(Compartments, EnumCompartmentDataTable.CompartmentsTank);
-            CompartmentsSloshingData = new Report_CSRHCompartmentList(Compartments, EnumCompartmentDataTable.CompartmentsSloshing);
+            CompartmentsGeneralData = new Report_CSRHCompartmentList(Compartments, EnumCompartmentDataTable.General);
+            CompartmentsTankData = new Report_CSRHCompartmentList(Compartments, EnumCompartmentDataTable.Tank);
+            CompartmentsSloshingData = new Report_CSRHCompartmentList(Compartments, EnumCompartmentDataTable.Sloshing);
             // The bulk cargo hold and hatch lists exist only for bulk carrier rules, and the shear
             // force correction list only for tanker rules. Otherwise they stay null, which is why
             // their flags below check for null first.
             if (Ship.ApplicableRules.IsBulkCarrier 
 			|| Ship.ApplicableRules.IsCSRBulk)
 			{
-                CompartmentsBulkCargoHoldData = new Report_CSRHCompartmentList(Compartments, EnumCompartmentDataTable.CompartmentsBulkCargoHold);
-                CompartmentsHatchData = new Report_CSRHCompartmentList(Compartments, EnumCompartmentDataTable.CompartmentsHatch);
+                CompartmentsBulkCargoHoldData = new Report_CSRHCompartmentList(Compartments, EnumCompartmentDataTable.BulkCargoHold);
+                CompartmentsHatchData = new Report_CSRHCompartmentList(Compartments, EnumCompartmentDataTable.Hatch);
 			}
 			if (Ship.ApplicableRules.IsTanker || Ship.ApplicableRules.IsCSRTank)
 			{
-                CompartmentsShearForceCorrectionData = new Report_CSRHCompartmentList(Compartments, EnumCompartmentDataTable.CompartmentsShearForceCorrection);
+                CompartmentsShearForceCorrectionData = new Report_CSRHCompartmentList(Compartments, EnumCompartmentDataTable.ShearForceCorrection);
 			}
 			// Every load table and load condition list returned here is dereferenced without a
 			// null check in the presence tests below.

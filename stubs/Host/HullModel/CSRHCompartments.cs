@@ -76,7 +76,7 @@ namespace GALDALOR.Nauticus.Hull.Model
     }
 
     /// <summary>The load of a CSR-H compartment in one loading condition.</summary>
-    public class CSRHCompartmentLoadFatigue : CompartmentLoad
+    public partial class CSRHCompartmentLoadFatigue : CompartmentLoad
     {
         public string LoadTypeString { get; set; }
         public bool IsWaterBallastLoad { get; set; }

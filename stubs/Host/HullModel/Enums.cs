@@ -20,7 +20,9 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         Ballast,
         Flood,
         // Names the CSR-H rule bases (113) also compare with.
-        AllFuelAndLoadLine, BallastFilled_G5, BulkCarrierBallast, BulkCarrierHoldLoaded, BulkCarrierHoldLoadedHolds3Loaded, CargoTankFlooded, DoubleHull_Flooded, Harbor, HoldLoading, LOAD_TYPE_FLOODING, LOAD_TYPE_INTACT, OilTankFilled_G4, OilTankFlooded, ReturnVoyage
+        AllFuelAndLoadLine, BallastFilled_G5, BulkCarrierBallast, BulkCarrierHoldLoaded, BulkCarrierHoldLoadedHolds3Loaded, CargoTankFlooded, DoubleHull_Flooded, Harbor, HoldLoading, LOAD_TYPE_FLOODING, LOAD_TYPE_INTACT, OilTankFilled_G4, OilTankFlooded, ReturnVoyage,
+        // Named by the CSR-H bulkhead report (111).
+        SteelCoil
     }
 
     public enum MEnumLevel1

@@ -35,3 +35,41 @@ namespace GALDALOR.Nauticus.Hull.Model
         }
     }
 }
+
+namespace GALDALOR.Nauticus.Hull.Model
+{
+    public partial class CSRHLoadingCondition
+    {
+        public string Name { get; set; }
+        public List<CSRHCompartmentLoadFatigue> Loads { get; } = new List<CSRHCompartmentLoadFatigue>();
+
+        /// <summary>The load of the compartment in this condition (by compartment name), or null when it is empty.</summary>
+        public CSRHCompartmentLoadFatigue CompartmentLoadFromCompData(CSRHCompartmentData comp)
+            => Loads.FirstOrDefault(l => l.CompartmentName == comp.Name);
+    }
+
+    public partial class CSRHCompartmentLoadFatigue
+    {
+        public string CompartmentName { get; set; }
+    }
+
+    public class CSRHLoads
+    {
+        public List<CSRHLoadingCondition> LoadingConditions { get; } = new List<CSRHLoadingCondition>();
+        public List<CSRHLoadingCondition> LoadingConditionsFlooding { get; } = new List<CSRHLoadingCondition>();
+    }
+
+    public partial class ShipLoads
+    {
+        public CSRHLoads CSRHPrescriptive { get; } = new CSRHLoads();
+        public CSRHLoads CSRHFatigue { get; } = new CSRHLoads();
+    }
+
+    public partial class ShipRule
+    {
+        public bool IsTanker { get; set; }
+        public bool IsBulkCarrier { get; set; }
+        public bool IsCSRTank { get; set; }
+        public bool IsCSRBulk { get; set; }
+    }
+}

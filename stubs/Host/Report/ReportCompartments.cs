@@ -24,3 +24,29 @@ namespace GALDALOR.Nauticus.Hull.Report.CommonViewModels
         }
     }
 }
+
+namespace GALDALOR.Nauticus.Hull.Report.CommonViewModels
+{
+    /// <summary>
+    /// The CSR-H compartments of one table: all (General, ShearForceCorrection), those whose type names a tank
+    /// (Tank, Sloshing), a hold (BulkCargoHold), those with a hatch (Hatch).
+    /// </summary>
+    public class Report_CSRHCompartmentList : List<CSRHCompartmentData>
+    {
+        public Report_CSRHCompartmentList(CSRHCompartmentList compartments, EnumCompartmentDataTable table)
+        {
+            AddRange((compartments ?? new CSRHCompartmentList()).Where(c =>
+            {
+                var type = c.Type.ToString().ToUpperInvariant();
+                switch (table)
+                {
+                    case EnumCompartmentDataTable.Tank:
+                    case EnumCompartmentDataTable.Sloshing: return type.Contains("TANK") || type.EndsWith("TK");
+                    case EnumCompartmentDataTable.BulkCargoHold: return type.Contains("HOLD");
+                    case EnumCompartmentDataTable.Hatch: return c.LengthOfHatch > 0;
+                    default: return true;
+                }
+            }));
+        }
+    }
+}

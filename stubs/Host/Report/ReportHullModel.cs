@@ -269,15 +269,6 @@ namespace GALDALOR.Nauticus.Hull.Report.CommonInterfaces
     public class ListPlotFile : List<PlotFile> { }
 }
 
-namespace GALDALOR.Nauticus.Hull.Report.ObjectModel
-{
-    /// <summary>A content item of a Word report (e.g. a result-status plot) the caller passes in.</summary>
-    public partial class WordReportContentLeaf
-    {
-        public string Name { get; set; }
-    }
-}
-
 namespace GALDALOR.Nauticus.Hull.CrossSection
 {
     /// <summary>A transverse frame of the cross-section model.</summary>
@@ -291,11 +282,17 @@ namespace GALDALOR.Nauticus.Hull.Report.ObjectModel
 {
     public partial class WordReportContentLeaf
     {
-        /// <summary>Result-status plot: the frame it is made at, its kind (Plate, Stiffener, Connection2PSM,
-        /// TrvStiffener, MainFrame) and its image file.</summary>
-        public string Position { get; set; }
-        public string PlotType { get; set; }
-        public string FileName { get; set; }
+        /// <summary>A result the user picked for the report (table and/or plot): its path in the results tree,
+        /// frame, result table (e.g. "Yielding", "Slenderness"), plot image and what it is of.</summary>
+        public string Path { get; set; }
+        public string FrameName { get; set; }
+        public string ResultTable { get; set; }
+        public string PlotFile { get; set; }
+        public bool PlotSelected { get; set; }
+        public bool TableSelected { get; set; }
+        public bool IsPlate { get; set; }
+        public bool IsStiffener { get; set; }
+        public bool IsSummary { get; set; }
     }
 }
 
@@ -304,7 +301,8 @@ namespace GALDALOR.Nauticus.Hull.Report.CommonTasks
     using GALDALOR.Nauticus.Hull.Report.CommonInterfaces;
     using GALDALOR.Nauticus.Hull.Report.ObjectModel;
 
-    /// <summary>Sorts the result-status plots made at a frame into the summary plot lists by kind.</summary>
+    /// <summary>Sorts the selected summary plots of a frame into the plate, stiffener, connection (Connection2PSM),
+    /// transverse-stiffener (TrvStiffener) and main-frame (MainFrame) lists; the last three by result table.</summary>
     public static class GetPlotFiles
     {
         public static bool RunLinkCompiled(ref WordReportContentLeaf[] elements, ref string xPos, ref ListPlotFile platePlots,
@@ -315,9 +313,14 @@ namespace GALDALOR.Nauticus.Hull.Report.CommonTasks
                 ["Plate"] = platePlots, ["Stiffener"] = stiffenerPlots, ["Connection2PSM"] = connection2PSMPlots,
                 ["TrvStiffener"] = trvStiffenerPlots, ["MainFrame"] = mainFramePlots
             };
-            foreach (var element in elements ?? new WordReportContentLeaf[0])
-                if (element.Position == xPos && element.PlotType != null && lists.TryGetValue(element.PlotType, out var list))
-                    list?.Add(new PlotFile { FileName = element.FileName, Position = xPos });
+            foreach (var leaf in elements ?? new WordReportContentLeaf[0])
+            {
+                if (!leaf.PlotSelected || !leaf.IsSummary || leaf.FrameName != xPos)
+                    continue;
+                var kind = leaf.IsPlate ? "Plate" : leaf.IsStiffener ? "Stiffener" : leaf.ResultTable ?? "";
+                if (lists.TryGetValue(kind, out var list))
+                    list?.Add(new PlotFile { FileName = leaf.PlotFile, Position = xPos });
+            }
             return true;
         }
     }
