@@ -78,3 +78,12 @@ write('RuleBase/RU_NAV/ReportTemplates/Prescriptive/RepTmpl_OBBEBEX_RUNAV_Report
               section('anyDLSWB', table('GrTabDLSWB', ['Condition', 'Description', 'RuleValue', 'UserValue'])),
               section('anyDLWB', table('GrTabDLWB', ['Condition', 'Description', 'RuleValue', 'UserValue'])),
               section('anyRuleCalculationMessages', table('GrTabRuleCalculationMessages', ['Type', 'Text', 'Description']))])
+
+write('RuleBase/CSRH/ReportTemplates/Prescriptive/RepTmpl_CSR-H_TrvBhdReport.docx', 'CSR-H transverse bulkhead report',
+      HEAD + [field('calcDate'), field('FramePositions'),
+              section('anyCompartmentsGeneralData', table('CompartmentsGeneralData', ['Name', 'MinX', 'MaxX'])),
+              table('GrTabPlateData', ['Name', 'Thickness']), table('GrTabStiffenerData', ['Name', 'Type']),
+              table('GrTabPlateYield', ['PlateScriptID', 'Name', 'EPPId', 'isOK', 't_c']),
+              table('GrTabPlateMinimumThickness', ['Name', 'isOK']), table('GrTabStiffenerYieldZReq', ['Name', 'isOK']),
+              table('GrTabPlateSummary', ['Name']), table('GrTabStiffenerSummary', ['Name']),
+              section('anyRuleCalculationMessages', table('GrTabRuleCalculationMessages', ['Type', 'Text', 'Description']))])
