@@ -20,73 +20,11 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 	public abstract partial class BelvaraActivity : LeafActivity
     {
         /// <summary>
-        /// Generate statement for copying from source file to target file, and creating the target file directory if not exists.
-        /// </summary>
-        /// <param name="source">Source file to copy from.</param>
-        /// <param name="target">Target file to copy to.</param>
-        /// <param name="isCopyNewest">
-        /// A custom Fortran subroutine added to environment.f:
-        /// <code>
-        ///     This subroutine is used to move if newer function of moving only newer file to other opened files.
-        ///     This subroutine uses COMPUTE command which is available in SIM but not in DBV
-        /// </code>
-        /// </param>
-        /// <returns>Generated statement</returns>
-        protected static string GenerateCopyStatement(string source, string target, bool isCopyNewest = false)
-        {
-            // Both copy and move pass isCopyNewest straight through to the statement templates;
-            // this class adds no logic of its own.
-            return BelvaraStatementGenerationTemplates.MvfileHowTo(source, target, isCopyNewest);
-        }
-
-        /// <summary>
-        /// Generate statement for moving from source file to target file, and creating the target file directory if not exists.
-        /// </summary>
-        /// <param name="source">Source file to move from.</param>
-        /// <param name="target">Target file to move to.</param>
-        /// <param name="isCopyNewest">
-        /// Whether IS keyword is needed to use for CopyNewest custom command
-        /// Subroutine added in environment.f
-        /// <code>
-        ///    This subroutine is used to move if newer function of moving only
-        ///    newer file to other opened files.
-        ///    This subroutine uses COMPUTE command which is available in SIM but not in DBV
-        /// </code>
-        /// </param>
-        /// <returns>Generated statement</returns>
-        protected static string GenerateMoveStatement(string source, string target, bool isCopyNewest = false)
-        {
-            return BelvaraStatementGenerationTemplates.MvfileMove(source, target, isCopyNewest);
-        }
-
-        /// <summary>
         /// Copy default inp file to <c>IBelvaraApplicationService#Workspace</c> if not exists.
         /// </summary>
         protected void CopyDefaultInpFileToWorkspace()
         {
-            var service = ServiceContainer.Current.Resolve<IBelvaraApplicationService>();
-            var manifest = ServiceContainer.Current.Resolve<IManifestService>().Get<MacroManifest>();
-
-            var workspace = service.Workspace;
-            // DirectoryInfo does not require the directory to exist; Exists is read once here and
-            // is not refreshed, so a workspace created later in this method is still seen as
-            // missing.
-            var workspaceDir = new DirectoryInfo(workspace);
-            bool workspaceExist = workspaceDir.Exists;
-
-            // Copy inp file to workspace if it does not exist
-            var fileName = ArgsUtilities.ComposeDefaultInpName(manifest.MacroName, workspace);
-            var destinationPath = Path.Combine(workspace, fileName);
-            // The copy runs when the target file is missing, or when the workspace exists but
-            // holds no files at all; because && binds tighter than ||, the empty-workspace test is
-            // only a second way in. File.Copy without overwrite throws if the target already
-            // exists, so the empty-workspace branch only copies cleanly when the target is absent
-            // too.
-            if (!File.Exists(destinationPath) ||
-                workspaceExist && workspaceDir.GetFiles().Length == 0)
-            {
-                File.Copy(FileLocations.GetFilePath(FileLocations.Belvara.DefaultMacroInp), destinationPath);
-            }
+            UseDefaultCmdInputFileIfNecessary();
         }
 
         /// <summary>
@@ -96,31 +34,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// <param name="args">The <see cref="ValidationArgs"/> instance containing the event data.</param>
         public void ValidateCommandLine(string value, ValidationArgs args)
         {
-            var versionInfo = _belvaraApplicationService.RuntimeVersion;
-
-            // The argument limit is only enforced for runtime major version 21 and later; a null
-            // version, or an older one, skips validation and leaves args.Result untouched.
-            if (versionInfo != null && versionInfo.Major >= 21)
-            {
-                int argCount = EnvironmentUtilities.GetArgCount(value);
-                // Up to 99 arguments are accepted; 100 or more sets an error result. Below the
-                // limit no result is written, so any earlier result in args stays as it was.
-                if (argCount > 99)
-                {
-                    // The parameter info of this method is used as the origin token, so the
-                    // message points at the parameter "value"; paramInfo[0] depends on "value"
-                    // staying the first parameter.
-                    var curMethod = MethodBase.GetCurrentMethod();
-                    Debug.Assert(curMethod != null);
-                    var paramInfo = curMethod.GetParameters();
-
-                    args.Result = new ValidationResult(
-                        ValidationLevel.Error,
-                        new ValidationResultMessage(
-                            (OriginToken)KeyValueArg.Create(Constants.ResourceKeys.Param_Value, paramInfo[0]),
-                            (MessageToken)Constants.ResourceKeys.TooManyArgs));
-                }
-            }
+            ValidateExecutablePath(value, args);
         }
 
         protected BelvaraActivity()
@@ -140,10 +54,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(9)]
         public string CmdInputFile
         {
-            // Stored on CmdFileInput rather than in this class, so the command line transform and
-            // the file filter read the same value.
-            get { return CmdFileInput.CmdInputFile; }
-            set { CmdFileInput.CmdInputFile = value; }
+            get { return GetValue(CmdInputFileProperty); }
+            set { SetValue(CmdInputFileProperty, value); }
         }
         
         /// <summary>
@@ -153,7 +65,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Browsable(false)]
         public virtual string CmdInputFileFilter
         {
-            get { return CmdFileInput.CmdInputFileFilter; }
+            // No filter of its own: activities with a command input file give theirs.
+            get { return string.Empty; }
         }
 
         /// <summary>
@@ -165,14 +78,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(36)]
         public string AdditionalArguments
         {
-            get { return _additionalArguments; }
-            set
-            {
-                _additionalArguments = value;
-                // Setting the extra arguments always rebuilds CommandLine through the command-file
-                // input, so CommandLine is derived and only changes here or through a subclass.
-                CommandLine = CmdFileInput.TransformCommandLine(_additionalArguments);
-            }
+            get { return GetValue(AdditionalArgumentsProperty); }
+            set { SetValue(AdditionalArgumentsProperty, value); }
         }
 		
         /// <summary>
@@ -184,14 +91,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(37)]
         public string CommandLine
         {
-            get { return _commandLine; }
-            protected set
-            {
-                _commandLine = value;
-                // The property name string must match the property exactly, or bound views in the
-                // property grid will not refresh.
-                NotifyPropertyChanged("CommandLine");
-            }
+            get { return GetValue(CommandLineProperty); }
+            protected set { SetValue(CommandLineProperty, value); }
         }
 
         /// <summary>
@@ -200,13 +101,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Browsable(false)]
         public string CurrentVersionDescription
         {
-            get { return _currentVersionDescription; }
-            set
-            {
-                _currentVersionDescription = value;
-                // Raised on every set, even when the new value equals the old one.
-                NotifyPropertyChanged("CurrentVersionDescription");
-            }
+            get { return GetValue(CurrentVersionDescriptionProperty); }
+            set { SetValue(CurrentVersionDescriptionProperty, value); }
         }
 
 

@@ -6,7 +6,6 @@ using GALDALOR.BRIX.TaskExecution.ExecutionModel;
 using GALDALOR.Belvara.Manager.Log;
 using GALDALOR.Belvara.Manager.Common;
 using MethodBoundaryAspect.Fody.Attributes;
-using ApplicationService = GALDALOR.Belvara.Manager.Common.ApplicationService.ApplicationService;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities
 {
@@ -51,143 +50,46 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         }
 
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
-        protected virtual IEnumerable<string> GetExecutionLogFiles()
-        {
-            return ApplicationLogFilePattern.ToList();
-        }
-
-        [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
         protected string GenerateFileCopyPreExecuteScript()
         {
-            return GenerateScript(GetCopyInputFilesStatements());
+            return GenerateCopyInputFilesPreExecScript();
         }
 
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
 		protected string GenerateFileCopyPostExecuteScript()
         {
-            return GenerateScript(GetCopyOutputFilesStatements());
+            return GenerateCopyOutputFilesPostExecScript();
         }
 
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
 	    public sealed override string GenerateDefaultPostExecuteScript()
 		{
-            // Statement order fixes the order of steps in the generated post-execute script: start
-            // status, collect outputs and logs, auto import, auto export, end status, event
-            // handlers. The outputs and logs must be collected before import and export can act on
-            // them.
-            var statements = new List<string>(StatementForStartProcessStatus());
-
-            //need oer by oef, because collect output file will also collect oer oef. 
-            statements.AddRange(AddCurrentActivityToList(StatementForCollectOutputFileList(OutputFilePatterns.Concat(GetExecutionLogFiles()))));
-            statements.AddRange(GetAutoImportOutputtableFilesList());
-
-            //need oer by oef
-            statements.AddRange(GetAutoExportOutputtableFilesList());
-
-            statements.AddRange(StatementForEndProcessStatus());
-            statements.AddRange(StatementForEventHandlers());
-
-			return GenerateScript(statements);
+		    return GenerateBelvaraActivityPostExecuteScript();
 		}
-
-        [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
-        protected virtual IEnumerable<string> GetCopyInputFilesStatements()
-        {
-            // The workspace directory is created while the pre-execute script is being built,
-            // before any generated statement refers to it.
-            base.CreateWorkspaceDirectory();
-
-            var statements = new List<string>();
-
-            statements.AddRange(CommonAspect.Value.ToList());
-            statements.AddRange(AddCurrentActivityToList(StatementForStartProcessStatus()));
-            statements.AddRange(GetAutoImportInputList());
-            statements.AddRange(GetAutoExportPrepareInputList());
-
-            // Running from the working directory and creating the output directories happen before
-            // input files are copied.
-            statements.AddRange(AddCurrentActivityToList(StatementForExecutionFromWorkingDirectory(false)));
-            statements.AddRange(AddCurrentActivityToList(StatementForCreateDirectory(OutputFilePatterns, true)));
-            statements.AddRange(GetFileCopyStatements(InputFilePatterns));
-
-            statements.AddRange(StatementForEventHandlers());
-            return statements;
-        }
-
-        [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
-        protected virtual IEnumerable<string> GetCopyOutputFilesStatements()
-	    {
-	        var statements = new List<string>();
-
-            // With the Search or Direct copy rule, no copy-back statements are generated, so the
-            // post-execute copy script is empty.
-            if (!this.UseRemoteCmdInputFile())
-            {
-                statements.AddRange(AddCurrentActivityToList(StatementForExecutionFromWorkingDirectory(true)));
-                statements.AddRange(AddCurrentActivityToList(StatementForCreateDirectory(OutputFilePatterns)));
-                statements.AddRange(GetFileCopyStatements(OutputFilePatterns));
-            }
-			
-			return statements;
-        }
 
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
 	    protected bool UseRemoteCmdInputFile()
 	    {
-	        // The Search and Direct copy rules are the only ones counted as remote.
-	        return CopyRule == CopyFoldersRule.Search || CopyRule == CopyFoldersRule.Direct;
+	        return ShouldGenerateCopyLocalCmdInputFileScript();
 	    }
-
-        [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
-	    protected string GenerateWorkspaceFileName(string name)
-        {
-            return Path.Combine(Workspace.BelvaraFilePath, name);
-        }
 
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
 	    protected string GenerateWorkingDirectoryFileName(string name)
 	    {
-	        return Path.Combine(this.GetWorkingDirectory(), name);
+	        return GenerateCurrentProjectPath(name);
 	    }
 
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
 	    protected string GenerateWorkingDirectory()
 	    {
-	        var filePath = this.GetWorkingDirectory();
-	        if (!string.IsNullOrWhiteSpace(filePath))
-	        {
-                // A non-blank path is wrapped as %'path'% for the script, for example C:\work
-                // becomes %'C:\work'%. A null or blank path is returned as it is.
-                return $@"%'{filePath}'%";
-	        }
-            return filePath;
-	    }
-
-        [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
-	    protected static string GenerateRepositoryFileName(string name)
-        {
-            // This builds a repository reference in script syntax, for example "a.lis" becomes
-            // %repo('a.lis')%.
-            return $@"%repo('{name}')%";
+	        return GenerateCurrentProjectDir();
 	    }
 
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model")]
 	    private string GetWorkingDirectory()
 	    {
-	        // The nearest IBelvaraActivity ancestor that yields a non-blank directory wins. Only
-	        // when none does is this activity's own workspace path used, and that can be null when
-	        // Workspace is null.
-	        string filePath = null;
-	        var parent = this.Parent as IBelvaraActivity;
-	        if (parent != null)
-	        {
-	            filePath = parent.GetWorkingDirectory();
-	        }
-	        if (string.IsNullOrWhiteSpace(filePath))
-	        {
-	            filePath = this.Workspace?.BelvaraFilePath;
-	        }
-	        return filePath;
+	        // The activity works in its own workspace.
+	        return Workspace;
 	    }
     }
 }

@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
+using GALDALOR.BRIX.Explorer;
 using System.Windows.Input;
 
 using GALDALOR.Belvara.Manager.Common;
@@ -96,6 +97,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         private static readonly ObservableProperty<StringCollection> SelectedLicensesProperty =
             ObservableProperty.Register<HydroDActivity, StringCollection>(
                 x => x.SelectedLicenses,
+                PropertyMetadataOptions.None,
                 (activity, e) => activity.BuildCommandLine());
 
         private static readonly ObservableProperty<string> DatabaseNameProperty =

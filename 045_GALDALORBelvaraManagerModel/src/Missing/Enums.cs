@@ -56,12 +56,6 @@ namespace GALDALOR.Belvara.Manager.Model
         Hidden
     }
 
-    public enum GraphicDriver
-    {
-        Hardware,
-        Software
-    }
-
     public enum DefaultFileType
     {
         SIN,
@@ -103,12 +97,6 @@ namespace GALDALOR.Belvara.Manager.Model
         UserDefined
     }
 
-    public enum DynamicDomain
-    {
-        FrequencyDomain,
-        TimeDomain
-    }
-
     public enum ElementsAndNodesParserState
     {
         LookingForElements,
@@ -120,6 +108,7 @@ namespace GALDALOR.Belvara.Manager.Model
 
     public enum Keyword
     {
+        @this,
         ActivityName,
         CurrentActivity
     }
@@ -224,5 +213,20 @@ namespace GALDALOR.Belvara.Manager.Model
         XJint,
         Xbin,
         Xtract
+    }
+}
+
+namespace GALDALOR.Belvara.Manager.Model.Activities
+{
+    public enum GraphicDriver
+    {
+        Hardware,
+        Software
+    }
+
+    public enum DynamicDomain
+    {
+        FrequencyDomain,
+        TimeDomain
     }
 }

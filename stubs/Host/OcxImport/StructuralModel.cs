@@ -7,7 +7,7 @@ using GALDALOR.Commons.SurfaceGeometry;
 
 namespace GALDALOR.Commons.StructuralModel
 {
-    public class StructuralPartModel : SurfaceConcepts.GeometryPartConceptModel
+    public partial class StructuralPartModel : SurfaceConcepts.GeometryPartConceptModel
     {
         /// <summary>Writes the tables of the import results; the stand-in has no tables to write.</summary>
         public void WriteImportResultsTables()
@@ -27,29 +27,28 @@ namespace GALDALOR.Commons.StructuralModelConcept
 
 namespace GALDALOR.Commons.StructuralModel.Model
 {
-    public class StructuralObject
+    using GALDALOR.Commons.Plugin.Service.Model;
+
+    public class StructuralObject : CompositeConcept
     {
-        public string Name { get; set; }
         public List<Panel> Panels { get; } = new List<Panel>();
         public List<Pillar> Pillars { get; } = new List<Pillar>();
     }
 
-    public class Panel
+    public partial class Panel : CompositeConcept
     {
-        public string Name { get; set; }
         public List<PlateGroup> PlateGroups { get; } = new List<PlateGroup>();
         public List<StiffenerGroup> StiffenerGroups { get; } = new List<StiffenerGroup>();
         public List<FacePlateGroup> FacePlateGroups { get; } = new List<FacePlateGroup>();
     }
 
-    public class PlateGroup
+    public partial class PlateGroup : CompositeConcept
     {
         public List<Plate> Plates { get; } = new List<Plate>();
     }
 
-    public class Plate
+    public partial class Plate : CompositeConcept
     {
-        public ExternalReference ExternalReference { get; set; }
         public global::GALDALOR.Commons.Plugin.Service.Model.LengthParameter T { get; } = new global::GALDALOR.Commons.Plugin.Service.Model.LengthParameter();
         public int MaterialId { get; set; }
         public int SteelTypeId { get; set; }
@@ -57,14 +56,13 @@ namespace GALDALOR.Commons.StructuralModel.Model
         public List<RefGeometry.RefFace> Faces { get; } = new List<RefGeometry.RefFace>();
     }
 
-    public class StiffenerGroup
+    public partial class StiffenerGroup : CompositeConcept
     {
         public List<Stiffener> Stiffeners { get; } = new List<Stiffener>();
     }
 
-    public class Stiffener
+    public partial class Stiffener : CompositeConcept
     {
-        public ExternalReference ExternalReference { get; set; }
         public int MaterialId { get; set; }
         public ProfileOffset ProfileOffset { get; set; } = new ProfileOffset(0, 0);
         public List<ProfilePropertiesEntry> ProfilePropertyEntries { get; } = new List<ProfilePropertiesEntry>();
@@ -124,36 +122,35 @@ namespace GALDALOR.Commons.StructuralModel.Model
 
     public enum FlangeOrientations { None, Parallel, Opposite, NonTangent1, NonTangent2 }
 
-    public enum PanelSides { Both, SideA, SideB }
+    public enum PanelSides { Both, SideA, SideB, Port, Starboard, Upper, Lower, Fore, Aft }
 
-    public class FacePlateGroup
+    public partial class FacePlateGroup : CompositeConcept
     {
         public List<FacePlate> FacePlates { get; } = new List<FacePlate>();
     }
 
-    public class FacePlate
+    public partial class FacePlate : CompositeConcept
     {
         public StiffenerGroup StiffenerGroup { get; set; } = new StiffenerGroup();
     }
 
     public enum EnumMaterialSides { Center, SideA, SideB, Port, Stbd }
 
-    public class GeneralPlate : Plate
+    public partial class GeneralPlate : Plate
     {
-        public List<string> SeamNames { get; } = new List<string>();
+        public List<PlateSeamLimit> SeamNames { get; } = new List<PlateSeamLimit>();
+        public List<string> LimitNames { get; } = new List<string>();
 
         public void AddSeamReference(string seamName)
         {
-            SeamNames.Add(seamName);
+            SeamNames.Add(new PlateSeamLimit { Name = seamName });
         }
 
-        public string Name { get; set; }
         public string ScriptableName { get; set; }
     }
 
-    public class Pillar
+    public partial class Pillar : CompositeConcept
     {
-        public ExternalReference ExternalReference { get; set; }
     }
 }
 
@@ -174,10 +171,8 @@ namespace GALDALOR.Commons.SurfaceConcepts
         public global::GALDALOR.Commons.Plugin.Service.Model.LengthParameter Z { get; set; }
     }
 
-    public class SurfaceConceptBase
+    public partial class SurfaceConceptBase : GALDALOR.Commons.Plugin.Service.Model.Concept
     {
-        public string Name { get; set; }
-        public ExternalReference ExternalReference { get; set; }
         public Surface Surface { get; set; }
         public StructuralModel.Model.Panel ScantlingsPanel { get; set; }
 
@@ -185,24 +180,26 @@ namespace GALDALOR.Commons.SurfaceConcepts
         public StructuralModel.Model.Panel CreateScantlingsPanel()
         {
             ScantlingsPanel = new StructuralModel.Model.Panel { Name = Name };
+            ScantlingsPanel.SurfaceConcepts.Add(this);
             return ScantlingsPanel;
         }
     }
 
-    public class SurfaceLimitConcept
+    public partial class SurfaceLimitConcept : GALDALOR.Commons.Plugin.Service.Model.Concept
     {
         public ConceptReference<SurfaceConceptBase> Surface { get; set; }
         public bool AllowExtrapolation { get; set; }
     }
 
-    public class CompartmentConcept
+    public partial class CompartmentConcept
     {
+        public SurfaceGeometry.Model.Compartment Compartment { get; set; }
         public string Name { get; set; }
         public ExternalReference ExternalReference { get; set; }
         public List<SurfaceLimitConcept> RoomLimits { get; } = new List<SurfaceLimitConcept>();
     }
 
-    public class ImportedCompartmentsPart
+    public partial class ImportedCompartmentsPart
     {
         public List<CompartmentConcept> Compartments { get; } = new List<CompartmentConcept>();
     }
@@ -252,7 +249,7 @@ namespace GALDALOR.Commons.RefGeometry
     }
 
     /// <summary>The faces of a plate that come from one surface, and whether they are a cut-out.</summary>
-    public class RefFace
+    public partial class RefFace
     {
         public bool IsCutCutoutFace { get; set; }
         public List<Face> Faces { get; } = new List<Face>();
