@@ -67,8 +67,6 @@ namespace GALDALOR.Nauticus.Hull.Model
 
     public partial class ShipRule
     {
-        public bool IsTanker { get; set; }
-        public bool IsBulkCarrier { get; set; }
         public bool IsCSRTank { get; set; }
         public bool IsCSRBulk { get; set; }
     }
