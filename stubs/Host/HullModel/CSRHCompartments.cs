@@ -16,7 +16,7 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
 namespace GALDALOR.Nauticus.Hull.Model
 {
     /// <summary>A compartment of the ship model: geometry, type and hatch data.</summary>
-    public class CompartmentData
+    public partial class CompartmentData
     {
         public string Name { get; set; }
         public CSRCompartmentTypeEnum Type { get; set; }
@@ -76,7 +76,7 @@ namespace GALDALOR.Nauticus.Hull.Model
     }
 
     /// <summary>The load of a CSR-H compartment in one loading condition.</summary>
-    public class CSRHCompartmentLoadFatigue : CompartmentLoad
+    public partial class CSRHCompartmentLoadFatigue : CompartmentLoad
     {
         public string LoadTypeString { get; set; }
         public bool IsWaterBallastLoad { get; set; }

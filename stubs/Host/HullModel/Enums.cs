@@ -23,6 +23,8 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         AllFuelAndLoadLine, BallastFilled_G5, BulkCarrierBallast, BulkCarrierHoldLoaded, BulkCarrierHoldLoadedHolds3Loaded, CargoTankFlooded, DoubleHull_Flooded, Harbor, HoldLoading, LOAD_TYPE_FLOODING, LOAD_TYPE_INTACT, OilTankFilled_G4, OilTankFlooded, ReturnVoyage
         // Names the RV5 rule bases also compare with.
         , Allowable, Arrival, BallastExchange, BallastExchangeDD, BallastExchangeOP, Cargo, Departure, Design, DirectLoadInput, HarborCondition, Homogenous, PartiallyLoaded, UNKNOWN
+        // Named by the CSR-H bulkhead report (111).
+        , SteelCoil
     }
 
     public enum MEnumLevel1
