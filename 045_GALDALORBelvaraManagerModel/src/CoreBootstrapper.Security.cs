@@ -35,6 +35,10 @@ namespace GALDALOR.Belvara.Manager.Model
         protected override void ConfigureServices()
         {
             Container.RegisterTypeIfMissing<IApplicationPreferences, ApplicationPreferences>(ServiceLifetimeOption.OncePerContainer);
+            Container.RegisterTypeIfMissing<IEventAggregator, EventAggregator>(ServiceLifetimeOption.Singleton);
+            // The undo service keeps its journal through the Commons journal service and its own aggregator.
+            Container.RegisterTypeIfMissing<GALDALOR.Commons.ModelCore.IJournalService, GALDALOR.Belvara.Commons.ApplicationCore.JournalService>(ServiceLifetimeOption.OncePerContainer);
+            Container.RegisterTypeIfMissing<GALDALOR.Belvara.Commons.ApplicationCore.IEventAggregator, GALDALOR.Belvara.Commons.ApplicationCore.EventAggregator>(ServiceLifetimeOption.Singleton);
             Container.RegisterTypeIfMissing<IOptionsService, OptionsService>(ServiceLifetimeOption.OncePerContainer);
             Container.RegisterTypeIfMissing<IRecentJobsProvider, RecentJobsProvider>(ServiceLifetimeOption.OncePerContainer);
             Container.RegisterTypeIfMissing<IDataContext, XmlDataContext>(ServiceLifetimeOption.OncePerContainer);

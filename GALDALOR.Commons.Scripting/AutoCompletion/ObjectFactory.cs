@@ -20,7 +20,8 @@ namespace GALDALOR.Commons.Scripting.AutoCompletion
     /// </summary>
     public class ObjectFactory : IObjectFactory
     {
-        private readonly List<Assembly> assemblies = new List<Assembly>();
+        // Shared by every factory: the bootstrapper registers the model assembly once on a transient instance.
+        private static readonly List<Assembly> assemblies = new List<Assembly>();
 
         public void RegisterAssembly(Assembly assembly)
         {
