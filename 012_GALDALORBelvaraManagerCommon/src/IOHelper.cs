@@ -225,9 +225,10 @@ namespace GALDALOR.Belvara.Manager.Common
         /// <returns>the path ending with a backslash</returns>
         public static string AppendBackslash(string path)
         {
-            if (!path.EndsWith(@"\"))
+            // The folder separator of the platform the program runs on.
+            if (!path.EndsWith(Path.DirectorySeparatorChar))
             {
-                return path + @"\";
+                return path + Path.DirectorySeparatorChar;
             }
             return path;
         }

@@ -26,6 +26,13 @@ public abstract class ModelFixture
     public void Boot()
     {
         Root = Directory.CreateTempSubdirectory("mgr").FullName;
+        // The AVM lists Sestra, GeniE and HydroD, each at a test-made program file.
+        var exe = Path.Combine(Root, "program");
+        File.WriteAllText(exe, "");
+        var avm = Path.Combine(Root, "avm.json");
+        File.WriteAllText(avm, "[" + string.Join(",", new[] { "Sestra", "GeniE", "HydroD" }.Select(n =>
+            $"{{\"Name\":\"{n}\",\"VersionNumber\":\"10.0-01\",\"Platform\":\"64\",\"ProductType\":\"V\",\"ExeFilePath\":\"{exe}\",\"IsDefault\":true}}")) + "]");
+        Environment.SetEnvironmentVariable("AVM_APPLICATIONS_FILE", avm);
         new TestBootstrapper().Run();
         Jobs = ServiceContainer.Current.Resolve<IJobManager>();
     }

@@ -23,8 +23,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Browsable(false)]
         public virtual string ExecutablePath
         {
-            // Subclasses that run a program must override this; the base getter always throws.
-            get { throw new NotSupportedException("Exec path is not defined for the activity."); }
+            // The program found for the current version; subclasses may override.
+            get { return DefaultValueForExecutablePath; }
         }
 
         [Browsable(false)]
