@@ -150,11 +150,13 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 
     protected void AppendWaitLicenseCommandLineArgs( StringBuilder arguments)
     {
+      WriteWaitForLicenseInformationFromOptions(arguments);
     }
 
 
     protected void EnsureCmdInputFileExists()
     {
+      CreateDefaultCmdInputFileIfNotExists();
     }
 
     /// <summary>
@@ -168,15 +170,18 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 
     private void InitializeProgramVersion()
     {
+      SetDefaultProgramVersion();
     }
 
     private static void ValidateCmdInputFile(BelvaraActivity owner, string value,
       ValidationArgs args)
     {
+      Validation_ValidateCmdInputFile(owner, value, args);
     }
 
     private static void CurrentVersionChanged(ObservableObject sender, ObservablePropertyChangedEventArgs e)
     {
+      ProgramVersionPropertyChanged(sender, e);
     }
 
   }
