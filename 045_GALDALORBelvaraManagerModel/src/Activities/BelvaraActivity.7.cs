@@ -170,7 +170,10 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 
     private void InitializeProgramVersion()
     {
+      // Set as initialisation: subclass state the change handlers read is not built yet.
+      BeginInit();
       SetDefaultProgramVersion();
+      EndInit();
     }
 
     private static void ValidateCmdInputFile(BelvaraActivity owner, string value,

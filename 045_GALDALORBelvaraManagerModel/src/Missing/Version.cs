@@ -5,6 +5,7 @@ using GALDALOR.ApplicationVersionManager.Core;
 
 namespace GALDALOR.Belvara.Manager.Model
 {
+    [System.ComponentModel.TypeConverter(typeof(VersionTypeConverter))]
     public class Version : IEquatable<Version>, IComparable<Version>
     {
         public Version(VersionType type, string versionNumber, string platform)
@@ -79,6 +80,29 @@ namespace GALDALOR.Belvara.Manager.Model
                 return Type.ToString();
             }
             return string.IsNullOrEmpty(Platform) ? VersionNumber : $"{VersionNumber} ({Platform})";
+        }
+    }
+
+    /// <summary>Writes a version into a job file as "Type|VersionNumber|Platform" and reads it back.</summary>
+    public class VersionTypeConverter : System.ComponentModel.TypeConverter
+    {
+        public override bool CanConvertFrom(System.ComponentModel.ITypeDescriptorContext context, Type sourceType)
+        {
+            return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
+        }
+
+        public override object ConvertFrom(System.ComponentModel.ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+        {
+            var parts = ((string)value).Split('|');
+            return new Version(Enum.Parse<VersionType>(parts[0]), parts.Length > 1 ? parts[1] : null, parts.Length > 2 ? parts[2] : null);
+        }
+
+        public override object ConvertTo(System.ComponentModel.ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
+        {
+            var version = value as Version;
+            return destinationType == typeof(string) && version != null
+                ? $"{version.Type}|{version.VersionNumber}|{version.Platform}"
+                : base.ConvertTo(context, culture, value, destinationType);
         }
     }
 }
