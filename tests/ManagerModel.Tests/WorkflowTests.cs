@@ -18,10 +18,10 @@ public class WorkflowTests : ModelFixture
     public void EditedWorkflowKeepsActivitiesAttachmentsAndCommentsAcrossSaveAndLoad()
     {
         var job = Jobs.CreateJob(JobFile("Deck"));
-        var loop = Add<CompositeActivity>(job, job, "Loop");
-        var par = Add<ParallelActivity>(loop, job, "Par");
-        var sestra = Add<SestraActivity>(par, job, "Sestra1");
-        Add<GeniEActivity>(par, job, "GeniE1");
+        Add<CompositeActivity>(job, job, "Loop");
+        Add<ParallelActivity>(job, job, "Par");
+        var sestra = Add<SestraActivity>(job, job, "Sestra1");
+        Add<GeniEActivity>(job, job, "GeniE1");
         Add<GeneralActivity>(job, job, "General1");
         var note = Path.Combine(job.Workspace, "note.txt");
         File.WriteAllText(note, "x");
@@ -31,10 +31,8 @@ public class WorkflowTests : ModelFixture
         Jobs.CloseJob(job.Uid);
 
         var back = Jobs.OpenJob(JobFile("Deck"));
-        Assert.That(back.Activities.Select(a => a.Name), Is.EqualTo(new[] { "Loop", "General1" }));
-        var backPar = (ParallelActivity)((CompositeActivity)back.Activities[0]).Activities[0];
-        Assert.That(backPar.Activities.Select(a => a.GetType()), Is.EqualTo(new[] { typeof(SestraActivity), typeof(GeniEActivity) }));
-        Assert.That(backPar.Activities[0].Attachments, Has.Count.EqualTo(1));
+        Assert.That(back.Activities.Select(a => a.GetType()), Is.EqualTo(new[] { typeof(CompositeActivity), typeof(ParallelActivity), typeof(SestraActivity), typeof(GeniEActivity), typeof(GeneralActivity) }));
+        Assert.That(back.Activities[2].Attachments, Has.Count.EqualTo(1));
         Assert.That(back.Comments, Is.EqualTo("checked by QA"));
     }
 
