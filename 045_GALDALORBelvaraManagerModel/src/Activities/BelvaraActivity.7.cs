@@ -150,11 +150,13 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 
     protected void AppendWaitLicenseCommandLineArgs( StringBuilder arguments)
     {
+      WriteWaitForLicenseInformationFromOptions(arguments);
     }
 
 
     protected void EnsureCmdInputFileExists()
     {
+      CreateDefaultCmdInputFileIfNotExists();
     }
 
     /// <summary>
@@ -168,15 +170,21 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 
     private void InitializeProgramVersion()
     {
+      // Set as initialisation: subclass state the change handlers read is not built yet.
+      BeginInit();
+      SetDefaultProgramVersion();
+      EndInit();
     }
 
     private static void ValidateCmdInputFile(BelvaraActivity owner, string value,
       ValidationArgs args)
     {
+      Validation_ValidateCmdInputFile(owner, value, args);
     }
 
     private static void CurrentVersionChanged(ObservableObject sender, ObservablePropertyChangedEventArgs e)
     {
+      ProgramVersionPropertyChanged(sender, e);
     }
 
   }
