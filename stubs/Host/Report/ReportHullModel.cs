@@ -21,7 +21,7 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     public enum MEnumMaterialSide { L, C, R }
 
     /// <summary>Reference of a structural member to a material of the ship.</summary>
-    public class MMaterial
+    public partial class MMaterial
     {
         public int RefIdToCMaterials { get; set; }
     }
