@@ -20,6 +20,8 @@ namespace GALDALOR.Commons.ModelCore
         private const string DefaultReferenceMethodName = "Reference";
         private const string DefaultDeferredReferenceMethodName = "DeferredReference";
         private const string NullStatement = "null";
+        // Shared by every builder: the bootstrapper registers the Version mapping once, on a transient instance.
+        private static readonly Dictionary<Type, Expression> SharedTypeConverterMaps = new Dictionary<Type, Expression>();
         private readonly Dictionary<Type, Expression> typeConverterMaps;
         private readonly Dictionary<Type, Func<object, string>> typeFormatterMap;
         private readonly string referenceMethodName;
@@ -27,7 +29,7 @@ namespace GALDALOR.Commons.ModelCore
 
         public JavaScriptBuilder()
         {
-            typeConverterMaps = new Dictionary<Type, Expression>();
+            typeConverterMaps = SharedTypeConverterMaps;
             typeFormatterMap = new Dictionary<Type, Func<object, string>>();
             referenceMethodName = DefaultReferenceMethodName;
             deferredReferenceMethodName = DefaultDeferredReferenceMethodName;
