@@ -149,7 +149,7 @@ namespace GALDALOR.Nauticus.Hull.Model
             for (int i = 1; i < curve.Count; i++)
             {
                 if (x <= curve[i].X)
-                    return curve[i - 1].Value + (curve[i].Value - curve[i - 1].Value) * (x - curve[i - 1].X) / (curve[i].X - curve[i - 1].X);
+                    return GALDALOR.Nauticus.Hull.Model.UtilityMethods.InterpolateValue(curve[i - 1].X, curve[i].X, curve[i - 1].Value, curve[i].Value, x);
             }
             return curve[curve.Count - 1].Value;
         }
@@ -322,9 +322,6 @@ namespace GALDALOR.Common
 {
     public partial class MessageLog
     {
-        public void AddError(string text, string description)
-            => Add(new Message { Type = MessageType.Error, Text = text, Description = description });
-
         public void AddInformation(string text, string description, Exception exception)
             => Add(new Message { Type = MessageType.Info, Text = text, Description = description });
     }

@@ -250,8 +250,7 @@ namespace GALDALOR.Nauticus.Hull.Model
                 value = curve.Values[i];
                 return true;
             }
-            double f = (x - curve.Keys[i]) / (curve.Keys[i + 1] - curve.Keys[i]);
-            value = curve.Values[i] + f * (curve.Values[i + 1] - curve.Values[i]);
+            value = InterpolateValue(curve.Keys[i], curve.Keys[i + 1], curve.Values[i], curve.Values[i + 1], x);
             return true;
         }
     }
