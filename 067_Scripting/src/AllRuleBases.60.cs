@@ -3,9 +3,11 @@ using Allegro.Core;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.Nauticus.Hull.Model;
+using GALDALOR.Nauticus.Hull.LoadingCondition;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.BRIX.Rules.Tasks;
+using Analysis = GALDALOR.Analysis;
 
 namespace Scripting {
     public partial class AllRuleBases{

@@ -29,7 +29,8 @@ namespace GALDALOR.ShipRules.Common
 {
     public enum HDF5Mode
     {
-        Create
+        Create,
+        Overwrite
     }
 
     public partial class ReadRuleObjectsFromHDF5 : AtomicTaskActivity
