@@ -129,6 +129,12 @@ namespace RuleInterfaces.MELVENIX_RV5
         Yield
     }
 
+    // RLOAD_SCENARIO.loadApplication codes (047's SectionScantlingValues_OK stores 2 for scantling values).
+    public enum ELOAD_APPLICATION
+    {
+        SCANTLING = 2
+    }
+
     public enum EnumAcceptanceCriteriaSet
     {
         AC_S = 1,
