@@ -30,6 +30,7 @@ namespace GALDALOR.ShipRules.Common
     public enum HDF5Mode
     {
         Create,
+        Replace,
         Overwrite
     }
 
