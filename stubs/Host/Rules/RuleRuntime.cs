@@ -6,7 +6,7 @@ using System.Reflection;
 namespace GALDALOR.BRIX.Rules.Runtime
 {
     /// <summary>What the runtime records while rule bases run; set per run by the host.</summary>
-    public interface IRuleRuntimeServices
+    public partial interface IRuleRuntimeServices
     {
         RuntimeServiceLevel ServiceLevel { get; }
 
