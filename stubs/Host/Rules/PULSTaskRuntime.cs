@@ -30,7 +30,6 @@ namespace GALDALOR.ShipRules.Common
     public enum HDF5Mode
     {
         Create,
-        Replace,
         Overwrite
     }
 
