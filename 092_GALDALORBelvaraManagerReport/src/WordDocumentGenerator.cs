@@ -131,11 +131,11 @@ namespace GALDALOR.Belvara.Manager.Report
                     break;
                 case PlaceholderCompletedActivitiesNumber:
                     // Counts every activity GetAllActivityProperties yields whose status is
-                    // Success; unlike the Job cases above there is no null-conditional, so a data
+                    // Completed; unlike the Job cases above there is no null-conditional, so a data
                     // context that is not a CompositeActivity throws NullReferenceException here.
                     // The count is formatted with the invariant culture so it never picks up
                     // culture-specific digits or separators.
-                    newContentValue = ((dataContext.DataContext as CompositeActivity).GetAllActivityProperties(x => x)).Count(x => x.Status == RunningStatus.Success).ToString(CultureInfo.InvariantCulture);
+                    newContentValue = ((dataContext.DataContext as CompositeActivity).GetAllActivityProperties(x => x)).Count(x => x.Status == RunningStatus.Completed).ToString(CultureInfo.InvariantCulture);
                     break;
                 case PlaceholderFailedActivitiesNumber:
                     newContentValue = ((dataContext.DataContext as CompositeActivity).GetAllActivityProperties(x => x)).Count(x => x.Status == RunningStatus.Failed).ToString(CultureInfo.InvariantCulture);
@@ -210,7 +210,7 @@ namespace GALDALOR.Belvara.Manager.Report
             // field blank.
             switch (status)
             {
-                case RunningStatus.Success:
+                case RunningStatus.Completed:
                     return "SUCCESS";
                 case RunningStatus.Failed:
                     return "FAILED";
