@@ -17,11 +17,11 @@ using GALDALOR.Commons.Plugin.Messages;
 using GALDALOR.Commons.Plugin.Model;
 using GALDALOR.Commons.Plugin.Utilities.Logging;
 using GALDALOR.Commons.SurfaceGeometry;
+using GALDALOR.Commons.StructuralModel.Services;
 using GALDALOR.Commons.SurfaceGeometry.ViewModels;
 using GALDALOR.Belvara.Commons.ApplicationCore;
 using AlsaVik.FEAModelGraphics.NET10;
 using FemElement = AlsaVik.FEAModelGraphics.NET10.Element;
-using FemVector3 = AlsaVik.FEAModelGraphics.NET10.Vector3;
 
 namespace AlsaVik.FEAModelGraphics
 {

@@ -1,5 +1,6 @@
 using OBBEBEX.One.Geometry;
 using GALDALOR.Commons.SurfaceGeometry;
+using GALDALOR.Commons.StructuralModel.Services;
 using System.Collections.Generic;
 
 namespace AlsaVik.FEAModelGraphics

@@ -1,7 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using System.Windows.Controls;
-using AlsaVik.FEAModelGraphics.Dialogs;
 using GALDALOR.Commons.Plugin.Commands;
 using GALDALOR.Commons.Plugin.Container.Services;
 using GALDALOR.Belvara.Commons.ApplicationCore;

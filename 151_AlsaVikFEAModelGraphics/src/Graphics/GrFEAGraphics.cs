@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using AlsaVik.FEAModelGraphics.Graphics.SelectionMarkers;
 using AlsaVik.FEAModelGraphics.Interfaces;
-using AlsaVik.FEAModelGraphics.Labels;
 using AlsaVik.FEAModelGraphics.NET10;
 using OBBEBEX.One.Geometry;
 using OBBEBEX.One.Graphics;

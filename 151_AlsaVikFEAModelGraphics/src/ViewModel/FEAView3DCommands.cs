@@ -3,6 +3,8 @@ using GALDALOR.Commons.Plugin.Model;
 using GALDALOR.Commons.Plugin.Service;
 using GALDALOR.Commons.SurfaceGeometry;
 using GALDALOR.Commons.SurfaceGeometry.PluginManager.Messages;
+using GALDALOR.Commons.SurfaceGeometry.PluginServices.Service;
+using GALDALOR.Commons.Plugin.Service.DockDialog;
 using GALDALOR.Commons.SurfaceGeometryGraphics.ViewModels;
 using GALDALOR.Nauticus.Commons.PresentationCore;
 using GALDALOR.Belvara.Commons.ApplicationCore;
