@@ -15,7 +15,6 @@ using GALDALOR.Commons.Plugin.Container.Services;
 using GALDALOR.Commons.Plugin.Interfaces;
 using GALDALOR.Commons.Plugin.Messages;
 using GALDALOR.Commons.Plugin.Model;
-using GALDALOR.Commons.Plugin.Utilities.Logging;
 using GALDALOR.Commons.SurfaceGeometry;
 using GALDALOR.Commons.StructuralModel.Services;
 using GALDALOR.Commons.SurfaceGeometry.ViewModels;

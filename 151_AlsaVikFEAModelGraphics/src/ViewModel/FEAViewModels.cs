@@ -4,6 +4,8 @@ using log4net;
 using GALDALOR.Commons.Plugin.Messages;
 using GALDALOR.Commons.Plugin.Model;
 using GALDALOR.Commons.Plugin.Service;
+using GALDALOR.Commons.Plugin.Service.Services;
+using GALDALOR.Nauticus.Hull.ApplicationMenu.Service;
 using GALDALOR.Commons.SurfaceGeometry.PluginManager.Messages;
 using GALDALOR.Commons.SurfaceGeometry.ViewModels;
 using GALDALOR.Belvara.Commons.ApplicationCore;
