@@ -450,13 +450,13 @@ namespace AlsaVik.FEAModelGraphics
             UpdateViewAfterModelInView3DRootChanged();
 
             //Update meshVisible
-            FEMDataCommands.ShowMesh(this, (viewSettings as FEAViewSettings).MeshVisible, updateUI: false);
-            FEMDataCommands.ShowBeams(this, (viewSettings as FEAViewSettings).BeamsVisible, updateUI: false);
-            FEMDataCommands.ShowTrusses(this, (viewSettings as FEAViewSettings).TrussesVisible, updateUI: false);
-            FEMDataCommands.ShowFlatShells(this, (viewSettings as FEAViewSettings).FlatShellsVisible, updateUI: false);
+            FEMDataCommands.ShowMesh(this, (viewSettings as FEAViewSettings).MeshVisible, updateView: false);
+            FEMDataCommands.ShowBeams(this, (viewSettings as FEAViewSettings).BeamsVisible, updateView: false);
+            FEMDataCommands.ShowTrusses(this, (viewSettings as FEAViewSettings).TrussesVisible, updateView: false);
+            FEMDataCommands.ShowFlatShells(this, (viewSettings as FEAViewSettings).FlatShellsVisible, updateView: false);
 
             // Update undeformed wireframe visibility
-            FEMDataCommands.ShowUndeformedWireframe(this, (viewSettings as FEAViewSettings).UndeformedWireframeVisible, updateUI: false);
+            FEMDataCommands.ShowUndeformedWireframe(this, (viewSettings as FEAViewSettings).UndeformedWireframeVisible, updateView: false);
 
             //Update element labels
             _femGraphicsModel?.ShowLabels((viewSettings as FEAViewSettings).ElementLabelsVisible);

@@ -207,7 +207,7 @@ namespace AlsaVik.FEAModelGraphics.Graphics
 
             femDataProvider.UnstructModelFacade.ScalarResultId      = -1;
             femDataProvider.UnstructModelFacade.ColorSource         = UnstructModelFacade.ModelColorSource.Part;
-            femDataProvider.MeshOpacityManager.SetHighlighting(highlight: false);
+            femDataProvider.MeshOpacityManager.SetHighlighting(isHighlighting: false);
             femDataProvider.FEAView3D.ResetLegend();
         }
 

@@ -500,7 +500,7 @@ namespace AlsaVik.FEAModelGraphics.Graphics
                Element element = femDataProvider.DataSource.IdElements[id];
                PublishFEMSelection(femDataProvider, eventAggregator, element);
                // ensureVisible brings the found element into view as well as marking it.
-               femDataProvider.ShowSelectionMarkers(new Element[] { element }, ensureVisible: true);
+               femDataProvider.ShowSelectionMarkers(new Element[] { element }, emphasize: true);
             },
             () =>
             {
@@ -539,7 +539,7 @@ namespace AlsaVik.FEAModelGraphics.Graphics
             {
                Node node = femDataProvider.DataSource.IdNodes[id];
                PublishFEMSelection(femDataProvider, eventAggregator, node);
-               femDataProvider.ShowSelectionMarkers(new Node[] { node }, ensureVisible: true);
+               femDataProvider.ShowSelectionMarkers(new Node[] { node }, emphasize: true);
             },
             () =>
             {

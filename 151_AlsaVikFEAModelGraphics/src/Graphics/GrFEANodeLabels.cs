@@ -121,7 +121,7 @@ public class GrFEANodeLabels : IFEALabels
             {
                 // Node coordinates are converted into display units so they match the other
                 // graphics.
-                One.Geometry.Point3D position = _femDataProvider.UnitConverter.Convert(node.Gcoord);
+                OBBEBEX.One.Geometry.Point3D position = _femDataProvider.UnitConverter.Convert(node.Gcoord);
                 BillboardTextItem item = new BillboardTextItem(text, position, 15.0, 15.0)
                 {
                     HorizontalAlignment = HorizontalAlignment.Center,

@@ -25,9 +25,9 @@ namespace AlsaVik.FEAModelGraphics.NET10
         public Dictionary<int, Gbeamg> Gbeamgs => _gbeamgDict;
         public Dictionary<int, Gunivec> Gunivecs => _gunivecDict;
         public Dictionary<int, Geccen> Geccens => _geccenDict;
-        public Dictionary<int, (string, Gbarm)> Gbarms => _gbarmDict;
-        public Dictionary<int, (string, Glsec)> Glsecs => _glsecDict;
-        public Dictionary<int, (string, Giorh)> Giorhs => _giorhDict;
+        public Dictionary<int, (string GeometryName, Gbarm)> Gbarms => _gbarmDict;
+        public Dictionary<int, (string GeometryName, Glsec)> Glsecs => _glsecDict;
+        public Dictionary<int, (string GeometryName, Giorh)> Giorhs => _giorhDict;
         public Dictionary<int, Gelth> Gelths => _gelthsDict;
         public Units Units => _units;
         private Units _units;

@@ -140,5 +140,7 @@ namespace GALDALOR.Commons.SurfaceGeometry.Graphics.Helper
     /// <summary>The base of the colour code handlers that give a legend.</summary>
     public abstract partial class ColorCodeHandlerLegendBase
     {
+        /// <summary>Whether clicking a legend entry may highlight its items.</summary>
+        public bool CanHighlight { get; set; }
     }
 }

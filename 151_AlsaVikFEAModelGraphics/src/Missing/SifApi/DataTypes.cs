@@ -133,6 +133,8 @@ namespace MELVENIX.Belvara.SifApi.DataTypes
     {
         public int Geono => I(1);
         public double Hz => F(2);
+        public double Bt => F(3);
+        public double Bb => F(4);
     }
 
     /// <summary>L section: GEONO, HZ, TY, BY, TZ, SFY, SFZ, K, NLOBY, NLOBZ.</summary>
@@ -140,6 +142,10 @@ namespace MELVENIX.Belvara.SifApi.DataTypes
     {
         public int Geono => I(1);
         public double Hz => F(2);
+        public double Ty => F(3);
+        public double By => F(4);
+        public double Tz => F(5);
+        public double K => F(8);
     }
 
     /// <summary>I section: GEONO, HZ, TY, BT, TT, BB, TB, SFY, SFZ, NLOBYT, NLOBYB, NLOBZ.</summary>
@@ -147,6 +153,11 @@ namespace MELVENIX.Belvara.SifApi.DataTypes
     {
         public int Geono => I(1);
         public double Hz => F(2);
+        public double Ty => F(3);
+        public double Bt => F(4);
+        public double Tt => F(5);
+        public double Bb => F(6);
+        public double Tb => F(7);
     }
 
     /// <summary>Local axis: TRANSNO, UNIX, UNIY, UNIZ.</summary>
@@ -171,6 +182,7 @@ namespace MELVENIX.Belvara.SifApi.DataTypes
     public class Misosel : SifDataType
     {
         public int Matno => I(1);
+        public double Yield => F(8);
     }
 
     /// <summary>Set members: NFIELD, ISREF, INDEX, ISTYPE, ISORIG, then the members IRMEMB.</summary>
