@@ -143,12 +143,13 @@ namespace GALDALOR.Commons.ObservableModel.Serialization
             return result;
         }
 
-        private ObservableObject ReadObject(System.Xml.Linq.XElement element, List<RelationalObject> deserialized)
+        private ObservableObject ReadObject(System.Xml.Linq.XElement element, List<RelationalObject> deserialized, Action<ObservableObject> join = null)
         {
             var type = ResolveType(element.Name.LocalName);
             var instance = (ObservableObject)Activator.CreateInstance(type, true);
             var custom = instance as ISupportsCustomDeserialization;
             var relational = instance as RelationalObject;
+            var lists = new List<Tuple<ObservableProperty, System.Xml.Linq.XElement>>();
             instance.BeginInit();
             try
             {
@@ -169,7 +170,19 @@ namespace GALDALOR.Commons.ObservableModel.Serialization
                     {
                         continue;
                     }
+                    if (join != null && IsObjectList(property))
+                    {
+                        lists.Add(Tuple.Create(property, child));
+                        continue;
+                    }
                     instance.LoadValue(property, ReadValue(instance, property, child, deserialized));
+                }
+                // An object joins its parent before its own lists of objects are read, so their
+                // items join a whole tree (a group's children find the group's job).
+                join?.Invoke(instance);
+                foreach (var list in lists)
+                {
+                    instance.LoadValue(list.Item1, ReadValue(instance, list.Item1, list.Item2, deserialized));
                 }
                 custom?.OnDeserialized();
             }
@@ -215,9 +228,14 @@ namespace GALDALOR.Commons.ObservableModel.Serialization
                 var itemType = ItemType(type);
                 foreach (var item in element.Elements())
                 {
-                    list.Add(typeof(ObservableObject).IsAssignableFrom(itemType)
-                        ? ReadObject(item, deserialized)
-                        : FromText(item.Value, itemType));
+                    if (typeof(ObservableObject).IsAssignableFrom(itemType))
+                    {
+                        ReadObject(item, deserialized, o => list.Add(o));
+                    }
+                    else
+                    {
+                        list.Add(FromText(item.Value, itemType));
+                    }
                 }
                 return list;
             }
@@ -235,6 +253,12 @@ namespace GALDALOR.Commons.ObservableModel.Serialization
                 return DateTime.Parse(text, CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
             }
             return TypeDescriptor.GetConverter(type).ConvertFromInvariantString(text);
+        }
+
+        private static bool IsObjectList(ObservableProperty property)
+        {
+            var type = property.PropertyType;
+            return type != typeof(string) && typeof(IList).IsAssignableFrom(type) && typeof(ObservableObject).IsAssignableFrom(ItemType(type));
         }
 
         private static Type ItemType(Type listType)
