@@ -91,7 +91,7 @@ namespace GALDALOR.Belvara.Manager.Model
 					// Every case-insensitive occurrence of the workspace path, with its trailing
 					// backslash, becomes ".\\". For example, "C:\Jobs\A\" inside
 					// "C:\Jobs\A\model.inp" gives ".\model.inp".
-					File.WriteAllText(workflowFile, StringHelper.Replace(contents, text, ".\\", StringComparison.OrdinalIgnoreCase));
+					File.WriteAllText(workflowFile, StringHelper.Replace(contents, text, "." + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase));
 					// Reload after the text rewrite: the Workspace value and every
 					// CommandLineArguments value are now relative and are restored below from the
 					// values captured before the rewrite.

@@ -71,7 +71,7 @@ namespace GALDALOR.Belvara.Manager.Common.Helpers
             }
             // Every occurrence of the root is replaced ignoring case, so "C:\Proj\a" with root
             // "C:\Proj\" becomes ".\a"; a root without a trailing separator leaves ".\\a".
-            return StringHelper.Replace(stringWithPaths, rootPath, @".\", StringComparison.InvariantCultureIgnoreCase);
+            return StringHelper.Replace(stringWithPaths, rootPath, "." + Path.DirectorySeparatorChar, StringComparison.InvariantCultureIgnoreCase);
         }
     }
     

@@ -69,10 +69,9 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
                             }
                             else if (!Path.IsPathRooted(newActivity.Workspace))
                             {
-                                // A relative child workspace is resolved against this group's
-                                // folder so that moved or restored subtrees stay under their
-                                // parent.
-                                newActivity.Workspace = IOHelper.NormalizePath(Path.Combine(this.Workspace, newActivity.Workspace));
+                                // A relative child workspace (as a saved job writes it) is
+                                // resolved against the job's folder, the root it is relative to.
+                                newActivity.Workspace = IOHelper.NormalizePath(Path.Combine(this.FindJob().Workspace, newActivity.Workspace));
                                 IOHelper.EnsureFolderExists(newActivity.Workspace);
                                 // The empty old path records that the child's workspace is newly
                                 // taken into use rather than moved.

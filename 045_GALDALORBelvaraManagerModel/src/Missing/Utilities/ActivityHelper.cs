@@ -12,7 +12,7 @@ namespace GALDALOR.Belvara.Manager.Model.Utilities
 {
     public static class ActivityHelper
     {
-        private const string RelativePrefix = ".\\";
+        private static readonly string RelativePrefix = "." + Path.DirectorySeparatorChar;
 
         /// <summary>A job or activity name is also a folder name: not blank, no characters a file name cannot hold.</summary>
         public static bool IsValidName(string name, IList<string> errorMessages)
