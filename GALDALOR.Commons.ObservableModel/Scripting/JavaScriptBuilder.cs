@@ -15,6 +15,13 @@ namespace GALDALOR.Commons.ObservableModel.Scripting
 
         public IScriptingService ScriptingService { get; }
 
+        /// <summary>A type registered for writing is also made known to the builder's engine, so scripts can build it.</summary>
+        public new void RegisterType<T>(System.Linq.Expressions.Expression<System.Func<T, T>> instanceCreationExpression)
+        {
+            base.RegisterType(instanceCreationExpression);
+            ScriptingService?.AddWellKnownType(typeof(T));
+        }
+
         /// <summary>When set, strings are written with their characters as they are, without escapes.</summary>
         public bool SuppressEscape { get; set; }
 

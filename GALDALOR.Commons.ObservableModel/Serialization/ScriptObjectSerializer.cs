@@ -58,13 +58,18 @@ namespace GALDALOR.Commons.ObservableModel.Serialization
                         children.Add(new KeyValuePair<ObservableProperty, IEnumerable>(property, items));
                         continue;
                     }
-                    foreach (var item in items)
+                    // An array has no Add for a script to call; it is not written.
+                    foreach (var item in value is System.Array ? new List<object>() : items)
                     {
                         Append(instance, property, _builder.BuildMethodCallStatement(variable + "." + property.Name, "Add", item), script);
                     }
                     continue;
                 }
-                Append(instance, property, _builder.BuildPropertySetterStatement(variable, property.Name, value), script);
+                // A value a script cannot set (no public setter) is not written.
+                if (instance.GetType().GetProperties().Any(p => p.Name == property.Name && p.GetSetMethod() != null))
+                {
+                    Append(instance, property, _builder.BuildPropertySetterStatement(variable, property.Name, value), script);
+                }
             }
             foreach (var child in children)
             {

@@ -31,7 +31,8 @@ public class ContainerTests
         container.RegisterTypeIfMissing<IJobStore, JobStore>(ServiceLifetimeOption.Transient);
         container.RegisterType<OtherJobStore, OtherJobStore>(ServiceLifetimeOption.OncePerContainer);
 
-        Assert.That(container.Resolve<IJobStore>(), Is.Not.SameAs(container.Resolve<IJobStore>()));
+        Assert.That(container.Resolve<IJobStore>("job-1"), Is.SameAs(container.Resolve<IJobStore>("job-1")));
+        Assert.That(container.Resolve<IJobStore>("job-1"), Is.Not.SameAs(container.Resolve<IJobStore>()));
         Assert.That(container.Resolve<OtherJobStore>(), Is.SameAs(container.Resolve<OtherJobStore>()));
         Assert.That(container.Resolve<OtherJobStore>("job-1"), Is.Not.SameAs(container.Resolve<OtherJobStore>()));
     }

@@ -51,6 +51,8 @@ namespace GALDALOR.Belvara.Manager.Model.Utilities
 					yield return type;
 				}
 			}
+			// The activities' database status is 115's enum, outside the Activity assembly.
+			yield return typeof(GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer.DatabaseStatus);
 		}
 
 		protected override void InitializeScriptingService()

@@ -26,9 +26,10 @@ namespace OBBEBEX.Sigma.ApplicationCore
         Singleton = SingleInstance,
 
         /// <summary>
-        /// Name the Manager's callers use for <see cref="InstancePerDependency"/>
+        /// Name the Manager's callers use for <see cref="InstancePerLifetimeScope"/> on the services
+        /// they resolve per job id (script engine, undo, object factory): one instance per id
         /// </summary>
-        Transient = InstancePerDependency,
+        Transient = InstancePerLifetimeScope,
 
         /// <summary>
         /// Name the Manager's callers use for <see cref="InstancePerLifetimeScope"/>: one instance
