@@ -354,9 +354,8 @@ namespace GALDALOR.Belvara.Manager.Model
         public void ImportZip(string fileName, Job job)
         {
           var unzipDelegate = new UnzipDelegate(UnzipJob);
-          // BeginInvoke runs the unzip on a thread-pool thread. The 100 is only the async state
-          // object and is never read.
-          var result = unzipDelegate.BeginInvoke(fileName, job, null, 100);
+          // The unzip runs on a thread-pool thread (delegate BeginInvoke is not supported on .NET).
+          var result = System.Threading.Tasks.Task.Run(() => unzipDelegate(fileName, job));
           // The wait loop polls every 100 ms and pushes a Background-priority layout update, so
           // the window keeps repainting while the import blocks this thread.
           while (!result.IsCompleted)
@@ -368,8 +367,8 @@ namespace GALDALOR.Belvara.Manager.Model
               }
             }
 
-            // EndInvoke rethrows any exception that UnzipJob raised on the worker thread.
-            var targetJob = unzipDelegate.EndInvoke(result);
+            // GetResult rethrows any exception that UnzipJob raised on the worker thread.
+            var targetJob = result.GetAwaiter().GetResult();
             if (targetJob == null)
                 throw new InvalidOperationException("Can not find any job definition file in the Zip, please make sure the zip file is valid.");
 

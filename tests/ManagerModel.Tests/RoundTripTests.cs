@@ -7,15 +7,53 @@ public class RoundTripTests : ModelFixture
 {
     IImportExportService Service => ServiceContainer.Current.Resolve<IImportExportService>();
 
+    Job Source()
+    {
+        var job = Jobs.CreateJob(BelvaraApplication.GeniE, JobFile("Src"));
+        job.Activities[0].Description = "deck model";
+        return job;
+    }
+
+    void AssertSameActivities(Job source, Job target)
+    {
+        Assert.That(target.Activities.Select(a => (a.Name, a.GetType())), Is.EqualTo(source.Activities.Select(a => (a.Name, a.GetType()))));
+        Assert.That(target.Activities[0].Description, Is.EqualTo("deck model"));
+    }
+
     [Test]
     public void ExportJsThenImportJsGivesTheSameActivities()
     {
-        var source = Jobs.CreateJob(BelvaraApplication.GeniE, JobFile("Src"));
+        var source = Source();
         var js = Path.Combine(Root, "src.js");
         Service.ExportJs(js, source);
 
         var target = Jobs.CreateJob(JobFile("Dst"));
         Service.ImportJs(js, target);
-        Assert.That(target.Activities.Select(a => (a.Name, a.GetType())), Is.EqualTo(source.Activities.Select(a => (a.Name, a.GetType()))));
+        AssertSameActivities(source, target);
+    }
+
+    [Test]
+    public void ExportXmlThenImportXmlGivesTheSameActivities()
+    {
+        var source = Source();
+        var xml = Path.Combine(Root, "src.xml");
+        Service.ExportXml(xml, source);
+
+        var target = Jobs.CreateJob(JobFile("Dst"));
+        Service.ImportXml(xml, target);
+        AssertSameActivities(source, target);
+    }
+
+    [Test]
+    public void ExportZipThenImportZipGivesTheSameActivities()
+    {
+        var source = Source();
+        Jobs.SaveJob(source);
+        var zip = Path.Combine(Root, "src.zip");
+        Service.ExportZip(zip, source, () => false);
+
+        var target = Jobs.CreateJob(JobFile("Dst"));
+        Service.ImportZip(zip, target);
+        AssertSameActivities(source, target);
     }
 }
