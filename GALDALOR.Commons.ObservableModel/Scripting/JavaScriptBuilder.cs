@@ -22,7 +22,7 @@ namespace GALDALOR.Commons.ObservableModel.Scripting
             ScriptingService?.AddWellKnownType(typeof(T));
         }
 
-        /// <summary>When set, strings are written with their characters as they are, without escapes.</summary>
+        /// <summary>When set, strings are written with their characters as they are, as verbatim strings (@"C:\a\").</summary>
         public bool SuppressEscape { get; set; }
 
         public string FormatValue(object value)
@@ -30,7 +30,7 @@ namespace GALDALOR.Commons.ObservableModel.Scripting
             var text = value as string;
             if (text != null && SuppressEscape)
             {
-                return "\"" + text + "\"";
+                return "@\"" + text.Replace("\"", "\"\"") + "\"";
             }
             // 121's builder formats the arguments of a call; a call with no instance and one
             // argument gives "f(value);".

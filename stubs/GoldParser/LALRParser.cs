@@ -164,6 +164,17 @@ namespace com.calitha.goldparser
                         sym = _grammar.Terminal("DecimalLiteral");
                     }
                 }
+                else if (c == '@' && pos + 1 < text.Length && text[pos + 1] == '"')
+                {
+                    // A verbatim string (the Manager's scripts write paths as @"C:\a\b"): no escapes, "" is a quote.
+                    len = 2;
+                    while (pos + len < text.Length && (text[pos + len] != '"' || (pos + len + 1 < text.Length && text[pos + len + 1] == '"')))
+                        len += text[pos + len] == '"' ? 2 : 1;
+                    if (pos + len >= text.Length)
+                        throw new ParseException("Unterminated string literal", loc, text.Substring(pos));
+                    len++;
+                    sym = _grammar.Terminal("StringLiteral");
+                }
                 else if (c == '"' || c == '\'')
                 {
                     len = 1;

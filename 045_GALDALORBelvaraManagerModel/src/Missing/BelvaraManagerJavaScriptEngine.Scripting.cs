@@ -25,6 +25,16 @@ namespace GALDALOR.Belvara.Manager.Model.Script
             Func<string, int, Exception, bool> onStatementExecuted = null)
         {
             var before = GetAllVariables().ToDictionary(x => x, x => GetValue(x));
+            // A model object assigned to a variable while unnamed takes the variable's name
+            // ("Post = new CompositeActivity();" names it Post) before the script goes on.
+            ((OBBEBEX.Sigma.Scripting.IContextCallback)context).OnVariableAssigned = (name, old, value) =>
+            {
+                var scriptable = value as IScriptableObject;
+                if (scriptable != null && string.IsNullOrEmpty(scriptable.ScriptName))
+                {
+                    scriptable.ScriptName = name;
+                }
+            };
             var result = base.Execute(command, beforeStatementExecute, onStatementExecuted);
             var handler = ObservableObjectCreatedAndAssigned;
             if (handler != null)

@@ -196,7 +196,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
             {
                 case 3:
                 case 29:
-                    return new LiteralElement(nt) { UnQuoteStringLiteral = Options.StringUnquotingOption == StringUnquotingOptions.Explicit, Literal = Unquote(Text(nt, 0)) };
+                    return new LiteralElement(nt) { UnQuoteStringLiteral = Options.StringUnquotingOption == StringUnquotingOptions.Explicit && !Text(nt, 0).StartsWith("@"), Literal = Unquote(Text(nt, 0)) };
                 case 8: return new LiteralElement(nt, null);
                 case 9: return new LiteralElement(nt, true);
                 case 10: return new LiteralElement(nt, false);
@@ -311,7 +311,9 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
 
         private static string Text(NonterminalToken nt, int index) => ((TerminalToken)nt.Tokens[index]).Text;
 
-        private static string Unquote(string literal) => literal.Substring(1, literal.Length - 2);
+        private static string Unquote(string literal) => literal.StartsWith("@")
+            ? literal.Substring(2, literal.Length - 3).Replace("\"\"", "\"")
+            : literal.Substring(1, literal.Length - 2);
 
         private static object ParseNumber(string text)
         {
