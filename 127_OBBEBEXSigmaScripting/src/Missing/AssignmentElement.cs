@@ -41,11 +41,11 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
                     case AssignmentType.Divide_Equals: value = current / value; break;
                 }
             }
-            // A plain "name = value" declares a new name, as the Manager's scripts do
-            // ("GeniE1 = new GeniEActivity();"); the other forms need the name declared.
+            // "name = new Type(...)" declares a new name, as the Manager's scripts do
+            // ("GeniE1 = new GeniEActivity();"); other assignments need the name declared.
             var member = target.Token as NonterminalToken;
             var primary = target as PrimaryExpression ?? (member?.Rule.Id == 31 ? member.Tokens[0].UserObject as PrimaryExpression : null);
-            if (AssignmentType == AssignmentType.Equals && primary != null)
+            if (AssignmentType == AssignmentType.Equals && primary != null && nt.Tokens[2].UserObject is NewInstanceExpression)
             {
                 primary.AllowImplicitVariableAssignement = true;
             }
