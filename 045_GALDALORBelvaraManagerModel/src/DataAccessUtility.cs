@@ -89,7 +89,7 @@ namespace GALDALOR.Belvara.Manager.Model
 				{
 					var contents = File.ReadAllText(workflowFile);
 					// Every case-insensitive occurrence of the workspace path, with its trailing
-					// backslash, becomes ".\\". For example, "C:\Jobs\A\" inside
+					// separator, becomes "." and the platform's separator (".\\" on Windows). For example, "C:\Jobs\A\" inside
 					// "C:\Jobs\A\model.inp" gives ".\model.inp".
 					File.WriteAllText(workflowFile, StringHelper.Replace(contents, text, "." + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase));
 					// Reload after the text rewrite: the Workspace value and every
