@@ -33,6 +33,23 @@ public class RoundTripTests : ModelFixture
     }
 
     [Test]
+    public void GroupWithChildrenSurvivesExportJsAndImportJs()
+    {
+        var source = Jobs.CreateJob(JobFile("Src"));
+        var factory = ServiceContainer.Current.Resolve<GALDALOR.Commons.Scripting.AutoCompletion.IObjectFactory>(source.Uid);
+        var group = factory.CreateObject<GALDALOR.Belvara.Manager.Model.Activities.CompositeActivity>("Loop");
+        source.AddChild(group);
+        group.AddChild(factory.CreateObject<GALDALOR.Belvara.Manager.Model.Activities.SestraActivity>("Sestra1"));
+        var js = Path.Combine(Root, "src.js");
+        Service.ExportJs(js, source);
+
+        var target = Jobs.CreateJob(JobFile("Dst"));
+        Service.ImportJs(js, target);
+        var back = (GALDALOR.Belvara.Manager.Model.Activities.CompositeActivity)target.Activities.Single();
+        Assert.That(back.Activities.Single().Workspace, Is.EqualTo(Path.Combine(target.Workspace, "Loop", "Sestra1") + Path.DirectorySeparatorChar));
+    }
+
+    [Test]
     public void ExportXmlThenImportXmlGivesTheSameActivities()
     {
         var source = Source();

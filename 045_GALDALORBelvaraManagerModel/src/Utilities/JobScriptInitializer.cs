@@ -51,8 +51,16 @@ namespace GALDALOR.Belvara.Manager.Model.Utilities
 					yield return type;
 				}
 			}
-			// The activities' database status is 115's enum, outside the Activity assembly.
-			yield return typeof(GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer.DatabaseStatus);
+			// Enums the activities take from 115 (DatabaseStatus, InputMode, SestraAnalysisType...)
+			// are offered too.
+			var converterEnums = typeof(GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer.DatabaseStatus);
+			foreach (var type in converterEnums.Assembly.GetTypes())
+			{
+				if (type.IsPublic && type.IsEnum && type.Namespace == converterEnums.Namespace)
+				{
+					yield return type;
+				}
+			}
 		}
 
 		protected override void InitializeScriptingService()
