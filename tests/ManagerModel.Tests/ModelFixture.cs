@@ -18,6 +18,7 @@ public abstract class ModelFixture
             Container.RegisterInstance(Substitute.For<IJobViewManager>());
             Container.RegisterInstance(Substitute.For<IApplicationService>());
             Container.RegisterInstance(Substitute.For<IMessageBoxService>());
+            Container.RegisterInstance(Substitute.For<GALDALOR.Belvara.Manager.Presentation.Core.IViewManager>());
             base.ConfigureServices();
         }
     }

@@ -1,0 +1,42 @@
+using System.Windows;
+using GALDALOR.Belvara.Manager.Common;
+using GALDALOR.Belvara.Manager.Model;
+using GALDALOR.Belvara.Manager.Model.Activities;
+using GALDALOR.Commons.Scripting.AutoCompletion;
+using TaskStatus = GALDALOR.Belvara.Manager.Model.TaskStatus;
+using OBBEBEX.Sigma.ApplicationCore;
+
+namespace ManagerModel.Tests;
+
+public class RunActivityTests : ModelFixture
+{
+    // RunInternal waits for the task while pumping the main window, as inside the WPF application.
+    [SetUp]
+    public void MainWindow() => new Application { MainWindow = new Window() };
+
+    GeneralActivity General(string script, out Job job)
+    {
+        job = Jobs.CreateJob(JobFile("Run"));
+        var program = Path.Combine(Root, "program.cmd");
+        File.WriteAllText(program, "#!/bin/sh\n" + script + "\n");
+        File.SetUnixFileMode(program, UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.UserExecute);
+        var general = ServiceContainer.Current.Resolve<IObjectFactory>(job.Uid).CreateObject<GeneralActivity>("General1");
+        job.AddChild(general);
+        general.ProgramName = program;
+        return general;
+    }
+
+    [Test]
+    public void GeneralActivityRunsItsProgramAndCompletes()
+    {
+        var general = General("echo ran > out.txt", out var job);
+        var seen = new List<RunningStatus>();
+        general.PropertyChanged += (s, e) => { if (e.PropertyName == nameof(Activity.Status)) seen.Add(general.Status); };
+
+        var task = general.Run();
+
+        Assert.That(task.Status, Is.EqualTo(TaskStatus.Completed));
+        Assert.That(seen, Is.EqualTo(new[] { RunningStatus.Running, RunningStatus.Completed }));
+        Assert.That(File.ReadAllText(Path.Combine(general.Workspace, "out.txt")), Is.EqualTo("ran\n"));
+    }
+}
