@@ -39,4 +39,31 @@ public class RunActivityTests : ModelFixture
         Assert.That(seen, Is.EqualTo(new[] { RunningStatus.Running, RunningStatus.Completed }));
         Assert.That(File.ReadAllText(Path.Combine(general.Workspace, "out.txt")), Is.EqualTo("ran\n"));
     }
+
+    [Test]
+    public void NonZeroExitFailsTheActivity()
+    {
+        var general = General("exit 3", out var job);
+
+        var task = general.Run();
+
+        Assert.That(task.Status, Is.EqualTo(TaskStatus.Faulted));
+        Assert.That(general.Status, Is.EqualTo(RunningStatus.Failed));
+        Assert.That(task.Message, Does.Contain("exit code 3"));
+    }
+
+    [Test]
+    public void TimeoutAbortsTheProgramAndFailsTheActivity()
+    {
+        var general = General("sleep 30", out var job);
+        general.ExecutionTimeout = 1500;
+        var watch = System.Diagnostics.Stopwatch.StartNew();
+
+        var task = general.Run();
+        task.Await();
+
+        Assert.That(task.Status, Is.EqualTo(TaskStatus.Aborted));
+        Assert.That(general.Status, Is.EqualTo(RunningStatus.Failed));
+        Assert.That(watch.Elapsed, Is.LessThan(TimeSpan.FromSeconds(15)));
+    }
 }
