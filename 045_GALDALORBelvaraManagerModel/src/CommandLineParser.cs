@@ -158,9 +158,9 @@ namespace GALDALOR.Belvara.Manager.Model
             var result = new string[args.Count()];
             for (var i = 0; i < args.Count(); i++)
             {
-                // Every "/" is replaced, including those inside values such as paths, so "/run"
-                // becomes "--run", but "C:/x" also becomes "C:--x".
-                result[i] = args[i].Replace("/", "--");
+                // Only the leading "/" of a switch is replaced, so "/run" becomes "--run" and
+                // "/timeout=9" "--timeout=9", while paths such as "C:/x" or "/tmp/x.js" are kept.
+                result[i] = args[i].StartsWith("/") && args[i].Split('=')[0].LastIndexOf('/') == 0 ? "--" + args[i].Substring(1) : args[i];
             }
             return result;
         }

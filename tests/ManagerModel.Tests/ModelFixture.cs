@@ -19,6 +19,7 @@ public abstract class ModelFixture
             Container.RegisterInstance(Substitute.For<IApplicationService>());
             Container.RegisterInstance(Substitute.For<IMessageBoxService>());
             Container.RegisterInstance(Substitute.For<GALDALOR.Belvara.Manager.Presentation.Core.IViewManager>());
+            Container.RegisterInstance(Substitute.For<IOverwriteFileDialogService>());
             base.ConfigureServices();
         }
     }
