@@ -17,6 +17,9 @@ public class BatchCommandLineTests : ModelFixture
         typeof(CmdLineArgsHelper).TypeInitializer.Invoke(null, null);
     }
 
+    [TearDown]
+    public void Interactive() => CmdLineArgsHelper.IsBatch = false;
+
     string Script(string name, string program)
     {
         var exe = Path.Combine(Root, name + ".cmd");
