@@ -8,6 +8,7 @@ namespace GALDALOR.Belvara.Manager.Common
     {
         None = 0,
         Ok = 1,
+        OK = Ok,
         Cancel = 2,
         Abort = 3,
         Retry = 4,

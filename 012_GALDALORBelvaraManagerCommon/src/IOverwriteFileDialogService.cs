@@ -24,7 +24,20 @@ namespace GALDALOR.Belvara.Manager.Common
         OverwriteNotConfirmed,
         Overwrite,
         OverwriteAll,
-        Skip
+        Skip,
+
+        /// <summary>
+        /// The same answers as the Manager's views name them (126 overwrite dialog, 104 run options): AskAlways
+        /// asks at each conflict, Copy/Keep answer for one file, AlwaysCopy/AlwaysOverwrite(All) overwrite all
+        /// without asking, AlwaysKeep keeps every existing file without asking.
+        /// </summary>
+        AskAlways = None,
+        Copy = Overwrite,
+        Keep = Skip,
+        AlwaysCopy = OverwriteAll,
+        AlwaysOverwrite = OverwriteAll,
+        AlwaysOverwriteAll = OverwriteAll,
+        AlwaysKeep
     }
 
     public interface IOverwriteFileDialogService

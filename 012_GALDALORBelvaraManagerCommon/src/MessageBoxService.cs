@@ -12,7 +12,8 @@ namespace GALDALOR.Belvara.Manager.Common
         AbortRetryIgnore,
         YesNoCancel,
         YesNo,
-        RetryCancel
+        RetryCancel,
+        None
     }
 
     public enum MessageBoxIcon
@@ -25,6 +26,8 @@ namespace GALDALOR.Belvara.Manager.Common
         Stop,
         Error,
         Warning,
-        Information
+        Information,
+        Info = Information,
+        BelvaraManager
     }
 }

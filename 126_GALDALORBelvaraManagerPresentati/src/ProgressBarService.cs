@@ -2,7 +2,6 @@ using System;
 using System.Windows;
 using GALDALOR.BRIX.Explorer;
 using OBBEBEX.Sigma.ApplicationCore;
-using GALDALOR.Belvara.Manager.Presentation.Core.Services;
 using GALDALOR.Belvara.Manager.Presentation.Core.ViewModels;
 using GALDALOR.Belvara.Manager.Presentation.Core.Views;
 
