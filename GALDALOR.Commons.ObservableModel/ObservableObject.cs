@@ -23,7 +23,7 @@ namespace GALDALOR.Commons.ObservableModel
     /// <see cref="BeginInit"/> and <see cref="EndInit"/> values are stored without hooks, events or
     /// undo.
     /// </summary>
-    public abstract class ObservableObjectCore : INotifyPropertyChanged, INotifyDataErrorInfo, ISupportInitialize
+    public abstract partial class ObservableObjectCore : INotifyPropertyChanged, INotifyDataErrorInfo, ISupportInitialize
     {
         private readonly Dictionary<ObservableProperty, object> _values = new Dictionary<ObservableProperty, object>();
         private readonly Dictionary<string, List<ValidationResult>> _errors = new Dictionary<string, List<ValidationResult>>();

@@ -14,5 +14,8 @@ namespace GALDALOR.Belvara.Manager.Common
         None = 0,
         AffectsRender = 0x1,
         AffectsResults = 0x2,
+        // As the Manager's views name them: Default sets no flag; NotifyOnly marks a change raised only to notify.
+        Default = None,
+        NotifyOnly = 0x4,
     }
 }

@@ -93,7 +93,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
     {
       string workingDir = (string) null;
       if (GALDALOR.Belvara.Manager.Model.ApplicationNames.NoNeedToSpecifyWorkspace(application.Name) ||
-          GALDALOR.Belvara.Manager.Model.ApplicationNames.NeedToUseSpecialWorkspace(application, ref workingDir) ||
+          GALDALOR.Belvara.Manager.Model.ApplicationNames.NeedToUseSpecialWorkspace(application, out workingDir) ||
           TrySpecifyWorkingDirectory(out workingDir).GetValueOrDefault())
         this.RunCore(application, workingDir);
     }

@@ -50,7 +50,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
         public void CleanUp()
         {
             var fileTypeViewModel = new CleanupFileTypeViewModel();
-            var fileCleanupDialog = Commons.ComponentModel.ServiceContainer.Current.Resolve<IModalDialogs>().CreateModalDialog(fileTypeViewModel);
+            var fileCleanupDialog = OBBEBEX.Sigma.ApplicationCore.ServiceContainer.Current.Resolve<IModalDialogs>().CreateModalDialog(fileTypeViewModel);
             fileCleanupDialog.AddOKButton(() => { return true; }, () => fileTypeViewModel.CleanupFileTypes.Any());
             fileCleanupDialog.AddCancelButton("Cancel");
             fileCleanupDialog.Title = "File Type";

@@ -47,7 +47,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
          RootNodes = new ReadOnlyCollection<FileNodeViewModel>(new[] { CreateFileExplorerTree(job) });
          CheckInputFiles(this.RootNodes, job);
 
-         this.CheckInputFilesCommand = new DelegateCommand(() => { this.CheckInputFiles(this.RootNodes, job); }, () => true);
+         this.CheckInputFilesCommand = new DelegateCommand(() => { CheckInputFiles(this.RootNodes, job); }, () => true);
          this.ShowAllFilesCommand    = new DelegateCommand(this.ShowAllFiles, () => true);
          this.BrowseFolderCommand    = new DelegateCommand(this.BrowseFolder, () => true);
       }

@@ -233,7 +233,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
 
                     // Added with IsInProject false, so HideFiles later removes it together with
                     // everything below it.
-                    subFolder = new BelvaraFolderNodeViewModel(dirInfo.Name, dirInfo.FullName, groupPath, true, false, this)
+                    subFolder = new BelvaraFolderNodeViewModel(dirInfo.Name, dirInfo.FullName, groupPath, true, false, this, null)
                         {IsInProject = false};
                     folderNodeViewModel.Add(subFolder);
                 }

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Input;
 
 using GALDALOR.BRIX.Explorer;
-using GALDALOR.BRIX.Explorer.Core;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Model;
 using GALDALOR.Belvara.Manager.Model.Activities;

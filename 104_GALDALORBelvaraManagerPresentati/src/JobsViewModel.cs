@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using GALDALOR.BRIX.Explorer;
-using GALDALOR.BRIX.Explorer.Core;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Model;
 using GALDALOR.Belvara.Manager.Presentation.Core;
@@ -195,7 +194,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
         private void LoadJobItemsAsync()
         {
             IsBusy = true;
-            Task.Factory
+            System.Threading.Tasks.Task.Factory
                 .StartNew(() => DataAccessUtility.LoadJobItems(RootDirectory, SearchOnlyFirstLevelDirectories))
                 .ContinueWith(t =>
                 {

@@ -61,8 +61,8 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
         /// </summary>
         private void OnFindBtnClicked(object sender, RoutedEventArgs e)
         {
-            var dialogService = Commons.ComponentModel.ServiceContainer.Current.Resolve<BRIX.Explorer.IModalDialogs>();
-            var finderVm = new AvmFinderViewModel(Commons.ComponentModel.ServiceContainer.Current.Resolve<Common.IBelvaraApplicationService>(), ProgramPathTextBox.Text);
+            var dialogService = OBBEBEX.Sigma.ApplicationCore.ServiceContainer.Current.Resolve<BRIX.Explorer.IModalDialogs>();
+            var finderVm = new AvmFinderViewModel(OBBEBEX.Sigma.ApplicationCore.ServiceContainer.Current.Resolve<Common.IBelvaraApplicationService>(), ProgramPathTextBox.Text);
             var dialog = dialogService.CreateModalDialog(finderVm);
             dialog.Title = "Find Application";
             dialog.Width = 800;
@@ -105,7 +105,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
                 initialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
             }
 
-            var openFileDialogService = Commons.ComponentModel.ServiceContainer.Current.TryResolve<Common.IOpenFileDialogService>();
+            var openFileDialogService = OBBEBEX.Sigma.ApplicationCore.ServiceContainer.Current.TryResolve<Common.IOpenFileDialogService>();
             openFileDialogService.Title = "Select File";
             openFileDialogService.Filter = Filter;
             openFileDialogService.InitialDirectory = initialDirectory;

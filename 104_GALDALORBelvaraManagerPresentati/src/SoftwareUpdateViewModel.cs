@@ -7,7 +7,6 @@ using GALDALOR.BRIX.Explorer;
 using GALDALOR.Belvara.Manager.Common;
 using GALDALOR.Belvara.Manager.Presentation.Core;
 using GALDALOR.Belvara.Manager.Update;
-using DelegateCommand = GALDALOR.BRIX.Explorer.DelegateCommand;
 
 namespace GALDALOR.Belvara.Manager.Presentation.Controls
 {

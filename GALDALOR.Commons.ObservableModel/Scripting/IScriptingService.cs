@@ -13,6 +13,9 @@ namespace GALDALOR.Commons.ObservableModel.Scripting
 
         void AddWellKnownType(Type type);
 
+        /// <summary>A variable name not in use, made from the one given (014's ScriptingService).</summary>
+        string SuggestVariableName(string initialVariableName);
+
         /// <summary>Puts the engine back in a usable state after a failed script.</summary>
         void Reset();
     }
