@@ -1,10 +1,14 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Text;
+using System.Xml;
+using GALDALOR.Commons.ObservableModel.Serialization;
 
 namespace GALDALOR.Commons.ObservableModel
 {
     /// <summary>
-    /// The messages of the last validations, and an edit that can be cancelled (as the Manager's activity views use them).
+    /// The messages of the last validations, an edit that can be cancelled, and a copy (as the Manager's views use them).
     /// </summary>
     public abstract partial class ObservableObjectCore
     {
@@ -47,6 +51,21 @@ namespace GALDALOR.Commons.ObservableModel
                 {
                     SetValueCore(property, old);
                 }
+            }
+        }
+    
+        /// <summary>A copy of this object and what it holds, made by writing it as XML and reading it back.</summary>
+        public object Clone()
+        {
+            var serializer = new XmlObjectSerializer(new[] { GetType() });
+            var text = new StringBuilder();
+            using (var writer = XmlWriter.Create(text))
+            {
+                serializer.Serialize(this, writer);
+            }
+            using (var reader = XmlReader.Create(new StringReader(text.ToString())))
+            {
+                return serializer.Deserialize(reader);
             }
         }
     }

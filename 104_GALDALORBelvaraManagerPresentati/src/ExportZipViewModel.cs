@@ -210,7 +210,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
          string cmdFile = activity.CmdInputFile;
          // When no command file is set but the database already holds data, the previous command
          // file is exported in its place.
-         if (string.IsNullOrWhiteSpace(cmdFile) && activity.DatabaseStatus == DatabaseStatus.Data)
+         if (string.IsNullOrWhiteSpace(cmdFile) && activity.DatabaseStatus == DatabaseStatus.Old)
          {
             cmdFile = activity.PreviousCmdInputFile;
          }

@@ -8,7 +8,7 @@ namespace GALDALOR.Belvara.Manager.Win
     [DoNotLog]
     public class SpecialFolderPatternConverter : log4net.Util.PatternConverter
     {
-        protected override void Convert(TextWriter writer, object state)
+        public override void Convert(TextWriter writer, object state)
         {
             // Option holds the folder name from the log4net pattern and is parsed
             // case-insensitively. An unknown name makes Enum.Parse throw.

@@ -166,7 +166,7 @@ namespace GALDALOR.Belvara.Manager.Win
             var notificationService = this.Container.Resolve<INotificationService>();
 
             // Runs off the UI thread so a slow network does not delay the window.
-            Task task = Task.Factory.StartNew(() => applicationUpdateService.CheckForUpdates());
+            System.Threading.Tasks.Task task = System.Threading.Tasks.Task.Factory.StartNew(() => applicationUpdateService.CheckForUpdates());
             // The continuation has no scheduler argument, so it may run on a pool thread; the
             // services used here are called from that thread.
             task.ContinueWith(t =>
