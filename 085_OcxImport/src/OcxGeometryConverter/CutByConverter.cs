@@ -19,6 +19,7 @@ using OcxImport.Interfaces;
 using OcxImport.OcxGeometryConverter.OcxCurveConverter;
 using OcxImport.OcxGeometryConverter.ParametricHole2DConverters;
 using OcxImport.OcxGeometryConverter.Tools;
+using Panel = GALDALOR.Commons.StructuralModel.Model.Panel;
 
 namespace OcxImport.OcxGeometryConverter;
 

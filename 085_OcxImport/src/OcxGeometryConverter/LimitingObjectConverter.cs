@@ -24,6 +24,7 @@ using StructuralPart = GALDALOR.Commons.StructuralModelConcept.StructuralPart;
 using Vessel = OcxConceptModel.OcxConceptModel.Vessel;
 using OcxConceptModel.OcxConceptModel.Methods;
 using OcxImport.OcxGeometryConverter.Tools;
+using Stiffener = OcxConceptModel.OcxConceptModel.Stiffener;
 
 namespace OcxImport.OcxGeometryConverter
 {

@@ -12,6 +12,8 @@ using OcxImport.OcxGeometryConverter.Tools;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Plate = OcxConceptModel.OcxConceptModel.Plate;
+using Panel = GALDALOR.Commons.StructuralModel.Model.Panel;
 
 namespace OcxImport.OcxGeometryConverter
 {
@@ -42,6 +44,10 @@ namespace OcxImport.OcxGeometryConverter
             // One curves converter is created per plate converter and reused for contours and
             // limit matching.
             CurvesConverter = DexConverterFactory.Create<OcxCurvesConverter>();
+        }
+
+        protected override void Validate()
+        {
         }
 
         public void ConvertSinglePlate(Plate conceptPlate)

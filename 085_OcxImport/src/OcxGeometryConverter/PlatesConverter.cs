@@ -61,6 +61,10 @@ public class PlatesConverter : DexConverterBase
         return $"Plates of panel {ConceptPanel.EntityObjectInfo()}";
     }
 
+    protected override void Validate()
+    {
+    }
+
     private System.Collections.Generic.List<Plate> ConceptPlates => ConceptPanel.Plates;
 
     private System.Collections.Generic.List<Seam> ConceptSeams => ConceptPanel.Seams;

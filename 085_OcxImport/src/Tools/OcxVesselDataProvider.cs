@@ -11,9 +11,9 @@ namespace OcxImport.Tools
     /// Static collectors over a vessel's topology. Each returns an empty collection, never null,
     /// when the vessel has no panels.
     /// </summary>
-    public class OcxVesselDataProvider
+    public static class OcxVesselDataProvider
     {
-        public static List<Stiffener> GetStiffeners(Vessel vessel)
+        public static List<Stiffener> GetStiffeners(this Vessel vessel)
         {
             // Stiffeners come from the panels' stiffening plus the vessel-level list. The result
             // is empty when Panels is null, even if vessel-level stiffeners exist. Duplicates are
@@ -41,7 +41,7 @@ namespace OcxImport.Tools
                 .ToList() ?? new List<EdgeReinforcement>();
         }
 
-        public static List<Bracket> GetBrackets(Vessel vessel)
+        public static List<Bracket> GetBrackets(this Vessel vessel)
         {
             // Null entries inside the panel lists are filtered, but a null vessel throws before
             // the conditional access on vessel.
@@ -52,7 +52,7 @@ namespace OcxImport.Tools
                 .ToList() ?? new List<Bracket>();
         }
 
-        public static List<Plate> GetPlates(Vessel vessel)
+        public static List<Plate> GetPlates(this Vessel vessel)
         {
             // Unlike stiffeners and brackets, null plates and pillars are kept in these lists.
             return vessel.Panels
@@ -69,7 +69,7 @@ namespace OcxImport.Tools
                 .ToList() ?? new List<Pillar>();
         }
 
-        public static ConnectionConfiguration[] GetEndConnections(Vessel vessel)
+        public static ConnectionConfiguration[] GetEndConnections(this Vessel vessel)
         {
             // A stiffener's null list of connections counts as empty. Null entries inside the
             // lists are kept.
@@ -79,7 +79,7 @@ namespace OcxImport.Tools
                 .ToArray();
         }
 
-        public static Penetration[] GetPenetrations(Vessel vessel)
+        public static Penetration[] GetPenetrations(this Vessel vessel)
         {
             return GetStiffeners(vessel)
                 .Select(x => x.Penetrations ?? new List<Penetration>())
@@ -88,7 +88,7 @@ namespace OcxImport.Tools
                 .ToArray();
         }
 
-        public static OcxItemPtr[] GetLugPlateRefs(Vessel vessel)
+        public static OcxItemPtr[] GetLugPlateRefs(this Vessel vessel)
         {
             // Each penetration can point to several lug plates. Penetrations without slot
             // parameters are skipped.

@@ -58,6 +58,10 @@ public class BracketConverter : PanelConverterBase
         return "Bracket ";
     }
 
+    protected override void Validate()
+    {
+    }
+
     private void ConvertBracket(OcxConceptModel.OcxConceptModel.Bracket bracket)
     {
         // The null-conditional check returns only for an empty contour. A null contour still goes

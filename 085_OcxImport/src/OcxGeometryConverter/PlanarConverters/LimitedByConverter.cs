@@ -22,6 +22,7 @@ using GALDALOR.Commons.SurfaceGeometry;
 using GALDALOR.Commons.SurfaceGeometry.Model;
 using GALDALOR.Commons.SurfaceGeometry.Services;
 using OcxConceptModel.OcxConceptModel.Methods.ExtensionMethods;
+using Plate = OcxConceptModel.OcxConceptModel.Plate;
 
 namespace OcxImport.OcxGeometryConverter.PlanarConverters
 {

@@ -13,7 +13,7 @@ using OcxGeometryConverter.Tools;
 using OcxImport.Interfaces;
 using Tools;
 
-public class PanelConverterBase : DexConverterBase
+public abstract class PanelConverterBase : DexConverterBase
 {
     public PanelConverterBase(StructuralPart model, 
         IGeometryAsyncService geometryService, 

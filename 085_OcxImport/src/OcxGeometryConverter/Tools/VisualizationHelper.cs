@@ -3,7 +3,6 @@ using OcxConceptModel.OcxConceptModel.Methods.ExtensionMethods;
 using OcxConceptModel.OcxConceptModel;
 using OcxImport.Interfaces;
 using OcxImport.OcxGeometryConverter.Tools;
-using OcxImport.Registries;
 
 namespace OcxImport.OcxGeometryConverter.Tools
 {

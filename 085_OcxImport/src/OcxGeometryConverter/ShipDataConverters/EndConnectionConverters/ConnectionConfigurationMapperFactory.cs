@@ -10,6 +10,7 @@ using OcxConceptModel.OcxConceptModel.ConnectionConfigurations;
 using OcxConceptModel.OcxConceptModel.Methods;
 using OcxConceptModel.OcxConceptModel.OcxConvertedNhDataTypes;
 using OcxImport.Interfaces;
+using ConnectionConfiguration = OcxConceptModel.OcxConceptModel.ConnectionConfigurations.ConnectionConfiguration;
 
 namespace OcxImport.OcxGeometryConverter.ShipDataConverters.EndConnectionConverters
 {

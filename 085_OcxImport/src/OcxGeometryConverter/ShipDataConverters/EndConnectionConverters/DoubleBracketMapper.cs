@@ -13,6 +13,7 @@ using OcxConceptModel.OcxConceptModel.ConnectionConfigurations;
 using OcxConceptModel.OcxConceptModel.Methods;
 using OcxConceptModel.OcxConceptModel.OcxConvertedNhDataTypes;
 using OcxImport.OcxGeometryConverter.Tools;
+using ConnectionConfiguration = OcxConceptModel.OcxConceptModel.ConnectionConfigurations.ConnectionConfiguration;
 
 namespace OcxImport.OcxGeometryConverter.ShipDataConverters.EndConnectionConverters
 {

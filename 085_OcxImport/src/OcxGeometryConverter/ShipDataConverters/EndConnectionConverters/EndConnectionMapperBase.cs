@@ -25,6 +25,7 @@ using Vector3D = OBBEBEX.One.Geometry.Vector3D;
 using Stiffener = OcxConceptModel.OcxConceptModel.Stiffener;
 using Bracket = OcxConceptModel.OcxConceptModel.Bracket;
 using Plate = GALDALOR.Commons.StructuralModel.Model.Plate;
+using ConnectionConfiguration = OcxConceptModel.OcxConceptModel.ConnectionConfigurations.ConnectionConfiguration;
 
 namespace OcxImport.OcxGeometryConverter.ShipDataConverters.EndConnectionConverters
 {

@@ -7,6 +7,7 @@ using OcxConceptModel.OcxConceptModel.ConnectionConfigurations;
 using OcxConceptModel.OcxConceptModel.StiffenerLibrary;
 using Stiffener = GALDALOR.Commons.StructuralModel.Model.Stiffener;
 using Plate = GALDALOR.Commons.StructuralModel.Model.Plate;
+using ConnectionConfiguration = OcxConceptModel.OcxConceptModel.ConnectionConfigurations.ConnectionConfiguration;
 
 namespace OcxImport.OcxGeometryConverter.ShipDataConverters.EndConnectionConverters
 {
