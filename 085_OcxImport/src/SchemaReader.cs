@@ -4,6 +4,7 @@ using OcxConceptModel.OcxConceptModel.Enums;
 using OcxConceptModel.OcxConceptModel.Methods;
 using GALDALOR.Commons.Plugin.Model;
 using OcxConceptModel.OcxConceptModel.Equipment;
+using OcxConceptModel.OcxConceptModel.Rudder;
 using GALDALOR.Commons.StructuralModelConcept;
 
 namespace OcxImport;
@@ -58,6 +59,15 @@ public class SchemaReader
             Logger.LogInfo("Using XML reader to read vessel.");
             return OcxSchemaReaderFactory.Create<OcxXmlReader.OcxSchemaReader.XmlVesselReader>().Read(_filtering);
         }
+    }
+
+    /// <summary>
+    /// Rudder documents were read by the Altova readers, which are not built; the XML reader holds
+    /// no rudder model, so this returns null and the import goes on with the vessel.
+    /// </summary>
+    public RudderDocument? ReadRudder()
+    {
+        return null;
     }
 
     /// <summary>

@@ -13,6 +13,12 @@ namespace DynamicGeometry
                 action(item);
             }
         }
+
+        /// <summary>True for a null or empty text.</summary>
+        public static bool IsEmpty(this string text)
+        {
+            return string.IsNullOrEmpty(text);
+        }
     }
 }
 

@@ -120,6 +120,11 @@ namespace OcxConceptModel.OcxConceptModel.Enums
         /// The hull model's function names that the function-type mapper (085) switches on; no value
         /// read from a file maps to them (numbered apart from the file values).
         /// </summary>
-        UNDEFINED = 1000, SHELL, XBAR, BULKHEAD, CLOSURE, COFFERDAM, OPEN_SUBMERGED_AREA, OUTER_SHELL, DECK, INNER_DECK, STRINGER, PLATFORM_DECK, SKIRT_BARREL, TWEEN_DECK, HOUSE_TOP, USED_WHEN_TYPE_IS_PERIMETER_BAFFLE, TANK_TOP, SHELL_OR_NON_STRUCTURAL_OPEN_BOUNDARY, PLATFORM, PERIMETER, INNER_BOTTOM
+        UNDEFINED = 1000, SHELL, XBAR, BULKHEAD, CLOSURE, COFFERDAM, OPEN_SUBMERGED_AREA, OUTER_SHELL, DECK, INNER_DECK, STRINGER, PLATFORM_DECK, SKIRT_BARREL, TWEEN_DECK, HOUSE_TOP, USED_WHEN_TYPE_IS_PERIMETER_BAFFLE, TANK_TOP, SHELL_OR_NON_STRUCTURAL_OPEN_BOUNDARY, PLATFORM, PERIMETER, INNER_BOTTOM,
+        /// <summary>
+        /// The design-standard function names the import's transverse-bulkhead check names (085); no
+        /// value read from a file maps to them.
+        /// </summary>
+        GDSCBulkhead = 2000, GDSCSolidBulkhead, GDSCPerforatedBulkhead, GDSCWatertightBulkhead, GDSCSolidFloor, GDSCTrippingBracket
     }
 }

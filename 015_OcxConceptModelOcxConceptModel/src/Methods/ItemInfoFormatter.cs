@@ -40,7 +40,7 @@ namespace OcxConceptModel.OcxConceptModel.Methods
                        : string.Empty;
         }
 
-        public static string GeometryRepresentationInfo(GeometryRepresentationBase geometry)
+        public static string GeometryRepresentationInfo(this GeometryRepresentationBase geometry)
         {
             return geometry != null
                        ? FormatInfoEntries(GetInfoEntries(geometry))

@@ -5,7 +5,7 @@ namespace OcxConceptModel.OcxConceptModel.Methods
         /// <summary>
         ///     This method is used in contexts where two Xml Element Attributes can be used equivalently.
         /// </summary>
-        public static bool AreValidAndEqual(string string1, string string2)
+        public static bool AreValidAndEqual(this string string1, string string2)
         {
             // Both strings must be non-blank, so two nulls or two empty strings are never equal
             // here.
@@ -42,7 +42,7 @@ namespace OcxConceptModel.OcxConceptModel.Methods
         /// </summary>
         /// <param name="string1">The string to check for validity</param>
         /// <returns>True if the string value is valid else False</returns>
-        public static bool IsValid(string string1) => !string.IsNullOrWhiteSpace(string1);
+        public static bool IsValid(this string string1) => !string.IsNullOrWhiteSpace(string1);
 
         /// <summary>
         /// Invariant culture makes the result the same regardless of the machine's locale.

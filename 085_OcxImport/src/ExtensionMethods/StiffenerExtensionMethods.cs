@@ -41,5 +41,29 @@ namespace OcxImport.ExtensionMethods
 
 			return false;
 		}
+
+		/// <summary>
+		/// True only when the web plane exists and the profile gives a web height; plane then holds
+		/// the trace's start and end moved by the web height along the web direction, and that start
+		/// moved across the web.
+		/// </summary>
+		public static bool IsFlangePlane(this Stiffener stiffener, IOcxConverterFactory factory, Vessel vessel, out Tuple<Point3D, Point3D, Point3D>? plane)
+		{
+			plane = null;
+			if (!stiffener.IsWebPlane(factory, out var webPlane) || webPlane == null)
+				return false;
+
+			var profileHolder = new GALDALOR.Commons.StructuralModel.Model.Stiffener();
+			factory.Create<OcxImport.OcxGeometryConverter.ProfileConverters.StiffenerProfileConverter>(stiffener, profileHolder, true).Convert();
+			var height = profileHolder.ProfilePropertyEntries.FirstOrDefault()?.Properties.WebHeight.ValueInMeter ?? 0;
+			if (height <= 0)
+				return false;
+
+			var webDirection = (webPlane.Item3 - webPlane.Item1).Normalized();
+			var across = Vector3D.CrossProduct(webPlane.Item2 - webPlane.Item1, webDirection).Normalized();
+			var start = webPlane.Item1 + webDirection * height;
+			plane = new Tuple<Point3D, Point3D, Point3D>(start, webPlane.Item2 + webDirection * height, start + across);
+			return true;
+		}
 	}
 }

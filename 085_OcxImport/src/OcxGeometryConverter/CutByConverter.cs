@@ -157,7 +157,7 @@ public class CutByConverter : DexConverterBase
 
     private void ConvertInnerContour(List<OcxCurve>? innerContour)
     {
-        var conceptCurvePoints = DexConverterFactory.Create<OcxCurvesConverter.OcxCurvesConverter>().ConvertToClosedContour(innerContour);
+        var conceptCurvePoints = DexConverterFactory.Create<OcxCurvesConverter>().ConvertToClosedContour(innerContour);
         var cutout = CreateModelCutout(conceptCurvePoints);
         // The external reference is taken from the first curve of the inner contour; an empty or
         // null contour still produces a cut-out but leaves it without a reference.

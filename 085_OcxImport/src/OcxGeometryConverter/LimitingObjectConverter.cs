@@ -25,6 +25,7 @@ using Vessel = OcxConceptModel.OcxConceptModel.Vessel;
 using OcxConceptModel.OcxConceptModel.Methods;
 using OcxImport.OcxGeometryConverter.Tools;
 using Stiffener = OcxConceptModel.OcxConceptModel.Stiffener;
+using BoundingBox = OcxConceptModel.OcxConceptModel.BoundingBox;
 
 namespace OcxImport.OcxGeometryConverter
 {
@@ -102,15 +103,15 @@ namespace OcxImport.OcxGeometryConverter
                     // Any other plane type stays None, and the position limit is still added.
                     var intersectPlane = EnumIntersectPlane.None;
 
-                    if (limitPlane.IntersectPlane == PlaneTypeEnum.XZ)
+                    if (limitPlane.IntersectPlane == PlaneTypeEnum.Y)
                     {
                         intersectPlane = EnumIntersectPlane.XZPlane;
                     }
-                    else if (limitPlane.IntersectPlane == PlaneTypeEnum.YZ)
+                    else if (limitPlane.IntersectPlane == PlaneTypeEnum.X)
                     {
                         intersectPlane = EnumIntersectPlane.YZPlane;
                     }
-                    else if (limitPlane.IntersectPlane == PlaneTypeEnum.XY)
+                    else if (limitPlane.IntersectPlane == PlaneTypeEnum.Z)
                     {
                         intersectPlane = EnumIntersectPlane.XYPlane;
                     }
@@ -254,12 +255,28 @@ namespace OcxImport.OcxGeometryConverter
             BoundingBox bb = GetBoundingBox(panel, limit.OcxItemPtr);
             // The pointer is copied so that the caller's limit keeps pointing at the plate.
             OcxItemPtr newPtr = limit.OcxItemPtr.CopyTo();
-            newPtr.RefType = RefType.MemberRef;
+            newPtr.RefType = RefType.eocx_Panel;
             newPtr.GuidRef = panel.GuidRef;
             newPtr.LocalRef = panel.Id;
             newPtr.BoundingBox = bb;
 
-            return new LimitingObject { ItemType = EnumLimitingObjectType.MemberRef, OcxItemPtr = newPtr };
+            return new LimitingObject { ItemType = EnumLimitingObjectType.OcxItemPtr, OcxItemPtr = newPtr };
+        }
+
+        /// <summary>
+        /// The box of the referenced plate's outer contour in world coordinates, or of the panel's
+        /// outer contour when the plate has none.
+        /// </summary>
+        private BoundingBox GetBoundingBox(OcxConceptModel.OcxConceptModel.Panel panel, OcxItemPtr platePtr)
+        {
+            var plate = panel.Plates.First(x => platePtr.IsPointerTo(x));
+            var contour = plate.OuterContour?.Count > 0 ? plate.OuterContour : panel.OuterContour;
+            var points = contour.SelectMany(c => DexConverterFactory.Create<OcxCurveConverter.OcxCurveConverter>(c).ConvertToPointsInWorldCoord()).ToList();
+            return new BoundingBox
+            {
+                Min = new Point3D(points.Min(p => p.X), points.Min(p => p.Y), points.Min(p => p.Z)),
+                Max = new Point3D(points.Max(p => p.X), points.Max(p => p.Y), points.Max(p => p.Z))
+            };
         }
 
         /// <summary>

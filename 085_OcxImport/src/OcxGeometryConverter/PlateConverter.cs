@@ -364,13 +364,13 @@ namespace OcxImport.OcxGeometryConverter
             {
                 var refPlane = unboundedGeometry.RefPlane.First();
 
-                if (refPlane.IntersectPlane == PlaneTypeEnum.YZ)
+                if (refPlane.IntersectPlane == PlaneTypeEnum.X)
                     return AreVectorsInTheSameDirection(modelNormal, OBBEBEX.One.Geometry.Vector3D.UnitX);
 
-                if (refPlane.IntersectPlane == PlaneTypeEnum.XZ)
+                if (refPlane.IntersectPlane == PlaneTypeEnum.Y)
                     return AreVectorsInTheSameDirection(modelNormal, OBBEBEX.One.Geometry.Vector3D.UnitY);
 
-                if (refPlane.IntersectPlane == PlaneTypeEnum.XY)
+                if (refPlane.IntersectPlane == PlaneTypeEnum.Z)
                     return AreVectorsInTheSameDirection(modelNormal, OBBEBEX.One.Geometry.Vector3D.UnitZ);
             }
 

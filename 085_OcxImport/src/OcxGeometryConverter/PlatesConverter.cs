@@ -243,7 +243,7 @@ public class PlatesConverter : DexConverterBase
         Point3D p0;
         switch (type)
         {
-            case PlaneTypeEnum.XY:
+            case PlaneTypeEnum.Z:
                 v2 = Vector3D.UnitX;
                 v0 = Vector3D.UnitY;
                 v1 = Vector3D.UnitZ;
@@ -251,13 +251,13 @@ public class PlatesConverter : DexConverterBase
                 // coordinates explicitly.
                 p0 = new Point3D(offset, 0);
                 break;
-            case PlaneTypeEnum.XZ:
+            case PlaneTypeEnum.Y:
                 v2 = Vector3D.UnitY;
                 v0 = Vector3D.UnitX;
                 v1 = Vector3D.UnitZ;
                 p0 = new Point3D(0, offset, 0);
                 break;
-            case PlaneTypeEnum.YZ:
+            case PlaneTypeEnum.X:
                 v2 = Vector3D.UnitZ;
                 v0 = Vector3D.UnitX;
                 v1 = Vector3D.UnitY;

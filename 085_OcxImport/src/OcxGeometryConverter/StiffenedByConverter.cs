@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using OBBEBEX.One.Geometry;
 using GALDALOR.Commons.Plugin.Interfaces;
+using GALDALOR.Commons.Plugin.Model;
 using GALDALOR.Commons.Plugin.Service.Model;
 using GALDALOR.Commons.StructuralModel.Helpers;
 using GALDALOR.Commons.StructuralModel.Model;
@@ -170,8 +171,8 @@ namespace OcxImport.OcxGeometryConverter
             // The same tolerance is used for both overlap parameters. The out values are filled by
             // the call but not used here; only the yes/no result matters.
             return panelOuterContourGeometry.IsOverlapping(stiffenerTraceLineGeometry,
-                IsOnPanelBoundaryThreshold, IsOnPanelBoundaryThreshold, ref overlapStart, ref overlapEnd,
-                ref overlapFlag, ref overlapValue);
+                IsOnPanelBoundaryThreshold, IsOnPanelBoundaryThreshold, out overlapStart, out overlapEnd,
+                out overlapFlag, out overlapValue);
         }
 
         private static bool HasSpanBelowThreshold(IReadOnlyCollection<CurvePoint> stiffenerTraceLineInWorldCoords,
@@ -999,17 +1000,17 @@ namespace OcxImport.OcxGeometryConverter
         {
             switch (stiffener.OrientationRule)
             {
-                case OrientationRule.SetWebDirectionX:
+                case OrientationRule.XPlane:
                     return WebOrientations.X;
-                case OrientationRule.SetWebDirectionY:
+                case OrientationRule.YPlane:
                     return WebOrientations.Y;
-                case OrientationRule.SetWebDirectionZ:
+                case OrientationRule.ZPlane:
                     return WebOrientations.Z;
                 default:
                     // With no axis rule, a normal flag or a perpendicular-on-panel rule means a
                     // normal web. Otherwise null means the orientation must be derived from
                     // geometry.
-                    return stiffener.Normal || stiffener.OrientationRule == OrientationRule.PerpendicularOnPanel
+                    return stiffener.Normal || stiffener.OrientationRule == OrientationRule.Normal
                         ? WebOrientations.Normal
                         : (WebOrientations?) null;
             }
@@ -1255,7 +1256,7 @@ namespace OcxImport.OcxGeometryConverter
         /// </summary>
         private static List<Vector3D> GetWebDirections(OcxConceptModel.OcxConceptModel.Stiffener stiffener)
         {
-            if (stiffener.OrientationRule == OrientationRule.SetWebDirectionX)
+            if (stiffener.OrientationRule == OrientationRule.XPlane)
             {
                 return new List<Vector3D>
                 {
@@ -1263,7 +1264,7 @@ namespace OcxImport.OcxGeometryConverter
                 };
             }
 
-            if (stiffener.OrientationRule == OrientationRule.SetWebDirectionY)
+            if (stiffener.OrientationRule == OrientationRule.YPlane)
             {
                 return new List<Vector3D>
                 {
@@ -1271,7 +1272,7 @@ namespace OcxImport.OcxGeometryConverter
                 };
             }
 
-            if (stiffener.OrientationRule == OrientationRule.SetWebDirectionZ)
+            if (stiffener.OrientationRule == OrientationRule.ZPlane)
             {
                 return new List<Vector3D>
                 {

@@ -3,6 +3,7 @@ using GALDALOR.Commons.Plugin.Service.Model;
 using GALDALOR.Commons.SurfaceConcepts;
 using GALDALOR.Commons.SurfaceGeometry;
 using OcxConceptModel.OcxConceptModel;
+using BoundingBox = OcxConceptModel.OcxConceptModel.BoundingBox;
 
 namespace OcxImport.OcxGeometryConverter
 {

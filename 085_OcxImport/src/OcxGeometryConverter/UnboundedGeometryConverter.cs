@@ -24,7 +24,6 @@ using OcxConceptModel.OcxConceptModel.Methods.ExtensionMethods;
 using OcxImport.Interfaces;
 using OcxImport.OcxGeometryConverter.OcxCurveConverter;
 using OcxImport.OcxGeometryConverter.Tools;
-using OcxImport.OcxLogging;
 
 using Point3DS = GALDALOR.Commons.SurfaceGeometry.Point3DS;
 using GALDALOR.Commons.SurfaceGeometry.Interfaces;
@@ -130,15 +129,15 @@ namespace OcxImport.OcxGeometryConverter
                     }
                     // Stays at the enum default if IntersectPlane matches none of XY, XZ or YZ.
                     var intersectPlane = default(EnumIntersectPlane);
-                    if (refPlane.IntersectPlane == PlaneTypeEnum.XY)
+                    if (refPlane.IntersectPlane == PlaneTypeEnum.Z)
                     {
                         intersectPlane = EnumIntersectPlane.XY;
                     }
-                    else if (refPlane.IntersectPlane == PlaneTypeEnum.XZ)
+                    else if (refPlane.IntersectPlane == PlaneTypeEnum.Y)
                     {
                         intersectPlane = EnumIntersectPlane.XZ;
                     }
-                    else if (refPlane.IntersectPlane == PlaneTypeEnum.YZ)
+                    else if (refPlane.IntersectPlane == PlaneTypeEnum.X)
                     {
                         intersectPlane = EnumIntersectPlane.YZ;
                     }
@@ -564,7 +563,7 @@ namespace OcxImport.OcxGeometryConverter
 
         private bool ValidSurfaceRefExists()
         {
-            return UnboundedGeometry.SurfaceRef != null && UnboundedGeometry.SurfaceRef.RefType == RefType.Surface;
+            return UnboundedGeometry.SurfaceRef != null && UnboundedGeometry.SurfaceRef.RefType == RefType.eocx_Surface;
         }
 
         private SurfaceConcept CreateSurfaceConcept(string surfaceName)

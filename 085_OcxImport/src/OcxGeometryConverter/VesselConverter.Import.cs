@@ -4,7 +4,6 @@ using GALDALOR.Commons.Plugin.Service.Model;
 using GALDALOR.Commons.SurfaceConcepts;
 using GALDALOR.Commons.SurfaceGeometry;
 using GALDALOR.Commons.SurfaceGeometry.Services;
-using OBBEBEX.Belvara.Commons.Geometry.Evaluation;
 using GALDALOR.Commons.StructuralModel;
 using GALDALOR.Commons.StructuralModel.Helpers;
 using GALDALOR.Commons.StructuralModel.Model;
@@ -299,6 +298,15 @@ public partial class VesselConverter
         return ImportOptions.IncludedPanels.All(y => reference.IsEqualTo(y) == false);
     }
 
+    /// <summary>
+    /// The external reference of the vessel panel a limit points to, or null when the limit is no
+    /// panel of this vessel.
+    /// </summary>
+    private ExternalReference GetReferencedPanel(OcxItemPtr limit)
+    {
+        return Vessel.Panels.FirstOrDefault(x => limit.IsPointerTo(x))?.ToExternalReference();
+    }
+
     private static IEnumerable<OcxItemPtr> GetOcxItemPtrLimits(PanelBase panel)
     {
         return panel?.LimitedBy?.LimitingObjects?.Where(y => y.IsPanelRef()).Select(y => y.OcxItemPtr)
@@ -585,11 +593,14 @@ public partial class VesselConverter
             conceptConcept.Compartment.CgZ = compartmentConcept.CompartmentProperties.CenterOfGravityInMeters.Z;
 
             conceptConcept.Compartment.ImportedName = compartmentConcept.Name;
-            conceptConcept.Compartment.ImportedType = CSRCompartmentTypeHelper.ConvertFromPurpose(
-                compartmentConcept.CompartmentPurpose,
-                compartmentConcept.BulkCargo,
-                compartmentConcept.LiquidCargo,
-                compartmentConcept.UnitCargo);
+            // CSRCompartmentTypeHelper.ConvertFromPurpose (left out of the build) is written against
+            // another OCX schema's purpose and cargo names than 015 models, so no rule compartment
+            // type is set here:
+            // conceptConcept.Compartment.ImportedType = CSRCompartmentTypeHelper.ConvertFromPurpose(
+            //     compartmentConcept.CompartmentPurpose,
+            //     compartmentConcept.BulkCargo,
+            //     compartmentConcept.LiquidCargo,
+            //     compartmentConcept.UnitCargo);
             // -1 is the hold number given to every imported compartment.
             conceptConcept.Compartment.ImportedHoldNo = -1;
             var idx = 0;

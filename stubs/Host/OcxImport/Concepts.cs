@@ -11,7 +11,7 @@ using OBBEBEX.One.Geometry;
 namespace GALDALOR.Commons.Plugin.Service.Model
 {
     /// <summary>A length in metres.</summary>
-    public class LengthParameter
+    public partial class LengthParameter
     {
         public LengthParameter()
         {
@@ -48,7 +48,7 @@ namespace GALDALOR.Commons.Plugin.Service.Model
 namespace GALDALOR.Commons.SurfaceConcepts
 {
     /// <summary>The concept container of a geometry part, where curve concepts are created.</summary>
-    public class GeometryPartConceptModel
+    public partial class GeometryPartConceptModel
     {
         public List<CurveConcept> Curves { get; } = new List<CurveConcept>();
 
@@ -139,7 +139,7 @@ namespace GALDALOR.Commons.SurfaceConcepts
     }
 
     /// <summary>A trim or boundary curve concept in a surface's parameter space, or in 3D.</summary>
-    public class CurveUVConcept : Concept
+    public partial class CurveUVConcept : Concept
     {
         public bool Is3D { get; set; }
         public EnumTrimType TrimType { get; set; }
@@ -178,7 +178,7 @@ namespace GALDALOR.Commons.SurfaceConcepts.Curves
     }
 
     /// <summary>A contour made of contour curves.</summary>
-    public class Contour : SurfaceKnowledge.ISupportsBoundingBox
+    public partial class Contour : SurfaceKnowledge.ISupportsBoundingBox
     {
         public Contour()
         {

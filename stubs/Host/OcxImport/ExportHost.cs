@@ -346,7 +346,7 @@ namespace GALDALOR.Commons.SurfaceConcepts
     }
 
     /// <summary>A surface cut out of an owner surface by limits.</summary>
-    public class SurfaceObjectConcept : SurfaceConceptBase
+    public partial class SurfaceObjectConcept : SurfaceConceptBase
     {
         public SurfaceObjectDefinition Definition { get; set; }
 
@@ -357,7 +357,7 @@ namespace GALDALOR.Commons.SurfaceConcepts
     {
     }
 
-    public class OwnerLimitsSurfaceObjectDefinition : SurfaceObjectDefinition
+    public partial class OwnerLimitsSurfaceObjectDefinition : SurfaceObjectDefinition
     {
         public ConceptReference<SurfaceConceptBase> Owner { get; set; }
         public List<SurfaceLimitConcept> SurfaceLimits { get; } = new List<SurfaceLimitConcept>();
@@ -504,7 +504,8 @@ namespace GALDALOR.Commons.SurfaceGeometry
     public enum EnumSurfaceFunctionTypeLevel2
     {
         UNDEFINED_LEVEL2, PERIMETER, STANDARD_DEFINITION, TANK_TOP_HOUSE_TOP, TRACKED_EQUIPMENT_DECK_PLATE,
-        TRACKED_EQUIPMENT_DECK_SUPPORT, TRIPPING_BRACKET_FACE, XBAR_BRACKET, XBAR_SKEG
+        TRACKED_EQUIPMENT_DECK_SUPPORT, TRIPPING_BRACKET_FACE, XBAR_BRACKET, XBAR_SKEG,
+        Structural_Bracket
     }
 }
 

@@ -311,7 +311,7 @@ namespace GALDALOR.Commons.StructuralModel.Model
     }
 
     /// <summary>A hole in a panel, bounded by a curve.</summary>
-    public class CutOut : GALDALOR.Commons.Plugin.Service.Model.Concept
+    public partial class CutOut : GALDALOR.Commons.Plugin.Service.Model.Concept
     {
         public Curve InternalBoundary { get; set; }
     }

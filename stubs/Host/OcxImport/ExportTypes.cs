@@ -33,7 +33,7 @@ namespace GALDALOR.Nauticus.ShipData.Plugin.Model
         public FlareArea FlareArea { get; set; }
     }
 
-    public class MainDimensions
+    public partial class MainDimensions
     {
         public LengthParameter Lbp { get; set; }
         public LengthParameter L { get; set; }
@@ -45,7 +45,7 @@ namespace GALDALOR.Nauticus.ShipData.Plugin.Model
         public double Cb { get; set; }
     }
 
-    public class GeneralShipData
+    public partial class GeneralShipData
     {
         public LengthParameter TFe { get; set; }
         public LengthParameter TFf { get; set; }
@@ -60,7 +60,7 @@ namespace GALDALOR.Nauticus.ShipData.Plugin.Model
         public bool FreeboardA { get; set; }
     }
 
-    public class FlareArea
+    public partial class FlareArea
     {
         public double ProjectedDeckArea { get; set; }
         public double AreaOfWaterplane { get; set; }
@@ -111,12 +111,12 @@ namespace GALDALOR.Nauticus.FrameTable.Plugin.Model
 namespace GALDALOR.Nauticus.GirdersAndBulkheads.Plugin.Model
 {
     /// <summary>The girders and bulkheads of the workspace: their YZ grid.</summary>
-    public class GirdersAndBulkheads : CompositeConcept
+    public partial class GirdersAndBulkheads : CompositeConcept
     {
         public YZGrid YZGrid { get; set; } = new YZGrid();
     }
 
-    public class YZGrid
+    public partial class YZGrid
     {
         public List<GridLine> GridLinesY { get; } = new List<GridLine>();
         public List<GridLine> GridLinesZ { get; } = new List<GridLine>();
@@ -162,7 +162,7 @@ namespace GALDALOR.Nauticus.Hull.ProfileLibrary.ObjectModel
 namespace GALDALOR.Commons.StructuralModel.Model
 {
     /// <summary>A seam between plates of a panel, along a curve.</summary>
-    public class PlateSeam : Concept
+    public partial class PlateSeam : Concept
     {
         public Curve Curve { get; set; }
 

@@ -7,7 +7,7 @@ using GALDALOR.Commons.Plugin.Interfaces;
 
 namespace GALDALOR.Commons.Plugin.Model
 {
-    public static class ImportOptions
+    public static partial class ImportOptions
     {
         public static bool UseXmlReader { get; set; }
         public static bool OffsetProfileByMaterialThickness { get; set; }

@@ -77,7 +77,7 @@ namespace GALDALOR.Commons.Plugin.Utilities
     using GALDALOR.Nauticus.Hull.ProfileLibrary.ObjectModel;
 
     /// <summary>The profiles of the model's profile library.</summary>
-    public static class StiffenerProfileUtilities
+    public static partial class StiffenerProfileUtilities
     {
         public static List<StiffenerProfile> Profiles { get; } = new List<StiffenerProfile>();
 

@@ -29,7 +29,7 @@ namespace GALDALOR.Commons.StructuralModel.Model
 {
     using GALDALOR.Commons.Plugin.Service.Model;
 
-    public class StructuralObject : CompositeConcept
+    public partial class StructuralObject : CompositeConcept
     {
         public List<Panel> Panels { get; } = new List<Panel>();
         public List<Pillar> Pillars { get; } = new List<Pillar>();
@@ -96,7 +96,7 @@ namespace GALDALOR.Commons.StructuralModel.Model
     }
 
     /// <summary>The cross-section of a profile; lengths in metres.</summary>
-    public class ProfileProperties
+    public partial class ProfileProperties
     {
         public int ProfileType { get; set; }
         public string ProfileName { get; set; }
@@ -118,11 +118,14 @@ namespace GALDALOR.Commons.StructuralModel.Model
 
     public enum StiffenerType { Longitudinal, Transverse, Beam, L }
 
-    public enum WebOrientations { Normal, ZOrientationVaryingY, StringerBodyZOrientation, TransversePlane, LongitudinalPlane, Perpendicular, Parallell, Vertical, XY, XZ, YZ }
+    public enum WebOrientations { Normal, ZOrientationVaryingY, StringerBodyZOrientation, TransversePlane, LongitudinalPlane, Perpendicular, Parallell, Vertical, XY, XZ, YZ,
+        X, Y, Z, XOrientation, YOrientation, ZOrientationVaryingXAndY }
 
-    public enum FlangeOrientations { None, Parallel, Opposite, NonTangent1, NonTangent2 }
+    public enum FlangeOrientations { None, Parallel, Opposite, NonTangent1, NonTangent2,
+        Tangent }
 
-    public enum PanelSides { Both, SideA, SideB, Port, Starboard, Upper, Lower, Fore, Aft }
+    public enum PanelSides { Both, SideA, SideB, Port, Starboard, Upper, Lower, Fore, Aft,
+        Center, Forward }
 
     public partial class FacePlateGroup : CompositeConcept
     {
@@ -157,7 +160,7 @@ namespace GALDALOR.Commons.StructuralModel.Model
 namespace GALDALOR.Commons.SurfaceConcepts
 {
     /// <summary>A reference to a concept; a concept converts to a reference to itself.</summary>
-    public class ConceptReference<T> where T : class
+    public partial class ConceptReference<T> where T : class
     {
         public T Value { get; set; }
 
@@ -191,11 +194,9 @@ namespace GALDALOR.Commons.SurfaceConcepts
         public bool AllowExtrapolation { get; set; }
     }
 
-    public partial class CompartmentConcept
+    public partial class CompartmentConcept : GALDALOR.Commons.Plugin.Service.Model.Concept
     {
         public SurfaceGeometry.Model.Compartment Compartment { get; set; }
-        public string Name { get; set; }
-        public ExternalReference ExternalReference { get; set; }
         public List<SurfaceLimitConcept> RoomLimits { get; } = new List<SurfaceLimitConcept>();
     }
 

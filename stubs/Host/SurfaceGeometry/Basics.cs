@@ -33,7 +33,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
     /// <summary>How a curve passes a point; a fixed (or free) point is a knuckle, the default.</summary>
     public enum EnumAngleCode { FIXED, FREE, FLEXIBLE, FAIRED, Smooth }
 
-    public struct Point3DS
+    public partial struct Point3DS
     {
         public Point3DS(double x, double y, double z)
         {

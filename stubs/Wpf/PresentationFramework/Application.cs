@@ -34,6 +34,7 @@ namespace System.Windows.Threading
     {
         Background = 4,
         Normal = 9,
+        Render = 7,
         Send = 10
     }
 
@@ -43,5 +44,32 @@ namespace System.Windows.Threading
         {
             return method.DynamicInvoke();
         }
+
+        /// <summary>Runs the delegate at once, on the calling thread; the returned operation is complete.</summary>
+        public DispatcherOperation BeginInvoke(DispatcherPriority priority, Delegate method)
+        {
+            return new DispatcherOperation(method.DynamicInvoke());
+        }
+    }
+
+    /// <summary>A dispatched call; with no message loop it has already run.</summary>
+    public class DispatcherOperation
+    {
+        public DispatcherOperation(object result)
+        {
+            Result = result;
+        }
+
+        public object Result { get; }
+
+        public DispatcherOperationStatus Wait() => DispatcherOperationStatus.Completed;
+    }
+
+    public enum DispatcherOperationStatus
+    {
+        Pending,
+        Aborted,
+        Completed,
+        Executing
     }
 }

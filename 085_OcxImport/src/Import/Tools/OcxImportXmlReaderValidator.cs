@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using OBBEBEX.One.Geometry;
-using GALDALOR.Commons.DataFlowLibrary;
 using GALDALOR.Commons.Plugin.Model;
 using GALDALOR.Commons.Plugin.Service.Helpers;
 using GALDALOR.Commons.Plugin.Service.Model;

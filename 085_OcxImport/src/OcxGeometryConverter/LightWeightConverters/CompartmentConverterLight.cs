@@ -11,6 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Panel = OcxConceptModel.OcxConceptModel.Panel;
+using Compartment = OcxConceptModel.OcxConceptModel.Compartments.Compartment;
 
 namespace OcxImport.OcxGeometryConverter.LightWeightConverters
 {

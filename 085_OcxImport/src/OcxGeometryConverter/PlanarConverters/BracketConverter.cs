@@ -1,5 +1,4 @@
 using OcxConceptModel.OcxConceptModel.Methods.ExtensionMethods;
-using OcxConceptModel.OcxConceptModel.Serialization;
 using OcxImport.OcxGeometryConverter.Tools;
 using OcxImport.Tools;
 
@@ -8,7 +7,6 @@ namespace OcxImport.OcxGeometryConverter.PlanarConverters;
 using GALDALOR.Commons.Plugin.Interfaces;
 using GALDALOR.Commons.StructuralModel;
 using GALDALOR.Commons.StructuralModel.Model;
-using GALDALOR.Commons.StructuralModelConcept.ExtensionMethods;
 using GALDALOR.Commons.SurfaceConcepts;
 using GALDALOR.Commons.SurfaceGeometry;
 using OcxConceptModel.Interfaces;

@@ -10,8 +10,6 @@ using OcxImport.ExtensionMethods;
 using OcxImport.Interfaces;
 using OcxImport.OcxGeometryConverter.Tools;
 using OcxImport.Tools;
-using GALDALOR.Commons.PluginInterfaces;
-using GALDALOR.Commons.PluginInterfaces.Services;
 using GALDALOR.Commons.Plugin.Interfaces;
 using GALDALOR.Commons.Plugin.Model;
 using GALDALOR.Commons.Plugin.Service.Model;
@@ -366,9 +364,9 @@ namespace OcxImport.OcxGeometryConverter.PlanarConverters
 
         private static bool IsSmallPlating(FunctionTypeEnum plateFunctionType)
         {
-            return (plateFunctionType == FunctionTypeEnum.Gusset ||
-                    plateFunctionType == FunctionTypeEnum.Lug ||
-                    plateFunctionType == FunctionTypeEnum.Shedder);
+            return (plateFunctionType == FunctionTypeEnum.ePLATING__Gusset ||
+                    plateFunctionType == FunctionTypeEnum.ePLATING__Lug ||
+                    plateFunctionType == FunctionTypeEnum.ePLATING__Shedder);
         }
 
         private bool IsSinglePlatePanel()
@@ -542,7 +540,7 @@ namespace OcxImport.OcxGeometryConverter.PlanarConverters
             // Only seam references without a valid id are repaired. The first seam the reference
             // points to supplies its id as the local reference.
             var missingIdPlateLimits = GetPlateLimits(ConceptPanel.Plates)
-                .Where(x => x != null && x.RefType == RefType.Seam && !StringHelper.IsValid(x.Id))
+                .Where(x => x != null && x.RefType == RefType.eocx_Seam && !StringHelper.IsValid(x.Id))
                 .ToArray();
 
             for (var index = 0; index < missingIdPlateLimits.Length; index++)

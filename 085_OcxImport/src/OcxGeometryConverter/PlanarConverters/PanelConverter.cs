@@ -20,7 +20,6 @@ using OcxGeometryConverter;
 using OcxGeometryConverter.Tools;
 using OcxImport;
 using OcxImport.Interfaces;
-using Rendering.Graphics;
 using Tools;
 
 /// <summary>
@@ -317,7 +316,7 @@ public class PanelConverter : PanelConverterBase
         this.ModelPanel.GetSurfaceConceptsOnPanel()?.ForEach(x =>
         {
             // Any tightness other than Watertight, or a missing one, is written as not watertight.
-            x.IsWaterTight.Value = this.ConceptPanel?.Tightness != null && this.ConceptPanel.Tightness.EnumValue == TightnessType.Watertight;
+            x.IsWaterTight.Value = this.ConceptPanel?.Tightness != null && this.ConceptPanel.Tightness.EnumValue == TightnessType.eWaterTight;
             x.Surface.IsWaterTight = x.IsWaterTight.Value;
         });
     }

@@ -4,7 +4,6 @@ using System;
 using GALDALOR.Commons.Plugin.Interfaces;
 using GALDALOR.Commons.Plugin.Model;
 using GALDALOR.Commons.StructuralModel.Model;
-using GALDALOR.Commons.StructuralModel.Utils;
 using GALDALOR.Commons.StructuralModelConcept;
 using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.Methods;

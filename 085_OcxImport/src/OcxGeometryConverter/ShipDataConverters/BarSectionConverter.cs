@@ -4,7 +4,6 @@ using GALDALOR.Nauticus.ShipData.Plugin.Model;
 using OcxConceptModel.OcxConceptModel;
 using OcxImport.Interfaces;
 using OcxImport.OcxGeometryConverter.ProfileConverters;
-using OcxImport.Registries;
 
 namespace OcxImport.OcxGeometryConverter.ShipDataConverters
 {

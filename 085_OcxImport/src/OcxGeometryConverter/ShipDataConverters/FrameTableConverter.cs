@@ -1,4 +1,3 @@
-using GALDALOR.Commons.StructuralModel.XsdModel;
 using System;
 using System.Linq;
 using System.Collections.Generic;
@@ -8,13 +7,8 @@ using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.SurfaceGeometry;
 using GALDALOR.Commons.Plugin.Service;
 using System.Data;
-using GALDALOR.Nauticus.Hull.CsisModelGraphics.Decorator;
-using GALDALOR.Commons.StructuralModelGraphics.PluginView;
-using GALDALOR.Nauticus.FrameTable.Plugin.Graphics.DataViewModel;
 using GALDALOR.Commons.Plugin.Interfaces;
-using GALDALOR.Commons.GeometryAsyncService;
 using GALDALOR.Nauticus.FrameTable.Plugin.Model;
-using GALDALOR.Commons.SurfaceConcepts.XsdModel;
 using OcxConceptModel.OcxConceptModel;
 using OcxImport.Interfaces;
 using OcxImport.OcxGeometryConverter.Tools;

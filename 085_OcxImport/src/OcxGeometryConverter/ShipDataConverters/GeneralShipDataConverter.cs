@@ -1,4 +1,3 @@
-using GALDALOR.Commons.StructuralModel.XsdModel;
 using System;
 using System.Linq;
 using GALDALOR.Commons.StructuralModelConcept;
@@ -6,13 +5,8 @@ using GALDALOR.Commons.Plugin.Model;
 using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.SurfaceGeometry;
 using GALDALOR.Commons.Plugin.Service;
-using GALDALOR.Nauticus.Hull.CsisModelGraphics.Decorator;
-using GALDALOR.Commons.StructuralModelGraphics.PluginView;
-using GALDALOR.Nauticus.FrameTable.Plugin.Graphics.DataViewModel;
 using GALDALOR.Commons.Plugin.Interfaces;
-using GALDALOR.Commons.GeometryAsyncService;
 using GALDALOR.Nauticus.FrameTable.Plugin.Model;
-using GALDALOR.Commons.SurfaceConcepts.XsdModel;
 using GALDALOR.Nauticus.ShipData.Plugin.Model;
 using OcxConceptModel.OcxConceptModel;
 using OcxImport.Interfaces;

@@ -1,4 +1,3 @@
-using GALDALOR.Commons.StructuralModel.XsdModel;
 using System;
 using System.Linq;
 using System.Collections.Generic;
@@ -8,13 +7,8 @@ using OBBEBEX.Sigma.ApplicationCore;
 using GALDALOR.Commons.SurfaceGeometry;
 using GALDALOR.Commons.Plugin.Service;
 using System.Data;
-using GALDALOR.Nauticus.Hull.CsisModelGraphics.Decorator;
-using GALDALOR.Commons.StructuralModelGraphics.PluginView;
-using GALDALOR.Nauticus.FrameTable.Plugin.Graphics.DataViewModel;
 using GALDALOR.Commons.Plugin.Interfaces;
-using GALDALOR.Commons.GeometryAsyncService;
 using GALDALOR.Nauticus.FrameTable.Plugin.Model;
-using GALDALOR.Commons.SurfaceConcepts.XsdModel;
 using GALDALOR.Nauticus.GirdersAndBulkheads.Plugin.Model;
 using OcxConceptModel.OcxConceptModel;
 using OcxImport.ExtensionMethods;
@@ -35,8 +29,8 @@ namespace OcxImport.OcxGeometryConverter.ShipDataConverters
         /// Substring(1) drops the first character of the enum name, and the rest is used as the
         /// prefix matched against panel function types.
         /// </summary>
-        private readonly string _transversalBulkheadTag = OcxConceptModel.OcxConceptModel.Enums.FunctionTypeEnum.B.ToString().Substring(1);
-        private readonly string _girderTag = OcxConceptModel.OcxConceptModel.Enums.FunctionTypeEnum.G.ToString().Substring(1);
+        private readonly string _transversalBulkheadTag = OcxConceptModel.OcxConceptModel.Enums.FunctionTypeEnum.eTRANSVERSAL_BULKHEAD.ToString().Substring(1);
+        private readonly string _girderTag = OcxConceptModel.OcxConceptModel.Enums.FunctionTypeEnum.eLONGITUDINAL__Girder.ToString().Substring(1);
         private IEqualityComparer<double> _doubleComparer = new DoubleValueComparer(Tolerance.Snap);
 
         private FrameTable _frameTable;

@@ -10,7 +10,6 @@ using OcxConceptModel.OcxConceptModel;
 using OcxImport.Interfaces;
 using OcxImport.Tools;
 using GALDALOR.Commons.StructuralModelConcept;
-using OcxImport.OcxGeometryConverter.GirdersAndBulkheadsConverters;
 using GALDALOR.Commons.Plugin.Model;
 using Material = OcxConceptModel.OcxConceptModel.Material;
 using Vessel = OcxConceptModel.OcxConceptModel.Vessel;
@@ -85,14 +84,21 @@ public class ShipDataConverter : DexConverterBase {
         // converted.
         if (ImportOptions.IncludeRegionOnly) return;
         
+#if HMX_END_CONNECTIONS
         var converter = DexConverterFactory.Create<EndConnectionConverter>(OcxStiffeners, OcxBrackets);
         ConnectionConfiguration[] ocxConnections = Vessel.GetEndConnections();
         UpdateDictionary(converter.Convert(ocxConnections), Vessel.EndConnectionIdToNhTypeMapping);
+#else
+        // The end-connection and penetration converters map to the host's HMX exchange records
+        // and are left out of this build (OcxImport.csproj), so nothing is converted here.
+        OcxLogger.LogWarning("End connections are not imported: the HMX end-connection mappers are not built.");
+#endif
     }
     
     public void ConvertPenetrations() {
         if (ImportOptions.IncludeRegionOnly) return;
 
+#if HMX_END_CONNECTIONS
         var converter = DexConverterFactory.Create<PenetrationConverter>(OcxStiffeners, OcxBrackets, OcxPlates);
         // Default slot templates are added only when a current ship data instance exists.
         GALDALOR.Nauticus.ShipData.Plugin.Model.ShipData.CurrentInstance()?.Slots.AddDefaultTemplates();
@@ -101,12 +107,17 @@ public class ShipDataConverter : DexConverterBase {
         // added to any mapping.
         ConvertEndConnectionsInPenetrations(ocxPenetrations);
         UpdateDictionary(converter.Convert(ocxPenetrations), Vessel.SlotIdToNhTypeMapping);
+#else
+        OcxLogger.LogWarning("Penetrations are not imported: the HMX slot and end-connection mappers are not built.");
+#endif
     }
 
+#if HMX_END_CONNECTIONS
     private void ConvertEndConnectionsInPenetrations(IEnumerable<Penetration> ocxPenetrations) {
         var converter = DexConverterFactory.Create<EndConnectionConverter>(OcxStiffeners, OcxBrackets);
         converter.Convert(ocxPenetrations.Cast<ConnectionConfiguration>().ToArray());
     }
+#endif
     
     /// <summary>
     /// Existing keys are kept and never overwritten, so the first mapping recorded for an id stays

@@ -171,17 +171,17 @@ namespace OcxImport.OcxGeometryConverter.Tools
 
         private void ImposeBracketHierarchy()
         {
-            ImposeTypeSpecificHierarchy(Vessel.Brackets, RefType.Bracket);
+            ImposeTypeSpecificHierarchy(Vessel.Brackets, RefType.eocx_Bracket);
         }
 
         private void ImposeStiffenerHierarchy()
         {
-            ImposeTypeSpecificHierarchy(Vessel.Stiffeners, RefType.FramingSystemComponent);
+            ImposeTypeSpecificHierarchy(Vessel.Stiffeners, RefType.eocx_Stiffener);
         }
 
         private void ImposePlateHierarchy()
         {
-            ImposeTypeSpecificHierarchy(Vessel.Plates, RefType.Plate);
+            ImposeTypeSpecificHierarchy(Vessel.Plates, RefType.eocx_Plate);
         }
 
         private void ImposeTypeSpecificHierarchy<T>(List<T> items, RefType itemType) where T : EntityBase
@@ -204,7 +204,7 @@ namespace OcxImport.OcxGeometryConverter.Tools
             var movedItems = new List<EntityBase>();
             foreach (Occurrence occurrence in Vessel.DesignView.Occurrences)
             {
-                if (occurrence.InstanceRef.RefType != RefType.Panel) continue;
+                if (occurrence.InstanceRef.RefType != RefType.eocx_Panel) continue;
 
                 // A panel occurrence whose panel cannot be found is logged and skipped. Its
                 // children stay in the vessel list.

@@ -6,6 +6,7 @@ using OcxConceptModel.OcxConceptModel;
 using OcxImport.ExtensionMethods;
 using OcxImport.Interfaces;
 using OcxImport.OcxGeometryConverter.OcxCurveConverter;
+using BoundingBox = GALDALOR.Commons.SurfaceGeometry.BoundingBox;
 
 namespace OcxImport.OcxGeometryConverter.Tools;
 

@@ -24,6 +24,7 @@ namespace GALDALOR.Commons.StructuralModel.Model
         public List<CurveConcept> FreeEdgeCurves { get; set; } = new List<CurveConcept>();
         public List<CurveConcept> FaceBoundaryCurves { get; set; } = new List<CurveConcept>();
         public List<CurveConcept> OuterContour { get; set; } = new List<CurveConcept>();
+        public List<string> LimitSurfaceNames { get; set; } = new List<string>();
     }
 }
 
@@ -33,5 +34,219 @@ namespace GALDALOR.Commons.SurfaceGeometry
     {
         /// <summary>The corner points of the face: the start of each of its edges, in edge order.</summary>
         public List<Vertex> GetVertices() => GetEdgesSorted().Select(e => e.Start).Where(v => v != null).ToList();
+    }
+}
+
+namespace GALDALOR.Commons.StructuralModel.Model
+{
+    using System;
+    using GALDALOR.Commons.Plugin.Service.Model;
+    using GALDALOR.Commons.RefGeometry;
+    using GALDALOR.Commons.SurfaceGeometry;
+    using OBBEBEX.One.Geometry;
+
+    public partial class StructuralObject
+    {
+    }
+
+    /// <summary>An object of scantlings that has an outer contour (a plate).</summary>
+    public interface ScantlingsObjectBase
+    {
+        Contour OuterContour { get; }
+    }
+
+    public partial class Panel
+    {
+        public RefTopology PlateTopology { get; set; }
+        public bool IsWaterTight { get; set; }
+        public SurfaceGeometry.BoundingBox BoundingBox { get; set; }
+
+        /// <summary>The lowest X of the panel's outer contour [m].</summary>
+        public double StartCoordinate => OuterContour?.GetBoundingBox()?.MinPoint.X ?? 0;
+
+        public ExternalReference GetExternalReference() => ExternalReference;
+
+        /// <summary>A panel lies transverse when its surfaces' normal runs along X.</summary>
+        public bool IsTransverse()
+        {
+            var normal = GetPanelNormal(Point3D.Origin);
+            return !Vector3D.IsUndefined(normal) && Math.Abs(normal.X) > Math.Max(Math.Abs(normal.Y), Math.Abs(normal.Z));
+        }
+
+        /// <summary>The normal of the first surface of the panel that has one.</summary>
+        public Vector3D GetPanelNormal(Point3D point) =>
+            GetSurfaces().Select(s => s.GetSurfaceNormal(point)).FirstOrDefault(n => !Vector3D.IsUndefined(n), Vector3D.Undefined);
+
+        /// <summary>Links the groups and their members back to the panel.</summary>
+        public void UpdateRelations()
+        {
+            foreach (var plate in PlateGroups.SelectMany(g => g.Plates))
+                plate.Panel = this;
+            foreach (var stiffener in StiffenerGroups.SelectMany(g => g.Stiffeners))
+                stiffener.Panel = this;
+        }
+
+        public PlateGroupIndexedFace CreatePlateGroupIndexedFace(string name)
+        {
+            var group = new PlateGroupIndexedFace { Name = name, Panel = this };
+            PlateGroups.Add(group);
+            return group;
+        }
+
+        public GeneralPlateGroup CreateGeneralPlateGroup()
+        {
+            var group = new GeneralPlateGroup { Name = Name, Panel = this };
+            PlateGroups.Add(group);
+            return group;
+        }
+
+        public IEnumerable<GeneralPlateGroup> GetAllGeneralPlateGroups() => PlateGroups.OfType<GeneralPlateGroup>();
+    }
+
+    public partial class PlateGroup
+    {
+        public Panel Panel { get; set; }
+
+        public GeneralPlate CreateGeneralPlate(string name)
+        {
+            var plate = new GeneralPlate { Name = name, Panel = Panel };
+            Plates.Add(plate);
+            return plate;
+        }
+    }
+
+    /// <summary>A plate group whose plates are given by faces of the panel.</summary>
+    public class PlateGroupIndexedFace : PlateGroup
+    {
+        public PlateIndexedFace CreateIndexedPlate(string name)
+        {
+            var plate = new PlateIndexedFace { Name = name, Panel = Panel };
+            Plates.Add(plate);
+            return plate;
+        }
+    }
+
+    /// <summary>A plate group split into plates by seams.</summary>
+    public class GeneralPlateGroup : PlateGroup
+    {
+        public List<PlateSeam> Seams { get; } = new List<PlateSeam>();
+
+        public PlateSeam CreateCurvePath(string id, string name)
+        {
+            var seam = new PlateSeam { Name = name, Path = new CurvePath { Name = name } };
+            Seams.Add(seam);
+            return seam;
+        }
+    }
+
+    public partial class PlateSeam
+    {
+        public PathDefinition Path { get; set; }
+    }
+
+    public partial class Plate : ScantlingsObjectBase
+    {
+        public Panel Panel { get; set; }
+    }
+
+    public partial class GeneralPlate
+    {
+        public SurfaceGeometry.BoundingBox ExpectedBoundingBox { get; set; }
+
+        public void SetExpectedBoudingBoxFromOuterContour()
+        {
+            var box = OuterContour?.GetBoundingBox();
+            ExpectedBoundingBox = box == null ? null : new SurfaceGeometry.BoundingBox(new[] { box.MinPoint, box.MaxPoint });
+        }
+    }
+
+    /// <summary>A path given by its points; each point added extends the path's curve.</summary>
+    public class CurvePath : PathDefinition
+    {
+        public string Name { get; set; }
+        public List<SurfaceConcepts.CurvePointConceptSimple> Points { get; } = new List<SurfaceConcepts.CurvePointConceptSimple>();
+
+        public SurfaceConcepts.CurvePointConceptSimple CreateNonRelationalCurvePoint(CurvePoint point)
+        {
+            var pathPoint = new SurfaceConcepts.CurvePointConceptSimple(new CurvePoint(point));
+            Points.Add(pathPoint);
+            Curve = Curve.CreateCurveCurvedSegments(Points.Select(p => p.Point).ToList());
+            Curve.Name = Name;
+            return pathPoint;
+        }
+    }
+
+    public partial class Stiffener
+    {
+        public Panel Panel { get; set; }
+        public WebOrientations WebOrientationValue { get; set; }
+        public ValueParameter<WebOrientations> PSMWebOrientationAft { get; } = new ValueParameter<WebOrientations>();
+        public ValueParameter<WebOrientations> PSMWebOrientationFwd { get; } = new ValueParameter<WebOrientations>();
+        public FlangeOrientations FlangeOrientationValue { get; set; }
+        public int IdNo { get; set; }
+        public double WebAnglePlateInDegrees { get; set; } = 90;
+        public StiffenerContours StiffenerContours { get; } = new StiffenerContours();
+        public List<StiffenerConnectionConcept> StiffenerConnectionConcepts { get; } = new List<StiffenerConnectionConcept>();
+        public List<ConnectionConfiguration> ConnectionConfigurations { get; } = new List<ConnectionConfiguration>();
+
+        public StiffenerConnectionConcept CreateStiffenerConnectionConcept()
+        {
+            var concept = new StiffenerConnectionConcept();
+            StiffenerConnectionConcepts.Add(concept);
+            return concept;
+        }
+
+        public ConnectionConfiguration CreateConnectionConfiguration(string ocxId, string name)
+        {
+            var configuration = new ConnectionConfiguration { OcxId = ocxId, Name = name };
+            ConnectionConfigurations.Add(configuration);
+            return configuration;
+        }
+    }
+
+    /// <summary>The web and flange contours of a stiffener as read from the exchange file.</summary>
+    public class StiffenerContours
+    {
+        public List<ContourCurve> WebContour { get; } = new List<ContourCurve>();
+        public List<List<ContourCurve>> FlangeContours { get; } = new List<List<ContourCurve>>();
+
+        public void AddWebContour(IEnumerable<ContourCurve> contour) => WebContour.AddRange(contour);
+
+        public void AddFlangeContours(IEnumerable<List<ContourCurve>> contours) => FlangeContours.AddRange(contours);
+    }
+}
+
+namespace GALDALOR.Commons.SurfaceConcepts
+{
+    using GALDALOR.Commons.SurfaceGeometry;
+
+    /// <summary>A point of a path with its angle codes.</summary>
+    public class CurvePointConceptSimple
+    {
+        public CurvePointConceptSimple(CurvePoint point)
+        {
+            Point = point;
+        }
+
+        public CurvePoint Point { get; }
+        public EnumAngleCode AngleInCode { get; set; }
+        public EnumAngleCode AngleOutCode { get; set; }
+    }
+}
+
+namespace GALDALOR.Commons.SurfaceConcepts.Curves
+{
+    public partial class Contour
+    {
+        /// <summary>Contours that are penetrations (slots) rather than holes.</summary>
+        public List<ContourCurve> PenetrationCurves { get; } = new List<ContourCurve>();
+
+        public void AddContour(IEnumerable<ContourCurve> curves, bool isPenetration = false)
+        {
+            var list = curves.ToList();
+            Curves.AddRange(list);
+            if (isPenetration)
+                PenetrationCurves.AddRange(list);
+        }
     }
 }
