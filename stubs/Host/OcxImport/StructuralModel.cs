@@ -184,6 +184,8 @@ namespace GALDALOR.Commons.SurfaceConcepts
         {
             ScantlingsPanel = new StructuralModel.Model.Panel { Name = Name };
             ScantlingsPanel.SurfaceConcepts.Add(this);
+            // The panel belongs to the structural object last created in the concept's model.
+            (Model as StructuralModel.StructuralPartModel)?.StructuralObjects.LastOrDefault()?.Panels.Add(ScantlingsPanel);
             return ScantlingsPanel;
         }
     }

@@ -38,7 +38,7 @@ namespace OcxImport.OcxGeometryConverter.ShipDataConverters
             }
 
             // Each step below returns without change when the principal particulars are null.
-            var ocxPrincipalParticulars = Vessel.ClassificationData.PrincipalParticulars;
+            var ocxPrincipalParticulars = Vessel.ClassificationData?.PrincipalParticulars;
             ConvertMainDimensions(_shipData.MainDimensions, ocxPrincipalParticulars);
             ConvertGeneralData(_shipData.GeneralShipData, ocxPrincipalParticulars);
             ConvertFlareArea(_shipData.FlareArea, ocxPrincipalParticulars);
