@@ -585,7 +585,7 @@ public partial class VesselConverter
         {
             var conceptConcept = Model.ImportedCompartmentsPart.CreateCompartmentConcept(compartmentConcept.Name);
             var geometryPart = Model.GetCompartmentGeometryPart();
-            conceptConcept.Compartment = new GALDALOR.Commons.SurfaceGeometry.Compartment(geometryPart);
+            conceptConcept.Compartment = new GALDALOR.Commons.SurfaceGeometry.Model.Compartment(geometryPart);
             conceptConcept.Compartment.Simplified = false;
             conceptConcept.Compartment.Volume = compartmentConcept.CompartmentProperties.Volume.NumericValue;
             conceptConcept.Compartment.CgX = compartmentConcept.CompartmentProperties.CenterOfGravityInMeters.X;

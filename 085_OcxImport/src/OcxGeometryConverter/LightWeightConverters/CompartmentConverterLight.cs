@@ -11,7 +11,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Panel = OcxConceptModel.OcxConceptModel.Panel;
-using Compartment = OcxConceptModel.OcxConceptModel.Compartments.Compartment;
 
 namespace OcxImport.OcxGeometryConverter.LightWeightConverters
 {

@@ -48,14 +48,6 @@ namespace GALDALOR.Commons.Plugin.Model
 
 namespace GALDALOR.Commons.SurfaceGeometry
 {
-    /// <summary>A room of the geometry part (the import's name for the geometry compartment).</summary>
-    public class Compartment : Model.Compartment
-    {
-        public Compartment(GeometryPart geometryPart) : base(geometryPart)
-        {
-        }
-    }
-
     /// <summary>An axis-aligned box given by its corners.</summary>
     public class BoundingBox : SurfaceKnowledge.IBoundingBox
     {
