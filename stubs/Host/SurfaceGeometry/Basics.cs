@@ -78,7 +78,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
         public Point3D Point3D { get; set; }
     }
 
-    public class CurvePoint : PointObject
+    public partial class CurvePoint : PointObject
     {
         public CurvePoint(Point3D point) : base(point)
         {

@@ -9,7 +9,7 @@ using OBBEBEX.One.Geometry;
 
 namespace GALDALOR.Commons.SurfaceGeometry
 {
-    public class Vector3DS
+    public partial class Vector3DS
     {
         public Vector3DS()
         {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using GALDALOR.Commons.Plugin.Interfaces;
 using GALDALOR.Commons.StructuralModel;
-using GALDALOR.Commons.StructuralModel.Concepts;
 using GALDALOR.Commons.StructuralModelConcept;
 using GALDALOR.Nauticus.Hull.ExportImportHMX;
 using GALDALOR.Nauticus.ShipData.Plugin.Model;

@@ -84,21 +84,15 @@ public class ShipDataConverter : DexConverterBase {
         // converted.
         if (ImportOptions.IncludeRegionOnly) return;
         
-#if HMX_END_CONNECTIONS
         var converter = DexConverterFactory.Create<EndConnectionConverter>(OcxStiffeners, OcxBrackets);
         ConnectionConfiguration[] ocxConnections = Vessel.GetEndConnections();
         UpdateDictionary(converter.Convert(ocxConnections), Vessel.EndConnectionIdToNhTypeMapping);
-#else
-        // The end-connection and penetration converters map to the host's HMX exchange records
-        // and are left out of this build (OcxImport.csproj), so nothing is converted here.
-        OcxLogger.LogWarning("End connections are not imported: the HMX end-connection mappers are not built.");
-#endif
     }
     
     public void ConvertPenetrations() {
         if (ImportOptions.IncludeRegionOnly) return;
 
-#if HMX_END_CONNECTIONS
+#if HMX_PENETRATIONS
         var converter = DexConverterFactory.Create<PenetrationConverter>(OcxStiffeners, OcxBrackets, OcxPlates);
         // Default slot templates are added only when a current ship data instance exists.
         GALDALOR.Nauticus.ShipData.Plugin.Model.ShipData.CurrentInstance()?.Slots.AddDefaultTemplates();
@@ -108,16 +102,16 @@ public class ShipDataConverter : DexConverterBase {
         ConvertEndConnectionsInPenetrations(ocxPenetrations);
         UpdateDictionary(converter.Convert(ocxPenetrations), Vessel.SlotIdToNhTypeMapping);
 #else
-        OcxLogger.LogWarning("Penetrations are not imported: the HMX slot and end-connection mappers are not built.");
+        // PenetrationConverter is left out of this build (OcxImport.csproj): it is written against
+        // another OCX schema's slot types than 015 models (Minus5, Minus10, Closed).
+        OcxLogger.LogWarning("Penetrations are not imported: the penetration converter is not built.");
 #endif
     }
 
-#if HMX_END_CONNECTIONS
     private void ConvertEndConnectionsInPenetrations(IEnumerable<Penetration> ocxPenetrations) {
         var converter = DexConverterFactory.Create<EndConnectionConverter>(OcxStiffeners, OcxBrackets);
         converter.Convert(ocxPenetrations.Cast<ConnectionConfiguration>().ToArray());
     }
-#endif
     
     /// <summary>
     /// Existing keys are kept and never overwritten, so the first mapping recorded for an id stays

@@ -160,18 +160,34 @@ namespace GALDALOR.Commons.StructuralModel.Model
         }
     }
 
-    /// <summary>A path given by its points; each point added extends the path's curve.</summary>
+    /// <summary>
+    /// A path given by its points: a curve concept whose geometry curve is rebuilt as each point is
+    /// added, with the directions in and out of each point.
+    /// </summary>
     public class CurvePath : PathDefinition
     {
         public string Name { get; set; }
         public List<SurfaceConcepts.CurvePointConceptSimple> Points { get; } = new List<SurfaceConcepts.CurvePointConceptSimple>();
 
+        /// <summary>The path's curve concept (its Curve is the geometry curve the path definition holds).</summary>
+        public new SurfaceConcepts.CurveConcept Curve { get; } = new SurfaceConcepts.CurveConceptNonRelational();
+
         public SurfaceConcepts.CurvePointConceptSimple CreateNonRelationalCurvePoint(CurvePoint point)
         {
             var pathPoint = new SurfaceConcepts.CurvePointConceptSimple(new CurvePoint(point));
             Points.Add(pathPoint);
-            Curve = Curve.CreateCurveCurvedSegments(Points.Select(p => p.Point).ToList());
             Curve.Name = Name;
+            Curve.CreateCurvePointConcept(point);
+            Curve.BuildGeometry();
+            var points = Curve.Curve.CurvePoints;
+            for (var i = 0; i < points.Count; i++)
+            {
+                if (i > 0)
+                    points[i].DirectionIn = (points[i].Point3D - points[i - 1].Point3D).Normalized();
+                if (i + 1 < points.Count)
+                    points[i].DirectionOut = (points[i + 1].Point3D - points[i].Point3D).Normalized();
+            }
+            base.Curve = Curve.Curve;
             return pathPoint;
         }
     }
@@ -194,6 +210,37 @@ namespace GALDALOR.Commons.StructuralModel.Model
             var concept = new StiffenerConnectionConcept();
             StiffenerConnectionConcepts.Add(concept);
             return concept;
+        }
+
+        /// <summary>A stiffener runs longitudinally when its path runs mostly along X.</summary>
+        public bool IsLongitudinal
+        {
+            get
+            {
+                var points = Path?.GetCurve()?.CurvePoints;
+                if (points == null || points.Count < 2)
+                    return false;
+                var d = points[^1].Point3D - points[0].Point3D;
+                return Math.Abs(d.X) > Math.Abs(d.Y) && Math.Abs(d.X) > Math.Abs(d.Z);
+            }
+        }
+
+        /// <summary>
+        /// The direction of the path at the point nearest the position, and the web direction there:
+        /// across the path in the panel's normal direction (Z when the panel has none).
+        /// </summary>
+        public void GetStiffenerWebDirection(Point3D position, ref Vector3D webDirection, ref Vector3D direction, bool checkSameDirection)
+        {
+            var points = Path?.GetCurve()?.CurvePoints;
+            if (points == null || points.Count < 2)
+                return;
+            var nearest = points.Select((p, i) => (i, d: p.Point3D.DistanceTo(position))).OrderBy(t => t.d).First().i;
+            var from = Math.Min(nearest, points.Count - 2);
+            direction = (points[from + 1].Point3D - points[from].Point3D).Normalized();
+            var normal = Panel?.GetPanelNormal(position) ?? Vector3D.Undefined;
+            if (Vector3D.IsUndefined(normal))
+                normal = Vector3D.UnitZ;
+            webDirection = (normal - direction * Vector3D.DotProduct(normal, direction)).Normalized();
         }
 
         public ConnectionConfiguration CreateConnectionConfiguration(string ocxId, string name)
@@ -238,6 +285,9 @@ namespace GALDALOR.Commons.SurfaceConcepts.Curves
 {
     public partial class Contour
     {
+        /// <summary>The curves of the contour.</summary>
+        public List<ContourCurve> Get() => Curves;
+
         /// <summary>Contours that are penetrations (slots) rather than holes.</summary>
         public List<ContourCurve> PenetrationCurves { get; } = new List<ContourCurve>();
 
@@ -248,5 +298,33 @@ namespace GALDALOR.Commons.SurfaceConcepts.Curves
             if (isPenetration)
                 PenetrationCurves.AddRange(list);
         }
+    }
+}
+
+namespace GALDALOR.Commons.SurfaceGeometry
+{
+    using OBBEBEX.One.Geometry;
+
+    public partial class CurvePoint
+    {
+        /// <summary>Unit direction of the curve into and out of the point (zero where the curve starts or ends).</summary>
+        public Vector3DS DirectionIn { get; set; } = new Vector3DS(0, 0, 0);
+        public Vector3DS DirectionOut { get; set; } = new Vector3DS(0, 0, 0);
+    }
+
+    public partial class Vector3DS
+    {
+        public double LengthSquared => X * X + Y * Y + Z * Z;
+
+        public Vector3DS Normalized()
+        {
+            var copy = new Vector3DS(X, Y, Z);
+            copy.Normalize();
+            return copy;
+        }
+
+        public static Vector3DS operator -(Vector3DS a, Vector3DS b) => new Vector3DS(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
+        public static Vector3DS operator +(Vector3DS a, Vector3DS b) => new Vector3DS(a.X + b.X, a.Y + b.Y, a.Z + b.Z);
+        public static Vector3DS operator /(Vector3DS a, double d) => new Vector3DS(a.X / d, a.Y / d, a.Z / d);
     }
 }

@@ -8,7 +8,6 @@ using GALDALOR.Commons.StructuralModel;
 using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.ConnectionConfigurations;
 using OcxConceptModel.OcxConceptModel.Methods;
-using OcxConceptModel.OcxConceptModel.OcxConvertedNhDataTypes;
 using OcxImport.Interfaces;
 using ConnectionConfiguration = OcxConceptModel.OcxConceptModel.ConnectionConfigurations.ConnectionConfiguration;
 

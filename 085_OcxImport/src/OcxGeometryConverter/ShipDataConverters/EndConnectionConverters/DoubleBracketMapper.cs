@@ -11,7 +11,6 @@ using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.Attributes;
 using OcxConceptModel.OcxConceptModel.ConnectionConfigurations;
 using OcxConceptModel.OcxConceptModel.Methods;
-using OcxConceptModel.OcxConceptModel.OcxConvertedNhDataTypes;
 using OcxImport.OcxGeometryConverter.Tools;
 using ConnectionConfiguration = OcxConceptModel.OcxConceptModel.ConnectionConfigurations.ConnectionConfiguration;
 
@@ -72,8 +71,8 @@ namespace OcxImport.OcxGeometryConverter.ShipDataConverters.EndConnectionConvert
         private static bool NoneIsTripping(BracketParameters[] bracketParameters)
         {
             return
-                !(bracketParameters.First().BracketType == EnumOcxBracketType.TrippingBracket ||
-                  bracketParameters.Last().BracketType == EnumOcxBracketType.TrippingBracket);
+                !(bracketParameters.First().BracketType == EnumOcxBracketType.Tripping ||
+                  bracketParameters.Last().BracketType == EnumOcxBracketType.Tripping);
         }
 
         public DoubleBracketMapper(ConnectionConfiguration ocxConnectionConfiguration, List<OcxConceptModel.OcxConceptModel.Bracket> ocxBrackets, List<OcxConceptModel.OcxConceptModel.Stiffener> ocxStiffeners,
@@ -109,8 +108,8 @@ namespace OcxImport.OcxGeometryConverter.ShipDataConverters.EndConnectionConvert
             if (!IsOcxTrippingBracket(firstBracketParameters) && !IsOcxTrippingBracket(secondBracketParameters))
             {
                 OcxLogger.LogWarning($"Unsuitable end connection ({ItemInfoFormatter.DescriptionInfo(OcxConnectionConfiguration)}) of type " +
-                    $"DoubleBracket detected. One {EnumOcxBracketType.TrippingBracket} type is recommended.");
-                ImportDiagnosticsHandler.SendErrorInfoToImportDiagnostics(EnumImportWarningCategory.UnsuitableEndConnectionForStiffenerOrFlange, Model, this.OcxConnectionConfiguration, $"DoubleBracket detected. One {EnumOcxBracketType.TrippingBracket} type is recommended.");
+                    $"DoubleBracket detected. One {EnumOcxBracketType.Tripping} type is recommended.");
+                ImportDiagnosticsHandler.SendErrorInfoToImportDiagnostics(EnumImportWarningCategory.UnsuitableEndConnectionForStiffenerOrFlange, Model, this.OcxConnectionConfiguration, $"DoubleBracket detected. One {EnumOcxBracketType.Tripping} type is recommended.");
             }
 
             BracketParameters[] bracketParameters = { firstBracketParameters, secondBracketParameters };

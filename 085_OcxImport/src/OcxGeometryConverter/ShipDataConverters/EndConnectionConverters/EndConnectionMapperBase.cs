@@ -123,12 +123,12 @@ namespace OcxImport.OcxGeometryConverter.ShipDataConverters.EndConnectionConvert
 
         protected static bool IsAft(ConnectedBracketRef bracketRef)
         {
-            return bracketRef.Position == PositionType.AFT;
+            return bracketRef.Position == PositionType.eNear_side;
         }
 
         protected static bool IsOcxTrippingBracket(BracketParameters bracket)
         {
-            return bracket.BracketType == EnumOcxBracketType.SingleTrappingBracket;
+            return bracket.BracketType == EnumOcxBracketType.Tripping;
         }
 
         /// <summary>
@@ -230,8 +230,8 @@ namespace OcxImport.OcxGeometryConverter.ShipDataConverters.EndConnectionConvert
             }
 
             // Two references with the same position also fall back to list order below.
-            nearBracketRef = bracketRefs.FirstOrDefault(x => x.Position == PositionType.AFT);
-            farBracketRef = bracketRefs.FirstOrDefault(x => x.Position == PositionType.FORWARD);
+            nearBracketRef = bracketRefs.FirstOrDefault(x => x.Position == PositionType.eNear_side);
+            farBracketRef = bracketRefs.FirstOrDefault(x => x.Position == PositionType.eFar_side);
 
             if (nearBracketRef == null || farBracketRef == null)
             {
@@ -560,7 +560,7 @@ namespace OcxImport.OcxGeometryConverter.ShipDataConverters.EndConnectionConvert
 
         private static bool IsOcxConventionalBracket(BracketParameters bracket)
         {
-            return bracket.BracketType == EnumOcxBracketType.SingleConventionalBracket;
+            return bracket.BracketType == EnumOcxBracketType.Conventional;
         }
 
         private static bool IsOcxEndBracket(BracketParameters bracket)
@@ -752,6 +752,33 @@ namespace OcxImport.OcxGeometryConverter.ShipDataConverters.EndConnectionConvert
             return Math.Abs(featureCope.CopeLengthInMm) < Vessel.DistanceToleranceInMeter
                    && featureCope.CopeRadiusInMm > Vessel.DistanceToleranceInMeter
                    && featureCope.CopeHeightInMm > Vessel.DistanceToleranceInMeter;
+        }
+
+        protected Bracket GetOcxBracket(EntityRefBase bracketRef)
+        {
+            return OcxBrackets?.FirstOrDefault(x => bracketRef.IsPointerTo(x));
+        }
+
+        protected Stiffener GetStiffener(EntityRefBase stiffenerRef)
+        {
+            return OcxStiffeners.FirstOrDefault(x => stiffenerRef.IsPointerTo(x));
+        }
+
+        /// <summary>
+        /// The end cut of the web stiffener at its end nearer the connection point (end 1 when the
+        /// path is unknown); an empty end cut when it has none, so callers never receive null.
+        /// </summary>
+        private EndCut GetFeatureCopeOrNew(WebStiffenerRef webStiffenerRef)
+        {
+            Stiffener webStiffener = GetStiffener(webStiffenerRef);
+            List<CurvePoint> path = GetModelStiffener(webStiffener)?.Path?.GetCurve()?.CurvePoints;
+            bool atEnd2 = path is { Count: > 1 } &&
+                          path.Last().Point3D.DistanceTo(OcxConnectionConfiguration.Point3D) <
+                          path.First().Point3D.DistanceTo(OcxConnectionConfiguration.Point3D);
+            EndCut endCut = atEnd2 ? webStiffener?.EndCutEnd2 : webStiffener?.EndCutEnd1;
+            endCut ??= new EndCut();
+            endCut.FeatureCope ??= new FeatureCope();
+            return endCut;
         }
 
         /// <summary>

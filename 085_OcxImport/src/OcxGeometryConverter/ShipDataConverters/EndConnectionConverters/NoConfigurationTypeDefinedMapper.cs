@@ -3,7 +3,6 @@ using GALDALOR.Nauticus.Hull.ExportImportHMX;
 using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.ConnectionConfigurations;
 using OcxConceptModel.OcxConceptModel.Methods;
-using OcxConceptModel.OcxConceptModel.StiffenerLibrary;
 using Stiffener = GALDALOR.Commons.StructuralModel.Model.Stiffener;
 using Plate = GALDALOR.Commons.StructuralModel.Model.Plate;
 

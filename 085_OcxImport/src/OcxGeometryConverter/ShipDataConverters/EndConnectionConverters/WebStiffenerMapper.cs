@@ -4,7 +4,6 @@ using GALDALOR.Commons.StructuralModelConcept;
 using GALDALOR.Nauticus.Hull.ExportImportHMX;
 using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.ConnectionConfigurations;
-using OcxConceptModel.OcxConceptModel.StiffenerLibrary;
 using Stiffener = GALDALOR.Commons.StructuralModel.Model.Stiffener;
 using Plate = GALDALOR.Commons.StructuralModel.Model.Plate;
 using ConnectionConfiguration = OcxConceptModel.OcxConceptModel.ConnectionConfigurations.ConnectionConfiguration;
