@@ -12,6 +12,8 @@ using OcxImport.OcxGeometryConverter.Tools;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Plate = OcxConceptModel.OcxConceptModel.Plate;
+using Panel = GALDALOR.Commons.StructuralModel.Model.Panel;
 
 namespace OcxImport.OcxGeometryConverter
 {
@@ -42,6 +44,10 @@ namespace OcxImport.OcxGeometryConverter
             // One curves converter is created per plate converter and reused for contours and
             // limit matching.
             CurvesConverter = DexConverterFactory.Create<OcxCurvesConverter>();
+        }
+
+        protected override void Validate()
+        {
         }
 
         public void ConvertSinglePlate(Plate conceptPlate)
@@ -358,13 +364,13 @@ namespace OcxImport.OcxGeometryConverter
             {
                 var refPlane = unboundedGeometry.RefPlane.First();
 
-                if (refPlane.IntersectPlane == PlaneTypeEnum.YZ)
+                if (refPlane.IntersectPlane == PlaneTypeEnum.X)
                     return AreVectorsInTheSameDirection(modelNormal, OBBEBEX.One.Geometry.Vector3D.UnitX);
 
-                if (refPlane.IntersectPlane == PlaneTypeEnum.XZ)
+                if (refPlane.IntersectPlane == PlaneTypeEnum.Y)
                     return AreVectorsInTheSameDirection(modelNormal, OBBEBEX.One.Geometry.Vector3D.UnitY);
 
-                if (refPlane.IntersectPlane == PlaneTypeEnum.XY)
+                if (refPlane.IntersectPlane == PlaneTypeEnum.Z)
                     return AreVectorsInTheSameDirection(modelNormal, OBBEBEX.One.Geometry.Vector3D.UnitZ);
             }
 

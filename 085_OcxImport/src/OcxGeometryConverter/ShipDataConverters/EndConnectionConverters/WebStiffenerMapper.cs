@@ -4,9 +4,9 @@ using GALDALOR.Commons.StructuralModelConcept;
 using GALDALOR.Nauticus.Hull.ExportImportHMX;
 using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.ConnectionConfigurations;
-using OcxConceptModel.OcxConceptModel.StiffenerLibrary;
 using Stiffener = GALDALOR.Commons.StructuralModel.Model.Stiffener;
 using Plate = GALDALOR.Commons.StructuralModel.Model.Plate;
+using ConnectionConfiguration = OcxConceptModel.OcxConceptModel.ConnectionConfigurations.ConnectionConfiguration;
 
 namespace OcxImport.OcxGeometryConverter.ShipDataConverters.EndConnectionConverters
 {
