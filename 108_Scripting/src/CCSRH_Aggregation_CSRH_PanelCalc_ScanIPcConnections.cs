@@ -5,7 +5,6 @@ using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.PrescriptiveStrengthAndLoad;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using RuleInterfaces.CSRH;
 using System;

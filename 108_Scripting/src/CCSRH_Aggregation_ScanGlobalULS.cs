@@ -6,7 +6,6 @@ using Allegro.TaskExecution;
 
 
 using GALDALOR.Nauticus.Hull.CrossSectionComponent;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;

@@ -29,7 +29,9 @@ namespace GALDALOR.ShipRules.Common
 {
     public enum HDF5Mode
     {
-        Create
+        Create,
+        Replace,
+        Overwrite
     }
 
     public partial class ReadRuleObjectsFromHDF5 : AtomicTaskActivity
@@ -39,9 +41,10 @@ namespace GALDALOR.ShipRules.Common
     /// <summary>
     /// Writes a rule-object list as one compound dataset at &lt;group&gt;/&lt;table&gt; of the context's HDF5Path,
     /// one member per public property. HDF5Group and ItemArrayName name context variables; RowIndexFirst/RowCount
-    /// (-1: all) take a slice. Create makes a new file.
+    /// (-1: all) take a slice. Create makes a new file; Replace and Overwrite replace the table and keep the file's
+    /// other tables.
     /// </summary>
-    public class WriteRuleObjectsToHDF5 : AtomicTaskActivity
+    public partial class WriteRuleObjectsToHDF5 : AtomicTaskActivity
     {
         public string HDF5Group { get; set; }
         public string HDF5Table { get; set; }
@@ -67,16 +70,25 @@ namespace GALDALOR.ShipRules.Common
             Array.Copy(items, data, items.Length);
 
             var groups = (Convert.ToString(context[HDF5Group], CultureInfo.InvariantCulture) ?? "").Split('/', StringSplitOptions.RemoveEmptyEntries);
+            var path = Convert.ToString(context["HDF5Path"], CultureInfo.InvariantCulture);
             var file = new H5File();
+            if (Mode != HDF5Mode.Create && System.IO.File.Exists(path))
+            {
+                using var old = H5File.OpenRead(path);
+                CopyTables(old, file);
+            }
             H5Group parent = file;
             foreach (var name in groups)
             {
-                var group = new H5Group();
-                parent[name] = group;
+                if (!(parent.TryGetValue(name, out var existing) && existing is H5Group group))
+                {
+                    group = new H5Group();
+                    parent[name] = group;
+                }
                 parent = group;
             }
             parent[HDF5Table] = new H5Dataset(data);
-            file.Write(Convert.ToString(context["HDF5Path"], CultureInfo.InvariantCulture), new H5WriteOptions(IncludeClassProperties: true));
+            file.Write(path, new H5WriteOptions(IncludeClassProperties: true, IncludeClassFields: true));
         }
     }
 }
