@@ -6,26 +6,17 @@ using Allegro.Core;
 using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.BRIX.Rules.Diagnostics;
-using GALDALOR.BRIX.Rules.Functions;
 
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.BRIX.Rules.Tasks.Core;
-using GALDALOR.Brix.Units;
 
 using GALDALOR.Common.MessageHandler;
 
 using RuleInterfaces.RU_NAV;
 
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Model.Enums;
-using GALDALOR.Nauticus.Hull.Model.Structure;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.CsisModel.Core;
-using GALDALOR.Nauticus.Hull.CsisModel.Core.Types;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 
-using GALDALOR.Nauticus.Hull.Model.Rules.Utils;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 #endregion
 

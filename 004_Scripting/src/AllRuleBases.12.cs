@@ -3,19 +3,11 @@ using System;
 using System.Reflection;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CrossSectionComponent;
-using GALDALOR.Nauticus.Hull.CrossSectionComponentInterface;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.BRIX.Rules.Utils;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using RuleInterfaces.RU_NAV;
-using static GALDALOR.Nauticus.Hull.CsisModel.FormulaHelper;
-using static GALDALOR.Nauticus.Hull.Model.FormulaHelper;
-using GALDALOR.BRIX.Units;
-using static GALDALOR.BRIX.Units.PressureConverter;
-using static GALDALOR.BRIX.Units.LengthConverter;
-using static GALDALOR.BRIX.Units.AngleConverter;
 // ReSharper disable All
 
 //*** Generated verion 6.0 ***

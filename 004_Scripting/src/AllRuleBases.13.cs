@@ -4,25 +4,8 @@ using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using GALDALOR.Nauticus.Hull.HullModel.Segments;
 using GALDALOR.Nauticus.Hull.Model;
 using RuleInterfaces;
-using GALDALOR.Nauticus.Hull.HullModel.RuleDecks;
-using GALDALOR.Nauticus.Hull.HullModel.Segments.ComplexSegments.BottomPanelSegment;
-using GALDALOR.Nauticus.Hull.HullModel.Segments.ComplexSegments.WashingBulkheadSegment;
-using GALDALOR.Nauticus.Hull.HullModel.Segments.ComplexSegments.BulkheadLongitudinalSegment;
-using GALDALOR.Nauticus.Hull.HullModel.Segments.ComplexSegments.SideSegment;
-using GALDALOR.Nauticus.Hull.HullModel.Segments.ComplexSegments.InnerSideSegment;
-using GALDALOR.Nauticus.Hull.HullModel.Segments.ComplexSegments.InnerBottomSegment;
-using GALDALOR.Nauticus.Hull.HullModel.Segments.ComplexSegments.MainDeckSegment;
-using GALDALOR.Nauticus.Hull.HullModel.Segments.ComplexSegments.DeckSegment;
-using GALDALOR.Nauticus.Hull.HullModel.Segments.ComplexSegments.StringerPanelSegment;
-using GALDALOR.Nauticus.Hull.HullModel.Segments.ComplexSegments.VehicleDeckSegment;
-using GALDALOR.Nauticus.Hull.HullModel.Segments.ComplexSegments.WeatherDeckSegment;
-using GALDALOR.Nauticus.Hull.HullModel.Segments.ComplexSegments.DoubleBottomGirderSegment;
-using GALDALOR.Nauticus.Hull.HullModel.Segments.ComplexSegments.DeckHouseSideBhdSegment;
-using GALDALOR.Nauticus.Hull.HullModel.Segments.ComplexSegments.CentreLineLongBhdSegment;
-using GALDALOR.Nauticus.Hull.HullModel.Segments.ComplexSegments.BottomGirderSegment;
 
 namespace Scripting
 {

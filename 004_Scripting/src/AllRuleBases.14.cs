@@ -1,4 +1,4 @@
-using MELVENIX.ShipRules.RuleInterfaces.RU_NAV;
+using global::RuleInterfaces.RU_NAV;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;

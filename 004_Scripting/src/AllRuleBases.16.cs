@@ -3,8 +3,8 @@ using System.Linq;
 using System.Reflection;
 using Allegro;
 using MELVENIX.ShipRules.RuleServiceLibrary;
-using MELVENIX.ShipRules.RuleInterfaces.RU_NAV;
-using MELVENIXGen = MELVENIX.ShipRules.RuleInterfaces.RU_NAV;
+using global::RuleInterfaces.RU_NAV;
+using MELVENIXGen = global::RuleInterfaces.RU_NAV;
 
 namespace Scripting
 {

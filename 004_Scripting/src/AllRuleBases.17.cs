@@ -1,22 +1,4 @@
 using Allegro.TaskExecution;
-using Allegro.CommonActions.Rbs;
-using GALDALOR.Brix.Units;
-using GALDALOR.Brix.Units.Utility;
-using GALDALOR.Brix.Units.Runtime;
-using GALDALOR.Brix.Units.Temperatures;
-using GALDALOR.Brix.Units.Forces;
-using GALDALOR.Brix.Units.Lengths;
-using GALDALOR.Brix.Units.Pressures;
-using GALDALOR.Brix.Units.Stresses;
-using GALDALOR.Brix.Units.Densities;
-using GALDALOR.Brix.Units.Angles;
-using GALDALOR.Brix.Units.Moments;
-using GALDALOR.Brix.Units.Areas;
-using GALDALOR.Brix.Units.Factors;
-using GALDALOR.Brix.Units.Inertias;
-using GALDALOR.Brix.Units.StaticVariables;
-using GALDALOR.Brix.Units.Volumes;
-using GALDALOR.Brix.Units.Moduli;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 

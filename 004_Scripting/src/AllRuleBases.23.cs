@@ -1,10 +1,6 @@
 using System;
-using MELVENIX.ShipRules.Library.Facade;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.BRIX.Rules.Units;
-using GALDALOR.BRIX.Rules.Library.Formula;
-using GALDALOR.BRIX.Rules.Library.FormulaBestPractices;
 using MELVENIX.ShipRules;
 using System.Reflection;
 using GALDALOR.Nauticus.Hull.Model;

@@ -4,21 +4,15 @@ using System.Reflection;
 
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
-using MELVENIX.ShipRules.RuleInterfaces.RU_NAV;
-using MELVENIX.ShipRules.RuleInterfaces.RU_NAV.Basis;
+using global::RuleInterfaces.RU_NAV;
 using GALDALOR.Common;
-using GALDALOR.BRIX.Rules.Tasks.CalcComponent;
-using GALDALOR.Nauticus.Hull.ServiceProviders;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.Basis;
-using GALDALOR.Nauticus.Hull.Prescriptive;
 using OBBEBEX.ShipRules.PanelCalcComponent;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.ReportElements;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
-using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.Prescriptive;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 

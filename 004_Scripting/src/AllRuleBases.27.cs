@@ -1,11 +1,8 @@
 using System;
 using System.Reflection;
-using GALDALOR.Brix.Units;
 using Allegro.TaskExecution;
-using Allegro.ParallelExecution;
 using Allegro.Core;
 using GALDALOR.Common.MessageHandler;
-using RuntimeServices;
 
 namespace Scripting {
 public partial class AllRuleBases {

@@ -1,4 +1,3 @@
-using GALDALOR.BRIX.Rules.VesselData;
 using GALDALOR.BRIX.Rules.Runtime;
 using System;
 using System.Reflection;

@@ -2,24 +2,10 @@
 using System;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Model.CSISModel;
-using GALDALOR.Nauticus.Hull.Model.HullGirderCurrentResponse;
-using GALDALOR.Nauticus.Hull.Model.GlobalModel;
 using GALDALOR.Nauticus.Hull.Model.Materials;
 using System.Linq;
-using GALDALOR.Brix.Units;
 using GALDALOR.Nauticus.Hull.CrossSectionComponent;
-using GALDALOR.Nauticus.Hull.HullModel.CrossSection;
-using GALDALOR.Nauticus.Hull.HullModel.GlobalModel;
-using GALDALOR.Nauticus.Hull.HullModel.Dimensions;
-using GALDALOR.Nauticus.Hull.HullModel.Locations;
-using GALDALOR.Nauticus.Hull.HullModel.CargoHoldLocations;
-using GALDALOR.Nauticus.Hull.HullModel.StiffenerSpacing;
-using GALDALOR.Nauticus.Hull.HullModel.EmptyCargoHold;
-using GALDALOR.Nauticus.Hull.HullModel.Materials;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.NVASCalcComponent;
-using GALDALOR.Nauticus.Hull.Model.HullModel;
 
 
 namespace Scripting
@@ -27,7 +13,7 @@ namespace Scripting
     public partial class AllRuleBases
     {
       
-      public bool AllowableBucklingUtilizationFactor_OK(MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumStructuralComponent structuralComp,  MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumAcceptanceCriteriaSet AC,  double corrugationAngle,  int ruleRev,  bool hasPermissibleLoadLimits,  out double eta_allowable)
+      public bool AllowableBucklingUtilizationFactor_OK(global::RuleInterfaces.RU_NAV.EnumStructuralComponent structuralComp,  global::RuleInterfaces.RU_NAV.EnumAcceptanceCriteriaSet AC,  double corrugationAngle,  int ruleRev,  bool hasPermissibleLoadLimits,  out double eta_allowable)
       {
 		// Predicate execution lifecycle
 		bool predicateResult = false;
@@ -56,9 +42,9 @@ namespace Scripting
 	        // Primary supporting members and longitudinal and transverse strength share one row
 	        // set. Only Fatigue depends on the revision and the load-limit flag, while the other
 	        // two criteria sets give 1.0.
-	        if (MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumStructuralComponent.PrimarySupportingMembers == structuralComp ||  MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumStructuralComponent.LongitudinalStrength == structuralComp ||  MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumStructuralComponent.TransverseStrength == structuralComp )
+	        if (global::RuleInterfaces.RU_NAV.EnumStructuralComponent.PrimarySupportingMembers == structuralComp ||  global::RuleInterfaces.RU_NAV.EnumStructuralComponent.LongitudinalStrength == structuralComp ||  global::RuleInterfaces.RU_NAV.EnumStructuralComponent.TransverseStrength == structuralComp )
 	        {
-	            if ( MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumAcceptanceCriteriaSet.Fatigue == AC)
+	            if ( global::RuleInterfaces.RU_NAV.EnumAcceptanceCriteriaSet.Fatigue == AC)
 	            {
 	                // At or after revision 201907 with permissible load limits the factor is 0.85;
 	                // every other combination gets 0.8. The final else cannot be reached for a
@@ -77,11 +63,11 @@ namespace Scripting
 	                }
 	
 	            }
-	            else if ( MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumAcceptanceCriteriaSet.PermissibleLoadLimit == AC)
+	            else if ( global::RuleInterfaces.RU_NAV.EnumAcceptanceCriteriaSet.PermissibleLoadLimit == AC)
 	            {
 	                eta_allowable = 1.0;
 	            }
-	            else if ( MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumAcceptanceCriteriaSet.MaximumExtent == AC)
+	            else if ( global::RuleInterfaces.RU_NAV.EnumAcceptanceCriteriaSet.MaximumExtent == AC)
 	            {
 	                eta_allowable = 1.0;
 	            }
@@ -91,17 +77,17 @@ namespace Scripting
 	            }
 	
 	        }
-	        else if ( MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumStructuralComponent.BoxGirders == structuralComp ||  MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumStructuralComponent.LateralPressureGirders == structuralComp ||  MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumStructuralComponent.StiffenedDeckPanels == structuralComp )
+	        else if ( global::RuleInterfaces.RU_NAV.EnumStructuralComponent.BoxGirders == structuralComp ||  global::RuleInterfaces.RU_NAV.EnumStructuralComponent.LateralPressureGirders == structuralComp ||  global::RuleInterfaces.RU_NAV.EnumStructuralComponent.StiffenedDeckPanels == structuralComp )
 	        {
-	            if ( MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumAcceptanceCriteriaSet.Fatigue == AC)
+	            if ( global::RuleInterfaces.RU_NAV.EnumAcceptanceCriteriaSet.Fatigue == AC)
 	            {
 	                eta_allowable = 0.65;
 	            }
-	            else if ( MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumAcceptanceCriteriaSet.PermissibleLoadLimit == AC)
+	            else if ( global::RuleInterfaces.RU_NAV.EnumAcceptanceCriteriaSet.PermissibleLoadLimit == AC)
 	            {
 	                eta_allowable = 0.75;
 	            }
-	            else if ( MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumAcceptanceCriteriaSet.MaximumExtent == AC)
+	            else if ( global::RuleInterfaces.RU_NAV.EnumAcceptanceCriteriaSet.MaximumExtent == AC)
 	            {
 	                eta_allowable = 0.75;
 	            }
@@ -111,9 +97,9 @@ namespace Scripting
 	            }
 	
 	        }
-	        else if ( MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumStructuralComponent.CorrugatedDeckPanel == structuralComp)
+	        else if ( global::RuleInterfaces.RU_NAV.EnumStructuralComponent.CorrugatedDeckPanel == structuralComp)
 	        {
-	            if ( MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumAcceptanceCriteriaSet.Fatigue == AC)
+	            if ( global::RuleInterfaces.RU_NAV.EnumAcceptanceCriteriaSet.Fatigue == AC)
 	            {
 	                // The split is at 55 degrees, and exactly 55 takes the upper row. A NaN angle
 	                // fails both comparisons, reaches the else and makes the predicate return
@@ -159,7 +145,7 @@ namespace Scripting
 	                }
 	
 	            }
-	            else if ( MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumAcceptanceCriteriaSet.PermissibleLoadLimit == AC)
+	            else if ( global::RuleInterfaces.RU_NAV.EnumAcceptanceCriteriaSet.PermissibleLoadLimit == AC)
 	            {
 	                if ( 55.0 > corrugationAngle)
 	                {
@@ -193,7 +179,7 @@ namespace Scripting
 	                }
 	
 	            }
-	            else if ( MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumAcceptanceCriteriaSet.MaximumExtent == AC)
+	            else if ( global::RuleInterfaces.RU_NAV.EnumAcceptanceCriteriaSet.MaximumExtent == AC)
 	            {
 	                if ( 55.0 > corrugationAngle)
 	                {
@@ -269,7 +255,7 @@ namespace Scripting
       /// Returns the sign to apply to lateral pressure for a stiffener buckling check. Tripping
       /// follows the sign of P and sidesway takes the opposite sign.
       /// </summary>
-      public bool C_i_OK(MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumStiffenerBucklingMode bucklingMode,  double P,  out double C_i)
+      public bool C_i_OK(global::RuleInterfaces.RU_NAV.EnumStiffenerBucklingMode bucklingMode,  double P,  out double C_i)
       {
 		// Predicate execution lifecycle
 		bool predicateResult = false;
@@ -288,7 +274,7 @@ namespace Scripting
 	    	try 
 	    	{
 			doWhileOnce = true;
-	        if ( MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumStiffenerBucklingMode.Tripping == bucklingMode)
+	        if ( global::RuleInterfaces.RU_NAV.EnumStiffenerBucklingMode.Tripping == bucklingMode)
 	        {
 	            // P of zero counts as positive, so tripping gives +1 and sidesway gives -1. A NaN
 	            // P matches neither test, so the predicate returns false with C_i at 0.
@@ -306,7 +292,7 @@ namespace Scripting
 	            }
 	
 	        }
-	        else if ( MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumStiffenerBucklingMode.Sidesway == bucklingMode)
+	        else if ( global::RuleInterfaces.RU_NAV.EnumStiffenerBucklingMode.Sidesway == bucklingMode)
 	        {
 	            if ( 0.0 <= P)
 	            {
@@ -499,7 +485,7 @@ namespace Scripting
       /// Effective span from the stiffener span and its end support. An unrecognised support type
       /// returns false with l_eff at 0.
       /// </summary>
-      public bool l_eff_OK(double l_stf,  MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumStiffenerEndSupport endConstraint,  out double l_eff)
+      public bool l_eff_OK(double l_stf,  global::RuleInterfaces.RU_NAV.EnumStiffenerEndSupport endConstraint,  out double l_eff)
       {
 		// Predicate execution lifecycle
 		bool predicateResult = false;
@@ -518,16 +504,16 @@ namespace Scripting
 	    	try 
 	    	{
 			doWhileOnce = true;
-	        if ( MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumStiffenerEndSupport.Clamped == endConstraint)
+	        if ( global::RuleInterfaces.RU_NAV.EnumStiffenerEndSupport.Clamped == endConstraint)
 	        {
 	          l_eff = l_stf;
 	        }
-	        else if ( MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumStiffenerEndSupport.SimpleSupport == endConstraint)
+	        else if ( global::RuleInterfaces.RU_NAV.EnumStiffenerEndSupport.SimpleSupport == endConstraint)
 	        {
 	          // For example, a span of 3000 gives about 1732.05.
 	          l_eff = l_stf / Math.Sqrt(3);
 	        }
-	        else if ( MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumStiffenerEndSupport.WeltedOrTapered == endConstraint)
+	        else if ( global::RuleInterfaces.RU_NAV.EnumStiffenerEndSupport.WeltedOrTapered == endConstraint)
 	        {
 	          l_eff = 0.75 * l_stf;
 	        }
@@ -1007,7 +993,7 @@ namespace Scripting
          k = 0;
          
 			// Predicate evaluation
-			MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumPlateLocation plateLocation = MELVENIX.ShipRules.RuleInterfaces.RU_NAV.EnumPlateLocation.BottomOrInnerbottom;
+			global::RuleInterfaces.RU_NAV.EnumPlateLocation plateLocation = global::RuleInterfaces.RU_NAV.EnumPlateLocation.BottomOrInnerbottom;
 		 RUNAV_Pt3_Ch2_Sc5_Plating_MinimumThicknessCoefficientsForPlatingt_Pt3_Ch2_Sc5_211_OK_Executed = true;
 	     // The && short-circuits. If the location cannot be resolved, the table is not read and
 	     // t_0 and k stay 0.

@@ -1,8 +1,6 @@
 using System;
-using Allegro.TaskExecution.RuleExtensions;
 using GALDALOR.BRIX.Rules.Runtime;
 using Allegro.Core;
-using GALDALOR.Common.MessageHandler.BusinessMessages;
 
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;

@@ -1,16 +1,7 @@
 using System;
-using GALDALOR.BRIX.Rules.Generic.Rules;
 using System.Collections.Generic;
-using OBBEBEX.ShipRules.BasicMath;
-using RIV = GALDALOR.BRIX.Rules.Generic.Rules.RuleIdentityVersion;
-using GALDALOR.BRIX.Rules2.Utils;
 using GALDALOR.BRIX.Rules.Runtime;
 using System.Reflection;
-using GALDALOR.BRIX.Rules.Generic.Exceptions;
-using M = OBBEBEX.ShipRules.BasicMath.VectorMath;
-using C = OBBEBEX.ShipRules.BasicMath.Constants_Enums;
-using GALDALOR.ShipRules.RuleServiceLibrary.Common.Functions;
-using GALDALOR.ShipRules.RuleServiceLibrary.HM.Functions;
 namespace Scripting
 {
 #pragma warning disable CS0219, CS0168, CS1998, CS0162

@@ -3,59 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using Allegro.TaskExecution;
 
-using MELVENIX.ShipRules.Common.Geometry;
-using OBBEBEX.Integration.Helpers;
-using OBBEBEX.Integration.ShipRules;
-using OBBEBEX.ShipRules.Common.Structure;
-using OBBEBEX.ShipRules.ProductModel;
-using OBBEBEX.ShipRules.PSC;
-using OBBEBEX.ShipRules.PSC.Attributes;
 using GALDALOR.Common;
 using GALDALOR.Common.MessageHandler;
-using GALDALOR.Common.UnitConverter;
-using OBBEBEX.ShipRules.PhysicalProperties;
-using OBBEBEX.ShipRules.PhysicalPropertiesQuery;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 
-using OBBEBEX.ShipRules.ProductModel.CSIS;
-using OBBEBEX.ShipRules.RuleManagement.crossSectionModel;
-using OBBEBEX.ShipRules.RuleManagement.PanelModel;
 
-using OBBEBEX.ShipRules.RuleManagement.MaterialProperties;
-using OBBEBEX.ShipRules.RuleManagement.stiffnerProperties;
-using OBBEBEX.ShipRules.RuleManagement.transversalSecContX;
-using OBBEBEX.ShipRules.RuleManagement.HoleModel;
-using OBBEBEX.ShipRules.RuleManagement.crossSectionProperties;
 using GALDALOR.Nauticus.Hull.Model;
-using OBBEBEX.ShipRules.RuleManagement.PanelCalcComponent.PrescriptivePanelBucklingAP.DataObjects;
-using OBBEBEX.ShipRules.RuleManagement.hullGirderModel;
-using OBBEBEX.ShipRules.RuleManagement.Brackets;
-using OBBEBEX.ShipRules.PanelCalcComponent.BridgeData;
-using OBBEBEX.ShipRules.DataModel;
-using OBBEBEX.ShipRules.Diagnostics;
-using OBBEBEX.ShipRules.Exceptions;
-using OBBEBEX.ShipRules.MessageHandling;
-using OBBEBEX.ShipRules.RuleManagement.constructionProfileBasic;
-using OBBEBEX.ShipRules.RuleManagement.constructionProfile;
-using OBBEBEX.ShipRules.RuleManagement.cornerConnection;
-using OBBEBEX.ShipRules.RuleManagement.crossSectionComponentBasic;
-using OBBEBEX.ShipRules.RuleManagement.crossSectionComponent;
-using OBBEBEX.ShipRules.RuleManagement.structureEditor;
-using OBBEBEX.ShipRules.RuleManagement.envelopePanelRule;
-using OBBEBEX.ShipRules.BridgeData;
-using OBBEBEX.ShipRules.PanelCalcComponent.BridgeData.Properties;
-using GALDALOR.Brix.Enums.LoadTypeInfo;
-using OBBEBEX.ShipRules.ProductModel.CSIS.crossSection;
-using OBBEBEX.ShipRules.ProductModel.CSIS.corrosion;
-using OBBEBEX.ShipRules.ProductModel.CSIS.corrosion.Coating;
-using OBBEBEX.ShipRules.RuleManagement.corrosion.Coating;
-using OBBEBEX.ShipRules.ProductModel.CSIS.material;
-using OBBEBEX.ShipRules.ProductModel.CSIS.wrapper;
-using OBBEBEX.ShipRules.ProductModel.CSIS.panel;
-using OBBEBEX.ShipRules.Common.Exceptions;
-using GALDALOR.Common.UnitConverter.UnitDescriptors;
 using CSUnitConverter = GALDALOR.Common.UnitConverter.UnitConverter;
 using SSUnitConverter = OBBEBEX.ShipRules.PhysicalPropertiesQuery.UnitConverter;
 using HullGirderModelDensityComponents = OBBEBEX.ShipRules.ProductModel.Hull.HullGirderModelDensityComponents;
@@ -67,7 +22,7 @@ using MtVnx2 = System.Collections.Generic.KeyValuePair<string, string>;
 
 
 
-using MELVENIX.ShipRules.RuleInterfaces.RU_NAV;
+using global::RuleInterfaces.RU_NAV;
 
 using System.Reflection;
 

@@ -5,17 +5,11 @@ using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Common;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.HullModel;
-using GALDALOR.Nauticus.Domain;
-using GALDALOR.BRIX.Units;
-using GALDALOR.Brix.Rules.Composition;
 using GALDALOR.Nauticus.Hull.Model;
 using RuleInterfaces.RU_NAV;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.ShipRules.PanelCalcComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using IRule;
-using GALDALOR.Nauticus.Hull.MatFacComponent;
-using GALDALOR.Common.MessageHandler.MessageLogutil;
 
 namespace Scripting
 {

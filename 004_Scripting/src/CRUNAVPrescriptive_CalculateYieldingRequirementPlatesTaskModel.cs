@@ -7,7 +7,6 @@ namespace Scripting
   using GALDALOR.Nauticus.Hull.Model;
   using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
   using GALDALOR.ShipRules.Common;
-  using PrescriptiveCalculation;
   using System;
 
   public class CRUNAVPrescriptive_CalculateYieldingRequirementPlatesTaskModel : TaskDiagramBase

@@ -2,15 +2,12 @@ using Allegro.TaskExecution;
 using CInterfaces = GALDALOR.ShipRules.Common.Interfaces;
 using GALDALOR.ShipRules.Common;
 using GALDALOR;
-using GALDALOR.BRIX.Rules.Base;
 using RInterfaces = RuleInterfaces;
-using GALDALOR.Brix.Units;
 using System.Collections.Specialized;
 using System;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 using StringCollection = System.Collections.Specialized.StringCollection;
-using GALDALOR.ShipRules.Services;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.Brix.Services;  // this usings is for connected rules  
 

@@ -1,11 +1,7 @@
 using System;
 using System.Linq;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.Brix.Rules;
-using MELVENIX.ShipRules.RuleInterfaces.RU_NAV;
-using GALDALOR.Brix.Rules.Task;
-using GALDALOR.Brix.Rules.Tasks;
-using GALDALOR.Brix.Rules.CanApplyChecker;
+using global::RuleInterfaces.RU_NAV;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using Allegro.TaskExecution;
@@ -39,7 +35,7 @@ namespace Scripting
         ref GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow.SFFacade.ListMShearFlowPoint shearFlowPoints, 
         ref Int32 iPoint, 
         ref GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow.SFFacade.MShearFlowPoint point, 
-        ref MELVENIX.ShipRules.RuleInterfaces.RU_NAV.ScantlingShearFlow SFdata, 
+        ref global::RuleInterfaces.RU_NAV.ScantlingShearFlow SFdata, 
         ref GALDALOR.Nauticus.Hull.CrossSection.MPlate thePlate, 
         GALDALOR.ShipRules.Common.IRuleService Service = null) 
         {
@@ -110,7 +106,7 @@ namespace Scripting
                     
                 //Create_SFdata2513044
 
-                      SFdata = new MELVENIX.ShipRules.RuleInterfaces.RU_NAV.ScantlingShearFlow();
+                      SFdata = new global::RuleInterfaces.RU_NAV.ScantlingShearFlow();
                       
                     
                     
@@ -239,7 +235,7 @@ namespace Scripting
             GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow.SFFacade.ListMShearFlowPoint V_7_shearFlowPoints = null;
             Int32 V_8_iPoint = 0;
             GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow.SFFacade.MShearFlowPoint V_9_point = null;
-            MELVENIX.ShipRules.RuleInterfaces.RU_NAV.ScantlingShearFlow V_10_SFdata = null;
+            global::RuleInterfaces.RU_NAV.ScantlingShearFlow V_10_SFdata = null;
             GALDALOR.Nauticus.Hull.CrossSection.MPlate V_11_thePlate = null;
             
             // The working variables exist only to fill the ref parameters; their final values are

@@ -1,10 +1,6 @@
 using System;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.Brix.Rules;
-using MELVENIX.ShipRules.RuleInterfaces.RU_NAV;
-using GALDALOR.Brix.Rules.Task;
-using GALDALOR.Brix.Rules.Tasks;
-using GALDALOR.Brix.Rules.CanApplyChecker;
+using global::RuleInterfaces.RU_NAV;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using Allegro.TaskExecution;

@@ -1,18 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GALDALOR.Brix.Rules.CSharpScript;
-using GALDALOR.Brix.Rules.Common;
-using GALDALOR.Brix.MathCore;
-using GALDALOR.Brix.Units;
-using GALDALOR.Brix.Units.Natural;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.DatIO;
-using GALDALOR.ShipRules.CSharpScript;
 using GALDALOR.ShipRules.Common;
 using Allegro.TaskExecution;
-using MELVENIX.CSharpScript.Helper;
 
 namespace Scripting
 {

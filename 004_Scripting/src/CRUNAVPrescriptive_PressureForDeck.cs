@@ -1,21 +1,14 @@
-using OBBEBEX.ShipRules.PanelModel;
 using RuleInterfaces.RU_NAV;
 using System;
 using Allegro.TaskExecution;
 using Allegro.Core;
-using GALDALOR.Brix.Units;
-using GALDALOR.Nauticus.Hull.Model.EquipmentArrangement.JaggedModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.ShipRules.Common;
 using Rule = GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Rule;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using GALDALOR.Nauticus.Hull.Model.Attribute;
-using GALDALOR.Nauticus.Hull.Arrangement.JaggedModel;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.HullModel.Arrangement.JaggedModel;
-using RuleData.DNVLRules;
 
 namespace Scripting
 {

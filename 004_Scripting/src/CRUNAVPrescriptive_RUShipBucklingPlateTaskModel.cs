@@ -2,21 +2,14 @@ using System;
 using System.Collections.Generic;
 using Allegro.TaskExecution;
 using GALDALOR.ShipRules.Common;
-using RenderingManager = MELVENIX.ShipRules.RuleInterfaces.RU_NAV.RenderingManager;
-using GALDALOR.ShipRules.GeometryEngine;
+using RenderingManager = global::RuleInterfaces.RU_NAV.RenderingManager;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using EnumPoint3D = GALDALOR.Nauticus.Hull.CsisModel.Enums.EnumPoint3D;
 using EnumPoint = GALDALOR.Nauticus.Hull.CsisModel.Enums.EnumPoint;
 using Point3D = GALDALOR.Nauticus.Hull.CsisModel.Point3D;
-using GALDALOR.Brix.Units;
-using MELVENIX.ShipRules.Common;
-using GALDALOR.ShipRules.Messages;
-using GALDALOR.ShipRules.PrescriptiveInterface;
 using Scripting;
-using MELVENIX.ShipRules.Common.RuleXchg;
-using GALDALOR.Nauticus.Common.TextResources;
 
 namespace Scripting
 {

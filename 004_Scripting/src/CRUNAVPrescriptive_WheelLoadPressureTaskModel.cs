@@ -1,7 +1,5 @@
-using GALDALOR.Nauticus.Hull.HullModel.Services;
 using System;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.Nauticus.Hull.TaskExecution;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 

@@ -1,4 +1,3 @@
-using GALDALOR.Nauticus.Hull.HullModel.Services;
 using System;
 using System.Linq;
 using GALDALOR.BRIX.Rules.Tasks;
@@ -7,8 +6,6 @@ using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results;
-using GALDALOR.Nauticus.Hull.TaskExecution;
 using GALDALOR.ShipRules.Common;
 using RuleInterfaces.RU_NAV;
 

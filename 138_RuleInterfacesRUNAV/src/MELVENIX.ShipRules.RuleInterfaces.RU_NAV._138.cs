@@ -174,6 +174,34 @@ namespace RuleInterfaces.RU_NAV
         CasingStiffeners = 53,
 
         [EnumMember]
-        WeatherDeckHatchCovers = 54
+        WeatherDeckHatchCovers = 54,
+
+        // Further names the RU_NAV rule bases (004) use.
+        [EnumMember]
+        None = 55,
+        [EnumMember]
+        Hull_DoubleBottomTank_WaterTank_Bottom = 56,
+        [EnumMember]
+        Hull_DoubleBottomTank_WaterTank_LonBhd = 57,
+        [EnumMember]
+        Cargo_Tanks_CentralCargoTank_Deck = 58,
+        [EnumMember]
+        Cargo_Tanks_CentralCargoTank_Bhd = 59,
+        [EnumMember]
+        ForepeakTank_CollisionBhd = 60,
+        [EnumMember]
+        WatertightBhd = 61,
+        [EnumMember]
+        SuperstructuresAndDeckhouses_Deckhouse = 62,
+        [EnumMember]
+        SuperstructuresAndDeckhouses_Casing = 63,
+        [EnumMember]
+        StiffenerPlateOnDeckAndSide_Hatchcoaming = 64,
+        [EnumMember]
+        GeneralStiffenerPlateOnOthers_Vertical = 65,
+        [EnumMember]
+        GeneralStiffenerPlateOnOthers_Transverse = 66,
+        [EnumMember]
+        GeneralStiffenerPlateOnOthers_Longitudinal = 67
     }
 }

@@ -36,6 +36,10 @@ namespace RuleInterfaces.RU_NAV
         Simplified = 10,
         SimplifiedPrescriptive = 11,
         Tank_Cb_070 = 12,
-        Undefined = 13
+        Undefined = 13,
+
+        // Further names the RU_NAV rule bases (004) use.
+        [EnumMember]
+        DNVGLRU = 14
     }
 }

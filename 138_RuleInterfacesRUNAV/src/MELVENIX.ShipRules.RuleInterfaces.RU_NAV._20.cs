@@ -36,6 +36,14 @@ namespace RuleInterfaces.RU_NAV
         LATERAL_COMPRESSION_DOMINATING = 12,
         LATERAL_COMPRESSION_WITH_AXIAL_TENSION = 13,
         LATERAL_TENSION_DOMINATING = 14,
-        SHEAR_DOMINATING = 15
+        SHEAR_DOMINATING = 15,
+
+        // Further names the RU_NAV rule bases (004) use.
+        [EnumMember]
+        EPPunderAxialCompression_Page_25 = 16,
+        [EnumMember]
+        EPPunderTangentialCompression_Page_26 = 17,
+        [EnumMember]
+        EPPunderShear_Page_28 = 18
     }
 }

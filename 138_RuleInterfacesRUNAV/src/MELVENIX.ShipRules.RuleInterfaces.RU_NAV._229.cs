@@ -21,6 +21,10 @@ namespace RuleInterfaces.RU_NAV
         Other = 3,
         // Names the rule bases use.
         AllOtherStructureTypes = 4,
-        TankerOrBulkCarrier = 5
+        TankerOrBulkCarrier = 5,
+
+        // Further names the RU_NAV rule bases (004) use.
+        [EnumMember]
+        PanelOrPlateType3 = 6
     }
 }

@@ -109,6 +109,20 @@ namespace RuleInterfaces.RU_NAV
         PlanePanelA8 = 57,
         PlanePanelA9 = 58,
         TRANSVERSE_COMPRESSION_WITH_BENDING = 59,
-        TRANSVERSE_COMPRESSION_WITH_SHEAR = 60
+        TRANSVERSE_COMPRESSION_WITH_SHEAR = 60,
+
+        // Further names the RU_NAV rule bases (004) use.
+        [EnumMember]
+        EPPunderInPlaneXaxisBending_Page_22 = 61,
+        [EnumMember]
+        EPPunderInPlaneYaxisBending_Page_23 = 62,
+        [EnumMember]
+        EPPunderShear = 63,
+        [EnumMember]
+        EPPwithOneUnsupportLongEdgeBCofTypeEbTf_PageBC = 64,
+        [EnumMember]
+        EPPwithOneUnsupportLongEdgeBCofTypeEbTf_PageMC = 65,
+        [EnumMember]
+        EPPwithOneUnsupportLongEdgeBCofTypeEbTf_sheldPlateDivMFTRB_Page31 = 66
     }
 }

@@ -24,9 +24,9 @@ public class CSRHAggregationTests
         Write(file, "HGUltimateStrength/CS1/Intact", "FinalResultsIntact",
             new ListFinalResultsIntact { new() { XPos = 8000, isOK = "Yes" }, new() { XPos = 16000, isOK = "Yes" } }, HDF5Mode.Create);
         Write(file, "HGUltimateStrength/CS1/Collision", "FinalResultsDamage",
-            new ListFinalResultsDamage { new() { XPos = 8000, isOK = "Yes" }, new() { XPos = 8000, isOK = "No!" } }, HDF5Mode.Replace);
+            new ListFinalResultsDamage { new() { XPos = 8000, isOK = "Yes" }, new() { XPos = 8000, isOK = "No!" } }, HDF5Mode.Overwrite);
         Write(file, "HGUltimateStrength/CS1/Grounding", "FinalResultsDamage",
-            new ListFinalResultsDamage { new() { XPos = 16000, isOK = "No" } }, HDF5Mode.Replace);
+            new ListFinalResultsDamage { new() { XPos = 16000, isOK = "No" } }, HDF5Mode.Overwrite);
         var ship = FramedShip();
         var positions = new List<double> { 8000, 16000, 24000 };
         var section = new MCrossSection { Name = "CS1" };

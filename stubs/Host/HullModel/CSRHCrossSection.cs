@@ -3,7 +3,7 @@
 namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 {
     /// <summary>The cross section a prescriptive check runs on: deck height and topside (wing) tank heights [mm].</summary>
-    public class PrCrossSection
+    public partial class PrCrossSection
     {
         public double DeckHeightAtCL { get; set; }
         /// <summary>Lower and upper z of the topside tank's sloping plate and of its vertical (hopper) part.</summary>

@@ -10,7 +10,7 @@ using OBBEBEX.One.Geometry;
 namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 {
     /// <summary>An elementary plate panel (EPP) [mm, N/mm2].</summary>
-    public class PrEPP
+    public partial class PrEPP
     {
         public double LongSideLength { get; set; }
         public double ShortSideLength { get; set; }
@@ -52,7 +52,7 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     }
 
     /// <summary>A stiffener with its attached plating [mm, cm2, cm3, cm4, N/mm2].</summary>
-    public class PrGeneralStiffener : PrLocalScantling
+    public partial class PrGeneralStiffener : PrLocalScantling
     {
         public string Name { get; set; }
         public string ScriptId { get; set; }

@@ -2,8 +2,9 @@
 // (GALDALOR.Nauticus.Hull.Model ShipRule/MainDimensions/GeneralShipData, GALDALOR.Common.MessageLog, absent host):
 // plain data holders a run or test fills.
 using GALDALOR.Nauticus.Hull.CsisModel;
+using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 
-namespace GALDALOR.Nauticus.Hull.Model
+namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
 {
     public enum RUNAVHullTypeEnums
     {
@@ -11,7 +12,10 @@ namespace GALDALOR.Nauticus.Hull.Model
         HSLC_Trimaran_Conventional, MonoHull, MonoHull_NS4302, Mono_Tri, Monohull_Conventional,
         Monohull_Large_Water_Plane, Monohull_Shallow_Operations, SWATH, Undefined
     }
+}
 
+namespace GALDALOR.Nauticus.Hull.Model
+{
     public enum DryCargoNotationsEnum
     {
         None, BulkCarrier,

@@ -1,5 +1,5 @@
 // Stand-in for the hull application's HDF5 result writer (GALDALOR.ShipRules.Common.WriteRuleObjectsToHDF5; absent
-// host), the part the CSR-H aggregation's Replace/Overwrite writes need: the file's tables are kept when one table is
+// host), the part the CSR-H aggregation's Overwrite writes need: the file's tables are kept when one table is
 // written again. PureHDF writes new files only, so the writer copies the old file's tables into the new one; each
 // compound table is read as rows of named values and written back as rows of a row type made for its columns (public
 // fields, hence the writer includes class fields).

@@ -30,7 +30,6 @@ namespace GALDALOR.ShipRules.Common
     public enum HDF5Mode
     {
         Create,
-        Replace,
         Overwrite
     }
 
@@ -41,7 +40,7 @@ namespace GALDALOR.ShipRules.Common
     /// <summary>
     /// Writes a rule-object list as one compound dataset at &lt;group&gt;/&lt;table&gt; of the context's HDF5Path,
     /// one member per public property. HDF5Group and ItemArrayName name context variables; RowIndexFirst/RowCount
-    /// (-1: all) take a slice. Create makes a new file; Replace and Overwrite replace the table and keep the file's
+    /// (-1: all) take a slice. Create makes a new file; Overwrite replaces the table and keeps the file's
     /// other tables.
     /// </summary>
     public partial class WriteRuleObjectsToHDF5 : AtomicTaskActivity
