@@ -11,11 +11,6 @@ using GALDALOR.BRIX.Rules.Tasks;
 
 
 using GALDALOR.Nauticus.Hull.Model;
-using CSUnitConverter = GALDALOR.Common.UnitConverter.UnitConverter;
-using SSUnitConverter = OBBEBEX.ShipRules.PhysicalPropertiesQuery.UnitConverter;
-using HullGirderModelDensityComponents = OBBEBEX.ShipRules.ProductModel.Hull.HullGirderModelDensityComponents;
-using StructureModelDensityComponents = OBBEBEX.ShipRules.ProductModel.StructureModel.StructureModelDensityComponents;
-using QueryRequest = OBBEBEX.ShipRules.PhysicalPropertiesQuery.QueryRequest;
 using MtV = System.String;
 using MtVnx2 = System.Collections.Generic.KeyValuePair<string, string>;
 

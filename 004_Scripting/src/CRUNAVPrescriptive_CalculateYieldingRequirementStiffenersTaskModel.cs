@@ -124,12 +124,12 @@ namespace Scripting
 						
 						if (curDesignLoadSet.Name == "PT2")
 						{
-								Rules.OBBEBEX_RUNAV_Pt3_Ch5_Sec3_2_SigmaL(0, sagHogCreHol, xN_years, z_N, 0.001 * prStiffener.ReferencePointZ, sigma_sw, sigma_sw, 0.0, 0.0, 0.0, false, true, out xfQ, out xGammaS, out xGammaW, out sigmaL_PT2, out xSigmaL1min, out xSigmaL2max, out xSigmaL2min, out xNumErr, prCrossSection.Messages);
+								Rules.MELVENIX_RUNAV_Pt3_Ch5_Sec3_2_SigmaL(0, sagHogCreHol, xN_years, z_N, 0.001 * prStiffener.ReferencePointZ, sigma_sw, sigma_sw, 0.0, 0.0, 0.0, false, true, out xfQ, out xGammaS, out xGammaW, out sigmaL_PT2, out xSigmaL1min, out xSigmaL2max, out xSigmaL2min, out xNumErr, prCrossSection.Messages);
 								sigmaL = sigmaL_PT2;
 						}
 						else
 						{
-								Rules.OBBEBEX_RUNAV_Pt3_Ch5_Sec3_2_SigmaL(0, sagHogCreHol, xN_years, z_N, 0.001 * prStiffener.ReferencePointZ, sigma_sw, sigma_sw, sigma_wv_LC, sigma_wv_LC, sigma_wh_LC, false, true, out xfQ, out xGammaS, out xGammaW, out sigmaL, out xSigmaL1min, out xSigmaL2max, out xSigmaL2min, out xNumErr, prCrossSection.Messages);
+								Rules.MELVENIX_RUNAV_Pt3_Ch5_Sec3_2_SigmaL(0, sagHogCreHol, xN_years, z_N, 0.001 * prStiffener.ReferencePointZ, sigma_sw, sigma_sw, sigma_wv_LC, sigma_wv_LC, sigma_wh_LC, false, true, out xfQ, out xGammaS, out xGammaW, out sigmaL, out xSigmaL1min, out xSigmaL2max, out xSigmaL2min, out xNumErr, prCrossSection.Messages);
 						}
 						
 						sigma_hg = sigmaL;

@@ -255,13 +255,13 @@ namespace Scripting
 			xFshear_2 = -prEPP.UnitShearForceZEnd*1000.0/((GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrPlateBase)prPlate).GrossThickness;
 			Rules.OBBEBEX_RUNAV_Pt3_Ch5_Sec3_2_TauSW(0, Q_sw, xFshear_1, out tau_sw, out xNumErr, prCrossSection.Messages);
 			Rules.OBBEBEX_RUNAV_Pt3_Ch5_Sec3_2_TauWV(0, Q_wv_LC, xFshear_1, out tau_wv_LC, out xNumErr, prCrossSection.Messages);
-			Rules.OBBEBEX_RUNAV_Pt3_Ch5_Sec3_2_TauL(0, xN_years, tau_sw, tau_wv_LC, false, true, out tau_1, out xNumErr, prCrossSection.Messages);
+			Rules.MELVENIX_RUNAV_Pt3_Ch5_Sec3_2_TauL(0, xN_years, tau_sw, tau_wv_LC, false, true, out tau_1, out xNumErr, prCrossSection.Messages);
 			// TauLEx writes tau_1 last, so the TauL result just before it does not survive into
 			// the efficiency scaling below.
 			Rules.OBBEBEX_RUNAV_Pt3_Ch5_Sec3_2_TauLEx(0, xN_years, xFshear_1, Q_sw, Q_wv_LC, out tau_sw, out tau_wv_LC, out tau_1, out xNumErr, prCrossSection.Messages);
 			Rules.OBBEBEX_RUNAV_Pt3_Ch5_Sec3_2_TauSW(0, Q_sw, xFshear_2, out tau_sw, out xNumErr, prCrossSection.Messages);
 			Rules.OBBEBEX_RUNAV_Pt3_Ch5_Sec3_2_TauWV(0, Q_wv_LC, xFshear_2, out tau_wv_LC, out xNumErr, prCrossSection.Messages);
-			Rules.OBBEBEX_RUNAV_Pt3_Ch5_Sec3_2_TauL(0, xN_years, tau_sw, tau_wv_LC, false, true, out tau_2, out xNumErr, prCrossSection.Messages);
+			Rules.MELVENIX_RUNAV_Pt3_Ch5_Sec3_2_TauL(0, xN_years, tau_sw, tau_wv_LC, false, true, out tau_2, out xNumErr, prCrossSection.Messages);
 			Rules.OBBEBEX_RUNAV_Pt3_Ch5_Sec3_2_TauLEx(0, xN_years, xFshear_2, Q_sw, Q_wv_LC, out tau_sw, out tau_wv_LC, out tau_2, out xNumErr, prCrossSection.Messages);
 			tau_1 = tau_1*((double)(prPlate.ShearEfficiency))/100.0;
 			tau_2 = tau_2*((double)(prPlate.ShearEfficiency))/100.0;

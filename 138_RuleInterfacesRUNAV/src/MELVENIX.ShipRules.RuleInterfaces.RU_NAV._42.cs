@@ -119,6 +119,10 @@ namespace RuleInterfaces.RU_NAV
         _ACC = 55,
         _LTA = 56,
         _ULSa_Corrosion = 57,
-        _ULSa_FillingPressure = 58
+        _ULSa_FillingPressure = 58,
+
+        // Further names the RU_NAV rule bases (004) use.
+        [EnumMember]
+        Deck = 59
     }
 }
