@@ -1,11 +1,8 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using GALDALOR.MaRS;
 using GALDALOR.BRIX.Rules.Runtime;
-using GALDALOR.MaRS.Descriptor;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Model.WellKnownQuestions;
 
 namespace Scripting
 {

@@ -208,6 +208,7 @@ namespace Scripting
 			return flag;
 		}
 
+#if RUNAV_REPEAT // one copy: 004_Scripting/src/AllRuleBases.33.cs
 		/// <summary>
 		/// The exception is rethrown as ApplicationException with the original kept as inner, so a
 		/// failed check ends the call instead of returning false.
@@ -259,5 +260,6 @@ namespace Scripting
 			}
 			throw new ApplicationException(text, __x);
 		}
+#endif
 	}
 }

@@ -3,37 +3,7 @@ using System.Linq;
 using System.Reflection;
 
 using GALDALOR.Common;
-using GALDALOR.Nauticus.Hull.Definitions;
-using GALDALOR.Nauticus.Hull.Definitions.WeightIndex;
 using GALDALOR.Nauticus.Hull.HullModel;
-using GALDALOR.Nauticus.Hull.HullModel.Components;
-using GALDALOR.Nauticus.Hull.HullModel.Components.Arrangements;
-using GALDALOR.Nauticus.Hull.HullModel.Components.Arrangements.AtTankTop;
-using GALDALOR.Nauticus.Hull.HullModel.Components.Connectivity;
-using GALDALOR.Nauticus.Hull.HullModel.Components.Decks;
-using GALDALOR.Nauticus.Hull.HullModel.Components.DesignVariables;
-using GALDALOR.Nauticus.Hull.HullModel.Components.Materials;
-using GALDALOR.Nauticus.Hull.HullModel.Components.Properties;
-using GALDALOR.Nauticus.Hull.HullModel.Components.Rings;
-using GALDALOR.Nauticus.Hull.HullModel.Components.Seastates;
-using GALDALOR.Nauticus.Hull.HullModel.Components.Shells;
-using GALDALOR.Nauticus.Hull.HullModel.Components.Tanks;
-using GALDALOR.Nauticus.Hull.HullModel.Components.LoadingConditions;
-using GALDALOR.Nauticus.Hull.HullModel.Components.Cargo;
-using GALDALOR.Nauticus.Hull.HullModel.Components.Area;
-using GALDALOR.Nauticus.Hull.HullModel.Components.Cranes;
-using GALDALOR.Nauticus.Hull.HullModel.Components.Localstructures;
-using GALDALOR.Nauticus.Hull.HullModel.Components.StowageAreas;
-using GALDALOR.Nauticus.Hull.HullModel.Parts.ContactLines;
-using GALDALOR.Nauticus.Hull.HullModel.Parts.Cuts;
-using GALDALOR.Nauticus.Hull.HullModel.Parts.Longitudinals;
-using GALDALOR.Nauticus.Hull.HullModel.Parts.Modifications;
-using GALDALOR.Nauticus.Hull.HullModel.Parts.Openings;
-using GALDALOR.Nauticus.Hull.HullModel.Parts.Plating;
-using GALDALOR.Nauticus.Hull.HullModel.Parts.Stiffeners;
-using GALDALOR.Nauticus.Hull.HullModel.Parts.Reinforcement;
-using GALDALOR.Nauticus.Hull.HullModel.Reports;
-using GALDALOR.Nauticus.Hull.HullModel.Snapshot;
 using GALDALOR.BRIX.Rules.Runtime;
 namespace Scripting {
   public partial class AllRuleBases {

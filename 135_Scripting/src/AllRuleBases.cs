@@ -8,7 +8,9 @@ public partial class AllRuleBases
     /// Backing field for RuntimeServices. It holds the rule engine's runtime services for this
     /// object and starts as null.
     /// </summary>
+#if RUNAV_REPEAT // one copy: 004_Scripting/src/Scantling_Stiffener_Plate_Community*.cs
     private IRuleRuntimeServices? rts;
+#endif
     /// <summary>
     /// Each public bool below starts false in a new object and records whether one rule or table
     /// has run. They are plain fields with no locking, so any code holding the object can read or
@@ -187,7 +189,9 @@ public partial class AllRuleBases
     public bool OBBEBEX_RUYACHT_Pt3_Ch5_Sec6_4_OBBEBEX_RUYACHT_Pt3_Ch5_Sec6_4_2_4_Beff_Executed;
 
     // singleton pattern
+#if RUNAV_REPEAT // one copy: 004_Scripting/src/AllRuleBases.cs
     private static AllRuleBases? _instance;
+#endif
     /// <summary>
     /// The constructor is public, so callers can also build separate objects next to the shared
     /// one. Each such object starts with all flags false and no runtime services, and it shares
@@ -201,6 +205,7 @@ public partial class AllRuleBases
     /// every caller that goes through Instance, and they persist for the life of the process,
     /// because nothing shown clears them.
     /// </summary>
+#if RUNAV_REPEAT // one copy: 004_Scripting/src/AllRuleBases.cs
     public static AllRuleBases Instance
     {
         get
@@ -215,6 +220,7 @@ public partial class AllRuleBases
             return _instance;
         }
     }
+#endif
 
     /// <summary>
     /// Stays null until a caller assigns it, and null may be assigned back at any time. Anything
@@ -222,5 +228,7 @@ public partial class AllRuleBases
     /// same reference is handed to every reader of the shared instance, so swapping it here changes
     /// the services for all of them at once.
     /// </summary>
+#if RUNAV_REPEAT // one copy: 004_Scripting/src/AllRuleBases.cs
     public IRuleRuntimeServices? RuntimeServices { get => rts; set => rts = value; }
+#endif
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using GALDALOR.Common;
-using GALDALOR.Nauticus.Hull.RuleChecking;
-using GALDALOR.BRIX.Rules.CTasks;
 using GALDALOR.BRIX.Rules.Runtime;
 using System.Reflection;
 
