@@ -121,11 +121,11 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
             <param name="Service">The Rule Service</param>
             <param name="i">a count index</param>
         */
-        public static bool Copy2Report(ref RuleInterfaces.CSRH.ListCrossSectionProperties PropertiesArray, ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.ReportCSProperties CSProperties, ref double XPosInmm, ref bool bCrossSectionRead, ref int i, GALDALOR.ShipRules.Common.IRuleService Service = null)
+        public static bool Copy2Report(ref RuleInterfaces.CSRH.ListCrossSectionProperties PropertiesArray, ref BriraTor.Interfaces.ReportCSProperties CSProperties, ref double XPosInmm, ref bool bCrossSectionRead, ref int i, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
             // CSProperties is replaced on every call, so an empty PropertiesArray leaves the
             // report with a fresh object that has no values set.
-            CSProperties = new CTasks_CSRH_WordPrescriptiveReport.Interfaces.ReportCSProperties();
+            CSProperties = new BriraTor.Interfaces.ReportCSProperties();
             if (PropertiesArray.Count > 0)
             {
                 // Setting this flag stops RunLinkCompiled from reading and copying again, so only
@@ -270,7 +270,7 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
             <param name="i">A counter index</param>
             <returns>A Bool</returns>
         */
-        public static bool Add2Report(ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.ReportCSProperties CSProperties, ref RuleInterfaces.CSRH.ListShearFlowResults TorsionArray, ref int i, GALDALOR.ShipRules.Common.IRuleService Service = null)
+        public static bool Add2Report(ref BriraTor.Interfaces.ReportCSProperties CSProperties, ref RuleInterfaces.CSRH.ListShearFlowResults TorsionArray, ref int i, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
             // Only the first torsion row is used. An empty list leaves the torsional fields of
             // CSProperties as they were.
@@ -324,7 +324,7 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
          * </param>
          */
 
-        public static bool RunLinkCompiled(ref Scripting.ListString theFrames, ref RuleInterfaces.CSRH.ListCrossSectionProperties PropertiesArray, ref GALDALOR.Nauticus.Hull.CrossSection.MCrossSection crossSection, ref GALDALOR.Nauticus.Hull.Model.Ship theShip, ref string HDF5Path, ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.ReportCSProperties CSProperties, ref RuleInterfaces.CSRH.ListCSAnalyses theAnalyses, GALDALOR.ShipRules.Common.IRuleService Service = null)
+        public static bool RunLinkCompiled(ref Scripting.ListString theFrames, ref RuleInterfaces.CSRH.ListCrossSectionProperties PropertiesArray, ref GALDALOR.Nauticus.Hull.CrossSection.MCrossSection crossSection, ref GALDALOR.Nauticus.Hull.Model.Ship theShip, ref string HDF5Path, ref BriraTor.Interfaces.ReportCSProperties CSProperties, ref RuleInterfaces.CSRH.ListCSAnalyses theAnalyses, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
             // Falls back to the global rule service when none is passed, and every helper receives
             // this resolved service.

@@ -132,10 +132,10 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
 			Y_max = Y_max / 1000f;
 			return true;
 		}
-		public static bool SaveCrossSectionData(ref RuleInterfaces.CSRH.ListIncrementalMethodMainData MainCSdata, ref Interfaces.ListCS4HULS HULLSCS, ref int i, ref double Z_max, ref double Y_max, ref Interfaces.CS4HULS HCS, IRuleService Service = null)
+		public static bool SaveCrossSectionData(ref RuleInterfaces.CSRH.ListIncrementalMethodMainData MainCSdata, ref BriraTor.Interfaces.ListCS4HULS HULLSCS, ref int i, ref double Z_max, ref double Y_max, ref BriraTor.Interfaces.CS4HULS HCS, IRuleService Service = null)
 		{
 			
-			HULLSCS = new Interfaces.ListCS4HULS();
+			HULLSCS = new BriraTor.Interfaces.ListCS4HULS();
 			i = 1;
 			while( i < MainCSdata.Count )
 			{
@@ -144,7 +144,7 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
 				// rows 1, 2, 4 and 5 are used and rows 0, 3 and 6 are dropped.
 				if( i % 3 != 0 )
 				{
-					HCS = new Interfaces.CS4HULS();
+					HCS = new BriraTor.Interfaces.CS4HULS();
 					if ( i % 3 == 1 )
 					{
 						HCS.Cond = "Collision";
@@ -170,7 +170,7 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
 			}
 			return true;
 		}
-		public static bool Add_GroupEntries(ref GroupTable GrTabIntactResults, ref GroupTable GrTabDamageResults, ref GroupTable GrTabDamCSResults, ref string xPos, ref double XPosInmm, ref string PosInfo, ref RuleInterfaces.CSRH.ListFinalResultsIntact IntactResults, ref RuleInterfaces.CSRH.ListFinalResultsDamage DamageArray, ref Interfaces.ListCS4HULS HULLSCS, ref GALDALOR.ShipRules.Common.GroupEntry GrTabIntact, ref GALDALOR.ShipRules.Common.GroupEntry GrTabDamage, ref GALDALOR.ShipRules.Common.GroupEntry GrTabDamCS, ref bool bCSdone, IRuleService Service = null)
+		public static bool Add_GroupEntries(ref GroupTable GrTabIntactResults, ref GroupTable GrTabDamageResults, ref GroupTable GrTabDamCSResults, ref string xPos, ref double XPosInmm, ref string PosInfo, ref RuleInterfaces.CSRH.ListFinalResultsIntact IntactResults, ref RuleInterfaces.CSRH.ListFinalResultsDamage DamageArray, ref BriraTor.Interfaces.ListCS4HULS HULLSCS, ref GALDALOR.ShipRules.Common.GroupEntry GrTabIntact, ref GALDALOR.ShipRules.Common.GroupEntry GrTabDamage, ref GALDALOR.ShipRules.Common.GroupEntry GrTabDamCS, ref bool bCSdone, IRuleService Service = null)
 		{
 			GrTabIntact = new GALDALOR.ShipRules.Common.GroupEntry();
 			GrTabDamage = new GALDALOR.ShipRules.Common.GroupEntry();
@@ -220,7 +220,7 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
 			RuleInterfaces.CSRH.ListFinalResultsDamage DamageResults;
 			RuleInterfaces.CSRH.ListFinalResultsDamage DamageArray;
 			RuleInterfaces.CSRH.ListIncrementalMethodMainData MainCSdata;
-			Interfaces.ListCS4HULS HULLSCS;
+			BriraTor.Interfaces.ListCS4HULS HULLSCS;
 			ListHgDamageInterface DamPanels;
 			GroupEntry GrTabIntact;
 			GroupEntry GrTabDamage;
@@ -293,7 +293,7 @@ IntactResults = (RuleInterfaces.CSRH.ListFinalResultsIntact) exec1["IntactResult
 						int j = 0;
 						double Z_max1 = 0;
 						double Y_max1 = 0;
-						Interfaces.CS4HULS HCS1 = null;
+						BriraTor.Interfaces.CS4HULS HCS1 = null;
 
 DualRuleTaskExecutionContext exec2 = new DualRuleTaskExecutionContext();
     exec2["HDF5Path"] = HDF5Path;

@@ -45,7 +45,7 @@ public class CCSRH_WordPrescriptiveReport_GetMinHGReq : GALDALOR.ShipRules.Commo
     MinHGReqTable.MinHGReqDeck = minHullGirderSectReqArray[1];
     return true;
   }
-  public static bool RunLinkCompiled(ref System.String HGSPath,ref System.String HDF5Path,ref System.Double XPosM,ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.MinHullGirderSectionReqTable MinHGReqTable,ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.ReportCSProperties CSProperties,ref System.Boolean anyResults,ref System.Boolean isAtMidship, GALDALOR.ShipRules.Common.IRuleService Service = null)
+  public static bool RunLinkCompiled(ref System.String HGSPath,ref System.String HDF5Path,ref System.Double XPosM,ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.MinHullGirderSectionReqTable MinHGReqTable,ref BriraTor.Interfaces.ReportCSProperties CSProperties,ref System.Boolean anyResults,ref System.Boolean isAtMidship, GALDALOR.ShipRules.Common.IRuleService Service = null)
   {
     if (Service == null) Service = GlobalService;
     RuleInterfaces.CSRH.ListMinHullGirderSectionReq minHullGirderSectReqArray = null;

@@ -29,14 +29,14 @@ public class CCSRH_WordPrescriptiveReport_GetPlateData : GALDALOR.ShipRules.Comm
   #region Diagram Elements
 
 // @@@ GENERATED_BLOCK_START[DiagramElements] @@@
-  public static bool Initialise_variablesbec83d56_85ec_47a0_bb20_4bbf89f311a4(ref MPanel reportPanel,ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListPlateData platesArray,ref System.Int32 nPlates,ref System.Int32 iPlate, GALDALOR.ShipRules.Common.IRuleService Service = null)
+  public static bool Initialise_variablesbec83d56_85ec_47a0_bb20_4bbf89f311a4(ref MPanel reportPanel,ref BriraTor.Interfaces.ListPlateData platesArray,ref System.Int32 nPlates,ref System.Int32 iPlate, GALDALOR.ShipRules.Common.IRuleService Service = null)
   {
-    platesArray = new CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListPlateData();
+    platesArray = new BriraTor.Interfaces.ListPlateData();
     nPlates = reportPanel.Plates.Count;
     iPlate = 0;
     return true;
   }
-  public static bool Add_new_plate(ref MPanel reportPanel,ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListPlateData platesArray,ref PlateData thisPlate,ref MPlate plate,ref MMaterial mMaterial,ref System.String sigmaF,ref System.Int32 iPlate,ref MPoint start,ref MPoint end,ref System.Double Y,ref System.Double Z, GALDALOR.ShipRules.Common.IRuleService Service = null)
+  public static bool Add_new_plate(ref MPanel reportPanel,ref BriraTor.Interfaces.ListPlateData platesArray,ref PlateData thisPlate,ref MPlate plate,ref MMaterial mMaterial,ref System.String sigmaF,ref System.Int32 iPlate,ref MPoint start,ref MPoint end,ref System.Double Y,ref System.Double Z, GALDALOR.ShipRules.Common.IRuleService Service = null)
   {
     // The loop ends only because this method advances iPlate. Removing that increment makes the
     // caller's while loop run forever.
@@ -81,7 +81,7 @@ public class CCSRH_WordPrescriptiveReport_GetPlateData : GALDALOR.ShipRules.Comm
     
     return true;
   }
-  public static bool Add_array_of_plates(ref MPanel reportPanel,ref GALDALOR.ShipRules.Common.GroupTable GrTabPlateData,ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListPlateData platesArray, GALDALOR.ShipRules.Common.IRuleService Service = null)
+  public static bool Add_array_of_plates(ref MPanel reportPanel,ref GALDALOR.ShipRules.Common.GroupTable GrTabPlateData,ref BriraTor.Interfaces.ListPlateData platesArray, GALDALOR.ShipRules.Common.IRuleService Service = null)
   {
     // A panel with no plates never reaches here, so it adds no group entry at all.
     GrTabPlateData.AddGroupEntry(reportPanel.Name,platesArray.ToArray());

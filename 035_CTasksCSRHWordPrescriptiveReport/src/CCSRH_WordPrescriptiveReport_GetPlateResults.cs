@@ -48,18 +48,18 @@ public class CCSRH_WordPrescriptiveReport_GetPlateResults : GALDALOR.ShipRules.C
     iMAIN = mainBucPlates.Count;
     return true;
   }
-  public static bool PrepareResultArraya500688b_86de_4d62_952d_474b46318136(ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListReportResultPlate plateResArr,ref System.Int32 iPl, GALDALOR.ShipRules.Common.IRuleService Service = null)
+  public static bool PrepareResultArraya500688b_86de_4d62_952d_474b46318136(ref BriraTor.Interfaces.ListReportResultPlate plateResArr,ref System.Int32 iPl, GALDALOR.ShipRules.Common.IRuleService Service = null)
   {
-    plateResArr = new CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListReportResultPlate();
+    plateResArr = new BriraTor.Interfaces.ListReportResultPlate();
     iPl = 0;
     return true;
   }
-  public static bool Prepare_Result_line1b110536_8207_4391_a881_172a6f3d65fe(ref System.String xPos,ref System.Boolean ThereIsBadPlate,ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.ReportResultPlate plateResLine,ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.PlateACTual actVal,ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.PlateLOCal locReq,ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.PlateBUCling bucRes,ref MPlate thePlate, GALDALOR.ShipRules.Common.IRuleService Service = null)
+  public static bool Prepare_Result_line1b110536_8207_4391_a881_172a6f3d65fe(ref System.String xPos,ref System.Boolean ThereIsBadPlate,ref BriraTor.Interfaces.ReportResultPlate plateResLine,ref BriraTor.Interfaces.PlateACTual actVal,ref BriraTor.Interfaces.PlateLOCal locReq,ref BriraTor.Interfaces.PlateBUCling bucRes,ref MPlate thePlate, GALDALOR.ShipRules.Common.IRuleService Service = null)
   {
-    plateResLine = new CTasks_CSRH_WordPrescriptiveReport.Interfaces.ReportResultPlate();
-    actVal = new CTasks_CSRH_WordPrescriptiveReport.Interfaces.PlateACTual();
-    locReq = new CTasks_CSRH_WordPrescriptiveReport.Interfaces.PlateLOCal();
-    bucRes = new CTasks_CSRH_WordPrescriptiveReport.Interfaces.PlateBUCling();
+    plateResLine = new BriraTor.Interfaces.ReportResultPlate();
+    actVal = new BriraTor.Interfaces.PlateACTual();
+    locReq = new BriraTor.Interfaces.PlateLOCal();
+    bucRes = new BriraTor.Interfaces.PlateBUCling();
     // The bad-plate flag is reset for every plate. This stops one failing plate from marking every
     // plate after it.
     ThereIsBadPlate = false;
@@ -84,14 +84,14 @@ public class CCSRH_WordPrescriptiveReport_GetPlateResults : GALDALOR.ShipRules.C
     bucRes.t_buc_ok = " ";
     return true;
   }
-  public static bool Call_CWordPrescriptiveReport_SavePlateResults(ref System.Boolean ThereIsBadPlate,ref RuleInterfaces.CSRH.ListPlateYieldingResults twReqPlates,ref RuleInterfaces.CSRH.ListPlateMinThicknessResults minThickPlates,ref RuleInterfaces.CSRH.ListPlateGrabResults grabPlates,ref RuleInterfaces.CSRH.ListPlateSlendernessResults slendReqPlates,ref RuleInterfaces.CSRH.ListPlateBucklingSummary mainBucPlates,ref RuleInterfaces.CSRH.ListIceClassPlateData iceReqPlates,ref RuleInterfaces.CSRH.ListPolarClassPlateResult polarReqPlates,ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.PlateACTual actVal,ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.PlateLOCal locReq,ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.PlateBUCling bucRes,ref System.Int32 iTV,ref System.Int32 iMIN,ref System.Int32 iSLEND,ref System.Int32 iMAIN,ref MPlate thePlate, GALDALOR.ShipRules.Common.IRuleService Service = null)
+  public static bool Call_CWordPrescriptiveReport_SavePlateResults(ref System.Boolean ThereIsBadPlate,ref RuleInterfaces.CSRH.ListPlateYieldingResults twReqPlates,ref RuleInterfaces.CSRH.ListPlateMinThicknessResults minThickPlates,ref RuleInterfaces.CSRH.ListPlateGrabResults grabPlates,ref RuleInterfaces.CSRH.ListPlateSlendernessResults slendReqPlates,ref RuleInterfaces.CSRH.ListPlateBucklingSummary mainBucPlates,ref RuleInterfaces.CSRH.ListIceClassPlateData iceReqPlates,ref RuleInterfaces.CSRH.ListPolarClassPlateResult polarReqPlates,ref BriraTor.Interfaces.PlateACTual actVal,ref BriraTor.Interfaces.PlateLOCal locReq,ref BriraTor.Interfaces.PlateBUCling bucRes,ref System.Int32 iTV,ref System.Int32 iMIN,ref System.Int32 iSLEND,ref System.Int32 iMAIN,ref MPlate thePlate, GALDALOR.ShipRules.Common.IRuleService Service = null)
   {
     // The argument order here differs from this method's own parameter order, so keep it in line
     // with the callee's signature.
     CCSRH_WordPrescriptiveReport_SavePlateResults.RunLinkCompiled(ref thePlate,ref twReqPlates,ref minThickPlates,ref slendReqPlates,ref mainBucPlates,ref actVal,ref locReq,ref bucRes,ref ThereIsBadPlate,ref iTV,ref iMIN,ref iSLEND,ref iMAIN,ref grabPlates,ref iceReqPlates,ref polarReqPlates, Service);
     return true;
   }
-  public static bool Save_Result_line341e9127_83f4_4850_a873_e624a5b445ff(ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListReportResultPlate plateResArr,ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListReportResultPlate badPlateResArr,ref System.Int32 iPl,ref System.Boolean ThereIsBadPlate,ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.ReportResultPlate plateResLine,ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.PlateACTual actVal,ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.PlateLOCal locReq,ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.PlateBUCling bucRes, GALDALOR.ShipRules.Common.IRuleService Service = null)
+  public static bool Save_Result_line341e9127_83f4_4850_a873_e624a5b445ff(ref BriraTor.Interfaces.ListReportResultPlate plateResArr,ref BriraTor.Interfaces.ListReportResultPlate badPlateResArr,ref System.Int32 iPl,ref System.Boolean ThereIsBadPlate,ref BriraTor.Interfaces.ReportResultPlate plateResLine,ref BriraTor.Interfaces.PlateACTual actVal,ref BriraTor.Interfaces.PlateLOCal locReq,ref BriraTor.Interfaces.PlateBUCling bucRes, GALDALOR.ShipRules.Common.IRuleService Service = null)
   {
     //Set the remaining variables for the line
     plateResLine.ACTual = actVal;
@@ -113,7 +113,7 @@ public class CCSRH_WordPrescriptiveReport_GetPlateResults : GALDALOR.ShipRules.C
     iPl = iPl+1;
     return true;
   }
-  public static bool RunLinkCompiled(ref MPanel reportPanel,ref System.String yieldPath,ref System.String minThickPath,ref System.String slendReqPath,ref System.String bucklingPath,ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListReportResultPlate plateResArr,ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListReportResultPlate badPlateResArr,ref System.String xPos,ref System.Double XPosInmm,ref System.String HDF5Path,ref System.String iceClassReqPath, GALDALOR.ShipRules.Common.IRuleService Service = null)
+  public static bool RunLinkCompiled(ref MPanel reportPanel,ref System.String yieldPath,ref System.String minThickPath,ref System.String slendReqPath,ref System.String bucklingPath,ref BriraTor.Interfaces.ListReportResultPlate plateResArr,ref BriraTor.Interfaces.ListReportResultPlate badPlateResArr,ref System.String xPos,ref System.Double XPosInmm,ref System.String HDF5Path,ref System.String iceClassReqPath, GALDALOR.ShipRules.Common.IRuleService Service = null)
   {
     if (Service == null) Service = GlobalService;
     //Declare variables
@@ -270,10 +270,10 @@ public class CCSRH_WordPrescriptiveReport_GetPlateResults : GALDALOR.ShipRules.C
       // When lines are built, the result array is replaced, so earlier contents passed in by the
       // caller are dropped.
       PrepareResultArraya500688b_86de_4d62_952d_474b46318136(ref plateResArr,ref iPl, Service);
-      CTasks_CSRH_WordPrescriptiveReport.Interfaces.ReportResultPlate plateResLine = null;
-      CTasks_CSRH_WordPrescriptiveReport.Interfaces.PlateACTual actVal = null;
-      CTasks_CSRH_WordPrescriptiveReport.Interfaces.PlateLOCal locReq = null;
-      CTasks_CSRH_WordPrescriptiveReport.Interfaces.PlateBUCling bucRes = null;
+      BriraTor.Interfaces.ReportResultPlate plateResLine = null;
+      BriraTor.Interfaces.PlateACTual actVal = null;
+      BriraTor.Interfaces.PlateLOCal locReq = null;
+      BriraTor.Interfaces.PlateBUCling bucRes = null;
       {
         System.Int32 element_index = 0, nElements = reportPanel.Plates.Count;
         for (;element_index < nElements;element_index++)

@@ -92,13 +92,13 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
 		/// Corresponds to class Prepare_Result_array
 		/// </summary>
 		public static bool PrepareResultArray(
-			ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListReportResultStiffener stiffResArr, 
+			ref BriraTor.Interfaces.ListReportResultStiffener stiffResArr, 
 			ref int iSt, 
 			IRuleService Service = null)
 		{
 		// A new list is made here even when the caller passed one in, so the caller's list object
 		// is not added to.
-		stiffResArr = new CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListReportResultStiffener();
+		stiffResArr = new BriraTor.Interfaces.ListReportResultStiffener();
 		iSt = 0;
 		return true;
 		}
@@ -111,11 +111,11 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
 		public static bool Prepare_Result_line(
 			ref String xPos, 
 			ref Boolean ThereIsBadStiffener, 
-			ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.ReportResultStiffener stiffResLine, 
-			ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.StiffACTual actVal, 
-			ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.StiffLOCal locReq, 
-			ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.StiffBUCling bucRes, 
-			ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.StiffFATigue fatRes, 
+			ref BriraTor.Interfaces.ReportResultStiffener stiffResLine, 
+			ref BriraTor.Interfaces.StiffACTual actVal, 
+			ref BriraTor.Interfaces.StiffLOCal locReq, 
+			ref BriraTor.Interfaces.StiffBUCling bucRes, 
+			ref BriraTor.Interfaces.StiffFATigue fatRes, 
 			ref Boolean bResults2Save, 
 			ref MStiffener theStiffener, 
 			IRuleService Service = null)
@@ -123,11 +123,11 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
 		// Fresh instances are needed for every stiffener. Save_Result_line stores these objects by
 		// reference, so reusing them would make every row in the list show the last stiffener's
 		// values.
-		stiffResLine = new CTasks_CSRH_WordPrescriptiveReport.Interfaces.ReportResultStiffener();
-		actVal = new CTasks_CSRH_WordPrescriptiveReport.Interfaces.StiffACTual();
-		locReq = new CTasks_CSRH_WordPrescriptiveReport.Interfaces.StiffLOCal();
-		bucRes = new CTasks_CSRH_WordPrescriptiveReport.Interfaces.StiffBUCling();
-		fatRes = new CTasks_CSRH_WordPrescriptiveReport.Interfaces.StiffFATigue();
+		stiffResLine = new BriraTor.Interfaces.ReportResultStiffener();
+		actVal = new BriraTor.Interfaces.StiffACTual();
+		locReq = new BriraTor.Interfaces.StiffLOCal();
+		bucRes = new BriraTor.Interfaces.StiffBUCling();
+		fatRes = new BriraTor.Interfaces.StiffFATigue();
 		// Both flags are cleared per stiffener. Otherwise one failing or saved stiffener would
 		// mark every later stiffener the same way.
 		ThereIsBadStiffener = false;
@@ -185,10 +185,10 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
 			ref ListHotSpotGeneral genFatStiffeners, 
 			ref ListIceClassFrameResult iceClassStiffeners, 
 			ref ListPolarClassFrameResult polarClassStiffeners, 
-			ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.StiffACTual actVal, 
-			ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.StiffLOCal locReq, 
-			ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.StiffBUCling bucRes, 
-			ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.StiffFATigue fatRes, 
+			ref BriraTor.Interfaces.StiffACTual actVal, 
+			ref BriraTor.Interfaces.StiffLOCal locReq, 
+			ref BriraTor.Interfaces.StiffBUCling bucRes, 
+			ref BriraTor.Interfaces.StiffFATigue fatRes, 
 			ref int iTV, 
 			ref int iMIN, 
 			ref int iSLEND, 
@@ -211,15 +211,15 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
 		/// Corresponds to class Save_Result_line
 		/// </summary>
 		public static bool Save_Result_line(
-			ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListReportResultStiffener stiffResArr, 
-			ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListReportResultStiffener badStiffResArr, 
+			ref BriraTor.Interfaces.ListReportResultStiffener stiffResArr, 
+			ref BriraTor.Interfaces.ListReportResultStiffener badStiffResArr, 
 			ref int iSt, 
 			ref Boolean ThereIsBadStiffener, 
-			ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.ReportResultStiffener stiffResLine, 
-			ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.StiffACTual actVal, 
-			ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.StiffLOCal locReq, 
-			ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.StiffBUCling bucRes, 
-			ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.StiffFATigue fatRes, 
+			ref BriraTor.Interfaces.ReportResultStiffener stiffResLine, 
+			ref BriraTor.Interfaces.StiffACTual actVal, 
+			ref BriraTor.Interfaces.StiffLOCal locReq, 
+			ref BriraTor.Interfaces.StiffBUCling bucRes, 
+			ref BriraTor.Interfaces.StiffFATigue fatRes, 
 			ref Boolean bResults2Save, 
 			IRuleService Service = null)
 		{
@@ -241,7 +241,7 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
 				// If no stiffener fails and the caller passed null, it stays null.
 				if(badStiffResArr == null)
 					{
-					badStiffResArr = new CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListReportResultStiffener();
+					badStiffResArr = new BriraTor.Interfaces.ListReportResultStiffener();
 					}
 				// A failing row is the same object as the one added to stiffResArr. Changing it
 				// later changes both lists.
@@ -268,8 +268,8 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
 			ref String slendReqPath, 
 			ref String bucklingPath, 
 			ref String fatiguePath, 
-			ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListReportResultStiffener stiffResArr, 
-			ref CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListReportResultStiffener badStiffResArr, 
+			ref BriraTor.Interfaces.ListReportResultStiffener stiffResArr, 
+			ref BriraTor.Interfaces.ListReportResultStiffener badStiffResArr, 
 			ref String xPos, 
 			ref Double XPosInmm, 
 			ref String HDF5Path, 
@@ -293,11 +293,11 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
 			ListHotSpotGeneral genFatStiffeners = null;
 			ListIceClassFrameResult iceClassStiffeners = null;
 			ListPolarClassFrameResult polarClassStiffeners = null;
-			CTasks_CSRH_WordPrescriptiveReport.Interfaces.ReportResultStiffener stiffResLine = null;
-			CTasks_CSRH_WordPrescriptiveReport.Interfaces.StiffACTual actVal = null;
-			CTasks_CSRH_WordPrescriptiveReport.Interfaces.StiffLOCal locReq = null;
-			CTasks_CSRH_WordPrescriptiveReport.Interfaces.StiffBUCling bucRes = null;
-			CTasks_CSRH_WordPrescriptiveReport.Interfaces.StiffFATigue fatRes = null;
+			BriraTor.Interfaces.ReportResultStiffener stiffResLine = null;
+			BriraTor.Interfaces.StiffACTual actVal = null;
+			BriraTor.Interfaces.StiffLOCal locReq = null;
+			BriraTor.Interfaces.StiffBUCling bucRes = null;
+			BriraTor.Interfaces.StiffFATigue fatRes = null;
 			int iTV = 0;
 			int iMIN = 0;
 			int iSLEND = 0;

@@ -32,13 +32,13 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
             GALDALOR.Nauticus.Hull.Model.ListFramePosition Bhds = null;
             GALDALOR.Nauticus.Hull.CrossSection.MCrossSection crossSection = null;
             string FramePositionsString = "";
-            CTasks_CSRH_WordPrescriptiveReport.Interfaces.ReportCSProperties localReportCSProperties = null;
-            CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListLoadCondition PrescrLoadConds = null;
+            BriraTor.Interfaces.ReportCSProperties localReportCSProperties = null;
+            CTasks_CSRH_WordTrvBhdReport.Interfaces.ListLoadCondition PrescrLoadConds = null;
             GALDALOR.ShipRules.Common.GroupTable PrescrCompLoads = null;
             GALDALOR.ShipRules.Common.GroupTable PrescrCompLoadsSteelCoil = null;
-            CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListLoadCondition FloodLoadConds = null;
+            CTasks_CSRH_WordTrvBhdReport.Interfaces.ListLoadCondition FloodLoadConds = null;
             GALDALOR.ShipRules.Common.GroupTable FloodCompLoads = null;
-            CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListLoadCondition FatigueLoadConds = null;
+            CTasks_CSRH_WordTrvBhdReport.Interfaces.ListLoadCondition FatigueLoadConds = null;
             GALDALOR.ShipRules.Common.GroupTable FatigueCompLoads = null;
             GALDALOR.Nauticus.Hull.CrossSection.MPanel reportPanel = null;
             GALDALOR.ShipRules.Common.GroupTable GrTabStiffenerData = null;
@@ -67,9 +67,9 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
             GALDALOR.ShipRules.Common.GroupTable GrTabDamageResults = null;
             GALDALOR.ShipRules.Common.GroupTable GrTabDamCSResults = null;
             GALDALOR.ShipRules.Common.GroupTable GrTabWSLong = null;
-            CTasks_CSRH_WordPrescriptiveReport.Interfaces.WSLongitudinal WSLongTotal = null;
-            CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListWSTransverse WSTrvTable = null;
-            CTasks_CSRH_WordPrescriptiveReport.Interfaces.WSTransverse WSTrvTotal = null;
+            BriraTor.Interfaces.WSLongitudinal WSLongTotal = null;
+            BriraTor.Interfaces.ListWSTransverse WSTrvTable = null;
+            BriraTor.Interfaces.WSTransverse WSTrvTotal = null;
             GALDALOR.Nauticus.Hull.Report.ObjectModel.WordReportContentLeaf[] ResultStatusPlotElementList = null;
             GALDALOR.Nauticus.Hull.Report.CommonInterfaces.ListPlotFile PlateSummaryPlots = null;
             GALDALOR.Nauticus.Hull.Report.CommonInterfaces.ListPlotFile StiffenerSummaryPlots = null;
@@ -213,7 +213,7 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
             }
 
             // ==== Load data from ship
-            CCSRH_WordPrescriptiveReport_LoadDataFromShip.RunLinkCompiled(ref shipData, ref theFrameTable, ref Bhds, ref theCompartments, ref theFrameNumbers, ref optListComp, ref optCrossSectCompOnly, null);
+            CTasks_CSRH_WordTrvBhdReport.Source.CCSRH_WordTrvBhdReport_LoadDataFromShip.RunLinkCompiled(ref shipData, ref theFrameTable, ref Bhds, ref theCompartments, ref theFrameNumbers, ref optListComp, ref optCrossSectCompOnly, null);
             // The general, tank and sloshing lists are always built, so their Count checks further
             // down need no null guard.
             CompartmentsGeneralData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.GeneralCompartment);
@@ -274,7 +274,7 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
             // ================
 
             //  ==== Compartment loads
-            CCSRH_WordPrescriptiveReport_GetCompartmentLoads.RunLinkCompiled(ref shipData, ref theCompartments, ref PrescrLoadConds, ref PrescrCompLoads, ref FloodLoadConds, ref FloodCompLoads, ref FatigueLoadConds, ref FatigueCompLoads, ref PrescrCompLoadsSteelCoil, null);
+            CTasks_CSRH_WordTrvBhdReport.Source.CCSRH_WordTrvBhdReport_GetCompartmentLoads.RunLinkCompiled(ref shipData, ref theCompartments, ref PrescrLoadConds, ref PrescrCompLoads, ref FloodLoadConds, ref FloodCompLoads, ref FatigueLoadConds, ref FatigueCompLoads, ref PrescrCompLoadsSteelCoil, null);
             // ===================
 
             // ==== Plating and panel results of selected frame table entries

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.ShipRules.Common.Model.MetaData;
 
 namespace BriraTor.Interfaces
