@@ -61,11 +61,11 @@ public class CCSRH_WordPrescriptiveReport_GetPlateData : GALDALOR.ShipRules.Comm
     sigmaF = mMaterial.SigmaF.ToString();
     thisPlate.Yield = sigmaF;
     //check if plate side
-    if (plate.MaterialSide == MEnumMaterialSide.ms_Right)
+    if (plate.MaterialSide == MEnumMaterialSide.R)
     {
       thisPlate.MaterialSide = "R";
     }
-    else if (plate.MaterialSide == MEnumMaterialSide.ms_Left)
+    else if (plate.MaterialSide == MEnumMaterialSide.L)
     {
       thisPlate.MaterialSide = "L";
     }

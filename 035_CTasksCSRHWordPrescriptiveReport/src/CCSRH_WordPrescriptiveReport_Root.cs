@@ -216,21 +216,21 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
             CTasks_CSRH_WordTrvBhdReport.Source.CCSRH_WordTrvBhdReport_LoadDataFromShip.RunLinkCompiled(ref shipData, ref theFrameTable, ref Bhds, ref theCompartments, ref theFrameNumbers, ref optListComp, ref optCrossSectCompOnly, null);
             // The general, tank and sloshing lists are always built, so their Count checks further
             // down need no null guard.
-            CompartmentsGeneralData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.GeneralCompartment);
-            CompartmentsTankData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.TankCompartment);
-            CompartmentsSloshingData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.SloshingCompartment);
+            CompartmentsGeneralData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.General);
+            CompartmentsTankData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.Tank);
+            CompartmentsSloshingData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.Sloshing);
             // Bulk cargo hold and hatch lists are built only for bulk carrier rule sets and stay
             // null otherwise; the later null checks and the context entries depend on that.
             if (shipData.ApplicableRules.IsBulkCarrier || shipData.ApplicableRules.IsCSRBulk)
             {
-                CompartmentsBulkCargoHoldData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.BulkCargoHoldCompartment);
-                CompartmentsHatchData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.HatchCondition);
+                CompartmentsBulkCargoHoldData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.BulkCargoHold);
+                CompartmentsHatchData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.Hatch);
             }
             // The shear force correction list is built only for tanker rule sets and stays null
             // otherwise. A ship flagged for both rule sets gets all three optional lists.
             if (shipData.ApplicableRules.IsTanker || shipData.ApplicableRules.IsCSRTank)
             {
-                CompartmentsShearForceCorrectionData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.ShearForceCorrectionCondition);
+                CompartmentsShearForceCorrectionData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.ShearForceCorrection);
             }
             // =====
 
@@ -242,7 +242,7 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
             // H is passed unchanged to all four material factor calls, so every k value here is
             // computed with the same fixed H of 20.0.
             double H = 20.0;
-            GALDALOR.Nauticus.Hull.Model.Materials theMaterials = new GALDALOR.Nauticus.Hull.Model.Materials(shipData);
+            GALDALOR.Nauticus.Hull.Model.ShipMaterials theMaterials = shipData.Materials;
             // Bottom, side, deck and above-deck materials are looked up separately so that each
             // region gets its own yield, tensile strength, grade name and k factor for the report.
             var cmatB = theMaterials.GetMaterialById(crossSection.IdMatB, true);

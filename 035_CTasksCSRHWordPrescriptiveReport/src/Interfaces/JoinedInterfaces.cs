@@ -7,4 +7,3 @@ global using ListPlateData = BriraTor.Interfaces.ListPlateData;
 global using ReportCSProperties = BriraTor.Interfaces.ReportCSProperties;
 global using ListReportResultPlate = BriraTor.Interfaces.ListReportResultPlate;
 global using ListReportResultStiffener = BriraTor.Interfaces.ListReportResultStiffener;
-global using ListReportConnectionResults = BriraTor.Interfaces.ListReportConnectionResults;

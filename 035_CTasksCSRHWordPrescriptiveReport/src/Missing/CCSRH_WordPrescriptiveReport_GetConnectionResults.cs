@@ -8,7 +8,7 @@ using GALDALOR.ShipRules.Common;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using RuleInterfaces.CSRH;
-using BriraTor.Interfaces;
+using CTasks_CSRH_WordPrescriptiveReport.Interfaces;
 using System.Collections.Generic;
 
 namespace CTasks_CSRH_WordPrescriptiveReport.Source

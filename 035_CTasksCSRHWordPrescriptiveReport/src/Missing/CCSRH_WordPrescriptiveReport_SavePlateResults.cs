@@ -350,7 +350,7 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
       // minimum-thickness and slenderness lists are all empty.
       if (iTV == 0 && iMIN == 0 && iSLEND == 0)
       {
-        actVal.t_act = mainBucPlates[iC].t_p_gr;
+        actVal.t_act = mainBucPlates[iC].t_act_gr;
         actVal.t_c = mainBucPlates[iC].t_c;
       }
       return true;
@@ -366,7 +366,7 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
       bucRes.Sig_y = mainBucPlates[iC].sigma_y;
       bucRes.Tau = mainBucPlates[iC].tau;
       bucRes.Sig_E = mainBucPlates[iC].Sig_E;
-      bucRes.alfa = mainBucPlates[iC].alfa;
+      bucRes.alfa = mainBucPlates[iC].alpha;
       bucRes.F_long = mainBucPlates[iC].F_long;
       bucRes.caseSig = mainBucPlates[iC].caseSig;
       bucRes.caseTau = mainBucPlates[iC].caseTau;

@@ -10,6 +10,7 @@ using GALDALOR.Nauticus.Hull.CrossSection;
 using RuleInterfaces.CSRH;
 using BriraTor.Interfaces;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace CTasks_CSRH_WordPrescriptiveReport.Source
 {
@@ -70,7 +71,6 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
 
 			actVal.Spac = twReqStiffeners[iC].s;
 			actVal.Ct = twReqStiffeners[iC].C_t;
-			actVal.C_m = twReqStiffeners[iC].C_m;
 			actVal.ReH = twReqStiffeners[iC].R_eH;
 			actVal.TaueH = twReqStiffeners[iC].tau_eH;
 			actVal.t_cf = twReqStiffeners[iC].t_c_f;
@@ -105,7 +105,7 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
 				locReq.Exc = 0.0;
 			}
 
-			locReq.tw_shear = twReqStiffeners[iC].t_w_min_gross;
+			locReq.tw_shear = twReqStiffeners[iC].tw_min_gr;
 			locReq.d_tz = ZreqStiffeners[iC].Draught;
 			locReq.d_tw = twReqStiffeners[iC].Draught;
 			locReq.p_Z = ZreqStiffeners[iC].P;
@@ -130,7 +130,7 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
 				// The reported minimum is always the gross value, and a minimum of zero skips the
 				// check.
 				if ((!useGross && twReqStiffeners[iC].t_w_act_net < twReqStiffeners[iC].t_w_min_net) ||
-					(useGross && twReqStiffeners[iC].t_w_act_gross < twReqStiffeners[iC].t_w_min_gross) )
+					(useGross && twReqStiffeners[iC].tw_act_gr < twReqStiffeners[iC].tw_min_gr) )
 				{
 					locReq.isOK = "No!";
 					locReq.tw_shear_ok = "*";
@@ -168,11 +168,11 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
 			// Same rule as the shear check: the gross minimum is shown, and the net or gross pair
 			// compared depends on useGross. This step never resets isOK to "Yes", so it only adds
 			// failures to those from the yielding step.
-			locReq.tw_min = minThickStiffeners[iC].t_min_w_gr;
+			locReq.tw_min = minThickStiffeners[iC].tw_min_gr;
 			if (locReq.tw_min > 0.0)
 			{
 				if ((!useGross && minThickStiffeners[iC].t_act_w_net < minThickStiffeners[iC].t_min_w_net) ||
-					(useGross && minThickStiffeners[iC].t_act_w_gr < minThickStiffeners[iC].t_min_w_gr) )
+					(useGross && minThickStiffeners[iC].tw_act_gr < minThickStiffeners[iC].tw_min_gr) )
 				{
 					locReq.isOK = "No!";
 					locReq.tw_min_ok = "*";
@@ -180,11 +180,11 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
 				}
 			}
 
-			locReq.tf_min = minThickStiffeners[iC].t_min_f_gr;
+			locReq.tf_min = minThickStiffeners[iC].tf_min_gr;
 			if (locReq.tf_min > 0.0)
 			{
 				if ((!useGross && minThickStiffeners[iC].t_act_f_net < minThickStiffeners[iC].t_min_f_net) ||
-					(useGross && minThickStiffeners[iC].t_act_f_gr < minThickStiffeners[iC].t_min_f_gr) )
+					(useGross && minThickStiffeners[iC].tf_act_gr < minThickStiffeners[iC].tf_min_gr) )
 				{
 					locReq.isOK = "No!";
 					locReq.tf_min_ok = "*";

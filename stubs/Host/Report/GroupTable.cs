@@ -13,7 +13,7 @@ namespace GALDALOR.ShipRules.Common
         public object[] Items { get; set; }
         public List<GroupEntry> Entries { get; } = new List<GroupEntry>();
 
-        public GroupEntry AddGroupEntry(string name, object[] items)
+        public GroupEntry AddGroupEntry(string name, object[] items = null)
         {
             var entry = new GroupEntry { Name = name, Items = items };
             Entries.Add(entry);

@@ -21,7 +21,7 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     public enum MEnumMaterialSide { L, C, R }
 
     /// <summary>Reference of a structural member to a material of the ship.</summary>
-    public class MMaterial
+    public partial class MMaterial
     {
         public int RefIdToCMaterials { get; set; }
     }
@@ -53,11 +53,11 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         public string DimensionsString { get; set; }
     }
 
-    public enum MEnumTransverseElementType { Stiffener, Floor, DeepGirder }
+    public enum MEnumLevel3Element { Stiffener, Floor, DeepGirder, MAINFRAMESTIFFENER }
 
     public class MTransverseStiffener : MStiffener
     {
-        public MEnumTransverseElementType ElementType { get; set; }
+        public MEnumLevel3Element ElementType { get; set; }
         public double Span { get; set; }
         public double Spacing { get; set; }
     }
@@ -95,6 +95,10 @@ namespace GALDALOR.Nauticus.Hull.Model
         public int Id { get; set; }
         public string Name { get; set; }
         public double Factor_f1_welded { get; set; } = 1;
+        public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType MaterialType { get; set; }
+        /// <summary>Yield stress ReH and tensile strength Rm [N/mm2].</summary>
+        public double Yield { get; set; }
+        public double TensileStrength { get; set; }
     }
 
     public partial class ShipMaterials
@@ -192,6 +196,11 @@ namespace GALDALOR.Nauticus.Hull.Model
 
         public string LastCalculationDate(string file, string task)
             => Runs.TryGetValue(Key(file, task), out var t) ? t.ToString(CultureInfo.InvariantCulture) : "";
+
+        /// <summary>The positions a task was calculated at in the file, in the order first recorded.</summary>
+        public string[] GetCalculatedPositions(string file, string task)
+            => Runs.Keys.Where(k => k.StartsWith(Key(file, task) + "|") && !k.EndsWith("|end") && k.Length > Key(file, task).Length + 1)
+                .Select(k => k.Substring(Key(file, task).Length + 1)).ToArray();
 
         public string CalculationTime(string file, string task, string position)
             => Runs.TryGetValue(Key(file, task, position), out var t) ? t.ToString(CultureInfo.InvariantCulture) : "";

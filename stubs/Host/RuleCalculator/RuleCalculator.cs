@@ -129,7 +129,7 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
         public int mRuleCategory { get; set; }
     }
 
-    public class ShipDataDS : DataSet
+    public partial class ShipDataDS : DataSet
     {
         public ShipDataDS()
         {

@@ -1,0 +1,17 @@
+// Stands in for the hull application's cross-section material library (GALDALOR.Nauticus.Hull.CrossSection.MMaterial):
+// the material factor k the rule bases ask for, from the steel's yield stress (k = 235/ReH, 1.0 for mild steel).
+using GALDALOR.Nauticus.Hull.CsisModel;
+using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+
+namespace GALDALOR.Nauticus.Hull.CrossSection
+{
+    public partial class MMaterial
+    {
+        public static double MaterialFactor_k_OK(MEnumSteelType steelType, double yieldReh, double tensionRm, string materialName,
+            double tCk, RuleCategories ruleCategories, int dateOfApproval)
+        {
+            if (steelType == MEnumSteelType.MildSteel || yieldReh <= 235.0) return 1.0;
+            return 235.0 / yieldReh;
+        }
+    }
+}
