@@ -87,3 +87,24 @@ write('RuleBase/CSRH/ReportTemplates/Prescriptive/RepTmpl_CSR-H_TrvBhdReport.doc
               table('GrTabPlateMinimumThickness', ['Name', 'isOK']), table('GrTabStiffenerYieldZReq', ['Name', 'isOK']),
               table('GrTabPlateSummary', ['Name']), table('GrTabStiffenerSummary', ['Name']),
               section('anyRuleCalculationMessages', table('GrTabRuleCalculationMessages', ['Type', 'Text', 'Description']))])
+
+def csrh_prescriptive(path, title, extra):
+    write(path, title,
+          HEAD + [field('calcDate'), field('FramePositions'),
+                  field('SteelGradeBT'), field('ReHBT'), field('kBT'), field('SteelGradeSD'), field('SteelGradeDK'), field('SteelGradeADK'),
+                  field('CSProperties.A_gross'), field('CSProperties.Ih_gross'), field('CSProperties.Zbot_gross'),
+                  section('anyCompartmentsGeneralData', table('CompartmentsGeneralData', ['Name', 'MinX', 'MaxX'])),
+                  section('anyCompartmentsTankData', table('CompartmentsTankData', ['Name', 'MinX', 'MaxX']))] + extra +
+                 [table('GrTabPlateData', ['PlateId', 'Thickness', 'Breadth', 'Yield', 'MaterialSide']),
+                  table('GrTabStiffenerData', ['FirstIdNumber', 'LastIdNumber', 'Type', 'Dimension', 'Material']),
+                  section('anyPlateResults', table('GrTabPlateResults', ['ScriptId', 'Name', 'Frame'])),
+                  section('anyBadPlateResults', table('GrTabBadPlateResults', ['ScriptId', 'Name', 'Frame'])),
+                  section('anyStiffenerResults', table('GrTabStiffenerResults', ['ScriptId', 'Name', 'Frame'])),
+                  section('anyDLSWB', table('GrTabDLSWB', ['Condition', 'Description', 'RuleValue', 'UserValue'])),
+                  section('anyRuleCalculationMessages', table('GrTabRuleCalculationMessages', ['Type', 'Text', 'Description']))])
+
+csrh_prescriptive('RuleBase/CSRH/ReportTemplates/Prescriptive/RepTmpl_CSR-H_TankReport.docx', 'CSR-H prescriptive report (tanker)',
+                  [section('anyCompartmentsShearForceCorrectionData', table('CompartmentsShearForceCorrectionData', ['Name', 'MinX', 'MaxX']))])
+csrh_prescriptive('RuleBase/CSRH/ReportTemplates/Prescriptive/RepTmpl_CSR-H_BulkReport.docx', 'CSR-H prescriptive report (bulk carrier)',
+                  [section('anyCompartmentsBulkCargoHoldData', table('CompartmentsBulkCargoHoldData', ['Name', 'MinX', 'MaxX'])),
+                   section('anyCompartmentsHatchData', table('CompartmentsHatchData', ['Name', 'MinX', 'MaxX']))])
