@@ -5,7 +5,7 @@ using System.Linq;
 
 using Interfaces = BriraTor.Interfaces;
 
-using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces = RuleInterfaces.MELVENIX_RV5;
 
 using DualRuleTaskExecutionContext = GALDALOR.BRIX.Rules.Tasks.DualRuleTaskExecutionContext;
 using Int32 = System.Int32;

@@ -56,13 +56,13 @@ public  class SelveRia_GetTRVStiffenerResults	: GALDALOR.ShipRules.Common.TaskDi
 /// </summary>
 public static bool DeclareAndInit1238b3cf_7d86_4a25_8a18_24a62ebf4431(
 	ref int iSt, 
-	ref global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerYieldingResults twReqStiffeners, 
-	ref global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerYieldingResults ZreqStiffeners, 
-	ref global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerMinThicknessResults minThickStiffeners, 
-	ref global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerSlendernessResults slendReqStiffeners, 
-	ref global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerBucklingSummary mainBucStiffeners, 
-	ref global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListIceClassFrameResult iceClassTrvStiffeners, 
-	ref global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListPolarClassFrameResult polarClassTrvStiffeners, 
+	ref global::RuleInterfaces.MELVENIX_RV5.ListStiffenerYieldingResults twReqStiffeners, 
+	ref global::RuleInterfaces.MELVENIX_RV5.ListStiffenerYieldingResults ZreqStiffeners, 
+	ref global::RuleInterfaces.MELVENIX_RV5.ListStiffenerMinThicknessResults minThickStiffeners, 
+	ref global::RuleInterfaces.MELVENIX_RV5.ListStiffenerSlendernessResults slendReqStiffeners, 
+	ref global::RuleInterfaces.MELVENIX_RV5.ListStiffenerBucklingSummary mainBucStiffeners, 
+	ref global::RuleInterfaces.MELVENIX_RV5.ListIceClassFrameResult iceClassTrvStiffeners, 
+	ref global::RuleInterfaces.MELVENIX_RV5.ListPolarClassFrameResult polarClassTrvStiffeners, 
 	GALDALOR.ShipRules.Common.IRuleService Service = null )
 {
 
@@ -90,10 +90,10 @@ public static bool DeclareAndInit1238b3cf_7d86_4a25_8a18_24a62ebf4431(
 /// class lists are not counted here, so they alone never enable result output.
 /// </summary>
 public static bool SetTestCriteriond2e0b444_6703_4457_ab54_806df5e0fb83(
-	ref global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerYieldingResults twReqStiffeners, 
-	ref global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerMinThicknessResults minThickStiffeners, 
-	ref global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerSlendernessResults slendReqStiffeners, 
-	ref global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerBucklingSummary mainBucStiffeners, 
+	ref global::RuleInterfaces.MELVENIX_RV5.ListStiffenerYieldingResults twReqStiffeners, 
+	ref global::RuleInterfaces.MELVENIX_RV5.ListStiffenerMinThicknessResults minThickStiffeners, 
+	ref global::RuleInterfaces.MELVENIX_RV5.ListStiffenerSlendernessResults slendReqStiffeners, 
+	ref global::RuleInterfaces.MELVENIX_RV5.ListStiffenerBucklingSummary mainBucStiffeners, 
 	ref int iTV, 
 	ref int iMIN, 
 	ref int iSLEND, 
@@ -203,13 +203,13 @@ public static bool Prepare_Result_line36849b2a_0627_4f52_9225_3c72850035d2(
 /// locReq and bucRes and sets bResults2Save.
 /// </summary>
 public static bool Call_SelveRia_SaveTRVStiffenerResults(
-	ref global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerYieldingResults twReqStiffeners, 
-	ref global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerYieldingResults ZreqStiffeners, 
-	ref global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerMinThicknessResults minThickStiffeners, 
-	ref global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerSlendernessResults slendReqStiffeners, 
-	ref global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerBucklingSummary mainBucStiffeners, 
-	ref global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListIceClassFrameResult iceClassTrvStiffeners, 
-	ref global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListPolarClassFrameResult polarClassTrvStiffeners, 
+	ref global::RuleInterfaces.MELVENIX_RV5.ListStiffenerYieldingResults twReqStiffeners, 
+	ref global::RuleInterfaces.MELVENIX_RV5.ListStiffenerYieldingResults ZreqStiffeners, 
+	ref global::RuleInterfaces.MELVENIX_RV5.ListStiffenerMinThicknessResults minThickStiffeners, 
+	ref global::RuleInterfaces.MELVENIX_RV5.ListStiffenerSlendernessResults slendReqStiffeners, 
+	ref global::RuleInterfaces.MELVENIX_RV5.ListStiffenerBucklingSummary mainBucStiffeners, 
+	ref global::RuleInterfaces.MELVENIX_RV5.ListIceClassFrameResult iceClassTrvStiffeners, 
+	ref global::RuleInterfaces.MELVENIX_RV5.ListPolarClassFrameResult polarClassTrvStiffeners, 
 	ref global::BriraTor.Interfaces.StiffACTual actVal, 
 	ref global::BriraTor.Interfaces.StiffLOCal locReq, 
 	ref global::BriraTor.Interfaces.StiffBUCling bucRes, 
@@ -353,13 +353,13 @@ public static bool RunLinkCompiled(
 	}
 
 	int iSt = 0;
-	global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerYieldingResults twReqStiffeners = null;
-	global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerYieldingResults ZreqStiffeners = null;
-	global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerMinThicknessResults minThickStiffeners = null;
-	global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerSlendernessResults slendReqStiffeners = null;
-	global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerBucklingSummary mainBucStiffeners = null;
-	global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListIceClassFrameResult iceClassTrvStiffeners = null;
-	global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListPolarClassFrameResult polarClassTrvStiffeners = null;
+	global::RuleInterfaces.MELVENIX_RV5.ListStiffenerYieldingResults twReqStiffeners = null;
+	global::RuleInterfaces.MELVENIX_RV5.ListStiffenerYieldingResults ZreqStiffeners = null;
+	global::RuleInterfaces.MELVENIX_RV5.ListStiffenerMinThicknessResults minThickStiffeners = null;
+	global::RuleInterfaces.MELVENIX_RV5.ListStiffenerSlendernessResults slendReqStiffeners = null;
+	global::RuleInterfaces.MELVENIX_RV5.ListStiffenerBucklingSummary mainBucStiffeners = null;
+	global::RuleInterfaces.MELVENIX_RV5.ListIceClassFrameResult iceClassTrvStiffeners = null;
+	global::RuleInterfaces.MELVENIX_RV5.ListPolarClassFrameResult polarClassTrvStiffeners = null;
 	global::BriraTor.Interfaces.ReportResultStiffener stiffResLine = null;
 	global::BriraTor.Interfaces.StiffACTual actVal = null;
 	global::BriraTor.Interfaces.StiffLOCal locReq = null;
@@ -373,21 +373,21 @@ public static bool RunLinkCompiled(
 
 	// The tw and Z requirements come from two tables under the same yieldPath group and share one
 	// list type.
-	twReqStiffeners = (global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerYieldingResults)ReadRuleObjectsFromHDF5Table(
+	twReqStiffeners = (global::RuleInterfaces.MELVENIX_RV5.ListStiffenerYieldingResults)ReadRuleObjectsFromHDF5Table(
 		HDF5Path, "yieldPath", yieldPath, "Highest_tw_req_TRVstiffeners", "twReqStiffeners", twReqStiffeners, "Scripting.StiffenerYieldingResults", XPosInmm);
-	ZreqStiffeners = (global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerYieldingResults)ReadRuleObjectsFromHDF5Table(
+	ZreqStiffeners = (global::RuleInterfaces.MELVENIX_RV5.ListStiffenerYieldingResults)ReadRuleObjectsFromHDF5Table(
 		HDF5Path, "yieldPath", yieldPath, "Highest_Z_req_TRVstiffeners", "ZreqStiffeners", ZreqStiffeners, "Scripting.StiffenerYieldingResults", XPosInmm);
-	minThickStiffeners = (global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerMinThicknessResults)ReadRuleObjectsFromHDF5Table(
+	minThickStiffeners = (global::RuleInterfaces.MELVENIX_RV5.ListStiffenerMinThicknessResults)ReadRuleObjectsFromHDF5Table(
 		HDF5Path, "minThickPath", minThickPath, "TransverseStiffeners", "minThickStiffeners", minThickStiffeners, "Scripting.StiffenerMinThicknessResults", XPosInmm);
-	slendReqStiffeners = (global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerSlendernessResults)ReadRuleObjectsFromHDF5Table(
+	slendReqStiffeners = (global::RuleInterfaces.MELVENIX_RV5.ListStiffenerSlendernessResults)ReadRuleObjectsFromHDF5Table(
 		HDF5Path, "slendReqPath", slendReqPath, "TransverseStiffeners", "slendReqStiffeners", slendReqStiffeners, "Scripting.StiffenerSlendernessResults", XPosInmm);
-	mainBucStiffeners = (global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListStiffenerBucklingSummary)ReadRuleObjectsFromHDF5Table(
+	mainBucStiffeners = (global::RuleInterfaces.MELVENIX_RV5.ListStiffenerBucklingSummary)ReadRuleObjectsFromHDF5Table(
 		HDF5Path, "bucklingPath", bucklingPath, "TRVStiffenerBucklingAggregated", "mainBucStiffeners", mainBucStiffeners, "Scripting.StiffenerBucklingSummary", XPosInmm);
 	// The ice class and polar class results share the iceClassReqPath group but come from separate
 	// tables.
-	iceClassTrvStiffeners = (global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListIceClassFrameResult)ReadRuleObjectsFromHDF5Table(
+	iceClassTrvStiffeners = (global::RuleInterfaces.MELVENIX_RV5.ListIceClassFrameResult)ReadRuleObjectsFromHDF5Table(
 		HDF5Path, "iceClassReqPath", iceClassReqPath, "IceClassTransverseStiffenerResults", "iceClassTrvStiffeners", iceClassTrvStiffeners, "Scripting.IceClassFrameResult", XPosInmm);
-	polarClassTrvStiffeners = (global::MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5.ListPolarClassFrameResult)ReadRuleObjectsFromHDF5Table(
+	polarClassTrvStiffeners = (global::RuleInterfaces.MELVENIX_RV5.ListPolarClassFrameResult)ReadRuleObjectsFromHDF5Table(
 		HDF5Path, "iceClassReqPath", iceClassReqPath, "PolarClassTransverseStiffenerResults", "polarClassTrvStiffeners", polarClassTrvStiffeners, "Scripting.PolarClassFrameResult", XPosInmm);
 
 	SetTestCriteriond2e0b444_6703_4457_ab54_806df5e0fb83(ref twReqStiffeners, ref minThickStiffeners, ref slendReqStiffeners, ref mainBucStiffeners, ref iTV, ref iMIN, ref iSLEND, ref iMAIN, Service);

@@ -9,7 +9,7 @@ using GALDALOR.Nauticus.Core;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using Shiprules = global::GALDALOR.ShipRules;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.ShipRules.Common.Util.ObjectSetHologram;
 using BriraTor.Interfaces;
 namespace BriraTor.Source

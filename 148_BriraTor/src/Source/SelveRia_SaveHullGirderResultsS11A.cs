@@ -6,7 +6,7 @@ using GALDALOR.Common.Util;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.Common.Util;
 using GALDALOR.Nauticus.Core;
-using MELVENIX.ShipRules.RuleInterfaces.MELVENIX_RV5;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.ShipRules.Common.Util.ObjectSetHologram;
 using BriraTor.Interfaces;
 
