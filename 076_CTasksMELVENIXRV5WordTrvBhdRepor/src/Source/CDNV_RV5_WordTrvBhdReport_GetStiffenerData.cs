@@ -16,7 +16,7 @@ namespace CTasks_MELVENIX_RV5_WordTrvBhdReport.Source
         /// Resets the per-panel state. A null prevStiffProp tells the loop that no group has been
         /// opened yet.
         /// </summary>
-        public static bool InitialiseVariables(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcPanel PcPanel, ref CTasks_MELVENIX_RV5_WordTrvBhdReport.Interfaces.ListStiffenerData stiffenersArray, ref CTasks_MELVENIX_RV5_WordTrvBhdReport.Interfaces.StiffenerData prevStiffProp, ref int nStiff, ref int iStiff, GALDALOR.ShipRules.Common.IRuleService Service = null)
+        public static bool InitialiseVariables(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcPanel PcPanel, ref BriraTor.Interfaces.ListStiffenerData stiffenersArray, ref BriraTor.Interfaces.StiffenerData prevStiffProp, ref int nStiff, ref int iStiff, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
             stiffenersArray = new ListStiffenerData();
             nStiff = PcPanel.PcStiffeners.Count;
@@ -29,7 +29,7 @@ namespace CTasks_MELVENIX_RV5_WordTrvBhdReport.Source
         /// own IdNo. Both yield bounds start from span 0, so the stiffener must have at least one
         /// span.
         /// </summary>
-        public static bool Properties(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcPanel PcPanel, ref CTasks_MELVENIX_RV5_WordTrvBhdReport.Interfaces.StiffenerData stiffProp, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffener stiffener, ref double minYield, ref double maxYield, ref int iStiff, GALDALOR.ShipRules.Common.IRuleService Service = null)
+        public static bool Properties(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcPanel PcPanel, ref BriraTor.Interfaces.StiffenerData stiffProp, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffener stiffener, ref double minYield, ref double maxYield, ref int iStiff, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
             stiffener = PcPanel.PcStiffeners[iStiff];
             stiffProp = new StiffenerData();
@@ -63,7 +63,7 @@ namespace CTasks_MELVENIX_RV5_WordTrvBhdReport.Source
         /// The yield text is also the grouping key. A stiffener whose spans span 235 to 355 gets
         /// "235 to 355", and it only groups with others that have exactly that range.
         /// </summary>
-        public static bool SetYieldString(ref CTasks_MELVENIX_RV5_WordTrvBhdReport.Interfaces.StiffenerData stiffProp, ref double minYield, ref double maxYield, GALDALOR.ShipRules.Common.IRuleService Service = null)
+        public static bool SetYieldString(ref BriraTor.Interfaces.StiffenerData stiffProp, ref double minYield, ref double maxYield, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
             if( minYield == maxYield )
             {
@@ -79,7 +79,7 @@ namespace CTasks_MELVENIX_RV5_WordTrvBhdReport.Source
         /// Opens the first group from the first stiffener. The values are copied into a new object
         /// so that later edits to stiffProp do not reach the group.
         /// </summary>
-        public static bool InitPrevStiffener(ref CTasks_MELVENIX_RV5_WordTrvBhdReport.Interfaces.StiffenerData stiffProp, ref CTasks_MELVENIX_RV5_WordTrvBhdReport.Interfaces.StiffenerData prevStiffProp, GALDALOR.ShipRules.Common.IRuleService Service = null)
+        public static bool InitPrevStiffener(ref BriraTor.Interfaces.StiffenerData stiffProp, ref BriraTor.Interfaces.StiffenerData prevStiffProp, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
             prevStiffProp = new StiffenerData();
             prevStiffProp.FirstIdNumber = stiffProp.FirstIdNumber;
@@ -93,7 +93,7 @@ namespace CTasks_MELVENIX_RV5_WordTrvBhdReport.Source
         /// Used only when the final stiffener joins the open group, so that group's last id becomes
         /// the final IdNo before it is stored.
         /// </summary>
-        public static bool SetLastId(ref CTasks_MELVENIX_RV5_WordTrvBhdReport.Interfaces.StiffenerData stiffProp, ref CTasks_MELVENIX_RV5_WordTrvBhdReport.Interfaces.StiffenerData prevStiffProp, GALDALOR.ShipRules.Common.IRuleService Service = null)
+        public static bool SetLastId(ref BriraTor.Interfaces.StiffenerData stiffProp, ref BriraTor.Interfaces.StiffenerData prevStiffProp, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
             prevStiffProp.LastIdNumber = stiffProp.LastIdNumber;
             return true;
@@ -102,7 +102,7 @@ namespace CTasks_MELVENIX_RV5_WordTrvBhdReport.Source
         /// Stores the object itself. prevStiffProp must be replaced with a new instance afterwards,
         /// or later changes would also change the stored row.
         /// </summary>
-        public static bool AddPrevStiffener(ref CTasks_MELVENIX_RV5_WordTrvBhdReport.Interfaces.ListStiffenerData stiffenersArray, ref CTasks_MELVENIX_RV5_WordTrvBhdReport.Interfaces.StiffenerData prevStiffProp, GALDALOR.ShipRules.Common.IRuleService Service = null)
+        public static bool AddPrevStiffener(ref BriraTor.Interfaces.ListStiffenerData stiffenersArray, ref BriraTor.Interfaces.StiffenerData prevStiffProp, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
             stiffenersArray.Add(prevStiffProp);
             return true;
@@ -111,7 +111,7 @@ namespace CTasks_MELVENIX_RV5_WordTrvBhdReport.Source
         /// Starts a new group from the current stiffener as a separate copy. This is what keeps
         /// rows that are already stored from changing.
         /// </summary>
-        public static bool SetPrevStiffener(ref CTasks_MELVENIX_RV5_WordTrvBhdReport.Interfaces.StiffenerData stiffProp, ref CTasks_MELVENIX_RV5_WordTrvBhdReport.Interfaces.StiffenerData prevStiffProp, GALDALOR.ShipRules.Common.IRuleService Service = null)
+        public static bool SetPrevStiffener(ref BriraTor.Interfaces.StiffenerData stiffProp, ref BriraTor.Interfaces.StiffenerData prevStiffProp, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
             prevStiffProp = new StiffenerData();
             prevStiffProp.FirstIdNumber = stiffProp.FirstIdNumber;
@@ -124,7 +124,7 @@ namespace CTasks_MELVENIX_RV5_WordTrvBhdReport.Source
         /// <summary>
         /// Extends the open group. The current stiffener matches it and is not the last one.
         /// </summary>
-        public static bool SetLastId14d96807_3eb3_49df_b09f_fb10a9f916c9(ref CTasks_MELVENIX_RV5_WordTrvBhdReport.Interfaces.StiffenerData stiffProp, ref CTasks_MELVENIX_RV5_WordTrvBhdReport.Interfaces.StiffenerData prevStiffProp, GALDALOR.ShipRules.Common.IRuleService Service = null)
+        public static bool SetLastId14d96807_3eb3_49df_b09f_fb10a9f916c9(ref BriraTor.Interfaces.StiffenerData stiffProp, ref BriraTor.Interfaces.StiffenerData prevStiffProp, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
             prevStiffProp.LastIdNumber = stiffProp.LastIdNumber;
             return true;
@@ -138,7 +138,7 @@ namespace CTasks_MELVENIX_RV5_WordTrvBhdReport.Source
         /// Adds one entry under the panel name that holds all grouped rows. It is reached only when
         /// the panel has at least one stiffener.
         /// </summary>
-        public static bool AddArrayOfStiffeners(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcPanel PcPanel, ref GALDALOR.ShipRules.Common.GroupEntry GrTabPcPartStiffener, ref CTasks_MELVENIX_RV5_WordTrvBhdReport.Interfaces.ListStiffenerData stiffenersArray, GALDALOR.ShipRules.Common.IRuleService Service = null)
+        public static bool AddArrayOfStiffeners(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcPanel PcPanel, ref GALDALOR.ShipRules.Common.GroupEntry GrTabPcPartStiffener, ref BriraTor.Interfaces.ListStiffenerData stiffenersArray, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
             GrTabPcPartStiffener.AddGroupEntry( PcPanel.Name, stiffenersArray.ToArray() );
             return true;
@@ -150,9 +150,9 @@ namespace CTasks_MELVENIX_RV5_WordTrvBhdReport.Source
         public static bool RunLinkCompiled(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcPanel PcPanel, ref GALDALOR.ShipRules.Common.GroupEntry GrTabPcPartStiffener, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
             if (Service == null) Service = GlobalService;
-          CTasks_MELVENIX_RV5_WordTrvBhdReport.Interfaces.ListStiffenerData stiffenersArray = null;
-          CTasks_MELVENIX_RV5_WordTrvBhdReport.Interfaces.StiffenerData stiffProp = null;
-          CTasks_MELVENIX_RV5_WordTrvBhdReport.Interfaces.StiffenerData prevStiffProp = null;
+          BriraTor.Interfaces.ListStiffenerData stiffenersArray = null;
+          BriraTor.Interfaces.StiffenerData stiffProp = null;
+          BriraTor.Interfaces.StiffenerData prevStiffProp = null;
           OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffener stiffener = null;
           OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan span = null;
           double minYield = 0.0;

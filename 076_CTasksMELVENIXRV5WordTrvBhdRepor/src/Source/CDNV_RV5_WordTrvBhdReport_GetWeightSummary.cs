@@ -43,7 +43,7 @@ namespace CTasks_MELVENIX_RV5_WordTrvBhdReport.Source
         /// <summary>
         /// Prepares one part. For a part named BHD1, the group path becomes "GlobalData/BHD1/".
         /// </summary>
-        public static bool InitTrvBhdLoopVars(ref GALDALOR.ShipRules.Common.GroupTable GrTabWsPc, ref string wsHdf5Path, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStructurePart pcStructurePart, ref RuleInterfaces.MELVENIX_RV5.ListWeightSummaryPc wsHdf5List, ref RuleInterfaces.MELVENIX_RV5.WeightSummaryPc wsHdf5, ref CTasks_MELVENIX_RV5_WordTrvBhdReport.Interfaces.ListWsPcReport wsReportList, ref double wsTotalWeight, ref GALDALOR.ShipRules.Common.GroupEntry GrTabTrvBhdWsPc, GALDALOR.ShipRules.Common.IRuleService Service = null)
+        public static bool InitTrvBhdLoopVars(ref GALDALOR.ShipRules.Common.GroupTable GrTabWsPc, ref string wsHdf5Path, ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStructurePart pcStructurePart, ref RuleInterfaces.MELVENIX_RV5.ListWeightSummaryPc wsHdf5List, ref RuleInterfaces.MELVENIX_RV5.WeightSummaryPc wsHdf5, ref CTasks_CSRH_WordTrvBhdReport.Interfaces.ListWsPcReport wsReportList, ref double wsTotalWeight, ref GALDALOR.ShipRules.Common.GroupEntry GrTabTrvBhdWsPc, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
             System.Console.WriteLine("Transverse bulkhead: " + pcStructurePart.Name);
             wsHdf5Path = "GlobalData/" + pcStructurePart.Name + "/";
@@ -62,7 +62,7 @@ namespace CTasks_MELVENIX_RV5_WordTrvBhdReport.Source
         /// Adds one material row. A new list is made for every call, so each material entry holds a
         /// one-element array.
         /// </summary>
-        public static bool AddMaterialRow(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStructurePart pcStructurePart, ref RuleInterfaces.MELVENIX_RV5.WeightSummaryPc wsHdf5, ref CTasks_MELVENIX_RV5_WordTrvBhdReport.Interfaces.ListWsPcReport wsReportList, ref CTasks_MELVENIX_RV5_WordTrvBhdReport.Interfaces.WsPcReport wsReport, ref GALDALOR.ShipRules.Common.GroupEntry GrTabTrvBhdWsPc, GALDALOR.ShipRules.Common.IRuleService Service = null)
+        public static bool AddMaterialRow(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStructurePart pcStructurePart, ref RuleInterfaces.MELVENIX_RV5.WeightSummaryPc wsHdf5, ref CTasks_CSRH_WordTrvBhdReport.Interfaces.ListWsPcReport wsReportList, ref CTasks_CSRH_WordTrvBhdReport.Interfaces.WsPcReport wsReport, ref GALDALOR.ShipRules.Common.GroupEntry GrTabTrvBhdWsPc, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
             wsReportList = new ListWsPcReport();
             wsReport = new WsPcReport();

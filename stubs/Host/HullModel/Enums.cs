@@ -25,6 +25,8 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         , Allowable, Arrival, BallastExchange, BallastExchangeDD, BallastExchangeOP, Cargo, Departure, Design, DirectLoadInput, HarborCondition, Homogenous, PartiallyLoaded, UNKNOWN
         // Named by the CSR-H bulkhead report (111).
         , SteelCoil
+        // Named by the RV5 reports (076, 148).
+        , SteelWeightCondition
     }
 
     public enum MEnumLevel1

@@ -13,12 +13,15 @@ namespace GALDALOR.ShipRules.Common
         public object[] Items { get; set; }
         public List<GroupEntry> Entries { get; } = new List<GroupEntry>();
 
-        public GroupEntry AddGroupEntry(string name, object[] items = null)
+        /// <summary>A group holding rows (an array), or a heading with a value shown beside its name (a string, e.g. a total).</summary>
+        public GroupEntry AddGroupEntry(string name, object items = null)
         {
-            var entry = new GroupEntry { Name = name, Items = items };
+            var entry = new GroupEntry { Name = name, Items = items as object[], Text = items as string };
             Entries.Add(entry);
             return entry;
         }
+
+        public string Text { get; set; }
 
         /// <summary>True when this group or one below it holds a row.</summary>
         public bool AnyResults() => (Items != null && Items.Length > 0) || Entries.Any(e => e.AnyResults());

@@ -294,6 +294,7 @@ namespace GALDALOR.Nauticus.Hull.Report.ObjectModel
         /// frame, result table (e.g. "Yielding", "Slenderness"), plot image and what it is of.</summary>
         public string Path { get; set; }
         public string FrameName { get; set; }
+        public string GroupName { get; set; }
         public string ResultTable { get; set; }
         public string PlotFile { get; set; }
         public bool PlotSelected { get; set; }
