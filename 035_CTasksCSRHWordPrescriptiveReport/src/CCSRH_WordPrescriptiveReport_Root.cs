@@ -32,13 +32,13 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
             GALDALOR.Nauticus.Hull.Model.ListFramePosition Bhds = null;
             GALDALOR.Nauticus.Hull.CrossSection.MCrossSection crossSection = null;
             string FramePositionsString = "";
-            CTasks_CSRH_WordPrescriptiveReport.Interfaces.ReportCSProperties localReportCSProperties = null;
-            CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListLoadCondition PrescrLoadConds = null;
+            BriraTor.Interfaces.ReportCSProperties localReportCSProperties = null;
+            CTasks_CSRH_WordTrvBhdReport.Interfaces.ListLoadCondition PrescrLoadConds = null;
             GALDALOR.ShipRules.Common.GroupTable PrescrCompLoads = null;
             GALDALOR.ShipRules.Common.GroupTable PrescrCompLoadsSteelCoil = null;
-            CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListLoadCondition FloodLoadConds = null;
+            CTasks_CSRH_WordTrvBhdReport.Interfaces.ListLoadCondition FloodLoadConds = null;
             GALDALOR.ShipRules.Common.GroupTable FloodCompLoads = null;
-            CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListLoadCondition FatigueLoadConds = null;
+            CTasks_CSRH_WordTrvBhdReport.Interfaces.ListLoadCondition FatigueLoadConds = null;
             GALDALOR.ShipRules.Common.GroupTable FatigueCompLoads = null;
             GALDALOR.Nauticus.Hull.CrossSection.MPanel reportPanel = null;
             GALDALOR.ShipRules.Common.GroupTable GrTabStiffenerData = null;
@@ -67,9 +67,9 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
             GALDALOR.ShipRules.Common.GroupTable GrTabDamageResults = null;
             GALDALOR.ShipRules.Common.GroupTable GrTabDamCSResults = null;
             GALDALOR.ShipRules.Common.GroupTable GrTabWSLong = null;
-            CTasks_CSRH_WordPrescriptiveReport.Interfaces.WSLongitudinal WSLongTotal = null;
-            CTasks_CSRH_WordPrescriptiveReport.Interfaces.ListWSTransverse WSTrvTable = null;
-            CTasks_CSRH_WordPrescriptiveReport.Interfaces.WSTransverse WSTrvTotal = null;
+            BriraTor.Interfaces.WSLongitudinal WSLongTotal = null;
+            BriraTor.Interfaces.ListWSTransverse WSTrvTable = null;
+            BriraTor.Interfaces.WSTransverse WSTrvTotal = null;
             GALDALOR.Nauticus.Hull.Report.ObjectModel.WordReportContentLeaf[] ResultStatusPlotElementList = null;
             GALDALOR.Nauticus.Hull.Report.CommonInterfaces.ListPlotFile PlateSummaryPlots = null;
             GALDALOR.Nauticus.Hull.Report.CommonInterfaces.ListPlotFile StiffenerSummaryPlots = null;
@@ -213,24 +213,24 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
             }
 
             // ==== Load data from ship
-            CCSRH_WordPrescriptiveReport_LoadDataFromShip.RunLinkCompiled(ref shipData, ref theFrameTable, ref Bhds, ref theCompartments, ref theFrameNumbers, ref optListComp, ref optCrossSectCompOnly, null);
+            CTasks_CSRH_WordTrvBhdReport.Source.CCSRH_WordTrvBhdReport_LoadDataFromShip.RunLinkCompiled(ref shipData, ref theFrameTable, ref Bhds, ref theCompartments, ref theFrameNumbers, ref optListComp, ref optCrossSectCompOnly, null);
             // The general, tank and sloshing lists are always built, so their Count checks further
             // down need no null guard.
-            CompartmentsGeneralData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.GeneralCompartment);
-            CompartmentsTankData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.TankCompartment);
-            CompartmentsSloshingData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.SloshingCompartment);
+            CompartmentsGeneralData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.General);
+            CompartmentsTankData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.Tank);
+            CompartmentsSloshingData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.Sloshing);
             // Bulk cargo hold and hatch lists are built only for bulk carrier rule sets and stay
             // null otherwise; the later null checks and the context entries depend on that.
             if (shipData.ApplicableRules.IsBulkCarrier || shipData.ApplicableRules.IsCSRBulk)
             {
-                CompartmentsBulkCargoHoldData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.BulkCargoHoldCompartment);
-                CompartmentsHatchData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.HatchCondition);
+                CompartmentsBulkCargoHoldData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.BulkCargoHold);
+                CompartmentsHatchData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.Hatch);
             }
             // The shear force correction list is built only for tanker rule sets and stays null
             // otherwise. A ship flagged for both rule sets gets all three optional lists.
             if (shipData.ApplicableRules.IsTanker || shipData.ApplicableRules.IsCSRTank)
             {
-                CompartmentsShearForceCorrectionData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.ShearForceCorrectionCondition);
+                CompartmentsShearForceCorrectionData = new GALDALOR.Nauticus.Hull.Report.CommonViewModels.Report_CSRHCompartmentList(theCompartments, GALDALOR.Nauticus.Hull.Report.CommonViewModels.EnumCompartmentDataTable.ShearForceCorrection);
             }
             // =====
 
@@ -242,7 +242,7 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
             // H is passed unchanged to all four material factor calls, so every k value here is
             // computed with the same fixed H of 20.0.
             double H = 20.0;
-            GALDALOR.Nauticus.Hull.Model.Materials theMaterials = new GALDALOR.Nauticus.Hull.Model.Materials(shipData);
+            GALDALOR.Nauticus.Hull.Model.ShipMaterials theMaterials = shipData.Materials;
             // Bottom, side, deck and above-deck materials are looked up separately so that each
             // region gets its own yield, tensile strength, grade name and k factor for the report.
             var cmatB = theMaterials.GetMaterialById(crossSection.IdMatB, true);
@@ -274,7 +274,7 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
             // ================
 
             //  ==== Compartment loads
-            CCSRH_WordPrescriptiveReport_GetCompartmentLoads.RunLinkCompiled(ref shipData, ref theCompartments, ref PrescrLoadConds, ref PrescrCompLoads, ref FloodLoadConds, ref FloodCompLoads, ref FatigueLoadConds, ref FatigueCompLoads, ref PrescrCompLoadsSteelCoil, null);
+            CTasks_CSRH_WordTrvBhdReport.Source.CCSRH_WordTrvBhdReport_GetCompartmentLoads.RunLinkCompiled(ref shipData, ref theCompartments, ref PrescrLoadConds, ref PrescrCompLoads, ref FloodLoadConds, ref FloodCompLoads, ref FatigueLoadConds, ref FatigueCompLoads, ref PrescrCompLoadsSteelCoil, null);
             // ===================
 
             // ==== Plating and panel results of selected frame table entries

@@ -15,7 +15,14 @@ namespace GALDALOR.Commons.ObservableModel.Scripting
 
         public IScriptingService ScriptingService { get; }
 
-        /// <summary>When set, strings are written with their characters as they are, without escapes.</summary>
+        /// <summary>A type registered for writing is also made known to the builder's engine, so scripts can build it.</summary>
+        public new void RegisterType<T>(System.Linq.Expressions.Expression<System.Func<T, T>> instanceCreationExpression)
+        {
+            base.RegisterType(instanceCreationExpression);
+            ScriptingService?.AddWellKnownType(typeof(T));
+        }
+
+        /// <summary>When set, strings are written with their characters as they are, as verbatim strings (@"C:\a\").</summary>
         public bool SuppressEscape { get; set; }
 
         public string FormatValue(object value)
@@ -23,7 +30,7 @@ namespace GALDALOR.Commons.ObservableModel.Scripting
             var text = value as string;
             if (text != null && SuppressEscape)
             {
-                return "\"" + text + "\"";
+                return "@\"" + text.Replace("\"", "\"\"") + "\"";
             }
             // 121's builder formats the arguments of a call; a call with no instance and one
             // argument gives "f(value);".

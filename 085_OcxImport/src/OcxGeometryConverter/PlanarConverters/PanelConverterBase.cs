@@ -4,7 +4,6 @@ using System;
 using GALDALOR.Commons.Plugin.Interfaces;
 using GALDALOR.Commons.Plugin.Model;
 using GALDALOR.Commons.StructuralModel.Model;
-using GALDALOR.Commons.StructuralModel.Utils;
 using GALDALOR.Commons.StructuralModelConcept;
 using OcxConceptModel.OcxConceptModel;
 using OcxConceptModel.OcxConceptModel.Methods;
@@ -13,7 +12,7 @@ using OcxGeometryConverter.Tools;
 using OcxImport.Interfaces;
 using Tools;
 
-public class PanelConverterBase : DexConverterBase
+public abstract class PanelConverterBase : DexConverterBase
 {
     public PanelConverterBase(StructuralPart model, 
         IGeometryAsyncService geometryService, 
