@@ -23,6 +23,11 @@ namespace OcxConceptModel.OcxConceptModel.Enums
         /// Invalid is last, so it takes the next implicit value; adding a member after it would not
         /// shift the others.
         /// </summary>
-        Invalid
+        Invalid,
+        /// <summary>
+        /// The names the import's rule compartment mapping (085 CSRCompartmentTypeHelper) names; no value
+        /// read from a file maps to them.
+        /// </summary>
+        OreDensity = 100
     }
 }

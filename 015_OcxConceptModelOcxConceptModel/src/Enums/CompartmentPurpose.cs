@@ -24,6 +24,11 @@ namespace OcxConceptModel.OcxConceptModel.Enums
         /// Invalid takes the next implicit value (11), so it moves if members are inserted before
         /// it.
         /// </summary>
-        Invalid
+        Invalid,
+        /// <summary>
+        /// The names the import's rule compartment mapping (085 CSRCompartmentTypeHelper) names; no value
+        /// read from a file maps to them.
+        /// </summary>
+        UnspecifiedCargo = 100, FuelOil, LubricatingOil, HangingTank, VoidSpace, EngineRoom, FreshWaterSupply, FreshWaterStorage, SludgeOil, BilgeWater, FreshWater, RawWater
     }
 }

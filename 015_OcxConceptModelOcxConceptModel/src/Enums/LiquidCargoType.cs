@@ -37,6 +37,11 @@ namespace OcxConceptModel.OcxConceptModel.Enums
         /// Pinned to -1, so Invalid stays distinct from every cargo; the default value is ealcohol
         /// (0), not Invalid.
         /// </summary>
-        Invalid = -1
+        Invalid = -1,
+        /// <summary>
+        /// The names the import's rule compartment mapping (085 CSRCompartmentTypeHelper) names; no value
+        /// read from a file maps to them.
+        /// </summary>
+        OtherOilProducts = 100, CrudeOil, CargoLiquidASafetyCat1, CargoLiquidDSafetyCat1
     }
 }

@@ -10,6 +10,11 @@ namespace OcxConceptModel.OcxConceptModel.Enums
     {
         eSlit,
         eOpen,
-        Invalid
+        Invalid,
+        /// <summary>
+        /// The slot type names the import's penetration converter (085) names; no value read from a
+        /// file maps to them.
+        /// </summary>
+        Minus5 = 100, Minus10, Closed
     }
 }

@@ -18,6 +18,11 @@ namespace OcxConceptModel.OcxConceptModel.Enums
         etrailer,
         evehicle,
         eunspecified,
-        Invalid
+        Invalid,
+        /// <summary>
+        /// The names the import's rule compartment mapping (085 CSRCompartmentTypeHelper) names; no value
+        /// read from a file maps to them.
+        /// </summary>
+        LPG = 100
     }
 }

@@ -593,14 +593,11 @@ public partial class VesselConverter
             conceptConcept.Compartment.CgZ = compartmentConcept.CompartmentProperties.CenterOfGravityInMeters.Z;
 
             conceptConcept.Compartment.ImportedName = compartmentConcept.Name;
-            // CSRCompartmentTypeHelper.ConvertFromPurpose (left out of the build) is written against
-            // another OCX schema's purpose and cargo names than 015 models, so no rule compartment
-            // type is set here:
-            // conceptConcept.Compartment.ImportedType = CSRCompartmentTypeHelper.ConvertFromPurpose(
-            //     compartmentConcept.CompartmentPurpose,
-            //     compartmentConcept.BulkCargo,
-            //     compartmentConcept.LiquidCargo,
-            //     compartmentConcept.UnitCargo);
+            conceptConcept.Compartment.ImportedType = CSRCompartmentTypeHelper.ConvertFromPurpose(
+                compartmentConcept.CompartmentPurpose,
+                compartmentConcept.BulkCargo,
+                compartmentConcept.LiquidCargo,
+                compartmentConcept.UnitCargo);
             // -1 is the hold number given to every imported compartment.
             conceptConcept.Compartment.ImportedHoldNo = -1;
             var idx = 0;

@@ -4,6 +4,7 @@ using System.Linq;
 using GALDALOR.Commons.Plugin.Interfaces;
 using GALDALOR.Commons.StructuralModelConcept;
 using GALDALOR.Nauticus.Hull.ExportImportHMX;
+using GALDALOR.Nauticus.Hull.ProfileLibrary.ObjectModel;
 using GALDALOR.Nauticus.ShipData.Plugin.Model;
 using GALDALOR.Nauticus.ShipData.Plugin.Model.Slot;
 using GALDALOR.Nauticus.ShipData.Plugin.Utils;
@@ -12,6 +13,7 @@ using OcxConceptModel.OcxConceptModel.Attributes;
 using OcxConceptModel.OcxConceptModel.ConnectionConfigurations;
 using OcxConceptModel.OcxConceptModel.Enums;
 using OcxConceptModel.OcxConceptModel.Methods;
+using OcxConceptModel.OcxConceptModel.Methods.ExtensionMethods;
 using OcxImport.Interfaces;
 using OcxImport.OcxGeometryConverter.ProfileConverters;
 using OcxImport.OcxGeometryConverter.Tools;
@@ -479,6 +481,11 @@ public class PenetrationConverter : ShipDataConverterBase<Slot, Penetration>
             mIdNo = ++MappingIdCounter
         };
         return slot;
+    }
+
+    private Plate GetOcxPlate(EntityRefBase plateReference)
+    {
+        return OcxPlates?.FirstOrDefault(x => plateReference.IsPointerTo(x));
     }
 
     private Stiffener GetStiffener(string penetrationId)

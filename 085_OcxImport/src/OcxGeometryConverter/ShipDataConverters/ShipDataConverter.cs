@@ -92,7 +92,6 @@ public class ShipDataConverter : DexConverterBase {
     public void ConvertPenetrations() {
         if (ImportOptions.IncludeRegionOnly) return;
 
-#if HMX_PENETRATIONS
         var converter = DexConverterFactory.Create<PenetrationConverter>(OcxStiffeners, OcxBrackets, OcxPlates);
         // Default slot templates are added only when a current ship data instance exists.
         GALDALOR.Nauticus.ShipData.Plugin.Model.ShipData.CurrentInstance()?.Slots.AddDefaultTemplates();
@@ -101,11 +100,6 @@ public class ShipDataConverter : DexConverterBase {
         // added to any mapping.
         ConvertEndConnectionsInPenetrations(ocxPenetrations);
         UpdateDictionary(converter.Convert(ocxPenetrations), Vessel.SlotIdToNhTypeMapping);
-#else
-        // PenetrationConverter is left out of this build (OcxImport.csproj): it is written against
-        // another OCX schema's slot types than 015 models (Minus5, Minus10, Closed).
-        OcxLogger.LogWarning("Penetrations are not imported: the penetration converter is not built.");
-#endif
     }
 
     private void ConvertEndConnectionsInPenetrations(IEnumerable<Penetration> ocxPenetrations) {

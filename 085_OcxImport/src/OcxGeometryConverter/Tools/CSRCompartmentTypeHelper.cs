@@ -1,6 +1,5 @@
 using OcxConceptModel.OcxConceptModel.Compartments;
 using OcxConceptModel.OcxConceptModel.Enums;
-using OcxReader.Helpers;
 using GALDALOR.Nauticus.Hull.Basis;
 
 namespace OcxImport.OcxGeometryConverter.Tools
