@@ -7,6 +7,7 @@ using GALDALOR.Nauticus.ShipData.Plugin.Model;
 using NSubstitute;
 using OBBEBEX.Sigma.ApplicationCore;
 using OcxImport;
+using OcxConceptModel.Interfaces;
 using OcxImport.Tools;
 
 namespace OcxImport.Tests;
@@ -101,10 +102,9 @@ public class ImportTests
         return path;
     }
 
-    [Test]
-    public void Import_FillsTheModelWithThePanelsPlatesAndStiffenersOfTheFile()
+    /// <summary>The host's part: a workspace holding the ship data, reached through the service container.</summary>
+    private static ShipData SetUpWorkspace()
     {
-        // The host's part: a workspace holding the ship data, reached through the service container.
         var shipData = new ShipData();
         var workspace = new PluginWorkspace();
         workspace.Children.Add(shipData);
@@ -112,12 +112,23 @@ public class ImportTests
         workspaceService.CurrentWorkspace = workspace;
         ServiceContainer.Current = Substitute.For<IContainerFacade>();
         ServiceContainer.Current.Resolve<IWorkspaceService>().Returns(workspaceService);
+        return shipData;
+    }
 
+    private static StructuralPart Import(IOcxLogger logger)
+    {
         var model = new StructuralPart();
-        var logger = new OcxConsoleLogger();
         var factory = new OcxConverterFactory(model, new GeometryAsyncService(), logger);
-
         new OcxImporter(factory, model, WriteTwoPanels(), logger, doImportValidation: false).Import();
+        return model;
+    }
+
+    [Test]
+    public void Import_FillsTheModelWithThePanelsPlatesAndStiffenersOfTheFile()
+    {
+        var shipData = SetUpWorkspace();
+
+        var model = Import(new OcxConsoleLogger());
 
         var panels = model.StructuralObjects.Single().Panels;
         Assert.That(panels.Select(p => p.Name), Is.EquivalentTo(new[] { "bottom", "deck" }));
@@ -127,5 +138,16 @@ public class ImportTests
         var bottomPlate = plates.Single(p => p.Name == "bottom-plate");
         Assert.That(bottomPlate.T.ValueInMillimeter, Is.EqualTo(14).Within(1e-9));
         Assert.That(shipData.Materials.MaterialList.Single(m => m.mId == bottomPlate.MaterialId).Name, Is.EqualTo("AH36"));
+    }
+
+    [Test]
+    public void Import_OfAFileWithoutClassificationData_RunsEveryStepWithoutACriticalError()
+    {
+        SetUpWorkspace();
+        var logger = Substitute.For<IOcxLogger>();
+
+        Import(logger);
+
+        logger.DidNotReceive().LogError(Arg.Is<string>(m => m.StartsWith("Critical error")), Arg.Any<Exception>());
     }
 }
