@@ -108,3 +108,16 @@ csrh_prescriptive('RuleBase/CSRH/ReportTemplates/Prescriptive/RepTmpl_CSR-H_Tank
 csrh_prescriptive('RuleBase/CSRH/ReportTemplates/Prescriptive/RepTmpl_CSR-H_BulkReport.docx', 'CSR-H prescriptive report (bulk carrier)',
                   [section('anyCompartmentsBulkCargoHoldData', table('CompartmentsBulkCargoHoldData', ['Name', 'MinX', 'MaxX'])),
                    section('anyCompartmentsHatchData', table('CompartmentsHatchData', ['Name', 'MinX', 'MaxX']))])
+
+for name, title in [('RepTmpl_OBBEBEX_RV5_TrvBhdReport.docx', 'RV5 transverse bulkhead report'),
+                    ('RepTmpl_MELVENIX_Offshore_TrvBhdReport.docx', 'RV5 offshore transverse bulkhead report')]:
+    write('RuleBase/MELVENIX_RV5/ReportTemplates/Prescriptive/' + name, title,
+          HEAD + [field('calcDate'), field('FramePositions'),
+                  section('anyCompartmentsGeneralData', table('CompartmentsGeneralData', ['Name', 'MinX', 'MaxX'])),
+                  section('PrescrCompLoads_any', table('PrescrCompLoads', ['LCName', 'CompName'])),
+                  section('TransitDeckLoads_any', table('TransitDeckLoads', ['mXMin', 'mXMax', 'mLoadIntensity'])),
+                  table('GrTabPlateData', ['Name', 'Thickness']), table('GrTabStiffenerData', ['FirstIdNumber', 'LastIdNumber', 'Type', 'Dimension']),
+                  section('GrTabPlateYield_any', table('GrTabPlateYield', ['PlateScriptID', 'Name', 'EPPId', 'isOK', 't_c'])),
+                  section('GrTabPlateSlenderness_any', table('GrTabPlateSlenderness', ['PlateScriptID', 'Name', 'isOK'])),
+                  section('GrTabWsPc_any', table('GrTabWsPc', ['Name', 'PlateWeight', 'StiffenerWeight', 'TotalWeight'])),
+                  section('anyRuleCalculationMessages', table('GrTabRuleCalculationMessages', ['Type', 'Text', 'Description']))])
