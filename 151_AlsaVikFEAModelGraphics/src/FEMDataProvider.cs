@@ -15,13 +15,12 @@ using GALDALOR.Commons.Plugin.Container.Services;
 using GALDALOR.Commons.Plugin.Interfaces;
 using GALDALOR.Commons.Plugin.Messages;
 using GALDALOR.Commons.Plugin.Model;
-using GALDALOR.Commons.Plugin.Utilities.Logging;
 using GALDALOR.Commons.SurfaceGeometry;
+using GALDALOR.Commons.StructuralModel.Services;
 using GALDALOR.Commons.SurfaceGeometry.ViewModels;
 using GALDALOR.Belvara.Commons.ApplicationCore;
 using AlsaVik.FEAModelGraphics.NET10;
 using FemElement = AlsaVik.FEAModelGraphics.NET10.Element;
-using FemVector3 = AlsaVik.FEAModelGraphics.NET10.Vector3;
 
 namespace AlsaVik.FEAModelGraphics
 {
@@ -451,13 +450,13 @@ namespace AlsaVik.FEAModelGraphics
             UpdateViewAfterModelInView3DRootChanged();
 
             //Update meshVisible
-            FEMDataCommands.ShowMesh(this, (viewSettings as FEAViewSettings).MeshVisible, updateUI: false);
-            FEMDataCommands.ShowBeams(this, (viewSettings as FEAViewSettings).BeamsVisible, updateUI: false);
-            FEMDataCommands.ShowTrusses(this, (viewSettings as FEAViewSettings).TrussesVisible, updateUI: false);
-            FEMDataCommands.ShowFlatShells(this, (viewSettings as FEAViewSettings).FlatShellsVisible, updateUI: false);
+            FEMDataCommands.ShowMesh(this, (viewSettings as FEAViewSettings).MeshVisible, updateView: false);
+            FEMDataCommands.ShowBeams(this, (viewSettings as FEAViewSettings).BeamsVisible, updateView: false);
+            FEMDataCommands.ShowTrusses(this, (viewSettings as FEAViewSettings).TrussesVisible, updateView: false);
+            FEMDataCommands.ShowFlatShells(this, (viewSettings as FEAViewSettings).FlatShellsVisible, updateView: false);
 
             // Update undeformed wireframe visibility
-            FEMDataCommands.ShowUndeformedWireframe(this, (viewSettings as FEAViewSettings).UndeformedWireframeVisible, updateUI: false);
+            FEMDataCommands.ShowUndeformedWireframe(this, (viewSettings as FEAViewSettings).UndeformedWireframeVisible, updateView: false);
 
             //Update element labels
             _femGraphicsModel?.ShowLabels((viewSettings as FEAViewSettings).ElementLabelsVisible);
