@@ -178,15 +178,6 @@ namespace ActiproSoftware.Windows.Controls.Ribbon.Input
 
 namespace ActiproSoftware.Windows.Controls.Ribbon.UI
 {
-    /// <summary>Copies ribbon controls (a control can have only one parent), here through XAML.</summary>
-    public static class CloneService
-    {
-        public static System.Windows.DependencyObject CreateClone(System.Windows.DependencyObject element)
-        {
-            return (System.Windows.DependencyObject)System.Windows.Markup.XamlReader.Parse(System.Windows.Markup.XamlWriter.Save(element));
-        }
-    }
-
     /// <summary>Where a ribbon control sits (the namespace of Actipro's ribbon UI helpers).</summary>
     public enum VariantSize
     {
