@@ -19,6 +19,7 @@ using OcxImport.Interfaces;
 using OcxImport.OcxGeometryConverter.OcxCurveConverter;
 using OcxImport.OcxGeometryConverter.ParametricHole2DConverters;
 using OcxImport.OcxGeometryConverter.Tools;
+using Panel = GALDALOR.Commons.StructuralModel.Model.Panel;
 
 namespace OcxImport.OcxGeometryConverter;
 
@@ -156,7 +157,7 @@ public class CutByConverter : DexConverterBase
 
     private void ConvertInnerContour(List<OcxCurve>? innerContour)
     {
-        var conceptCurvePoints = DexConverterFactory.Create<OcxCurvesConverter.OcxCurvesConverter>().ConvertToClosedContour(innerContour);
+        var conceptCurvePoints = DexConverterFactory.Create<OcxCurvesConverter>().ConvertToClosedContour(innerContour);
         var cutout = CreateModelCutout(conceptCurvePoints);
         // The external reference is taken from the first curve of the inner contour; an empty or
         // null contour still produces a cut-out but leaves it without a reference.

@@ -33,7 +33,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
     /// <summary>How a curve passes a point; a fixed (or free) point is a knuckle, the default.</summary>
     public enum EnumAngleCode { FIXED, FREE, FLEXIBLE, FAIRED, Smooth }
 
-    public struct Point3DS
+    public partial struct Point3DS
     {
         public Point3DS(double x, double y, double z)
         {
@@ -78,7 +78,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
         public Point3D Point3D { get; set; }
     }
 
-    public class CurvePoint : PointObject
+    public partial class CurvePoint : PointObject
     {
         public CurvePoint(Point3D point) : base(point)
         {
