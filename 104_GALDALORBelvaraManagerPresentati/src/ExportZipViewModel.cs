@@ -47,7 +47,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
          RootNodes = new ReadOnlyCollection<FileNodeViewModel>(new[] { CreateFileExplorerTree(job) });
          CheckInputFiles(this.RootNodes, job);
 
-         this.CheckInputFilesCommand = new DelegateCommand(() => { this.CheckInputFiles(this.RootNodes, job); }, () => true);
+         this.CheckInputFilesCommand = new DelegateCommand(() => { CheckInputFiles(this.RootNodes, job); }, () => true);
          this.ShowAllFilesCommand    = new DelegateCommand(this.ShowAllFiles, () => true);
          this.BrowseFolderCommand    = new DelegateCommand(this.BrowseFolder, () => true);
       }
@@ -210,7 +210,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
          string cmdFile = activity.CmdInputFile;
          // When no command file is set but the database already holds data, the previous command
          // file is exported in its place.
-         if (string.IsNullOrWhiteSpace(cmdFile) && activity.DatabaseStatus == DatabaseStatus.Data)
+         if (string.IsNullOrWhiteSpace(cmdFile) && activity.DatabaseStatus == DatabaseStatus.Old)
          {
             cmdFile = activity.PreviousCmdInputFile;
          }

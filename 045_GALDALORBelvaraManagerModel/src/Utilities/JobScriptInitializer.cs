@@ -51,6 +51,16 @@ namespace GALDALOR.Belvara.Manager.Model.Utilities
 					yield return type;
 				}
 			}
+			// Enums the activities take from 115 (DatabaseStatus, InputMode, SestraAnalysisType...)
+			// are offered too.
+			var converterEnums = typeof(GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer.DatabaseStatus);
+			foreach (var type in converterEnums.Assembly.GetTypes())
+			{
+				if (type.IsPublic && type.IsEnum && type.Namespace == converterEnums.Namespace)
+				{
+					yield return type;
+				}
+			}
 		}
 
 		protected override void InitializeScriptingService()

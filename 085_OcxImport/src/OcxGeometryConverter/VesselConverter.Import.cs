@@ -4,7 +4,6 @@ using GALDALOR.Commons.Plugin.Service.Model;
 using GALDALOR.Commons.SurfaceConcepts;
 using GALDALOR.Commons.SurfaceGeometry;
 using GALDALOR.Commons.SurfaceGeometry.Services;
-using OBBEBEX.Belvara.Commons.Geometry.Evaluation;
 using GALDALOR.Commons.StructuralModel;
 using GALDALOR.Commons.StructuralModel.Helpers;
 using GALDALOR.Commons.StructuralModel.Model;
@@ -299,6 +298,15 @@ public partial class VesselConverter
         return ImportOptions.IncludedPanels.All(y => reference.IsEqualTo(y) == false);
     }
 
+    /// <summary>
+    /// The external reference of the vessel panel a limit points to, or null when the limit is no
+    /// panel of this vessel.
+    /// </summary>
+    private ExternalReference GetReferencedPanel(OcxItemPtr limit)
+    {
+        return Vessel.Panels.FirstOrDefault(x => limit.IsPointerTo(x))?.ToExternalReference();
+    }
+
     private static IEnumerable<OcxItemPtr> GetOcxItemPtrLimits(PanelBase panel)
     {
         return panel?.LimitedBy?.LimitingObjects?.Where(y => y.IsPanelRef()).Select(y => y.OcxItemPtr)
@@ -577,7 +585,7 @@ public partial class VesselConverter
         {
             var conceptConcept = Model.ImportedCompartmentsPart.CreateCompartmentConcept(compartmentConcept.Name);
             var geometryPart = Model.GetCompartmentGeometryPart();
-            conceptConcept.Compartment = new GALDALOR.Commons.SurfaceGeometry.Compartment(geometryPart);
+            conceptConcept.Compartment = new GALDALOR.Commons.SurfaceGeometry.Model.Compartment(geometryPart);
             conceptConcept.Compartment.Simplified = false;
             conceptConcept.Compartment.Volume = compartmentConcept.CompartmentProperties.Volume.NumericValue;
             conceptConcept.Compartment.CgX = compartmentConcept.CompartmentProperties.CenterOfGravityInMeters.X;

@@ -87,3 +87,37 @@ write('RuleBase/CSRH/ReportTemplates/Prescriptive/RepTmpl_CSR-H_TrvBhdReport.doc
               table('GrTabPlateMinimumThickness', ['Name', 'isOK']), table('GrTabStiffenerYieldZReq', ['Name', 'isOK']),
               table('GrTabPlateSummary', ['Name']), table('GrTabStiffenerSummary', ['Name']),
               section('anyRuleCalculationMessages', table('GrTabRuleCalculationMessages', ['Type', 'Text', 'Description']))])
+
+def csrh_prescriptive(path, title, extra):
+    write(path, title,
+          HEAD + [field('calcDate'), field('FramePositions'),
+                  field('SteelGradeBT'), field('ReHBT'), field('kBT'), field('SteelGradeSD'), field('SteelGradeDK'), field('SteelGradeADK'),
+                  field('CSProperties.A_gross'), field('CSProperties.Ih_gross'), field('CSProperties.Zbot_gross'),
+                  section('anyCompartmentsGeneralData', table('CompartmentsGeneralData', ['Name', 'MinX', 'MaxX'])),
+                  section('anyCompartmentsTankData', table('CompartmentsTankData', ['Name', 'MinX', 'MaxX']))] + extra +
+                 [table('GrTabPlateData', ['PlateId', 'Thickness', 'Breadth', 'Yield', 'MaterialSide']),
+                  table('GrTabStiffenerData', ['FirstIdNumber', 'LastIdNumber', 'Type', 'Dimension', 'Material']),
+                  section('anyPlateResults', table('GrTabPlateResults', ['ScriptId', 'Name', 'Frame'])),
+                  section('anyBadPlateResults', table('GrTabBadPlateResults', ['ScriptId', 'Name', 'Frame'])),
+                  section('anyStiffenerResults', table('GrTabStiffenerResults', ['ScriptId', 'Name', 'Frame'])),
+                  section('anyDLSWB', table('GrTabDLSWB', ['Condition', 'Description', 'RuleValue', 'UserValue'])),
+                  section('anyRuleCalculationMessages', table('GrTabRuleCalculationMessages', ['Type', 'Text', 'Description']))])
+
+csrh_prescriptive('RuleBase/CSRH/ReportTemplates/Prescriptive/RepTmpl_CSR-H_TankReport.docx', 'CSR-H prescriptive report (tanker)',
+                  [section('anyCompartmentsShearForceCorrectionData', table('CompartmentsShearForceCorrectionData', ['Name', 'MinX', 'MaxX']))])
+csrh_prescriptive('RuleBase/CSRH/ReportTemplates/Prescriptive/RepTmpl_CSR-H_BulkReport.docx', 'CSR-H prescriptive report (bulk carrier)',
+                  [section('anyCompartmentsBulkCargoHoldData', table('CompartmentsBulkCargoHoldData', ['Name', 'MinX', 'MaxX'])),
+                   section('anyCompartmentsHatchData', table('CompartmentsHatchData', ['Name', 'MinX', 'MaxX']))])
+
+for name, title in [('RepTmpl_OBBEBEX_RV5_TrvBhdReport.docx', 'RV5 transverse bulkhead report'),
+                    ('RepTmpl_MELVENIX_Offshore_TrvBhdReport.docx', 'RV5 offshore transverse bulkhead report')]:
+    write('RuleBase/MELVENIX_RV5/ReportTemplates/Prescriptive/' + name, title,
+          HEAD + [field('calcDate'), field('FramePositions'),
+                  section('anyCompartmentsGeneralData', table('CompartmentsGeneralData', ['Name', 'MinX', 'MaxX'])),
+                  section('PrescrCompLoads_any', table('PrescrCompLoads', ['LCName', 'CompName'])),
+                  section('TransitDeckLoads_any', table('TransitDeckLoads', ['mXMin', 'mXMax', 'mLoadIntensity'])),
+                  table('GrTabPlateData', ['Name', 'Thickness']), table('GrTabStiffenerData', ['FirstIdNumber', 'LastIdNumber', 'Type', 'Dimension']),
+                  section('GrTabPlateYield_any', table('GrTabPlateYield', ['PlateScriptID', 'Name', 'EPPId', 'isOK', 't_c'])),
+                  section('GrTabPlateSlenderness_any', table('GrTabPlateSlenderness', ['PlateScriptID', 'Name', 'isOK'])),
+                  section('GrTabWsPc_any', table('GrTabWsPc', ['Name', 'PlateWeight', 'StiffenerWeight', 'TotalWeight'])),
+                  section('anyRuleCalculationMessages', table('GrTabRuleCalculationMessages', ['Type', 'Text', 'Description']))])

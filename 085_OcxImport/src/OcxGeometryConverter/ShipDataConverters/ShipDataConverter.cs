@@ -10,7 +10,6 @@ using OcxConceptModel.OcxConceptModel;
 using OcxImport.Interfaces;
 using OcxImport.Tools;
 using GALDALOR.Commons.StructuralModelConcept;
-using OcxImport.OcxGeometryConverter.GirdersAndBulkheadsConverters;
 using GALDALOR.Commons.Plugin.Model;
 using Material = OcxConceptModel.OcxConceptModel.Material;
 using Vessel = OcxConceptModel.OcxConceptModel.Vessel;
