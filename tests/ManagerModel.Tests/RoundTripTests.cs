@@ -20,6 +20,9 @@ public class RoundTripTests : ModelFixture
         Assert.That(target.Activities[0].Description, Is.EqualTo("deck model"));
     }
 
+    static void AssertFoldersInTarget(Job target) =>
+        Assert.That(target.Activities.Select(a => a.Workspace), Is.EqualTo(target.Activities.Select(a => Path.Combine(target.Workspace, a.Name) + Path.DirectorySeparatorChar)));
+
     [Test]
     public void ExportJsThenImportJsGivesTheSameActivities()
     {
@@ -59,6 +62,7 @@ public class RoundTripTests : ModelFixture
         var target = Jobs.CreateJob(JobFile("Dst"));
         Service.ImportXml(xml, target);
         AssertSameActivities(source, target);
+        AssertFoldersInTarget(target);
     }
 
     [Test]
@@ -72,5 +76,6 @@ public class RoundTripTests : ModelFixture
         var target = Jobs.CreateJob(JobFile("Dst"));
         Service.ImportZip(zip, target);
         AssertSameActivities(source, target);
+        AssertFoldersInTarget(target);
     }
 }

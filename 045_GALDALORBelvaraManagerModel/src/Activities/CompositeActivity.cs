@@ -67,6 +67,12 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
                                 // "C:\w\Run1".
                                 InitWorkspace(newActivity);
                             }
+                            else if (!Path.IsPathRooted(newActivity.Workspace) && IsParentInitializing(this))
+                            {
+                                // While the job is initializing (being read, or taking in imported
+                                // activities) a relative child workspace stays relative, as it could
+                                // resolve against the wrong job's folder; UseAbsolutePath roots it.
+                            }
                             else if (!Path.IsPathRooted(newActivity.Workspace))
                             {
                                 // A relative child workspace (as a saved job writes it) is

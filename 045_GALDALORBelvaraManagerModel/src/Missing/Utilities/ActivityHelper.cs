@@ -41,6 +41,8 @@ namespace GALDALOR.Belvara.Manager.Model.Utilities
         /// <summary>Turns the ".\" paths a saved job holds back into paths under the job's workspace.</summary>
         public static void UseAbsolutePath(Job job)
         {
+            // The job is initializing meanwhile: the ".\" folders are not moved, only rooted.
+            job.BeginInit();
             ApplyActionOn<ObservableObject>(job, owner =>
             {
                 foreach (var property in owner.GetObservableProperties().Where(p => p.PropertyType == typeof(string)))
@@ -52,6 +54,7 @@ namespace GALDALOR.Belvara.Manager.Model.Utilities
                     }
                 }
             });
+            job.EndInit();
         }
 
         /// <summary>A path in the activity's job workspace, given relative to that workspace, made rooted there.</summary>
