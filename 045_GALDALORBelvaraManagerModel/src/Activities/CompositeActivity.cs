@@ -75,7 +75,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
                             }
                             else if (!Path.IsPathRooted(newActivity.Workspace))
                             {
-                                // A relative child workspace (as a saved job writes it) is
+                                // Otherwise a relative child workspace is
                                 // resolved against the job's folder, the root it is relative to.
                                 newActivity.Workspace = IOHelper.NormalizePath(Path.Combine(this.FindJob().Workspace, newActivity.Workspace));
                                 IOHelper.EnsureFolderExists(newActivity.Workspace);
