@@ -17,6 +17,7 @@ using GALDALOR.Commons.Plugin.Messages;
 using GALDALOR.Commons.Plugin.Model;
 using GALDALOR.Commons.SurfaceGeometry;
 using GALDALOR.Commons.StructuralModel.Services;
+using BoundingBox = GALDALOR.Commons.StructuralModel.Services.BoundingBox;
 using GALDALOR.Commons.SurfaceGeometry.ViewModels;
 using GALDALOR.Belvara.Commons.ApplicationCore;
 using AlsaVik.FEAModelGraphics.NET10;

@@ -1,6 +1,7 @@
 using OBBEBEX.One.Geometry;
 using GALDALOR.Commons.SurfaceGeometry;
 using GALDALOR.Commons.StructuralModel.Services;
+using BoundingBox = GALDALOR.Commons.StructuralModel.Services.BoundingBox;
 using System.Collections.Generic;
 
 namespace AlsaVik.FEAModelGraphics
