@@ -205,13 +205,13 @@ namespace AlsaVik.FEAModelGraphics
       {
          return source switch
          {
-            ModelColorSource.Part => ModelSettings.ModelColorSource.MCSEntityGeneric,
-            ModelColorSource.Set => ModelSettings.ModelColorSource.MCSSetGeneric,
-            ModelColorSource.ElementType => ModelSettings.ModelColorSource.MCSElementType,
-            ModelColorSource.UserProperty0 => ModelSettings.ModelColorSource.MCSUserScalarIndex0,
-            ModelColorSource.UserProperty1 => ModelSettings.ModelColorSource.MCSUserScalarIndex1,
-            ModelColorSource.UserProperty2 => ModelSettings.ModelColorSource.MCSUserScalarIndex2,
-            _ => ModelSettings.ModelColorSource.MCSEntityGeneric
+            ModelColorSource.Part => ModelSettings.ModelColorSource.PART,
+            ModelColorSource.Set => ModelSettings.ModelColorSource.SET,
+            ModelColorSource.ElementType => ModelSettings.ModelColorSource.ELEMENT_TYPE,
+            ModelColorSource.UserProperty0 => ModelSettings.ModelColorSource.USER_PROPERTY_0,
+            ModelColorSource.UserProperty1 => ModelSettings.ModelColorSource.USER_PROPERTY_1,
+            ModelColorSource.UserProperty2 => ModelSettings.ModelColorSource.USER_PROPERTY_2,
+            _ => ModelSettings.ModelColorSource.PART
          };
       }
 
@@ -222,10 +222,10 @@ namespace AlsaVik.FEAModelGraphics
       {
          return mode switch
          {
-            ScalarAutoRangeMode.Off => ScalarSettings.AutoRangeMode.AutoNone,
-            ScalarAutoRangeMode.AllItems => ScalarSettings.AutoRangeMode.AutoAll,
-            ScalarAutoRangeMode.VisibleItems => ScalarSettings.AutoRangeMode.AutoVisible,
-            _ => ScalarSettings.AutoRangeMode.AutoVisible
+            ScalarAutoRangeMode.Off => ScalarSettings.AutoRangeMode.OFF,
+            ScalarAutoRangeMode.AllItems => ScalarSettings.AutoRangeMode.ALL_ITEMS,
+            ScalarAutoRangeMode.VisibleItems => ScalarSettings.AutoRangeMode.VISIBLE_ITEMS,
+            _ => ScalarSettings.AutoRangeMode.VISIBLE_ITEMS
          };
       }
 
@@ -380,7 +380,7 @@ namespace AlsaVik.FEAModelGraphics
             if (displacementSettings == null)
                return false;
 
-            return displacementSettings.DisplacementScaleMode == DisplacementSettings.ScaleMode.DSM_Absolute;
+            return displacementSettings.DisplacementScaleMode == DisplacementSettings.ScaleMode.ABSOLUTE_SCALING;
          }
       }
       
@@ -479,8 +479,8 @@ namespace AlsaVik.FEAModelGraphics
                return;
 
             scalarSettings.LegendVisibility = value
-               ? ScalarSettings.LegendVisibilityMode.LVM_ShowAlways
-               : ScalarSettings.LegendVisibilityMode.LVM_HideAlways;
+               ? ScalarSettings.LegendVisibilityMode.ALWAYS
+               : ScalarSettings.LegendVisibilityMode.NEVER;
          }
       }
 

@@ -6,7 +6,7 @@ namespace Ixrivex.SelvaVan.UnstructGrid {
 /// <summary>
 /// Wrapper of the native ColorMapper (generated half missing from the sources; members as its callers use them).
 /// </summary>
-public class ColorMapper : IDisposable {
+public partial class ColorMapper : IDisposable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

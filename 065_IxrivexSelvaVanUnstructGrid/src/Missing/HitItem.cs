@@ -6,7 +6,7 @@ namespace Ixrivex.SelvaVan.UnstructGrid {
 /// <summary>
 /// Wrapper of the native HitItem (generated half missing from the sources; members as its callers use them).
 /// </summary>
-public class HitItem : IDisposable {
+public partial class HitItem : IDisposable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

@@ -6,7 +6,7 @@ namespace Ixrivex.SelvaVan.UnstructGrid {
 /// <summary>
 /// Wrapper of the native PartSettings (generated half missing from the sources; members as its callers use them).
 /// </summary>
-public class PartSettings : RefCountedObject {
+public partial class PartSettings : RefCountedObject {
   private HandleRef swigCPtr;
 
   public PartSettings(IntPtr cPtr, bool cMemoryOwn) : base(ugPINVOKE.PartSettings_SWIGUpcast(cPtr), cMemoryOwn) {

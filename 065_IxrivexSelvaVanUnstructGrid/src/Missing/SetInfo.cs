@@ -6,7 +6,7 @@ namespace Ixrivex.SelvaVan.UnstructGrid {
 /// <summary>
 /// Wrapper of the native SetInfo (generated half missing from the sources; members as its callers use them).
 /// </summary>
-public class SetInfo : IDisposable {
+public partial class SetInfo : IDisposable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

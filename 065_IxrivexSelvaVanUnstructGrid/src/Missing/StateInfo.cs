@@ -6,7 +6,7 @@ namespace Ixrivex.SelvaVan.UnstructGrid {
 /// <summary>
 /// Wrapper of the native StateInfo (generated half missing from the sources; members as its callers use them).
 /// </summary>
-public class StateInfo : IDisposable {
+public partial class StateInfo : IDisposable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

@@ -6,7 +6,7 @@ namespace Ixrivex.SelvaVan.UnstructGrid {
 /// <summary>
 /// Wrapper of the native StateInfoArr (generated half missing from the sources; members as its callers use them).
 /// </summary>
-public class StateInfoArr : IDisposable {
+public partial class StateInfoArr : IDisposable {
   private HandleRef swigCPtr;
   protected bool swigCMemOwn;
 

@@ -177,7 +177,7 @@ public class GrFEALoadLabels : IFEALabels
         {
             label.HorizontalAlignment = ((normalized.Z > 0.0) ? HorizontalAlignment.Right : HorizontalAlignment.Left);
             label.VerticalAlignment = VerticalAlignment.Center;
-            label.Orientation = TextOrientation.Vertical;
+            label.Orientation = TextOrientation.VerticalUp;
             return LabelCategory.Vertical;
         }
         if (Math.Abs(normalized.Y) > 0.1)

@@ -81,7 +81,7 @@ public class Vec3dArr : CoreArr<Vec3d> {
   public Vec3dArr() { }
   public Vec3dArr(int capacity) { }
 }
-public class Color3fArr : CoreArr<Color3f> {
+public partial class Color3fArr : CoreArr<Color3f> {
   public Color3fArr(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
   public Color3fArr() { }
   public Color3fArr(int capacity) { }

@@ -4,7 +4,7 @@ using System;
 
 namespace Ixrivex.SelvaVan {
 
-public class Error : CoreObject {
+public partial class Error : CoreObject {
   public Error(IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
   public Error() : base("Error") { }
   public static void Fail(NativeHeap.Obj err, string message) { err.Values["set"] = true; err.Values["message"] = message; }

@@ -49,7 +49,7 @@ public class CrossSectionsBlock : Block {
   public void addCrossSection(CrossSectionType type, StrArr parameterNames, FloatArr parameterValues) { Sections.Add((type, parameterNames, parameterValues)); }
 }
 
-public class ElementBlock : Block {
+public partial class ElementBlock : Block {
   public enum ElementType { Triangle, Quad, Beam }
   public ElementBlock(int id, bool withIds, bool withNodeIds) : base(id) { }
   public List<(ElementType Type, IntArr NodeIds, IntArr ElementIds)> Elements { get; } = new List<(ElementType, IntArr, IntArr)>();
