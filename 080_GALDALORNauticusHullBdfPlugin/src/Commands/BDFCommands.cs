@@ -13,7 +13,7 @@ using GALDALOR.Commons.PluginService;
 using GALDALOR.Commons.SurfaceGeometry;
 using GALDALOR.Nauticus.Commons.PresentationCore.Utils;
 using GALDALOR.Nauticus.Hull.BdfPlugin.Helpers;
-using GALDALOR.Nauticus.Hull.BdfPlugin.Helpers.Enums;
+using static GALDALOR.Nauticus.Hull.BdfPlugin.Helpers.Enums;
 using GALDALOR.Nauticus.Hull.BdfPlugin.Model;
 using GALDALOR.Nauticus.Hull.BdfPlugin.UserControls;
 using GALDALOR.Nauticus.Hull.BdfPlugin.ViewModels;

@@ -1,5 +1,5 @@
 using GALDALOR.Nauticus.Hull.BdfPlugin.Helpers;
-using GALDALOR.Nauticus.Hull.BdfPlugin.Helpers.Enums;
+using static GALDALOR.Nauticus.Hull.BdfPlugin.Helpers.Enums;
 using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;

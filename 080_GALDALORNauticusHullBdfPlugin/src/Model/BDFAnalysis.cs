@@ -13,7 +13,7 @@ using GALDALOR.Nauticus.GirdersAndBulkheads.Plugin.Model;
 using GALDALOR.Nauticus.Hull.Basis.Trigonometry;
 using GALDALOR.Nauticus.Hull.BdfPlugin.Helpers;
 using GALDALOR.Nauticus.Hull.BdfPlugin.Helpers.Configuration;
-using GALDALOR.Nauticus.Hull.BdfPlugin.Helpers.Enums;
+using static GALDALOR.Nauticus.Hull.BdfPlugin.Helpers.Enums;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.CsisWinNEO.Interfaces;
 using GALDALOR.Nauticus.Hull.Model.ComponentBase;

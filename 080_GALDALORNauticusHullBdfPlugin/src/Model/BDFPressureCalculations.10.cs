@@ -4,7 +4,7 @@ using GALDALOR.Nauticus.Hull.Model;
 
 namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
 {
-	public class BDFPressureCalculations
+	public partial class BDFPressureCalculations
 	{
 		/// <summary>
 		/// Always returns true; unused parameters are accepted but not passed to the rules.

@@ -7,7 +7,7 @@ using Point3D = OBBEBEX.One.Geometry.Point3D;
 
 namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
 {
-    public class BDFPressureCalculations
+    public partial class BDFPressureCalculations
     {
         public static bool P_ls_ST_OK(ShipRules.Common.RuleInprocClient client,
             Ship shipHM, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, double zl_mm,

@@ -3,7 +3,7 @@ using GALDALOR.Nauticus.Hull.Model;
 
 namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
 {
-    public class BDFPressureCalculations
+    public partial class BDFPressureCalculations
     {
         /// <summary>
         /// Runs the rule engine's wave pressure calculation for one point and one dynamic load

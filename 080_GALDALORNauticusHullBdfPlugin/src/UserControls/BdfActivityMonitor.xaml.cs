@@ -9,7 +9,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media;
 using GALDALOR.Nauticus.Hull.BdfPlugin.Helpers;
-using GALDALOR.Nauticus.Hull.BdfPlugin.Helpers.Enums;
+using static GALDALOR.Nauticus.Hull.BdfPlugin.Helpers.Enums;
 using GALDALOR.Nauticus.Hull.BdfPlugin.Model;
 using GALDALOR.Nauticus.Hull.BdfPlugin.ViewModels;
 using DynamicGeometry;

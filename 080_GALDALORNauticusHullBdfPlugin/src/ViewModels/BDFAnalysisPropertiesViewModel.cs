@@ -8,7 +8,7 @@ using GALDALOR.Commons.Plugin.Service;
 using GALDALOR.Nauticus.FrameTable.Plugin.Model;
 using GALDALOR.Nauticus.GirdersAndBulkheads.Plugin.Model;
 using GALDALOR.Nauticus.Hull.BdfPlugin.Helpers;
-using GALDALOR.Nauticus.Hull.BdfPlugin.Helpers.Enums;
+using static GALDALOR.Nauticus.Hull.BdfPlugin.Helpers.Enums;
 using GALDALOR.Nauticus.Hull.BdfPlugin.Model;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Belvara.Commons.ApplicationCore;

@@ -1,4 +1,4 @@
-using GALDALOR.Nauticus.Hull.BdfPlugin.Helpers.Enums;
+using static GALDALOR.Nauticus.Hull.BdfPlugin.Helpers.Enums;
 using GALDALOR.Nauticus.Hull.BdfPlugin.Helpers;
 using System;
 using System.Collections.Generic;
