@@ -6,3 +6,4 @@ namespace OBBEBEX.ShipRules.PanelCalcComponent.DataModel { }
 namespace RuleServiceLibrary { }
 namespace GALDALOR.ShipRules.RuleService { }
 namespace GALDALOR.ShipRules.RuleService.Lib { }
+namespace CExtensionMethods_MELVENIX_RV5.Scripting { }

@@ -5,7 +5,6 @@ using System.Linq;
 
 using Interfaces = BriraTor.Interfaces;
 
-using RuleInterfaces = RuleInterfaces.MELVENIX_RV5;
 
 using DualRuleTaskExecutionContext = GALDALOR.BRIX.Rules.Tasks.DualRuleTaskExecutionContext;
 using Int32 = System.Int32;
@@ -15,6 +14,7 @@ using PcUtils = OBBEBEX.ShipRules.PanelCalcComponent.PcUtils;
 
 namespace BriraTor.Source
 {
+using RuleInterfaces = RuleInterfaces.MELVENIX_RV5;
   public class SelveRia_AggregateTauHg : GALDALOR.ShipRules.Common.TaskDiagramBase
   {
     // DEPENDENCIES -------------------------------------------------------

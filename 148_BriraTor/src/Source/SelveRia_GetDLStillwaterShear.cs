@@ -5,7 +5,7 @@ using GALDALOR.Nauticus.Hull.Model;
 using RuleServiceLibrary;
 using RuleInterfaces.MELVENIX_RV5;
 using RuleInterfaces;
-using RuleInterfaces.MELVENIX_RV5_BasicTypes;
+using RuleInterfaces.MELVENIX_RV5;
 using Allegro.Core;
 using Allegro.TaskExecution;
 using GALDALOR.Common.MessageHandler;

@@ -58,7 +58,7 @@ namespace BriraTor.Source {
         /// 50   (12500 mm from A.P.)". GetCrossSectionName is called on the lookup result straight
         /// away, so every frame in the list needs a cross section assigned at its position.
         /// </summary>
-        public static bool PreparePositionLoop(ref global::GALDALOR.Nauticus.Hull.Model.Ship theShip, ref global::GALDALOR.ShipRules.Common.GroupTable GrTabDLSWB, ref global::GALDALOR.ShipRules.Common.GroupTable GrTabDLWB, ref global::GALDALOR.ShipRules.Common.GroupTable GrTabDLSWS, ref global::GALDALOR.ShipRules.Common.GroupTable GrTabDLWS, ref System.Double xPosM, ref System.Double XPosInmm, ref global::System.String PosInfo, ref global::GALDALOR.ShipRules.Common.GroupEntry GrTabPosDLSWB, ref global::GALDALOR.ShipRules.Common.GroupEntry GrTabPosDLWB, ref global::GALDALOR.ShipRules.Common.GroupEntry GrTabPosDLSWS, ref global::GALDALOR.ShipRules.Common.GroupEntry GrTabPosDLWS, ref global::BriraTor.Interfaces.HullGirderLoadsBuckling bucklingLoads, ref global::System.String xPos, ref global::GALDALOR.Nauticus.Hull.Model.FrameTable theFT, ref global::GALDALOR.Nauticus.Hull.CrossSection.MCrossSection crossSection, ref global::GALDALOR.Nauticus.Hull.Model.CrossSectionCollection theCS, ref global::System.String HDF5Group, global::GALDALOR.ShipRules.Common.IRuleService Service = null) {
+        public static bool PreparePositionLoop(ref global::GALDALOR.Nauticus.Hull.Model.Ship theShip, ref global::GALDALOR.ShipRules.Common.GroupTable GrTabDLSWB, ref global::GALDALOR.ShipRules.Common.GroupTable GrTabDLWB, ref global::GALDALOR.ShipRules.Common.GroupTable GrTabDLSWS, ref global::GALDALOR.ShipRules.Common.GroupTable GrTabDLWS, ref System.Double xPosM, ref System.Double XPosInmm, ref global::System.String PosInfo, ref global::GALDALOR.ShipRules.Common.GroupEntry GrTabPosDLSWB, ref global::GALDALOR.ShipRules.Common.GroupEntry GrTabPosDLWB, ref global::GALDALOR.ShipRules.Common.GroupEntry GrTabPosDLSWS, ref global::GALDALOR.ShipRules.Common.GroupEntry GrTabPosDLWS, ref global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.HullGirderLoadsBuckling bucklingLoads, ref global::System.String xPos, ref global::GALDALOR.Nauticus.Hull.Model.FrameTable theFT, ref global::GALDALOR.Nauticus.Hull.CrossSection.MCrossSection crossSection, ref global::GALDALOR.Nauticus.Hull.Model.CrossSectionCollection theCS, ref global::System.String HDF5Group, global::GALDALOR.ShipRules.Common.IRuleService Service = null) {
             // Creates FrameTable theFT
             theFT = new global::GALDALOR.Nauticus.Hull.Model.FrameTable(theShip);
             // Gets Position in mm
@@ -84,7 +84,7 @@ namespace BriraTor.Source {
             // Adds a GroupEntry group into DLWS
             GrTabPosDLWS = GrTabDLWS.AddGroupEntry(PosInfo, null);
             // Creates HullGirderLoadsBuckling
-            bucklingLoads = new global::BriraTor.Interfaces.HullGirderLoadsBuckling();
+            bucklingLoads = new global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.HullGirderLoadsBuckling();
             // Adds X position to HullGirderLoads
             bucklingLoads.Frame = xPos;
             // Adds X position to HullGirderLoad
@@ -107,11 +107,11 @@ namespace BriraTor.Source {
         /// overwritten shows N/A in the report. The list must already hold this frame's rows from
         /// the seagoing read.
         /// </summary>
-        public static bool Wave_MomentsBucklingseagoing(ref global::GALDALOR.Nauticus.Hull.Model.Ship theShip, ref global::System.String sNA, ref global::System.String sEmpty, ref global::BriraTor.Interfaces.HullGirderLoadsBuckling bucklingLoads, ref global::RuleInterfaces.MELVENIX_RV5.ListWaveBendingShearBuckling waveBendingShearBucklingList, ref global::BriraTor.Interfaces.WaveMomentsBuckling wbmRul, ref global::BriraTor.Interfaces.WaveMomentsBuckling wbmUsr, global::GALDALOR.ShipRules.Common.IRuleService Service = null) {
+        public static bool Wave_MomentsBucklingseagoing(ref global::GALDALOR.Nauticus.Hull.Model.Ship theShip, ref global::System.String sNA, ref global::System.String sEmpty, ref global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.HullGirderLoadsBuckling bucklingLoads, ref global::RuleInterfaces.MELVENIX_RV5.ListWaveBendingShearBuckling waveBendingShearBucklingList, ref global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.WaveMomentsBuckling wbmRul, ref global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.WaveMomentsBuckling wbmUsr, global::GALDALOR.ShipRules.Common.IRuleService Service = null) {
             // Creates WaveMomentsBuckling
-            wbmRul = new global::BriraTor.Interfaces.WaveMomentsBuckling();
+            wbmRul = new global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.WaveMomentsBuckling();
             // Creates WaveMomentsBuckling
-            wbmUsr = new global::BriraTor.Interfaces.WaveMomentsBuckling();
+            wbmUsr = new global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.WaveMomentsBuckling();
             // Assigns WaveMomBuckling to HullGirderLoads
             bucklingLoads.WaveMomBuckling = wbmRul;
             // Assigns SeaSagRulBuck to  WaveMomentsBuckling
@@ -182,11 +182,11 @@ namespace BriraTor.Source {
         /// gives the rule values and row 1 the user values, with the same N/A, blank or value
         /// states as the bending step.
         /// </summary>
-        public static bool Wave_ShearBuckling_seagoing(ref global::GALDALOR.Nauticus.Hull.Model.Ship theShip, ref global::System.String sNA, ref global::System.String sEmpty, ref global::BriraTor.Interfaces.HullGirderLoadsBuckling bucklingLoads, ref global::RuleInterfaces.MELVENIX_RV5.ListWaveBendingShearBuckling waveBendingShearBucklingList, ref global::BriraTor.Interfaces.WaveShearBuckling wshRul, ref global::BriraTor.Interfaces.WaveShearBuckling wshUsr, global::GALDALOR.ShipRules.Common.IRuleService Service = null) {
+        public static bool Wave_ShearBuckling_seagoing(ref global::GALDALOR.Nauticus.Hull.Model.Ship theShip, ref global::System.String sNA, ref global::System.String sEmpty, ref global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.HullGirderLoadsBuckling bucklingLoads, ref global::RuleInterfaces.MELVENIX_RV5.ListWaveBendingShearBuckling waveBendingShearBucklingList, ref global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.WaveShearBuckling wshRul, ref global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.WaveShearBuckling wshUsr, global::GALDALOR.ShipRules.Common.IRuleService Service = null) {
             // Creates WaveShearBuckling
-            wshRul = new global::BriraTor.Interfaces.WaveShearBuckling();
+            wshRul = new global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.WaveShearBuckling();
             // Creates WaveShearBuckling
-            wshUsr = new global::BriraTor.Interfaces.WaveShearBuckling();
+            wshUsr = new global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.WaveShearBuckling();
             // Assigns WaveShearBuckling to HullGirderLoads
             bucklingLoads.WaveShearBuckling = wshRul;
             // Assigns SeaSagShearPosBuck to  WaveShearBuckling
@@ -296,11 +296,11 @@ namespace BriraTor.Source {
         /// stores into WaveMomSurBucRul and WaveMomSurBucUsr. It creates new wbmRul and wbmUsr
         /// objects, so the seagoing objects already stored in bucklingLoads are left unchanged.
         /// </summary>
-        public static bool Wave_MomentsBuckling_survival(ref global::GALDALOR.Nauticus.Hull.Model.Ship theShip, ref global::System.String sNA, ref global::System.String sEmpty, ref global::BriraTor.Interfaces.HullGirderLoadsBuckling bucklingLoads, ref global::RuleInterfaces.MELVENIX_RV5.ListWaveBendingShearBuckling waveBendingShearSurvivalBucklingList, ref global::BriraTor.Interfaces.WaveMomentsBuckling wbmRul, ref global::BriraTor.Interfaces.WaveMomentsBuckling wbmUsr, global::GALDALOR.ShipRules.Common.IRuleService Service = null) {
+        public static bool Wave_MomentsBuckling_survival(ref global::GALDALOR.Nauticus.Hull.Model.Ship theShip, ref global::System.String sNA, ref global::System.String sEmpty, ref global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.HullGirderLoadsBuckling bucklingLoads, ref global::RuleInterfaces.MELVENIX_RV5.ListWaveBendingShearBuckling waveBendingShearSurvivalBucklingList, ref global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.WaveMomentsBuckling wbmRul, ref global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.WaveMomentsBuckling wbmUsr, global::GALDALOR.ShipRules.Common.IRuleService Service = null) {
             // Creates WaveMomentsBuckling
-            wbmRul = new global::BriraTor.Interfaces.WaveMomentsBuckling();
+            wbmRul = new global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.WaveMomentsBuckling();
             // Creates WaveMomentsBuckling
-            wbmUsr = new global::BriraTor.Interfaces.WaveMomentsBuckling();
+            wbmUsr = new global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.WaveMomentsBuckling();
             // Assigns WaveMomSurBucRul to HullGirderLoads
             bucklingLoads.WaveMomSurBucRul = wbmRul;
             // Assigns SeaSagRulBuck to  WaveMomentsBuckling
@@ -367,11 +367,11 @@ namespace BriraTor.Source {
         /// WaveShearSurBucUsr using new objects, so the seagoing shear records already in
         /// bucklingLoads stay as they were.
         /// </summary>
-        public static bool Wave_ShearBuckling_survival(ref global::GALDALOR.Nauticus.Hull.Model.Ship theShip, ref global::System.String sNA, ref global::System.String sEmpty, ref global::BriraTor.Interfaces.HullGirderLoadsBuckling bucklingLoads, ref global::RuleInterfaces.MELVENIX_RV5.ListWaveBendingShearBuckling waveBendingShearSurvivalBucklingList, ref global::BriraTor.Interfaces.WaveShearBuckling wshRul, ref global::BriraTor.Interfaces.WaveShearBuckling wshUsr, global::GALDALOR.ShipRules.Common.IRuleService Service = null) {
+        public static bool Wave_ShearBuckling_survival(ref global::GALDALOR.Nauticus.Hull.Model.Ship theShip, ref global::System.String sNA, ref global::System.String sEmpty, ref global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.HullGirderLoadsBuckling bucklingLoads, ref global::RuleInterfaces.MELVENIX_RV5.ListWaveBendingShearBuckling waveBendingShearSurvivalBucklingList, ref global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.WaveShearBuckling wshRul, ref global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.WaveShearBuckling wshUsr, global::GALDALOR.ShipRules.Common.IRuleService Service = null) {
             // Creates WaveShearBuckling
-            wshRul = new global::BriraTor.Interfaces.WaveShearBuckling();
+            wshRul = new global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.WaveShearBuckling();
             // Creates WaveShearBuckling
-            wshUsr = new global::BriraTor.Interfaces.WaveShearBuckling();
+            wshUsr = new global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.WaveShearBuckling();
             // Assigns WaveShearSurBucRul to HullGirderLoads
             bucklingLoads.WaveShearSurBucRul = wshRul;
             // Assigns SeaSagShearPosBuck to  WaveShearBuckling
@@ -523,9 +523,9 @@ namespace BriraTor.Source {
         /// holds only that frame's buckling record under its PosInfo heading. This step must run
         /// after all four Wave_* steps, because those steps fill the record that is added here.
         /// </summary>
-        public static bool Add_DesignLoads(ref global::GALDALOR.ShipRules.Common.GroupTable GrTabDesignLoadsBuckling, ref global::System.String PosInfo, ref global::BriraTor.Interfaces.ListHullGirderLoadsBuckling bucklingLoadsArr, ref global::BriraTor.Interfaces.HullGirderLoadsBuckling bucklingLoads, global::GALDALOR.ShipRules.Common.IRuleService Service = null) {
+        public static bool Add_DesignLoads(ref global::GALDALOR.ShipRules.Common.GroupTable GrTabDesignLoadsBuckling, ref global::System.String PosInfo, ref global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.ListHullGirderLoadsBuckling bucklingLoadsArr, ref global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.HullGirderLoadsBuckling bucklingLoads, global::GALDALOR.ShipRules.Common.IRuleService Service = null) {
             // Creates ListHullGirderLoads
-            bucklingLoadsArr = new global::BriraTor.Interfaces.ListHullGirderLoadsBuckling();
+            bucklingLoadsArr = new global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.ListHullGirderLoadsBuckling();
             // Adds HullGirderLoads to ListHullGirderLoads
             bucklingLoadsArr.Add(bucklingLoads);
             // Adds a GroupEntry group into DesignLoadsBuckling
@@ -571,10 +571,10 @@ namespace BriraTor.Source {
             global::GALDALOR.ShipRules.Common.GroupEntry GrTabPosDLSWS = null;
             global::GALDALOR.ShipRules.Common.GroupEntry GrTabPosDLWS = null;
             // Recreated in Add_DesignLoads for every frame.
-            global::BriraTor.Interfaces.ListHullGirderLoadsBuckling bucklingLoadsArr = null;
+            global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.ListHullGirderLoadsBuckling bucklingLoadsArr = null;
             // Replaced by a new record for each frame in PreparePositionLoop. Each record already
             // added to the table keeps its own values.
-            global::BriraTor.Interfaces.HullGirderLoadsBuckling bucklingLoads = null;
+            global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.HullGirderLoadsBuckling bucklingLoads = null;
             // This list from the previous frame is passed as input to the next read, and the read
             // result replaces it.
             global::RuleInterfaces.MELVENIX_RV5.ListWaveBendingShearBuckling waveBendingShearBucklingList = null;
@@ -595,12 +595,12 @@ namespace BriraTor.Source {
                 global::System.String HDF5Group = "";
                 // wbmRul and wbmUsr are shared by the seagoing and survival bending steps. Each
                 // step assigns new objects to them before use.
-                global::BriraTor.Interfaces.WaveMomentsBuckling wbmRul = null;
-                global::BriraTor.Interfaces.WaveMomentsBuckling wbmUsr = null;
+                global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.WaveMomentsBuckling wbmRul = null;
+                global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.WaveMomentsBuckling wbmUsr = null;
                 // wshRul and wshUsr are shared by the seagoing and survival shear steps in the
                 // same way.
-                global::BriraTor.Interfaces.WaveShearBuckling wshRul = null;
-                global::BriraTor.Interfaces.WaveShearBuckling wshUsr = null;
+                global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.WaveShearBuckling wshRul = null;
+                global::CTasks_RUNAV_WordPrescriptiveReport.Interfaces.WaveShearBuckling wshUsr = null;
                 // Task Block Execution Code
                 // PreparePositionLoop get declared with Preload onStart;
                 PreparePositionLoop(ref theShip, ref GrTabDLSWB, ref GrTabDLWB, ref GrTabDLSWS, ref GrTabDLWS, ref xPosM, ref XPosInmm, ref PosInfo, ref GrTabPosDLSWB, ref GrTabPosDLWB, ref GrTabPosDLSWS, ref GrTabPosDLWS, ref bucklingLoads, ref xPos, ref theFT, ref crossSection, ref theCS, ref HDF5Group, Service);

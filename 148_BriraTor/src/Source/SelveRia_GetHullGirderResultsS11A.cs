@@ -10,7 +10,7 @@ using GALDALOR.Nauticus.Hull.Model;
 using RuleServiceLibrary;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using RuleInterfaces;
-using RuleInterfaces.MELVENIX_RV5_BasicTypes;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Common.MessageHandler;
 // SelveRia_GetHullGirderResultsS11A, version $Revision$
 namespace BriraTor.Source

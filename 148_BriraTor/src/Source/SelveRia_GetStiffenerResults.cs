@@ -4,7 +4,7 @@ using Allegro.TaskExecution;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.BRIX.Rules.Tasks;
 using RuleInterfaces.MELVENIX_RV5;
-using RuleInterfaces.MELVENIX_RV5_Rule;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.DomainComplement;

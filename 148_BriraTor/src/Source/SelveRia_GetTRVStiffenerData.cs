@@ -9,7 +9,7 @@ using Allegro.Physics;
 using Allegro.StringManipulation;
 using Allegro.TaskExecution;
 using Allegro.UnitConversion;
-using CRuleInterfaces_MELVENIX_RV5_Part3Ch9;
+using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Common.Definitions;
 using GALDALOR.Common.HullDataRetriever;
@@ -38,7 +38,7 @@ using BriraTor;
 using BriraTor.Interfaces;
 using CExtensionMethods_MELVENIX_RV5.Scripting;
 using BriraTor.Source;
-using RuleInterfaces = CRuleInterfaces_MELVENIX_RV5_Part3Ch9;
+using RuleInterfaces = global::RuleInterfaces.MELVENIX_RV5;
 
 
 namespace BriraTor.Source
