@@ -8,6 +8,13 @@ namespace RuleInterfaces.MELVENIX_RV5
         public string Loadtype { get; set; }
     }
 
+    public partial class CrossSectionProperties
+    {
+        public double Ztop { get; set; }
+        public double z_deck { get; set; }
+        public double z_top { get; set; }
+    }
+
     public partial class Corrugation
     {
         public double HeightOfLowerStool { get; set; }

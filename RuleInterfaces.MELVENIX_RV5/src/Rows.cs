@@ -27,7 +27,7 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public class CorrosionAdditionTransverseStiffenerEx : global::RuleInterfaces.GALRETO.CorrosionAdditionTransverseStiffenerEx { }
     [Serializable] public partial class Corrugation : global::RuleInterfaces.CSRH.Corrugation { }
     [Serializable] public class CrossSectionDimensions : global::RuleInterfaces.CSRH.CrossSectionDimensions { }
-    [Serializable] public class CrossSectionProperties : global::RuleInterfaces.CSRH.CrossSectionProperties { }
+    [Serializable] public partial class CrossSectionProperties : global::RuleInterfaces.CSRH.CrossSectionProperties { }
     [Serializable] public class DamageArea : global::RuleInterfaces.CSRH.DamageArea { }
     [Serializable] public class DeckPlate : global::RuleInterfaces.GALRETO.DeckPlate { }
     [Serializable] public class DeckResult : global::RuleInterfaces.GALRETO.DeckResult { }

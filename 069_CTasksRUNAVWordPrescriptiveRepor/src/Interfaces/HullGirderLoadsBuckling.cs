@@ -10,7 +10,7 @@ namespace CTasks_RUNAV_WordPrescriptiveReport.Interfaces
   /*! \brief  A class to handle HullGirderLoadsBuckling
    * * HullGirderLoadsBuckling is a record of the wave moments and wave shear forces used for buckling at one position. */
 [Serializable]
-public class HullGirderLoadsBuckling 
+public partial class HullGirderLoadsBuckling 
 {
   private WaveMomentsBuckling _WaveMomBuckling;
   public WaveMomentsBuckling WaveMomBuckling

@@ -57,7 +57,7 @@ namespace BriraTor.Source
         {
             // This takes the LoadScenario values, passing true to SelectProperty. Each entry is
             // then used as a filter key, so each scenario is expected once.
-            oLoadScenarios = (List<object>)sectModReqArray.SelectProperty("LoadScenario", true);
+            oLoadScenarios = (List<object>)PcUtils.SelectProperty(sectModReqArray, "LoadScenario", true);
 
             return true;
         }
@@ -76,7 +76,7 @@ namespace BriraTor.Source
 
             // This keeps only the requirements of one load scenario; the row indexes saved later
             // point into this filtered list, not into sectModReqArray.
-            oRequirements = (List<object>)sectModReqArray.Where("LoadScenario", loadScenario);
+            oRequirements = (List<object>)PcUtils.Where(sectModReqArray, "LoadScenario", loadScenario);
 
             return true;
         }
@@ -118,7 +118,7 @@ namespace BriraTor.Source
 
             hGSecMod = new HGReq_SecMod(); // Structure: new instance to be filled with data
             // The operation label is the display text of the scenario, not the raw key.
-            hGSecMod.Operation = loadScenario.LoadScenarioDisplayText();
+            hGSecMod.Operation = PcUtils.LoadScenarioDisplayText(loadScenario);
 
             return true;
         }

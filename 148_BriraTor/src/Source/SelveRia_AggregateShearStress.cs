@@ -58,7 +58,7 @@ namespace BriraTor.Source
         {
             // This collects the LoadScenario values in the same way as the section modulus task;
             // each value becomes one result row.
-            oLoadScenarios = (List<object>)shearStressArray.SelectProperty("LoadScenario", true);
+            oLoadScenarios = (List<object>)PcUtils.SelectProperty(shearStressArray, "LoadScenario", true);
 
             return true;
         }
@@ -76,7 +76,7 @@ namespace BriraTor.Source
             loadScenario = (string)oLoadScenario;
 
             // The saved index iSaveSea points into this filtered list.
-            oRequirements = (List<object>)shearStressArray.Where("LoadScenario", loadScenario);
+            oRequirements = (List<object>)PcUtils.Where(shearStressArray, "LoadScenario", loadScenario);
 
             return true;
         }
@@ -97,7 +97,7 @@ namespace BriraTor.Source
             hGQ = new HGReq_Q(); // Structure: new instance to be filled with data
 
             // The operation label is the display text of the scenario.
-            hGQ.Operation = loadScenario.LoadScenarioDisplayText();
+            hGQ.Operation = PcUtils.LoadScenarioDisplayText(loadScenario);
 
             nAllReq = oRequirements.Count;
             iRow = 0;

@@ -19,14 +19,14 @@ namespace BriraTor.Source
 			/// Creates fresh, empty result lists and a Calculations object for the ship, and resets
 			/// the read flag, so each run starts without earlier results.
 			/// </summary>
-			public static bool DeclareAndInit68019020_3880_440d_b227_ca23eddec89c(ref RuleInterfaces.MELVENIX_RV5.ListCrossSectionProperties PropertiesArray, ref GALDALOR.Nauticus.Hull.Model.Ship theShip, ref CTasks_RUNAV_WordPrescriptiveReport.Interfaces.ListCSAnalyses theAnalyses, ref RuleInterfaces.MELVENIX_RV5.ListCrossSectionProperties PropertiesArrayS11A, ref bool bCrossSectionRead, ref RuleInterfaces.MELVENIX_RV5.ListShearFlowResults TorsionArray, ref GALDALOR.Nauticus.Hull.Model.Calculations theCalc, GALDALOR.ShipRules.Common.IRuleService Service = null)
+			public static bool DeclareAndInit68019020_3880_440d_b227_ca23eddec89c(ref RuleInterfaces.MELVENIX_RV5.ListCrossSectionProperties PropertiesArray, ref GALDALOR.Nauticus.Hull.Model.Ship theShip, ref RuleInterfaces.MELVENIX_RV5.ListCSAnalyses theAnalyses, ref RuleInterfaces.MELVENIX_RV5.ListCrossSectionProperties PropertiesArrayS11A, ref bool bCrossSectionRead, ref RuleInterfaces.MELVENIX_RV5.ListShearFlowResults TorsionArray, ref GALDALOR.Nauticus.Hull.Model.Calculations theCalc, GALDALOR.ShipRules.Common.IRuleService Service = null)
 			{
 				bCrossSectionRead = false;
 				PropertiesArray = new RuleInterfaces.MELVENIX_RV5.ListCrossSectionProperties();
 				PropertiesArrayS11A = new RuleInterfaces.MELVENIX_RV5.ListCrossSectionProperties();
 				TorsionArray = new RuleInterfaces.MELVENIX_RV5.ListShearFlowResults();
 				theCalc = new GALDALOR.Nauticus.Hull.Model.Calculations(theShip);
-				theAnalyses = new CTasks_RUNAV_WordPrescriptiveReport.Interfaces.ListCSAnalyses();
+				theAnalyses = new RuleInterfaces.MELVENIX_RV5.ListCSAnalyses();
 				return true;
 			}
 
@@ -55,9 +55,9 @@ namespace BriraTor.Source
 				return true;
 			}
 
-			public static bool Save_CalculationINfo(ref string HDF5Path, ref CTasks_RUNAV_WordPrescriptiveReport.Interfaces.ListCSAnalyses theAnalyses, ref string xPos, ref GALDALOR.Nauticus.Hull.Model.Calculations theCalc, ref CTasks_RUNAV_WordPrescriptiveReport.Interfaces.CSAnalyses anAnal, GALDALOR.ShipRules.Common.IRuleService Service = null)
+			public static bool Save_CalculationINfo(ref string HDF5Path, ref RuleInterfaces.MELVENIX_RV5.ListCSAnalyses theAnalyses, ref string xPos, ref GALDALOR.Nauticus.Hull.Model.Calculations theCalc, ref RuleInterfaces.MELVENIX_RV5.CSAnalyses anAnal, GALDALOR.ShipRules.Common.IRuleService Service = null)
 			{
-				anAnal = new CTasks_RUNAV_WordPrescriptiveReport.Interfaces.CSAnalyses();
+				anAnal = new RuleInterfaces.MELVENIX_RV5.CSAnalyses();
 				anAnal.Position = xPos;
 				// Each of the three analysis times is looked up by rule name and frame position in
 				// the same HDF5 file; one entry is added per frame, whether or not properties were
@@ -226,7 +226,7 @@ namespace BriraTor.Source
 				return true;
 			}
 
-			public static bool RunLinkCompiled(ref Scripting.ListString theFrames, ref RuleInterfaces.MELVENIX_RV5.ListCrossSectionProperties PropertiesArray, ref GALDALOR.Nauticus.Hull.CrossSection.MCrossSection crossSection, ref GALDALOR.Nauticus.Hull.Model.Ship theShip, ref string HDF5Path, ref BriraTor.Interfaces.ReportCSProperties CSProperties, ref CTasks_RUNAV_WordPrescriptiveReport.Interfaces.ListCSAnalyses theAnalyses, ref RuleInterfaces.MELVENIX_RV5.ListCrossSectionProperties PropertiesArrayS11A, ref BriraTor.Interfaces.ReportCSProperties CSPropertiesS11A, ref int noOfContDecks, GALDALOR.ShipRules.Common.IRuleService Service = null)
+			public static bool RunLinkCompiled(ref Scripting.ListString theFrames, ref RuleInterfaces.MELVENIX_RV5.ListCrossSectionProperties PropertiesArray, ref GALDALOR.Nauticus.Hull.CrossSection.MCrossSection crossSection, ref GALDALOR.Nauticus.Hull.Model.Ship theShip, ref string HDF5Path, ref BriraTor.Interfaces.ReportCSProperties CSProperties, ref RuleInterfaces.MELVENIX_RV5.ListCSAnalyses theAnalyses, ref RuleInterfaces.MELVENIX_RV5.ListCrossSectionProperties PropertiesArrayS11A, ref BriraTor.Interfaces.ReportCSProperties CSPropertiesS11A, ref int noOfContDecks, GALDALOR.ShipRules.Common.IRuleService Service = null)
 			{
 				// Falls back to the shared service when the caller passes none.
 				if (Service == null) {
@@ -248,7 +248,7 @@ namespace BriraTor.Source
 					xPos = theFrames[frameIndex];
 					GALDALOR.Nauticus.Hull.Model.CrossSectionCollection theCS = null;
 					GALDALOR.Nauticus.Hull.Model.FrameTable theFT = null;
-					CTasks_RUNAV_WordPrescriptiveReport.Interfaces.CSAnalyses anAnal = null;
+					RuleInterfaces.MELVENIX_RV5.CSAnalyses anAnal = null;
 					Save_CS_info(ref crossSection, ref theShip, ref noOfContDecks, ref GlobalDataGroup, ref xPos, ref XPosInmm, ref xAP, ref theCS, ref theFT, Service);
 					Save_CalculationINfo(ref HDF5Path, ref theAnalyses, ref xPos, ref theCalc, ref anAnal, Service);
 					// bCrossSectionRead becomes true once any properties row has been copied, so

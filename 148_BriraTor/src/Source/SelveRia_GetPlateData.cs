@@ -73,17 +73,17 @@ namespace BriraTor.Source
 			thisPlate.Yield = sigmaF;
 			// A material side other than Centre, Right or Left leaves MaterialSide at the default
 			// value of PlateData.
-			if (plate.MaterialSide == MEnumMaterialSide.Centre)
+			if (plate.MaterialSide == MEnumMaterialSide.C)
 			{
 				thisPlate.MaterialSide = "C";
 				;
 			}
-			else if (plate.MaterialSide == MEnumMaterialSide.Right)
+			else if (plate.MaterialSide == MEnumMaterialSide.R)
 			{
 				thisPlate.MaterialSide = "R";
 				;
 			}
-			else if (plate.MaterialSide == MEnumMaterialSide.Left)
+			else if (plate.MaterialSide == MEnumMaterialSide.L)
 			{
 				thisPlate.MaterialSide = "L";
 				;

@@ -302,13 +302,13 @@ namespace BriraTor.Source
             // flags computed below check them for null.
             CompartmentsGeneralData = new Report_DNVRV5CompartmentList(CompartmentData, EnumCompartmentDataTable.General);
 
-            CompartmentsTankData = new Report_DNVRV5CompartmentList(CompartmentData, EnumCompartmentDataTable.Tanks);
+            CompartmentsTankData = new Report_DNVRV5CompartmentList(CompartmentData, EnumCompartmentDataTable.Tank);
 
             CompartmentsSloshingData = new Report_DNVRV5CompartmentList(CompartmentData, EnumCompartmentDataTable.Sloshing);
 
             if (Ship.ApplicableRules.IsMELVENIX_RV5 && Ship.ApplicableRules.IsDryCargo)
             {
-                CompartmentsBulkCargoHoldData = new Report_DNVRV5CompartmentList(CompartmentData, EnumCompartmentDataTable.BulkCargo);
+                CompartmentsBulkCargoHoldData = new Report_DNVRV5CompartmentList(CompartmentData, EnumCompartmentDataTable.BulkCargoHold);
             }
 
             if (Ship.ApplicableRules.IsMELVENIX_RV5)
@@ -321,7 +321,7 @@ namespace BriraTor.Source
 
             if (Ship.ApplicableRules.IsMELVENIX_RV5)
             {
-                CompartmentsContainerBaysData = new Report_DNVRV5CompartmentList(CompartmentData, EnumCompartmentDataTable.ContainerBays);
+                CompartmentsContainerBaysData = new Report_DNVRV5CompartmentList(CompartmentData, EnumCompartmentDataTable.ContainerBay);
             }
 
             if (Ship.ApplicableRules.IsMELVENIX_RV5 && Ship.ApplicableRules.IsOreCarrier)

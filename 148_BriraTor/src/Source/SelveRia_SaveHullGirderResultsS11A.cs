@@ -58,19 +58,19 @@ namespace BriraTor.Source
 			}
 			{
 
-				long val = sigmaHgRequirementS11A[index].Panel;
+				string val = sigmaHgRequirementS11A[index].Panel;
 				reportResultLine.Panel = val;
 
 			}
 			{
 
-				long val = sigmaHgRequirementS11A[index].Plate;
+				string val = sigmaHgRequirementS11A[index].Plate;
 				reportResultLine.Plate = val;
 
 			}
 			{
 
-				long val = sigmaHgRequirementS11A[index].EPPId;
+				string val = sigmaHgRequirementS11A[index].EPPId;
 				reportResultLine.EPPId = val;
 
 			}

@@ -21,3 +21,94 @@ namespace GALDALOR.ShipRules.Files
     public static class Logger { }
     public static class RuleLog { }
 }
+
+namespace GALDALOR.Nauticus.Hull.CsisModel
+{
+    /// <summary>Hog/sag names of the hull-girder curves (as GetCSRCurveHogOrSagList names them).</summary>
+    public static class CSRCurveHogOrSag
+    {
+        public const string Hogging = "Hog";
+        public const string Sagging = "Sag";
+        public const string Positive = "Positive";
+        public const string Negative = "Negative";
+        public const string Torsion = "Torsion";
+    }
+
+    /// <summary>The ship's CSIS data set as the report tasks name it (the ShipData data set): its material table.</summary>
+    public class MCsisDataSetHull
+    {
+        private readonly ShipDataDS dataSet;
+        public MCsisDataSetHull(ShipDataDS dataSet) { this.dataSet = dataSet; }
+        public static implicit operator MCsisDataSetHull(ShipDataDS dataSet) => new MCsisDataSetHull(dataSet);
+        public CCsisObjectCollection CMaterials => dataSet.CMaterials;
+    }
+
+    /// <summary>A table of CSIS objects (rows of the data set's table).</summary>
+    public class CCsisObjectCollection
+    {
+        public System.Data.DataTable Table { get; }
+        public CCsisObjectCollection(System.Data.DataTable table) { Table = table; }
+        public static implicit operator CCsisObjectCollection(System.Data.DataTable table) => new CCsisObjectCollection(table);
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.CrossSection
+{
+    public enum MEnumAnalysisObjectType { MEnumAnalysisObjectType_MELVENIXContainer_S10CalcManager }
+
+    public partial class MCrossSection
+    {
+        /// <summary>The analysis objects attached to the section, by type (filled by the caller).</summary>
+        public System.Collections.Generic.Dictionary<MEnumAnalysisObjectType, object> AnalysisObjects { get; } = new System.Collections.Generic.Dictionary<MEnumAnalysisObjectType, object>();
+
+        public object GetAnalysisObject(MEnumAnalysisObjectType type) => AnalysisObjects.TryGetValue(type, out var o) ? o : null;
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.CrossSection
+{
+    /// <summary>The ship's materials, looked up by id.</summary>
+    public class Materials
+    {
+        private readonly GALDALOR.Nauticus.Hull.Model.Ship ship;
+        public Materials(GALDALOR.Nauticus.Hull.Model.Ship ship) { this.ship = ship; }
+        public GALDALOR.Nauticus.Hull.Model.Material GetMaterialById(int id, bool useDefault) => ship.Materials.GetMaterialById(id, useDefault);
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.Model
+{
+    public static partial class UtilityMethods
+    {
+        /// <summary>Offshore dynamic hull-load factors by ship: factor name by "condition|hogOrSag|bend|wave", value by condition.</summary>
+        public static readonly System.Collections.Generic.Dictionary<Ship, System.Collections.Generic.Dictionary<string, string>> OffshoreFactorNames
+            = new System.Collections.Generic.Dictionary<Ship, System.Collections.Generic.Dictionary<string, string>>();
+        public static readonly System.Collections.Generic.Dictionary<Ship, System.Collections.Generic.Dictionary<string, double>> OffshoreFactors
+            = new System.Collections.Generic.Dictionary<Ship, System.Collections.Generic.Dictionary<string, double>>();
+
+        public static bool RuleMomOrShearTableExists(GALDALOR.Nauticus.Hull.CsisModel.CsisShip ship, string bendOrShear, string stillOrWave, string condition, string hogOrSag)
+            => Curve(ship, bendOrShear, stillOrWave, condition, hogOrSag, "Rule") != null;
+
+        public static string GetOffshoreDynamicHullLoadsFactorName(Ship ship, string condition, string hogOrSag, bool isBend, bool isWave)
+            => OffshoreFactorNames.TryGetValue(ship, out var n) && n.TryGetValue(string.Join("|", condition, hogOrSag, isBend, isWave), out var name) ? name : "";
+
+        public static bool GetOffshoreDynamicHullLoadsFactorApplicable(Ship ship, string condition, string hogOrSag, bool isBend, bool isWave)
+            => GetOffshoreDynamicHullLoadsFactorName(ship, condition, hogOrSag, isBend, isWave) != "";
+
+        public static bool GetOffshoreDynamicHullLoadsFactor(Ship ship, string condition, double x, ref double value)
+        {
+            if (!OffshoreFactors.TryGetValue(ship, out var f) || !f.TryGetValue(condition, out var v))
+                return false;
+            value = v;
+            return true;
+        }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
+{
+    public partial class PrCrossSection
+    {
+        public int NumberOfContinuousDecks { get; set; }
+    }
+}

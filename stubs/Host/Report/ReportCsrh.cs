@@ -15,13 +15,13 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
         public override string ToString() => value;
     }
 
-    public enum AttrShip { RuleCategories }
+    public enum AttrShip { RuleCategories, ShipRuleCategory }
 
     public partial class CsisShip
     {
         public long GetLong(AttrShip attribute) => attribute switch
         {
-            AttrShip.RuleCategories => ShipData.CVesselClassNotationsAttr.mRuleCategory,
+            AttrShip.RuleCategories or AttrShip.ShipRuleCategory => ShipData.CVesselClassNotationsAttr.mRuleCategory,
             _ => 0,
         };
     }
