@@ -121,3 +121,17 @@ for name, title in [('RepTmpl_OBBEBEX_RV5_TrvBhdReport.docx', 'RV5 transverse bu
                   section('GrTabPlateSlenderness_any', table('GrTabPlateSlenderness', ['PlateScriptID', 'Name', 'isOK'])),
                   section('GrTabWsPc_any', table('GrTabWsPc', ['Name', 'PlateWeight', 'StiffenerWeight', 'TotalWeight'])),
                   section('anyRuleCalculationMessages', table('GrTabRuleCalculationMessages', ['Type', 'Text', 'Description']))])
+
+for name, title in [('RepTmpl_MELVENIX_RV5_Report.docx', 'RV5 prescriptive report'),
+                    ('RepTmpl_MELVENIX_Offshore_Report.docx', 'RV5 offshore prescriptive report')]:
+    write('RuleBase/MELVENIX_RV5/ReportTemplates/Prescriptive/' + name, title,
+          HEAD + [field('calcDate'), field('FramePositions'),
+                  field('SteelGradeBT'), field('ReHBT'), field('kBT'), field('SteelGradeSD'), field('SteelGradeDK'), field('SteelGradeADK'),
+                  field('CSProperties.A_gross'), field('CSProperties.Ih_gross'), field('CSProperties.Zbot_gross'),
+                  section('anyCompartmentsGeneralData', table('CompartmentsGeneralData', ['Name', 'MinX', 'MaxX'])),
+                  table('GrTabPlateData', ['PlateId', 'Thickness', 'Breadth', 'Yield', 'MaterialSide']),
+                  table('GrTabStiffenerData', ['FirstIdNumber', 'LastIdNumber', 'Type', 'Dimension', 'Material']),
+                  section('anyPlateResults', table('GrTabPlateResults', ['ScriptId', 'Name', 'Frame'])),
+                  section('anyStiffenerResults', table('GrTabStiffenerResults', ['ScriptId', 'Name', 'Frame'])),
+                  section('anyDLSWB', table('GrTabDLSWB', ['Condition', 'Description', 'RuleValue', 'UserValue'])),
+                  section('anyRuleCalculationMessages', table('GrTabRuleCalculationMessages', ['Type', 'Text', 'Description']))])
