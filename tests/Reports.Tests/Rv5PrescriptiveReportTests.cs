@@ -5,7 +5,6 @@ using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using PureHDF;
-using RuleInterfaces.MELVENIX_RV5;
 
 namespace Reports.Tests;
 
@@ -19,8 +18,10 @@ public class Rv5PrescriptiveReportTests
         var h5 = Path.Combine(folder, "Results.h5");
         var properties = new[]
         {
-            new CrossSectionProperties { XPos = 40000, SubtractCutOuts = "False", Area = 1.5, Ih = 7.25, Zbott = 2.5 },
-            new CrossSectionProperties { XPos = 40000, SubtractCutOuts = "True", Area = 1.4, Ih = 7.0, Zbott = 2.4 },
+            new RuleInterfaces.CSRH.CrossSectionProperties { XPos = 40000, SubtractCutOuts = "False", Area = 1.5, Ih = 7.25, Zbott = 2.5 },
+            new RuleInterfaces.CSRH.CrossSectionProperties { XPos = 40000, SubtractCutOuts = "True", Area = 1.4, Ih = 7.0, Zbott = 2.4 },
+            new RuleInterfaces.CSRH.CrossSectionProperties { XPos = 40000, SubtractCutOuts = "False", CorrosionFraction = 0.5, Area = 1.3, Ih = 6.5 },
+            new RuleInterfaces.CSRH.CrossSectionProperties { XPos = 40000, SubtractCutOuts = "True", CorrosionFraction = 0.5, Area = 1.2, Ih = 6.25 },
         };
         new H5File { ["GlobalData"] = new H5Group { ["CS50"] = new H5Group { ["CrossSectionProperties"] = new H5Dataset(properties) } } }
             .Write(h5, new H5WriteOptions(IncludeClassFields: false, IncludeClassProperties: true));
