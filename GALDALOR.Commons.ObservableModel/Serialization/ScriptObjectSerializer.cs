@@ -59,9 +59,12 @@ namespace GALDALOR.Commons.ObservableModel.Serialization
                         continue;
                     }
                     // An array has no Add for a script to call; it is not written.
-                    foreach (var item in value is System.Array ? new List<object>() : items)
+                    if (!(value is System.Array))
                     {
-                        Append(instance, property, _builder.BuildMethodCallStatement(variable + "." + property.Name, "Add", item), script);
+                        foreach (var item in items)
+                        {
+                            Append(instance, property, _builder.BuildMethodCallStatement(variable + "." + property.Name, "Add", item), script);
+                        }
                     }
                     continue;
                 }
