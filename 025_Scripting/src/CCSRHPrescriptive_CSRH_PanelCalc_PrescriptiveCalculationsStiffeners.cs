@@ -11,7 +11,7 @@ namespace Scripting
     using GALDALOR.ShipRules.Common;
     using GALDALOR.Nauticus.Hull.Basis;
     using GALDALOR.Nauticus.Hull.CsisModel;
-    using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
+    using static GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
     using GALDALOR.Nauticus.Hull.Model;
     using OBBEBEX.ShipRules.PanelCalcComponent;

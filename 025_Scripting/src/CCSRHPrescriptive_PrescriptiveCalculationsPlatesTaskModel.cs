@@ -5,7 +5,7 @@ namespace Scripting
     using GALDALOR.BRIX.Rules.Tasks;
     using GALDALOR.Nauticus.Hull.Basis;
     using GALDALOR.Nauticus.Hull.CsisModel;
-    using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
+    using static GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
     using GALDALOR.Nauticus.Hull.Model;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;

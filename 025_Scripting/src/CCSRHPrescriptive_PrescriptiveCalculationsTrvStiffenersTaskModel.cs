@@ -10,7 +10,7 @@ using GALDALOR.ShipRules.Common;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
+using static GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using RuleInterfaces.CSRH;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;

@@ -23,7 +23,7 @@ using GALDALOR.Nauticus.Hull.Model.Constants.Enums;
 using GALDALOR.Nauticus.Hull.ClassData.Model.InterfaceData;
 using GALDALOR.Nauticus.Hull.Model.Constants.ImoStrengthStandard;
 using GALDALOR.Nauticus.Hull.CsisModel.PlateAndStiffenerDS;
-using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
+using static GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 using GALDALOR.Nauticus.Hull.ReportModels.GenericCsrPrescriptive;
 using GALDALOR.Nauticus.Hull.Model.Constants.SafetyLevel;
 using Allegro.TaskExecution;

@@ -113,7 +113,7 @@ namespace Scripting
     using GALDALOR.Nauticus.Hull.Core.Services.Messaging;
     using GALDALOR.Nauticus.Hull.Core.Services.PluginManager;
     using GALDALOR.Nauticus.Hull.Core.Legacy;
-    using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
+    using static GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
     using GALDALOR.Nauticus.Hull.CsisModel.ItemCodesDS;
     using GALDALOR.Nauticus.Hull.CsisModel.BasicTypesDS;
     using GALDALOR.Nauticus.Hull.CsisModel.BaseAndConSetDS;

@@ -10,7 +10,7 @@ using RI = RuleInterfaces;
 using RuleInterfaces.MELVENIX_RV1MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
+using static GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.ShipRules.Rules;
 

@@ -6,7 +6,7 @@ using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CsisModel.CommonDS;
 using GALDALOR.Nauticus.Hull.CsisModel.DCS;
 using GALDALOR.Nauticus.Hull.CsisModel.LoadsAndMassesDS;
-using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
+using static GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Basis.Core;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;

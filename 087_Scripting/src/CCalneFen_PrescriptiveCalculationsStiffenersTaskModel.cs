@@ -7,7 +7,7 @@ namespace Scripting
     using GALDALOR.Nauticus.Hull.Model;
     using GALDALOR.Nauticus.Hull.Basis;
     using GALDALOR.Nauticus.Hull.CsisModel;
-    using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
+    using static GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
     using GALDALOR.Nauticus.Hull.CsisModel.G3Objects;
     using GALDALOR.Nauticus.Hull.HullModel;

@@ -4,7 +4,7 @@ namespace Scripting
 
     using GALDALOR.Nauticus.Hull.CrossSection;
     using GALDALOR.Nauticus.Hull.CsisModel;
-    using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
+    using static GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
     using GALDALOR.Nauticus.Hull.Model;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;

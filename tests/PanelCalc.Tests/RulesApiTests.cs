@@ -35,7 +35,7 @@ public class RulesApiTests
         frames.WriteXml(Path.Combine(ws, "ShipData", "FrameTable.xml"));
         new DataSet("ShipData").WriteXml(Path.Combine(ws, "ShipData", "ShipData.xml"));
         new DataSet("MainStructuralPos").WriteXml(Path.Combine(ws, "ShipData", "MainStructuralPos.xml"));
-        new GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CompAndLoadsDataSet().WriteXml(Path.Combine(ws, "CompAndLoads", "CompAndLoads.xml"));
+        new GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS().WriteXml(Path.Combine(ws, "CompAndLoads", "CompAndLoads.xml"));
     }
 
     [OneTimeTearDown]

@@ -6,7 +6,7 @@ using System.Linq;
 using GALDALOR.Nauticus.Hull.BdfPlugin.Helpers;
 using GALDALOR.Nauticus.Hull.BdfPlugin.Model.Tables;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
+using static GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.CsisModel.Plugin;
 using GALDALOR.ShipRules.Common;

@@ -6,7 +6,7 @@ using AlsaVik.FEAModelGraphics.NET10;
 using AlsaVik.FEAModelGraphics.NET10.Loads;
 using OBBEBEX.One.Geometry;
 using GALDALOR.Nauticus.Hull.CsisModel.CommonModels;
-using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
+using static GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 using GALDALOR.Nauticus.Hull.CsisModel.CsisDataSet;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.Model.ComponentModel;

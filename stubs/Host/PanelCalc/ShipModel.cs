@@ -1,7 +1,7 @@
 // Stand-in for the hull application's ship model (GALDALOR.Nauticus.Hull.Model / .CsisModel, absent host):
 // the applicable rules and the CSIS ship a run or test fills.
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
+using static GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 
@@ -49,7 +49,7 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
 
     public class CompAndLoads
     {
-        public CompAndLoadsDataSet DataSet { get; set; } = new CompAndLoadsDataSet();
+        public CompAndLoadsDS DataSet { get; set; } = new CompAndLoadsDS();
     }
 
     /// <summary>Reads the CSIS compartment rows.</summary>

@@ -2,43 +2,46 @@
 // read them (GALDALOR.Nauticus.Hull.Model, the CSIS load rows; absent host): plain holders a run or test fills.
 using System.Collections.Generic;
 using System.Linq;
-using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
+using static GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 
-namespace GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS
+namespace GALDALOR.Nauticus.Hull.CsisModel
 {
-    /// <summary>A deck load of a loading condition: area bounds [mm], height [mm], intensity; NaN where not given.</summary>
-    public class CDistributedLoadRow
+    public partial class CompAndLoadsDS
     {
-        public double mXMin { get; set; } = double.NaN;
-        public double mXMax { get; set; } = double.NaN;
-        public double mYMin { get; set; } = double.NaN;
-        public double mYMax { get; set; } = double.NaN;
-        public double mZPos { get; set; } = double.NaN;
-        public double mLoadIntensity { get; set; } = double.NaN;
-        private bool? userSpecifiedLoadArea;
-        public bool mUserSpecifiedLoadArea { get => userSpecifiedLoadArea ?? false; set => userSpecifiedLoadArea = value; }
+        /// <summary>A deck load of a loading condition: area bounds [mm], height [mm], intensity; NaN where not given.</summary>
+        public class CDistributedLoadRow
+        {
+            public double mXMin { get; set; } = double.NaN;
+            public double mXMax { get; set; } = double.NaN;
+            public double mYMin { get; set; } = double.NaN;
+            public double mYMax { get; set; } = double.NaN;
+            public double mZPos { get; set; } = double.NaN;
+            public double mLoadIntensity { get; set; } = double.NaN;
+            private bool? userSpecifiedLoadArea;
+            public bool mUserSpecifiedLoadArea { get => userSpecifiedLoadArea ?? false; set => userSpecifiedLoadArea = value; }
 
-        public bool IsmXMinNull() => double.IsNaN(mXMin);
-        public bool IsmXMaxNull() => double.IsNaN(mXMax);
-        public bool IsmYMinNull() => double.IsNaN(mYMin);
-        public bool IsmYMaxNull() => double.IsNaN(mYMax);
-        public bool IsmZPosNull() => double.IsNaN(mZPos);
-        public bool IsmLoadIntensityNull() => double.IsNaN(mLoadIntensity);
-        public bool IsmUserSpecifiedLoadAreaNull() => userSpecifiedLoadArea == null;
+            public bool IsmXMinNull() => double.IsNaN(mXMin);
+            public bool IsmXMaxNull() => double.IsNaN(mXMax);
+            public bool IsmYMinNull() => double.IsNaN(mYMin);
+            public bool IsmYMaxNull() => double.IsNaN(mYMax);
+            public bool IsmZPosNull() => double.IsNaN(mZPos);
+            public bool IsmLoadIntensityNull() => double.IsNaN(mLoadIntensity);
+            public bool IsmUserSpecifiedLoadAreaNull() => userSpecifiedLoadArea == null;
+        }
+
+        /// <summary>A loading condition row; a survival condition derived from an intact one names it as its master.</summary>
+        public class CLoadingConditionRow
+        {
+            public string mMasterC_OID { get; set; }
+            public bool IsmMasterC_OIDNull() => mMasterC_OID == null;
+        }
+
+        /// <summary>The user's accelerations of a loading condition.</summary>
+        public class CAccelerationRow { }
+
+        /// <summary>The user's dynamic sea pressure of a loading condition.</summary>
+        public class CDynamicSeaPressureRow { }
     }
-
-    /// <summary>A loading condition row; a survival condition derived from an intact one names it as its master.</summary>
-    public class CLoadingConditionRow
-    {
-        public string mMasterC_OID { get; set; }
-        public bool IsmMasterC_OIDNull() => mMasterC_OID == null;
-    }
-
-    /// <summary>The user's accelerations of a loading condition.</summary>
-    public class CAccelerationRow { }
-
-    /// <summary>The user's dynamic sea pressure of a loading condition.</summary>
-    public class CDynamicSeaPressureRow { }
 }
 
 namespace GALDALOR.Nauticus.Hull.Model

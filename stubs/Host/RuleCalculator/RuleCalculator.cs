@@ -9,7 +9,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
+using static GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 using GALDALOR.Nauticus.Hull.RuleCalculator.Model;
 using MELVENIX.Nauticus.Hull.Entitlement;
 
@@ -265,7 +265,7 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
 
     public static partial class CompartmentsDSF
     {
-        public static CCompartment NewCompartment(CompAndLoadsDataSet dataSet, string name)
+        public static CCompartment NewCompartment(CompAndLoadsDS dataSet, string name)
         {
             var row = dataSet.CCompartmentTable.NewCCompartment();
             row.mName = name;

@@ -3,7 +3,7 @@
 // the commands (standard loading conditions: one normal condition loading every compartment).
 using System.Collections.Generic;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
+using static GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 
 namespace GALDALOR.Nauticus.Hull.Model
 {
@@ -70,9 +70,9 @@ namespace GALDALOR.ShipRules.Common
 
     public abstract class CommonCommand_PrescriptiveLoads
     {
-        private readonly CompAndLoadsDataSet _dataSet;
+        private readonly CompAndLoadsDS _dataSet;
 
-        protected CommonCommand_PrescriptiveLoads(CsisShip ship, CompAndLoadsDataSet dataSet, string name, int option)
+        protected CommonCommand_PrescriptiveLoads(CsisShip ship, CompAndLoadsDS dataSet, string name, int option)
         {
             _dataSet = dataSet;
         }
@@ -101,7 +101,7 @@ namespace GALDALOR.ShipRules.HSR
 {
     public class HSRCommand_PrescriptiveLoads : GALDALOR.ShipRules.Common.CommonCommand_PrescriptiveLoads
     {
-        public HSRCommand_PrescriptiveLoads(CsisShip ship, CompAndLoadsDataSet dataSet, string name, int option) : base(ship, dataSet, name, option) { }
+        public HSRCommand_PrescriptiveLoads(CsisShip ship, CompAndLoadsDS dataSet, string name, int option) : base(ship, dataSet, name, option) { }
     }
 
     public class HSRCommands_Ch4_Sc3_HullGirderLoads : GALDALOR.ShipRules.Common.CommonCommand_HullGirderLoads
@@ -114,7 +114,7 @@ namespace GALDALOR.ShipRules.MELVENIX_RV5
 {
     public class MELVENIX_RV5Command_PrescriptiveLoads : GALDALOR.ShipRules.Common.CommonCommand_PrescriptiveLoads
     {
-        public MELVENIX_RV5Command_PrescriptiveLoads(CsisShip ship, CompAndLoadsDataSet dataSet, string name, int option) : base(ship, dataSet, name, option) { }
+        public MELVENIX_RV5Command_PrescriptiveLoads(CsisShip ship, CompAndLoadsDS dataSet, string name, int option) : base(ship, dataSet, name, option) { }
     }
 
     public class MELVENIX_RV5Commands_HullGirderLoads : GALDALOR.ShipRules.Common.CommonCommand_HullGirderLoads
