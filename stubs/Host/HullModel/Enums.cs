@@ -27,6 +27,8 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         , SteelCoil
         // Named by the RV5 reports (076, 148).
         , SteelWeightCondition
+        // The hull-girder state the BDF plug-in's acceleration calls set (080).
+        , Hogging, Sagging
     }
 
     public enum MEnumLevel1

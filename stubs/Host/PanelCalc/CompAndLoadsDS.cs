@@ -46,7 +46,7 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
         }
 
         /// <summary>One compartment row.</summary>
-        public class CCompartment : DataRow
+        public partial class CCompartment : DataRow
         {
             internal CCompartment(DataRowBuilder builder) : base(builder) { }
 
@@ -126,7 +126,7 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
         }
 
         /// <summary>A loading condition: the compartment loads that name it.</summary>
-        public class CLoadCondition : DataRow
+        public partial class CLoadCondition : DataRow
         {
             internal CLoadCondition(DataRowBuilder builder) : base(builder) { }
 
@@ -161,7 +161,7 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
         }
 
         /// <summary>The load of one compartment in one loading condition.</summary>
-        public class CCompLoad : DataRow
+        public partial class CCompLoad : DataRow
         {
             internal CCompLoad(DataRowBuilder builder) : base(builder) { }
 

@@ -4,7 +4,7 @@ using System;
 
 namespace GALDALOR.Nauticus.Hull.Basis.Trigonometry
 {
-    public class Point3D
+    public partial class Point3D
     {
         public Point3D() { }
 
@@ -18,7 +18,7 @@ namespace GALDALOR.Nauticus.Hull.Basis.Trigonometry
         public double z { get; set; }
     }
 
-    public class Vector
+    public partial class Vector
     {
         public Vector(double x, double y, double z)
         {
