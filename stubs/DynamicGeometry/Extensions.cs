@@ -32,5 +32,11 @@ namespace DynamicGeometry
         public static double Sqr(double x) => x * x;
 
         public static double Abs(double x) => System.Math.Abs(x);
+
+        /// <summary>Tolerance of the floating-point comparisons.</summary>
+        public const double Epsilon = 1e-9;
+
+        /// <summary>True when a is greater than b by more than the tolerance.</summary>
+        public static bool FpGT(double a, double b) => a - b > Epsilon;
     }
 }

@@ -18,6 +18,8 @@ using GALDALOR.ShipRules.MELVENIX_Rv5.FEMCommands;
 using GALDALOR.Nauticus.Commons.OutMessages;
 using AlsaVik.FEAModelGraphics;
 using static GALDALOR.Nauticus.Hull.Basis.Trigonometry.Trigonometry;
+using Point3D = OBBEBEX.One.Geometry.Point3D;
+using Vector = GALDALOR.Nauticus.Hull.Basis.Trigonometry.Vector;
 
 
 namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model

@@ -171,7 +171,7 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
         /// cell size cellSize. Lets us answer "is there a node within R of point p" in O(1)
         /// instead of a linear scan over the whole model (O(E * N) overall).
         /// </summary>
-        private sealed class NodeSpatialIndex
+        private sealed partial class NodeSpatialIndex
         {
             private readonly Dictionary<(int, int, int), List<(int Id, double X, double Y, double Z)>> _cells;
             private readonly double _cellSize;
@@ -285,7 +285,7 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
         /// shell element - a query the previous brute-force version answered by rescanning
         /// every element on every visit (O(queue pops * elements) overall).
         /// </summary>
-        private sealed class ShellSupportIndex
+        private sealed partial class ShellSupportIndex
         {
             private readonly Dictionary<(int, int, int), List<int>> _cells;
             private readonly List<(double, double, double, double, double, double, double, double, double)> _triangles;

@@ -30,7 +30,7 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
         }
 
         /// <summary>A loading condition row; a survival condition derived from an intact one names it as its master.</summary>
-        public class CLoadingConditionRow
+        public partial class CLoadingConditionRow
         {
             public string mMasterC_OID { get; set; }
             public bool IsmMasterC_OIDNull() => mMasterC_OID == null;

@@ -1,0 +1,133 @@
+// Stand-in for the hull application's ship model members the BDF plug-in's pressure calculations read
+// (GALDALOR.Nauticus.Hull.Model: DNVRV5CompartmentData/Load, DNVRV5LoadingCondition, the LoadingCondition base,
+// ShipCompartments, Calculations; GALDALOR.Nauticus.Hull.Basis.Trigonometry.Point3D; the rule client's enums;
+// absent host): plain holders a run or test fills.
+using System.Collections.Generic;
+using System.Linq;
+using GALDALOR.Nauticus.Hull.CsisModel;
+using static GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
+
+namespace GALDALOR.ShipRules.Common
+{
+    public partial class RuleInprocClient
+    {
+        /// <summary>The loaded rule base's enumerations by name (`client.Enums.AssessmentType.Strength`).</summary>
+        public dynamic Enums { get; } = new RuleModelSet();
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.Model
+{
+    public partial class DNVRV5CompartmentLoad
+    {
+        /// <summary>The CSIS compartment load row this load was made from.</summary>
+        public CCompLoad CSISCompartmentLoad { get; set; }
+        /// <summary>The loading condition the load belongs to.</summary>
+        public DNVRV5LoadingCondition LoadingCondition { get; set; }
+        public bool IsWingTank { get; set; }
+    }
+
+    public partial class DNVRV5CompartmentData
+    {
+        /// <summary>Height of the pressure relief device's bottom (PT1) [m].</summary>
+        public double PT1 { get; set; }
+        /// <summary>The compartment's boundary points [m].</summary>
+        public List<GALDALOR.Nauticus.Hull.Basis.Trigonometry.Point3D> GeometryPoints { get; } = new List<GALDALOR.Nauticus.Hull.Basis.Trigonometry.Point3D>();
+
+        public IEnumerable<GALDALOR.Nauticus.Hull.Basis.Trigonometry.Point3D> GetGeometryPoints() => GeometryPoints;
+    }
+
+    public partial class DNVRV5LoadingCondition
+    {
+        /// <summary>The ship model's loading condition made from a CSIS loading condition row.</summary>
+        public DNVRV5LoadingCondition(CLoadCondition loadCondition, Ship ship) : this((object)loadCondition, ship)
+        {
+            CsisLoadingCondition = new CLoadingConditionRow { Row = loadCondition };
+            Name = loadCondition?.IsNull("mName") == false ? loadCondition.mName : null;
+        }
+    }
+
+    /// <summary>
+    /// The host's loading condition base type, as code that saves and restores Ship.Loads.CurrentLoadingCondition
+    /// names it: a holder of the ship model's RV5 condition, convertible both ways.
+    /// </summary>
+    public class LoadingCondition
+    {
+        private readonly DNVRV5LoadingCondition condition;
+
+        private LoadingCondition(DNVRV5LoadingCondition condition) { this.condition = condition; }
+
+        public static implicit operator LoadingCondition(DNVRV5LoadingCondition condition) =>
+            condition == null ? null : new LoadingCondition(condition);
+
+        public static implicit operator DNVRV5LoadingCondition(LoadingCondition condition) => condition?.condition;
+    }
+
+    public partial class ShipCompartments
+    {
+        /// <summary>The ship model's compartment made from a CSIS compartment row (by name), or null.</summary>
+        public DNVRV5CompartmentData GetDNVRV5CompartmentDataFromCsisComp(CCompartment compartment) =>
+            compartment == null || compartment.IsmNameNull() ? null : DNVRV5.FirstOrDefault(c => c.Name == compartment.mName);
+    }
+
+    public partial class Calculations
+    {
+        /// <summary>True when the structural analysis covers part of the ship only (a cargo hold model).</summary>
+        public bool IsPartialShipStructuralAnalysis { get; set; }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.CsisModel
+{
+    public partial class CompAndLoadsDS
+    {
+        public partial class CLoadingConditionRow
+        {
+            /// <summary>The CSIS loading condition row.</summary>
+            public CLoadCondition Row { get; set; }
+
+            public static implicit operator CLoadCondition(CLoadingConditionRow row) => row?.Row;
+        }
+
+        public partial class CCompLoad
+        {
+            public CCompLoadAttr[] GetCCompLoadAttrRows() => new[] { new CCompLoadAttr(this) };
+        }
+
+        /// <summary>The attributes of a compartment load (a view on its row).</summary>
+        public class CCompLoadAttr
+        {
+            private readonly CCompLoad _row;
+            internal CCompLoadAttr(CCompLoad row) { _row = row; }
+
+            /// <summary>Stored reference point of the load top ("mode;x;y;z").</summary>
+            public string mReferencePointLoadTop
+            {
+                get => (string)CalcGet(_row, "mReferencePointLoadTop");
+                set => CalcSet(_row, "mReferencePointLoadTop", typeof(string), value);
+            }
+
+            public bool IsmReferencePointLoadTopNull() => CalcIsNull(_row, "mReferencePointLoadTop");
+        }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
+{
+    /// <summary>Rule load scenarios of a compartment load.</summary>
+    public enum LoadScenarioEnum
+    {
+        PermOwnBallast = 20,
+        PermProdOfCargo = 21
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.Basis.Trigonometry
+{
+    public partial class Point3D
+    {
+        public double X => x;
+        public double Y => y;
+        public double Z => z;
+    }
+}
