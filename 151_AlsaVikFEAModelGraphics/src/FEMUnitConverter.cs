@@ -85,6 +85,11 @@ namespace AlsaVik.FEAModelGraphics
       public double ConvertToMM(double v) => LenfacMM * v;
 
       /// <summary>
+      /// Convert a length to metres (multiply by length fac)
+      /// </summary>
+      public double ConvertToMeter(double v) => Convert(v);
+
+      /// <summary>
       /// Convert double to float with unit fac
       /// </summary>
       public float ConvertDoubleToFloat(double v) => (float)Convert(v);

@@ -50,7 +50,7 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
             return true;
         }
 
-        public static bool pInternalPressure_OK(RuleInprocClient client, Ship shipHM, DNVRV5CompartmentData compData, dynamic hsrCommon, DNVRV5CompartmentLoad compLoad, double x_dist_m, double yl_mm, double zl_mm, double aX, double aY, double aZ, double xRef, double yRef, double zRef, bool isWaterTight, int loadScenario, int loadCaseNo, double Tlc, double iDisplLC, double iAwLC, double iKr, double iGM, dynamic hsrDesignLoads, bool isStrengthAssessment, bool isOverfilling, bool isCurrentTank, double zTop, bool isPartiallyFilled, out double Ptot)
+        public static bool pInternalPressure_OK(RuleInprocClient client, Ship shipHM, DNVRV5CompartmentData compData, object hsrCommon, DNVRV5CompartmentLoad compLoad, double x_dist_m, double yl_mm, double zl_mm, double aX, double aY, double aZ, double xRef, double yRef, double zRef, bool isWaterTight, int loadScenario, int loadCaseNo, double Tlc, double iDisplLC, double iAwLC, double iKr, double iGM, object hsrDesignLoads, bool isStrengthAssessment, bool isOverfilling, bool isCurrentTank, double zTop, bool isPartiallyFilled, out double Ptot)
         {
             double pStatic;
 

@@ -49,9 +49,9 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
             public bool isOneSide;
             public object ruleCalculationLock = new object();
             public RuleCalculationsClient client;
-            public dynamic hsrCommon;
-            public dynamic hsrDesignLoads;
-            public dynamic hsrDesignLoadsDeck;
+            public object hsrCommon;
+            public object hsrDesignLoads;
+            public object hsrDesignLoadsDeck;
             public Point3D shipCenter;
             public int idCounter;
             public int totalElements;

@@ -962,15 +962,14 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
                 // The provider defers the ship-centre accelerations until a container or hatch
                 // cover card needs them. Its lock serialises rule calls with the deck corner
                 // provider.
-                var accelerationProvider = new AccelerationProvider(() =>
+                var accelerationProvider = new AccelerationProvider((CompAndLoadsDS.CLoadCondition lc, double x, double y, double z, ref double axr, ref double ayr, ref double azr) =>
                 {
                     lock (ruleCalculationLock)
                     {
-                        GetAccelerations(client.PrescriptiveClient, shipHM, loadingCondition.CsisLoadingCondition, null, hsrCommon, hsrDesignLoads, isStrengthAssessment,
+                        GetAccelerations(client.PrescriptiveClient, shipHM, lc, null, hsrCommon, hsrDesignLoads, isStrengthAssessment,
                             loadScenario, loadCase, Tlc, Displ, AwLC, Kr, GM,
                             shipCenter.X, shipCenter.Y, shipCenter.Z,
-                            out var axr, out var ayr, out var azr);
-                        return (axr, ayr, azr);
+                            out axr, out ayr, out azr);
                     }
                 });
                 // Container, hatch cover and deck container cards run after all element sets, on
@@ -981,11 +980,13 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
                     newCardsToBeAdded.Add(card);
                 }
 
-                var deckCornerProvider = new DeckCornerProvider(() =>
+                var deckCornerProvider = new DeckCornerProvider((double x, out double y, out double z) =>
                 {
                     lock (ruleCalculationLock)
                     {
-                        return shipHM.Draughts.DeckCornerPoint(femReadWriteHelper.DeckCornerDrawLocationX);
+                        var deckCorner = shipHM.Draughts.DeckCornerPoint(x);
+                        y = deckCorner.Y;
+                        z = deckCorner.Z;
                     }
                 });
                 foreach (var card in CreateHatchCoverLoadCards(

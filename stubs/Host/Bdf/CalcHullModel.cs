@@ -70,6 +70,52 @@ namespace GALDALOR.Nauticus.Hull.Model
             compartment == null || compartment.IsmNameNull() ? null : DNVRV5.FirstOrDefault(c => c.Name == compartment.mName);
     }
 
+    public partial class Ship
+    {
+        public Draughts Draughts { get; set; } = new Draughts();
+        public Hydrostatics Hydrostatics { get; set; } = new Hydrostatics();
+    }
+
+    /// <summary>The ship's draught-related geometry: the deck corner line (x [m] to y, z [m]) a run fills.</summary>
+    public class Draughts
+    {
+        public SortedList<double, (double Y, double Z)> DeckCorners { get; } = new SortedList<double, (double Y, double Z)>();
+
+        /// <summary>The deck corner at x, interpolated linearly along the deck corner line (held at its ends).</summary>
+        public OBBEBEX.One.Geometry.Point3D DeckCornerPoint(double x)
+        {
+            if (DeckCorners.Count == 0)
+                return new OBBEBEX.One.Geometry.Point3D(x, 0, 0);
+            var xs = DeckCorners.Keys;
+            if (x <= xs[0])
+                return new OBBEBEX.One.Geometry.Point3D(x, DeckCorners.Values[0].Y, DeckCorners.Values[0].Z);
+            for (int i = 1; i < xs.Count; i++)
+            {
+                if (x <= xs[i])
+                {
+                    double t = (x - xs[i - 1]) / (xs[i] - xs[i - 1]);
+                    var a = DeckCorners.Values[i - 1];
+                    var b = DeckCorners.Values[i];
+                    return new OBBEBEX.One.Geometry.Point3D(x, a.Y + t * (b.Y - a.Y), a.Z + t * (b.Z - a.Z));
+                }
+            }
+            var last = DeckCorners.Values[xs.Count - 1];
+            return new OBBEBEX.One.Geometry.Point3D(x, last.Y, last.Z);
+        }
+    }
+
+    /// <summary>The ship's hydrostatic data (the breadth lookups of the pressure calculation take it).</summary>
+    public class Hydrostatics
+    {
+    }
+
+    public partial class GeneralShipData
+    {
+        /// <summary>Normal ballast draught Tnb and minimum ballast draught Tma [m].</summary>
+        public double Tnb { get; set; }
+        public double Tma { get; set; }
+    }
+
     public partial class Calculations
     {
         /// <summary>True when the structural analysis covers part of the ship only (a cargo hold model).</summary>

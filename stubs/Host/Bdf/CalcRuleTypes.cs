@@ -51,10 +51,10 @@ namespace GALDALOR.Nauticus.RuleInprocService.RuleLibrary.Helpers
     /// <summary>The rule base's shared input objects, made by the loaded rule base's classes.</summary>
     public static class RuleInterfaceHelperOBBEBEX
     {
-        public static dynamic GetHSRCommon(RuleInprocClient client) => client.Classes.HSRCommon();
+        public static object GetHSRCommon(RuleInprocClient client) => client.Classes.HSRCommon();
 
         /// <summary>The design-load object for a deck corner (y, z) and, for deck loads, the total length.</summary>
-        public static dynamic GetHSRDesignLoads(RuleInprocClient client, double yDeckCorner, double zDeckCorner, double totalLength = 0.0)
+        public static object GetHSRDesignLoads(RuleInprocClient client, double yDeckCorner, double zDeckCorner, double totalLength = 0.0)
         {
             dynamic designLoads = client.Classes.HSRDesignLoads();
             designLoads.y_dc = yDeckCorner;
