@@ -53,6 +53,22 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
             public bool IsC_OIDNull() => IsNull("C_OID");
         }
 
+        public partial class CCompartment
+        {
+            /// <summary>The compartment's bounding box rows (one: the view on its extent columns).</summary>
+            public CBoundingBox[] GetCBoundingBoxRows() => new[] { new CBoundingBox(this) };
+        }
+
+        public partial class CBoundingBox
+        {
+            public bool IsmBBoxMinXNull() => _row.IsNull("mXBegin");
+            public bool IsmBBoxMinYNull() => _row.IsNull("mYBegin");
+            public bool IsmBBoxMinZNull() => _row.IsNull("mZBegin");
+            public bool IsmBBoxMaxXNull() => _row.IsNull("mXEnd");
+            public bool IsmBBoxMaxYNull() => _row.IsNull("mYEnd");
+            public bool IsmBBoxMaxZNull() => _row.IsNull("mZEnd");
+        }
+
         public partial class CCompLoad
         {
             /// <summary>CSIS compartment load type (10: containers).</summary>
@@ -96,6 +112,35 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
             public double mGM { get => D("mGM"); set => D("mGM", value); }
             public bool IsmGMNull() => CalcIsNull(this, "mGM");
             public bool IsmNameNull() => IsNull("mName");
+            private string S(string c) => (string)CalcGet(this, c);
+            private void S(string c, string v) => CalcSet(this, c, typeof(string), v);
+
+            /// <summary>The FE analysis (BDF analysis id) the condition is applied in.</summary>
+            public string mFeAnalysisLoadId { get => S("mFeAnalysisLoadId"); set => S("mFeAnalysisLoadId", value); }
+            public bool IsmFeAnalysisLoadIdNull() => CalcIsNull(this, "mFeAnalysisLoadId");
+            /// <summary>Number of the mid hold of the cargo hold model.</summary>
+            public int mMidHoldNo { get => I("mMidHoldNo"); set => I("mMidHoldNo", value); }
+
+            // Hull-girder targets of the condition (SYDEVO load adjustment): target bulkhead positions [m], the
+            // adjustment and position options, target shear forces [kN], and target moment strings.
+            public double mPosAftTargetBhd { get => D("mPosAftTargetBhd"); set => D("mPosAftTargetBhd", value); }
+            public double mPosFwdTargetBhd { get => D("mPosFwdTargetBhd"); set => D("mPosFwdTargetBhd", value); }
+            public int mBendingMomentAdjustment { get => I("mBendingMomentAdjustment"); set => I("mBendingMomentAdjustment", value); }
+            public int mTargetCalcPosVBM { get => I("mTargetCalcPosVBM"); set => I("mTargetCalcPosVBM", value); }
+            public int mShearForceAdjustment { get => I("mShearForceAdjustment"); set => I("mShearForceAdjustment", value); }
+            public int mTargetSFBulkhead { get => I("mTargetSFBulkhead"); set => I("mTargetSFBulkhead", value); }
+            public double mTargetVSFAftPos { get => D("mTargetVSFAftPos"); set => D("mTargetVSFAftPos", value); }
+            public double mTargetVSFAftNeg { get => D("mTargetVSFAftNeg"); set => D("mTargetVSFAftNeg", value); }
+            public double mTargetVSFFwdPos { get => D("mTargetVSFFwdPos"); set => D("mTargetVSFFwdPos", value); }
+            public double mTargetVSFFwdNeg { get => D("mTargetVSFFwdNeg"); set => D("mTargetVSFFwdNeg", value); }
+            public int mHBendingMomentAdjustment { get => I("mHBendingMomentAdjustment"); set => I("mHBendingMomentAdjustment", value); }
+            public int mTargetCalcPosHBM { get => I("mTargetCalcPosHBM"); set => I("mTargetCalcPosHBM", value); }
+            public int mTorsionalMomentAdjustment { get => I("mTorsionalMomentAdjustment"); set => I("mTorsionalMomentAdjustment", value); }
+            public int mTargetCalcPosTM { get => I("mTargetCalcPosTM"); set => I("mTargetCalcPosTM", value); }
+            public double mTargetAppPosTM { get => D("mTargetAppPosTM"); set => D("mTargetAppPosTM", value); }
+            public string mTargetVBMstr { get => S("mTargetVBMstr"); set => S("mTargetVBMstr", value); }
+            public string mTargetHBMstr { get => S("mTargetHBMstr"); set => S("mTargetHBMstr", value); }
+            public string mTargetTMstr { get => S("mTargetTMstr"); set => S("mTargetTMstr", value); }
 
             /// <summary>The hatch cover loads that name this loading condition.</summary>
             public CHatchCoverLoad[] GetCHatchCoverLoadRows()

@@ -1,10 +1,14 @@
 // Stand-in for the hull application's FEM command helpers (GALDALOR.ShipRules.Common.FEMCommands_Compartments,
-// FEMCommands_Containers, FEMCommands_HatchCovers, FEMCommands_LoadConditions, absent host): reads of the CSIS
+// FEMCommands_Containers, FEMCommands_HatchCovers, FEMCommands_LoadConditions and its HSR / MELVENIX_RV5 variants,
+// absent host): reads of the CSIS
 // container / hatch cover / loading-condition rows (lengths there in mm, returned in m) and sums of the container end
 // forces the BDF plug-in's container load calculation writes into the rows.
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Xml;
 using System.Linq;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
@@ -38,15 +42,7 @@ namespace GALDALOR.ShipRules.Common
 
     public static class FEMCommands_Compartments
     {
-        public static double GetCSISContainerBayXAft(this CContainerBay bay) => bay.mXAft / 1000.0;
-
-        public static double GetCSISContainerBayXFwd(this CContainerBay bay) => bay.mXFwd / 1000.0;
-
-        public static bool GetCSISContainerBay40ft(this CContainerBay bay) => !bay.IsNull("m40ft") && bay.m40ft;
-    }
-
-    public static class FEMCommands_LoadConditions
-    {
+        /// <summary>CSIS compartment load type (10: containers).</summary>
         public static int GetCSISCompartmentLoadType(this CCompLoad compLoad) => compLoad.IsmLoadTypeNull() ? 0 : compLoad.mLoadType;
 
         public static string GetCSISCompartmentLoadContainerBayId(this CCompLoad compLoad) =>
@@ -55,8 +51,119 @@ namespace GALDALOR.ShipRules.Common
         public static string GetCSISCompartmentLoadContainerArrId(this CCompLoad compLoad) =>
             compLoad.IsrContainerArrNull() ? null : compLoad.rContainerArr;
 
+        public static double GetCSISContainerBayXAft(this CContainerBay bay) => bay.mXAft / 1000.0;
+
+        public static double GetCSISContainerBayXFwd(this CContainerBay bay) => bay.mXFwd / 1000.0;
+
+        public static bool GetCSISContainerBay40ft(this CContainerBay bay) => !bay.IsNull("m40ft") && bay.m40ft;
+    }
+
+    /// <summary>
+    /// The loading-condition commands of a ship's rule loads: static reads of the CSIS load rows, and, per ship, the
+    /// target hull-girder moments of a condition and the load-condition log.
+    /// </summary>
+    public class FEMCommands_LoadConditions
+    {
+        private readonly CsisShip ship;
+        private readonly List<string> loadConditionIds = new List<string>();
+        private string logDirectory;
+        private XmlDocument loadsXml;
+
+        public FEMCommands_LoadConditions(CsisShip ship)
+        {
+            this.ship = ship;
+        }
+
+        /// <summary>The ship's rule category number (its class notations' rule category).</summary>
+        public int RuleCategory => ship == null ? 0 : (int)ship.ShipData.RuleCategoryEnum;
+
+        /// <summary>When set, log text is kept in memory until it is written.</summary>
+        public bool AccumulateLogContentInMemory { get; set; }
+
+        public void SetLogDirectory(string directory) => logDirectory = directory;
+
+        /// <summary>Adds a CSIS loading condition (by C_OID) to the conditions the log covers.</summary>
+        public void AddCSISLoadConditionID(string id) => loadConditionIds.Add(id);
+
+        /// <summary>Reads the rule-loads XML the log is made from.</summary>
+        public void LoadXML(string path)
+        {
+            loadsXml = new XmlDocument();
+            loadsXml.Load(path);
+        }
+
+        /// <summary>
+        /// Writes LoadConditionLog.txt in the log directory: for each added condition, its id and the rule-loads XML
+        /// elements that name it (by a loadcasename or id attribute equal to the condition's name or id).
+        /// </summary>
+        public void CopyLoadConditionsToXML()
+        {
+            var names = new Dictionary<string, string>();
+            foreach (CLoadCondition lc in ship.CompAndLoads.DataSet.CLoadConditionTable)
+                if (lc.RowState != DataRowState.Deleted && !lc.IsNull("C_OID") && !lc.IsmNameNull())
+                    names[lc.C_OID] = lc.mName;
+            var lines = new List<string>();
+            foreach (var id in loadConditionIds)
+            {
+                names.TryGetValue(id, out var name);
+                lines.Add(id + "\t" + name);
+                if (loadsXml == null)
+                    continue;
+                foreach (XmlElement e in loadsXml.GetElementsByTagName("*"))
+                {
+                    var key = e.GetAttribute("loadcasename");
+                    if (key.Length == 0)
+                        key = e.GetAttribute("id");
+                    if (key.Length > 0 && (key == id || key == name))
+                        lines.Add("\t" + e.OuterXml);
+                }
+            }
+            File.WriteAllLines(Path.Combine(logDirectory ?? ".", "LoadConditionLog.txt"), lines);
+        }
+
+        /// <summary>
+        /// Reads a target string of position/target pairs "x1:t1;x2:t2" (invariant numbers) into the two lists; a
+        /// text with no such pair adds nothing.
+        /// </summary>
+        public void ParsePositionsAndTargetsString(string text, List<double> positions, List<double> targets)
+        {
+            if (string.IsNullOrWhiteSpace(text))
+                return;
+            foreach (var pair in text.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                var parts = pair.Split(':');
+                if (parts.Length == 2
+                    && double.TryParse(parts[0], NumberStyles.Float, CultureInfo.InvariantCulture, out var position)
+                    && double.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var target))
+                {
+                    positions.Add(position);
+                    targets.Add(target);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The condition's target vertical bending moments: the positions and targets of its target VBM input (a
+        /// plain number: one target at no given position), applied at the given positions.
+        /// </summary>
+        public void CalculateTargetVBM(CLoadCondition lc, List<double> positions, List<double> targets, List<double> applicationPositions, List<double> moments)
+        {
+            var text = lc.mTargetVBMstr;
+            int first = targets.Count;
+            ParsePositionsAndTargetsString(text, positions, targets);
+            if (targets.Count == first && double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out var constant))
+                targets.Add(constant);
+            for (int i = first; i < targets.Count; i++)
+            {
+                applicationPositions.Add(i < positions.Count ? positions[i] : 0.0);
+                moments.Add(targets[i]);
+            }
+        }
+
+        public static int GetCSISCompartmentLoadType(CCompLoad compLoad) => FEMCommands_Compartments.GetCSISCompartmentLoadType(compLoad);
+
         /// <summary>The hatch cover arrangement a hatch cover load names.</summary>
-        public static CHatchCoverArr GetCSISHatchCoverLoadHatchCoverArr(this CHatchCoverLoad load, CompAndLoadsDS ds)
+        public static CHatchCoverArr GetCSISHatchCoverLoadHatchCoverArr(CHatchCoverLoad load, CompAndLoadsDS ds)
         {
             if (load == null || ds == null || load.IsrHatchCoverArrNull())
                 return null;
@@ -67,11 +174,11 @@ namespace GALDALOR.ShipRules.Common
         }
 
         /// <summary>The condition's rule type: overpressure when its additional load type says so (3).</summary>
-        public static RulesLCType GetCSISLoadConditionType(this CLoadCondition lc) =>
+        public static RulesLCType GetCSISLoadConditionType(CLoadCondition lc) =>
             !lc.IsmAdditionalLoadTypeNull() && lc.mAdditionalLoadType == 3 ? RulesLCType.Overpressure : RulesLCType.Normal;
 
         /// <summary>Hogging or sagging, from the condition's sagging flag.</summary>
-        public static LoadingTypeEnum GetCSISLoadConditionCondition(this CLoadCondition lc) =>
+        public static LoadingTypeEnum GetCSISLoadConditionCondition(CLoadCondition lc) =>
             !lc.IsmSaggingConditionNull() && lc.mSaggingCondition ? LoadingTypeEnum.Sagging : LoadingTypeEnum.Hogging;
     }
 
@@ -139,7 +246,7 @@ namespace GALDALOR.ShipRules.Common
 
         public static double GetContainerArrangementAftX(this CContainerBay bay) => bay.mXAft / 1000.0;
 
-        public static double GetContainerArrangementAftX(this CHatchCoverArr arr) => arr.GetHatchCoverArrangementXAft();
+        public static double GetContainerArrangementAftX(this CHatchCoverArr arr) => FEMCommands_HatchCovers.GetHatchCoverArrangementXAft(arr);
 
         public static int GetContainerLengthType(this CContainer c) => c.mLengthType;
 
@@ -304,5 +411,23 @@ namespace GALDALOR.ShipRules.Common
         /// <summary>The starboard-side load points: bottom corners at the aft end, the mid station and the fwd end.</summary>
         public static void GetContainerSidePointsSb(this CContainer c, double xAft, double xMid, double xFwd,
             List<Vector> basePoints, List<Vector> sidePoints, List<Vector> endPoints) => GetContainerBottomPoints(c, xAft, xMid, xFwd, basePoints, sidePoints, endPoints);
+    }
+}
+
+namespace GALDALOR.ShipRules.HSR
+{
+    /// <summary>The loading-condition commands of the HSR (CSR-H) rule loads.</summary>
+    public class HSRFEMCommands_LoadConditions : GALDALOR.ShipRules.Common.FEMCommands_LoadConditions
+    {
+        public HSRFEMCommands_LoadConditions(CsisShip ship) : base(ship) { }
+    }
+}
+
+namespace GALDALOR.ShipRules.MELVENIX_RV5
+{
+    /// <summary>The loading-condition commands of the MELVENIX RV5 rule loads.</summary>
+    public class MELVENIX_RV5FEMCommands_LoadConditions : GALDALOR.ShipRules.Common.FEMCommands_LoadConditions
+    {
+        public MELVENIX_RV5FEMCommands_LoadConditions(CsisShip ship) : base(ship) { }
     }
 }

@@ -63,6 +63,21 @@ namespace GALDALOR.Nauticus.Hull.Model
         public static implicit operator DNVRV5LoadingCondition(LoadingCondition condition) => condition?.condition;
     }
 
+    public partial class CSRHCompartmentData
+    {
+        public CSRHCompartmentData() { }
+
+        /// <summary>Compartment data read from the CSIS compartment row (as the RV5 compartment data reads it).</summary>
+        public CSRHCompartmentData(Ship ship, CCompartment compartment, bool useAdjacent)
+        {
+            var rv5 = new DNVRV5CompartmentData(ship, compartment, useAdjacent);
+            Name = compartment.IsmNameNull() ? null : compartment.mName;
+            Type = rv5.Type;
+            VesselArea = rv5.VesselArea;
+            MaxZ = rv5.MaxZ;
+        }
+    }
+
     public partial class ShipCompartments
     {
         /// <summary>The ship model's compartment made from a CSIS compartment row (by name), or null.</summary>

@@ -48,7 +48,7 @@ namespace GALDALOR.Nauticus.Hull.Model
     }
 
     /// <summary>A compartment of the CSR-H ship model.</summary>
-    public class CSRHCompartmentData : CompartmentData
+    public partial class CSRHCompartmentData : CompartmentData
     {
         /// <summary>Reference point of the compartment for an acceleration direction (a test sets it).</summary>
         public double ReferenceX { get; set; }

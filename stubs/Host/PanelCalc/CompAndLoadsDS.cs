@@ -96,7 +96,7 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
         }
 
         /// <summary>The compartment's bounding box (a view on its extent columns).</summary>
-        public class CBoundingBox
+        public partial class CBoundingBox
         {
             private readonly CCompartment _row;
             internal CBoundingBox(CCompartment row) { _row = row; }
