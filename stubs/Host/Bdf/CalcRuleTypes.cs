@@ -1,7 +1,6 @@
 // Stand-in for the hull application's rule-side types the BDF plug-in's pressure calculations name
-// (GALDALOR.ShipRules.HSR.FEMCommands, GALDALOR.ShipRules.MELVENIX_Rv5.*, GALDALOR.ShipRules.Common.FEMCommands,
-// GALDALOR.Nauticus.RuleInprocService.RuleLibrary.Helpers, RuleInprocService.RuleLibrary.PrerequisteClient, CsisHullBasis,
-// absent host): load scenario numbers, reference-point input and the rule-base helper that hands out the rule
+// (GALDALOR.ShipRules.HSR.FEMCommands, GALDALOR.Nauticus.RuleInprocService.RuleLibrary.Helpers,
+// GALDALOR.Nauticus.Hull.Model.Extensions, absent host): load scenario numbers, reference-point input and the rule-base helper that hands out the rule
 // objects HSRCommon / HSRDesignLoads.
 using System;
 using System.Globalization;
@@ -19,31 +18,6 @@ namespace GALDALOR.ShipRules.HSR.FEMCommands
         InlandMooring = 6,
         AccidentalFloodDamageStability = 18
     }
-}
-
-namespace GALDALOR.ShipRules.MELVENIX_Rv5.FEMCommands
-{
-    internal static class CalcNamespace { }
-}
-
-namespace GALDALOR.ShipRules.MELVENIX_Rv5.PrerequisteClient
-{
-    internal static class CalcNamespace { }
-}
-
-namespace GALDALOR.ShipRules.Common.FEMCommands
-{
-    internal static class CalcNamespace { }
-}
-
-namespace RuleInprocService.RuleLibrary.PrerequisteClient
-{
-    internal static class CalcNamespace { }
-}
-
-namespace CsisHullBasis
-{
-    internal static class CalcNamespace { }
 }
 
 namespace GALDALOR.Nauticus.RuleInprocService.RuleLibrary.Helpers
