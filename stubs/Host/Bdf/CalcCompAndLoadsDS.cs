@@ -112,6 +112,7 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
             public double mGM { get => D("mGM"); set => D("mGM", value); }
             public bool IsmGMNull() => CalcIsNull(this, "mGM");
             public bool IsmNameNull() => IsNull("mName");
+            public bool IsC_OIDNull() => IsNull("C_OID");
             private string S(string c) => (string)CalcGet(this, c);
             private void S(string c, string v) => CalcSet(this, c, typeof(string), v);
 

@@ -31,6 +31,10 @@ namespace GALDALOR.Nauticus.Hull.Model
     {
         /// <summary>Height of the pressure relief device's bottom (PT1) [m].</summary>
         public double PT1 { get; set; }
+    }
+
+    public partial class CompartmentData
+    {
         /// <summary>The compartment's boundary points [m].</summary>
         public List<GALDALOR.Nauticus.Hull.Basis.Trigonometry.Point3D> GeometryPoints { get; } = new List<GALDALOR.Nauticus.Hull.Basis.Trigonometry.Point3D>();
 
