@@ -30,6 +30,8 @@ using Microsoft.VisualBasic.FileIO;
 using MathUtils = GALDALOR.Nauticus.Hull.Basis.Trigonometry.MathUtils;
 using CLoadCondition = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CLoadCondition;
 using CCompartment = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment;
+using TargetCalculationPositionEnum = SYDEVO.Base.TargetCalculationPositionEnum;
+using TargetTMPositionEnum = SYDEVO.Base.TargetTMPositionEnum;
 
 namespace GALDALOR.Nauticus.Hull.BdfPlugin.Helpers;
 
@@ -838,7 +840,7 @@ internal class SYDEVOHelper
     {
         // This value's tool keyword differs from its enum name. All other values use the
         // lower-cased name.
-        if (targetCalculationPosition == TargetCalculationPositionEnum.AtMiddleOfMiddlehold)
+        if (targetCalculationPosition == TargetCalculationPositionEnum.AtMiddleOfMidHold)
         {
             return "atmiddleofmidhold";
         }

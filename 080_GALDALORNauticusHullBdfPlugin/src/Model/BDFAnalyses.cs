@@ -268,7 +268,7 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
             return GraphicModel;
         }
 
-        public IBoundingBox GetBoundingBox()
+        public GALDALOR.Commons.SurfaceKnowledge.IBoundingBox GetBoundingBox()
         {
             if (GraphicModel == null)
                 return null;

@@ -16,7 +16,7 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
             {
                 // Entries whose xmlSet is null or empty are dropped while loading, so every
                 // remaining compartment mapping has a set.
-                item.CompartmentIdsToElementSet.RemoveAll(p => string.IsNullOrEmpty(p.xmlSet));
+                item.CompartmentIdsToElementSet.RemoveAll(p => string.IsNullOrEmpty(p.Item2));
             }
             return bdfAnalyses;
         }

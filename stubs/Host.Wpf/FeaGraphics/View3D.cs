@@ -17,7 +17,8 @@ namespace GALDALOR.Commons.Plugin.Model
         One,
         Two,
         Four,
-        Six
+        Six,
+        Display3D
     }
 }
 

@@ -38,7 +38,7 @@ namespace GALDALOR.Commons.Plugin.Service.Model
     }
 
     /// <summary>Base of every model concept: it carries the link to the exchange-file item it came from.</summary>
-    public class Concept : WorkspaceObject
+    public partial class Concept : WorkspaceObject
     {
         public string Name { get; set; }
         public ExternalReference ExternalReference { get; set; }

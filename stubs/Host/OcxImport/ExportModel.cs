@@ -13,7 +13,7 @@ using OBBEBEX.One.Geometry;
 namespace GALDALOR.Commons.Plugin.Service.Model
 {
     /// <summary>A concept that holds child items (the workspace, a ship data set, a part...).</summary>
-    public class CompositeConcept : Concept, IWorkspaceItem
+    public partial class CompositeConcept : Concept, IWorkspaceItem
     {
         public ObservableCollection<IWorkspaceItem> Children { get; } = new ObservableCollection<IWorkspaceItem>();
     }

@@ -65,6 +65,8 @@ namespace GALDALOR.Commons.Plugin.Messages
         Added,
         Removed,
         Modified,
+        ItemsRemoved,
+        LoadedItemChanged,
     }
 
     public enum ChangeIncidents

@@ -9,7 +9,7 @@ namespace MELVENIX.Belvara.SifApi.DataTypes
     /// A card read from a record laid out as <see cref="ISifData.Data"/>: word 0 the record
     /// length, word 1 the first field.
     /// </summary>
-    public abstract class SifDataType
+    public abstract class SifDataType : Card
     {
         public double[] Data { get; private set; } = new double[0];
 
@@ -225,7 +225,7 @@ namespace MELVENIX.Belvara.SifApi.DataTypes
     /// A text reference card (NFIELD, IREF, CODNAM, CODTXT, then the name and the text lines): its
     /// reference number, name and text.
     /// </summary>
-    public abstract class Textref
+    public abstract class Textref : Card
     {
         protected Textref(int textRefId, string gsname, string gstext, string cardName)
         {
