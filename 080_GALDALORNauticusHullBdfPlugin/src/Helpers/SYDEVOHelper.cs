@@ -32,6 +32,7 @@ using CLoadCondition = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CLoadCond
 using CCompartment = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment;
 using TargetCalculationPositionEnum = SYDEVO.Base.TargetCalculationPositionEnum;
 using TargetTMPositionEnum = SYDEVO.Base.TargetTMPositionEnum;
+using MainDimensions = GALDALOR.Nauticus.ShipData.Plugin.Model.MainDimensions;
 
 namespace GALDALOR.Nauticus.Hull.BdfPlugin.Helpers;
 

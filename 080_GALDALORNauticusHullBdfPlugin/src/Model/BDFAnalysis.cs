@@ -31,6 +31,9 @@ using GALDALOR.Belvara.Commons.ApplicationCore;
 
 namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
 {
+    using FrameTable = GALDALOR.Nauticus.FrameTable.Plugin.Model.FrameTable;
+    using GirdersAndBulkheads = GALDALOR.Nauticus.GirdersAndBulkheads.Plugin.Model.GirdersAndBulkheads;
+
     public class BDFAnalysis : CompositeConcept, IBrowserNodeProvider, IFEManagerVersionBridge
     {
         private IEventAggregator _eventAggregator;

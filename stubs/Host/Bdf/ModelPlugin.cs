@@ -164,6 +164,24 @@ namespace GALDALOR.Commons.Plugin.Model
         /// <summary>The folder the workspace's files are kept under.</summary>
         public string WorkspaceRoot { get; set; }
 
+        /// <summary>Whether ship data and libraries are shared with other users (then edited only when checked out).</summary>
+        public bool UseSharedShipDataAndLibraries { get; set; }
+
+        /// <summary>The shared items checked out to the current user.</summary>
+        public HashSet<object> CheckedOutToCurrentUser { get; } = new HashSet<object>();
+
+        public bool IsCheckedOutToCurrentUser(object item) => CheckedOutToCurrentUser.Contains(item);
+
+        /// <summary>Raised when messages were added to or cleared from the message log.</summary>
+        public event EventHandler MessageListChanged;
+
+        public void ClearMessageCategory(string category) => MessageLog.RemoveAll(m => m.Category == category);
+
+        public void AddMessage(GALDALOR.Common.MessageType type, string category, string text, object source, string description) =>
+            MessageLog.Add(new GALDALOR.Common.Message { Type = type, Category = category, Text = text, ReferenceObject = source, Description = description });
+
+        public void NotifyMessageListChanged() => MessageListChanged?.Invoke(this, EventArgs.Empty);
+
         /// <summary>The stand-in keeps the workspace in memory: saving runs the service's save action.</summary>
         public void Save(bool showProgress)
         {
@@ -175,11 +193,28 @@ namespace GALDALOR.Commons.Plugin.Model
     {
     }
 
+    public static partial class WorkspaceItemExtensions
+    {
+        /// <summary>The item's child items (none for an item that holds none).</summary>
+        public static IEnumerable<IWorkspaceItem> GetChildren(this IWorkspaceItem item) =>
+            (item as GALDALOR.Commons.Plugin.Service.Model.CompositeConcept)?.Children ?? Enumerable.Empty<IWorkspaceItem>();
+
+        /// <summary>Makes the concept the workspace's current and selected item.</summary>
+        public static void SetObjectAsSelected(this GALDALOR.Commons.Plugin.Service.Model.CompositeConcept concept)
+        {
+            var workspace = concept.GetWorkspace();
+            if (workspace == null)
+                return;
+            workspace.CurrentItem = concept;
+            workspace.SelectionContext.SetSelected(concept);
+        }
+    }
+
     public static partial class MessageLogExtensions
     {
-        public static void AddError(this List<GALDALOR.Common.Message> messageLog, string description, string category, object source)
+        public static void AddError(this List<GALDALOR.Common.Message> messageLog, string text, string category, object source)
         {
-            messageLog.Add(new GALDALOR.Common.Message { Type = GALDALOR.Common.MessageType.Error, Description = description });
+            messageLog.Add(new GALDALOR.Common.Message { Type = GALDALOR.Common.MessageType.Error, Category = category, Text = text, ReferenceObject = source });
         }
     }
 }
@@ -275,6 +310,14 @@ namespace GALDALOR.Commons.Plugin.Service.Services
             parent?.Children.Add(concept);
             return concept;
         }
+    }
+}
+
+namespace GALDALOR.Common
+{
+    public partial class Message
+    {
+        public string Category { get; set; }
     }
 }
 

@@ -67,6 +67,7 @@ namespace GALDALOR.Commons.Plugin.Messages
         Modified,
         ItemsRemoved,
         LoadedItemChanged,
+        Change,
     }
 
     public enum ChangeIncidents

@@ -1,12 +1,17 @@
-// Stand-in for the hull application's 3D model contract of a workspace category (GALDALOR.Commons.Plugin.Interfaces
-// IModel3DFacade) and the view cases an FE data source adds to the 3D view
-// (GALDALOR.Commons.SurfaceGeometry.Graphics.ViewCases.GeometryViewCaseHelper), as the BDF plug-in (080) uses them.
+// Stand-in for the hull application's WPF-facing plug-in contract as the BDF plug-in (080) uses it: a view is an entry
+// of the property/edit panels (GALDALOR.Commons.Plugin.Interfaces), the 3D model contract of a workspace category
+// (IModel3DFacade) and the view cases an FE data source adds to the 3D view
+// (GALDALOR.Commons.SurfaceGeometry.Graphics.ViewCases.GeometryViewCaseHelper).
 using System.Collections.Generic;
 using GALDALOR.Commons.Plugin.Interfaces;
 using GALDALOR.Commons.Plugin.Model;
 
 namespace GALDALOR.Commons.Plugin.Interfaces
 {
+    public partial interface IUserControl : IControlEntry
+    {
+    }
+
     /// <summary>A category that gives the 3D view a graphics model.</summary>
     public partial interface IModel3DFacade
     {
