@@ -14,7 +14,7 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Helpers
     /// <summary>
     /// Reads element and set data from the FE model and writes cards to the FEM file
     /// </summary>
-    public class FEMReadWriteHelper
+    public partial class FEMReadWriteHelper
     {
         private string _path;
 
