@@ -53,6 +53,18 @@ namespace GALDALOR.Commons.Plugin.Service.Model
         [XmlIgnore]
         public CompositeConcept Parent { get; private set; }
 
+        /// <summary>The child concepts as XML writes and reads them (Children holds them as workspace items).</summary>
+        [XmlElement("Child")]
+        public CompositeConcept[] XmlChildren
+        {
+            get => Children.OfType<CompositeConcept>().ToArray();
+            set
+            {
+                foreach (var child in value ?? new CompositeConcept[0])
+                    Children.Add(child);
+            }
+        }
+
         /// <summary>The scripting service the concept is bound to (null: none).</summary>
         [XmlIgnore]
         public GALDALOR.Commons.ModelCore.IScriptingService ScriptingService { get; private set; }

@@ -15,6 +15,7 @@ namespace GALDALOR.Commons.Plugin.Service.Model
     /// <summary>A concept that holds child items (the workspace, a ship data set, a part...).</summary>
     public partial class CompositeConcept : Concept, IWorkspaceItem
     {
+        [System.Xml.Serialization.XmlIgnore]
         public ObservableCollection<IWorkspaceItem> Children { get; } = new ObservableCollection<IWorkspaceItem>();
     }
 }
