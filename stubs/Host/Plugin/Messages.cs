@@ -65,6 +65,9 @@ namespace GALDALOR.Commons.Plugin.Messages
         Added,
         Removed,
         Modified,
+        ItemsRemoved,
+        LoadedItemChanged,
+        Change,
     }
 
     public enum ChangeIncidents
