@@ -24,6 +24,8 @@ using GALDALOR.Nauticus.ShipData.Plugin;
 
 namespace GALDALOR.Nauticus.Hull.BdfPlugin.UserControls
 {
+    using CrossSectionComponent = GALDALOR.Nauticus.Hull.CrossSection.CrossSectionComponent;
+
     public partial class BdfHatchCovers
     {
         /// <summary>

@@ -24,6 +24,8 @@ using GALDALOR.Commons.Plugin.Service.Model;
 
 namespace GALDALOR.Nauticus.Hull.BdfPlugin.UserControls
 {
+    using Hull = GALDALOR.Nauticus.Hull;
+
     public partial class CompartmentInfoWindow : Window
     {
         /// <summary>

@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.IO;
+using System.Linq;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using AlsaVik.FEAModelGraphics.Interfaces;
@@ -16,6 +20,9 @@ using OBBEBEX.Sigma.ApplicationCore;
 
 namespace GALDALOR.Nauticus.Hull.BdfPlugin.ViewModels
 {
+    using FrameTable = GALDALOR.Nauticus.FrameTable.Plugin.Model.FrameTable;
+    using GirdersAndBulkheads = GALDALOR.Nauticus.GirdersAndBulkheads.Plugin.Model.GirdersAndBulkheads;
+
     /// <summary>
     /// Properties panel view model that follows the selected BDFAnalysis, passes edits through to
     /// it, and keeps the bulkhead and element set choices inside the lists it offers. Call Dispose

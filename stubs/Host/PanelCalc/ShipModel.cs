@@ -44,10 +44,10 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
     /// <summary>The CSIS model of the ship: its compartments and loads.</summary>
     public partial class CsisShip
     {
-        public CompAndLoads CompAndLoads { get; set; } = new CompAndLoads();
+        public CsisCompAndLoads CompAndLoads { get; set; } = new CsisCompAndLoads();
     }
 
-    public class CompAndLoads
+    public class CsisCompAndLoads
     {
         public CompAndLoadsDS DataSet { get; set; } = new CompAndLoadsDS();
     }

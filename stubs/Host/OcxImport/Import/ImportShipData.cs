@@ -169,7 +169,7 @@ namespace GALDALOR.Nauticus.GirdersAndBulkheads.Plugin.Model
     }
 
     /// <summary>A transverse location of girders and bulkheads, by frame number.</summary>
-    public class GirderLocation
+    public partial class GirderPosition
     {
         public string FrameNo { get; set; }
         public string Kind { get; set; }
@@ -179,11 +179,11 @@ namespace GALDALOR.Nauticus.GirdersAndBulkheads.Plugin.Model
 
     public class GirderPositions
     {
-        public List<GirderLocation> Locations { get; } = new List<GirderLocation>();
+        public List<GirderPosition> Locations { get; } = new List<GirderPosition>();
 
-        public GirderLocation AddLocation(string frameNo, string kind)
+        public GirderPosition AddLocation(string frameNo, string kind)
         {
-            var location = new GirderLocation { FrameNo = frameNo, Kind = kind };
+            var location = new GirderPosition { FrameNo = frameNo, Kind = kind };
             Locations.Add(location);
             return location;
         }
