@@ -38,6 +38,8 @@ using AlsaVik.FEAModelGraphics;
 namespace GALDALOR.Nauticus.Hull.BdfPlugin.Commands
 
 {
+    using Process = System.Diagnostics.Process;
+
     public class BDFCommands : INotifyPropertyChanged
 
     {
@@ -258,7 +260,7 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Commands
 
                         analysis.AnalysisType = activitiesSelection.IsTensionCompressionAnalysis
                             ? AnalysisTypeEnum.TensionCompressionAnalysis
-                            : AnalysisTypeEnum.BucklingAnalysis;
+                            : AnalysisTypeEnum.LinearStructuralAnalysis;
 
                         analysis.ImportFileType = bdfAnalysisVm.ImportFileType;
 
@@ -584,7 +586,7 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Commands
                     analysis.ImportFileType = bdfAnalysisVm.ImportFileType;
                     analysis.AnalysisType = bdfAnalysisVm.ActivitiesSelection.IsTensionCompressionAnalysis
                         ? AnalysisTypeEnum.TensionCompressionAnalysis
-                        : AnalysisTypeEnum.BucklingAnalysis;
+                        : AnalysisTypeEnum.LinearStructuralAnalysis;
                     // Units, file type and analysis type have to be set before the reload, which
                     // performs the full import using them.
                     analysis.ReloadFile(true);

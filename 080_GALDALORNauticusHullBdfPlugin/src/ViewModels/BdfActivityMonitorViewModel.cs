@@ -17,6 +17,8 @@ using static GALDALOR.Nauticus.Hull.BdfPlugin.Model.BDFActivityItem;
 
 namespace GALDALOR.Nauticus.Hull.BdfPlugin.ViewModels
 {
+    using Enums = GALDALOR.Nauticus.Hull.BdfPlugin.Helpers.Enums;
+
     public class BdfActivityMonitorViewModel : INotifyPropertyChanged
     {
         private bool _isRunning;
