@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.IO;
-using System.Linq;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using AlsaVik.FEAModelGraphics.Interfaces;
