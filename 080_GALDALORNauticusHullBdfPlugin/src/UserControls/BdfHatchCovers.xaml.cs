@@ -25,6 +25,7 @@ using GALDALOR.Nauticus.ShipData.Plugin;
 namespace GALDALOR.Nauticus.Hull.BdfPlugin.UserControls
 {
     using CrossSectionComponent = GALDALOR.Nauticus.Hull.CrossSection.CrossSectionComponent;
+    using ShipDataPlugin = GALDALOR.Nauticus.ShipData.Plugin.ShipDataPlugin;
 
     public partial class BdfHatchCovers
     {

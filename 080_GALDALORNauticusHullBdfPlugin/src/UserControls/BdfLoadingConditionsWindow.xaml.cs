@@ -24,6 +24,7 @@ using GALDALOR.Nauticus.ShipData.Plugin;
 namespace GALDALOR.Nauticus.Hull.BdfPlugin.UserControls
 {
     using CrossSectionComponent = GALDALOR.Nauticus.Hull.CrossSection.CrossSectionComponent;
+    using ShipDataPlugin = GALDALOR.Nauticus.ShipData.Plugin.ShipDataPlugin;
 
     public partial class BdfLoadingConditionsWindow
     {

@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.IO;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using AlsaVik.FEAModelGraphics.Interfaces;
