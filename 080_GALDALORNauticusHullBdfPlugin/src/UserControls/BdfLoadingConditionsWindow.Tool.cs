@@ -1,10 +1,7 @@
 using System;
-using System.Linq;
 using System.Windows.Input;
-using GALDALOR.Nauticus.Hull.BdfPlugin.Model;
 using GALDALOR.Nauticus.Hull.CsisWinNEO;
 using GALDALOR.Commons.Plugin.Service;
-using GALDALOR.Commons.Plugin.Model;
 
 namespace GALDALOR.Nauticus.Hull.BdfPlugin.UserControls
 {
@@ -13,16 +10,14 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.UserControls
     public partial class BdfLoadingConditionsWindow
     {
         /// <summary>
-        /// Builds a separate compartment model, wires it to the FE loading conditions tool inside
-        /// the WinForms host and counts the FE analyses. On any failure the error is logged and the
-        /// window closes.
+        /// Builds a separate compartment model and wires it to the FE loading conditions tool inside
+        /// the WinForms host. On any failure the error is logged and the window closes.
         /// </summary>
         private void LoadFEALoadsCtrl()
         {
             Mouse.OverrideCursor = System.Windows.Input.Cursors.Wait;
             try
             {
-                PluginWorkspace ws = PluginWorkspace.CurrentInstance();
                 var compModel = BuildNEOCompModel();
 
                 if (compModel != null)
@@ -49,17 +44,6 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.UserControls
                         _feLoadsTool.EnterTool();
                         ctrl.AfterEnter();
                     }
-
-                    int numFEAs = 0;
-                    foreach (var analysis in ws.Children.OfType<BDFAnalyses>())
-                    {
-                        numFEAs += analysis.BDFAnalysesList.Count;
-                    }
-                    foreach (var feAnalysis in ws.Children.Where(cx => cx.ToString().Contains("FEAnalyses")))
-                    {
-                        numFEAs += feAnalysis.GetChildren().Count();
-                    }
-                    _feLoadsTool.NumberOfFeAnalyses = numFEAs;
                 }
             }
             catch (Exception ex)

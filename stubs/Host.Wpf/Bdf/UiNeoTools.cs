@@ -48,7 +48,6 @@ namespace GALDALOR.Nauticus.Hull.CsisWinNEO
 
     public partial class FEMLoadConditionsTool : CtrlToolBase
     {
-        public int NumberOfFeAnalyses { get; set; }
     }
 
     /// <summary>Controller of the compartment tools over a compartments-and-loads model.</summary>
