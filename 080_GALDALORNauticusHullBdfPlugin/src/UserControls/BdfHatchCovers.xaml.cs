@@ -24,6 +24,9 @@ using GALDALOR.Nauticus.ShipData.Plugin;
 
 namespace GALDALOR.Nauticus.Hull.BdfPlugin.UserControls
 {
+    using CrossSectionComponent = GALDALOR.Nauticus.Hull.CrossSection.CrossSectionComponent;
+    using ShipDataPlugin = GALDALOR.Nauticus.ShipData.Plugin.ShipDataPlugin;
+
     public partial class BdfHatchCovers
     {
         /// <summary>
