@@ -118,7 +118,7 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
                 double accelerationZ;
                 lock (jm.ruleCalculationLock)
                 {
-                    GALDALOR.Nauticus.Hull.Model.LoadingCondition tmpCondition = jm.shipHM.Loads.CurrentLoadingCondition;
+                    GALDALOR.Nauticus.Hull.Model.DNVRV5LoadingCondition tmpCondition = jm.shipHM.Loads.CurrentLoadingCondition;
                     LoadingTypeEnum currentCondition = jm.shipHM.Loads.CurrentCondition;
 
                     try

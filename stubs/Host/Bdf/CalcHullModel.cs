@@ -1,5 +1,5 @@
 // Stand-in for the hull application's ship model members the BDF plug-in's pressure calculations read
-// (GALDALOR.Nauticus.Hull.Model: DNVRV5CompartmentData/Load, DNVRV5LoadingCondition, the LoadingCondition base,
+// (GALDALOR.Nauticus.Hull.Model: DNVRV5CompartmentData/Load, DNVRV5LoadingCondition,
 // ShipCompartments, Calculations; GALDALOR.Nauticus.Hull.Basis.Trigonometry.Point3D; the rule client's enums;
 // absent host): plain holders a run or test fills.
 using System.Collections.Generic;
@@ -49,44 +49,6 @@ namespace GALDALOR.Nauticus.Hull.Model
             CsisLoadingCondition = new CLoadingConditionRow { Row = loadCondition };
             Name = loadCondition?.IsNull("mName") == false ? loadCondition.mName : null;
         }
-    }
-
-    /// <summary>
-    /// The host's loading condition base type, as code that saves and restores Ship.Loads.CurrentLoadingCondition
-    /// names it: a holder of the ship model's RV5 condition, convertible both ways.
-    /// </summary>
-    public class LoadingCondition
-    {
-        private readonly DNVRV5LoadingCondition condition;
-
-        private LoadingCondition(DNVRV5LoadingCondition condition) { this.condition = condition; }
-
-        public static implicit operator LoadingCondition(DNVRV5LoadingCondition condition) =>
-            condition == null ? null : new LoadingCondition(condition);
-
-        public static implicit operator DNVRV5LoadingCondition(LoadingCondition condition) => condition?.condition;
-    }
-
-    public partial class CSRHCompartmentData
-    {
-        public CSRHCompartmentData() { }
-
-        /// <summary>Compartment data read from the CSIS compartment row (as the RV5 compartment data reads it).</summary>
-        public CSRHCompartmentData(Ship ship, CCompartment compartment, bool useAdjacent)
-        {
-            var rv5 = new DNVRV5CompartmentData(ship, compartment, useAdjacent);
-            Name = compartment.IsmNameNull() ? null : compartment.mName;
-            Type = rv5.Type;
-            VesselArea = rv5.VesselArea;
-            MaxZ = rv5.MaxZ;
-        }
-    }
-
-    public partial class ShipCompartments
-    {
-        /// <summary>The ship model's compartment made from a CSIS compartment row (by name), or null.</summary>
-        public DNVRV5CompartmentData GetDNVRV5CompartmentDataFromCsisComp(CCompartment compartment) =>
-            compartment == null || compartment.IsmNameNull() ? null : DNVRV5.FirstOrDefault(c => c.Name == compartment.mName);
     }
 
     public partial class Ship
