@@ -8,8 +8,8 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Helpers
 {
     /// <summary>
     /// Mesh steps of the pressure calculation (BDFPressureCalculations names it in a using static):
-    /// one element's work run with its error kept, and the centres of the plates connected to an
-    /// element.
+    /// one element's work run with its error kept, the centres of the plates connected to an
+    /// element, and the distance of smallest magnitude.
     /// </summary>
     public static partial class FEMMeshHelper
     {
@@ -26,6 +26,10 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Helpers
                 exception = e;
             }
         }
+
+        /// <summary>The value of smallest magnitude, with its sign; 0 when there is none.</summary>
+        public static double MinimumAbsoluteSignedValue(IEnumerable<double> values) =>
+            values.OrderBy(Math.Abs).FirstOrDefault();
 
         /// <summary>
         /// The area centres (m) of the connected plates on each side of the element's plane: the
