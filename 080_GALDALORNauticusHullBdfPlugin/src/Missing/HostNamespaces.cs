@@ -10,7 +10,6 @@ namespace GALDALOR.Nauticus.Commons.OutMessages { internal static class BdfPlugi
 namespace GALDALOR.Nauticus.Commons.PresentationCore.MeasurementFormats { internal static class BdfPluginNamespace { } }
 namespace GALDALOR.Nauticus.FrameTable.Plugin.Utils { internal static class BdfPluginNamespace { } }
 namespace GALDALOR.Nauticus.FrameTablePlugin { internal static class BdfPluginNamespace { } }
-namespace GALDALOR.Nauticus.GirdersAndBulkheads.Plugin.Model.Interfaces { internal static class BdfPluginNamespace { } }
 namespace GALDALOR.Nauticus.GirdersAndBulkheadsPlugin { internal static class BdfPluginNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Basis.Enums { internal static class BdfPluginNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Calculations { internal static class BdfPluginNamespace { } }

@@ -1,7 +1,9 @@
 // Stand-in for the hull application's rule-load options that the BDF plug-in's SYDEVO input writer (080 SYDEVOHelper)
 // turns into SYDEVO keywords (GALDALOR.ShipRules.HSR moment/shear corrections, the target shear bulkhead of a load
-// condition) and the basis helpers it names (GALDALOR.Nauticus.Hull.Basis).
+// condition), the girder model's contract it reads the transverse members through
+// (GALDALOR.Nauticus.GirdersAndBulkheads.Plugin.Model.Interfaces) and the basis helpers it names (GALDALOR.Nauticus.Hull.Basis).
 using System;
+using System.Collections.Generic;
 
 namespace GALDALOR.ShipRules.HSR
 {
@@ -50,5 +52,22 @@ namespace GALDALOR.Nauticus.Hull.Basis.Trigonometry
 {
     public static partial class MathUtils
     {
+    }
+}
+
+namespace GALDALOR.Nauticus.GirdersAndBulkheads.Plugin.Model.Interfaces
+{
+    /// <summary>A transverse location of the girder model: its x position and whether a bulkhead stands there.</summary>
+    public partial interface IGirderPosition
+    {
+        double AxisValue { get; }
+
+        bool HasBulkhead { get; }
+    }
+
+    /// <summary>The girder model of a workspace as other plug-ins read it.</summary>
+    public partial interface IGirdersAndBulkheadsFacade
+    {
+        IEnumerable<IGirderPosition> GirderPositions { get; }
     }
 }
