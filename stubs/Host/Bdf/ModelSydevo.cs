@@ -1,9 +1,7 @@
 // Stand-in for the hull application's rule-load options that the BDF plug-in's SYDEVO input writer (080 SYDEVOHelper)
 // turns into SYDEVO keywords (GALDALOR.ShipRules.HSR moment/shear corrections, the target shear bulkhead of a load
-// condition), the girder model's contract it reads the transverse members through
-// (GALDALOR.Nauticus.GirdersAndBulkheads.Plugin.Model.Interfaces) and the basis helpers it names (GALDALOR.Nauticus.Hull.Basis).
+// condition) and the basis helpers it names (GALDALOR.Nauticus.Hull.Basis).
 using System;
-using System.Collections.Generic;
 
 namespace GALDALOR.ShipRules.HSR
 {
@@ -52,22 +50,5 @@ namespace GALDALOR.Nauticus.Hull.Basis.Trigonometry
 {
     public static partial class MathUtils
     {
-    }
-}
-
-namespace GALDALOR.Nauticus.GirdersAndBulkheads.Plugin.Model.Interfaces
-{
-    /// <summary>A transverse location of the girder model: its x position and whether a bulkhead stands there.</summary>
-    public partial interface IGirderPosition
-    {
-        double AxisValue { get; }
-
-        bool HasBulkhead { get; }
-    }
-
-    /// <summary>The girder model of a workspace as other plug-ins read it.</summary>
-    public partial interface IGirdersAndBulkheadsFacade
-    {
-        IEnumerable<IGirderPosition> GirderPositions { get; }
     }
 }
