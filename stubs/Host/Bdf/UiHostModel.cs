@@ -206,10 +206,34 @@ namespace GALDALOR.Nauticus.FrameTable.Plugin.Model
     }
 }
 
+namespace GALDALOR.Nauticus.GirdersAndBulkheads.Plugin.Model.Interfaces
+{
+    using System.Collections.Generic;
+
+    /// <summary>A transverse girder/bulkhead position: x [mm] and whether a bulkhead stands there.</summary>
+    public partial interface IGirderPosition
+    {
+        double AxisValue { get; }
+
+        bool HasBulkhead { get; }
+    }
+
+    /// <summary>The girders and bulkheads item as its positions.</summary>
+    public partial interface IGirdersAndBulkheadsFacade
+    {
+        IEnumerable<IGirderPosition> GirderPositions { get; }
+    }
+}
+
 namespace GALDALOR.Nauticus.GirdersAndBulkheads.Plugin.Model
 {
-    public partial class GirdersAndBulkheads
+    using System.Collections.Generic;
+    using GALDALOR.Nauticus.GirdersAndBulkheads.Plugin.Model.Interfaces;
+
+    public partial class GirdersAndBulkheads : IGirdersAndBulkheadsFacade
     {
+        IEnumerable<IGirderPosition> IGirdersAndBulkheadsFacade.GirderPositions => GirderPositions.Locations;
+
         /// <summary>The girders and bulkheads of the current workspace, or null when there are none.</summary>
         public static GirdersAndBulkheads CurrentInstance()
         {
@@ -218,8 +242,11 @@ namespace GALDALOR.Nauticus.GirdersAndBulkheads.Plugin.Model
         }
     }
 
-    public partial class GirderPosition
+    public partial class GirderPosition : IGirderPosition
     {
+        /// <summary>The x position [mm] of XPosition through the workspace's frame table (0 without one).</summary>
+        public double AxisValue => GALDALOR.Nauticus.FrameTable.Plugin.Model.FrameTable.CurrentInstance()?.TryEvaluateXPosString(XPosition) ?? 0;
+
         /// <summary>The position as typed (frame form), the same text as FrameNo.</summary>
         public string XPosition
         {
