@@ -97,6 +97,9 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
             /// <summary>Heel angle [deg].</summary>
             public double mHeelAngle { get => D("mHeelAngle"); set => D("mHeelAngle", value); }
             public bool IsmHeelAngleNull() => CalcIsNull(this, "mHeelAngle");
+            /// <summary>Rule loading-condition type (GALDALOR.ShipRules.Common.RulesLCType).</summary>
+            public int mRulesLCType { get => I("mRulesLCType"); set => I("mRulesLCType", value); }
+            public bool IsmRulesLCTypeNull() => CalcIsNull(this, "mRulesLCType");
             public int mLoadCase { get => I("mLoadCase"); set => I("mLoadCase", value); }
             public bool IsmLoadCaseNull() => CalcIsNull(this, "mLoadCase");
             public int mAnalysisType { get => I("mAnalysisType"); set => I("mAnalysisType", value); }

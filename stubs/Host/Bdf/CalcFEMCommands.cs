@@ -173,9 +173,9 @@ namespace GALDALOR.ShipRules.Common
             return null;
         }
 
-        /// <summary>The condition's rule type: overpressure when its additional load type says so (3).</summary>
+        /// <summary>The condition's rule loading-condition type (its mRulesLCType).</summary>
         public static RulesLCType GetCSISLoadConditionType(CLoadCondition lc) =>
-            !lc.IsmAdditionalLoadTypeNull() && lc.mAdditionalLoadType == 3 ? RulesLCType.Overpressure : RulesLCType.Normal;
+            lc.IsmRulesLCTypeNull() ? RulesLCType.Normal : (RulesLCType)lc.mRulesLCType;
 
         /// <summary>Hogging or sagging, from the condition's sagging flag.</summary>
         public static LoadingTypeEnum GetCSISLoadConditionCondition(CLoadCondition lc) =>

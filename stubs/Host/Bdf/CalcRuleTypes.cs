@@ -8,14 +8,17 @@ using GALDALOR.ShipRules.Common;
 
 namespace GALDALOR.ShipRules.HSR.FEMCommands
 {
-    /// <summary>Load scenario numbers of the rule load scenarios (the loading condition's mAnalysisType).</summary>
+    /// <summary>
+    /// Load scenario numbers of the rule load scenarios (the loading condition's mAnalysisType), as the BDF plug-in
+    /// reads them: 4 and 18 the flooding scenarios, 7 the harbour mooring (no HSR accelerations).
+    /// </summary>
     public enum HSRLoadScenarioEnum
     {
         HarbourDeparture = 1,
         SeaGoing = 2,
         AccidentalFlooding = 4,
-        HarbourMooring = 5,
         InlandMooring = 6,
+        HarbourMooring = 7,
         AccidentalFloodDamageStability = 18
     }
 }
