@@ -51,6 +51,28 @@ namespace GALDALOR.Nauticus.Hull.Model
         }
     }
 
+    public partial class CSRHCompartmentData
+    {
+        public CSRHCompartmentData() { }
+
+        /// <summary>Compartment data read from the CSIS compartment row (as the RV5 compartment data reads it).</summary>
+        public CSRHCompartmentData(Ship ship, CCompartment compartment, bool useAdjacent)
+        {
+            var rv5 = new DNVRV5CompartmentData(ship, compartment, useAdjacent);
+            Name = compartment.IsmNameNull() ? null : compartment.mName;
+            Type = rv5.Type;
+            VesselArea = rv5.VesselArea;
+            MaxZ = rv5.MaxZ;
+        }
+    }
+
+    public partial class ShipCompartments
+    {
+        /// <summary>The ship model's compartment made from a CSIS compartment row (by name), or null.</summary>
+        public DNVRV5CompartmentData GetDNVRV5CompartmentDataFromCsisComp(CCompartment compartment) =>
+            compartment == null || compartment.IsmNameNull() ? null : DNVRV5.FirstOrDefault(c => c.Name == compartment.mName);
+    }
+
     public partial class Ship
     {
         public Draughts Draughts { get; set; } = new Draughts();
