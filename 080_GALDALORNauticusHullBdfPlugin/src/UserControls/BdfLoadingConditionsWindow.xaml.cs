@@ -23,6 +23,9 @@ using GALDALOR.Nauticus.ShipData.Plugin;
 
 namespace GALDALOR.Nauticus.Hull.BdfPlugin.UserControls
 {
+    using CrossSectionComponent = GALDALOR.Nauticus.Hull.CrossSection.CrossSectionComponent;
+    using ShipDataPlugin = GALDALOR.Nauticus.ShipData.Plugin.ShipDataPlugin;
+
     public partial class BdfLoadingConditionsWindow
     {
         /// <summary>

@@ -13,8 +13,9 @@ using OBBEBEX.One.Geometry;
 namespace GALDALOR.Commons.Plugin.Service.Model
 {
     /// <summary>A concept that holds child items (the workspace, a ship data set, a part...).</summary>
-    public class CompositeConcept : Concept, IWorkspaceItem
+    public partial class CompositeConcept : Concept, IWorkspaceItem
     {
+        [System.Xml.Serialization.XmlIgnore]
         public ObservableCollection<IWorkspaceItem> Children { get; } = new ObservableCollection<IWorkspaceItem>();
     }
 }
