@@ -13,13 +13,16 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Helpers
     /// </summary>
     public static partial class FEMMeshHelper
     {
-        /// <summary>Runs one element's work; an exception it throws is handed back, not thrown.</summary>
-        public static void internalProc(Action<object> proc, out Exception exception)
+        /// <summary>
+        /// Runs one element's work; an exception it throws is handed back, not thrown. The work's parameter (named
+        /// _ by the callers) is a scratch value the out values they do not keep are written to.
+        /// </summary>
+        public static void internalProc(Action<double> proc, out Exception exception)
         {
             exception = null;
             try
             {
-                proc(null);
+                proc(0);
             }
             catch (Exception e)
             {
