@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using AlsaVik.FEAModelGraphics.NET10;
@@ -87,26 +88,36 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Helpers
         /// <summary>The highest z of the element's nodes (m).</summary>
         public double GetTop(int elementId) => DataSource.IdElements[elementId].Nodes.Max(n => UnitConverter.Convert(n.Gcoord).Z);
 
+        /// <summary>The mean plane of each set asked for (the pressure loop asks once per boundary point).</summary>
+        private readonly ConcurrentDictionary<(IEnumerable<int>, bool), (Point3D Centre, Vector3D Normal)?> _setPlanes =
+            new ConcurrentDictionary<(IEnumerable<int>, bool), (Point3D Centre, Vector3D Normal)?>();
+
         /// <summary>
         /// The signed distance (m) of the point from the mean plane of the set's shells (area
         /// centre, area-weighted normal); elements not found are skipped when asked, else throw.
         /// </summary>
         public double SignedDistanceToSetNormalPlane(IEnumerable<int> setElementIds, Point3D point, bool ignoreUnlocatableShellElements)
         {
-            var shells = new List<FlatShell>();
+            var plane = _setPlanes.GetOrAdd((setElementIds, ignoreUnlocatableShellElements), key => SetPlane(key.Item1, key.Item2));
+            return plane == null ? 0 : Vector3D.DotProduct(point - plane.Value.Centre, plane.Value.Normal);
+        }
+
+        private (Point3D Centre, Vector3D Normal)? SetPlane(IEnumerable<int> setElementIds, bool ignoreUnlocatableShellElements)
+        {
+            var shells = new List<(FlatShell Shell, double Area)>();
             foreach (var id in setElementIds)
             {
                 if (DataSource.IdElements.TryGetValue(id, out var element) && element is FlatShell shell)
-                    shells.Add(shell);
+                    shells.Add((shell, shell.Triangles.Sum(t => t.Area)));
                 else if (!ignoreUnlocatableShellElements)
                     throw new KeyNotFoundException($"Shell element {id} not found in the FE model.");
             }
-            double area = shells.Sum(s => s.Triangles.Sum(t => t.Area));
+            double area = shells.Sum(s => s.Area);
             if (shells.Count == 0 || area <= 0)
-                return 0;
-            var centre = shells.Aggregate(Point3D.Origin, (sum, s) => sum + (UnitConverter.Convert(s.Centre) - Point3D.Origin) * (s.Triangles.Sum(t => t.Area) / area));
-            var normal = shells.Aggregate(Vector3D.Zero, (sum, s) => sum + s.Normal * s.Triangles.Sum(t => t.Area)).Normalized();
-            return Vector3D.DotProduct(point - centre, normal);
+                return null;
+            var centre = shells.Aggregate(Point3D.Origin, (sum, s) => sum + (UnitConverter.Convert(s.Shell.Centre) - Point3D.Origin) * (s.Area / area));
+            var normal = shells.Aggregate(Vector3D.Zero, (sum, s) => sum + s.Shell.Normal * s.Area).Normalized();
+            return (centre, normal);
         }
     }
 }
