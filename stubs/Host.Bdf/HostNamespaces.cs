@@ -1,5 +1,6 @@
 // Stand-in for namespaces of the hull application (absent host) that 080's files name in using directives with
-// nothing used from them: each gets one empty marker class so the namespace exists. A project of its own that only 080
+// nothing used from them (the plug-in and its pressure calculation): each gets one empty marker class so the namespace
+// exists. A project of its own that only 080
 // references, so that no other project referencing the host stand-in finds these namespaces in place of a type.
 namespace GALDALOR.Commons.Plugin.Model.Interfaces { internal static class BdfPluginNamespace { } }
 namespace GALDALOR.Commons.Plugin.Service.Model.DataObjects { internal static class BdfPluginNamespace { } }
@@ -35,3 +36,9 @@ namespace GALDALOR.Nauticus.Hull.Utilities.Constants { internal static class Bdf
 namespace GALDALOR.Nauticus.Hull.Utilities.Logging { internal static class BdfPluginNamespace { } }
 namespace GALDALOR.Nauticus.ShipDataPlugin { internal static class BdfPluginNamespace { } }
 namespace GALDALOR.Nauticus.ShipDataPlugin.Dialogs { internal static class BdfPluginNamespace { } }
+namespace GALDALOR.ShipRules.MELVENIX_Rv5.FEMCommands { internal static class BdfPluginNamespace { } }
+namespace GALDALOR.ShipRules.MELVENIX_Rv5.PrerequisteClient { internal static class BdfPluginNamespace { } }
+namespace GALDALOR.ShipRules.Common.FEMCommands { internal static class BdfPluginNamespace { } }
+namespace RuleInprocService.RuleLibrary.PrerequisteClient { internal static class BdfPluginNamespace { } }
+namespace CsisHullBasis { internal static class BdfPluginNamespace { } }
+namespace GALDALOR.Nauticus.ShipDataPlugin.MessageHandler { internal static class BdfPluginNamespace { } }

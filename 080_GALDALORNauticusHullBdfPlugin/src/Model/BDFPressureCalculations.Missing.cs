@@ -161,10 +161,3 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
     }
 }
 
-// Host namespaces the pressure calculation's files name in using directives with nothing used from them.
-namespace GALDALOR.ShipRules.MELVENIX_Rv5.FEMCommands { internal static class CalcNamespace { } }
-namespace GALDALOR.ShipRules.MELVENIX_Rv5.PrerequisteClient { internal static class CalcNamespace { } }
-namespace GALDALOR.ShipRules.Common.FEMCommands { internal static class CalcNamespace { } }
-namespace RuleInprocService.RuleLibrary.PrerequisteClient { internal static class CalcNamespace { } }
-namespace CsisHullBasis { internal static class CalcNamespace { } }
-namespace GALDALOR.Nauticus.ShipDataPlugin.MessageHandler { internal static class CalcNamespace { } }
