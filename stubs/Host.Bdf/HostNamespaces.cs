@@ -1,7 +1,6 @@
 // Stand-in for namespaces of the hull application (absent host) that 080's files name in using directives with
 // nothing used from them (the plug-in and its pressure calculation): each gets one empty marker class so the namespace
-// exists. A project of its own that only 080
-// references, so that no other project referencing the host stand-in finds these namespaces in place of a type.
+// exists. A project of its own that only 080 references, so that no other project referencing the host stand-in finds these namespaces in place of a type.
 namespace GALDALOR.Commons.Plugin.Model.Interfaces { internal static class BdfPluginNamespace { } }
 namespace GALDALOR.Commons.Plugin.Service.Model.DataObjects { internal static class BdfPluginNamespace { } }
 namespace GALDALOR.Commons.PluginInterfaces { internal static class BdfPluginNamespace { } }
