@@ -72,6 +72,30 @@ public class ConvertTests
         Assert.That(parts.Select(p => p.Indices.Count), Is.All.EqualTo(6), "a rectangle is two triangles");
     }
 
+    [Test]
+    public async Task Cgeo_MeshesEachPanelStiffenerWithItsPlates_AnAngleWithItsFlange()
+    {
+        var input = OcxModel.WriteStiffenedPanel();
+        var output = Path.GetDirectoryName(input)!;
+
+        await new OcxConverter(new ConverterOptions { InputFilePath = input, OutputPath = output, Format = "cgeo" }).Convert();
+
+        using var archive = ZipFile.OpenRead(Path.Combine(output, "stiffened_CGEO.zip"));
+        var mapping = JArray.Parse(new StreamReader(archive.GetEntry("cgeoMapping.json")!.Open()).ReadToEnd());
+        Assert.That(mapping.Select(m => (string)m["ID"]), Is.EqualTo(new[] { "pl1", "pl2", "st1", "st2" }));
+
+        using var cgeo = new MemoryStream();
+        archive.GetEntry("structure.cgeo")!.Open().CopyTo(cgeo);
+        cgeo.Position = 0;
+        var parts = new CgeoReader().ReadFile(cgeo).Parts;
+        // The flat bar is its 200 mm web standing on y = 1; the angle's 250 mm web on y = 2 carries
+        // a 90 mm flange at its top towards +y.
+        Assert.That(Extent(parts[2]), Is.EqualTo((0f, 10f, 1f, 1f, 0f, 0.2f)));
+        Assert.That(parts[2].Indices, Has.Count.EqualTo(6));
+        Assert.That(Extent(parts[3]), Is.EqualTo((0f, 10f, 2f, 2.09f, 0f, 0.25f)));
+        Assert.That(parts[3].Indices, Has.Count.EqualTo(12), "web and flange, two triangles each");
+    }
+
     private static (float, float, float, float, float, float) Extent(CgeoPart part)
     {
         var xs = part.Vertices.Where((_, i) => i % 3 == 0).ToList();

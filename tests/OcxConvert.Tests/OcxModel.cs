@@ -2,19 +2,30 @@ using System.Globalization;
 
 namespace OcxConvert.Tests;
 
-/// <summary>A small OCX 3.1 model: one flat panel on z = 0 composed of two rectangular plates.</summary>
+/// <summary>Small OCX 3.1 models: one flat panel on z = 0 composed of two rectangular plates, with or without stiffeners.</summary>
 internal static class OcxModel
 {
     private const string Namespace310 = "https://3docx.org/fileadmin//ocx_schema//V310//OCX_Schema.xsd";
 
     /// <summary>Writes the model into a new folder and returns the file path.</summary>
-    public static string WriteTwoPlates(string name = "twoplates")
+    public static string WriteTwoPlates(string name = "twoplates") =>
+        Write(name, Plate("pl1", 0, 0, 4, 3) + Plate("pl2", 4, 0, 10, 3), "");
+
+    /// <summary>
+    /// The same panel stiffened on its upper side by two longitudinals along x: st1 a flat bar
+    /// FB200x12 at y = 1, st2 an angle L250x90x10x15 at y = 2, both with the web up (+z) and
+    /// the flange towards +y.
+    /// </summary>
+    public static string WriteStiffenedPanel(string name = "stiffened") =>
+        Write(name, Plate("pl1", 0, 0, 4, 3) + Plate("pl2", 4, 0, 10, 3),
+            "<ocx:StiffenedBy>" + Stiffener("st1", 1, "SEC-FB") + Stiffener("st2", 2, "SEC-L") + "</ocx:StiffenedBy>");
+
+    private static string Write(string name, string plates, string stiffeners)
     {
         var folder = Path.Combine(Path.GetTempPath(), "ocxconvert-tests", Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(folder);
         var path = Path.Combine(folder, name + ".3Docx");
-        File.WriteAllText(path, Document(
-            Plate("pl1", 0, 0, 4, 3) + Plate("pl2", 4, 0, 10, 3)));
+        File.WriteAllText(path, Document(plates, stiffeners));
         return path;
     }
 
@@ -32,7 +43,16 @@ internal static class OcxModel
                 </ocx:Plate>
         """;
 
-    private static string Document(string plates) => $$"""
+    private static string Stiffener(string id, double y, string section) => $$"""
+                <ocx:Stiffener ocx:GUIDRef="{{{Guid.NewGuid().ToString().ToUpper()}}}" id="{{id}}" name="{{id}}" ocx:functionType="LONGITUDINAL">
+                  <ocx:MaterialRef ocx:GUIDRef="{MAT-1}" ocx:refType="ocx:Material"/>
+                  <ocx:SectionRef ocx:GUIDRef="{{{section}}}" ocx:refType="ocx:BarSection"/>
+                  <ocx:Inclination><ocx:WebDirection direction="0 0 1"/><ocx:FlangeDirection direction="0 1 0"/><ocx:Position coordinates="0 {{y}} 0" unit="Um"/></ocx:Inclination>
+                  <ocx:TraceLine><ocx:Line3D><ocx:StartPoint coordinates="0 {{y}} 0" unit="Um"/><ocx:EndPoint coordinates="10 {{y}} 0" unit="Um"/></ocx:Line3D></ocx:TraceLine>
+                </ocx:Stiffener>
+        """;
+
+    private static string Document(string plates, string stiffeners) => $$"""
         <?xml version="1.0" encoding="UTF-8"?>
         <ocx:ocxXML xmlns:ocx="{{Namespace310}}" xmlns:unitsml="urn:oasis:names:tc:unitsml:schema:xsd:UnitsMLSchema_lite-0.9.18" schemaVersion="3.1.0">
           <ocx:Header ocx:author="tests" ocx:organization="tests" ocx:originatingSystem="tests" ocx:timeStamp="2026-01-01T00:00:00"/>
@@ -54,10 +74,30 @@ internal static class OcxModel
               <ocx:ComposedOf>
         {{plates}}
               </ocx:ComposedOf>
+        {{stiffeners}}
             </ocx:Panel>
           </ocx:Vessel>
+          <ocx:Catalogue>
+            <ocx:MaterialCatalogue>
+              <ocx:Material ocx:GUIDRef="{MAT-1}" id="mat1" name="AH36">
+                <ocx:YieldStress numericvalue="355E6" unit="Upa"/>
+                <ocx:YoungsModulus numericvalue="206E9" unit="Upa"/>
+                <ocx:Density numericvalue="7850" unit="Ukgm3"/>
+              </ocx:Material>
+            </ocx:MaterialCatalogue>
+            <ocx:XSectionCatalogue>
+              <ocx:BarSection ocx:GUIDRef="{SEC-FB}" id="fb200x12" name="FB200x12">
+                <ocx:FlatBar><ocx:Height numericvalue="200" unit="Umm"/><ocx:Width numericvalue="12" unit="Umm"/></ocx:FlatBar>
+              </ocx:BarSection>
+              <ocx:BarSection ocx:GUIDRef="{SEC-L}" id="l250x90" name="L250x90x10x15">
+                <ocx:LBar><ocx:Height numericvalue="250" unit="Umm"/><ocx:Width numericvalue="90" unit="Umm"/><ocx:WebThickness numericvalue="10" unit="Umm"/><ocx:FlangeThickness numericvalue="15" unit="Umm"/></ocx:LBar>
+              </ocx:BarSection>
+            </ocx:XSectionCatalogue>
+          </ocx:Catalogue>
           <unitsml:UnitSet>
             <unitsml:Unit xml:id="Um" dimensionURL="#D_length"><unitsml:UnitName>meter</unitsml:UnitName><unitsml:UnitSymbol type="ASCII">m</unitsml:UnitSymbol></unitsml:Unit>
+            <unitsml:Unit xml:id="Upa" dimensionURL="#D_pressure"><unitsml:UnitName>pascal</unitsml:UnitName><unitsml:UnitSymbol type="ASCII">Pa</unitsml:UnitSymbol></unitsml:Unit>
+            <unitsml:Unit xml:id="Ukgm3" dimensionURL="#D_density"><unitsml:UnitName>kilogram per cubic meter</unitsml:UnitName><unitsml:UnitSymbol type="ASCII">kg/m3</unitsml:UnitSymbol></unitsml:Unit>
             <unitsml:Unit xml:id="Umm" dimensionURL="#D_length"><unitsml:UnitName>millimeter</unitsml:UnitName><unitsml:UnitSymbol type="ASCII">mm</unitsml:UnitSymbol><unitsml:RootUnits><unitsml:EnumeratedRootUnit unit="meter" prefix="m" powerNumerator="1"/></unitsml:RootUnits></unitsml:Unit>
           </unitsml:UnitSet>
         </ocx:ocxXML>

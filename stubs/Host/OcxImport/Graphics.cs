@@ -1,6 +1,6 @@
 // Stand-in for the hull application's structural graphics (GALDALOR.Commons.StructuralModel.Graphics)
-// and its JSON geometry export types (GALDALOR.Commons.StructuralModel.Export). The graphics
-// builders are plain: they add no mesh.
+// and its JSON geometry export types (GALDALOR.Commons.StructuralModel.Export). The stiffener
+// builder draws the web and flange strips of the profile it is handed; the others add no mesh.
 using System;
 using System.Collections.Generic;
 using GALDALOR.Commons.StructuralModel.Model;
@@ -20,7 +20,10 @@ namespace GALDALOR.Commons.StructuralModel.Graphics
     {
         /// <summary>
         /// The web of the profile as a strip along the curve: each point and the point a web height
-        /// away along its web direction, joined into two triangles per curve segment.
+        /// away along its web direction, joined into two triangles per curve segment. A profile with
+        /// a flange gets it as a second strip across the top of the web, flangeBreadth wide: to the
+        /// side of web x tangent for a parallel flange and to the other side for an opposite one;
+        /// T, I, box and tube sections have it centred on the web.
         /// </summary>
         public static void PrepareStiffenerWebAndFlange(ProfileProperties properties, PanelSides sides, FlangeOrientations flangeOrientation,
             double flangeBreadth, ProfileOffset offset, List<CurvePoint> curvePoints, List<Vector3D> tangents,
@@ -30,16 +33,38 @@ namespace GALDALOR.Commons.StructuralModel.Graphics
             for (var i = 0; i < curvePoints.Count && i < webDirections.Count; i++)
             {
                 var foot = curvePoints[i].Point3D;
-                var first = vertices.Count;
-                vertices.Add(foot);
-                vertices.Add(foot + webDirections[i] * height);
                 var normal = i < tangents.Count ? Vector3D.CrossProduct(tangents[i], webDirections[i]) : Vector3D.Undefined;
-                normals.Add(normal);
-                normals.Add(normal);
-                if (i > 0)
-                {
-                    indices.AddRange(new[] { first - 2, first, first - 1, first - 1, first, first + 1 });
-                }
+                AddStripSection(foot, foot + webDirections[i] * height, normal, i > 0, vertices, normals, indices);
+            }
+
+            if (!(flangeBreadth > 0))
+            {
+                return;
+            }
+
+            var side = flangeOrientation == FlangeOrientations.Opposite ? -1.0 : 1.0;
+            var start = properties.IsAsymetric ? 0.0 : -flangeBreadth / 2;
+            for (var i = 0; i < curvePoints.Count && i < webDirections.Count && i < tangents.Count; i++)
+            {
+                var top = curvePoints[i].Point3D + webDirections[i] * height;
+                var across = Vector3D.CrossProduct(webDirections[i], tangents[i]).Normalized() * side;
+                AddStripSection(top + across * start, top + across * (start + flangeBreadth), webDirections[i], i > 0,
+                    vertices, normals, indices);
+            }
+        }
+
+        /// <summary>Adds the two edge points of a strip's section, and the two triangles to the previous section.</summary>
+        private static void AddStripSection(Point3D first, Point3D second, Vector3D normal, bool joinToPrevious,
+            List<Point3D> vertices, List<Vector3D> normals, List<int> indices)
+        {
+            var index = vertices.Count;
+            vertices.Add(first);
+            vertices.Add(second);
+            normals.Add(normal);
+            normals.Add(normal);
+            if (joinToPrevious)
+            {
+                indices.AddRange(new[] { index - 2, index, index - 1, index - 1, index, index + 1 });
             }
         }
     }

@@ -14,8 +14,9 @@ using Panel = OcxConceptModel.OcxConceptModel.Panel;
 namespace OcxImport.OcxGeometryConverter.LightWeightConverters
 {
     /// <summary>
-    /// Meshes the plates of one panel: the panel surface is converted, each plate bounds it by its
-    /// outer contour, and the faces of the bounded surfaces are meshed by the geometry service.
+    /// Meshes the plates and stiffeners of one panel: the panel surface is converted, each plate
+    /// bounds it by its outer contour, and the faces of the bounded surfaces are meshed by the
+    /// geometry service; the stiffeners are meshed along their trace lines on the panel surface.
     /// </summary>
     public class PanelConverterLight : DexConverterBase, IMeshConvertible
     {
@@ -33,12 +34,14 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
         }
 
         /// <summary>
-        /// One mesh entry per plate whose surface was made. The returned patches are meshed: with the
-        /// geometry service the call waits for its meshing to finish.
+        /// One mesh entry per plate whose surface was made, then one per stiffener of the panel. The
+        /// returned patches are meshed: with the geometry service the call waits for its meshing to
+        /// finish; the stiffener meshes are made whole by their converter.
         /// </summary>
         public List<OcxMeshGeometry> GetMesh()
         {
             var meshGeometries = new List<OcxMeshGeometry>();
+            var stiffenerMeshGeometries = new List<OcxMeshGeometry>();
             if (ConceptPanel?.Plates == null || !ConceptPanel.Plates.Any())
             {
                 return meshGeometries;
@@ -56,6 +59,9 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
                     meshGeometries.Add(new OcxMeshGeometry(ConceptPanel, plateSurface.Key,
                         plateSurface.Value.Faces.Where(f => f.Geometry != null).Select(f => f.Geometry).ToList()));
                 }
+
+                stiffenerMeshGeometries = DexConverterFactory
+                    .Create<StiffenedByConverterLight>(new object[] { ConceptPanel, panelSurface }).GetMesh();
             });
 
             var service = GeometryService as GeometryAsyncService;
@@ -65,6 +71,7 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
             }
 
             service?.WaitForPatchMeshingToFinish();
+            meshGeometries.AddRange(stiffenerMeshGeometries);
             return meshGeometries;
         }
 
