@@ -1,3 +1,4 @@
+using OBBEBEX.One.Geometry;
 using OBBEBEX.One.Graphics;
 using OBBEBEX.One.Graphics.C3;
 using InMemory = OBBEBEX.One.Graphics.InMemory;
@@ -72,6 +73,31 @@ public class CgeoTests
         var back = (CompositeModel)new CgeoConverter().Convert(cgeo).Create(new Counting.GraphicsFactory());
         Assert.That(back.Children.Select(c => ((Counting.MeshGeometryModelImplementor)c.Implementor).NumberOfVertices),
             Is.EqualTo(new[] { 3, 65 }));
+    }
+
+    [Test]
+    public void G8_NestedCompositesWrittenToCgeoReadBackWhereTheSceneBoundsPutThem()
+    {
+        var factory = new InMemory.GraphicsFactory();
+        var sphere = new SphereModel(factory) { Center = new Point3D(0, 0, 0), Diameter = 2 };
+        var inner = new CompositeModel(factory, sphere) { Transform = new Matrix3D(1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, 0, 5, 0, 1) };
+        var turn = Matrix3D.Rotation(Vector3D.UnitX, 90, Point3D.Origin);
+        turn.OffsetZ = 4;
+        var outer = new CompositeModel(factory, inner) { Transform = turn };
+        var scene = new CompositeModel(factory, outer);
+
+        using var stream = new MemoryStream();
+        new CgeoWriter(3).WriteFile(stream, new CgeoConverter().Convert(InMemory.ExtensionMethods.GetSerializableModel(scene)));
+        stream.Position = 0;
+        var part = new CgeoReader().ReadFile(stream).Parts.Single();
+
+        // The inner composite moves the sphere 5 along y, the outer one turns y into z and lifts it
+        // by 4: the sphere of radius 1 sits around (0, 0, 9).
+        var bounds = scene.GetBounds();
+        Assert.That((bounds.P1.Z, bounds.P2.Z), Is.EqualTo((8.0, 10.0)).Within(1e-9));
+        var coordinates = Enumerable.Range(0, 3).Select(axis => part.Vertices.Where((_, i) => i % 3 == axis).ToList()).ToList();
+        Assert.That(coordinates.Select(c => (double)c.Min()), Is.EqualTo(new[] { bounds.P1.X, bounds.P1.Y, bounds.P1.Z }).Within(1e-5));
+        Assert.That(coordinates.Select(c => (double)c.Max()), Is.EqualTo(new[] { bounds.P2.X, bounds.P2.Y, bounds.P2.Z }).Within(1e-5));
     }
 
     [Test]
