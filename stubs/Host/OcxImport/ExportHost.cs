@@ -472,15 +472,30 @@ namespace GALDALOR.Commons.StructuralModel.Helpers
         public static void GetGeometry(Stiffener stiffener, List<CurvePoint> points, List<Vector3D> tangents, List<Vector3D> normals) =>
             GetGeometry(stiffener, points, tangents, normals, false);
 
+        /// <summary>
+        /// The points of the stiffener's path, the path's direction at each and the web normal
+        /// there (webNormals asks for the same): across the path in the normal direction of the
+        /// panel it stiffens (+z when it has none), turned to the other side for a stiffener on
+        /// the panel's forward side (the web against the normal, as the import sets it), and
+        /// leaned towards web x tangent, the side of a parallel flange, by the amount its web
+        /// angle to the plate falls short of 90 degrees.
+        /// </summary>
         public static void GetGeometry(Stiffener stiffener, List<CurvePoint> points, List<Vector3D> tangents, List<Vector3D> normals, bool webNormals)
         {
             var curve = stiffener.Path?.Curve;
             if (curve == null) return;
             points.AddRange(curve.CurvePoints);
+            var side = stiffener.PanelSideValue == PanelSides.Forward ? -1.0 : 1.0;
+            var lean = (90 - stiffener.WebAnglePlateInDegrees) * Math.PI / 180;
             foreach (var point in curve.CurvePoints)
             {
-                tangents.Add(curve.GetDirectionVector(point.Point3D));
-                normals.Add(Vector3D.Undefined);
+                var tangent = curve.GetDirectionVector(point.Point3D);
+                var panelNormal = stiffener.Panel?.GetPanelNormal(point.Point3D) ?? Vector3D.Undefined;
+                if (Vector3D.IsUndefined(panelNormal))
+                    panelNormal = Vector3D.UnitZ;
+                var web = (panelNormal - tangent * Vector3D.DotProduct(panelNormal, tangent)).Normalized() * side;
+                tangents.Add(tangent);
+                normals.Add(web * Math.Cos(lean) + Vector3D.CrossProduct(web, tangent) * Math.Sin(lean));
             }
         }
     }
