@@ -241,8 +241,8 @@ namespace SYDEVO.CSRH.Rules
                 // length.
                 var bendMomAdjValues = new List<ApplicationPoint>
                 {
-                    new(foreNodeX, Mvend, CalculationDirection.Longitudinal),
-                    new(aftNodeX, -Mvend, CalculationDirection.CounterLongitudinal)
+                    new(foreNodeX, Mvend, CalculationDirection.CounterLongitudinal),
+                    new(aftNodeX, -Mvend, CalculationDirection.Longitudinal)
                 };
 
                 var bendMomAdjApply = new BendMomAdj(feModel, femLLC, storage);
@@ -254,8 +254,8 @@ namespace SYDEVO.CSRH.Rules
                 var aftNodeX = femDataSource.NodeAft.Gcoord.X;
                 var bendMomAdjValues = new List<ApplicationPoint>
                 {
-                    new(foreNodeX, Mhend, CalculationDirection.Longitudinal),
-                    new(aftNodeX, -Mhend, CalculationDirection.CounterLongitudinal)
+                    new(foreNodeX, Mhend, CalculationDirection.CounterLongitudinal),
+                    new(aftNodeX, -Mhend, CalculationDirection.Longitudinal)
                 };
 
                 var bendMomAdjApply = new BendMomAdj(feModel, femLLC, storage);

@@ -57,9 +57,9 @@ public class BendMomentOutMidApplier
 
 
 		// Every point acts backward with its sign flipped; the last one, the end position just
-		// added, is turned forward and flipped back to the original sign.
-		var loads = mVSolutions.Select(m => new ApplicationPoint(m.Key, -m.Value, CalculationDirection.CounterLongitudinal)).ToList();
-		loads[mVSolutions.Count - 1].Direction = CalculationDirection.Longitudinal;
+		// added, is turned forward (taking the elements aft of it) and flipped back to the original sign.
+		var loads = mVSolutions.Select(m => new ApplicationPoint(m.Key, -m.Value, CalculationDirection.Longitudinal)).ToList();
+		loads[mVSolutions.Count - 1].Direction = CalculationDirection.CounterLongitudinal;
 		loads[mVSolutions.Count - 1].Value *= -1;
 
 		var adjustedMbDictionary = new BendMomAdj(hgbeProvider, llc, storage).Execute(loads, degreeOfFreedom, cspc);

@@ -110,6 +110,21 @@ public class SydevoAdjusterTests
         Assert.That(File.ReadLines(Path.Combine(outDir, "CSRH_boxT1_detailed.csv")).First(), Does.StartWith("LLC;X (FE model) [m]"));
     }
 
+    [Test]
+    public void MidshipBendingCorrection_PutsEqualAndOppositeEndCouplesInTheLoadsFem()
+    {
+        var outDir = Run(torsion: "Never", forwardShear: "Never");
+
+        var mvEnd = double.Parse(Summary(outDir)["M_v_end [kNm]"].Replace(" [kNm]", ""), System.Globalization.NumberStyles.Number,
+            System.Globalization.CultureInfo.InvariantCulture);
+        Assert.That(mvEnd, Is.Not.EqualTo(0));
+        var loads = Bnloads(Path.Combine(outDir, "CSRH_boxL1.FEM"));
+        // Moment of the axial loads of a station about the neutral axis (z = 5): bottom nodes k < 3, deck nodes k >= 3.
+        double Couple(int station) => loads.Where(l => (l.Node - 1) / 6 == station).Sum(l => l.Load[0] * ((l.Node - 1) % 6 < 3 ? -5 : 5));
+        Assert.That(Couple(BoxGirderFem.Bays), Is.EqualTo(mvEnd).Within(0.01));
+        Assert.That(Couple(0), Is.EqualTo(-mvEnd).Within(0.01));
+    }
+
     [TestCase("Forward", "Always", "Always", "Never", "YesFwd", "True", "-500.00 [kNm]", TestName = "Regions: a forward hold is loaded at its fore end")]
     [TestCase("Aft", "Always", "Always", "Never", "YesFwd", "True", "500.00 [kNm]", TestName = "Regions: an aft hold is loaded at its aft end")]
     [TestCase("Midship", "NA", "IfTargetExceeded", "IfTargetExceeded", "TargetExceeded", "True", "00.00 [kNm]", TestName = "Options: NA torsion adjusts to zero, IfTargetExceeded shear")]
