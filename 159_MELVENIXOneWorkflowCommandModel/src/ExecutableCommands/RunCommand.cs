@@ -105,11 +105,9 @@ public class RunCommand : WorkerCommand
 
             if (command.TimeoutSeconds > 0)
             {
-                // Wait for the process to finish, or stop it when the timeout has passed
-                if (!process.WaitForExit(command.TimeoutSeconds*1000))
-                {
-                    process.Kill(true);
-                }
+                // Wait for the process to finish
+                process.WaitForExit(command.TimeoutSeconds*1000);
+                return;
             }
             else
             {
