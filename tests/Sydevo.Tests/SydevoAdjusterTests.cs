@@ -15,13 +15,13 @@ public class SydevoAdjusterTests
         "<Ship><CVesselPrincipleDataAttr><mLrule>80</mLrule><mLpp>80</mLpp><mB>20</mB><mD>10</mD><mT>6</mT></CVesselPrincipleDataAttr></Ship>";
 
     /// <summary>Runs SYDEVO on the case; the forward shear targets (entries 1, 2) and the aft ones (3, 4) get the given flags.</summary>
-    private static string Run(string hold = "Midship", string torsion = "Always", string forwardShear = "Always", string aftShear = "Never")
+    private static string Run(string hold = "Midship", string torsion = "Always", string forwardShear = "Always", string aftShear = "Never", string fem = null)
     {
         var dir = SydevoCase.NewFolder();
         var xml = SydevoCase.WriteRuleLoads(dir, extraTargets: $"<TorsionalMoment_Mxx>{SydevoCase.Target(torsion, 500, 40)}</TorsionalMoment_Mxx>");
         File.WriteAllText(xml, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(xml), @"<ApplyTargetValue>\w+</ApplyTargetValue><F_c>(-?)(100|90)<",
             m => $"<ApplyTargetValue>{(m.Groups[2].Value == "100" ? forwardShear : aftShear)}</ApplyTargetValue><F_c>{m.Groups[1].Value}{m.Groups[2].Value}<"));
-        var cfg = SydevoCase.WriteConfig(dir, "// box girder", $"--fem={BoxGirderFem.Write(dir)}", $"--rule_loads={xml}",
+        var cfg = SydevoCase.WriteConfig(dir, "// box girder", $"--fem={fem ?? BoxGirderFem.Write(dir)}", $"--rule_loads={xml}",
             $"--ship={SydevoCase.Write(dir, "ship.xml", Ship)}", $"--hold={hold}", "--blk=10 30 50 70", "--z_r=5",
             $"--output_path={Path.Combine(dir, "out")}");
         Assert.That(Program.Main(new[] { $"--config_file={cfg}" }), Is.EqualTo(0));
@@ -33,6 +33,10 @@ public class SydevoAdjusterTests
         var lines = File.ReadAllLines(Path.Combine(outDir, "CSRH_boxT1.csv"));
         return lines[0].Split(';').Zip(lines[1].Split(';')).Where(p => p.First != "").ToDictionary(p => p.First, p => p.Second);
     }
+
+    /// <summary>The number of a summary value such as "-1,595.17 [kN]".</summary>
+    private static double Value(string text) =>
+        double.Parse(text.Substring(0, text.IndexOf(" [")), System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture);
 
     /// <summary>BNLOAD records of a formatted FEM file: node and the six load components.</summary>
     private static List<(int Node, double[] Load)> Bnloads(string fem)
@@ -87,9 +91,7 @@ public class SydevoAdjusterTests
         new ShearFlowCalculator(model, fem, model.ModelData, new[] { 40.0 }).GetAll(40, out var panels, out var vertical, out var horizontal);
         Assert.That(panels.Keys.Select(p => p.Thickness), Is.EqualTo(Enumerable.Repeat(0.02, 6)));
         Assert.That(panels.Values.Select(p => p.Segments.Item(0).Length).Sum(), Is.EqualTo(60).Within(1e-9));
-        // The host's solver is a stand-in that leaves the section as given: no shear-flow results.
-        Assert.That(vertical.GetSegmenetsWithResults(), Is.Empty);
-        Assert.That(horizontal.GetSegmenetsWithResults(), Is.Empty);
+        Assert.That(vertical.GetSegmenetsWithResults().Count(), Is.EqualTo(6));
     }
 
     [Test]
@@ -115,8 +117,7 @@ public class SydevoAdjusterTests
     {
         var outDir = Run(torsion: "Never", forwardShear: "Never");
 
-        var mvEnd = double.Parse(Summary(outDir)["M_v_end [kNm]"].Replace(" [kNm]", ""), System.Globalization.NumberStyles.Number,
-            System.Globalization.CultureInfo.InvariantCulture);
+        var mvEnd = Value(Summary(outDir)["M_v_end [kNm]"]);
         Assert.That(mvEnd, Is.Not.EqualTo(0));
         var loads = Bnloads(Path.Combine(outDir, "CSRH_boxL1.FEM"));
         // Moment of the axial loads of a station about the neutral axis (z = 5): bottom nodes k < 3, deck nodes k >= 3.
@@ -125,9 +126,23 @@ public class SydevoAdjusterTests
         Assert.That(Couple(0), Is.EqualTo(-mvEnd).Within(0.01));
     }
 
+    [Test]
+    public void ShearCorrection_BringsBothBulkheadShearForcesToTheirTargets()
+    {
+        var outDir = Run();
+        Assert.That(Summary(outDir)["Delta_q_aft [kN]"], Is.EqualTo("1,595.17 [kN]"));
+
+        // Run on its own output, the program finds the shear forces at both bulkheads at their targets.
+        var adjusted = Path.Combine(SydevoCase.NewFolder(), "boxT1.FEM");
+        File.Copy(Path.Combine(outDir, "CSRH_boxT1.FEM"), adjusted);
+        var again = Summary(Run(fem: adjusted));
+        Assert.That(Value(again["Delta_q_aft [kN]"]), Is.EqualTo(0).Within(1));
+        Assert.That(Value(again["Delta_q_fwd [kN]"]), Is.EqualTo(0).Within(1));
+    }
+
     [TestCase("Forward", "Always", "Always", "Never", "YesFwd", "True", "-500.00 [kNm]", TestName = "Regions: a forward hold is loaded at its fore end")]
     [TestCase("Aft", "Always", "Always", "Never", "YesFwd", "True", "500.00 [kNm]", TestName = "Regions: an aft hold is loaded at its aft end")]
-    [TestCase("Midship", "NA", "IfTargetExceeded", "IfTargetExceeded", "TargetExceeded", "True", "00.00 [kNm]", TestName = "Options: NA torsion adjusts to zero, IfTargetExceeded shear")]
+    [TestCase("Midship", "NA", "IfTargetExceeded", "IfTargetExceeded", "TargetExceeded", "True", "-00.00 [kNm]", TestName = "Options: NA torsion adjusts to zero, IfTargetExceeded shear")]
     [TestCase("Midship", "Never", "Never", "Always", "YesAft", "False", "", TestName = "Options: torsion never, aft shear always")]
     public void RegionsAndAdjustOptions(string hold, string torsion, string forwardShear, string aftShear, string vsf, string tmDefined, string mtEnd)
     {
