@@ -15,10 +15,11 @@ public class SydevoAdjusterTests
         "<Ship><CVesselPrincipleDataAttr><mLrule>80</mLrule><mLpp>80</mLpp><mB>20</mB><mD>10</mD><mT>6</mT></CVesselPrincipleDataAttr></Ship>";
 
     /// <summary>Runs SYDEVO on the case; the forward shear targets (entries 1, 2) and the aft ones (3, 4) get the given flags.</summary>
-    private static string Run(string hold = "Midship", string torsion = "Always", string forwardShear = "Always", string aftShear = "Never", string fem = null)
+    private static string Run(string hold = "Midship", string torsion = "Always", string forwardShear = "Always", string aftShear = "Never", string fem = null,
+        string extraTargets = "")
     {
         var dir = SydevoCase.NewFolder();
-        var xml = SydevoCase.WriteRuleLoads(dir, extraTargets: $"<TorsionalMoment_Mxx>{SydevoCase.Target(torsion, 500, 40)}</TorsionalMoment_Mxx>");
+        var xml = SydevoCase.WriteRuleLoads(dir, extraTargets: $"<TorsionalMoment_Mxx>{SydevoCase.Target(torsion, 500, 40)}</TorsionalMoment_Mxx>{extraTargets}");
         File.WriteAllText(xml, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(xml), @"<ApplyTargetValue>\w+</ApplyTargetValue><F_c>(-?)(100|90)<",
             m => $"<ApplyTargetValue>{(m.Groups[2].Value == "100" ? forwardShear : aftShear)}</ApplyTargetValue><F_c>{m.Groups[1].Value}{m.Groups[2].Value}<"));
         var cfg = SydevoCase.WriteConfig(dir, "// box girder", $"--fem={fem ?? BoxGirderFem.Write(dir)}", $"--rule_loads={xml}",
@@ -120,11 +121,26 @@ public class SydevoAdjusterTests
         var mvEnd = Value(Summary(outDir)["M_v_end [kNm]"]);
         Assert.That(mvEnd, Is.Not.EqualTo(0));
         var loads = Bnloads(Path.Combine(outDir, "CSRH_boxL1.FEM"));
-        // Moment of the axial loads of a station about the neutral axis (z = 5): bottom nodes k < 3, deck nodes k >= 3.
-        double Couple(int station) => loads.Where(l => (l.Node - 1) / 6 == station).Sum(l => l.Load[0] * ((l.Node - 1) % 6 < 3 ? -5 : 5));
-        Assert.That(Couple(BoxGirderFem.Bays), Is.EqualTo(mvEnd).Within(0.01));
-        Assert.That(Couple(0), Is.EqualTo(-mvEnd).Within(0.01));
+        Assert.That(Couple(loads, BoxGirderFem.Bays), Is.EqualTo(mvEnd).Within(0.01));
+        Assert.That(Couple(loads, 0), Is.EqualTo(-mvEnd).Within(0.01));
     }
+
+    [Test]
+    public void ForwardHoldBendingCorrection_IsClosedAtTheForeEnd()
+    {
+        var outDir = Run("Forward", "Never", "Never", extraTargets: $"<BendingMoment_Mxy>{SydevoCase.Target("Always", 3000, 70)}</BendingMoment_Mxy>");
+
+        var summary = Summary(outDir);
+        var mv0 = Value(summary["mv0 (30.00 [m]) [kNm]"]);
+        Assert.That(Value(summary["mvend (80.00 [m]) [kNm]"]), Is.EqualTo(-mv0).And.Not.EqualTo(0));
+        var loads = Bnloads(Path.Combine(outDir, "CSRH_boxL1.FEM"));
+        Assert.That(Couple(loads, 6), Is.EqualTo(-mv0).Within(0.01));
+        Assert.That(Couple(loads, BoxGirderFem.Bays), Is.EqualTo(mv0).Within(0.01));
+    }
+
+    /// <summary>Moment of the axial loads of a station about the neutral axis (z = 5): bottom nodes k &lt; 3, deck nodes k &gt;= 3.</summary>
+    private static double Couple(List<(int Node, double[] Load)> loads, int station) =>
+        loads.Where(l => (l.Node - 1) / 6 == station).Sum(l => l.Load[0] * ((l.Node - 1) % 6 < 3 ? -5 : 5));
 
     [Test]
     public void ShearCorrection_BringsBothBulkheadShearForcesToTheirTargets()
