@@ -29,6 +29,10 @@ namespace GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow.SfCalculation
 
         public void CalculateShearFlow(ref SfCrossSection crossSection, ref RuleErrorList errors)
         {
+            segments.Clear();
+            index.Clear();
+            thickness.Clear();
+            booms.Clear();
             CollectSegments(crossSection);
             double area = booms.Sum(b => b.Value), sy = booms.Sum(b => b.Value * b.Key.GetY), sz = booms.Sum(b => b.Value * b.Key.GetZ);
             for (int e = 0; e < segments.Count; e++)
