@@ -354,12 +354,12 @@ namespace GALDALOR.Belvara.Converters.SNS.Console
 
         /// <summary>
         /// Replaces the file extension of outputPath, e.g. "C:\out\m.Bdf" with ".txt" gives
-        /// "C:\out\m.txt".
+        /// "C:\out\m.txt"; a bare file name is taken in the current folder.
         /// </summary>
         private static string GetDefaultPath(string outputPath, string extension)
         {
             string logFileName = Path.GetFileNameWithoutExtension(outputPath);
-            return Path.Combine(Path.GetDirectoryName(outputPath), logFileName + extension);
+            return Path.Combine(Path.GetDirectoryName(Path.GetFullPath(outputPath)), logFileName + extension);
         }
     }
 }

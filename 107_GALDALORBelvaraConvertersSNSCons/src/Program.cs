@@ -163,9 +163,9 @@ namespace GALDALOR.Belvara.Converters.SNS.Console
         {
             LoggerBase logger;
 
-            UpdatePathInLog4NetConfigurationFile(logPath);
-
             ResolveIoC(out styler, out logger);
+
+            UpdatePathInLog4NetConfigurationFile(logPath);
 
             logger.Start();
             return logger;

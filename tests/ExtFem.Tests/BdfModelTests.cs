@@ -23,8 +23,8 @@ public class BdfModelTests
         "GRID           4       0      0.      1.      0.\n" +
         "CQUAD4*               10               1               1               2\n" +
         "*                      3               4                                \n" +
-        "*                                                      1             0.1\n" +
-        "*                    0.1             0.1             0.1\n" +
+        "*                                      1             0.1             0.1\n" +
+        "*                    0.1             0.1\n" +
         "CTRIA3        11       1       1       3       4\n" +
         "CBAR          20       3       1       2      0.      0.      1.\n" +
         "PSHELL         1       1     .01       1\n" +
@@ -82,6 +82,25 @@ public class BdfModelTests
         Assert.That(again.BulkData.Cards.Select(c => c.ToString()), Is.EqualTo(cards.Select(c => c.ToString())));
         Assert.That(again.ExecutiveControl.Entries.Count, Is.EqualTo(1));
         Assert.That(again.CaseControl.Subcases.Single().Entries.Count, Is.EqualTo(1));
+    }
+
+    [Test]
+    public void Cquad4ThicknessContinuation_ReadsAndWritesInBothFormats()
+    {
+        // TFLAG in field 3 of the continuation, T1-T4 after it (the card layout CTRIA3 shares).
+        var quad = (Cquad4)BdfFile.Read(new StringReader(
+            "CQUAD4        10       1       1       2       3       4\n" +
+            "+                      1      .1     .15      .2     .25\n")).Single();
+        Assert.That((quad.Tflag, quad.T1, quad.T4), Is.EqualTo(((int?)1, (double?)0.1, (double?)0.25)));
+
+        foreach (bool large in new[] { false, true })
+        {
+            quad.LargeField = large;
+            var sw = new StringWriter();
+            BdfFile.Write(sw, new BdfCard[] { quad });
+            var again = BdfFile.Read(new StringReader(sw.ToString())).Single();
+            Assert.That(again.ToString(), Is.EqualTo(quad.ToString()), sw.ToString());
+        }
     }
 
     [Test]

@@ -25,6 +25,7 @@ public class SnsConverterTests
         "GRID           3       0      2.      1.      0.\n" +
         "GRID           5       0      0.      1.      0.\n" +
         "CQUAD4        10       1       1       2       3       5\n" +
+        "+                      1     .01     .01     .01     .01\n" +
         "PSHELL         1       1     .01       1\n" +
         "MAT1           1  2.1+11             0.3   7850.\n" +
         "FORCE          7       3       0   1000.      0.      0.     -1.\n" +

@@ -66,6 +66,30 @@ public class SnsProgramTests
     }
 
     [Test]
+    public void BareOutputName_SesFileIsTakenInTheCurrentFolder()
+    {
+        // -s derives the ses path from the output path; a failed path check ends the process.
+        string folder = NewFolder();
+        File.WriteAllText(Path.Combine(folder, "model.FEM"), "IEND                0.00            0.00            0.00            0.00\n");
+        var start = new ProcessStartInfo("dotnet")
+        {
+            RedirectStandardError = true,
+            RedirectStandardOutput = true,
+            WorkingDirectory = folder,
+        };
+        foreach (var a in new[] { typeof(Program).Assembly.Location, "-s", "-p=0", "-i", "model.FEM", "-o", "back.bdf" })
+            start.ArgumentList.Add(a);
+        using var process = Process.Start(start)!;
+        string stderr = process.StandardError.ReadToEnd();
+        process.StandardOutput.ReadToEnd();
+        process.WaitForExit();
+
+        Assert.That(process.ExitCode, Is.EqualTo(3), stderr); // the licence refusal, logged as an error
+        Assert.That(File.ReadAllText(Path.Combine(folder, "back.txt")),
+            Does.Contain("Session path : " + Path.Combine(folder, "back.ses")).And.Contain("License check failed"));
+    }
+
+    [Test]
     public void ConfigFile_ArgumentsAreReadWithCommentsIgnored()
     {
         string folder = NewFolder();

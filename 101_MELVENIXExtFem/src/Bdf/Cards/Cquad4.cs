@@ -73,14 +73,14 @@ public sealed class Cquad4 : BdfCard
             Mcid = NastranFormat.ParseInt(angle);
         }
 
-        // Field 9 and 10 are skipped: tokens 11 onward are the continuation's TFLAG and
-        // thicknesses.
+        // Token 9 (the continuation's field 2) is skipped: tokens 10 onward are the
+        // continuation's TFLAG and thicknesses, as for CTRIA3.
         Zoffs = TokenDouble(tokens, 8);
-        Tflag = TokenInt(tokens, 11);
-        T1 = TokenDouble(tokens, 12);
-        T2 = TokenDouble(tokens, 13);
-        T3 = TokenDouble(tokens, 14);
-        T4 = TokenDouble(tokens, 15);
+        Tflag = TokenInt(tokens, 10);
+        T1 = TokenDouble(tokens, 11);
+        T2 = TokenDouble(tokens, 12);
+        T3 = TokenDouble(tokens, 13);
+        T4 = TokenDouble(tokens, 14);
     }
 
     public override void Write(TextWriter writer)
@@ -121,9 +121,8 @@ public sealed class Cquad4 : BdfCard
         // The continuation line is written only when some thickness data is set.
         if (Tflag is not null || T1 is not null || T2 is not null || T3 is not null || T4 is not null)
         {
-            // Three blank fields (continuation name plus two) put TFLAG in field 3 of the second
-            // line, matching token 11 on read.
-            writer.Write(NastranFormat.Field8(string.Empty));
+            // Two blank fields (continuation name plus field 2) put TFLAG in field 3 of the second
+            // line, matching token 10 on read.
             writer.Write(NastranFormat.Field8(string.Empty));
             writer.Write(NastranFormat.Field8(string.Empty));
             writer.Write(NastranFormat.FormatInt(Tflag));
@@ -153,10 +152,9 @@ public sealed class Cquad4 : BdfCard
             },
             NastranFormat.FormatDoubleLarge(Zoffs),
         };
-        // The two blank entries keep TFLAG at the same position (token 11) as in the short form.
+        // The blank entry keeps TFLAG at the same position (token 10) as in the short form.
         if (Tflag is not null || T1 is not null || T2 is not null || T3 is not null || T4 is not null)
         {
-            f.Add(NastranFormat.Field16(string.Empty));
             f.Add(NastranFormat.Field16(string.Empty));
             f.Add(NastranFormat.FormatIntLarge(Tflag));
             f.Add(NastranFormat.FormatDoubleLarge(T1));

@@ -8,23 +8,25 @@ using log4net.Repository;
 namespace GALDALOR.Belvara.Converters.Common.Services.Logging.Log4net
 {
     /// <summary>
-    /// log4net logger configured from a log4net XML file (its own repository, so several loggers
-    /// in one process do not share appenders).
+    /// log4net logger configured from a log4net XML file when it starts (its own repository, so
+    /// several loggers in one process do not share appenders).
     /// </summary>
     public class Logger : LoggerBase, IStyler
     {
-        private readonly ILoggerRepository repository;
-        private readonly ILog log;
+        private readonly string log4NetConfigPath;
+        private ILoggerRepository repository;
+        private ILog log;
 
         public Logger(string log4NetConfigPath)
         {
-            repository = LogManager.CreateRepository("sns-" + Guid.NewGuid().ToString("N"));
-            XmlConfigurator.Configure(repository, new FileInfo(log4NetConfigPath));
-            log = LogManager.GetLogger(repository.Name, "SNS");
+            this.log4NetConfigPath = log4NetConfigPath;
         }
 
         public override void Start()
         {
+            repository = LogManager.CreateRepository("sns-" + Guid.NewGuid().ToString("N"));
+            XmlConfigurator.Configure(repository, new FileInfo(log4NetConfigPath));
+            log = LogManager.GetLogger(repository.Name, "SNS");
             log.Info("Logging started.");
         }
 
