@@ -72,12 +72,12 @@ namespace CTasks_GenericDataReport.Source
             context["NHBuild"] = NHBuild;
             context["isHulsChapterRelevant"] = isHulsChapterRelevant;
 
-            ListInt hulsChapterIds = null;
+            ListInt hulsChapterIds;
             TaskGenerateReport.RunLinkCompiled(
                 context, ship, (ListString)null, false,
                 TemplatePath, TemplateFile,
                 ReportPath, ReportFile,
-                ref hulsChapterIds, lErrorList, true);
+                out hulsChapterIds, lErrorList, true);
 
             // Written back so later steps see errors from the report generator, even when an error
             // list was not supplied.

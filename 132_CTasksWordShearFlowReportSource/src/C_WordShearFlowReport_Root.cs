@@ -402,10 +402,10 @@ namespace CTasks_WordShearFlowReport.Source
                 context["reportPath"] = reportPath;
                 context["reportFile"] = reportFile;
 
-                Scripting.ListInt FolderNames_btemp = null;
+                Scripting.ListInt FolderNames_btemp;
  
                 TaskGenerateReport.RunLinkCompiled(context, Ship, null, false, templatePath, templateFile, reportPath, reportFile,
-                                            ref FolderNames_btemp, ErrorList, true);
+                                            out FolderNames_btemp, ErrorList);
                 // The error list is written back so that errors gathered while generating the
                 // report stay in the context for the next frame and for the caller.
                 context["ErrorList"] = ErrorList;

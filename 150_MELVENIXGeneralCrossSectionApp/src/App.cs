@@ -16,8 +16,8 @@ namespace MELVENIX.GeneralCrossSectionApp {
         private static string[] inputArgs;
 
         /// <summary>
-        /// Returns the first startup argument that is not an option ("-c"/"-t" and their values),
-        /// and is empty when there is none.
+        /// Returns the first raw startup argument, whatever it is. No option parsing applies here,
+        /// and the result is empty when the process started with no arguments.
         /// </summary>
         public static string ArgumentStartUpInputFile {
             get {
@@ -32,7 +32,7 @@ namespace MELVENIX.GeneralCrossSectionApp {
         }
 
         /// <summary>
-        /// Reads only the second non-option argument. For "/VESSELID=42" it returns "42". A second
+        /// Reads only the second raw argument. For "/VESSELID=42" it returns "42". A second
         /// argument without the marker is returned unchanged, and a single argument gives an empty
         /// string.
         /// </summary>
@@ -109,7 +109,6 @@ namespace MELVENIX.GeneralCrossSectionApp {
             // An option takes the next argument as its value, and index is advanced past it. An
             // option given as the last argument has no value and is ignored. StartsWith also
             // matches longer words such as "-cat".
-            var fileArgs = new global::System.Collections.Generic.List<string>();
             for (int index = 0; (index < e.Args.Length); index++) {
                 if ((e.Args[index].StartsWith("-c", global::System.StringComparison.CurrentCultureIgnoreCase) && (index + 1 < e.Args.Length))) {
                     index++;
@@ -124,7 +123,6 @@ namespace MELVENIX.GeneralCrossSectionApp {
                     theme = e.Args[index];
                     Log.Info("Command line arument: -t " + theme + " ");
                 }
-                else if (!e.Args[index].StartsWith("-")) fileArgs.Add(e.Args[index]);
             }
 
             if (e.Args.Length > 0)
@@ -134,7 +132,7 @@ namespace MELVENIX.GeneralCrossSectionApp {
 
                 // inputArgs stays null when there are no arguments. The startup argument
                 // properties treat that as empty.
-                inputArgs = fileArgs.ToArray();
+                inputArgs = e.Args;
             }
 
             // Theme changes and the bootstrapper run inside one update batch. The finally block

@@ -69,6 +69,19 @@ namespace GALDALOR.Nauticus.Hull.Report.CommonTasks
             return true;
         }
 
+        /// <summary>
+        /// The form the shear-flow (without overwrite) and generic-data reports call: csPlot as out. Its overwrite is a
+        /// bool? only because C# keeps this form apart from the ref form by a parameter type, never by out/ref alone.
+        /// </summary>
+        public static bool RunLinkCompiled(IExecutionContext context, Ship ship, ListString frames, bool makeCrossSectionPlots,
+            string templatePath, string templateFile, string reportPath, string reportFile,
+            out ListInt csPlot, RuleErrorList errorList, bool? overwrite = true)
+        {
+            csPlot = null;
+            return RunLinkCompiled(context, ship, frames, makeCrossSectionPlots, templatePath, templateFile, reportPath, reportFile,
+                ref csPlot, errorList, overwrite ?? true);
+        }
+
         private static void Fill(SdtElement sdt, object value)
         {
             var key = Tag(sdt);

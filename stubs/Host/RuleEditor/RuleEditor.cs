@@ -7,7 +7,7 @@
 //     <task name="T" link="" compile="true" checkinput="true"><input name="x"/></task> ...
 //   </taskmodel>
 // Exporting a task writes <export>_Startup.jsx (ProjectName line, then the startup script) and
-// <export>_TaskModel.jsx (the task model) and records the export in the exported-task library.
+// <export>_TaskModel.jsx (the task model, or the dummy root that wraps it) and records the export in the exported-task library.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -209,8 +209,9 @@ namespace GALDALOR.ShipRules.RuleDiagram.Controls
 
     public static class ExportTaskModelsHelper
     {
+        /// <summary>A path relative to the project folder, '\' or '/' separated, with or without a leading separator.</summary>
         internal static string FullPath(string projectDirectory, string relativePath)
-            => Path.Combine(projectDirectory, relativePath.Replace('\\', Path.DirectorySeparatorChar));
+            => Path.Combine(projectDirectory, relativePath.Replace('\\', '/').TrimStart('/').Replace('/', Path.DirectorySeparatorChar));
 
         /// <summary>Reads the project file and makes it the current project.</summary>
         public static void LoadProject(Registry registry, string projectFile)
@@ -246,6 +247,12 @@ namespace GALDALOR.ShipRules.RuleDiagram.Controls
         {
             var project = registry.RuleProjectManager.CurrentProject;
             var model = FindTaskModelFromTaskInputName(registry, taskName);
+            // A root whose task box links to the task's model and took over its startup script (a dummy root) is
+            // exported in its place.
+            var task = model;
+            model = registry.TaskModels.Values.FirstOrDefault(m => m != task && string.IsNullOrEmpty(task.RootModelView.Model.TaskSessions[0].ScriptFile)
+                        && !string.IsNullOrEmpty(m.RootModelView.Model.TaskSessions[0].ScriptFile)
+                        && m.RootModelView.ModelViewItems.OfType<TaskItem>().Any(t => t.TaskLink == task.FilePath)) ?? task;
             var projectName = string.IsNullOrEmpty(RuleService.NewProjectName) ? project.Name : RuleService.NewProjectName;
 
             var scriptFile = model.RootModelView.Model.TaskSessions[0].ScriptFile;
