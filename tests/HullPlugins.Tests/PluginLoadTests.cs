@@ -34,5 +34,52 @@ namespace HullPlugins.Tests
             Assert.That(provider.PropertyTabs, Is.Empty);
             Assert.That(provider.MainView, Is.Null);
         }
+
+        [Test]
+        public void Host_LoadsThePluginsItsConfigurationFileNames()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            File.WriteAllText(file, "<PluginServiceConfig>" +
+                "<Common><Component>GeneralCrossSectionApplicationMenuPlugin.ApplicationMenuPlugin, GeneralCrossSectionApplicationMenuPlugin</Component></Common>" +
+                "<Category Name=\"Export\"><Component>GALDALOR.Commons.ImportExport.ExportOcxPlugin, GALDALOR.Commons.ImportExport</Component></Category>" +
+                "</PluginServiceConfig>");
+            var service = new PluginService();
+            PluginServiceConfig.FileName = file;
+            try
+            {
+                service.LoadComponents(new ServiceContainerAdapter());
+                service.InitializeSession();
+            }
+            finally
+            {
+                PluginServiceConfig.FileName = null;
+                File.Delete(file);
+            }
+
+            var config = service.OpenConfig();
+            Assert.That(config.CommonCategory.Components.Single().Name, Is.EqualTo("ApplicationMenuPlugin"));
+            var export = config.Categories.Single();
+            Assert.That((export.Name, export.Components.Single().Name), Is.EqualTo(("Export", "ExportOcxPlugin")));
+        }
+
+        [TestCase("001.xml", "BDFAnalyses", "GALDALOR.Commons.ImportExport.ExportOcxPlugin", "GALDALOR.Nauticus.Hull.BdfPlugin.BdfPlugin")]
+        [TestCase("150.xml", "GeneralCrossSections", "GeneralCrossSectionApplicationMenuPlugin.ApplicationMenuPlugin")]
+        public void ShippedPluginConfiguration_NamesTypesThatLoad(string file, string category, params string[] types)
+        {
+            PluginServiceConfig.FileName = Path.Combine("PluginConfigs", file);
+            PluginServiceConfig config;
+            try
+            {
+                config = new PluginService().OpenConfig();
+            }
+            finally
+            {
+                PluginServiceConfig.FileName = null;
+            }
+
+            var entries = config.Categories.Prepend(config.CommonCategory).SelectMany(c => c.ComponentTypes).ToList();
+            Assert.That(entries.Select(e => e.Type?.FullName), Is.EquivalentTo(types));
+            Assert.That(config.Categories.Select(c => c.Name), Does.Contain(category));
+        }
     }
 }

@@ -1,9 +1,16 @@
 // Stand-in for the hull application's plug-in host (GALDALOR.Commons.Plugin.Service.PluginService and its
 // configuration): categories of plug-in components; the host creates each component, calls Initialize with the
-// container, and reads the GUI providers of the current category.
+// container, and reads the GUI providers of the current category. The configuration file PluginServiceConfig.FileName
+// names (relative to the program's folder) is XML:
+//   <PluginServiceConfig>
+//     <Common><Component>Namespace.Type, Assembly</Component> ...</Common>
+//     <Category Name="..."><Component>Namespace.Type, Assembly</Component> ...</Category> ...
+//   </PluginServiceConfig>
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Xml.Linq;
 using GALDALOR.Commons.Plugin.Model;
 using GALDALOR.Commons.Plugin.Service.Services;
 using OBBEBEX.Sigma.ApplicationCore;
@@ -92,7 +99,34 @@ namespace GALDALOR.Commons.Plugin.Service
     {
         private PluginServiceConfig _config;
 
-        public PluginServiceConfig OpenConfig() => _config ??= PluginServiceConfig.Config ?? new PluginServiceConfig();
+        public PluginServiceConfig OpenConfig() =>
+            _config ??= PluginServiceConfig.Config ?? (PluginServiceConfig.FileName == null ? new PluginServiceConfig() : ReadConfig(PluginServiceConfig.FileName));
+
+        /// <summary>The configuration file's categories; each component's type is loaded by its assembly-qualified name.</summary>
+        private static PluginServiceConfig ReadConfig(string fileName)
+        {
+            var config = new PluginServiceConfig();
+            var root = XDocument.Load(Path.Combine(AppContext.BaseDirectory, fileName)).Root;
+            AddComponents(config.CommonCategory, root.Element("Common"));
+            foreach (var element in root.Elements("Category"))
+            {
+                var category = new PluginCategory { Name = (string)element.Attribute("Name") };
+                config.Categories.Add(category);
+                AddComponents(category, element);
+            }
+            return config;
+        }
+
+        private static void AddComponents(PluginCategory category, XElement element)
+        {
+            foreach (var name in element?.Elements("Component").Select(c => c.Value.Trim()) ?? Enumerable.Empty<string>())
+            {
+                var type = Type.GetType(name);
+                if (type == null)
+                    LogService.Error("Plug-in component not found: " + name);
+                category.ComponentTypes.Add(new ComponentTypeEntry { FullTypeName = name.Split(',')[0].Trim(), Type = type });
+            }
+        }
 
         public IEnumerable<PluginCategory> Categories => OpenConfig().Categories;
 
