@@ -6,7 +6,8 @@ using System.Threading.Tasks;
 namespace GALDALOR.BRIX.TaskExecution.ExecutionModel
 {
     /// <summary>
-    /// Runs sub-tasks on the composite's context, one after the other (a failing one stops the rest) or in parallel.
+    /// Runs sub-tasks, one after the other (a failing one stops the rest) or in parallel. A list context holds one
+    /// context per sub-task (a group's children); any other context is shared by all sub-tasks.
     /// </summary>
     public class CompositeExecutableTask : ExecutableTaskBase<object>
     {
@@ -30,20 +31,24 @@ namespace GALDALOR.BRIX.TaskExecution.ExecutionModel
         {
             if (RunSequentially)
             {
-                foreach (var task in subTasks)
+                for (var i = 0; i < subTasks.Count; i++)
                 {
-                    task.Execute(scope.NestScope(task, context), context);
+                    var task = subTasks[i];
+                    var taskContext = SubTaskContext(context, i);
+                    task.Execute(scope.NestScope(task, taskContext), taskContext);
                 }
 
                 return;
             }
 
             var errors = new ConcurrentQueue<Exception>();
-            Parallel.ForEach(subTasks, task =>
+            Parallel.For(0, subTasks.Count, i =>
             {
                 try
                 {
-                    task.Execute(scope.NestScope(task, context), context);
+                    var task = subTasks[i];
+                    var taskContext = SubTaskContext(context, i);
+                    task.Execute(scope.NestScope(task, taskContext), taskContext);
                 }
                 catch (Exception e)
                 {
@@ -63,6 +68,11 @@ namespace GALDALOR.BRIX.TaskExecution.ExecutionModel
             {
                 throw new AggregateException(errors);
             }
+        }
+
+        private static object SubTaskContext(object context, int index)
+        {
+            return context is IList<object> contexts ? contexts[index] : context;
         }
     }
 }

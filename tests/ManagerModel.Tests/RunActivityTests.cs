@@ -66,4 +66,16 @@ public class RunActivityTests : ModelFixture
         Assert.That(general.Status, Is.EqualTo(RunningStatus.Failed));
         Assert.That(watch.Elapsed, Is.LessThan(TimeSpan.FromSeconds(15)));
     }
+
+    [Test]
+    public void RunningTheWholeJobRunsEachActivityOnItsOwnContext()
+    {
+        var general = General("echo ran > out.txt", out var job);
+
+        var task = job.Run();
+
+        Assert.That(task.Status, Is.EqualTo(TaskStatus.Completed), task.Message);
+        Assert.That(general.Status, Is.EqualTo(RunningStatus.Completed));
+        Assert.That(File.Exists(Path.Combine(general.Workspace, "out.txt")));
+    }
 }
