@@ -78,4 +78,37 @@ public class RunActivityTests : ModelFixture
         Assert.That(general.Status, Is.EqualTo(RunningStatus.Completed));
         Assert.That(File.Exists(Path.Combine(general.Workspace, "out.txt")));
     }
+
+    // The AVM's Sestra and GeniE are the test-made program, which lists the workspace files it starts with.
+    // (The generated post-script's output copy goes through Windows paths, so the run ends Failed here.)
+    T Solver<T>(string name, out Job job) where T : BelvaraActivity
+    {
+        job = Jobs.CreateJob(JobFile("Run"));
+        var program = Path.Combine(Root, "program");
+        File.WriteAllText(program, "#!/bin/sh\nls > files.txt\n");
+        File.SetUnixFileMode(program, UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.UserExecute);
+        var activity = ServiceContainer.Current.Resolve<IObjectFactory>(job.Uid).CreateObject<T>(name);
+        job.AddChild(activity);
+        return activity;
+    }
+
+    [Test]
+    public void StaticSestraWritesItsInputFileAndStartsTheSolver()
+    {
+        var sestra = Solver<SestraActivity>("Sestra1", out var job);
+
+        sestra.Run();
+
+        Assert.That(File.ReadAllText(Path.Combine(sestra.Workspace, "files.txt")), Does.Contain(sestra.DefaultCmdInputFileName));
+    }
+
+    [Test]
+    public void GeniEWritesItsDefaultScriptAndStartsTheProgram()
+    {
+        var genie = Solver<GeniEActivity>("GeniE1", out var job);
+
+        genie.Run();
+
+        Assert.That(File.ReadAllText(Path.Combine(genie.Workspace, "files.txt")), Does.Contain(genie.DefaultCmdInputFileName));
+    }
 }

@@ -115,8 +115,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [PropertyOrder(5)]
         public virtual DatabaseStatus DatabaseStatus
         {
-            get;
-            set;
+            get { return DatabaseStatusValue; }
+            set { DatabaseStatusValue = value; }
         }
     }
 }

@@ -83,7 +83,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 
         protected override void AfterExecutePreScript()
         {
-            CheckCmdInputFile();
+            PrepareCmdInputFileImpl();
         }
 
         protected virtual void CheckExecutionLog()

@@ -688,7 +688,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
             }
 
             // Runs whether or not logging was suppressed.
-            AfterExecutePreScript();
+            base.AfterExecutePreScript();
         }
     }
 }

@@ -51,7 +51,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Description("Type of analysis to do")]
         [Browsable(true)]
         [PropertyOrder(7)]
-        public SestraAnalysisType AnalysisType { get; set; }
+        public SestraAnalysisType AnalysisType { get { return GetAnalysisType(); } set { SetAnalysisType(value); } }
 
         /// <summary>
         /// PropertyOrder values fix the display order within the category: load folder (24), output
@@ -61,19 +61,19 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Description("Folder of output files")]
         [Browsable(true)]
         [PropertyOrder(26)]
-        public string OutputFilePath { get; set; }
+        public string OutputFilePath { get { return GetOutputFilePath(); } set { SetOutputFilePath(value); } }
 
         [Category(" General")]
         [Description("Prefix of output files")]
         [Browsable(true)]
         [PropertyOrder(27)]
-        public string OutputFilePrefix { get; set; }
+        public string OutputFilePrefix { get { return GetOutputFilePrefix(); } set { SetOutputFilePrefix(value); } }
 
         [Category(" General")]
         [Description("Folder of load files")]
         [Browsable(true)]
         [PropertyOrder(24)]
-        public string LoadFilePath { get; set; }
+        public string LoadFilePath { get { return GetLoadFilePath(); } set { SetLoadFilePath(value); } }
         #endregion
     }
 }

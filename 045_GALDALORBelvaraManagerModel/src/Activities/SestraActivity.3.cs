@@ -22,7 +22,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Description("Prefix of load files")]
         [Browsable(true)]
          [PropertyOrder(25)]
-        public string LoadFilePrefix { get; set; }
+        public string LoadFilePrefix { get { return GetLoadFilePrefix(); } set { SetLoadFilePrefix(value); } }
 
         /// <summary>
         /// Format of output (results) file
@@ -31,7 +31,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Description("Format of output (results) file")]
         [Browsable(true)]
         [PropertyOrder(28)]
-        public SestraFileType OutputFileFormat { get; set; }
+        public SestraFileType OutputFileFormat { get { return GetOutputFileFormat(); } set { SetOutputFileFormat(value); } }
 
         /// <summary>
         /// TensionCompression Load Cases
@@ -40,7 +40,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Description("TensionCompression Load Cases")]
         [Browsable(true)]
         [PropertyOrder(12)]
-        public string TCLoadCases { get; set; }
+        public string TCLoadCases { get { return GetTCLoadCases(); } set { SetTCLoadCases(value); } }
 
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Browsable(true)]
         [Description("Superelement number - an identifier of the superelement")]
         [PropertyOrder(16)]
-        public int SuperElementNumber { get; set; }
+        public int SuperElementNumber { get { return GetValue(SuperElementNumberProperty); } set { SetSuperElementNumber(value); } }
 
         /// <summary>
         /// Print reactions in individual nodes and springs to ground
@@ -59,7 +59,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Browsable(true)]
         [Description("Print reactions in individual nodes and springs to ground")]
         [PropertyOrder(4)]
-        public bool PrintReaction { get; set; }
+        public bool PrintReaction { get { return GetPrintReaction(); } set { SetPrintReaction(value); } }
 
         /// <summary>
         /// Compute center of gravity
@@ -68,7 +68,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Description("Compute center of gravity")]
         [Browsable(true)]
         [PropertyOrder(3)]
-        public bool CenterOfGravity { get; set; }
+        public bool CenterOfGravity { get { return GetCenterOfGravity(); } set { SetCenterOfGravity(value); } }
 
 
         /// <summary>
@@ -78,7 +78,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [Description("Do data check only")]
         [Browsable(true)]
         [PropertyOrder(0)]
-        public bool DataCheckOnly { get; set; }
+        public bool DataCheckOnly { get { return GetDataCheckOnly(); } set { SetDataCheckOnly(value); } }
 
     
 
