@@ -90,5 +90,11 @@ namespace SigmaScripting.Tests
             Assert.That(expression.Evaluate(new JavaScriptExecutionContext()), Is.EqualTo(2));
             Assert.That(seen, Is.InstanceOf<ScriptException>());
         }
+
+        [Test]
+        public void MemberCallTextIsNoTypeName()
+        {
+            Assert.That(Run("var s = \"a,b\"; s.Replace(\"a\", \"bb\").Length;"), Is.EqualTo(4));
+        }
     }
 }

@@ -119,12 +119,19 @@ namespace OBBEBEX.Sigma.Scripting.Core
                 candidates.AddRange(scope.UsingNamespaces.Select(ns => ns + "." + typeName));
             foreach (var name in candidates)
             {
-                var t = Type.GetType(name);
-                if (t != null) return t;
-                foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+                try
                 {
-                    t = asm.GetType(name);
+                    var t = Type.GetType(name);
                     if (t != null) return t;
+                    foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
+                    {
+                        t = asm.GetType(name);
+                        if (t != null) return t;
+                    }
+                }
+                catch (Exception e) when (e is ArgumentException || e is System.IO.IOException)
+                {
+                    // Text that is no type name (a member call such as s.Split(",")) names no type.
                 }
             }
             return null;
