@@ -96,5 +96,11 @@ namespace SigmaScripting.Tests
         {
             Assert.That(Run("var s = \"a,b\"; s.Replace(\"a\", \"bb\").Length;"), Is.EqualTo(4));
         }
+
+        [Test]
+        public void ForLoopDeclaringItsCounter()
+        {
+            Assert.That(Run("var total = 0;\nfor (var i = 0; i < 4; i++) { total += i; }\ntotal;"), Is.EqualTo(6));
+        }
     }
 }

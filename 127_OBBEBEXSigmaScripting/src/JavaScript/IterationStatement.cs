@@ -58,11 +58,14 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
                     }
                     break;
                 case 190: //<iteration statement> ::= for '(' <init expression> ';' <condition> ';' <expression> ')' <script statement>
+                case 191: //<iteration statement> ::= for '(' var <variable declaration list> ';' <condition> ';' <expression> ')' <script statement>
                     {
-                        JavaScriptElement initExpression = nonterm.Tokens[2].UserObject as JavaScriptElement;
-                        JavaScriptElement conditionScript = nonterm.Tokens[4].UserObject as JavaScriptElement;
-                        JavaScriptElement iterationExpression = nonterm.Tokens[6].UserObject as JavaScriptElement;
-                        _statement = nonterm.Tokens[8].UserObject as JavaScriptElement;
+                        // The var keyword of rule 191 puts each clause one token further on.
+                        int at = nonterm.Rule.Id == 191 ? 1 : 0;
+                        JavaScriptElement initExpression = nonterm.Tokens[2 + at].UserObject as JavaScriptElement;
+                        JavaScriptElement conditionScript = nonterm.Tokens[4 + at].UserObject as JavaScriptElement;
+                        JavaScriptElement iterationExpression = nonterm.Tokens[6 + at].UserObject as JavaScriptElement;
+                        _statement = nonterm.Tokens[8 + at].UserObject as JavaScriptElement;
 
                         // The initializer runs once, before the first condition test.
                         result = initExpression.Evaluate(context, input);

@@ -290,6 +290,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
                 case 188:
                 case 189:
                 case 190:
+                case 191:
                 case 192:
                     return new IterationStatement(nt);
                 case 198:

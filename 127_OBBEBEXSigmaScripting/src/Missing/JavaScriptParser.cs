@@ -153,6 +153,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
 188 <IterationStatement> ::= do <Statement> while '(' <Expression> ')' ';'
 189 <IterationStatement> ::= while '(' <Expression> ')' <Statement>
 190 <IterationStatement> ::= for '(' <Expression> ';' <Expression> ';' <Expression> ')' <Statement>
+191 <IterationStatement> ::= for '(' var <VariableDeclarationList> ';' <Expression> ';' <Expression> ')' <Statement>
 192 <IterationStatement> ::= for '(' <LeftHandSideExpression> in <Expression> ')' <Statement>
 193 <IterationStatement> ::= for '(' var <Variable> in <Expression> ')' <Statement>
 198 <ReturnStatement> ::= return ';'
