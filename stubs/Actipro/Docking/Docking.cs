@@ -1,8 +1,10 @@
 // Stand-in for the Actipro WPF Docking/MDI (ActiproSoftware.Windows.Controls.Docking): compile-only, plain WPF
 // controls with the members the suite's code and XAML use. Windows are kept in collections; nothing docks.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows;
@@ -41,6 +43,67 @@ namespace ActiproSoftware.Windows.Controls.Docking
         public event EventHandler<DockingWindowEventArgs> WindowUnregistered;
 
         public event EventHandler<DockingWindowEventArgs> WindowActivated;
+
+        public static readonly DependencyProperty DocumentItemsSourceProperty = DependencyProperty.Register(nameof(DocumentItemsSource),
+            typeof(IEnumerable), typeof(DockSite), new PropertyMetadata((d, e) => ((DockSite)d).OnItemsSourceChanged(e, () => new DocumentWindow())));
+
+        public static readonly DependencyProperty ToolItemsSourceProperty = DependencyProperty.Register(nameof(ToolItemsSource),
+            typeof(IEnumerable), typeof(DockSite), new PropertyMetadata((d, e) => ((DockSite)d).OnItemsSourceChanged(e, () => new ToolWindow())));
+
+        /// <summary>Items each shown in a document window made for it (DataContext and Content the item).</summary>
+        public IEnumerable DocumentItemsSource
+        {
+            get => (IEnumerable)GetValue(DocumentItemsSourceProperty);
+            set => SetValue(DocumentItemsSourceProperty, value);
+        }
+
+        /// <summary>Items each shown in a tool window made for it (DataContext and Content the item).</summary>
+        public IEnumerable ToolItemsSource
+        {
+            get => (IEnumerable)GetValue(ToolItemsSourceProperty);
+            set => SetValue(ToolItemsSourceProperty, value);
+        }
+
+        private readonly Dictionary<DependencyProperty, NotifyCollectionChangedEventHandler> itemsHandlers = new();
+
+        private void OnItemsSourceChanged(DependencyPropertyChangedEventArgs e, Func<DockingWindow> newWindow)
+        {
+            var windows = e.Property == DocumentItemsSourceProperty ? (IList)DocumentWindows : ToolWindows;
+            if (e.OldValue is INotifyCollectionChanged oldItems) oldItems.CollectionChanged -= itemsHandlers[e.Property];
+            foreach (var window in windows.Cast<DockingWindow>().Where(w => w.IsContainerForItem).ToList()) Unregister(window);
+            if (e.NewValue is not IEnumerable items) return;
+            void Add(IEnumerable added)
+            {
+                foreach (var item in added)
+                {
+                    var window = newWindow();
+                    window.DataContext = item;
+                    window.Content = item;
+                    window.IsContainerForItem = true;
+                    Register(window);
+                }
+            }
+            Add(items);
+            if (items is INotifyCollectionChanged changing)
+            {
+                itemsHandlers[e.Property] = (s, args) =>
+                {
+                    var reset = args.Action == NotifyCollectionChangedAction.Reset;
+                    var gone = args.OldItems?.Cast<object>().ToList() ?? new List<object>();
+                    foreach (var window in windows.Cast<DockingWindow>().Where(w => w.IsContainerForItem && (reset || gone.Contains(w.DataContext))).ToList())
+                        Unregister(window);
+                    Add(reset ? items : args.NewItems ?? Array.Empty<object>());
+                };
+                changing.CollectionChanged += itemsHandlers[e.Property];
+            }
+        }
+
+        private void Unregister(DockingWindow window)
+        {
+            if (window is DocumentWindow document) DocumentWindows.Remove(document);
+            else ToolWindows.Remove((ToolWindow)window);
+            WindowUnregistered?.Invoke(this, new DockingWindowEventArgs(window));
+        }
 
         internal void Register(DockingWindow window)
         {
