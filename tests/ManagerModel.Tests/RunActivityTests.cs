@@ -80,7 +80,6 @@ public class RunActivityTests : ModelFixture
     }
 
     // The AVM's Sestra and GeniE are the test-made program, which lists the workspace files it starts with.
-    // (The generated post-script's output copy goes through Windows paths, so the run ends Failed here.)
     T Solver<T>(string name, out Job job) where T : BelvaraActivity
     {
         job = Jobs.CreateJob(JobFile("Run"));
