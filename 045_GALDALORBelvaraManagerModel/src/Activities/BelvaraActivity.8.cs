@@ -183,7 +183,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         /// <summary>
         /// Throws rather than returns, so the caller stops before any file is copied.
         /// </summary>
-        protected void CheckCmdInputFile()
+        private void CheckCmdInputFile()
         {
             if (string.IsNullOrWhiteSpace(CmdInputFile))
                 throw new InvalidOperationException($"Please specify the CmdInputFile of {Name}.");
