@@ -16,6 +16,22 @@ public class SceneFactoryTests
         Assert.That(implementor.Target.Target, Is.InstanceOf<Ixrivex.SelvaVan.Geometry.Part>());
         Assert.That(implementor.Target.Target.data(), Is.Not.Null);
     }
+
+    [Test]
+    public void ColouredSphereKeepsItsPartSettingsAndIsBoundedByItsVertices()
+    {
+        var factory = new IxrivexGraphicsFactory();
+        var sphere = new SphereModel(factory) { Center = new Point3D(1, 2, 3), Diameter = 2 };
+        sphere.Material = new ColorMaterial(factory, Colors.Red);
+        var implementor = (MeshGeometryModelImplementor)((AbstractObject)sphere).Implementor;
+        implementor.IsSelectable = true;
+
+        Rect3D bounds = implementor.GetBoundsWithTransformation();
+        Assert.That(implementor.IsSelectable, Is.True);
+        Assert.That(implementor.Target.Target.Settings.EffectCount, Is.GreaterThanOrEqualTo(2));
+        Assert.That(new[] { bounds.P1.X, bounds.P1.Y, bounds.P1.Z, bounds.P2.X, bounds.P2.Y, bounds.P2.Z },
+            Is.EqualTo(new[] { 0.0, 1, 2, 2, 3, 4 }).Within(1e-9));
+    }
 }
 
 public class SdkConversionTests

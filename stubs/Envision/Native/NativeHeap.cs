@@ -2,8 +2,12 @@
 // create is a bag of named values behind a handle. Entry points are dispatched by their SWIG name:
 // new_X allocates, delete_X frees, X_SWIGUpcast returns its pointer, setters keep their values,
 // the matching getters return them (default when unset), add/count/index keep lists; component
-// initialise refuses (no licence), opening a result file fails through the Error argument, and
-// everything else (render, draw, ...) does nothing and returns the default.
+// initialise refuses (no licence), opening a result file fails through the Error argument. Objects
+// the engine makes itself (a part's settings, a state's result group per geometry, a model's spec)
+// are created on first request and kept with their owner; a part's bounding box is worked out from
+// its data's vertices; constructors keep the data and vertices they are given; DataElements keeps
+// each element's type and nodes. Everything else (render, draw, ...) does nothing and returns the
+// default.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -55,6 +59,7 @@ public static class NativeHeap {
     if (t == typeof(void)) return null;
     if (v is Obj) {
       Obj o = (Obj)v;
+      if (t.IsInstanceOfType(o)) return o;
       if (t != typeof(IntPtr)) return Default(t);
       if (valueKinds.Contains(o.Kind)) { Obj c = new Obj(o.Kind); foreach (var kv in o.Values) c.Values[kv.Key] = kv.Value; o = c; }
       return Handle(o);
@@ -91,6 +96,11 @@ public static class NativeHeap {
       Obj o = new Obj(name.Substring(4));
       if (args.Length == 1 && Arg(args[0]) is Obj && ((Obj)Arg(args[0])).Kind == o.Kind)
         foreach (var kv in ((Obj)Arg(args[0])).Values) o.Values[kv.Key] = kv.Value;
+      else {
+        string[] keys;
+        if (ctorArgs.TryGetValue(o.Kind, out keys))
+          for (int i = 0; i < keys.Length && i < args.Length; i++) o.Values[keys[i]] = Arg(args[i]);
+      }
       return Handle(o);
     }
     if (name.StartsWith("delete_")) { if (args.Length > 0 && args[0] is HandleRef) Delete(((HandleRef)args[0]).Handle); return null; }
@@ -115,6 +125,17 @@ public static class NativeHeap {
 
     if (member.EndsWith("_set") && rest.Length == 1) { self.Values[member.Substring(0, member.Length - 4)] = Arg(rest[0]); return null; }
     if (member.EndsWith("_get") && rest.Length == 0) member = member.Substring(0, member.Length - 4);
+
+    // Objects the engine makes itself for their owner: made on first request and kept with it.
+    if (cls == "Part" && member == "BoundingBox") return Convert(Bounds(self), ret);
+    string madeKind;
+    if (engineMade.TryGetValue(cls + "_" + member, out madeKind)) {
+      string key = Key(member, rest); object made;
+      if (!self.Values.TryGetValue(key, out made) || made == null) self.Values[key] = made = new Obj(madeKind);
+      return Convert(made, ret);
+    }
+    if (cls == "DataElements" && Regex.IsMatch(member, "^(addElements?(Int)?|elementType|elementNodes|nodesPerElement|ElementNodeCount)$"))
+      return Elements(self, member, rest, ret);
     if (member.StartsWith("set") && member.Length > 3 && char.IsUpper(member[3]) && rest.Length > 0) {
       string key = member.Substring(3);
       object[] vals = rest.Select(Arg).ToArray();
@@ -146,6 +167,76 @@ public static class NativeHeap {
       if (l != null) { long i = System.Convert.ToInt64(rest[0]); if (i >= 0 && i < l.Count) return Convert(l[(int)i], ret); }
     }
     return Convert(null, ret);
+  }
+
+  // Arguments the native constructors keep, by name, where the objects are read back later.
+  static readonly Dictionary<string, string[]> ctorArgs = new Dictionary<string, string[]> {
+    { "Part", new[] { "data" } },
+    { "DataIndexedTriangles", new[] { "vertices", "indices" } },
+    { "DataIndexedPolylines", new[] { "vertices", "polylineIndices" } },
+    { "DataPoints", new[] { "vertices" } },
+    { "DataTriangleFan", new[] { "vertices" } },
+    { "DataTriangleStrip", new[] { "vertices" } },
+  };
+
+  // Getters whose object the engine creates with its owner, and the kind it creates.
+  static readonly Dictionary<string, string> engineMade = new Dictionary<string, string> {
+    { "Part_Settings", "PartSettings" },
+    { "DataState_results", "DataResultGroup" },
+    { "UnstructGridModel_ModelSpec", "ModelSpec" },
+  };
+
+  // A part's bounding box: the extent of its data's vertices (the part's transformation not applied).
+  static Obj Bounds(Obj part) {
+    Obj box = new Obj("BoundingBox"); box.Values["valid"] = false;
+    object data, vertices;
+    if (!part.Values.TryGetValue("data", out data) || !(data is Obj) || !((Obj)data).Values.TryGetValue("vertices", out vertices) || !(vertices is Obj)) return box;
+    List<object> points = List((Obj)vertices, "items", false);
+    if (points == null || points.Count == 0) return box;
+    string[] axes = { "x", "y", "z" };
+    Obj min = new Obj("Vec3d"), max = new Obj("Vec3d");
+    foreach (string a in axes) {
+      IEnumerable<double> c = points.OfType<Obj>().Select(p => { object v; return p.Values.TryGetValue(a, out v) ? System.Convert.ToDouble(v) : 0.0; });
+      min.Values[a] = c.Min(); max.Values[a] = c.Max();
+    }
+    box.Values["min"] = min; box.Values["max"] = max; box.Values["valid"] = true;
+    return box;
+  }
+
+  // The elements of a DataElements: one entry (type, node indices) per element, bulk adds split evenly.
+  static object Elements(Obj self, string member, object[] rest, Type ret) {
+    List<object> l = List(self, "element", true);
+    Func<object, uint[]> nodes = a => {
+      Obj arr = Arg(a) as Obj;
+      if (arr != null) { List<object> items = List(arr, "items", false); return items == null ? new uint[0] : items.Select(System.Convert.ToUInt32).ToArray(); }
+      return a is int[] ? ((int[])a).Select(i => (uint)i).ToArray() : a is uint[] ? (uint[])((uint[])a).Clone() : new uint[0];
+    };
+    Func<int, object[]> at = i => i >= 0 && i < l.Count ? (object[])l[i] : null;
+    switch (member) {
+      case "addElement": case "addElementInt": {
+        uint[] n = nodes(rest[1]);
+        if (rest.Length > 2) n = n.Take(System.Convert.ToInt32(rest[2])).ToArray();
+        l.Add(new object[] { System.Convert.ToInt32(rest[0]), n });
+        return Convert(l.Count - 1, ret);
+      }
+      case "addElements": case "addElementsInt": {
+        int count = System.Convert.ToInt32(rest[1]);
+        uint[] n = nodes(rest[2]);
+        if (rest.Length > 3) n = n.Take(System.Convert.ToInt32(rest[3])).ToArray();
+        int per = count == 0 ? 0 : n.Length / count;
+        for (int i = 0; i < count; i++) l.Add(new object[] { System.Convert.ToInt32(rest[0]), n.Skip(i * per).Take(per).ToArray() });
+        return null;
+      }
+      case "elementType": { object[] e = at(System.Convert.ToInt32(rest[0])); return Convert(e == null ? 17 /* NULL_ELEMENT */ : e[0], ret); }
+      case "nodesPerElement": { object[] e = at(System.Convert.ToInt32(rest[0])); return Convert(e == null ? 0 : ((uint[])e[1]).Length, ret); }
+      case "ElementNodeCount": return Convert(l.Sum(e => ((uint[])((object[])e)[1]).Length), ret);
+      default: {
+        object[] e = at(System.Convert.ToInt32(rest[0]));
+        Obj arr = new Obj("UIntArr");
+        if (e != null) List(arr, "items", true).AddRange(((uint[])e[1]).Cast<object>());
+        return Handle(arr);
+      }
+    }
   }
 
   static object Copy(object v) {
