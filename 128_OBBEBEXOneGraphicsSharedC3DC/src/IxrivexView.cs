@@ -1545,13 +1545,13 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             // Math.Max stops the range from inverting in small viewports. There, the left edge is
             // pinned at minX.
             int maxX = Math.Max(minX, viewportW - overlayWidthPx - rightReserved);
-            overlayPixelLeft = Math.Clamp(overlayPixelLeft, minX, maxX);
+            overlayPixelLeft = Math.Min(Math.Max(overlayPixelLeft, minX), maxX);
 
             // The top must be at least one box height plus padding. With the minimum 22 px height,
             // that is 30 px.
             int minTop = overlayHeightPx + padding;
             int maxTop = Math.Max(minTop, viewportH - RowSpacingPixels - padding);
-            overlayPixelTop = Math.Clamp(overlayPixelTop, minTop, maxTop);
+            overlayPixelTop = Math.Min(Math.Max(overlayPixelTop, minTop), maxTop);
         }
 
         private (int overlayW, int overlayH, int closeButtonW) MeasureOverlayExtents()

@@ -3,11 +3,11 @@
 // new_X allocates, delete_X frees, X_SWIGUpcast returns its pointer, setters keep their values,
 // the matching getters return them (default when unset), add/count/index keep lists; component
 // initialise refuses (no licence), opening a result file fails through the Error argument. Objects
-// the engine makes itself (a part's settings, a state's result group per geometry, a model's spec)
-// are created on first request and kept with their owner; a part's bounding box is worked out from
-// its data's vertices; constructors keep the data and vertices they are given; DataElements keeps
-// each element's type and nodes. Everything else (render, draw, ...) does nothing and returns the
-// default.
+// the engine makes itself (a part's settings, a state's result group per geometry, a model's spec,
+// a view's camera, overlay and clipping) are created on first request and kept with their owner; a
+// part's bounding box is worked out from its data's vertices; constructors keep the data and
+// vertices they are given; DataElements keeps each element's type and nodes. Everything else
+// (render, draw, ...) does nothing and returns the default.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -184,6 +184,9 @@ public static class NativeHeap {
     { "Part_Settings", "PartSettings" },
     { "DataState_results", "DataResultGroup" },
     { "UnstructGridModel_ModelSpec", "ModelSpec" },
+    { "View_Camera", "Camera" },
+    { "View_Overlay", "Overlay" },
+    { "View_Clipping", "Clipping" },
   };
 
   // A part's bounding box: the extent of its data's vertices (the part's transformation not applied).
