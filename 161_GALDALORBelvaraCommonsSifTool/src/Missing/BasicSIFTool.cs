@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 namespace GALDALOR.Belvara.Commons.SifTool
 {
@@ -166,7 +167,7 @@ namespace GALDALOR.Belvara.Commons.SifTool
             var geono = (int)d[9];
             GeometryReferences = geono != -1
                 ? new[] { geono }
-                : Array.ConvertAll(d.Length > 13 ? d[13..] : new double[0], v => (int)v);
+                : Array.ConvertAll(d.Length > 13 ? d.Skip(13).ToArray() : new double[0], v => (int)v);
         }
     }
 

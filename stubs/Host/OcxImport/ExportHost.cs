@@ -562,7 +562,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
                 double a = Vector3D.DotProduct(d1, d1), b = Vector3D.DotProduct(d1, d2), c = Vector3D.DotProduct(d2, d2);
                 double d = Vector3D.DotProduct(d1, r), e = Vector3D.DotProduct(d2, r), den = a * c - b * b;
                 if (a <= 0 || c <= 0 || Math.Abs(den) < 1e-15) continue;
-                double s = Math.Clamp((b * e - c * d) / den, 0, 1), t = Math.Clamp((a * e - b * d) / den, 0, 1);
+                double s = Math.Min(Math.Max((b * e - c * d) / den, 0), 1), t = Math.Min(Math.Max((a * e - b * d) / den, 0), 1);
                 Point3D onThis = p + d1 * s, onOther = q + d2 * t;
                 if ((onThis - onOther).Length <= Tolerance.Snap)
                     return new CurvePoint(onThis);

@@ -57,7 +57,7 @@ namespace GALDALOR.Nauticus.Hull.Basis
 
         /// <summary>The rule-base parent folder ending in a separator: callers append relative fragments to it.</summary>
         public static string RuleBaseParentDir()
-            => Path.TrimEndingDirectorySeparator(RuleBaseParent ?? InstallDir()) + Path.DirectorySeparatorChar;
+            => (RuleBaseParent ?? InstallDir()).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
     }
 }
 

@@ -101,11 +101,11 @@ namespace GALDALOR.ShipRules.Common
             var lines = File.ReadAllLines((string)context[ArrayInputTextFile]);
             if (lines.Length == 0)
                 return;
-            var columns = lines[0].Split(separator).Select(n => rowType.GetProperty(n.Trim())).ToArray();
+            var columns = lines[0].Split(new[] { separator }, StringSplitOptions.None).Select(n => rowType.GetProperty(n.Trim())).ToArray();
             foreach (var line in lines.Skip(1).Where(l => l.Trim().Length > 0))
             {
                 var row = Activator.CreateInstance(rowType);
-                var cells = line.Split(separator);
+                var cells = line.Split(new[] { separator }, StringSplitOptions.None);
                 for (int i = 0; i < columns.Length && i < cells.Length; i++)
                 {
                     if (columns[i] != null && columns[i].CanWrite)

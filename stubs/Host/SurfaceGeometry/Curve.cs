@@ -90,7 +90,7 @@ namespace GALDALOR.Commons.SurfaceGeometry
         {
             var d = segment.End.Point3D - segment.Start.Point3D;
             var lengthSquared = d.LengthSquared;
-            return lengthSquared == 0 ? 0 : Math.Clamp(Vector3D.DotProduct(point - segment.Start.Point3D, d) / lengthSquared, 0, 1);
+            return lengthSquared == 0 ? 0 : Math.Min(Math.Max(Vector3D.DotProduct(point - segment.Start.Point3D, d) / lengthSquared, 0), 1);
         }
 
         /// <summary>The distance along the curve from its start to a point on it.</summary>

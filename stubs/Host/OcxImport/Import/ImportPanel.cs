@@ -75,7 +75,7 @@ namespace GALDALOR.Commons.StructuralModel.Model
 
         /// <summary>The normal of the first surface of the panel that has one.</summary>
         public Vector3D GetPanelNormal(Point3D point) =>
-            GetSurfaces().Select(s => s.GetSurfaceNormal(point)).FirstOrDefault(n => !Vector3D.IsUndefined(n), Vector3D.Undefined);
+            GetSurfaces().Select(s => s.GetSurfaceNormal(point)).Where(n => !Vector3D.IsUndefined(n)).DefaultIfEmpty(Vector3D.Undefined).First();
 
         /// <summary>Links the groups and their members back to the panel.</summary>
         public void UpdateRelations()

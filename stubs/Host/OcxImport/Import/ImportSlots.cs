@@ -44,7 +44,7 @@ namespace GALDALOR.Nauticus.ShipData.Plugin.Model.Slot
         /// <summary>Adds a template of each primary slot type that is not there yet.</summary>
         public void AddDefaultTemplates()
         {
-            foreach (var type in System.Enum.GetValues<PrimarySlotTypes>().Where(t => !Templates.Contains(t)))
+            foreach (var type in System.Enum.GetValues(typeof(PrimarySlotTypes)).Cast<PrimarySlotTypes>().Where(t => !Templates.Contains(t)))
                 Templates.Add(type);
         }
     }
