@@ -109,6 +109,8 @@ namespace GALDALOR.Commons.StructuralModel.Model
         public bool IsHollowBox { get; set; }
         public bool IsCircularTube { get; set; }
         public bool IsChannelBar { get; set; }
+        /// <summary>A profile is asymmetric about its web unless it is a T, I, box or tube section, or has no flange.</summary>
+        public bool IsAsymetric => !(IsTBar || IsIBar || IsHollowBox || IsCircularTube) && FlangeBreadth.Value > 0;
     }
 
     public class Profile

@@ -221,15 +221,6 @@ namespace GALDALOR.Nauticus.ShipData.Plugin.Model
     }
 }
 
-namespace GALDALOR.Commons.StructuralModel.Model
-{
-    public partial class ProfileProperties
-    {
-        /// <summary>A profile is asymmetric about its web unless it is a T, I, box or tube section, or has no flange.</summary>
-        public bool IsAsymetric => !(IsTBar || IsIBar || IsHollowBox || IsCircularTube) && FlangeBreadth.Value > 0;
-    }
-}
-
 namespace GALDALOR.Nauticus.Hull.ProfileLibrary.ObjectModel
 {
     public partial class StiffenerProfile
