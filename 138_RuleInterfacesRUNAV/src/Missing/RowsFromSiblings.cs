@@ -10,7 +10,7 @@ namespace RuleInterfaces.RU_NAV
     [Serializable] public class SigmaVRequirement : global::RuleInterfaces.HSLC.SigmaVRequirement { }
     [Serializable] public class SigmaLRequirement : global::RuleInterfaces.HSLC.SigmaLRequirement { }
     [Serializable] public class HSRDesignLoadsType : global::RuleInterfaces.HSLC.HSRDesignLoadsType { }
-    [Serializable] public class DesignLoadSet : global::RuleInterfaces.HSLC.DesignLoadSet { }
+    [Serializable] public partial class DesignLoadSet : global::RuleInterfaces.HSLC.DesignLoadSet { }
     [Serializable] public class CrossSectionDimensions : global::RuleInterfaces.HSLC.CrossSectionDimensions { }
     [Serializable] public class RulesExecuted : global::RuleInterfaces.HSLC.RulesExecuted { }
     [Serializable] public class ScantlingShearFlow : global::RuleInterfaces.HSLC.ScantlingShearFlow { }

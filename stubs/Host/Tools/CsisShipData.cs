@@ -55,7 +55,7 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
         public bool IsmTNull() => this.IsNull("mT");
     }
 
-    public class CVesselShipDataRow : CsisRow
+    public partial class CVesselShipDataRow : CsisRow
     {
         public CVesselShipDataRow(DataRow row) : base(row)
         {

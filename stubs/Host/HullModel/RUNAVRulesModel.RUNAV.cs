@@ -1,0 +1,122 @@
+// Stand-in for the hull application's prescriptive model members (GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+// absent host) the RU_NAV design-load and requirement tasks (004) read: plain data holders a run or test fills.
+// An elementary plate panel is a local scantling (the tasks cast a PrLocalScantling to PrEPP).
+namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
+{
+    public partial class PrLocalScantling
+    {
+        /// <summary>Slope of the attached plate, inwards and upwards from horizontal [deg].</summary>
+        public double PlateSlopeAngleInwardsAndUpwards { get; set; }
+        public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 Level2Position { get; set; }
+        /// <summary>The load calculation point of the scantling.</summary>
+        public PrLCP LCP { get; set; }
+    }
+
+    public partial class PrStiffener
+    {
+        /// <summary>The cross-section stiffener the prescriptive one is made from.</summary>
+        public object Stiffener { get; set; }
+        /// <summary>The minimum-thickness result rows the tasks add.</summary>
+        public System.Collections.Generic.List<object> MinThicknessResults { get; } = new System.Collections.Generic.List<object>();
+
+        public void AddMinThicknessResult(object result)
+        {
+            MinThicknessResults.Add(result);
+        }
+    }
+
+    public partial class PrEPP : PrLocalScantling
+    {
+        public bool IsTransverselyStiffened { get; set; }
+        public string Id { get; set; }
+        public OBBEBEX.One.Geometry.Point3D StartPoint { get; set; }
+        public OBBEBEX.One.Geometry.Point3D EndPoint { get; set; }
+        public PrPlate prPlate { get; set; }
+        /// <summary>Corrosion addition [mm].</summary>
+        public double CorrosionAddition { get; set; }
+        /// <summary>Required (gross) thickness from yielding, as the tasks store it [mm].</summary>
+        public double RequiredThicknessYielding { get; set; }
+        /// <summary>The yielding result rows the tasks add.</summary>
+        public System.Collections.Generic.List<object> YieldingResults { get; } = new System.Collections.Generic.List<object>();
+
+        public void AddYieldingResult(object result)
+        {
+            YieldingResults.Add(result);
+        }
+    }
+
+    public partial class PrPlate
+    {
+        public string Name { get; set; }
+        public string ScriptId { get; set; }
+        public GALDALOR.Nauticus.Hull.Model.Material MaterialLib { get; set; }
+        /// <summary>Tensile strength Rm [N/mm2].</summary>
+        public double Tensile { get; set; }
+        public double GrossThickness { get; set; }
+    }
+
+    public partial class PrCrossSection
+    {
+        /// <summary>The messages the section's rule predicates write.</summary>
+        public GALDALOR.Common.MessageLog Messages { get; set; } = new GALDALOR.Common.MessageLog();
+
+        /// <summary>Moulded breadth of the section at heights z (ascending z, same unit as the draught asked for); linear between them.</summary>
+        public double[] BreadthZ { get; set; } = new double[0];
+        public double[] Breadth { get; set; } = new double[0];
+
+        /// <summary>The section's breadth at height z.</summary>
+        public double GetBreadthAt(double z) => Interpolate(BreadthZ, Breadth, z);
+
+        /// <summary>Half breadth of the side shell at heights z (ascending z, same unit as asked for); linear between them.</summary>
+        public double[] SideShellZ { get; set; } = new double[0];
+        public double[] SideShellY { get; set; } = new double[0];
+
+        /// <summary>The side shell's y at height z.</summary>
+        public double GetYAtSideShell(double z) => Interpolate(SideShellZ, SideShellY, z);
+
+        /// <summary>Height of the neutral axis above the base line [mm].</summary>
+        public double Zn { get; set; }
+
+        /// <summary>Lowest height of the bottom in the section [mm].</summary>
+        public double MinBottomHeight { get; set; }
+
+        public double GetMinBottomHeight() => MinBottomHeight;
+
+        /// <summary>The value at x of the table (xs ascending), linear between points, the end values beyond it (0 for no table).</summary>
+        private static double Interpolate(double[] xs, double[] ys, double x)
+        {
+            if (ys.Length == 0)
+                return 0;
+            if (x <= xs[0])
+                return ys[0];
+            for (int i = 1; i < xs.Length; i++)
+            {
+                if (x <= xs[i])
+                    return GALDALOR.Nauticus.Hull.Model.UtilityMethods.InterpolateValue(xs[i - 1], xs[i], ys[i - 1], ys[i], x);
+            }
+            return ys[ys.Length - 1];
+        }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.Model
+{
+    public partial class Ship
+    {
+        /// <summary>The equilibrium waterlines of the damage cases, each a plane z = Z0 + TrimSlope·x + HeelSlope·y (heights in the unit the tasks read: m for RU_NAV).</summary>
+        public System.Collections.Generic.List<(double Z0, double TrimSlope, double HeelSlope)> DamageEquilibriumWaterlines { get; } =
+            new System.Collections.Generic.List<(double Z0, double TrimSlope, double HeelSlope)>();
+    }
+
+    public static partial class UtilityMethods
+    {
+        /// <summary>Height of the deepest damaged equilibrium waterline at (x, y); 0 when the ship has none.</summary>
+        public static double GetDeepestEqWLDamageInCL(Ship ship, double x, double y)
+        {
+            double deepest = 0;
+            foreach (var wl in ship.DamageEquilibriumWaterlines)
+                deepest = System.Math.Max(deepest, wl.Z0 + wl.TrimSlope * x + wl.HeelSlope * y);
+            return deepest;
+        }
+    }
+}

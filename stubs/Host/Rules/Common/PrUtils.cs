@@ -1,0 +1,52 @@
+// Stand-in for the hull application's prescriptive position helpers (GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
+// PrUtils, absent host): which structural group (side, bottom, deck, ...) a level-1/level-2 position belongs to.
+// The host's grouping of its position enumerations is its own data: here it is a table a run or test fills
+// (group name, as in the method name without "Is", to the positions it holds; a null level 2 takes any level 2).
+using System.Collections.Generic;
+using System.Linq;
+using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+
+namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
+{
+    public static class PrUtils
+    {
+        /// <summary>The positions of each group, filled by the host.</summary>
+        public static Dictionary<string, List<(MEnumLevel1 Level1, MEnumLevel2? Level2)>> Groups { get; } =
+            new Dictionary<string, List<(MEnumLevel1 Level1, MEnumLevel2? Level2)>>();
+
+        private static bool Is(string group, MEnumLevel1 level1, MEnumLevel2 level2)
+        {
+            return Groups.TryGetValue(group, out var positions)
+                && positions.Any(p => p.Level1 == level1 && (p.Level2 == null || p.Level2 == level2));
+        }
+
+        public static bool IsBilge(MEnumLevel1 level1, MEnumLevel2 level2) => Is("Bilge", level1, level2);
+        public static bool IsBottom(MEnumLevel1 level1, MEnumLevel2 level2) => Is("Bottom", level1, level2);
+        public static bool IsBottomLongitudinal(MEnumLevel1 level1, MEnumLevel2 level2) => Is("BottomLongitudinal", level1, level2);
+        public static bool IsDeck(MEnumLevel1 level1, MEnumLevel2 level2) => Is("Deck", level1, level2);
+        public static bool IsDeckBetweenHatches(MEnumLevel1 level1, MEnumLevel2 level2) => Is("DeckBetweenHatches", level1, level2);
+        public static bool IsDeckHSLC(MEnumLevel1 level1, MEnumLevel2 level2) => Is("DeckHSLC", level1, level2);
+        public static bool IsDeckHouseSideBhd(MEnumLevel1 level1, MEnumLevel2 level2) => Is("DeckHouseSideBhd", level1, level2);
+        public static bool IsDeckRUNAV(MEnumLevel1 level1, MEnumLevel2 level2) => Is("DeckRUNAV", level1, level2);
+        public static bool IsFloor(MEnumLevel1 level1, MEnumLevel2 level2) => Is("Floor", level1, level2);
+        public static bool IsForcastleDeck(MEnumLevel1 level1, MEnumLevel2 level2) => Is("ForcastleDeck", level1, level2);
+        public static bool IsInnerBottom(MEnumLevel1 level1, MEnumLevel2 level2) => Is("InnerBottom", level1, level2);
+        public static bool IsInnerSide(MEnumLevel1 level1, MEnumLevel2 level2) => Is("InnerSide", level1, level2);
+        public static bool IsLongitudinalBottomGirder(MEnumLevel1 level1, MEnumLevel2 level2) => Is("LongitudinalBottomGirder", level1, level2);
+        public static bool IsLongitudinalBulkhead(MEnumLevel1 level1, MEnumLevel2 level2) => Is("LongitudinalBulkhead", level1, level2);
+        public static bool IsLongitudinalDoubleBottomGirder(MEnumLevel1 level1, MEnumLevel2 level2) => Is("LongitudinalDoubleBottomGirder", level1, level2);
+        public static bool IsLongitudinalWashBulkhead(MEnumLevel1 level1, MEnumLevel2 level2) => Is("LongitudinalWashBulkhead", level1, level2);
+        public static bool IsPoopDeck(MEnumLevel1 level1, MEnumLevel2 level2) => Is("PoopDeck", level1, level2);
+        public static bool IsSheerStrake(MEnumLevel1 level1, MEnumLevel2 level2) => Is("SheerStrake", level1, level2);
+        public static bool IsSide(MEnumLevel1 level1, MEnumLevel2 level2) => Is("Side", level1, level2);
+        public static bool IsStrengthDeck(MEnumLevel1 level1, MEnumLevel2 level2) => Is("StrengthDeck", level1, level2);
+        public static bool IsStringer(MEnumLevel1 level1, MEnumLevel2 level2) => Is("Stringer", level1, level2);
+        public static bool IsSuperstructureSide(MEnumLevel1 level1, MEnumLevel2 level2) => Is("SuperstructureSide", level1, level2);
+        public static bool IsTopSideTankBottom(MEnumLevel1 level1, MEnumLevel2 level2) => Is("TopSideTankBottom", level1, level2);
+        public static bool IsTransverseBulkhead(MEnumLevel1 level1, MEnumLevel2 level2) => Is("TransverseBulkhead", level1, level2);
+        public static bool IsWeatherDeck(MEnumLevel1 level1, MEnumLevel2 level2) => Is("WeatherDeck", level1, level2);
+        public static bool IsWetDeck(MEnumLevel1 level1, MEnumLevel2 level2) => Is("WetDeck", level1, level2);
+
+        public static bool isNaN(double value) => double.IsNaN(value);
+    }
+}
