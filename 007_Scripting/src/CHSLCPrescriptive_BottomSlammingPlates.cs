@@ -3,12 +3,8 @@ using GALDALOR.ShipRules.Common;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CrossSectionComponent;
-using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.Pt3Ch3;
 using GALDALOR.Nauticus.Hull.HullModel;
-using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.Results;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results;
-using GALDALOR.ShipRules.HullCalcComponent;
 
 namespace Scripting
 {

@@ -1,10 +1,8 @@
-using GALDALOR.Brix.Tasks;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using RuleInterfaces.HSLC;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Helpers;
 
 namespace Scripting
 {

@@ -1,18 +1,11 @@
 #pragma warning disable 219
 
-using Allegro.Console;
+using RuleInterfaces.HSLC; // MELVENIX./GALDALOR.ShipRules.RuleInterfaces.HSLC: 083
 using GALDALOR.BRIX.Rules;
-using GALDALOR.BRIX.Rules.Extensions;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Brix.Units;
-using GALDALOR.Brix.Units.Extensions;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.RuleInterfaces.HSLC;
-using GALDALOR.ShipRules.RuleService;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShitRules.BRIXRules;
-using Brick = GALDALOR.Nauticus.Hull.CrossSection.Brick;
-using Facade = GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Facade;
 
 namespace Scripting
 {
@@ -25,7 +18,7 @@ public class CHSLCPrescriptive_BottomSlammingTrvStiffener : GALDALOR.ShipRules.C
     {
         get
         {
-            return GALDALOR.BRIX.Rules.AllRuleBases.Instance;
+            return AllRuleBases.Instance;
         }
     }
 

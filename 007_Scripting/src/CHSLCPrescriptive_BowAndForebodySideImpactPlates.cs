@@ -6,7 +6,6 @@ using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using RuleInterfaces.HSLC;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results;
 
 
 namespace Scripting

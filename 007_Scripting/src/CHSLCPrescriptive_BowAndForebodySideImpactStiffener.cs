@@ -3,36 +3,16 @@ namespace Scripting
     using System.Resources;
     using GALDALOR.ShipRules.Common;
     using GALDALOR.ShipRules.MessageHandler;
-    using GALDALOR.ShipRules.SettingsReader;
     using GALDALOR.ShipRules.RuleServiceLibrary;
     using GALDALOR.Nauticus.Hull.Model;
     using GALDALOR.Nauticus.Hull.HullModel;
     using GALDALOR.Nauticus.Hull.Common;
     using GALDALOR.Nauticus.Hull.CrossSection;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-    using GALDALOR.Nauticus.Hull.CoreData;
-    using GALDALOR.Nauticus.Hull.CoreModel;
-    using GALDALOR.Nauticus.Hull.CoreDataInterface;
-    using GALDALOR.Nauticus.Hull.CrossSectionInterface;
-    using GALDALOR.Nauticus.Hull.CSISInterface;
-    using GALDALOR.Nauticus.Hull.CQCommon.BuildingBlock;
-    using GALDALOR.Nauticus.Hull.CQCommon.Domain;
-    using GALDALOR.Nauticus.Hull.CQPrescriptive;
-    using GALDALOR.Nauticus.Hull.GZCalcComponent;
     using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
-    using GALDALOR.Nauticus.Hull.HydroCalcComponent;
-    using GALDALOR.Nauticus.Hull.MathTools;
-    using GALDALOR.Nauticus.Hull.ModelLibrary;
-    using GALDALOR.Nauticus.Hull.PanelCalcComponent;
-    using GALDALOR.Nauticus.Hull.PanelsDisplay;
-    using GALDALOR.Nauticus.Hull.Report.Prescriptive.Hull;
-    using GALDALOR.Nauticus.Hull.Report.Builder;
-    using GALDALOR.BRIX.Rules.Units;
     using GALDALOR.Brix.Units;
     using GALDALOR.BRIX.Rules;
     using GALDALOR.BRIX.Rules.Tasks;
-    using SN = GALDALOR.BRIX.Support.Names;
-    using U = GALDALOR.BRIX.Rules.Units.UnitFactory;
 
     using RuleInterfaces.HSLC;
 

@@ -10,7 +10,6 @@ using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.ShipRules.Common;
-using static Allegro.MathOps;
 using static Scripting.AllRuleBases;
 
 namespace Scripting

@@ -1,4 +1,4 @@
-using MELVENIX.ShipRules.RuleInterfaces.HSLC;
+using RuleInterfaces.HSLC; // MELVENIX./GALDALOR.ShipRules.RuleInterfaces.HSLC: 083
 using GALDALOR.BRIX.Rules;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel;
@@ -6,8 +6,6 @@ using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.ShipRules.BusinessRules.BLL;
-using GALDALOR.ShipRules.BusinessRules.Core.RuleRelation;
 using GALDALOR.ShipRules.Common;
 using System;
 

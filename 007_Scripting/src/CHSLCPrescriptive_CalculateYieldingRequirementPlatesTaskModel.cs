@@ -13,7 +13,6 @@ using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using System;
-using GALDALOR.Common.Brix.MessageHandler;
 
 public class CHSLCPrescriptive_CalculateYieldingRequirementPlatesTaskModel : TaskDiagramBase
 {

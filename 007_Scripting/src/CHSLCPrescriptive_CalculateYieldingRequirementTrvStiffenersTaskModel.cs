@@ -1,4 +1,5 @@
 #nullable disable
+using RuleInterfaces.HSLC; // MELVENIX./GALDALOR.ShipRules.RuleInterfaces.HSLC: 083
 using System;
 
 using GALDALOR.ShipRules.Common;
@@ -12,12 +13,10 @@ using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results;
 
 using GALDALOR.ShipRules.RuleServiceLibrary;
 
 using MELVENIX.ShipRules.RuleInterfaces;
-using MELVENIX.ShipRules.RuleInterfaces.HSLC;
 
 using OutputValue = System.Double;
 
@@ -26,7 +25,7 @@ namespace Scripting
     public class CHSLCPrescriptive_CalculateYieldingRequirementTrvStiffenersTaskModel : TaskDiagramBase
     {
         #region Rule base access
-        public static GALDALOR.BRIX.Rules.AllRuleBases Rules { get { return GALDALOR.BRIX.Rules.AllRuleBases.Instance; } }
+        public static AllRuleBases Rules { get { return AllRuleBases.Instance; } }
         #endregion
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Allegro.Core;
-using GALDALOR.Brix.Rules;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.Common.MessageHandler;
     

@@ -10,12 +10,7 @@ using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.CSIS;
-using GALDALOR.ShipRules.PanelCalc;
-using GALDALOR.ShipRules.Panels;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using GALDALOR.ShipRules.Run;
-using GALDALOR.ShipRules.ShipAdapters.Hull;
 using HModel = GALDALOR.Nauticus.Hull.Model;
 
 namespace Scripting

@@ -1,34 +1,18 @@
 using System;
 using System.Threading.Tasks;
-using GALDALOR.Brix.RuleExecution;
-using GALDALOR.Brix.RuleExecution.Settings;
 using String = System.String;
-using GALDALOR.Brix.RuleExecution.Helpers;
-using Allegro.Base.Types;
-using GALDALOR.Common.Utilities;
 using Allegro.Core;
-using Allegro.Diagram;
 using Allegro.TaskExecution;
-using CloneExtensions;
-using GALDALOR.BRIX.IO.Acegi;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.Common.Extensions;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.ProgressMessageHandler;
-using GALDALOR.Nauticus.Hull.Utilities.Extensions;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.RuleService.Common;
-using GALDALOR.ShipRules.RuleService.RuleHelpers;
 using Enum = System.Enum;
 using RuleInterfaces.HSLC;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.RuleDefinition.Helper.ParamatersHelper;
-using GALDALOR.Nauticus.Hull.RuleDefinition.Helper.Math;
-using GALDALOR.Nauticus.Hull.RuleDefinition.Helper.Math.HydroStaticsHelper;
 using GALDALOR.Nauticus.Hull.Model;   
 
 namespace Scripting

@@ -4,16 +4,10 @@ using System;
 using System.Linq;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.Calculation;
-using GALDALOR.Nauticus.Hull.Calculation.Messaging;
-using GALDALOR.Nauticus.Hull.MathObjects;
-using GALDALOR.Nauticus.Hull.Commands;
-using GALDALOR.Nauticus.Hull.SectionLibrary;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using RuleInterfaces.HSLC;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.Nauticus.Hull.QualityAssurance;
 using GALDALOR.Brix.Units;
 
 

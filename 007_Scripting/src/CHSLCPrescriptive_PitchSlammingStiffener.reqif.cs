@@ -1,24 +1,14 @@
 using Allegro.Core;
 using Allegro.TaskExecution;
-using MELVENIX.ShipRules.RuleInterfaces.CommonOffshore;
-using MELVENIX.ShipRules.RuleInterfaces.HSLC;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.BRIX.Units;
 using GALDALOR.Common.MessageHandler;
-using GALDALOR.Conversions.Quantities;
-using GALDALOR.Conversions.UnitConversion;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
-using GALDALOR.Nauticus.Hull.HullModel.Components;
-using GALDALOR.Nauticus.Hull.HullModel.Components.RuleSets;
-using GALDALOR.Nauticus.Hull.HullModel.Interfaces;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Operation.ExternalPressure;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using PluginSupport.ROSE;
 using RuleInterfaces.HSLC;
 namespace Scripting
 {

@@ -1,7 +1,6 @@
 using System;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.Common.Logging.Messages;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CrossSectionComponent;
@@ -10,8 +9,6 @@ using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
 using RuleInterfaces.HSLC;
-using GALDALOR.ShipRules.RuleServices.RuleService;
-using GALDALOR.ShipRules.RuleServices.RuleService.PanelCalculations;
 
 namespace Scripting
 {

@@ -6,11 +6,11 @@ namespace Scripting
 /// </summary>
     public class CHSLCPrescriptive_PrescriptiveCalculationsPlatesTaskModel : global::GALDALOR.ShipRules.Common.TaskDiagramBase
     {
-        public static global::GALDALOR.BRIX.Rules.AllRuleBases Rules
+        public static global::AllRuleBases Rules
         {
             get
             {
-                return global::GALDALOR.BRIX.Rules.AllRuleBases.Instance;
+                return global::AllRuleBases.Instance;
             }
         }
         /// <summary>

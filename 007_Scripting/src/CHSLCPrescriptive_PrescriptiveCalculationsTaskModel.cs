@@ -4,16 +4,11 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using Allegro.Core;
-using Allegro.Exceptions;
 using Allegro.TaskExecution;
-using Allegro.TaskExecution.Interface;
-using Allegro.Units;
-using Brix = GALDALOR.Brix.Basics;
 using GALDALOR.Brix.Units;
 using GALDALOR.ShipRules.Common;
 using Hull = GALDALOR.Nauticus.Hull;
 using Scripting;
-using Scripting.BRIXTasks;
 
 namespace Scripting {
 public class CHSLCPrescriptive_PrescriptiveCalculationsTaskModel : GALDALOR.ShipRules.Common.TaskDiagramBase {

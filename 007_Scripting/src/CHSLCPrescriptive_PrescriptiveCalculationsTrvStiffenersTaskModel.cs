@@ -6,17 +6,10 @@ using RuleInterfaces;
 using RuleInterfaces.HSLC;
 using GALDALOR.ShipRules.RuleServices;
 using GALDALOR.Nauticus.Hull.CsisModel;
-using GALDALOR.Nauticus.Hull.GridLib;
-using GALDALOR.Nauticus.Hull.HullRule;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using GALDALOR.Nauticus.Hull.Decks;
-using GALDALOR.Nauticus.Hull.MaterialModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using GALDALOR.Nauticus.Hull.Standards;
-using GALDALOR.Nauticus.Hull.UnifiedPrimitives;
-using GALDALOR.Nauticus.Hull.WebStructureData;
 
 namespace Scripting
 {

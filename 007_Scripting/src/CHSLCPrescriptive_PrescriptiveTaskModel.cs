@@ -1,33 +1,22 @@
-using Rule = GALDALOR.ShipRules.Common.IRule;
-using WriteRuleObjectsToHDF5Task = GALDALOR.ShipRules.Common.CompiledRuleTask<GALDALOR.ShipRules.Common.WriteRuleObjectsToHDF5>;
-using AdditionalPressureRule = GALDALOR.ShipRules.HSLC.Common.HSLCCommon;
 
 namespace Scripting
 {
     #pragma warning disable 105
+    using RuleInterfaces.HSLC; // MELVENIX./GALDALOR.ShipRules.RuleInterfaces.HSLC: 083
     using System.CodeDom.Compiler;
     using System.Collections.Generic;
     using System.Linq;
 
-    using MELVENIX.ShipRules.RuleInterfaces.HSLC;
     using GALDALOR.BRIX.Rules.Tasks;
     using GALDALOR.Common;
     using GALDALOR.Nauticus.Hull.CrossSection;
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
     using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
     using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.Tasks;
-    using GALDALOR.Nauticus.Hull.HullGirderStrength.Tasks.HF5;
     using GALDALOR.Nauticus.Hull.HullModel;
-    using GALDALOR.Nauticus.Hull.HullModel.Tasks.HF5;
     using GALDALOR.Nauticus.Hull.Model;
-    using GALDALOR.Nauticus.Hull.Model.Tasks;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-    using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Rules;
-    using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Tasks;
-    using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Tasks.HF5;
     using GALDALOR.ShipRules.Common;
-    using GALDALOR.ShipRules.Debugger;
-    using GALDALOR.ShipRules.RuleBases.CSR;
     using GALDALOR.ShipRules.RuleServiceLibrary;
     using Allegro.TaskExecution;
 

@@ -5,22 +5,14 @@ namespace Scripting
     using System;
     using GALDALOR.Nauticus.Hull.Model;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-    using GALDALOR.Rules.External.Shared;
-    using static GALDALOR.ShipRules.Rules.MELVENIX_HSLC_Shared;
-    using static Hull.TaskEnums;
     using GALDALOR.Nauticus.Hull.CrossSection;
     using RuleInterfaces.HSLC;
-    using GALDALOR.Nauticus.Hull.HullTypes;
     using GALDALOR.Nauticus.Hull.CsisModel.Enums;
     using GALDALOR.Brix.Units;
-    using GALDALOR.ShipRules.Functions.HSLCFunctions;
-    using GALDALOR.Nauticus.Hull.CsisModel.Trim;
     using GALDALOR.Nauticus.Hull;
     using GALDALOR.ShipRules.Common;
-    using Hull.ModelUpgrade;
     
 
-    using MELVENIX.ShipRules.RuleInterfaces.HSLC;
     using GALDALOR.BRIX.Rules;
     using Brix = global::GALDALOR.Brix.Units;
 

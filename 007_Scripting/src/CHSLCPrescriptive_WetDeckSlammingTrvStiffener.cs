@@ -15,7 +15,7 @@ namespace Scripting
     /// </summary>
     public class CHSLCPrescriptive_WetDeckSlammingTrvStiffener : GALDALOR.ShipRules.Common.TaskDiagramBase
     {
-        public static GALDALOR.BRIX.Rules.AllRuleBases Rules
+        public static AllRuleBases Rules
         {
             get { return AllRuleBases.Instance; }
         }

@@ -9,22 +9,8 @@ using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using Allegro.Core;
-using Allegro.Core.Geometry;
-using ErrorHandling;
-using RuleServiceLibrary;
-using BRIX.Rules;
-using BRIX.Rules.Tasks;
-using CrossSectionComponent;
-using CrossSectionComponent.CrossSectionActions;
-using OBBEBEX.ShipRules.PanelCalcComponent.Estimating;
-using OBBEBEX.ShipRules.PanelCalcComponent.Estimating.SHAPE;
-using OBBEBEX.ShipRules.PanelCalcComponent.IO.LBRModel;
-using GdHull;
-using HullGirderCalcComponent;
 using RuleInterfaces;
 using RuleInterfaces.HSLC;
-using ScriptBase;
-using TaskExecutor;
 using Math = System.Math;
 
 

@@ -10,11 +10,8 @@
 using System;
 using Allegro.TaskExecution;
 using Allegro.Core;
-using Allegro.Core.XModel;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.RuleInterfaces;
-using GALDALOR.BRIX.Rules.DataXfer;
 using GALDALOR.BRIX.Rules.Runtime;
 using RuleInterfaces.HSLC;
 using GALDALOR.BRIX.Rules.Tasks;

@@ -15,6 +15,7 @@ namespace Scripting
     using GALDALOR.BRIX.Rules.Runtime;
     using GALDALOR.ShipRules.Common;
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs (rts, Instance, RuntimeServices, log helpers)
     public class AllRuleBases
     {
 		/// <summary>
@@ -96,6 +97,7 @@ namespace Scripting
 		}
 		// Common logging and exceptions handling for optional pre-action - END
     }
+#endif
 
 	/// <summary>
 	/// Aggregates one cross-section: it scans every panel's stiffeners, transverse stiffeners and

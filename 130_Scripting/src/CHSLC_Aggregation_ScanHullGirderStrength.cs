@@ -7,7 +7,7 @@ using GALDALOR.BRIX.Rules.Tasks;
 namespace Scripting{
 	public class CHSLC_Aggregation_ScanHullGirderStrength : TaskDiagramBase{
 
-		public static GALDALOR.BRIX.Rules.AllRuleBases Rules
+		public static AllRuleBases Rules
 		{
 			get
 			{

@@ -1,19 +1,16 @@
 #region Using ...
 
+using RuleInterfaces.HSLC; // MELVENIX./GALDALOR.ShipRules.RuleInterfaces.HSLC: 083
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Xml.Serialization;
 using Allegro.TaskExecution;
 using GALDALOR.ShipRules.Common;
-using ParameterDirection = Allegro.TaskExecution.ParameterDirection;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.Model;
-using RuleCore.Execution;
-using static GALDALOR.ShipRules.Common.Runtime;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
-using MELVENIX.ShipRules.RuleInterfaces.HSLC;
 
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using OBBEBEX.ShipRules.PanelCalcComponent;
@@ -23,7 +20,7 @@ namespace Scripting
 {
     public class CHSLC_Aggregation_ScanStiffeners : TaskDiagramBase
     {
-        public static GALDALOR.BRIX.Rules.AllRuleBases Rules { get { return GALDALOR.BRIX.Rules.AllRuleBases.Instance; } }
+        public static AllRuleBases Rules { get { return AllRuleBases.Instance; } }
         
         public static bool Initialize_result_container(ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrResultsContainer resultsContainer, ref bool anyResults, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {

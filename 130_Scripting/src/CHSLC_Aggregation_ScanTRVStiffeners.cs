@@ -1,19 +1,15 @@
+using RuleInterfaces.HSLC; // MELVENIX./GALDALOR.ShipRules.RuleInterfaces.HSLC: 083
 using Allegro.Core;
-using Allegro.TaskExecution.DataObject;
 using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.Common.Plugin;
-using GALDALOR.ShipRules.Common.Plugin.Location;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.CrossSection;
-using GALDALOR.Nauticus.Hull.CrossSectionComponent.MessageHandler;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using OBBEBEX.ShipRules.PanelCalcComponent;
-using MELVENIX.ShipRules.RuleInterfaces.HSLC;
 using System;
 using System.Collections.Generic;
 using System.Linq;

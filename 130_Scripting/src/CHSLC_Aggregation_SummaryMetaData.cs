@@ -1,26 +1,15 @@
+using RuleInterfaces.HSLC; // MELVENIX./GALDALOR.ShipRules.RuleInterfaces.HSLC: 083
 using System;
 using System.Collections.Generic;
 
 using GALDALOR.ShipRules.Common;
-using MELVENIX.ShipRules.RuleInterfaces.HSLC;
-using MELVENIX.ShipRules.RuleInterfaces.HSLC.HullModel;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.BRIX.Rules;
 using System.Runtime;
-using GALDALOR.ShipRules.Common.Data;
-using GALDALOR.ShipRules.Common.Model.Data.Results;
-using GALDALOR.ShipRules.Common.Model.Data.Results.Enums.Buckling;
 using GALDALOR.BRIX.Rules.Tasks;
-using GALDALOR.ShipRules.Common.Model.Data.Results.Enums.HullGirder;
-using GALDALOR.ShipRules.Common.Model.Strength.Buckling.Enums;
-using GALDALOR.ShipRules.Common.Model.Data.Results.Enums.SeaImpact.Plate;
-using GALDALOR.ShipRules.Common.Model.Data.Results.Enums.SeaImpact.Stiffener;
-using GALDALOR.ShipRules.Common.Model.Data.Results.Enums.Yielding;
-using GALDALOR.ShipRules.Common.Data.CommonEnums;
 using GALDALOR.ShipRules.Common.CreateMetaData;
 using GALDALOR.ShipRules.Common.Model.MetaData;
 using System.Runtime.CompilerServices;
-using GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaDataBase;
 
 namespace Scripting
 {

@@ -3,24 +3,8 @@ namespace Scripting
     using System.Collections.Generic;
     using GALDALOR.BRIX.Rules;
     using GALDALOR.ShipRules.Common;
-    using GALDALOR.ShipRules.XmlModel;
-    using GALDALOR.ShipRules.ScriptUtils;
-    using GALDALOR.Nauticus.Common.Documents.SimpleTypes;
-    using GALDALOR.Nauticus.Panel.Calculations;
-    using GALDALOR.Nauticus.Hull.CrossSectionComponent.CrossSection;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-    using GALDALOR.ShipRules.HSLC.Loads;
-    using GALDALOR.ShipRules.HSLC.DesignWaveLoad.DesignWaveLoadCalcRuleCode;
-    using GALDALOR.ShipRules.HSLC.DesignWaveCondition;
     using RuleInterfaces.HSLC;
-    using RuleInterfaces.ScantlingDeck;
-    using HSLCUtilities = GALDALOR.ShipRules.HSLC.Common.HSLCUtilities;
-    using ScantlingData = RuleInterfaces.ScantlingDeck.ScantlingData;
-    using ScantlingDataTable = GALDALOR.ShipRules.Common.ScantlingData<RuleInterfaces.ScantlingDeck.ScantlingData>;
-    using WeatherData = RuleInterfaces.ScantlingDeck.WeatherData;
-    using WeatherDataTable = GALDALOR.ShipRules.Common.ScantlingData<RuleInterfaces.ScantlingDeck.WeatherData>;
-    using SectionDescription = MELVENIX.ShipRules.RuleInterfaces.HSLC.SectionDescription;
-    using CrossSectionPosition = GALDALOR.Nauticus.Hull.CrossSectionComponent.CrossSection.CrossSectionPosition;
 
     #region CHSLC_Aggregation_SaveStiffenerBucklingResults
     public class CHSLC_Aggregation_SaveStiffenerBucklingResults : TaskDiagramBase

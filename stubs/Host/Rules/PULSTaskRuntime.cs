@@ -27,12 +27,6 @@ namespace Allegro.TaskExecution
 
 namespace GALDALOR.ShipRules.Common
 {
-    public enum HDF5Mode
-    {
-        Create,
-        Overwrite
-    }
-
     public partial class ReadRuleObjectsFromHDF5 : AtomicTaskActivity
     {
     }

@@ -1,0 +1,12 @@
+// Stand-in for the hull application's HDF5 write mode (GALDALOR.ShipRules.Common.HDF5Mode, absent host), as
+// WriteRuleObjectsToHDF5 (PULSTaskRuntime.cs) takes it: Create makes a new file; the others keep the file's other
+// tables and write the table anew.
+namespace GALDALOR.ShipRules.Common
+{
+    public enum HDF5Mode
+    {
+        Create,
+        Overwrite,
+        CreateOrOpenWriteRecreateTable
+    }
+}
