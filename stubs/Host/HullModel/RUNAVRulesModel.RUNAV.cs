@@ -10,6 +10,19 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 Level2Position { get; set; }
         /// <summary>The load calculation point of the scantling.</summary>
         public PrLCP LCP { get; set; }
+        /// <summary>The wheel loads acting on the scantling.</summary>
+        public System.Collections.Generic.List<PrWheelLoad> WheelLoads { get; } = new System.Collections.Generic.List<PrWheelLoad>();
+        /// <summary>The result rows the tasks store on the scantling.</summary>
+        public PrResultsContainer ResultsContainer { get; } = new PrResultsContainer();
+
+        private PrPanel panel;
+
+        /// <summary>The panel the scantling lies in (a plate keeps its own, PrPlate.prPanel).</summary>
+        public PrPanel prPanel
+        {
+            get { return this is PrPlate plate ? plate.prPanel : panel; }
+            set { if (this is PrPlate plate) plate.prPanel = value; else panel = value; }
+        }
     }
 
     public partial class PrStiffener
@@ -28,6 +41,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     public partial class PrEPP : PrLocalScantling
     {
         public bool IsTransverselyStiffened { get; set; }
+        /// <summary>Tensile strength Rm of the panel's material [N/mm2].</summary>
+        public double Tensile { get; set; }
         public string Id { get; set; }
         public OBBEBEX.One.Geometry.Point3D StartPoint { get; set; }
         public OBBEBEX.One.Geometry.Point3D EndPoint { get; set; }
@@ -59,6 +74,23 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     {
         /// <summary>The messages the section's rule predicates write.</summary>
         public GALDALOR.Common.MessageLog Messages { get; set; } = new GALDALOR.Common.MessageLog();
+
+        /// <summary>Hull girder section moduli at bottom and deck [m3].</summary>
+        public double SectionModulusAtBottom { get; set; }
+        public double SectionModulusAtDeck { get; set; }
+
+        /// <summary>The deck corner (deck at side) of the section [mm].</summary>
+        public double DeckCornerY { get; set; }
+        public double DeckCornerZ { get; set; }
+
+        public void GetDeckCorner(ref double y, ref double z)
+        {
+            y = DeckCornerY;
+            z = DeckCornerZ;
+        }
+
+        /// <summary>The result rows the tasks store on the section (pressure plots and others).</summary>
+        public PrResultsContainer ResultsContainer { get; } = new PrResultsContainer();
 
         /// <summary>Moulded breadth of the section at heights z (ascending z, same unit as the draught asked for); linear between them.</summary>
         public double[] BreadthZ { get; set; } = new double[0];

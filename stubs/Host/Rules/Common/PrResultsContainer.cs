@@ -10,6 +10,11 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     {
         private readonly List<object> results = new List<object>();
 
+        public void AddResult<T>(T result) where T : class
+        {
+            results.Add(result);
+        }
+
         public void AddResultsRange<T>(IEnumerable<T> resultsRange) where T : class
         {
             results.AddRange(resultsRange);
@@ -18,6 +23,12 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public List<T> GetResults<T>() where T : class
         {
             return results.OfType<T>().ToList();
+        }
+
+        /// <summary>The result of type T with the largest value the getter picks; null when there is none.</summary>
+        public T GetMax<T>(System.Func<T, double> propertyGetter) where T : class
+        {
+            return GetResults<T>().OrderByDescending(propertyGetter).FirstOrDefault();
         }
 
         /// <summary>The results of type T whose property (by name) equals the value.</summary>
