@@ -5,6 +5,7 @@ using static GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.Core;
 using GALDALOR.ShipRules.RuleServiceLibrary;

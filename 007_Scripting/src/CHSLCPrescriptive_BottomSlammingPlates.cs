@@ -5,6 +5,7 @@ using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results;
 
 namespace Scripting
 {

@@ -31,13 +31,13 @@ public class CHSLCPrescriptive_BottomSlammingTrvStiffener : GALDALOR.ShipRules.C
 	    ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrTransverseStiffener prTrvStiffener, 
 	    ref double XPositionInmm, 
 	    ref double XPositionInm, 
-	    ref GALDALOR.ShipRules.RuleInterfaces.HSLC.BottomSlammingStiffeners bottomSlammingRes,
+	    ref RuleInterfaces.HSLC.BottomSlammingStiffeners bottomSlammingRes,
 	    GALDALOR.ShipRules.Common.IRuleService Service = null
     ) {
         // The rule formulas take the longitudinal position in metres. For example, 12500 mm gives
         // 12.5 m. The millimetre value is still what gets reported in the results.
         XPositionInm = XPositionInmm / 1000;
-        bottomSlammingRes = new GALDALOR.ShipRules.RuleInterfaces.HSLC.BottomSlammingStiffeners();
+        bottomSlammingRes = new RuleInterfaces.HSLC.BottomSlammingStiffeners();
         bottomSlammingRes.Panel = prTrvStiffener.Stiffener.Panel.Name;
         bottomSlammingRes.Stiffener = prTrvStiffener.Stiffener.Name;
         bottomSlammingRes.ZPos = prTrvStiffener.Stiffener.Position.Z;
@@ -73,16 +73,16 @@ public class CHSLCPrescriptive_BottomSlammingTrvStiffener : GALDALOR.ShipRules.C
 	    ref double l_shr, 
 	    ref double Z_act, 
 	    ref double A_act, 
-	    ref GALDALOR.ShipRules.RuleInterfaces.HSLC.StiffenerYieldingResults resultsSY, 
+	    ref RuleInterfaces.HSLC.StiffenerYieldingResults resultsSY, 
 	    ref bool Slamming,
 	    GALDALOR.ShipRules.Common.IRuleService Service = null
     ) {
-        resultsSY = new GALDALOR.ShipRules.RuleInterfaces.HSLC.StiffenerYieldingResults();
+        resultsSY = new RuleInterfaces.HSLC.StiffenerYieldingResults();
         resultsSY.StiffenerScriptID = prTrvStiffener.Stiffener.ScriptId;
         resultsSY.Name = prTrvStiffener.Stiffener.Name;
         resultsSY.profileType = prTrvStiffener.ProfileTypeName;
         resultsSY.Dimension = prTrvStiffener.DimensionsString;
-        resultsSY.stiffCategory = GALDALOR.ShipRules.RuleInterfaces.HSLC.EnumStiffenerCategory.TransverseStiffener.ToString();
+        resultsSY.stiffCategory = RuleInterfaces.HSLC.EnumStiffenerCategory.TransverseStiffener.ToString();
         resultsSY.XPos = XPositionInmm;
         resultsSY.YPos = prTrvStiffener.Stiffener.Position.Y;
         resultsSY.ZPos = prTrvStiffener.Stiffener.Position.Z;
@@ -108,8 +108,8 @@ public class CHSLCPrescriptive_BottomSlammingTrvStiffener : GALDALOR.ShipRules.C
 	    ref double l_bdg, 
 	    ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrCrossSection prCrossSection, 
 	    ref double XPositionInm, 
-	    ref GALDALOR.ShipRules.RuleInterfaces.HSLC.BottomSlammingStiffeners bottomSlammingRes, 
-	    ref GALDALOR.ShipRules.RuleInterfaces.HSLC.StiffenerYieldingResults resultsSY, 
+	    ref RuleInterfaces.HSLC.BottomSlammingStiffeners bottomSlammingRes, 
+	    ref RuleInterfaces.HSLC.StiffenerYieldingResults resultsSY, 
 	    ref double Psl, 
 	    ref double x_Beta, 
 	    ref bool isPlate,
@@ -150,7 +150,7 @@ public class CHSLCPrescriptive_BottomSlammingTrvStiffener : GALDALOR.ShipRules.C
 	    ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrTransverseStiffener prTrvStiffener, 
 	    ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrCrossSection prCrossSection, 
 	    ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, 
-	    ref GALDALOR.ShipRules.RuleInterfaces.HSLC.StiffenerYieldingResults resultsSY, 
+	    ref RuleInterfaces.HSLC.StiffenerYieldingResults resultsSY, 
 	    ref bool Vertical, 
 	    ref bool Longitudinal, 
 	    ref bool Fixed, 
@@ -224,7 +224,7 @@ public class CHSLCPrescriptive_BottomSlammingTrvStiffener : GALDALOR.ShipRules.C
 	    ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrTransverseStiffener prTrvStiffener, 
 	    ref double l_bdg, 
 	    ref bool isWelded, 
-	    ref GALDALOR.ShipRules.RuleInterfaces.HSLC.StiffenerYieldingResults resultsSY, 
+	    ref RuleInterfaces.HSLC.StiffenerYieldingResults resultsSY, 
 	    ref double Psl, 
 	    ref bool isPlate, 
 	    ref bool IsWatertight, 
@@ -259,7 +259,7 @@ public class CHSLCPrescriptive_BottomSlammingTrvStiffener : GALDALOR.ShipRules.C
 	    ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrCrossSection prCrossSection, 
 	    ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, 
 	    ref double XPositionInm, 
-	    ref GALDALOR.ShipRules.RuleInterfaces.HSLC.StiffenerYieldingResults resultsSY, 
+	    ref RuleInterfaces.HSLC.StiffenerYieldingResults resultsSY, 
 	    ref bool isPlate, 
 	    ref bool Longitudinal, 
 	    ref bool IsWatertight, 
@@ -295,8 +295,8 @@ public class CHSLCPrescriptive_BottomSlammingTrvStiffener : GALDALOR.ShipRules.C
     /// </summary>
     public static bool Add_result_objectd1169857_9217_46bc_804d_989e4fc0af72(
 	    ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrTransverseStiffener prTrvStiffener, 
-	    ref GALDALOR.ShipRules.RuleInterfaces.HSLC.BottomSlammingStiffeners bottomSlammingRes, 
-	    ref GALDALOR.ShipRules.RuleInterfaces.HSLC.StiffenerYieldingResults resultsSY, 
+	    ref RuleInterfaces.HSLC.BottomSlammingStiffeners bottomSlammingRes, 
+	    ref RuleInterfaces.HSLC.StiffenerYieldingResults resultsSY, 
 	    ref double sigma, 
 	    ref double f1, 
 	    ref double Z_min, 
@@ -333,16 +333,16 @@ public class CHSLCPrescriptive_BottomSlammingTrvStiffener : GALDALOR.ShipRules.C
 	    ref double Z_act, 
 	    ref bool isAluminium, 
 	    ref double A_act, 
-	    ref GALDALOR.ShipRules.RuleInterfaces.HSLC.StiffenerYieldingResults resultsSY, 
+	    ref RuleInterfaces.HSLC.StiffenerYieldingResults resultsSY, 
 	    ref double x_Beta, 
 	    ref double sigma, 
 	    ref double f1, 
 	    ref double Z_min, 
 	    ref double A_shear, 
-	    ref GALDALOR.ShipRules.RuleInterfaces.HSLC.StiffenerSeaImpactResult seaImpactResult,
+	    ref RuleInterfaces.HSLC.StiffenerSeaImpactResult seaImpactResult,
 	    GALDALOR.ShipRules.Common.IRuleService Service = null
     ) {
-        seaImpactResult = new GALDALOR.ShipRules.RuleInterfaces.HSLC.StiffenerSeaImpactResult();
+        seaImpactResult = new RuleInterfaces.HSLC.StiffenerSeaImpactResult();
         seaImpactResult.PanelScriptID = prTrvStiffener.prPanel.Panel.ScriptId;
         seaImpactResult.Panel = prTrvStiffener.prPanel.Panel.Name;
         seaImpactResult.StiffenerScriptID = prTrvStiffener.Stiffener.ScriptId;
@@ -377,7 +377,7 @@ public class CHSLCPrescriptive_BottomSlammingTrvStiffener : GALDALOR.ShipRules.C
             seaImpactResult.A_req = 0;
         }
         seaImpactResult.x_Beta = x_Beta;
-        prTrvStiffener.ResultsContainer.AddResult<GALDALOR.ShipRules.RuleInterfaces.HSLC.StiffenerSeaImpactResult>(seaImpactResult);
+        prTrvStiffener.ResultsContainer.AddResult<RuleInterfaces.HSLC.StiffenerSeaImpactResult>(seaImpactResult);
         return true;
     }
 
@@ -407,10 +407,10 @@ public class CHSLCPrescriptive_BottomSlammingTrvStiffener : GALDALOR.ShipRules.C
         if ((prTrvStiffener.IsBottom || prTrvStiffener.IsBilge) && (curCompData.IsExternal || adjCompData.IsExternal))
         {
             double XPositionInm = 0;
-            GALDALOR.ShipRules.RuleInterfaces.HSLC.BottomSlammingStiffeners bottomSlammingRes = null;
+            RuleInterfaces.HSLC.BottomSlammingStiffeners bottomSlammingRes = null;
             Initialize_bottom_slamming_object27600909_7b8c_429c_98fa_a7c5010ab9a8(ref shipHM, ref prTrvStiffener, ref XPositionInmm, ref XPositionInm, ref bottomSlammingRes, Service);
             Initialize_pressure_input_data4abba957_5a00_418d_809d_aa58b1f10cad(Service);
-            GALDALOR.ShipRules.RuleInterfaces.HSLC.StiffenerYieldingResults resultsSY = null;
+            RuleInterfaces.HSLC.StiffenerYieldingResults resultsSY = null;
             var Slamming = false;
             Initialize_Result_Object5dd7873c_ab93_4e4f_8e76_9dcd7ef63e93(ref shipHM, ref prTrvStiffener, ref loadingCondition, ref XPositionInmm, ref loadCase, ref l_bdg, ref l_shr, ref Z_act, ref A_act, ref resultsSY, ref Slamming, Service);
             var Psl = 0.0;

@@ -6,6 +6,7 @@ using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using RuleInterfaces.HSLC;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results;
 
 
 namespace Scripting

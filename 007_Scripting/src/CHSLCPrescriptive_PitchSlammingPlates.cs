@@ -5,6 +5,7 @@ using System.Linq;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.Calculation;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
+using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using RuleInterfaces.HSLC;
 using GALDALOR.BRIX.Rules;

@@ -6,7 +6,7 @@ namespace Scripting
 /// </summary>
     public class CHSLCPrescriptive_PrescriptiveCalculationsPlatesTaskModel : global::GALDALOR.ShipRules.Common.TaskDiagramBase
     {
-        public static global::AllRuleBases Rules
+        public static AllRuleBases Rules
         {
             get
             {

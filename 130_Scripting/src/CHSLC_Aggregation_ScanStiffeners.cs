@@ -300,31 +300,31 @@ namespace Scripting
             ReadRuleObjectsFromHDF5_Task_000_j7ig["yieldPath"] = yieldPath;
             ReadRuleObjectsFromHDF5_Task_000_j7ig["Z_reqStiffeners"] = Z_reqStiffeners;
             ((AtomicTaskActivity)new GALDALOR.ShipRules.Common.ReadRuleObjectsFromHDF5 {HDF5Group="yieldPath", HDF5Table="Highest_Z_req_stiffeners", ItemArrayName="Z_reqStiffeners", ItemType="StiffenerYieldingResults", ReplaceKeyColumnIndex=-1, RowCount=-1, RowIndexFirst=-1}).Execute(null, ReadRuleObjectsFromHDF5_Task_000_j7ig);
-            Z_reqStiffeners = ((ListStiffenerYieldingResults)(ReadRuleObjectsFromHDF5_Task_000_j7ig["Z_reqStiffeners"]));//Object of type MELVENIX.ShipRules.RuleInterfaces.HSLC.ListStiffenerYieldingResults
+            Z_reqStiffeners = ((ListStiffenerYieldingResults)(ReadRuleObjectsFromHDF5_Task_000_j7ig["Z_reqStiffeners"]));//Object of type RuleInterfaces.HSLC.ListStiffenerYieldingResults
             var ReadRuleObjectsFromHDF5_2_Task_000_j7ig = new DualRuleTaskExecutionContext();
             ReadRuleObjectsFromHDF5_2_Task_000_j7ig["HDF5Path"] = HDF5Path;
             ReadRuleObjectsFromHDF5_2_Task_000_j7ig["yieldPath"] = yieldPath;
             ReadRuleObjectsFromHDF5_2_Task_000_j7ig["A_reqStiffeners"] = A_reqStiffeners;
             ((AtomicTaskActivity)new GALDALOR.ShipRules.Common.ReadRuleObjectsFromHDF5 {HDF5Group="yieldPath", HDF5Table="Highest_A_req_stiffeners", ItemArrayName="A_reqStiffeners", ItemType="StiffenerYieldingResults", ReplaceKeyColumnIndex=-1, RowCount=-1, RowIndexFirst=-1}).Execute(null, ReadRuleObjectsFromHDF5_2_Task_000_j7ig);
-            A_reqStiffeners = ((ListStiffenerYieldingResults)(ReadRuleObjectsFromHDF5_2_Task_000_j7ig["A_reqStiffeners"]));//Object of type MELVENIX.ShipRules.RuleInterfaces.HSLC.ListStiffenerYieldingResults
+            A_reqStiffeners = ((ListStiffenerYieldingResults)(ReadRuleObjectsFromHDF5_2_Task_000_j7ig["A_reqStiffeners"]));//Object of type RuleInterfaces.HSLC.ListStiffenerYieldingResults
             var ReadRuleObjectsFromHDF5_3_Task_000_j7ig = new DualRuleTaskExecutionContext();
             ReadRuleObjectsFromHDF5_3_Task_000_j7ig["HDF5Path"] = HDF5Path;
             ReadRuleObjectsFromHDF5_3_Task_000_j7ig["bucklingPath"] = bucklingPath;
             ReadRuleObjectsFromHDF5_3_Task_000_j7ig["BucklingStiffeners"] = BucklingStiffeners;
             ((AtomicTaskActivity)new GALDALOR.ShipRules.Common.ReadRuleObjectsFromHDF5 {HDF5Group="bucklingPath", HDF5Table="StiffenerBucklingAggregated", ItemArrayName="BucklingStiffeners", ItemType="StiffenerBucklingSummary", ReplaceKeyColumnIndex=-1, RowCount=-1, RowIndexFirst=-1}).Execute(null, ReadRuleObjectsFromHDF5_3_Task_000_j7ig);
-            BucklingStiffeners = ((ListStiffenerBucklingSummary)(ReadRuleObjectsFromHDF5_3_Task_000_j7ig["BucklingStiffeners"]));//Object of type MELVENIX.ShipRules.RuleInterfaces.HSLC.ListStiffenerBucklingSummary
+            BucklingStiffeners = ((ListStiffenerBucklingSummary)(ReadRuleObjectsFromHDF5_3_Task_000_j7ig["BucklingStiffeners"]));//Object of type RuleInterfaces.HSLC.ListStiffenerBucklingSummary
             var ReadRuleObjectsFromHDF5_4_Task_000_j7ig = new DualRuleTaskExecutionContext();
             ReadRuleObjectsFromHDF5_4_Task_000_j7ig["HDF5Path"] = HDF5Path;
             ReadRuleObjectsFromHDF5_4_Task_000_j7ig["slendReqPath"] = slendReqPath;
             ReadRuleObjectsFromHDF5_4_Task_000_j7ig["SlendStiffeners"] = SlendStiffeners;
             ((AtomicTaskActivity)new GALDALOR.ShipRules.Common.ReadRuleObjectsFromHDF5 {HDF5Group="slendReqPath", HDF5Table="Stiffeners", ItemArrayName="SlendStiffeners", ItemType="StiffenerSlendernessResults", ReplaceKeyColumnIndex=-1, RowCount=-1, RowIndexFirst=-1}).Execute(null, ReadRuleObjectsFromHDF5_4_Task_000_j7ig);
-            SlendStiffeners = ((ListStiffenerSlendernessResults)(ReadRuleObjectsFromHDF5_4_Task_000_j7ig["SlendStiffeners"]));//Object of type MELVENIX.ShipRules.RuleInterfaces.HSLC.ListStiffenerSlendernessResults
+            SlendStiffeners = ((ListStiffenerSlendernessResults)(ReadRuleObjectsFromHDF5_4_Task_000_j7ig["SlendStiffeners"]));//Object of type RuleInterfaces.HSLC.ListStiffenerSlendernessResults
             var ReadRuleObjectsFromHDF5_5_Task_000_j7ig = new DualRuleTaskExecutionContext();
             ReadRuleObjectsFromHDF5_5_Task_000_j7ig["HDF5Path"] = HDF5Path;
             ReadRuleObjectsFromHDF5_5_Task_000_j7ig["yieldPath"] = yieldPath;
             ReadRuleObjectsFromHDF5_5_Task_000_j7ig["stiffenerSeaImpactResultArray"] = stiffenerSeaImpactResultArray;
             ((AtomicTaskActivity)new GALDALOR.ShipRules.Common.ReadRuleObjectsFromHDF5 {HDF5Group="yieldPath", HDF5Table="StiffenersSeaImpact", ItemArrayName="stiffenerSeaImpactResultArray", ItemType="StiffenerSeaImpactResult", ReplaceKeyColumnIndex=-1, RowCount=-1, RowIndexFirst=-1}).Execute(null, ReadRuleObjectsFromHDF5_5_Task_000_j7ig);
-            stiffenerSeaImpactResultArray = ((ListStiffenerSeaImpactResult)(ReadRuleObjectsFromHDF5_5_Task_000_j7ig["stiffenerSeaImpactResultArray"]));//Object of type MELVENIX.ShipRules.RuleInterfaces.HSLC.ListStiffenerSeaImpactResult
+            stiffenerSeaImpactResultArray = ((ListStiffenerSeaImpactResult)(ReadRuleObjectsFromHDF5_5_Task_000_j7ig["stiffenerSeaImpactResultArray"]));//Object of type RuleInterfaces.HSLC.ListStiffenerSeaImpactResult
             // The per-position lookups search only this container. Any results not added here are
             // invisible to the Save steps below.
             Add_results_to_containere19eaf88_ed40_4f8d_9914_c507734579d5(ref resultsContainer, ref Z_reqStiffeners, ref A_reqStiffeners, ref BucklingStiffeners, ref SlendStiffeners, ref stiffenerSeaImpactResultArray, Service:Service);

@@ -290,52 +290,52 @@ public static bool Add_scantling_summaryf197b274_fd19_48f1_ae3a_0149701bfe6f(ref
 /// position and scantling summaries for every non-connection transverse stiffener at every listed x
 /// position and writes the position table.
 /// </summary>
-public static bool RunLinkCompiled(ref MELVENIX.ShipRules.RuleInterfaces.HSLC.ListScantlingTrvStiffenerSummary ScantTRVStiffenerSum, ref GALDALOR.Nauticus.Hull.CrossSection.MPanel thePanel, ref System.Collections.Generic.List<double> xPositionsList, ref System.String yieldPath, ref System.String minThickPath, ref System.String bucklingPath, ref System.String panelSummaryPath, ref System.String HDF5Path, ref GALDALOR.Nauticus.Hull.Model.Ship shipHM, ref System.String slendReqPath, GALDALOR.ShipRules.Common.IRuleService Service = null)
+public static bool RunLinkCompiled(ref RuleInterfaces.HSLC.ListScantlingTrvStiffenerSummary ScantTRVStiffenerSum, ref GALDALOR.Nauticus.Hull.CrossSection.MPanel thePanel, ref System.Collections.Generic.List<double> xPositionsList, ref System.String yieldPath, ref System.String minThickPath, ref System.String bucklingPath, ref System.String panelSummaryPath, ref System.String HDF5Path, ref GALDALOR.Nauticus.Hull.Model.Ship shipHM, ref System.String slendReqPath, GALDALOR.ShipRules.Common.IRuleService Service = null)
 {
     // When no service is passed, the global service is used for every nested call.
     Service = Service != null ? Service : GALDALOR.ShipRules.Common.TaskDiagramBase.GlobalService;
     GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrResultsContainer ___scriptedDiagram_resultsContainer=null;
-    MELVENIX.ShipRules.RuleInterfaces.HSLC.ListPositionTrvStiffenerSummary PosStiffenerSum=null;
+    RuleInterfaces.HSLC.ListPositionTrvStiffenerSummary PosStiffenerSum=null;
     var call5_out0 = Initialize_resulst_container(ref ___scriptedDiagram_resultsContainer, Service);
     int i;
     int __stiffenerCount;
-    MELVENIX.ShipRules.RuleInterfaces.HSLC.ListStiffenerYieldingResults Z_reqStiffeners = null, A_reqStiffeners = null;
-    MELVENIX.ShipRules.RuleInterfaces.HSLC.ListStiffenerBucklingSummary BucklingStiffeners = null;
-    MELVENIX.ShipRules.RuleInterfaces.HSLC.ListStiffenerSlendernessResults SlendStiffeners = null;
-    MELVENIX.ShipRules.RuleInterfaces.HSLC.ListStiffenerSeaImpactResult stiffenerSeaImpactResultArray = null;
+    RuleInterfaces.HSLC.ListStiffenerYieldingResults Z_reqStiffeners = null, A_reqStiffeners = null;
+    RuleInterfaces.HSLC.ListStiffenerBucklingSummary BucklingStiffeners = null;
+    RuleInterfaces.HSLC.ListStiffenerSlendernessResults SlendStiffeners = null;
+    RuleInterfaces.HSLC.ListStiffenerSeaImpactResult stiffenerSeaImpactResultArray = null;
     var call9_out0 = Initialize_results_lists3daf3b05_d95c_4a3c_89fd_9ae64b079367(ref Z_reqStiffeners, ref A_reqStiffeners, ref BucklingStiffeners, ref SlendStiffeners, ref stiffenerSeaImpactResultArray, Service);
     var call10_parameters = new GALDALOR.BRIX.Rules.Tasks.DualRuleTaskExecutionContext();
     call10_parameters["HDF5Path"] = (System.String)HDF5Path;
     call10_parameters["yieldPath"] = (System.String)yieldPath;
-    call10_parameters["Z_reqStiffeners"]=(MELVENIX.ShipRules.RuleInterfaces.HSLC.ListStiffenerYieldingResults)(Z_reqStiffeners);
+    call10_parameters["Z_reqStiffeners"]=(RuleInterfaces.HSLC.ListStiffenerYieldingResults)(Z_reqStiffeners);
     (new GALDALOR.ShipRules.Common.ReadRuleObjectsFromHDF5() { RowIndexFirst = -1, RowCount = -1, ReplaceKeyColumnIndex = -1, HDF5Group = "yieldPath", HDF5Table = "Highest_Z_req_TRVstiffeners", ItemArrayName = "Z_reqStiffeners", ItemType = "StiffenerYieldingResults" }).Execute(null, call10_parameters);
     // The list is read back from the context after Execute rather than relying on the instance
     // passed in.
-    Z_reqStiffeners=(MELVENIX.ShipRules.RuleInterfaces.HSLC.ListStiffenerYieldingResults)call10_parameters["Z_reqStiffeners"];
+    Z_reqStiffeners=(RuleInterfaces.HSLC.ListStiffenerYieldingResults)call10_parameters["Z_reqStiffeners"];
     var call11_parameters = new GALDALOR.BRIX.Rules.Tasks.DualRuleTaskExecutionContext();
     call11_parameters["HDF5Path"] = (System.String)HDF5Path;
     call11_parameters["yieldPath"] = (System.String)yieldPath;
-    call11_parameters["A_reqStiffeners"]=(MELVENIX.ShipRules.RuleInterfaces.HSLC.ListStiffenerYieldingResults)(A_reqStiffeners);
+    call11_parameters["A_reqStiffeners"]=(RuleInterfaces.HSLC.ListStiffenerYieldingResults)(A_reqStiffeners);
     (new GALDALOR.ShipRules.Common.ReadRuleObjectsFromHDF5() { RowIndexFirst = -1, RowCount = -1, ReplaceKeyColumnIndex = -1, HDF5Group = "yieldPath", HDF5Table = "Highest_A_req_TRVstiffeners", ItemArrayName = "A_reqStiffeners", ItemType = "StiffenerYieldingResults" }).Execute(null, call11_parameters);
-    A_reqStiffeners=(MELVENIX.ShipRules.RuleInterfaces.HSLC.ListStiffenerYieldingResults)call11_parameters["A_reqStiffeners"];
+    A_reqStiffeners=(RuleInterfaces.HSLC.ListStiffenerYieldingResults)call11_parameters["A_reqStiffeners"];
     var call12_parameters = new GALDALOR.BRIX.Rules.Tasks.DualRuleTaskExecutionContext();
     call12_parameters["HDF5Path"] = (System.String)HDF5Path;
     call12_parameters["bucklingPath"] = (System.String)bucklingPath;
-    call12_parameters["BucklingStiffeners"]=(MELVENIX.ShipRules.RuleInterfaces.HSLC.ListStiffenerBucklingSummary)(BucklingStiffeners);
+    call12_parameters["BucklingStiffeners"]=(RuleInterfaces.HSLC.ListStiffenerBucklingSummary)(BucklingStiffeners);
     (new GALDALOR.ShipRules.Common.ReadRuleObjectsFromHDF5() { RowIndexFirst = -1, RowCount = -1, ReplaceKeyColumnIndex = -1, HDF5Group = "bucklingPath", HDF5Table = "TRVStiffenerBucklingAggregated", ItemArrayName = "BucklingStiffeners", ItemType = "StiffenerBucklingSummary" }).Execute(null, call12_parameters);
-    BucklingStiffeners=(MELVENIX.ShipRules.RuleInterfaces.HSLC.ListStiffenerBucklingSummary)call12_parameters["BucklingStiffeners"];
+    BucklingStiffeners=(RuleInterfaces.HSLC.ListStiffenerBucklingSummary)call12_parameters["BucklingStiffeners"];
     var call13_parameters = new GALDALOR.BRIX.Rules.Tasks.DualRuleTaskExecutionContext();
     call13_parameters["HDF5Path"] = (System.String)HDF5Path;
     call13_parameters["slendReqPath"] = (System.String)slendReqPath;
-    call13_parameters["SlendStiffeners"]=(MELVENIX.ShipRules.RuleInterfaces.HSLC.ListStiffenerSlendernessResults)(SlendStiffeners);
+    call13_parameters["SlendStiffeners"]=(RuleInterfaces.HSLC.ListStiffenerSlendernessResults)(SlendStiffeners);
     (new GALDALOR.ShipRules.Common.ReadRuleObjectsFromHDF5() { RowIndexFirst = -1, RowCount = -1, ReplaceKeyColumnIndex = -1, HDF5Group = "slendReqPath", HDF5Table = "TransverseStiffeners", ItemArrayName = "SlendStiffeners", ItemType = "StiffenerSlendernessResults" }).Execute(null, call13_parameters);
-    SlendStiffeners=(MELVENIX.ShipRules.RuleInterfaces.HSLC.ListStiffenerSlendernessResults)call13_parameters["SlendStiffeners"];
+    SlendStiffeners=(RuleInterfaces.HSLC.ListStiffenerSlendernessResults)call13_parameters["SlendStiffeners"];
     var call14_parameters = new GALDALOR.BRIX.Rules.Tasks.DualRuleTaskExecutionContext();
     call14_parameters["HDF5Path"] = (System.String)HDF5Path;
     call14_parameters["yieldPath"] = (System.String)yieldPath;
-    call14_parameters["stiffenerSeaImpactResultArray"]=(MELVENIX.ShipRules.RuleInterfaces.HSLC.ListStiffenerSeaImpactResult)(stiffenerSeaImpactResultArray);
+    call14_parameters["stiffenerSeaImpactResultArray"]=(RuleInterfaces.HSLC.ListStiffenerSeaImpactResult)(stiffenerSeaImpactResultArray);
     (new GALDALOR.ShipRules.Common.ReadRuleObjectsFromHDF5() { RowIndexFirst = -1, RowCount = -1, ReplaceKeyColumnIndex = -1, HDF5Group = "yieldPath", HDF5Table = "TRVStiffenersSeaImpact", ItemArrayName = "stiffenerSeaImpactResultArray", ItemType = "StiffenerSeaImpactResult" }).Execute(null, call14_parameters);
-    stiffenerSeaImpactResultArray=(MELVENIX.ShipRules.RuleInterfaces.HSLC.ListStiffenerSeaImpactResult)call14_parameters["stiffenerSeaImpactResultArray"];
+    stiffenerSeaImpactResultArray=(RuleInterfaces.HSLC.ListStiffenerSeaImpactResult)call14_parameters["stiffenerSeaImpactResultArray"];
     // All five result lists are merged into one container, so the save routines and the sea impact
     // query search one pool. The Z and A lists are both stored as StiffenerYieldingResults and end
     // up side by side under that type.
@@ -344,18 +344,18 @@ public static bool RunLinkCompiled(ref MELVENIX.ShipRules.RuleInterfaces.HSLC.Li
     MHull.CrossSection.MTransverseStiffener theStiffener;
     System.String scriptId;
     bool scantStiffenerHasResults;
-    MELVENIX.ShipRules.RuleInterfaces.HSLC.ScantlingStiffenerSummary ScantStiffener=null;
-    MELVENIX.ShipRules.RuleInterfaces.HSLC.ScantlingTrvStiffenerSummary ScantTrvStiffener=null;
+    RuleInterfaces.HSLC.ScantlingStiffenerSummary ScantStiffener=null;
+    RuleInterfaces.HSLC.ScantlingTrvStiffenerSummary ScantTrvStiffener=null;
     int i1;
     int __xPosSet_1cd04bc6_c5a3_4428_9b7a_14ae2f167094;
     System.Double xPosition;
     bool posStiffenerHasResults;
-    MELVENIX.ShipRules.RuleInterfaces.HSLC.PositionStiffenerSummary PosStiffener=null;
+    RuleInterfaces.HSLC.PositionStiffenerSummary PosStiffener=null;
     MHull.PrescriptiveCalcComponent.PrRequirements requirements=null;
     System.String frameNo;
-    MELVENIX.ShipRules.RuleInterfaces.HSLC.PositionTrvStiffenerSummary PosTrvStiffener=null;
+    RuleInterfaces.HSLC.PositionTrvStiffenerSummary PosTrvStiffener=null;
     bool call24_out0;
-    MELVENIX.ShipRules.RuleInterfaces.HSLC.StiffenerSeaImpactResult seaImpactResult=null;
+    RuleInterfaces.HSLC.StiffenerSeaImpactResult seaImpactResult=null;
     // Each transverse stiffener on the panel is visited once, and connection elements are skipped
     // entirely. A skipped element gets no scantling row and no position rows.
     for (i = 0, __stiffenerCount = thePanel.TransverseStiffeners.Count; i < __stiffenerCount; i++)
@@ -418,7 +418,7 @@ public static bool RunLinkCompiled(ref MELVENIX.ShipRules.RuleInterfaces.HSLC.Li
     var call38_parameters = new GALDALOR.BRIX.Rules.Tasks.DualRuleTaskExecutionContext();
     call38_parameters["HDF5Path"] = (System.String)HDF5Path;
     call38_parameters["panelSummaryPath"] = (System.String)panelSummaryPath;
-    call38_parameters["PosStiffenerSum"]=(MELVENIX.ShipRules.RuleInterfaces.HSLC.ListPositionTrvStiffenerSummary)(PosStiffenerSum);
+    call38_parameters["PosStiffenerSum"]=(RuleInterfaces.HSLC.ListPositionTrvStiffenerSummary)(PosStiffenerSum);
     (new GALDALOR.ShipRules.Common.WriteRuleObjectsToHDF5() { RowIndexFirst = -1, RowCount = -1, ReplaceKeyColumnIndex = -1, ReplaceRemoveRows = false, HDF5Group = "panelSummaryPath", HDF5Table = "TRVStiffenerSummary", ItemArrayName = "PosStiffenerSum", ItemType = "PositionTrvStiffenerSummary", Mode = default(GALDALOR.ShipRules.Common.HDF5Mode) }).Execute(null, call38_parameters);
     return true;
 }

@@ -20,11 +20,6 @@ namespace GALDALOR.Nauticus.Hull.Model
         Cremest, Crest, CrestOfWave, HSLCCrest, HSLCHog, HSLCHollow, HSLCSag, Hog, Hogging, Hole, Hollow, HollowOfWave, Sag, Sagging, StillWaterHog, StillWaterSag
     }
 
-    public enum HSLCHullTypeEnums
-    {
-        ConventionalCatamaran, HighBreadthTrimaranCatamaran, HighBreadthTrimaranMonohull, Monohull, SemiPlaning, SlenderCatamaran
-    }
-
     public class ListHSLCLoadCaseEnum : List<HSLCLoadCaseEnum> { }
 
     public class ListHSLCLoadScenarioEnum : List<HSLCLoadScenarioEnum> { }
@@ -54,6 +49,14 @@ namespace GALDALOR.Nauticus.Hull.Model
     }
 
     public class ListHSLCLoadingCondition : List<HSLCLoadingCondition> { }
+}
+
+namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
+{
+    public enum HSLCHullTypeEnums
+    {
+        ConventionalCatamaran, HighBreadthTrimaranCatamaran, HighBreadthTrimaranMonohull, Monohull, SemiPlaning, SlenderCatamaran
+    }
 }
 
 namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent

@@ -8,12 +8,23 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>Slope of the attached plate, inwards and upwards from horizontal [deg].</summary>
         public double PlateSlopeAngleInwardsAndUpwards { get; set; }
         public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 Level2Position { get; set; }
+        /// <summary>Start and end point of the scantling in the section [mm].</summary>
+        public OBBEBEX.One.Geometry.Point3D StartPoint { get; set; }
+        public OBBEBEX.One.Geometry.Point3D EndPoint { get; set; }
         /// <summary>The load calculation point of the scantling.</summary>
         public PrLCP LCP { get; set; }
         /// <summary>The wheel loads acting on the scantling.</summary>
         public System.Collections.Generic.List<PrWheelLoad> WheelLoads { get; } = new System.Collections.Generic.List<PrWheelLoad>();
         /// <summary>The result rows the tasks store on the scantling.</summary>
         public PrResultsContainer ResultsContainer { get; } = new PrResultsContainer();
+
+        /// <summary>The minimum-thickness result rows the tasks add.</summary>
+        public System.Collections.Generic.List<object> MinThicknessResults { get; } = new System.Collections.Generic.List<object>();
+
+        public void AddMinThicknessResult(object result)
+        {
+            MinThicknessResults.Add(result);
+        }
 
         private PrPanel panel;
 
@@ -29,13 +40,6 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     {
         /// <summary>The cross-section stiffener the prescriptive one is made from.</summary>
         public object Stiffener { get; set; }
-        /// <summary>The minimum-thickness result rows the tasks add.</summary>
-        public System.Collections.Generic.List<object> MinThicknessResults { get; } = new System.Collections.Generic.List<object>();
-
-        public void AddMinThicknessResult(object result)
-        {
-            MinThicknessResults.Add(result);
-        }
     }
 
     public partial class PrEPP : PrLocalScantling
@@ -44,8 +48,6 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>Tensile strength Rm of the panel's material [N/mm2].</summary>
         public double Tensile { get; set; }
         public string Id { get; set; }
-        public OBBEBEX.One.Geometry.Point3D StartPoint { get; set; }
-        public OBBEBEX.One.Geometry.Point3D EndPoint { get; set; }
         public PrPlate prPlate { get; set; }
         /// <summary>Corrosion addition [mm].</summary>
         public double CorrosionAddition { get; set; }
@@ -68,6 +70,41 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>Tensile strength Rm [N/mm2].</summary>
         public double Tensile { get; set; }
         public double GrossThickness { get; set; }
+        /// <summary>Corrosion addition [mm].</summary>
+        public double CorrosionAddition { get; set; }
+        /// <summary>Lowest z of the plate [mm].</summary>
+        public double MinZ { get; set; }
+        /// <summary>The largest stiffener spacing over the plate's width [mm].</summary>
+        public double MaxSpacing { get; set; }
+        /// <summary>The types of the compartments the plate bounds.</summary>
+        public System.Collections.Generic.List<GALDALOR.Nauticus.Hull.Basis.CSRCompartmentTypeEnum> BoundedCompartmentTypes { get; } =
+            new System.Collections.Generic.List<GALDALOR.Nauticus.Hull.Basis.CSRCompartmentTypeEnum>();
+
+        public double CalculateMaxSpacing() => MaxSpacing;
+
+        /// <summary>Whether the plate bounds a compartment of one of the types.</summary>
+        public bool IsBoundaryOf(GALDALOR.Nauticus.Hull.Basis.CSRCompartmentTypeEnum[] types)
+        {
+            return BoundedCompartmentTypes.Exists(t => System.Array.IndexOf(types, t) >= 0);
+        }
+
+        /// <summary>Adds the other plates of the section with an end within the distance of the point [mm].</summary>
+        public void GetAdjacentPlates(OBBEBEX.One.Geometry.Point3D point, double distance, ListPrPlate plates)
+        {
+            var section = prPanel?.prCrossSection;
+            if (section == null)
+                return;
+            foreach (var plate in section.AllPrPlates)
+            {
+                if (plate != this && (Distance(plate.StartPoint, point) <= distance || Distance(plate.EndPoint, point) <= distance))
+                    plates.Add(plate);
+            }
+        }
+
+        private static double Distance(OBBEBEX.One.Geometry.Point3D a, OBBEBEX.One.Geometry.Point3D b)
+        {
+            return System.Math.Sqrt((a.X - b.X) * (a.X - b.X) + (a.Y - b.Y) * (a.Y - b.Y) + (a.Z - b.Z) * (a.Z - b.Z));
+        }
     }
 
     public partial class PrCrossSection
@@ -88,6 +125,9 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
             y = DeckCornerY;
             z = DeckCornerZ;
         }
+
+        /// <summary>The prescriptive plates of the section.</summary>
+        public ListPrPlate AllPrPlates { get; } = new ListPrPlate();
 
         /// <summary>The result rows the tasks store on the section (pressure plots and others).</summary>
         public PrResultsContainer ResultsContainer { get; } = new PrResultsContainer();
@@ -150,5 +190,14 @@ namespace GALDALOR.Nauticus.Hull.Model
                 deepest = System.Math.Max(deepest, wl.Z0 + wl.TrimSlope * x + wl.HeelSlope * y);
             return deepest;
         }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.Model
+{
+    public partial class Material
+    {
+        /// <summary>Material factor f1 for unwelded material (the welded one is Factor_f1_welded).</summary>
+        public double Factor_f1_unwelded { get; set; } = 1;
     }
 }

@@ -90,7 +90,7 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
 
 namespace GALDALOR.Nauticus.Hull.Model
 {
-    public class Material
+    public partial class Material
     {
         public int Id { get; set; }
         public string Name { get; set; }

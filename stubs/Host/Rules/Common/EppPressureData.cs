@@ -1,7 +1,7 @@
 // Stand-in for the hull application's pressure plot record of an elementary plate panel
-// (GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent EppPressureData, absent host): the pressure at the panel's start
+// (GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results EppPressureData, absent host): the pressure at the panel's start
 // and end point in one loading condition and load case, kept for plotting.
-namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
+namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results
 {
     public partial class EppPressureData
     {
