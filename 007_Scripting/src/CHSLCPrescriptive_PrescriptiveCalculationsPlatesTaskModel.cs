@@ -10,7 +10,7 @@ namespace Scripting
         {
             get
             {
-                return global::AllRuleBases.Instance;
+                return AllRuleBases.Instance;
             }
         }
         /// <summary>
