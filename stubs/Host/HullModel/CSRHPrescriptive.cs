@@ -111,7 +111,7 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     }
 
     /// <summary>The panel a stiffener span lies in.</summary>
-    public class PrPanel
+    public partial class PrPanel
     {
         public PrCrossSection prCrossSection { get; set; }
     }

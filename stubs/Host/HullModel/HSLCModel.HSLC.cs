@@ -63,3 +63,65 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 {
     public class ListPrPlate : List<PrPlate> { }
 }
+
+namespace GALDALOR.Nauticus.Hull.Model
+{
+    public partial class ShipRule
+    {
+        /// <summary>Whether the craft is a crew boat (HSLC deck loads).</summary>
+        public bool IsCrew { get; set; }
+        public GALDALOR.Nauticus.Hull.CsisModel.Enums.HSLCHullTypeEnums HSLC_HullType { get; set; }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.CrossSection
+{
+    public partial class MStiffener
+    {
+        /// <summary>Where the stiffener sits in the section [mm].</summary>
+        public MPoint Position { get; set; }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
+{
+    /// <summary>A distributed cargo load on a deck: stowage rate [t/m3] and height [mm].</summary>
+    public class DeckLoad
+    {
+        public double StowageRate { get; set; }
+        public double StowageHeight { get; set; }
+    }
+
+    public partial class PrLocalScantling
+    {
+        /// <summary>The distributed deck load on the scantling; null when none.</summary>
+        public DeckLoad DeckLoad { get; set; }
+    }
+
+    public partial class PrPanel
+    {
+        public string Name { get; set; }
+        /// <summary>The cross-section panel the prescriptive one is made from.</summary>
+        public GALDALOR.Nauticus.Hull.CrossSection.MPanel Panel { get; set; }
+    }
+
+    public partial class PrEPP
+    {
+        /// <summary>The wet-deck slamming result rows the tasks add.</summary>
+        public List<object> WetDeckSlammingResults { get; } = new List<object>();
+
+        public void AddWetDeckSlammingResult(object result)
+        {
+            WetDeckSlammingResults.Add(result);
+        }
+    }
+
+    public partial class PrCrossSection
+    {
+        /// <summary>Height of the wet deck (cross-deck underside) at transverse positions y (ascending y) [mm]; linear between them.</summary>
+        public double[] WetDeckY { get; set; } = new double[0];
+        public double[] WetDeckZ { get; set; } = new double[0];
+
+        public double GetWetDeckHeightAtY(double y) => Interpolate(WetDeckY, WetDeckZ, y);
+    }
+}
