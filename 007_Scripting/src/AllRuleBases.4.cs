@@ -27,6 +27,7 @@ namespace Scripting
 {
 	public partial class AllRuleBases
 	{
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 		public bool Psea_Pt3_Ch1_Sc3_351_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, int TierFront, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, double alpha_tier, double xR, double z, out double h0, out double Pmin, out double Psea)
 		{
 			bool b = false;
@@ -148,7 +149,9 @@ namespace Scripting
 			if (dbg) this.rts.ExitPredicate(new string[] { "h0", "Pmin", "Psea" }, new Object[] { h0, Pmin, Psea });
 			return b;
 		}
+#endif
 		
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 		public bool a_factor_Pt3_Ch1_Sc3_351_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, int TierFront, double z, out double a)
 		{
 			bool b = false;
@@ -175,7 +178,9 @@ namespace Scripting
 			if (dbg) this.rts.ExitPredicate(new string[] { "a" }, new Object[] { a });
 			return b;
 		}
+#endif
 		
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 		public bool ks_factor_Pt3_Ch1_Sc3_351_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double xR, out double ks)
 		{
 			bool b = false;
@@ -283,6 +288,7 @@ namespace Scripting
 			if (dbg) this.rts.ExitPredicate(new string[] { "ks" }, new Object[] { ks });
 			return b;
 		}
+#endif
 		
 		public bool Pbhd_Pt3_Ch1_Sec3_353_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, GALDALOR.Nauticus.Hull.Model.HSLCCompartmentData compData, GALDALOR.Nauticus.Hull.Model.HSLCCompartmentLoad compLoad, double yl, double zl, bool isWatertight, out double Pbhd)
 		{
@@ -391,6 +397,7 @@ namespace Scripting
 			return b;
 		}
 		
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 		public bool Pmin_Pt3_Ch1_Sc3_351_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, int TierFront, double z, double alpha_tier, out double Pmin)
 		{
 			bool b = false;
@@ -431,6 +438,7 @@ namespace Scripting
 			if (dbg) this.rts.ExitPredicate(new string[] { "Pmin" }, new Object[] { Pmin });
 			return b;
 		}
+#endif
 		
 		public bool Pwash_Pt3_Ch1_Sec3_362_OK(double lt, out double Pwash)
 		{
@@ -464,6 +472,7 @@ namespace Scripting
 			return b;
 		}
 		
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 		public bool Pdeck_Pt3_Ch1_Sc3_371_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, double xR, out double q, out double Pdeck)
 		{
 			bool b = false;
@@ -517,7 +526,9 @@ namespace Scripting
 			if (dbg) this.rts.ExitPredicate(new string[] { "q", "Pdeck" }, new Object[] { q, Pdeck });
 			return b;
 		}
+#endif
 		
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 		public bool maxPressureAndIndexAndRulePressureCode_OK(ListDouble pressureList, ListInt indexList, ListString rulePressureCodeList, out double maxPressure, out int index, out String rulePressureCode)
 		{
 			bool b = false;
@@ -544,6 +555,7 @@ namespace Scripting
 			if (dbg) this.rts.ExitPredicate(new string[] { "maxPressure", "index", "rulePressureCode" }, new Object[] { maxPressure, index, rulePressureCode });
 			return b;
 		}
+#endif
 		
 		public bool DesignLoadSet_OK(GALDALOR.Nauticus.Hull.CsisModel.CompLoadTypeEnum loadType, GALDALOR.Nauticus.Hull.Basis.CSRCompartmentTypeEnum compType, GALDALOR.Nauticus.Hull.CsisModel.Enums.LoadingTypeEnum condition, GALDALOR.Nauticus.Hull.Model.HSLCLoadScenarioEnum scenario, bool externalPressureOtherSide, GALDALOR.Nauticus.Hull.Model.Ship shipHM, out String designLoadSet)
 		{
@@ -608,6 +620,7 @@ namespace Scripting
 			return b;
 		}
 		
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 		public bool min_sea_pressure_Pt3_Ch1_Sc3_351_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, int TierFront, double alpha_tier, double z, out double Pmin)
 		{
 			bool b = false;
@@ -647,7 +660,9 @@ namespace Scripting
 			if (dbg) this.rts.ExitPredicate(new string[] { "Pmin" }, new Object[] { Pmin });
 			return b;
 		}
+#endif
 		
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 		public bool Pheavy_unit_Pt3_Ch1_Sc3_381_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, double xR, double M, out double Pheavy)
 		{
 			bool b = false;
@@ -692,6 +707,7 @@ namespace Scripting
 			if (dbg) this.rts.ExitPredicate(new string[] { "Pheavy" }, new Object[] { Pheavy });
 			return b;
 		}
+#endif
 		
 		public bool h_b_HSLC_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.HSLCCompartmentData compData, GALDALOR.Nauticus.Hull.Model.HSLCCompartmentLoad compLoad, double y, double z, out double h_b)
 		{

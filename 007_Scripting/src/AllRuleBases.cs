@@ -9,7 +9,9 @@ namespace Scripting
         /// Runtime services handle from the rule engine. It is private, and this part never assigns
         /// it.
         /// </summary>
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
         private IRuleRuntimeServices rts;
+#endif
 
 	   /// <summary>
 	   /// Each public bool below is false when the object is built, meaning the calculation its
@@ -18,23 +20,41 @@ namespace Scripting
 	   /// change. Each calculation has its own flag. Two names that differ only in a suffix or a
 	   /// clause number are separate flags and must not be merged.
 	   /// </summary>
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool TableValues_T0_K_Tablerule_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool F1_Table_Tablerule_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool TableServiceRestriction_ReductionOfCw_Tablerule_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool TableAllowableBendingStress_Tablerule_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool Get_A_MinSeaPressureTable_Tablerule_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool TableValues_Of_M_Tablerule_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool Get_A_FactorsTable_Tablerule_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool TableAllowableBendingStressAlu_Tablerule_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool TableValues_T0_K_Alu_Tablerule_Executed = false;
+#endif
 
 	   /// <summary>
 	   /// Flags for the steel plating calculations of Pt3 Ch2 Sc5. Slamming variants, such as the
@@ -71,43 +91,81 @@ namespace Scripting
        /// PlateLocationAlu and StiffenerLocationAlu ones) are separate from their steel
        /// counterparts.
        /// </summary>
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_PlateLocation_OKPlateLocationForCalculationOfMinThk_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_PSMLocation_OKPrimarySupportingMemberLocationForCalculationOfMAndKs_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_CeilThicknessToHalfMM_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_PressureFromOneSideOnly_OKBoundaryIsSubjectedToPressureFromOneSideOnly_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_IsTankIntendedForPressure_OKCompartmentIsTankIntendedForPressure_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_IsPlateContributingToHullGirderStrength_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_BulkheadPlateLocationForCalculationOfMinThk_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_Tau_EH_OK_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_IsSuperstructureFrontAftBhd_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_IsDeckhouseSide_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_IsForecastleDeck_OK_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_IsFreeboardDeck_OK_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_IsFreeboardOrSuperDeck_OK_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_IsDeckhouseDeck_OK_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_IsSuperstructureSide_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_IsExternalShell_OK_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_SetSuperstructureAndDeckHouseCode_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_IsExposedDeck_OK_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_StiffenerLocation_OKLocationForCalculationOfSigma_Executed = false;
+#endif
 
        public bool UtilityMethodsPrescriptive_EffectiveShearSpanMm_Executed = false;
 
@@ -116,27 +174,49 @@ namespace Scripting
        /// </summary>
        public bool UtilityMethodsPrescriptive_L_Shr_OKEffectiveShearSpanMm_Executed = false;
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_EffectiveBendingSpanM_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_StiffenerLocation_OKLocationForMValue_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_ElasticSectionModulusOfStiffener_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_B_Eff_Ye_OKEffectiveBreadthOfAttachedPlatingYielding_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_Location_OKLocation_A_And_Min_Sea_Pressure_Factor_OK_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_ElasticMomentOfInertiaOfStiffener_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_PlateLocation_OKLocationForCalculationOfSigma_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_PlateLocationAlu_OKPlateLocationForCalculationOfMinThk_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_PlateLocationAlu_OKLocationForCalculationOfSigma_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_StiffenerLocationAlu_OKLocationForCalculationOfSigma_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_IsStrengthDeck_OK_Executed = false;
+#endif
 
        public bool UtilityMethodsPrescriptive_IsMiscDecks_OK_Executed = false;
 
@@ -144,69 +224,121 @@ namespace Scripting
        /// The RC_ location flag is separate from the Location_OK flag for the same clause above.
        /// Both can be set independently.
        /// </summary>
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
        public bool UtilityMethodsPrescriptive_RC_Location_OKLocation_A_And_Min_Sea_Pressure_Factor_OK_Executed = false;
+#endif
 
 	   /// <summary>
 	   /// Flags for shared helper functions such as angle conversion, interpolation, rounding and
 	   /// applicability checks.
 	   /// </summary>
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_X_Rule_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_Deg2Rad_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_Rad2Deg_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_LinIntYofX_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_PrincipalStress_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_QuadraticInterpolation_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_LineParameters_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_ProfileNameFromID_Executed = false;
+#endif
 
 	   /// <summary>
 	   /// Separate from UtilityMethodsPrescriptive_CeilThicknessToHalfMM and from RoundToHalfUnit
 	   /// further down. Each tracks its own routine.
 	   /// </summary>
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_RoundThicknessToHalfMM_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_VoverSqrtL_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_Cb_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_H0_From_WL_To_Loadpoint_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_Z_OKReferenceCoordinateZ_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_H_B_OKPressureHeightInFloodedCondition_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_H_S_OK_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_H_P_OK_Executed = false;
+#endif
 
 	   /// <summary>
 	   /// The two scantling-reduction flags refer to different clauses, Pt3 Ch2 and Pt3 Ch3, and
 	   /// are not interchangeable.
 	   /// </summary>
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_Scantling_Reduction_Sr_Pt3_Ch2_Sc1_121_OK_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_IsBowImpactApplicable_OK_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_IsBottomSlammingApplicable_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_IsWetDeckSlammingApplicable_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_IsPitchSlammingApplicable_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_Y_OKReferenceCoordinateY_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_IsSegmentWatertight_OK_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_RoundToHalfUnit_Executed = false;
+#endif
 
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 	   public bool CommonFunctions_Scantling_Reduction_Sr_Pt3_Ch3_Sc2_211_OK_Executed = false;
+#endif
 
 	   public bool CommonFunctions_V07overSqrtL_Executed = false;
 
@@ -583,6 +715,7 @@ namespace Scripting
         /// set by one calculation is seen by every other caller for as long as the instance exists.
         /// The check and the assignment are two separate steps with no lock around them.
         /// </summary>
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
         public static AllRuleBases Instance
         {
             get
@@ -598,10 +731,13 @@ namespace Scripting
                 return _instance;
             }
         }
+#endif
         /// <summary>
         /// Holds the shared instance. It stays null until the Instance getter first runs, and
         /// nothing in this part ever sets it back to null.
         /// </summary>
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
         private static AllRuleBases _instance;
+#endif
 	}
 }

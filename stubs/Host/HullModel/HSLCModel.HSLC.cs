@@ -26,26 +26,25 @@ namespace GALDALOR.Nauticus.Hull.Model
 
     public class ListHSLCSagHogCreHolEnum : List<HSLCSagHogCreHolEnum> { }
 
-    /// <summary>A compartment of the HSLC ship model.</summary>
-    public partial class HSLCCompartmentData : CompartmentData
+    /// <summary>A compartment of the HSLC ship model: an RU-NAV compartment (the HSLC rules are RU-NAV's and its
+    /// rule base takes the HSLC compartments, their loads and loading conditions where it takes RU-NAV's).</summary>
+    public partial class HSLCCompartmentData : RUNAVCompartmentData
     {
-        public bool IsTank { get; set; }
-        public bool IsSeaChest { get; set; }
-        /// <summary>Waterline height in the damaged condition [mm].</summary>
-        public double WaterlineHeightInDamagedCondition { get; set; }
     }
 
     /// <summary>The load of an HSLC compartment in one loading condition.</summary>
-    public partial class HSLCCompartmentLoad : CompartmentLoad
+    public partial class HSLCCompartmentLoad : RUNAVCompartmentLoad
     {
-        public string LoadTypeString { get; set; }
-        public HSLCLoadingCondition LoadingCondition { get; set; }
+        public new HSLCLoadingCondition LoadingCondition
+        {
+            get { return (HSLCLoadingCondition)base.LoadingCondition; }
+            set { base.LoadingCondition = value; }
+        }
     }
 
     /// <summary>A loading condition of the HSLC ship model.</summary>
-    public partial class HSLCLoadingCondition
+    public partial class HSLCLoadingCondition : RUNAVLoadingCondition
     {
-        public string Name { get; set; }
     }
 
     public class ListHSLCLoadingCondition : List<HSLCLoadingCondition> { }
