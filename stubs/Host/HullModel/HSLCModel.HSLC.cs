@@ -124,3 +124,74 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double GetWetDeckHeightAtY(double y) => Interpolate(WetDeckY, WetDeckZ, y);
     }
 }
+
+namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
+{
+    /// <summary>A straight piece of a panel's outline in the section (y, z) [mm].</summary>
+    public class PrPanelSegment
+    {
+        public OBBEBEX.One.Geometry.Point3D Start { get; set; }
+        public OBBEBEX.One.Geometry.Point3D End { get; set; }
+    }
+
+    public partial class PrPanel
+    {
+        /// <summary>The straight pieces of the panel's outline.</summary>
+        public List<PrPanelSegment> Segments { get; } = new List<PrPanelSegment>();
+
+        /// <summary>The segment nearest to the point in the section plane; null for a panel with none.</summary>
+        public PrPanelSegment GetSegment(OBBEBEX.One.Geometry.Point3D point)
+        {
+            PrPanelSegment nearest = null;
+            double best = double.MaxValue;
+            foreach (var segment in Segments)
+            {
+                double dy = segment.End.Y - segment.Start.Y, dz = segment.End.Z - segment.Start.Z;
+                double lengthSquared = dy * dy + dz * dz;
+                double t = lengthSquared > 0 ? ((point.Y - segment.Start.Y) * dy + (point.Z - segment.Start.Z) * dz) / lengthSquared : 0;
+                t = System.Math.Max(0, System.Math.Min(1, t));
+                double ey = segment.Start.Y + t * dy - point.Y, ez = segment.Start.Z + t * dz - point.Z;
+                double distance = ey * ey + ez * ez;
+                if (distance < best)
+                {
+                    best = distance;
+                    nearest = segment;
+                }
+            }
+            return nearest;
+        }
+    }
+
+    public partial class PrCrossSection
+    {
+        /// <summary>Set when the rule calculator (not the hull model) runs the section: deadrise angles are then the panels' given ones.</summary>
+        public bool IsRunningFromRuleCalculator { get; set; }
+
+        /// <summary>Deadrise angle of a straight bottom segment: its angle to the horizontal [deg]; the draught and height
+        /// of the point do not change it for a straight segment.</summary>
+        public double GetDeadriseAngleSeg(PrPanelSegment segment, double draught, double z)
+        {
+            double dy = System.Math.Abs(segment.End.Y - segment.Start.Y), dz = System.Math.Abs(segment.End.Z - segment.Start.Z);
+            return System.Math.Atan2(dz, dy) * 180.0 / System.Math.PI;
+        }
+    }
+
+    public partial class PrEPP
+    {
+        /// <summary>Deadrise angle of the panel as given to the rule calculator [deg].</summary>
+        public double Deadrise { get; set; }
+        /// <summary>The bottom and pitch slamming result rows the tasks add.</summary>
+        public List<object> BottomSlammingResults { get; } = new List<object>();
+        public List<object> PitchSlammingResults { get; } = new List<object>();
+
+        public void AddBottomSlammingResult(object result)
+        {
+            BottomSlammingResults.Add(result);
+        }
+
+        public void AddPitchSlammingResult(object result)
+        {
+            PitchSlammingResults.Add(result);
+        }
+    }
+}
