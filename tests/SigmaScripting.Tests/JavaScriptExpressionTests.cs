@@ -90,5 +90,17 @@ namespace SigmaScripting.Tests
             Assert.That(expression.Evaluate(new JavaScriptExecutionContext()), Is.EqualTo(2));
             Assert.That(seen, Is.InstanceOf<ScriptException>());
         }
+
+        [Test]
+        public void MemberCallTextIsNoTypeName()
+        {
+            Assert.That(Run("var s = \"a,b\"; s.Replace(\"a\", \"bb\").Length;"), Is.EqualTo(4));
+        }
+
+        [Test]
+        public void ForLoopDeclaringItsCounter()
+        {
+            Assert.That(Run("var total = 0;\nfor (var i = 0; i < 4; i++) { total += i; }\ntotal;"), Is.EqualTo(6));
+        }
     }
 }
