@@ -104,14 +104,14 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         }
     }
 
-    public class PrStiffener : PrGeneralStiffener
+    public partial class PrStiffener : PrGeneralStiffener
     {
         /// <summary>End fixity factor m1 of the stiffener's boundary (ice class frames).</summary>
         public double BoundaryConditionM1Factor { get; set; }
     }
 
     /// <summary>The panel a stiffener span lies in.</summary>
-    public class PrPanel
+    public partial class PrPanel
     {
         public PrCrossSection prCrossSection { get; set; }
     }

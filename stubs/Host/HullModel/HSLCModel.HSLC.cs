@@ -1,0 +1,197 @@
+// Stand-in for the hull application's HSLC ship model (GALDALOR.Nauticus.Hull.Model HSLC* enums, compartments,
+// compartment loads and loading conditions, absent host): plain data holders a run or test fills, with the
+// members the HSLC task classes (007) read. The enumerations hold the members the tasks name.
+using System.Collections.Generic;
+
+namespace GALDALOR.Nauticus.Hull.Model
+{
+    public enum HSLCLoadCaseEnum
+    {
+        ANCHORING, BOW_FLARE, DLsagging, F1, HSLCLoadCase1G1D, HSLCLoadCase2G, Harbour, IntactStability, StaticCaseV1, Unspecified
+    }
+
+    public enum HSLCLoadScenarioEnum
+    {
+        AllLoadScenarios, BOTTOM_SLAMMING, Ballast, BottomSlamming, Bottom_Slamming, BowAndForebodySlamming, BowSlamming, COL_HALFSN, CTMeasurement, CheckingHC, DI, DamageMaxWaterlevel, DockingSlamming, FP_SLAMMING, FP_WET_DECK, FatigueStaticPlusDynamic, FinalFlooding, FullLoad_MidShip_3hours, GlobalOnboardBreakup, HSLCBendingNormalStressLimit, HSLCScenarioC, HighSpeedLoadScenario, Impact, Inland, Other, PitchSlamming, PitchSlammingBow___Gen35, RuleCalculation, SLOSHING, SailingCaseV2, SlackTankSloshing, SlammingStaticPlusVerticalWaveLoad, SldPitchSlamming, SldSideSlamming, SldSlamming, SldSloshing, SldWetDeckSlamming, Sloshing, TankTesting, TankTestingOfCargoSystem, TransverseBulkHeadWeatherDeckImmerged, WeatherDesign, WetDeckSlamming
+    }
+
+    public enum HSLCSagHogCreHolEnum
+    {
+        Cremest, Crest, CrestOfWave, HSLCCrest, HSLCHog, HSLCHollow, HSLCSag, Hog, Hogging, Hole, Hollow, HollowOfWave, Sag, Sagging, StillWaterHog, StillWaterSag
+    }
+
+    public class ListHSLCLoadCaseEnum : List<HSLCLoadCaseEnum> { }
+
+    public class ListHSLCLoadScenarioEnum : List<HSLCLoadScenarioEnum> { }
+
+    public class ListHSLCSagHogCreHolEnum : List<HSLCSagHogCreHolEnum> { }
+
+    /// <summary>A compartment of the HSLC ship model: an RU-NAV compartment (the HSLC rules are RU-NAV's and its
+    /// rule base takes the HSLC compartments, their loads and loading conditions where it takes RU-NAV's).</summary>
+    public partial class HSLCCompartmentData : RUNAVCompartmentData
+    {
+    }
+
+    /// <summary>The load of an HSLC compartment in one loading condition.</summary>
+    public partial class HSLCCompartmentLoad : RUNAVCompartmentLoad
+    {
+        public new HSLCLoadingCondition LoadingCondition
+        {
+            get { return (HSLCLoadingCondition)base.LoadingCondition; }
+            set { base.LoadingCondition = value; }
+        }
+    }
+
+    /// <summary>A loading condition of the HSLC ship model.</summary>
+    public partial class HSLCLoadingCondition : RUNAVLoadingCondition
+    {
+    }
+
+    public class ListHSLCLoadingCondition : List<HSLCLoadingCondition> { }
+}
+
+namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
+{
+    public enum HSLCHullTypeEnums
+    {
+        ConventionalCatamaran, HighBreadthTrimaranCatamaran, HighBreadthTrimaranMonohull, Monohull, SemiPlaning, SlenderCatamaran
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
+{
+    public class ListPrPlate : List<PrPlate> { }
+}
+
+namespace GALDALOR.Nauticus.Hull.Model
+{
+    public partial class ShipRule
+    {
+        /// <summary>Whether the craft is a crew boat (HSLC deck loads).</summary>
+        public bool IsCrew { get; set; }
+        public GALDALOR.Nauticus.Hull.CsisModel.Enums.HSLCHullTypeEnums HSLC_HullType { get; set; }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.CrossSection
+{
+    public partial class MStiffener
+    {
+        /// <summary>Where the stiffener sits in the section [mm].</summary>
+        public MPoint Position { get; set; }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
+{
+    /// <summary>A distributed cargo load on a deck: stowage rate [t/m3] and height [mm].</summary>
+    public class DeckLoad
+    {
+        public double StowageRate { get; set; }
+        public double StowageHeight { get; set; }
+    }
+
+    public partial class PrLocalScantling
+    {
+        /// <summary>The distributed deck load on the scantling; null when none.</summary>
+        public DeckLoad DeckLoad { get; set; }
+    }
+
+    public partial class PrPanel
+    {
+        public string Name { get; set; }
+        /// <summary>The cross-section panel the prescriptive one is made from.</summary>
+        public GALDALOR.Nauticus.Hull.CrossSection.MPanel Panel { get; set; }
+    }
+
+    public partial class PrEPP
+    {
+        /// <summary>The wet-deck slamming result rows the tasks add.</summary>
+        public List<object> WetDeckSlammingResults { get; } = new List<object>();
+
+        public void AddWetDeckSlammingResult(object result)
+        {
+            WetDeckSlammingResults.Add(result);
+        }
+    }
+
+    public partial class PrCrossSection
+    {
+        /// <summary>Height of the wet deck (cross-deck underside) at transverse positions y (ascending y) [mm]; linear between them.</summary>
+        public double[] WetDeckY { get; set; } = new double[0];
+        public double[] WetDeckZ { get; set; } = new double[0];
+
+        public double GetWetDeckHeightAtY(double y) => Interpolate(WetDeckY, WetDeckZ, y);
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
+{
+    /// <summary>A straight piece of a panel's outline in the section (y, z) [mm].</summary>
+    public class PrPanelSegment
+    {
+        public OBBEBEX.One.Geometry.Point3D Start { get; set; }
+        public OBBEBEX.One.Geometry.Point3D End { get; set; }
+    }
+
+    public partial class PrPanel
+    {
+        /// <summary>The straight pieces of the panel's outline.</summary>
+        public List<PrPanelSegment> Segments { get; } = new List<PrPanelSegment>();
+
+        /// <summary>The segment nearest to the point in the section plane; null for a panel with none.</summary>
+        public PrPanelSegment GetSegment(OBBEBEX.One.Geometry.Point3D point)
+        {
+            PrPanelSegment nearest = null;
+            double best = double.MaxValue;
+            foreach (var segment in Segments)
+            {
+                double dy = segment.End.Y - segment.Start.Y, dz = segment.End.Z - segment.Start.Z;
+                double lengthSquared = dy * dy + dz * dz;
+                double t = lengthSquared > 0 ? ((point.Y - segment.Start.Y) * dy + (point.Z - segment.Start.Z) * dz) / lengthSquared : 0;
+                t = System.Math.Max(0, System.Math.Min(1, t));
+                double ey = segment.Start.Y + t * dy - point.Y, ez = segment.Start.Z + t * dz - point.Z;
+                double distance = ey * ey + ez * ez;
+                if (distance < best)
+                {
+                    best = distance;
+                    nearest = segment;
+                }
+            }
+            return nearest;
+        }
+    }
+
+    public partial class PrCrossSection
+    {
+        /// <summary>Set when the rule calculator (not the hull model) runs the section: deadrise angles are then the panels' given ones.</summary>
+        public bool IsRunningFromRuleCalculator { get; set; }
+
+        /// <summary>Deadrise angle of a straight bottom segment: its angle to the horizontal [deg]; the draught and height
+        /// of the point do not change it for a straight segment.</summary>
+        public double GetDeadriseAngleSeg(PrPanelSegment segment, double draught, double z)
+        {
+            double dy = System.Math.Abs(segment.End.Y - segment.Start.Y), dz = System.Math.Abs(segment.End.Z - segment.Start.Z);
+            return System.Math.Atan2(dz, dy) * 180.0 / System.Math.PI;
+        }
+    }
+
+    public partial class PrEPP
+    {
+        /// <summary>Deadrise angle of the panel as given to the rule calculator [deg].</summary>
+        public double Deadrise { get; set; }
+        /// <summary>The bottom and pitch slamming result rows the tasks add.</summary>
+        public List<object> BottomSlammingResults { get; } = new List<object>();
+        public List<object> PitchSlammingResults { get; } = new List<object>();
+
+        public void AddBottomSlammingResult(object result)
+        {
+            BottomSlammingResults.Add(result);
+        }
+
+        public void AddPitchSlammingResult(object result)
+        {
+            PitchSlammingResults.Add(result);
+        }
+    }
+}
