@@ -60,6 +60,7 @@ namespace Scripting
             return __result0;
         }
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/RuleBase.Chapter_2.cs
         /// <summary>
         /// Handles the flooded scenarios for bulk carriers. It returns true for any flooded bulker
         /// compartment, but only assigns FD-1 or FD-2 to compartments that carry no liquids and are
@@ -210,7 +211,9 @@ namespace Scripting
             if (__SL2) { rts.ExitPredicate(new[] { "subtractPex", "designLoadSet" /* OUT */ }, new object[] { subtractPex, designLoadSet }); }
             return __result0;
         }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.74.cs
         /// <summary>
         /// Logs at L1 or L2, then always rethrows wrapped in ApplicationException, so a failing
         /// action aborts the rule and never yields a partial result.
@@ -273,5 +276,6 @@ namespace Scripting
             }
             throw new ApplicationException(message, __x);
         }
+#endif
     }
 }

@@ -21,6 +21,7 @@ namespace Scripting
 {
 	public partial class AllRuleBases
 	{
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.4.cs
 		/// <summary>
 		/// Fatigue coefficients for load cases 0, 1 and 4 to 17, with -1 giving all zeros. Cases 2
 		/// and 3 and any other value return false with every output at 0. Cases come in pairs (0/1,
@@ -357,6 +358,8 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "CWV", "CQW", "CWH", "CWT", "CXS", "CXP", "CXG", "CYS", "CYR", "CYG", "CZH", "CZR", "CZP" }, new object[] { CWV, CQW, CWH, CWT, CXS, CXP, CXG, CYS, CYR, CYG, CZH, CZR, CZP } );
 			return _out;
 		}
+#endif
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.8.cs
 		private bool PressureFlooded_OK(double zF, double hC, double hDB, double z, double rho, double rhoC, double g, double perm, double angleOfReposeRad, out double pBF)
 		{
 			bool _out = false;
@@ -504,6 +507,8 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "FBF" }, new object[] { FBF } );
 			return _out;
 		}
+#endif
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.10.cs
 		public bool z_F_trvbhd_OK(bool IsBCLessThan50000dwtAndBFreeboard, bool bulkDensityLessThan1p78, bool nonHomogeneousLC, bool foremostBhd, double D1, out double z_F)
 		{
 			bool _out = false;
@@ -710,6 +715,8 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "P_bf_s" }, new object[] { P_bf_s } );
 			return _out;
 		}
+#endif
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.11.cs
 		public bool P_R_trvbhd_OK(LoadingTypeEnum condition, double P_bf_s, double P_bs, out double P_R)
 		{
 			bool _out = false;
@@ -872,6 +879,7 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "F_R" }, new object[] { F_R } );
 			return _out;
 		}
+#endif
 		public bool GetCstAndCvwFromTable(int CStype, double lbdg_st, double lbdg_st_ct, double lbdg_vw, double lbdg_vw_ct, out double Cst, out double Cvw)
 		{
 			bool _out = false;

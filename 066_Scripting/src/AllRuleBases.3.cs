@@ -559,6 +559,7 @@ namespace Scripting
       }
       return __conclusion_return_value;
       }
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.42.cs
       /// <summary>
       	/// DescriptionDetermine design bottom slamming pressure according to rule constant and hydrostatic bottom pressure at draughtInputs:xR : position x relative to y- reference lined calculated according to rule described in section 4.3 in rule Gen.2.2.2.8Get matrix C_SL coeff. from direct calculationsMust pass: CSL_etMust pass: CSL_ftAffects: nothingMust pass: f_SLMust pass: C1slP : InData_BottomSlammingPressure_Sc5_32
       	/// </summary>
@@ -1310,6 +1311,8 @@ namespace Scripting
       }
       return __conclusion_return_value;
       }
+#endif
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.43.cs
       /// <summary>
       	/// DescriptionCalculates the principal stresses in N/mmÂ² based on axially and shear stress components Sigma x, Sigma y and Tau xy in N/mmÂ² from a finite element analysis.InputsSigX : Stress in x directionSigY : Stress in y directionTauXY : Stress in xy directionOutputsSig1 : effective stressSig2 : effective stressfi_deg : angle in degrees
       	/// </summary>
@@ -1438,5 +1441,6 @@ namespace Scripting
       }
       return __conclusion_return_value;
       }
+#endif
 }
 }

@@ -14,6 +14,7 @@ namespace Scripting
 {
     public partial class AllRuleBases
     {
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.42.cs
 		//Start of Rule BottomSlamming
 		public bool Z_min_net_BottomSlamming_OK(double P_SL, double spacing, double l_bdg, double f_bdg, double R_eH, out double C_s, out double Z_min) 
 			{
@@ -63,6 +64,7 @@ namespace Scripting
 			}			if(etlg__) { rts.ExitPredicate( new string[] { "C_s", "Z_min" }, new object[] { C_s, Z_min } ); }
 			return _result;
 		}//End inference
+#endif
 
 		//Start of Rule DB_Tank
 		public bool DBFloors(double R_EH, double Spacing, double Pdes, double l_shr, double Ct_pr, CSRHCompartmentData compData, out double Q_mid, out double Ashr_mid, out double f_shr1, out double f_shr2, out double y1, out double y2, out double Q1, out double Q2, out double Ashr1, out double Ashr2) 

@@ -4,6 +4,7 @@ namespace Scripting;
 
 public partial class AllRuleBases
 {
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
     /// <summary>
     /// Holds one run flag per table rule and per rule method. Each flag records only whether that
     /// rule has been executed, not what it returned. Every flag is an ordinary public bool field,
@@ -133,6 +134,7 @@ public partial class AllRuleBases
     public bool TableHSR_Ch4_Sc6_Table6_StaticFloodedForce_Tablerule_Executed;
 
     public bool TableHSR_Ch4_Sc6_Table7_ResultantForce_Tablerule_Executed;
+#endif
 
     /// <summary>
     /// The Pt2 table-rule flags follow the same one-flag-per-table rule. Ash and Znet for the Cu/Cl
@@ -152,6 +154,7 @@ public partial class AllRuleBases
 
     public bool TableHSR_Pt2_Ch2_Sc3_17_Cu_Cl_Znet_Tablerule_Executed;
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
     /// <summary>
     /// Bottom slamming pressure method flags. The empty-condition and full-condition P_SL variants
     /// each have their own flag, so one being set says nothing about the other.
@@ -1777,6 +1780,7 @@ public partial class AllRuleBases
     public bool HSR_Pt1_Ch10_Sec1_BottomSlamming_T_W_Min_BottomSlamming_OK_Executed;
 
     public bool HSR_Pt1_Ch10_Sec1_BottomSlamming_Z_Min_Net_BottomSlamming_OKMinNetShellStiffenerSectionModulusBottomSlamming_Executed;
+#endif
 
     /// <summary>
     /// Pt2 primary supporting member flags for tankers: deck transverses, cross ties, side
@@ -1858,6 +1862,7 @@ public partial class AllRuleBases
 
     public bool HSR_Pt2_Ch2_Sc3_PSM_Tank_HorStringer_WebDepthHorStr_Executed;
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
     /// <summary>
     /// Design load set selection has one tanker flag and two bulker flags. The bulker flags split
     /// into flooded and not flooded, so both may need checking.
@@ -1867,4 +1872,5 @@ public partial class AllRuleBases
     public bool HSR_Pt2_DesignLoadSetsPSM_DesignLoadSetForPSM_Bulker_OKFlooded_Executed;
 
     public bool HSR_Pt2_DesignLoadSetsPSM_DesignLoadSetForPSM_Bulker_OKNotFlooded_Executed;
+#endif
 }

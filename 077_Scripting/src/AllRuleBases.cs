@@ -4,6 +4,7 @@ namespace Scripting
 
     public partial class AllRuleBases
     {
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// These are plain public fields, not properties, so any code holding an instance can read
         /// or overwrite them directly, and nothing here validates or records a write. Each one
@@ -864,5 +865,6 @@ namespace Scripting
         /// that dereferences it before it has been assigned will throw a NullReferenceException.
         /// </summary>
         private IRuleRuntimeServices rts;
+#endif
     }
 }

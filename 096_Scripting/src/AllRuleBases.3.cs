@@ -541,6 +541,7 @@ out double sideMidPos , out double sideBottomOrDeck, out double otherLongitudina
          return rtn_value;
       }
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.10.cs
       /// <summary>
       /// Returns the flooded water level z_F as a fraction of D1. The foremost bulkhead is always
       /// 0.1 × D1 higher than the others. Each row moves the level by 0.05 × D1. Example with D1 =
@@ -702,7 +703,9 @@ out double P_bf_s)
          }
          return rtn_value;
       }
+#endif
       
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.11.cs
       /////////////////////////////////////
       //
       //Resultant Pressure Table 7
@@ -876,6 +879,7 @@ out double F_R)
          }
          return rtn_value;
       } 
+#endif
 
       /// <summary>
       /// Returns the time T_C in a corrosive environment for a compartment type. A hold needs

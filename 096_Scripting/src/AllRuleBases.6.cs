@@ -553,6 +553,7 @@ namespace Scripting
                     return br;
                 }
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.20.cs
         /// <summary>
         /// Returns the rule length from the ship's main dimensions and returns true only if it is
         /// positive.
@@ -910,7 +911,9 @@ namespace Scripting
                         rts.ExitPredicate(new[] { "Cb" }, new object[] { Cb });
                     return br;
                 }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.21.cs
         /// <summary>
         /// Returns the seawater density held in HSRCommon and fails if it is not positive.
         /// </summary>
@@ -1092,5 +1095,6 @@ namespace Scripting
                         rts.ExitPredicate(new string[] { }, new object[] { });
                     return br;
                 }
+#endif
     }
 }

@@ -14,6 +14,7 @@ namespace Scripting;
 
 public partial class AllRuleBases
 {
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.47.cs
     //CZH_0
     public bool CZH_0_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double CZH_0)
     {
@@ -258,6 +259,7 @@ public partial class AllRuleBases
             rts.ExitPredicate(new string[] { "CZP_0" }, new object[] { CZP_0 });
         return result;
     }
+#endif
     //END OF CZP_0
 
 //SNCurveData_Sub1

@@ -863,6 +863,7 @@ public partial class AllRuleBases
         return result;
     }
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases_cs_generated.cs
     /// <summary>
     /// zG_ok
     /// 
@@ -1023,7 +1024,9 @@ public partial class AllRuleBases
         }
         return result;
     }
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.47.cs
     /// <summary>
     /// fp_OK
     /// 
@@ -1267,6 +1270,7 @@ public partial class AllRuleBases
         }
         return result;
     }
+#endif
 
     #endregion Rule base methods (generated from rule text)
 }

@@ -18,13 +18,15 @@ namespace Scripting
   /// treat a false flag as proof that a rule ran and gave a negative result. It only means the flag
   /// has not been set.
   /// </summary>
-  public class AllRuleBases
+  public partial class AllRuleBases
   {
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
     /// <summary>
     /// Assigned nowhere in this class, so it stays null unless other code sets it. Do not call
     /// through it from here without checking for null.
     /// </summary>
     private IRuleRuntimeServices rts;
+#endif
 
     /// <summary>
     /// Each flag is an independent field with no link to any other. Setting one marks only that
@@ -32,6 +34,7 @@ namespace Scripting
     /// </summary>
     public bool TableCSRHFatigue_TimeInCorrosiveEnvironment_Tablerule_Executed;
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
     /// <summary>
     /// The plain and the Fatigue forms of a name, such as this flag and the next, are separate
     /// fields. Marking one never marks the other, so each must be set on its own.
@@ -128,6 +131,7 @@ namespace Scripting
     public bool ForceFlooded_OK_Tablerule_Executed;
 
     public bool PressureFlooded_OK_Tablerule_Executed;
+#endif
 
 
     #region Tables
@@ -137,9 +141,11 @@ namespace Scripting
     /// </summary>
     public bool TableFatigue_Table2_Tablerule_Executed;
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
     public bool TableHSR_CorrAddTable_Tablerule_Executed;
 
     public bool TableHSR_CorrosionMinCorrosion_Tablerule_Executed;
+#endif
 
     public bool TableHP2Equivalent_Tablerule_Executed;
 
@@ -155,6 +161,7 @@ namespace Scripting
 
     public bool TableKdStressFactorRelDisp_Tablerule_Executed;
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
     public bool TableHSR_Ch4_Sc6_Table4_FloodedLevel_Tablerule_Executed;
 
     public bool TableHSR_Ch4_Sc6_Table5_StaticFloodedPressure_Tablerule_Executed;
@@ -164,6 +171,7 @@ namespace Scripting
     public bool TableHSR_Ch4_Sc6_Table6_StaticFloodedForce_Tablerule_Executed;
 
     public bool TableHSR_Ch4_Sc6_Table7_ResultantForce_Tablerule_Executed;
+#endif
 
     /// <summary>
     /// This table flag and TableCSRHFatigue_TimeInCorrosiveEnvironment_Tablerule_Executed are
@@ -177,7 +185,9 @@ namespace Scripting
     /// </summary>
     public bool TableFatigue_Table2_Jul2018_Tablerule_Executed;
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
     public bool TableHSR_CorrAddTable_IACS_Tablerule_Executed;
+#endif
     #endregion
 
     /// <summary>
@@ -322,6 +332,7 @@ namespace Scripting
 
     public bool CSRHFatigue_Evaluation_Ch9Sec3_Ti_OKStressPeriodForLoadCase_HSMFSM_Executed;
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch1_Symbols_L_OKRuleLength_Executed;
 
     public bool HSR_Ch1_Symbols_G_OKGravitationalConstant_Executed;
@@ -1778,6 +1789,7 @@ namespace Scripting
     public bool UtilityMethods_IsInnerSidePlate_OK_Executed;
 
     public bool UtilityMethods_IsSideShellPlating_OK_Executed;
+#endif
 
     public bool GeometryFunctions_CircularBracket_Executed;
 
@@ -1789,11 +1801,13 @@ namespace Scripting
 
     public bool GeometryFunctions_SoftToe_Executed;
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
     public bool HSR_TotalCorrosionAddition_GetHSRtCtotal_Executed;
 
     public bool HSR_TotalCorrosionAddition_Get_TC1side_Executed;
 
     public bool GetCorrZoneBelowDeck_GetCorrZoneBelowDeck_Executed;
+#endif
 
     public bool EffectiveBendingSpan_EffBendingSpanDoubleSkin_Executed;
 
@@ -1803,6 +1817,7 @@ namespace Scripting
 
     public bool WarpingSpan_GetWarpingSpan_Executed;
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
     /// <summary>
     /// The CommonFunctions flags track helper routines such as interpolation and unit conversion.
     /// Each helper has exactly one flag, regardless of what arguments it is called with.
@@ -2021,5 +2036,6 @@ namespace Scripting
     /// it.
     /// </summary>
     private static AllRuleBases _instance;
+#endif
   }
 }

@@ -30,6 +30,7 @@ namespace Scripting
 {
 	public partial class AllRuleBases
 	{
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.34.cs
 		//{{Rule bases
 		public bool sigma_cy_OK(double C_y, double R_eH_P, out double sigma_cy)
 		{
@@ -108,6 +109,7 @@ namespace Scripting
 
 			return retValue;
 		}
+#endif
 
 		public bool VerticalHGBendingMomentCriteria_OK(Ship theShip, FinalResultsIntact resultCase, double XPositionInmm)
 		{
@@ -585,6 +587,7 @@ namespace Scripting
 			return retValue;
 		}
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.15.cs
 		// Hull Girder Loads
 		public bool Mswh_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, HSR_Ch6_Sc3_Buckling_Interface bucklinginf, AssessmentType assessment, out double Mswh)
 		{
@@ -821,7 +824,9 @@ namespace Scripting
 
 			return retValue;
 		}
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.16.cs
 		private bool IsHoggingCondition_OK(RLOAD_SCENARIO rlsdef)
 		{
 			// B: Result
@@ -898,6 +903,7 @@ namespace Scripting
 
 			return retValue;
 		}
+#endif
 		//}}
 	}
 

@@ -15,11 +15,13 @@ namespace Scripting
 {
     public partial class AllRuleBases
     {
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// Private and typed only by the runtime-services interface. It has no initializer, so on a
         /// freshly built object it holds null until something assigns it.
         /// </summary>
         private IRuleRuntimeServices rts;
+#endif
         /// <summary>
         /// This field starts a run of 1053 public bool fields, up to and including CZP_0. Each is a
         /// separate field, so writing one leaves the others unchanged. A bool keeps only yes or no,
@@ -28,6 +30,7 @@ namespace Scripting
         /// AllRuleBases object starts with all of them false.
         /// </summary>
         public bool TableDamageExtentCollision_Tablerule_Executed = false;
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// All these names share one declaration space with every other declaration of the partial
         /// class AllRuleBases, so each must be unique. A repeated name is a compile error, not a
@@ -37,7 +40,9 @@ namespace Scripting
         public bool TableHSR_CorrosionMinCorrosion_Tablerule_Executed = false;
         public bool TableHSR_Ch8_Sec5_MomentsOfInertia_Tablerule_Executed = false;
         public bool TableHSR_Ch8_Sec5_F_Long_Tablerule_Executed = false;
+#endif
         public bool TableCH5_Sec2_PartialSafetyFactors_Tablerule_Executed = false;
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// From here to the _Tablerule_ flags' end, names carry a load-case abbreviation. Each load
         /// case has its own field, so a true value for one case says nothing about another.
@@ -133,6 +138,7 @@ namespace Scripting
         /// </summary>
         public bool HSR_TotalCorrosionAddition_GetHSRtCtotal_Executed = false;
         public bool HSR_TotalCorrosionAddition_Get_TC1side_Executed = false;
+#endif
         /// <summary>
         /// The LoadEndShorteningCurves_Ch5_App3_3_4 prefix covers 31 fields, up to
         /// GetStiffenerArea. Each intermediate quantity has its own flag rather than one flag for
@@ -187,6 +193,7 @@ namespace Scripting
         public bool IncrementalIterative_Ch5_Sec3_3_3_ElementStrain_Executed = false;
         public bool IncrementalIterative_Ch5_Sec3_3_3_AngleHardCornerLimit_OK_Executed = false;
         public bool IncrementalIterative_Ch5_Sec3_3_3_HardCornerElementExtentFactor_OK_Executed = false;
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// Section modulus at bottom and at deck are separate fields, so one can be recorded
         /// without the other.
@@ -305,6 +312,7 @@ namespace Scripting
         public bool HSR_Ch8_Sc5_BucklingCapacity_Sigma_Cx_OKUltimateBucklingStresses_Executed = false;
         public bool HSR_Ch8_Sc5_BucklingCapacity_Sigma_Cy_OKUltimateBucklingStresses_Executed = false;
         public bool HSR_Ch8_Sc5_BucklingCapacity_CurvedPlateInteractionFormula_OK_Executed = false;
+#endif
         /// <summary>
         /// Five HullGirderUltimateStrength_Ch5_Sec2 flags start here. Four more with the same
         /// prefix appear after the structural-idealisation group; placement in the list has no
@@ -315,6 +323,7 @@ namespace Scripting
         public bool HullGirderUltimateStrength_Ch5_Sec2_SafetyFactorDoubleBottomBending_OK_Executed = false;
         public bool HullGirderUltimateStrength_Ch5_Sec2_HG_UltimateBendingLoads_OK_Executed = false;
         public bool HullGirderUltimateStrength_Ch5_Sec2_SafetyFactorMaterialGeometricPrediction_OK_Executed = false;
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// The HSR_Ch4_Sc3_HullGirderLoads prefix spans 104 fields, down to Mwh_Max.
         /// </summary>
@@ -496,8 +505,10 @@ namespace Scripting
         public bool HSR_Ch4_Sc3_HullGirderLoads_XPrime_Vwbm_OKXPrimeForVerticalWaveBendingMomentStrength_Executed = false;
         public bool HSR_Ch4_Sc3_HullGirderLoads_XPrime_Wtm_OKXPrimeForWaveTorsionalMoment_Executed = false;
         public bool HSR_Ch4_Sc3_HullGirderLoads_XPrime_Hwbm_OKXPromeForHorizontalWaveBendingMoment_Executed = false;
+#endif
         public bool HSR_Ch4_Sc3_HullGirderLoads_Fm_IACS_OKWaveVBMDistributionFactor_Executed = false;
         public bool HSR_Ch4_Sc3_HullGirderLoads_Mwh_Max_OKMaxHorizontalWaveBendingMoment_Executed = false;
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// The HSR_Ch1_Symbols prefix covers 20 fields.
         /// </summary>
@@ -787,11 +798,13 @@ namespace Scripting
         public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSAExtremeOperationAtSea_Executed = false;
         public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKBSRExtremeOperationAtSea_Executed = false;
         public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKBSRBallastWaterExchange_Executed = false;
+#endif
         public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKFatigue_Executed = false;
         public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKFSM2BallastWaterExchange_Executed = false;
         public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKFSM2ExtremeOperationAtSea_Executed = false;
         public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSM2ExtremeOperationAtSea_Executed = false;
         public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSM2BallastWaterExchange_Executed = false;
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSMBallastWaterExchange_Executed = false;
         public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKBSPBallastWaterExchange_Executed = false;
         public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKFSMBallastWaterExchange_Executed = false;
@@ -1041,6 +1054,7 @@ namespace Scripting
         public bool HSR_Ch4_Sc5_ExternalPressure_PAminEndBulkheadsOfSuperstructuresAndDeckhouseWalls_Executed = false;
         public bool HSR_Ch4_Sc5_ExternalPressure_IsNotSuperSide_OK_Executed = false;
         public bool HSR_Ch4_Sc5_ExternalPressure_IsSuperSide_OK_Executed = false;
+#endif
         /// <summary>
         /// The PW_IACS names encode z-bands against Hw and TLC, plus load-case groupings, eight
         /// fields. None is shared with the plain PW fields.
@@ -1073,6 +1087,7 @@ namespace Scripting
         public bool HSR_Ch4_Sc5_ExternalPressure_PEDW_OKFybGteFz_Executed = false;
         public bool HSR_Ch4_Sc5_ExternalPressure_PRoll_OK_Executed = false;
         public bool HSR_Ch4_Sc5_ExternalPressure_SetWaterLinePosition_OK_Executed = false;
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// The HSR_Ch4_Sc6_InternalPressuresAndForces prefix spans 243 fields, down to the
         /// designer-defined internal static pressure.
@@ -1444,6 +1459,7 @@ namespace Scripting
         public bool HSR_Ch3_Sc7_StructuralIdealisation_NetElasticSectionModulusOfStiffener_Executed = false;
         public bool HSR_Ch3_Sc7_StructuralIdealisation_GrossElasticSectionModulusOfStiffener_Executed = false;
         public bool HSR_Ch3_Sc7_StructuralIdealisation_NetElasticMomentOfInertiaOfStiffener_Executed = false;
+#endif
         public bool HSR_Ch3_Sc7_StructuralIdealisation_K1_CoeffCoefficientK1PSM_Executed = false;
         /// <summary>
         /// Four more HullGirderUltimateStrength_Ch5_Sec2 flags. They are fields of the same class
@@ -1453,6 +1469,7 @@ namespace Scripting
         public bool HullGirderUltimateStrength_Ch5_Sec2_Residual_UltimateBendingLoads_OK_Executed = false;
         public bool HullGirderUltimateStrength_Ch5_Sec2_DamageExtentGrounding_OK_Executed = false;
         public bool HullGirderUltimateStrength_Ch5_Sec2_NeutralAxisCoefficient_OK_Executed = false;
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
         /// <summary>
         /// CommonFunctions has 12 fields. Deg2Rad and Rad2Deg are separate, so converting one way
         /// marks nothing for the other.
@@ -1613,5 +1630,6 @@ namespace Scripting
         /// above are per object. It is null until assigned.
         /// </summary>
         private static AllRuleBases _instance;
+#endif
     }
 }

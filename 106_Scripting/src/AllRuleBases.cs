@@ -9,13 +9,16 @@ namespace Scripting {
   /// predicates that read ConnectionAreaInput and fill ConnectionAreaOutput, and returns false as
   /// soon as one link of the chain fails.
   /// </summary>
-  public class AllRuleBases
+  public partial class AllRuleBases
   {
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
   /// <summary>
   /// Runtime services used for tracing and logging. When this is null, every method still computes
   /// its results but logs nothing, and the exhaustive-evaluation mode is off.
   /// </summary>
   private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
+#endif
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.2.cs
   public AllRuleBases()
   {
   }
@@ -28,6 +31,7 @@ namespace Scripting {
       rts = value;
     }
   }
+#endif
   /// <summary>
   /// Each *_Executed flag is set the first time its rule runs. Nothing shown ever clears them, so
   /// on the shared Instance they build up across every call.
@@ -173,6 +177,7 @@ namespace Scripting {
   return returnValue;
   }
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.2.cs
   /// <summary>
   /// The shared instance is created lazily on first access. The flags and rts live on it, so every
   /// caller shares them.
@@ -187,6 +192,7 @@ namespace Scripting {
     }
     
   }
+#endif
   /// <summary>
   /// Picks the gap allowance in order: 0.5 when the gross thickness is in (0, 6.5], and 2.0 when it
   /// is above 6.5.
@@ -4709,6 +4715,7 @@ namespace Scripting {
   return returnValue;
   }
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.74.cs
   /// <summary>
   /// Logs a failed pre-action at the Predicate or Rule level, then throws ApplicationException
   /// wrapping the original. Errors are reported, not swallowed.
@@ -4756,6 +4763,10 @@ namespace Scripting {
     if (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Predicate || rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Rule)
       rts.Logging.Log(logMessage);
     throw new ApplicationException(logMessage, __x);
-  } private static AllRuleBases _instance;
+  } 
+#endif
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
+private static AllRuleBases _instance;
+#endif
   }
 }

@@ -13,6 +13,7 @@ namespace Scripting
 {
 	public class AllRuleBases
 	{
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.2.cs
 		public AllRuleBases()
 		{
 		}
@@ -28,7 +29,9 @@ namespace Scripting
 			get { return rts; }
 			set { rts = value; }
 		}
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.74.cs
 		/// <summary>
 		/// Logs the failure only at the two debug service levels. It always rethrows as
 		/// ApplicationException with the original exception as the inner one, so callers never see
@@ -118,10 +121,13 @@ namespace Scripting
 
 			throw new ApplicationException(message, __x);
 		}
+#endif
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
 		private IRuleRuntimeServices rts;
 
 		private static AllRuleBases _instance;
+#endif
 	}
 
 	public class CCSRH_Aggregation_AggregateScantlingTaskModel : TaskDiagramBase

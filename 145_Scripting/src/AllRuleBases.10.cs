@@ -24,6 +24,7 @@ using RuleInterfaces.HW.HWBridge;
 namespace Scripting {
     public partial class AllRuleBases {
 #region brxpred
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.15.cs
         /// <summary>
         /// Tries Sub1 first and runs Sub2 only if Sub1 fails, or always under exhaustive
         /// evaluation. The result is true if either succeeds, and Qwv holds whatever the last
@@ -40,6 +41,7 @@ namespace Scripting {
             } //3 25
             return ret;
         }
+#endif
 #endregion brxpred
     }
 }

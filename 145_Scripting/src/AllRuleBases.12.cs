@@ -24,6 +24,7 @@ using RuleInterfaces.HW.HWBridge;
 namespace Scripting {
     public partial class AllRuleBases {
 #region brxpred
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.15.cs
         /// <summary>
         /// True only for swBendingState 10. Any other code, including 20, counts as not sagging. A
         /// null rlsdef throws out of the method.
@@ -49,6 +50,7 @@ namespace Scripting {
             }
             return ret;
         }
+#endif
 #endregion brxpred
     }
 }

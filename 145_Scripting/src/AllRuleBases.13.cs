@@ -24,6 +24,7 @@ using RuleInterfaces.HW.HWBridge;
 namespace Scripting {
     public partial class AllRuleBases {
 #region brxpred
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.16.cs
         /// <summary>
         /// True only for swBendingState 20. The sagging and hogging codes are distinct, so both
         /// predicates can be false at once.
@@ -49,6 +50,7 @@ namespace Scripting {
             }
             return ret;
         }
+#endif
 #endregion brxpred
     }
 }

@@ -24,6 +24,7 @@ using RuleInterfaces.HW.HWBridge;
 namespace Scripting {
     public partial class AllRuleBases {
 #region brxpred
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.16.cs
         /// <summary>
         /// Intact means loadScenario 2 or 3. HG_UltimateBendingLoads_OK writes 2 for "Seagoing", so
         /// seagoing cases match here. A null rlsdef throws.
@@ -50,6 +51,7 @@ namespace Scripting {
             }
             return ret;
         }
+#endif
 #endregion brxpred
     }
 }

@@ -24,6 +24,7 @@ using RuleInterfaces.HW.HWBridge;
 namespace Scripting {
     public partial class AllRuleBases {
 #region brxpred
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.16.cs
         /// <summary>
         /// Flooded means loadScenario 4 or 6. Those codes are disjoint from the intact and harbour
         /// sets.
@@ -50,6 +51,7 @@ namespace Scripting {
             }
             return ret;
         }
+#endif
 #endregion brxpred
     }
 }

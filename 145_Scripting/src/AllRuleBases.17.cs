@@ -25,6 +25,7 @@ using RuleInterfaces.CSRH.Rules;
 namespace Scripting {
     public partial class AllRuleBases {
 #region brxpred
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.16.cs
         /// <summary>
         /// Sagging counterpart of Mwvh_OK. It uses fnlvs instead of fnlvh, and x_dist plays the
         /// part of dist_AP.
@@ -68,6 +69,7 @@ namespace Scripting {
             }
             return ret;
         }
+#endif
 #endregion brxpred
     }
 }

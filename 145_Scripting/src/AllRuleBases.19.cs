@@ -24,6 +24,7 @@ using RuleInterfaces.HW.HWBridge;
 namespace Scripting {
     public partial class AllRuleBases {
 #region brxpred
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.16.cs
         /// <summary>
         /// Sub1 is tried first and Sub2 is the fallback. Under exhaustive evaluation both run, and
         /// Sub2's Msw overwrites Sub1's.
@@ -39,6 +40,7 @@ namespace Scripting {
             } //3 33
             return ret;
         }
+#endif
 #endregion brxpred
     }
 }

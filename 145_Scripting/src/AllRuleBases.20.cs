@@ -25,6 +25,7 @@ using RuleInterfaces.HW.HWBridge;
 namespace Scripting {
     public partial class AllRuleBases {
 #region brxpred
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.16.cs
         /// <summary>
         /// Sub2 runs only when Sub1 fails or under exhaustive evaluation. The result is true if
         /// either succeeds.
@@ -40,6 +41,7 @@ namespace Scripting {
             } 
             return ret; 
         } 
+#endif
 #endregion brxpred 
     } 
 } 

@@ -17,6 +17,7 @@ using GALDALOR.BRIX.Rules.Runtime.Result.Forms;
 namespace Scripting {
     public partial class AllRuleBases {
 #region Predicate
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.34.cs
         /// <summary>
         /// Evaluates the curved plate buckling interaction sum and returns it in max_term. The
         /// predicate itself always returns true, so a caller must compare max_term with its own
@@ -59,6 +60,7 @@ namespace Scripting {
             }
             return ret;
         }
+#endif
 #endregion Predicate
     }
 }

@@ -14,6 +14,7 @@ namespace Scripting
     {   
         #region Applicability
         #region Single function
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.74.cs
         /// <summary>
         /// This gives the wave torsion coefficient for the load scenario checked by
         /// IsLoadCaseOST_OK. It uses a piecewise-linear table over C_WT_mid, with one table per
@@ -210,8 +211,10 @@ namespace Scripting
                     new object[] {C_WT_0});
             return returnvalue;
         }
+#endif
         #endregion
         #region Single function
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.74.cs
         /// <summary>
         /// This is the variant for the scenario checked by IsLoadCaseBSP_OK. Here the table values
         /// are linear in f_BL and f_TL_LC (transverse strength) or in f_TL_LC and Cb_LC
@@ -393,8 +396,10 @@ namespace Scripting
                     new object[] {C_WT_0});
             return returnvalue;
         }
+#endif
         #endregion
         #region Single function
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.74.cs
         /// <summary>
         /// This is the variant for the scenario checked by IsLoadCaseBSR_OK. It uses constant
         /// tables, where the curve is 1.0 at both 0 and 1.0 in the transverse case.
@@ -567,9 +572,11 @@ namespace Scripting
                     new object[] {C_WT_0});
             return returnvalue;
         }
+#endif
         
         #endregion
         #region Single function
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.74.cs
         /// <summary>
         /// In the scenario checked by IsLoadCaseHSA_OK, the coefficient is always 0. Unlike the
         /// other variants, the pre-action value is 0 rather than 1e66, so a scenario that does not
@@ -641,8 +648,10 @@ namespace Scripting
                     new object[] {C_WT_0});
             return returnvalue;
         }
+#endif
         #endregion
         #region Single function
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.74.cs
         /// <summary>
         /// In the scenario checked by IsLoadCaseFSM_OK, the coefficient is 0 for every assessment
         /// type, and 1e66 when the scenario does not apply.
@@ -713,8 +722,10 @@ namespace Scripting
                     new object[] {C_WT_0});
             return returnvalue;
         }
+#endif
         #endregion
         #region Single function
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.74.cs
         /// <summary>
         /// In the scenario checked by IsLoadCaseHSM_OK, the coefficient is 0 for every assessment
         /// type, and 1e66 when the scenario does not apply.
@@ -785,9 +796,11 @@ namespace Scripting
                     new object[] {C_WT_0});
             return returnvalue;
         }
+#endif
         #endregion
         #endregion
         #region Helper functions
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.74.cs
         /// <summary>
         /// This logs at Debug or Default level and then always throws, wrapping the original
         /// exception, so callers never continue past a failed pre-action.
@@ -854,6 +867,7 @@ namespace Scripting
             }
             throw new System.ApplicationException(msg, __x);
         }
+#endif
       #endregion
     }
 

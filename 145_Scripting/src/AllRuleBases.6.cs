@@ -20,6 +20,7 @@ using RuleInterfaces.CSRH;
 namespace Scripting {
     public partial class AllRuleBases {
 #region brxpred
+#if CSRH_REPEAT // one copy: 098_Scripting/src/AllRuleBases.2.cs
         /// <summary>
         /// The material and geometric factor is the constant 1.1. The predicate always succeeds.
         /// </summary>
@@ -54,6 +55,7 @@ namespace Scripting {
             }
             return ret;
         }
+#endif
 #endregion brxpred
     }
 }

@@ -24,6 +24,7 @@ using RuleInterfaces.HW.HWBridge;
 namespace Scripting {
     public partial class AllRuleBases {
 #region brxpred
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.15.cs
         /// <summary>
         /// Hogging still water moment taken at amidships. The result is the minimum value evaluated
         /// at x = L/2, with L from L_OK. Returns false only when L_OK fails.
@@ -65,6 +66,7 @@ namespace Scripting {
             }
             return ret;
         }
+#endif
 #endregion brxpred
     }
 }

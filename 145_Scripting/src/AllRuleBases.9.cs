@@ -25,6 +25,7 @@ using RuleInterfaces.CSRH.Rules;
 namespace Scripting {
     public partial class AllRuleBases {
 #region brxpred
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.15.cs
         /// <summary>
         /// Vertical hogging wave moment at dist_AP. All seven factor predicates must succeed;
         /// evaluation stops at the first one that fails, and Mwvh stays 0.
@@ -68,6 +69,7 @@ namespace Scripting {
             }
             return ret;
         }
+#endif
 #endregion brxpred
     }
 }

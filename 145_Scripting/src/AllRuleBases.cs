@@ -24,6 +24,7 @@ namespace Scripting
 {
 	public partial class AllRuleBases
 	{
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
 		/// <summary>
 		/// Runtime services handle for the rule engine. It is left unset here, so anything reading
 		/// it must not assume it has a value until it is assigned.
@@ -35,8 +36,10 @@ namespace Scripting
 		/// assignment is seen by every caller in the process.
 		/// </summary>
 		private static AllRuleBases _instance = null;
+#endif
 
 
+#if CSRH_REPEAT // one copy: 098_Scripting/src/AllRuleBases.cs
 		/// <summary>
 		/// Each public bool below records whether one named rule or table rule has run. Every flag
 		/// starts false on a new instance. Once set true, a flag stays true for the life of that
@@ -44,8 +47,10 @@ namespace Scripting
 		/// earlier runs recorded.
 		/// </summary>
 		public bool TableDamageExtentCollision_Tablerule_Executed = false;
+#endif
 
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
 		/// <summary>
 		/// The plain corrosion addition table and its IACS variant have separate flags. Marking one
 		/// as run says nothing about the other.
@@ -60,11 +65,15 @@ namespace Scripting
 
 
 		public bool TableHSR_Ch8_Sec5_F_Long_Tablerule_Executed = false;
+#endif
 
 
+#if CSRH_REPEAT // one copy: 098_Scripting/src/AllRuleBases.cs
 		public bool TableCH5_Sec2_PartialSafetyFactors_Tablerule_Executed = false;
+#endif
 
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
 		/// <summary>
 		/// The LCF table and the LCFFatigue table are tracked apart. Strength and fatigue runs of
 		/// the same table must each set their own flag.
@@ -233,8 +242,10 @@ namespace Scripting
 
 
 		public bool HSR_TotalCorrosionAddition_Get_TC1side_Executed = false;
+#endif
 
 
+#if CSRH_REPEAT // one copy: 098_Scripting/src/AllRuleBases.cs
 		/// <summary>
 		/// The LoadEndShorteningCurves rules each have their own flag, including helpers such as
 		/// GetStiffenerArea. Running a curve rule does not mark its helper rules as run.
@@ -339,8 +350,10 @@ namespace Scripting
 
 
 		public bool IncrementalIterative_Ch5_Sec3_3_3_HardCornerElementExtentFactor_OK_Executed = false;
+#endif
 
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
 		public bool StrengthCarachteristics_Ch5_Sec1_EquivalentDeckLineMembersAboveDeckLine_Executed = false;
 
 
@@ -551,8 +564,10 @@ namespace Scripting
 
 
 		public bool HSR_Ch8_Sc5_BucklingCapacity_CurvedPlateInteractionFormula_OK_Executed = false;
+#endif
 
 
+#if CSRH_REPEAT // one copy: 098_Scripting/src/AllRuleBases.cs
 		public bool HullGirderUltimateStrength_Ch5_Sec2_VerticalHGBendingMomentCriteria_OK_Executed = false;
 
 
@@ -566,8 +581,10 @@ namespace Scripting
 
 
 		public bool HullGirderUltimateStrength_Ch5_Sec2_SafetyFactorMaterialGeometricPrediction_OK_Executed = false;
+#endif
 
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_Mswh_OKVerticalStillWaterBendingMomentSeagoingHoggingAmidships_Executed = false;
 
 
@@ -2799,8 +2816,10 @@ namespace Scripting
 
 
 		public bool HSR_Ch3_Sc7_StructuralIdealisation_NetElasticMomentOfInertiaOfStiffener_Executed = false;
+#endif
 
 
+#if CSRH_REPEAT // one copy: 098_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch3_Sc7_StructuralIdealisation_K1_CoeffCoefficientK1PSM_Executed = false;
 
 
@@ -2814,8 +2833,10 @@ namespace Scripting
 
 
 		public bool HullGirderUltimateStrength_Ch5_Sec2_NeutralAxisCoefficient_OK_Executed = false;
+#endif
 
 
+#if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.cs
 		/// <summary>
 		/// The CommonFunctions helpers are tracked like rule-based rules. A helper flag shows that
 		/// the helper was called at least once, not which caller called it.
@@ -3198,5 +3219,6 @@ namespace Scripting
 
 
 		public bool LoadCalculationFactors_HullGirderLoads_CZP_0_OKLCFFatigue_Executed = false;
+#endif
 	}
 }
