@@ -710,7 +710,22 @@ namespace RuleInterfaces.CSRH
         DECK_TRV = 4,
         VERT_WEBFR = 5,
         HOR_STRING = 6,
-        CROSS_TIE = 7
+        CROSS_TIE = 7,
+        // The names the CSR-H PSM rule base (066) gives the same members, and the members only it names.
+        NONE = Undefined,
+        DECKTRANS = DECK_TRV,
+        SIDETRANS = SIDE_TRV,
+        VERTWEBFRAME = VERT_WEBFR,
+        HORIZONTALSTRINGER = HOR_STRING,
+        CROSSTIE = CROSS_TIE,
+        CSRH_PSM_FLOOR = FLOOR,
+        CSRH_PSM_DKTRV = DECK_TRV,
+        CSRH_PSM_VWFRM = VERT_WEBFR,
+        CSRH_PSM_HSTRG = HOR_STRING,
+        CSRH_PSM_CTIE = CROSS_TIE,
+        CSRH_PSM_BHDTRV = 8,
+        SEA1 = 9,
+        SEA1_2 = 10
     }
 
     public enum PressureCoefficientPositionEnum
