@@ -104,7 +104,7 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         }
     }
 
-    public class PrStiffener : PrGeneralStiffener
+    public partial class PrStiffener : PrGeneralStiffener
     {
         /// <summary>End fixity factor m1 of the stiffener's boundary (ice class frames).</summary>
         public double BoundaryConditionM1Factor { get; set; }

@@ -53,10 +53,10 @@ namespace GALDALOR.Nauticus.Hull.Model
         public string CompartmentName { get; set; }
     }
 
-    public class CSRHLoads
+    public partial class CSRHLoads
     {
-        public List<CSRHLoadingCondition> LoadingConditions { get; } = new List<CSRHLoadingCondition>();
-        public List<CSRHLoadingCondition> LoadingConditionsFlooding { get; } = new List<CSRHLoadingCondition>();
+        public ListCSRHLoadingCondition LoadingConditions { get; } = new ListCSRHLoadingCondition();
+        public ListCSRHLoadingCondition LoadingConditionsFlooding { get; } = new ListCSRHLoadingCondition();
     }
 
     public partial class ShipLoads

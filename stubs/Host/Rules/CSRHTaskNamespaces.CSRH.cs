@@ -198,7 +198,6 @@ namespace GALDALOR.ShipRules.CSRH { internal static class CSRHTasksNamespace { }
 namespace GALDALOR.ShipRules.Common.CSIS { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.ShipRules.Common.Core { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.ShipRules.Common.Core.MessageHandler { internal static class CSRHTasksNamespace { } }
-namespace GALDALOR.ShipRules.Common.CreateMetaData { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.ShipRules.Common.ExtendedPlateDetailsHelper { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.ShipRules.Common.ExtendedStiffenerDetailHelper { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.ShipRules.Common.Extensions { internal static class CSRHTasksNamespace { } }

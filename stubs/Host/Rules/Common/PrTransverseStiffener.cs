@@ -1,8 +1,17 @@
 // Stand-in for the hull application's prescriptive transverse stiffener (GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
-// .PrTransverseStiffener; absent host): plain data a run or test fills.
+// .PrTransverseStiffener; absent host): plain data a run or test fills, and the result lists the rule tasks add to.
+using System.Collections.Generic;
+
 namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 {
     public partial class PrTransverseStiffener : PrGeneralStiffener
     {
+        /// <summary>The stiffener is a main frame of a single side bulk carrier hold.</summary>
+        public bool IsMainFrame { get; set; }
+        public List<object> MinThicknessResults { get; } = new List<object>();
+        public List<object> SlendernessResults { get; } = new List<object>();
+
+        public void AddMinThicknessResult(object result) => MinThicknessResults.Add(result);
+        public void AddSlendernessResult(object result) => SlendernessResults.Add(result);
     }
 }

@@ -1,0 +1,10 @@
+// Stand-in for the hull application's prescriptive stiffener (GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
+// .PrStiffener; absent host), the members the CSR-H rule project reads: plain data a run or test fills.
+namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
+{
+    public partial class PrStiffener
+    {
+        /// <summary>The stiffener is checked for buckling (it supports plating in compression).</summary>
+        public bool IsBucklingStiffener { get; set; }
+    }
+}
