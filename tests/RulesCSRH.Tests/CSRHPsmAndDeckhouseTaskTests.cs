@@ -1,0 +1,88 @@
+using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.Model;
+using Allegro.TaskExecution;
+using GALDALOR.ShipRules.Common;
+using NSubstitute;
+using RuleInterfaces.CSRH;
+using Scripting;
+
+namespace RulesCSRH.Tests;
+
+/// <summary>The rules runtime's part: 066's PSM input and hull breadth tasks, 077's deck house bulkhead pressure task.</summary>
+public class CSRHPsmAndDeckhouseTaskTests
+{
+    private static IRuleService Service(RuleErrorList errors)
+    {
+        var service = Substitute.For<IRuleService>();
+        service.ErrorList.Returns(errors);
+        return service;
+    }
+
+    [Test]
+    public void ReadPSMinput_DeckTransverseInputIsReadAsDeckTransverses()
+    {
+        var dir = Path.Combine(Path.GetTempPath(), "csrh-psm-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        string info = Path.Combine(dir, "info.txt"), cs = Path.Combine(dir, "cs.txt"), input = Path.Combine(dir, "input.txt");
+        File.WriteAllLines(info, new[] { "TypeNo", "2" });
+        File.WriteAllLines(cs, new[] { "IdNo;hu_side", "1;2.5" });
+        File.WriteAllLines(input, new[] { "Xm;Frame", "120.5;F100", "123.7;F104" });
+        ListPSMdata psm = null; ListDBFloor floors = null; ListDkTransverse dkTrves = null; ListCrossSectionMembers csList = null;
+        ListSideTransverse side = null; ListVertWebFrame webs = null; ListHorizontalStringer strs = null; ListCrossTie ties = null;
+        int items = 0; var type = PSMtype.Undefined; string sep = ";";
+
+        CPSMrequirements_ReadPSMinput.RunLinkCompiled(ref psm, ref info, ref input, ref sep, ref floors, ref dkTrves, ref items,
+            ref type, ref cs, ref csList, ref side, ref webs, ref strs, ref ties, Service(new RuleErrorList()));
+
+        Assert.That(type, Is.EqualTo(PSMtype.DECK_TRV));
+        Assert.That(items, Is.EqualTo(2));
+        Assert.That(dkTrves.Select(d => d.Frame), Is.EqualTo(new[] { "F100", "F104" }));
+        Assert.That(csList.Single().hu_side, Is.EqualTo(2.5));
+        Assert.That(floors, Is.Null);
+    }
+
+    private static CrossSectionMembers Section() => new CrossSectionMembers
+    {
+        z1 = 0, y1 = 14000, z2 = 2000, y2 = 15000, z3 = 10000, y3 = 15000, z4 = 14000, y4 = 16000,
+        z5 = 0, y5 = 0, z6 = 0, y6 = 0, z7 = 0, y7 = 0, z8 = 0, y8 = 0, z_dc = 18000, y_dc = 16000,
+    };
+
+    [Test]
+    public void InterpolateBreadthOfHull_FullBreadthBetweenTheNearestShellPoints()
+    {
+        var errors = new RuleErrorList();
+        double z = 12, breadth = 0;
+        var section = Section();
+
+        CPSMrequirements_InterpolateBreadthOfHull.RunLinkCompiled(ref z, ref section, ref breadth, Service(errors));
+
+        Assert.That(breadth, Is.EqualTo(31000.0));
+        Assert.That(errors.Entries, Is.Empty);
+    }
+
+    [Test]
+    public void InterpolateBreadthOfHull_AboveTheDeckCornerIsReported()
+    {
+        var errors = new RuleErrorList();
+        double z = 20, breadth = 0;
+        var section = Section();
+
+        CPSMrequirements_InterpolateBreadthOfHull.RunLinkCompiled(ref z, ref section, ref breadth, Service(errors));
+
+        Assert.That(errors.Entries.Single().Message, Is.EqualTo("No value given above z = 20 meter to specify shape of outer shell"));
+    }
+
+    [Test]
+    public void DeckHouseBulkheadPressure_OffTheBulkheadsTheMinimumGoverns()
+    {
+        var ship = new Ship();
+        ship.MainDimensions.L = 196; ship.MainDimensions.Lbp = 200;
+        double x = 180, z = 25000, pMax = 99;
+        var level = MEnumLevel1.WeatherDeck; var loads = new HSRDesignLoadsType(); string loadSet = null;
+
+        CCSRH_DeckHouses_GetBhdPressure.RunLinkCompiled(ref ship, ref x, ref z, ref level, ref loads, ref pMax, ref loadSet);
+
+        Assert.That(loadSet, Is.EqualTo("Minimum pressure"));
+        Assert.That(pMax, Is.EqualTo(0.0));
+    }
+}
