@@ -10,6 +10,9 @@ using GALDALOR.Nauticus.Hull;
 using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using RuleInterfaces;
+// CSRH.X and Model.X name RuleInterfaces.CSRH and GALDALOR.Nauticus.Hull.Model (C# usings do not open nested namespaces).
+using CSRH = RuleInterfaces.CSRH;
+using Model = GALDALOR.Nauticus.Hull.Model;
 
 using GALDALOR.BRIX.Rules.Tasks;
 
