@@ -1,7 +1,7 @@
 using System;
 using System.Reflection;
 using GALDALOR.BRIX.Rules.Runtime;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
+using RuleInterfaces.CSRH; // the rule interfaces, MELVENIX.ShipRules.RuleInterfaces.CSRH in this file's edition
 
 namespace Scripting {
   /// <summary>

@@ -76,7 +76,7 @@ namespace GALDALOR.ShipRules.Common
     }
 
     /// <summary>Base of the generated task classes.</summary>
-    public class TaskDiagramBase
+    public partial class TaskDiagramBase
     {
         /// <summary>The service tasks run under when the caller passes none; set by the host.</summary>
         public static IRuleService GlobalService { get; set; }
