@@ -315,3 +315,4 @@ namespace Nauticus.Utilities.Common { internal static class CSRHTasksNamespace {
 namespace Nauticus.Utilities.UI { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.Common.Utilities { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.BRIX.Rules.BRIXExceptions { internal static class CSRHTasksNamespace { } }
+namespace GALDALOR.Common.Utilities.Core { internal static class CSRHTasksNamespace { } }
