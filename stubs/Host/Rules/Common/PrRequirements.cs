@@ -1,34 +1,36 @@
-// Stand-in for the hull application's requirement collector (GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
-// PrRequirements, absent host; the contract is 109's IPcRequirements): a minimum requirement is met when the value
-// is at least the target, a maximum one when the value does not exceed it; the governing one is the most utilised.
+// Stand-in for the hull application's requirement set of a prescriptive member (GALDALOR.Nauticus.Hull
+// .PrescriptiveCalcComponent.PrRequirements; absent host), as the CSR-H aggregation scans use it: named minimum and
+// maximum requirements with the member's actual value, and the governing one (the highest utilisation: required /
+// actual for a minimum, actual / allowed for a maximum; the first added wins a tie).
 using System.Collections.Generic;
 
 namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 {
     public partial class PrRequirements
     {
-        private double governingUtilisation = double.NegativeInfinity;
+        private readonly List<(string Name, double Utilisation)> requirements = new List<(string, double)>();
 
-        /// <summary>The requirement with the highest utilisation so far (target/value for a minimum, value/target for a maximum).</summary>
-        public string Governing { get; private set; }
+        public void AddMinimumRequirement(string name, double actual, double required)
+            => requirements.Add((name, Ratio(required, actual)));
 
-        public void AddMinimumRequirement(string requirement, double value, double target)
+        public void AddMaximumRequirement(string name, double actual, double allowed)
+            => requirements.Add((name, Ratio(actual, allowed)));
+
+        /// <summary>The name of the requirement with the highest utilisation, or null when none was added.</summary>
+        public string Governing
         {
-            Add(requirement, target / value);
-        }
-
-        public void AddMaximumRequirement(string requirement, double value, double target)
-        {
-            Add(requirement, value / target);
-        }
-
-        private void Add(string requirement, double utilisation)
-        {
-            if (utilisation > governingUtilisation)
+            get
             {
-                governingUtilisation = utilisation;
-                Governing = requirement;
+                string name = null;
+                var highest = double.NegativeInfinity;
+                foreach (var r in requirements)
+                    if (r.Utilisation > highest)
+                        (name, highest) = (r.Name, r.Utilisation);
+                return name;
             }
         }
+
+        private static double Ratio(double numerator, double denominator)
+            => denominator != 0 ? numerator / denominator : numerator > 0 ? double.PositiveInfinity : 0;
     }
 }
