@@ -9,7 +9,7 @@ namespace Scripting
 	/// </summary>
 	public class CDNV_RV5_Fatigue_FatPlate_FindFactors : GALDALOR.ShipRules.Common.TaskDiagramBase
 	{
-		public static Allegro.TaskExecution.AllRuleBases Rules { get { return Allegro.TaskExecution.AllRuleBases.Instance; } }
+		public static Scripting.AllRuleBases Rules { get { return Scripting.AllRuleBases.Instance; } }
 		public static bool Declare_variables(ref double T_F_calculated, ref bool continueLoop, ref double T_F, GALDALOR.ShipRules.Common.IRuleService Service = null)
 		{
 			continueLoop = true;

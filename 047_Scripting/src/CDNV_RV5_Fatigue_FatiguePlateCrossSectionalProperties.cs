@@ -7,7 +7,7 @@ namespace Scripting
 	/// </summary>
 	public class CDNV_RV5_Fatigue_FatiguePlateCrossSectionalProperties : GALDALOR.ShipRules.Common.TaskDiagramBase
 	{
-		public static Allegro.TaskExecution.AllRuleBases Rules { get { return Allegro.TaskExecution.AllRuleBases.Instance; } }
+		public static Scripting.AllRuleBases Rules { get { return Scripting.AllRuleBases.Instance; } }
 		public static bool Initc4edfeb6_7a29_43b9_a386_87d2dda1d1f0(ref GALDALOR.Nauticus.Hull.Model.Ship theShip, ref double XPositionInmm, ref string XPosString, ref GALDALOR.Nauticus.Hull.HullGirderCalcComponent.MEnumEfficiencyType efficiencyType, GALDALOR.ShipRules.Common.IRuleService Service = null)
 		{
 			XPosString = theShip.FrameTable.GetFrameAtXpos(XPositionInmm);

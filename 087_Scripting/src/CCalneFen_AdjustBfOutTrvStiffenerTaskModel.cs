@@ -18,11 +18,11 @@ namespace Scripting
         /// <summary>
         /// Shared rule library; both task models read it through this property.
         /// </summary>
-        public static GALDALOR.BRIX.Rules.AllRuleBases Rules
+        public static Scripting.AllRuleBases Rules
         {
             get
             {
-                return GALDALOR.BRIX.Rules.AllRuleBases.Instance;
+                return Scripting.AllRuleBases.Instance;
             }
         }
         /// <summary>

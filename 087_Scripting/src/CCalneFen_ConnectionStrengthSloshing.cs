@@ -8,10 +8,10 @@ namespace Scripting
         /// <summary>
         /// This gives static access to the shared rule-base instance.
         /// </summary>
-        public static GALDALOR.BRIX.Rules.AllRuleBases Rules
+        public static Scripting.AllRuleBases Rules
             { 
                 get { 
-                    return GALDALOR.BRIX.Rules.AllRuleBases.Instance;
+                    return Scripting.AllRuleBases.Instance;
                 }
             }
         public static bool Init8061e933_9134_4b43_b3af_6bcbfbc0e0ec(

@@ -15,7 +15,7 @@ namespace Scripting
 
     public partial class CCalneFen_HullGirderStrengthReq : GALDALOR.ShipRules.Common.TaskDiagramBase
     {
-        public static GALDALOR.BRIX.Rules.AllRuleBases Rules { get { return GALDALOR.BRIX.Rules.AllRuleBases.Instance; } }
+        public static Scripting.AllRuleBases Rules { get { return Scripting.AllRuleBases.Instance; } }
         public static bool Set_common_variables(ref string XPosition, ref GALDALOR.Nauticus.Hull.CrossSection.MCrossSection crossSection, ref Allegro.TaskExecution.RuleErrorList ErrorList, ref GALDALOR.Nauticus.Hull.Model.Ship theShip, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrCrossSection prCrossSection, ref string hdf5Group, ref double XPositionInmm, ref double XPositionInm, ref RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, ref RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, ref RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, ref double z_hts_deck_max, ref double z_hts_bottom_max, ref double y_deckCorner, ref double z_deckCorner, ref bool deckCornerOk, ref string warningString, ref double zOfV_Dinmm, ref GALDALOR.Nauticus.Hull.CrossSection.MMinMax minMax, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
 

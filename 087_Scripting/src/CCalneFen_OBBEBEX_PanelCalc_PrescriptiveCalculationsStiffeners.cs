@@ -43,9 +43,9 @@ namespace Scripting
 
     // Static variable reference
 
-    public static GALDALOR.BRIX.Rules.AllRuleBases Rules
+    public static Scripting.AllRuleBases Rules
     {
-      get { return GALDALOR.BRIX.Rules.AllRuleBases.Instance; }
+      get { return Scripting.AllRuleBases.Instance; }
     }
 
     #region Variables

@@ -2,7 +2,7 @@ namespace Scripting
 {
     public class CCalneFen_PrescriptiveCalculationsCorrugatedBulkheadsInterfaceRuleCalculator : GALDALOR.ShipRules.Common.TaskDiagramBase
     {
-        public static RuleInterfaces.MELVENIX_RV5.AllRuleBases Rules { get { return RuleInterfaces.MELVENIX_RV5.AllRuleBases.Instance; } }
+        public static Scripting.AllRuleBases Rules { get { return Scripting.AllRuleBases.Instance; } }
 
         /// <summary>
         /// Copies bulkhead dimensions and user settings into a fresh Corrugation record, applying

@@ -43,7 +43,7 @@ namespace Scripting
         {
 
 
-			public static GALDALOR.BRIX.Rules.AllRuleBases Rules => GALDALOR.BRIX.Rules.AllRuleBases.Instance;
+			public static Scripting.AllRuleBases Rules => Scripting.AllRuleBases.Instance;
 
 
 

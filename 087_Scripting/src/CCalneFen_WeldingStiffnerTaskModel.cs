@@ -20,12 +20,12 @@ namespace Scripting
         /// Shared access to the rule library. Every Welding_* call in this class goes through this
         /// property.
         /// </summary>
-        public static GALDALOR.BRIX.Rules.AllRuleBases Rules
+        public static Scripting.AllRuleBases Rules
         {
             get
             {
                 // Load BRight Rule library methods
-                var Rules = GALDALOR.BRIX.Rules.AllRuleBases.Instance;
+                var Rules = Scripting.AllRuleBases.Instance;
                 return Rules;
             }
         }

@@ -11,30 +11,58 @@ namespace Scripting
     /// </summary>
     public partial class AllRuleBases
     {
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
+#endif
 
         /// <summary>
         /// This field is overwritten by every S-N table lookup, so read it right after the lookup
         /// it belongs to.
         /// </summary>
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public double log10K2;
+#endif
 
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool TableS_N_CurvesAir_Tablerule_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool TableThicknExponent_Tablerule_Executed;
+#endif
         public bool TableNonWeldedJointsTable_Tablerule_Executed;
         public bool TableFatLoadCond_Tablerule_Executed;
         public bool TableLowCycleFatigue_PlasticityCorrection_Ke_Tablerule_Executed;
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool TableS_N_CurvesAir_Jul2024_Tablerule_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool CommonFunctions_X_Rule_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool CommonFunctions_Deg2Rad_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool CommonFunctions_Rad2Deg_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool CommonFunctions_LinIntYofX_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool CommonFunctions_InterpolCubSpline_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool CommonFunctions_PrincipalStress_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool CommonFunctions_QuadraticInterpolation_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool CommonFunctions_LineParameters_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool CommonFunctions_FxL_To_DistAP_OK_Executed;
+#endif
 
         public bool HSR_Ch9Sec2_FEMeanStress_Executed;
         public bool HSR_Ch9Sec2_ThicknessFactorF_ThickTransverseAttachmentsAndButtWelds_Executed;
@@ -50,42 +78,112 @@ namespace Scripting
         public bool HSR_Ch9Sec2_Fws_CorrectionSupportingMember_Executed;
         public bool HSR_Ch9Sec2_StressForCrackPropAnalysis_Executed;
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_L_OKRuleLength_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_G_OKGravitationalConstant_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_T_OKDraughtOfShip_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_Tlc_OKMidshipDraught_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_Pi_OKTheNumberPi_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_V_OKShipSSpeed_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_B_OKMouldedBreadthOfShip_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_D_OKDepthOfShip_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_PrLev_OKProbabilityLevel_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_PrLev4_OKProbabilityLevel10E4_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_PrLev8_OKProbabilityLevel10E8_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_Cb_OKTotalBlockCoefficient_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_Rho_Seawater_OKDensityOfSeawater_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_DegreesToRadians_OK2_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_Lbp_OKLengthBetweenPerpendiculars_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_SectionScantlingValues_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_DegreesPerRadian_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_Tmf_OKMin_DesignDraughtAtFE_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_Tma_OKMin_DesignDraughtAtAE_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_XAE_OKXCoOrinateRelativeToAE_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_T_SCScantlingDraught_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_T_BALBallastDraughtMinimumMidship_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_L_1_MinThk_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_L_2_MinThk_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_StdHeightOfSuperstructure_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_Cb_LC_OKTotalBlockCoefficientLoadingConditionDependent_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_Cwp_OKWaterplaneCoefficient_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch1_Symbols_Cwp_LC_OKWaterplaneCoefficientLoadingConditionDependent_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool CG0129_Sec3_FatigueStrengthRepr_DesignLife_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool CG0129_Sec3_FatigueStrengthRepr_FatigueLifeCalculation_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool CG0129_Sec3_FatigueStrengthRepr_CombinedFatigueDamage_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool CG0129_Sec3_FatigueStrengthRepr_ElementaryFatigueDamage_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool CG0129_Sec3_FatigueStrengthRepr_ChangeInSlopeOfSNCurve_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool CG0129_Sec3_FatigueStrengthRepr_CorrectionFactorFcFEAnalysis_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool CG0129_Sec3_FatigueStrengthRepr_S_N_ParamsAir_Executed;
+#endif
 
         public bool OBBEBEX_LowCycle_CG0129_AppH_CombinedFatigueDamageHighAndLowCycleFatigue_OK_Executed;
         public bool OBBEBEX_LowCycle_CG0129_AppH_DamageRatio_LoadCondition_OK_Executed;
@@ -96,16 +194,21 @@ namespace Scripting
         public bool OBBEBEX_LowCycle_CG0129_AppH_FactorDueToStressRedistribution_OK_Executed;
         public bool OBBEBEX_LowCycle_CG0129_AppH_FatigueLifeCalculation_CombinedHighLow_OK_Executed;
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private static AllRuleBases _instance;
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.2.cs
         public AllRuleBases()
         {
         }
+#endif
 
         /// <summary>
         /// This is a lazily created shared instance. The public constructor still allows separate
         /// instances, each with its own flags and runtime services.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public static AllRuleBases Instance
         {
             get
@@ -117,16 +220,19 @@ namespace Scripting
                 return _instance;
             }
         }
+#endif
 
         /// <summary>
         /// This may stay null. Every rule checks for null before logging, so rules run without any
         /// runtime services.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.2.cs
         public GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices RuntimeServices
         {
             get { return rts; }
             set { rts = value; }
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Table:  S_N_params
@@ -1703,6 +1809,7 @@ namespace Scripting
         // Rule length in metres
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         public bool L_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double L)
         {
             bool ruleOK;
@@ -1737,12 +1844,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  g_OK
         // Gravitational constant in m/s^2
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool g_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, out double g)
         {
             bool ruleOK;
@@ -1775,12 +1884,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  T_OK
         // SummerLoad draught in metres
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool T_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double T)
         {
             bool ruleOK;
@@ -1813,12 +1924,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  Tlc_OK
         // TlcMid in metres
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool Tlc_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double Tlc)
         {
             bool ruleOK;
@@ -1853,12 +1966,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  pi_OK
         // Pi as defined in the standard
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool pi_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, out double pi)
         {
             bool ruleOK;
@@ -1900,12 +2015,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  V_OK
         // SummerLoad speed in knots
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool V_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double V)
         {
             bool ruleOK;
@@ -1939,12 +2056,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  B_OK
         // Breadth of vessel in metres
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool B_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double B)
         {
             bool ruleOK;
@@ -1977,12 +2096,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  D_OK
         // Depth of ship in metres
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool D_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double D)
         {
             bool ruleOK;
@@ -2015,12 +2136,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  prLev_OK
         // Probability level at which loads will be applied
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool prLev_OK(RuleInterfaces.MELVENIX_RV5.RLOADS lo, out int prLev)
         {
             bool ruleOK;
@@ -2055,12 +2178,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  prLev4_OK
         // 10^4
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool prLev4_OK(RuleInterfaces.MELVENIX_RV5.RLOADS lo)
         {
             bool ruleOK;
@@ -2086,12 +2211,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  prLev8_OK
         // 10^8
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool prLev8_OK(RuleInterfaces.MELVENIX_RV5.RLOADS lo)
         {
             bool ruleOK;
@@ -2121,12 +2248,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  Cb_OK
         // Total Block Coefficient for the ship
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         public bool Cb_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Cb)
         {
             bool ruleOK;
@@ -2159,12 +2288,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  rho_seawater_OK
         // Density of seawater
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         public bool rho_seawater_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, out double rho)
         {
             bool ruleOK;
@@ -2197,12 +2328,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  DegreesToRadians_OK2
         // converts degrees to radians
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool DegreesToRadians_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,
             double deg, // value to convert in degrees
             out double rad // value in radians
@@ -2241,12 +2374,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  Lbp_OK
         // Vessels Lbp in metres
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool Lbp_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Lbp)
         {
             bool ruleOK;
@@ -2279,12 +2414,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  SectionScantlingValues_OK
         // Sets Load Scenario's template to be that created for the Sections Structural Check
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool SectionScantlingValues_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef)
         {
             bool ruleOK;
@@ -2316,12 +2453,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  DegreesPerRadian_OK
         // Degree per radian
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool DegreesPerRadian_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, out double degperrad)
         {
             bool ruleOK;
@@ -2355,12 +2494,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  Tmf_OK
         // Draught at Forward Perpendicular in metres
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool Tmf_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Tmf)
         {
             bool ruleOK;
@@ -2393,12 +2534,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  Tma_OK
         // Draught at aft perpendicular in metres
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool Tma_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Tma)
         {
             bool ruleOK;
@@ -2431,12 +2574,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  xAE_OK
         // Assume locXinMtrs is from FE
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         public bool xAE_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double xAP, out double xAE)
         {
             bool ruleOK;
@@ -2471,12 +2616,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  T_SC_OK
         // Current scantling draught in metres
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool T_SC_OK(GALDALOR.Nauticus.Hull.Model.Ship theShip, out double T_SC)
         {
             bool ruleOK;
@@ -2509,12 +2656,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  T_BAL_OK
         // Ballast draught in metres
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool T_BAL_OK(GALDALOR.Nauticus.Hull.Model.Ship theShip, out double T_BAL)
         {
             bool ruleOK;
@@ -2547,12 +2696,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  L_1_minThk_OK
         // L_1 is the rule length, not to be taken greater than 250m
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         public bool L_1_minThk_OK(double L, out double L_1)
         {
             bool ruleOK;
@@ -2586,12 +2737,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  L_2_minThk_OK
         // L_2 is the rule length, not to be taken greater than 300m
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         public bool L_2_minThk_OK(double L, out double L_2)
         {
             bool ruleOK;
@@ -2625,12 +2778,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  StdHeightOfSuperstructure_OK
         // Standard height of superstructure
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         public bool StdHeightOfSuperstructure_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double stdHeightOfSuperstructure)
         {
             bool ruleOK;
@@ -2678,12 +2833,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  Cb_LC_OK
         // Total Block Coefficient for the ship for a specified load case
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         public bool Cb_LC_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double Cb)
         {
             bool ruleOK;
@@ -2722,12 +2879,14 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  Cwp_OK
         // Waterplane Block Coefficient for the ship
         // Stem: HSR_Ch1_Symbols
         // ---------------------------------------------------------------------------
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         public bool Cwp_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Cwp)
         {
             bool ruleOK;
@@ -2765,6 +2924,7 @@ namespace Scripting
 
             return ruleOK;
         }
+#endif
 
         // ---------------------------------------------------------------------------
         // Rule:  Cwp_LC_OK
@@ -3742,6 +3902,7 @@ namespace Scripting
 
             return ruleOK;
         }
+#if RV5_REPEAT // one copy: 144_Scripting/src/AllRuleBases.cs
         private void _PreActionExceptionLog(System.Exception __x)
         {
             // The message, source and stack trace are captured before logging, so the log and the
@@ -3762,6 +3923,8 @@ namespace Scripting
             // the rule call instead of returning false.
             throw new System.ApplicationException(failString, __x);
         }
+#endif
+#if RV5_REPEAT // one copy: 144_Scripting/src/AllRuleBases.cs
         private void _TrueLog()
         {
             if (rts != null)
@@ -3772,6 +3935,8 @@ namespace Scripting
                 }
             }
         }
+#endif
+#if RV5_REPEAT // one copy: 144_Scripting/src/AllRuleBases.cs
         private void _TrueActionExceptionLog(System.Exception __x)
         {
             string failString = String.Format("True action failed:\r\n{0}\r\nSource:   {1}\r\nDetails:\r\n{2}", __x.Message, __x.Source, __x.StackTrace);
@@ -3790,6 +3955,8 @@ namespace Scripting
             // whatever was assigned before the failure.
             throw new System.ApplicationException(failString, __x);
         }
+#endif
+#if RV5_REPEAT // one copy: 144_Scripting/src/AllRuleBases.cs
         private void _FalseLog()
         {
             if (rts != null)
@@ -3800,6 +3967,8 @@ namespace Scripting
                 }
             }
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.100.cs
         private void _FalseActionExceptionLog(System.Exception __x)
         {
             string failString = String.Format("False action failed:\r\n{0}\r\nSource: {1}\r\nDetails:\r\n{2}", __x.Message, __x.Source, __x.StackTrace);
@@ -3817,6 +3986,7 @@ namespace Scripting
             // This is the same logging and rethrow pattern as the other exception handlers.
             throw new System.ApplicationException(failString, __x);
         }
+#endif
     }
 }
 // ==================== End of file CTasks_OBBEBEX_FEMFatigue_202407invoker.cs =======================

@@ -8,7 +8,7 @@ using GALDALOR.ShipRules.CLRImport;
 namespace Scripting {
 	public class CDNVGL_FEMFatigue_OBBEBEX_FEMMeanStress : TaskDiagramBase {
 		#region Properties
-		public static GALDALOR.BRIX.Rules.AllRuleBases Rules { get { return GALDALOR.BRIX.Rules.AllRuleBases.Instance;} }
+		public static Scripting.AllRuleBases Rules { get { return Scripting.AllRuleBases.Instance;} }
 		#endregion
 
 		#region Helper functions

@@ -15,7 +15,7 @@ namespace Scripting {
 	/// </summary>
 	public class CDNVGL_FEMFatigue_OBBEBEX_FEMfatigue : TaskDiagramBase {
 		#region Properties
-		public static GALDALOR.BRIX.Rules.AllRuleBases Rules { get { return GALDALOR.BRIX.Rules.AllRuleBases.Instance;} }
+		public static Scripting.AllRuleBases Rules { get { return Scripting.AllRuleBases.Instance;} }
 		#endregion
 
 		#region Helper functions

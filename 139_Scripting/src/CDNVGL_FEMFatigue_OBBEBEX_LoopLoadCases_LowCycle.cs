@@ -20,7 +20,7 @@ namespace Scripting
 
 public class CDNVGL_FEMFatigue_OBBEBEX_LoopLoadCases_LowCycle : GALDALOR.ShipRules.Common.TaskDiagramBase
 {
-    public static GALDALOR.BRIX.Rules.AllRuleBases Rules { get { return AllRuleBases.Instance; } } 
+    public static Scripting.AllRuleBases Rules { get { return AllRuleBases.Instance; } } 
 	#region Interface
 	#region Interface Presentation
 	#region Interface Definition

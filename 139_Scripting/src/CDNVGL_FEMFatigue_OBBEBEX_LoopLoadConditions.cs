@@ -19,7 +19,7 @@ namespace Scripting
 
 public class CDNVGL_FEMFatigue_OBBEBEX_LoopLoadConditions : GALDALOR.ShipRules.Common.TaskDiagramBase
 {
-    public static GALDALOR.BRIX.Rules.AllRuleBases Rules { get { return AllRuleBases.Instance; } } 
+    public static Scripting.AllRuleBases Rules { get { return AllRuleBases.Instance; } } 
 	#region Interface
 	#region Interface Presentation
 	#region Interface Definition

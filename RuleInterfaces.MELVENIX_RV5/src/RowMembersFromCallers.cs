@@ -40,7 +40,7 @@ namespace RuleInterfaces.MELVENIX_RV5
 
     public partial class FEMHotSpot
     {
-        public double DisregardMeanStress { get; set; }
+        public bool DisregardMeanStress { get; set; }
         public double DynBendReductionFactor { get; set; }
         public double HSWeldingType { get; set; }
         public double K { get; set; }
