@@ -1450,6 +1450,7 @@ namespace Scripting
         }
 
         // 3.2.1.1 Conversion
+#if RV5_REPEAT // one copy: 139_Scripting/src/AllRuleBases.cs
         public Boolean x_Rule(double xAP, double Lpp, double L, out double xR)
         {
             Boolean rc = false;
@@ -1509,8 +1510,10 @@ namespace Scripting
                 new object[]{  xR });
             return rc;
         }
+#endif
 
         //Convert Angle Measure from Degress to Radians
+#if RV5_REPEAT // one copy: 139_Scripting/src/AllRuleBases.cs
         public Boolean Deg2Rad(double angDeg, out double angRad)
         {
             Boolean rc = false;
@@ -1569,5 +1572,6 @@ namespace Scripting
                 new object[]{  angRad });
             return rc;
         }
+#endif
     }
 }

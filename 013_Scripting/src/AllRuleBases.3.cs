@@ -15,6 +15,7 @@ namespace Scripting
     // especially the external predicates/implementations.
     public partial class AllRuleBases
     {
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.rule.cs
         public bool T_F_bs_OK(SlamRes slr, out double T_F)
         {
             bool allCheckFlagsOK = false;
@@ -92,7 +93,9 @@ namespace Scripting
             // exception is logged, T_F keeps its last assigned value, and true is still returned.
             return allCheckFlagsOK;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.rule.cs
         public bool x_bs_OK(double L, double Lbp, double Cb, double xAPm, out double x)
         {
             bool allCheckFlagsOK = false;
@@ -134,7 +137,9 @@ namespace Scripting
             if (__runtimeCollectTrace) rts.ExitPredicate(new[] { nameof(x) }, new object[] { x });
             return allCheckFlagsOK;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.63.cs
         public bool P_SL_OK(SlamRes slr, out double P_SL)
         {
             bool allCheckFlagsOK = false;
@@ -185,8 +190,10 @@ namespace Scripting
             if (__runtimeCollectTrace) rts.ExitPredicate(new[] { nameof(P_SL) }, new object[] { P_SL });
             return allCheckFlagsOK;
         }
+#endif
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.63.cs
         public bool P_SL_NB_red_OK(SlamRes slr, out double P_SL_NB_red)
         {
             bool allCheckFlagsOK = false;
@@ -239,8 +246,10 @@ namespace Scripting
             if (__runtimeCollectTrace) rts.ExitPredicate(new[] { nameof(P_SL_NB_red) }, new object[] { P_SL_NB_red });
             return allCheckFlagsOK;
         }
+#endif
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.63.cs
         public bool heightOfBottomSlammingArea(double T_F, out double height)
         {
             bool allCheckFlagsOK = false;
@@ -281,8 +290,10 @@ namespace Scripting
             if (__runtimeCollectTrace) rts.ExitPredicate(new[] { nameof(height) }, new object[] { height });
             return allCheckFlagsOK;
         }
+#endif
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.63.cs
         public bool P_SL_InclOffshore_OK(Ship ship, SlamRes slr, out double P_SL)
         {
             bool allCheckFlagsOK = false;
@@ -324,8 +335,10 @@ namespace Scripting
             if (__runtimeCollectTrace) rts.ExitPredicate(new[] { nameof(P_SL) }, new object[] { P_SL });
             return allCheckFlagsOK;
         }
+#endif
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.63.cs
         public bool P_PSM_bs_OK(double P_SL, out double P_PSM_bs)
         {
             bool allCheckFlagsOK = false;
@@ -365,9 +378,11 @@ namespace Scripting
             if (__runtimeCollectTrace) rts.ExitPredicate(new[] { nameof(P_PSM_bs) }, new object[] { P_PSM_bs });
             return allCheckFlagsOK;
         }
+#endif
 
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.63.cs
         public bool Ashr_min_PSM_bs_OK(double P_PSM, double S, double l_shr, double R_eH, out double Ashr_min_net)
         {
             bool allCheckFlagsOK = false;
@@ -420,9 +435,11 @@ namespace Scripting
             if (__runtimeCollectTrace) rts.ExitPredicate(new[] { nameof(Ashr_min_net) }, new object[] { Ashr_min_net });
             return allCheckFlagsOK;
         }
+#endif
 
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.63.cs
         public bool f_shr_PSM_bs_OK(out double f_shr)
         {
             bool allCheckFlagsOK = false;
@@ -462,10 +479,12 @@ namespace Scripting
             if (__runtimeCollectTrace) rts.ExitPredicate(new[] { nameof(f_shr) }, new object[] { f_shr });
             return allCheckFlagsOK;
         }
+#endif
 
 
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.63.cs
         public bool tw_min_net_PSM_bs_OK(double sw, double reH, out double tw_min_net)
         {
             bool allCheckFlagsOK = false;
@@ -505,8 +524,10 @@ namespace Scripting
             if (__runtimeCollectTrace) rts.ExitPredicate(new[] { nameof(tw_min_net) }, new object[] { tw_min_net });
             return allCheckFlagsOK;
         }
+#endif
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.66.cs
         public bool isSternSlammingApplicable(Ship ship, double XPositionInmm)
         {
             bool allCheckFlagsOK = false;
@@ -539,8 +560,10 @@ namespace Scripting
             // Only the boolean result is produced here, so the exit trace lists no outputs.
             return allCheckFlagsOK;
         }
+#endif
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.66.cs
         public bool a_0_ss_OK(Ship Ship, HSRCommonType HSRCommon, out double a_0)
         {
             bool allCheckFlagsOK = false;
@@ -591,8 +614,10 @@ namespace Scripting
             if (__runtimeCollectTrace) rts.ExitPredicate(new[] { nameof(a_0) }, new object[] { a_0 });
             return allCheckFlagsOK;
         }
+#endif
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.66.cs
         public bool h_0_ss_OK(Ship ship, double z_pos, out double h_0)
         {
             bool allCheckFlagsOK = false;
@@ -646,8 +671,10 @@ namespace Scripting
             if (__runtimeCollectTrace) rts.ExitPredicate(new[] { nameof(h_0) }, new object[] { h_0 });
             return allCheckFlagsOK;
         }
+#endif
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.66.cs
         public bool C_ss_OK(Ship ship, HSRCommonType HSRCommon, double z_pos, out double h_0, out double C)
         {
             bool allCheckFlagsOK = false;
@@ -700,8 +727,10 @@ namespace Scripting
             if (__runtimeCollectTrace) rts.ExitPredicate(new[] { nameof(h_0), nameof(C) }, new object[] { h_0, C });
             return allCheckFlagsOK;
         }
+#endif
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.66.cs
         public bool P_SS_OK(Ship ship, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, double alpha, double xAP, double z_pos, out double C, out double h_0, out double fwv_uls, out double P_SS)
         {
             bool allCheckFlagsOK = false;
@@ -778,8 +807,10 @@ namespace Scripting
             if (__runtimeCollectTrace) rts.ExitPredicate(new[] { nameof(C), nameof(h_0), nameof(fwv_uls), nameof(P_SS) }, new object[] { C, h_0, fwv_uls, P_SS });
             return allCheckFlagsOK;
         }
+#endif
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.66.cs
         public bool X_ss_OK(Ship Ship, double xAP, out double X)
         {
             bool allCheckFlagsOK = false;
@@ -829,8 +860,10 @@ namespace Scripting
             if (__runtimeCollectTrace) rts.ExitPredicate(new[] { nameof(X) }, new object[] { X });
             return allCheckFlagsOK;
         }
+#endif
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.66.cs
         public bool P_PSM_sl_OK(double P_SSL, out double P_PSM_sl)
         {
             bool allCheckFlagsOK = false;
@@ -870,8 +903,10 @@ namespace Scripting
             if (__runtimeCollectTrace) rts.ExitPredicate(new[] { nameof(P_PSM_sl) }, new object[] { P_PSM_sl });
             return allCheckFlagsOK;
         }
+#endif
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.63.cs
         public bool k_a1_OK(double b, double R, bool vertOrRadStiffening, out double k_a1)
         {
              bool allCheckFlagsOK = false;
@@ -924,7 +959,9 @@ namespace Scripting
             if (__runtimeCollectTrace) rts.ExitPredicate(new[] { nameof(k_a1) }, new object[] { k_a1 });
             return allCheckFlagsOK;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.63.cs
         public bool k_a2_OK(double a, double b, out double k_a2)
         {
              bool allCheckFlagsOK = false;
@@ -966,7 +1003,9 @@ namespace Scripting
             if (__runtimeCollectTrace) rts.ExitPredicate(new[] { nameof(k_a2) }, new object[] { k_a2 });
             return allCheckFlagsOK;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.63.cs
         public bool k_a_OK(double a, double b, double R, bool vertOrRadStiffening, out double k_a)
         {
              bool allCheckFlagsOK = false;
@@ -1009,7 +1048,9 @@ namespace Scripting
             if (__runtimeCollectTrace) rts.ExitPredicate(new[] { nameof(k_a) }, new object[] { k_a });
             return allCheckFlagsOK;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.63.cs
         public bool t_min_bi_OK(double a, double b, double R, bool vertOrRadStiffening, double P_pl, double R_eH, out double k_a, out double C_d, out double t_min)
         {
              bool allCheckFlagsOK = false;
@@ -1060,7 +1101,9 @@ namespace Scripting
             if (__runtimeCollectTrace) rts.ExitPredicate(new[] { nameof(k_a), nameof(C_d), nameof(t_min) }, new object[] { k_a, C_d, t_min });
             return allCheckFlagsOK;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.63.cs
         public bool t_w_min_bi_OK(double P_st, double s, double l_shr, double d_shr, double tau_eH, out double t_w_min)
         {
              bool allCheckFlagsOK = false;
@@ -1110,6 +1153,7 @@ namespace Scripting
             if (__runtimeCollectTrace) rts.ExitPredicate(new[] { nameof(t_w_min) }, new object[] { t_w_min });
             return allCheckFlagsOK;
         }
+#endif
 
         // Mapping
         // - predicate::k_a1_OK => Pt3_Ch10_Sec1_BowImpact_K_A1 

@@ -137,34 +137,73 @@ namespace Scripting {
 		/**
 		 * Rule Scope
 		 */
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		private IRuleRuntimeServices rts;
+#endif
 		
 		/**
 		 * Execution protocol.
 		 */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public Boolean MELVENIX_Pt3_Ch10_Sec1_BowImpact_F_Pl_Bi_OKBendingMomentFactorBowImpact_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public Boolean MELVENIX_Pt3_Ch10_Sec1_BowImpact_Z_Pl_Min_Bi_OKMinimumNetPlasticSectionModulusBowImpact_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public Boolean MELVENIX_Pt3_Ch10_Sec1_BowImpact_N_SEndFixationFactorImpactLoads_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public Boolean MELVENIX_Pt3_Ch10_Sec1_BowImpact_IsBowImpactApplicable_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public Boolean MELVENIX_Pt3_Ch10_Sec1_BowImpact_C_F_Bi_OKCoefficientBowImpact_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public Boolean MELVENIX_Pt3_Ch10_Sec1_BowImpact_H_0_Bi_OKVert_Dist_BowImpact_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public Boolean MELVENIX_Pt3_Ch10_Sec1_BowImpact_C_Bi_OKCoefficientBowImpact_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public Boolean MELVENIX_Pt3_Ch10_Sec1_BowImpact_P_FB_Bi_OKBowImpactPressure_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public Boolean MELVENIX_Pt3_Ch10_Sec1_BowImpact_P_PSM_Bi_OKBowImpactPSMPressure_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public Boolean MELVENIX_Pt3_Ch10_Sec1_BowImpact_F_Shr_PSM_Bi_OKBowImpactPSMShearForceDistributionFactor_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public Boolean MELVENIX_Pt3_Ch10_Sec1_BowImpact_F_Bdg_PSM_Bi_OKBowImpactPSMBendingMomentFactor_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public Boolean MELVENIX_Pt3_Ch10_Sec1_BowImpact_Z_Min_PSM_Bi_OKBowImpactPSMMinimumElasticSectionModulus_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public Boolean MELVENIX_Pt3_Ch10_Sec1_BowImpact_Ashr_Min_PSM_Bi_OKBowImpactPSMMinimumEffectiveShearArea_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public Boolean MELVENIX_Pt3_Ch10_Sec1_BowImpact_F_R_BowDoor_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public Boolean HSR_TotalCorrosionAddition_GetPlate_TC_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public Boolean HSR_TotalCorrosionAddition_GetStiffener_TC_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public Boolean HSR_TotalCorrosionAddition_GetGrossThickness_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public Boolean HSR_TotalCorrosionAddition_Get_TC1side_Executed;
+#endif
 		
 		/**
 		 * Pt3_Ch10_Sec1_BowImpact._f_pl_bi_OK
 		 * MELVENIX-RU-SHIP RULESET. Pt.3 Ch.10 Sec.1 [6.4.3] Bow impact.
 		 */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.63.cs
 		public  Boolean  f_pl_bi_OK ( Double  n_s , out Double  f_pl ) {
 			
 			 Boolean  predicateEvaluation = false;
@@ -200,11 +239,13 @@ namespace Scripting {
 				rts.ExitPredicate(new string[]{"f_pl"},f_pl);
 			return predicateEvaluation;
 		}
+#endif
 		
 		/**
 		 * Pt3_Ch10_Sec1_BowImpact._Z_pl_min_bi_OK
 		 * MELVENIX-RU-SHIP RULESET. Pt.3 Ch.10 Sec.1 [6.4.3] Bow impact.
 		 */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.63.cs
 		public  Boolean  Z_pl_min_bi_OK ( Double  P_st , Double  s , Double  l_bdg , Double  R_eH , Double  n_s , Double  t_w , Double  t_wa , Double  h_w , Double  t_p , Double  f_pl , out Double  Z_pl_min ) {
 			
 			 Boolean  predicateEvaluation = false;
@@ -244,11 +285,13 @@ namespace Scripting {
 				rts.ExitPredicate(new string[]{"Z_pl_min"},Z_pl_min);
 			return predicateEvaluation;
 		}
+#endif
 		
 		/**
 		 * Pt3_Ch10_Sec1_BowImpact._n_s
 		 * MELVENIX-RU-SHIP RULESET. Pt.3 Ch.10 Sec.1 [6.4.3] Bow impact.
 		 */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.63.cs
 		public  Boolean  n_s ( PrStiffener  prStiffener , out Double  n_s ) {
 			
 			 Boolean  predicateEvaluation = false;
@@ -285,11 +328,13 @@ namespace Scripting {
 				rts.ExitPredicate(new string[]{"n_s"},n_s);
 			return predicateEvaluation;
 		}
+#endif
 		
 		/**
 		 * Pt3_Ch10_Sec1_BowImpact._isBowImpactApplicable
 		 * MELVENIX-RU-SHIP RULESET. Pt.3 Ch.10 Sec.1 [6.4.3] Bow impact.
 		 */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.63.cs
 		public  Boolean  isBowImpactApplicable ( Ship  ship , Double  XPositionInmm ) {
 			
 			 Boolean  predicateEvaluation = false;
@@ -321,11 +366,13 @@ namespace Scripting {
 				rts.ExitPredicate(new string[]{});
 			return predicateEvaluation;
 		}
+#endif
 		
 		/**
 		 * Pt3_Ch10_Sec1_BowImpact._C_f_bi_OK
 		 * MELVENIX-RU-SHIP RULESET. Pt.3 Ch.10 Sec.1 [6.4.3] Bow impact.
 		 */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.63.cs
 		public  Boolean  C_f_bi_OK ( Ship  ship , HSRCommonType  HSRCommon , RLOAD_SCENARIO  rlsdef , HSRDesignLoadsType  HSRDesignLoads , AssessmentType  assessment , Double  alpha , Double  beta , Boolean  isBowDoor , out Double  C_f ) {
 			
 			 Boolean  predicateEvaluation = false;
@@ -371,11 +418,13 @@ namespace Scripting {
 				rts.ExitPredicate(new string[]{"C_f"},C_f);
 			return predicateEvaluation;
 		}
+#endif
 		
 		/**
 		 * Pt3_Ch10_Sec1_BowImpact._gamma_bi_OK
 		 * MELVENIX-RU-SHIP RULESET. Pt.3 Ch.10 Sec.1 [6.4.3] Bow impact.
 		 */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.63.cs
 		public  Boolean  gamma_bi_OK ( Ship  ship , HSRCommonType  HSRCommon , RLOAD_SCENARIO  rlsdef , HSRDesignLoadsType  HSRDesignLoads , AssessmentType  assessment , Double  beta , Boolean  isBowDoor , out Double  gamma ) {
 			
 			 Boolean  predicateEvaluation = false;
@@ -390,11 +439,13 @@ namespace Scripting {
 			}
 			return predicateEvaluation;
 		}
+#endif
 		
 		/**
 		 * Pt3_Ch10_Sec1_BowImpact._h_0_bi_OK
 		 * MELVENIX-RU-SHIP RULESET. Pt.3 Ch.10 Sec.1 [6.4.3] Bow impact.
 		 */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.63.cs
 		public  Boolean  h_0_bi_OK ( Ship  ship , Double  z_pos , out Double  h_0 ) {
 			
 			 Boolean  predicateEvaluation = false;
@@ -436,11 +487,13 @@ namespace Scripting {
 				rts.ExitPredicate(new string[]{"h_0"},h_0);
 			return predicateEvaluation;
 		}
+#endif
 		
 		/**
 		 * Pt3_Ch10_Sec1_BowImpact._C_bi_OK
 		 * MELVENIX-RU-SHIP RULESET. Pt.3 Ch.10 Sec.1 [6.4.3] Bow impact.
 		 */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.63.cs
 		public  Boolean  C_bi_OK ( Ship  ship , HSRCommonType  HSRCommon , Double  z_pos , Boolean  isBowDoor , out Double  h_0 , out Double  C ) {
 			
 			 Boolean  predicateEvaluation = false;
@@ -494,11 +547,13 @@ namespace Scripting {
 				rts.ExitPredicate(new string[]{"h_0", "C"},h_0, C);
 			return predicateEvaluation;
 		}
+#endif
 		
 		/**
 		 * Pt3_Ch10_Sec1_BowImpact._P_FB_bi_OK
 		 * MELVENIX-RU-SHIP RULESET. Pt.3 Ch.10 Sec.1 [6.4.3] Bow impact.
 		 */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.64.cs
 		public  Boolean  P_FB_bi_OK ( Ship  ship , HSRCommonType  HSRCommon , RLOAD_SCENARIO  rlsdef , HSRDesignLoadsType  HSRDesignLoads , AssessmentType  assessment , Double  alpha , Double  beta , Double  x_dist , Double  z_pos , Boolean  isBowDoor , out Double  C , out Double  h_0 , out Double  C_f , out Double  fwv_uls , out Double  P_FB ) {
 			
 			 Boolean  predicateEvaluation = false;
@@ -579,11 +634,13 @@ namespace Scripting {
 				rts.ExitPredicate(new string[]{"C", "h_0", "C_f", "fwv_uls", "P_FB"},C, h_0, C_f, fwv_uls, P_FB);
 			return predicateEvaluation;
 		}
+#endif
 		
 		/**
 		 * Pt3_Ch10_Sec1_BowImpact._P_PSM_bi_OK
 		 * MELVENIX-RU-SHIP RULESET. Pt.3 Ch.10 Sec.1 [6.4.3] Bow impact.
 		 */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.64.cs
 		public  Boolean  P_PSM_bi_OK ( Double  P_FB , out Double  P_PSM ) {
 			
 			 Boolean  predicateEvaluation = false;
@@ -618,11 +675,13 @@ namespace Scripting {
 				rts.ExitPredicate(new string[]{"P_PSM"},P_PSM);
 			return predicateEvaluation;
 		}
+#endif
 		
 		/**
 		 * Pt3_Ch10_Sec1_BowImpact._f_shr_PSM_bi_OK
 		 * MELVENIX-RU-SHIP RULESET. Pt.3 Ch.10 Sec.1 [6.4.3] Bow impact.
 		 */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.64.cs
 		public  Boolean  f_shr_PSM_bi_OK ( out Double  f_shr ) {
 			
 			 Boolean  predicateEvaluation = false;
@@ -655,11 +714,13 @@ namespace Scripting {
 				rts.ExitPredicate(new string[]{"f_shr"},f_shr);
 			return predicateEvaluation;
 		}
+#endif
 		
 		/**
 		 * Pt3_Ch10_Sec1_BowImpact._f_bdg_PSM_bi_OK
 		 * MELVENIX-RU-SHIP RULESET. Pt.3 Ch.10 Sec.1 [6.4.3] Bow impact.
 		 */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.64.cs
 		public  Boolean  f_bdg_PSM_bi_OK ( Double  f_bdg , out Double  f_bdg_bi ) {
 			
 			 Boolean  predicateEvaluation = false;
@@ -694,11 +755,13 @@ namespace Scripting {
 				rts.ExitPredicate(new string[]{"f_bdg_bi"},f_bdg_bi);
 			return predicateEvaluation;
 		}
+#endif
 		
 		/**
 		 * Pt3_Ch10_Sec1_BowImpact._Z_min_PSM_bi_OK
 		 * MELVENIX-RU-SHIP RULESET. Pt.3 Ch.10 Sec.1 [6.4.3] Bow impact.
 		 */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.64.cs
 		public  Boolean  Z_min_PSM_bi_OK ( Double  P_PSM , Double  S , Double  l_bdg , Double  f_bdg , Double  ReH , out Double  Z_min_net ) {
 			
 			 Boolean  predicateEvaluation = false;
@@ -735,11 +798,13 @@ namespace Scripting {
 				rts.ExitPredicate(new string[]{"Z_min_net"},Z_min_net);
 			return predicateEvaluation;
 		}
+#endif
 		
 		/**
 		 * Pt3_Ch10_Sec1_BowImpact._Ashr_min_PSM_bi_OK
 		 * MELVENIX-RU-SHIP RULESET. Pt.3 Ch.10 Sec.1 [6.4.3] Bow impact.
 		 */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.64.cs
 		public  Boolean  Ashr_min_PSM_bi_OK ( Double  P_PSM , Double  S , Double  l_shr , Double  R_eH , out Double  Ashr_min_net ) {
 			
 			 Boolean  predicateEvaluation = false;
@@ -783,11 +848,13 @@ namespace Scripting {
 				rts.ExitPredicate(new string[]{"Ashr_min_net"},Ashr_min_net);
 			return predicateEvaluation;
 		}
+#endif
 		
 		/**
 		 * Pt3_Ch10_Sec1_BowImpact._f_r_bowDoor_OK
 		 * MELVENIX-RU-SHIP RULESET. Pt.3 Ch.10 Sec.1 [6.4.3] Bow impact.
 		 */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.64.cs
 		public  Boolean  f_r_bowDoor_OK ( Boolean  isOBBEBEX_Offshore , RestrictedServiceTypes  serviceCode , Double  f_r , out Double  f_r_bowDoor ) {
 			
 			 Boolean  predicateEvaluation = false;
@@ -842,10 +909,12 @@ namespace Scripting {
 				rts.ExitPredicate(new string[]{"f_r_bowDoor"},f_r_bowDoor);
 			return predicateEvaluation;
 		}
+#endif
 		
 		/**
 		 * HSR_TotalCorrosionAddition._GetPlate_TC
 		 */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
 		public  Boolean  GetPlate_tC ( Double  tC1 , Double  tC2 , Double  t_gr_off , MEnumSteelType  steelType , Boolean  isOBBEBEXOffshoreRules , Boolean  userDefinedCorrAdd , out Double  tC ) {
 			
 			 Boolean  predicateEvaluation = false;
@@ -898,10 +967,12 @@ namespace Scripting {
 				rts.ExitPredicate(new string[]{"tC"},tC);
 			return predicateEvaluation;
 		}
+#endif
 		
 		/**
 		 * HSR_TotalCorrosionAddition._GetStiffener_TC
 		 */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
 		public  Boolean  GetStiffener_tC ( Double  tC1 , out Double  tC ) {
 			
 			 Boolean  predicateEvaluation = false;
@@ -942,10 +1013,12 @@ namespace Scripting {
 				rts.ExitPredicate(new string[]{"tC"},tC);
 			return predicateEvaluation;
 		}
+#endif
 		
 		/**
 		 * HSR_TotalCorrosionAddition._GetGrossThickness
 		 */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
 		public  Boolean  GetGrossThickness ( Double  t_net , Double  t_c , out Double  t_gr ) {
 			
 			 Boolean  predicateEvaluation = false;
@@ -1012,10 +1085,12 @@ namespace Scripting {
 				rts.ExitPredicate(new string[]{"t_gr"},t_gr);
 			return predicateEvaluation;
 		}
+#endif
 		
 		/**
 		 * HSR_TotalCorrosionAddition._Get_tC1side
 		 */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
 		public  Boolean  Get_tC1side ( CSRCompartmentTypeEnum  compType , Boolean  isLowerPart , Boolean  isIB3Notation , Boolean  isUpperSurfaceOfDeck , out Double  tC1side ) {
 			
 			 Boolean  predicateEvaluation = false;
@@ -1045,5 +1120,6 @@ namespace Scripting {
 				rts.ExitPredicate(new string[]{"tC1side"},tC1side);
 			return predicateEvaluation;
 		}
+#endif
 	}
 }

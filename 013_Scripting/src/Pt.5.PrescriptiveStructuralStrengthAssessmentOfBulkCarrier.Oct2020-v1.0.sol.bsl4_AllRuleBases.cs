@@ -6,6 +6,7 @@ namespace Scripting
 	{
 
 		// <summary>Rule: CopyPlateYieldingResultProperties</summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.55.cs
 		public  bool CopyPlateYieldingResultProperties(RuleInterfaces.MELVENIX_RV5.PlateYieldingResults plateYieldingResultFrom, RuleInterfaces.MELVENIX_RV5.PlateYieldingResults plateYieldingResultTo)
 		{
 			var isTrue = false;
@@ -117,8 +118,10 @@ namespace Scripting
 
 			return isTrue;
 		}
+#endif
 
 		// <summary>Rule: tau_hg_OK</summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
 		public  bool tau_hg_OK(double Q_R_x, double q_v, double t_ij_n50, out double tau_hg)
 		{
 			var isTrue = false;
@@ -180,8 +183,10 @@ namespace Scripting
 
 			return isTrue;
 		}
+#endif
 
 		// <summary>Rule: t_eq_buc_OK</summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
 		public  bool t_eq_buc_OK(double l1, double l2, double l3, double t1, double t2, double t3, double a, out double t_eq)
 		{
 			var isTrue = false;
@@ -233,8 +238,10 @@ namespace Scripting
 
 			return isTrue;
 		}
+#endif
 
 		// <summary>Rule: normalStressesBucklingPSMGrillage_OK</summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
 		public  bool normalStressesBucklingPSMGrillage_OK(double sig_xb, double sig_yb, double nu, out double sig_x, out double sig_y)
 		{
 			var isTrue = false;
@@ -305,8 +312,10 @@ namespace Scripting
 
 			return isTrue;
 		}
+#endif
 
 		// <summary>Rule: IsVerticallyStiffenedPlateWithin0p7Z1_OK</summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
 		public  bool IsVerticallyStiffenedPlateWithin0p7Z1_OK(GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP, out bool IsVerticallyStiffenedPlateWithin0p7Z1)
 		{
 			var isTrue = false;
@@ -396,9 +405,11 @@ namespace Scripting
 
 			return isTrue;
 		}
+#endif
 
 	
 		// <summary>Rule: EquivalentDeckLine</summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
 		public  bool EquivalentDeckLine(double B, double y_T, double z_T, double y_D, double z_D, double z_n, out double V_D)
 		{
 			var isTrue = false;
@@ -464,8 +475,10 @@ namespace Scripting
 
 			return isTrue;
 		}
+#endif
 	
 		// <summary>Rule: IsMemberAboveLine</summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
 		private  bool IsMemberAboveLine(double y_T, double z_T, double y_D, double z_D, double z_n, out bool overLine)
 		{
 			var isTrue = false;
@@ -527,8 +540,10 @@ namespace Scripting
 
 			return isTrue;
 		}
+#endif
 	
 		// <summary>Rule: SectionModulusAtBottom</summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
 		public  bool SectionModulusAtBottom(double I_y_gr, double neutralAxis, double z_bottom, out double Z_B_gr)
 		{
 			var isTrue = false;
@@ -588,8 +603,10 @@ namespace Scripting
 
 			return isTrue;
 		}
+#endif
 	
 		// <summary>Rule: SectionModulusAtDeck</summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
 		public  bool SectionModulusAtDeck(double I_y_gr, double V_D, out double Z_D_gr)
 		{
 			var isTrue = false;
@@ -638,7 +655,9 @@ namespace Scripting
 
 			return isTrue;
 		}
+#endif
 	// <summary>Rule: IsInnerBottomPlating_OK</summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 		private  bool IsInnerBottomPlating_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos)
 		{
 			var isTrue = false;
@@ -678,8 +697,10 @@ namespace Scripting
 
 			return isTrue;
 		}
+#endif
 	
 		// <summary>Rule: IsInnerSidePlate_OK</summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 		private  bool IsInnerSidePlate_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos)
 		{
 			var isTrue = false;
@@ -717,8 +738,10 @@ namespace Scripting
 
 			return isTrue;
 		}
+#endif
 	
 		// <summary>Rule: IsSideShellPlating_OK</summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 		private  bool IsSideShellPlating_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos)
 		{
 			var isTrue = false;
@@ -758,7 +781,9 @@ namespace Scripting
 
 			return isTrue;
 		}
+#endif
 	// <summary>Rule: CommonValues_OK</summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
 		public  bool CommonValues_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon)
 		{
 			var isTrue = false;
@@ -809,8 +834,10 @@ namespace Scripting
 
 			return isTrue;
 		}
+#endif
 	
 		// <summary>Rule: isBottomSlammingApplicable</summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.rule.cs
 		public  bool isBottomSlammingApplicable(GALDALOR.Nauticus.Hull.Model.Ship ship, double XPositionInmm)
 		{
 			var isTrue = false;
@@ -852,8 +879,10 @@ namespace Scripting
 
 			return isTrue;
 		}
+#endif
 	
 		// <summary>Rule: c_1_bs_OK</summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.rule.cs
 		public  bool c_1_bs_OK(double L, out double c_1)
 		{
 			var isTrue = false;
@@ -910,8 +939,10 @@ namespace Scripting
 
 			return isTrue;
 		}
+#endif
 	
 		// <summary>Rule: c_2_bs_OK</summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.rule.cs
 		public  bool c_2_bs_OK(double L, double T_F, out double c_2)
 		{
 			var isTrue = false;
@@ -960,8 +991,10 @@ namespace Scripting
 
 			return isTrue;
 		}
+#endif
 	
 		// <summary>Rule: x_1_bs_OK</summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.rule.cs
 		public  bool x_1_bs_OK(double L, double Cb, out double x_1)
 		{
 			var isTrue = false;
@@ -1011,8 +1044,10 @@ namespace Scripting
 
 			return isTrue;
 		}
+#endif
 	
 		// <summary>Rule: B_B_bs_OK</summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.rule.cs
 		public  bool B_B_bs_OK(RuleInterfaces.MELVENIX_RV5.SlamRes slr, out double B_B)
 		{
 			var isTrue = false;
@@ -1078,5 +1113,6 @@ namespace Scripting
 
 			return isTrue;
 		}
+#endif
 	}
 }

@@ -17,6 +17,7 @@ namespace Scripting
 {
 	public partial class AllRuleBases
 	{
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.15.cs
 		public bool z_ST_OK_July2023(double zBulkheadDeck ,DNVRV5CompartmentData compData ,double pressureValveSettingS ,bool isTankWithLFL ,bool noBoundaryToSea ,out double z_ST)
 		
 		{
@@ -144,7 +145,9 @@ namespace Scripting
 			return _z_ST_OK_July2023_ret_val;
 
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.16.cs
 public bool PlateMinimumNetThickness_Jul2025_OK(EnumPlateLocation location ,out double a_coef ,out double b_coef)
 
 {
@@ -304,7 +307,9 @@ public bool PlateMinimumNetThickness_Jul2025_OK(EnumPlateLocation location ,out 
 	return _PlateMinimumNetThickness_Jul2025_OK_ret_val;
 
 }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.56.cs
 public bool t_min_net_plating_OK(double a ,double b ,double L ,double k ,MEnumLevel1 level1Pos ,double bendingEfficiency ,double shearEfficiency ,bool isWatertight ,out double t_min_net)
 
 {
@@ -377,7 +382,9 @@ public bool t_min_net_plating_OK(double a ,double b ,double L ,double k ,MEnumLe
 			return _t_min_net_plating_OK_ret_val;
 
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.56.cs
 public bool coeff_t_min_net_plating_OK(Ship ship ,EnumPlateLocation location ,bool isContributingToLongitudinalStrength ,bool isLowestStrakeOfCLBhdConnectedToKeelPlate ,bool isOutsideCargoArea ,double x ,double zBot ,out double a ,out double b)
 
 {
@@ -579,7 +586,9 @@ public bool coeff_t_min_net_plating_OK(Ship ship ,EnumPlateLocation location ,bo
 			return _coeff_t_min_net_plating_OK_ret_val;
 
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
 public bool MinimumNetThicknessCoefficientsForPlating(Ship ship ,IPcRectPanel pcRectPanel ,double x ,out double a ,out double b)
 
 {
@@ -646,7 +655,9 @@ public bool MinimumNetThicknessCoefficientsForPlating(Ship ship ,IPcRectPanel pc
 			return _MinimumNetThicknessCoefficientsForPlating_ret_val;
 
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
 public bool t_min_net_PSM_OK(Ship ship ,IPcRectPanel pcRectPanel ,double xPos ,double k ,out double a ,out double b ,out double t_min_net)
 
 {
@@ -707,7 +718,9 @@ public bool t_min_net_PSM_OK(Ship ship ,IPcRectPanel pcRectPanel ,double xPos ,d
 			return _t_min_net_PSM_OK_ret_val;
 
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
 public bool t_min_net_PSM_core_OK(Ship ship ,EnumPSMLocation location ,double k ,bool isCargoShip ,bool isBelowLBHD ,bool isOutsideCargoArea ,out double a ,out double b ,out double t_min_net)
 
 {
@@ -785,7 +798,9 @@ public bool t_min_net_PSM_core_OK(Ship ship ,EnumPSMLocation location ,double k 
 			return _t_min_net_PSM_core_OK_ret_val;
 
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
 public bool SetIsCargoShip_OK(Ship ship ,out bool isCargoShip)
 
 {
@@ -846,7 +861,9 @@ public bool SetIsCargoShip_OK(Ship ship ,out bool isCargoShip)
 			return _SetIsCargoShip_OK_ret_val;
 
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
 public bool t_min_net_PSM_RC_OK(Ship ship ,PrPSM prPSM ,double xPosInm ,double k ,out double a ,out double b ,out double t_min_net)
 
 {
@@ -907,6 +924,7 @@ public bool t_min_net_PSM_RC_OK(Ship ship ,PrPSM prPSM ,double xPosInm ,double k
 			return _t_min_net_PSM_RC_OK_ret_val;
 
 		}
+#endif
 
 	}
 

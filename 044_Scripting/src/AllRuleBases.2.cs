@@ -22,14 +22,17 @@ namespace Scripting
 		/// The constructor is public, so instances other than the lazily created shared one can
 		/// also exist.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.2.cs
 		public AllRuleBases()
 		{
 		}
+#endif
 
 		/// <summary>
 		/// The shared instance is created lazily on first access. The null check has no lock, so
 		/// concurrent first calls may each build and store their own object.
 		/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public static AllRuleBases Instance
 		{
 			get
@@ -41,11 +44,13 @@ namespace Scripting
 				return AllRuleBases._instance;
 			}
 		}
+#endif
 
 		/// <summary>
 		/// This may be null. Every table method checks it before tracing, and with no runtime set
 		/// it evaluates the table without tracing.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.2.cs
 		public IRuleRuntimeServices RuntimeServices
 		{
 			get
@@ -57,6 +62,7 @@ namespace Scripting
 				this.rts = value;
 			}
 		}
+#endif
 
 		/// <summary>
 		/// Gives the collision damage extent as height h and breadth b from the depth D and breadth
@@ -149,6 +155,7 @@ namespace Scripting
 		/// read for the last group of types, and the lower-part and IB3 flags only for the three
 		/// types in the second group.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.2.cs
 		public bool Get_tC1sideTable(CSRCompartmentTypeEnum compType, bool isLowerPart, bool isIB3Notation, bool isUpperSurfaceOfDeck, out double tC1side)
 		{
 			bool result = false;
@@ -310,12 +317,14 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Gives the minimum corrosion tCmin. Only thePlate is read when thisIsaPlate is true, and
 		/// only theStiffener when it is false. Each branch tests for the sewage types and then for
 		/// their exact complement, so every reachable path sets 0.0 and returns true.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.2.cs
 		public bool GetMemTypeAndtCmin(bool thisIsaPlate, ICorrPlate thePlate, ICorrStiffener theStiffener, out double tCmin)
 		{
 			bool result = false;
@@ -417,12 +426,14 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Gives the stiffener factor F_long and its coefficient c. A T-section or a non-continuous
 		/// stiffener always gives c = 0 and F_long = 1. For continuous stiffeners, c depends on the
 		/// stiffener type and the web-to-plate thickness ratio t_w / t_p.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.7.cs
 		public bool F_long_PlatePanel_OK(bool continuousStiffener, StiffenerTypeEnum stiffenerType, double t_w, double t_p, double b1, double b2, out double c, out double F_long)
 		{
 			bool result2 = false;
@@ -654,6 +665,7 @@ namespace Scripting
 			}
 			return result2;
 		}
+#endif
 
 		/// <summary>
 		/// Gives the partial safety factors for a design load scenario. The string must be exactly
@@ -731,6 +743,7 @@ namespace Scripting
 		/// pairs where the odd case is the even case with every factor negated, for example 0 and
 		/// 1, and 14 and 15. The value -1 matches and sets every factor to zero.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.2.cs
 		public bool LCF_OK(int LC, double flp, double flp_OST, double flp_OSA, double fT, out double CWV, out double CQW, out double CWH, out double CWT, out double CXS, out double CXP, out double CXG, out double CYS, out double CYR, out double CYG, out double CZH, out double CZR, out double CZP)
 		{
 			bool result = false;
@@ -1313,5 +1326,6 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 	}
 }

@@ -12,6 +12,7 @@ namespace Scripting
 		/// result, and the value is assigned only on a pass, so a failure always returns 0 in the
 		/// out parameter.
 		/// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
 		private bool B_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double B)
 		{
 			bool result = false;
@@ -57,7 +58,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
 		private bool D_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double D)
 		{
 			bool result = false;
@@ -95,7 +98,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
 		private bool prLev_OK(RuleInterfaces.MELVENIX_RV5.RLOADS lo, out int prLev)
 		{
 			bool result = false;
@@ -135,7 +140,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
 		private bool prLev4_OK(RuleInterfaces.MELVENIX_RV5.RLOADS lo)
 		{
 			bool result = false;
@@ -165,7 +172,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
 		private bool prLev8_OK(RuleInterfaces.MELVENIX_RV5.RLOADS lo)
 		{
 			bool result = false;
@@ -197,10 +206,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// DesignLoads BRule: Cb  ok
 		/// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
 		public bool Cb_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Cb)
 		{
 			bool result = false;
@@ -238,10 +249,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// DesignLoads BRule: rho_Seawater ok
 		/// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
 		public bool rho_seawater_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, out double rho)
 		{
 			bool result = false;
@@ -279,7 +292,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
 		private bool DegreesToRadians_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double deg, out double rad)
 		{
 			bool result = false;
@@ -320,7 +335,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
 		private bool Lbp_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Lbp)
 		{
 			bool result = false;
@@ -360,7 +377,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
 		private bool SectionScantlingValues_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef)
 		{
 			bool result = false;
@@ -399,7 +418,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
 		private bool DegreesPerRadian_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, out double degperrad)
 		{
 			bool result = false;
@@ -440,7 +461,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
 		private bool Tmf_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Tmf)
 		{
 			bool result = false;
@@ -479,7 +502,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
 		private bool Tma_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Tma)
 		{
 			bool result = false;
@@ -518,10 +543,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// DesignLoads BRule: xAE ok
 		/// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
 		public bool xAE_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double xAP, out double xAE)
 		{
 			bool result = false;
@@ -561,7 +588,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
 		private bool T_SC_OK(GALDALOR.Nauticus.Hull.Model.Ship theShip, out double T_SC)
 		{
 			bool result = false;
@@ -600,7 +629,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
 		private bool T_BAL_OK(GALDALOR.Nauticus.Hull.Model.Ship theShip, out double T_BAL)
 		{
 			bool result = false;
@@ -640,10 +671,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// MinThickness BRule: L_1_MinThk ok
 		/// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
 		public bool L_1_minThk_OK(double L, out double L_1)
 		{
 			bool result = false;
@@ -683,10 +716,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// MinThickness BRule: L_2_MinThk ok
 		/// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
 		public bool L_2_minThk_OK(double L, out double L_2)
 		{
 			bool result = false;
@@ -726,10 +761,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// DesignLoads BRule: StdHeightOfSuperstructure ok
 		/// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
 		public bool StdHeightOfSuperstructure_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double stdHeightOfSuperstructure)
 		{
 			bool result = false;
@@ -785,10 +822,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
         /// DesignLoads BRule: Cb_LC ok
         /// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         public bool Cb_LC_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double Cb)
         {
             bool result = false;
@@ -834,10 +873,12 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
 		/// <summary>
 		/// DesignLoads BRule: Cwp ok
 		/// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
 		public bool Cwp_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Cwp)
 		{
 			bool result = false;
@@ -880,10 +921,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// DesignLoads BRule: Cwp_LC ok
 		/// </summary>
+#if RV5_REPEAT // one copy: 139_Scripting/src/AllRuleBases.cs
 		public bool Cwp_LC_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double Cwp)
 		{
 			bool result = false;
@@ -927,10 +970,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// DesignLoads BRule: x ok
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
 		public bool x_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double dist_AP, out double x)
 		{
 			bool result = false;
@@ -970,10 +1015,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// DesignLoads BRule: y ok
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
 		public bool y_OK(double yl_in, out double y)
 		{
 			bool result = false;
@@ -1013,10 +1060,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// DesignLoads BRule: z ok
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
 		public bool z_OK(double zl, out double z)
 		{
 			bool result = false;
@@ -1055,10 +1104,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// DesignLoads BRule: xG ok
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
 		public bool xG_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double xCg_in, out double xCg)
 		{
 			bool result = false;
@@ -1100,10 +1151,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// DesignLoads BRule: yG ok
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
 		public bool yG_OK(double yCg_in, out double yCg)
 		{
 			bool result = false;
@@ -1142,10 +1195,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// DesignLoads BRule: zG ok
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
 		public bool zG_OK(GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double innerBottomHeightAtCL, double zCg, out double zg)
 		{
 			bool result = false;
@@ -1164,5 +1219,6 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 	}
 }

@@ -24,26 +24,58 @@ namespace Scripting
 		/// It may be null. Every logging call and the exhaustive-evaluation setting are guarded so
 		/// that the rules still run without it.
 		/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		IRuleRuntimeServices rts;
+#endif
 
 		/// <summary>
 		/// These flags are only ever set to true in this file, never reset.
 		/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_DesignLoads_GetFromLocalStruct_XG_DistributedLoad_OKCentreOfGravityOfDistributedLoadReferenceCoordinateX_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_DesignLoads_GetFromLocalStruct_YG_DistributedLoad_OKCentreOfGravityOfDistributedLoadReferenceCoordinateY_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_DesignLoads_GetFromLocalStruct_ZG_DistributedLoad_OKCentreOfGravityOfDistributedLoadReferenceCoordinateZ_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_A0_OKAccelerationParameter_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AHeave_OKAccelerationHeaveVertical_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_ASway_OKAccelerationSwayTransverse_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_ASurge_OKAccelerationSurgeLongitudinal_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Tp_OKPitchPeriod_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_PitchLambda_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_PitchAmplitude_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_IsShipWithBilgeKeel_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Kr_OKRollRadiusOfGyration_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_IsFullLoadCondition_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_IsNormalBallastCondition_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_IsHeavyBallastCondition_OK_Executed = false;
+#endif
 
 		#region HSR_Ch4_DesignLoads_GetFromLocalStruct_XG_DistributedLoad_OKCentreOfGravityOfDistributedLoadReferenceCoordinateX_S001
 			
@@ -65,6 +97,7 @@ namespace Scripting
 /// </summary>
 #endregion
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
 public bool xG_DistributedLoad_OK(Ship shipHM, HSRDesignLoadsType HSRDesignLoads, out double xCg)
 {
 	bool b = false;
@@ -122,6 +155,7 @@ public bool xG_DistributedLoad_OK(Ship shipHM, HSRDesignLoadsType HSRDesignLoads
 
 	return b;	
 }
+#endif
 #region HSR_Ch4_DesignLoads_GetFromLocalStruct_YG_DistributedLoad_OKCentreOfGravityOfDistributedLoadReferenceCoordinateY_S002
 			
 /// <summary>			
@@ -139,6 +173,7 @@ public bool xG_DistributedLoad_OK(Ship shipHM, HSRDesignLoadsType HSRDesignLoads
 /// </summary>
 #endregion
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
 public bool yG_DistributedLoad_OK(HSRDesignLoadsType HSRDesignLoads, out double yCg)
 {
 	bool b = false;
@@ -184,6 +219,7 @@ public bool yG_DistributedLoad_OK(HSRDesignLoadsType HSRDesignLoads, out double 
 
 	return b;	
 }
+#endif
 #region HSR_Ch4_DesignLoads_GetFromLocalStruct_ZG_DistributedLoad_OKCentreOfGravityOfDistributedLoadReferenceCoordinateZ_S002
 			
 /// <summary>			
@@ -201,6 +237,7 @@ public bool yG_DistributedLoad_OK(HSRDesignLoadsType HSRDesignLoads, out double 
 /// </summary>
 #endregion
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
 public bool zG_DistributedLoad_OK(HSRDesignLoadsType HSRDesignLoads, out double zCg)
 {
 	bool b = false;
@@ -244,6 +281,7 @@ public bool zG_DistributedLoad_OK(HSRDesignLoadsType HSRDesignLoads, out double 
 
 	return b;	
 }
+#endif
 #region HSR_Ch4_Sc2_MotionsAndAccelerations_A0_OKAccelerationParameter_S3
 			
 /// <summary>			
@@ -260,6 +298,7 @@ public bool zG_DistributedLoad_OK(HSRDesignLoadsType HSRDesignLoads, out double 
 /// </summary>
 #endregion
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
 public bool a0_OK(Ship shipHM, out double a0)
 {
 	bool b = false;
@@ -317,6 +356,7 @@ public bool a0_OK(Ship shipHM, out double a0)
 
 	return b;	
 }
+#endif
 #region HSR_Ch4_Sc2_MotionsAndAccelerations_AHeave_OKAccelerationHeaveVertical_S4
 			
 /// <summary>			
@@ -344,6 +384,7 @@ public bool a0_OK(Ship shipHM, out double a0)
 /// </summary>
 #endregion
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
 public bool aHeave_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double aHeave)
 {
 	bool b = false;
@@ -428,12 +469,14 @@ public bool aHeave_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsde
 
 	return b;	
 }
+#endif
 /// <summary>
 /// Returns the first fp that one of the seventeen sub-rules accepts. When ExhaustiveEvaluation is
 /// on, every sub-rule still runs, and each call rewrites fp through its out parameter. The value
 /// returned is then whatever the last sub-rule called wrote, not necessarily the first match. The
 /// result is true if any sub-rule succeeded.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 private bool fp_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
 {
 	// in this method, only the first satisfied condition is executed 
@@ -494,6 +537,7 @@ private bool fp_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, 
 
 	return b;
 }
+#endif
 #region HSR_Ch4_Sc2_MotionsAndAccelerations_ASway_OKAccelerationSwayTransverse_S4
 			
 /// <summary>			
@@ -521,6 +565,7 @@ private bool fp_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, 
 /// </summary>
 #endregion
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 public bool aSway_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double aSway)
 {
 	bool b = false;
@@ -601,6 +646,7 @@ B_OK(shipHM, out l_low_level_AccelerationSwayTransverse_B);
 
 	return b;	
 }
+#endif
 #region HSR_Ch4_Sc2_MotionsAndAccelerations_ASurge_OKAccelerationSurgeLongitudinal_S4
 			
 /// <summary>			
@@ -628,6 +674,7 @@ B_OK(shipHM, out l_low_level_AccelerationSwayTransverse_B);
 /// </summary>
 #endregion
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 public bool aSurge_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double aSurge)
 {
 	bool b = false;
@@ -706,6 +753,7 @@ public bool aSurge_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsde
 
 	return b;	
 }
+#endif
 #region HSR_Ch4_Sc2_MotionsAndAccelerations_Tp_OKPitchPeriod_S4
 			
 /// <summary>			
@@ -727,6 +775,7 @@ public bool aSurge_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsde
 /// </summary>
 #endregion
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 public bool Tp_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, out double Tp)
 {
 	bool b = false;
@@ -775,6 +824,7 @@ public bool Tp_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, o
 
 	return b;	
 }
+#endif
 #region HSR_Ch4_Sc2_MotionsAndAccelerations_PitchLambda_OK_S3
 			
 /// <summary>			
@@ -793,6 +843,7 @@ public bool Tp_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, o
 /// </summary>
 #endregion
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 public bool PitchLambda_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, out double PitchLambda)
 {
 	bool b = false;
@@ -839,6 +890,7 @@ public bool PitchLambda_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, out double PitchL
 
 	return b;	
 }
+#endif
 #region HSR_Ch4_Sc2_MotionsAndAccelerations_PitchAmplitude_OK_S4
 			
 /// <summary>			
@@ -867,6 +919,7 @@ public bool PitchLambda_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, out double PitchL
 /// </summary>
 #endregion
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 public bool PitchAmplitude_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, bool UsefpEq1, out double PitchAmplitude)
 {
 	bool b = false;
@@ -946,6 +999,7 @@ public bool PitchAmplitude_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENAR
 
 	return b;	
 }
+#endif
 #region HSR_Ch4_Sc2_MotionsAndAccelerations_IsShipWithBilgeKeel_OK_S002
 			
 /// <summary>			
@@ -955,6 +1009,7 @@ public bool PitchAmplitude_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENAR
 /// </summary>
 #endregion
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 private bool IsShipWithBilgeKeel_OK(Ship shipHM)
 {
 	bool b = false;
@@ -987,10 +1042,12 @@ private bool IsShipWithBilgeKeel_OK(Ship shipHM)
 
 	return b;	
 }
+#endif
 /// <summary>
 /// First-match chain over two sub-rules. In exhaustive evaluation both run, and fBK ends as written
 /// by the second.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 public bool fBK_OK(Ship shipHM, out double fBK)
 {
 	// in this method, only the first satisfied condition is executed 
@@ -1006,6 +1063,7 @@ public bool fBK_OK(Ship shipHM, out double fBK)
 
 	return b;
 }
+#endif
 #region HSR_Ch4_Sc2_MotionsAndAccelerations_Kr_OKRollRadiusOfGyration_S4
 			
 /// <summary>			
@@ -1014,6 +1072,7 @@ public bool fBK_OK(Ship shipHM, out double fBK)
 /// </summary>
 #endregion
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 public bool kr_OK(RLOAD_SCENARIO rlsdef, out double kr)
 {
 	bool b = false;
@@ -1058,6 +1117,8 @@ public bool kr_OK(RLOAD_SCENARIO rlsdef, out double kr)
 
 	return b;	
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 private bool IsFullLoadCondition_OK(RLOAD_SCENARIO rlsdef)
 {
 	bool b = false;
@@ -1091,6 +1152,8 @@ private bool IsFullLoadCondition_OK(RLOAD_SCENARIO rlsdef)
 
 	return b;	
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 private bool IsNormalBallastCondition_OK(RLOAD_SCENARIO rlsdef)
 {
 	bool b = false;
@@ -1121,6 +1184,8 @@ private bool IsNormalBallastCondition_OK(RLOAD_SCENARIO rlsdef)
 
 	return b;	
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 private bool IsHeavyBallastCondition_OK(RLOAD_SCENARIO rlsdef)
 {
 	bool b = false;
@@ -1151,10 +1216,12 @@ private bool IsHeavyBallastCondition_OK(RLOAD_SCENARIO rlsdef)
 
 	return b;	
 }
+#endif
 /// <summary>
 /// First-match chain over two sub-rules. In exhaustive evaluation both run, and Tr ends as written
 /// by the second.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 public bool Tr_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double Tr)
 {
 	// in this method, only the first satisfied condition is executed 
@@ -1170,5 +1237,6 @@ public bool Tr_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, H
 
 	return b;
 }
+#endif
 }
 }

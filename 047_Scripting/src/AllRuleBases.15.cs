@@ -22,26 +22,58 @@ namespace Scripting {
         /// Predicate tracing happens only when this is non-null and its ServiceLevel is REFERENCE.
         /// Otherwise the rules run silently.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         IRuleRuntimeServices rts;
+#endif
         /// <summary>
         /// Each flag is set to true as soon as its rule is entered, before any input is checked. It
         /// records that the rule was attempted, not that it passed.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_RollAmplitude_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AX_OKReferenceAccelerationLongitudinal_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AY_OKReferenceAccelerationTransverse_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AZ_OKReferenceAccelerationVertical_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_R_OKVerticalCoordinateOfShipRotationCentre_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_APitchX_OKAccelerationPitchLongitudinal_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_ARollY_OKAccelerationRollTransverse_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_ARollZ_OKAccelerationRollVertical_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_APicthZ_OKAccelerationPitchVertical_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_IsNotShipWithBilgeKeel_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Ts_OKScantlingDraught_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_GM_OKMetacentricHeight_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_FT_OKRatioBetweenDraftAtLoadingConditionAndScantlingDraft_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_ARoll_OKRollAcceleration_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_APitch_OKPitchAcceleration_Executed;
+#endif
         #pragma warning restore 649, 162, 219, 109, 105, 169, 168
         
         /// <summary>
@@ -49,6 +81,7 @@ namespace Scripting {
         /// precedence over the rule formula. aY_OK converts the result with DegreesToRadians_OK, so
         /// the value is in degrees.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         public bool RollAmplitude_OK(Ship shipHM, Wrapper.HSRCommonType HSRCommon, Wrapper_RV5.RLOAD_SCENARIO rlsdef, Wrapper.HSRDesignLoadsType HSRDesignLoads, Wrapper.AssessmentType assessment, out double RollAmplitude) {
             bool rule_result = false;
             if (rts != null) {
@@ -121,11 +154,13 @@ namespace Scripting {
             if (IsServiceLevel) rts.ExitPredicate(new string[]{"RollAmplitude"}, new object[]{RollAmplitude});
             return rule_result;
         }
+#endif
 
         /// <summary>
         /// Longitudinal reference acceleration at height z. It combines a gravity component from
         /// the pitch angle, surge, and pitch acting about the rotation centre height R.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         public bool aX_OK(Ship shipHM, Wrapper.HSRCommonType HSRCommon, Wrapper_RV5.RLOAD_SCENARIO rlsdef, Wrapper.HSRDesignLoadsType HSRDesignLoads, Wrapper.AssessmentType assessment, double z, out double aX) {
             bool rule_result = false;
             if (rts != null) {
@@ -182,11 +217,13 @@ namespace Scripting {
             if (IsServiceLevel) rts.ExitPredicate(new string[]{"aX"}, new object[]{aX});
             return rule_result;
         }
+#endif
         
         /// <summary>
         /// Transverse reference acceleration at height z. It uses roll amplitude, sway and roll
         /// acceleration about R.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         public bool aY_OK(Ship shipHM, Wrapper.HSRCommonType HSRCommon, Wrapper_RV5.RLOAD_SCENARIO rlsdef, Wrapper.HSRDesignLoadsType HSRDesignLoads, Wrapper.AssessmentType assessment, double z, out double aY) {
             bool rule_result = false;
             if (rts != null) {
@@ -242,11 +279,13 @@ namespace Scripting {
             if (IsServiceLevel) rts.ExitPredicate(new string[]{"aY"}, new object[]{aY});
             return rule_result;
         }
+#endif
         
         /// <summary>
         /// Vertical reference acceleration at (x, y). No gravity or rotation centre is needed here,
         /// so g_OK and R_OK are not called.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool aZ_OK(Ship shipHM, Wrapper.HSRCommonType HSRCommon, Wrapper_RV5.RLOAD_SCENARIO rlsdef, Wrapper.HSRDesignLoadsType HSRDesignLoads, Wrapper.AssessmentType assessment, double x, double y, out double aZ) {
             bool rule_result = false;
             if (rts != null) {
@@ -293,11 +332,13 @@ namespace Scripting {
             if (IsServiceLevel) rts.ExitPredicate(new string[]{"aZ"}, new object[]{aZ});
             return rule_result;
         }
+#endif
 
         /// <summary>
         /// Vertical coordinate of the rotation centre, built from depth D and loading-condition
         /// draught Tlc.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool R_OK(Ship shipHM, Wrapper_RV5.RLOAD_SCENARIO rlsdef, out double R) {
             bool rule_result = false;
             if (rts != null) {
@@ -334,11 +375,13 @@ namespace Scripting {
             if (IsServiceLevel) rts.ExitPredicate(new string[]{"R"}, new object[]{R});
             return rule_result;
         }
+#endif
         
         /// <summary>
         /// Longitudinal acceleration from pitch alone. It uses the same (z - R) lever as the pitch
         /// term in aX_OK, without the CXP and fBeta factors.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool aPitchX_OK(Ship shipHM, Wrapper.HSRCommonType HSRCommon, Wrapper_RV5.RLOAD_SCENARIO rlsdef, Wrapper.HSRDesignLoadsType HSRDesignLoads, Wrapper.AssessmentType assessment, double z, out double aPitchX) {
             bool rule_result = false;
             if (rts != null) {
@@ -373,11 +416,13 @@ namespace Scripting {
             if (IsServiceLevel) rts.ExitPredicate(new string[]{"aPitchX"}, new object[]{aPitchX});
             return rule_result;
         }
+#endif
         
         /// <summary>
         /// Transverse acceleration from roll alone. It uses the same (z - R) lever as aY_OK,
         /// without the CYR and fBeta factors.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool aRollY_OK(Ship shipHM, Wrapper.HSRCommonType HSRCommon, Wrapper_RV5.RLOAD_SCENARIO rlsdef, Wrapper.HSRDesignLoadsType HSRDesignLoads, Wrapper.AssessmentType assessment, double z, out double aRollY) {
             bool rule_result = false;
             if (rts != null) {
@@ -411,11 +456,13 @@ namespace Scripting {
             if (IsServiceLevel) rts.ExitPredicate(new string[]{"aRollY"}, new object[]{aRollY});
             return rule_result;
         }
+#endif
         
         /// <summary>
         /// Vertical acceleration from roll alone. It is the roll term of aZ_OK without CZR and
         /// fBeta.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool aRollZ_OK(Ship shipHM, Wrapper.HSRCommonType HSRCommon, Wrapper_RV5.RLOAD_SCENARIO rlsdef, Wrapper.HSRDesignLoadsType HSRDesignLoads, Wrapper.AssessmentType assessment, double y, out double aRollZ) {
             bool rule_result = false;
             if (rts != null) {
@@ -448,11 +495,13 @@ namespace Scripting {
             if (IsServiceLevel) rts.ExitPredicate(new string[]{"aRollZ"}, new object[]{aRollZ});
             return rule_result;
         }
+#endif
         
         /// <summary>
         /// Vertical acceleration from pitch alone. Its lever differs from aZ_OK's (x - 0.523 L), so
         /// the two do not agree term for term.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool aPitchZ_OK(Ship shipHM, Wrapper.HSRCommonType HSRCommon, Wrapper_RV5.RLOAD_SCENARIO rlsdef, Wrapper.HSRDesignLoadsType HSRDesignLoads, Wrapper.AssessmentType assessment, double x, out double aPitchZ) {
             bool rule_result = false;
             if (rts != null) {
@@ -486,11 +535,13 @@ namespace Scripting {
             if (IsServiceLevel) rts.ExitPredicate(new string[]{"aPitchZ"}, new object[]{aPitchZ});
             return rule_result;
         }
+#endif
         
         /// <summary>
         /// True only when the ship has no bilge keel. It has no output value, so exit is logged
         /// with empty arrays.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         private bool IsNotShipWithBilgeKeel_OK(Ship shipHM) {
             bool rule_result = false;
             if (rts != null) {
@@ -512,7 +563,9 @@ namespace Scripting {
             if (IsServiceLevel) rts.ExitPredicate(new string[0], new object[0]);
             return rule_result;
         }
+#endif
         
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         private bool Ts_OK(Ship shipHM, out double Ts) {
             bool rule_result = false;
             if (rts != null) {
@@ -545,7 +598,9 @@ namespace Scripting {
             if (IsServiceLevel) rts.ExitPredicate(new string[]{"Ts"}, new object[]{Ts});
             return rule_result;
         }
+#endif
         
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool GM_OK(Wrapper_RV5.RLOAD_SCENARIO rlsdef, out double GM) {
             bool rule_result = false;
             if (rts != null) {
@@ -578,10 +633,12 @@ namespace Scripting {
             if (IsServiceLevel) rts.ExitPredicate(new string[]{"GM"}, new object[]{GM});
             return rule_result;
         }
+#endif
 
         /// <summary>
         /// Ratio of loading-condition draught to scantling draught, limited to the range 0.5 to 1.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool fT_OK(Ship shipHM, Wrapper_RV5.RLOAD_SCENARIO rlsdef, out double fT) {
             bool rule_result = false;
             if (rts != null) {
@@ -619,11 +676,13 @@ namespace Scripting {
             if (IsServiceLevel) rts.ExitPredicate(new string[]{"fT"}, new object[]{fT});
             return rule_result;
         }
+#endif
 
         /// <summary>
         /// Roll acceleration. The order of precedence is the user value, then directly calculated
         /// loads (Basic assessment only), then the rule formula.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool aRoll_OK(Ship shipHM, Wrapper.HSRCommonType HSRCommon, Wrapper_RV5.RLOAD_SCENARIO rlsdef, Wrapper.HSRDesignLoadsType HSRDesignLoads, Wrapper.AssessmentType assessment, out double aRoll) {
             bool rule_result = false;
             if (rts != null) {
@@ -697,11 +756,13 @@ namespace Scripting {
             if (IsServiceLevel) rts.ExitPredicate(new string[]{"aRoll"}, new object[]{aRoll});
             return rule_result;
         }
+#endif
         
         /// <summary>
         /// Pitch acceleration. It uses the same precedence as aRoll_OK: user value, then directly
         /// calculated loads (Basic only), then the formula.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool aPitch_OK(Ship shipHM, Wrapper.HSRCommonType HSRCommon, Wrapper_RV5.RLOAD_SCENARIO rlsdef, Wrapper.HSRDesignLoadsType HSRDesignLoads, Wrapper.AssessmentType assessment, out double aPitch) {
             bool rule_result = false;
             if (rts != null) {
@@ -785,5 +846,6 @@ namespace Scripting {
             if (IsServiceLevel) rts.ExitPredicate(new string[]{"aPitch"}, new object[]{aPitch});
             return rule_result;
         }
+#endif
     }
 }

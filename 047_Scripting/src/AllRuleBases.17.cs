@@ -17,19 +17,43 @@ public partial class AllRuleBases
 	/// When rts is null, every method runs without report logging and with exhaustive evaluation
 	/// off.
 	/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;		//Nauticus Rule Runtime Services
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AZ_U_OKEnvelopeVerticalAccelerationForDeckCargoUnitsAndHeavyEquipment_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc2_MotionsAndAccelerations_LoadCombinationFactors_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc2_MotionsAndAccelerations_LoadCombinationFactorsFatigue_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fr2_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fr1_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AX_Param_OKReferenceAccelerationLongitudinal_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AY_Param_OKReferenceAccelerationTransverse_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc3_HullGirderLoads_Mswh_OKVerticalStillWaterBendingMomentSeagoingHoggingAmidships_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc3_HullGirderLoads_Msws_OKVerticalStillWaterBendingMomentSeagoingSaggingAmidships_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc3_HullGirderLoads_Mwvh_OKVerticalWaveBendingMomentHogging_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc3_HullGirderLoads_AFQ_OKAInTableForDistributionFactorFQ_Executed;
+#endif
 
 
 	#endregion
@@ -38,6 +62,7 @@ public partial class AllRuleBases
 	/// Chooses the source and sign of the vertical acceleration for deck cargo by load case: the
 	/// pitch envelope, the roll envelope or aZ. xAE and y locate the point.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
 	public bool aZ_U_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX_RV5.AssessmentType assessment, double xAE, double y, out double aZ_U)
 	{
 		//One shall be able to get the design load "aZenv" from the direct seakeeping analysis.
@@ -138,7 +163,9 @@ public partial class AllRuleBases
 		}
 		return bResult;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
 	public bool LoadCombinationFactors_OK(int LC, double flp, double flp_OST, double flp_OSA, double fT, double L1, out double CWV, out double CQW, out double CWH, out double CWT, out double CXS, out double CXP, out double CXG, out double CYS, out double CYR, out double CYG, out double CZH, out double CZR, out double CZP)
 	{
 		//Load combination factors for combined design loads are given in (3), (4), (5), (6), (7) and (8). Possible values of factors /Flp/, /Flp,OST/, /Flp,OSA/, /fT/ and /fLI/ are given in [ 2.6.4. The case specified in [ 2.6.5] is particularly for the container ship cargo hold structure and to be applied to primary supporting members if applicable.
@@ -189,7 +216,9 @@ public partial class AllRuleBases
 		}
 		return bResult;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 	public bool LoadCombinationFactorsFatigue_OK(int LC, double flp, double flp_OST, double fT, out double CWV, out double CQW, out double CWH, out double CWT, out double CXS, out double CXP, out double CXG, out double CYS, out double CYR, out double CYG, out double CZH, out double CZR, out double CZP)
 	{
 		//Load combination factors given in (3), (4), (5), (6), (7) and (8) shall be taken from Table 5.
@@ -239,7 +268,9 @@ public partial class AllRuleBases
 		}
 		return bResult;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 	public bool Fr2_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX_RV5.HSRCommonType HSRCommon, out double Fr2)
 	{
 		//Vertical acceleration loads shall be established by either using the below simplified formulae for default values, or by the direct calculations based on long-term distribution.
@@ -300,7 +331,9 @@ public partial class AllRuleBases
 		}
 		return bResult;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 	public bool Fr1_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX_RV5.HSRCommonType HSRCommon, out double Fr1)
 	{
 		//Vertical acceleration loads shall be established by either using the below simplified formulae for default values, or by the direct calculations based on long-term distribution.
@@ -358,7 +391,9 @@ public partial class AllRuleBases
 		}
 		return bResult;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 	public bool aX_Param_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX_RV5.AssessmentType assessment, double z, double aSurge, out double aX)
 	{
 		//Reference horizontal accelerations with custom aSurge longitudinal acceleration
@@ -423,7 +458,9 @@ public partial class AllRuleBases
 		}
 		return bResult;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 	public bool aY_Param_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX_RV5.AssessmentType assessment, double z, double aSway, out double aY)
 	{
 		//Reference horizontal accelerations with custom aSway transverse acceleration
@@ -487,7 +524,9 @@ public partial class AllRuleBases
 		}
 		return bResult;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 	public bool Mswh_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, MELVENIX_RV5.AssessmentType assessment, out double Mswh)
 	{
 		//Calculate the vertical still water bending moment in hogging amidships
@@ -537,7 +576,9 @@ public partial class AllRuleBases
 		}
 		return bResult;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 	public bool Msws_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, MELVENIX_RV5.AssessmentType assessment, out double Msws)
 	{
 		//Calculate the vertical still water bending moment in sagging amidships
@@ -584,10 +625,12 @@ public partial class AllRuleBases
 		}
 		return bResult;
 	}
+#endif
 
 	/// <summary>
 	/// dist_AP is the longitudinal position, measured from AP, at which Mwvh is evaluated.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 	public bool Mwvh_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX_RV5.AssessmentType assessment, out double Mwvh)
 	{
 		//Calculate vertical wave bending moment Mwv for the intact cross-section.
@@ -736,7 +779,9 @@ public partial class AllRuleBases
 		}
 		return bResult;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 	public bool AFQ_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double AFQ)
 	{
 		//Alternatively, AFQ may be defined as:	
@@ -784,7 +829,9 @@ public partial class AllRuleBases
 		}
 		return bResult;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 	public bool QWV_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX_RV5.RULEST stiffener, MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, MELVENIX_RV5.AssessmentType assessment, out double Qwv)
 	{
 		// This method sets no Executed flag and makes no EnterPredicate or ExitPredicate call of
@@ -803,6 +850,7 @@ public partial class AllRuleBases
 		}
 		return bResult;
 	}
+#endif
 
 
 }

@@ -20,6 +20,7 @@ namespace Scripting
         /// <summary>
         /// Mwh_OK is the horizontal wave bending moment
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
         public bool Mwh_OK(Ship shipHM, MELVENIX_RV5_Interface.HSRCommonType HSRCommon, double dist_AP, MELVENIX_RV5_Interface.RLOAD_SCENARIO rlsdef, MELVENIX_RV5_Interface.HSRDesignLoadsType HSRDesignLoads, MELVENIX_RV5_Interface.AssessmentType assessment, out double Mwh)
         {
             bool cond = false;
@@ -167,10 +168,12 @@ namespace Scripting
 
             return cond;
         }
+#endif
 
         /// <summary>
         /// IsSaggingCondition_OK checks that the governing weather condition is sagging
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
         private bool IsSaggingCondition_OK(MELVENIX_RV5_Interface.RLOAD_SCENARIO rlsdef)
         {
             bool cond = false;
@@ -214,10 +217,12 @@ namespace Scripting
 
             return cond;
         }
+#endif
 
         /// <summary>
         /// IsHoggingCondition_OK checks that the governing weather condition is hogging
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
         private bool IsHoggingCondition_OK(MELVENIX_RV5_Interface.RLOAD_SCENARIO rlsdef)
         {
             bool cond = false;
@@ -261,10 +266,12 @@ namespace Scripting
 
             return cond;
         }
+#endif
 
         /// <summary>
         /// IsIntactCondition_OK checks that the loading condition is intact
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
         private bool IsIntactCondition_OK(MELVENIX_RV5_Interface.RLOAD_SCENARIO rlsdef)
         {
             bool cond = false;
@@ -308,10 +315,12 @@ namespace Scripting
 
             return cond;
         }
+#endif
 
         /// <summary>
         /// IsFloodedCondition_OK checks that the loading condition is flooded
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
         private bool IsFloodedCondition_OK(MELVENIX_RV5_Interface.RLOAD_SCENARIO rlsdef)
         {
             bool cond = false;
@@ -353,10 +362,12 @@ namespace Scripting
 
             return cond;
         }
+#endif
 
         /// <summary>
         /// IsHarbourCondition_OK checks that the loading condition is harbour
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
         private bool IsHarbourCondition_OK(MELVENIX_RV5_Interface.RLOAD_SCENARIO rlsdef)
         {
             bool cond = false;
@@ -398,10 +409,12 @@ namespace Scripting
 
             return cond;
         }
+#endif
 
         /// <summary>
         /// Mwvs_OK is the vertical wave bending moment in sagging
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
         public bool Mwvs_OK(Ship shipHM, MELVENIX_RV5_Interface.HSRCommonType HSRCommon, double x_dist, MELVENIX_RV5_Interface.RLOAD_SCENARIO rlsdef, MELVENIX_RV5_Interface.HSRDesignLoadsType HSRDesignLoads, MELVENIX_RV5_Interface.AssessmentType assessment, out double Mwvs)
         {
             bool cond = false;
@@ -527,10 +540,12 @@ namespace Scripting
 
             return cond;
         }
+#endif
 
         /// <summary>
         /// IsNotHarbourCondition_OK checks that the loading condition is not harbour
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
         private bool IsNotHarbourCondition_OK(MELVENIX_RV5_Interface.RLOAD_SCENARIO rlsdef)
         {
             bool cond = false;
@@ -574,10 +589,12 @@ namespace Scripting
 
             return cond;
         }
+#endif
 
         /// <summary>
         /// Msw_OK is the combined stillwater and wave vertical bending moment for buckling assessment compared to the panel buckling capacity ratio according to equation (6.16)
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
         public bool Msw_OK(Ship shipHM, MELVENIX_RV5_Interface.HSRCommonType HSRCommon, double dist_AP, MELVENIX_RV5_Interface.RLOAD_SCENARIO rlsdef, MELVENIX_RV5_Interface.RHULLGIR rhullgir, MELVENIX_RV5_Interface.HSRDesignLoadsType HSRDesignLoads, MELVENIX_RV5_Interface.RULEST stiffener, MELVENIX_RV5_Interface.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, MELVENIX_RV5_Interface.AssessmentType assessment, out double Msw)
         {
             bool cond = false;
@@ -607,10 +624,12 @@ namespace Scripting
 
             return cond;
         }
+#endif
 
         /// <summary>
         /// Mwv_OK is the combined stillwater and wave vertical bending moment for buckling assessment
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
         public bool Mwv_OK(Ship shipHM, MELVENIX_RV5_Interface.HSRCommonType HSRCommon, double dist_AP, MELVENIX_RV5_Interface.RLOAD_SCENARIO rlsdef, MELVENIX_RV5_Interface.HSRDesignLoadsType HSRDesignLoads, MELVENIX_RV5_Interface.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, MELVENIX_RV5_Interface.AssessmentType assessment, out double Mwv)
         {
             bool cond = false;
@@ -633,11 +652,13 @@ namespace Scripting
 
             return cond;
         }
+#endif
 
         /// <summary>
         /// QSW_OK is the shear force from still water loads as defined in 4.5.4 to be used in dimensioning of web frames.
         /// Qsw_OK is according to the relevant loading conditions and area(x) in m (area can be 1 to 14, so use x = 1 to 14) in 3.4.1
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
         public bool QSW_OK(Ship shipHM, double x_dist, MELVENIX_RV5_Interface.RLOAD_SCENARIO rlsdef, MELVENIX_RV5_Interface.RHULLGIR rhullgir, MELVENIX_RV5_Interface.AssessmentType assessment, out double Qsw)
         {
             bool cond = false;
@@ -679,10 +700,12 @@ namespace Scripting
 
             return cond;
         }
+#endif
 
         /// <summary>
         /// IsSectionScantlings_OK checks that the given buckling response parameters are based on section scantlings
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
         private bool IsSectionScantlings_OK(MELVENIX_RV5_Interface.HSRDesignLoadsType HSRDesignLoads)
         {
             bool cond = false;
@@ -726,10 +749,12 @@ namespace Scripting
 
             return cond;
         }
+#endif
 
         /// <summary>
         /// IsNotSectionScantlings_OK checks that the given buckling response parameters are not based on section scantlings
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
         private bool IsNotSectionScantlings_OK(MELVENIX_RV5_Interface.HSRDesignLoadsType HSRDesignLoads)
         {
             bool cond = false;
@@ -773,10 +798,12 @@ namespace Scripting
 
             return cond;
         }
+#endif
 
         /// <summary>
         /// Msw_SectionScantlings_OK is the combined stillwater and wave vertical bending moment for buckling assessment
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
         public bool Msw_SectionScantlings_OK(MELVENIX_RV5_Interface.RLOAD_SCENARIO rlsdef, MELVENIX_RV5_Interface.RHULLGIR rhullgir, out double Msw)
         {
             bool cond = false;
@@ -819,10 +846,12 @@ namespace Scripting
 
             return cond;
         }
+#endif
 
         /// <summary>
         /// IsNotFloodedCondition_OK checks that the loading condition is not flooded
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
         private bool IsNotFloodedCondition_OK(MELVENIX_RV5_Interface.RLOAD_SCENARIO rlsdef)
         {
             bool cond = false;
@@ -865,10 +894,12 @@ namespace Scripting
 
             return cond;
         }
+#endif
 
         /// <summary>
         /// Cw_2024_OK is the wave coefficient defined in 4.5.2 and ballast conditions should never reduce Cw.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
         public bool Cw_2024_OK(Ship shipHM, MELVENIX_RV5_Interface.HSRCommonType HSRCommon, out double Cw)
         {
             bool cond = false;
@@ -955,10 +986,12 @@ namespace Scripting
 
             return cond;
         }
+#endif
 
         /// <summary>
         /// fBeta_OK is a coefficient which takes the effect of the deviation of the vessel heading from the direction of the predominant long seas into account
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
         public bool fBeta_OK(Ship shipHM, MELVENIX_RV5_Interface.RLOAD_SCENARIO rlsdef, MELVENIX_RV5_Interface.AssessmentType assessment, out double fBeta)
         {
             bool cond = false;
@@ -986,10 +1019,12 @@ namespace Scripting
 
             return cond;
         }
+#endif
 
         /// <summary>
         /// fsw_OK is given by Table 4-4
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
         private bool fsw_OK(Ship shipHM, double x_dist, out double fsw)
         {
             bool cond = false;
@@ -1085,5 +1120,6 @@ namespace Scripting
 
             return cond;
         }
+#endif
     }
 }

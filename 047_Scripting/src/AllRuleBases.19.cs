@@ -21,28 +21,51 @@ namespace Scripting
 		/// Tracing is optional: with rts null no runtime call is made, and only the _Executed flags
 		/// record that a rule ran.
 		/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
+#endif
         
 		
 		/// <summary>
 		/// Each flag is set to true on entry to its method, before any input is checked, and
 		/// nothing here clears it.
 		/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_Fm_2024_OKWaveVBMDistributionFactor_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_Mswhmin_OKMinimumVerticalStillWaterBendingMomentHogging_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_Mswsmin_OKMinumumVerticalStillWaterBendingMomentSagging_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_Mswpmin_OKVerticalStillWaterBendingMomentHarbour_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_Fqpos_OKPositiveVerticalWaveShearForceFactor_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_Fqneg_OKNegativeVerticalWaveShearForceFactor_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_Qwvpos_OKVerticalWaveShearForcePositive_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_Qwvneg_OKVerticalWaveShearForceNegative_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_Qwvppos_OKVerticalWaveShearForceHarbourPositive_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_Ft1_OKWaveTorsionalMomentDistributionFactor_Executed;
+#endif
 
 		/// <summary>
 		/// This gives the wave vertical bending moment distribution factor fm at x_dist. It returns
 		/// false, with fm = 0, when x_OK fails.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
 		private bool fm_2024_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, AssessmentType assessment, out double fm)
 		{
 			bool result = false;
@@ -298,6 +321,7 @@ namespace Scripting
 
             return result;
 		}
+#endif
 
 		/// <summary>
 		/// This gives the minimum still-water hogging moment at x_dist. It is fsw times
@@ -305,6 +329,7 @@ namespace Scripting
 		/// rlsdef.loadScenario and the ship's service code for the wave-moment call, then restores
 		/// them.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
 		public bool Mswhmin_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, HSRCommonType HSRCommon, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, HSR_Ch6_Sc3_Buckling_Interface bucklinginf, AssessmentType assessment, out double Mswhmin)
 		{
 			bool result = false;
@@ -422,11 +447,13 @@ namespace Scripting
 
             return result;
 		}
+#endif
 
 		/// <summary>
 		/// This is the sagging counterpart of Mswhmin_OK, with the same temporary change to rlsdef
 		/// and the service code.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
 		public bool Mswsmin_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, HSRCommonType HSRCommon, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, HSR_Ch6_Sc3_Buckling_Interface bucklinginf, AssessmentType assessment, out double Mswsmin)
 		{
 			bool result = false;
@@ -537,12 +564,14 @@ namespace Scripting
 
             return result;
 		}
+#endif
 	
 		/// <summary>
 		/// Harbour still-water bending moment: the hogging or sagging minimum plus 0.6 times the
 		/// wave moment divided by fp. Mswhmin_OK and Mswsmin_OK restore rlsdef before returning, so
 		/// the wave-moment call after each one sees the caller's scenario.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
 		public bool Mswp_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, HSRCommonType HSRCommon, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, HSR_Ch6_Sc3_Buckling_Interface bucklinginf, AssessmentType assessment, out double Mswp)
 		{
 			bool result = false;
@@ -628,7 +657,9 @@ namespace Scripting
 
             return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
 		private bool fqpos_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double fqpos)
 		{
 			bool result = false;
@@ -755,7 +786,9 @@ namespace Scripting
 
             return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
 		private bool fqneg_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double fqneg)
 		{
 			bool result = false;
@@ -880,6 +913,7 @@ namespace Scripting
 
             return result;
 		}
+#endif
 
 		/// <summary>
 		/// This gives the positive vertical wave shear force at dist_AP. The sources, in priority
@@ -887,6 +921,7 @@ namespace Scripting
 		/// loads scaled by flp, then the rule value: Qwvh aft of midship or Qwvs forward of it.
 		/// Qwvh, Qwvs, fp and fr must all succeed even when a user curve or direct data is used.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
 		public bool Qwvpos_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, HSRCommonType HSRCommon, double dist_AP, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double Qwvpos)
 		{
 			bool result = false;
@@ -1006,11 +1041,13 @@ namespace Scripting
 
             return result;
 		}
+#endif
 		
 		/// <summary>
 		/// This is the negative counterpart of Qwvpos_OK, using the sag user curve and the Qwvs_neg
 		/// direct case.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
 		public bool Qwvneg_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, HSRCommonType HSRCommon, double dist_AP, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double Qwvneg)
 		{
 			bool result = false;
@@ -1128,7 +1165,9 @@ namespace Scripting
 
             return result;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
 		private bool Qwvppos_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, HSRCommonType HSRCommon, double x_pos, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, RULEST stiffener, HSR_Ch6_Sc3_Buckling_Interface bucklinginf, AssessmentType assessment, out double Qwvppos)
 		{
 			bool result = false;
@@ -1200,11 +1239,13 @@ namespace Scripting
 
             return result;
 		}
+#endif
 
 		/// <summary>
 		/// This gives the wave torsional moment distribution factor |sin(2·pi·x/Lt)|, with Lt taken
 		/// from MainDimensions.L and pi supplied by pi_OK.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
 		private bool ft1_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, HSRCommonType HSRCommon, double x_dist, out double ft1)
 		{
 			bool result = false;
@@ -1298,5 +1339,6 @@ namespace Scripting
 
             return result;
 		}
+#endif
 	}
 }

@@ -16,6 +16,7 @@ namespace Scripting
 {
 	public partial class AllRuleBases
 	{
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
 		private bool ft2_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, out double ft2)
 		{
 			bool result = false;
@@ -81,7 +82,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
 		private bool Mwt1_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double Mwt1)
 		{
 			bool result = false;
@@ -130,7 +133,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
 		private bool Mwt2_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double Mwt2)
 		{
 			bool result = false;
@@ -177,7 +182,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
 		public bool Mwt_OK(Ship shipHM, HSRCommonType HSRCommon, double dist_AP, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double Mwt)
 		{
 			bool result = false;
@@ -283,10 +290,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Sag and hog scaling factors are passed straight through to both sub-predicates.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
 		public bool MwvLC_OK(Ship shipHM, HSRCommonType HSRCommon, double dist_AP, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double scalingFactorSag, double scalingFactorHog, out double MwvLC)
 		{
 			bool result = false;
@@ -301,7 +310,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
 		public bool QwvLC_OK(Ship shipHM, HSRCommonType HSRCommon, double dist_AP, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double QwvLC)
 		{
 			bool result = false;
@@ -315,7 +326,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
 		public bool MwhLC_OK(Ship shipHM, HSRCommonType HSRCommon, double dist_AP, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double MwhLC)
 		{
 			bool result = false;
@@ -370,7 +383,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
 		public bool MwtLC_OK(Ship shipHM, HSRCommonType HSRCommon, double dist_AP, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double MwtLC)
 		{
 			bool result = false;
@@ -423,7 +438,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
 		private bool IsHarbourSDCondition_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool result = false;
@@ -457,7 +474,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
 		private bool IsSeagoingExtremeCondition_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool result = false;
@@ -491,7 +510,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
 		private bool IsHarbourSCondition_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool result = false;
@@ -523,7 +544,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
 		private bool fnlvh_2024_OK(out double fnlvh)
 		{
 			bool result = false;
@@ -565,7 +588,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
 		private bool fnlvs_2024_OK(Ship shipHM, AssessmentType assessment, out double fnlvs)
 		{
 			bool result = false;
@@ -579,7 +604,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
 		private bool IsFloodedSCondition_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool result = false;
@@ -611,7 +638,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
 		private bool IsFloodedSDCondition_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool result = false;
@@ -643,7 +672,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
 		private bool fnlh_OK(AssessmentType assessment, out double fnlh)
 		{
 			bool result = false;
@@ -696,7 +727,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
 		public bool IsTestingCondition_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool result = false;
@@ -728,7 +761,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
 		public bool fm_buckling_OK(Ship shipHM, double dist_AP, CSRHSagHogEnum saghogVBM, RLOAD_SCENARIO rlsdef, out double fm, out double fm_buckling)
 		{
 			bool result = false;
@@ -772,7 +807,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
 		public bool c_v_OK(Ship shipHM, out double c_v)
 		{
 			bool result = false;
@@ -815,7 +852,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
 		public bool C_AV_OK(Ship shipHM, out double C_AV)
 		{
 			bool result = false;
@@ -860,5 +899,6 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 	}
 }

@@ -5,6 +5,7 @@ using RuleInterfaces.MELVENIX_RV5;
 namespace Scripting {
     public partial class AllRuleBases
     {
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         public bool C_AF_OK(
         GALDALOR.Nauticus.Hull.Model.Ship shipHM,
         out double C_AF)
@@ -65,7 +66,9 @@ if(HSR_Ch4_Sc3_HullGirderLoads_C_AF_OKFactor_boolEval){rts.ExitPredicate(new str
         // The result reflects only the prerequisites, not whether the formula ran.
         return HSR_Ch4_Sc3_HullGirderLoads_C_AF_OKFactor;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
     private bool fm_max_OK(
         GALDALOR.Nauticus.Hull.Model.Ship shipHM,
         double x_dist, 
@@ -118,7 +121,9 @@ fm_max_ok = false;
 if(fm_max_OK_boolEval){rts.ExitPredicate(new string[]{"fm_max"}, new object[]{fm_max}); }
         return fm_max_ok;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
     public bool Qsw_min_OK(
         GALDALOR.Nauticus.Hull.Model.Ship shipHM,
         RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,
@@ -170,7 +175,9 @@ Hsr_Ch4_Sc3_HullGirderLoads_Qsw_Min = false;
 if(Qsw_Min_OK_boolEval){rts.ExitPredicate(new string[]{"Qs"}, new object[]{Qs}); }
         return Hsr_Ch4_Sc3_HullGirderLoads_Qsw_Min;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
     public bool fqs_OK(
         GALDALOR.Nauticus.Hull.Model.Ship shipHM,
         double x_dist, 
@@ -236,7 +243,9 @@ Hsr_Ch4_Sc3_HullGirderLoads_Fqs_OK = false;
 if(fqs_OK_boolEval){rts.ExitPredicate(new string[]{"fqs"}, new object[]{fqs}); }
         return Hsr_Ch4_Sc3_HullGirderLoads_Fqs_OK;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
     public bool Mst_max_OK(
         GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
         out double Mst_max)
@@ -268,7 +277,9 @@ Mst_max_ok = false;
 if(Mst_max_OK_boolEval){rts.ExitPredicate(new string[]{"Mst_max"}, new object[]{Mst_max}); }
         return Mst_max_ok;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
     public bool MwtLC_max_OK(
         GALDALOR.Nauticus.Hull.Model.Ship shipHM,
         RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,
@@ -327,7 +338,9 @@ MwtLC_max_OK = false;
 if(MwtLC_max_OK_boolEval){rts.ExitPredicate(new string[]{"MwtLC_max"}, new object[]{MwtLC_max}); }
         return MwtLC_max_OK;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
     public bool MwvLC_FA_OK(
     GALDALOR.Nauticus.Hull.Model.Ship shipHM,
     RuleInterfaces.MELVENIX_RV5.RLOADS lo,
@@ -369,7 +382,9 @@ if(!Hsr_Ch4_Sc3_HullGirderLoads_MwvLC || HSR_Ch4_Sc3_HullGirderLoads_MwvLC_FA_OK
 }
 return Hsr_Ch4_Sc3_HullGirderLoads_MwvLC;
 }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
     public bool MwvLC_FA_S11A_OK(
         GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
         RuleInterfaces.MELVENIX_RV5.RLOADS lo, 
@@ -437,7 +452,9 @@ MwvLC_FA_S11A_OK = false;
 if(MwvLC_FA_S11A_OK_boolEval){rts.ExitPredicate(new string[]{"oMwvh", "oMwvs"}, new object[]{oMwvh, oMwvs}); }
         return MwvLC_FA_S11A_OK;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
     public bool Mst_OK(
         GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
         out double Mst)
@@ -487,7 +504,9 @@ Mst_ok = false;
 if(Mst_OK_boolEval){rts.ExitPredicate(new string[]{"Mst"}, new object[]{Mst}); }
         return Mst_ok;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
     public bool Mst_p_OK(
         GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
         out double Mst_p)
@@ -523,7 +542,9 @@ Mst_p_ok = false;
 if(Mst_p_OK_boolEval){rts.ExitPredicate(new string[]{"Mst_p"}, new object[]{Mst_p}); }
         return Mst_p_ok;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
     public bool Mst_p_max_OK(
         GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
         out double Mst_p_max)
@@ -554,7 +575,9 @@ Mst_p_max_ok = false;
 if(Mst_p_max_OK_boolEval){rts.ExitPredicate(new string[]{"Mst_p_max"}, new object[]{Mst_p_max}); }
         return Mst_p_max_ok;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
     private bool fqpos_max_OK(
     GALDALOR.Nauticus.Hull.Model.Ship shipHM,
     double x_pos,
@@ -639,7 +662,9 @@ fqpos_max_OK = false;
 if(fqpos_max_OK_boolEval){rts.ExitPredicate(new string[]{"fqpos_max"}, new object[]{fqpos_max}); }
         return fqpos_max_OK;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
     private bool fqneg_max_OK(
     GALDALOR.Nauticus.Hull.Model.Ship shipHM,
     double x_dist,
@@ -717,7 +742,9 @@ fqneg_max_OK = false;
 if(fqneg_max_OK_boolEval){rts.ExitPredicate(new string[]{"fqneg_max"}, new object[]{fqneg_max}); }
         return fqneg_max_OK;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
     public bool fqpos_buckling_OK(
         GALDALOR.Nauticus.Hull.Model.Ship shipHM,
         double dist_AP,
@@ -821,5 +848,6 @@ fqpos_buckling_OK = false;
 if(fqpos_buckling_OK_boolEval){rts.ExitPredicate(new string[]{"fqpos", "fqpos_buckling"}, new object[]{fqpos, fqpos_buckling}); }
         return fqpos_buckling_OK;
     }
+#endif
     }
 }

@@ -15,6 +15,7 @@ namespace Scripting
         /// <summary>
         /// Load case design HSM
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
         private bool IsLoadCaseHSM_OK(RLOAD_SCENARIO rlsdef)
         {
             bool result = false;
@@ -70,10 +71,12 @@ namespace Scripting
             }
             return result;
         }
+#endif
         
         /// <summary>
         /// Load case design HSA
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
         private bool IsLoadCaseHSA_OK(RLOAD_SCENARIO rlsdef)
         {
             bool result = false;
@@ -120,10 +123,12 @@ namespace Scripting
             }
             return result;
         }
+#endif
         
         /// <summary>
         /// Load case design FSM
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
         private bool IsLoadCaseFSM_OK(RLOAD_SCENARIO rlsdef)
         {
             bool result = false;
@@ -170,10 +175,12 @@ namespace Scripting
             }
             return result;
         }
+#endif
         
         /// <summary>
         /// Rule base IsLoadCaseOST
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
         private bool IsLoadCaseOST_OK(RLOAD_SCENARIO rlsdef)
         {
             bool result = false;
@@ -223,10 +230,12 @@ namespace Scripting
             }
             return result;
         }
+#endif
         
         /// <summary>
         /// Rule base IsLoadCaseOSA
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
         private bool IsLoadCaseOSA_OK(RLOAD_SCENARIO rlsdef)
         {
             bool result = false;
@@ -275,11 +284,13 @@ namespace Scripting
             }
             return result;
         }
+#endif
         
         /// <summary>
         /// True only for the reduced CSR assessment combined with load scenario 1, 4, 7 or 19. Any
         /// other assessment type gives false whatever the scenario.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
         private bool IsStaticLoadScenario_OK(RLOAD_SCENARIO rlsdef, AssessmentType assessment)
         {
             bool result = false;
@@ -326,12 +337,14 @@ namespace Scripting
             }
             return result;
         }
+#endif
         
         /// <summary>
         /// Find correction factor of amplitude of torsional
         /// moment as per C.3.4-16
         /// For flp_OST
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
         private bool flp_OST_OK(Ship shipHM, double x_dist, out double flp_OST)
         {
             bool result = false;
@@ -422,12 +435,14 @@ namespace Scripting
             }
             return result;
         }
+#endif
         
         /// <summary>
         /// Find correction factor of amplitude of torsional
         /// moment as per C.3.4-16
         /// For flp_OSA
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
         private bool flp_OSA_OK(Ship shipHM, double x_pos, RLOAD_SCENARIO rlsdef, out double flp_OSA)
         {
             bool result = false;
@@ -508,11 +523,13 @@ namespace Scripting
             }
             return result;
         }
+#endif
         
         /// <summary>
         /// Maps dynamic load case numbers 1 to 22 to CSRHLoadCaseEnum values one to one. Any number
         /// outside that range, including 0 and negatives, returns false with LC set to UNDEFINED.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
         public bool LC_enum_OK(RLOAD_SCENARIO rlsdef, out CSRHLoadCaseEnum LC)
         {
             bool result = false;
@@ -625,12 +642,14 @@ namespace Scripting
             }
             return result;
         }
+#endif
         
         /// <summary>
         /// Non-dimensional roll period Tr·√(g/L). It is unitless when Tr is in seconds, g in m/s²
         /// and L in metres. If L_OK, g_OK or Tr_OK fails, later checks are skipped and Tr_nonDim
         /// stays 0.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
         public bool TR_nonDim_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double Tr_nonDim)
         {
             bool result = false;
@@ -692,12 +711,14 @@ namespace Scripting
             }
             return result;
         }
+#endif
         
         /// <summary>
         /// Picks the external pressure from six alternative sub-rules tried in order. It returns
         /// false only when none of them holds. p, pStatic, pDynamic and p_position always hold what
         /// the last sub-rule tried wrote, because each sub-rule assigns them as out values.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.31.cs
         public bool pExternalPressure_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, bool isFEA, out double p, out double pStatic, out double pDynamic, out double p_position)
         {
             bool result = false;
@@ -742,11 +763,13 @@ namespace Scripting
             }
             return result;
         }
+#endif
         
         /// <summary>
         /// Hydrostatic pressure rho·g·(Tlci − z) at a point below the draught Tlci, clipped at
         /// zero. It returns false with ps = 0 when g, rho or z cannot be found.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.31.cs
         public bool ps_OK(HSRCommonType HSRCommon, double zl, double Tlci, out double ps)
         {
             bool result = false;
@@ -810,12 +833,14 @@ namespace Scripting
             }
             return result;
         }
+#endif
         
         /// <summary>
         /// Same ordered fallback as pExternalPressure_OK, over twelve lambda sub-rules. A sub-rule
         /// runs only after all earlier ones failed, or always in exhaustive mode, where lambda ends
         /// up as whatever Sub12 wrote.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.31.cs
         private bool lambda_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
         {
             bool result = false;
@@ -879,11 +904,13 @@ namespace Scripting
             }
             return result;
         }
+#endif
         
         /// <summary>
         /// Ordered fallback over eight kp sub-rules, with the same rules as pExternalPressure_OK.
         /// In exhaustive mode kp is whatever Sub8 wrote, even when an earlier sub-rule matched.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
         private bool kp_OK(Ship shipHM, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double kp)
         {
             bool result = false;
@@ -929,11 +956,13 @@ namespace Scripting
             }
             return result;
         }
+#endif
         
         /// <summary>
         /// Ordered fallback over nineteen fnl sub-rules. It returns false only when all of them
         /// fail. In exhaustive mode all nineteen run and fnl is whatever Sub19 wrote.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
         public bool fnl_OK(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
         {
             bool result = false;
@@ -1023,11 +1052,13 @@ namespace Scripting
             }
             return result;
         }
+#endif
         
         /// <summary>
         /// Ordered fallback over seven pWWL sub-rules. The first that holds supplies p unless
         /// exhaustive evaluation is on, in which case p is whatever Sub7 wrote.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
         public bool pWWL_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double p)
         {
             bool result = false;
@@ -1069,6 +1100,7 @@ namespace Scripting
             }
             return result;
         }
+#endif
         
         #endregion Methods
     }

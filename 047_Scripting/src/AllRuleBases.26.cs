@@ -4,6 +4,7 @@ namespace Scripting
     {
         #region HSR_Ch4_Sc5_ExternalPressure
         #region Rule_Algorithms
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
         private bool hW_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double hW, out double pWWL)
         {
             // Source: OBBEBEX-RU-HSLC-0103 Complete, Section 4, Pt.3 Ch.3 Sec.5 Ch4Sc5ExternalPressure, Equation: hW = pWWL / rho_seawater / g
@@ -49,7 +50,9 @@ namespace Scripting
             if (logIsOn) this.rts.ExitPredicate(new string[] { "hW", "pWWL" }, new object[] { hW, pWWL });
             return !fistIterationForPredicate;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
         private bool zWaterLine_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double z)
         {
             bool fistIterationForPredicate;
@@ -79,7 +82,9 @@ namespace Scripting
             if (logIsOn) this.rts.ExitPredicate(new string[] { "z" }, new object[] { z });
             return !fistIterationForPredicate;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
         private bool CoefficientaInTableForExternalPressureOnExposedDecks_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double a)
         {
             // Source: OBBEBEX-RU-HSLC-0103 Complete, Section 4, Pt.3 Ch.3 Sec.5 Ch4Sc5ExternalPressure, Table: Table
@@ -97,7 +102,9 @@ namespace Scripting
             }
             return fistIterationForPredicate;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
         private bool Coefficient_n_OfCh4Sc5_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double n)
         {
             // Source: OBBEBEX-RU-HSLC-0103 Complete, Section 4, Pt.3 Ch.3 Sec.5 Ch4Sc5ExternalPressure, Table: Table
@@ -127,7 +134,9 @@ namespace Scripting
             }
             return fistIterationForPredicate;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
         public bool pExposedDeckDistributedLoad_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, bool isDynamicLoadScenario, bool useEnvelopeAcc, out double xG, out double yG, out double aZ, out double p_dl_s, out double p_dl_d)
         {
             // Source: OBBEBEX-RU-HSLC-0103 Complete, Section 4, Pt.3 Ch.3 Sec.5 Ch4Sc5ExternalPressure, Equation: p_d_l_s = MAX (pS, 2.5)
@@ -194,7 +203,9 @@ namespace Scripting
             if (logIsOn) this.rts.ExitPredicate(new string[] { "xG", "yG", "aZ", "p_dl_s", "p_dl_d" }, new object[] { xG, yG, aZ, p_dl_s, p_dl_d });
             return !fistIterationForPredicate;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
         private bool pStaticPressure_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, out double pS)
         {
             // Source: OBBEBEX-RU-HSLC-0103 Complete, Section 4, Pt.3 Ch.3 Sec.5 Ch4Sc5ExternalPressure, Equation: pS = MAX (hS, 2,5)
@@ -237,7 +248,9 @@ namespace Scripting
             if (logIsOn) this.rts.ExitPredicate(new string[] { "pS" }, new object[] { pS });
             return !fistIterationForPredicate;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
         public bool F_ExposedDeckUnitLoad_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double F)
         {
             // Source: OBBEBEX-RU-HSLC-0103 Complete, Section 4, Pt.3 Ch.3 Sec.5 Ch4Sc5ExternalPressure, Equation: F = P_ulv + P_ulclas
@@ -287,7 +300,9 @@ namespace Scripting
             if (logIsOn) this.rts.ExitPredicate(new string[] { "F" }, new object[] { F });
             return !fistIterationForPredicate;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
         private bool mU_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double mU)
         {
             bool fistIterationForPredicate;
@@ -317,7 +332,9 @@ namespace Scripting
             if (logIsOn) this.rts.ExitPredicate(new string[] { "mU" }, new object[] { mU });
             return !fistIterationForPredicate;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
         private bool CoefficientForPressureOnExposedDecks_OK(double z_dk, double z_fdk, double pDmin, out double chi)
         {
             bool fistIterationForPredicate;
@@ -378,7 +395,9 @@ namespace Scripting
             if (logIsOn) this.rts.ExitPredicate(new string[] { "chi" }, new object[] { chi });
             return !fistIterationForPredicate;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
         private bool L2_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double L2)
         {
             // Source: OBBEBEX-RU-HSLC-0103 Complete, Section 4, Pt.3 Ch.3 Sec.5 Ch4Sc5ExternalPressure, Equation: L2 = MAX (LaL_Ch4Sc4Strength, 110)
@@ -410,7 +429,9 @@ namespace Scripting
             if (logIsOn) this.rts.ExitPredicate(new string[] { "L2" }, new object[] { L2 });
             return !fistIterationForPredicate;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
         private bool pAmin_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double pAmin)
         {
             // Source: OBBEBEX-RU-HSLC-0103 Complete, Section 4, Pt.3 Ch.3 Sec.5 Ch4Sc5ExternalPressure, Equation: 25 + L/10Pa
@@ -480,7 +501,9 @@ namespace Scripting
             if (logIsOn) this.rts.ExitPredicate(new string[] { "pAmin" }, new object[] { pAmin });
             return !fistIterationForPredicate;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
         public bool pSI_LateralPressureForSideOfSupestructure_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, double zl, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, bool isFEA, out double pSI)
         {
             bool fistIterationForPredicate;
@@ -558,7 +581,9 @@ namespace Scripting
             if (logIsOn) this.rts.ExitPredicate(new string[] { "pSI" }, new object[] { pSI });
             return !fistIterationForPredicate;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
         public bool pA_LateralPressureForSuperstructureEndBulkheadsAndDeckhouseWalls_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double zl, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double pA)
         {
             bool fistIterationForPredicate;
@@ -619,7 +644,9 @@ namespace Scripting
             if (logIsOn) this.rts.ExitPredicate(new string[] { "pA" }, new object[] { pA });
             return !fistIterationForPredicate;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
         private bool cOfCh4Sc5ExposedDeck_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double c)
         {
             bool fistIterationForPredicate;
@@ -674,7 +701,9 @@ namespace Scripting
             if (logIsOn) this.rts.ExitPredicate(new string[] { "c" }, new object[] { c });
             return !fistIterationForPredicate;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
         private bool CbOfCh4Sc5ExposedDeck_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, double x_dist, out double Cb)
         {
             // Source: OBBEBEX-RU-HSLC-0103 Complete, Section 4, Pt.3 Ch.3 Sec.5 Ch4Sc5ExternalPressure, Table: Table 14
@@ -690,7 +719,9 @@ namespace Scripting
             }
             return fistIterationForPredicate;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
         private bool IsUnprotectedFrontBulkhead_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, bool isProtectedFrontBulkhead)
         {
             bool fistIterationForPredicate;
@@ -716,7 +747,9 @@ namespace Scripting
             if (logIsOn) this.rts.ExitPredicate(new string[] { }, new object[] { });
             return !fistIterationForPredicate;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
         private bool Is2ndTierOfDeckhouse_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
         {
             bool fistIterationForPredicate;
@@ -740,7 +773,9 @@ namespace Scripting
             if (logIsOn) this.rts.ExitPredicate(new string[] { }, new object[] { });
             return !fistIterationForPredicate;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
         private bool Is3rdTierOfDeckhouse_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
         {
             bool fistIterationForPredicate;
@@ -764,6 +799,7 @@ namespace Scripting
             if (logIsOn) this.rts.ExitPredicate(new string[] { }, new object[] { });
             return !fistIterationForPredicate;
         }
+#endif
         #endregion
         #endregion
     }

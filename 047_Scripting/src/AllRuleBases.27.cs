@@ -17,6 +17,7 @@ namespace Scripting
         /// last assigned. There is no early return, so each EnterPredicate is always matched by
         /// ExitPredicate.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         private bool fyb_OK(Ship shipHM, double yl, RLOAD_SCENARIO rlsdef, out double fyb)
         {
             bool pRet = false;
@@ -62,7 +63,9 @@ namespace Scripting
 
             return pRet;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         private bool fyb1_OK(Ship shipHM, double yl, out double fyb1)
         {
             bool pRet = false;
@@ -99,9 +102,11 @@ namespace Scripting
 
             return pRet;
         }
+#endif
 
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         public bool P_HC_OK(double P_D, double Z_HC, double D, out double P_HC)
         {
             bool pRet = false;
@@ -140,7 +145,9 @@ namespace Scripting
 
             return pRet;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         private bool IsDeckhouseDeck_OK(HullShellType level1Pos)
         {
             bool pRet = false;
@@ -166,7 +173,9 @@ namespace Scripting
 
             return pRet;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         private bool IsDeckhouseSide_OK(HullShellType level1Pos)
         {
             bool pRet = false;
@@ -192,7 +201,9 @@ namespace Scripting
 
             return pRet;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         private bool IsNotDeckhouseSide_OK(RLOADS lo)
         {
             bool pRet = false;
@@ -220,7 +231,9 @@ namespace Scripting
 
             return pRet;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         private bool IsStrengthDeck_OK(RLOADS lo)
         {
             bool pRet = false;
@@ -246,7 +259,9 @@ namespace Scripting
 
             return pRet;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         private bool IsNotStrengthDeck_OK(RLOADS lo)
         {
             bool pRet = false;
@@ -272,7 +287,9 @@ namespace Scripting
 
             return pRet;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         public bool pDExternalPressureOnExposedWheelHouseTop_OK(
             Ship shipHM,
             HSRCommonType HSRCommon,
@@ -346,7 +363,9 @@ namespace Scripting
 
             return pRet;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         private bool IsSuperstructureTop_OK(HullShellType level1Pos, HSRDesignLoadsType HSRDesignLoads)
         {
             bool pRet = false;
@@ -383,7 +402,9 @@ namespace Scripting
 
             return pRet;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         public bool F_U_s_OK(
             HSRCommonType HSRCommon,
             double m_U,
@@ -421,7 +442,9 @@ namespace Scripting
 
             return pRet;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         public bool F_U_d_OK(
             Ship shipHM,
             HSRCommonType HSRCommon,
@@ -472,11 +495,13 @@ namespace Scripting
 
             return pRet;
         }
+#endif
 
         /// <summary>
         /// Unlike F_U_d_OK, this signature takes useEnvelopeAcc before m_U. The call below reorders
         /// them when forwarding.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         public bool F_U_OK(
             Ship shipHM,
             HSRCommonType HSRCommon,
@@ -521,7 +546,9 @@ namespace Scripting
 
             return pRet;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
         public bool IsExternalShell_OK(HullShellType level1Pos, MEnumLevel2 level2Pos)
         {
             bool pRet = false;
@@ -557,7 +584,9 @@ namespace Scripting
 
             return pRet;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
         public bool IsSuperstructureSide_OK(HullShellType level1Pos, MEnumLevel2 level2Pos)
         {
             bool pRet = false;
@@ -584,7 +613,9 @@ namespace Scripting
 
             return pRet;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
         public bool corr1_BSP_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, out double corr1)
         {
             bool pRet = false;
@@ -623,7 +654,9 @@ namespace Scripting
 
             return pRet;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
         public bool corr2_BSP_OK(Ship shipHM, out double corr2)
         {
             bool pRet = false;
@@ -667,7 +700,9 @@ namespace Scripting
 
             return pRet;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
         public bool corr_OSA_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, out double corr)
         {
             bool pRet = false;
@@ -719,7 +754,9 @@ namespace Scripting
 
             return pRet;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
         private bool IsNotFrontBulkhead_OK(RLOADS lo)
         {
             bool pRet = false;
@@ -746,7 +783,9 @@ namespace Scripting
 
             return pRet;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
         private bool IsFreeboardOrSuperDeck_OK(HullShellType level1Pos)
         {
             bool pRet = false;
@@ -785,7 +824,9 @@ namespace Scripting
 
             return pRet;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
         public bool corr_FSM_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, out double corr)
         {
             bool pRet = false;
@@ -823,5 +864,6 @@ namespace Scripting
 
             return pRet;
         }
+#endif
     }
 }

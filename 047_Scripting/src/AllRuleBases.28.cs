@@ -30,6 +30,7 @@ namespace Scripting
 {
 	public partial class AllRuleBases
 	{
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 		public bool C_fT_HSM_HSA_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, out double C_fT)
 		{
 			bool conclusion = false;
@@ -80,7 +81,9 @@ namespace Scripting
 			}
 			return conclusion;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 		private bool SetWaterLinePosition_OK(double yl_in, RLOAD_SCENARIO rlsdef, out double yl, out double zl)
 		{
 			bool conclusion = false;
@@ -135,7 +138,9 @@ namespace Scripting
 			}
 			return conclusion;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 		private bool C_x_OK(Ship shipHM, double x_dist, out double C_x)
 		{
 			bool conclusion = false;
@@ -186,7 +191,9 @@ namespace Scripting
 			}
 			return conclusion;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 		private bool dOfCh4Sc5ExposedDeck_OK(Ship shipHM, out double d)
 		{
 			bool conclusion = false;
@@ -250,7 +257,9 @@ namespace Scripting
 			}
 			return conclusion;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 		private bool IsDeckhouseEndBulkhead_OK(MEnumLevel1 level1Pos, MEnumLevel2 level2Pos)
 		{
 			bool conclusion = false;
@@ -286,7 +295,9 @@ namespace Scripting
 			}
 			return conclusion;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 		private bool ka1_OSA_OK(double fxl, double fT, double fyb, out double ka1)
 		{
 			bool conclusion = false;
@@ -329,7 +340,9 @@ namespace Scripting
 			}
 			return conclusion;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 		private bool ka2_OSA_OK(double fxl, double fT, double fyb, out double ka2)
 		{
 			bool conclusion = false;
@@ -372,7 +385,9 @@ namespace Scripting
 			}
 			return conclusion;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 		public bool corr_BSR_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, out double corr)
 		{
 			bool conclusion = false;
@@ -424,7 +439,9 @@ namespace Scripting
 			}
 			return conclusion;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 		public bool corr_OST_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, out double corr)
 		{
 			bool conclusion = false;
@@ -483,7 +500,9 @@ namespace Scripting
 			}
 			return conclusion;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 		public bool SetPlateRecessVariables_OK(PrEPP prEPP, HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool conclusion = false;
@@ -541,7 +560,9 @@ namespace Scripting
 			}
 			return conclusion;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 		public bool SetStiffenerRecessVariables_OK(PrStiffener prStiffener, HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool conclusion = false;
@@ -596,7 +617,9 @@ namespace Scripting
 			}
 			return conclusion;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 		public bool SetTrvStiffenerRecessVariables_OK(IPcStiffenerSpan pcStiffenerSpan, HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool conclusion = false;
@@ -651,7 +674,9 @@ namespace Scripting
 			}
 			return conclusion;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 		public bool IsExposedDeckRet_OK(MEnumLevel1 level1Pos, out bool isExposed)
 		{
 			bool conclusion = false;
@@ -698,7 +723,9 @@ namespace Scripting
 			}
 			return conclusion;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 		public bool pMoonpoolPressure_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double zl, double zmax, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double p, out double pStatic, out double pDynamic)
 		{
 			bool conclusion = false;
@@ -766,7 +793,9 @@ namespace Scripting
 			}
 			return conclusion;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 		public bool fA_ULS_OK(Ship shipHM, double xAPInm, short loadScenario, out double fA_ULS)
 		{
 			bool conclusion = false;
@@ -840,7 +869,9 @@ namespace Scripting
 			}
 			return conclusion;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 		public bool fWV_ULS_OK(Ship shipHM, double xAPInm, short loadScenario, out double fWV_ULS)
 		{
 			bool conclusion = false;
@@ -882,7 +913,9 @@ namespace Scripting
 			}
 			return conclusion;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 		public bool Coefficient_n_IncreaseTier_OfCh4Sc5_OK(Ship shipHM, MEnumLevel1 level1Pos, int tier, out int increased_tier)
 		{
 			bool conclusion = false;
@@ -944,7 +977,9 @@ namespace Scripting
 			}
 			return conclusion;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 		public bool CP_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double x1, double x2, double x3, double x4, double x5, out double CP)
 		{
 			bool conclusion = false;
@@ -995,7 +1030,9 @@ namespace Scripting
 			}
 			return conclusion;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 		public bool CPA_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, PressureCoefficientPositionEnum pressCoeffPos, HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double CPA)
 		{
 			bool conclusion = false;
@@ -1038,5 +1075,6 @@ namespace Scripting
 			}
 			return conclusion;
 		}
+#endif
 	} // END OF AllRuleBases
 }

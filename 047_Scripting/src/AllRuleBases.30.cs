@@ -25,6 +25,7 @@ namespace Scripting
         /// is logged rather than thrown, and the method still returns true with the outputs at
         /// zero.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
         public bool Pld_Param_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compartment, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double x_dist, double yl, double zl, double aX, double aY, double aZ, double xRef, double yRef, double zRef, double xG, double yG, bool isWatertight, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, bool isCurrentTank, bool isPartiallyFilled, out double Pld, out double out_rhoL, out double out_full_l, out double out_full_t, out double out_l_fs, out double out_b_top, out double out_phi, out double out_theta)
         {
             bool ruleResult = false;
@@ -116,10 +117,12 @@ namespace Scripting
             }
             return ruleResult;
         }
+#endif
         /// <summary>
         /// Static harbour pressure P_ls_3 for a liquid-loaded watertight segment. The caller
         /// supplies the top level zTop and the valve setting Ppv.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
         public bool P_ls_3_Param_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double zl, bool isWaterTight, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double zTop, double Ppv, out double P_ls_3)
         {
             bool ruleResult = false;
@@ -184,10 +187,12 @@ namespace Scripting
             }
             return ruleResult;
         }
+#endif
         /// <summary>
         /// Overfilling pressure P_ls_4 for ballast and wing tanks. It returns false and zero for
         /// any other compartment type.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
         public bool P_ls_4_Param_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double zl, bool isWaterTight, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double zTop, out double P_ls_4)
         {
             bool ruleResult = false;
@@ -243,10 +248,12 @@ namespace Scripting
             }
             return ruleResult;
         }
+#endif
         /// <summary>
         /// Fatigue static liquid pressure Pls = rhoL*g*ztk, clamped at zero. It applies only when
         /// the assessment is Fatigue and the filling height is positive.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
         public bool Pls_Param_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double zl, bool isWaterTight, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double zTop, out double Pls)
         {
             bool ruleResult = false;
@@ -294,10 +301,12 @@ namespace Scripting
             }
             return ruleResult;
         }
+#endif
         /// <summary>
         /// Always succeeds and passes compLoad.Density through unchanged. The chained rule checks
         /// depend on it returning true.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
         public bool DensityForLiquidPressure(GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, out double liquidDensity)
         {
             bool ruleResult = false;
@@ -341,10 +350,12 @@ namespace Scripting
             }
             return ruleResult;
         }
+#endif
         /// <summary>
         /// Harbour pressure P_ls_3 for prismatic gas tanks. It uses the filling height as the top
         /// of the tank and adds no valve pressure.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
         public bool P_ls_3_GasTypeAB_LBHD_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double zl, bool isWaterTight, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double P_ls_3)
         {
             bool ruleResult = false;
@@ -397,11 +408,13 @@ namespace Scripting
             }
             return ruleResult;
         }
+#endif
         /// <summary>
         /// Fills in the shared constants on HSRCommon, which the pressure rules read back later
         /// through g_OK and rho_seawater. It must run before those rules, or they will see whatever
         /// values HSRCommon already held.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
         public bool CommonValues_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon)
         {
             bool ruleResult = false;
@@ -446,9 +459,11 @@ namespace Scripting
             }
             return ruleResult;
         }
+#endif
         /// <summary>
         /// True only for the inner bottom position at level 1.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
         bool IsInnerBottomPlating_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos)
         {
             bool ruleResult = false;
@@ -481,10 +496,12 @@ namespace Scripting
             }
             return ruleResult;
         }
+#endif
         /// <summary>
         /// True only for the inner side and bulkhead position at level 1. No level-2 filter is
         /// applied.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
         bool IsInnerSidePlate_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos)
         {
             bool ruleResult = false;
@@ -517,10 +534,12 @@ namespace Scripting
             }
             return ruleResult;
         }
+#endif
         /// <summary>
         /// Needs both side shell at level 1 and plating at level 2, so side shell stiffeners return
         /// false.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
         bool IsSideShellPlating_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos)
         {
             bool ruleResult = false;
@@ -553,6 +572,7 @@ namespace Scripting
             }
             return ruleResult;
         }
+#endif
         /// <summary>
         /// Distances for a circular (radiused) bracket. d_L is the length from the support,
         /// including sup_d, to where the curved edge reaches the stiffener's mid-height above the
@@ -939,6 +959,7 @@ namespace Scripting
         /// unless offshore rules with a user-defined addition apply. For example, 1.5+1.0+0.5=3.0,
         /// capped to 2.4 when t_gr_off=12.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         public bool GetPlate_tC(double tC1, double tC2, double t_gr_off, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType steelType, bool isOBBEBEXOffshoreRules, bool userDefinedCorrAdd, out double tC)
         {
             bool ruleResult = false;
@@ -1008,5 +1029,6 @@ namespace Scripting
             }
             return ruleResult;
         }
+#endif
     }
 }

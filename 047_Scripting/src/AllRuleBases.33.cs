@@ -23,38 +23,79 @@ namespace Scripting
 	public partial class AllRuleBases
 	{
 		
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private IRuleRuntimeServices rts; //Do not remove! Can be used to access the Rule Runtime Services.
+#endif
 
         /// <summary>
         /// Each flag is set as soon as its check is entered, before its prerequisites run. True
         /// therefore means the check was attempted, not that it produced a value. Nothing in these
         /// checks resets a flag.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_C_XA_Lc_OKCoefficient_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_M_Sig_St_OKStllWaterBiMomentInSeagoingCondition_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_M_Sig_Wt_LC_OKDynamicBiMoment_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Sigma_St_OKNormalStressDueToStillWaterTorsionMomentInSeagoingCondition_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Sigma_Wt_LC_OKNormalStressDueToWaveTorsionalMoment_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_M_Tau_St_OKStaticMomentRelatedToShearInducedByStaticTorsionInSeagoingCondition_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_M_Tau_Wt_LC_OKDynamicMomentRelatedToShearInducedByWaveTorsion_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Tau_St_OKShearStressDueToStillWaterTorsionSeagoingCondition_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Tau_Wt_LC_OKShearStressDueToWaveTorsion_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Sigma_Hg_Perm_OKPermissibleLongitudinalNormalStressSigma_Hg_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Tau_Hg_Perm_OKPermissibleShearStressTau_Hg_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Sigma_V_Perm_OKPermissibleEquivalentStressSigma_V_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Sigma_Perm_OKPermissibleLongitudinalNormalStress_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Sigma_V_OKEquivalentStressRelatedToNormalAdShearStresses_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Z_A_N50_OKSectionModulus_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Sigma_L_OKNormalStressInducedByVerticalBendingMoment_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_C_LC_OKSignCoefficientM_Sig_Wt_LC_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_C_R_OKReductionCoefficient_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_C_H_OKReductionCoefficientDueToHorizontalShearForce_Executed;
+#endif
         
         /// <summary>
         /// Every check keeps one contract. It returns false only when a prerequisite check fails or
         /// a guard does not hold. An exception inside the calculation is logged and swallowed, the
         /// output keeps the value it had, and the method still returns true.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.51.cs
         public bool c_XA_lc_OK(Ship shipHM, double I_T_n50, double I_omega_n50, out double c_XA_lc) {
 			
 			var __boolReturnValue = false;
@@ -95,7 +136,9 @@ namespace Scripting
 			if (__isDiagnostics) rts.ExitPredicate(new string[]{ "c_XA_lc" }, new object[]{c_XA_lc});
 			return __boolReturnValue;
 		}
+#endif
         
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.52.cs
         public bool M_sig_st_OK(Ship shipHM, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double I_T_n50, double I_omega_n50, double xAP, double Mst_max, out double M_sig_st) {
 			
 			var __boolReturnValue = false;
@@ -137,7 +180,9 @@ namespace Scripting
 			if (__isDiagnostics) rts.ExitPredicate(new string[]{ "M_sig_st" }, new object[]{M_sig_st});
 			return __boolReturnValue;
 		}
+#endif
         
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.52.cs
         public bool M_sig_wt_LC_OK(Ship shipHM, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double I_T_n50, double I_omega_n50, CSRHLoadCaseEnum loadCase, double xAP, double Mwt_LC_max, out double M_sig_wt_LC) {
 			
 			var __boolReturnValue = false;
@@ -177,7 +222,9 @@ namespace Scripting
 			if (__isDiagnostics) rts.ExitPredicate(new string[]{ "M_sig_wt_LC" }, new object[]{M_sig_wt_LC});
 			return __boolReturnValue;
 		}
+#endif
         
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.52.cs
         public bool sigma_st_OK(double M_sig_st, double omega_i_n50, double I_omega_n50, out double sigma_st) {
 			
 			var __boolReturnValue = false;
@@ -216,7 +263,9 @@ namespace Scripting
 			if (__isDiagnostics) rts.ExitPredicate(new string[]{ "sigma_st" }, new object[]{sigma_st});
 			return __boolReturnValue;
 		}
+#endif
         
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.52.cs
         public bool sigma_wt_LC_OK(double M_sig_wt_LC, double omega_i_n50, double I_omega_n50, out double sigma_wt_LC) {
 			
 			var __boolReturnValue = false;
@@ -251,7 +300,9 @@ namespace Scripting
 			if (__isDiagnostics) rts.ExitPredicate(new string[]{ "sigma_wt_LC" }, new object[]{sigma_wt_LC});
 			return __boolReturnValue;
 		}
+#endif
         
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.52.cs
         public bool M_tau_st_OK(Ship shipHM, double M_st, out double M_tau_st) {
 			
 			var __boolReturnValue = false;
@@ -282,7 +333,9 @@ namespace Scripting
 			if (__isDiagnostics) rts.ExitPredicate(new string[]{ "M_tau_st" }, new object[]{M_tau_st});
 			return __boolReturnValue;
 		}
+#endif
         
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.52.cs
         public bool M_tau_wt_LC_OK(Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double M_tau_wt_LC) {
 			
 			var __boolReturnValue = false;
@@ -351,7 +404,9 @@ namespace Scripting
 			if (__isDiagnostics) rts.ExitPredicate(new string[]{ "M_tau_wt_LC" }, new object[]{M_tau_wt_LC});
 			return __boolReturnValue;
 		}
+#endif
         
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.52.cs
         public bool tau_st_OK(Ship shipHM, double xAP, double M_tau_st, double S_omega_i_n50, double I_omega_n50, double t_i_n50, out double tau_st) {
 			
 			var __boolReturnValue = false;
@@ -391,7 +446,9 @@ namespace Scripting
 			if (__isDiagnostics) rts.ExitPredicate(new string[]{ "tau_st" }, new object[]{tau_st});
 			return __boolReturnValue;
 		}
+#endif
         
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.52.cs
         public bool tau_wt_LC_OK(double M_tau_wt_LC, double S_omega_i_n50, double I_omega_n50, double t_i_n50, out double tau_wt_LC) {
 			
 			var __boolReturnValue = false;
@@ -426,7 +483,9 @@ namespace Scripting
 			if (__isDiagnostics) rts.ExitPredicate(new string[]{ "tau_wt_LC" }, new object[]{tau_wt_LC});
 			return __boolReturnValue;
 		}
+#endif
         
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.52.cs
         public bool sigma_hg_perm_OK(bool isDynamic, double k, out double sig_hg_perm) {
 			
 			var __boolReturnValue = false;
@@ -458,7 +517,9 @@ namespace Scripting
 			if (__isDiagnostics) rts.ExitPredicate(new string[]{ "sig_hg_perm" }, new object[]{sig_hg_perm});
 			return __boolReturnValue;
 		}
+#endif
         
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.52.cs
         public bool tau_hg_perm_OK(bool isDynamic, double k, out double tau_hg_perm) {
 			
 			var __boolReturnValue = false;
@@ -490,7 +551,9 @@ namespace Scripting
 			if (__isDiagnostics) rts.ExitPredicate(new string[]{ "tau_hg_perm" }, new object[]{tau_hg_perm});
 			return __boolReturnValue;
 		}
+#endif
         
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.52.cs
         public bool sigma_v_perm_OK(bool isDynamic, double k, out double sig_v_perm) {
 			
 			var __boolReturnValue = false;
@@ -522,7 +585,9 @@ namespace Scripting
 			if (__isDiagnostics) rts.ExitPredicate(new string[]{ "sig_v_perm" }, new object[]{sig_v_perm});
 			return __boolReturnValue;
 		}
+#endif
         
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.52.cs
         public bool sigma_perm_OK(bool isDynamic, double k, out double sig_perm) {
 			
 			var __boolReturnValue = false;
@@ -558,7 +623,9 @@ namespace Scripting
 			if (__isDiagnostics) rts.ExitPredicate(new string[]{ "sig_perm" }, new object[]{sig_perm});
 			return __boolReturnValue;
 		}
+#endif
         
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.52.cs
         public bool sigma_v_OK(double sigma_hg, double tau_hg, out double sigma_v) {
 			
 			var __boolReturnValue = false;
@@ -590,7 +657,9 @@ namespace Scripting
 			if (__isDiagnostics) rts.ExitPredicate(new string[]{ "sigma_v" }, new object[]{sigma_v});
 			return __boolReturnValue;
 		}
+#endif
         
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.52.cs
         public bool Z_A_n50_OK(double Iy_n50, double z, double zn, out double Z_A_n50) {
 			
 			var __boolReturnValue = false;
@@ -621,7 +690,9 @@ namespace Scripting
 			if (__isDiagnostics) rts.ExitPredicate(new string[]{ "Z_A_n50" }, new object[]{Z_A_n50});
 			return __boolReturnValue;
 		}
+#endif
         
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.52.cs
         public bool sigma_L_OK(double Msw, double Mwv, double Z_A, CSRHLoadScenarioEnum loadSc, Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double sigma_L) {
 			
 			var __boolReturnValue = false;
@@ -661,7 +732,9 @@ namespace Scripting
 			if (__isDiagnostics) rts.ExitPredicate(new string[]{ "sigma_L" }, new object[]{sigma_L});
 			return __boolReturnValue;
 		}
+#endif
         
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.52.cs
         public bool c_LC_OK(CSRHLoadCaseEnum lc, out double c_LC) {
 			
 			var __boolReturnValue = false;
@@ -701,7 +774,9 @@ namespace Scripting
 			if (__isDiagnostics) rts.ExitPredicate(new string[]{ "c_LC" }, new object[]{c_LC});
 			return __boolReturnValue;
 		}
+#endif
         
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.52.cs
         public bool c_r_OK(Ship shipHM, double T_LC, out double c_r) {
 			
 			var __boolReturnValue = false;
@@ -739,7 +814,9 @@ namespace Scripting
 			if (__isDiagnostics) rts.ExitPredicate(new string[]{ "c_r" }, new object[]{c_r});
 			return __boolReturnValue;
 		}
+#endif
         
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.52.cs
         public bool c_h_OK(out double c_h) {
 			
 			var __boolReturnValue = false;
@@ -769,6 +846,7 @@ namespace Scripting
 			if (__isDiagnostics) rts.ExitPredicate(new string[]{ "c_h" }, new object[]{c_h});
 			return __boolReturnValue;
 		}
+#endif
         
 	}
 	

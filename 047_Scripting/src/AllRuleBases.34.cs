@@ -44,6 +44,7 @@ namespace Scripting
         /// <summary>
         /// Rule 'HSR Ch5 Sc1 (MELVENIX-RU-SHIP Pt5 Ch3 Sec2 [3.2.2])I_y,R_OK', In phase 'existence evaluation'.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.52.cs
         public bool I_yR_OK(Ship shipHM, double xAPInm, out Double I_yR)
         {
             bool ruleResult=false;
@@ -144,11 +145,13 @@ namespace Scripting
             }
             return ruleResult;
         }
+#endif
         #endregion
 
         /// <summary>
         /// Rule 'HSR Ch5 Sc1 (MELVENIX-RU-SHIP Pt5 Ch3 Sec2 [3.3.2])Z_R_OK', In phase 'existence evaluation'.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
         public bool Z_R_OK(Ship shipHM, double k, double xAPInm, out Double Z_R)
         {
             bool ruleResult=false;
@@ -239,10 +242,12 @@ namespace Scripting
             }
             return ruleResult;
         }
+#endif
 
         /// <summary>
         /// Rule 'HSR Ch5 Sc1 (MELVENIX-RU-SHIP Pt5 Ch3 Sec2 [3.4.3.2])tau_i_perm_OK', In phase 'existence evaluation'.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
         public bool tau_i_perm_OK(double k, out Double tau_i_perm)
         {
             bool ruleResult=false;
@@ -283,7 +288,9 @@ namespace Scripting
             }
             return ruleResult;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
         public bool f_har_OK(Ship theShip, out double f_har)
         {
             bool exhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;
@@ -297,10 +304,12 @@ namespace Scripting
                 sub1 = f_har_OK_Sub2(theShip, out f_har) | sub1;
             return sub1;
         }
+#endif
         
         /// <summary>
         /// Rule 'HSR Ch5 Sc1 (MELVENIX-RU-SHIP Pt5 Ch5 Sec2 [2.3.2.2])Cw0_OK', In phase 'existence evaluation'.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
         public bool Cw0_OK(Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, out Double Cw0)
         {
             bool ruleResult=false;
@@ -354,10 +363,12 @@ namespace Scripting
             }
             return ruleResult;
         }
+#endif
 
         /// <summary>
         /// Rule 'HSR Ch5 Sc1 (MELVENIX-RU-SHIP Pt5 Ch3 Sec2 [3.4.2])SigmaPerm_OK', In phase 'existence evaluation'.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
         public bool SigmaPerm_OK(CSRHLoadScenarioEnum loadScenario, double x, double L, double k, bool IcreasedPermHGStressOutsideMidshipRegion, out Double sigma_perm)
         {
             bool ruleResult=false;
@@ -404,10 +415,12 @@ namespace Scripting
             }
             return ruleResult;
         }
+#endif
 
         /// <summary>
         /// Rule 'HSR Ch5 Sc1 (MELVENIX-RU-SHIP Pt5 Ch3 Sec2 [3.2.3])fBeta_hgs_OK', In phase 'existence evaluation'.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
         public bool fBeta_hgs_OK(Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out Double fBeta)
         {
             bool ruleResult=false;
@@ -452,10 +465,12 @@ namespace Scripting
             }
             return ruleResult;
         }
+#endif
 
         /// <summary>
         /// Rule 'HSR Ch5 Sc1 (MELVENIX-RU-SHIP Pt5 Ch3 Sec2 [2.2.3.7])F_D_st_OK', In phase 'existence evaluation'.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
         public bool f_D_st_OK(Ship shipHM, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double f_D_st)
         {
             bool ruleResult=false;
@@ -508,10 +523,12 @@ namespace Scripting
             }
             return ruleResult;
         }
+#endif
 
         /// <summary>
         /// Rule 'HSR Ch5 Sc1 (MELVENIX-RU-SHIP Pt5 Ch3 Sec2 [2.2.3.8])F_D_wt_OK', In phase 'existence evaluation'.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
         public bool f_D_wt_OK(Ship shipHM, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double f_D_wt)
         {
             bool ruleResult=false;
@@ -571,6 +588,7 @@ namespace Scripting
             }
             return ruleResult;
         }
+#endif
 
         /// <summary>
         /// Rule 'CN30 7 Sec4 P40 Max Sratic Relative Deflection Estimate For Design With Stringers', In phase 'existence evaluation'.

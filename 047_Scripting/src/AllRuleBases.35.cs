@@ -22,6 +22,7 @@ namespace Scripting
         /// the action is logged and swallowed, leaving outputs at their initial values while the
         /// method returns true.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
         public bool MaterialFactor_k_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType steelType, double yieldReh, double tensionRm, string materialName, out double k)
         {
             bool loc0 = default;
@@ -83,6 +84,8 @@ namespace Scripting
             }
             return loc0;
         }
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
         public bool GetSteelGradeFromYield(double Reh, out string steelGrade)
         {
             bool loc0 = default;
@@ -161,6 +164,8 @@ namespace Scripting
             }
             return loc0;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
         public bool tau_hg_OK(double Q_R_x, double q_v, double t_ij_n50, out double tau_hg)
         {
             bool loc0 = default;
@@ -219,6 +224,8 @@ namespace Scripting
             }
             return loc0;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
         public bool t_eq_buc_OK(double l1, double l2, double l3, double t1, double t2, double t3, double a, out double t_eq)
         {
             bool loc0 = default;
@@ -269,6 +276,8 @@ namespace Scripting
             }
             return loc0;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
         public bool normalStressesBucklingPSMGrillage_OK(double sig_xb, double sig_yb, double nu, out double sig_x, out double sig_y)
         {
             bool loc0 = default;
@@ -336,6 +345,8 @@ namespace Scripting
             }
             return loc0;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
         public bool IsVerticallyStiffenedPlateWithin0p7Z1_OK(GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP, out bool IsVerticallyStiffenedPlateWithin0p7Z1)
         {
             bool loc0 = default;
@@ -424,11 +435,13 @@ namespace Scripting
             }
             return loc0;
         }
+#endif
         /// <summary>
         /// Returns V_D, the equivalent deck line height above the neutral axis z_n. All inputs must
         /// share one length scale, because B and y_T are divided and heights are subtracted
         /// directly.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
         public bool EquivalentDeckLine(double B, double y_T, double z_T, double y_D, double z_D, double z_n, out double V_D)
         {
             bool loc0 = default;
@@ -498,6 +511,8 @@ namespace Scripting
             }
             return loc0;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
         private bool IsMemberAboveLine(double y_T, double z_T, double y_D, double z_D, double z_n, out bool overLine)
         {
             bool loc0 = default;
@@ -561,6 +576,8 @@ namespace Scripting
             }
             return loc0;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
         public bool SectionModulusAtBottom(double I_y_gr, double neutralAxis, double z_bottom, out double Z_B_gr)
         {
             bool loc0 = default;
@@ -624,6 +641,8 @@ namespace Scripting
             }
             return loc0;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
         public bool SectionModulusAtDeck(double I_y_gr, double V_D, out double Z_D_gr)
         {
             bool loc0 = default;
@@ -673,6 +692,8 @@ namespace Scripting
             }
             return loc0;
         }
+#endif
+#if RV5_REPEAT // one copy: 139_Scripting/src/AllRuleBases.cs
         public bool DesignLife(out double T_D)
         {
             bool loc0 = default;
@@ -723,6 +744,8 @@ namespace Scripting
             }
             return loc0;
         }
+#endif
+#if RV5_REPEAT // one copy: 139_Scripting/src/AllRuleBases.cs
         public bool FatigueLifeCalculation(double T_C_25, double D_air, double D, double T_DF, out double T_F)
         {
             bool loc0 = default;
@@ -790,6 +813,8 @@ namespace Scripting
             }
             return loc0;
         }
+#endif
+#if RV5_REPEAT // one copy: 139_Scripting/src/AllRuleBases.cs
         public bool CombinedFatigueDamage(double D_E_j, double T_C_25, double T_DF, out double D_j)
         {
             bool loc0 = default;
@@ -846,10 +871,12 @@ namespace Scripting
             }
             return loc0;
         }
+#endif
         /// <summary>
         /// Returns the cycle count N_D, the slope correction terms v_j and mu_j, and the damage
         /// D_E_j for one stress range delta_sigma_FS_j.
         /// </summary>
+#if RV5_REPEAT // one copy: 139_Scripting/src/AllRuleBases.cs
         public bool ElementaryFatigueDamage(double L, double delta_sigma_FS_j, double m, double K_2, double delta_Sigma_q, double Ti0, out double N_D, out double v_j, out double mu_j, out double D_E_j)
         {
             bool loc0 = default;
@@ -933,10 +960,12 @@ namespace Scripting
             }
             return loc0;
         }
+#endif
         /// <summary>
         /// Produces v_j and the correction mu_j that ElementaryFatigueDamage multiplies into the
         /// damage. Both outputs stay 0 if the action throws.
         /// </summary>
+#if RV5_REPEAT // one copy: 139_Scripting/src/AllRuleBases.cs
         private bool ChangeInSlopeOfSNCurve(double delta_sigma_FS_j, double N_R, double m, double delta_Sigma_q, out double v_j, out double mu_j)
         {
             bool loc0 = default;
@@ -1015,6 +1044,8 @@ namespace Scripting
             }
             return loc0;
         }
+#endif
+#if RV5_REPEAT // one copy: 139_Scripting/src/AllRuleBases.cs
         public bool Get_fc_FEM(bool isGross, out double f_c)
         {
             bool loc0 = default;
@@ -1079,6 +1110,8 @@ namespace Scripting
             }
             return loc0;
         }
+#endif
+#if RV5_REPEAT // one copy: 139_Scripting/src/AllRuleBases.cs
         public bool S_N_paramsAir(GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums.SNCurveClass Class, out double K2, out double m, out double delSig_q)
         {
             bool loc0 = default;
@@ -1131,6 +1164,8 @@ namespace Scripting
             }
             return loc0;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.70.cs
         public bool OBBEBEX_Check_Parameter(string iValueName, double iValue, double iLowValue, double iHighValue, out int oNumErr, GALDALOR.Common.MessageLog uMessageLog)
         {
             bool loc0 = default;
@@ -1207,6 +1242,8 @@ namespace Scripting
             }
             return loc0;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.70.cs
         public bool OBBEBEX_Pt5_Ch2_Secx_y_a_a(int iMode, double iL, double iB, double iAw, out double oCWL, out int oNumErr, GALDALOR.Common.MessageLog uMessageLog)
         {
             bool loc0 = default;
@@ -1279,5 +1316,6 @@ namespace Scripting
             }
             return loc0;
         }
+#endif
     }
 }

@@ -28,6 +28,7 @@ namespace Scripting
     /// Computes the waterplane coefficient CWL = Aw / (L·B) and returns true only when every input
     /// check passes.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.70.cs
     public bool OBBEBEX_Pt5_Ch2_Sec3_2_2_2_CWL (
       int iMode,  // Mode.
       double iL,
@@ -152,11 +153,13 @@ namespace Scripting
       #endregion
       return returnValue;
     }  // OBBEBEX_Pt5_Ch2_Sec3_2_2_2_CWL.
+#endif
 
     /// <summary>
     /// Computes the reference length Lref from CWL and the length correction C. The bending flag
     /// selects the coefficient used for moments (315) or for shear (330).
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.70.cs
     public bool OBBEBEX_Pt5_Ch2_Sec3_2_2_2 (
       int iMode,  // Mode.
       double iL,
@@ -308,10 +311,12 @@ namespace Scripting
       #endregion
       return returnValue;
     }  // OBBEBEX_Pt5_Ch2_Sec3_2_2_2.
+#endif
 
     /// <summary>
     /// Computes the bow flare factor fbow = (ADK − AWL) / (0.2·L·zf).
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
     public bool OBBEBEX_Pt5_Ch2_Sec3_2_2_3_fbow (
       int iMode,  // Mode.
       double iL,
@@ -427,11 +432,13 @@ namespace Scripting
       #endregion
       return returnValue;
     }  // OBBEBEX_Pt5_Ch2_Sec3_2_2_3_fbow.
+#endif
 
     /// <summary>
     /// Computes the non-linear correction factors for hogging and sagging. Assessment type
     /// MinimumShipsHullGirder bypasses the formulas.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
     public bool OBBEBEX_Pt5_Ch2_Sec3_2_2_3_fNL (
       int iMode,  // Mode.
       double iL,
@@ -575,10 +582,12 @@ namespace Scripting
       #endregion
       return returnValue;
     }  // OBBEBEX_Pt5_Ch2_Sec3_2_2_3_fNL.
+#endif
 
     /// <summary>
     /// Computes the moment distribution factors along the length from the relative position XdL.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
     public bool OBBEBEX_Pt5_Ch2_Sec3_2_2_3_cM (
       int iMode,  // Mode.
       double iXdL,
@@ -722,11 +731,13 @@ namespace Scripting
       #endregion
       return returnValue;
     }  // OBBEBEX_Pt5_Ch2_Sec3_2_2_3_cM.
+#endif
 
     /// <summary>
     /// Computes the wave bending moments in hogging (positive) and sagging (negative) at position
     /// XdL. It reads L, B, T and Cb from the ship's principal data.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
     public bool OBBEBEX_Pt5_Ch2_Sec3_2_2_3 (
       int iMode,  // Mode.
       GALDALOR.Nauticus.Hull.Model.Ship ishipHM,  // Reference to host object(s).
@@ -931,11 +942,13 @@ namespace Scripting
       #endregion
       return returnValue;
     }  // OBBEBEX_Pt5_Ch2_Sec3_2_2_3.
+#endif
 
     /// <summary>
     /// Builds the base shear values at the aft, fore and midship stations from the shear factor
     /// iFactor. It has no checks and no error output.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
     public bool OBBEBEX_Pt5_Ch2_Sec3_2_2_4_BaseQwv (
       int iMode,  // Mode.
       double iFactor,
@@ -1048,11 +1061,13 @@ namespace Scripting
       #endregion
       return returnValue;
     }  // OBBEBEX_Pt5_Ch2_Sec3_2_2_4_BaseQwv.
+#endif
 
     /// <summary>
     /// Computes the largest positive and negative wave shear forces at XdL from the hogging and
     /// sagging shear curves.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
     public bool OBBEBEX_Pt5_Ch2_Sec3_2_2_4 (
       int iMode,  // Mode.
       GALDALOR.Nauticus.Hull.Model.Ship ishipHM,  // Reference to host object(s).
@@ -1268,11 +1283,13 @@ namespace Scripting
       #endregion
       return returnValue;
     }  // OBBEBEX_Pt5_Ch2_Sec3_2_2_4.
+#endif
 
     /// <summary>
     /// Evaluates the hogging shear curve at XdL as a piecewise linear function of the station
     /// values.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
     public bool OBBEBEX_Pt5_Ch2_Sec3_2_2_4_QwvHog (
       int iMode,  // Mode.
       double iXdL,
@@ -1394,11 +1411,13 @@ namespace Scripting
       #endregion
       return returnValue;
     }  // OBBEBEX_Pt5_Ch2_Sec3_2_2_4_QwvHog.
+#endif
 
     /// <summary>
     /// Evaluates the sagging shear curve at XdL as a piecewise linear function of the station
     /// values.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
     public bool OBBEBEX_Pt5_Ch2_Sec3_2_2_4_QwvSag (
       int iMode,  // Mode.
       double iXdL,
@@ -1524,6 +1543,7 @@ namespace Scripting
       #endregion
       return returnValue;
     }  // OBBEBEX_Pt5_Ch2_Sec3_2_2_4_QwvSag.
+#endif
 
 
     #endregion

@@ -18,6 +18,7 @@ namespace Scripting
         /// Automatically generated Code base function for Predicate.
         /// </summary>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
         private bool fBK_OK_Sub1(global::GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double fBK)
         {
             // Every predicate in this class has one shape: zero the output, raise its executed
@@ -91,12 +92,14 @@ namespace Scripting
     
             return retVal;
         }
+#endif
             
         /// <summary>
         /// Reference code HSR_Ch4_Sc2_MotionsAndAccelerations.fBK.OKCoefficientWithBilgeKeel@MELVENIX_Guideline_Class_3.3.1_202010
         /// Automatically generated Code base function for Predicate.
         /// </summary>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
         private bool fBK_OK_Sub2(global::GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double fBK)
         {
             bool retVal = false;
@@ -154,12 +157,14 @@ namespace Scripting
     
             return retVal;
         }
+#endif
             
         /// <summary>
         /// Reference code HSR_Ch4_Sc2_MotionsAndAccelerations.Tr.OKRollPeriodFromGMAndKr@MELVENIX_Guideline_Class_3.3.1_202010
         /// Automatically generated Code base function for Predicate.
         /// </summary>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
         private bool Tr_OK_Sub1(global::GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Tr)
         {
             bool retVal = false;
@@ -233,12 +238,14 @@ namespace Scripting
     
             return retVal;
         }
+#endif
             
         /// <summary>
         /// Reference code HSR_Ch4_Sc2_MotionsAndAccelerations.Tr.OKRollPeriodSpecified@MELVENIX_Guideline_Class_3.3.1_202010
         /// Automatically generated Code base function for Predicate.
         /// </summary>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
         private bool Tr_OK_Sub2(global::GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Tr)
         {
             bool retVal = false;
@@ -296,12 +303,14 @@ namespace Scripting
     
             return retVal;
         }
+#endif
             
         /// <summary>
         /// Reference code HSR_Ch4_Sc2_MotionsAndAccelerations.fps.OKFatigue@MELVENIX_Guideline_Class_3.3.1_202010
         /// Automatically generated Code base function for Predicate.
         /// </summary>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
         private bool fps_OK_Sub1(global::GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double fps)
         {
             bool retVal = false;
@@ -359,12 +368,14 @@ namespace Scripting
     
             return retVal;
         }
+#endif
             
         /// <summary>
         /// Reference code HSR_Ch4_Sc2_MotionsAndAccelerations.fps.OKBallastExchange@MELVENIX_Guideline_Class_3.3.1_202010
         /// Automatically generated Code base function for Predicate.
         /// </summary>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool fps_OK_Sub2(global::GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double fps)
         {
             bool retVal = false;
@@ -429,12 +440,14 @@ namespace Scripting
     
             return retVal;
         }
+#endif
             
         /// <summary>
         /// Reference code HSR_Ch4_Sc2_MotionsAndAccelerations.fps.OKExtreme@MELVENIX_Guideline_Class_3.3.1_202010
         /// Automatically generated Code base function for Predicate.
         /// </summary>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool fps_OK_Sub3(global::GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double fps)
         {
             bool retVal = false;
@@ -497,12 +510,14 @@ namespace Scripting
     
             return retVal;
         }
+#endif
             
         /// <summary>
         /// Reference code HSR_Ch4_Sc3_HullGirderLoads.QWV.OKVerticalWaveShearForcePositive@MELVENIX_Guideline_Class_3.3.1_202010
         /// Automatically generated Code base function for Predicate.
         /// </summary>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool QWV_OK_Sub1(global::GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.RULEST stiffener, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Qwv)
         {
             bool retVal = false;
@@ -556,12 +571,14 @@ namespace Scripting
     
             return retVal;
         }
+#endif
             
         /// <summary>
         /// Reference code HSR_Ch4_Sc3_HullGirderLoads.QWV.OKVerticalWaveShearForceNegative@MELVENIX_Guideline_Class_3.3.1_202010
         /// Automatically generated Code base function for Predicate.
         /// </summary>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool QWV_OK_Sub2(global::GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.RULEST stiffener, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Qwv)
         {
             bool retVal = false;
@@ -612,12 +629,14 @@ namespace Scripting
     
             return retVal;
         }
+#endif
             
         /// <summary>
         /// Reference code HSR_Ch4_Sc3_HullGirderLoads.Msw.OKHarbour@MELVENIX_Guideline_Class_3.3.1_202010
         /// Automatically generated Code base function for Predicate.
         /// </summary>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool Msw_OK_Sub1(global::GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.RULEST stiffener, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Msw)
         {
             bool retVal = false;
@@ -667,12 +686,14 @@ namespace Scripting
     
             return retVal;
         }
+#endif
             
         /// <summary>
         /// Reference code HSR_Ch4_Sc3_HullGirderLoads.Msw.OKSectionScantlings@MELVENIX_Guideline_Class_3.3.1_202010
         /// Automatically generated Code base function for Predicate.
         /// </summary>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool Msw_OK_Sub2(global::GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.RULEST stiffener, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Msw)
         {
             bool retVal = false;
@@ -722,12 +743,14 @@ namespace Scripting
     
             return retVal;
         }
+#endif
             
         /// <summary>
         /// Reference code HSR_Ch4_Sc3_HullGirderLoads.Msw.OKSeagoing@MELVENIX_Guideline_Class_3.3.1_202010
         /// Automatically generated Code base function for Predicate.
         /// </summary>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool Msw_OK_Sub3(global::GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.RULEST stiffener, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Msw)
         {
             bool retVal = false;
@@ -780,12 +803,14 @@ namespace Scripting
     
             return retVal;
         }
+#endif
             
         /// <summary>
         /// Reference code HSR_Ch4_Sc3_HullGirderLoads.Mwv.OKSagging@MELVENIX_Guideline_Class_3.3.1_202010
         /// Automatically generated Code base function for Predicate.
         /// </summary>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool Mwv_OK_Sub1(global::GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Mwv)
         {
             bool retVal = false;
@@ -834,12 +859,14 @@ namespace Scripting
     
             return retVal;
         }
+#endif
             
         /// <summary>
         /// Reference code HSR_Ch4_Sc3_HullGirderLoads.Mwv.OKHogging@MELVENIX_Guideline_Class_3.3.1_202010
         /// Automatically generated Code base function for Predicate.
         /// </summary>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool Mwv_OK_Sub2(global::GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Mwv)
         {
             bool retVal = false;
@@ -887,12 +914,14 @@ namespace Scripting
     
             return retVal;
         }
+#endif
             
         /// <summary>
         /// Reference code HSR_Ch4_Sc3_HullGirderLoads.QSW.OKVerticalWaveShearForceStillWaterConditionSagging@MELVENIX_Guideline_Class_3.3.1_202010
         /// Automatically generated Code base function for Predicate.
         /// </summary>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool QSW_OK_Sub1(global::GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Qsw)
         {
             bool retVal = false;
@@ -954,12 +983,14 @@ namespace Scripting
     
             return retVal;
         }
+#endif
             
         /// <summary>
         /// Reference code HSR_Ch4_Sc3_HullGirderLoads.QSW.OKVerticalWaveShearForceStillWaterConditionSagging@MELVENIX_Guideline_Class_3.3.1_202010
         /// Automatically generated Code base function for Predicate.
         /// </summary>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool QSW_OK_Sub2(global::GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Qsw)
         {
             bool retVal = false;
@@ -1018,12 +1049,14 @@ namespace Scripting
     
             return retVal;
         }
+#endif
             
         /// <summary>
         /// Reference code HSR_Ch4_Sc3_HullGirderLoads.QSW.OKVerticalWaveShearForceStillWaterConditionHogging@MELVENIX_Guideline_Class_3.3.1_202010
         /// Automatically generated Code base function for Predicate.
         /// </summary>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool QSW_OK_Sub3(global::GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Qsw)
         {
             bool retVal = false;
@@ -1082,12 +1115,14 @@ namespace Scripting
     
             return retVal;
         }
+#endif
             
         /// <summary>
         /// Reference code HSR_Ch4_Sc3_HullGirderLoads.QSW.OKVerticalWaveShearForceStillWaterConditionHogging@MELVENIX_Guideline_Class_3.3.1_202010
         /// Automatically generated Code base function for Predicate.
         /// </summary>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool QSW_OK_Sub4(global::GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Qsw)
         {
             bool retVal = false;
@@ -1146,6 +1181,7 @@ namespace Scripting
     
             return retVal;
         }
+#endif
             
     }// class AllRuleBases.cs
     

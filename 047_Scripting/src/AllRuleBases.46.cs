@@ -11,6 +11,7 @@ namespace Scripting
 		/// Predicate for the LCF assessment. It returns true only when assessment is LCF and L, B,
 		/// Cb_LC and Fr1 all resolve, and then CXG holds the factor. On false, CXG stays 0.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
 		private bool CXG_OK_Sub2(
 			GALDALOR.Nauticus.Hull.Model.Ship shipHM,
 			RLOAD_SCENARIO rlsdef,
@@ -173,12 +174,14 @@ namespace Scripting
 			}
 			return retVal;
 		}
+#endif
 
 		/// <summary>
 		/// Predicate for the LCF fatigue assessment. It starts from the base value given by
 		/// CXP_0_OK and only reverses its sign for the listed load cases. No clamp is applied here,
 		/// so the magnitude stays that of the base value.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
 		private bool CXP_OK_Sub1(
 			GALDALOR.Nauticus.Hull.Model.Ship shipHM,
 			RLOAD_SCENARIO rlsdef,
@@ -275,11 +278,13 @@ namespace Scripting
 			}
 			return retVal;
 		}
+#endif
 
 		/// <summary>
 		/// Predicate for the LCF assessment of CXP. It has the same structure as CXG_OK_Sub2 but
 		/// resolves Cwp_LC instead of Cb_LC.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
 		private bool CXP_OK_Sub2(
 			GALDALOR.Nauticus.Hull.Model.Ship shipHM,
 			RLOAD_SCENARIO rlsdef,
@@ -422,11 +427,13 @@ namespace Scripting
 			}
 			return retVal;
 		}
+#endif
 
 		/// <summary>
 		/// LCF fatigue predicate for CXS. It reverses the sign of the base value from CXS_0_OK for
 		/// the same load cases as CXP_OK_Sub1 and applies no clamp.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
 		private bool CXS_OK_Sub1(
 			GALDALOR.Nauticus.Hull.Model.Ship shipHM,
 			RLOAD_SCENARIO rlsdef,
@@ -516,11 +523,13 @@ namespace Scripting
 			}
 			return retVal;
 		}
+#endif
 
 		/// <summary>
 		/// LCF predicate for CXS. It needs only L and Cb_LC, so B and Fr1 are never resolved here
 		/// and cannot make this predicate false.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
 		private bool CXS_OK_Sub2(
 			GALDALOR.Nauticus.Hull.Model.Ship shipHM,
 			RLOAD_SCENARIO rlsdef,
@@ -662,6 +671,7 @@ namespace Scripting
 			}
 			return retVal;
 		}
+#endif
 
 		/// <summary>
 		/// LCF fatigue predicate for CYG. It reverses the sign of the base value from CYG_0_OK.
@@ -669,6 +679,7 @@ namespace Scripting
 		/// which matches the 1P/2S and 2P/1S pairing in CYG_OK_Sub2. The 1P and 2S variants keep
 		/// the base sign.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
 		private bool CYG_OK_Sub1(
 			GALDALOR.Nauticus.Hull.Model.Ship shipHM,
 			RLOAD_SCENARIO rlsdef,
@@ -759,11 +770,13 @@ namespace Scripting
 			}
 			return retVal;
 		}
+#endif
 
 		/// <summary>
 		/// LCF predicate for CYG. TR_nonDim is resolved first, so if it fails, L, B and Cwp_LC are
 		/// not computed.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
 		private bool CYG_OK_Sub2(
 			GALDALOR.Nauticus.Hull.Model.Ship shipHM,
 			RLOAD_SCENARIO rlsdef,
@@ -892,11 +905,13 @@ namespace Scripting
 			}
 			return retVal;
 		}
+#endif
 
 		/// <summary>
 		/// Same sign reversal pattern as CYG_OK_Sub1, applied to the base value from CYR_0_OK, with
 		/// no clamp.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
 		private bool CYR_OK_Sub1(
 			GALDALOR.Nauticus.Hull.Model.Ship shipHM,
 			RLOAD_SCENARIO rlsdef,
@@ -987,10 +1002,12 @@ namespace Scripting
 			}
 			return retVal;
 		}
+#endif
 
 		/// <summary>
 		/// LCF predicate for CYR, with the same inputs and evaluation order as CYG_OK_Sub2.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
 		private bool CYR_OK_Sub2(
 			GALDALOR.Nauticus.Hull.Model.Ship shipHM,
 			RLOAD_SCENARIO rlsdef,
@@ -1116,11 +1133,13 @@ namespace Scripting
 			}
 			return retVal;
 		}
+#endif
 
 		/// <summary>
 		/// Same sign reversal pattern as CYG_OK_Sub1, applied to the base value from CYS_0_OK, with
 		/// no clamp. Cases outside the list keep the base value unchanged.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
 		private bool CYS_OK_Sub1(
 			GALDALOR.Nauticus.Hull.Model.Ship shipHM,
 			RLOAD_SCENARIO rlsdef,
@@ -1211,6 +1230,7 @@ namespace Scripting
 			}
 			return retVal;
 		}
+#endif
 		
 	}
 }

@@ -25,6 +25,7 @@ namespace Scripting
         /// input predicate fails, and CYS is then 0. It returns true whenever the gate passes, even
         /// if computing the value later throws.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
         private bool CYS_OK_Sub2([RuleParameter(LookupCategory.DimensionlessParameter, null, null, null)] GALDALOR.Nauticus.Hull.Model.Ship shipHM, [RuleParameter(LookupCategory.OtherCore, "dynLoadCaseSelection", null, null)] RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, [RuleParameter(LookupCategory.OtherCore, "HSRCommon", null, null)] RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, [RuleParameter(LookupCategory.OtherCore, "HSRDesignLoads", null, null)] RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, [RuleParameter(LookupCategory.Assessment, "Assessment", null, null)] RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CYS)
         {
             bool allIsWell = false;            
@@ -148,6 +149,7 @@ namespace Scripting
             }
             return allIsWell;
         }
+#endif
 
         #endregion  // HSR_Ch4_Sc4_LoadCases_CYS_OKLCF
 
@@ -158,6 +160,7 @@ namespace Scripting
         /// no ±1 limit. The base value comes from CZP_0_OK and is negated for the second-phase
         /// cases.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
         private bool CZP_OK_Sub1([RuleParameter(LookupCategory.DimensionlessParameter, null, null, null)] GALDALOR.Nauticus.Hull.Model.Ship shipHM, [RuleParameter(LookupCategory.OtherCore, "dynLoadCaseSelection", null, null)] RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, [RuleParameter(LookupCategory.OtherCore, "HSRCommon", null, null)] RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, [RuleParameter(LookupCategory.OtherCore, "HSRDesignLoads", null, null)] RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, [RuleParameter(LookupCategory.Assessment, "Assessment", null, null)] RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CZP)
         {
             bool allIsWell = false;            
@@ -214,6 +217,7 @@ namespace Scripting
             }
             return allIsWell;
         }
+#endif
 
         #endregion  // HSR_Ch4_Sc4_LoadCases_CZP_OKLCFFatigue
 
@@ -223,6 +227,7 @@ namespace Scripting
         /// This is the low-cycle fatigue variant of CZP. It uses directly calculated loads when
         /// present, and otherwise case-specific rule formulas limited to ±1.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
         private bool CZP_OK_Sub2([RuleParameter(LookupCategory.DimensionlessParameter, null, null, null)] GALDALOR.Nauticus.Hull.Model.Ship shipHM, [RuleParameter(LookupCategory.OtherCore, "dynLoadCaseSelection", null, null)] RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, [RuleParameter(LookupCategory.OtherCore, "HSRCommon", null, null)] RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, [RuleParameter(LookupCategory.OtherCore, "HSRDesignLoads", null, null)] RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, [RuleParameter(LookupCategory.Assessment, "Assessment", null, null)] RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CZP)
         {
             bool allIsWell = false;            
@@ -336,6 +341,7 @@ namespace Scripting
             }
             return allIsWell;
         }
+#endif
 
         #endregion  // HSR_Ch4_Sc4_LoadCases_CZP_OKLCF
 
@@ -345,6 +351,7 @@ namespace Scripting
         /// This is the fatigue variant of CZH. The value from CZH_0_OK is negated for the "_2"
         /// cases, with no ±1 limit and no direct-load branch.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
         private bool CZH_OK_Sub1([RuleParameter(LookupCategory.DimensionlessParameter, null, null, null)] GALDALOR.Nauticus.Hull.Model.Ship shipHM, [RuleParameter(LookupCategory.OtherCore, "dynLoadCaseSelection", null, null)] RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, [RuleParameter(LookupCategory.OtherCore, "HSRCommon", null, null)] RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, [RuleParameter(LookupCategory.OtherCore, "HSRDesignLoads", null, null)] RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, [RuleParameter(LookupCategory.Assessment, "Assessment", null, null)] RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CZH)
         {
             bool allIsWell = false;            
@@ -398,6 +405,7 @@ namespace Scripting
             }
             return allIsWell;
         }
+#endif
 
         #endregion  // HSR_Ch4_Sc4_LoadCases_CZH_OKLCFFatigue
 
@@ -407,6 +415,7 @@ namespace Scripting
         /// This is the low-cycle fatigue variant of CZH. All six inputs must be available before
         /// any formula runs, even though each case uses only some of them.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
         private bool CZH_OK_Sub2([RuleParameter(LookupCategory.DimensionlessParameter, null, null, null)] GALDALOR.Nauticus.Hull.Model.Ship shipHM, [RuleParameter(LookupCategory.OtherCore, "dynLoadCaseSelection", null, null)] RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, [RuleParameter(LookupCategory.OtherCore, "HSRCommon", null, null)] RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, [RuleParameter(LookupCategory.OtherCore, "HSRDesignLoads", null, null)] RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, [RuleParameter(LookupCategory.Assessment, "Assessment", null, null)] RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CZH)
         {
             bool allIsWell = false;            
@@ -541,6 +550,7 @@ namespace Scripting
             }
             return allIsWell;
         }
+#endif
 
         #endregion  // HSR_Ch4_Sc4_LoadCases_CZH_OKLCF
 
@@ -550,6 +560,7 @@ namespace Scripting
         /// This is the fatigue variant of CZR. The value from CZR_0_OK is negated, with no ±1
         /// limit.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
         private bool CZR_OK_Sub1([RuleParameter(LookupCategory.DimensionlessParameter, null, null, null)] GALDALOR.Nauticus.Hull.Model.Ship shipHM, [RuleParameter(LookupCategory.OtherCore, "dynLoadCaseSelection", null, null)] RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, [RuleParameter(LookupCategory.OtherCore, "HSRCommon", null, null)] RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, [RuleParameter(LookupCategory.OtherCore, "HSRDesignLoads", null, null)] RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, [RuleParameter(LookupCategory.Assessment, "Assessment", null, null)] RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CZR)
         {
             bool allIsWell = false;            
@@ -604,6 +615,7 @@ namespace Scripting
             }
             return allIsWell;
         }
+#endif
 
         #endregion  // HSR_Ch4_Sc4_LoadCases_CZR_OKLCFFatigue
 
@@ -614,6 +626,7 @@ namespace Scripting
         /// This is the low-cycle fatigue variant of CZR. HSM, HSA and FSM cases give 0, and the
         /// other cases pair 1P with 2S and 2P with 1S.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
         private bool CZR_OK_Sub2([RuleParameter(LookupCategory.DimensionlessParameter, null, null, null)] GALDALOR.Nauticus.Hull.Model.Ship shipHM, [RuleParameter(LookupCategory.OtherCore, "dynLoadCaseSelection", null, null)] RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, [RuleParameter(LookupCategory.OtherCore, "HSRCommon", null, null)] RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, [RuleParameter(LookupCategory.OtherCore, "HSRDesignLoads", null, null)] RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, [RuleParameter(LookupCategory.Assessment, "Assessment", null, null)] RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CZR)
         {
             bool allIsWell = false;            
@@ -719,6 +732,7 @@ namespace Scripting
             }
             return allIsWell;
         }
+#endif
 
         #endregion  // HSR_Ch4_Sc4_LoadCases_CZR_OKLCF
 
@@ -728,6 +742,7 @@ namespace Scripting
         /// This is the fatigue variant of CWV. The base value from C_WV_0_OK is negated for the
         /// "_2" cases and, unlike the other fatigue variants, limited to ±1.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
         private bool CWV_OK_Sub1([RuleParameter(LookupCategory.DimensionlessParameter, null, null, null)] GALDALOR.Nauticus.Hull.Model.Ship shipHM, [RuleParameter(LookupCategory.Distance, null, null, null)] double dist_AP, [RuleParameter(LookupCategory.OtherCore, "dynLoadCaseSelection", null, null)] RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, [RuleParameter(LookupCategory.Assessment, "Assessment", null, null)] RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, [RuleParameter(LookupCategory.OtherCore, "Applicable sagging or hogging alternative point", null, null)] GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum sagHog, [RuleParameter(LookupCategory.OtherCore, null, null, null)] bool calcAtxPrimeHalf, out double CWV)
         {
             bool allIsWell = false;            
@@ -785,6 +800,7 @@ namespace Scripting
             }
             return allIsWell;
         }
+#endif
 
         #endregion  // HSR_Ch4_Sc4_LoadCases_CWV_OKLCFFatigue
 
@@ -794,6 +810,7 @@ namespace Scripting
         /// This is the low-cycle fatigue variant of CWV. It needs both LC_OK and C_WV_0_OK, and the
         /// value from C_WV_0_OK is used only when no direct calculation exists.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
         private bool CWV_OK_Sub2([RuleParameter(LookupCategory.DimensionlessParameter, null, null, null)] GALDALOR.Nauticus.Hull.Model.Ship shipHM, [RuleParameter(LookupCategory.Distance, null, null, null)] double dist_AP, [RuleParameter(LookupCategory.OtherCore, "dynLoadCaseSelection", null, null)] RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, [RuleParameter(LookupCategory.Assessment, "Assessment", null, null)] RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, [RuleParameter(LookupCategory.OtherCore, "Applicable sagging or hogging alternative point", null, null)] GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum sagHog, [RuleParameter(LookupCategory.OtherCore, null, null, null)] bool calcAtxPrimeHalf, out double CWV)
         {
             bool allIsWell = false;            
@@ -860,6 +877,7 @@ namespace Scripting
             }
             return allIsWell;
         }
+#endif
 
         #endregion  // HSR_Ch4_Sc4_LoadCases_CWV_OKLCF
 
@@ -869,6 +887,7 @@ namespace Scripting
         /// This gives the signed CWH factor. It runs only for low-cycle fatigue assessments, and
         /// the base value comes from C_WH_0_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
         private bool CWH_OK_Sub1([RuleParameter(LookupCategory.DimensionlessParameter, null, null, null)] GALDALOR.Nauticus.Hull.Model.Ship shipHM, [RuleParameter(LookupCategory.Distance, null, null, null)] double dist_AP, [RuleParameter(LookupCategory.OtherCore, "dynLoadCaseSelection", null, null)] RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, [RuleParameter(LookupCategory.Assessment, "Assessment", null, null)] RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CWH)
         {
             bool allIsWell = false;            
@@ -933,6 +952,7 @@ namespace Scripting
             }
             return allIsWell;
         }
+#endif
 
         #endregion  // HSR_Ch4_Sc4_LoadCases_CWH_OKLCFStrength
     }

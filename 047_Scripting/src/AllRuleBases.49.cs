@@ -13,12 +13,17 @@ namespace Scripting
 		/// Null when no runtime services are attached. Every trace call below is guarded by
 		/// doTrace, which is then false, so the steps run without tracing.
 		/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		private IRuleRuntimeServices rts = null;
+#endif
 		//HSR_Ch4_Sc5_ExternalPressure_Start_ExternalPressure_OK
 		// rule base ExternalPressure
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKNoExternalPressure_Executed;
+#endif
 		//HSR_Ch4_Sc5_ExternalPressure_Start_ExternalPressure_OK
 		// rule base ExternalPressure
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
 		private bool pExternalPressure_OK_Sub6(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, bool isFEA, out double p, out double pStatic, out double pDynamic, out double p_position)
 		{
 			// Begin predicate decl \\
@@ -79,44 +84,70 @@ namespace Scripting
 			// Begin predicate return
 			return rslt;
 		}
+#endif
 		//HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLength
 		// rule base externalPressure
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthBSPFatigue_Executed;
+#endif
 		//HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLength
 		// rule base externalPressure
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthBSP_Executed;
+#endif
 		//HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLength
 		// rule base externalPressure
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthOSTFatigue_Executed;
+#endif
 		//HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLength
 		// rule base externalPressure
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthBSRFatigue_Executed;
+#endif
 		//HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLength
 		// rule base externalPressure
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthFSMFatigue_Executed;
+#endif
 		//HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLength
 		// rule base externalPressure
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthHSMFatigue_Executed;
+#endif
 		//HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLength
 		// rule base externalPressure
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthOSA_Executed;
+#endif
 		//HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLength
 		// rule base externalPressure
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthOST_Executed;
+#endif
 		//HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLength
 		// rule base externalPressure
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthFSM_Executed;
+#endif
 		//HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLength
 		// rule base externalPressure
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthBSR_Executed;
+#endif
 		//HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLength
 		// rule base externalPressure
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthHSM_Executed;
+#endif
 		//HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLength
 		// rule base externalPressure
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthHSA_Executed;
+#endif
 		//HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLength
 		// rule base externalPressure
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
 		private bool lambda_OK_Sub1(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
 		{
 			// Begin predicate decl \\
@@ -171,10 +202,12 @@ double L2=0;
 			// Begin predicate return
 			return rslt;
 		}
+#endif
 		/// <summary>
 		/// Strength version of lambda_OK_Sub1. It uses the same inputs and formula and is selected
 		/// only when assessment is Strength.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
 		private bool lambda_OK_Sub2(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
 		{
 			// Begin predicate decl \\
@@ -221,10 +254,12 @@ double L2=0;
 			// Begin predicate return
 			return rslt;
 		}
+#endif
 		/// <summary>
 		/// OST load case in fatigue. Lambda depends only on the main-dimension L, and
 		/// lambda_OK_Sub8 gives the same value for strength.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
 		private bool lambda_OK_Sub3(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
 		{
 			// Begin predicate decl \\
@@ -270,10 +305,12 @@ double L2=0;
 			// Begin predicate return
 			return rslt;
 		}
+#endif
 		/// <summary>
 		/// BSR load case in fatigue. Lambda comes from the period Tr instead of a ship length, and
 		/// g and pi are taken from HSRCommon, not from constants.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
 		private bool lambda_OK_Sub4(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
 		{
 			// Begin predicate decl \\
@@ -323,9 +360,11 @@ double g=0;
 			// Begin predicate return
 			return rslt;
 		}
+#endif
 		/// <summary>
 		/// FSM load case in fatigue. Its factor on fT is smaller than the one used for HSM.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
 		private bool lambda_OK_Sub5(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
 		{
 			// Begin predicate decl \\
@@ -373,10 +412,12 @@ double g=0;
 			// Begin predicate return
 			return rslt;
 		}
+#endif
 		/// <summary>
 		/// HSM load case in fatigue. It uses the same formula as the HSM and HSA strength steps
 		/// (lambda_OK_Sub11 and lambda_OK_Sub12).
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
 		private bool lambda_OK_Sub6(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
 		{
 			// Begin predicate decl \\
@@ -423,9 +464,11 @@ double g=0;
 			// Begin predicate return
 			return rslt;
 		}
+#endif
 		/// <summary>
 		/// OSA load case in strength. Lambda is a fixed fraction of the main-dimension L.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
 		private bool lambda_OK_Sub7(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
 		{
 			// Begin predicate decl \\
@@ -469,10 +512,12 @@ double g=0;
 			// Begin predicate return
 			return rslt;
 		}
+#endif
 		/// <summary>
 		/// OST load case in strength. It gives the same value as the fatigue version,
 		/// lambda_OK_Sub3.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
 		private bool lambda_OK_Sub8(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
 		{
 			// Begin predicate decl \\
@@ -515,10 +560,12 @@ double g=0;
 			// Begin predicate return
 			return rslt;
 		}
+#endif
 		/// <summary>
 		/// FSM load case in strength. It has the same form as the fatigue step, but L comes from
 		/// L_OK, and the step is false if L_OK fails.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
 		private bool lambda_OK_Sub9(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
 		{
 			// Begin predicate decl \\
@@ -567,9 +614,11 @@ double L=0;
 			// Begin predicate return
 			return rslt;
 		}
+#endif
 		/// <summary>
 		/// BSR load case in strength. It uses the same period-based formula as lambda_OK_Sub4.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
 		private bool lambda_OK_Sub10(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
 		{
 			// Begin predicate decl \\
@@ -618,9 +667,11 @@ double g=0;
 			// Begin predicate return
 			return rslt;
 		}
+#endif
 		/// <summary>
 		/// HSM load case in strength.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
 		private bool lambda_OK_Sub11(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
 		{
 			// Begin predicate decl \\
@@ -666,9 +717,11 @@ double g=0;
 			// Begin predicate return
 			return rslt;
 		}
+#endif
 		/// <summary>
 		/// HSA load case in strength. It uses the same formula as HSM.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
 		private bool lambda_OK_Sub12(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
 		{
 			// Begin predicate decl \\
@@ -714,20 +767,30 @@ double g=0;
 			// Begin predicate return
 			return rslt;
 		}
+#endif
 		//HSR_Ch4_Sc5_ExternalPressure_Kp_OK
 		// rule base externalPressure
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKOSTFatigue_Executed;
+#endif
 		//HSR_Ch4_Sc5_ExternalPressure_Kp_OK
 		// rule base externalPressure
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKFSMFatigue_Executed;
+#endif
 		//HSR_Ch4_Sc5_ExternalPressure_Kp_OK
 		// rule base externalPressure
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKHSMFatigue_Executed;
+#endif
 		//HSR_Ch4_Sc5_ExternalPressure_Kp_OK
 		// rule base externalPressure
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKOSA_Executed;
+#endif
 		//HSR_Ch4_Sc5_ExternalPressure_Kp_OK
 		// rule base externalPressure
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
 		private bool kp_OK_Sub1(Ship shipHM, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double kp)
 		{
 			// Begin predicate decl \\
@@ -773,10 +836,12 @@ double fyb=0;
 			// Begin predicate return
 			return rslt;
 		}
+#endif
 		/// <summary>
 		/// FSM load case in fatigue. Unlike OST and OSA, it needs no transverse term, so y_OK is
 		/// not called and kpFatigue_FSM_OK takes no dy.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
 		private bool kp_OK_Sub2(Ship shipHM, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double kp)
 		{
 			// Begin predicate decl \\
@@ -817,9 +882,11 @@ double fyb=0;
 			// Begin predicate return
 			return rslt;
 		}
+#endif
 		/// <summary>
 		/// HSM load case in fatigue. It has the same inputs as FSM but ends in kpFatigue_HSM_OK.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
 		private bool kp_OK_Sub3(Ship shipHM, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double kp)
 		{
 			// Begin predicate decl \\
@@ -860,10 +927,12 @@ double fyb=0;
 			// Begin predicate return
 			return rslt;
 		}
+#endif
 		/// <summary>
 		/// OSA load case in strength. It gathers the same inputs as OST fatigue, including dy, and
 		/// ends in kp_OSA_OK.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
 		private bool kp_OK_Sub4(Ship shipHM, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double kp)
 		{
 			// Begin predicate decl \\
@@ -907,6 +976,7 @@ double fyb=0;
 			// Begin predicate return
 			return rslt;
 		}
+#endif
 	}
 
 }

@@ -17,35 +17,70 @@ namespace Scripting
 	/// </summary>
 	public partial class AllRuleBases
 	{
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
+#endif
 
 		 /// <summary>
 		 /// These flags are set to true as each predicate is entered, before its condition is
 		 /// evaluated. So they record that the predicate was tried, not that it matched. Nothing in
 		 /// this file resets them to false.
 		 /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		 public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKOST_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKFSM_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKHSA_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKHSM_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKFSM2BallastWaterExchange_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKFSM2ExtremeOperationAtSea_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSM2ExtremeOperationAtSea_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSM2BallastWaterExchange_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKFatigue_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKHSAExtremeOperationAtSea_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKBSRExtremeOperationAtSea_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKBSRBallastWaterExchange_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKBSPExtremeOperationAtSea_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKBSPBallastWaterExchange_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKFSM1BallastWaterExchange_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	public bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKFSM1ExtremeOperationAtSea_Executed = false;
+#endif
 
 	/// <summary>
 	/// Gives kp only for a scantlings assessment under the OST load case. It is the only kp variant
 	/// that also checks the transverse position through y_OK and passes y on to kp_OST_OK.
 	/// HSRDesignLoads is used only in the audit record.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
 	private bool kp_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double kp)
 		{
 			bool retVal_OK = false;
@@ -115,10 +150,12 @@ namespace Scripting
 			}
 			return retVal_OK;
 		}
+#endif
 	/// <summary>
 	/// This FSM variant has the same gating as OST but no transverse-position check. The load case
 	/// id and the three factors go to kp_FSM_OK.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
 	private bool kp_OK_Sub6(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double kp)
 		{
 			bool retVal_OK = false;
@@ -178,10 +215,12 @@ namespace Scripting
 			}
 			return retVal_OK;
 		}
+#endif
 	/// <summary>
 	/// This HSA variant has the same structure as FSM and differs only in its load-case test and in
 	/// calling kp_HSA_OK.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
 	private bool kp_OK_Sub7(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double kp)
 		{
 			bool retVal_OK = false;
@@ -238,10 +277,12 @@ namespace Scripting
 			}
 			return retVal_OK;
 		}
+#endif
 	/// <summary>
 	/// This HSM variant has the same structure as FSM and differs only in its load-case test and in
 	/// calling kp_HSM_OK.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool kp_OK_Sub8(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double kp)
 		{
 			bool retVal_OK = false;
@@ -298,11 +339,13 @@ namespace Scripting
 			}
 			return retVal_OK;
 		}
+#endif
 
 	/// <summary>
 	/// Gives fnl for the FSM_2 load case under ballast water exchange in a scantlings assessment.
 	/// The value depends only on xFr, which fxl_OK derives from x_dist.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool retVal_OK = false;
@@ -381,10 +424,12 @@ namespace Scripting
 			}
 			return retVal_OK;
 		}
+#endif
 	/// <summary>
 	/// This variant covers FSM_2 in extreme operation at sea. It has the same breakpoints as the
 	/// ballast-water case but a deeper dip, with 1.5 at the forward end falling to 0.6 at 0.3.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool retVal_OK = false;
@@ -455,10 +500,12 @@ namespace Scripting
 			}
 			return retVal_OK;
 		}
+#endif
 	/// <summary>
 	/// This variant covers HSM_2 in extreme operation at sea. It is the same gating as the FSM_2
 	/// case with its own table.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool retVal_OK = false;
@@ -528,10 +575,12 @@ namespace Scripting
 			}
 			return retVal_OK;
 		}
+#endif
 	/// <summary>
 	/// This variant covers HSM_2 under ballast water exchange. Its gating matches the HSM_2 extreme
 	/// case and only the scenario test differs.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool retVal_OK = false;
@@ -602,10 +651,12 @@ namespace Scripting
 			}
 			return retVal_OK;
 		}
+#endif
 	/// <summary>
 	/// Only the assessment type is tested here. Load case and scenario are not checked, so any
 	/// fatigue assessment matches.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool retVal_OK = false;
@@ -668,10 +719,12 @@ namespace Scripting
 			}
 			return retVal_OK;
 		}
+#endif
 	/// <summary>
 	/// This variant covers HSA in extreme operation at sea. Unlike the FSM and HSM tables, the
 	/// curve rises to a flat middle and falls again towards the far end.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub6(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool retVal_OK = false;
@@ -742,10 +795,12 @@ namespace Scripting
 			}
 			return retVal_OK;
 		}
+#endif
 	/// <summary>
 	/// This variant covers BSR in extreme operation at sea. It gives a constant fnl, so fxl_OK is
 	/// not called and x_dist has no effect.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub7(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool retVal_OK = false;
@@ -809,10 +864,12 @@ namespace Scripting
 			}
 			return retVal_OK;
 		}
+#endif
 	/// <summary>
 	/// This variant covers BSR under ballast water exchange. It has the same constant 1 as the
 	/// extreme-operation case, and only the scenario test differs.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub8(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool retVal_OK = false;
@@ -873,10 +930,12 @@ namespace Scripting
 			}
 			return retVal_OK;
 		}
+#endif
 	/// <summary>
 	/// This variant covers BSP in extreme operation at sea. Its table is identical to the BSP
 	/// ballast-water case, so both scenarios give the same fnl at any xFr.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub9(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool retVal_OK = false;
@@ -949,10 +1008,12 @@ namespace Scripting
 			}
 			return retVal_OK;
 		}
+#endif
 	/// <summary>
 	/// This variant covers BSP under ballast water exchange. Gating and table match the extreme
 	/// case, and only the scenario test differs.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub10(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool retVal_OK = false;
@@ -1023,10 +1084,12 @@ namespace Scripting
 			}
 			return retVal_OK;
 		}
+#endif
 	/// <summary>
 	/// This variant covers FSM_1 under ballast water exchange. It gives a constant fnl of 1 with no
 	/// position lookup, unlike the position-dependent FSM_2 tables.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub11(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool retVal_OK = false;
@@ -1087,10 +1150,12 @@ namespace Scripting
 			}
 			return retVal_OK;
 		}
+#endif
 	/// <summary>
 	/// This variant covers FSM_1 in extreme operation at sea. It also gives a constant 1, so for
 	/// FSM_1 the scenario only affects which predicate matches, not the value.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub12(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool retVal_OK = false;
@@ -1151,6 +1216,7 @@ namespace Scripting
 			}
 			return retVal_OK;
 		}
+#endif
 
 
 	}

@@ -13,18 +13,23 @@ namespace Scripting
         /// isPositiveControl is false and no trace call is made. The computed values do not depend
         /// on it.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts = null;
+#endif
 
         /// <summary>
         /// The flag is set on entry, before the predicate is evaluated, and is never reset here.
         /// True means the method ran at least once, not that it returned true.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fh_OKHSM_Executed = false;
+#endif
         /// <summary>
         /// Computes the height factor fh for the HSM load case in static strength checks, from fT.
         /// It returns false, with fh = 0.0, for any other load case or assessment type, or when
         /// fT_OK fails.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
         private bool fh_OK_Sub5( GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fh )
         {
             var exhaustivenessThreshold = rts?.ExhaustiveEvaluation;
@@ -91,11 +96,15 @@ namespace Scripting
             return boolResult;
             // @@ End Code Inject Block:PreConditionChecksInFunctionSignatures_ExecBase_OKSub[7]
         }
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKOSTFatigue_Executed = false;
+#endif
         /// <summary>
         /// Computes fyz for the OST load case under fatigue assessment; the value comes from
         /// fyzFatigue_OST_OK. It returns false with fyz = 0.0 when any term fails.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
         private bool fyz_OK_Sub1( GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fyz )
         {
             var exhaustivenessThreshold = rts?.ExhaustiveEvaluation;
@@ -154,10 +163,14 @@ namespace Scripting
             return boolResult;
             // @@ End Code Inject Block:PreConditionChecksInFunctionSignatures_ExecBase_OKSub[3]
         }
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKBSPFatigue_Executed = false;
+#endif
         /// <summary>
         /// Computes fyz for the BSP load case under fatigue assessment, through fyzFatigue_BSP_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
         private bool fyz_OK_Sub2( GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fyz )
         {
             var exhaustivenessThreshold = rts?.ExhaustiveEvaluation;
@@ -213,11 +226,15 @@ namespace Scripting
             return boolResult;
             // @@ End Code Inject Block:PreConditionChecksInFunctionSignatures_ExecBase_OKSub[4]
         }
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKFSMFatigue_Executed = false;
+#endif
         /// <summary>
         /// Computes fyz for the FSM load case under fatigue assessment, inline as z / Tlci + fyb +
         /// 1. Neither LC nor y is needed for this formula.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
         private bool fyz_OK_Sub3( GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fyz )
         {
             var exhaustivenessThreshold = rts?.ExhaustiveEvaluation;
@@ -274,11 +291,15 @@ namespace Scripting
             return boolResult;
             // @@ End Code Inject Block:PreConditionChecksInFunctionSignatures_ExecBase_OKSub[1]
         }
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKHSMFatigue_Executed = false;
+#endif
         /// <summary>
         /// Uses the same formula as fyz_OK_Sub3 but for the HSM load case. The two differ only in
         /// the load-case test.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
         private bool fyz_OK_Sub4( GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fyz )
         {
             var exhaustivenessThreshold = rts?.ExhaustiveEvaluation;
@@ -333,10 +354,14 @@ namespace Scripting
             return boolResult;
             // @@ End Code Inject Block:PreConditionChecksInFunctionSignatures_ExecBase_OKSub[2]
         }
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKOSA_Executed = false;
+#endif
         /// <summary>
         /// Computes fyz for the OSA load case, through fyz_OSA_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool fyz_OK_Sub5( GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fyz )
         {
             var exhaustivenessThreshold = rts?.ExhaustiveEvaluation;
@@ -391,11 +416,15 @@ namespace Scripting
             return boolResult;
             // @@ End Code Inject Block:PreConditionChecksInFunctionSignatures_ExecBase_OKSub[5]
         }
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKOST_Executed = false;
+#endif
         /// <summary>
         /// This is the static-strength counterpart of fyz_OK_Sub1. It takes the same inputs, but
         /// the final value comes from fyz_OST_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool fyz_OK_Sub6( GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fyz )
         {
             var exhaustivenessThreshold = rts?.ExhaustiveEvaluation;
@@ -450,11 +479,15 @@ namespace Scripting
             return boolResult;
             // @@ End Code Inject Block:PreConditionChecksInFunctionSignatures_ExecBase_OKSub[6]
         }
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKBSP_Executed = false;
+#endif
         /// <summary>
         /// This is the static-strength counterpart of fyz_OK_Sub2, using fyz_BSP_OK and the same
         /// fyb1_OK input.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool fyz_OK_Sub7( GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fyz )
         {
             var exhaustivenessThreshold = rts?.ExhaustiveEvaluation;
@@ -509,11 +542,15 @@ namespace Scripting
             return boolResult;
             // @@ End Code Inject Block:PreConditionChecksInFunctionSignatures_ExecBase_OKSub[7]
         }
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKFSM_Executed = false;
+#endif
         /// <summary>
         /// Computes fyz for the FSM load case under static strength, with the longitudinal weight
         /// Cx computed inline from x and L.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool fyz_OK_Sub8( GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fyz )
         {
             var exhaustivenessThreshold = rts?.ExhaustiveEvaluation;
@@ -585,11 +622,15 @@ namespace Scripting
             return boolResult;
             // @@ End Code Inject Block:PreConditionChecksInFunctionSignatures_ExecBase_OKSub[8]
         }
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKHSMAndHSA_Executed = false;
+#endif
         /// <summary>
         /// Computes fyz for the HSM or HSA load case under static strength, with Cx taken from
         /// C_x_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool fyz_OK_Sub9( GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fyz )
         {
             var exhaustivenessThreshold = rts?.ExhaustiveEvaluation;
@@ -651,11 +692,15 @@ namespace Scripting
             return boolResult;
             // @@ End Code Inject Block:PreConditionChecksInFunctionSignatures_ExecBase_OKSub[9]
         }
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKOSA_Executed = false;
+#endif
         /// <summary>
         /// Computes ka for the OSA load case under static strength from the three candidates ka1,
         /// ka2 and ka3, combined by ka_OSA_Jan2017_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool ka_OK_Sub1( GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double ka )
         {
             var exhaustivenessThreshold = rts?.ExhaustiveEvaluation;
@@ -720,10 +765,14 @@ namespace Scripting
             return boolResult;
             // @@ End Code Inject Block:PreConditionChecksInFunctionSignatures_ExecBase_OKSub[1]
         }
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKOSTFatigue_Executed = false;
+#endif
         /// <summary>
         /// Computes ka for the OST load case under fatigue assessment, through kaFatigue_OST_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool ka_OK_Sub2( GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double ka )
         {
             var exhaustivenessThreshold = rts?.ExhaustiveEvaluation;
@@ -778,11 +827,15 @@ namespace Scripting
             return boolResult;
             // @@ End Code Inject Block:PreConditionChecksInFunctionSignatures_ExecBase_OKSub[2]
         }
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKFSMFatigue_Executed = false;
+#endif
         /// <summary>
         /// Computes ka for the FSM load case under fatigue assessment. Like ka_OK_Sub4 and
         /// ka_OK_Sub6, it also needs Cb from Cb_OK and uses no y.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool ka_OK_Sub3( GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double ka )
         {
             var exhaustivenessThreshold = rts?.ExhaustiveEvaluation;
@@ -836,11 +889,15 @@ namespace Scripting
             return boolResult;
             // @@ End Code Inject Block:PreConditionChecksInFunctionSignatures_ExecBase_OKSub[3]
         }
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKHSMFatigue_Executed = false;
+#endif
         /// <summary>
         /// This is the HSM counterpart of ka_OK_Sub3 under fatigue assessment, through
         /// kaFatigue_HSM_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool ka_OK_Sub4( GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double ka )
         {
             var exhaustivenessThreshold = rts?.ExhaustiveEvaluation;
@@ -894,11 +951,15 @@ namespace Scripting
             return boolResult;
             // @@ End Code Inject Block:PreConditionChecksInFunctionSignatures_ExecBase_OKSub[4]
         }
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKOST_Executed = false;
+#endif
         /// <summary>
         /// This is the static-strength counterpart of ka_OK_Sub2. It uses the same helpers, with
         /// the final value from ka_OST_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool ka_OK_Sub5( GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double ka )
         {
             var exhaustivenessThreshold = rts?.ExhaustiveEvaluation;
@@ -953,11 +1014,15 @@ namespace Scripting
             return boolResult;
             // @@ End Code Inject Block:PreConditionChecksInFunctionSignatures_ExecBase_OKSub[5]
         }
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKFSM_Executed = false;
+#endif
         /// <summary>
         /// This is the static-strength counterpart of ka_OK_Sub3, with the final value from
         /// ka_FSM_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool ka_OK_Sub6( GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double ka )
         {
             var exhaustivenessThreshold = rts?.ExhaustiveEvaluation;
@@ -1012,5 +1077,6 @@ namespace Scripting
             return boolResult;
             // @@ End Code Inject Block:PreConditionChecksInFunctionSignatures_ExecBase_OKSub[6]
         }
+#endif
     }
 }

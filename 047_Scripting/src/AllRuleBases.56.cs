@@ -11,32 +11,61 @@ namespace Scripting
 		/// Runtime services used only for tracing. Every use checks for null first, so the
 		/// predicates also run without a runtime.
 		/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
+#endif
 
 		
 		/// <summary>
 		/// Each flag is set on entry to its predicate, before any condition is tested. True
 		/// therefore means the rule was evaluated, not that it applied. Nothing here resets them.
 		/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKOSTFatigue_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKBSPFatigue_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKBSRFatigue_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKFSMFatigue_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKHSMFatigue_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKOSA_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKOST_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKBSP_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKBSR_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKFSM_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKHSA_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKHSM_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_PExmax_OKEnvelopeOfHydrodynamicPressure3_Executed;
+#endif
 		/// <summary>
 		/// Fatigue wave pressure for the OST load case. The chain stops at the first failing step.
 		/// The assessment test comes first, so nothing is computed for other assessment types. On
 		/// false, pW stays 0 unless the final formula step ran and failed; then pW holds whatever
 		/// that step assigned.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.88.cs
 		private bool pW_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pW)
 		
 		{
@@ -96,10 +125,12 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "pW" }, new object[] { pW });
 			return __result;
 		}
+#endif
         /// <summary>
         /// Fatigue wave pressure for the BSP load case. It has the same chain shape and failure
         /// rules as the OST fatigue case. The pressure from PBSP_OK feeds pWFatigue_BSP_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.88.cs
         private bool pW_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pW)
 		
 		{
@@ -150,10 +181,12 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "pW" }, new object[] { pW });
 			return __result;
 		}
+#endif
         /// <summary>
         /// Fatigue wave pressure for the BSR load case. The chain and failure behaviour match the
         /// other fatigue cases.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.88.cs
         private bool pW_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pW)
 		
 		{
@@ -205,10 +238,12 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "pW" }, new object[] { pW });
 			return __result;
 		}
+#endif
         /// <summary>
         /// Fatigue wave pressure for the FSM load case. The pressure from PFS_OK feeds
         /// pWFatigue_FSM_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pW_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pW)
 		
 		{
@@ -258,10 +293,12 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "pW" }, new object[] { pW });
 			return __result;
 		}
+#endif
         /// <summary>
         /// Fatigue wave pressure for the HSM load case. The pressure from PHS_OK feeds
         /// pWFatigue_HSM_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pW_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pW)
 		
 		{
@@ -311,10 +348,12 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "pW" }, new object[] { pW });
 			return __result;
 		}
+#endif
         /// <summary>
         /// Extreme wave pressure for the OSA load case. Its pressure term comes from POSA_OK, not
         /// POST_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pW_OK_Sub6(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pW)
 		
 		{
@@ -366,11 +405,13 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "pW" }, new object[] { pW });
 			return __result;
 		}
+#endif
         /// <summary>
         /// Extreme wave pressure for the OST load case. Its inputs are the same as the OST fatigue
         /// case. The two differ only in the assessment test, the LC_OK coefficient for that
         /// assessment, and the final formula pW_OST_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pW_OK_Sub7(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pW)
 		
 		{
@@ -422,9 +463,11 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "pW" }, new object[] { pW });
 			return __result;
 		}
+#endif
         /// <summary>
         /// Extreme wave pressure for the BSP load case. The pressure from PBSP_OK feeds pW_BSP_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pW_OK_Sub8(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pW)
 		
 		{
@@ -474,10 +517,12 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "pW" }, new object[] { pW });
 			return __result;
 		}
+#endif
         /// <summary>
         /// Extreme wave pressure for the BSR load case. As in the fatigue chain, PBSR_OK is called
         /// without zl.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pW_OK_Sub9(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pW)
 		
 		{
@@ -527,9 +572,11 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "pW" }, new object[] { pW });
 			return __result;
 		}
+#endif
         /// <summary>
         /// Extreme wave pressure for the FSM load case. The pressure from PFS_OK feeds pW_FSM_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pW_OK_Sub10(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pW)
 		
 		{
@@ -579,10 +626,12 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "pW" }, new object[] { pW });
 			return __result;
 		}
+#endif
         /// <summary>
         /// Extreme wave pressure for the HSA load case. The load case test is HSA-specific, but the
         /// pressure term comes from PHS_OK, as in the HSM cases.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pW_OK_Sub11(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pW)
 		
 		{
@@ -634,10 +683,12 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "pW" }, new object[] { pW });
 			return __result;
 		}
+#endif
         /// <summary>
         /// Extreme wave pressure for the HSM load case. It has the same inputs as the HSM fatigue
         /// case but uses the extreme coefficient and pW_HSM_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pW_OK_Sub12(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pW)
 		
 		{
@@ -687,11 +738,13 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "pW" }, new object[] { pW });
 			return __result;
 		}
+#endif
         /// <summary>
         /// Envelope rule that sets pExmax to zero for a point above the load case draught plus the
         /// dynamic waterline rise. It returns false when the point is at or below that level, and
         /// this rule then gives no value.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pExmax_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.RULEST stiffener, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pExmax)
 		
 		{
@@ -746,5 +799,6 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "pExmax" }, new object[] { pExmax });
 			return __result;
 		}
+#endif
 	}
 }

@@ -9,6 +9,7 @@ namespace Scripting
         /// This predicate is true when the point lies in the band just above the load-case draught
         /// Tlc. It then returns pExmax, reduced linearly from the waterline value pexdyn.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         bool pExmax_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.RULEST stiffener, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pExmax)
         {
             bool retVal = false;
@@ -94,11 +95,13 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
 
         /// <summary>
         /// This predicate is true at or below the load-case draught, where pExmax is the dynamic
         /// pressure at the point itself.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         bool pExmax_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.RULEST stiffener, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pExmax)
         {
             bool retVal = false;
@@ -160,11 +163,13 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
 
 
         /// <summary>
         /// Static sea pressure for the flooded condition, clamped at zero.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         bool pExternalPressureStatic_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double zl, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double pE)
         {
             bool retVal = false;
@@ -228,11 +233,13 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
 
         /// <summary>
         /// Static sea pressure for the non-flooded condition, using the load-case draught, clamped
         /// at zero.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         bool pExternalPressureStatic_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double zl, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double pE)
         {
             bool retVal = false;
@@ -295,10 +302,12 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
 
         /// <summary>
         /// Exposed decks get no static external pressure.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
         bool pExternalPressureStatic_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double zl, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double pE)
         {
             bool retVal = false;
@@ -349,11 +358,13 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
 
 
         /// <summary>
         /// This rule gives zero static pressure whatever the inputs.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
         bool pExternalPressureStatic_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double zl, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double pE)
         {
             bool retVal = false;
@@ -406,11 +417,13 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
 
         /// <summary>
         /// This applies when fyb &lt; fz. pEDW blends the BILGEKEEL coefficient pressure with the
         /// bilge pressure, weighted by fz.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
         bool pEDW_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pEDW)
         {
             bool retVal = false;
@@ -503,11 +516,13 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
 
         /// <summary>
         /// This applies when fyb &gt;= fz. pEDW blends BILGEKEEL, hull and bilge pressures,
         /// weighted by fyb and fz.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
         bool pEDW_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pEDW)
         {
             bool retVal = false;
@@ -609,10 +624,12 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
 
         /// <summary>
         /// CSR only. pW is zero above the wave height hw over the load-case draught.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
         bool pW_IACS_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pW)
         {
             bool retVal = false;
@@ -687,11 +704,13 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
 
         /// <summary>
         /// CSR only. This covers points strictly above draughtFP and at or below hw + Tlc, so it
         /// takes the top edge that Sub1 excludes.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
         bool pW_IACS_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pW)
         {
             bool retVal = false;
@@ -781,6 +800,7 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
 
 
         /// <summary>
@@ -788,6 +808,7 @@ namespace Scripting
         /// draughtFP, and the load case must be BSR-2P or BSR-2S. pEDW_OK receives the raw zl, not
         /// zl_m.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
         bool pW_IACS_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pW)
         {
             bool retVal = false;
@@ -872,11 +893,13 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
 
         /// <summary>
         /// This accepts CSR or DSR for points strictly below draughtFP in load case BSR-1P or
         /// BSR-1S. pEDW_OK and pRoll_OK must both succeed for the rule to apply.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
         bool pW_IACS_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pW)
         {
             bool retVal = false;
@@ -959,11 +982,13 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
 
         /// <summary>
         /// This accepts CSR or DSR for points strictly below draughtFP in any of the nine listed
         /// load cases. No pRoll_OK call is made here.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
         bool pW_IACS_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pW)
         {
             bool retVal = false;
@@ -1042,6 +1067,7 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
         #endregion
         #endregion
     }

@@ -15,6 +15,7 @@ namespace Scripting
         * Scenario: Ch.4 Sec.6 - Dynamic pressure dry bulk cargo
         *  Stream: OK --> Pbd_OK
         * ******************************************************************************/
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
         private bool Pbd_OK_Sub2(Ship shipHM, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, double slope, double innerBottomHeightAtCL, double x_dist, double yl, double zl, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, PressureData pressureData, AssessmentType assessment, int k, bool isCurrentTank, out double Pbd)
         {
             bool ret = false;
@@ -170,11 +171,13 @@ namespace Scripting
 
             return ret;
         }
+#endif
 
         /********************************************************************************
         * Scenario: Ch.4 Sec.6 - Above fill height at side plates
         *  Stream: OK --> PcwS_OK
         * ******************************************************************************/
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
         private bool PcwS_OK_Sub1(Ship shipHM, HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, double slope, double innerBottomHeightAtCL, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pCW)
         {
             bool ret = false;
@@ -231,11 +234,13 @@ namespace Scripting
 
             return ret;
         }
+#endif
 
         /********************************************************************************
         * Scenario: Ch.4 Sec.6 - Dry bulk cargo dynamic shear load
         *  Stream: OK --> PcwS_OK
         * ******************************************************************************/
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
         private bool PcwS_OK_Sub2(Ship shipHM, HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, double slope, double innerBottomHeightAtCL, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pCW)
         {
             bool ret = false;
@@ -336,11 +341,13 @@ namespace Scripting
 
             return ret;
         }
+#endif
 
         /********************************************************************************
         * Scenario: Ch.4 Sec.6 - Dry bulk cargo static shear load, zero pressure
         *  Stream: OK --> PcsS_OK
         * ******************************************************************************/
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
         private bool PcsS_OK_Sub1(Ship shipHM, HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, double slope, double innerBottomHeightAtCL, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double pCS)
         {
             bool ret = false;
@@ -396,11 +403,13 @@ namespace Scripting
 
             return ret;
         }
+#endif
 
         /********************************************************************************
         * Scenario: Ch.4 Sec.6 - Dry bulk cargo static shear load
         *  Stream: OK --> PcsS_OK
         * ******************************************************************************/
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool PcsS_OK_Sub2(Ship shipHM, HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, double slope, double innerBottomHeightAtCL, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double pCS)
         {
             bool ret = false;
@@ -447,11 +456,13 @@ namespace Scripting
 
             return ret;
         }
+#endif
 
         /********************************************************************************
         * Scenario: Ch.4 Sec.6 - Permeability bulk and iron ore
         *  Stream: OK --> Permeability_OK
         * ******************************************************************************/
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool Permeability_OK_Sub1(DNVRV5CompartmentLoad compLoad, out double perm)
         {
             bool ret = false;
@@ -504,11 +515,13 @@ namespace Scripting
 
             return ret;
         }
+#endif
 
         /********************************************************************************
         * Scenario: Ch.4 Sec.6 - Permeability specified
         *  Stream: OK --> Permeability_OK
         * ******************************************************************************/
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool Permeability_OK_Sub2(DNVRV5CompartmentLoad compLoad, out double perm)
         {
             bool ret = false;
@@ -559,11 +572,13 @@ namespace Scripting
 
             return ret;
         }
+#endif
 
         /********************************************************************************
         * Scenario: Ch.4 Sec.6 - Liquid cargo ballast water exchange
         *  Stream: OK --> pInternalPressure_OK
         * ******************************************************************************/
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool pInternalPressure_OK_Sub1(Ship shipHM, DNVRV5CompartmentData compartment, DNVRV5CompartmentLoad compLoad, CrossSectionDimensions prCSDimensions, double x, double yl, double zl, bool isWaterTight, MEnumLevel1 level1Pos, double slope, MEnumLevel2 level2Pos, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, PressureData pressureData, AssessmentType assessment, int k, bool isCurrentTank, out double pI, out double pStatic, out double pDynamic)
         {
             bool ret = false;
@@ -644,11 +659,13 @@ namespace Scripting
 
             return ret;
         }
+#endif
 
         /********************************************************************************
         * Scenario: Ch.4 Sec.6 - Liquid cargo extreme seagoing
         *  Stream: OK --> pInternalPressure_OK
         * ******************************************************************************/
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool pInternalPressure_OK_Sub2(Ship shipHM, DNVRV5CompartmentData compartment, DNVRV5CompartmentLoad compLoad, CrossSectionDimensions prCSDimensions, double x, double yl, double zl, bool isWaterTight, MEnumLevel1 level1Pos, double slope, MEnumLevel2 level2Pos, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, PressureData pressureData, AssessmentType assessment, int k, bool isCurrentTank, out double pI, out double pStatic, out double pDynamic)
         {
             bool ret = false;
@@ -742,11 +759,13 @@ namespace Scripting
 
             return ret;
         }
+#endif
 
         /********************************************************************************
         * Scenario: Ch.4 Sec.6 - Dry bulk cargo extreme sea
         *  Stream: OK --> pInternalPressure_OK
         * ******************************************************************************/
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool pInternalPressure_OK_Sub3(Ship shipHM, DNVRV5CompartmentData compartment, DNVRV5CompartmentLoad compLoad, CrossSectionDimensions prCSDimensions, double x, double yl, double zl, bool isWaterTight, MEnumLevel1 level1Pos, double slope, MEnumLevel2 level2Pos, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, PressureData pressureData, AssessmentType assessment, int k, bool isCurrentTank, out double pI, out double pStatic, out double pDynamic)
         {
             bool ret = false;
@@ -826,5 +845,6 @@ namespace Scripting
 
             return ret;
         }
+#endif
     }
 }

@@ -53,6 +53,7 @@ namespace Scripting
         /// <param name="assessment">Type of assessment</param>
         /// <param name="k">A counter for PI, PDYNAMIC and PSTATIC</param>
         /// <param name="isCurrentTank">Is the compartment a current tank</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool pInternalPressure_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compartment, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, RuleInterfaces.MELVENIX_RV5.CrossSectionDimensions prCSDimensions, double x, double yl, double zl, bool isWaterTight, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, double slope, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.PressureData pressureData, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, int k, bool isCurrentTank, out double pI, out double pStatic, out double pDynamic)
         {
             // The empty hold case gives zero for the total, static and dynamic pressures alike.
@@ -120,10 +121,12 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
         /// <summary>
         /// Accepts only a strictly positive zTopsideBottom and returns it divided by 1000.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool zTopsideBottom_OK_Sub1(double zTopsideBottom, out double zTSB)
         {
             bool result = false;
@@ -169,10 +172,12 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
         /// <summary>
         /// Same as zTopsideBottom_OK_Sub1, except that zero is accepted.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool zTopsideBottom_OK_Sub2(double zTopsideBottom, out double zTB)
         {
             bool result = false;
@@ -216,10 +221,12 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
         /// <summary>
         /// Hopper tanks
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool GetPanelAlpha_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, double slope, double zBotHopper, double zTopHopper, double innerBottomBreadth, out double PanelAlpha)
         {
             bool result = false;
@@ -278,11 +285,13 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
         /// <summary>
         /// Gives a fixed 90 degrees for bulkheads, vertical upper stool plates, inner side plates
         /// and side shell plating.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool GetPanelAlpha_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, double slope, double zBotHopper, double zTopHopper, double innerBottomBreadth, out double PanelAlpha)
         {
             bool result = false;
@@ -326,10 +335,12 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
         /// <summary>
         /// Gives 0 degrees for inner bottom plating.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool GetPanelAlpha_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, double slope, double zBotHopper, double zTopHopper, double innerBottomBreadth, out double PanelAlpha)
         {
             bool result = false;
@@ -373,6 +384,7 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
 
         /// <summary>
@@ -386,6 +398,7 @@ namespace Scripting
         /// <param name="yl">Y coordinate of load point</param>
         /// <param name="rlsdef">Load conditions</param>
         /// <param name="HSRDesignLoads">HSR Design Loads Data</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool hC_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double innerBottomHeightAtCL, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double hC)
         {
             // Filling height above the double bottom for a hold that is not loaded to the upper
@@ -457,6 +470,7 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
         /// <summary>
         /// Cargo hold loaded to the upper deck
@@ -469,6 +483,7 @@ namespace Scripting
         /// <param name="yl">Y coordinate of load point</param>
         /// <param name="rlsdef">Load conditions</param>
         /// <param name="HSRDesignLoads">HSR Design Loads Data</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool hC_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double innerBottomHeightAtCL, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double hC)
         {
             // Filling height above the double bottom for a hold loaded to the upper deck, with no
@@ -524,6 +539,7 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
         /// <summary>
         /// Pressure calculation for liquid load. Testing and Overfilling condition
@@ -543,6 +559,7 @@ namespace Scripting
         /// <param name="rlsdef">Load conditions</param>
         /// <param name="HSRDesignLoads">HSR Design Loads Data</param>
         /// <param name="assessment">Type of assessment</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool pInternalPressureStatic_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, RuleInterfaces.MELVENIX_RV5.CrossSectionDimensions prCSDimensions, double x, double yl, double zl, bool isWaterTight, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, double slope, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pI)
         {
             // Static pressure in the testing condition. It applies to compartment type 13 or a
@@ -611,6 +628,7 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
         /// <param name="shipHM">Ship model data</param>
         /// <param name="compData">Compartment data</param>
@@ -627,6 +645,7 @@ namespace Scripting
         /// <param name="level1Pos">Type of panel</param>
         /// <param name="slope">Slope</param>
         /// <param name="level2Pos">Level 2 pos</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool pInternalPressureStatic_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, RuleInterfaces.MELVENIX_RV5.CrossSectionDimensions prCSDimensions, double x, double yl, double zl, bool isWaterTight, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, double slope, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pI)
         {
             // Static pressure for a liquid load in the harbour S condition.
@@ -688,6 +707,7 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
         /// <param name="shipHM">Ship model data</param>
         /// <param name="compData">Compartment data</param>
@@ -704,6 +724,7 @@ namespace Scripting
         /// <param name="level1Pos">Type of panel</param>
         /// <param name="slope">Slope</param>
         /// <param name="level2Pos">Level 2 pos</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool pInternalPressureStatic_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, RuleInterfaces.MELVENIX_RV5.CrossSectionDimensions prCSDimensions, double x, double yl, double zl, bool isWaterTight, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, double slope, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pI)
         {
             // Static pressure for dry bulk cargo in the harbour S condition, taken from Pbs_OK.
@@ -769,6 +790,7 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
         /// <param name="shipHM">Ship model data</param>
         /// <param name="compData">Compartment data</param>
@@ -785,6 +807,7 @@ namespace Scripting
         /// <param name="level1Pos">Type of panel</param>
         /// <param name="slope">Slope</param>
         /// <param name="level2Pos">Level 2 pos</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool pInternalPressureStatic_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, RuleInterfaces.MELVENIX_RV5.CrossSectionDimensions prCSDimensions, double x, double yl, double zl, bool isWaterTight, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, double slope, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pI)
         {
             // Static pressure in the flooded condition, taken from P_fs_OK.
@@ -847,6 +870,7 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
         /// <param name="shipHM">Ship model data</param>
         /// <param name="compData">Compartment data</param>
@@ -863,6 +887,7 @@ namespace Scripting
         /// <param name="level1Pos">Type of panel</param>
         /// <param name="slope">Slope</param>
         /// <param name="level2Pos">Level 2 pos</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool pInternalPressureStatic_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, RuleInterfaces.MELVENIX_RV5.CrossSectionDimensions prCSDimensions, double x, double yl, double zl, bool isWaterTight, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, double slope, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pI)
         {
             // Static pressure for the empty hold, which is always zero.
@@ -913,6 +938,7 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
     }
 }

@@ -14,58 +14,80 @@ namespace Scripting
 		/// <summary>
         /// A variable that can be used to store a runtime service reference.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private IRuleRuntimeServices rts;
+#endif
 
         /// <summary>
         /// Flag to indicate if the HSRCh4Sc6InternalPressuresAndForcesFullLOKUllageFactorLongAccOtherFatigue rule base has
         /// already been executed at least once
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_L_OKUllageFactorLongAccOtherFatigue_Executed = false;
+#endif
         /// <summary>
         /// Flag to indicate if the HSRCh4Sc6InternalPressuresAndForcesFullLOKUllageFactorLongAccCargoFatigue rule base has
         /// already been executed at least once
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_L_OKUllageFactorLongAccCargoFatigue_Executed = false;
+#endif
         /// <summary>
         /// Flag to indicate if the HSRCh4Sc6InternalPressuresAndForcesFullLOKUllageFactorLongAccOther rule base has
         /// already been executed at least once
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_L_OKUllageFactorLongAccOther_Executed = false;
+#endif
         /// <summary>
         /// Flag to indicate if the HSRCh4Sc6InternalPressuresAndForcesFullLOKUllageFactorLongAccCargo rule base has
         /// already been executed at least once
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_L_OKUllageFactorLongAccCargo_Executed = false;
+#endif
         /// <summary>
         /// Flag to indicate if the HSRCh4Sc6InternalPressuresAndForcesFullTOKUllageFactorTransAccOtherFatigue rule base has
         /// already been executed at least once
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_T_OKUllageFactorTransAccOtherFatigue_Executed = false;
+#endif
         /// <summary>
         /// Flag to indicate if the HSRCh4Sc6InternalPressuresAndForcesFullTOKUllageFactorTransAccCargoFatigue rule base has
         /// already been executed at least once
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_T_OKUllageFactorTransAccCargoFatigue_Executed = false;
+#endif
         /// <summary>
         /// Flag to indicate if the HSRCh4Sc6InternalPressuresAndForcesFullTOKUllageFactorTransAccOther rule base has
         /// already been executed at least once
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_T_OKUllageFactorTransAccOther_Executed = false;
+#endif
         /// <summary>
         /// Flag to indicate if the HSRCh4Sc6InternalPressuresAndForcesFullTOKUllageFactorTransAccCargo rule base has
         /// already been executed at least once
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Full_T_OKUllageFactorTransAccCargo_Executed = false;
+#endif
         /// <summary>
         /// Flag to indicate if the HSRCh4Sc6InternalPressuresAndForcesPldOKDynamicLiquidPressureOpenSegment rule base has
         /// already been executed at least once
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Pld_OKDynamicLiquidPressureOpenSegment_Executed = false;
+#endif
         /// <summary>
         /// Flag to indicate if the HSRCh4Sc6InternalPressuresAndForcesPldOKDynamicLiquidPressure rule base has
         /// already been executed at least once
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Pld_OKDynamicLiquidPressure_Executed = false;
+#endif
 
 		#region Generated methods
 
@@ -73,6 +95,7 @@ namespace Scripting
         /// Ullage factor full_l for fatigue when the tank is not a cargo tank and is not a dry bulk
         /// hold, or is flooded. The tank then counts as full, so full_l is 1.0.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool full_l_OK_Sub1(Ship shipHM, DNVRV5CompartmentData compartment, DNVRV5CompartmentLoad compLoad, HSRCommonType HSRCommon, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z0, bool isPartiallyFilled, out double l_fs, out double phi, out double full_l)
         {
             bool result = false;
@@ -144,12 +167,14 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
         /// <summary>
         /// Ullage factor full_l for fatigue on a cargo tank or bulk cargo hold that is neither
         /// flooded nor partially filled. It uses the pitch amplitude, the tank top length and the
         /// height difference between z0 and z_fs, clamped to the range 0 to 1.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool full_l_OK_Sub2(Ship shipHM, DNVRV5CompartmentData compartment, DNVRV5CompartmentLoad compLoad, HSRCommonType HSRCommon, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z0, bool isPartiallyFilled, out double l_fs, out double phi, out double full_l)
         {
             bool result = false;
@@ -230,11 +255,13 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
         /// <summary>
         /// Ullage factor full_l for strength assessment. Any tank that is not a cargo tank, or is
         /// flooded or partially filled, counts as full.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool full_l_OK_Sub3(Ship shipHM, DNVRV5CompartmentData compartment, DNVRV5CompartmentLoad compLoad, HSRCommonType HSRCommon, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z0, bool isPartiallyFilled, out double l_fs, out double phi, out double full_l)
         {
             bool result = false;
@@ -297,11 +324,13 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
         /// <summary>
         /// Ullage factor full_l for strength assessment on a full cargo tank that is not flooded,
         /// using a constant factor.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool full_l_OK_Sub4(Ship shipHM, DNVRV5CompartmentData compartment, DNVRV5CompartmentLoad compLoad, HSRCommonType HSRCommon, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z0, bool isPartiallyFilled, out double l_fs, out double phi, out double full_l)
         {
             bool result = false;
@@ -366,11 +395,13 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
         /// <summary>
         /// Transverse counterpart of full_l_OK_Sub1. It sets full_t to 1.0 under the same
         /// conditions.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool full_t_OK_Sub1(Ship shipHM, DNVRV5CompartmentData compartment, DNVRV5CompartmentLoad compLoad, double zl, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z0, bool isPartiallyFilled, out double b_top, out double theta, out double full_t)
         {
             bool result = false;
@@ -434,11 +465,13 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
         /// <summary>
         /// Transverse counterpart of full_l_OK_Sub2. It uses the roll amplitude and a breadth that
         /// depends on whether the space is a cargo tank or a bulk hold.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.93.cs
         private bool full_t_OK_Sub2(Ship shipHM, DNVRV5CompartmentData compartment, DNVRV5CompartmentLoad compLoad, double zl, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z0, bool isPartiallyFilled, out double b_top, out double theta, out double full_t)
         {
             bool result = false;
@@ -521,10 +554,12 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
         /// <summary>
         /// Transverse counterpart of full_l_OK_Sub3.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.93.cs
         private bool full_t_OK_Sub3(Ship shipHM, DNVRV5CompartmentData compartment, DNVRV5CompartmentLoad compLoad, double zl, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z0, bool isPartiallyFilled, out double b_top, out double theta, out double full_t)
         {
             bool result = false;
@@ -587,10 +622,12 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
         /// <summary>
         /// Transverse counterpart of full_l_OK_Sub4, with its own constant.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.93.cs
         private bool full_t_OK_Sub4(Ship shipHM, DNVRV5CompartmentData compartment, DNVRV5CompartmentLoad compLoad, double zl, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z0, bool isPartiallyFilled, out double b_top, out double theta, out double full_t)
         {
             bool result = false;
@@ -654,11 +691,13 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
         /// <summary>
         /// Dynamic liquid pressure at a point in an open segment, which is always zero. Nothing is
         /// stored in pressureData.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.93.cs
         private bool Pld_OK_Sub1(Ship shipHM, DNVRV5CompartmentData compartment, HSRCommonType HSRCommon, DNVRV5CompartmentLoad compLoad, double x_dist, double yl, double zl, double innerBottomHeightAtCL, bool isWatertight, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, PressureData pressureData, AssessmentType assessment, int k, bool isCurrentTank, out double Pld)
         {
             bool result = false;
@@ -709,12 +748,14 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
         /// <summary>
         /// Dynamic liquid pressure at a point. On success it stores the accelerations, reference
         /// point, ullage factors and tank geometry in the pressureData slot chosen by isCurrentTank
         /// and k.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.93.cs
         private bool Pld_OK_Sub2(Ship shipHM, DNVRV5CompartmentData compartment, HSRCommonType HSRCommon, DNVRV5CompartmentLoad compLoad, double x_dist, double yl, double zl, double innerBottomHeightAtCL, bool isWatertight, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, PressureData pressureData, AssessmentType assessment, int k, bool isCurrentTank, out double Pld)
         {
             bool result = false;
@@ -875,6 +916,7 @@ namespace Scripting
             }
             return result;
         }
+#endif
 
 		#endregion  // Generated methods
 

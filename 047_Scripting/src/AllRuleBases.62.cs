@@ -13,6 +13,7 @@ namespace Scripting
     {
         // MELVENIX_RV5::HSR_Ch5_Sc1_HullGirderYieldingStrength::F_Har_OKWaveCorrectionFactorForHarbourForOreCarriers
         // f_har_OK( GALDALOR.Nauticus.Hull.Model.Ship theShip, out f_har)
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.95.cs
         bool f_har_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship theShip, out double f_har)
         {
             // Returns true only when the ship's applicable rules mark it as dry cargo, and then
@@ -63,9 +64,11 @@ namespace Scripting
                 rts.ExitPredicate(new string[] {@"f_har"},new object[] {f_har});
             return treeValue;
         }
+#endif
 
         // MELVENIX_RV5::HSR_Ch5_Sc1_HullGirderYieldingStrength::F_Har_OKCorrectionFactorForHarbourInGeneral
         // f_har_OK( GALDALOR.Nauticus.Hull.Model.Ship theShip, out f_har)
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.95.cs
         bool f_har_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship theShip, out double f_har)
         {
             // Negation of f_har_OK_Sub1: true only when IsDryCargo is false. It sets the same
@@ -106,10 +109,12 @@ namespace Scripting
                 rts.ExitPredicate(new string[] {@"f_har"},new object[] {f_har});
             return treeValue;
         }
+#endif
 
 
         // MELVENIX_RV5::ExternalPressure_Coefficients::A_Coeff_OKBSR
         // a_coeff_OK( PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out a1, out a2, out a3, out a4, out a5)
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.95.cs
         bool a_coeff_OK_Sub1(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double a1, out double a2, out double a3, out double a4, out double a5)
         {
             // Looks up the five external-pressure coefficients for BSR load cases. The return
@@ -284,9 +289,11 @@ namespace Scripting
                 rts.ExitPredicate(new string[] {@"a1",@"a2",@"a3",@"a4",@"a5"},new object[] {a1,a2,a3,a4,a5});
             return treeValue;
         }
+#endif
 
         // MELVENIX_RV5::ExternalPressure_Coefficients::A_Coeff_OKBSP
         // a_coeff_OK( PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out a1, out a2, out a3, out a4, out a5)
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.95.cs
         bool a_coeff_OK_Sub2(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double a1, out double a2, out double a3, out double a4, out double a5)
         {
             // Same layout and rules as the BSR lookup, keyed on IsLoadCaseBSP_OK and the BSP 1P,
@@ -445,9 +452,11 @@ namespace Scripting
                 rts.ExitPredicate(new string[] {@"a1",@"a2",@"a3",@"a4",@"a5"},new object[] {a1,a2,a3,a4,a5});
             return treeValue;
         }
+#endif
 
         // MELVENIX_RV5::ExternalPressure_Coefficients::A_Coeff_OKOST
         // a_coeff_OK( PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out a1, out a2, out a3, out a4, out a5)
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.58.cs
         bool a_coeff_OK_Sub3(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double a1, out double a2, out double a3, out double a4, out double a5)
         {
             // Same layout and rules as the BSR lookup, keyed on IsLoadCaseOST_OK and the OST 1P,
@@ -602,9 +611,11 @@ namespace Scripting
                 rts.ExitPredicate(new string[] {@"a1",@"a2",@"a3",@"a4",@"a5"},new object[] {a1,a2,a3,a4,a5});
             return treeValue;
         }
+#endif
 
         // MELVENIX_RV5::ExternalPressure_Coefficients::A_Coeff_OKOSA
         // a_coeff_OK( PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out a1, out a2, out a3, out a4, out a5)
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.58.cs
         bool a_coeff_OK_Sub4(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double a1, out double a2, out double a3, out double a4, out double a5)
         {
             // Same layout as the BSR lookup, keyed on the OSA checks, but only Allowable rows
@@ -707,9 +718,11 @@ namespace Scripting
                 rts.ExitPredicate(new string[] {@"a1",@"a2",@"a3",@"a4",@"a5"},new object[] {a1,a2,a3,a4,a5});
             return treeValue;
         }
+#endif
 
         // MELVENIX_RV5::ExternalPressure_Coefficients::A_Coeff_OKHSA
         // a_coeff_OK( PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out a1, out a2, out a3, out a4, out a5)
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.58.cs
         bool a_coeff_OK_Sub5(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double a1, out double a2, out double a3, out double a4, out double a5)
         {
             // HSA lookup, with Allowable rows only. No P or S variant is checked, so port and
@@ -795,5 +808,6 @@ namespace Scripting
                 rts.ExitPredicate(new string[] {@"a1",@"a2",@"a3",@"a4",@"a5"},new object[] {a1,a2,a3,a4,a5});
             return treeValue;
         }
+#endif
     }
 }

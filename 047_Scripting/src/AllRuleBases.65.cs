@@ -32,6 +32,7 @@ namespace Scripting
                         /// five at zero, when rlsdef is not an OST case. Otherwise it returns true,
                         /// and the five values depend on assessment and posEnum.
                         /// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.60.cs
                         private bool c_coeff_OK_Sub3(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double c1, out double c2, out double c3, out double c4, out double c5) {
             bool retVal = false;
             bool execTreeServiceLevel = rts != null && rts.ExhaustiveEvaluation;
@@ -163,12 +164,14 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
                         /// <summary>
                         /// Coefficient table for the OSA load scenario, laid out like the OST
                         /// table. It returns false, with zeros, unless rlsdef is an OSA case. Only
                         /// ULS rows exist, so ALS, like any other assessment, returns true with all
                         /// five at zero.
                         /// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.60.cs
                         private bool c_coeff_OK_Sub4(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double c1, out double c2, out double c3, out double c4, out double c5) {
             bool retVal = false;
             bool execTreeServiceLevel = rts != null && rts.ExhaustiveEvaluation;
@@ -248,12 +251,14 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
                         /// <summary>
                         /// Coefficient table for the HSA load scenario. It returns false, with
                         /// zeros, unless rlsdef is an HSA case. No side variants are tested, so the
                         /// row depends only on posEnum and assessment. Only ULS rows exist, so any
                         /// other assessment returns true with all five at zero.
                         /// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.60.cs
                         private bool c_coeff_OK_Sub5(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double c1, out double c2, out double c3, out double c4, out double c5) {
             bool retVal = false;
             bool execTreeServiceLevel = rts != null && rts.ExhaustiveEvaluation;
@@ -318,12 +323,14 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
                         /// <summary>
                         /// Coefficient table for the FSM load scenario. It returns false, with
                         /// zeros, unless rlsdef is an FSM case. Like the HSA table, it pairs Port
                         /// with Starboard and Bottom with Deck, without testing side variants. It
                         /// has both ULS and ALS rows.
                         /// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.60.cs
                         private bool c_coeff_OK_Sub6(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double c1, out double c2, out double c3, out double c4, out double c5) {
             bool retVal = false;
             bool execTreeServiceLevel = rts != null && rts.ExhaustiveEvaluation;
@@ -413,11 +420,13 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
                         /// <summary>
                         /// Coefficient table for the HSM load scenario, with the same layout as the
                         /// FSM table. It returns false, with zeros, unless rlsdef is an HSM case.
                         /// Port/Starboard and Bottom/Deck each share a row for both ULS and ALS.
                         /// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.ExternalPressureCoefficients.cs
                         private bool c_coeff_OK_Sub7(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double c1, out double c2, out double c3, out double c4, out double c5) {
             bool retVal = false;
             bool execTreeServiceLevel = rts != null && rts.ExhaustiveEvaluation;
@@ -507,12 +516,14 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
                         /// <summary>
                         /// Table for the BSR load scenario. Its outputs are named d1 to d5 rather
                         /// than c1 to c5, and its values carry three decimals. It returns false,
                         /// with zeros, unless rlsdef is a BSR case. Otherwise it follows the OST
                         /// layout, with ULS and ALS rows and port/starboard mirroring.
                         /// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.ExternalPressureCoefficients.cs
                         private bool d_coeff_OK_Sub1(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double d1, out double d2, out double d3, out double d4, out double d5) {
             bool retVal = false;
             bool execTreeServiceLevel = rts != null && rts.ExhaustiveEvaluation;
@@ -633,6 +644,7 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
                         
                 #endregion
         }

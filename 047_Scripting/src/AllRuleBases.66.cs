@@ -20,6 +20,7 @@ namespace Scripting
 		/// assessment type. Returns false with all five at zero when the scenario is not a BSP
 		/// case. Otherwise it returns true, whether or not a branch below assigns values.
 		/// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.ExternalPressureCoefficients.cs
 		private bool d_coeff_OK_Sub2(MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX_RV5.AssessmentType assessment,
 			out double d1, out double d2, out double d3, out double d4, out double d5)
 		{
@@ -185,11 +186,13 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Picks the five pressure coefficients for an OST scenario. Side handling, return value
 		/// and zero defaults are the same as in the BSP selection above.
 		/// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.ExternalPressureCoefficients.cs
 		private bool d_coeff_OK_Sub3(MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX_RV5.AssessmentType assessment,
 			out double d1, out double d2, out double d3, out double d4, out double d5)
 		{
@@ -331,11 +334,13 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Picks the five pressure coefficients for an OSA scenario. Only a yield assessment
 		/// assigns values here; any other assessment type returns true with all five at zero.
 		/// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.ExternalPressureCoefficients.cs
 		private bool d_coeff_OK_Sub4(MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX_RV5.AssessmentType assessment,
 			out double d1, out double d2, out double d3, out double d4, out double d5)
 		{
@@ -431,12 +436,14 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Picks the five pressure coefficients for an HSA scenario. No side-specific case test is
 		/// made, so port and starboard at the same height get the same set. Only a yield assessment
 		/// assigns values; other types return true with zeros.
 		/// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.ExternalPressureCoefficients.cs
 		private bool d_coeff_OK_Sub5(MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX_RV5.AssessmentType assessment,
 			out double d1, out double d2, out double d3, out double d4, out double d5)
 		{
@@ -517,11 +524,13 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Picks the five pressure coefficients for an FSM scenario for both yield and buckling. As
 		/// in the HSA selection, port and starboard at the same height share one set.
 		/// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.61.cs
 		private bool d_coeff_OK_Sub6(MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX_RV5.AssessmentType assessment,
 			out double d1, out double d2, out double d3, out double d4, out double d5)
 		{
@@ -625,12 +634,14 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Picks the five pressure coefficients for an HSM scenario for both yield and buckling,
 		/// with port and starboard sharing a set per height band. Returns false with zeros when the
 		/// scenario is not an HSM case.
 		/// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.61.cs
 		private bool d_coeff_OK_Sub7(MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX_RV5.AssessmentType assessment,
 			out double d1, out double d2, out double d3, out double d4, out double d5)
 		{
@@ -734,5 +745,6 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 	}
 }

@@ -14,6 +14,7 @@ namespace Scripting
         /* Figure 46 Pressure loads on cross section B-B 
         Loadcase S1D  Table F.2
         Loadcase S1F Table F.3 */
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.61.cs
         private bool e_coeff_OK_Sub1(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment,
             out double e1, out double e2, out double e3, out double e4, out double e5)
         {
@@ -198,10 +199,12 @@ namespace Scripting
             // set was found for the position and assessment.
             return result;
         } // Rule_Set_ExternalPressure_Coefficients.e_coeff_OKBSR(...)
+#endif
 
 
         /* External pressure coefficients */
         /* e_coeff_OKBSP(e1, e2, e3, e4, e5)*/
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.61.cs
         private bool e_coeff_OK_Sub2(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment,
             out double e1, out double e2, out double e3, out double e4, out double e5)
         {
@@ -366,10 +369,12 @@ namespace Scripting
 
             return result;
         } // Rule_Set_ExternalPressure_Coefficients.e_coeff_OKBSP(...)
+#endif
 
 
         /* External pressure coefficients */
         /* e_coeff_OKOST(e1, e2, e3, e4, e5)*/
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.61.cs
         private bool e_coeff_OK_Sub3(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment,
             out double e1, out double e2, out double e3, out double e4, out double e5)
         {
@@ -532,10 +537,12 @@ namespace Scripting
 
             return result;
         } // Rule_Set_ExternalPressure_Coefficients.e_coeff_OKOST(...)
+#endif
 
 
         /* External pressure coefficients */
         /* e_coeff_OKOSA(e1, e2, e3, e4, e5)*/
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
         private bool e_coeff_OK_Sub4(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment,
             out double e1, out double e2, out double e3, out double e4, out double e5)
         {
@@ -645,10 +652,12 @@ namespace Scripting
 
             return result;
         } // Rule_Set_ExternalPressure_Coefficients.e_coeff_OKOSA(...)
+#endif
 
 
         /* External pressure coefficients */
         /* e_coeff_OKHSA(e1, e2, e3, e4, e5)*/
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
         private bool e_coeff_OK_Sub5(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment,
             out double e1, out double e2, out double e3, out double e4, out double e5)
         {
@@ -743,10 +752,12 @@ namespace Scripting
 
             return result;
         } // Rule_Set_ExternalPressure_Coefficients.e_coeff_OKHSA(...)
+#endif
 
 
         /* External pressure coefficients */
         /* e_coeff_OKFSM(e1, e2, e3, e4, e5)*/
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
         private bool e_coeff_OK_Sub6(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment,
             out double e1, out double e2, out double e3, out double e4, out double e5)
         {
@@ -866,6 +877,7 @@ namespace Scripting
 
             return result;
         } // Rule_Set_ExternalPressure_Coefficients.e_coeff_OKFSM(...)
+#endif
 
 
         #endregion

@@ -10,6 +10,7 @@ public partial class AllRuleBases
 /// Upper and lower deck share one row, and the two bilges share another. An unmatched approach or
 /// position leaves all five at 0 but still returns true.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
 private bool e_coeff_OK_Sub7(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double e1, out double e2, out double e3, out double e4, out double e5)
 {
 	 var b__rv = false;
@@ -117,10 +118,12 @@ private bool e_coeff_OK_Sub7(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPosi
 	 }
 	return b__rv;
 }
+#endif
 /// <summary>
 /// Gives the reference length Lref for the BSR scenario. L, g and Tr must all be obtained,
 /// otherwise the method returns false with Lref 0.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
 private bool Lref_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
 {
 	 var b__rv = false;
@@ -169,9 +172,11 @@ private bool Lref_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfac
 	 }
 	return b__rv;
 }
+#endif
 /// <summary>
 /// Gives Lref for the BSP scenario. The draught comes from rlsdef.Tlc, not from Tr_OK.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
 private bool Lref_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
 {
 	 var b__rv = false;
@@ -209,10 +214,12 @@ private bool Lref_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfac
 	 }
 	return b__rv;
 }
+#endif
 /// <summary>
 /// Gives Lref for the OST scenario. It has the same shape as the BSP rule but a different factor
 /// and exponent.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
 private bool Lref_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
 {
 	 var b__rv = false;
@@ -250,9 +257,11 @@ private bool Lref_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfac
 	 }
 	return b__rv;
 }
+#endif
 /// <summary>
 /// Gives Lref for the OSA scenario from the length-to-breadth ratio. Both L and B must be obtained.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
 private bool Lref_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
 {
 	 var b__rv = false;
@@ -291,9 +300,11 @@ private bool Lref_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfac
 	 }
 	return b__rv;
 }
+#endif
 /// <summary>
 /// The HSA scenario uses a fixed Lref that does not depend on the ship.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
 private bool Lref_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
 {
 	 var b__rv = false;
@@ -329,10 +340,12 @@ private bool Lref_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfac
 	 }
 	return b__rv;
 }
+#endif
 /// <summary>
 /// Gives Lref for the HSM and FSM scenarios from the scenario's waterplane coefficient. Either
 /// scenario qualifies, but Cwp must also be obtained.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
 private bool Lref_OK_Sub6(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
 {
 	 var b__rv = false;
@@ -372,10 +385,12 @@ private bool Lref_OK_Sub6(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfac
 	 }
 	return b__rv;
 }
+#endif
 /// <summary>
 /// Gives F for the OST scenario. It returns true for any OST scenario, even when no position branch
 /// matches (for example, an OST case that is none of 1P, 2P, 1S or 2S). In that case F stays 0.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
 private bool f_coeff_OK_Sub1(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double F)
 {
 	 var b__rv = false;
@@ -464,10 +479,12 @@ private bool f_coeff_OK_Sub1(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPosi
 	 }
 	return b__rv;
 }
+#endif
 /// <summary>
 /// Gives F for the OSA scenario. Only the simplified approach has values. Under
 /// DirectCalculationApproach, F stays 0 and the method still returns true.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases__1_OccdPLATED_SST421_OccurredInAction_21968_109116_713264.cs
 private bool f_coeff_OK_Sub2(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double F)
 {
 	 var b__rv = false;
@@ -528,10 +545,12 @@ private bool f_coeff_OK_Sub2(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPosi
 	 }
 	return b__rv;
 }
+#endif
 /// <summary>
 /// Covers the scenarios whose F is zero under both approaches. Returning true tells the caller the
 /// scenario was matched, so a 0 here is a real table value and not a miss.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases__1_OccdPLATED_SST421_OccurredInAction_21968_109116_713264.cs
 private bool f_coeff_OK_Sub3(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double F)
 {
 	 var b__rv = false;
@@ -577,10 +596,12 @@ private bool f_coeff_OK_Sub3(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPosi
 	 }
 	return b__rv;
 }
+#endif
 /// <summary>
 /// Gives G for the OST scenario, using the same mirrored port and starboard layout as
 /// f_coeff_OK_Sub1. Unmatched positions leave G at 0 with a true result.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases__1_OccdPLATED_SST421_OccurredInAction_21968_109116_713264.cs
 private bool g_coeff_OK_Sub1(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double G)
 {
 	 var b__rv = false;
@@ -665,5 +686,6 @@ private bool g_coeff_OK_Sub1(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPosi
 	 }
 	return b__rv;
 }
+#endif
 }
 }

@@ -13,6 +13,7 @@ namespace Scripting
 		/// in fTL and Cb. It returns false when the scenario is not BSP or an input cannot be
 		/// obtained.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.97.cs
 		bool C_WV_0_OK_Sub3(Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, bool calcAtxPrimeHalf, out double C_WV_0)
         {
 			var ret=false;
@@ -239,11 +240,13 @@ namespace Scripting
 			if (rts != null && rts.ServiceLevel == RuntimeServiceLevel.Normal) rts.ExitPredicate(new string[] { "C_WV_0" }, C_WV_0);
 			return ret;
 		}
+#endif
 
 		/// <summary>
 		/// Rule variant for the BSR load case. C_WV_0 is 0 for both assessment types, so it needs
 		/// no position or hull form input, and calcAtxPrimeHalf has no effect here.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.97.cs
 		bool C_WV_0_OK_Sub4(Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, bool calcAtxPrimeHalf, out double C_WV_0)
         {
 			var ret=false;
@@ -284,11 +287,13 @@ namespace Scripting
 			if (rts != null && rts.ServiceLevel == RuntimeServiceLevel.Normal) rts.ExitPredicate(new string[] { "C_WV_0" }, C_WV_0);
 			return ret;
 		}
+#endif
 
 		/// <summary>
 		/// Rule variant for the HSA load case. Its coefficients depend on fBL and Cb rather than on
 		/// fTL, and only the SERVICE assessment has a table here.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.97.cs
 		bool C_WV_0_OK_Sub5(Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, bool calcAtxPrimeHalf, out double C_WV_0)
         {
 			var ret=false;
@@ -411,11 +416,13 @@ namespace Scripting
 			if (rts != null && rts.ServiceLevel == RuntimeServiceLevel.Normal) rts.ExitPredicate(new string[] { "C_WV_0" }, C_WV_0);
 			return ret;
 		}
+#endif
 
 		/// <summary>
 		/// Rule variant for the FSM load case. The station values are constants, so only the load
 		/// case and xPrime are needed.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.97.cs
 		bool C_WV_0_OK_Sub6(Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, bool calcAtxPrimeHalf, out double C_WV_0)
         {
 			var ret=false;
@@ -610,11 +617,13 @@ namespace Scripting
 			if (rts != null && rts.ServiceLevel == RuntimeServiceLevel.Normal) rts.ExitPredicate(new string[] { "C_WV_0" }, C_WV_0);
 			return ret;
 		}
+#endif
 
 		/// <summary>
 		/// Rule variant for the HSM load case. It has constant station values for SERVICE and
 		/// FATIGUE and the same banding as the other variants.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.97.cs
 		bool C_WV_0_OK_Sub7(Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, bool calcAtxPrimeHalf, out double C_WV_0)
         {
 			var ret=false;
@@ -807,11 +816,13 @@ namespace Scripting
 			if (rts != null && rts.ServiceLevel == RuntimeServiceLevel.Normal) rts.ExitPredicate(new string[] { "C_WV_0" }, C_WV_0);
 			return ret;
 		}
+#endif
 
 		/// <summary>
 		/// Rule variant for C_QW_0 in the OSA load case. It interpolates SERVICE coefficients in
 		/// fTL and Cb over the same 0.1 stations, with no half-length override.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.98.cs
 		bool C_QW_0_OK_Sub1(Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, out double C_QW_0)
         {
 			var ret=false;
@@ -933,5 +944,6 @@ namespace Scripting
 			if (rts != null && rts.ServiceLevel == RuntimeServiceLevel.Normal) rts.ExitPredicate(new string[] { "C_QW_0" }, C_QW_0);
 			return ret;
 		}
+#endif
 	}
 }

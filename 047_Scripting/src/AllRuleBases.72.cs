@@ -17,6 +17,7 @@ namespace Scripting
         #region C_WH_0_OK
 
         //--- Rule Base element 6 'OK - OSA - Open Sea'
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.99.cs
         private bool C_WH_0_OK_Sub1(Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double C_WH_0)
         {
             //--- Initialize Return Value:
@@ -206,8 +207,10 @@ namespace Scripting
             // the operators, not an interpolated coefficient.
             return dummy;
         }
+#endif
 
         //--- Rule Base element 7 'OK - OST - Ocean Sea Transit'
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.99.cs
         private bool C_WH_0_OK_Sub2(Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double C_WH_0)
         {
             //--- Initialize Return Value:
@@ -467,8 +470,10 @@ namespace Scripting
             // On false, C_WH_0 holds the value set before the operators.
             return dummy;
         }
+#endif
 
         //--- Rule Base element 8 'OK - BSP - Bending Seaway Partner'
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.99.cs
         private bool C_WH_0_OK_Sub3(Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double C_WH_0)
         {
             //--- Initialize Return Value:
@@ -728,8 +733,10 @@ namespace Scripting
             // On false, C_WH_0 holds the value set before the operators.
             return dummy;
         }
+#endif
 
         //--- Rule Base element 9 'OK - BSR - Bending Still Water Rest'
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.99.cs
         private bool C_WH_0_OK_Sub4(Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double C_WH_0)
         {
             //--- Initialize Return Value:
@@ -982,8 +989,10 @@ namespace Scripting
             // On false, C_WH_0 holds the value set before the operators.
             return dummy;
         }
+#endif
 
         //--- Rule Base element 10 'OK - HSA - Heading Sea Aft'
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.99.cs
         private bool C_WH_0_OK_Sub5(Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double C_WH_0)
         {
             //--- Initialize Return Value:
@@ -1050,8 +1059,10 @@ namespace Scripting
             // matching HSA case from a non-matching one.
             return dummy;
         }
+#endif
 
         //--- Rule Base element 11 'OK - FSM - Following Sea Medium'
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.99.cs
         private bool C_WH_0_OK_Sub6(Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double C_WH_0)
         {
             //--- Initialize Return Value:
@@ -1122,8 +1133,10 @@ namespace Scripting
             // operators.
             return dummy;
         }
+#endif
 
         //--- Rule Base element 12 'OK - HSM - Heading Sea Medium'
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.99.cs
         private bool C_WH_0_OK_Sub7(Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double C_WH_0)
         {
             //--- Initialize Return Value:
@@ -1193,12 +1206,14 @@ namespace Scripting
             // operators.
             return dummy;
         }
+#endif
 
         #endregion
 
         #region C_WT_0_OK
 
         //--- Rule Base element 17 'OK - OSA - Open Sea'
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBasesNew.cs
         private bool C_WT_0_OK_Sub1(Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double C_WT_0)
         {
             //--- Initialize Return Value:
@@ -1370,6 +1385,7 @@ namespace Scripting
             // the operators.
             return dummy;
         }
+#endif
 
         #endregion
 

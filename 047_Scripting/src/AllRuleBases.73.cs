@@ -16,6 +16,7 @@ namespace Scripting
 	{
     //Inputs: shipHM, x_distAP, rlsdef, assessment, 
     //Outputs: C_WT_0, 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBasesNew.cs
         private bool C_WT_0_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_distAP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double C_WT_0)
 		{
 			bool __result = false;
@@ -282,9 +283,11 @@ namespace Scripting
 			// table result in that case.
 			return __result;
 		}
+#endif
 
     //Inputs: shipHM, x_distAP, rlsdef, assessment, 
     //Outputs: C_WT_0, 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBasesNew.cs
         private bool C_WT_0_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_distAP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double C_WT_0)
 		{
 			bool __result = false;
@@ -555,9 +558,11 @@ namespace Scripting
 				this.rts.ExitPredicate(new String[] {"C_WT_0"}, C_WT_0);
 			return __result;
 		}
+#endif
 
     //Inputs: shipHM, x_distAP, rlsdef, assessment, 
     //Outputs: C_WT_0, 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBasesNew.cs
         private bool C_WT_0_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_distAP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double C_WT_0)
 		{
 			bool __result = false;
@@ -819,9 +824,11 @@ namespace Scripting
 				this.rts.ExitPredicate(new String[] {"C_WT_0"}, C_WT_0);
 			return __result;
 		}
+#endif
 
     //Inputs: shipHM, x_distAP, rlsdef, assessment, 
     //Outputs: C_WT_0, 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBasesNew.cs
         private bool C_WT_0_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_distAP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double C_WT_0)
 		{
 			bool __result = false;
@@ -883,9 +890,11 @@ namespace Scripting
 				this.rts.ExitPredicate(new String[] {"C_WT_0"}, C_WT_0);
 			return __result;
 		}
+#endif
 
     //Inputs: shipHM, x_distAP, rlsdef, assessment, 
     //Outputs: C_WT_0, 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBasesNew.cs
         private bool C_WT_0_OK_Sub6(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_distAP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double C_WT_0)
 		{
 			bool __result = false;
@@ -947,9 +956,11 @@ namespace Scripting
 				this.rts.ExitPredicate(new String[] {"C_WT_0"}, C_WT_0);
 			return __result;
 		}
+#endif
 
     //Inputs: shipHM, x_distAP, rlsdef, assessment, 
     //Outputs: C_WT_0, 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBasesNew.cs
         private bool C_WT_0_OK_Sub7(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_distAP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double C_WT_0)
 		{
 			bool __result = false;
@@ -1011,12 +1022,14 @@ namespace Scripting
 				this.rts.ExitPredicate(new String[] {"C_WT_0"}, C_WT_0);
 			return __result;
 		}
+#endif
 
 		/// <summary>
 		/// Logs only at Traced or Logged level. It then always rethrows as ApplicationException
 		/// with the caught one as inner exception, so the surrounding catch never swallows a
 		/// failure.
 		/// </summary>
+#if RV5_REPEAT // one copy: 144_Scripting/src/AllRuleBases.cs
 		private void _PreActionExceptionLog(Exception __x)
 		{
 			string message = String.Format("Pre action failed:\r\n{0}\r\nSource: {1}\r\nDetails:\r\n{2}", __x.Message, __x.Source, __x.StackTrace);
@@ -1027,20 +1040,24 @@ namespace Scripting
 			}
 			throw new ApplicationException(message, __x);
 		}
+#endif
 
 		/// <summary>
 		/// Writes only at Traced level, while the exception handlers also write at Logged.
 		/// </summary>
+#if RV5_REPEAT // one copy: 144_Scripting/src/AllRuleBases.cs
 		private void _TrueLog()
 		{
 			if (this.rts != null && this.rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Traced)
 				this.rts.Logging.Log("Condition = true");
 		}
+#endif
 
 		/// <summary>
 		/// Like the pre-action handler, this always rethrows. The exception leaves the predicate,
 		/// so the ExitPredicate call at the end of the method is skipped.
 		/// </summary>
+#if RV5_REPEAT // one copy: 144_Scripting/src/AllRuleBases.cs
 		private void _TrueActionExceptionLog(Exception __x)
 		{
 			string message = String.Format("True action failed:\r\n{0}\r\nSource:   {1}\r\nDetails:\r\n{2}", __x.Message, __x.Source, __x.StackTrace);
@@ -1051,13 +1068,17 @@ namespace Scripting
 			}
 			throw new ApplicationException(message, __x);
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 144_Scripting/src/AllRuleBases.cs
 		private void _FalseLog()
 		{
 			if (this.rts != null && this.rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Traced)
 				this.rts.Logging.Log("Condition = false");
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.100.cs
 		private void _FalseActionExceptionLog(Exception __x)
 		{
 			string message = String.Format("False action failed:\r\n{0}\r\nSource: {1}\r\nDetails:\r\n{2}", __x.Message, __x.Source, __x.StackTrace);
@@ -1068,6 +1089,7 @@ namespace Scripting
 			}
 			throw new ApplicationException(message, __x);
 		}
+#endif
 
 	}
 }

@@ -14,6 +14,7 @@ namespace Scripting {
 	    /// The result is true only when both a row and the load case match. Otherwise kp is left at
 	    /// 0.0.
 	    /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.5.cs
 	    public bool kp_HSM_OK(int LC, double fxl, double fT, double fyb, out double kp)
 	    {
 	        bool __result = false;
@@ -151,6 +152,7 @@ namespace Scripting {
 	        }
 	        return __result;
 	    }
+#endif
 	    
 	    /// <summary>
 	    /// Load combination factor for load cases 18/19 and 20/21. The sign of y decides which pair
@@ -159,6 +161,7 @@ namespace Scripting {
 	    /// capped to [-1, 1]. With fyb = 0 both pairs follow the same curve (0.75, fT - 0.25, 1,
 	    /// 1.25 - 0.5 * fT, 1.5 - fT, then 0.5 * fT - 1.25), so y makes no difference.
 	    /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.5.cs
 	    private bool kp_OSA_OK(int LC, double y, double fxl, double fT, double fyb,
 	        out double kp)
 	    {
@@ -589,6 +592,7 @@ namespace Scripting {
 	        }
 	        return __result;
 	    }
+#endif
 	    
 	    /// <summary>
 	    /// Load combination factor for load cases 14/15 and 16/17. Unlike kp_OSA_OK there is no ±1
@@ -597,6 +601,7 @@ namespace Scripting {
 	    /// 0.9. With fyb = 0 both pairs give 1, 1, -1, -1, -0.1, 0.8 and -1 at fxl 0, 0.2, 0.4,
 	    /// 0.5, 0.7, 0.9 and 1.
 	    /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.6.cs
 	    private bool kp_OST_OK(int LC, double y, double fxl, double fT, double fyb,
 	        out double kp)
 	    {
@@ -949,6 +954,7 @@ namespace Scripting {
 	        }
 	        return __result;
 	    }
+#endif
 	    
 	    /// <summary>
 	    /// Fatigue table for load cases 4 and 5, with no ±1 cap. The edges are 0.35 - 0.1 * fT, 0.5
@@ -956,6 +962,7 @@ namespace Scripting {
 	    /// start value is -0.75 - 0.25 * fyb and the end value is -0.5 - 0.5 * fyb, so with fyb = 1
 	    /// both are -1.
 	    /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.6.cs
 	    private bool kpFatigue_FSM_OK(int LC, double fxl, double fT, double fyb, out double kp)
 	    {
 	        bool __result = false;
@@ -1085,6 +1092,7 @@ namespace Scripting {
 	        }
 	        return __result;
 	    }
+#endif
 	    
 	    /// <summary>
 	    /// Fatigue table for load cases 0 and 1. It has no ±1 cap. With fT = 1 the edges are 0.2,
@@ -1092,6 +1100,7 @@ namespace Scripting {
 	    /// plateau, a fall to -1, then -1 up to fxl = 1. With fT = 1 and fyb = 1 the start value is
 	    /// -0.5. With fT = 0 and fyb = 1 it is 1.5, which is returned as is.
 	    /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.6.cs
 	    private bool kpFatigue_HSM_OK(int LC, double fxl, double fT, double fyb, out double kp)
 	    {
 	        bool __result = false;
@@ -1219,6 +1228,7 @@ namespace Scripting {
 	        }
 	        return __result;
 	    }
+#endif
 	    
 	    /// <summary>
 	    /// Fatigue table for load cases 14/15 and 16/17, with no ±1 cap. The row edges are fixed,
@@ -1227,6 +1237,7 @@ namespace Scripting {
 	    /// y &gt;= 0 and fT = 1, fyb = 1, the values at those points are 0.5, -0.5, -0.7, -0.8,
 	    /// -1.0, -1.0 and -1.
 	    /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.6.cs
 	    private bool kpFatigue_OST_OK(int LC, double y, double fxl, double fT, double fyb, out double kp)
 	    {
 	        bool __result = false;
@@ -1586,5 +1597,6 @@ namespace Scripting {
 	        }
 	        return __result;
 	    }
+#endif
     }
 }

@@ -16,6 +16,7 @@ namespace Scripting
     {
         //***USERCODE_START***(HSR_Ch4_Sc3_HullGirderLoads_MwvLC_FA_OKFatigueAssesmentSagging)
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
         private bool MwvLC_FA_OK_Sub1(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM,
             RuleInterfaces.MELVENIX_RV5.RLOADS lo,
@@ -101,6 +102,7 @@ namespace Scripting
 			
 			return result;
         }
+#endif
         //***USERCODE_END***
         //***CODE3***(HSR_Ch4_Sc3_HullGirderLoads_MwvLC_FA_OKFatigueAssesmentSagging)
     }

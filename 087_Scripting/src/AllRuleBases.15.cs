@@ -16,6 +16,7 @@ namespace Scripting
     {
         //***USERCODE_START***(HSR_Ch4_Sc3_HullGirderLoads_MwvLC_FA_OKFatigueAssesmentHogging)
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
         private bool MwvLC_FA_OK_Sub2(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM,
             RuleInterfaces.MELVENIX_RV5.RLOADS lo,
@@ -100,6 +101,7 @@ namespace Scripting
 			
 			return result;
         }
+#endif
         //***USERCODE_END***
         //***CODE3***(HSR_Ch4_Sc3_HullGirderLoads_MwvLC_FA_OKFatigueAssesmentHogging)
     }

@@ -16,6 +16,7 @@ namespace Scripting
     {
         //***USERCODE_START***(HSR_Ch4_Sc3_HullGirderLoads_Cw_OKWaveCoefficient2)
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
         private bool Cw_OK_Sub1(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM,
             double Lref,
@@ -85,6 +86,7 @@ namespace Scripting
 			
 			return result;
         }
+#endif
         //***USERCODE_END***
         //***CODE3***(HSR_Ch4_Sc3_HullGirderLoads_Cw_OKWaveCoefficient2)
     }

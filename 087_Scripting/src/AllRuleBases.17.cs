@@ -16,6 +16,7 @@ namespace Scripting
     {
         //***USERCODE_START***(HSR_Ch4_Sc3_HullGirderLoads_msw_SectionScantlings_OK2)
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool Msw_SectionScantlings_OK_Sub3(
             RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,
             RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir,
@@ -80,6 +81,7 @@ namespace Scripting
 			
 			return result;
         }
+#endif
         //***USERCODE_END***
         //***CODE3***(HSR_Ch4_Sc3_HullGirderLoads_msw_SectionScantlings_OK2)
     }

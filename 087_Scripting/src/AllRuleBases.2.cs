@@ -38,6 +38,7 @@ namespace Scripting
         ///   - HSR_Ch4_Sc2_MotionsAndAccelerations.RBA_HSR_Ch4_Sc2_MotionsAndAccelerations.fp_OK_Sub16@Ch4_Sc2_MotionsAndAccelerations.brxml
         ///   - HSR_Ch4_Sc2_MotionsAndAccelerations.RBA_HSR_Ch4_Sc2_MotionsAndAccelerations.fp_OK_Sub17@Ch4_Sc2_MotionsAndAccelerations.brxml
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         private bool fp_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, RuleInterfaces.MELVENIX_RV5.fpEnum calc, out System.Double fp)
         {
             bool retVal = false;
@@ -139,11 +140,13 @@ namespace Scripting
             // sub-rule wrote to it.
             return retVal;
         }
+#endif
         
         /// <summary>
         /// Predicate: aSway_OK
         /// Extracted from rule: HSR_Ch4_Sc2_MotionsAndAccelerations.RBA_HSR_Ch4_Sc2_MotionsAndAccelerations.aSway_OK@Ch4_Sc2_MotionsAndAccelerations.brxml
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         public bool aSway_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out System.Double aSway)
         {
             bool retVal = false;
@@ -232,11 +235,13 @@ namespace Scripting
             
             return retVal;
         }
+#endif
 
         /// <summary>
         /// Predicate: aSurge_OK
         /// Extracted from rule: HSR_Ch4_Sc2_MotionsAndAccelerations.RBA_HSR_Ch4_Sc2_MotionsAndAccelerations.aSurge_OK@Ch4_Sc2_MotionsAndAccelerations.brxml
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         public bool aSurge_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out System.Double aSurge)
         {
             bool retVal = false;
@@ -319,11 +324,13 @@ namespace Scripting
             
             return retVal;
         }
+#endif
         
         /// <summary>
         /// Predicate: Tp_OK
         /// Extracted from rule: HSR_Ch4_Sc2_MotionsAndAccelerations.RBA_HSR_Ch4_Sc2_MotionsAndAccelerations.Tp_OK@Ch4_Sc2_MotionsAndAccelerations.brxml
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         public bool Tp_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out System.Double Tp)
         {
             bool retVal = false;
@@ -370,11 +377,13 @@ namespace Scripting
             
             return retVal;
         }
+#endif
         
         /// <summary>
         /// Predicate: PitchLambda_OK
         /// Extracted from rule: HSR_Ch4_Sc2_MotionsAndAccelerations.RBA_HSR_Ch4_Sc2_MotionsAndAccelerations.PitchLambda_OK@Ch4_Sc2_MotionsAndAccelerations.brxml
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         public bool PitchLambda_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out System.Double PitchLambda)
         {
             bool retVal = false;
@@ -419,11 +428,13 @@ namespace Scripting
             
             return retVal;
         }
+#endif
         
         /// <summary>
         /// Predicate: PitchAmplitude_OK
         /// Extracted from rule: HSR_Ch4_Sc2_MotionsAndAccelerations.RBA_HSR_Ch4_Sc2_MotionsAndAccelerations.PitchAmplitude_OK@Ch4_Sc2_MotionsAndAccelerations.brxml
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         public bool PitchAmplitude_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, System.Boolean UsefpEq1, out System.Double PitchAmplitude)
         {
             bool retVal = false;
@@ -503,12 +514,14 @@ namespace Scripting
             
             return retVal;
         }
+#endif
 
         /// <summary>
         /// Predicate: IsShipWithBilgeKeel_OK
         /// Extracted from rule: HSR_Ch4_Sc2_MotionsAndAccelerations.RBA_HSR_Ch4_Sc2_MotionsAndAccelerations.IsShipWithBilgeKeel_OK@Ch4_Sc2_MotionsAndAccelerations.brxml
         /// </summary>
         /// <param name="shipHM">ship: Ref: herself, Read: herself.GeneralShipData.BilgeKeel, Write: </param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         private bool IsShipWithBilgeKeel_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM)
         {
             bool retVal = false;
@@ -539,6 +552,7 @@ namespace Scripting
             
             return retVal;
         }
+#endif
         
         /// <summary>
         /// Predicate: fBK_OK
@@ -546,6 +560,7 @@ namespace Scripting
         ///   - HSR_Ch4_Sc2_MotionsAndAccelerations.RBA_HSR_Ch4_Sc2_MotionsAndAccelerations.fBK_OK_Sub1@Ch4_Sc2_MotionsAndAccelerations.brxml
         ///   - HSR_Ch4_Sc2_MotionsAndAccelerations.RBA_HSR_Ch4_Sc2_MotionsAndAccelerations.fBK_OK_Sub2@Ch4_Sc2_MotionsAndAccelerations.brxml
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         public bool fBK_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out System.Double fBK)
         {
             bool retVal = false;
@@ -565,11 +580,13 @@ namespace Scripting
             
             return retVal;
         }
+#endif
         
         /// <summary>
         /// Predicate: kr_OK
         /// Extracted from rule: HSR_Ch4_Sc2_MotionsAndAccelerations.RBA_HSR_Ch4_Sc2_MotionsAndAccelerations.kr_OK@Ch4_Sc2_MotionsAndAccelerations.brxml
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         public bool kr_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out System.Double kr)
         {
             bool retVal = false;
@@ -610,12 +627,14 @@ namespace Scripting
             
             return retVal;
         }
+#endif
 
         /// <summary>
         /// Predicate: IsFullLoadCondition_OK
         /// Extracted from rule: HSR_Ch4_Sc2_MotionsAndAccelerations.RBA_HSR_Ch4_Sc2_MotionsAndAccelerations.IsFullLoadCondition_OK@Ch4_Sc2_MotionsAndAccelerations.brxml
         /// </summary>
         /// <param name="rlsdef">rlsdef: Ref: , Read: rlsdef.ballastCond, Write: </param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         private bool IsFullLoadCondition_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef)
         {
             bool retVal = false;
@@ -648,12 +667,14 @@ namespace Scripting
             
             return retVal;
         }
+#endif
 
         /// <summary>
         /// Predicate: IsNormalBallastCondition_OK
         /// Extracted from rule: HSR_Ch4_Sc2_MotionsAndAccelerations.RBA_HSR_Ch4_Sc2_MotionsAndAccelerations.IsNormalBallastCondition_OK@Ch4_Sc2_MotionsAndAccelerations.brxml
         /// </summary>
         /// <param name="rlsdef">rlsdef: Ref: , Read: rlsdef.ballastCond, Write: </param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         private bool IsNormalBallastCondition_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef)
         {
             bool retVal = false;
@@ -684,12 +705,14 @@ namespace Scripting
             
             return retVal;
         }
+#endif
 
         /// <summary>
         /// Predicate: IsHeavyBallastCondition_OK
         /// Extracted from rule: HSR_Ch4_Sc2_MotionsAndAccelerations.RBA_HSR_Ch4_Sc2_MotionsAndAccelerations.IsHeavyBallastCondition_OK@Ch4_Sc2_MotionsAndAccelerations.brxml
         /// </summary>
         /// <param name="rlsdef">rlsdef: Ref: , Read: rlsdef.ballastCond, Write: </param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         private bool IsHeavyBallastCondition_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef)
         {
             bool retVal = false;
@@ -720,6 +743,7 @@ namespace Scripting
             
             return retVal;
         }
+#endif
         
         /// <summary>
         /// Predicate: Tr_OK
@@ -727,6 +751,7 @@ namespace Scripting
         ///   - HSR_Ch4_Sc2_MotionsAndAccelerations.RBA_HSR_Ch4_Sc2_MotionsAndAccelerations.Tr_OK_Sub1@Ch4_Sc2_MotionsAndAccelerations.brxml
         ///   - HSR_Ch4_Sc2_MotionsAndAccelerations.RBA_HSR_Ch4_Sc2_MotionsAndAccelerations.Tr_OK_Sub2@Ch4_Sc2_MotionsAndAccelerations.brxml
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         public bool Tr_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out System.Double Tr)
         {
             bool retVal = false;
@@ -746,11 +771,13 @@ namespace Scripting
             
             return retVal;
         }
+#endif
         
         /// <summary>
         /// Predicate: RollAmplitude_OK
         /// Extracted from rule: HSR_Ch4_Sc2_MotionsAndAccelerations.RBA_HSR_Ch4_Sc2_MotionsAndAccelerations.RollAmplitude_OK@Ch4_Sc2_MotionsAndAccelerations.brxml
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         public bool RollAmplitude_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out System.Double RollAmplitude)
         {
             bool retVal = false;
@@ -815,11 +842,13 @@ namespace Scripting
             
             return retVal;
         }
+#endif
         
         /// <summary>
         /// Predicate: aX_OK
         /// Extracted from rule: HSR_Ch4_Sc2_MotionsAndAccelerations.RBA_HSR_Ch4_Sc2_MotionsAndAccelerations.aX_OK@Ch4_Sc2_MotionsAndAccelerations.brxml
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         public bool aX_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, System.Double z, out System.Double aX)
         {
             bool retVal = false;
@@ -874,11 +903,13 @@ namespace Scripting
             
             return retVal;
         }
+#endif
         
         /// <summary>
         /// Predicate: aY_OK
         /// Extracted from rule: HSR_Ch4_Sc2_MotionsAndAccelerations.RBA_HSR_Ch4_Sc2_MotionsAndAccelerations.aY_OK@Ch4_Sc2_MotionsAndAccelerations.brxml
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         public bool aY_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, System.Double z, out System.Double aY)
         {
             bool retVal = false;
@@ -932,6 +963,7 @@ namespace Scripting
             
             return retVal;
         }
+#endif
         
         #endregion
     }

@@ -8,6 +8,7 @@ namespace Scripting
 		/// false return fnl stays 0, so callers must test the return value before using fnl rather
 		/// than treating 0 as a valid factor.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 		bool fnl_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool executed_Flag_383 = false;
@@ -88,6 +89,8 @@ namespace Scripting
 			}
 			return executed_Flag_383;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 		bool fnl_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool executed_Flag_383 = false;
@@ -146,6 +149,8 @@ namespace Scripting
 			}
 			return executed_Flag_383;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 		bool fnl_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool executed_Flag_383 = false;
@@ -204,6 +209,8 @@ namespace Scripting
 			}
 			return executed_Flag_383;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 		bool fnl_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool executed_Flag_383 = false;
@@ -261,6 +268,8 @@ namespace Scripting
 			}
 			return executed_Flag_383;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 		bool fnl_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool executed_Flag_383 = false;
@@ -309,6 +318,8 @@ namespace Scripting
 			}
 			return executed_Flag_383;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 		bool fnl_OK_Sub6(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool executed_Flag_383 = false;
@@ -367,6 +378,8 @@ namespace Scripting
 			}
 			return executed_Flag_383;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 		bool fnl_OK_Sub7(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool executed_Flag_383 = false;
@@ -412,6 +425,8 @@ namespace Scripting
 			}
 			return executed_Flag_383;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 		bool fnl_OK_Sub8(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool executed_Flag_383 = false;
@@ -455,6 +470,8 @@ namespace Scripting
 			}
 			return executed_Flag_383;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 		bool fnl_OK_Sub9(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool executed_Flag_383 = false;
@@ -512,6 +529,8 @@ namespace Scripting
 			}
 			return executed_Flag_383;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 		bool fnl_OK_Sub10(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool executed_Flag_383 = false;
@@ -567,6 +586,8 @@ namespace Scripting
 			}
 			return executed_Flag_383;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 		bool fnl_OK_Sub11(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool executed_Flag_383 = false;
@@ -610,6 +631,8 @@ namespace Scripting
 			}
 			return executed_Flag_383;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 		bool fnl_OK_Sub12(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool executed_Flag_383 = false;
@@ -653,6 +676,8 @@ namespace Scripting
 			}
 			return executed_Flag_383;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 		bool fnl_OK_Sub13(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool executed_Flag_383 = false;
@@ -710,6 +735,8 @@ namespace Scripting
 			}
 			return executed_Flag_383;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 		bool fnl_OK_Sub14(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool executed_Flag_383 = false;
@@ -767,6 +794,8 @@ namespace Scripting
 			}
 			return executed_Flag_383;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 		bool fnl_OK_Sub15(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool executed_Flag_383 = false;
@@ -812,6 +841,8 @@ namespace Scripting
 			}
 			return executed_Flag_383;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 		bool fnl_OK_Sub16(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool executed_Flag_383 = false;
@@ -855,6 +886,8 @@ namespace Scripting
 			}
 			return executed_Flag_383;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
 		bool fnl_OK_Sub17(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			bool executed_Flag_383 = false;
@@ -912,5 +945,6 @@ namespace Scripting
 			}
 			return executed_Flag_383;
 		}
+#endif
 	}
 }

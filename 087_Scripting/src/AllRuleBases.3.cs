@@ -13,28 +13,63 @@ namespace Scripting
 {  
     public partial class AllRuleBases
 	{
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts = null;
+#endif
 		/// <summary>
 		/// These flags record that a rule was entered. Each one is set to true before its
 		/// prerequisites are checked, so it stays true even when the rule fails, and nothing shown
 		/// here resets it.
 		/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AZ_OKReferenceAccelerationVertical_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_R_OKVerticalCoordinateOfShipRotationCentre_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_APitchX_OKAccelerationPitchLongitudinal_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_ARollY_OKAccelerationRollTransverse_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_ARollZ_OKAccelerationRollVertical_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_APicthZ_OKAccelerationPitchVertical_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_IsNotShipWithBilgeKeel_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Ts_OKScantlingDraught_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_GM_OKMetacentricHeight_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_FT_OKRatioBetweenDraftAtLoadingConditionAndScantlingDraft_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_ARoll_OKRollAcceleration_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_APitch_OKPitchAcceleration_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AXenv_OKEnvelopeLongitudinalAcceleration_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AYenv_OKEnvelopeTransverseAcceleration_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AZenv_OKEnvelopeVerticalAcceleration_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Ffa_OKFatigueCoefficient_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
 public bool aZ_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double x, double y, out double aZ)
 {
 bool ReturnValue = false;
@@ -109,6 +144,8 @@ if (ActEntranceExitLogging)
 // but does not turn the result false.
 return ReturnValue;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
 public bool R_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double R)
 {
 bool ReturnValue = false;
@@ -164,6 +201,8 @@ if (ActEntranceExitLogging)
 }
 return ReturnValue;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
 public bool aPitchX_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double z, out double aPitchX)
 {
 bool ReturnValue = false;
@@ -220,6 +259,8 @@ if (ActEntranceExitLogging)
 }
 return ReturnValue;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
 public bool aRollY_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double z, out double aRollY)
 {
 bool ReturnValue = false;
@@ -276,6 +317,8 @@ if (ActEntranceExitLogging)
 }
 return ReturnValue;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
 public bool aRollZ_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double y, out double aRollZ)
 {
 bool ReturnValue = false;
@@ -330,6 +373,8 @@ if (ActEntranceExitLogging)
 }
 return ReturnValue;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
 public bool aPitchZ_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double x, out double aPitchZ)
 {
 bool ReturnValue = false;
@@ -384,6 +429,8 @@ if (ActEntranceExitLogging)
 }
 return ReturnValue;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
 bool IsNotShipWithBilgeKeel_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM)
 {
 bool ReturnValue = false;
@@ -425,6 +472,8 @@ if (ActEntranceExitLogging)
 }
 return ReturnValue;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
 bool Ts_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Ts)
 {
 bool ReturnValue = false;
@@ -475,6 +524,8 @@ if (ActEntranceExitLogging)
 }
 return ReturnValue;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
 public bool GM_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double GM)
 {
 bool ReturnValue = false;
@@ -524,6 +575,8 @@ if (ActEntranceExitLogging)
 }
 return ReturnValue;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
 public bool fT_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double fT)
 {
 bool ReturnValue = false;
@@ -581,6 +634,8 @@ if (ActEntranceExitLogging)
 }
 return ReturnValue;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
 public bool aRoll_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double aRoll)
 {
 bool ReturnValue = false;
@@ -676,6 +731,8 @@ if (ActEntranceExitLogging)
 }
 return ReturnValue;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
 public bool aPitch_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double aPitch)
 {
 bool ReturnValue = false;
@@ -781,6 +838,8 @@ if (ActEntranceExitLogging)
 }
 return ReturnValue;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
 public bool aXenv_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double z, double T_LC, out double aXenv)
 {
 bool ReturnValue = false;
@@ -848,6 +907,8 @@ if (ActEntranceExitLogging)
 }
 return ReturnValue;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
 public bool aYenv_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double z, out double aYenv)
 {
 bool ReturnValue = false;
@@ -912,6 +973,8 @@ if (ActEntranceExitLogging)
 }
 return ReturnValue;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
 public bool aZenv_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double x, double y, out double aZenv)
 {
 bool ReturnValue = false;
@@ -974,6 +1037,8 @@ if (ActEntranceExitLogging)
 }
 return ReturnValue;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
 public bool fps_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double fps)
 {
 bool ReturnValue = false;
@@ -1000,6 +1065,8 @@ ReturnValue = fps_OK_Sub3(shipHM, rlsdef, out fps) || ReturnValue;
 }
 return ReturnValue;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
 bool ffa_OK(out double ffa)
 {
 bool ReturnValue = false;
@@ -1049,5 +1116,6 @@ if (ActEntranceExitLogging)
 }
 return ReturnValue;
 }
+#endif
 	}
 }

@@ -18,6 +18,7 @@ namespace Scripting
 		/// predicate fails. Example: V = 30, g = 9.81, L = 20 gives 0.386 * 30 / sqrt(196.2), about
 		/// 0.827.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool Fr2_OK( Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, out double Fr2 )
 		{
 			// predicate result
@@ -85,11 +86,13 @@ namespace Scripting
 
 				return retVal;
 		}
+#endif
 
 		/// <summary>
 		/// Fr1 depends only on L and g. Example: g = 9.81 and L = 20 give 2.572 / 14.007, about
 		/// 0.184.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool Fr1_OK( Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, out double Fr1 )
 		{
 			// predicate result
@@ -150,12 +153,14 @@ namespace Scripting
 
 				return retVal;
 		}
+#endif
 
 		/// <summary>
 		/// aX combines surge, pitch and the rotational term about the height R. The whole sum is
 		/// scaled by fBeta. A failure in any of the nine chained predicates returns false with aX =
 		/// 0.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool aX_Param_OK( Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double z, double aSurge, out double aX )
 		{
 			// predicate result
@@ -221,11 +226,13 @@ namespace Scripting
 
 				return retVal;
 		}
+#endif
 
 		/// <summary>
 		/// This mirrors aX_Param_OK with the transverse coefficient predicates. thetaPitch here
 		/// holds the roll amplitude, not pitch.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool aY_Param_OK( Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double z, double aSway, out double aY )
 		{
 			// predicate result
@@ -289,12 +296,14 @@ namespace Scripting
 
 				return retVal;
 		}
+#endif
 
 		/// <summary>
 		/// Hogging moment amidships is evaluated at xp = L / 2. This predicate always returns true.
 		/// The Boolean result of Mswhmin_OK is not used, so Mswh is whatever that call leaves in
 		/// its out value.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool Mswh_OK( Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Mswh )
 		{
 			// predicate result
@@ -349,11 +358,13 @@ namespace Scripting
 
 				return retVal;
 		}
+#endif
 
 		/// <summary>
 		/// Sagging counterpart of Mswh_OK, also at xp = L / 2. It always returns true regardless of
 		/// whether Mswhmin_OK succeeds.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool Msws_OK( Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Msws )
 		{
 			// predicate result
@@ -408,12 +419,14 @@ namespace Scripting
 
 				return retVal;
 		}
+#endif
 
 		/// <summary>
 		/// The hogging wave moment at dist_AP is chosen by priority. A user curve (ULS only) comes
 		/// first, then direct calculated loads, then the container-specific rule, then the generic
 		/// formula.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool Mwvh_OK( Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Mwvh )
 		{
 			// predicate result
@@ -533,11 +546,13 @@ namespace Scripting
 
 				return retVal;
 		}
+#endif
 
 		/// <summary>
 		/// AFQ is a function of the block coefficient only. Example: Cb = 0.5 gives 190 * 0.5 / 110
 		/// / 1.2, about 0.720.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool AFQ_OK( Ship shipHM, out double AFQ )
 		{
 			// predicate result
@@ -591,11 +606,13 @@ namespace Scripting
 
 				return retVal;
 		}
+#endif
 
 		/// <summary>
 		/// Sub1 is tried first. Sub2 runs when Sub1 fails or in exhaustive mode. Because the call
 		/// sits left of ||, it is always evaluated in those cases.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool QWV_OK( Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.RULEST stiffener, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Qwv )
 		{
 			bool retVal = false;
@@ -611,11 +628,13 @@ namespace Scripting
 			}
 			return retVal;
 		}
+#endif
 
 		/// <summary>
 		/// Horizontal wave moment at dist_AP. A user curve applies only in ULS with a loading
 		/// condition. Otherwise the rule curve applies, with optional offshore factors.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool Mwh_OK( Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Mwh )
 		{
 			// predicate result
@@ -741,11 +760,13 @@ namespace Scripting
 
 				return retVal;
 		}
+#endif
 
 		/// <summary>
 		/// The sagging state is identified by swBendingState 10. IsHoggingCondition_OK uses 20, so
 		/// no scenario satisfies both.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		private bool IsSaggingCondition_OK( RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef )
 		{
 			// predicate result
@@ -786,7 +807,9 @@ namespace Scripting
 
 				return retVal;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		private bool IsHoggingCondition_OK( RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef )
 		{
 			// predicate result
@@ -827,11 +850,13 @@ namespace Scripting
 
 				return retVal;
 		}
+#endif
 
 		/// <summary>
 		/// The intact, flooded and harbour scenario code sets shown here do not overlap. A code
 		/// outside all three sets makes all three predicates false.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		private bool IsIntactCondition_OK( RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef )
 		{
 			// predicate result
@@ -872,7 +897,9 @@ namespace Scripting
 
 				return retVal;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		private bool IsFloodedCondition_OK( RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef )
 		{
 			// predicate result
@@ -913,7 +940,9 @@ namespace Scripting
 
 				return retVal;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		private bool IsHarbourCondition_OK( RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef )
 		{
 			// predicate result
@@ -954,5 +983,6 @@ namespace Scripting
 
 				return retVal;
 		}
+#endif
 	}
 }

@@ -8,6 +8,7 @@ namespace Scripting
  // AllRuleBases
 
   #region Predicate fmx_OK
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.23.cs
 	public bool  fmx_OK(double x_marked, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, out double fmx)
 	{
   		bool predicate1Result = false;
@@ -50,10 +51,12 @@ namespace Scripting
 		if (IsLog) { rts.ExitPredicate(new String[] {"fmx"}, new Object[] { fmx}); }
 		return predicate1Result;
 	}
+#endif
 
   #endregion Predicate fmx_OK
 
   #region Predicate ffx_OK
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.23.cs
 	public bool  ffx_OK(double x_marked, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, out double ffx)
 	{
   		bool predicate1Result = false;
@@ -88,9 +91,11 @@ namespace Scripting
 		if (IsLog) { rts.ExitPredicate(new String[] {"ffx"}, new Object[] { ffx}); }
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate ffx_OK
 
   #region Predicate VSFpos_OK
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.23.cs
 	public bool  VSFpos_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double dist_AP, out double VSFpos)
 	{
   		bool predicate1Result = false;
@@ -168,9 +173,11 @@ namespace Scripting
 		if (IsLog) { rts.ExitPredicate(new String[] {"VSFpos"}, new Object[] { VSFpos}); }
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate VSFpos_OK
 
   #region Predicate VSFneg_OK
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.23.cs
 	public bool  VSFneg_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double dist_AP, out double VSFneg)
 	{
   		bool predicate1Result = false;
@@ -238,9 +245,11 @@ namespace Scripting
 		if (IsLog) { rts.ExitPredicate(new String[] {"VSFneg"}, new Object[] { VSFneg}); }
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate VSFneg_OK
 
   #region Predicate CXG_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 	public bool  CXG_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CXG)
 	{
   		bool predicate1Result = false;
@@ -256,9 +265,11 @@ namespace Scripting
 		}
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate CXG_OK
 
   #region Predicate CXP_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 	public bool  CXP_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CXP)
 	{
   		bool predicate1Result = false;
@@ -272,9 +283,11 @@ namespace Scripting
 		}
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate CXP_OK
 
   #region Predicate CXS_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 	public bool  CXS_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CXS)
 	{
   		bool predicate1Result = false;
@@ -288,9 +301,11 @@ namespace Scripting
 		}
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate CXS_OK
 
   #region Predicate CYG_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 	public bool  CYG_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CYG)
 	{
   		bool predicate1Result = false;
@@ -304,9 +319,11 @@ namespace Scripting
 		}
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate CYG_OK
 
   #region Predicate CYR_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 	public bool  CYR_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CYR)
 	{
   		bool predicate1Result = false;
@@ -320,9 +337,11 @@ namespace Scripting
 		}
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate CYR_OK
 
   #region Predicate CYS_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 	public bool  CYS_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CYS)
 	{
   		bool predicate1Result = false;
@@ -336,9 +355,11 @@ namespace Scripting
 		}
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate CYS_OK
 
   #region Predicate CZP_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 	public bool  CZP_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CZP)
 	{
   		bool predicate1Result = false;
@@ -352,9 +373,11 @@ namespace Scripting
 		}
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate CZP_OK
 
   #region Predicate CZH_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 	public bool  CZH_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CZH)
 	{
   		bool predicate1Result = false;
@@ -368,9 +391,11 @@ namespace Scripting
 		}
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate CZH_OK
 
   #region Predicate CZR_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 	public bool  CZR_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CZR)
 	{
   		bool predicate1Result = false;
@@ -384,9 +409,11 @@ namespace Scripting
 		}
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate CZR_OK
 
   #region Predicate CWV_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 	public bool  CWV_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum sagHog, bool calcAtxPrimeHalf, out double CWV)
 	{
   		bool predicate1Result = false;
@@ -401,9 +428,11 @@ namespace Scripting
 		}
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate CWV_OK
 
   #region Predicate CWH_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 	public bool  CWH_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CWH)
 	{
   		bool predicate1Result = false;
@@ -424,9 +453,11 @@ namespace Scripting
 		}
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate CWH_OK
 
   #region Predicate IsAbaftOfAmidships_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 	private bool  IsAbaftOfAmidships_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist)
 	{
   		bool predicate1Result = false;
@@ -448,9 +479,11 @@ namespace Scripting
 		if (IsLog) { rts.ExitPredicate(new String[] { }, new Object[] { }); }
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate IsAbaftOfAmidships_OK
 
   #region Predicate IsForwardOfAmidships_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 	private bool  IsForwardOfAmidships_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist)
 	{
   		bool predicate1Result = false;
@@ -472,9 +505,11 @@ namespace Scripting
 		if (IsLog) { rts.ExitPredicate(new String[] { }, new Object[] { }); }
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate IsForwardOfAmidships_OK
 
   #region Predicate CQW_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 	public bool  CQW_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum sagHog, out double CQW)
 	{
   		bool predicate1Result = false;
@@ -488,9 +523,11 @@ namespace Scripting
 		}
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate CQW_OK
 
   #region Predicate IsNotForwardOfAmidships_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 	private bool  IsNotForwardOfAmidships_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist)
 	{
   		bool predicate1Result = false;
@@ -519,9 +556,11 @@ namespace Scripting
 		if (IsLog) { rts.ExitPredicate(new String[] { }, new Object[] { }); }
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate IsNotForwardOfAmidships_OK
 
   #region Predicate LC_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 	public bool  LC_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out int LC)
 	{
   		bool predicate1Result = false;
@@ -536,9 +575,11 @@ namespace Scripting
 		}
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate LC_OK
 
   #region Predicate flp_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 	private bool  flp_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x, out double flp)
 	{
   		bool predicate1Result = false;
@@ -571,9 +612,11 @@ namespace Scripting
 		if (IsLog) { rts.ExitPredicate(new String[] {"flp"}, new Object[] { flp}); }
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate flp_OK
 
   #region Predicate CWT_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 	public bool  CWT_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CWT)
 	{
   		bool predicate1Result = false;
@@ -587,9 +630,11 @@ namespace Scripting
 		}
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate CWT_OK
 
   #region Predicate IsLoadCaseHSM_1_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 	private bool  IsLoadCaseHSM_1_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef)
 	{
   		bool predicate1Result = false;
@@ -609,11 +654,13 @@ namespace Scripting
 		if (IsLog) { rts.ExitPredicate(new String[] { }, new Object[] { }); }
 		return predicate1Result;
 	}
+#endif
 
   #endregion Predicate IsLoadCaseHSM_1_OK
 
 
   #region Predicate IsLoadCaseHSM_2_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 	private bool  IsLoadCaseHSM_2_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef)
 	{
   		bool predicate1Result = false;
@@ -633,6 +680,7 @@ namespace Scripting
 		if (IsLog) { rts.ExitPredicate(new String[] { }, new Object[] { }); }
 		return predicate1Result;
 	}
+#endif
   #endregion Predicate IsLoadCaseHSM_2_OK
 }
 

@@ -16,6 +16,7 @@ namespace Scripting
     {
         //***USERCODE_START***(HSR_Ch4_Sc3_HullGirderLoads_FBeta_OKHeadingCorrectionFactor2)
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
         private bool fBeta_OK_Sub2(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM,
             RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,
@@ -109,6 +110,7 @@ namespace Scripting
 			
 			return result;
         }
+#endif
         //***USERCODE_END***
         //***CODE3***(HSR_Ch4_Sc3_HullGirderLoads_FBeta_OKHeadingCorrectionFactor2)
     }

@@ -6,6 +6,7 @@ using GALDALOR.Nauticus.Hull.Model;
 using RuleInterfaces.MELVENIX_RV5;
 namespace Scripting{
 public partial class AllRuleBases{
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 public bool Py_cylindrical_shell(double ReH,double t,double R,out 
 double Py){
 bool result= false;
@@ -57,6 +58,8 @@ if (relevant) {
 rts.ExitPredicate(new string[]{"Py"}, new object[]{Py});}
 return result;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 public bool Pc_dished_end(double E,double t,double R,out double 
 Pc){
 bool result= false;
@@ -97,6 +100,8 @@ if (relevant) {
 rts.ExitPredicate(new string[]{"Pc"}, new object[]{Pc});}
 return result;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 public bool Py_dished_end(double ReH,double t,double R,out double 
 Py){
 bool result= false;
@@ -137,6 +142,8 @@ if (relevant) {
 rts.ExitPredicate(new string[]{"Py"}, new object[]{Py});}
 return result;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 public bool Ix_stiffening_rings_Ls(double D,double t,out 
 double Ls){
 bool result= false;
@@ -179,6 +186,8 @@ if (relevant) {
 rts.ExitPredicate(new string[]{"Ls"}, new object[]{Ls});}
 return result;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 public bool Ix_stiffening_rings(double D,double Ped,double L,double Ds,double 
 E,out double Ix){
 bool result= false;
@@ -220,6 +229,8 @@ if (relevant) {
 rts.ExitPredicate(new string[]{"Ix"}, new object[]{Ix});}
 return result;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 public bool ShellsAndDishedEndsTmin(double Da,double 
 c,out double tmin){
 bool result= false;
@@ -261,6 +272,8 @@ if (relevant) {
 rts.ExitPredicate(new string[]{"tmin"}, new object[]{tmin});}
 return result;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 public bool OpeningsNotRequiringReinforcement(double Di,double da,double 
 ssa,out double di_max){
 bool result= false;
@@ -305,6 +318,8 @@ if (relevant) {
 rts.ExitPredicate(new string[]{"di_max"}, new object[]{di_max});}
 return result;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 public bool OpeningRequiredReinforcement(bool has_cover,double di,double k,double sb,double 
 ss,out double A){
 bool result= false;
@@ -352,6 +367,8 @@ if (relevant) {
 rts.ExitPredicate(new string[]{"A"}, new object[]{A});}
 return result;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 public bool OpeningRequiredReinforcementLimitShell(double Di,double 
 ssa,out double Ls){
 bool result= false;
@@ -392,6 +409,8 @@ if (relevant) {
 rts.ExitPredicate(new string[]{"Ls"}, new object[]{Ls});}
 return result;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 public bool OpeningRequiredReinforcementLimitBranch(double di,double sba,out double 
 Lb){
 bool result= false;
@@ -433,6 +452,8 @@ if (relevant) {
 rts.ExitPredicate(new string[]{"Lb"}, new object[]{Lb});}
 return result;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 public bool CylindricalShellsTmin(double pc,double D0,double sigma_t,double v,double 
 c,out double tmin){
 bool result= false;
@@ -477,6 +498,8 @@ if (relevant) {
 rts.ExitPredicate(new string[]{"tmin"}, new object[]{tmin});}
 return result;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 public bool DishedEndsTmin(double pc,double D0,double beta,double sigma_t,double v,double 
 c,out double tmin){
 bool result= false;
@@ -518,6 +541,8 @@ if (relevant) {
 rts.ExitPredicate(new string[]{"tmin"}, new object[]{tmin});}
 return result;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 public bool SphericalShellsTmin(double pc,double D0,double sigma_t,double v,double 
 c,out double tmin){
 bool result= false;
@@ -559,6 +584,8 @@ if (relevant) {
 rts.ExitPredicate(new string[]{"tmin"}, new object[]{tmin});}
 return result;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 private bool BucklingCoefficientBrackets_OK_Sub1(bool withEdgeStiff,double d_b,double l_b,out string dbOnlb_status,out 
 double C){
 bool result= false;
@@ -603,6 +630,8 @@ if (relevant) {
 rts.ExitPredicate(new string[]{"dbOnlb_status","C"}, new object[]{dbOnlb_status,C});}
 return result;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 private bool BucklingCoefficientBrackets_OK_Sub2(bool withEdgeStiff,double d_b,double l_b,out string dbOnlb_status,out 
 double C){
 bool result= false;
@@ -653,6 +682,8 @@ if (relevant) {
 rts.ExitPredicate(new string[]{"dbOnlb_status","C"}, new object[]{dbOnlb_status,C});}
 return result;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 private bool fp_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,RLOAD_SCENARIO rlsdef,RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads,RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,RuleInterfaces.MELVENIX_RV5.fpEnum calc,out 
 double fp){
 bool result= false;
@@ -694,6 +725,8 @@ if (relevant) {
 rts.ExitPredicate(new string[]{"fp"}, new object[]{fp});}
 return result;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 private bool fp_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,RLOAD_SCENARIO rlsdef,RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads,RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,RuleInterfaces.MELVENIX_RV5.fpEnum calc,out 
 double fp){
 bool result= false;
@@ -732,6 +765,8 @@ if (relevant) {
 rts.ExitPredicate(new string[]{"fp"}, new object[]{fp});}
 return result;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 private bool fp_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,RLOAD_SCENARIO rlsdef,RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads,RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,RuleInterfaces.MELVENIX_RV5.fpEnum calc,out 
 double fp){
 bool result= false;
@@ -770,6 +805,8 @@ if (relevant) {
 rts.ExitPredicate(new string[]{"fp"}, new object[]{fp});}
 return result;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 private bool fp_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,RLOAD_SCENARIO rlsdef,RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads,RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,RuleInterfaces.MELVENIX_RV5.fpEnum calc,out 
 double fp){
 bool result= false;
@@ -815,6 +852,8 @@ if (relevant) {
 rts.ExitPredicate(new string[]{"fp"}, new object[]{fp});}
 return result;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 private bool fp_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,RLOAD_SCENARIO rlsdef,RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads,RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,RuleInterfaces.MELVENIX_RV5.fpEnum calc,out 
 double fp){
 bool result= false;
@@ -851,5 +890,6 @@ if (relevant) {
 rts.ExitPredicate(new string[]{"fp"}, new object[]{fp});}
 return result;
 }
+#endif
 }
 }

@@ -16,6 +16,7 @@ namespace Scripting
     {
         //***USERCODE_START***(HSR_Ch4_Sc3_HullGirderLoads_MwvLC_OKSagging)
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
         private bool MwvLC_OK_Sub1(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM,
             RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,
@@ -108,6 +109,7 @@ namespace Scripting
 			
 			return result;
         }
+#endif
         //***USERCODE_END***
         //***CODE3***(HSR_Ch4_Sc3_HullGirderLoads_MwvLC_OKSagging)
     }

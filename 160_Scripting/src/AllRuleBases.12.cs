@@ -19,6 +19,7 @@ namespace Scripting
         #region IsBulkCarrier
         /// <param name="theShip"></param>
         /// <returns><c>true</c> if the predicate succeeds, <c>false</c> if it fails</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.54.cs
         public bool IsBulkCarrier (GALDALOR.Nauticus.Hull.Model.Ship theShip)
         {
             // predicate-local variables
@@ -70,11 +71,13 @@ namespace Scripting
             }
             return returnResult;
         }
+#endif
         #endregion // IsBulkCarrier
             
         #region IsPlateContributingToHullGirderStrength
         /// <param name="prPlate"></param>
         /// <returns><c>true</c> if the predicate succeeds, <c>false</c> if it fails</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.54.cs
         public bool IsPlateContributingToHullGirderStrength (GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrPlate prPlate)
         {
             // predicate-local variables
@@ -122,6 +125,7 @@ namespace Scripting
             }
             return returnResult;
         }
+#endif
         #endregion // IsPlateContributingToHullGirderStrength
             
         #region BulkheadPlateLocation
@@ -130,6 +134,7 @@ namespace Scripting
         /// <param name="isTransverse"></param>
         /// <param name="plateLocation"></param>
         /// <returns><c>true</c> if the predicate succeeds, <c>false</c> if it fails</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.54.cs
         public bool BulkheadPlateLocation (GALDALOR.Nauticus.Hull.Basis.ListCSRCompartmentTypeEnum compartmentTypes, bool isWatertight, bool isTransverse, out RuleInterfaces.MELVENIX_RV5.EnumPlateLocation plateLocation)
         {
             // predicate-local variables
@@ -241,6 +246,7 @@ namespace Scripting
             }
             return returnResult;
         }
+#endif
         #endregion // BulkheadPlateLocation
             
         #region CopyPlateYieldingResultProperties
@@ -250,6 +256,7 @@ namespace Scripting
         /// <param name="plateYieldingResultFrom"></param>
         /// <param name="plateYieldingResultTo"></param>
         /// <returns><c>true</c> if the predicate succeeds, <c>false</c> if it fails</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.55.cs
         public bool CopyPlateYieldingResultProperties (RuleInterfaces.MELVENIX_RV5.PlateYieldingResults plateYieldingResultFrom, RuleInterfaces.MELVENIX_RV5.PlateYieldingResults plateYieldingResultTo)
         {
             // predicate-local variables
@@ -363,6 +370,7 @@ namespace Scripting
             }
             return returnResult;
         }
+#endif
         #endregion // CopyPlateYieldingResultProperties
             
         #region tau_hg_OK
@@ -374,6 +382,7 @@ namespace Scripting
         /// <param name="t_ij_n50"></param>
         /// <param name="tau_hg"></param>
         /// <returns><c>true</c> if the predicate succeeds, <c>false</c> if it fails</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
         public bool tau_hg_OK (double Q_R_x, double q_v, double t_ij_n50, out double tau_hg)
         {
             // predicate-local variables
@@ -437,6 +446,7 @@ namespace Scripting
             }
             return returnResult;
         }
+#endif
         #endregion // tau_hg_OK
             
         #region t_eq_buc_OK
@@ -452,6 +462,7 @@ namespace Scripting
         /// <param name="a"></param>
         /// <param name="t_eq"></param>
         /// <returns><c>true</c> if the predicate succeeds, <c>false</c> if it fails</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
         public bool t_eq_buc_OK (double l1, double l2, double l3, double t1, double t2, double t3, double a, out double t_eq)
         {
             // predicate-local variables
@@ -509,6 +520,7 @@ namespace Scripting
             }
             return returnResult;
         }
+#endif
         #endregion // t_eq_buc_OK
             
         #region normalStressesBucklingPSMGrillage_OK
@@ -521,6 +533,7 @@ namespace Scripting
         /// <param name="sig_x"></param>
         /// <param name="sig_y"></param>
         /// <returns><c>true</c> if the predicate succeeds, <c>false</c> if it fails</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
         public bool normalStressesBucklingPSMGrillage_OK (double sig_xb, double sig_yb, double nu, out double sig_x, out double sig_y)
         {
             // predicate-local variables
@@ -600,6 +613,7 @@ namespace Scripting
 	        }
 	        return returnResult;
 	    }
+#endif
 	    #endregion // normalStressesBucklingPSMGrillage_OK
             
         #region IsVerticallyStiffenedPlateWithin0p7Z1_OK
@@ -613,6 +627,7 @@ namespace Scripting
         /// <param name="prEPP"></param>
         /// <param name="IsVerticallyStiffenedPlateWithin0p7Z1"></param>
         /// <returns><c>true</c> if the predicate succeeds, <c>false</c> if it fails</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
         public bool IsVerticallyStiffenedPlateWithin0p7Z1_OK (PrEPP prEPP, out bool IsVerticallyStiffenedPlateWithin0p7Z1)
         {
             // predicate-local variables
@@ -717,6 +732,7 @@ namespace Scripting
 	        }
 	        return returnResult;
 	    }
+#endif
 	    #endregion // IsVerticallyStiffenedPlateWithin0p7Z1_OK
             
         #region EquivalentDeckLine
@@ -728,6 +744,7 @@ namespace Scripting
         /// <param name="z_n"></param>
         /// <param name="V_D"></param>
         /// <returns><c>true</c> if the predicate succeeds, <c>false</c> if it fails</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
         public bool EquivalentDeckLine (double B, double y_T, double z_T, double y_D, double z_D, double z_n, out double V_D)
         {
             // predicate-local variables
@@ -804,6 +821,7 @@ namespace Scripting
             }
             return returnResult;
         }
+#endif
         #endregion // EquivalentDeckLine
             
         #region IsMemberAboveLine
@@ -817,6 +835,7 @@ namespace Scripting
         /// <param name="z_n"></param>
         /// <param name="overLine"></param>
         /// <returns><c>true</c> if the predicate succeeds, <c>false</c> if it fails</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
         bool IsMemberAboveLine (double y_T, double z_T, double y_D, double z_D, double z_n, out bool overLine)
         {
             // predicate-local variables
@@ -890,6 +909,7 @@ namespace Scripting
             }
             return returnResult;
         }
+#endif
         #endregion // IsMemberAboveLine
             
         #region SectionModulusAtBottom
@@ -898,6 +918,7 @@ namespace Scripting
         /// <param name="z_bottom"></param>
         /// <param name="Z_B_gr"></param>
         /// <returns><c>true</c> if the predicate succeeds, <c>false</c> if it fails</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
         public bool SectionModulusAtBottom (double I_y_gr, double neutralAxis, double z_bottom, out double Z_B_gr)
         {
             // predicate-local variables
@@ -966,6 +987,7 @@ namespace Scripting
             }
             return returnResult;
         }
+#endif
         #endregion // SectionModulusAtBottom
             
         #region SectionModulusAtDeck
@@ -973,6 +995,7 @@ namespace Scripting
         /// <param name="V_D"></param>
         /// <param name="Z_D_gr"></param>
         /// <returns><c>true</c> if the predicate succeeds, <c>false</c> if it fails</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
         public bool SectionModulusAtDeck (double I_y_gr, double V_D, out double Z_D_gr)
         {
             // predicate-local variables
@@ -1029,6 +1052,7 @@ namespace Scripting
             }
             return returnResult;
         }
+#endif
         #endregion // SectionModulusAtDeck
             
         #region Mswh_OK
@@ -1043,6 +1067,7 @@ namespace Scripting
         /// <param name="assessment"></param>
         /// <param name="Mswh"></param>
         /// <returns><c>true</c> if the predicate succeeds, <c>false</c> if it fails</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
         public bool Mswh_OK (GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Mswh)
         {
             // predicate-local variables
@@ -1107,6 +1132,7 @@ namespace Scripting
             }
             return returnResult;
         }
+#endif
         #endregion // Mswh_OK
             
         #endregion // Predicate+Actions

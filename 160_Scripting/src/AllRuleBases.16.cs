@@ -21,75 +21,110 @@ namespace Scripting
         /// Runtime services for the predicates. When null, no predicate logging or exhaustive
         /// evaluation takes place, and every `rts != null` guard relies on that.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
+#endif
         /// <summary>
         /// auto-generated for test tracking
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Fnlh_OKCoefficientForNonlinearEffects_Executed;
+#endif
         /// <summary>
         /// auto-generated for test tracking
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_IsTestingCondition_OK_Executed;
+#endif
         /// <summary>
         /// auto-generated for test tracking
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Fm_Buckling_OKWaveVBMDistributionFactorBuckling_Executed;
+#endif
         /// <summary>
         /// auto-generated for test tracking
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_C_V_OKFactor_Executed;
+#endif
         /// <summary>
         /// auto-generated for test tracking
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_C_AV_OKFactor_Executed;
+#endif
         /// <summary>
         /// auto-generated for test tracking
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_C_AF_OKFactor_Executed;
+#endif
         /// <summary>
         /// auto-generated for test tracking
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Fm_Max_OKMaxWaveVBMDistributionFactor_Executed;
+#endif
         /// <summary>
         /// auto-generated for test tracking
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Qsw_Min_OK_Executed;
+#endif
         /// <summary>
         /// auto-generated for test tracking
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Fqs_OK_Executed;
+#endif
         /// <summary>
         /// auto-generated for test tracking
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Mst_Max_OKMaximumAbsoluteValueOfMstAlongTheShip_Executed;
+#endif
         /// <summary>
         /// auto-generated for test tracking
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_MwtLC_Max_OKMaximumAbsouluteWaveTorsionalMomentAlongShipLenght_Executed;
+#endif
         /// <summary>
         /// auto-generated for test tracking
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_MwvLC_FA_S11A_OK_Executed;
+#endif
         /// <summary>
         /// auto-generated for test tracking
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Mst_OKPermissibleStillWaterTorsionMomentInSeagoingCondition_Executed;
+#endif
         /// <summary>
         /// auto-generated for test tracking
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Mst_P_OKPermissibleStillWaterTorsionMomentInHarbourCondition_Executed;
+#endif
         /// <summary>
         /// auto-generated for test tracking
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Mst_P_Max_OKMaximumAbsoluteValueOfMst_PAlongTheShip_Executed;
+#endif
         /// <summary>
         /// auto-generated for test tracking
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Fqpos_Max_OKMaxWaveSFMDistributionFactor_Executed;
+#endif
         /// <summary>
         ///fnlh_OK
         /// <para>Source:HSR_Pt.2-Rules for_Ch.4 Hull Girder Loads_Sec.3 Global Design Loadsv11.pdf</para>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         private bool fnlh_OK(RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnlh)
         {
             bool returnValue = false;
@@ -168,11 +203,13 @@ namespace Scripting
             }
             return returnValue;/*1*/
         }
+#endif
 
         /// <summary>
         ///IsTestingCondition_OK
         /// <para>Source:HSR_Pt.2-Rules for_Ch.4 Hull Girder Loads_Sec.3 Global Design Loadsv11.pdf</para>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         public bool IsTestingCondition_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef)
         {
             bool returnValue = false;
@@ -214,11 +251,13 @@ namespace Scripting
             }
             return returnValue;/*7*/
         }
+#endif
 
         /// <summary>
         ///fm_buckling_OK
         /// <para>Source:HSR_Pt.2-Rules for_Ch.4 Hull Girder Loads_Sec.3 Global Design Loadsv11.pdf</para>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         public bool fm_buckling_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double dist_AP, GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum saghogVBM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double fm, out double fm_buckling)
         {
             bool returnValue = false;
@@ -394,11 +433,13 @@ namespace Scripting
             }
             return returnValue;/*8*/
         }
+#endif
 
         /// <summary>
         ///c_v_OK
         /// <para>Source:HSR_Pt.2-Rules for_Ch.4 Hull Girder Loads_Sec.3 Global Design Loadsv11.pdf</para>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         public bool c_v_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double c_v)
         {
             bool returnValue = false;
@@ -450,11 +491,13 @@ namespace Scripting
             }
             return returnValue;/*9*/
         }
+#endif
 
         /// <summary>
         ///C_AV_OK
         /// <para>Source:HSR_Pt.2-Rules for_Ch.4 Hull Girder Loads_Sec.3 Global Design Loadsv11.pdf</para>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         public bool C_AV_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double C_AV)
         {
             bool returnValue = false;
@@ -511,11 +554,13 @@ namespace Scripting
             }
             return returnValue;/*10*/
         }
+#endif
 
         /// <summary>
         ///C_AF_OK
         /// <para>Source:HSR_Pt.2-Rules for_Ch.4 Hull Girder Loads_Sec.3 Global Design Loadsv11.pdf</para>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         public bool C_AF_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double C_AF)
         {
             bool returnValue = false;
@@ -601,11 +646,13 @@ namespace Scripting
             }
             return returnValue;/*11*/
         }
+#endif
 
         /// <summary>
         ///fm_max_OK
         /// <para>Source:HSR_Pt.2-Rules for_Ch.4 Hull Girder Loads_Sec.3 Global Design Loadsv11.pdf</para>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         private bool fm_max_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, out double fm_max)
         {
             bool returnValue = false;
@@ -712,11 +759,13 @@ namespace Scripting
             }
             return returnValue;/*12*/
         }
+#endif
 
         /// <summary>
         ///Qsw_min_OK
         /// <para>Source:HSR_Pt.2-Rules for_Ch.4 Hull Girder Loads_Sec.3 Global Design Loadsv11.pdf</para>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         public bool Qsw_min_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, bool isPositive, out double Qs)
         {
             bool returnValue = false;
@@ -785,11 +834,13 @@ namespace Scripting
             }
             return returnValue;/*13*/
         }
+#endif
 
         /// <summary>
         ///fqs_OK
         /// <para>Source:HSR_Pt.2-Rules for_Ch.4 Hull Girder Loads_Sec.3 Global Design Loadsv11.pdf</para>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         public bool fqs_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, out double fqs)
         {
             bool returnValue = false;
@@ -918,11 +969,13 @@ namespace Scripting
             }
             return returnValue;/*14*/
         }
+#endif
 
         /// <summary>
         ///Mst_max_OK
         /// <para>Source:HSR_Pt.2-Rules for_Ch.4 Hull Girder Loads_Sec.3 Global Design Loadsv11.pdf</para>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         public bool Mst_max_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Mst_max)
         {
             bool returnValue = false;
@@ -975,11 +1028,13 @@ namespace Scripting
             }
             return returnValue;/*15*/
         }
+#endif
 
         /// <summary>
         ///MwtLC_max_OK
         /// <para>Source:HSR_Pt.2-Rules for_Ch.4 Hull Girder Loads_Sec.3 Global Design Loadsv11.pdf</para>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
         public bool MwtLC_max_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double MwtLC_max)
         {
             bool returnValue = false;
@@ -1062,11 +1117,13 @@ namespace Scripting
             }
             return returnValue;/*16*/
         }
+#endif
 
         /// <summary>
         ///MwvLC_FA_OK
         /// <para>Source:HSR_Pt.2-Rules for_Ch.4 Hull Girder Loads_Sec.3 Global Design Loadsv11.pdf</para>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
         public bool MwvLC_FA_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOADS lo, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, GALDALOR.Nauticus.Hull.Model.DNVRV5LoadingCondition loadingCondition, double scalingFactorSag, double scalingFactorHog, out double MwvLC)
         {
             bool returnValue = false;
@@ -1086,11 +1143,13 @@ namespace Scripting
             return returnValue;/*17*/
 
         }
+#endif
 
         /// <summary>
         ///MwvLC_FA_S11A_OK
         /// <para>Source:HSR_Pt.2-Rules for_Ch.4 Hull Girder Loads_Sec.3 Global Design Loadsv11.pdf</para>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
         public bool MwvLC_FA_S11A_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOADS lo, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, GALDALOR.Nauticus.Hull.Model.DNVRV5LoadingCondition loadingCondition, out double oMwvh, out double oMwvs)
         {
             bool returnValue = false;
@@ -1182,11 +1241,13 @@ namespace Scripting
             }
             return returnValue;/*18*/
         }
+#endif
 
         /// <summary>
         ///Mst_OK
         /// <para>Source:HSR_Pt.2-Rules for_Ch.4 Hull Girder Loads_Sec.3 Global Design Loadsv11.pdf</para>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
         public bool Mst_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Mst)
         {
             bool returnValue = false;
@@ -1261,11 +1322,13 @@ namespace Scripting
             }
             return returnValue;/*19*/
         }
+#endif
 
         /// <summary>
         ///Mst_p_OK
         /// <para>Source:HSR_Pt.2-Rules for_Ch.4 Hull Girder Loads_Sec.3 Global Design Loadsv11.pdf</para>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
         public bool Mst_p_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Mst_p)
         {
             bool returnValue = false;
@@ -1325,11 +1388,13 @@ namespace Scripting
             }
             return returnValue;/*20*/
         }
+#endif
 
         /// <summary>
         ///Mst_p_max_OK
         /// <para>Source:HSR_Pt.2-Rules for_Ch.4 Hull Girder Loads_Sec.3 Global Design Loadsv11.pdf</para>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
         public bool Mst_p_max_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Mst_p_max)
         {
             bool returnValue = false;
@@ -1380,11 +1445,13 @@ namespace Scripting
             }
             return returnValue;/*21*/
         }
+#endif
 
         /// <summary>
         ///fqpos_max_OK
         /// <para>Source:HSR_Pt.2-Rules for_Ch.4 Hull Girder Loads_Sec.3 Global Design Loadsv11.pdf</para>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
         private bool fqpos_max_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_pos, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fqpos_max)
         {
             bool returnValue = false;
@@ -1515,5 +1582,6 @@ namespace Scripting
             }
             return returnValue;/*22*/
         }
+#endif
     }
 }

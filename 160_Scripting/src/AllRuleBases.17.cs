@@ -9,23 +9,48 @@ namespace Scripting {
 
 	public partial class AllRuleBases {
 		
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_Fqneg_Max_OKMaxWaveSFMDistributionFactor_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_Fqpos_Buckling_OKWaveSFDistributionFactorBuckling_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_Fqneg_Buckling_OKWaveSFDistributionFactorBuckling_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_AddHullGirderLoadToList_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_F_R_OKFactorRelatedToTheOperationalProfile_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_XPrime_Wtm_OKXPrimeForWaveTorsionalMoment_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_XPrime_Hwbm_OKXPromeForHorizontalWaveBendingMoment_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_Qwvh_OKWaveShearForceHogging_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_Qwvs_OKWaveShearForceSagging_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_VSF_Aft_OKAftWaveShearForce_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc3_HullGirderLoads_VSF_Mid_OKMidWaveShearForce_Executed = false;
+#endif
 		/// <summary>
 		/// Gives the negative shear distribution factor as a function of position. Forward of 0.6
 		/// of L, the local factor is replaced by a piecewise-linear envelope built from samples at
 		/// 0.6, 0.7 and 0.85.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
 		bool fqneg_max_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fqneg_max) {
 			bool result;
 			bool exhaustive;
@@ -101,10 +126,12 @@ namespace Scripting {
 			if(title) rts.ExitPredicate(new String[]{"fqneg_max"}, new Object[]{fqneg_max});
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Buckling value of the positive shear factor. It only differs from fqpos for ships with
 		/// large flare. Otherwise fqpos_buckling stays equal to fqpos.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
 		public bool fqpos_buckling_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double dist_AP, GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum saghogVBM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fqpos, out double fqpos_buckling) {
 			bool result;
 			bool exhaustive;
@@ -188,10 +215,12 @@ namespace Scripting {
 			if(title) rts.ExitPredicate(new String[]{"fqpos","fqpos_buckling"}, new Object[]{fqpos,fqpos_buckling});
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Same flare blending as fqpos_buckling_OK, applied to the negative factor and its forward
 		/// envelope from fqneg_max_OK.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
 		public bool fqneg_buckling_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum saghogVBM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fqneg, out double fqneg_buckling) {
 			bool result;
 			bool exhaustive;
@@ -263,11 +292,13 @@ namespace Scripting {
 			if(title) rts.ExitPredicate(new String[]{"fqneg","fqneg_buckling"}, new Object[]{fqneg,fqneg_buckling});
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Appends one load record and always returns true. A failure while building or adding is
 		/// only logged. The list argument must be usable as a List of HullGirderLoad for the cast
 		/// to succeed.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
 		public bool addHullGirderLoadToList(double xPos, string loadScenario, string loadCondition, string loadCase, string loadName, double loadValue, RuleInterfaces.MELVENIX_RV5.ListHullGirderLoad hullGirderLoadsList) {
 			bool result;
 			bool exhaustive;
@@ -297,10 +328,12 @@ namespace Scripting {
 			if(title) rts.ExitPredicate(new String[]{}, new Object[]{});
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Operational profile factor. Loading-condition assessment gives 1 for FPSO and 0.76
 		/// otherwise. Every other assessment type gives 0.85, regardless of isFPSO.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
 		public bool f_R_OK(RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, bool isFPSO, out double f_R) {
 			bool result;
 			bool exhaustive;
@@ -333,11 +366,13 @@ namespace Scripting {
 			if(title) rts.ExitPredicate(new String[]{"f_R"}, new Object[]{f_R});
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Tries the first rule variant. The second runs when the first fails, or always under
 		/// exhaustive evaluation. When it runs, it overwrites Cw. The result is true if either
 		/// variant succeeded.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
 		public bool Cw_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double Lref, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Cw) {
 			bool result;
 			bool exhaustive = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -347,9 +382,11 @@ namespace Scripting {
 			}
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Same two-variant dispatch as Cw_OK. A second variant that runs replaces fx.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
 		public bool fx_shipOperationFactor_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double Lref, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fx) {
 			bool result;
 			bool exhaustive = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -359,10 +396,12 @@ namespace Scripting {
 			}
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Same two-variant dispatch. The result is the normalised position used by the shear force
 		/// distribution factors.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
 		public bool xPrime_vwsf_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double dist_AP, GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum sagHog, out double xPrime_vwsf) {
 			bool result;
 			bool exhaustive = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -372,9 +411,11 @@ namespace Scripting {
 			}
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Same two-variant dispatch for the bending moment position.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
 		public bool xPrime_vwbm_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum sagHog, out double xPrime_vwbm) {
 			bool result;
 			bool exhaustive = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -384,6 +425,8 @@ namespace Scripting {
 			}
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
 		public bool xPrime_wtm_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double xPrime_wtm) {
 			bool result;
 			bool exhaustive;
@@ -417,6 +460,8 @@ namespace Scripting {
 			if(title) rts.ExitPredicate(new String[]{"xPrime_wtm"}, new Object[]{xPrime_wtm});
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 		public bool xPrime_hwbm_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double xPrime_hwbm) {
 			bool result;
 			bool exhaustive;
@@ -448,10 +493,12 @@ namespace Scripting {
 			if(title) rts.ExitPredicate(new String[]{"xPrime_hwbm"}, new Object[]{xPrime_hwbm});
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Hogging wave shear force. The aft, mid and fore base forces are weighted by their
 		/// distribution factors at the hogging position and scaled by fp.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 		public bool Qwvh_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double dist_AP, out double Qwvh) {
 			bool result;
 			bool exhaustive;
@@ -488,9 +535,11 @@ namespace Scripting {
 			if(title) rts.ExitPredicate(new String[]{"Qwvh"}, new Object[]{Qwvh});
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Sagging counterpart of Qwvh_OK. It uses the sagging position and fnlvs.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 		public bool Qwvs_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double dist_AP, out double Qwvs) {
 			bool result;
 			bool exhaustive;
@@ -524,10 +573,12 @@ namespace Scripting {
 			if(title) rts.ExitPredicate(new String[]{"Qwvs"}, new Object[]{Qwvs});
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Aft base wave shear force. Cw is taken with CwpMin as its reference length argument, so
 		/// Cw depends on the waterplane coefficient.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 		public bool VSF_aft_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double VSF_aft) {
 			bool result;
 			bool exhaustive;
@@ -576,9 +627,11 @@ namespace Scripting {
 			if(title) rts.ExitPredicate(new String[]{"VSF_aft"}, new Object[]{VSF_aft});
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Midship base wave shear force. It follows the same Cwp and Cw sequence as VSF_aft_OK.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 		public bool VSF_mid_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double VSF_mid) {
 			bool result;
 			bool exhaustive;
@@ -622,6 +675,7 @@ namespace Scripting {
 			if(title) rts.ExitPredicate(new String[]{"VSF_mid"}, new Object[]{VSF_mid});
 			return result;
 		}
+#endif
 		
 	}
 }

@@ -13,6 +13,7 @@ namespace Scripting;
 public partial class AllRuleBases
 {
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         public bool kr_OK(RLOAD_SCENARIO rlsdef, out double kr)
 
         {
@@ -93,7 +94,9 @@ catch (Exception e)
             return _executionDecision;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         private bool IsFullLoadCondition_OK(RLOAD_SCENARIO rlsdef)
 
         {
@@ -153,7 +156,9 @@ HSR_Ch4_Sc2_MotionsAndAccelerations_IsFullLoadCondition_OK_Executed = true;
             return _executionDecision;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         private bool IsNormalBallastCondition_OK(RLOAD_SCENARIO rlsdef)
 
         {
@@ -213,7 +218,9 @@ HSR_Ch4_Sc2_MotionsAndAccelerations_IsNormalBallastCondition_OK_Executed = true;
             return _executionDecision;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         private bool IsHeavyBallastCondition_OK(RLOAD_SCENARIO rlsdef)
 
         {
@@ -273,7 +280,9 @@ HSR_Ch4_Sc2_MotionsAndAccelerations_IsHeavyBallastCondition_OK_Executed = true;
             return _executionDecision;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         public bool Tr_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double Tr)
 
         {
@@ -308,7 +317,9 @@ HSR_Ch4_Sc2_MotionsAndAccelerations_IsHeavyBallastCondition_OK_Executed = true;
             return _executionDecision;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         public bool RollAmplitude_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double RollAmplitude)
 
         {
@@ -408,7 +419,9 @@ catch (Exception e)
             return _executionDecision;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         public bool aX_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z, out double aX)
 
         {
@@ -492,7 +505,9 @@ catch (Exception e)
             return _executionDecision;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
         public bool aY_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z, out double aY)
 
         {
@@ -575,7 +590,9 @@ catch (Exception e)
             return _executionDecision;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool aZ_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double x, double y, out double aZ)
 
         {
@@ -658,7 +675,9 @@ catch (Exception e)
             return _executionDecision;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool R_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, out double R)
 
         {
@@ -741,7 +760,9 @@ catch (Exception e)
             return _executionDecision;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool aPitchX_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z, out double aPitchX)
 
         {
@@ -821,7 +842,9 @@ catch (Exception e)
             return _executionDecision;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool aRollY_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z, out double aRollY)
 
         {
@@ -901,7 +924,9 @@ catch (Exception e)
             return _executionDecision;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool aRollZ_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double y, out double aRollZ)
 
         {
@@ -981,7 +1006,9 @@ catch (Exception e)
             return _executionDecision;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool aPitchZ_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double x, out double aPitchZ)
 
         {
@@ -1062,7 +1089,9 @@ catch (Exception e)
             return _executionDecision;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         private bool IsNotShipWithBilgeKeel_OK(Ship shipHM)
 
         {
@@ -1122,7 +1151,9 @@ HSR_Ch4_Sc2_MotionsAndAccelerations_IsNotShipWithBilgeKeel_OK_Executed = true;
             return _executionDecision;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         private bool Ts_OK(Ship shipHM, out double Ts)
 
         {
@@ -1200,7 +1231,9 @@ catch (Exception e)
             return _executionDecision;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool GM_OK(RLOAD_SCENARIO rlsdef, out double GM)
 
         {
@@ -1278,7 +1311,9 @@ catch (Exception e)
             return _executionDecision;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool fT_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, out double fT)
 
         {
@@ -1360,7 +1395,9 @@ catch (Exception e)
             return _executionDecision;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool aRoll_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double aRoll)
 
         {
@@ -1469,5 +1506,6 @@ catch (Exception e)
             return _executionDecision;
 
         }
+#endif
 
 }

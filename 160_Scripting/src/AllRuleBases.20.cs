@@ -21,6 +21,7 @@ namespace Scripting {
         /// calculated loads for SE assessment, then the length-banded rule formula. Returns false,
         /// with aPitch = 0, if any sub-predicate fails.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool aPitch_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double aPitch)
         { // Ch.4 Sc.2 Sec.5 B205
             bool result=false; // returned result of this predicate
@@ -159,6 +160,7 @@ namespace Scripting {
             return result;
 
         } // End of Predicate
+#endif
 
 
         /// <summary>
@@ -166,6 +168,7 @@ namespace Scripting {
         /// combined with the pitch-induced components and then scaled by f_L and by a height
         /// factor.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool aXenv_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z, double T_LC, out double aXenv)
         { // Ch.4 Sc.2 Sec.5 B305
             bool result=false; // returned result of this predicate
@@ -276,6 +279,7 @@ aXBv = Math.Sqrt( Math.Pow(a_surge,2) + L2 / 325 * Math.Pow( Math.Sin(theta_a_ma
             return result;
 
         } // End of Predicate
+#endif
 
 
         /// <summary>
@@ -283,6 +287,7 @@ aXBv = Math.Sqrt( Math.Pow(a_surge,2) + L2 / 325 * Math.Pow( Math.Sin(theta_a_ma
         /// component and the roll acceleration, and the whole is reduced by an exponential factor
         /// in B, L and GM0.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool aYenv_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z, out double aYenv)
         { // Ch.4 Sc.2 Sec.5 B405
             bool result=false; // returned result of this predicate
@@ -387,6 +392,7 @@ aXBv = Math.Sqrt( Math.Pow(a_surge,2) + L2 / 325 * Math.Pow( Math.Sin(theta_a_ma
             return result;
 
         } // End of Predicate
+#endif
 
 
         /// <summary>
@@ -394,6 +400,7 @@ aXBv = Math.Sqrt( Math.Pow(a_surge,2) + L2 / 325 * Math.Pow( Math.Sin(theta_a_ma
         /// roll vertical components, the pitch component weighted by a length factor and the roll
         /// component by 1.2.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool aZenv_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double x, double y, out double aZenv)
         { // Ch.4 Sc.2 Sec.5 B505
             bool result=false; // returned result of this predicate
@@ -471,6 +478,7 @@ aXBv = Math.Sqrt( Math.Pow(a_surge,2) + L2 / 325 * Math.Pow( Math.Sin(theta_a_ma
             return result;
 
         } // End of Predicate
+#endif
 
 
         /// <summary>
@@ -478,6 +486,7 @@ aXBv = Math.Sqrt( Math.Pow(a_surge,2) + L2 / 325 * Math.Pow( Math.Sin(theta_a_ma
         /// earlier ones failed or if exhaustive evaluation is on. Each branch overwrites fps, so
         /// the last branch that runs sets the output even when it fails.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool fps_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, out double fps)
         { // Ch.4 Sc.2 Sec.5 B600
             // Matching required method signature
@@ -503,12 +512,14 @@ aXBv = Math.Sqrt( Math.Pow(a_surge,2) + L2 / 325 * Math.Pow( Math.Sin(theta_a_ma
 
             return result;
         } // End of Predicate
+#endif
 
 
         /// <summary>
         /// Head-sea vertical envelope acceleration. It is the same as aZenv_OK without the roll
         /// term and uses the same pitch weight.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
         public bool aZenv_pitch_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double xAE, out double aZenv_pitch)
         { // Ch.4 Sc.2 Sec.5 B1105
             bool result=false; // returned result of this predicate
@@ -579,12 +590,14 @@ aXBv = Math.Sqrt( Math.Pow(a_surge,2) + L2 / 325 * Math.Pow( Math.Sin(theta_a_ma
             return result;
 
         } // End of Predicate
+#endif
 
 
         /// <summary>
         /// Beam-sea vertical envelope acceleration. It is heave combined with the roll vertical
         /// component, weighted by 1.2, and has no pitch term.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
         public bool aZenv_roll_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double y, out double aZenv_roll)
         { // Ch.4 Sc.2 Sec.5 B1205
             bool result=false; // returned result of this predicate
@@ -654,12 +667,14 @@ aXBv = Math.Sqrt( Math.Pow(a_surge,2) + L2 / 325 * Math.Pow( Math.Sin(theta_a_ma
             return result;
 
         } // End of Predicate
+#endif
 
 
         /// <summary>
         /// Longitudinal acceleration for deck cargo units and heavy equipment. It takes the
         /// longitudinal envelope, reduced by load case.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
         public bool aX_U_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double xAE, double y, double z, double T_LC, out double aX_U)
         { // Ch.4 Sc.2 Sec.5 B1505
             bool result=false; // returned result of this predicate
@@ -741,10 +756,12 @@ aXBv = Math.Sqrt( Math.Pow(a_surge,2) + L2 / 325 * Math.Pow( Math.Sin(theta_a_ma
             return result;
 
         } // End of Predicate
+#endif
 
 
         // START CSharpAllRuleBases.Methods
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
         public bool f_r_OK(bool isOBBEBEX_Offshore, Ship shipHM, out double f_r)
         { // Ch.4 Sc.2 Sec.5 B815
             bool result = false; // returned result of this predicate
@@ -852,6 +869,7 @@ aXBv = Math.Sqrt( Math.Pow(a_surge,2) + L2 / 325 * Math.Pow( Math.Sin(theta_a_ma
             return result;
 
         } // End of Predicate
+#endif
 
 
         /// <summary>
@@ -860,6 +878,7 @@ aXBv = Math.Sqrt( Math.Pow(a_surge,2) + L2 / 325 * Math.Pow( Math.Sin(theta_a_ma
         /// openings. Container carriers with the WIV flag may raise it through a speed and angle
         /// term.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
         private bool f_vib_OK(Ship shipHM, out double f_vib)
         { // Ch.4 Sc.2 Sec.5 B715
             bool result = false; // returned result of this predicate
@@ -965,11 +984,13 @@ aXBv = Math.Sqrt( Math.Pow(a_surge,2) + L2 / 325 * Math.Pow( Math.Sin(theta_a_ma
             return result;
 
         } // End of Predicate
+#endif
 
 
         /// <summary>
         /// Fatigue coefficient. It always succeeds and always returns 0.85.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
         private bool ffa_OK(out double ffa)
         { // Ch.4 Sc.2 Sec.5 B615
             bool result=false; // returned result of this predicate
@@ -1018,6 +1039,7 @@ aXBv = Math.Sqrt( Math.Pow(a_surge,2) + L2 / 325 * Math.Pow( Math.Sin(theta_a_ma
             return result;
 
         } // End of Predicate
+#endif
 
 
         /// <summary>
@@ -1025,6 +1047,7 @@ aXBv = Math.Sqrt( Math.Pow(a_surge,2) + L2 / 325 * Math.Pow( Math.Sin(theta_a_ma
         /// from 1.0 at 90 m to 0.8 at 150 m, and is 0.8 from 150 m on. The z and T_LC arguments are
         /// not used.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
         private bool f_L_OK(Ship shipHM, double z, double T_LC, out double f_L)
         { // Ch.4 Sc.2 Sec.5 B335
             bool result=false; // returned result of this predicate
@@ -1101,12 +1124,14 @@ aXBv = Math.Sqrt( Math.Pow(a_surge,2) + L2 / 325 * Math.Pow( Math.Sin(theta_a_ma
             return result;
 
         } // End of Predicate
+#endif
 
 
         /// <summary>
         /// Speed correction. KV is 0 below 100 m, interpolated from 0 to 5 up to 150 m, and 5 from
         /// 150 m on. f_v is 0 for ships shorter than 100 m.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
         private bool f_v_OK(Ship shipHM, double z, double T_LC, out double f_v)
         { // Ch.4 Sc.2 Sec.5 B355
             bool result = false; // returned result of this predicate
@@ -1180,6 +1205,7 @@ aXBv = Math.Sqrt( Math.Pow(a_surge,2) + L2 / 325 * Math.Pow( Math.Sin(theta_a_ma
             return result;
 
         } // End of Predicate
+#endif
 
 
         // END CSharpAllRuleBases.Methods

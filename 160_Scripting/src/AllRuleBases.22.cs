@@ -15,6 +15,7 @@ public partial class AllRuleBases {
 	/// stored value. This always reports success, so a failure while reading the value is only
 	/// logged and zCg stays 0.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
 	public bool zG_DistributedLoad_OK(HSRDesignLoadsType HSRDesignLoads, out double zCg)
 
 { 
@@ -47,7 +48,9 @@ public partial class AllRuleBases {
 	  if(rseIsActivePre) rts.ExitPredicate(new string[] { "zCg" }, new object[] { zCg});
 	  return bSuccess_;
 	}
+#endif
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.70.cs
 	public bool OBBEBEX_Check_Parameter(string iValueName, double iValue, double iLowValue, double iHighValue, out int oNumErr, GALDALOR.Common.MessageLog uMessageLog)
 
 { 
@@ -61,7 +64,9 @@ public partial class AllRuleBases {
 	  if(!bSuccess_ || rseIsActive) bSuccess_ = OBBEBEX_Check_Parameter_Sub2(iValueName, iValue, iLowValue, iHighValue, out  oNumErr, uMessageLog) || bSuccess_;
 	  return bSuccess_;
 	}
+#endif
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.70.cs
 	public bool OBBEBEX_Pt5_Ch2_Secx_y_a_a(int iMode, double iL, double iB, double iAw, out double oCWL, out int oNumErr, GALDALOR.Common.MessageLog uMessageLog)
 
 { 
@@ -105,8 +110,10 @@ public partial class AllRuleBases {
 	  if(rseIsActivePre) rts.ExitPredicate(new string[] { "oCWL", "oNumErr" }, new object[] { oCWL, oNumErr});
 	  return bSuccess_;
 	}
+#endif
 	
 	// Pt.5 Ch.2 Sec.3 [2.2.2]|CWL
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.70.cs
 	public bool OBBEBEX_Pt5_Ch2_Sec3_2_2_2_CWL(int iMode, double iL, double iB, double iAw, out double oCWL, out int oNumErr, GALDALOR.Common.MessageLog uMessageLog)
 
 { 
@@ -161,10 +168,12 @@ public partial class AllRuleBases {
 	  if(rseIsActivePre) rts.ExitPredicate(new string[] { "oCWL", "oNumErr" }, new object[] { oCWL, oNumErr});
 	  return bSuccess_;
 	}
+#endif
 	/// <summary>
 	/// Computes the reference length Lref and the length factor C. iBending picks the bending
 	/// constant 315 or the shear constant 330.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.70.cs
 	public bool OBBEBEX_Pt5_Ch2_Sec3_2_2_2(int iMode, double iL, double iB, double iAw, bool iBending, out double oLref, out double oC, out int oNumErr, GALDALOR.Common.MessageLog uMessageLog)
 
 { 
@@ -241,10 +250,12 @@ public partial class AllRuleBases {
 	  if(rseIsActivePre) rts.ExitPredicate(new string[] { "oLref", "oC", "oNumErr" }, new object[] { oLref, oC, oNumErr});
 	  return bSuccess_;
 	}
+#endif
 	/// <summary>
 	/// Bow flare factor fbow = (ADK - AWL) / (0.2 * L * zf). Only L and zf are range checked, so
 	/// the sign of fbow follows ADK - AWL.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
 	public bool OBBEBEX_Pt5_Ch2_Sec3_2_2_3_fbow(int iMode, double iL, double iADK, double iAWL, double izf, out double ofBow, out int oNumErr, GALDALOR.Common.MessageLog uMessageLog)
 
 { 
@@ -294,9 +305,11 @@ public partial class AllRuleBases {
 	  if(rseIsActivePre) rts.ExitPredicate(new string[] { "ofBow", "oNumErr" }, new object[] { ofBow, oNumErr});
 	  return bSuccess_;
 	}
+#endif
 	/// <summary>
 	/// Non-linear hog and sag factors. For a Limited assessment both are exactly 1.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
 	public bool OBBEBEX_Pt5_Ch2_Sec3_2_2_3_fNL(int iMode, double iL, double iCB, double iT, double iCWL, double ifBow, AssessmentType iassessment, out double ofNLHog, out double ofNLSag, out int oNumErr, GALDALOR.Common.MessageLog uMessageLog)
 
 { 
@@ -370,11 +383,13 @@ public partial class AllRuleBases {
 	  if(rseIsActivePre) rts.ExitPredicate(new string[] { "ofNLHog", "ofNLSag", "oNumErr" }, new object[] { ofNLHog, ofNLSag, oNumErr});
 	  return bSuccess_;
 	}
+#endif
 	/// <summary>
 	/// Distribution factors along the length, where iXdL is the position divided by L. The pieces
 	/// join without steps: hog gives 0.15 at 0.1, 1.0 at 0.35 and at 0.55, and 0.25 at 0.8. Sag
 	/// gives about 1.0 at 0.35 and 1.0 at 0.6.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
 	public bool OBBEBEX_Pt5_Ch2_Sec3_2_2_3_cM(int iMode, double iXdL, out double ocMHog, out double ocMSag, out int oNumErr, GALDALOR.Common.MessageLog uMessageLog)
 
 { 
@@ -468,10 +483,12 @@ public partial class AllRuleBases {
 	  if(rseIsActivePre) rts.ExitPredicate(new string[] { "ocMHog", "ocMSag", "oNumErr" }, new object[] { ocMHog, ocMSag, oNumErr});
 	  return bSuccess_;
 	}
+#endif
 	/// <summary>
 	/// Vertical wave bending moments. Hog is positive and sag is negative. All sub-rules must
 	/// succeed before either moment is computed.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
 	public bool OBBEBEX_Pt5_Ch2_Sec3_2_2_3(int iMode, Ship ishipHM, double iAW, double iADK, double iAWL, double iZf, double iXdL, AssessmentType iassessment, double ifp, out double oMHog, out double oMSag, out int oNumErr, GALDALOR.Common.MessageLog uMessageLog)
 
 { 
@@ -568,10 +585,12 @@ public partial class AllRuleBases {
 	  if(rseIsActivePre) rts.ExitPredicate(new string[] { "oMHog", "oMSag", "oNumErr" }, new object[] { oMHog, oMSag, oNumErr});
 	  return bSuccess_;
 	}
+#endif
 	/// <summary>
 	/// Base shear values at the aft, forward and mid points. The signs are opposite between hog and
 	/// sag, and between aft and fore: aft hog is positive and fore hog is negative.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
 	public bool OBBEBEX_Pt5_Ch2_Sec3_2_2_4_BaseQwv(int iMode, double iFactor, double ifNLHog, double ifNLSag, out double oQwvAftHog, out double oQwvForeHog, out double oQwvAftSag, out double oQwvForeSag, out double oQwvMid)
 
 { 
@@ -637,10 +656,12 @@ public partial class AllRuleBases {
 	  if(rseIsActivePre) rts.ExitPredicate(new string[] { "oQwvAftHog", "oQwvForeHog", "oQwvAftSag", "oQwvForeSag", "oQwvMid" }, new object[] { oQwvAftHog, oQwvForeHog, oQwvAftSag, oQwvForeSag, oQwvMid});
 	  return bSuccess_;
 	}
+#endif
 	/// <summary>
 	/// Vertical wave shear force. It is reported as the largest positive and most negative values
 	/// of hog and sag at iXdL.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
 	public bool OBBEBEX_Pt5_Ch2_Sec3_2_2_4(int iMode, Ship ishipHM, double iAW, double iADK, double iAWL, double iZf, double iXdL, AssessmentType iassessment, double ifp, out double oQWVpos, out double oQWVneg, out int oNumErr, GALDALOR.Common.MessageLog uMessageLog)
 
 { 
@@ -734,11 +755,13 @@ public partial class AllRuleBases {
 	  if(rseIsActivePre) rts.ExitPredicate(new string[] { "oQWVpos", "oQWVneg", "oNumErr" }, new object[] { oQWVpos, oQWVneg, oNumErr});
 	  return bSuccess_;
 	}
+#endif
 	/// <summary>
 	/// Hog shear distribution along the length, built piecewise from the aft, mid and fore base
 	/// values. It is continuous: aft at 0.2, mid at 0.4, fore at 0.6, and 4 * fore * 0.25 equals
 	/// fore at 0.75. It is zero at both ends.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
 	public bool OBBEBEX_Pt5_Ch2_Sec3_2_2_4_QwvHog(int iMode, double iXdL, double iQwvAftHog, double iQwvForeHog, double iQwvMid, out double oQwvHog)
 
 { 
@@ -828,4 +851,5 @@ public partial class AllRuleBases {
 	  if(rseIsActivePre) rts.ExitPredicate(new string[] { "oQwvHog" }, new object[] { oQwvHog});
 	  return bSuccess_;
 	}
+#endif
 }

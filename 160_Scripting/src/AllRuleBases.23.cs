@@ -13,6 +13,7 @@ namespace Scripting {
 		/// Returns the sagging vertical wave shear force at relative position iXdL. Nothing is
 		/// range-checked, so an x/L outside 0..1 is extrapolated by the outer bands.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
 		public bool OBBEBEX_Pt5_Ch2_Sec3_2_2_4_QwvSag(Int32 iMode, Double iXdL, Double iQwvAftSag, Double iQwvForeSag, Double iQwvMid, out Double oQwvSag)
 		{
 			Boolean retVal = false;
@@ -72,7 +73,9 @@ namespace Scripting {
 			if(rtsPresentAndInLogServiceLevel) { rts.ExitPredicate(new string[]{"oQwvSag"}, new object[]{oQwvSag}); }
 			return retVal;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
 		public bool OBBEBEX_Pt5_Ch2_Sec2_2_3_SigHG(Int32 iMode, Double iMSW, Double iMWV, Double iIy, Double iZn, Double iz, out Double oSigHG, out Int32 oNumErr, GALDALOR.Common.MessageLog uMessageLog)
 		{
 			Boolean retVal = false;
@@ -121,7 +124,9 @@ namespace Scripting {
 			if(rtsPresentAndInLogServiceLevel) { rts.ExitPredicate(new string[]{"oSigHG","oNumErr"}, new object[]{oSigHG,oNumErr}); }
 			return retVal;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
 		public bool OBBEBEX_Pt5_Ch2_Sec2_2_3_TauHG(Int32 iMode, Double iQSW, Double iQWV, Double itoff, Double iqv, out Double oTauHG, out Int32 oNumErr, GALDALOR.Common.MessageLog uMessageLog)
 		{
 			Boolean retVal = false;
@@ -168,7 +173,9 @@ namespace Scripting {
 			if(rtsPresentAndInLogServiceLevel) { rts.ExitPredicate(new string[]{"oTauHG","oNumErr"}, new object[]{oTauHG,oNumErr}); }
 			return retVal;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
 		public bool OBBEBEX_Pt5_Ch2_Sec4_2_4_1(Int32 iMode, Double iL, Double iMSW, Double iMWV, out Double oIy, out Int32 oNumErr, GALDALOR.Common.MessageLog uMessageLog)
 		{
 			Boolean retVal = false;
@@ -209,7 +216,9 @@ namespace Scripting {
 			if(rtsPresentAndInLogServiceLevel) { rts.ExitPredicate(new string[]{"oIy","oNumErr"}, new object[]{oIy,oNumErr}); }
 			return retVal;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
 		public bool OBBEBEX_Pt5_Ch2_Sec4_2_4_2_Gamma(
 			Int32 iMode, 
 			Int32 iType, 
@@ -317,7 +326,9 @@ namespace Scripting {
 			if(rtsPresentAndInLogServiceLevel) { rts.ExitPredicate(new string[]{"oGamma1","oGamma2","oNumErr"}, new object[]{oGamma1,oGamma2,oNumErr}); }
 			return retVal;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
 		public bool OBBEBEX_Pt5_Ch2_Sec4_2_4_2_perm(
 			Int32 iMode,
 			Int32 iType,
@@ -379,7 +390,9 @@ namespace Scripting {
 			if(rtsPresentAndInLogServiceLevel) { rts.ExitPredicate(new string[]{"oSigTauEq","oSigTauPerm","oNumErr"}, new object[]{oSigTauEq,oSigTauPerm,oNumErr}); }
 			return retVal;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
 		public bool OBBEBEX_Pt5_Ch2_Sec4_2_2(
 			Int32 iMode, 
 			Double iXdL, 
@@ -471,7 +484,9 @@ namespace Scripting {
 			if(rtsPresentAndInLogServiceLevel) { rts.ExitPredicate(new string[]{"oMSW_lc","oMWV_lc","oQSW_lc","oQWV_lc","oNumErr"}, new object[]{oMSW_lc,oMWV_lc,oQSW_lc,oQWV_lc,oNumErr}); }
 			return retVal;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.31.cs
 		public bool pExternalPressure_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, bool isFEA, out double p, out double pStatic, out double pDynamic, out double p_position)
 		{
 			Boolean retVal = false;
@@ -499,6 +514,8 @@ namespace Scripting {
 			}
 			return retVal;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.31.cs
 		public bool ps_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double zl, double Tlci, out double ps)
 		{
 			var retVal = false;
@@ -529,6 +546,8 @@ namespace Scripting {
 			if(rtsPresentAndInLogServiceLevel) { rts.ExitPredicate(new string[]{"ps"}, new object[]{ps}); }
 			return retVal;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.31.cs
 		private bool lambda_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double lambda)
 		{
 			Boolean retVal = false;
@@ -571,6 +590,8 @@ namespace Scripting {
 			}
 			return retVal;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
 		private bool kp_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double kp)
 		{
 			Boolean retVal = false;
@@ -601,6 +622,8 @@ namespace Scripting {
 			}
 			return retVal;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
 		public bool fnl_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
 		{
 			Boolean retVal = false;
@@ -664,6 +687,7 @@ namespace Scripting {
 			}
 			return retVal;
 		}
+#endif
 
 	}
 }

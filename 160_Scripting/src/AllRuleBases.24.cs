@@ -14,6 +14,7 @@ namespace Scripting
 	{
 #region AllRuleBases
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
 		public bool pWWL_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double p)
 		{
 			bool isPredicateOK = false;
@@ -34,6 +35,8 @@ namespace Scripting
 			if (!isPredicateOK || isExhaustive) isPredicateOK = pWWL_OK_Sub7(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out p) || isPredicateOK;
 			return isPredicateOK;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
 		private bool hW_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double hW, out double pWWL)
 		{
 			/* PredicateBase.LocalVars */ bool isPredicateOK = false;/* PredicateBase.LocalVars */ bool isExhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;bool isSortability = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Sortability);if (isSortability) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(), new string[] { "shipHM", "HSRCommon", "x_dist", "yl", "rlsdef", "HSRDesignLoads", "assessment" }, new object[] { shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment });hW = 0d;pWWL = 0d;/* PredicateBase.LocalVars */
@@ -56,6 +59,8 @@ namespace Scripting
 			/* PredicateBase.ExitLog */  									if (isSortability) rts.ExitPredicate(new string[] { "hW", "pWWL" }, new object[] { hW, pWWL });
 			return isPredicateOK;		
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
 		private bool zWaterLine_OK(RLOAD_SCENARIO rlsdef, out double z)
 		{
 			/* PredicateBase.LocalVars */ bool isPredicateOK = false;/* PredicateBase.LocalVars */ bool isExhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;bool isSortability = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Sortability);if (isSortability) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(), new string[] { "rlsdef" }, new object[] { rlsdef });z = 0d;/* PredicateBase.LocalVars */ 
@@ -74,6 +79,8 @@ namespace Scripting
 			/* PredicateBase.ExitLog */  									if (isSortability) rts.ExitPredicate(new string[] { "z" }, new object[] { z });
 			return isPredicateOK;		
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
 		private bool CoefficientaInTableForExternalPressureOnExposedDecks_OK(Ship shipHM, out double a)
 		{
 			bool isPredicateOK = false;
@@ -86,6 +93,8 @@ namespace Scripting
 			if (!isPredicateOK || isExhaustive) isPredicateOK = CoefficientaInTableForExternalPressureOnExposedDecks_OK_Sub2(shipHM, out a) || isPredicateOK;
 			return isPredicateOK;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
 		private bool Coefficient_n_OfCh4Sc5_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, MEnumLevel1 level1Pos, HSRDesignLoadsType HSRDesignLoads, out double n)
 		{
 			bool isPredicateOK = false;
@@ -101,6 +110,8 @@ namespace Scripting
 			if (!isPredicateOK || isExhaustive) isPredicateOK = Coefficient_n_OfCh4Sc5_OK_Sub5(shipHM, HSRCommon, x_dist, level1Pos, HSRDesignLoads, out n) || isPredicateOK;
 			return isPredicateOK;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
 		public bool pExposedDeckDistributedLoad_OK(Ship shipHM, HSRCommonType HSRCommon, MEnumLevel1 level1Pos, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, bool isDynamicLoadScenario, bool useEnvelopeAcc, out double xG, out double yG, out double aZ, out double p_dl_s, out double p_dl_d)
 		{
 			/* PredicateBase.LocalVars */ bool isPredicateOK = false;/* PredicateBase.LocalVars */ bool isExhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;bool isSortability = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Sortability);if (isSortability) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(), new string[] { "shipHM", "HSRCommon", "level1Pos", "rlsdef", "HSRDesignLoads", "assessment", "isDynamicLoadScenario", "useEnvelopeAcc" }, new object[] { shipHM, HSRCommon, level1Pos, rlsdef, HSRDesignLoads, assessment, isDynamicLoadScenario, useEnvelopeAcc });xG = 0d;yG = 0d;aZ = 0d;p_dl_s = 0d;p_dl_d = 0d;/* PredicateBase.LocalVars */ 
@@ -137,6 +148,8 @@ namespace Scripting
 			/* PredicateBase.ExitLog */  									if (isSortability) rts.ExitPredicate(new string[] { "xG", "yG", "aZ", "p_dl_s", "p_dl_d" }, new object[] { xG, yG, aZ, p_dl_s, p_dl_d });
 			return isPredicateOK;		
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
 		private bool pStaticPressure_OK(HSRDesignLoadsType HSRDesignLoads, MEnumLevel1 level1Pos, out double pS)
 		{
 			/* PredicateBase.LocalVars */ bool isPredicateOK = false;/* PredicateBase.LocalVars */ bool isExhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;bool isSortability = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Sortability);if (isSortability) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(), new string[] { "HSRDesignLoads", "level1Pos" }, new object[] { HSRDesignLoads, level1Pos });pS = 0d;/* PredicateBase.LocalVars */ 
@@ -156,6 +169,8 @@ namespace Scripting
 			/* PredicateBase.ExitLog */  									if (isSortability) rts.ExitPredicate(new string[] { "pS" }, new object[] { pS });
 			return isPredicateOK;		
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
 		public bool F_ExposedDeckUnitLoad_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double F)
 		{
 			/* PredicateBase.LocalVars */ bool isPredicateOK = false;/* PredicateBase.LocalVars */ bool isExhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;bool isSortability = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Sortability);if (isSortability) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(), new string[] { "shipHM", "HSRCommon", "rlsdef", "HSRDesignLoads", "assessment" }, new object[] { shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment });F = 0d;/* PredicateBase.LocalVars */ 
@@ -188,6 +203,8 @@ namespace Scripting
 			/* PredicateBase.ExitLog */  									if (isSortability) rts.ExitPredicate(new string[] { "F" }, new object[] { F });
 			return isPredicateOK;		
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
 		private bool mU_OK(HSRDesignLoadsType HSRDesignLoads, out double mU)
 		{
 			/* PredicateBase.LocalVars */ bool isPredicateOK = false;/* PredicateBase.LocalVars */ bool isExhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;bool isSortability = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Sortability);if (isSortability) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(), new string[] { "HSRDesignLoads" }, new object[] { HSRDesignLoads });mU = 0d;/* PredicateBase.LocalVars */ 
@@ -206,6 +223,8 @@ namespace Scripting
 			/* PredicateBase.ExitLog */  									if (isSortability) rts.ExitPredicate(new string[] { "mU" }, new object[] { mU });
 			return isPredicateOK;		
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
 		private bool CoefficientForPressureOnExposedDecks_OK(double z_dk, double z_fdk, double pDmin, out double chi)
 		{
 			/* PredicateBase.LocalVars */ bool isPredicateOK = false;/* PredicateBase.LocalVars */ bool isExhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;bool isSortability = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Sortability);if (isSortability) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(), new string[] { "z_dk", "z_fdk", "pDmin" }, new object[] { z_dk, z_fdk, pDmin });chi = 0d;/* PredicateBase.LocalVars */ 
@@ -247,6 +266,8 @@ namespace Scripting
 			/* PredicateBase.ExitLog */  									if (isSortability) rts.ExitPredicate(new string[] { "chi" }, new object[] { chi });
 			return isPredicateOK;		
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
 		private bool L2_OK(Ship shipHM, out double L2)
 		{
 			/* PredicateBase.LocalVars */ bool isPredicateOK = false;/* PredicateBase.LocalVars */ bool isExhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;bool isSortability = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Sortability);if (isSortability) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(), new string[] { "shipHM" }, new object[] { shipHM });L2 = 0d;/* PredicateBase.LocalVars */ 
@@ -265,6 +286,8 @@ namespace Scripting
 			/* PredicateBase.ExitLog */  									if (isSortability) rts.ExitPredicate(new string[] { "L2" }, new object[] { L2 });
 			return isPredicateOK;		
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
 		private bool pAmin_OK(Ship shipHM, MEnumLevel1 level1Pos, HSRDesignLoadsType HSRDesignLoads, out double pAmin)
 		{
 			/* PredicateBase.LocalVars */ bool isPredicateOK = false;/* PredicateBase.LocalVars */ bool isExhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;bool isSortability = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Sortability);if (isSortability) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(), new string[] { "shipHM", "level1Pos", "HSRDesignLoads" }, new object[] { shipHM, level1Pos, HSRDesignLoads });pAmin = 0d;/* PredicateBase.LocalVars */ 
@@ -307,6 +330,8 @@ namespace Scripting
 			/* PredicateBase.ExitLog */  									if (isSortability) rts.ExitPredicate(new string[] { "pAmin" }, new object[] { pAmin });
 			return isPredicateOK;		
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.32.cs
 		public bool pSI_LateralPressureForSideOfSupestructure_OK(Ship shipHM, double x_dist, double zl, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, bool isFEA, out double pSI)
 		{
 			/* PredicateBase.LocalVars */ bool isPredicateOK = false;/* PredicateBase.LocalVars */ bool isExhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;bool isSortability = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Sortability);if (isSortability) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(), new string[] { "shipHM", "x_dist", "zl", "HSRCommon", "rlsdef", "HSRDesignLoads", "isFEA" }, new object[] { shipHM, x_dist, zl, HSRCommon, rlsdef, HSRDesignLoads, isFEA });pSI = 0d;/* PredicateBase.LocalVars */ 
@@ -357,6 +382,8 @@ namespace Scripting
 			/* PredicateBase.ExitLog */  									if (isSortability) rts.ExitPredicate(new string[] { "pSI" }, new object[] { pSI });
 			return isPredicateOK;		
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		public bool pA_LateralPressureForSuperstructureEndBulkheadsAndDeckhouseWalls_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double zl, MEnumLevel1 level1Pos, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double pA)
 		{
 			/* PredicateBase.LocalVars */ bool isPredicateOK = false;/* PredicateBase.LocalVars */ bool isExhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;bool isSortability = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Sortability);if (isSortability) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(), new string[] { "shipHM", "HSRCommon", "x_dist", "zl", "level1Pos", "rlsdef", "HSRDesignLoads" }, new object[] { shipHM, HSRCommon, x_dist, zl, level1Pos, rlsdef, HSRDesignLoads });pA = 0d;/* PredicateBase.LocalVars */ 
@@ -398,6 +425,8 @@ namespace Scripting
 			/* PredicateBase.ExitLog */  									if (isSortability) rts.ExitPredicate(new string[] { "pA" }, new object[] { pA });
 			return isPredicateOK;		
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool cOfCh4Sc5ExposedDeck_OK(HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, out double c)
 		{
 			/* PredicateBase.LocalVars */ bool isPredicateOK = false;/* PredicateBase.LocalVars */ bool isExhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;bool isSortability = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Sortability);if (isSortability) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(), new string[] { "HSRCommon", "HSRDesignLoads" }, new object[] { HSRCommon, HSRDesignLoads });c = 0d;/* PredicateBase.LocalVars */ 
@@ -438,6 +467,8 @@ namespace Scripting
 			/* PredicateBase.ExitLog */  									if (isSortability) rts.ExitPredicate(new string[] { "c" }, new object[] { c });
 			return isPredicateOK;		
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool CbOfCh4Sc5ExposedDeck_OK(Ship shipHM, HSRCommonType HSRCommon, MEnumLevel1 level1Pos, double x_dist, out double Cb)
 		{
 			bool isPredicateOK = false;
@@ -449,6 +480,8 @@ namespace Scripting
 			if (!isPredicateOK || isExhaustive) isPredicateOK = CbOfCh4Sc5ExposedDeck_OK_Sub2(shipHM, HSRCommon, level1Pos, x_dist, out Cb) || isPredicateOK;
 			return isPredicateOK;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool IsUnprotectedFrontBulkhead_OK(MEnumLevel1 level1Pos, bool isProtectedFrontBulkhead)
 		{
 			/* PredicateBase.LocalVars */ bool isPredicateOK = false;/* PredicateBase.LocalVars */ bool isExhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;bool isSortability = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Sortability);if (isSortability) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(), new string[] { "level1Pos", "isProtectedFrontBulkhead" }, new object[] { level1Pos, isProtectedFrontBulkhead });
@@ -463,6 +496,8 @@ namespace Scripting
 			/* PredicateBase.ExitLog */  									if (isSortability) rts.ExitPredicate(new string[0], new object[0]);
 			return isPredicateOK;		
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool Is2ndTierOfDeckhouse_OK(HSRDesignLoadsType HSRDesignLoads)
 		{
 			/* PredicateBase.LocalVars */ bool isPredicateOK = false;/* PredicateBase.LocalVars */ bool isExhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;bool isSortability = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Sortability);if (isSortability) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(), new string[] { "HSRDesignLoads" }, new object[] { HSRDesignLoads });
@@ -477,6 +512,8 @@ namespace Scripting
 			/* PredicateBase.ExitLog */  									if (isSortability) rts.ExitPredicate(new string[0], new object[0]);
 			return isPredicateOK;		
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool Is3rdTierOfDeckhouse_OK(HSRDesignLoadsType HSRDesignLoads)
 		{
 			/* PredicateBase.LocalVars */ bool isPredicateOK = false;/* PredicateBase.LocalVars */ bool isExhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;bool isSortability = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Sortability);if (isSortability) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(), new string[] { "HSRDesignLoads" }, new object[] { HSRDesignLoads });
@@ -491,6 +528,7 @@ namespace Scripting
 			/* PredicateBase.ExitLog */  									if (isSortability) rts.ExitPredicate(new string[0], new object[0]);
 			return isPredicateOK;		
 		}
+#endif
 #endregion
 
 		}}

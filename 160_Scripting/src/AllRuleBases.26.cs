@@ -16,7 +16,9 @@ namespace Scripting
         /// Stays null unless assigned elsewhere in the class. Every method here checks it before
         /// use, so with no runtime the checks run without tracing.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private IRuleRuntimeServices rts = null;
+#endif
 
         #region Executed flags    // These flags indicates whether the relevant rule script method is executed.     (Automatically generated code)
         /// <summary>
@@ -24,22 +26,49 @@ namespace Scripting
         /// true flag therefore shows the method ran, not that it passed. Nothing shown resets the
         /// flags to false.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_IsTypeB60FreeboardShip_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_IsTypeB100FreeboardShip_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_IsNotTypeBFreeboardShip_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_IsOrdinaryStiffener_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_IsPrimarySupportingMember_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_IsExposedDeck_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_IsExternalSeaPressureToBeCalculated_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_IsNotExternalSeaPressureToBeCalculated_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_IsUpperDeck_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_IsNotPrimarySupportingMember_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_SetYOnLoadStruct_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_IsLowestTierOfUnprotectedFronts_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_InterpolateValue_OK_Executed = false;
+#endif
         #endregion // Executed flags     (Automatically generated code)
 
         #region Predicate methods
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
         private bool IsTypeB60FreeboardShip_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM)
         {
             bool bOk = false;
@@ -80,7 +109,9 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
         private bool IsTypeB100FreeboardShip_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM)
         {
             bool bOk = false;
@@ -115,7 +146,9 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
         private bool IsNotTypeBFreeboardShip_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM)
         {
             bool bOk = false;
@@ -151,7 +184,9 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
         private bool IsOrdinaryStiffener_OK(HSRDesignLoadsType HSRDesignLoads)
         {
             bool bOk = false;
@@ -186,7 +221,9 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
         private bool IsPrimarySupportingMember_OK(RLOADS lo)
         {
             bool bOk = false;
@@ -221,10 +258,12 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
         /// <summary>
         /// Check that continuous structure bulkhead position is exposed deck
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
         public bool IsExposedDeck_OK(MEnumLevel1 level1Pos)
         {
             bool bOk = false;
@@ -259,10 +298,12 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
         /// <summary>
         /// Check that the bulkhead is exposed to sea pressure
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
         public bool IsExternalSeaPressureToBeCalculated_OK(MEnumLevel1 level1Pos, MEnumLevel2 level2Pos)
         {
             bool bOk = false;
@@ -297,7 +338,9 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
         private bool IsNotExternalSeaPressureToBeCalculated_OK(MEnumLevel1 level1Pos, MEnumLevel2 level2Pos)
         {
             bool bOk = false;
@@ -332,10 +375,12 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
         /// <summary>
         /// Check that decklevel position is UPPER_DECK
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
         private bool IsUpperDeck_OK(MEnumLevel1 level1Pos)
         {
             bool bOk = false;
@@ -370,7 +415,9 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
         private bool IsNotPrimarySupportingMember_OK(RLOADS lo)
         {
             bool bOk = false;
@@ -405,7 +452,9 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
         private bool IsUnderWaterline_OK(double zl, RLOAD_SCENARIO rlsdef)
         {
             bool bOk = false;
@@ -422,10 +471,12 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
         /// <summary>
         /// Design vertical sea pressure
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
         public bool pDExternalPressureOnExposedDeck_OK(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
             HSRCommonType HSRCommon, 
@@ -454,11 +505,13 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
         /// <summary>
         /// This is an action rather than a test. It always returns true and, as a side effect,
         /// overwrites lo.yl on the caller's RLOADS instance.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
         private bool SetYOnLoadStruct_OK(RLOADS lo, double y)
         {
             bool bOk = false;
@@ -504,10 +557,12 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
         /// <summary>
         /// Check that the structure is the lowest tier of unprotected fronts
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
         private bool IsLowestTierOfUnprotectedFronts_OK(HSRDesignLoadsType HSRDesignLoads)
         {
             bool bOk = false;
@@ -542,7 +597,9 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
         private bool fh_OK(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
             RLOAD_SCENARIO rlsdef, 
@@ -569,7 +626,9 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
         private bool fyz_OK(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
             double x_dist, 
@@ -606,7 +665,9 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
         private bool ka_OK(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
             double x_dist, 
@@ -640,10 +701,12 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
         /// <summary>
         /// Interpolate value y in the range [x1,x2,y1,y2] on basis of given value x
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.35.cs
         public bool InterpolateValue_OK(double x1, double x2, double y1, double y2, double x, out double y)
         {
             bool bOk = false;
@@ -708,10 +771,12 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
         /// <summary>
         /// Design vertical sea pressure
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.35.cs
         private bool PHS_OK(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
             HSRCommonType HSRCommon, 
@@ -737,10 +802,12 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
         /// <summary>
         /// Minimum water pressure along shear strake
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.35.cs
         private bool PFS_OK(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
             HSRCommonType HSRCommon, 
@@ -764,10 +831,12 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
         /// <summary>
         /// Design vertical sea pressure
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.35.cs
         private bool PBSR_OK(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
             HSRCommonType HSRCommon, 
@@ -794,10 +863,12 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
         /// <summary>
         /// Design vertical sea pressure
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.35.cs
         private bool PBSP_OK(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
             HSRCommonType HSRCommon, 
@@ -821,10 +892,12 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
         /// <summary>
         /// Design vertical sea pressure
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.35.cs
         private bool POST_OK(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
             HSRCommonType HSRCommon, 
@@ -848,6 +921,7 @@ namespace Scripting
 
             return bOk;
         }
+#endif
 
         #endregion // Predicate methods
     }

@@ -15,6 +15,7 @@ namespace Scripting
    public partial class AllRuleBases
    {
        
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.35.cs
  public bool POSA_OK (Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double POSA)
          {
             
@@ -220,7 +221,9 @@ namespace Scripting
             
             return vPOSA_OK;
          }
+#endif
     
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.35.cs
 public bool pW_OK (Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pW)
          {
             
@@ -296,7 +299,9 @@ public bool pW_OK (Ship shipHM, HSRCommonType HSRCommon, double x_dist, double y
 
             return vpW_OK;
          }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.35.cs
 private bool IsTypeAFreeboardShip_OK (Ship shipHM)
          {
             
@@ -353,7 +358,9 @@ private bool IsTypeAFreeboardShip_OK (Ship shipHM)
             
             return vIsTypeAFreeboardShip_OK;
          }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.35.cs
 private bool xLL_OK (Ship shipHM, double dist_AP, out double xLL)
          {
             
@@ -433,8 +440,10 @@ private bool xLL_OK (Ship shipHM, double dist_AP, out double xLL)
             
             return vxLL_OK;
          }
+#endif
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.35.cs
 public bool pExdyn_OK (Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pExdyn)
          {
             
@@ -612,8 +621,10 @@ public bool pExdyn_OK (Ship shipHM, HSRCommonType HSRCommon, double x_dist, doub
             
             return vpExdyn_OK;
          }
+#endif
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
 public bool pExdynWL_OK (Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, RULEST stiffener, HSR_Ch6_Sc3_Buckling_Interface bucklinginf, AssessmentType assessment, out double pExdynWL)
          {
             
@@ -788,8 +799,10 @@ public bool pExdynWL_OK (Ship shipHM, HSRCommonType HSRCommon, double x_dist, do
             
             return vpExdynWL_OK;
          }
+#endif
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
 public bool pExmax_OK (Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, RULEST stiffener, HSR_Ch6_Sc3_Buckling_Interface bucklinginf, AssessmentType assessment, out double pExmax)
          {
             
@@ -819,8 +832,10 @@ public bool pExmax_OK (Ship shipHM, HSRCommonType HSRCommon, double x_dist, doub
 
             return vpExmax_OK;
          }
+#endif
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
 public bool pExternalPressureStatic_OK (Ship shipHM, HSRCommonType HSRCommon, double zl, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, RLOAD_SCENARIO rlsdef, out double pE)
          {
             
@@ -855,7 +870,9 @@ public bool pExternalPressureStatic_OK (Ship shipHM, HSRCommonType HSRCommon, do
 
             return vpExternalPressureStatic_OK;
          }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
 private bool fxl_OK (Ship shipHM, double x_pos, out double fxl)
          {
             
@@ -933,6 +950,7 @@ private bool fxl_OK (Ship shipHM, double x_pos, out double fxl)
             
             return vfxl_OK;
          }
+#endif
 
 
 

@@ -23,6 +23,7 @@ namespace Scripting {
         /// <param name="yl">Transverse position of the load point</param>
         /// <param name="rlsdef">Rule load scenario</param>
         /// <param name="fyb">Breadth factor</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         private bool fyb_OK(Ship shipHM,double yl,RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,out double fyb) {
             bool enterPredicateResult = false;
             if (this.rts!=null) {
@@ -69,12 +70,14 @@ namespace Scripting {
             if (isForwarding) { rts.ExitPredicate(new string[]{ "fyb" }, new object[]{fyb}); }
             return enterPredicateResult;
         }
+#endif
         /// <summary>
         /// Breadth factor of the load point: twice the transverse distance divided by the ship breadth B, limited to 1.
         /// </summary>
         /// <param name="shipHM">Ship main particulars</param>
         /// <param name="yl">Transverse position of the load point</param>
         /// <param name="fyb1">Breadth factor</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         private bool fyb1_OK(Ship shipHM,double yl,out double fyb1) {
             bool enterPredicateResult = false;
             if (this.rts!=null) {
@@ -114,6 +117,7 @@ namespace Scripting {
             if (isForwarding) { rts.ExitPredicate(new string[]{ "fyb1" }, new object[]{fyb1}); }
             return enterPredicateResult;
         }
+#endif
         /// <summary>
         /// Green-sea load on a hatch cover: the deck sea load reduced by the height of the hatch cover above the deck, not below zero.
         /// </summary>
@@ -121,6 +125,7 @@ namespace Scripting {
         /// <param name="Z_HC">Vertical position of the hatch cover in [m]</param>
         /// <param name="D">Moulded depth in [m]</param>
         /// <param name="P_HC">Green-sea load on hatch cover</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         public bool P_HC_OK(double P_D,double Z_HC,double D,out double P_HC) {
             bool enterPredicateResult = false;
             if (this.rts!=null) {
@@ -158,10 +163,12 @@ namespace Scripting {
             if (isForwarding) { rts.ExitPredicate(new string[]{ "P_HC" }, new object[]{P_HC}); }
             return enterPredicateResult;
         }
+#endif
         /// <summary>
         /// True when the structure position is the deckhouse deck.
         /// </summary>
         /// <param name="level1Pos">Level 1 structure position</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         private bool IsDeckhouseDeck_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos) {
             bool enterPredicateResult = false;
             if (this.rts!=null) {
@@ -188,10 +195,12 @@ namespace Scripting {
             if (isForwarding) { rts.ExitPredicate(new string[]{  }, new object[]{  }); }
             return enterPredicateResult;
         }
+#endif
         /// <summary>
         /// True when the structure position is the deckhouse side.
         /// </summary>
         /// <param name="level1Pos">Level 1 structure position</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         private bool IsDeckhouseSide_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos) {
             bool enterPredicateResult = false;
             if (this.rts!=null) {
@@ -218,10 +227,12 @@ namespace Scripting {
             if (isForwarding) { rts.ExitPredicate(new string[]{  }, new object[]{  }); }
             return enterPredicateResult;
         }
+#endif
         /// <summary>
         /// True when the load position is not the deckhouse side.
         /// </summary>
         /// <param name="lo">Rule load</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         private bool IsNotDeckhouseSide_OK(RuleInterfaces.MELVENIX_RV5.RLOADS lo) {
             bool enterPredicateResult = false;
             if (this.rts!=null) {
@@ -250,10 +261,12 @@ namespace Scripting {
             if (isForwarding) { rts.ExitPredicate(new string[]{  }, new object[]{  }); }
             return enterPredicateResult;
         }
+#endif
         /// <summary>
         /// True when the load position is the strength deck.
         /// </summary>
         /// <param name="lo">Rule load</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         private bool IsStrengthDeck_OK(RuleInterfaces.MELVENIX_RV5.RLOADS lo) {
             bool enterPredicateResult = false;
             if (this.rts!=null) {
@@ -280,10 +293,12 @@ namespace Scripting {
             if (isForwarding) { rts.ExitPredicate(new string[]{  }, new object[]{  }); }
             return enterPredicateResult;
         }
+#endif
         /// <summary>
         /// True when the load position is not the strength deck.
         /// </summary>
         /// <param name="lo">Rule load</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         private bool IsNotStrengthDeck_OK(RuleInterfaces.MELVENIX_RV5.RLOADS lo) {
             bool enterPredicateResult = false;
             if (this.rts!=null) {
@@ -310,6 +325,7 @@ namespace Scripting {
             if (isForwarding) { rts.ExitPredicate(new string[]{  }, new object[]{  }); }
             return enterPredicateResult;
         }
+#endif
         /// <summary>
         /// External pressure on an exposed wheelhouse top in global strength assessment, decreasing with height above the draught; zero otherwise.
         /// </summary>
@@ -321,6 +337,7 @@ namespace Scripting {
         /// <param name="HSRDesignLoads">Design load data</param>
         /// <param name="assessment">Assessment type</param>
         /// <param name="pD">External pressure on wheelhouse top</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         public bool pDExternalPressureOnExposedWheelHouseTop_OK(Ship shipHM,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,double zl,GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos,RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads,RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,out double pD) {
             bool enterPredicateResult = false;
             if (this.rts!=null) {
@@ -392,11 +409,13 @@ namespace Scripting {
             if (isForwarding) { rts.ExitPredicate(new string[]{ "pD" }, new object[]{pD}); }
             return enterPredicateResult;
         }
+#endif
         /// <summary>
         /// True when the structure position is a superstructure top: the deckhouse deck, the superstructure deck, or the main or shelter deck above a tier.
         /// </summary>
         /// <param name="level1Pos">Level 1 structure position</param>
         /// <param name="HSRDesignLoads">Design load data</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         private bool IsSuperstructureTop_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos,RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads) {
             bool enterPredicateResult = false;
             if (this.rts!=null) {
@@ -426,12 +445,14 @@ namespace Scripting {
             if (isForwarding) { rts.ExitPredicate(new string[]{  }, new object[]{  }); }
             return enterPredicateResult;
         }
+#endif
         /// <summary>
         /// Static force component due to unit plate mass on the subject plate in the direction of the load. 
         /// </summary>
         /// <param name="HSRCommon">Common rule data</param>
         /// <param name="m_U">Unit plate mass</param>
         /// <param name="F_U_s">Static force component due to unit plate mass on the subject plate in the direction of the load in [kN]</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         public bool F_U_s_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,double m_U,out double F_U_s) {
             bool enterPredicateResult = false;
             if (this.rts!=null) {
@@ -465,6 +486,7 @@ namespace Scripting {
             if (isForwarding) { rts.ExitPredicate(new string[]{ "F_U_s" }, new object[]{F_U_s}); }
             return enterPredicateResult;
         }
+#endif
         /// <summary>
         /// Dynamic force component due to unit plate mass on the subject plate in the direction of the load, from the vertical acceleration at the load point. 
         /// </summary>
@@ -473,6 +495,7 @@ namespace Scripting {
         /// <param name="m_U">Unit plate mass</param>
         /// <param name="useEnvelopeAcc">Use the envelope acceleration instead of the acceleration of the load scenario</param>
         /// <param name="F_U_d">Dynamic force component due to unit plate mass on the subject plate in the direction of the load in [kN].</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         public bool F_U_d_OK(Ship shipHM,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,double x_dist,double yl,RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads,RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,double m_U,bool useEnvelopeAcc,out double F_U_d) {
             bool enterPredicateResult = false;
             if (this.rts!=null) {
@@ -520,6 +543,7 @@ namespace Scripting {
             if (isForwarding) { rts.ExitPredicate(new string[]{ "F_U_d" }, new object[]{F_U_d}); }
             return enterPredicateResult;
         }
+#endif
         /// <summary>
         /// Sum of the static and dynamic force components due to unit plate mass on the subject plate in the direction of the load. 
         /// </summary>
@@ -527,6 +551,7 @@ namespace Scripting {
         /// <param name="HSRCommon">Common rule data</param>
         /// <param name="m_U">Unit plate mass</param>
         /// <param name="F_U">static and dynamic force component due to unit plate mass on the subject plate in the direction of the load in [kN].</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.36.cs
         public bool F_U_OK(Ship shipHM,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,double x_dist,double yl,RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads,RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,bool useEnvelopeAcc,double m_U,out double F_U) {
             bool enterPredicateResult = false;
             if (this.rts!=null) {
@@ -565,11 +590,13 @@ namespace Scripting {
             if (isForwarding) { rts.ExitPredicate(new string[]{ "F_U" }, new object[]{F_U}); }
             return enterPredicateResult;
         }
+#endif
         /// <summary>
         /// True when the panel is a plate of the external side shell and has no level 2 position.
         /// </summary>
         /// <param name="level1Pos">Level 1 enum: link between config and rules templates</param>
         /// <param name="level2Pos">Level 2 enum: link between config and rules templates</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
         public bool IsExternalShell_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos,GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos) {
             bool enterPredicateResult = false;
             if (this.rts!=null) {
@@ -612,11 +639,13 @@ namespace Scripting {
             if (isForwarding) { rts.ExitPredicate(new string[]{  }, new object[]{  }); }
             return enterPredicateResult;
         }
+#endif
         /// <summary>
         /// True when the panel is a plate of the superstructure side and has no level 2 position.
         /// </summary>
         /// <param name="level1Pos">Level 1 enum: link between config and rules templates</param>
         /// <param name="level2Pos">Level 2 enum: link between config and rules templates</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
         public bool IsSuperstructureSide_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos,GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos) {
             bool enterPredicateResult = false;
             if (this.rts!=null) {
@@ -644,12 +673,14 @@ namespace Scripting {
             if (isForwarding) { rts.ExitPredicate(new string[]{  }, new object[]{  }); }
             return enterPredicateResult;
         }
+#endif
         /// <summary>
         /// Sea load correction factor from the load case draught, the scantling draught, the block coefficient and the draught factor.
         /// </summary>
         /// <param name="shipHM">Ship main particulars</param>
         /// <param name="rlsdef">Rule load scenario</param>
         /// <param name="corr1">Correction factor for sea pressure</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
         public bool corr1_BSP_OK(Ship shipHM,RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,out double corr1) {
             bool enterPredicateResult = false;
             if (this.rts!=null) {
@@ -693,11 +724,13 @@ namespace Scripting {
             if (isForwarding) { rts.ExitPredicate(new string[]{ "corr1" }, new object[]{corr1}); }
             return enterPredicateResult;
         }
+#endif
         /// <summary>
         /// Sea load correction factor depending on the rule length L.
         /// </summary>
         /// <param name="shipHM">Ship main particulars</param>
         /// <param name="corr2">sea load correction factor for ship sides above design draught</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
         public bool corr2_BSP_OK(Ship shipHM,out double corr2) {
             bool enterPredicateResult = false;
             if (this.rts!=null) {
@@ -754,12 +787,14 @@ namespace Scripting {
             if (isForwarding) { rts.ExitPredicate(new string[]{ "corr2" }, new object[]{corr2}); }
             return enterPredicateResult;
         }
+#endif
         /// <summary>
         /// Correction factor from the draught factor, the block coefficient and, for longer ships, the ratio of load case draught to rule length.
         /// </summary>
         /// <param name="shipHM">Ship main particulars</param>
         /// <param name="rlsdef">Rule load scenario</param>
         /// <param name="corr">Correction factor</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
         public bool corr_OSA_OK(Ship shipHM,RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,out double corr) {
             bool enterPredicateResult = false;
             if (this.rts!=null) {
@@ -827,10 +862,12 @@ namespace Scripting {
             if (isForwarding) { rts.ExitPredicate(new string[]{ "corr" }, new object[]{corr}); }
             return enterPredicateResult;
         }
+#endif
         /// <summary>
         /// True when the load position is neither the forward bulkhead of an erection nor the forecastle deck.
         /// </summary>
         /// <param name="lo">Rule load</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
         private bool IsNotFrontBulkhead_OK(RuleInterfaces.MELVENIX_RV5.RLOADS lo) {
             bool enterPredicateResult = false;
             if (this.rts!=null) {
@@ -858,10 +895,12 @@ namespace Scripting {
             if (isForwarding) { rts.ExitPredicate(new string[]{  }, new object[]{  }); }
             return enterPredicateResult;
         }
+#endif
         /// <summary>
         /// True when the structure position is the freeboard deck, an overhanging deck or a superstructure deck.
         /// </summary>
         /// <param name="level1Pos">Level 1 structure position</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
         private bool IsFreeboardOrSuperDeck_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos) {
             bool enterPredicateResult = false;
             if (this.rts!=null) {
@@ -892,12 +931,14 @@ namespace Scripting {
             if (isForwarding) { rts.ExitPredicate(new string[]{  }, new object[]{  }); }
             return enterPredicateResult;
         }
+#endif
         /// <summary>
         /// Correction factor from the draught factor, the block coefficient and the rule length L.
         /// </summary>
         /// <param name="shipHM">Ship main particulars</param>
         /// <param name="rlsdef">Rule load scenario</param>
         /// <param name="corr">Correction factor</param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
         public bool corr_FSM_OK(Ship shipHM,RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,out double corr) {
             bool enterPredicateResult = false;
             if (this.rts!=null) {
@@ -937,6 +978,7 @@ namespace Scripting {
             if (isForwarding) { rts.ExitPredicate(new string[]{ "corr" }, new object[]{corr}); }
             return enterPredicateResult;
         }
+#endif
 
     #endregion
     }

@@ -20,6 +20,7 @@ namespace Scripting
 		/// this position, scenario and assessment. Returns false with CPB = 0 when either step
 		/// fails.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 		public Boolean CPB_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum pressCoeffPos, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double CPB)
 		{
 			Boolean result = false;
@@ -71,9 +72,11 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Same as CPB_OK, but uses the coefficient set from c_coeff_OK.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 		public Boolean CPC_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum pressCoeffPos, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double CPC)
 		{
 			Boolean result = false;
@@ -116,9 +119,11 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Same as CPB_OK, but uses the coefficient set from d_coeff_OK.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 		public Boolean CPD_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum pressCoeffPos, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double CPD)
 		{
 			Boolean result = false;
@@ -161,9 +166,11 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Same as CPB_OK, but uses the coefficient set from e_coeff_OK.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 		public Boolean CPE_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum pressCoeffPos, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double CPE)
 		{
 			Boolean result = false;
@@ -206,10 +213,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Computes pressure Pi at longitudinal position x_dist from the pressure coefficients CPA
 		/// to CPE and the f, g and h coefficients. It succeeds only if every input lookup succeeds.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 		public Boolean Pi_pressure_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, Double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum pressCoeffPos, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double Pi)
 		{
 			Boolean result = false;
@@ -289,11 +298,13 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Computes fz as zl / 1000 divided by the scenario's Tlc. It is defined only for a
 		/// positive Tlc.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 		private Boolean fz_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, Double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out Double fz)
 		{
 			Boolean result = false;
@@ -355,10 +366,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Dispatches wave pressure pEDW to two alternative rule branches and returns true if
 		/// either succeeds.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 		public Boolean pEDW_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, Double x_dist, Double yl, Double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double pEDW)
 		{
 			Boolean result = false;
@@ -374,10 +387,12 @@ namespace Scripting
 				}
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Computes roll pressure at transverse position yl from seawater density, g, the roll
 		/// amplitude in degrees and the CYG coefficient.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 		public Boolean pRoll_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, Double x_dist, Double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double pRoll)
 		{
 			Boolean result = false;
@@ -445,10 +460,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Tries up to six pW branches in order and stops at the first success, unless exhaustive
 		/// evaluation forces all of them. The out value comes from the last branch run.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 		public Boolean pW_IACS_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, Double x_dist, Double yl, Double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double pW)
 		{
 			Boolean result = false;
@@ -477,11 +494,13 @@ namespace Scripting
 				}
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Computes the waterline pressure p for a scenario. Depending on the load case, it uses
 		/// the positive or opposite phase of pEDW, with or without roll pressure, and the result is
 		/// never negative.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
 		public Boolean pWWL_IACS_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, Double x_dist, Double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double p)
 		{
 			Boolean result = false;
@@ -562,10 +581,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Computes ka3 for OSA as ka1 plus a correction in fT and fyb that varies with fxl.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
 		private Boolean ka3_OSA_Jan2017_OK(Double fxl, Double fT, Double fyb, out Double ka3)
 		{
 			Boolean result = false;
@@ -617,10 +638,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Computes the roll amplitude used for BSR roll pressure from the scenario's Tr and the
 		/// ship's B. Fails when any lookup fails.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
 		private Boolean RollAmplitudeForPBSR_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double RollAmplitude)
 		{
 			Boolean result = false;
@@ -676,11 +699,13 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 		/// <summary>
 		/// CXG and the dispatchers below follow the same rule: the second branch runs only if the
 		/// first fails or evaluation is exhaustive, and the returned value is from the last branch
 		/// run.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 		public Boolean CXG_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double CXG)
 		{
 			Boolean result = false;
@@ -693,6 +718,8 @@ namespace Scripting
 				}
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 		public Boolean CXP_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double CXP)
 		{
 			Boolean result = false;
@@ -705,6 +732,8 @@ namespace Scripting
 				}
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 		public Boolean CXS_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double CXS)
 		{
 			Boolean result = false;
@@ -717,6 +746,8 @@ namespace Scripting
 				}
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 		public Boolean CYG_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double CYG)
 		{
 			Boolean result = false;
@@ -729,6 +760,8 @@ namespace Scripting
 				}
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 		public Boolean CYR_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double CYR)
 		{
 			Boolean result = false;
@@ -741,6 +774,8 @@ namespace Scripting
 				}
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 		public Boolean CYS_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double CYS)
 		{
 			Boolean result = false;
@@ -753,6 +788,8 @@ namespace Scripting
 				}
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 		public Boolean CZP_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double CZP)
 		{
 			Boolean result = false;
@@ -765,5 +802,6 @@ namespace Scripting
 				}
 			return result;
 		}
+#endif
 	}
 }

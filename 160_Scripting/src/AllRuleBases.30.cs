@@ -20,6 +20,7 @@ namespace Scripting
 	{
         // -------Start Scripting HSR
         #region HSR helper methods
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
         public bool CZH_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out Double CZH) {
 			bool retval = false;
 			var exhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;
@@ -36,11 +37,13 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
 		/// <summary>
 		/// Same two-rule scheme as CZH_OK: the second rule is tried when the first fails or under
 		/// exhaustive evaluation, and CZR comes from the last rule that ran.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 		public bool CZR_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out Double CZR) {
 			bool retval = false;
 			var exhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;
@@ -51,11 +54,13 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
 		/// <summary>
 		/// Same two-rule scheme as CZH_OK. sagHog and calcAtxPrimeHalf reach both rules unchanged,
 		/// and CWV comes from the last rule that ran.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		public bool CWV_OK(Ship shipHM, double dist_AP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, Boolean calcAtxPrimeHalf, out double CWV) {
 			bool retval = false;
 			var exhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;
@@ -66,10 +71,12 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
 		/// <summary>
 		/// Same two-rule scheme as CZH_OK. CWH comes from the last rule that ran.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		public bool CWH_OK(Ship shipHM, double dist_AP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double CWH) {
 			bool retval = false;
 			var exhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;
@@ -80,10 +87,12 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
 		/// <summary>
 		/// True when the position returned by x_OK lies strictly abaft half of MainDimensions.L.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsAbaftOfAmidships_OK(Ship shipHM, Double x_dist)
 		{
 			bool retval = false;
@@ -117,10 +126,12 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
 		/// <summary>
 		/// True when the position returned by x_OK lies at or forward of half of MainDimensions.L.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsForwardOfAmidships_OK(Ship shipHM, Double x_dist)
 		{
 			bool retval = false;
@@ -150,11 +161,13 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
 		/// <summary>
 		/// Same two-rule scheme as CZH_OK, with x_dist and sagHog passed unchanged to both rules.
 		/// CQW comes from the last rule that ran.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		public bool CQW_OK(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, out double CQW) {
 			bool retval = false;
 			var exhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;
@@ -165,10 +178,12 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
 		/// <summary>
 		/// True abaft half length or forward of 0.7 of the length; false in the band between.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsNotForwardOfAmidships_OK(Ship shipHM, Double x_dist)
 		{
 			bool retval = false;
@@ -209,11 +224,13 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
 		/// <summary>
 		/// Same two-rule scheme as CZH_OK. LC comes from the last rule that ran, so under
 		/// exhaustive evaluation it is the second rule's value.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		public bool LC_OK(RLOAD_SCENARIO rlsdef, AssessmentType assessment, out int LC) {
 			bool retval = false;
 			var exhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;
@@ -224,10 +241,12 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
 		/// <summary>
 		/// Sign factor: +1 up to and including half of MainDimensions.L, and -1 beyond it.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool flp_OK(Ship shipHM, Double x, out double flp)
 		{
 			bool retval = false;
@@ -274,10 +293,12 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
 		/// <summary>
 		/// Same two-rule scheme as CZH_OK. CWT comes from the last rule that ran.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		public bool CWT_OK(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double CWT) {
 			bool retval = false;
 			var exhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;
@@ -288,11 +309,13 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
 		/// <summary>
 		/// True only for dynamic load case number 1; the predicates that follow each test one later
 		/// number.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsLoadCaseHSM_1_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool retval = false;
@@ -324,7 +347,9 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsLoadCaseHSM_2_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool retval = false;
@@ -350,7 +375,9 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsLoadCaseHSA_1_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool retval = false;
@@ -376,7 +403,9 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsLoadCaseHSA_2_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool retval = false;
@@ -402,7 +431,9 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsLoadCaseFSM_1_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool retval = false;
@@ -428,7 +459,9 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsLoadCaseFSM_2_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool retval = false;
@@ -454,7 +487,9 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsLoadCaseBSR_1P_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool retval = false;
@@ -480,7 +515,9 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsLoadCaseBSR_2P_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool retval = false;
@@ -506,7 +543,9 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsLoadCaseBSR_1S_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool retval = false;
@@ -532,7 +571,9 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsLoadCaseBSR_2S_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool retval = false;
@@ -558,7 +599,9 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsLoadCaseBSP_1P_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool retval = false;
@@ -584,7 +627,9 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsLoadCaseBSP_2P_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool retval = false;
@@ -610,7 +655,9 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsLoadCaseBSP_1S_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool retval = false;
@@ -636,7 +683,9 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsLoadCaseBSP_2S_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool retval = false;
@@ -662,7 +711,9 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsLoadCaseOST_1P_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool retval = false;
@@ -688,7 +739,9 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsLoadCaseOST_2P_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool retval = false;
@@ -714,7 +767,9 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsLoadCaseOST_1S_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool retval = false;
@@ -740,7 +795,9 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsLoadCaseOST_2S_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool retval = false;
@@ -766,7 +823,9 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsLoadCaseOSA_1P_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool retval = false;
@@ -792,7 +851,9 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsLoadCaseOSA_2P_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool retval = false;
@@ -818,7 +879,9 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		private bool IsLoadCaseOSA_1S_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool retval = false;
@@ -844,6 +907,7 @@ namespace Scripting
             }
 			return retval;
 		}
+#endif
         #endregion
         // -------End Scripting HSR
 	}

@@ -6,31 +6,70 @@ namespace Scripting
 {
   public partial class AllRuleBases
   {
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts = null;
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseOSA_2S_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSR_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSP_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseBSRorBSP_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseHSM_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseHSA_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseFSM_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseOST_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_IsLoadCaseOSA_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_IsStaticLoadScenario_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_Flp_OST_OKFactorForTorsionalMomentOST_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_Flp_OSA_OKFactorForTorsionalMomentOSA_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_LC_Enum_OKLoadCaseEDW_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_TR_NonDim_OKNonDimensionalRollPeriod_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Slope_OKAngleBetweenPanelAndHorizontalPlane_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Bh_OKMeanBreadthOfTheCargoHold_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_HC_BulkLoadedToUpperDeck_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_HC_HeavyBulkCargoNotLoadedToUpperDeck_OK_Executed;
+#endif
 
 ///<Summary>
 ///(Wave load cases OSA (2S))
 ///(Defined in OBBEBEX-OS-C101 Ch.4 Sec.5 Ref: [1])
 ///</Summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
     private bool IsLoadCaseOSA_2S_OK(
       RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef
     )
@@ -74,11 +113,13 @@ namespace Scripting
 
       return loc_IsLoadCaseOSA_2S_OK;
     }
+#endif
 
 ///<Summary>
 ///(Wave load case BSR)
 ///(Defined in OBBEBEX-OS-C101 Ch.4 Sec.5 Ref: [1])
 ///</Summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
     private bool IsLoadCaseBSR_OK(
       RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef
     )
@@ -115,11 +156,13 @@ namespace Scripting
 
       return loc_IsLoadCaseBSR_OK;
     }
+#endif
 
 ///<Summary>
 ///(Wave load case BSP)
 ///(Defined in OBBEBEX-OS-C101 Ch.4 Sec.5 Ref: [1])
 ///</Summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
     private bool IsLoadCaseBSP_OK(
       RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef
     )
@@ -155,10 +198,12 @@ namespace Scripting
 
       return loc_IsLoadCaseBSP_OK;
     }
+#endif
 
 ///<Summary>
 ///(Wave load case BSR or BSP)
 ///</Summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
     private bool IsLoadCaseBSRorBSP_OK(
       GALDALOR.Nauticus.Hull.Model.Ship shipHM,
       RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef
@@ -196,11 +241,13 @@ namespace Scripting
 
       return loc_IsLoadCaseBSRorBSP_OK;
     }
+#endif
 
 ///<Summary>
 ///(Longitudinal inertial load case HSM)
 ///(Defined in OBBEBEX-OS-C101 Ch.4 Sec.5 Ref: [1])
 ///</Summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
     private bool IsLoadCaseHSM_OK(
       RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef
     )
@@ -236,11 +283,13 @@ namespace Scripting
 
       return loc_IsLoadCaseHSM_OK;
     }
+#endif
 
 ///<Summary>
 ///(LongitudinalInertialLoadCase HSA)
 ///(Defined in OBBEBEX-OS-C101 Ch.4 Sec.5 Ref: [1])
 ///</Summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
     private bool IsLoadCaseHSA_OK(
       RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef
     )
@@ -276,11 +325,13 @@ namespace Scripting
 
       return loc_IsLoadCaseHSA_OK;
     }
+#endif
 
 ///<Summary>
 ///(Longitudinal inertial load cases FSM)
 ///(Defined in OBBEBEX-OS-C101 Ch.4 Sec.5 Ref: [1])
 ///</Summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
     private bool IsLoadCaseFSM_OK(
       RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef
     )
@@ -316,11 +367,13 @@ namespace Scripting
 
       return loc_IsLoadCaseFSM_OK;
     }
+#endif
 
 ///<Summary>
 ///(Wave torsional load case OST)
 ///(Defined in OBBEBEX-OS-C101 Ch.4 Sec.5 Ref: [1])
 ///</Summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
     private bool IsLoadCaseOST_OK(
       RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef
     )
@@ -356,11 +409,13 @@ namespace Scripting
 
       return loc_IsLoadCaseOST_OK;
     }
+#endif
 
 ///<Summary>
 ///(Wave torsional load case OSA)
 ///(Defined in OBBEBEX-OS-C101 Ch.4 Sec.5 Ref: [1])
 ///</Summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
     private bool IsLoadCaseOSA_OK(
       RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef
     )
@@ -396,11 +451,13 @@ namespace Scripting
 
       return loc_IsLoadCaseOSA_OK;
     }
+#endif
 
 ///<Summary>
 ///(Static load scenario)
 ///(Defined in OBBEBEX-OS-C101 Ch.4 Sec.5 Ref: [1])
 ///</Summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
     private bool IsStaticLoadScenario_OK(
       RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,
       RuleInterfaces.MELVENIX_RV5.AssessmentType assessment
@@ -438,6 +495,7 @@ namespace Scripting
 
       return loc_IsStaticLoadScenario_OK;
     }
+#endif
 
 ///<Summary>
 ///(FactorForTorsionalMomentOST)
@@ -445,6 +503,7 @@ namespace Scripting
 ///</Summary>
 ///<Param name="x_dist">{dimensionless}</Param>
 ///<Param name="flp_OST">{dimensionless}</Param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
     private bool flp_OST_OK(
       GALDALOR.Nauticus.Hull.Model.Ship shipHM,
       double x_dist,    //{dimensionless}
@@ -514,6 +573,7 @@ double fxl = 0.0;
 
       return loc_flp_OST_OK;
     }
+#endif
 
 ///<Summary>
 ///(FactorForTorsionalMomentOSA)
@@ -521,6 +581,7 @@ double fxl = 0.0;
 ///</Summary>
 ///<Param name="x_pos">{dimensionless}</Param>
 ///<Param name="flp_OSA">{dimensionless}</Param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
     private bool flp_OSA_OK(
       GALDALOR.Nauticus.Hull.Model.Ship shipHM,
       double x_pos,    //{dimensionless}
@@ -587,11 +648,13 @@ double fT = 0.0;
 
       return loc_flp_OSA_OK;
     }
+#endif
 
 ///<Summary>
 ///(LoadCaseEDW)
 ///(Defined in OBBEBEX-OS-C101 Ch.4 Sec.5 Ref: [1])
 ///</Summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
     public bool LC_enum_OK(
       RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,
       out GALDALOR.Nauticus.Hull.Model.CSRHLoadCaseEnum LC
@@ -704,11 +767,13 @@ double fT = 0.0;
 
       return loc_LC_enum_OK;
     }
+#endif
 
 ///<Summary>
 ///(NonDimensionalRollPeriod)
 ///(Defined in OBBEBEX-OS-C101 Ch.4 Sec.6.3.1.4.4 Ref: [1])
 ///</Summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
     public bool TR_nonDim_OK(
       GALDALOR.Nauticus.Hull.Model.Ship shipHM,
       RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,
@@ -760,11 +825,13 @@ double Tr = 0.0;
 
       return loc_TR_nonDim_OK;
     }
+#endif
 
 ///<Summary>
 ///(AngleBetweenPanelAndHorizontalPlane)
 ///(Defined in OBBEBEX-OS-C101 Ch.4 Sec.5.3.2.1.2 Ref: [1])
 ///</Summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
     private bool Slope_OK(
       double slope_in,    //{rad}
       out double slope    //{rad}
@@ -808,11 +875,13 @@ double Tr = 0.0;
 
       return loc_Slope_OK;
     }
+#endif
 
 ///<Summary>
 ///(MeanBreadthOfTheCargoHold)
 ///(Defined in OBBEBEX-OS-C101 Ch.4 Sec.5 Ref: [1])
 ///</Summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
     private bool Bh_OK(
       double bHoldMean_in,    //{mm}
       out double Bh    //{m, mm}
@@ -858,12 +927,14 @@ double Tr = 0.0;
 
       return loc_Bh_OK;
     }
+#endif
 
 ///<Summary>
 ///(AverageHeadOfHoldForBulkCargoLoadedToTheUpperDeck)
 ///(Defined in OBBEBEX-OS-C101 Ch.4 Sec.5.3.2.1.5 Ref: [1])
 ///</Summary>
 ///<Param name="hc">{m}</Param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
     public bool hC_BulkLoadedToUpperDeck(
       GALDALOR.Nauticus.Hull.Model.Ship shipHM,
       GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData,
@@ -924,12 +995,14 @@ double Vh = 0.0;
 
       return loc_hC_BulkLoadedToUpperDeck;
     }
+#endif
 
 ///<Summary>
 ///(AverageHeadOfHoldForHeavyBulkCargoNotLoadedToUpperDeck)
 ///(Defined in OBBEBEX-OS-C101 Ch.4 Sec.5.3.2.1.8 Ref: [1])
 ///</Summary>
 ///<Param name="hc">{m}</Param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
     public bool hC_HeavyBulkCargoNotLoadedToUpperDeck_OK(
       GALDALOR.Nauticus.Hull.Model.Ship shipHM,
       RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,
@@ -1005,12 +1078,14 @@ double AoR = 0.0;
 
       return loc_hC_HeavyBulkCargoNotLoadedToUpperDeck_OK;
     }
+#endif
 
 ///<Summary>
 ///(Average head for vertical force - limited by the height of topside at port and starboard side)
 ///</Summary>
 ///<Param name="B2">{2m}</Param>
 ///<Param name="hC_CL">{m}</Param>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
     private bool hC_CL_pfch_OK(
       GALDALOR.Nauticus.Hull.Model.Ship shipHM,
       RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,
@@ -1050,6 +1125,7 @@ double AoR = 0.0;
 
       return loc_hC_CL_pfch_OK;
     } // end of (XOR) branch of evaluation: hC_CL_pfch_OK
+#endif
 
   } // End rule base AllRuleBases
 

@@ -19,6 +19,7 @@ using GALDALOR.Nauticus.Hull.CsisModel.Assessment.Panel;
 namespace Scripting {
 public partial class AllRuleBases
 {
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
 	private bool Vhc_OK(double lHatch, double bHatch_, double zDeckHatch, double ztop_bulk, out double Vhc)
 	{
 		bool value = false;
@@ -73,7 +74,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
 	private bool IsCargoHoldFilledToTheTopOfTheHatchCoaming_OK(Ship shipHM, CompLoadTypeEnum loadType, HSRDesignLoadsType HSRDesignLoads)
 	{
 		bool value = false;
@@ -114,7 +117,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
 	private bool IsNotCargoHoldFilledToTheTopOfTheHatchCoaming_OK(Ship shipHM, CompLoadTypeEnum loadType, HSRDesignLoadsType HSRDesignLoads)
 	{
 		bool value = false;
@@ -152,7 +157,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
 	private bool IsSloped_OK(double slope)
 	{
 		bool value = false;
@@ -191,7 +198,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
 	private bool IsNotSloped_OK(RLOADS lo)
 	{
 		bool value = false;
@@ -229,7 +238,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
 	private bool IsUpperStoolPlate_OK(MEnumLevel1 level1Pos)
 	{
 		bool value = false;
@@ -275,7 +286,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
 	public bool pInternalPressure_OK(Ship shipHM, DNVRV5CompartmentData compartment, DNVRV5CompartmentLoad compLoad, CrossSectionDimensions prCSDimensions, double x, double yl, double zl, bool isWaterTight, MEnumLevel1 level1Pos, double slope, MEnumLevel2 level2Pos, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, PressureData pressureData, AssessmentType assessment, int k, bool isCurrentTank, out double pI, out double pStatic, out double pDynamic)
 	{
 		bool value = false;
@@ -303,7 +316,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
 	private bool IsNotInternalPressure_OK(CompLoadTypeEnum loadType, RLOAD_SCENARIO rlsdef)
 	{
 		bool value = false;
@@ -344,7 +359,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
 	private bool zTopsideBottom_OK(double zTopsideBottom, out double zTSB)
 	{
 		bool value = false;
@@ -359,7 +376,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
 	private bool IsHopperTankTop_OK(MEnumLevel1 level1Pos)
 	{
 		bool value = false;
@@ -396,7 +415,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
 	private bool IsTopsideTankBottomPlate_OK(MEnumLevel1 level1Pos)
 	{
 		bool value = false;
@@ -433,7 +454,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 	private bool IsVerticalUpperStoolPlate_OK(MEnumLevel1 level1Pos, double slope)
 	{
 		bool value = false;
@@ -473,7 +496,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 	private bool IsLowerStoolPlate_OK(MEnumLevel1 level1Pos)
 	{
 		bool value = false;
@@ -519,7 +544,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 	private bool IsSeaEmptyOrNone_OK(CompLoadTypeEnum loadType)
 	{
 		bool value = false;
@@ -564,7 +591,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 	private bool IsNotSeaEmptyOrNone_OK(RLOADS lo)
 	{
 		bool value = false;
@@ -603,7 +632,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 	private bool IsNotTakingBallastInNormalBallastCondition_OK(CompLoadTypeEnum loadType)
 	{
 		bool value = false;
@@ -641,7 +672,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 	private bool IsWaterBallast_OK(CompLoadTypeEnum loadType)
 	{
 		bool value = false;
@@ -677,7 +710,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 	private bool IsNotWaterBallast_OK(CompLoadTypeEnum loadType)
 	{
 		bool value = false;
@@ -713,7 +748,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 	private bool IsNotDryBulkCargo_OK(CompLoadTypeEnum loadType)
 	{
 		bool value = false;
@@ -751,7 +788,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 	private bool IsNotLiquidLoad_OK(CompLoadTypeEnum load_type)
 	{
 		bool value = false;
@@ -789,7 +828,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 	private bool IsNotTakingBallastInHeavyBallastCondition_OK(CompLoadTypeEnum loadType)
 	{
 		bool value = false;
@@ -828,7 +869,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 	private bool IsSegmentWatertight_OK(bool isWaterTight)
 	{
 		bool value = false;
@@ -864,7 +907,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 	private bool IsSegmentOpen_OK(bool isWaterTight)
 	{
 		bool value = false;
@@ -902,7 +947,9 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 	public bool PanelAngle(Ship shipHM, HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, CrossSectionDimensions csDimensions, MEnumLevel1 lvl1, MEnumLevel2 lvl2, double slope, out double PanelAngle)
 	{
 		bool value = false;
@@ -943,5 +990,6 @@ public partial class AllRuleBases
 		}
 		return value;
 	}
+#endif
 }
 }

@@ -27,6 +27,7 @@ namespace Scripting
 		/// Comments: Obs: Only for ships built on or after January 1st 2016. Doesn't apply to the cases of 'partially filled ballast tanks' or 'hopper tanks with slope>30'.
 		/// 
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 		private bool GetPanelAlpha(Ship shipHM, HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, double slope, double zBotHopper, double zTopHopper, double innerBottomBreadth, out double PanelAlpha)
 		{
 			
@@ -61,6 +62,7 @@ namespace Scripting
 			// which is Sub3, not from the first one that succeeded.
 			return success;
 		}// end of GetPanelAlpha
+#endif
 
 		/// <summary>
 		/// Purpose: To find height of the deck at centreline for height of compartment (hC).
@@ -69,6 +71,7 @@ namespace Scripting
 		///   1) the height of the deck at centerline above base line for upper load point.
 		///   2) In case of water and other liquids in tanks, the height of the tank at centreline.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 		public bool hC_OK(Ship shipHM, HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, double innerBottomHeightAtCL, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double hC)
 		{
 			
@@ -94,8 +97,10 @@ namespace Scripting
 
 			return success;
 		}// end of hC_OK
+#endif
 
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 		private bool IsBallastTank_OK(CSRCompartmentTypeEnum compDataType)
 		{
 			bool success = false;
@@ -131,8 +136,10 @@ namespace Scripting
 
 			return success;
 		}// end of IsBallastTank_OK
+#endif
 	
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 		private bool IsTransverseStiffener_OK(RLOADS lo)
 		{
 			bool success = false;
@@ -166,8 +173,10 @@ namespace Scripting
 
 			return success;
 		}// end of IsTransverseStiffener_OK
+#endif
 	
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 		private bool IsHatchCoaming_OK(RLOADS lo)
 		{
 			bool success = false;
@@ -200,8 +209,10 @@ namespace Scripting
 
 			return success;
 		}// end of IsHatchCoaming_OK
+#endif
 	
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 		private bool IsBulkCargoHold_OK(CSRCompartmentTypeEnum compDataType)
 		{
 			bool success = false;
@@ -235,8 +246,10 @@ namespace Scripting
 
 			return success;
 		}// end of IsBulkCargoHold_OK
+#endif
 	
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 		private bool IsNotBulkCargoHold_OK(CSRCompartmentTypeEnum compDataType)
 		{
 			bool success = false;
@@ -269,6 +282,7 @@ namespace Scripting
 
 			return success;
 		}// end of IsNotBulkCargoHold_OK
+#endif
 	
 		/// <summary>
 		/// Purpose:To calculate static pressure in tank.
@@ -283,6 +297,7 @@ namespace Scripting
 		///   Without considering if any of the tanks are ballast, cargo, octopus bracing or petroleum coke tanks.
 		/// 
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 		public bool pInternalPressureStatic_OK(Ship shipHM, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, CrossSectionDimensions prCSDimensions, double x, double yl, double zl, bool isWaterTight, MEnumLevel1 level1Pos, double slope, MEnumLevel2 level2Pos, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pI)
 		{
 			
@@ -325,7 +340,9 @@ namespace Scripting
 			// variants succeeded.
 			return success;
 		}// end of pInternalPressureStatic_OK
+#endif
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 		private bool zDeckHatch_OK(double zDeckHatch, out double zDH)
 		{
 			bool success = false;
@@ -375,7 +392,9 @@ zDH = (zDeckHatch / 1000);
 
 			return success;
 		}// end of zDeckHatch_OK
+#endif
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 		private bool BreadthOfHatch_OK(double bHatch_in, out double BHatch)
 		{
 			bool success = false;
@@ -422,8 +441,10 @@ BHatch = (bHatch_in / 1000);
 
 			return success;
 		}// end of BreadthOfHatch_OK
+#endif
 	
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 		private bool IsHorizontallyCorrugated_OK(RULEPL rpldef)
 		{
 			bool success = false;
@@ -457,8 +478,10 @@ BHatch = (bHatch_in / 1000);
 
 			return success;
 		}// end of IsHorizontallyCorrugated_OK
+#endif
 	
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.42.cs
 		private bool IsVerticallyCorrugated_OK(RULEPL rpldef)
 		{
 			bool success = false;
@@ -491,10 +514,12 @@ BHatch = (bHatch_in / 1000);
 
 			return success;
 		}// end of IsVerticallyCorrugated_OK
+#endif
 	
 		/// <summary>
 		/// Purpose: To find out load at end load point of cargo.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.43.cs
 		public bool M_OK(Ship shipHM, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double M)
 		{
 			bool success = false;
@@ -551,8 +576,10 @@ M = BulkCargoMass_1;
 
 			return success;
 		}// end of M_OK
+#endif
 	
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.43.cs
 		private bool IsVerticalTransverseUpperStoolPlate_OK(MEnumLevel1 level1Pos, double slope)
 		{
 			bool success = false;
@@ -586,8 +613,10 @@ M = BulkCargoMass_1;
 
 			return success;
 		}// end of IsVerticalTransverseUpperStoolPlate_OK
+#endif
 	
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.43.cs
 		private bool IsTransverseUpperStoolPlate_OK(MEnumLevel1 level1Pos)
 		{
 			bool success = false;
@@ -620,8 +649,10 @@ M = BulkCargoMass_1;
 
 			return success;
 		}// end of IsTransverseUpperStoolPlate_OK
+#endif
 	
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.43.cs
 		private bool IsTransverseUpperStoolBottomPlate_OK(MEnumLevel1 level1Pos)
 		{
 			bool success = false;
@@ -654,8 +685,10 @@ M = BulkCargoMass_1;
 
 			return success;
 		}// end of IsTransverseUpperStoolBottomPlate_OK
+#endif
 	
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.43.cs
 		private bool IsTransverseLowerStoolTopPlate_OK(MEnumLevel1 level1Pos)
 		{
 			bool success = false;
@@ -688,8 +721,10 @@ M = BulkCargoMass_1;
 
 			return success;
 		}// end of IsTransverseLowerStoolTopPlate_OK
+#endif
 	
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.43.cs
 		private bool IsZeroPressureForLowerStoolTopPlate_OK(MEnumLevel1 level1Pos, HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool success = false;
@@ -723,8 +758,10 @@ M = BulkCargoMass_1;
 
 			return success;
 		}// end of IsZeroPressureForLowerStoolTopPlate_OK
+#endif
 	
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.43.cs
 		private bool IsTopOfTank_OK(double zl, double fillingHeight, RULEST stiffener)
 		{
 			bool success = false;
@@ -758,8 +795,10 @@ M = BulkCargoMass_1;
 
 			return success;
 		}// end of IsTopOfTank_OK
+#endif
 	
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.43.cs
 		private bool IsCargoTank_OK(CSRCompartmentTypeEnum compDataType, CompLoadTypeEnum compLoadType)
 		{
 			bool success = false;
@@ -793,8 +832,10 @@ M = BulkCargoMass_1;
 
 			return success;
 		}// end of IsCargoTank_OK
+#endif
 	
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.43.cs
 		private bool IsNotCargoTank_OK(CSRCompartmentTypeEnum compDataType, CompLoadTypeEnum compLoadType)
 		{
 			bool success = false;
@@ -828,7 +869,9 @@ M = BulkCargoMass_1;
 
 			return success;
 		}// end of IsNotCargoTank_OK
+#endif
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.43.cs
 		public bool full_l_OK(Ship shipHM, DNVRV5CompartmentData compartment, DNVRV5CompartmentLoad compLoad, HSRCommonType HSRCommon, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z0, bool isPartiallyFilled, out double l_fs, out double phi, out double full_l)
 		{
 			
@@ -864,8 +907,10 @@ M = BulkCargoMass_1;
 
 			return success;
 		}// end of full_l_OK
+#endif
 	
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.43.cs
 		public bool full_t_OK(Ship shipHM, DNVRV5CompartmentData compartment, DNVRV5CompartmentLoad compLoad, double zl, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z0, bool isPartiallyFilled, out double b_top, out double theta, out double full_t)
 		{
 			
@@ -901,7 +946,9 @@ M = BulkCargoMass_1;
 
 			return success;
 		}// end of full_t_OK
+#endif
 	
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.43.cs
 		private bool P_drop_2_OK(double dpDyn, out double P_drop_2)
 		{
 			bool success = false;
@@ -945,5 +992,6 @@ P_drop_2 = Math.Max(dpDyn, 0);
 
 			return success;
 		}// end of P_drop_2_OK
+#endif
 	}// end of class AllRuleBases
 }// end of namespace Scripting

@@ -25,6 +25,7 @@ namespace Scripting
         ///  <exception cref="PredicateExecutionException">Exception from Predicate code has been propagated. Exception will be of type <see cref="GALDALOR.BRIX.Rules.Runtime.PredicateExecutionException"/>.</exception>
         ///  <exception cref="RuleExecutionException">Exception from Rule code has been propagated. Exception will be of type <see cref="PredicateExecutionException"/>.</exception>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.43.cs
         public Boolean Pld_OK(Ship shipHM, DNVRV5CompartmentData compartment, HSRCommonType HSRCommon, DNVRV5CompartmentLoad compLoad, Double x_dist, Double yl, Double zl, Double innerBottomHeightAtCL, Boolean isWatertight, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, PressureData pressureData, AssessmentType assessment, Int32 k, Boolean isCurrentTank, out Double Pld)
         {
             //local variable declarations for pre. post actions of predicates gets generated here.
@@ -46,11 +47,13 @@ namespace Scripting
 
             return Pld_OK_Sub1Result;
         }
+#endif
         /// <summary>
         /// Calculation of the design static pressure at the load valves or pressure valves if specified.
         ///  <exception cref="PredicateExecutionException">Exception from Predicate code has been propagated. Exception will be of type <see cref="GALDALOR.BRIX.Rules.Runtime.PredicateExecutionException"/>.</exception>
         ///  <exception cref="RuleExecutionException">Exception from Rule code has been propagated. Exception will be of type <see cref="PredicateExecutionException"/>.</exception>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.43.cs
         public Boolean P_ls_1_OK(HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, Double zl, Boolean isWaterTight, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out Double P_ls_1)
         {
             //local variable declarations for pre. post actions of predicates gets generated here.
@@ -90,6 +93,7 @@ namespace Scripting
 
             return P_ls_1_OKResult;
         }
+#endif
         /// <summary>
         ///  Distance h k,r, ztk,r is always negative for the inner bottom. For tanks TNm-T05 /TNm-T01 ztk,r is negative of the inner bottom and therefore not critical.
         ///Parameter specified in Equation (10) in sub?ch.2.3.10.1. ztk is in compliance to sub?ch.2.3.3 the z-value in meters, relatively to baseline.
@@ -97,6 +101,7 @@ namespace Scripting
         ///  <exception cref="PredicateExecutionException">Exception from Predicate code has been propagated. Exception will be of type <see cref="GALDALOR.BRIX.Rules.Runtime.PredicateExecutionException"/>.</exception>
         ///  <exception cref="RuleExecutionException">Exception from Rule code has been propagated. Exception will be of type <see cref="PredicateExecutionException"/>.</exception>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.43.cs
         private Boolean ztk_OK(Double zl, Double hfill_tank, out Double ztk)
         {
             //local variable declarations for pre. post actions of predicates gets generated here.
@@ -128,11 +133,13 @@ namespace Scripting
 
             return ztk_OKResult;
         }
+#endif
         /// <summary>
         /// Calculation of static pressure in flooded condition for predicate. If compartment is watertight otherwise 0
         ///  <exception cref="PredicateExecutionException">Exception from Predicate code has been propagated. Exception will be of type <see cref="GALDALOR.BRIX.Rules.Runtime.PredicateExecutionException"/>.</exception>
         ///  <exception cref="RuleExecutionException">Exception from Rule code has been propagated. Exception will be of type <see cref="PredicateExecutionException"/>.</exception>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.43.cs
         public Boolean P_fs_OK(Ship shipHM, HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, Double xPosInmm, Double yl, Double zl, Boolean isWatertight, out Double P_fs)
         {
             //local variable declarations for pre. post actions of predicates gets generated here.
@@ -177,11 +184,13 @@ namespace Scripting
 
             return P_fs_OKResult;
         }
+#endif
         /// <summary>
         /// Calculation of the design static pressure at the load valves or pressure valves if specified.
         ///  <exception cref="PredicateExecutionException">Exception from Predicate code has been propagated. Exception will be of type <see cref="GALDALOR.BRIX.Rules.Runtime.PredicateExecutionException"/>.</exception>
         ///  <exception cref="RuleExecutionException">Exception from Rule code has been propagated. Exception will be of type <see cref="PredicateExecutionException"/>.</exception>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.43.cs
         public Boolean P_ls_3_OK(Ship shipHM, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, Double zl, Boolean isWaterTight, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out Double P_ls_3)
         {
             //local variable declarations for pre. post actions of predicates gets generated here.
@@ -218,11 +227,13 @@ namespace Scripting
 
             return P_ls_3_OKResult;
         }
+#endif
         /// <summary>
         ///  Optional predicate for P_ls_3.
         ///  <exception cref="PredicateExecutionException">Exception from Predicate code has been propagated. Exception will be of type <see cref="GALDALOR.BRIX.Rules.Runtime.PredicateExecutionException"/>.</exception>
         ///  <exception cref="RuleExecutionException">Exception from Rule code has been propagated. Exception will be of type <see cref="PredicateExecutionException"/>.</exception>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.43.cs
         private Boolean IsNotBallastTank_OK(CSRCompartmentTypeEnum compDataType)
         {
             //local variable declarations for pre. post actions of predicates gets generated here.
@@ -252,11 +263,13 @@ namespace Scripting
 
             return IsNotBallastTank_OKResult;
         }
+#endif
         /// <summary>
         /// Calculation of the design static pressure at the load valves or pressure valves if specified.
         ///  <exception cref="PredicateExecutionException">Exception from Predicate code has been propagated. Exception will be of type <see cref="GALDALOR.BRIX.Rules.Runtime.PredicateExecutionException"/>.</exception>
         ///  <exception cref="RuleExecutionException">Exception from Rule code has been propagated. Exception will be of type <see cref="PredicateExecutionException"/>.</exception>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.43.cs
         public Boolean P_ls_2_OK(HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, Double zl, Boolean isWaterTight, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out Double P_ls_2)
         {
             //local variable declarations for pre. post actions of predicates gets generated here.
@@ -332,11 +345,13 @@ namespace Scripting
 
             return P_ls_2_OKResult;
         }
+#endif
         /// <summary>
         /// Calculate global x0, y0, z0 cooridnates for reference point for internal pressure calculation.
         ///  <exception cref="PredicateExecutionException">Exception from Predicate code has been propagated. Exception will be of type <see cref="GALDALOR.BRIX.Rules.Runtime.PredicateExecutionException"/>.</exception>
         ///  <exception cref="RuleExecutionException">Exception from Rule code has been propagated. Exception will be of type <see cref="PredicateExecutionException"/>.</exception>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.43.cs
         private Boolean ReferencePoint_OK(DNVRV5CompartmentData compartment, Double aX, Double aY, Double aZ, out Double x0, out Double y0, out Double z0)
         {
             //local variable declarations for pre. post actions of predicates gets generated here.
@@ -370,11 +385,13 @@ namespace Scripting
 
             return ReferencePoint_OKResult;
         }
+#endif
         /// <summary>
         /// Sloshing coefficient f_slh = 1 - 2 (0.7 - h_fill / h_max)^2, 0 if h_max is not positive
         ///  <exception cref="PredicateExecutionException">Exception from Predicate code has been propagated. Exception will be of type <see cref="GALDALOR.BRIX.Rules.Runtime.PredicateExecutionException"/>.</exception>
         ///  <exception cref="RuleExecutionException">Exception from Rule code has been propagated. Exception will be of type <see cref="PredicateExecutionException"/>.</exception>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.44.cs
         public Boolean f_slh_OK(Double h_fill, Double h_max, out Double f_slh)
         {
             //local variable declarations for pre. post actions of predicates gets generated here.
@@ -409,11 +426,13 @@ namespace Scripting
 
             return f_slh_OKResult;
         }
+#endif
         /// <summary>
         /// Calculation of longitudinal sloshing pressure
         ///  <exception cref="PredicateExecutionException">Exception from Predicate code has been propagated. Exception will be of type <see cref="GALDALOR.BRIX.Rules.Runtime.PredicateExecutionException"/>.</exception>
         ///  <exception cref="RuleExecutionException">Exception from Rule code has been propagated. Exception will be of type <see cref="PredicateExecutionException"/>.</exception>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.44.cs
         public Boolean P_slh_lng_OK(Double rho, Double l_slh, Double f_slh, Double L, out Double P_slh_lng)
         {
             //local variable declarations for pre. post actions of predicates gets generated here.
@@ -453,11 +472,13 @@ namespace Scripting
 
             return P_slh_lng_OKResult;
         }
+#endif
         /// <summary>
         /// Calculation of transverse sloshing pressure
         ///  <exception cref="PredicateExecutionException">Exception from Predicate code has been propagated. Exception will be of type <see cref="GALDALOR.BRIX.Rules.Runtime.PredicateExecutionException"/>.</exception>
         ///  <exception cref="RuleExecutionException">Exception from Rule code has been propagated. Exception will be of type <see cref="PredicateExecutionException"/>.</exception>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.44.cs
         public Boolean P_slh_t_OK(Double rho, Double f_slh, Double b_slh, Double B, Double GM, out Double P_slh_t)
         {
             //local variable declarations for pre. post actions of predicates gets generated here.
@@ -496,11 +517,13 @@ namespace Scripting
 
             return P_slh_t_OKResult;
         }
+#endif
         /// <summary>
         /// Minimum value of the sloshing pressure to be used when evaluating the plate thickness
         ///  <exception cref="PredicateExecutionException">Exception from Predicate code has been propagated. Exception will be of type <see cref="GALDALOR.BRIX.Rules.Runtime.PredicateExecutionException"/>.</exception>
         ///  <exception cref="RuleExecutionException">Exception from Rule code has been propagated. Exception will be of type <see cref="PredicateExecutionException"/>.</exception>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.44.cs
         public Boolean P_slh_min_OK(DNVRV5CompartmentData compartmentData, out Double P_slh_min)
         {
             //local variable declarations for pre. post actions of predicates gets generated here.
@@ -536,11 +559,13 @@ namespace Scripting
 
             return P_slh_min_OKResult;
         }
+#endif
         /// <summary>
         /// Calculation of sloshing pressure on internal girders / longitudinal stringers
         ///  <exception cref="PredicateExecutionException">Exception from Predicate code has been propagated. Exception will be of type <see cref="GALDALOR.BRIX.Rules.Runtime.PredicateExecutionException"/>.</exception>
         ///  <exception cref="RuleExecutionException">Exception from Rule code has been propagated. Exception will be of type <see cref="PredicateExecutionException"/>.</exception>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.44.cs
         public Boolean P_slh_grd_OK(Double P_slh_t, Double s_grd, Double b_slh, out Double P_slh_grd)
         {
             //local variable declarations for pre. post actions of predicates gets generated here.
@@ -580,11 +605,13 @@ namespace Scripting
 
             return P_slh_grd_OKResult;
         }
+#endif
         /// <summary>
         /// Calculation of sloshing pressure on internal web frames/ transverse stringers/girders
         ///  <exception cref="PredicateExecutionException">Exception from Predicate code has been propagated. Exception will be of type <see cref="GALDALOR.BRIX.Rules.Runtime.PredicateExecutionException"/>.</exception>
         ///  <exception cref="RuleExecutionException">Exception from Rule code has been propagated. Exception will be of type <see cref="PredicateExecutionException"/>.</exception>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.44.cs
         public Boolean P_slh_wf_OK(Double P_slh_lng, Double s_wf, Double l_slh, out Double P_slh_wf)
         {
             //local variable declarations for pre. post actions of predicates gets generated here.
@@ -622,11 +649,13 @@ namespace Scripting
 
             return P_slh_wf_OKResult;
         }
+#endif
         /// <summary>
         ///  Effective sloshing length
         ///  <exception cref="PredicateExecutionException">Exception from Predicate code has been propagated. Exception will be of type <see cref="GALDALOR.BRIX.Rules.Runtime.PredicateExecutionException"/>.</exception>
         ///  <exception cref="RuleExecutionException">Exception from Rule code has been propagated. Exception will be of type <see cref="PredicateExecutionException"/>.</exception>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.44.cs
         public Boolean l_slh_OK(Boolean tightBhd, Int32 n_WT, Double alpha_WT, Double f_wf, Double alpha_wf, Double l_tk_h, out Double l_slh)
         {
             //local variable declarations for pre. post actions of predicates gets generated here.
@@ -664,11 +693,13 @@ namespace Scripting
 
             return l_slh_OKResult;
         }
+#endif
         /// <summary>
         /// Factor for transverse wash bulkhead
         ///  <exception cref="PredicateExecutionException">Exception from Predicate code has been propagated. Exception will be of type <see cref="GALDALOR.BRIX.Rules.Runtime.PredicateExecutionException"/>.</exception>
         ///  <exception cref="RuleExecutionException">Exception from Rule code has been propagated. Exception will be of type <see cref="PredicateExecutionException"/>.</exception>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.44.cs
         public Boolean alpha_WT_OK(Double A_OWT, Double A_tk_t_h, out Double alpha_WT)
         {
             //local variable declarations for pre. post actions of predicates gets generated here.
@@ -700,11 +731,13 @@ namespace Scripting
 
             return alpha_WT_OKResult;
         }
+#endif
         /// <summary>
         /// Factor for transverse web frame
         ///  <exception cref="PredicateExecutionException">Exception from Predicate code has been propagated. Exception will be of type <see cref="GALDALOR.BRIX.Rules.Runtime.PredicateExecutionException"/>.</exception>
         ///  <exception cref="RuleExecutionException">Exception from Rule code has been propagated. Exception will be of type <see cref="PredicateExecutionException"/>.</exception>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.44.cs
         public Boolean alpha_wf_OK(Double A_O_wf_h, Double A_tk_t_h, out Double alpha_wf)
         {
             //local variable declarations for pre. post actions of predicates gets generated here.
@@ -736,11 +769,13 @@ namespace Scripting
 
             return alpha_wf_OKResult;
         }
+#endif
         /// <summary>
         /// Factor for transverse web frame / wash bulkheads
         ///  <exception cref="PredicateExecutionException">Exception from Predicate code has been propagated. Exception will be of type <see cref="GALDALOR.BRIX.Rules.Runtime.PredicateExecutionException"/>.</exception>
         ///  <exception cref="RuleExecutionException">Exception from Rule code has been propagated. Exception will be of type <see cref="PredicateExecutionException"/>.</exception>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.44.cs
         public Boolean f_wf_OK(Int32 n_wf, Int32 n_WT, out Double f_wf)
         {
             //local variable declarations for pre. post actions of predicates gets generated here.
@@ -772,10 +807,12 @@ namespace Scripting
 
             return f_wf_OKResult;
         }
+#endif
         /// <summary>
         ///  Effective sloshing breadth
         ///  <exception cref="PredicateExecutionException">Exception from Predicate code has been propagated. Exception will be of type <see cref="PredicateExecutionException"/>.</exception>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.44.cs
         public Boolean b_slh_OK(Boolean tightBhd, Int32 n_WL, Double alpha_WL, Double f_grd, Double alpha_grd, Double b_tk_h, out Double b_slh)
         {
             //local variable declarations for pre. post actions of predicates gets generated here.
@@ -813,11 +850,13 @@ namespace Scripting
 
             return b_slh_OKResult;
         }
+#endif
         /// <summary>
         /// Factor for longitudinal wash bulk heads.
         ///  <exception cref="PredicateExecutionException">Exception from Predicate code has been propagated. Exception will be of type <see cref="GALDALOR.BRIX.Rules.Runtime.PredicateExecutionException"/>.</exception>
         ///  <exception cref="RuleExecutionException">Exception from Rule code has been propagated. Exception will be of type <see cref="PredicateExecutionException"/>.</exception>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.44.cs
         public Boolean alpha_WL_OK(Double A_OWL, Double A_tk_L_h, out Double alpha_WL)
         {
             //local variable declarations for pre. post actions of predicates gets generated here.
@@ -849,5 +888,6 @@ namespace Scripting
 
             return alpha_WL_OKResult;
         }
+#endif
     }
 }

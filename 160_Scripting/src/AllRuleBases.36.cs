@@ -31,6 +31,7 @@ namespace Scripting
         /// area. Both are doubles, so a zero A_tk_L_h gives Infinity or NaN rather than an
         /// exception, and the catch below does not run in that case. Example: 12 / 48 gives 0.25.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.44.cs
         public bool alpha_grd_OK(
             
             double A_O_grd_h, // ( A_O_grd_h: Projected area of cut-outs in panels in bulkhead and walls of diaphragms.  )
@@ -97,10 +98,12 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
         
         /// <summary>
         /// Sloshing factor from the number of girders and the number of wash bulkheads.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.44.cs
         public bool f_grd_OK(
             
             int n_grd, // ( n_grd: Number of longitudinal girders separated by slash boundaries.  )
@@ -162,11 +165,13 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
         
         /// <summary>
         /// Applies only when the hold is not loaded to the upper deck. Each condition in the chain
         /// must pass, and the chain stops at the first failure.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.44.cs
         private bool h2_pfch_OK(
             
             Ship shipHM, // ( shipHM: Ship Model  )
@@ -241,10 +246,12 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
         
         /// <summary>
         /// Dry cargo factor, which is halved for river assessment.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.44.cs
         public bool f_dc_OK(
             
             AssessmentType assessment, // ( assessment: river assessment.)
@@ -312,12 +319,14 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
         
         /// <summary>
         /// The coefficient is tan squared of (45 - psi/2), with psi in degrees converted to radians
         /// inside the call. Example: psi = 30 gives tan squared of 30 degrees, which is 0.333. psi
         /// = 0 gives 1.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.44.cs
         public bool K_C_f_OK(
             
             double psi, // ( psi: angle of repose (degrees).)
@@ -373,10 +382,12 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
         /// <summary>
         /// Static dry bulk pressure at the design point. It is valid only for dry bulk cargo. Every
         /// helper in the chain must succeed, and they run in order because K_C_f needs psi.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.44.cs
         public bool P_bs_trvbhd_OK(
             
             Ship shipHM, // ( shipHM: ship Model)
@@ -480,10 +491,12 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
         /// <summary>
         /// Static dry bulk force on a bulkhead panel of width s_C. The panel is measured downward
         /// from the cargo top, less the upper height h_LS.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.44.cs
         public bool F_bs_trvbhd_OK(
             
             Ship shipHM, // ( shipHM: Ship Model)
@@ -587,12 +600,14 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
         
         /// <summary>
         /// Resultant pressure on a transverse bulkhead. It combines the flooded hold, treated
         /// either as flooded dry bulk or as full of sea water, with the static cargo pressure of
         /// the non-flooded hold.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.45.cs
         public bool P_R_OK(
             
             Ship shipHM, // ( shipHM: Ship Model)
@@ -720,11 +735,13 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
         
 		/// <summary>
 		/// This is the force counterpart of P_R_OK. Note that the order of the flooded and
 		/// non-flooded compartment data parameters differs from P_R_OK.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.45.cs
 		public bool F_R_OK(
             
             Ship shipHM, // ( shipHM: Ship Model)
@@ -854,10 +871,12 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
         
         /// <summary>
         /// Only FULL_OF_SEA_WATER counts as flooded. The exit trace records no outputs.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.45.cs
         private bool IsFlooded_OK(
             
             CompLoadTypeEnum load_type) { // ( load_type: Enum defined for MEG4 load types)
@@ -904,10 +923,12 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
         
         /// <summary>
         /// True only for the three liquid cargo load types.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.45.cs
         private bool IsLiquidCargo_OK(
             
             CompLoadTypeEnum loadType) { // ( loadType: Enum defined for MEG4 load types)
@@ -954,11 +975,13 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
         
 		/// <summary>
 		/// Static deck load pressure and its dynamic part. The acceleration helpers aZ and aZenv
 		/// must both succeed, even when the acceleration they produce is not used.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.45.cs
 		public bool pInternalDeckDistributedLoad_OK(
             
             Ship shipHM, // (shipHM: Ship Model)
@@ -1069,11 +1092,13 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
         /// <summary>
         /// The designer's distributed load, raised to a minimum that depends on the position.
         /// Positions that are not listed keep a minimum of 0, so the designer value is used as
         /// given.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.45.cs
         private bool pInternalDistributedLoad_OK(
             
             MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, // ( HSRDesignLoads: MEG4 HSRDesignLoads METACORE FORM value.)
@@ -1148,10 +1173,12 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
         /// <summary>
         /// Sea load pressure for fatigue. It only derives z_D and hands the calculation to
         /// Pls_Param_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.45.cs
         public bool Pls_OK(
             
             Ship shipHM, // (shipHM: Ship Model)
@@ -1233,5 +1260,6 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
     }
 }

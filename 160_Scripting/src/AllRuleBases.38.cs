@@ -18,6 +18,7 @@ namespace Scripting
 				/// the segment is not watertight, the load is not liquid, the assessment is not
 				/// fatigue, or the filling height is 0 or less.
 				/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
 				public bool Pls_Param_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double zl, bool isWaterTight, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double zTop, out double Pls)
 		{
 			bool result = false;
@@ -77,6 +78,8 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 				public bool DensityForLiquidPressure(GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, out double liquidDensity)
 		{
 			bool result = false;
@@ -125,10 +128,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 				/// <summary>
 				/// Prepares zTop and the density and hands the full decision and the P_ls_3 value
 				/// to P_ls_3_Param_OK.
 				/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 				public bool P_ls_3_GasTypeAB_LBHD_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double zl, bool isWaterTight, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double P_ls_3)
 		{
 			bool result = false;
@@ -185,6 +190,8 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 				public bool t_net_min_superstructure_deck_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, bool isExposedDeck, int tierNumber, out double t)
 		{
 			bool result = false;
@@ -242,10 +249,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 				/// <summary>
 				/// level1Pos and isProtectedFrontBulkhead are logged but have no effect on the
 				/// thickness.
 				/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 				public bool t_net_min_superstructure_end_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, int tierNumber, MEnumLevel1 level1Pos, bool isProtectedFrontBulkhead, out double t)
 		{
 			bool result = false;
@@ -304,6 +313,8 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 				public bool Dll_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Dll)
 		{
 			bool result = false;
@@ -351,11 +362,13 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 				/// <summary>
 				/// Net plate thickness from lateral pressure p, width b and aspect factor alpha_p,
 				/// using the fixed plating factor c_rp. steelType, tensileRm and materialName are
 				/// only logged; only ReH and Ca enter the formula.
 				/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 				public bool t_net_min_superstructure(double p, double b, double alpha_p, MEnumSteelType steelType, double ReH, double tensileRm, string materialName, double Ca, out double t)
 		{
 			bool result = false;
@@ -410,6 +423,8 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 				public bool t_net_min_superstructure_internal_wall_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, PrPlate prPlate, out double t)
 		{
 			bool result = false;
@@ -477,11 +492,13 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 				/// <summary>
 				/// Sets the code 0 for structure not above the freeboard deck, 1 for structure
 				/// above it that contributes to longitudinal strength, and 2 for structure above it
 				/// that does not. Other checks compare this code against 0.
 				/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 				public bool SetSuperstructureAndDeckHouseCode(IPcLocalScantlings prLoacalScantling, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool result = false;
@@ -540,6 +557,8 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 				public bool IsSuperstructureSide(MEnumLevel1 level1Pos, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool result = false;
@@ -578,6 +597,8 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 				public bool IsSuperstructureFrontAftBhd(MEnumLevel1 level1Pos, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool result = false;
@@ -615,10 +636,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 				/// <summary>
 				/// Minimum net section modulus of a stiffener under pressure p, with spacing s and
 				/// bending span l_bdg, using the fixed stiffener factor c_rs.
 				/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 				public bool Z_min_net_superstructure(double p, double s, double l_bdg, MEnumSteelType steelType, double ReH, double tensileRm, string materialName, double f_bdg, double C_s, out double Z_min_net)
 		{
 			bool result = false;
@@ -672,6 +695,8 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 				public bool IsDeckhouseSide(MEnumLevel1 level1Pos, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool result = false;
@@ -708,6 +733,8 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 				private bool c_rp_OK(out double c_rp)
 		{
 			bool result = false;
@@ -754,6 +781,8 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 				private bool c_rs_OK(out double c_rs)
 		{
 			bool result = false;
@@ -800,6 +829,8 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 				public bool MaterialFactor_k_OK(MEnumSteelType steelType, double yieldReh, double tensionRm, string materialName, out double k)
 		{
 			bool result = false;
@@ -855,6 +886,8 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 				public bool GetSteelGradeFromYield(double Reh, out string steelGrade)
 		{
 			bool result = false;
@@ -936,6 +969,8 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 				private bool IsInnerBottomPlating_OK(MEnumLevel1 level1Pos)
 		{
 			bool result = false;
@@ -972,6 +1007,8 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 				private bool IsInnerSidePlate_OK(MEnumLevel1 level1Pos)
 		{
 			bool result = false;
@@ -1008,6 +1045,8 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 				private bool IsSideShellPlating_OK(MEnumLevel1 level1Pos, MEnumLevel2 level2Pos)
 		{
 			bool result = false;
@@ -1045,10 +1084,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 				/// <summary>
 				/// Rounds a thickness to the nearest half unit. Always returns true; an exception
 				/// while rounding is logged and leaves the output at 0.
 				/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.60.cs
 				public bool RoundThicknessToHalfMM(double thickness, out double roundedThickness)
 		{
 			bool result = false;
@@ -1099,10 +1140,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 				/// <summary>
 				/// Ceiling variant of RoundThicknessToHalfMM, for results that must not end up
 				/// below the computed value.
 				/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.60.cs
 				public bool CeilThicknessToHalfMM(double thickness, out double roundedThickness)
 		{
 			bool result = false;
@@ -1151,5 +1194,6 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 	}
 }

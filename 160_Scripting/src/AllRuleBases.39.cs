@@ -14,22 +14,54 @@ namespace Scripting
    {
       #region Fields
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
       IRuleRuntimeServices rts;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
       public bool CSRH_Pt1_Ch3_Sec2_General_RoundToHalfUnit_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
       public bool MELVENIX_Pt5_Ch2_OBBEBEX_Pt5_Ch2_Sec5_2_1_2_Tmc_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
       public bool MELVENIX_Pt5_Ch2_OBBEBEX_Pt5_Ch2_Sec5_2_1_3_Tms_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
       public bool MELVENIX_RV5_Pt5_Ch9_OffshoreServiceVessels_T_Net_Min_OSV_Side_OKNetThicknessOfSidePlatingForOSV_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
       public bool MELVENIX_RV5_Pt5_Ch9_OffshoreServiceVessels_S_S_OKStandardFrameSpacing_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
       public bool MELVENIX_RV5_Pt5_Ch9_OffshoreServiceVessels_L_90_OKRuleLengthNotGreaterThan90M_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
       public bool MELVENIX_RV5_Pt5_Ch9_OffshoreServiceVessels_T_Net_Min_SuperstructureDeckhouse_OSV_OKNetThicknessInSuperstructureAndDeckhouseForOSV_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
       public bool MELVENIX_RV5_Pt5_Ch9_OffshoreServiceVessels_T_Net_Min_STBV_FenderArea_OKNetThicknessOfPlateInFenderAreaForStandbyVessel_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
       public bool MELVENIX_RV5_Pt5_Ch9_OffshoreServiceVessels_T_Net_Min_STBV_RescueZone_OKNetThicknessOfSidePlatingIwoRescueZoneForStandbyVessel_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
       public bool MELVENIX_RV5_Pt5_Ch9_OffshoreServiceVessels_T_Net_Min_STBV_DeckRescueZone_OKNetThicknessOfDeckPlatingIwoRescueZoneForStandbyVessel_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
       public bool MELVENIX_RV5_Pt5_Ch9_OffshoreServiceVessels_Z_Min_Net_OSVplus_Side_OKNetSectionModulusOfSidePlatingForOSVPlus_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
       public bool MELVENIX_RV5_Pt5_Ch9_OffshoreServiceVessels_T_Net_Min_OSVPlus_Side_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
       public bool MELVENIX_Pt5_Ch12_FishingVessels_MinThicknessFishingVessel_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
       public bool MELVENIX_Pt5_Ch12_FishingVessels_MinThicknessSternTrawler_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
       public bool MELVENIX_Pt5_Ch12_FishingVessels_MinThicknessSternTrawler_TrawlRamp_OK_Executed = false;
+#endif
 
       #endregion
 
@@ -40,6 +72,7 @@ namespace Scripting
       /// no mode rounds a midpoint to the even integer, so 7.25 gives 14.5, then 14, then 7.0,
       /// while 7.75 gives 15.5, then 16, then 8.0. A value like 7.3 gives 14.6, then 15, then 7.5.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.60.cs
       public bool RoundToHalfUnit(double value, out double roundedValue)
       {
          const string __endPointMcecFunctionMap = @"{}";
@@ -84,12 +117,14 @@ namespace Scripting
          }
          return __returnValue;
       }
+#endif
 
       /// <summary>
       /// Works out otmc and the factor oftCG. oNumErr counts the inputs that fail their range
       /// checks. The outputs start at sentinels (otmc = 1e+99, oftCG = 1.0), so a rejected input
       /// leaves a thickness that can never be met rather than zero.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
       public bool OBBEBEX_Pt5_Ch2_Sec5_2_1_2_tmc(int iMode, double iB, double il, double iha, double ik, bool iFE, out double oftCG, out double otmc, out int oNumErr, GALDALOR.Common.MessageLog uMessageLog)
       {
          const string __endPointMcecFunctionMap = @"{}";
@@ -181,6 +216,7 @@ namespace Scripting
          }
          return __returnValue;
       }
+#endif
 
       /// <summary>
       /// Same length derivation and checks as tmc, but it uses "- 3.0" and has no oftCG factor.
@@ -188,6 +224,7 @@ namespace Scripting
       /// result negative. For example, L = 600 with ha ≥ 600 gives 5 - 3 = 2, and nothing clamps
       /// it.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
       public bool OBBEBEX_Pt5_Ch2_Sec5_2_1_3_tms(int iMode, double iB, double il, double iha, double ik, out double otms, out int oNumErr, GALDALOR.Common.MessageLog uMessageLog)
       {
          const string __endPointMcecFunctionMap = @"{}";
@@ -261,12 +298,14 @@ namespace Scripting
          }
          return __returnValue;
       }
+#endif
 
       /// <summary>
       /// Net side plating thickness. The length term uses L capped at 90, but the frame spacing s_s
       /// comes from the uncapped L. The result has a floor of 7.0 and is doubled when there is no
       /// steel fender.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.64.cs
       public bool t_net_min_OSV_Side_OK(double L, double b, double k, bool noSteelFender, out double t)
       {
          const string __endPointMcecFunctionMap = @"{""t_net_min_OSV_Side_OK_496"":{""s_s_OK"":""s_s_OK_-1"",""L_90_OK"":""L_90_OK_-1""}}";
@@ -328,11 +367,13 @@ namespace Scripting
          }
          return __returnValue;
       }
+#endif
 
       /// <summary>
       /// Standard frame spacing, scaled by 1000. L = 100 gives 0.68, then 680. No cap on L is
       /// applied here.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.64.cs
       public bool s_s_OK(double L, out double s_s)
       {
          const string __endPointMcecFunctionMap = @"{}";
@@ -378,10 +419,12 @@ namespace Scripting
          }
          return __returnValue;
       }
+#endif
 
       /// <summary>
       /// Caps the rule length at 90. Shorter lengths pass through unchanged.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.64.cs
       public bool L_90_OK(double L, out double L_90)
       {
          const string __endPointMcecFunctionMap = @"{}";
@@ -426,6 +469,7 @@ namespace Scripting
          }
          return __returnValue;
       }
+#endif
 
       /// <summary>
       /// t_0 depends on where the plate sits, and the later tests override the earlier ones. A
@@ -433,6 +477,7 @@ namespace Scripting
       /// 3.5. A position that matches none of the tests leaves t_0 and t at 0.0, which the caller
       /// has to treat as "not applicable".
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.64.cs
       public bool t_net_min_SuperstructureDeckhouse_OSV_OK(double L, double k, double b, MEnumLevel1 Level1Position, MEnumLevel2 Level2Position, out double t, out double t_0)
       {
          const string __endPointMcecFunctionMap = @"{""t_net_min_SuperstructureDeckhouse_OSV_OK_688"":{}}";
@@ -503,12 +548,14 @@ namespace Scripting
          }
          return __returnValue;
       }
+#endif
 
       /// <summary>
       /// Fender-area thickness. Unlike the OSV side, it uses the uncapped L, has no Sqrt(k) and no
       /// minimum. With L = 60: s_s = 600, 0.05 * 60 + 4.5 = 7.5, and with b ≤ 600 the result is
       /// 7.5. The 1.5 factor without a steel fender gives 11.25.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.64.cs
       public bool t_net_min_STBV_FenderArea_OK(double L, double b, bool noSteelFender, out double t)
       {
          const string __endPointMcecFunctionMap = @"{""t_net_min_STBV_FenderArea_OK_861"":{""s_s_OK"":""s_s_OK_-1"",""L_90_OK"":""L_90_OK_-1""}}";
@@ -559,11 +606,13 @@ namespace Scripting
          }
          return __returnValue;
       }
+#endif
 
       /// <summary>
       /// Rescue-zone side plating uses uncapped L and has a floor of 6.5. With L = 60 and b ≤ 600:
       /// 6.9.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.64.cs
       public bool t_net_min_STBV_RescueZone_OK(double L, double b, out double t)
       {
          const string __endPointMcecFunctionMap = @"{""t_net_min_STBV_RescueZone_OK_950"":{""s_s_OK"":""s_s_OK_-1""}}";
@@ -610,10 +659,12 @@ namespace Scripting
          }
          return __returnValue;
       }
+#endif
 
       /// <summary>
       /// Deck plating in the rescue zone depends only on L. L = 60 gives 7.2.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.64.cs
       public bool t_net_min_STBV_DeckRescueZone_OK(double L, out double t)
       {
          const string __endPointMcecFunctionMap = @"{}";
@@ -658,12 +709,14 @@ namespace Scripting
          }
          return __returnValue;
       }
+#endif
 
       /// <summary>
       /// Section modulus with L capped at 90. Without a steel fender the 0.0023 coefficient
       /// replaces 0.0014 rather than scaling it. With L = 100, Z_1 = 0.126 * l_bdg * s * k, or
       /// 0.207 * l_bdg * s * k without a steel fender.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.64.cs
       public bool Z_min_net_OSVplus_Side_OK(double L, double l_bdg, double s, double k, bool noSteelFender, out double Z_1)
       {
          const string __endPointMcecFunctionMap = @"{""Z_min_net_OSVplus_Side_OK_1030"":{""s_s_OK"":""s_s_OK_-1"",""L_90_OK"":""L_90_OK_-1""}}";
@@ -714,10 +767,12 @@ namespace Scripting
          }
          return __returnValue;
       }
+#endif
 
       /// <summary>
       /// No cap and no floor. L = 50 gives 18.0.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.64.cs
       public bool t_net_min_OSVPlus_Side_OK(double L, out double t_min_net)
       {
          const string __endPointMcecFunctionMap = @"{}";
@@ -754,11 +809,13 @@ namespace Scripting
          }
          return __returnValue;
       }
+#endif
 
       /// <summary>
       /// Math.Min makes 8.0 an upper cap, not a floor. L = 50 and k = 1 give 7.0, while L = 80
       /// gives 8.8, which is cut to 8.0.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
       public bool MinThicknessFishingVessel_OK(double L, double k, out double t_min_req)
       {
          const string __endPointMcecFunctionMap = @"{}";
@@ -803,11 +860,13 @@ namespace Scripting
          }
          return __returnValue;
       }
+#endif
 
       /// <summary>
       /// The 0.5 is added before the 8.5 cap. L = 50 and k = 1 give 6.5, and a large L gives
       /// exactly 8.5.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
       public bool MinThicknessSternTrawler_OK(double L, double k, out double t_min_req)
       {
          const string __endPointMcecFunctionMap = @"{}";
@@ -852,10 +911,12 @@ namespace Scripting
          }
          return __returnValue;
       }
+#endif
 
       /// <summary>
       /// Here Math.Max makes 10.5 a floor. L = 50 and k = 1 give 11 + 0.5 = 11.5.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
       public bool MinThicknessSternTrawler_TrawlRamp_OK(double L, double k, out double t_min_req)
       {
          const string __endPointMcecFunctionMap = @"{}";
@@ -900,6 +961,7 @@ namespace Scripting
          }
          return __returnValue;
       }
+#endif
 
 
 
@@ -910,6 +972,7 @@ namespace Scripting
       /// Sub must assign all five out values, so the values a caller sees come from the last Sub
       /// that ran, not from the first one that succeeded.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
       public bool a_coeff_OK(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double a1, out double a2, out double a3, out double a4, out double a5)
       {
          bool return_0068 = false;
@@ -951,12 +1014,14 @@ namespace Scripting
                   }
          return return_0068;
       }
+#endif
 
       /// <summary>
       /// Same cascade as a_coeff_OK for the b coefficients. The order of Sub1 to Sub7 decides which
       /// match wins in normal mode, and in exhaustive mode the last Sub that ran supplies the
       /// outputs.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
       public bool b_coeff_OK(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double b1, out double b2, out double b3, out double b4, out double b5)
       {
          bool return_0121 = false;
@@ -995,11 +1060,13 @@ namespace Scripting
                   }
          return return_0121;
       }
+#endif
 
       /// <summary>
       /// Same cascade as a_coeff_OK for the c coefficients. The order of the Subs is significant
       /// for the same reasons.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
       public bool c_coeff_OK(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double c1, out double c2, out double c3, out double c4, out double c5)
       {
          bool return_0158 = false;
@@ -1038,6 +1105,7 @@ namespace Scripting
                   }
          return return_0158;
       }
+#endif
       #endregion
   
    } // End of the Scripting.AllRuleBases class definition

@@ -21,6 +21,7 @@ namespace Scripting
 		/// first match wins, so a fore or aft tank never reaches the deck-height floor applied to
 		/// other tanks.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.11.cs
 		public bool z_ST_OK_Jan2017(double zBulkheadDeck, DNVRV5CompartmentData compData, double pressureValveSettingS, out double z_ST)
         {
             var _resultValue = default(bool);
@@ -121,6 +122,7 @@ namespace Scripting
                     }
             return (_resultValue);
         }
+#endif
        
 
 
@@ -130,6 +132,7 @@ namespace Scripting
 /// handled on their own. Branch order matters: the first match wins, and an unmatched compartment
 /// returns false with z_ST 0.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.15.cs
 public bool z_ST_OK_July2020(double zBulkheadDeck, DNVRV5CompartmentData compData, double pressureValveSettingS, out double z_ST)
         {
             var _resultValue = default(bool);
@@ -231,11 +234,13 @@ public bool z_ST_OK_July2020(double zBulkheadDeck, DNVRV5CompartmentData compDat
                     }
             return (_resultValue);
         }
+#endif
 
         /// <summary>
         /// Resultant pressure on a transverse bulkhead. Only LoadExtreme and Tamper are handled;
         /// any other condition returns false with P_R 0.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.2.cs
         public bool P_R_trvbhd_OK(LoadingTypeEnum condition, double P_bf_s, double P_bs, out double P_R)
         {
 			var _resultValue = default(bool);
@@ -295,12 +300,14 @@ else
 					}
 			return (_resultValue);
         }
+#endif
 
         /// <summary>
         /// Static flooding force on a transverse bulkhead. Which branch applies depends on whether
         /// z_C lies above z_F: above uses rho_C and K_C_f, otherwise rho with no K factor. Gravity
         /// is fixed at 9.81.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.2.cs
         public bool F_bf_s_trvbhd_OK(double z_C, double z_F, double s_C, double rho_C, double rho, double K_C_f, double P_bf_s_LE, double h_DB, double h_LS, out double F_bf_s)
         {
 			var _resultValue = default(bool);
@@ -362,6 +369,7 @@ else
 					}
 			return (_resultValue);
         }
+#endif
 
 
         /// <summary>
@@ -369,6 +377,7 @@ else
         /// and 5 only. The breakpoints shift with fT. With fT 0 they are 0, 0.35, 0.5, 0.75, 0.9
         /// and 1. Other load cases, or fxl outside [0,1], return false with kp 0.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.6.cs
         private bool kpFatigue_FSM_OK(int LC, double fxl, double fT, double fyb, out double kp)
         {
 			var _resultValue = default(bool);
@@ -447,12 +456,14 @@ else
 					}
 			return (_resultValue);
         }
+#endif
 
         /// <summary>
         /// Same scheme as kpFatigue_FSM_OK, but for load cases 0 and 1, with different breakpoints
         /// and with kp held at −1 from 0.9 − 0.2·fT up to 1. With fT 0 the breakpoints are 0, 0.3,
         /// 0.5, 0.9, 0.9 and 1, so the falling ramp has zero width.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.6.cs
         private bool kpFatigue_HSM_OK(int LC, double fxl, double fT, double fyb, out double kp)
         {
 			var _resultValue = default(bool);
@@ -528,12 +539,14 @@ else
 					}
 			return (_resultValue);
         }
+#endif
 
         /// <summary>
         /// For load cases 14 to 17, kp depends on which side y falls. The y &lt; 0 half mirrors y ≥
         /// 0 with the load case pairs 14/15 and 16/17 swapped. The breakpoints 0.2, 0.4, 0.5, 0.7
         /// and 0.9 are fixed and do not move with fT.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.6.cs
         private bool kpFatigue_OST_OK(int LC, double y, double fxl, double fT, double fyb, out double kp)
         {
 			var _resultValue = default(bool);
@@ -677,6 +690,7 @@ else
 					}
 			return (_resultValue);
         }
+#endif
 
         #endregion Methods
     }

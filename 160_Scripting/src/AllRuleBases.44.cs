@@ -24,6 +24,7 @@ namespace Scripting
         /// <summary>
         /// fps_OK 
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool fps_OK_Sub2(Ship shipHM, RLOAD_SCENARIO rlsdef, out double fps)
         {
             var __preResult = false;
@@ -89,9 +90,11 @@ namespace Scripting
 
             return __preResult;
         }
+#endif
         /// <summary>
         /// fps_OK 
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool fps_OK_Sub3(Ship shipHM, RLOAD_SCENARIO rlsdef, out double fps)
         {
             var __preResult = false;
@@ -149,9 +152,11 @@ namespace Scripting
 
             return __preResult;
         }
+#endif
         /// <summary>
         /// ZG_OK 
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.93.cs
         private bool zG_OK_Sub1(DNVRV5CompartmentLoad compLoad, double innerBottomHeightAtCL, double zCg, out double zg)
         {
             var __preResult = false;
@@ -220,9 +225,11 @@ namespace Scripting
 
 			return __preResult;
         }
+#endif
         /// <summary>
         /// ZG_OK 
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.93.cs
         private bool zG_OK_Sub2(DNVRV5CompartmentLoad compLoad, double innerBottomHeightAtCL, double zCg, out double zg)
         {
             var __preResult = false;
@@ -274,9 +281,11 @@ namespace Scripting
 
             return __preResult;
         }
+#endif
         /// <summary>
         /// OBBEBEX_Check_Parameter 
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.95.cs
         private bool OBBEBEX_Check_Parameter_Sub1(System.String iValueName, Double iValue, Double iLowValue, Double iHighValue, out Int32 oNumErr, GALDALOR.Common.MessageLog uMessageLog)
         {
             var __preResult = false;
@@ -360,9 +369,11 @@ namespace Scripting
 
             return __preResult;
         }
+#endif
         /// <summary>
         /// OBBEBEX_Check_Parameter 
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.95.cs
         private bool OBBEBEX_Check_Parameter_Sub2(System.String iValueName, Double iValue, Double iLowValue, Double iHighValue, out Int32 oNumErr, GALDALOR.Common.MessageLog uMessageLog)
         {
             var __preResult = false;
@@ -436,9 +447,11 @@ namespace Scripting
 
             return __preResult;
         }
+#endif
         /// <summary>
         /// pExternalPressure_OK 
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
         private bool pExternalPressure_OK_Sub1(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, bool isFEA, out double p, out double pStatic, out double pDynamic, out double p_position)
         {
             var __preResult = false;
@@ -516,9 +529,11 @@ namespace Scripting
 
             return __preResult;
         }
+#endif
         /// <summary>
         /// pExternalPressure_OK 
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
         private bool pExternalPressure_OK_Sub2(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, bool isFEA, out double p, out double pStatic, out double pDynamic, out double p_position)
         {
             var __preResult = false;
@@ -578,9 +593,11 @@ namespace Scripting
 
             return __preResult;
         }
+#endif
         /// <summary>
         /// pExternalPressure_OK 
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
         private bool pExternalPressure_OK_Sub3(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, bool isFEA, out double p, out double pStatic, out double pDynamic, out double p_position)
         {
             var __preResult = false;
@@ -643,9 +660,11 @@ namespace Scripting
 
             return __preResult;
         }
+#endif
         /// <summary>
         /// pExternalPressure_OK 
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
         private bool pExternalPressure_OK_Sub4(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, bool isFEA, out double p, out double pStatic, out double pDynamic, out double p_position)
         {
             var __preResult = false;
@@ -704,9 +723,11 @@ namespace Scripting
 
             return __preResult;
         }
+#endif
         /// <summary>
         /// pExternalPressure_OK 
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
         private bool pExternalPressure_OK_Sub5(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, bool isFEA, out double p, out double pStatic, out double pDynamic, out double p_position)
         {
             var __preResult = false;
@@ -770,9 +791,11 @@ namespace Scripting
 
             return __preResult;
         }
+#endif
         /// <summary>
         /// pExternalPressure_OK 
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
         private bool pExternalPressure_OK_Sub6(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, bool isFEA, out double p, out double pStatic, out double pDynamic, out double p_position)
         {
             var __preResult = false;
@@ -830,9 +853,11 @@ namespace Scripting
 
             return __preResult;
         }
+#endif
         /// <summary>
         /// lambda_OK 
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
         private bool lambda_OK_Sub1(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
         {
             var __preResult = false;
@@ -885,9 +910,11 @@ namespace Scripting
 
             return __preResult;
         }
+#endif
         /// <summary>
         /// lambda_OK 
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
         private bool lambda_OK_Sub2(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
         {
             var __preResult = false;
@@ -943,6 +970,7 @@ namespace Scripting
 
             return __preResult;
         }
+#endif
 
     }
 

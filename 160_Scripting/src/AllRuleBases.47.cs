@@ -12,6 +12,7 @@ namespace Scripting
         /// It returns true and sets fnl only when all three tests pass. Otherwise it returns false
         /// and fnl stays 0.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         private bool fnl_OK_Sub17(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
           {
             bool rv = false;
@@ -71,10 +72,12 @@ namespace Scripting
 
             return rv;
           }
+#endif
         /// <summary>
         /// Factor fnl for the OST load case in a global assessment under the seagoing extreme
         /// condition. It is the same pattern as the FSM-2 case, but with a lower constant.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         private bool fnl_OK_Sub18(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
           {
             bool rv = false;
@@ -124,10 +127,12 @@ namespace Scripting
 
             return rv;
           }
+#endif
         /// <summary>
         /// Factor fnl for the HSM-1 load case in a global assessment with ballast water exchange.
         /// Here fnl varies with the longitudinal position through fxl instead of being a constant.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         private bool fnl_OK_Sub19(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnl)
           {
             bool rv = false;
@@ -189,11 +194,13 @@ namespace Scripting
 
             return rv;
           }
+#endif
         /// <summary>
         /// Sea pressure at the waterline for the OSA load case. Each of the following Sub methods
         /// repeats this chain for one load case, and they differ only in the load-case test, the
         /// top-pressure rule and the final pressure rule.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         private bool pWWL_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double p)
           {
             bool rv = false;
@@ -250,10 +257,12 @@ namespace Scripting
 
             return rv;
           }
+#endif
         /// <summary>
         /// Sea pressure at the waterline for the OST load case, with POST_OK giving the top
         /// pressure.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         private bool pWWL_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double p)
           {
             bool rv = false;
@@ -308,10 +317,12 @@ namespace Scripting
 
             return rv;
           }
+#endif
         /// <summary>
         /// Sea pressure at the waterline for the BSP load case, with PBSP_OK giving the top
         /// pressure.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         private bool pWWL_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double p)
           {
             bool rv = false;
@@ -366,9 +377,11 @@ namespace Scripting
 
             return rv;
           }
+#endif
         /// <summary>
         /// Sea pressure at the waterline for the BSR load case.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         private bool pWWL_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double p)
           {
             bool rv = false;
@@ -424,9 +437,11 @@ namespace Scripting
 
             return rv;
           }
+#endif
         /// <summary>
         /// Sea pressure at the waterline for the FSM load case.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         private bool pWWL_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double p)
           {
             bool rv = false;
@@ -483,10 +498,12 @@ namespace Scripting
 
             return rv;
           }
+#endif
         /// <summary>
         /// Sea pressure at the waterline for the HSA load case. It shares PHS_OK with the HSM case
         /// below and differs only in the load-case test and in pW_HSA_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         private bool pWWL_OK_Sub6(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double p)
           {
             bool rv = false;
@@ -541,10 +558,12 @@ namespace Scripting
 
             return rv;
           }
+#endif
         /// <summary>
         /// Sea pressure at the waterline for the HSM load case, with the same top pressure as HSA
         /// but a different final pressure rule.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         private bool pWWL_OK_Sub7(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double p)
           {
             bool rv = false;
@@ -599,9 +618,11 @@ namespace Scripting
 
             return rv;
           }
+#endif
         /// <summary>
         /// Coefficient a for exposed decks on Type B-60, B-100 and A freeboard ships.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         private bool CoefficientaInTableForExternalPressureOnExposedDecks_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double a)
           {
             bool rv = false;
@@ -651,10 +672,12 @@ namespace Scripting
 
             return rv;
           }
+#endif
         /// <summary>
         /// Coefficient a for exposed decks on Type B freeboard ships. Its value is about a fifth of
         /// the one used for B-60, B-100 and A.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         private bool CoefficientaInTableForExternalPressureOnExposedDecks_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double a)
           {
             bool rv = false;
@@ -702,9 +725,11 @@ namespace Scripting
 
             return rv;
           }
+#endif
         /// <summary>
         /// Coefficient n for an aft end bulkhead forward of amidships. It falls linearly with x.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         private bool Coefficient_n_OfCh4Sc5_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, ME1 level1Pos, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double n)
           {
             bool rv = false;
@@ -774,10 +799,12 @@ namespace Scripting
 
             return rv;
           }
+#endif
         /// <summary>
         /// Coefficient n for an aft end bulkhead abaft amidships. It is the forward case with a
         /// larger constant and twice the slope in x.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         private bool Coefficient_n_OfCh4Sc5_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, ME1 level1Pos, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double n)
           {
             bool rv = false;
@@ -842,10 +869,12 @@ namespace Scripting
 
             return rv;
           }
+#endif
         /// <summary>
         /// Coefficient n for side bulkheads, protected front bulkheads, and unprotected front
         /// bulkheads from the third deckhouse tier upward.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         private bool Coefficient_n_OfCh4Sc5_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, ME1 level1Pos, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double n)
           {
             bool rv = false;
@@ -910,9 +939,11 @@ namespace Scripting
 
             return rv;
           }
+#endif
         /// <summary>
         /// Coefficient n for an unprotected front bulkhead on the second deckhouse tier.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         private bool Coefficient_n_OfCh4Sc5_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, ME1 level1Pos, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double n)
           {
             bool rv = false;
@@ -977,5 +1008,6 @@ namespace Scripting
 
             return rv;
           }
+#endif
       }
    }

@@ -13,6 +13,7 @@ namespace Scripting
 		/// returns false for any other case, so the caller can try the next branch. fh is always
 		/// set to 0.0 first, so a false result leaves fh at zero.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool fh_OK_Sub3(Ship shipHM, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fh)
 		{
 			bool result = false;
@@ -58,11 +59,13 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Rule branch for HSM load cases under fatigue assessment, with fh = 2.75 * (1.21 - 0.66 *
 		/// fT). For example, fT = 1.0 gives 2.75 * 0.55 = 1.5125.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool fh_OK_Sub2(Ship shipHM, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fh)
 		{
 			bool result = false;
@@ -109,10 +112,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Fatigue counterpart of the FSM/HFP branch, with the same constant fh = 2.6.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool fh_OK_Sub1(Ship shipHM, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fh)
 		{
 			bool result = false;
@@ -154,11 +159,13 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// HSM/HFP branch. It uses the same bracket as the HSM fatigue branch but with factor 3.0.
 		/// For example, fT = 1.0 gives 3.0 * 0.55 = 1.65.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool fh_OK_Sub5(Ship shipHM, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fh)
 		{
 			bool result = false;
@@ -201,11 +208,13 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// HSA branch. It has no assessment check, so it applies to every assessment type. For
 		/// example, fT = 1.0 gives 2.4 * 0.55 = 1.32.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool fh_OK_Sub4(Ship shipHM, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fh)
 		{
 			bool result = false;
@@ -249,11 +258,13 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Coefficient n for the first tier of an unprotected front bulkhead: n = 20 + Ll / 12. For
 		/// example, Ll = 240 gives n = 40.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool Coefficient_n_OfCh4Sc5_OK_Sub5(Ship shipHM, HSRCommonType HSRCommon, double x_dist, MEnumLevel1 level1Pos, HSRDesignLoadsType HSRDesignLoads, out double n)
 		{
 			bool result = false;
@@ -309,11 +320,13 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Fatigue fyz for FSM load cases: fyz = z / Tlci + fyb + 1. For example, z = 2, Tlci = 10
 		/// and fyb = 0.3 give 1.5.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool fyz_OK_Sub3(Ship shipHM, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fyz)
 		{
 			bool result = false;
@@ -360,10 +373,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Same formula as the FSM fatigue branch, applied to HSM load cases.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool fyz_OK_Sub4(Ship shipHM, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fyz)
 		{
 			bool result = false;
@@ -408,11 +423,13 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Fatigue fyz for BSP load cases. The value is produced by fyzFatigue_BSP_OK inside the
 		/// condition, so there is no action block.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool fyz_OK_Sub2(Ship shipHM, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fyz)
 		{
 			bool result = false;
@@ -454,11 +471,13 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Fatigue fyz for OST load cases, computed by fyzFatigue_OST_OK once its inputs have been
 		/// derived in order.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool fyz_OK_Sub1(Ship shipHM, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fyz)
 		{
 			bool result = false;
@@ -497,11 +516,13 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// True when the point lies above the reference, meaning the z from z_OK is strictly
 		/// positive. zWaterLine is computed but not used in the comparison.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool IsUnderWaterline_OK_Sub1(double zl, RLOAD_SCENARIO rlsdef)
 		{
 			bool result = false;
@@ -537,11 +558,13 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Complement of the above-waterline branch. z &lt;= 0 counts as under the waterline, so z
 		/// = 0 exactly falls here.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool IsUnderWaterline_OK_Sub2(double zl, RLOAD_SCENARIO rlsdef)
 		{
 			bool result = false;
@@ -576,11 +599,13 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Forward-of-amidships aft-end bulkhead case: Cb is fixed at 0.8. The block coefficient is
 		/// read only so that a failure gets logged.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool CbOfCh4Sc5ExposedDeck_OK_Sub2(Ship shipHM, HSRCommonType HSRCommon, MEnumLevel1 level1Pos, double x_dist, out double Cb)
 		{
 			bool result = false;
@@ -630,12 +655,14 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Exact negation of the fixed-Cb branch's condition, so exactly one of the two Cb branches
 		/// matches. Here Cb is clamped to the range [0.6, 0.8]. For example, 0.55 becomes 0.6 and
 		/// 0.85 becomes 0.8.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool CbOfCh4Sc5ExposedDeck_OK_Sub1(Ship shipHM, HSRCommonType HSRCommon, MEnumLevel1 level1Pos, double x_dist, out double Cb)
 		{
 			bool result = false;
@@ -686,12 +713,14 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Exposed deck pressure for HSM, HSA and FSM load cases. pD is the larger of the minimum
 		/// pressure scaled by the coefficient and the wave pressure at the deck corner, reduced
 		/// hydrostatically for height above that corner.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool pDExternalPressureOnExposedDeck_OK_Sub2(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, bool isFEA, out double pD)
 		{
 			bool result = false;
@@ -776,12 +805,14 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Exposed deck pressure for BSR, BSP, OST and OSA load cases. Wave pressure is taken at
 		/// both deck corners (+y_dc and -y_dc) and interpolated across the breadth at yl. There is
 		/// no minimum pressure here.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool pDExternalPressureOnExposedDeck_OK_Sub3(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, bool isFEA, out double pD)
 		{
 			bool result = false;
@@ -884,11 +915,13 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Under fatigue assessment, exposed deck pressure is always 0. This branch returns true
 		/// for any load case.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool pDExternalPressureOnExposedDeck_OK_Sub1(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, bool isFEA, out double pD)
 		{
 			bool result = false;
@@ -930,5 +963,6 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 	}
 }

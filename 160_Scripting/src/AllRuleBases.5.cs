@@ -12,6 +12,7 @@ namespace Scripting
         /// Looks up kp for load cases 4 and 5 from five bands of fxl over [0, 1]. Any other load
         /// case, or an fxl outside [0, 1] or NaN, returns false with kp left at 0.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.5.cs
         private bool kp_FSM_OK(int LC, double fxl, double fT, double fyb, out double kp)
         {
             // The result starts false, but the try block sets it to true before any test. The out
@@ -141,11 +142,13 @@ namespace Scripting
 
             return kp_FSM_OK_result;
         }
+#endif
 
         /// <summary>
         /// Looks up kp for load cases 2 and 3 only. The band layout is the same as in kp_FSM_OK,
         /// but the boundaries and end values differ and the last band is a flat -1.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.5.cs
         private bool kp_HSA_OK(int LC, double fxl, double fT, double fyb, out double kp)
         {
             // Same pattern as kp_FSM_OK. kp is 0 whenever false is returned for a load case or fxl
@@ -266,11 +269,13 @@ namespace Scripting
 
             return kp_HSA_OK_result;
         }
+#endif
 
         /// <summary>
         /// This method is public, unlike the other kp lookups, and covers load cases 0 and 1. The
         /// rise from -1 to 1 happens over a narrow band only 0.05 wide, for any fT.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.5.cs
         public bool kp_HSM_OK(int LC, double fxl, double fT, double fyb, out double kp)
         {
             // Same pattern as the other lookups. Load cases other than 0 and 1 return false with
@@ -387,12 +392,14 @@ namespace Scripting
 
             return kp_HSM_OK_result;
         }
+#endif
 
         /// <summary>
         /// Looks up kp for load cases 18 to 21. The side of the hull, by the sign of y, decides
         /// which formula set each load-case pair takes. The result is always clamped to [-1, 1]. A
         /// NaN y, an fxl outside [0, 1] or another load case returns false.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.5.cs
         private bool kp_OSA_OK(int LC, double y, double fxl, double fT, double fyb, out double kp)
         {
             bool kp_OSA_OK_result = false;
@@ -708,12 +715,14 @@ namespace Scripting
 
             return kp_OSA_OK_result;
         }
+#endif
 
         /// <summary>
         /// Looks up kp for load cases 14 to 17. As in kp_OSA_OK, the sign of y swaps which pair
         /// gets which formulas. Unlike kp_OSA_OK, the result is not clamped, so values outside [-1,
         /// 1] pass through.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.6.cs
         private bool kp_OST_OK(int LC, double y, double fxl, double fT, double fyb, out double kp)
         {
             bool kp_OST_OK_result = false;
@@ -976,6 +985,7 @@ namespace Scripting
 
             return kp_OST_OK_result;
         }
+#endif
 
         /// <summary>
         /// Water pressure for load cases 10 to 13, chosen by the height z against TLC. At or below
@@ -983,6 +993,7 @@ namespace Scripting
         /// the result is PWWL less the hydrostatic term. Above that it is 0. Any other load case
         /// returns false with pW = 0.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
         public bool pW_BSP_OK(int LC, double z, double TLC, double hW, double PBSP, double rho, double g, double PWWL, out double pW)
         {
             // pW is zeroed before evaluation, so a false result always comes with pW = 0.
@@ -1129,11 +1140,13 @@ namespace Scripting
 
             return pW_BSP_OK_result;
         }
+#endif
 
         /// <summary>
         /// Same structure as pW_BSP_OK for load cases 6 to 9, with PBSR as the floor. Load cases 6
         /// and 8 use +PBSR, and 7 and 9 use -PBSR.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
         public bool pW_BSR_OK(int LC, double z, double TLC, double hW, double PBSR, double rho, double g, double PWWL, out double pW)
         {
             bool pW_BSR_OK_result = false;
@@ -1268,12 +1281,14 @@ namespace Scripting
 
             return pW_BSR_OK_result;
         }
+#endif
 
         /// <summary>
         /// Same structure for load cases 4 and 5, with PFS as the floor. Here the sign order is
         /// reversed compared with the BSP and BSR rules: load case 4 uses -PFS and load case 5 uses
         /// +PFS.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.3.cs
         public bool pW_FSM_OK(int LC, double z, double TLC, double hW, double PFS, double rho, double g, double PWWL, out double pW)
         {
             bool pW_FSM_OK_result = false;
@@ -1372,5 +1387,6 @@ namespace Scripting
 
             return pW_FSM_OK_result;
         }
+#endif
     }
 }

@@ -8,33 +8,64 @@ namespace Scripting
         /// Runtime services for the rule engine. When this is null, no predicate logging happens
         /// and every rule still evaluates normally.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
+#endif
 
         /// <summary>
         /// Each flag is set to true when its rule starts, before any condition is tested. It
         /// therefore records that the rule was attempted, not that it passed. Nothing here resets a
         /// flag to false, so it stays true across later evaluations.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKHSMFatigue_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKOSA_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKOST_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKBSP_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKBSR_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKFSM_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKHSA_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKHSM_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PExmax_OKEnvelopeOfHydrodynamicPressure3_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PExmax_OKEnvelopeOfHydrodynamicPressure2_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PExmax_OKEnvelopeOfHydrodynamicPressure_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressureStatic_OKExternalStaticSeaPressureFlooded_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressureStatic_OKExternalStaticSeaPressureGeneral_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressureStatic_OKExposedDeck_Executed = false;
+#endif
 
         /// <summary>
         /// Wave pressure for the HSM load case under hull girder fatigue assessment. Only this
         /// variant requires HULLGIRDER_FATIGUE, so it never overlaps with the HULLGIRDER variants
         /// below. Returns false with pW = 0 when any step fails.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pW_OK_Sub5(
              GALDALOR.Nauticus.Hull.Model.Ship shipHM
             ,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon
@@ -116,12 +147,14 @@ namespace Scripting
             return temp_pW_OK_5;
 
         }
+#endif
 
         /// <summary>
         /// Wave pressure for the OSA load case under HULLGIRDER assessment. It follows the same
         /// step order as the fatigue variant above, but takes its pressure from POSA_OK and
         /// finishes with pW_OSA_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pW_OK_Sub6(
              GALDALOR.Nauticus.Hull.Model.Ship shipHM
             ,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon
@@ -193,11 +226,13 @@ namespace Scripting
             return temp_pW_OK_6;
 
         }
+#endif
 
         /// <summary>
         /// Wave pressure for the OST load case under HULLGIRDER assessment. The input pressure
         /// comes from POST_OK and the result from pW_OST_OK. A false result leaves pW at 0.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pW_OK_Sub7(
              GALDALOR.Nauticus.Hull.Model.Ship shipHM
             ,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon
@@ -267,11 +302,13 @@ namespace Scripting
             return temp_pW_OK_7;
 
         }
+#endif
 
         /// <summary>
         /// Wave pressure for the BSP load case under HULLGIRDER assessment. The input pressure
         /// comes from PBSP_OK and the result from pW_BSP_OK. A false result leaves pW at 0.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pW_OK_Sub8(
              GALDALOR.Nauticus.Hull.Model.Ship shipHM
             ,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon
@@ -341,12 +378,14 @@ namespace Scripting
             return temp_pW_OK_8;
 
         }
+#endif
 
         /// <summary>
         /// Wave pressure for the BSR load case under HULLGIRDER assessment. Unlike the other
         /// variants, the pressure helper PBSR_OK is not given zl, so its result does not vary with
         /// the vertical coordinate. zl still reaches the final step through z_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pW_OK_Sub9(
              GALDALOR.Nauticus.Hull.Model.Ship shipHM
             ,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon
@@ -416,11 +455,13 @@ namespace Scripting
             return temp_pW_OK_9;
 
         }
+#endif
 
         /// <summary>
         /// Wave pressure for the FSM load case under HULLGIRDER assessment. The input pressure
         /// comes from PFS_OK and the result from pW_FSM_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pW_OK_Sub10(
              GALDALOR.Nauticus.Hull.Model.Ship shipHM
             ,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon
@@ -490,12 +531,14 @@ namespace Scripting
             return temp_pW_OK_10;
 
         }
+#endif
 
         /// <summary>
         /// Wave pressure for the HSA load case under HULLGIRDER assessment. It uses the same PHS_OK
         /// input as the HSM variants, and differs only in the load-case check and in finishing with
         /// pW_HSA_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pW_OK_Sub11(
              GALDALOR.Nauticus.Hull.Model.Ship shipHM
             ,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon
@@ -565,12 +608,14 @@ namespace Scripting
             return temp_pW_OK_11;
 
         }
+#endif
 
         /// <summary>
         /// Wave pressure for the HSM load case under HULLGIRDER assessment. It shares
         /// IsLoadCaseHSM_OK and PHS_OK with the fatigue variant above. The assessment type decides
         /// which of the two can succeed, and this one finishes with pW_HSM_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pW_OK_Sub12(
              GALDALOR.Nauticus.Hull.Model.Ship shipHM
             ,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon
@@ -640,6 +685,7 @@ namespace Scripting
             return temp_pW_OK_12;
 
         }
+#endif
 
         /// <summary>
         /// Upper band of the hydrodynamic pressure envelope: z lies above Tlc + pExdynWL / 10, and
@@ -647,6 +693,7 @@ namespace Scripting
         /// non-overlapping ranges around Tlc. For example, with Tlc = 8 and pExdynWL = 30, this
         /// rule covers z &gt; 11.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pExmax_OK_Sub1(
              GALDALOR.Nauticus.Hull.Model.Ship shipHM
             ,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon
@@ -712,11 +759,13 @@ namespace Scripting
             return temp_pExmax_OK_10;
 
         }
+#endif
 
         /// <summary>
         /// Middle band of the envelope: Tlc &lt; z &lt;= Tlc + pExdynWL / 10. Pressure falls
         /// linearly from pExdynWL at the waterline to 0 at the top of the band.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pExmax_OK_Sub2(
              GALDALOR.Nauticus.Hull.Model.Ship shipHM
             ,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon
@@ -786,11 +835,13 @@ namespace Scripting
             return temp_pExmax_OK_11;
 
         }
+#endif
 
         /// <summary>
         /// Lower band of the envelope: z &lt;= Tlc. The full dynamic pressure from pExdyn_OK
         /// applies here.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pExmax_OK_Sub3(
              GALDALOR.Nauticus.Hull.Model.Ship shipHM
             ,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon
@@ -853,11 +904,13 @@ namespace Scripting
             return temp_pExmax_OK_12;
 
         }
+#endif
 
         /// <summary>
         /// Static sea pressure when rlsdef is a flooded condition. The draught comes from the ship
         /// model through T_OK, not from the load case.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pExternalPressureStatic_OK_Sub1(
              GALDALOR.Nauticus.Hull.Model.Ship shipHM
             ,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon
@@ -917,11 +970,13 @@ namespace Scripting
             return temp_pExternalPressureStatic_OK_6;
 
         }
+#endif
 
         /// <summary>
         /// Static sea pressure when rlsdef is not a flooded condition. The draught comes from the
         /// load case through Tlci_OK, not from the ship model as in the flooded rule.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
         private bool pExternalPressureStatic_OK_Sub2(
              GALDALOR.Nauticus.Hull.Model.Ship shipHM
             ,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon
@@ -980,11 +1035,13 @@ namespace Scripting
             return temp_pExternalPressureStatic_OK_7;
 
         }
+#endif
 
         /// <summary>
         /// Exposed deck: pE is 0. This rule depends only on level1Pos, and ignores zl, level2Pos
         /// and the flooding state of rlsdef.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
         private bool pExternalPressureStatic_OK_Sub3(
              GALDALOR.Nauticus.Hull.Model.Ship shipHM
             ,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon
@@ -1034,6 +1091,7 @@ namespace Scripting
             return temp_pExternalPressureStatic_OK_8;
 
         }
+#endif
 
     } // AllRuleBases
 } // Scripting

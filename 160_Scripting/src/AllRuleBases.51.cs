@@ -26,25 +26,54 @@ namespace Scripting
 {
     public partial class AllRuleBases
     {
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressureStatic_OKNoExternalPressure_Executed=false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PEDW_OKFybLtFz_Executed=false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PEDW_OKFybGteFz_Executed=false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKZGtHwPlusTLC_Executed=false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKZGtTLCAndZLtHwPlusTLC_Executed=false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKBSR2PBSR2S_Executed=false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKBSR1PBSR1S_Executed=false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKHSM2HSA2FSM2OSA2OST2BSP2_Executed=false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_IACS_OKHSM1HSA1FSM1OSA1OST1BSP1PBSP1S_Executed=false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc4_LoadCases_CXG_OKLCFFatigue_Executed=false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc4_LoadCases_CXG_OKLCF_Executed=false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc4_LoadCases_CXP_OKLCFFatigue_Executed=false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc4_LoadCases_CXP_OKLCF_Executed=false;
+#endif
 
         /// <summary>
         /// Static external pressure branch with no external pressure. It always returns true with
         /// pE = 0, whatever position or load scenario is given.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
         private bool pExternalPressureStatic_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, HSRCommonType HSRCommon, double zl /* mm */, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, RLOAD_SCENARIO rlsdef, out double pE/* N/mm^2 */)
         {
             var __resultOfPredicate = false;
@@ -91,12 +120,14 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "pE" }, pE);
             return __resultOfPredicate;
         }
+#endif
 
 
         /// <summary>
         /// Dynamic external pressure for the case fyb &lt; fz. It blends two Pi_pressure_OK results
         /// linearly by fz.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
         private bool pEDW_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, HSRCommonType HSRCommon, double x_dist /* m */, double yl /* mm */, double zl /* mm */, RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pEDW/* N/mm^2 */)
         {
             var __resultOfPredicate = false;
@@ -166,12 +197,14 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "pEDW" }, pEDW);
             return __resultOfPredicate;
         }
+#endif
 
 
         /// <summary>
         /// Dynamic external pressure for the case fyb &gt;= fz. It blends three Pi_pressure_OK
         /// results, and this predicate is the exact complement of the one in Sub1.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
         private bool pEDW_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, HSRCommonType HSRCommon, double x_dist /* m */, double yl /* mm */, double zl /* mm */, RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pEDW/* N/mm^2 */)
         {
             var __resultOfPredicate = false;
@@ -242,12 +275,14 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "pEDW" }, pEDW);
             return __resultOfPredicate;
         }
+#endif
 
 
         /// <summary>
         /// Wave pressure for local assessment at points above Hc + Tlc. Above that height the
         /// pressure is zero.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
         private bool pW_IACS_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, HSRCommonType HSRCommon, double x_dist /* m */, double yl /* mm */, double zl /* mm */, RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pW/* N/mm^2 */)
         {
             var __resultOfPredicate = false;
@@ -304,12 +339,14 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "pW" }, pW);
             return __resultOfPredicate;
         }
+#endif
 
 
         /// <summary>
         /// Wave pressure for local assessment between Tlc and Hc + Tlc. The pressure reduces
         /// linearly with height above Tlc.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
         private bool pW_IACS_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, HSRCommonType HSRCommon, double x_dist /* m */, double yl /* mm */, double zl /* mm */, RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pW/* N/mm^2 */)
         {
             var __resultOfPredicate = false;
@@ -371,10 +408,12 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "pW" }, pW);
             return __resultOfPredicate;
         }
+#endif
 
         /// <summary>
         /// Wave pressure below Tlc for the BSR-2P/2S load cases, in local or fatigue assessment.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
         private bool pW_IACS_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, HSRCommonType HSRCommon, double x_dist /* m */, double yl /* mm */, double zl /* mm */, RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pW/* N/mm^2 */)
         {
             var __resultOfPredicate = false;
@@ -440,12 +479,14 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "pW" }, pW);
             return __resultOfPredicate;
         }
+#endif
 
 
         /// <summary>
         /// Wave pressure below Tlc for the BSR-1P/1S load cases. It differs from Sub3 only in the
         /// sign of PEDW.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
         private bool pW_IACS_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, HSRCommonType HSRCommon, double x_dist /* m */, double yl /* mm */, double zl /* mm */, RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pW/* N/mm^2 */)
         {
             var __resultOfPredicate = false;
@@ -506,12 +547,14 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "pW" }, pW);
             return __resultOfPredicate;
         }
+#endif
 
 
         /// <summary>
         /// Wave pressure below Tlc for the second-phase HSM, HSA, FSM, OSA, OST and BSP load cases.
         /// No roll term applies here.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
         private bool pW_IACS_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, HSRCommonType HSRCommon, double x_dist /* m */, double yl /* mm */, double zl /* mm */, RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pW/* N/mm^2 */)
         {
             var __resultOfPredicate = false;
@@ -570,12 +613,14 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "pW" }, pW);
             return __resultOfPredicate;
         }
+#endif
 
 
         /// <summary>
         /// Wave pressure below Tlc for the first-phase HSM, HSA, FSM, OSA, OST and BSP load cases.
         /// It is the positive counterpart of Sub5.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
         private bool pW_IACS_OK_Sub6(GALDALOR.Nauticus.Hull.Model.Ship shipHM, HSRCommonType HSRCommon, double x_dist /* m */, double yl /* mm */, double zl /* mm */, RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pW/* N/mm^2 */)
         {
             var __resultOfPredicate = false;
@@ -635,12 +680,14 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "pW" }, pW);
             return __resultOfPredicate;
         }
+#endif
 
 
         /// <summary>
         /// Load-combination factor CXG for fatigue assessment. The value is the CXG out parameter
         /// of the fatigue factor table, and there is no separate action.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private bool CXG_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RLOAD_SCENARIO rlsdef, HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double CXG/* [-] */)
         {
             var __resultOfPredicate = false;
@@ -687,11 +734,13 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "CXG" }, CXG);
             return __resultOfPredicate;
         }
+#endif
 
         /// <summary>
         /// Load-combination factor CXG for local assessment. The rule table value can be replaced
         /// by directly calculated loads.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private bool CXG_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RLOAD_SCENARIO rlsdef, HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double CXG/* [-] */)
         {
             var __resultOfPredicate = false;
@@ -752,6 +801,7 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "CXG" }, CXG);
             return __resultOfPredicate;
         }
+#endif
 
 
 
@@ -759,6 +809,7 @@ namespace Scripting
         /// Load-combination factor CXP for fatigue assessment, taken from an out argument of the
         /// fatigue factor table.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private bool CXP_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RLOAD_SCENARIO rlsdef, HSRCommonType HSRCommon, AssessmentType assessment, out double CXP/* [-] */)
         {
             var __resultOfPredicate = false;
@@ -802,11 +853,13 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "CXP" }, CXP);
             return __resultOfPredicate;
         }
+#endif
 
         /// <summary>
         /// Load-combination factor CXP for local assessment. The rule table value can be replaced
         /// by directly calculated loads.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private bool CXP_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RLOAD_SCENARIO rlsdef, HSRCommonType HSRCommon, AssessmentType assessment, out double CXP/* [-] */)
         {
             var __resultOfPredicate = false;
@@ -865,6 +918,7 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "CXP" }, CXP);
             return __resultOfPredicate;
         }
+#endif
 
 
     }

@@ -15,33 +15,64 @@ namespace Scripting
 		/// Runtime services for rule tracing. This may be null, so every use below is guarded by a
 		/// null check or by rtsLogRuleML, which is false when rts is null.
 		/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
+#endif
 
 		/// <summary>
 		/// One flag per factor and per assessment type. A flag is set as soon as its predicate body
 		/// is entered, before any condition is tested. So true means the rule was reached, not that
 		/// it passed.
 		/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc4_LoadCases_CXS_OKLCFFatigue_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc4_LoadCases_CXS_OKLCF_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc4_LoadCases_CYG_OKLCFFatigue_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc4_LoadCases_CYG_OKLCF_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc4_LoadCases_CYR_OKLCFFatigue_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc4_LoadCases_CYR_OKLCF_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc4_LoadCases_CYS_OKLCFFatigue_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc4_LoadCases_CYS_OKLCF_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc4_LoadCases_CZP_OKLCFFatigue_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc4_LoadCases_CZP_OKLCF_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc4_LoadCases_CZH_OKLCFFatigue_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc4_LoadCases_CZH_OKLCF_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc4_LoadCases_CZR_OKLCFFatigue_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc4_LoadCases_CZR_OKLCF_Executed = false;
+#endif
 
 		/// <summary>
 		/// Fatigue value of the surge factor CXS for one dynamic load case. Returns false unless
 		/// the assessment is Fatigue and LC_OK, fT_OK and LoadCombinationFactorsFatigue_OK all
 		/// succeed. The fatigue path never applies a directly calculated override.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
 		private bool CXS_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CXS)
 		{
 			bool pred = false;
@@ -103,11 +134,13 @@ namespace Scripting
 
 			return pred;
 		}
+#endif
 		/// <summary>
 		/// Strength (OKLCF) value of CXS. It follows the fatigue chain, but also needs minThk from
 		/// the rule length L. After the rule factors succeed, a directly calculated value for the
 		/// load case replaces the rule CXS when one is available.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
 		private bool CXS_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CXS)
 		{
 			bool pred = false;
@@ -183,10 +216,12 @@ namespace Scripting
 
 			return pred;
 		}
+#endif
 		/// <summary>
 		/// Fatigue value of CYG. It uses the same chain as CXS_OK_Sub1, and only CYG is returned.
 		/// HSRDesignLoads is taken here but not read.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
 		private bool CYG_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CYG)
 		{
 			bool pred = false;
@@ -238,10 +273,12 @@ namespace Scripting
 
 			return pred;
 		}
+#endif
 		/// <summary>
 		/// Strength value of CYG. Once the rule chain holds, Cyg from directly calculated loads
 		/// replaces the rule factor when HasData is true.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
 		private bool CYG_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CYG)
 		{
 			bool pred = false;
@@ -305,10 +342,12 @@ namespace Scripting
 
 			return pred;
 		}
+#endif
 		/// <summary>
 		/// Fatigue value of CYR. It uses the same chain and ordering as the other fatigue variants,
 		/// with no direct-load override.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
 		private bool CYR_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CYR)
 		{
 			bool pred = false;
@@ -358,10 +397,12 @@ namespace Scripting
 
 			return pred;
 		}
+#endif
 		/// <summary>
 		/// Strength value of CYR. The rule factor is replaced by Cyr for this load case when direct
 		/// loads have data.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
 		private bool CYR_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CYR)
 		{
 			bool pred = false;
@@ -426,9 +467,11 @@ namespace Scripting
 
 			return pred;
 		}
+#endif
 		/// <summary>
 		/// Fatigue value of CYS. Only CYS is exposed from the full factor set.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
 		private bool CYS_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CYS)
 		{
 			bool pred = false;
@@ -478,10 +521,12 @@ namespace Scripting
 
 			return pred;
 		}
+#endif
 		/// <summary>
 		/// Strength value of CYS. The rule factor is overridden by Cys when directly calculated
 		/// loads exist.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
 		private bool CYS_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CYS)
 		{
 			bool pred = false;
@@ -545,10 +590,12 @@ namespace Scripting
 
 			return pred;
 		}
+#endif
 		/// <summary>
 		/// Fatigue value of CZP. It uses the same chain as the other fatigue variants, with no
 		/// override.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
 		private bool CZP_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CZP)
 		{
 			bool pred = false;
@@ -598,10 +645,12 @@ namespace Scripting
 
 			return pred;
 		}
+#endif
 		/// <summary>
 		/// Strength value of CZP. When direct data is present, Czp replaces the rule factor for
 		/// this load case.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
 		private bool CZP_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CZP)
 		{
 			bool pred = false;
@@ -665,9 +714,11 @@ namespace Scripting
 
 			return pred;
 		}
+#endif
 		/// <summary>
 		/// Fatigue value of CZH. It is computed from the fatigue combination factors only.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
 		private bool CZH_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CZH)
 		{
 			bool pred = false;
@@ -717,10 +768,12 @@ namespace Scripting
 
 			return pred;
 		}
+#endif
 		/// <summary>
 		/// Strength value of CZH. Czh from directly calculated loads overrides the rule factor when
 		/// HasData is true.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
 		private bool CZH_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CZH)
 		{
 			bool pred = false;
@@ -785,10 +838,12 @@ namespace Scripting
 
 			return pred;
 		}
+#endif
 		/// <summary>
 		/// Fatigue value of CZR. It uses the same chain as the other fatigue variants, with no
 		/// direct-load override.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
 		private bool CZR_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CZR)
 		{
 			bool pred = false;
@@ -838,10 +893,12 @@ namespace Scripting
 
 			return pred;
 		}
+#endif
 		/// <summary>
 		/// Strength value of CZR. Once the rule chain succeeds, Czr from directly calculated loads
 		/// replaces the rule factor when data is present.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
 		private bool CZR_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CZR)
 		{
 			bool pred = false;
@@ -905,5 +962,6 @@ namespace Scripting
 
 			return pred;
 		}
+#endif
 	}
 }

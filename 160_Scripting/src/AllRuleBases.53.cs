@@ -21,7 +21,9 @@ namespace Scripting
     /// Runtime services used only for the debug trace. It may be null; every call on it below is
     /// guarded by viewRT, so a null value only means no trace.
     /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
+#endif
 
     
 
@@ -32,8 +34,11 @@ namespace Scripting
     /// that the rule was evaluated, not that it held. Nothing shown sets it back to false. The
     /// other _Executed flags work the same way.
     /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_CWV_OKLCFFatigue_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
     private bool CWV_OK_Sub1(Ship shipHM, double dist_AP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, bool calcAtxPrimeHalf, out double CWV)
     {
       bool result = false;
@@ -82,6 +87,7 @@ namespace Scripting
         rts.ExitPredicate(new string[] { "CWV" }, new object[] { CWV });
       return result;
     } // end of CWV_OK_Sub1
+#endif
 
     
 
@@ -91,8 +97,11 @@ namespace Scripting
 
     #region Implemented PRED - CWV_OK.hsr_ch4_sc4_loadcases_CWV_OKLCF
     
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_CWV_OKLCF_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
     private bool CWV_OK_Sub2(Ship shipHM, double dist_AP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, bool calcAtxPrimeHalf, out double CWV)
     {
       bool result = false;
@@ -151,6 +160,7 @@ namespace Scripting
         rts.ExitPredicate(new string[] { "CWV" }, new object[] { CWV });
       return result;
     } // end of CWV_OK_Sub2
+#endif
 
     
 
@@ -160,8 +170,11 @@ namespace Scripting
 
     #region Implemented PRED - CWH_OK.hsr_ch4_sc4_loadcases_CWH_OKLCFFatigue
     
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_CWH_OKLCFFatigue_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
     private bool CWH_OK_Sub1(Ship shipHM, double dist_AP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double CWH)
     {
       bool result = false;
@@ -205,6 +218,7 @@ namespace Scripting
         rts.ExitPredicate(new string[] { "CWH" }, new object[] { CWH });
       return result;
     } // end of CWH_OK_Sub1
+#endif
 
     
 
@@ -214,8 +228,11 @@ namespace Scripting
 
     #region Implemented PRED - CWH_OK.hsr_ch4_sc4_loadcases_CWH_OKLCF
     
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_CWH_OKLCF_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
     private bool CWH_OK_Sub2(Ship shipHM, double dist_AP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double CWH)
     {
       bool result = false;
@@ -271,6 +288,7 @@ namespace Scripting
         rts.ExitPredicate(new string[] { "CWH" }, new object[] { CWH });
       return result;
     } // end of CWH_OK_Sub2
+#endif
 
     
 
@@ -280,8 +298,11 @@ namespace Scripting
 
     #region Implemented PRED - CQW_OK.hsr_ch4_sc4_loadcases_CQW_OKLCFFatigue
     
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_CQW_OKLCFFatigue_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
     private bool CQW_OK_Sub1(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, out double CQW)
     {
       bool result = false;
@@ -328,6 +349,7 @@ namespace Scripting
         rts.ExitPredicate(new string[] { "CQW" }, new object[] { CQW });
       return result;
     } // end of CQW_OK_Sub1
+#endif
 
     
 
@@ -337,8 +359,11 @@ namespace Scripting
 
     #region Implemented PRED - CQW_OK.hsr_ch4_sc4_loadcases_CQW_OKLCF
     
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_CQW_OKLCF_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
     private bool CQW_OK_Sub2(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, out double CQW)
     {
       bool result = false;
@@ -396,6 +421,7 @@ namespace Scripting
         rts.ExitPredicate(new string[] { "CQW" }, new object[] { CQW });
       return result;
     } // end of CQW_OK_Sub2
+#endif
 
     
 
@@ -405,8 +431,11 @@ namespace Scripting
 
     #region Implemented PRED - LC_OK.hsr_ch4_sc4_loadcases_LC_OKInternalLoadCaseNumber2
     
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_LC_OKInternalLoadCaseNumber2_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
     private bool LC_OK_Sub1(RLOAD_SCENARIO rlsdef, AssessmentType assessment, out int LC)
     {
       bool result = false;
@@ -444,6 +473,7 @@ namespace Scripting
         rts.ExitPredicate(new string[] { "LC" }, new object[] { LC });
       return result;
     } // end of LC_OK_Sub1
+#endif
 
     
 
@@ -453,8 +483,11 @@ namespace Scripting
 
     #region Implemented PRED - LC_OK.hsr_ch4_sc4_loadcases_LC_OKInternalLoadCaseNumber1
     
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_LC_OKInternalLoadCaseNumber1_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
     private bool LC_OK_Sub2(RLOAD_SCENARIO rlsdef, AssessmentType assessment, out int LC)
     {
       bool result = false;
@@ -494,6 +527,7 @@ namespace Scripting
         rts.ExitPredicate(new string[] { "LC" }, new object[] { LC });
       return result;
     } // end of LC_OK_Sub2
+#endif
 
     
 
@@ -503,8 +537,11 @@ namespace Scripting
 
     #region Implemented PRED - CWT_OK.hsr_ch4_sc4_loadcases_CWT_OKLCFFatigue
     
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_CWT_OKLCFFatigue_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
     private bool CWT_OK_Sub1(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double CWT)
     {
       bool result = false;
@@ -551,6 +588,7 @@ namespace Scripting
         rts.ExitPredicate(new string[] { "CWT" }, new object[] { CWT });
       return result;
     } // end of CWT_OK_Sub1
+#endif
 
     
 
@@ -560,8 +598,11 @@ namespace Scripting
 
     #region Implemented PRED - CWT_OK.hsr_ch4_sc4_loadcases_CWT_OKLCF
     
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc4_LoadCases_CWT_OKLCF_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
     private bool CWT_OK_Sub2(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double CWT)
     {
       bool result = false;
@@ -620,6 +661,7 @@ namespace Scripting
         rts.ExitPredicate(new string[] { "CWT" }, new object[] { CWT });
       return result;
     } // end of CWT_OK_Sub2
+#endif
 
     
 
@@ -629,8 +671,11 @@ namespace Scripting
 
     #region Implemented PRED - hC_CL_pfch_OK.hsr_ch4_sc6_InternalPressuresAndForces_HC_CL_Pfch_OKHCAtCLPartlyFilledCargoHoldH1LessThan0
     
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_HC_CL_Pfch_OKHCAtCLPartlyFilledCargoHoldH1LessThan0_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
     private bool hC_CL_pfch_OK_Sub1(Ship shipHM, HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, CrossSectionDimensions csDimensions, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double B2, out double hC_CL)
     {
       bool result = false;
@@ -674,6 +719,7 @@ namespace Scripting
         rts.ExitPredicate(new string[] { "B2", "hC_CL" }, new object[] { B2, hC_CL });
       return result;
     } // end of hC_CL_pfch_OK_Sub1
+#endif
 
     
 
@@ -683,8 +729,11 @@ namespace Scripting
 
     #region Implemented PRED - hC_CL_pfch_OK.hsr_ch4_sc6_InternalPressuresAndForces_HC_CL_Pfch_OKHCAtCLPartlyFilledCargoHoldH1GreaterOrEqual0
     
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_HC_CL_Pfch_OKHCAtCLPartlyFilledCargoHoldH1GreaterOrEqual0_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
     private bool hC_CL_pfch_OK_Sub2(Ship shipHM, HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, CrossSectionDimensions csDimensions, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double B2, out double hC_CL)
     {
       bool result = false;
@@ -728,6 +777,7 @@ namespace Scripting
         rts.ExitPredicate(new string[] { "B2", "hC_CL" }, new object[] { B2, hC_CL });
       return result;
     } // end of hC_CL_pfch_OK_Sub2
+#endif
 
     
 
@@ -737,8 +787,11 @@ namespace Scripting
 
     #region Implemented PRED - Kc_OK.hsr_ch4_sc6_InternalPressuresAndForces_Kc_OKCoefficient2
     
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Kc_OKCoefficient2_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
     private bool Kc_OK_Sub1(HSRCommonType HSRCommon, DNVRV5CompartmentLoad compLoad, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, double slope, out double Kc)
     {
       bool result = false;
@@ -777,6 +830,7 @@ namespace Scripting
         rts.ExitPredicate(new string[] { "Kc" }, new object[] { Kc });
       return result;
     } // end of Kc_OK_Sub1
+#endif
 
     
 
@@ -786,8 +840,11 @@ namespace Scripting
 
     #region Implemented PRED - Kc_OK.hsr_ch4_sc6_InternalPressuresAndForces_Kc_OKCoefficient
     
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Kc_OKCoefficient_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
     private bool Kc_OK_Sub2(HSRCommonType HSRCommon, DNVRV5CompartmentLoad compLoad, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, double slope, out double Kc)
     {
       bool result = false;
@@ -833,6 +890,7 @@ namespace Scripting
         rts.ExitPredicate(new string[] { "Kc" }, new object[] { Kc });
       return result;
     } // end of Kc_OK_Sub2
+#endif
 
     
 
@@ -842,8 +900,11 @@ namespace Scripting
 
     #region Implemented PRED - hair_OK.hsr_ch4_sc6_InternalPressuresAndForces_Hair_OKDistanceFromTopOfAirPipeToTopOfCompartmentFatigue
     
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Hair_OKDistanceFromTopOfAirPipeToTopOfCompartmentFatigue_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
     private bool hair_OK_Sub1(DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, AssessmentType assessment, out double hair)
     {
       bool result = false;
@@ -881,6 +942,7 @@ namespace Scripting
         rts.ExitPredicate(new string[] { "hair" }, new object[] { hair });
       return result;
     } // end of hair_OK_Sub1
+#endif
 
     
 

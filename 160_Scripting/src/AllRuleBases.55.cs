@@ -22,24 +22,51 @@ namespace Scripting
 {
     public partial class AllRuleBases
     {
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private IRuleRuntimeServices rts;        
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Permeability_OKSpecified_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressure_OKLiquidCargoBallastWaterExchange_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressure_OKLiquidCargoExtremeSeagoing_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressure_OKDryBulkCargoExtremeSea_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_PInternalPressure_OKEmptyHold_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_ZTopsideBottom_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_ZTopsideBottom_OKHeightOfTheDoubleBottomInTheCentreline2_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_GetPanelAlpha_Value_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_GetPanelAlpha_90_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_GetPanelAlpha_0_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_HC_OKPartiallyFilledCargoHold_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_HC_OKFullCargoHold_Executed = false;
+#endif
 
         /// <summary>
         /// This step succeeds only when the load's permeability is strictly positive. Zero or
         /// negative permeability returns false with perm left at 0.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool Permeability_OK_Sub2(
         	DNVRV5CompartmentLoad compLoad ,
         	out double perm
@@ -87,10 +114,12 @@ namespace Scripting
             }
             return returnVal;
         }
+#endif
         /// <summary>
         /// Internal pressure for a liquid load in the ballast water exchange scenario. The total is
         /// the static part Pls plus the dynamic part Pld.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool pInternalPressure_OK_Sub1(
         	Ship shipHM ,
         	DNVRV5CompartmentData compartment ,
@@ -176,10 +205,12 @@ namespace Scripting
             }
             return returnVal;
         }
+#endif
         /// <summary>
         /// Internal pressure for a liquid load in the extreme seagoing condition, or in any
         /// scenario under a Design assessment.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool pInternalPressure_OK_Sub2(
         	Ship shipHM ,
         	DNVRV5CompartmentData compartment ,
@@ -276,10 +307,12 @@ namespace Scripting
             }
             return returnVal;
         }
+#endif
         /// <summary>
         /// Internal pressure for a dry bulk load in the extreme seagoing condition, or under a
         /// Design assessment. The static part is Pbs and the dynamic part is Pbd.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool pInternalPressure_OK_Sub3(
         	Ship shipHM ,
         	DNVRV5CompartmentData compartment ,
@@ -361,9 +394,11 @@ namespace Scripting
             }
             return returnVal;
         }
+#endif
         /// <summary>
         /// Internal pressure for the empty hold case.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool pInternalPressure_OK_Sub4(
         	Ship shipHM ,
         	DNVRV5CompartmentData compartment ,
@@ -431,10 +466,12 @@ namespace Scripting
             }
             return returnVal;
         }
+#endif
         /// <summary>
         /// Scales zTopsideBottom by 1/1000, so 1500 becomes 1.5. Zero or negative input is rejected
         /// and zTSB is left at 0.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool zTopsideBottom_OK_Sub1(
         	double zTopsideBottom ,
         	out double zTSB
@@ -476,10 +513,12 @@ namespace Scripting
             }
             return returnVal;
         }
+#endif
         /// <summary>
         /// Unlike the step above, zero is accepted here and gives zTB = 0. Only negative input is
         /// rejected.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool zTopsideBottom_OK_Sub2(
         	double zTopsideBottom ,
         	out double zTB
@@ -521,10 +560,12 @@ namespace Scripting
             }
             return returnVal;
         }
+#endif
         /// <summary>
         /// Inclination in degrees of a hopper tank top panel, worked out from the hopper height and
         /// the difference between the bounding breadth and the inner bottom breadth.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool GetPanelAlpha_Sub1(
         	Ship shipHM ,
         	HSRCommonType HSRCommon ,
@@ -593,11 +634,13 @@ namespace Scripting
             }
             return returnVal;
         }
+#endif
         /// <summary>
         /// Panels on bulkheads, inner sides, side shell and vertical upper stool plates are given
         /// an inclination of 90 degrees. The checks are joined with ||, so the first match ends
         /// evaluation.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool GetPanelAlpha_Sub2(
         	Ship shipHM ,
         	HSRCommonType HSRCommon ,
@@ -653,9 +696,11 @@ namespace Scripting
             }
             return returnVal;
         }
+#endif
         /// <summary>
         /// Inner bottom plating is given an inclination of 0 degrees.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool GetPanelAlpha_Sub3(
         	Ship shipHM ,
         	HSRCommonType HSRCommon ,
@@ -707,11 +752,13 @@ namespace Scripting
             }
             return returnVal;
         }
+#endif
         /// <summary>
         /// Cargo filling height for a hold that is not loaded to the upper deck. Beyond a quarter
         /// of the bounding breadth from the centreline, the height is cut along a slope of half the
         /// angle of repose.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool hC_OK_Sub1(
         	Ship shipHM ,
         	HSRCommonType HSRCommon ,
@@ -787,10 +834,12 @@ namespace Scripting
             }
             return returnVal;
         }
+#endif
         /// <summary>
         /// Cargo filling height for a hold loaded to the upper deck. It is the filling height above
         /// the inner bottom with no side reduction, clamped at zero.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool hC_OK_Sub2(
         	Ship shipHM ,
         	HSRCommonType HSRCommon ,
@@ -845,5 +894,6 @@ namespace Scripting
             }
             return returnVal;
         }
+#endif
     }
 }

@@ -11,6 +11,7 @@ namespace Scripting
 {
     public partial class AllRuleBases
     {
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool pInternalPressureStatic_OK_Sub1(Ship shipHM, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, CrossSectionDimensions prCSDimensions, double x, double yl, double zl, bool isWaterTight, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, double slope, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pI)
         {
             bool ret = false;
@@ -80,7 +81,9 @@ namespace Scripting
             }
             return ret;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool pInternalPressureStatic_OK_Sub2(Ship shipHM, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, CrossSectionDimensions prCSDimensions, double x, double yl, double zl, bool isWaterTight, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, double slope, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pI)
         {
             bool ret = false;
@@ -136,7 +139,9 @@ namespace Scripting
             }
             return ret;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool pInternalPressureStatic_OK_Sub3(Ship shipHM, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, CrossSectionDimensions prCSDimensions, double x, double yl, double zl, bool isWaterTight, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, double slope, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pI)
         {
             bool ret = false;
@@ -194,7 +199,9 @@ namespace Scripting
             }
             return ret;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool pInternalPressureStatic_OK_Sub4(Ship shipHM, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, CrossSectionDimensions prCSDimensions, double x, double yl, double zl, bool isWaterTight, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, double slope, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pI)
         {
             bool ret = false;
@@ -251,7 +258,9 @@ namespace Scripting
             }
             return ret;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool pInternalPressureStatic_OK_Sub5(Ship shipHM, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, CrossSectionDimensions prCSDimensions, double x, double yl, double zl, bool isWaterTight, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, double slope, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pI)
         {
             bool ret = false;
@@ -297,7 +306,9 @@ namespace Scripting
             }
             return ret;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool full_l_OK_Sub1(Ship shipHM, DNVRV5CompartmentData compartment, DNVRV5CompartmentLoad compLoad, HSRCommonType HSRCommon, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z0, bool isPartiallyFilled, out double l_fs, out double phi, out double full_l)
         {
             bool ret = false;
@@ -355,7 +366,9 @@ namespace Scripting
             }
             return ret;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool full_l_OK_Sub2(Ship shipHM, DNVRV5CompartmentData compartment, DNVRV5CompartmentLoad compLoad, HSRCommonType HSRCommon, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z0, bool isPartiallyFilled, out double l_fs, out double phi, out double full_l)
         {
             bool ret = false;
@@ -429,7 +442,9 @@ namespace Scripting
             }
             return ret;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool full_l_OK_Sub3(Ship shipHM, DNVRV5CompartmentData compartment, DNVRV5CompartmentLoad compLoad, HSRCommonType HSRCommon, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z0, bool isPartiallyFilled, out double l_fs, out double phi, out double full_l)
         {
             bool ret = false;
@@ -486,7 +501,9 @@ namespace Scripting
             }
             return ret;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool full_l_OK_Sub4(Ship shipHM, DNVRV5CompartmentData compartment, DNVRV5CompartmentLoad compLoad, HSRCommonType HSRCommon, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z0, bool isPartiallyFilled, out double l_fs, out double phi, out double full_l)
         {
             bool ret = false;
@@ -543,7 +560,9 @@ namespace Scripting
             }
             return ret;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/Scripting.AllRuleBases.cs
         private bool full_t_OK_Sub1(Ship shipHM, DNVRV5CompartmentData compartment, DNVRV5CompartmentLoad compLoad, double zl, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z0, bool isPartiallyFilled, out double b_top, out double theta, out double full_t)
         {
             bool ret = false;
@@ -600,7 +619,9 @@ namespace Scripting
             }
             return ret;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.93.cs
         private bool full_t_OK_Sub2(Ship shipHM, DNVRV5CompartmentData compartment, DNVRV5CompartmentLoad compLoad, double zl, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double z0, bool isPartiallyFilled, out double b_top, out double theta, out double full_t)
         {
             bool ret = false;
@@ -678,5 +699,6 @@ namespace Scripting
             }
             return ret;
         }
+#endif
     }
 }

@@ -9,6 +9,7 @@ namespace Scripting
     {
         /// <summary>RuleBase:0</summary>
         /// <remarks>sidx: {0, 0, 71, 1}, lidx: {0, 57, 3, 32}, size: {0, 0, 1, 20}.</remarks>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
         private bool e_coeff_OK_Sub4(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double e1, out double e2, out double e3, out double e4, out double e5)
         {
             // Returns the five e coefficients for an OSA load case, chosen by hull position and by
@@ -120,9 +121,11 @@ namespace Scripting
             if (__isMC__) { rts.ExitPredicate(new string[] { "e1", "e2", "e3", "e4", "e5" }, new object[] { e1, e2, e3, e4, e5 }); }
             return __lastResult__;
         }
+#endif
 
         /// <summary>RuleBase:0</summary>
         /// <remarks>sidx: {0, 0, 70, 1}, lidx: {0, 61, 3, 32}, size: {0, 0, 1, 20}.</remarks>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
         private bool e_coeff_OK_Sub5(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double e1, out double e2, out double e3, out double e4, out double e5)
         {
             // Returns the five e coefficients for an HSA load case by hull position.
@@ -197,9 +200,11 @@ namespace Scripting
             if (__isMC__) { rts.ExitPredicate(new string[] { "e1", "e2", "e3", "e4", "e5" }, new object[] { e1, e2, e3, e4, e5 }); }
             return __lastResult__;
         }
+#endif
 
         /// <summary>RuleBase:0</summary>
         /// <remarks>sidx: {0, 0, 68, 1}, lidx: {0, 65, 3, 32}, size: {0, 0, 1, 20}.</remarks>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
         private bool e_coeff_OK_Sub6(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double e1, out double e2, out double e3, out double e4, out double e5)
         {
             // Returns the five e coefficients for an FSM load case, with separate sets for
@@ -298,9 +303,11 @@ namespace Scripting
             if (__isMC__) { rts.ExitPredicate(new string[] { "e1", "e2", "e3", "e4", "e5" }, new object[] { e1, e2, e3, e4, e5 }); }
             return __lastResult__;
         }
+#endif
 
         /// <summary>RuleBase:0</summary>
         /// <remarks>sidx: {0, 0, 66, 1}, lidx: {0, 69, 3, 32}, size: {0, 0, 1, 20}.</remarks>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
         private bool e_coeff_OK_Sub7(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double e1, out double e2, out double e3, out double e4, out double e5)
         {
             // Returns the five e coefficients for an HSM load case, with separate sets for
@@ -400,9 +407,11 @@ namespace Scripting
             if (__isMC__) { rts.ExitPredicate(new string[] { "e1", "e2", "e3", "e4", "e5" }, new object[] { e1, e2, e3, e4, e5 }); }
             return __lastResult__;
         }
+#endif
 
         /// <summary>RuleBase:0</summary>
         /// <remarks>sidx: {0, 0, 103, 1}, lidx: {0, 73, 3, 35}, size: {0, 0, 1, 32}.</remarks>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
         private bool Lref_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
         {
             // Returns the reference length for a BSR load case, using ship length, g and the
@@ -456,9 +465,11 @@ namespace Scripting
             if (__isMC__) { rts.ExitPredicate(new string[] { "Lref" }, new object[] { Lref }); }
             return __lastResult__;
         }
+#endif
 
         /// <summary>RuleBase:0</summary>
         /// <remarks>sidx: {0, 0, 100, 1}, lidx: {0, 76, 3, 35}, size: {0, 0, 1, 32}.</remarks>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
         private bool Lref_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
         {
             // Returns the reference length for a BSP load case, using the ratio of ship length to
@@ -500,9 +511,11 @@ namespace Scripting
             if (__isMC__) { rts.ExitPredicate(new string[] { "Lref" }, new object[] { Lref }); }
             return __lastResult__;
         }
+#endif
 
         /// <summary>RuleBase:0</summary>
         /// <remarks>sidx: {0, 0, 97, 1}, lidx: {0, 79, 3, 35}, size: {0, 0, 1, 32}.</remarks>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
         private bool Lref_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
         {
             // Returns the reference length for an OST load case. It has the same shape as the BSP
@@ -544,9 +557,11 @@ namespace Scripting
             if (__isMC__) { rts.ExitPredicate(new string[] { "Lref" }, new object[] { Lref }); }
             return __lastResult__;
         }
+#endif
 
         /// <summary>RuleBase:0</summary>
         /// <remarks>sidx: {0, 0, 94, 1}, lidx: {0, 82, 3, 35}, size: {0, 0, 1, 32}.</remarks>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
         private bool Lref_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
         {
             // Returns the reference length for an OSA load case, using the ratio of ship length to
@@ -590,9 +605,11 @@ namespace Scripting
             if (__isMC__) { rts.ExitPredicate(new string[] { "Lref" }, new object[] { Lref }); }
             return __lastResult__;
         }
+#endif
 
         /// <summary>RuleBase:0</summary>
         /// <remarks>sidx: {0, 0, 92, 1}, lidx: {0, 85, 3, 35}, size: {0, 0, 1, 32}.</remarks>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
         private bool Lref_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
         {
             // Returns the reference length for an HSA load case.
@@ -631,9 +648,11 @@ namespace Scripting
             if (__isMC__) { rts.ExitPredicate(new string[] { "Lref" }, new object[] { Lref }); }
             return __lastResult__;
         }
+#endif
 
         /// <summary>RuleBase:0</summary>
         /// <remarks>sidx: {0, 0, 85, 1}, lidx: {0, 89, 3, 35}, size: {0, 0, 1, 32}.</remarks>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
         private bool Lref_OK_Sub6(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
         {
             // Returns the reference length for HSM or FSM load cases, using the load-case value
@@ -677,9 +696,11 @@ namespace Scripting
             if (__isMC__) { rts.ExitPredicate(new string[] { "Lref" }, new object[] { Lref }); }
             return __lastResult__;
         }
+#endif
 
         /// <summary>RuleBase:0</summary>
         /// <remarks>sidx: {0, 0, 63, 1}, lidx: {0, 91, 3, 32}, size: {0, 0, 1, 20}.</remarks>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.96.cs
         private bool f_coeff_OK_Sub1(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double F)
         {
             // Returns the single F coefficient for an OST load case by hull position, with
@@ -779,6 +800,7 @@ namespace Scripting
             if (__isMC__) { rts.ExitPredicate(new string[] { "F" }, new object[] { F }); }
             return __lastResult__;
         }
+#endif
     }
 }
 #pragma warning restore

@@ -20,6 +20,7 @@ namespace Scripting
       /// Picks the F coefficient for OSA load cases by hull position and assessment type. It
       /// returns true when rlsdef is an OSA case, and F then holds the matched coefficient or 0.0.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases__1_OccdPLATED_SST421_OccurredInAction_21968_109116_713264.cs
       private bool f_coeff_OK_Sub2(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double F)
       {
          bool __result__ = false;
@@ -116,10 +117,12 @@ namespace Scripting
          }
          return __result__;
       }
+#endif
       /// <summary>
       /// Picks F for the HSM, FSM, HSA, BSP and BSR cases, which share one constant set regardless
       /// of position.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases__1_OccdPLATED_SST421_OccurredInAction_21968_109116_713264.cs
       private bool f_coeff_OK_Sub3(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double F)
       {
          bool __result__ = false;
@@ -175,10 +178,12 @@ namespace Scripting
          }
          return __result__;
       }
+#endif
       /// <summary>
       /// Picks the G coefficient for OST load cases. Both assessments use the same branch order and
       /// side mirroring as the F lookup for OSA.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases__1_OccdPLATED_SST421_OccurredInAction_21968_109116_713264.cs
       private bool g_coeff_OK_Sub1(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double G)
       {
          bool __result__ = false;
@@ -270,10 +275,12 @@ namespace Scripting
          }
          return __result__;
       }
+#endif
       /// <summary>
       /// Picks G for OSA load cases. Like the OSA F lookup, only Yield sets a value, and Buckling
       /// returns true with G at 0.0.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases__1_OccdPLATED_SST421_OccurredInAction_21968_109116_713264.cs
       private bool g_coeff_OK_Sub2(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double G)
       {
          bool __result__ = false;
@@ -340,9 +347,11 @@ namespace Scripting
          }
          return __result__;
       }
+#endif
       /// <summary>
       /// Picks G for the HSM, FSM, HSA, BSP and BSR cases. The result is always 0.0, as with F.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases__1_OccdPLATED_SST421_OccurredInAction_21968_109116_713264.cs
       private bool g_coeff_OK_Sub3(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double G)
       {
          bool __result__ = false;
@@ -394,10 +403,12 @@ namespace Scripting
          }
          return __result__;
       }
+#endif
       /// <summary>
       /// Picks the H coefficient for OST load cases, with separate Yield and Buckling tables in the
       /// same branch order.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases__1_OccdPLATED_SST421_OccurredInAction_21968_109116_713264.cs
       private bool h_coeff_OK_Sub1(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double H)
       {
          bool __result__ = false;
@@ -489,10 +500,12 @@ namespace Scripting
          }
          return __result__;
       }
+#endif
       /// <summary>
       /// Picks H for OSA load cases. Only Yield sets a value, and other assessments return true
       /// with H at 0.0.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases__1_OccdPLATED_SST421_OccurredInAction_21968_109116_713264.cs
       private bool h_coeff_OK_Sub2(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double H)
       {
          bool __result__ = false;
@@ -559,9 +572,11 @@ namespace Scripting
          }
          return __result__;
       }
+#endif
       /// <summary>
       /// Picks H for the HSM, FSM, HSA, BSP and BSR cases. Here H is 1.0, where F and G are 0.0.
       /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases__1_OccdPLATED_SST421_OccurredInAction_21968_109116_713264.cs
       private bool h_coeff_OK_Sub3(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double H)
       {
          bool __result__ = false;
@@ -615,11 +630,13 @@ namespace Scripting
          }
          return __result__;
       }
+#endif
       /// <summary>
       /// Always throws after optional logging, and the original exception is kept as the
       /// InnerException. The error is logged at Full or Minimal, whereas condition logs need Full.
       /// The throw happens even when rts is null.
       /// </summary>
+#if RV5_REPEAT // one copy: 144_Scripting/src/AllRuleBases.cs
       private void _PreActionExceptionLog(Exception __x)
       {
          // The message carries the exception text, its source and its stack trace. The prefix
@@ -634,9 +651,11 @@ namespace Scripting
          }
          throw new ApplicationException(ErrMessageForBrix, __x);
       }
+#endif
       /// <summary>
       /// Writes a log line only at Full service level. It does nothing when rts is null.
       /// </summary>
+#if RV5_REPEAT // one copy: 144_Scripting/src/AllRuleBases.cs
       private void _TrueLog()
       {
          if(rts != null)
@@ -647,10 +666,12 @@ namespace Scripting
             }
          }
       }
+#endif
       /// <summary>
       /// Used by every coefficient lookup above to turn a failure inside the true branch into an
       /// ApplicationException.
       /// </summary>
+#if RV5_REPEAT // one copy: 144_Scripting/src/AllRuleBases.cs
       private void _TrueActionExceptionLog(Exception __x)
       {
          string ErrMessageForBrix = String.Format("True action failed:\r\n{0}\r\nSource:   {1}\r\nDetails:\r\n{2}", __x.Message, __x.Source, __x.StackTrace);
@@ -663,9 +684,11 @@ namespace Scripting
          }
          throw new ApplicationException(ErrMessageForBrix, __x);
       }
+#endif
       /// <summary>
       /// Counterpart of _TrueLog for a condition that did not hold, with the same Full-only rule.
       /// </summary>
+#if RV5_REPEAT // one copy: 144_Scripting/src/AllRuleBases.cs
       private void _FalseLog()
       {
          if(rts != null)
@@ -676,6 +699,8 @@ namespace Scripting
             }
          }
       }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.100.cs
       private void _FalseActionExceptionLog(Exception __x)
       {
          string ErrMessageForBrix = String.Format("False action failed:\r\n{0}\r\nSource: {1}\r\nDetails:\r\n{2}", __x.Message, __x.Source, __x.StackTrace);
@@ -688,6 +713,7 @@ namespace Scripting
          }
          throw new ApplicationException(ErrMessageForBrix, __x);
       }
+#endif
       #endregion FactoryGeneratedMethodsRegion
    }
 }

@@ -15,6 +15,7 @@ namespace Scripting
 {
 	public partial class AllRuleBases
 	{
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.15.cs
 		public bool z_ST_OK_July2023(double zBulkheadDeck, DNVRV5CompartmentData compData, double pressureValveSettingS, bool isTankWithLFL, bool noBoundaryToSea, out double z_ST)
 		{
 			MethodBase currentMethod = MethodBase.GetCurrentMethod();
@@ -128,7 +129,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.16.cs
 		public bool PlateMinimumNetThickness_Jul2025_OK(EnumPlateLocation location, out double a_coef, out double b_coef)
 		{
 			MethodBase currentMethod = MethodBase.GetCurrentMethod();
@@ -267,7 +270,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.56.cs
 		public bool t_min_net_plating_OK(double a, double b, double L, double k, MEnumLevel1 level1Pos, double bendingEfficiency, double shearEfficiency, bool isWatertight, out double t_min_net)
 		{
 			MethodBase currentMethod = MethodBase.GetCurrentMethod();
@@ -323,7 +328,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.56.cs
 		public bool coeff_t_min_net_plating_OK(Ship ship, EnumPlateLocation location, bool isContributingToLongitudinalStrength, bool isLowestStrakeOfCLBhdConnectedToKeelPlate, bool isOutsideCargoArea, double x, double zBot, out double a, out double b)
 		{
 			MethodBase currentMethod = MethodBase.GetCurrentMethod();
@@ -458,7 +465,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
 		public bool MinimumNetThicknessCoefficientsForPlating(Ship ship, IPcRectPanel pcRectPanel, double x, out double a, out double b)
 		{
 			MethodBase currentMethod = MethodBase.GetCurrentMethod();
@@ -518,7 +527,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
 		public bool t_min_net_PSM_OK(Ship ship, IPcRectPanel pcRectPanel, double xPos, double k, out double a, out double b, out double t_min_net)
 		{
 			MethodBase currentMethod = MethodBase.GetCurrentMethod();
@@ -573,7 +584,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
 		public bool t_min_net_PSM_core_OK(Ship ship, EnumPSMLocation location, double k, bool isCargoShip, bool isBelowLBHD, bool isOutsideCargoArea, out double a, out double b, out double t_min_net)
 		{
 			MethodBase currentMethod = MethodBase.GetCurrentMethod();
@@ -636,7 +649,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
 		public bool SetIsCargoShip_OK(Ship ship, out bool isCargoShip)
 		{
 			MethodBase currentMethod = MethodBase.GetCurrentMethod();
@@ -688,7 +703,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
 		public bool t_min_net_PSM_RC_OK(Ship ship, PrPSM prPSM, double xPosInm, double k, out double a, out double b, out double t_min_net)
 		{
 			MethodBase currentMethod = MethodBase.GetCurrentMethod();
@@ -743,7 +760,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.55.cs
 		public bool MinStiffenerWebNetThickness_OK(double t_min_w_f, double t_pl_min_net, out double t_min_w)
 		{
 			MethodBase currentMethod = MethodBase.GetCurrentMethod();
@@ -799,5 +818,6 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 	}
 }

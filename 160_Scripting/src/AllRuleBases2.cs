@@ -15,6 +15,7 @@ namespace Scripting
     {
 
         #region H11_PFCH_Ok
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
         private bool h11_pfch_OK(Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, CrossSectionDimensions csDimensions, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double h11)
         {
 
@@ -94,8 +95,10 @@ namespace Scripting
             }
             return pred0_or_result;
         }
+#endif
         #endregion
         #region H22_PFCH_Ok
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
         private bool h22_pfch_OK(Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, CrossSectionDimensions csDimensions, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double h22)
         {
 
@@ -167,9 +170,11 @@ namespace Scripting
             }
             return pred0_or_result;
         }
+#endif
 
         #endregion
         #region B2_PFCH_Ok
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
         private bool B2_pfch_OK(Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, CrossSectionDimensions csDimensions, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double B2)
         {
 
@@ -276,8 +281,10 @@ namespace Scripting
             }
             return pred0_or_result;
         }
+#endif
         #endregion
         #region H1_PFCH_Ok
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
         private bool h1_pfch_OK(Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, CrossSectionDimensions csDimensions, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double h1)
         {
 
@@ -380,9 +387,11 @@ namespace Scripting
             }
             return pred0_or_result;
         }
+#endif
         #endregion
 
         #region Bib_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
         private bool Bib_OK(double breadth_bot, out double Bib)
         {
 
@@ -449,9 +458,11 @@ namespace Scripting
             }
             return pred0_or_result;
         }
+#endif
         #endregion
 
         #region zTop_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
         private bool zTop_OK(DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, out double z)
         {
 
@@ -529,9 +540,11 @@ namespace Scripting
             }
             return pred0_or_result;
         }
+#endif
         #endregion
 
         #region RhoL_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
         private bool RhoL_OK(double density,out double rhoL)
         {
 
@@ -600,11 +613,13 @@ namespace Scripting
 
             return pred0_or_result;
         }
+#endif
         #endregion
 
 
 
         #region Kc_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
         public bool Kc_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, DNVRV5CompartmentLoad compLoad, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, double slope, out double Kc)
         {
 
@@ -623,8 +638,10 @@ namespace Scripting
             }
             return pred0_or_result;
         }
+#endif
         #endregion
         #region zB0_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.40.cs
         private bool zB0_OK(double z_airpipe,out double z)
         {
 
@@ -688,8 +705,10 @@ namespace Scripting
             }
             return pred0_or_result;
         }
+#endif
         #endregion
         #region hair_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.40.cs
         private bool hair_OK(DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, AssessmentType assessment, out double hair)
         {
 
@@ -706,9 +725,11 @@ namespace Scripting
             return pred0_or_result;
 
         }
+#endif
         #endregion
 
         #region hDB_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.40.cs
         private bool hDB_OK(double innerBottomHeightAtCL,out double hDB)
         {
 
@@ -773,8 +794,10 @@ namespace Scripting
             }
             return pred0_or_result;
         }
+#endif
         #endregion
         #region Lh_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.40.cs
         private bool Lh_OK(double length_in,out double Lh)
         {
 
@@ -844,10 +867,12 @@ namespace Scripting
 
             return pred0_or_result;
         }
+#endif
         #endregion
 
 
         #region Ppv_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.40.cs
         private bool Ppv_OK(double pv_valve,out double pPV)
         {
 
@@ -923,9 +948,11 @@ namespace Scripting
 
 
         }
+#endif
         #endregion
 
         #region IsDryBulkCargo_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.40.cs
         private bool IsDryBulkCargo_OK(CompLoadTypeEnum loadType)
         {
 
@@ -989,12 +1016,14 @@ namespace Scripting
 
 
         }
+#endif
 
 
         #endregion
 
 
         #region P_ls_ST_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.40.cs
         public bool P_ls_ST_OK(Ship shipHM, DNVRV5CompartmentData compData, CompLoadTypeEnum loadType, double pressureValveSettingS, double zl, bool isWaterTight, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double P_ls_ST)
         {
 
@@ -1066,9 +1095,11 @@ namespace Scripting
 
             return pred0_or_result;
         }
+#endif
         #endregion
 
         #region S0_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.40.cs
         private bool S0_OK(double yTopsideBottom, double yTopsideTop, double zTopsideBottom, double zTopsideTop, double zDeckHatch, out double S0)
         {
 
@@ -1166,8 +1197,10 @@ namespace Scripting
             }
             return pred0_or_result;
         }
+#endif
         #endregion
         #region IsCargoHoldLoadedToUpperDeck_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.40.cs
         private bool IsCargoHoldLoadedToUpperDeck_OK(Ship shipHM, CompLoadTypeEnum loadType, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
         {
 
@@ -1232,9 +1265,11 @@ namespace Scripting
 
             return pred0_or_result;
         }
+#endif
         #endregion
 
         #region VTS_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.40.cs
         private bool VTS_OK(double lStoolEndVolume_in,out double Vts)
         {
 
@@ -1309,8 +1344,10 @@ namespace Scripting
             return pred0_or_result;
 
         }
+#endif
         #endregion
         #region hHPU_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.40.cs
         private bool hHPU_OK(Ship shipHM, double zTopsideBottom, double innerBottomHeightAtCL, out double hHPU)
         {
 
@@ -1383,11 +1420,13 @@ namespace Scripting
 
             return pred0_or_result;
         }
+#endif
         #endregion
 
 
 
         #region hHPL_Ok
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.40.cs
         private bool hHPL_OK(double zBotHopper, double zTopHopper, out double hHPL)
         {
 
@@ -1405,6 +1444,7 @@ namespace Scripting
 
             return pred0_or_result;
         }
+#endif
         #endregion
 
     }

@@ -24,6 +24,7 @@ namespace Scripting
 		/// 0, when the assessment type or load case does not match or any factor cannot be
 		/// computed.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.87.cs
 		private bool PHS_OK_Sub2 (Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double PHS)
 		{
 			bool PHS_OK_Sub2 = false;
@@ -197,6 +198,7 @@ namespace Scripting
 				PHS});
 			return PHS_OK_Sub2;
 		}
+#endif
 
 
 
@@ -205,6 +207,7 @@ namespace Scripting
 		/// Same as the HSA variant, but for HSM load cases. The C_fT coefficient is still obtained
 		/// from C_fT_HSM_HSA_OK.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.87.cs
 		private bool PHS_OK_Sub3 (Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double PHS)
 		{
 			bool PHS_OK_Sub3 = false;
@@ -331,6 +334,7 @@ namespace Scripting
 				PHS});
 			return PHS_OK_Sub3;
 		}
+#endif
 
 
 
@@ -339,6 +343,7 @@ namespace Scripting
 		/// Fatigue pressure for FSM load cases. Direct calculated loads are never consulted here;
 		/// only the loading-condition factor is used.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.87.cs
 		private bool PFS_OK_Sub1 (Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double PFS)
 		{
 			bool PFS_OK_Sub1 = false;
@@ -417,10 +422,12 @@ namespace Scripting
 				PFS});
 			return PFS_OK_Sub1;
 		}
+#endif
 
 
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.87.cs
 		private bool PFS_OK_Sub2 (Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double PFS)
 		{
 			bool PFS_OK_Sub2 = false;
@@ -551,6 +558,7 @@ namespace Scripting
 				PFS});
 			return PFS_OK_Sub2;
 		}
+#endif
 
 
 
@@ -559,6 +567,7 @@ namespace Scripting
 		/// Fatigue pressure for BSR-1S or BSR-2S load cases. It returns false, with PBSR = 0, if
 		/// any factor fails.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.87.cs
 		private bool PBSR_OK_Sub1 (Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double PBSR)
 		{
 			bool PBSR_OK_Sub1 = false;
@@ -636,6 +645,7 @@ namespace Scripting
 				PBSR});
 			return PBSR_OK_Sub1;
 		}
+#endif
 
 
 
@@ -644,6 +654,7 @@ namespace Scripting
 		/// The same as the 1S/2S fatigue form, but for BSR-1P or BSR-2P load cases, with the roll
 		/// term positive.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.87.cs
 		private bool PBSR_OK_Sub2 (Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double PBSR)
 		{
 			bool PBSR_OK_Sub2 = false;
@@ -718,6 +729,7 @@ namespace Scripting
 				PBSR});
 			return PBSR_OK_Sub2;
 		}
+#endif
 
 
 
@@ -726,6 +738,7 @@ namespace Scripting
 		/// ULS strength variant for BSR-1S or BSR-2S load cases. It uses RollAmplitudeForPBSR_OK,
 		/// and f_beta and f_nl multiply the whole bracket.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.87.cs
 		private bool PBSR_OK_Sub3 (Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double PBSR)
 		{
 			bool PBSR_OK_Sub3 = false;
@@ -858,6 +871,7 @@ namespace Scripting
 				PBSR});
 			return PBSR_OK_Sub3;
 		}
+#endif
 	}
 
 }

@@ -17,6 +17,7 @@ namespace Scripting
 			/// Returns true only when both Cb and fT were found. When an inner step throws, the
 			/// exception is logged, C_fT keeps the value it had and the return value stays true.
 			/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 			public bool C_fT_HSM_HSA_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double C_fT)
             {
 				if (rts != null && rts.ExhaustiveEvaluation)
@@ -75,6 +76,8 @@ namespace Scripting
 				}
 				return sucess_node1;
             }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 			private bool SetWaterLinePosition_OK(double yl_in, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double yl, out double zl)
             {
 				if (rts != null && rts.ExhaustiveEvaluation)
@@ -143,6 +146,8 @@ var B = 0.0;
 				}
 				return sucess_node1;
             }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 private bool C_x_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, out double C_x)
             {
 				if (rts != null && rts.ExhaustiveEvaluation)
@@ -209,6 +214,8 @@ var LL = 0.0;
 				}
 				return sucess_node3;
             }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 			private bool dOfCh4Sc5ExposedDeck_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double d)
             {
 				if (rts != null && rts.ExhaustiveEvaluation)
@@ -287,6 +294,8 @@ var LL_dmm = 0.0;
 				}
 				return sucess_node3;
             }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 			private bool IsDeckhouseEndBulkhead_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos)
             {
 				if (rts != null && rts.ExhaustiveEvaluation)
@@ -331,6 +340,8 @@ var LL_dmm = 0.0;
 				}
 				return sucess_node1;
             }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 private bool ka1_OSA_OK(double fxl, double fT, double fyb, out double ka1)
             {
 				if (rts != null && rts.ExhaustiveEvaluation)
@@ -385,6 +396,8 @@ private bool ka1_OSA_OK(double fxl, double fT, double fyb, out double ka1)
 				}
 				return sucess_node1;
             }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 private bool ka2_OSA_OK(double fxl, double fT, double fyb, out double ka2)
             {
 				if (rts != null && rts.ExhaustiveEvaluation)
@@ -438,6 +451,8 @@ private bool ka2_OSA_OK(double fxl, double fT, double fyb, out double ka2)
 				}
 				return sucess_node1;
             }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 public bool corr_BSR_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double corr)
             {
 				if (rts != null && rts.ExhaustiveEvaluation)
@@ -506,6 +521,8 @@ var GMh = 0.0;
 				}
 				return sucess_node3;
             }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 public bool corr_OST_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double corr)
             {
 				if (rts != null && rts.ExhaustiveEvaluation)
@@ -581,10 +598,12 @@ var LL = 0.0;
 				}
 				return sucess_node3;
             }
+#endif
 /// <summary>
 /// HSRDesignLoads is shared and changed in place. Its recess fields describe only the last member
 /// passed in.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 public bool SetPlateRecessVariables_OK(GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
             {
 				if (rts != null && rts.ExhaustiveEvaluation)
@@ -661,6 +680,8 @@ public bool SetPlateRecessVariables_OK(GALDALOR.Nauticus.Hull.PrescriptiveCalcCo
 				}
 				return sucess_node3;
             }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 public bool SetStiffenerRecessVariables_OK(GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
             {
 				if (rts != null && rts.ExhaustiveEvaluation)
@@ -734,6 +755,8 @@ public bool SetStiffenerRecessVariables_OK(GALDALOR.Nauticus.Hull.PrescriptiveCa
 				}
 				return sucess_node3;
             }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.37.cs
 public bool SetTrvStiffenerRecessVariables_OK(OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
             {
 				if (rts != null && rts.ExhaustiveEvaluation)
@@ -807,6 +830,8 @@ public bool SetTrvStiffenerRecessVariables_OK(OBBEBEX.ShipRules.PanelCalcCompone
 				}
 				return sucess_node3;
             }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 public bool IsExposedDeckRet_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, out bool isExposed)
             {
 				if (rts != null && rts.ExhaustiveEvaluation)
@@ -870,6 +895,8 @@ public bool IsExposedDeckRet_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLeve
 				}
 				return sucess_node3;
             }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 public bool pMoonpoolPressure_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double zl, double zmax, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double p, out double pStatic, out double pDynamic)
             {
 				if (rts != null && rts.ExhaustiveEvaluation)
@@ -946,6 +973,8 @@ var pSmax = 0.0;
 				}
 				return sucess_node1;
             }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 public bool fA_ULS_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double xAPInm, short loadScenario, out double fA_ULS)
             {
 				if (rts != null && rts.ExhaustiveEvaluation)
@@ -1032,6 +1061,8 @@ public bool fA_ULS_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double xAPInm, s
 				}
 				return sucess_node3;
             }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 public bool fWV_ULS_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double xAPInm, short loadScenario, out double fWV_ULS)
             {
 				if (rts != null && rts.ExhaustiveEvaluation)
@@ -1085,6 +1116,8 @@ public bool fWV_ULS_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double xAPInm, 
 				}
 				return sucess_node1;
             }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 public bool Coefficient_n_IncreaseTier_OfCh4Sc5_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, int tier, out int increased_tier)
             {
 				if (rts != null && rts.ExhaustiveEvaluation)
@@ -1138,6 +1171,8 @@ public bool Coefficient_n_IncreaseTier_OfCh4Sc5_OK(GALDALOR.Nauticus.Hull.Model.
 				}
 				return sucess_node1;
             }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 public bool CP_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double x1, double x2, double x3, double x4, double x5, out double CP)
             {
 				if (rts != null && rts.ExhaustiveEvaluation)
@@ -1199,6 +1234,8 @@ var BWL = 0.0;
 				}
 				return sucess_node1;
             }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 public bool CPA_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum pressCoeffPos, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CPA)
             {
 				if (rts != null && rts.ExhaustiveEvaluation)
@@ -1248,6 +1285,7 @@ var x5Coeff = 0.0;
 				}
 				return sucess_node1;
             }
+#endif
 		}
 		#endregion
 }
