@@ -19,23 +19,42 @@ namespace Scripting
         /// When rts is null nothing is logged, but the rule methods still evaluate and return their
         /// results.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         IRuleRuntimeServices rts;
+#endif
         /// <summary>
         /// Each flag is set true when its branch is entered and is never reset in these methods.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKHSA_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKHSM_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PHS_OKHSMFatigue_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PHS_OKHSA_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PHS_OKHSM_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PFS_OKFSMFatigue_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PFS_OKFSM_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PBSR_OKBSR1SBSR2SFatigue_Executed = false;
+#endif
 
         /// <summary>
         /// Gives ka for a strength assessment of an HSA load case from LC, fxl, fyb, fT and Cb. It
         /// returns true only if every input could be derived.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool ka_OK_Sub7(GALDALOR.Nauticus.Hull.Model.Ship shipHM, /* HULLMODEL*/ double x_dist, /* HULLMODEL*/ double yl, /* RULE*/ RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, /* RULE*/ RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, /* RULE*/ RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, /* RULE*/ out double ka)
 		{
 		    bool __result = false;
@@ -70,11 +89,13 @@ namespace Scripting
 		    if (__log) { rts.ExitPredicate( new string[]{ "ka" }, new object[]{ ka } ); };
 		    return __result;
 		}
+#endif
 
 		/// <summary>
 		/// Gives ka for a strength assessment of an HSM load case. It differs from ka_OK_Sub7 only
 		/// in the load case test and in using ka_HSM_OK.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
 		private bool ka_OK_Sub8(GALDALOR.Nauticus.Hull.Model.Ship shipHM, /* HULLMODEL*/ double x_dist, /* HULLMODEL*/ double yl, /* RULE*/ RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, /* RULE*/ RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, /* RULE*/ RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, /* RULE*/ out double ka)
 		{
 		    bool __result = false;
@@ -103,10 +124,12 @@ namespace Scripting
 		    if (__log) { rts.ExitPredicate( new string[]{ "ka" }, new object[]{ ka } ); };
 		    return __result;
 		}
+#endif
 
 		/// <summary>
 		/// Gives the fatigue sea pressure PHS for HSM load cases. On false, PHS is 0.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
 		private bool PHS_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, /* HULLMODEL*/ RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, /* RULE*/ double x_dist, /* HULLMODEL*/ double yl, /* HULLMODEL*/ double zl, /* RULE*/ RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, /* RULE*/ RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, /* RULE*/ RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, /* RULE*/ out double PHS)
 		{
 		    bool __result = false;
@@ -154,11 +177,13 @@ namespace Scripting
 		    if (__log) { rts.ExitPredicate( new string[]{ "PHS" }, new object[]{ PHS } ); };
 		    return __result;
 		}
+#endif
 
 		/// <summary>
 		/// Gives the strength sea pressure PHS for HSA load cases. It is scaled by a factor from
 		/// direct calculated loads when they exist, and otherwise by the current loading condition.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.87.cs
 		private bool PHS_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, /* HULLMODEL*/ RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, /* RULE*/ double x_dist, /* HULLMODEL*/ double yl, /* HULLMODEL*/ double zl, /* RULE*/ RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, /* RULE*/ RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, /* RULE*/ RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, /* RULE*/ out double PHS)
 		{
 		    bool __result = false;
@@ -290,11 +315,13 @@ namespace Scripting
 		    if (__log) { rts.ExitPredicate( new string[]{ "PHS" }, new object[]{ PHS } ); };
 		    return __result;
 		}
+#endif
 
 		/// <summary>
 		/// Gives the strength sea pressure PHS for HSM load cases, with the same scaling order as
 		/// PHS_OK_Sub2.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.87.cs
 		private bool PHS_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, /* HULLMODEL*/ RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, /* RULE*/ double x_dist, /* HULLMODEL*/ double yl, /* HULLMODEL*/ double zl, /* RULE*/ RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, /* RULE*/ RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, /* RULE*/ RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, /* RULE*/ out double PHS)
 		{
 		    bool __result = false;
@@ -391,10 +418,12 @@ namespace Scripting
 		    if (__log) { rts.ExitPredicate( new string[]{ "PHS" }, new object[]{ PHS } ); };
 		    return __result;
 		}
+#endif
 
 		/// <summary>
 		/// Gives the fatigue sea pressure PFS for FSM load cases. On false, PFS is 0.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.87.cs
 		private bool PFS_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, /* HULLMODEL*/ RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, /* RULE*/ double x_dist, /* HULLMODEL*/ double yl, /* HULLMODEL*/ double zl, /* RULE*/ RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, /* RULE*/ RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, /* RULE*/ RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, /* RULE*/ out double PFS)
 		{
 		    bool __result = false;
@@ -440,11 +469,13 @@ namespace Scripting
 		    if (__log) { rts.ExitPredicate( new string[]{ "PFS" }, new object[]{ PFS } ); };
 		    return __result;
 		}
+#endif
 
 		/// <summary>
 		/// Gives the strength sea pressure PFS for FSM load cases, with the same scaling order as
 		/// PHS_OK_Sub2.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.87.cs
 		private bool PFS_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, /* HULLMODEL*/ RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, /* RULE*/ double x_dist, /* HULLMODEL*/ double yl, /* HULLMODEL*/ double zl, /* RULE*/ RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, /* RULE*/ RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, /* RULE*/ RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, /* RULE*/ out double PFS)
 		{
 		    bool __result = false;
@@ -546,11 +577,13 @@ namespace Scripting
 		    if (__log) { rts.ExitPredicate( new string[]{ "PFS" }, new object[]{ PFS } ); };
 		    return __result;
 		}
+#endif
 
 		/// <summary>
 		/// Gives the fatigue pressure PBSR for BSR_1S and BSR_2S load cases from roll angle, y and
 		/// fp. On false, PBSR is 0.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.87.cs
 		private bool PBSR_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, /* HULLMODEL*/ RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, /* RULE*/ double x_dist, /* HULLMODEL*/ double yl, /* RULE*/ RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, /* RULE*/ RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, /* RULE*/ RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, /* RULE*/ out double PBSR)
 		{
 		    bool __result = false;
@@ -602,6 +635,7 @@ namespace Scripting
 		    if (__log) { rts.ExitPredicate( new string[]{ "PBSR" }, new object[]{ PBSR } ); };
 		    return __result;
 		}
+#endif
     }
 	
 }

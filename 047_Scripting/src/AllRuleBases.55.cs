@@ -17,6 +17,7 @@ namespace Scripting
         /// with PBSR left at 0 when any condition fails. Only the current loading condition's
         /// factor is applied here; directly calculated loads are never consulted.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.87.cs
         private bool PBSR_OK_Sub2(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
             MELVENIX_Rule.HSRCommonType HSRCommon, 
@@ -135,12 +136,14 @@ namespace Scripting
             }
             return __cs_pre_result__;
         }
+#endif
 
         /// <summary>
         /// Computes PBSR for strength assessment under load case BSR-1S or BSR-2S. Unlike the 1P/2P
         /// variant, the roll term here is subtracted. Directly calculated loads, when present, take
         /// priority over the loading-condition factor.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.87.cs
         private bool PBSR_OK_Sub3(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
             MELVENIX_Rule.HSRCommonType HSRCommon, 
@@ -324,12 +327,14 @@ namespace Scripting
             }
             return __cs_pre_result__;
         }
+#endif
 
         /// <summary>
         /// Computes PBSR for strength assessment under load case BSR-1P or BSR-2P. It matches the
         /// 1S/2S variant except that the roll term is added, both in the result and in the domain
         /// used for the factor.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.88.cs
         private bool PBSR_OK_Sub4(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
             MELVENIX_Rule.HSRCommonType HSRCommon, 
@@ -485,11 +490,13 @@ namespace Scripting
             }
             return __cs_pre_result__;
         }
+#endif
 
         /// <summary>
         /// Computes PBSP for fatigue assessment under load case BSP. Only the loading-condition
         /// factor is applied; directly calculated loads are not used.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.88.cs
         private bool PBSP_OK_Sub1(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM,
             MELVENIX_Rule.HSRCommonType HSRCommon,
@@ -599,11 +606,13 @@ namespace Scripting
             }
             return __cs_pre_result__;
         }
+#endif
 
         /// <summary>
         /// Computes PBSP for strength assessment under load case BSP. fps_OK writes to _fp_ and
         /// fnl_OK writes to _factor_, so in this method those names hold those values.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.88.cs
         private bool PBSP_OK_Sub2(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM,
             MELVENIX_Rule.HSRCommonType HSRCommon, 
@@ -783,11 +792,13 @@ namespace Scripting
             }
             return __cs_pre_result__;
         }
+#endif
 
         /// <summary>
         /// Computes POST for fatigue assessment under load case OST. Only the loading-condition
         /// factor is applied.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.88.cs
         private bool POST_OK_Sub1(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
             MELVENIX_Rule.HSRCommonType HSRCommon, 
@@ -899,11 +910,13 @@ namespace Scripting
             return __cs_pre_result__;
 
         }
+#endif
 
         /// <summary>
         /// Computes POST for strength assessment under load case OST, using corr_OST_OK for _corr1.
         /// Directly calculated loads take priority over the loading-condition factor.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.88.cs
         private bool POST_OK_Sub2(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
             MELVENIX_Rule.HSRCommonType HSRCommon, 
@@ -1061,6 +1074,7 @@ namespace Scripting
             }
             return __cs_pre_result__;
         }
+#endif
 
     }
 }

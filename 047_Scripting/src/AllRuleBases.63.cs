@@ -14,6 +14,7 @@ namespace Scripting
 		/// This function calculates the a coefficients for position 1-5 for FSM.
 		/// </summary>
 		/// <param name="rlsdef">Used to get the a-coefficients from load case.</param>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.58.cs
 		private bool a_coeff_OK_Sub6(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double a1, out double a2, out double a3, out double a4, out double a5)
 		{
 			// Returns true exactly when rlsdef belongs to the FSM load case group. In that case
@@ -118,10 +119,12 @@ namespace Scripting
 			if (__tracePradicate__) rts.ExitPredicate(new string[] {"a1", "a2", "a3", "a4", "a5"},new object[] { a1, a2, a3, a4, a5});
 			return __result__;
 		}
+#endif
 		/// <summary>
 		/// This function calculates the a coefficients for position 1-5 for HSM.
 		/// </summary>
 		/// <param name="rlsdef">Used to get the a-coefficients from load case.</param>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.58.cs
 		private bool a_coeff_OK_Sub7(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double a1, out double a2, out double a3, out double a4, out double a5)
 		{
 			// This method has the same contract and position layout as the FSM method. It is gated
@@ -210,10 +213,12 @@ namespace Scripting
 			if (__tracePradicate__) rts.ExitPredicate(new string[] {"a1", "a2", "a3", "a4", "a5"},new object[] { a1, a2, a3, a4, a5});
 			return __result__;
 		}
+#endif
 		/// <summary>
 		/// This function calculates the b coefficients for position 1-5 for BSR.
 		/// </summary>
 		/// <param name="rlsdef">Used to get the b-coefficients from load case.</param>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.58.cs
 		private bool b_coeff_OK_Sub1(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double b1, out double b2, out double b3, out double b4, out double b5)
 		{
 			// Returns true exactly when rlsdef belongs to the BSR group. Unlike the a-coefficient
@@ -329,10 +334,12 @@ namespace Scripting
 			if (__tracePradicate__) rts.ExitPredicate(new string[] {"b1", "b2", "b3", "b4", "b5"},new object[] { b1, b2, b3, b4, b5});
 			return __result__;
 		}
+#endif
 		/// <summary>
 		/// This function calculates the b coefficients for position 1-5 for BSP.
 		/// </summary>
 		/// <param name="rlsdef">Used to get the b-coefficients from load case.</param>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.59.cs
 		private bool b_coeff_OK_Sub2(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double b1, out double b2, out double b3, out double b4, out double b5)
 		{
 			// This method has the same contract as the BSR method, gated by IsLoadCaseBSP_OK, with
@@ -433,10 +440,12 @@ namespace Scripting
 			if (__tracePradicate__) rts.ExitPredicate(new string[] {"b1", "b2", "b3", "b4", "b5"},new object[] { b1, b2, b3, b4, b5});
 			return __result__;
 		}
+#endif
 		/// <summary>
 		/// This function calculates the b coefficients for position 1-5 for OST.
 		/// </summary>
 		/// <param name="rlsdef">Used to get the b-coefficients from load case.</param>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.59.cs
 		private bool b_coeff_OK_Sub3(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double b1, out double b2, out double b3, out double b4, out double b5)
 		{
 			// This method has the same contract as the BSR method, gated by IsLoadCaseOST_OK, with
@@ -539,5 +548,6 @@ namespace Scripting
 			if (__tracePradicate__) rts.ExitPredicate(new string[] {"b1", "b2", "b3", "b4", "b5"},new object[] { b1, b2, b3, b4, b5});
 			return __result__;
 		}
+#endif
 	}
 }

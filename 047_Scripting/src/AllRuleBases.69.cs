@@ -28,6 +28,7 @@ namespace Scripting
         /// Returns whether rlsdef is an OSA load case and, if so, sets G from the position, the
         /// load case side and the assessment type.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases__1_OccdPLATED_SST421_OccurredInAction_21968_109116_713264.cs
         private bool g_coeff_OK_Sub2(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double G )
         {
 			bool resultvalue = false;
@@ -104,9 +105,11 @@ namespace Scripting
 
 			return resultvalue;
         }
+#endif
         /// <summary>
         /// Returns true for HSM, FSM, HSA, BSP and BSR load cases; for these, G is always 0.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases__1_OccdPLATED_SST421_OccurredInAction_21968_109116_713264.cs
         private bool g_coeff_OK_Sub3(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double G )
         {
 			bool resultvalue = false;
@@ -146,6 +149,7 @@ namespace Scripting
 
 			return resultvalue;
         }
+#endif
 
         #endregion
 
@@ -154,6 +158,7 @@ namespace Scripting
         /// Returns whether rlsdef is an OST load case and sets H from the position, the load case
         /// side and the assessment type, with separate Global and Fatigue tables.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases__1_OccdPLATED_SST421_OccurredInAction_21968_109116_713264.cs
         private bool h_coeff_OK_Sub1(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double H )
         {
 			bool resultvalue = false;
@@ -241,9 +246,11 @@ namespace Scripting
 
 			return resultvalue;
         }
+#endif
         /// <summary>
         /// Returns whether rlsdef is an OSA load case and sets H for Global assessment.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases__1_OccdPLATED_SST421_OccurredInAction_21968_109116_713264.cs
         private bool h_coeff_OK_Sub2(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double H )
         {
 			bool resultvalue = false;
@@ -302,10 +309,12 @@ namespace Scripting
 
 			return resultvalue;
         }
+#endif
         /// <summary>
         /// Returns true for HSM, FSM, HSA, BSP and BSR load cases, with H = 1 for Global and
         /// Fatigue.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases__1_OccdPLATED_SST421_OccurredInAction_21968_109116_713264.cs
         private bool h_coeff_OK_Sub3(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double H )
         {
 			bool resultvalue = false;
@@ -345,6 +354,7 @@ namespace Scripting
 
 			return resultvalue;
         }
+#endif
 
         #endregion
 
@@ -354,6 +364,7 @@ namespace Scripting
         /// breakpoint value is a linear form a + b*fTL_LC + c*Cb_LC, and the result is interpolated
         /// between the two breakpoints around xPrimeHalf.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases__1_OccdPLATED_SST421_OccurredInAction_21968_109116_713264.cs
         private bool C_WV_0_OK_Sub1(Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum sagHog, bool calcAtxPrimeHalf, out double C_WV_0 )
         {
 			bool resultvalue = false;
@@ -500,10 +511,12 @@ namespace Scripting
 
 			return resultvalue;
         }
+#endif
         /// <summary>
         /// OST counterpart of the OSA table above, with the same breakpoints and gating, plus a
         /// Fatigue table.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.97.cs
         private bool C_WV_0_OK_Sub2(Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum sagHog, bool calcAtxPrimeHalf, out double C_WV_0 )
         {
 			bool resultvalue = false;
@@ -728,6 +741,7 @@ namespace Scripting
 
 			return resultvalue;
         }
+#endif
 
         #endregion
 

@@ -15,6 +15,7 @@ namespace Scripting {
         /// standard at xPrime_vwsf. On false, C_QW_0 stays 0 and no check after the failing one is
         /// evaluated.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.98.cs
         private bool C_QW_0_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, out double C_QW_0) {
             bool resultval = false;
             var evalAll = (this.rts != null) ? this.rts.ExhaustiveEvaluation : false;
@@ -242,10 +243,12 @@ namespace Scripting {
             return (resultval);
             
         }
+#endif
         /// <summary>
         /// Sub-predicate for the BSP load case, with the same shape as the OST one. Both tables are
         /// linear in fTL_LC and Cb_LC, so fBL is neither fetched nor required.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.98.cs
         private bool C_QW_0_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, out double C_QW_0) {
             bool resultval = false;
             var evalAll = (this.rts != null) ? this.rts.ExhaustiveEvaluation : false;
@@ -453,10 +456,12 @@ namespace Scripting {
             return (resultval);
             
         }
+#endif
         /// <summary>
         /// Sub-predicate for the BSR load case. C_QW_0 is 0 along the whole hull for both
         /// standards. No position or hull factor is looked up; only the load case is tested.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.98.cs
         private bool C_QW_0_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, out double C_QW_0) {
             bool resultval = false;
             var evalAll = (this.rts != null) ? this.rts.ExhaustiveEvaluation : false;
@@ -500,9 +505,11 @@ namespace Scripting {
             return (resultval);
             
         }
+#endif
         /// <summary>
         /// Sub-predicate for the HSA load case. The IACS table here is linear in fBL and Cb_LC.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.98.cs
         private bool C_QW_0_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, out double C_QW_0) {
             bool resultval = false;
             var evalAll = (this.rts != null) ? this.rts.ExhaustiveEvaluation : false;
@@ -632,10 +639,12 @@ namespace Scripting {
             return (resultval);
             
         }
+#endif
         /// <summary>
         /// Sub-predicate for the FSM load case. Station values are fixed numbers, independent of
         /// hull factors. Only the load case and xPrime_vwsf gate the result.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.98.cs
         private bool C_QW_0_OK_Sub6(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, out double C_QW_0) {
             bool resultval = false;
             var evalAll = (this.rts != null) ? this.rts.ExhaustiveEvaluation : false;
@@ -839,10 +848,12 @@ namespace Scripting {
             return (resultval);
             
         }
+#endif
         /// <summary>
         /// Sub-predicate for the HSM load case. Like FSM it uses fixed station values, so only the
         /// load case and position are checked.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.99.cs
         private bool C_QW_0_OK_Sub7(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_distAP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, out double C_QW_0) {
             bool resultval = false;
             var evalAll = (this.rts != null) ? this.rts.ExhaustiveEvaluation : false;
@@ -1044,5 +1055,6 @@ namespace Scripting {
             return (resultval);
             
         }
+#endif
     }
 }

@@ -8,23 +8,45 @@ namespace Scripting
 {
     public partial class AllRuleBases
     {
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private IRuleRuntimeServices rts;
+#endif
 
         /* ================================================================================
          * Test coverage variables for actions & conditions & edges & decisions & exceptions
          * ================================================================================ */
 
         /* Tests for HSR_Ch4_Sc6_SteelCoil : Rule base HSR_Ch4_Sc6_SteelCoil */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_SteelCoil_CoefficientK3_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_SteelCoil_CoefficientK1_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_SteelCoil_CoefficientK2_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_SteelCoil_N2LoadPoints_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_SteelCoil_LlpDunnageDistance_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_SteelCoil_T_Net_Min_Coil_OKMinNetPlateThicknessSteelCoil_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_SteelCoil_C_T_SteelCoil_OKPermissibleShearStressCoefficient_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_SteelCoil_T_W_Min_Coil_OKMinNetWebThicknessSteelCoil_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_SteelCoil_Z_Min_Net_Coil_OKMinNetStiffenerSectionModulusSteelCoil_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_SteelCoil_MscHsCkT_Executed = false;
+#endif
 
         public bool GetK3(double floorSpacing, int n2, double Llp, out double K3)
         {
@@ -614,9 +636,15 @@ namespace Scripting
 
 
         /* Tests for HSR_Pt2_Ch1_Sec6_Grab : Rule base HSR_Pt2_Ch1_Sec6_Grab */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Pt2_Ch1_Sec6_Grab_T_Net_Grab_InnerBottomPlates_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Pt2_Ch1_Sec6_Grab_T_Net_Grab_SidePlates_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Pt2_Ch1_Sec6_Grab_MinimumGrabWeight_OK_Executed = false;
+#endif
 
         public bool t_net_Grab_InnerBottomPlates_OK(double Mgr, double s, double k, out double t_net)
         {
@@ -792,11 +820,21 @@ namespace Scripting
 
 
         /* Tests for HSR_Pt1_Ch10_Sec1_BottomSlamming : Rule base HSR_Pt1_Ch10_Sec1_BottomSlamming */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Pt1_Ch10_Sec1_BottomSlamming_T_Min_Net_BottomSlamming_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Pt1_Ch10_Sec1_BottomSlamming_Alpha_P_ForePart_OKCorrectionFactorForPanelAspectRatio_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Pt1_Ch10_Sec1_BottomSlamming_T_Web_Min_Net_BottomSlammingPrimarySupportMambers_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Pt1_Ch10_Sec1_BottomSlamming_T_W_Min_BottomSlamming_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Pt1_Ch10_Sec1_BottomSlamming_Z_Min_Net_BottomSlamming_OKMinNetShellStiffenerSectionModulusBottomSlamming_Executed = false;
+#endif
 
 //// CL_T_4_6_73 Collecting variables and calc for eq 4.5.9
         public bool t_min_net_BottomSlamming(double P_SL, double s, double l_epp, double ReH, out double t_min_net)
@@ -1084,9 +1122,15 @@ namespace Scripting
 
 
         /* Tests for HSR_Ch4_Sc5_32_BottomSlammingPressure : Rule base HSR_Ch4_Sc5_32_BottomSlammingPressure */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_32_BottomSlammingPressure_Pslam_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_32_BottomSlammingPressure_P_SL_Empty_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_32_BottomSlammingPressure_P_SL_Full_Executed = false;
+#endif
 
         /// <summary>
         /// Pslam reports nothing through ExitPredicate; its results are written back into slP

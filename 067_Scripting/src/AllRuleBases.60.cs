@@ -219,6 +219,7 @@ namespace Scripting {
 
         //--- Material Rules ---
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
         public bool MaterialFactor_k_OK(
                 GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType steelType,
                 double yieldReh,
@@ -262,7 +263,9 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "k" }, new object[] { k });
             return predicateResult;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
         public bool GetSteelGradeFromYield(double Reh, out string steelGrade) {
             bool predicateResult = false;
             bool bool_exhaustiveEvaluation = ((rts != null) && rts.ExhaustiveEvaluation);
@@ -306,9 +309,11 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "steelGrade" }, new object[] { steelGrade });
             return predicateResult;
         }
+#endif
 
         //--- Ship Rules ---
 
+#if RV5_REPEAT // one copy: 139_Scripting/src/AllRuleBases.cs
         public bool x_Rule(double xAP, double Lpp, double L, out double xR) {
             bool predicateResult = false;
             bool bool_exhaustiveEvaluation = ( ( rts != null ) && rts.ExhaustiveEvaluation );
@@ -338,7 +343,9 @@ namespace Scripting {
             if ( bool_huiTracking ) rts.ExitPredicate( new string[] { "xR" }, new object[] { xR });
             return predicateResult;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 139_Scripting/src/AllRuleBases.cs
         public bool Deg2Rad(double angDeg, out double angRad) {
             bool predicateResult = false;
             bool bool_exhaustiveEvaluation = ( ( rts != null ) && rts.ExhaustiveEvaluation );
@@ -366,7 +373,9 @@ namespace Scripting {
             if ( bool_huiTracking ) rts.ExitPredicate( new string[] { "angRad" }, new object[] { angRad });
             return predicateResult;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 139_Scripting/src/AllRuleBases.cs
         public bool Rad2Deg(double angRad, out double angDeg) {
             bool predicateResult = false;
             bool bool_exhaustiveEvaluation = ( ( rts != null ) && rts.ExhaustiveEvaluation );
@@ -394,7 +403,9 @@ namespace Scripting {
             if ( bool_huiTracking ) rts.ExitPredicate( new string[] { "angDeg" }, new object[] { angDeg });
             return predicateResult;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 139_Scripting/src/AllRuleBases.cs
         public bool GetLinYofX(double x1, double x2, double y1, double y2, double Xpos, out double YofX) {
             bool predicateResult = false;
             bool bool_exhaustiveEvaluation = ( ( rts != null ) && rts.ExhaustiveEvaluation );
@@ -432,7 +443,9 @@ namespace Scripting {
             if ( bool_huiTracking ) rts.ExitPredicate( new string[] { "YofX" }, new object[] { YofX });
             return predicateResult;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 139_Scripting/src/AllRuleBases.cs
         public bool GetSplineYofX(double[] x, double[] y, double Xpos, out double YofX) {
             bool predicateResult = false;
             bool bool_exhaustiveEvaluation = ( ( rts != null ) && rts.ExhaustiveEvaluation );
@@ -461,7 +474,9 @@ namespace Scripting {
             if ( bool_huiTracking ) rts.ExitPredicate( new string[] { "YofX" }, new object[] { YofX });
             return predicateResult;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 139_Scripting/src/AllRuleBases.cs
         public bool GetPrincipalStress(double SigX, double SigY, double TauXY, out double Sig1, out double Sig2, out double fi_deg) {
             bool predicateResult = false;
             bool bool_exhaustiveEvaluation = ( ( rts != null ) && rts.ExhaustiveEvaluation );
@@ -509,7 +524,9 @@ namespace Scripting {
             if ( bool_huiTracking ) rts.ExitPredicate( new string[] { "Sig1", "Sig2", "fi_deg" }, new object[] { Sig1, Sig2, fi_deg });
             return predicateResult;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 139_Scripting/src/AllRuleBases.cs
         public bool GetParabYofX(ListDouble x, ListDouble y, double Xpos, out double YofX) {
             bool predicateResult = false;
             bool bool_exhaustiveEvaluation = ( ( rts != null ) && rts.ExhaustiveEvaluation );
@@ -553,7 +570,9 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "YofX" }, new object[] { YofX });
             return predicateResult;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 139_Scripting/src/AllRuleBases.cs
         public bool GetLineParams(double x1, double y1, double x2, double y2, out double K, out double C) {
             bool predicateResult = false;
             bool bool_exhaustiveEvaluation = ( ( rts != null ) && rts.ExhaustiveEvaluation );
@@ -596,7 +615,9 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "K", "C" }, new object[] { K, C });
             return predicateResult;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 139_Scripting/src/AllRuleBases.cs
         public bool fxL_to_distAP_OK(Ship shipHM, double fxl, out double dist_AP) {
             bool predicateResult = false;
             bool bool_exhaustiveEvaluation = ( ( rts != null ) && rts.ExhaustiveEvaluation );
@@ -626,6 +647,7 @@ namespace Scripting {
             if ( bool_huiTracking ) rts.ExitPredicate( new string[] { "dist_AP" }, new object[] { dist_AP });
             return predicateResult;
         }
+#endif
 
         // --- General Functions Rules ---
 
@@ -712,6 +734,7 @@ namespace Scripting {
 
         // --- Superstructure Rules ---
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
         public bool t_net_min_superstructure_deck_OK(Ship shipHM, bool isExposedDeck, int tierNumber, out double t) {
             bool predicateResult = false;
             bool bool_exhaustiveEvaluation = ( ( rts != null ) && rts.ExhaustiveEvaluation );
@@ -747,7 +770,9 @@ namespace Scripting {
             if (bool_huiTracking) rts.ExitPredicate( new string[] { "t" }, new object[] { t });
             return predicateResult;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
         public bool t_net_min_superstructure_end_OK(Ship shipHM, int tierNumber, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, bool isProtectedFrontBulkhead, out double t) {
             bool predicateResult = false;
             bool bool_exhaustiveEvaluation = ( ( rts != null ) && rts.ExhaustiveEvaluation );
@@ -782,7 +807,9 @@ namespace Scripting {
             if (bool_huiTracking) rts.ExitPredicate( new string[] { "t" }, new object[] { t });
             return predicateResult;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
         public bool Dll_OK(Ship shipHM, out double Dll) {
             bool predicateResult = false;
             bool bool_exhaustiveEvaluation = ( ( rts != null ) && rts.ExhaustiveEvaluation );
@@ -807,7 +834,9 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "Dll" }, new object[] { Dll });
             return predicateResult;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
         public bool t_net_min_superstructure(double p, double b, double alpha_p, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType steelType, double ReH, double tensileRm, string materialName, double Ca, out double t) {
             bool predicateResult = false;
             bool bool_exhaustiveEvaluation = ( ( rts != null ) && rts.ExhaustiveEvaluation );
@@ -836,5 +865,6 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "t" }, new object[] { t });
             return predicateResult;
         }
+#endif
     }
 }

@@ -68,6 +68,7 @@ namespace Scripting
         /// <param name="rlsdef">Relevant Loading scenario</param>
         /// <param name="Cwp">Cwp</param>
         /// <returns>A flag that tells whether the rule was executed successfully or not</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.31.cs
         public bool Cwp_LC_OK(Ship shipHM, rls.RLOAD_SCENARIO rlsdef,  out double Cwp) {
           bool retStat = false ;
           if (rts != null) {
@@ -99,6 +100,7 @@ namespace Scripting
           if (debugEnabled) rts.ExitPredicate (new string [] { "Cwp" }, new object [] { Cwp } );
           return retStat;
         }
+#endif
 
         /// <summary>
         /// Initialize input of panel buckling, inverted-T girder
@@ -118,6 +120,7 @@ namespace Scripting
         /// <param name="S">Average stress ratio</param>
         /// <param name="IBPP">IBPP</param>
         /// <returns>A flag that tells whether the rule was executed successfully or not</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
         public bool Initialize_IBucklingPlanePlate_OK(PrEPP prEPP, double t_p, double d_a, double d_b, double E, double nu, double sigma_x, double sigma_y, double tau, double psi_x, double psi_y, double S, IBucklingPlanePlate IBPP) {
           bool retStat = false ;
           if (rts != null) {
@@ -230,6 +233,7 @@ namespace Scripting
           if (debugEnabled) rts.ExitPredicate (new string [] { }, new object [] { } );
           return retStat;
         }
+#endif
 
         /// <summary>
         /// Initialize input of panel buckling, inverted-T girder
@@ -245,6 +249,7 @@ namespace Scripting
         /// <param name="S">Average stress ratio</param>
         /// <param name="IBCP">IBCP</param>
         /// <returns>A flag that tells whether the rule was executed successfully or not</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
         public bool Initialize_IBucklingCurvedPlate_OK(PrEPP prEPP, double t_p, double E, double nu, double sigma_ax, double sigma_tg, double tau, double S, IBucklingCurvedPlate IBCP) {
           bool retStat = false ;
           if (rts != null) {
@@ -315,6 +320,7 @@ namespace Scripting
           if (debugEnabled) rts.ExitPredicate (new string [] { }, new object [] { } );
           return retStat;
         }
+#endif
 
         /// <summary>
         /// Initialize input of panel buckling, inverted-T girder
@@ -327,6 +333,7 @@ namespace Scripting
         /// <param name="tau">Specified shear stress &lt;N/mm<sup>2</sup>&gt;</param>
         /// <param name="IBVCB">IBVCB</param>
         /// <returns>A flag that tells whether the rule was executed successfully or not</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.53.cs
         public bool Initialize_IBucklingVertCorrBhd_OK(PrEPP prEPP, double t_p, double E, double nu, double tau, IBucklingVertCorrBhd IBVCB) {
           bool retStat = false ;
           if (rts != null) {
@@ -364,6 +371,7 @@ namespace Scripting
           if (debugEnabled) rts.ExitPredicate (new string [] { }, new object [] { } );
           return retStat;
         }
+#endif
 
         /// <summary>
         /// Table 2 Buckling cases
@@ -390,6 +398,7 @@ namespace Scripting
         /// <param name="tableCase_y">The table case_y</param>
         /// <param name="tableCase_tau">The table case_tau</param>
         /// <returns>A flag that tells whether the rule was executed successfully or not</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.54.cs
         public bool Initialize_Table2_BucklingCases_OK(EnumPlateBoundary rotationBoundLeft, EnumPlateBoundary rotationBoundRight, EnumPlateBoundary rotationBoundLower, EnumPlateBoundary rotationBoundUpper, double sigmaX1Lower, double sigmaX2Upper, double sigmaY1Left, double sigmaY2Right, double openingDimLongSide, double openingDimShortSide, out EnumPlanePlateBucklingCase tableCase_x, out EnumPlanePlateBucklingCase tableCase_y, out EnumPlanePlateBucklingCase tableCase_tau) {
           bool retStat = false ;
           if (rts != null) {
@@ -513,6 +522,7 @@ namespace Scripting
           if (debugEnabled) rts.ExitPredicate (new string [] { "tableCase_x","tableCase_y","tableCase_tau" }, new object [] { tableCase_x, tableCase_y, tableCase_tau } );
           return retStat;
         }
+#endif
 
         /// <summary>
         /// Manual Lower Bounds <sup>BRIX:</sup>
@@ -530,6 +540,7 @@ namespace Scripting
         /// <param name="minZ"></param>
         /// <param name="stiffenerLocation">Stiffener Location</param>
         /// <returns>A flag that tells whether the rule was executed successfully or not</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.54.cs
         public bool StiffenerLocation_OK(Ship ship, bool isIndependentTankBulkhead, bool isOnTankBoundary, bool isStructureAboveFreeboardDeck, bool isOnDryBulkCargoHoldBoundary, MEnumLevel1 level1Position, MEnumLevel2 level2Position, double minZ, out EnumStiffenerLocation stiffenerLocation) {
           bool retStat = false ;
           if (rts != null) {
@@ -572,6 +583,7 @@ namespace Scripting
           if (debugEnabled) rts.ExitPredicate (new string [] { "stiffenerLocation" }, new object [] { stiffenerLocation } );
           return retStat;
         }
+#endif
 
         /// <summary>
         /// Manual Lower Bounds <blockquote><i>Checks whether the relevant boundary is subjected to pressure from one side only.</i></blockquote>
@@ -586,6 +598,7 @@ namespace Scripting
         /// <param name="adjCompData">adjCompData</param>
         /// <param name="pressureFromOneSideOnly">Pressure From One Side Only</param>
         /// <returns>A flag that tells whether the rule was executed successfully or not</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.54.cs
         public bool PressureFromOneSideOnly_OK(DNVRV5CompartmentData curCompData, DNVRV5CompartmentData adjCompData, out bool pressureFromOneSideOnly) {
           bool retStat = false ;
           if (rts != null) {
@@ -630,6 +643,7 @@ namespace Scripting
           if (debugEnabled) rts.ExitPredicate (new string [] { "pressureFromOneSideOnly" }, new object [] { pressureFromOneSideOnly } );
           return retStat;
         }
+#endif
 
         /// <summary>
         /// Manual Lower Bounds <p><i>Checks whether the compartment is intended for storage of liquid or dry bulk cargo.</i></p>
@@ -638,6 +652,7 @@ namespace Scripting
         /// <param name="compData">Compartment Data</param>
         /// <param name="isTankIntendedForPressure">Is the tank intended for pressure</param>
         /// <returns>A flag that tells whether the rule was executed successfully or not</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.54.cs
         public bool IsTankIntendedForPressure_OK(DNVRV5CompartmentData compData, out bool isTankIntendedForPressure) {
           bool retStat = false ;
           if (rts != null) {
@@ -684,5 +699,6 @@ namespace Scripting
           if (debugEnabled) rts.ExitPredicate (new string [] { "isTankIntendedForPressure" }, new object [] { isTankIntendedForPressure } );
           return retStat;
         }
+#endif
     } // Closing brace of class
 } // Namespace

@@ -20,25 +20,58 @@ namespace Scripting
   {
     #region Variables
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsTankForLiquifiedGas_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_ZST_FromTable_OKTestingLoadHeight_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_0BasicStaticPressure_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_4_OKBallastWaterTanksOverfilling_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_H_Fs_OKPressureHeightInFloodedCondition_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Int_OKPressureInternalStructureInTanks_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Drop_1_OKOverpressure_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_H_Drop_OKDistanceFromTopOfFlowThroughBWEToTopOfCompartment_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_IsCargoHold_OKCargoHoldNotIntendedForBulkCargo_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_ZBulkheadDeck_OKZBulkheadDeck_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Fs_Param_OKStaticPressureInFloodedCondition_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_1_Param_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Pld_Param_OKDynamicLiquidPressure_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_3_Param_OKHarbourCargoTanks_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_4_Param_OKBallastWaterTanksOverfilling_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     IRuleRuntimeServices rts;
+#endif
     #endregion
     #region Predicate implementation
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.45.cs
     private bool IsTankForLiquifiedGas_OK(CSRCompartmentTypeEnum CSRCompType)
     {
       bool __Success = false;
@@ -88,7 +121,9 @@ namespace Scripting
 
       return __Success;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.45.cs
     public bool zST_FromTable_OK(Ship ship, DNVRV5CompartmentData compData, double pressureValveSettingS, out double z_ST)
     {
       bool __Success = false;
@@ -151,7 +186,9 @@ namespace Scripting
 
       return __Success;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.45.cs
     public bool P_0_OK(Ship shipHM, DNVRV5CompartmentData compData, out double P_0)
     {
       bool __Success = false;
@@ -230,7 +267,9 @@ namespace Scripting
 
       return __Success;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.45.cs
     public bool P_ls_4_OK(
       RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, double zl, 
       bool isWaterTight, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double P_ls_4)
@@ -292,7 +331,9 @@ namespace Scripting
 
       return __Success;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.45.cs
     private bool h_fs_OK(Ship shipHM, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, double xPosInmm, double yl, double zl, out double h_fs)
     {
       bool __Success = false;
@@ -367,7 +408,9 @@ namespace Scripting
 
       return __Success;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.45.cs
     public bool P_int_OK(CompLoadTypeEnum loadType, bool isWaterTight, out double P_int)
     {
       bool __Success = false;
@@ -421,7 +464,9 @@ namespace Scripting
 
       return __Success;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.45.cs
     private bool P_drop_1_OK(double P_drop_1_in, out double P_drop_1)
     {
       bool __Success = false;
@@ -475,7 +520,9 @@ namespace Scripting
 
       return __Success;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
     private bool h_drop_OK(DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double h_drop)
     {
       bool __Success = false;
@@ -536,7 +583,9 @@ namespace Scripting
 
       return __Success;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
     private bool IsCargoHold_OK(CSRCompartmentTypeEnum compDataType)
     {
       bool __Success = false;
@@ -583,7 +632,9 @@ namespace Scripting
 
       return __Success;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
     public bool zBulkheadDeck_OK(Ship ship, out double zBulkheadDeck)
     {
       bool __Success = false;
@@ -652,7 +703,9 @@ namespace Scripting
 
       return __Success;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
     public bool P_fs_Param_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double z_DAM, double zl, bool isWatertight, 
       DNVRV5CompartmentLoad compLoad, out double P_fs)
     {
@@ -718,7 +771,9 @@ namespace Scripting
 
       return __Success;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
     public bool P_ls_1_Param_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, double zl, 
       bool isWaterTight, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double zTop, double Ppv, out double P_ls_1)
     {
@@ -811,7 +866,9 @@ namespace Scripting
 
       return __Success;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
     public bool Pld_Param_OK(
       GALDALOR.Nauticus.Hull.Model.Ship shipHM, DNVRV5CompartmentData compartment, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, DNVRV5CompartmentLoad compLoad, 
       double x_dist, double yl, double zl, double aX, double aY, double aZ, double xRef, double yRef, double zRef, 
@@ -932,7 +989,9 @@ namespace Scripting
 
       return __Success;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
     public bool P_ls_3_Param_OK(Ship shipHM, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, double zl, 
       bool isWaterTight, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double zTop, double Ppv, 
       out double P_ls_3)
@@ -1012,7 +1071,9 @@ namespace Scripting
 
       return __Success;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
     public bool P_ls_4_Param_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, double zl, 
       bool isWaterTight, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double zTop, out double P_ls_4)
     {
@@ -1088,6 +1149,7 @@ namespace Scripting
 
       return __Success;
     }
+#endif
 
     #endregion
   }

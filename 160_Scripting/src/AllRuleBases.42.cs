@@ -37,6 +37,7 @@ namespace Scripting
 
         /// <summary>Predicate: MwvLC_FA_OK_Sub2 of rule: MwvLC_FA_OK_Test</summary>
         /// <return>True, if the predicate and action executed successfully.</return>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
         private bool  MwvLC_FA_OK_Sub2 ( Ship shipHM , RLOADS lo , RLOAD_SCENARIO rlsdef , HSRCommonType HSRCommon , HSRDesignLoadsType HSRDesignLoads , DNVRV5LoadingCondition loadingCondition , double scalingFactorSag , double scalingFactorHog , out double MwvLC )
         {
             // Every predicate follows the same protocol: a false result leaves the out value at
@@ -144,11 +145,13 @@ namespace Scripting
             
             return result;
         }
+#endif
         #endregion
         #region  Predicates 
 
         /// <summary>Predicate: Cw_OK_Sub1 of rule: Cw_OK_Test</summary>
         /// <return>True, if the predicate and action executed successfully.</return>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
         private bool  Cw_OK_Sub1 ( Ship shipHM , double Lref , AssessmentType assessment , out double Cw )
         {
             // Cw for ships at or above the reference length; Cw_OK_Sub2 covers L below Lref, so
@@ -224,11 +227,13 @@ namespace Scripting
             
             return result;
         }
+#endif
         #endregion
         #region  Predicates 
 
         /// <summary>Predicate: Cw_OK_Sub2 of rule: Cw_OK_Test</summary>
         /// <return>True, if the predicate and action executed successfully.</return>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
         private bool  Cw_OK_Sub2 ( Ship shipHM , double Lref , AssessmentType assessment , out double Cw )
         {
             // Cw for ships shorter than the reference length; this is the counterpart of
@@ -304,11 +309,13 @@ namespace Scripting
             
             return result;
         }
+#endif
         #endregion
         #region  Predicates 
 
         /// <summary>Predicate: fx_shipOperationFactor_OK_Sub1 of rule: fx_shipOperationFactor_OK</summary>
         /// <return>True, if the predicate and action executed successfully.</return>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private bool  fx_shipOperationFactor_OK_Sub1 ( Ship shipHM , double Lref , AssessmentType assessment , out double fx )
         {
             // Ship operation factor for fatigue; Sub2 holds the strength coefficients, and the
@@ -406,11 +413,13 @@ namespace Scripting
             
             return result;
         }
+#endif
         #endregion
         #region  Predicates 
 
         /// <summary>Predicate: fx_shipOperationFactor_OK_Sub2 of rule: fx_shipOperationFactor_OK</summary>
         /// <return>True, if the predicate and action executed successfully.</return>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private bool  fx_shipOperationFactor_OK_Sub2 ( Ship shipHM , double Lref , AssessmentType assessment , out double fx )
         {
             // Ship operation factor for strength; it has the same structure as the fatigue
@@ -504,11 +513,13 @@ namespace Scripting
             
             return result;
         }
+#endif
         #endregion
         #region  Predicates 
 
         /// <summary>Predicate: xPrime_vwsf_OK_Sub1 of rule: xPrime_vwsf_OK</summary>
         /// <return>True, if the predicate and action executed successfully.</return>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private bool  xPrime_vwsf_OK_Sub1 ( Ship shipHM , RLOAD_SCENARIO rlsdef , AssessmentType assessment , double dist_AP , CSRHSagHogEnum sagHog , out double xPrime_vwsf )
         {
             // Normalised longitudinal position for the fatigue vertical wave shear force, using
@@ -591,11 +602,13 @@ namespace Scripting
             
             return result;
         }
+#endif
         #endregion
         #region  Predicates 
 
         /// <summary>Predicate: xPrime_vwsf_OK_Sub2 of rule: xPrime_vwsf_OK</summary>
         /// <return>True, if the predicate and action executed successfully.</return>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private bool  xPrime_vwsf_OK_Sub2 ( Ship shipHM , RLOAD_SCENARIO rlsdef , AssessmentType assessment , double dist_AP , CSRHSagHogEnum sagHog , out double xPrime_vwsf )
         {
             // Strength version of the shear-force position; it uses the scantling draught T and
@@ -682,11 +695,13 @@ namespace Scripting
             
             return result;
         }
+#endif
         #endregion
         #region  Predicates 
 
         /// <summary>Predicate: xPrime_vwbm_OK_Sub1 of rule: xPrime_vwbm_OK</summary>
         /// <return>True, if the predicate and action executed successfully.</return>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private bool  xPrime_vwbm_OK_Sub1 ( Ship shipHM , double dist_AP , RLOAD_SCENARIO rlsdef , AssessmentType assessment , CSRHSagHogEnum sagHog , out double xPrime_vwbm )
         {
             // Fatigue version of the bending-moment position. L and Tlc are read directly here
@@ -777,11 +792,13 @@ namespace Scripting
             
             return result;
         }
+#endif
         #endregion
         #region  Predicates 
 
         /// <summary>Predicate: xPrime_vwbm_OK_Sub2 of rule: xPrime_vwbm_OK</summary>
         /// <return>True, if the predicate and action executed successfully.</return>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private bool  xPrime_vwbm_OK_Sub2 ( Ship shipHM , double dist_AP , RLOAD_SCENARIO rlsdef , AssessmentType assessment , CSRHSagHogEnum sagHog , out double xPrime_vwbm )
         {
             // Strength version of the bending-moment position. Its x2 formulas have no Cwp term in
@@ -880,11 +897,13 @@ namespace Scripting
             
             return result;
         }
+#endif
         #endregion
         #region  Predicates 
 
         /// <summary>Predicate: fp_OK_Sub1 of rule: fp_OK</summary>
         /// <return>True, if the predicate and action executed successfully.</return>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
         private bool  fp_OK_Sub1 ( Ship shipHM , HSRCommonType HSRCommon , RLOAD_SCENARIO rlsdef , HSRDesignLoadsType HSRDesignLoads , AssessmentType assessment , fpEnum calc , out double fp )
         {
             // Fatigue roll motion factor. The calc guard makes sure that only one of the fp_OK_Sub
@@ -956,11 +975,13 @@ namespace Scripting
             
             return result;
         }
+#endif
         #endregion
         #region  Predicates 
 
         /// <summary>Predicate: fp_OK_Sub2 of rule: fp_OK</summary>
         /// <return>True, if the predicate and action executed successfully.</return>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
         private bool  fp_OK_Sub2 ( Ship shipHM , HSRCommonType HSRCommon , RLOAD_SCENARIO rlsdef , HSRDesignLoadsType HSRDesignLoads , AssessmentType assessment , fpEnum calc , out double fp )
         {
             bool result = false;
@@ -1028,11 +1049,13 @@ namespace Scripting
             
             return result;
         }
+#endif
         #endregion
         #region  Predicates 
 
         /// <summary>Predicate: fp_OK_Sub3 of rule: fp_OK</summary>
         /// <return>True, if the predicate and action executed successfully.</return>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
         private bool  fp_OK_Sub3 ( Ship shipHM , HSRCommonType HSRCommon , RLOAD_SCENARIO rlsdef , HSRDesignLoadsType HSRDesignLoads , AssessmentType assessment , fpEnum calc , out double fp )
         {
             bool result = false;
@@ -1100,11 +1123,13 @@ namespace Scripting
             
             return result;
         }
+#endif
         #endregion
         #region  Predicates 
 
         /// <summary>Predicate: fp_OK_Sub4 of rule: fp_OK</summary>
         /// <return>True, if the predicate and action executed successfully.</return>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
         private bool  fp_OK_Sub4 ( Ship shipHM , HSRCommonType HSRCommon , RLOAD_SCENARIO rlsdef , HSRDesignLoadsType HSRDesignLoads , AssessmentType assessment , fpEnum calc , out double fp )
         {
             bool result = false;
@@ -1172,11 +1197,13 @@ namespace Scripting
             
             return result;
         }
+#endif
         #endregion
         #region  Predicates 
 
         /// <summary>Predicate: fp_OK_Sub5 of rule: fp_OK</summary>
         /// <return>True, if the predicate and action executed successfully.</return>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
         private bool  fp_OK_Sub5 ( Ship shipHM , HSRCommonType HSRCommon , RLOAD_SCENARIO rlsdef , HSRDesignLoadsType HSRDesignLoads , AssessmentType assessment , fpEnum calc , out double fp )
         {
             bool result = false;
@@ -1246,6 +1273,7 @@ namespace Scripting
             
             return result;
         }
+#endif
         #endregion
     }
     #endregion

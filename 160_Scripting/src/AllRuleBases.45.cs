@@ -22,6 +22,7 @@ namespace Scripting
         /// This evaluates the fatigue OST wave-length branch. It returns true only for a fatigue
         /// assessment on an OST load case, and then sets lambda from the rule length.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
         private bool lambda_OK_Sub3(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
         {
             bool pSub3result = false;
@@ -73,11 +74,13 @@ namespace Scripting
             }
             return pSub3result;
         }
+#endif
 
         /// <summary>
         /// This evaluates the fatigue BSR wave-length branch. Lambda is derived from Tr, g and pi
         /// rather than from the ship length.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
         private bool lambda_OK_Sub4(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
         {
             bool pSub4result = false;
@@ -122,11 +125,13 @@ namespace Scripting
             }
             return pSub4result;
         }
+#endif
 
         /// <summary>
         /// This evaluates the fatigue FSM wave-length branch. Lambda scales the rule length by a
         /// factor that grows with fT.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
         private bool lambda_OK_Sub5(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
         {
             bool pSub5result = false;
@@ -169,10 +174,12 @@ namespace Scripting
             }
             return pSub5result;
         }
+#endif
 
         /// <summary>
         /// This evaluates the fatigue HSM wave-length branch.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
         private bool lambda_OK_Sub6(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
         {
             bool pSub6result = false;
@@ -212,11 +219,13 @@ namespace Scripting
             }
             return pSub6result;
         }
+#endif
 
         /// <summary>
         /// This evaluates the strength OSA wave-length branch. It is a fixed fraction of the rule
         /// length.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
         private bool lambda_OK_Sub7(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
         {
             bool pSub7result = false;
@@ -255,10 +264,12 @@ namespace Scripting
             }
             return pSub7result;
         }
+#endif
 
         /// <summary>
         /// This evaluates the strength OST wave-length branch.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
         private bool lambda_OK_Sub8(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
         {
             bool pSub8result = false;
@@ -297,10 +308,12 @@ namespace Scripting
             }
             return pSub8result;
         }
+#endif
 
         /// <summary>
         /// This evaluates the strength FSM wave-length branch.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
         private bool lambda_OK_Sub9(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
         {
             bool pSub9result = false;
@@ -344,10 +357,12 @@ namespace Scripting
             }
             return pSub9result;
         }
+#endif
 
         /// <summary>
         /// This evaluates the strength BSR wave-length branch.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
         private bool lambda_OK_Sub10(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
         {
             bool pSub10result = false;
@@ -390,10 +405,12 @@ namespace Scripting
             }
             return pSub10result;
         }
+#endif
 
         /// <summary>
         /// This evaluates the strength HSM wave-length branch.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
         private bool lambda_OK_Sub11(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
         {
             bool pSub11result = false;
@@ -433,10 +450,12 @@ namespace Scripting
             }
             return pSub11result;
         }
+#endif
 
         /// <summary>
         /// This evaluates the strength HSA wave-length branch.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
         private bool lambda_OK_Sub12(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double lambda)
         {
             bool pSub12result = false;
@@ -476,11 +495,13 @@ namespace Scripting
             }
             return pSub12result;
         }
+#endif
 
         /// <summary>
         /// This evaluates the fatigue OST pressure coefficient kp at the longitudinal position
         /// x_dist and the transverse coordinate yl.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
         private bool kp_OK_Sub1(Ship shipHM, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double kp)
         {
             bool pSub1result = false;
@@ -517,10 +538,12 @@ namespace Scripting
             }
             return pSub1result;
         }
+#endif
 
         /// <summary>
         /// This evaluates the fatigue FSM kp. The transverse position enters only through fyb.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
         private bool kp_OK_Sub2(Ship shipHM, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double kp)
         {
             bool pSub2result = false;
@@ -554,10 +577,12 @@ namespace Scripting
             }
             return pSub2result;
         }
+#endif
 
         /// <summary>
         /// This evaluates the fatigue HSM kp.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
         private bool kp_OK_Sub3(Ship shipHM, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double kp)
         {
             bool pSub3result = false;
@@ -592,10 +617,12 @@ namespace Scripting
             }
             return pSub3result;
         }
+#endif
 
         /// <summary>
         /// This evaluates the strength OSA kp.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
         private bool kp_OK_Sub4(Ship shipHM, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double kp)
         {
             bool pSub4result = false;
@@ -631,10 +658,12 @@ namespace Scripting
             }
             return pSub4result;
         }
+#endif
 
         /// <summary>
         /// This evaluates the strength OST kp.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
         private bool kp_OK_Sub5(Ship shipHM, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double kp)
         {
             bool pSub5result = false;
@@ -670,10 +699,12 @@ namespace Scripting
             }
             return pSub5result;
         }
+#endif
 
         /// <summary>
         /// This evaluates the strength FSM kp.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
         private bool kp_OK_Sub6(Ship shipHM, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double kp)
         {
             bool pSub6result = false;
@@ -708,10 +739,12 @@ namespace Scripting
             }
             return pSub6result;
         }
+#endif
 
         /// <summary>
         /// This evaluates the strength HSA kp.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.82.cs
         private bool kp_OK_Sub7(Ship shipHM, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double kp)
         {
             bool pSub7result = false;
@@ -745,6 +778,7 @@ namespace Scripting
             }
             return pSub7result;
         }
+#endif
 
         #endregion
     }

@@ -30,6 +30,7 @@ namespace Scripting
         /// <summary>
         /// Verify ullage factor for cargo tanks
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.93.cs
         private bool full_t_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compartment, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double zl, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double z0, bool isPartiallyFilled, out double b_top, out double theta, out double full_t)
         {
             bool resultKey = false;
@@ -97,10 +98,12 @@ namespace Scripting
             }
             return resultKey;
         }
+#endif
 
         /// <summary>
         /// Verify ullage factor for cargo tanks
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.93.cs
         private bool full_t_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compartment, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double zl, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double z0, bool isPartiallyFilled, out double b_top, out double theta, out double full_t)
         {
             bool resultKey = false;
@@ -160,11 +163,13 @@ namespace Scripting
             }
             return resultKey;
         }
+#endif
 
         /// <summary>
         /// For liquids only. For liquids dynamic pressure to be added to the static pressure. And for void space,
         /// P_ld = 0
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.93.cs
         private bool Pld_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compartment, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double x_dist, double yl, double zl, double innerBottomHeightAtCL, bool isWatertight, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.PressureData pressureData, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, int k, bool isCurrentTank, out double Pld)
         {
             bool resultKey = false;
@@ -214,11 +219,13 @@ namespace Scripting
             }
             return resultKey;
         }
+#endif
 
         /// <summary>
         /// For liquids only. For liquids dynamic pressure to be added to the static pressure. And for void space,
         /// P_ld = 0
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.93.cs
         private bool Pld_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compartment, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double x_dist, double yl, double zl, double innerBottomHeightAtCL, bool isWatertight, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.PressureData pressureData, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, int k, bool isCurrentTank, out double Pld)
         {
             bool resultKey = false;
@@ -367,11 +374,13 @@ else if (!isCurrentTank && k == 2)
             }
             return resultKey;
         }
+#endif
 
         /// <summary>
         /// From Table 1 of Ch.4 Sec.5.
         /// These are the recommended pressure coefficients for Segment shell structure
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.95.cs
         private bool a_coeff_OK_Sub1(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double a1, out double a2, out double a3, out double a4, out double a5)
         {
             bool resultKey = false;
@@ -516,11 +525,13 @@ else if ((IsLoadCaseBSR_1P_OK(rlsdef) || IsLoadCaseBSR_2P_OK(rlsdef)) && posEnum
             }
             return resultKey;
         }
+#endif
 
         /// <summary>
         /// From Table 2 of Ch.4 Sec.5.
         /// These are the recommended pressure coefficients for Segment shell structure
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.95.cs
         private bool a_coeff_OK_Sub2(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double a1, out double a2, out double a3, out double a4, out double a5)
         {
             bool resultKey = false;
@@ -665,5 +676,6 @@ else if ((IsLoadCaseBSP_1P_OK(rlsdef) || IsLoadCaseBSP_2P_OK(rlsdef)) && posEnum
             }
             return resultKey;
         }
+#endif
     }
 }
