@@ -5,7 +5,6 @@ using System.Linq;
 using System.Diagnostics;
 using GALDALOR.IAnT.RuleBases;
 using Database = GALDALOR.MOC.Database;
-using IAnT.Services.Data.RuleBook;
 using Trace = System.Diagnostics.Debug;
 using Debug = System.Diagnostics.Debug;
 using Console = System.Console;
@@ -42,6 +41,7 @@ namespace Scripting
         /// <param name="b_eff">Effective breadth of plate supported by longitudinals, beff, in mm</param>
         /// <param name="t_w_min">The Minimum required web thickness, t_wmin, in mm</param><param name="t_w_reduced">Reduced web thickness, tw_reduced, in mm</param>
         /// <returns>True if predicate conditions are satisfied, otherwise false</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
         public bool t_w_reduced_sc_OK (double t_w, double h_w, double spacing, double b_eff, double t_w_min, out double t_w_reduced)
         {
             bool predicateTrue = false;
@@ -109,6 +109,7 @@ namespace Scripting
             new Object[] {t_w_reduced});
             return predicateTrue;
         } // End of predicate t_w_reduced_sc_OK
+#endif
 
 
 
@@ -121,6 +122,7 @@ namespace Scripting
         /// <param name="t_p">Net thickness of plate, tp, in mm.</param>
         /// <param name="A_S">Net cross sectional area of stiffener excluding effective plate flange, As, in mm^2.</param><param name="sigma_a">Compressive axial effective stress, ??a, in N/mm^2.</param>
         /// <returns>True if predicate conditions are satisfied, otherwise false</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
         public bool sigma_a_sc_OK (double sigma_x, double spacing, double b_eff, double t_p, double A_S, out double sigma_a)
         {
             bool predicateTrue = false;
@@ -166,6 +168,7 @@ namespace Scripting
             new Object[] {sigma_a});
             return predicateTrue;
         } // End of predicate sigma_a_sc_OK
+#endif
 
 
 
@@ -177,6 +180,7 @@ namespace Scripting
         /// <param name="M_2">Moment due to lateral load Q due to loss of stiffener end support, in kNm</param>
         /// <param name="Z_net">Net section modulus of stiffener at the effective plate flange, in cm^3</param><param name="sigma_b">Bending stress in stiffener and physical point P, in N/mm^2</param>
         /// <returns>True if predicate conditions are satisfied, otherwise false</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
         public bool sigma_b_sc_OK (double M_0, double M_1, double M_2, double Z_net, out double sigma_b)
         {
             bool predicateTrue = false;
@@ -223,6 +227,7 @@ namespace Scripting
             new Object[] {sigma_b});
             return predicateTrue;
         } // End of predicate sigma_b_sc_OK
+#endif
 
 
 
@@ -237,6 +242,7 @@ namespace Scripting
         /// <param name="E">Young's modulus for the material, E, for the plate, in N/mm^2</param>
         /// <param name="I">Net moment of inertia of stiffener about flange of stiffener, I, in cm^4</param><param name="w_1">Deformation of stiffener due to P, in mm.</param>
         /// <returns>True if predicate conditions are satisfied, otherwise false</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
         public bool w_1_sc_OK (double P, EnumStiffenerEndSupport endSupport, double C_i, double spacing, double l_stf, double E, double I, out double w_1)
         {
             bool predicateTrue = false;
@@ -288,6 +294,7 @@ namespace Scripting
             new Object[] {w_1});
             return predicateTrue;
         } // End of predicate w_1_sc_OK
+#endif
 
 
 
@@ -299,6 +306,7 @@ namespace Scripting
         /// <param name="bucklingMode">Stiffener buckling mode.</param>
         /// <param name="w_na">Imperfection correction constant.</param><param name="w_0">Initial deflection of stiffener, w0, in mm.</param>
         /// <returns>True if predicate conditions are satisfied, otherwise false</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
         public bool w_0_sc_OK (double l_stf, EnumStiffenerEndSupport endConstraint, EnumStiffenerBucklingMode bucklingMode, double w_na, out double w_0)
         {
             bool predicateTrue = false;
@@ -344,6 +352,7 @@ namespace Scripting
             new Object[] {w_0});
             return predicateTrue;
         } // End of predicate w_0_sc_OK
+#endif
 
 
 
@@ -360,6 +369,7 @@ namespace Scripting
         /// <param name="t_w">Stiffener web thickness, tw, in mm.</param>
         /// <param name="e_f">Distance from plate to centre of flange, ef, in mm.</param><param name="epsilon">Degree of fixation, epsilon, in N/mm^2/100.</param>
         /// <returns>True if predicate conditions are satisfied, otherwise false</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
         public bool epsilon_sc_OK (StiffenerTypeEnum stiffenerType, double l_stf, double I_w, double spacing, double h_w, double t_p, double t_f, double t_w, double e_f, out double epsilon)
         {
             bool predicateTrue = false;
@@ -408,6 +418,7 @@ namespace Scripting
             new Object[] {epsilon});
             return predicateTrue;
         } // End of predicate epsilon_sc_OK
+#endif
 
 
 
@@ -422,6 +433,7 @@ namespace Scripting
         /// <param name="E">Young's modulus for the material, E, for the plate, in N/mm^2</param>
         /// <param name="nu">Poisson's ratio, nu</param><param name="sigma_ET">Reference stress for torsional buckling of the stiffener, in N/mm^2</param>
         /// <returns>True if predicate conditions are satisfied, otherwise false</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.48.cs
         public bool sigma_ET_sc_OK (double l_stf, double I_P, double I_w, double I_T, double epsilon, double E, double nu, out double sigma_ET)
         {
             bool predicateTrue = false;
@@ -493,6 +505,7 @@ namespace Scripting
             new Object[] {sigma_ET});
             return predicateTrue;
         } // End of predicate sigma_ET_sc_OK
+#endif
 
 
 
@@ -502,6 +515,7 @@ namespace Scripting
         /// <param name="l_stf">Stiffener span, lstf, in m.</param>
         /// <param name="h_w">Stiffener web height, hw, in mm.</param><param name="phi">Relative buckling parameter, phi.</param>
         /// <returns>True if predicate conditions are satisfied, otherwise false</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.48.cs
         public bool phi_sc_OK (double l_stf, double h_w, out double phi)
         {
             bool predicateTrue = false;
@@ -547,6 +561,7 @@ namespace Scripting
             new Object[] {phi});
             return predicateTrue;
         } // End of predicate phi_sc_OK
+#endif
 
 
 
@@ -560,6 +575,7 @@ namespace Scripting
         /// <param name="h_w">Net web height, hw, in mm.</param>
         /// <param name="A_s">Net cross sectional area of the stiffener, As, in cm^2.</param><param name="y_w">Horizontal distance from centroid to free edge point, yw, in mm.</param>
         /// <returns>True if predicate conditions are satisfied, otherwise false</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.48.cs
         public bool y_w_sc_OK (StiffenerTypeEnum stiffenerType, double b_f, double t_w, double t_f, double h_w, double A_s, out double y_w)
         {
             bool predicateTrue = false;
@@ -607,6 +623,7 @@ namespace Scripting
             new Object[] {y_w});
             return predicateTrue;
         } // End of predicate y_w_sc_OK
+#endif
 
 
 
@@ -622,6 +639,7 @@ namespace Scripting
         /// <param name="R_eH_stiff">Minimum yield stress for the stiffener, ReH, in N/mm^2.</param>
         /// <param name="sigma_ET">Reference stress for torsional buckling of the stiffener, in N/mm^2</param><param name="sigma_warping">Stress from net warping moment from lateral pressure, ??warping, in N/mm^2</param>
         /// <returns>True if predicate conditions are satisfied, otherwise false</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.48.cs
         public bool sigma_warping_sc_OK (EnumStiffenerBucklingMode bucklingMode, double E, double y_w, double t_f, double l_stf, double h_w, double R_eH_stiff, double sigma_ET, out double sigma_warping)
         {
             bool predicateTrue = false;
@@ -669,6 +687,7 @@ namespace Scripting
             new Object[] {sigma_warping});
             return predicateTrue;
         } // End of predicate sigma_warping_sc_OK
+#endif
 
 
 
@@ -685,6 +704,7 @@ namespace Scripting
         /// <param name="m_1">Appropriate plate bending coefficient</param>
         /// <param name="m_2">Appropriate plate bending coefficient</param><param name="tau_1">Shear stress from plate lateral deformation, tau_1, in N/mm2</param>
         /// <returns>True if predicate conditions are satisfied, otherwise false</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.48.cs
         public bool tau_1_sc_OK (double E, double gamma, double tau, double t_p, double R_eH_Plate, double a, double spacing, double m_1, double m_2, out double tau_1)
         {
             bool predicateTrue = false;
@@ -739,6 +759,7 @@ namespace Scripting
             new Object[] {tau_1});
             return predicateTrue;
         } // End of predicate tau_1_sc_OK
+#endif
 
 
 
@@ -751,6 +772,7 @@ namespace Scripting
         /// <param name="spacing">Stiffener spacing, s, in mm.</param>
         /// <param name="t_p">Net plate thickness, tp, in mm.</param><param name="sigma_xl">Lateral stress in the stiffener due to membrane stresses, ??xl, in N/mm^2</param>
         /// <returns>True if predicate conditions are satisfied, otherwise false</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.48.cs
         public bool sigma_xl_sc_OK (double gamma, double sigma_x, double A_s, double spacing, double t_p, out double sigma_xl)
         {
             bool predicateTrue = false;
@@ -802,6 +824,7 @@ namespace Scripting
             new Object[] {sigma_xl});
             return predicateTrue;
         } // End of predicate sigma_xl_sc_OK
+#endif
 
 
 
@@ -817,6 +840,7 @@ namespace Scripting
         /// <param name="t_p">Net plate thickness, tp, in mm.</param>
         /// <param name="c">Intermediate result depending on stiffener end constraints, c, dimensionless.</param><param name="P_z">Nominal lateral load along the stiffener, Pz, in kN/m</param>
         /// <returns>True if predicate conditions are satisfied, otherwise false</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.48.cs
         public bool P_z_sc_OK (double gamma, double sigma_xl, double sigma_y, double tau_1, double l_stf, double spacing, double t_p, double c, out double P_z)
         {
             bool predicateTrue = false;
@@ -863,6 +887,7 @@ namespace Scripting
             new Object[] {P_z});
             return predicateTrue;
         } // End of predicate P_z_sc_OK
+#endif
 
 
 
@@ -873,6 +898,7 @@ namespace Scripting
         /// <param name="E">Young's modulus for the material, E, for the plate, in N/mm^2</param>
         /// <param name="I">Net moment of inertia of stiffener about flange of stiffener, I, in cm^4</param><param name="F_E">Ideal elastic buckling force of stiffener, FE, in N</param>
         /// <returns>True if predicate conditions are satisfied, otherwise false</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.48.cs
         public bool F_E_sc_OK (double l_stf, double E, double I, out double F_E)
         {
             bool predicateTrue = false;
@@ -919,6 +945,7 @@ namespace Scripting
             new Object[] {F_E});
             return predicateTrue;
         } // End of predicate F_E_sc_OK
+#endif
 
 
 
@@ -930,6 +957,7 @@ namespace Scripting
         /// <param name="w">Imperfection in deflection, w, in mm</param>
         /// <param name="c_f">Elastic support of stiffener, cf, in N/mm^2</param><param name="M_0">Moment due to initial deflection of stiffener w_0, in kNm</param>
         /// <returns>True if predicate conditions are satisfied, otherwise false</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.48.cs
         public bool M_0_sc_OK (double F_E, double P_z, double w, double c_f, out double M_0)
         {
             bool predicateTrue = false;
@@ -979,6 +1007,7 @@ namespace Scripting
             new Object[] {M_0});
             return predicateTrue;
         } // End of predicate M_0_sc_OK
+#endif
 
 
 
@@ -991,6 +1020,7 @@ namespace Scripting
         /// <param name="spacing">Stiffener spacing, s, in mm.</param>
         /// <param name="l_stf">Stiffener span, lstf, in m.</param><param name="M_1">Moment due to lateral load P_z along stiffener, in kNm</param>
         /// <returns>True if predicate conditions are satisfied, otherwise false</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.48.cs
         public bool M_1_sc_OK (double P, double C_i, EnumStiffenerEndSupport endSupport, double spacing, double l_stf, out double M_1)
         {
             bool predicateTrue = false;
@@ -1042,6 +1072,7 @@ namespace Scripting
             new Object[] {M_1});
             return predicateTrue;
         } // End of predicate M_1_sc_OK
+#endif
 
 
 
@@ -1054,6 +1085,7 @@ namespace Scripting
         /// <param name="t_p">Net thickness of plate, tp, in mm.</param>
         /// <param name="F_E">Ideal elastic buckling force of stiffener, FE, in N.</param><param name="c_f">Elastic support of stiffener, cf, in N/mm^2.</param>
         /// <returns>True if predicate conditions are satisfied, otherwise false</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.48.cs
         public bool c_f_sc_OK (double spacing, double l_stf, double I, double t_p, double F_E, out double c_f)
         {
             bool predicateTrue = false;
@@ -1104,6 +1136,7 @@ namespace Scripting
             new Object[] {c_f});
             return predicateTrue;
         } // End of predicate c_f_sc_OK
+#endif
 
 
 
@@ -1113,6 +1146,7 @@ namespace Scripting
         /// <param name="stiffenerType">Stiffener type {FB, L, LA, T, TA, HP, GIR}.</param>
         /// <param name="h_w">Stiffener web height, hw, in mm.</param><param name="t_f">Stiffener flange thickness, tf, in mm.</param><param name="e_f">Distance from plate to centre of flange, ef, in mm.</param>
         /// <returns>True if predicate conditions are satisfied, otherwise false</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.48.cs
         public bool e_f_sc_OK (StiffenerTypeEnum stiffenerType, double h_w, double t_f, out double e_f)
         {
             bool predicateTrue = false;
@@ -1162,6 +1196,7 @@ namespace Scripting
             new Object[] {e_f});
             return predicateTrue;
         } // End of predicate e_f_sc_OK
+#endif
 
 
 
@@ -1172,6 +1207,7 @@ namespace Scripting
         /// <param name="sigma_b">Bending stress in stiffener and physical point P, in N/mm^2</param>
         /// <param name="sigma_warping">Stress from net warping moment from lateral pressure, ??warping, in N/mm^2</param><param name="validLimit">Returns a bool to check whether any of the stresses fail.</param>
         /// <returns>True if predicate conditions are satisfied, otherwise false</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.48.cs
         public bool limitValid_sc_OK (double sigma_a, double sigma_b, double sigma_warping, out bool validLimit)
         {
             bool predicateTrue = false;
@@ -1218,6 +1254,7 @@ namespace Scripting
             new Object[] {validLimit});
             return predicateTrue;
         } // End of predicate limitValid_sc_OK
+#endif
 
 
 
@@ -1227,6 +1264,7 @@ namespace Scripting
         /// <param name="spacing">Stiffener spacing, s, in mm.</param>
         /// <param name="t_p">Net plate thickness, tp, in mm.</param><param name="minReq_I">Returns the minimum moment of inertia, Ireq, in cm^4.</param>
         /// <returns>True if predicate conditions are satisfied, otherwise false</returns>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.48.cs
         public bool minReq_I_sc_OK (double spacing, double t_p, out double minReq_I)
         {
             bool predicateTrue = false;
@@ -1272,6 +1310,7 @@ namespace Scripting
             new Object[] {minReq_I});
             return predicateTrue;
         } // End of predicate minReq_I_sc_OK
+#endif
 
 
         #endregion  // RuleBase MELVENIX-RULES-PT3C8-2020-Ch8Sc5Tab20HullGirdersInUltimateBendingAndShear

@@ -1,11 +1,8 @@
 using System;
 using System.Reflection;
-using ExceptionCategoryClasses;
-using ResultClasses;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Bindings;
-using RuleTaskTranslator.MELVENIX_RV5;
 using GALDALOR.Brix.Units;
 using GALDALOR.BRIX.Rules.Messages;
 
@@ -20,6 +17,7 @@ namespace Scripting
         /// True when x_OK yields a location of at least half of L. With L = 200, locations from 100
         /// upward give true, and exactly 100 counts as forward.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsForwardOfAmidships_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist) {
 			bool result_ = false;
 			// With no runtime service (rts null), exhaustive evaluation and condition logging are
@@ -51,10 +49,12 @@ namespace Scripting
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
 		/// <summary>
 		/// Picks CQW from two alternative rule variants, tried in order.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		public bool CQW_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double dist_AP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum sagHog, out double CQW) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -74,12 +74,14 @@ namespace Scripting
 
 			return result_;
 		}
+#endif
 
         /// <summary>
         /// True when location lies below 0.5 L or above 0.7 L. With L = 200 that means below 100 or
         /// above 140, and 100 to 140 inclusive gives false. Locations above 0.7 L also satisfy
         /// IsForwardOfAmidships_OK, so the two predicates are not complements.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsNotForwardOfAmidships_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -114,11 +116,13 @@ namespace Scripting
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
 		/// <summary>
 		/// Picks the load-case number from two alternative rule variants, using the same order as
 		/// CQW_OK. Sub2 runs only when Sub1 fails or evaluation is exhaustive.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		public bool LC_OK(RLOAD_SCENARIO rlsdef, AssessmentType assessment, out int LC) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -133,11 +137,13 @@ namespace Scripting
 
 			return result_;
 		}
+#endif
 
         /// <summary>
         /// flp is 1 for x up to and including 0.5 L, and -1 beyond that. With L = 200, x = 100
         /// gives 1 and x = 100.5 gives -1. Here x is compared as given, without going through x_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool flp_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x, out double flp) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -175,10 +181,12 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new[]{"flp"}, new object[]{flp});
 			return result_;
 		}
+#endif
 
 		/// <summary>
 		/// Picks CWT from two alternative rule variants, using the same order as CQW_OK.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		public bool CWT_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double dist_AP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double CWT) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -193,12 +201,14 @@ flp = (double)-1;
 
 			return result_;
 		}
+#endif
 
         /// <summary>
         /// Each single load-case predicate matches exactly one dynLoadCaseNo, numbered in the order
         /// of the names: HSM 1–2, HSA 3–4, FSM 5–6, BSR 7–10, BSP 11–14, OST 15–18, OSA 19–22. A
         /// number outside 1 to 22 matches none of them.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseHSM_1_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -219,7 +229,9 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseHSM_2_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -240,7 +252,9 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseHSA_1_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -261,7 +275,9 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseHSA_2_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -282,7 +298,9 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseFSM_1_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -303,7 +321,9 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseFSM_2_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -324,7 +344,9 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseBSR_1P_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -345,7 +367,9 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseBSR_2P_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -366,7 +390,9 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseBSR_1S_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -387,7 +413,9 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseBSR_2S_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -408,7 +436,9 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseBSP_1P_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -429,7 +459,9 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseBSP_2P_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -450,7 +482,9 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseBSP_1S_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -471,7 +505,9 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseBSP_2S_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -492,7 +528,9 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseOST_1P_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -513,7 +551,9 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseOST_2P_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -534,7 +574,9 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseOST_1S_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -555,7 +597,9 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseOST_2S_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -576,7 +620,9 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseOSA_1P_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -597,7 +643,9 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseOSA_2P_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -618,7 +666,9 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseOSA_1S_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -639,7 +689,9 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseOSA_2S_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -660,12 +712,14 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
         /// <summary>
         /// True for dynLoadCaseNo 7 to 10. The sub-predicates short-circuit, so under condition
         /// logging only those up to the first match are entered and logged, and only their executed
         /// flags are set.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsLoadCaseBSR_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -689,11 +743,13 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
         /// <summary>
         /// True for dynLoadCaseNo 11 to 14. The same short-circuit limits which sub-predicates are
         /// logged and flagged.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
         private bool IsLoadCaseBSP_OK(RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -717,11 +773,13 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
 
         /// <summary>
         /// True for dynLoadCaseNo 7 to 14. shipHM plays no part in the result and appears only in
         /// the entry log.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.30.cs
         private bool IsLoadCaseBSRorBSP_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RLOAD_SCENARIO rlsdef) {
 			bool result_ = false;
 			bool phase1Evaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -745,5 +803,6 @@ flp = (double)-1;
 			if(phase2Evaluation) rts.ExitPredicate(new string[]{}, new object[]{});
 			return result_;
 		}
+#endif
     }
 }

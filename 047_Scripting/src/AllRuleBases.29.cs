@@ -1,5 +1,3 @@
-using CTaskContext;
-using CTaskContext.TaskDefinition;
 using Allegro.TaskExecution;
 using Allegro.Core;
 using GALDALOR.Common.MessageHandler;
@@ -28,25 +26,54 @@ namespace Scripting
 	/// While this is null, logging and exhaustive evaluation are both off. Every rule checks it
 	/// before use.
 	/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 	private IRuleRuntimeServices rts=null;
+#endif
         /// <summary>
         /// These flags are set when a rule is entered, whether it passes or fails, and nothing here
         /// resets them.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_CPB_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_CPC_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_CPD_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_CPE_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Pi_Pressure_OKPressureAtCLBLOrWL_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fz_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PRoll_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PWWL_IACS_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Ka3_OSA_Jan2017_OKOSA_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_RollAmplitudeForPBSR_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Slope_OKAngleBetweenPanelAndHorizontalPlane_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_Bh_OKMeanBreadthOfTheCargoHold_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_HC_BulkLoadedToUpperDeck_Executed;
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 				public bool CPB_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, PressureCoefficientPositionEnum pressCoeffPos, HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double CPB)
 				{
 									bool executeRule = false;
@@ -96,7 +123,9 @@ namespace Scripting
 				}
 				return executeRule;
 				}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 				public bool CPC_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, PressureCoefficientPositionEnum pressCoeffPos, HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double CPC)
 				{
 									bool executeRule = false;
@@ -136,7 +165,9 @@ namespace Scripting
 				}
 				return executeRule;
 				}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 				public bool CPD_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, PressureCoefficientPositionEnum pressCoeffPos, HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double CPD)
 				{
 									bool executeRule = false;
@@ -176,7 +207,9 @@ namespace Scripting
 				}
 				return executeRule;
 				}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 				public bool CPE_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, PressureCoefficientPositionEnum pressCoeffPos, HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double CPE)
 				{
 									bool executeRule = false;
@@ -216,7 +249,9 @@ namespace Scripting
 				}
 				return executeRule;
 				}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 				public bool Pi_pressure_OK(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, PressureCoefficientPositionEnum pressCoeffPos, HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double Pi)
 				{
 									bool executeRule = false;
@@ -291,7 +326,9 @@ namespace Scripting
 				}
 				return executeRule;
 				}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 				private bool fz_OK(Ship shipHM, double zl, RLOAD_SCENARIO rlsdef, out double fz)
 				{
 									bool executeRule = false;
@@ -338,7 +375,9 @@ namespace Scripting
 				}
 				return executeRule;
 				}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 				public bool pEDW_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pEDW)
 				{
 				bool executeRule = false;
@@ -353,7 +392,9 @@ namespace Scripting
 				}
 				return executeRule;
 				}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 				public bool pRoll_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pRoll)
 				{
 									bool executeRule = false;
@@ -406,7 +447,9 @@ namespace Scripting
 				}
 				return executeRule;
 				}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.38.cs
 				public bool pW_IACS_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pW)
 				{
 				bool executeRule = false;
@@ -451,8 +494,10 @@ namespace Scripting
 				}
 				return executeRule;
 				}
+#endif
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
 				public bool pWWL_IACS_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double p)
 				{
 									bool executeRule = false;
@@ -512,7 +557,9 @@ namespace Scripting
 				}
 				return executeRule;
 				}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
 				private bool ka3_OSA_Jan2017_OK(double fxl, double fT, double fyb, out double ka3)
 				{
 									bool executeRule = false;
@@ -556,7 +603,9 @@ namespace Scripting
 				}
 				return executeRule;
 				}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
 				private bool RollAmplitudeForPBSR_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double RollAmplitude)
 				{
 									bool executeRule = false;
@@ -602,7 +651,9 @@ namespace Scripting
 				}
 				return executeRule;
 				}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
 				private bool Slope_OK(double slope_in, out double slope)
 				{
 									bool executeRule = false;
@@ -644,8 +695,10 @@ namespace Scripting
 				}
 				return executeRule;
 				}
+#endif
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
 				private bool Bh_OK(double bHoldMean_in, out double Bh)
 				{
 									bool executeRule = false;
@@ -688,7 +741,9 @@ namespace Scripting
 				}
 				return executeRule;
 				}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.39.cs
 				public bool hC_BulkLoadedToUpperDeck(Ship shipHM, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, CrossSectionDimensions csDimensions, out double hc)
 				{
 									bool executeRule = false;
@@ -741,6 +796,7 @@ namespace Scripting
 				}
 				return executeRule;
 				}
+#endif
 }
 		#endregion
 

@@ -2,7 +2,6 @@ using System;
 using System.Reflection;
 using GALDALOR.BRIX.Units;
 using Allegro;
-using Rules.ScriptLibrary;
 using OBBEBEX.ShipRules.RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.Common.Util;
@@ -21,6 +20,7 @@ namespace Scripting
 		/// with the output at 0 or at whatever was assigned before the throw. Double division by
 		/// zero never throws, so zero divisors surface as infinity or NaN and not in the catch.
 		/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 		public bool IsSuperstructureFrontAftBhd(MEnumLevel1 level1Pos, HSRDesignLoadsType HSRDesignLoads)
 		{
 			
@@ -70,7 +70,9 @@ namespace Scripting
 			}
 			return jsVarGuardResult;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 		public bool Z_min_net_superstructure(double p, double s, double l_bdg, MEnumSteelType steelType, double ReH, double tensileRm, string materialName, double f_bdg, double C_s, 
 		                                        out double Z_min_net)
 		{
@@ -128,7 +130,9 @@ namespace Scripting
 			}
 			return jsVarGuardResult;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 		public bool IsDeckhouseSide(MEnumLevel1 level1Pos, HSRDesignLoadsType HSRDesignLoads)
 		{
 			
@@ -172,7 +176,9 @@ namespace Scripting
 			}
 			return jsVarGuardResult;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 		private bool c_rp_OK(out double c_rp)
 		{
 			
@@ -225,7 +231,9 @@ namespace Scripting
 			}
 			return jsVarGuardResult;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 		private bool c_rs_OK(out double c_rs)
 		{
 			
@@ -277,8 +285,10 @@ namespace Scripting
 			}
 			return jsVarGuardResult;
 		}
+#endif
 		
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.51.cs
 		public bool deltaQ_mdf_OK(double b_0, double l_0, double B_H, double l_H, double M, double rho, double T_LC_mh, double xAftBhd, double xFwdBhd, double x, bool aftmostCH, bool foremostCH, out double deltaQ_mdf )
 		{
 			
@@ -359,8 +369,10 @@ namespace Scripting
 			}
 			return jsVarGuardResult;
 		}
+#endif
 		
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.51.cs
 		public bool C_d_OK(double xAftBhd, double xFwdBhd, double x, bool aftmostCH, bool foremostCH, out double C_d )
 		{
 			
@@ -417,7 +429,9 @@ namespace Scripting
 			}
 			return jsVarGuardResult;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.51.cs
 		public bool Q_R_OK(double tau_i_perm, double t_i_gr, double q_vi, out double Q_R_plate)
 		{
 			
@@ -471,7 +485,9 @@ namespace Scripting
 			}
 			return jsVarGuardResult;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.51.cs
 		public bool PermissibleVerticalShearForce(GALDALOR.Nauticus.Hull.Model.Ship theShip, RLOAD_SCENARIO rlsdef, GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum loadScenario, double Q_sw, double Q_sw_p, double Q_R, double Q_wv, out double f_har, out bool statusOK, out double Qsw_perm )
 		{
 			
@@ -579,7 +595,9 @@ namespace Scripting
 			}
 			return jsVarGuardResult;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.51.cs
 		public bool t_sti_k_n50_OK(double t_sfi_n50, double tau_sti_k, double tau_i_perm, out double t_sti_k_n50 )
 		{
 			
@@ -634,7 +652,9 @@ namespace Scripting
 			}
 			return jsVarGuardResult;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.51.cs
 		public bool tau_sti_k_OK(double Q_st_k, double l_st_k, double t_sfi_n50, out double tau_sti_k)
 		{
 			
@@ -686,7 +706,9 @@ namespace Scripting
 			}
 			return jsVarGuardResult;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.51.cs
 		public bool Q_st_k_OK(double F_st_k, double Z_st_k, double h_db, double h_blk, out double Q_st_k)
 		{
 			
@@ -739,7 +761,9 @@ namespace Scripting
 			}
 			return jsVarGuardResult;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.51.cs
 		public bool F_st_k_OK(double P_st_k, double b_st_k, double h_k, double h_k_1, out double F_st_k)
 		{
 			
@@ -792,7 +816,9 @@ namespace Scripting
 			}
 			return jsVarGuardResult;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.51.cs
 		public bool P_st_k_OK(double rho_L, double h_tt_k, out double P_st_k)
 		{
 			
@@ -844,7 +870,9 @@ namespace Scripting
 			}
 			return jsVarGuardResult;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.51.cs
 		public bool xA_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double xA )
 		{
 			
@@ -902,7 +930,9 @@ namespace Scripting
 			}
 			return jsVarGuardResult;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.51.cs
 		public bool t_cor_n50_OK(double t_w_gr, double t_f_gr, double s_c, double c, double a, double t_c, out double t_cor_n50 )
 		{
 			
@@ -964,7 +994,9 @@ namespace Scripting
 			}
 			return jsVarGuardResult;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.51.cs
 		public bool c_d_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double xAP, out double c_d )
 		{
 			
@@ -1024,7 +1056,9 @@ namespace Scripting
 			}
 			return jsVarGuardResult;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.51.cs
 		public bool l_c_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double l_c )
 		{
 			
@@ -1079,7 +1113,9 @@ namespace Scripting
 			}
 			return jsVarGuardResult;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.51.cs
 		public bool c_d_tau_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double I_T_n50, double I_omega_n50, double xAP, out double c_d )
 		{
 			
@@ -1146,7 +1182,9 @@ namespace Scripting
 			}
 			return jsVarGuardResult;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.51.cs
 		public bool lambda_warp_OK(double I_T_n50, double I_omega_n50, out double lambda )
 		{
 			
@@ -1199,8 +1237,10 @@ namespace Scripting
 			}
 			return jsVarGuardResult;
 		}
+#endif
 		
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.51.cs
 		public bool c_XA_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double I_T_n50, double I_omega_n50, out double c_XA )
 		{
 			
@@ -1255,6 +1295,7 @@ namespace Scripting
 			}
 			return jsVarGuardResult;
 		}
+#endif
 		
 		
 	}

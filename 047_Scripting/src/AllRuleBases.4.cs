@@ -12,7 +12,6 @@ using GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5;
-using rulebases;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.FatigueComponent;
 using GALDALOR.Nauticus.Hull.Markers;
@@ -24,6 +23,7 @@ using GALDALOR.ShipRules.RuleServiceLibrary.Enums;
 namespace Scripting {
 public partial class AllRuleBases
  {
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
 public bool pWFatigue_HSM_OK(int LC, double z, double TLC, double hW, double PHS, double rho, double g, double PWWL, out double pW)
 {
     bool OK = false;
@@ -67,6 +67,8 @@ else isCondition0Satisfied = false;
     if (traceEnabled)  this.rts.ExitPredicate(new string[] {"pW"}, new object[] {pW});
 	return OK;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
 public bool pWFatigue_OST_OK(int LC, double z, double TLC, double hW, double POST, double rho, double g, double PWWL, out double pW)
 {
     bool OK = false;
@@ -110,7 +112,9 @@ else isCondition0Satisfied = false;
     if (traceEnabled)  this.rts.ExitPredicate(new string[] {"pW"}, new object[] {pW});
 	return OK;
 }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
 private bool ka_FSM_OK(int LC, double fxl, double fyb, double fT, double Cb, out double ka)
 {
     bool OK = false;
@@ -145,6 +149,8 @@ else isCondition0Satisfied = false;
     if (traceEnabled)  this.rts.ExitPredicate(new string[] {"ka"}, new object[] {ka});
 	return OK;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
 private bool ka_HSA_OK(int LC, double fxl, double fyb, double fT, double Cb, out double ka)
 {
     bool OK = false;
@@ -179,6 +185,8 @@ else isCondition0Satisfied = false;
     if (traceEnabled)  this.rts.ExitPredicate(new string[] {"ka"}, new object[] {ka});
 	return OK;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
 private bool ka_HSM_OK(int LC, double fxl, double fyb, double fT, double Cb, out double ka)
 {
     bool OK = false;
@@ -214,6 +222,8 @@ else isCondition0Satisfied = false;
     if (traceEnabled)  this.rts.ExitPredicate(new string[] {"ka"}, new object[] {ka});
 	return OK;
 }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.4.cs
 public bool ka_OSA_OK(int LC, double y, double fxl, double fyb, double fT, double ka1, double ka2, out double ka)
 {
     bool OK = false;
@@ -275,6 +285,8 @@ else isCondition0Satisfied = false;
     if (traceEnabled)  this.rts.ExitPredicate(new string[] {"ka"}, new object[] {ka});
 	return OK;
 }
+#endif
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.7.cs
 private bool ka_OST_OK(int LC, double y, double fxl, double fyb, double fT, out double ka)
 {
     bool OK = false;
@@ -324,6 +336,8 @@ else isCondition0Satisfied = false;
     if (traceEnabled)  this.rts.ExitPredicate(new string[] {"ka"}, new object[] {ka});
 	return OK;
 }
+#endif
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.7.cs
 private bool kaFatigue_FSM_OK(int LC, double fxl, double fyb, double fT, double Cb, out double ka)//kaFatigue_FSM_OK
 {
     bool OK = false;
@@ -358,6 +372,8 @@ else isCondition0Satisfied = false;
     if (traceEnabled)  this.rts.ExitPredicate(new string[] {"ka"}, new object[] {ka});
 	return OK;
 }
+#endif
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.7.cs
 private bool kaFatigue_HSM_OK(int LC, double fxl, double fyb, double fT, double Cb, out double ka)//kaFatigue_HSM_OK
 {
     bool OK = false;
@@ -392,6 +408,8 @@ else isCondition0Satisfied = false;
     if (traceEnabled)  this.rts.ExitPredicate(new string[] {"ka"}, new object[] {ka});
 	return OK;
 }
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.2.cs
 private bool kaFatigue_OST_OK(int LC, double y, double fxl, double fyb, double fT, out double ka)//kaFatigue_OST_OK
 {
     bool OK = false;
@@ -441,6 +459,7 @@ else isCondition0Satisfied = false;
     if (traceEnabled)  this.rts.ExitPredicate(new string[] {"ka"}, new object[] {ka});
 	return OK;
 }
+#endif
 
 
 
@@ -448,6 +467,7 @@ else isCondition0Satisfied = false;
 /// Parameters run fT then fyb here and in kp_HSA_OK, the reverse of the ka methods. Both are
 /// double, so a swapped call still compiles and silently gives another kp.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.5.cs
 private bool kp_FSM_OK(int LC, double fxl, double fT, double fyb, out double kp)//kp_FSM_OK
 {
     bool OK = false;
@@ -554,7 +574,9 @@ private bool kp_FSM_OK(int LC, double fxl, double fT, double fyb, out double kp)
 		}
 		return OK;
 	}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.5.cs
 	private bool kp_HSA_OK(int LC, double fxl, double fT, double fyb, out double kp)//kp_HSA_OK
 	{
 		bool OK = false;
@@ -664,5 +686,6 @@ private bool kp_FSM_OK(int LC, double fxl, double fT, double fyb, out double kp)
 		}
 		return OK;
 	}
+#endif
 }
 }

@@ -6,8 +6,6 @@ namespace Scripting
     using System.Reflection;
     using System.Runtime.CompilerServices;
     using RuleInterfaces.MELVENIX_RV5;
-    using RuleServicesNS.Functions;
-    using RuleServicesNS.RuleServices;
 
     using GALDALOR.BRIX.Rules;
     using GALDALOR.Nauticus.Hull.Model;
@@ -23,9 +21,6 @@ namespace Scripting
     using GALDALOR.Hull.PrescriptiveCalc.BucklingCalc;
     using GALDALOR.Nauticus.Hull.SinglePanelFatigueModel;
     using GALDALOR.Nauticus.Hull.CsisModel;    
-    using DataCarrier_General;
-    using PreProcessorData;
-    using UnitConvert;
 
     public partial class AllRuleBases
     {
@@ -36,6 +31,7 @@ namespace Scripting
 /// factor; otherwise fp stays 0. The other fp_OK_Sub methods follow the same pattern for other calc
 /// values.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 private bool fp_OK_Sub3(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
 {
             System.Reflection.MethodBase __SES_methodInfo = System.Reflection.MethodBase.GetCurrentMethod();
@@ -95,9 +91,11 @@ private bool fp_OK_Sub3(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rls
 			}
 			return __SES_predicateValue;
 		}
+#endif
 /// <summary>
 /// Fatigue surge-acceleration factor from length, breadth and rlsdef.Tlc.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 private bool fp_OK_Sub4(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
 {
             System.Reflection.MethodBase __SES_methodInfo = System.Reflection.MethodBase.GetCurrentMethod();
@@ -157,10 +155,12 @@ catch (System.Exception __SES_pre_ex) {
 			}
 			return __SES_predicateValue;
 		}
+#endif
 /// <summary>
 /// Fatigue heave-acceleration factor. It depends only on length and the load-case block
 /// coefficient, not on breadth.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
 private bool fp_OK_Sub5(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
 {
             System.Reflection.MethodBase __SES_methodInfo = System.Reflection.MethodBase.GetCurrentMethod();
@@ -207,9 +207,11 @@ HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueHeaveAcc_Executed = true;
 			}
 			return __SES_predicateValue;
 		}
+#endif
 /// <summary>
 /// Fatigue horizontal wave bending moment factor.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 private bool fp_OK_Sub6(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
 {
             System.Reflection.MethodBase __SES_methodInfo = System.Reflection.MethodBase.GetCurrentMethod();
@@ -259,9 +261,11 @@ HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueHorizontalWBM_Executed = true;
 			}
 			return __SES_predicateValue;
 		}
+#endif
 /// <summary>
 /// Fatigue sway-acceleration factor.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 private bool fp_OK_Sub7(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
 {
             System.Reflection.MethodBase __SES_methodInfo = System.Reflection.MethodBase.GetCurrentMethod();
@@ -310,10 +314,12 @@ HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueSwayAcc_Executed = true;
 			}
 			return __SES_predicateValue;
 		}
+#endif
 /// <summary>
 /// Sea-pressure factor for the FSM load case. Subs 8 to 12 all accept calc SeaPressure, and the
 /// load-case test decides which one applies. Each of their results is scaled by F_R from f_R_OK.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 private bool fp_OK_Sub8(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
 {
             System.Reflection.MethodBase __SES_methodInfo = System.Reflection.MethodBase.GetCurrentMethod();
@@ -364,9 +370,11 @@ HSR_Ch4_Sc5_ExternalPressure_Fp_OKFatigueSeaPressureFSM_Executed = true;
 			}
 			return __SES_predicateValue;
 		}
+#endif
 /// <summary>
 /// Sea-pressure factor for the OST load case.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 private bool fp_OK_Sub9(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
 {
             System.Reflection.MethodBase __SES_methodInfo = System.Reflection.MethodBase.GetCurrentMethod();
@@ -415,9 +423,11 @@ HSR_Ch4_Sc5_ExternalPressure_Fp_OKFatigueSeaPressureOST_Executed = true;
 			}
 			return __SES_predicateValue;
 		}
+#endif
 /// <summary>
 /// Sea-pressure factor for the BSP load case.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 private bool fp_OK_Sub10(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
 {
             System.Reflection.MethodBase __SES_methodInfo = System.Reflection.MethodBase.GetCurrentMethod();
@@ -464,9 +474,11 @@ HSR_Ch4_Sc5_ExternalPressure_Fp_OKFatigueSeaPressureBSP_Executed = true;
 			}
 			return __SES_predicateValue;
 		}
+#endif
 /// <summary>
 /// Sea-pressure factor for the BSR load case. This case also needs breadth from B_OK.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 private bool fp_OK_Sub11(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
 {
             System.Reflection.MethodBase __SES_methodInfo = System.Reflection.MethodBase.GetCurrentMethod();
@@ -516,10 +528,12 @@ HSR_Ch4_Sc5_ExternalPressure_Fp_OKFatigueSeaPressureBSR_Executed = true;
 			}
 			return __SES_predicateValue;
 		}
+#endif
 /// <summary>
 /// Sea-pressure factor for the HSM load case. It uses the same formula as the FSM case, with F_HSMx
 /// in place of F_FSMx.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 private bool fp_OK_Sub12(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
 {
             System.Reflection.MethodBase __SES_methodInfo = System.Reflection.MethodBase.GetCurrentMethod();
@@ -566,9 +580,11 @@ HSR_Ch4_Sc5_ExternalPressure_Fp_OKFatigueSeaPressureHSM_Executed = true;
 			}
 			return __SES_predicateValue;
 		}
+#endif
 /// <summary>
 /// Fatigue vertical wave shear force factor.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 private bool fp_OK_Sub13(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
 {
             System.Reflection.MethodBase __SES_methodInfo = System.Reflection.MethodBase.GetCurrentMethod();
@@ -615,9 +631,11 @@ HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueVerticalWSF_Executed = true;
 			}
 			return __SES_predicateValue;
 		}
+#endif
 /// <summary>
 /// Fatigue torsional wave moment factor.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 private bool fp_OK_Sub14(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
 {
             System.Reflection.MethodBase __SES_methodInfo = System.Reflection.MethodBase.GetCurrentMethod();
@@ -674,10 +692,12 @@ catch (System.Exception __SES_pre_ex) {
 			}
 			return __SES_predicateValue;
 		}
+#endif
 /// <summary>
 /// Fatigue roll-acceleration factor. TR_nonDim_OK is the only helper in these methods that receives
 /// HSRCommon and HSRDesignLoads.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 private bool fp_OK_Sub15(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
 {
             System.Reflection.MethodBase __SES_methodInfo = System.Reflection.MethodBase.GetCurrentMethod();
@@ -725,9 +745,11 @@ HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueRollAcc_Executed = true;
 			}
 			return __SES_predicateValue;
 		}
+#endif
 /// <summary>
 /// Fatigue pitch-acceleration factor. It depends on breadth and Cwp_LC, not on length.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 private bool fp_OK_Sub16(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
 {
             System.Reflection.MethodBase __SES_methodInfo = System.Reflection.MethodBase.GetCurrentMethod();
@@ -774,9 +796,11 @@ HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatiguePitchAcc_Executed = true;
 			}
 			return __SES_predicateValue;
 		}
+#endif
 /// <summary>
 /// Fatigue vertical wave bending moment factor, with an extra scaling in the HSM load case.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 private bool fp_OK_Sub17(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
 {
             System.Reflection.MethodBase __SES_methodInfo = System.Reflection.MethodBase.GetCurrentMethod();
@@ -846,5 +870,6 @@ HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueVerticalWBM_Executed = true;
 			}
 			return __SES_predicateValue;
 		}
+#endif
     }
 }

@@ -5,8 +5,6 @@ using GALDALOR.BRIX.Rules.Utility;
 using System.Reflection;
 using System.Diagnostics.Contracts;
 using System.Runtime.CompilerServices;
-using Tasks_MELVENIX_RV5;
-using Tasks_MELVENIX_RV5.Utilities;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
@@ -23,6 +21,7 @@ namespace Scripting
 		/// Derives the coefficient n for an aft end bulkhead forward of amidships. Returns false
 		/// and leaves n at 0 when the position does not match or a derived input fails.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
 		private bool Coefficient_n_OfCh4Sc5_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double n)
 		{
 			bool result = false;
@@ -83,7 +82,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
 		private bool Coefficient_n_OfCh4Sc5_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double n)
 		{
 			bool result = false;
@@ -136,7 +137,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
 		private bool Coefficient_n_OfCh4Sc5_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double n)
 		{
 			bool result = false;
@@ -189,7 +192,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
 		private bool Coefficient_n_OfCh4Sc5_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double n)
 		{
 			bool result = false;
@@ -240,7 +245,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool Coefficient_n_OfCh4Sc5_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double n)
 		{
 			bool result = false;
@@ -292,7 +299,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool CbOfCh4Sc5ExposedDeck_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, double x_dist, out double Cb)
 		{
 			bool result = false;
@@ -345,7 +354,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool CbOfCh4Sc5ExposedDeck_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, double x_dist, out double Cb)
 		{
 			bool result = false;
@@ -395,7 +406,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool IsUnderWaterline_OK_Sub1(double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef)
 		{
 			bool result = false;
@@ -431,7 +444,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool IsUnderWaterline_OK_Sub2(double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef)
 		{
 			bool result = false;
@@ -465,10 +480,12 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Exposed-deck pressure case for fatigue assessments, where pD is always 0.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool pDExternalPressureOnExposedDeck_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, bool isFEA, out double pD)
 		{
 			bool result = false;
@@ -509,11 +526,13 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Exposed-deck pressure for HSM, HSA and FSM load cases, with recess-deck adjustments and
 		/// a non-negative result.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool pDExternalPressureOnExposedDeck_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, bool isFEA, out double pD)
 		{
 			bool result = false;
@@ -603,11 +622,13 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Exposed-deck pressure for BSR, BSP, OST and OSA load cases, interpolated between the
 		/// starboard and port pressures.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool pDExternalPressureOnExposedDeck_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, bool isFEA, out double pD)
 		{
 			bool result = false;
@@ -712,7 +733,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool fh_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fh)
 		{
 			bool result = false;
@@ -753,7 +776,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool fh_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fh)
 		{
 			bool result = false;
@@ -796,7 +821,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool fh_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fh)
 		{
 			bool result = false;
@@ -836,7 +863,9 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.85.cs
 		private bool fh_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fh)
 		{
 			bool result = false;
@@ -880,5 +909,6 @@ namespace Scripting
 			}
 			return result;
 		}
+#endif
 	}
 }

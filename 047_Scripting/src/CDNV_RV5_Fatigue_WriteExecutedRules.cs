@@ -8,8 +8,6 @@ namespace Scripting
     using Allegro.Editors.Task;
     using Allegro.MathTools;
     using Allegro.TaskExecution;
-    using MELVENIX_UnitsAndDimensions;
-    using MELVENIX_UnitsAndDimensions.SIUnits.Types;
     using MELVENIX.Data;
     using RuleInterfaces.MELVENIX_RV5;
     using MELVENIX.ShipRules.TaskActivities;

@@ -2,9 +2,6 @@ using System;
 using System.Runtime;
 using System.Reflection;
 using MELVENIX.Common.RuleInterfaces;
-using NauticusHull.Model;
-using NauticusHull.Model.Csis;
-using NauticusHull.Calculation;
 
 //Parallel tasks library
 using System.Threading.Tasks;
@@ -25,6 +22,7 @@ namespace Scripting
 {
     public partial class AllRuleBases
     {
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
         private bool Cw_OK_Sub2( GALDALOR.Nauticus.Hull.Model.Ship shipHM, double Lref, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Cw )
         {
             // All of these predicates follow the same pattern. They return false and leave the
@@ -97,6 +95,8 @@ namespace Scripting
 
             return bReturn;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private bool fx_shipOperationFactor_OK_Sub1( GALDALOR.Nauticus.Hull.Model.Ship shipHM, double Lref, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fx )
         {
             bool bReturn = false;
@@ -180,6 +180,8 @@ namespace Scripting
 
             return bReturn;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private bool fx_shipOperationFactor_OK_Sub2( GALDALOR.Nauticus.Hull.Model.Ship shipHM, double Lref, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fx )
         {
             bool bReturn = false;
@@ -259,6 +261,8 @@ namespace Scripting
 
             return bReturn;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private bool xPrime_vwsf_OK_Sub1( GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double dist_AP, GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum sagHog, out double xPrime_vwsf )
         {
             bool bReturn = false;
@@ -360,6 +364,8 @@ namespace Scripting
 
             return bReturn;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private bool xPrime_vwsf_OK_Sub2( GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double dist_AP, GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum sagHog, out double xPrime_vwsf )
         {
             bool bReturn = false;
@@ -463,6 +469,8 @@ namespace Scripting
 
             return bReturn;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private bool xPrime_vwbm_OK_Sub1( GALDALOR.Nauticus.Hull.Model.Ship shipHM, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum sagHog, out double xPrime_vwbm )
         {
             bool bReturn = false;
@@ -565,6 +573,8 @@ namespace Scripting
 
             return bReturn;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private bool xPrime_vwbm_OK_Sub2( GALDALOR.Nauticus.Hull.Model.Ship shipHM, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum sagHog, out double xPrime_vwbm )
         {
             bool bReturn = false;
@@ -673,6 +683,8 @@ namespace Scripting
 
             return bReturn;
         }
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.45.cs
         private bool fnlvh_OK_Sub1( GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnlvh )
         {
             bool bReturn = false;
@@ -723,6 +735,8 @@ namespace Scripting
 
             return bReturn;
         }
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.45.cs
         private bool fnlvh_OK_Sub2( GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnlvh )
         {
             bool bReturn = false;
@@ -795,6 +809,8 @@ namespace Scripting
 
             return bReturn;
         }
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.45.cs
         private bool fnlvs_OK_Sub1( GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnlvs )
         {
             bool bReturn = false;
@@ -844,6 +860,8 @@ namespace Scripting
 
             return bReturn;
         }
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.45.cs
         private bool fnlvs_OK_Sub2( GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnlvs )
         {
             bool bReturn = false;
@@ -924,6 +942,8 @@ namespace Scripting
 
             return bReturn;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private bool CXG_OK_Sub1( GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CXG )
         {
             bool bReturn = false;
@@ -1024,6 +1044,8 @@ namespace Scripting
 
             return bReturn;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private bool CXG_OK_Sub2( GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CXG )
         {
             bool bReturn = false;
@@ -1250,6 +1272,8 @@ namespace Scripting
 
             return bReturn;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private bool CXP_OK_Sub1( GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double CXP )
         {
             bool bReturn = false;
@@ -1349,6 +1373,7 @@ namespace Scripting
 
             return bReturn;
         }
+#endif
     }
     
 }

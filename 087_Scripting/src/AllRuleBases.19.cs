@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Windows.Forms;
 using GALDALOR.Hull.ShipRules.Common;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.Model.Primitives;
@@ -26,6 +25,7 @@ namespace Scripting
 		/// Gives CXP for an LCF assessment only; any other assessment type returns false with CXP =
 		/// 0.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
 		private bool CXP_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, 
 		out double CXP)
 		{
@@ -123,6 +123,7 @@ namespace Scripting
 			}
 			return success;
 		}
+#endif
 		#endregion
 
 		#region CXS
@@ -130,6 +131,7 @@ namespace Scripting
 		/// Fatigue path: takes the base value from CXS_0_OK and only flips its sign for the "_2"
 		/// style load cases listed below.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
 		private bool CXS_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, 
 		out double CXS)
 		{
@@ -181,11 +183,13 @@ namespace Scripting
 			}
 			return success;
 		}
+#endif
 		
 		/// <summary>
 		/// LCF path for CXS. Inputs L and Cb_LC come from the checks; Tlc is read straight from the
 		/// load scenario.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
 		private bool CXS_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, 
 		out double CXS)
 		{
@@ -273,6 +277,7 @@ namespace Scripting
 			}
 			return success;
 		}
+#endif
 		#endregion
 
 		#region CYG
@@ -280,6 +285,7 @@ namespace Scripting
 		/// Fatigue path for CYG. The sign-flip list pairs HSM_2 and FSM_2 with the "1S" and "2P"
 		/// beam and oblique cases, unlike the CXS list.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
 		private bool CYG_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, 
 		out double CYG)
 		{
@@ -329,11 +335,13 @@ namespace Scripting
 			}
 			return success;
 		}
+#endif
 		
 		/// <summary>
 		/// LCF path for CYG. It needs TRnonDim, L, B and Cwp_LC; TR_nonDim_OK runs first, so if it
 		/// fails none of the other inputs are computed.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
 		private bool CYG_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, 
 		out double CYG)
 		{
@@ -413,12 +421,14 @@ namespace Scripting
 			}
 			return success;
 		}
+#endif
 		#endregion
 
 		#region CYR
 		/// <summary>
 		/// Fatigue path for CYR. It uses the same sign-flip list as CYG and CYS.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
 		private bool CYR_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, 
 		out double CYR)
 		{
@@ -466,10 +476,12 @@ namespace Scripting
 			}
 			return success;
 		}
+#endif
 		
 		/// <summary>
 		/// LCF path for CYR, with the same inputs and the same crosswise P/S pairing as CYG.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
 		private bool CYR_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, 
 		out double CYR)
 		{
@@ -548,6 +560,7 @@ namespace Scripting
 			}
 			return success;
 		}
+#endif
 		#endregion
 
 		#region CYS
@@ -555,6 +568,7 @@ namespace Scripting
 		/// Fatigue path for CYS, giving the CYS_0_OK value with its sign flipped for the listed
 		/// cases.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
 		private bool CYS_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, 
 		out double CYS)
 		{
@@ -602,11 +616,13 @@ namespace Scripting
 			}
 			return success;
 		}
+#endif
 		
 		/// <summary>
 		/// LCF path for CYS. Unlike CYG and CYR it does not check B, because no CYS formula uses
 		/// it.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
 		private bool CYS_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, 
 		out double CYS)
 		{
@@ -683,6 +699,7 @@ namespace Scripting
 			}
 			return success;
 		}
+#endif
 		#endregion
 
 		#region CZP
@@ -690,6 +707,7 @@ namespace Scripting
 		/// Fatigue path for CZP. Its flip list uses both P and S of the "_2" cases, in the same way
 		/// as CXS.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
 		private bool CZP_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, 
 		out double CZP)
 		{
@@ -739,6 +757,7 @@ namespace Scripting
 			}
 			return success;
 		}
+#endif
 		#endregion
 	}
 }

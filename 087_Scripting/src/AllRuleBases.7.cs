@@ -2,33 +2,66 @@ using System;
 using System.Reflection;
 using GALDALOR.BRIX.Rules.Domain;
 using GALDALOR.BRIX.Rules.Runtime;
-using AuxiliaryClasses;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Domain;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.Core;
-using Utilities;
 namespace Scripting {
     public partial class AllRuleBases {
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         IRuleRuntimeServices rts;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueHorizontalWBM_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueSwayAcc_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fp_OKFatigueSeaPressureFSM_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fp_OKFatigueSeaPressureOST_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fp_OKFatigueSeaPressureBSP_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fp_OKFatigueSeaPressureBSR_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fp_OKFatigueSeaPressureHSM_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueVerticalWSF_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueTorsionalWM_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueRollAcc_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatiguePitchAcc_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueVerticalWBM_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_FBK_OKCoefficientWithoutBilgeKeel_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_FBK_OKCoefficientWithBilgeKeel_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Tr_OKRollPeriodFromGMAndKr_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Tr_OKRollPeriodSpecified_Executed = false;
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
         private bool fp_OK_Sub6(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
         {
             bool result = false;
@@ -71,7 +104,9 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "fp" }, new object[] { fp });
             return result;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
         private bool fp_OK_Sub7(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
         {
             bool result = false;
@@ -105,7 +140,9 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "fp" }, new object[] { fp });
             return result;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
         private bool fp_OK_Sub8(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
         {
             bool result = false;
@@ -142,7 +179,9 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "fp" }, new object[] { fp });
             return result;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
         private bool fp_OK_Sub9(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
         {
             bool result = false;
@@ -175,7 +214,9 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "fp" }, new object[] { fp });
             return result;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
         private bool fp_OK_Sub10(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
         {
             bool result = false;
@@ -208,7 +249,9 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "fp" }, new object[] { fp });
             return result;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
         private bool fp_OK_Sub11(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
         {
             bool result = false;
@@ -243,7 +286,9 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "fp" }, new object[] { fp });
             return result;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
         private bool fp_OK_Sub12(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
         {
             bool result = false;
@@ -276,7 +321,9 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "fp" }, new object[] { fp });
             return result;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
         private bool fp_OK_Sub13(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
         {
             bool result = false;
@@ -308,7 +355,9 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "fp" }, new object[] { fp });
             return result;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
         private bool fp_OK_Sub14(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
         {
             bool result = false;
@@ -349,7 +398,9 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "fp" }, new object[] { fp });
             return result;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
         private bool fp_OK_Sub15(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
         {
             bool result = false;
@@ -381,7 +432,9 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "fp" }, new object[] { fp });
             return result;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
         private bool fp_OK_Sub16(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
         {
             bool result = false;
@@ -413,7 +466,9 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "fp" }, new object[] { fp });
             return result;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
         private bool fp_OK_Sub17(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
         {
             bool result = false;
@@ -464,7 +519,9 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "fp" }, new object[] { fp });
             return result;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
         private bool fBK_OK_Sub1(Ship shipHM, out double fBK)
         {
             bool result = false;
@@ -495,7 +552,9 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "fBK" }, new object[] { fBK });
             return result;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
         private bool fBK_OK_Sub2(Ship shipHM, out double fBK)
         {
             bool result = false;
@@ -524,7 +583,9 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "fBK" }, new object[] { fBK });
             return result;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
         private bool Tr_OK_Sub1(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double Tr)
         {
             bool result = false;
@@ -562,7 +623,9 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "Tr" }, new object[] { Tr });
             return result;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
         private bool Tr_OK_Sub2(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double Tr)
         {
             bool result = false;
@@ -593,5 +656,6 @@ namespace Scripting {
                 rts.ExitPredicate(new string[] { "Tr" }, new object[] { Tr });
             return result;
         }
+#endif
     }
 }

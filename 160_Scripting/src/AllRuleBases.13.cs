@@ -1,8 +1,5 @@
 using System;
 
-using CTasks;
-using CTasks.IO;
-using CTasks.RuntimeEnvironment;
 
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.ShipRules.RuleServiceLibrary;
@@ -18,6 +15,7 @@ namespace Scripting
         // Name: BC_Msws_OK
         // Targets: Msws as double
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
         public bool Msws_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Msws)
         {
             bool result = false;
@@ -95,6 +93,7 @@ namespace Scripting
             return result;
 
         }
+#endif
 
         // --- Commands and Helper Functions ---
         // Name: BC_Mwvh_OK
@@ -103,6 +102,7 @@ namespace Scripting
         /// <summary>
         /// <para>Vertical wave bending moment in hogging condition at specified hull girder cross-section in kNm.</para>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
         public bool Mwvh_OK(
             GALDALOR.Nauticus.Hull.Model.Ship shipHM,
             RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,
@@ -265,6 +265,7 @@ namespace Scripting
             return result;
 
         }
+#endif
 
         // --- Commands and Helper Functions ---
         // Name: BC_AFQ_OK
@@ -274,6 +275,7 @@ namespace Scripting
         ///<para>Distribution factor at frame location, see Ch.4 Sec.3 (V3)[2.1.1] defining QWV.</para>
         ///<para>Continuos expression from the table: (( 190 * Cb / 110) / ((cb) + 0.7))</para>
         ///</summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
         public bool AFQ_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,
             out double AFQ)
         {
@@ -343,6 +345,7 @@ namespace Scripting
             return result;
 
         }
+#endif
 
         // --- Commands and Helper Functions ---
         // Name: BC_QWV_OK
@@ -351,6 +354,7 @@ namespace Scripting
         /// <summary>
         ///<para>See Ch.6 Sec.3 C C200, (V3) C214, C305 for definition of QWV and the Section 3 defined value of Mwv.</para>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
         public bool QWV_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,
             RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,
             double dist_AP,
@@ -398,6 +402,7 @@ namespace Scripting
 
             return result;
         }
+#endif
 
         // --- Commands and Helper Functions ---
         // Name: BC_Mwh_OK
@@ -406,6 +411,7 @@ namespace Scripting
         /// <summary>
         ///<para>Horizontal wave bending moment at specified hull girder cross section.</para>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
         public bool Mwh_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,
             RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,
             double dist_AP,
@@ -529,11 +535,13 @@ namespace Scripting
             return result;
 
         }
+#endif
 
         // --- Commands and Helper Functions ---
         // Name: BC_IsSaggingCondition_OK
         // Targets: 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
         private bool IsSaggingCondition_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef)
         {
             bool result = false;
@@ -590,11 +598,13 @@ namespace Scripting
             return result;
 
         }
+#endif
 
         // --- Commands and Helper Functions ---
         // Name: BC_IsHoggingCondition_OK
         // Targets: 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
         private bool IsHoggingCondition_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef)
         {
             bool result = false;
@@ -651,11 +661,13 @@ namespace Scripting
             return result;
 
         }
+#endif
 
         // --- Commands and Helper Functions ---
         // Name: BC_IsIntactCondition_OK
         // Targets: 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
         private bool IsIntactCondition_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef)
         {
             bool result = false;
@@ -713,11 +725,13 @@ namespace Scripting
             return result;
 
         }
+#endif
 
         // --- Commands and Helper Functions ---
         // Name: BC_IsFloodedCondition_OK
         // Targets: 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
         private bool IsFloodedCondition_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef)
         {
             bool result = false;
@@ -773,11 +787,13 @@ namespace Scripting
             return result;
 
         }
+#endif
 
         // --- Commands and Helper Functions ---
         // Name: BC_IsHarbourCondition_OK
         // Targets: 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
         private bool IsHarbourCondition_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef)
         {
             bool result = false;
@@ -833,6 +849,7 @@ namespace Scripting
             return result;
 
         }
+#endif
 
         // --- Commands and Helper Functions ---
         // Name: BC_Mwvs_OK
@@ -841,6 +858,7 @@ namespace Scripting
         /// <summary>
         /// <para>Vertical wave bending moment in sagging condition at specified hull girder cross-section in kNm.</para>
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
         public bool Mwvs_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,
             RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,
             double x_dist,
@@ -985,11 +1003,13 @@ namespace Scripting
             return result;
 
         }
+#endif
 
         // --- Commands and Helper Functions ---
         // Name: BC_IsNotHarbourCondition_OK
         // Targets: 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
         private bool IsNotHarbourCondition_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef)
         {
             bool result = false;
@@ -1046,11 +1066,13 @@ namespace Scripting
             return result;
 
         }
+#endif
 
         // --- Commands and Helper Functions ---
         // Name: BC_Msw_OK
         // Targets: Msw as double
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
         public bool Msw_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,
             RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,
             double dist_AP,
@@ -1136,11 +1158,13 @@ namespace Scripting
             // left to the alternatives themselves.
             return result;
         }
+#endif
 
         // --- Commands and Helper Functions ---
         // Name: BC_Mwv_OK
         // Targets: Mwv as double
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
         public bool Mwv_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,
             RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,
             double dist_AP,
@@ -1201,11 +1225,13 @@ namespace Scripting
 
             return result;
         }
+#endif
 
         // --- Commands and Helper Functions ---
         // Name: BC_QSW_OK
         // Targets: Qsw as double
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
         public bool QSW_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,
             double x_dist,
             RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,
@@ -1308,11 +1334,13 @@ namespace Scripting
 
             return result;
         }
+#endif
 
         // --- Commands and Helper Functions ---
         // Name: BC_IsSectionScantlings_OK
         // Targets: 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
         private bool IsSectionScantlings_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
         {
             bool result = false;
@@ -1369,11 +1397,13 @@ namespace Scripting
             return result;
 
         }
+#endif
 
         // --- Commands and Helper Functions ---
         // Name: BC_IsNotSectionScantlings_OK
         // Targets: 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
         private bool IsNotSectionScantlings_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
         {
             bool result = false;
@@ -1428,11 +1458,13 @@ namespace Scripting
             return result;
 
         }
+#endif
 
         // --- Commands and Helper Functions ---
         // Name: BC_Msw_SectionScantlings_OK
         // Targets: Msw as double
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
         public bool Msw_SectionScantlings_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir,
         out double Msw)
         {
@@ -1514,5 +1546,6 @@ namespace Scripting
 
             return result;
         }
+#endif
     }
 }

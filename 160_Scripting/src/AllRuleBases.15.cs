@@ -11,7 +11,6 @@ using GALDALOR.Nauticus.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.PanelCalcComponent;
 using GALDALOR.Nauticus.Common;
 using GALDALOR.Common;
-using RuleLib.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 
 namespace Scripting
@@ -19,6 +18,7 @@ namespace Scripting
 	public partial class AllRuleBases
 	{
         #region Rule HSR.Ch4.Sc3.HullGirderLoads.Qwvneg_OK::Qwvneg_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
         public bool Qwvneg_OK(Ship shipHM, HSRCommonType HSRCommon, double dist_AP, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double Qwvneg)
         {
             bool Qwvneg_OK = false;
@@ -92,9 +92,11 @@ namespace Scripting
             if (serviceLevelDebug) rts.ExitPredicate(new System.String[] {"Qwvneg"}, new System.Object[] {Qwvneg});
             return Qwvneg_OK;
         }
+#endif
         #endregion Prologic Rule HSR.Ch4.Sc3.HullGirderLoads.Qwvneg_OK::Qwvneg_OK
           
         #region Rule HSR.Ch4.Sc3.HullGirderLoads.Qwvppos_OK::Qwvppos_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
         private bool Qwvppos_OK(Ship shipHM, HSRCommonType HSRCommon, double x_pos, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, RULEST stiffener, HSR_Ch6_Sc3_Buckling_Interface bucklinginf, AssessmentType assessment, out double Qwvppos)
         {
             bool Qwvppos_OK = false;
@@ -125,9 +127,11 @@ namespace Scripting
             if (serviceLevelDebug) rts.ExitPredicate(new System.String[] {"Qwvppos"}, new System.Object[] {Qwvppos});
             return Qwvppos_OK;
         }
+#endif
         #endregion Prologic Rule HSR.Ch4.Sc3.HullGirderLoads.Qwvppos_OK::Qwvppos_OK
           
         #region Rule HSR.Ch4.Sc3.HullGirderLoads.ft1_OK::ft1_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
         private bool ft1_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, out double ft1)
         {
             bool ft1_OK = false;
@@ -170,9 +174,11 @@ namespace Scripting
             if (serviceLevelDebug) rts.ExitPredicate(new System.String[] {"ft1"}, new System.Object[] {ft1});
             return ft1_OK;
         }
+#endif
         #endregion Prologic Rule HSR.Ch4.Sc3.HullGirderLoads.ft1_OK::ft1_OK
           
         #region Rule HSR.Ch4.Sc3.HullGirderLoads.ft2_OK::ft2_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
         private bool ft2_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, out double ft2)
         {
             bool ft2_OK = false;
@@ -215,9 +221,11 @@ namespace Scripting
             if (serviceLevelDebug) rts.ExitPredicate(new System.String[] {"ft2"}, new System.Object[] {ft2});
             return ft2_OK;
         }
+#endif
         #endregion Prologic Rule HSR.Ch4.Sc3.HullGirderLoads.ft2_OK::ft2_OK
           
         #region Rule HSR.Ch4.Sc3.HullGirderLoads.Mwt1_OK::Mwt1_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
         private bool Mwt1_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double Mwt1)
         {
             bool Mwt1_OK = false;
@@ -253,9 +261,11 @@ namespace Scripting
             if (serviceLevelDebug) rts.ExitPredicate(new System.String[] {"Mwt1"}, new System.Object[] {Mwt1});
             return Mwt1_OK;
         }
+#endif
         #endregion Prologic Rule HSR.Ch4.Sc3.HullGirderLoads.Mwt1_OK::Mwt1_OK
           
         #region Rule HSR.Ch4.Sc3.HullGirderLoads.Mwt2_OK::Mwt2_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
         private bool Mwt2_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double Mwt2)
         {
             bool Mwt2_OK = false;
@@ -289,9 +299,11 @@ namespace Scripting
             if (serviceLevelDebug) rts.ExitPredicate(new System.String[] {"Mwt2"}, new System.Object[] {Mwt2});
             return Mwt2_OK;
         }
+#endif
         #endregion Prologic Rule HSR.Ch4.Sc3.HullGirderLoads.Mwt2_OK::Mwt2_OK
           
         #region Rule HSR.Ch4.Sc3.HullGirderLoads.Mwt_OK::Mwt_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
         public bool Mwt_OK(Ship shipHM, HSRCommonType HSRCommon, double dist_AP, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double Mwt)
         {
             bool Mwt_OK = false;
@@ -343,9 +355,11 @@ namespace Scripting
             if (serviceLevelDebug) rts.ExitPredicate(new System.String[] {"Mwt"}, new System.Object[] {Mwt});
             return Mwt_OK;
         }
+#endif
         #endregion Prologic Rule HSR.Ch4.Sc3.HullGirderLoads.Mwt_OK::Mwt_OK
           
         #region Prologic Rule HSR.Ch4.Sc3.HullGirderLoads.MwvLC_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         public bool MwvLC_OK(Ship shipHM, HSRCommonType HSRCommon, double dist_AP, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, double scalingFactorSag, 
             double scalingFactorHog, out double MwvLC)
         {
@@ -356,9 +370,11 @@ namespace Scripting
                 result = this.MwvLC_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, scalingFactorSag, scalingFactorHog, out MwvLC) || result;
             return result;
         }
+#endif
         #endregion Prologic Rule HSR.Ch4.Sc3.HullGirderLoads.MwvLC_OK:
           
         #region Prologic Rule HSR.Ch4.Sc3.HullGirderLoads.QwvLC_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         public bool QwvLC_OK(Ship shipHM, HSRCommonType HSRCommon, double dist_AP, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double QwvLC)
         {
             bool showAllErrors = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -368,9 +384,11 @@ namespace Scripting
                 result = this.QwvLC_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, out QwvLC) || result;
             return result;
         }
+#endif
         #endregion Prologic Rule HSR.Ch4.Sc3.HullGirderLoads.QwvLC_OK:
           
         #region Rule HSR.Ch4.Sc3.HullGirderLoads.MwhLC_OK::MwhLC_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         public bool MwhLC_OK(Ship shipHM, HSRCommonType HSRCommon, double dist_AP, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double MwhLC)
         {
             bool MwhLC_OK = false;
@@ -406,9 +424,11 @@ namespace Scripting
             if (serviceLevelDebug) rts.ExitPredicate(new System.String[] {"MwhLC"}, new System.Object[] {MwhLC});
             return MwhLC_OK;
         }
+#endif
         #endregion Prologic Rule HSR.Ch4.Sc3.HullGirderLoads.MwhLC_OK::MwhLC_OK
           
         #region Rule HSR.Ch4.Sc3.HullGirderLoads.MwtLC_OK::MwtLC_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         public bool MwtLC_OK(Ship shipHM, HSRCommonType HSRCommon, double dist_AP, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double MwtLC)
         {
             bool MwtLC_OK = false;
@@ -444,9 +464,11 @@ namespace Scripting
             if (serviceLevelDebug) rts.ExitPredicate(new System.String[] {"MwtLC"}, new System.Object[] {MwtLC});
             return MwtLC_OK;
         }
+#endif
         #endregion Prologic Rule HSR.Ch4.Sc3.HullGirderLoads.MwtLC_OK::MwtLC_OK
           
         #region Rule HSR.Ch4.Sc3.HullGirderLoads.IsHarbourSDCondition_OK::IsHarbourSDCondition_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         private bool IsHarbourSDCondition_OK(RLOAD_SCENARIO rlsdef)
         {
             bool IsHarbourSDCondition_OK = false;
@@ -466,9 +488,11 @@ namespace Scripting
             if (serviceLevelDebug) rts.ExitPredicate(new System.String[0], new System.Object[0]);
             return IsHarbourSDCondition_OK;
         }
+#endif
         #endregion Prologic Rule HSR.Ch4.Sc3.HullGirderLoads.IsHarbourSDCondition_OK::IsHarbourSDCondition_OK
           
         #region Rule HSR.Ch4.Sc3.HullGirderLoads.IsSeagoingExtremeCondition_OK::IsSeagoingExtremeCondition_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         private bool IsSeagoingExtremeCondition_OK(RLOAD_SCENARIO rlsdef)
         {
             bool IsSeagoingExtremeCondition_OK = false;
@@ -488,9 +512,11 @@ namespace Scripting
             if (serviceLevelDebug) rts.ExitPredicate(new System.String[0], new System.Object[0]);
             return IsSeagoingExtremeCondition_OK;
         }
+#endif
         #endregion Prologic Rule HSR.Ch4.Sc3.HullGirderLoads.IsSeagoingExtremeCondition_OK::IsSeagoingExtremeCondition_OK
           
         #region Rule HSR.Ch4.Sc3.HullGirderLoads.IsHarbourSCondition_OK::IsHarbourSCondition_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         private bool IsHarbourSCondition_OK(RLOAD_SCENARIO rlsdef)
         {
             bool IsHarbourSCondition_OK = false;
@@ -510,9 +536,11 @@ namespace Scripting
             if (serviceLevelDebug) rts.ExitPredicate(new System.String[0], new System.Object[0]);
             return IsHarbourSCondition_OK;
         }
+#endif
         #endregion Prologic Rule HSR.Ch4.Sc3.HullGirderLoads.IsHarbourSCondition_OK::IsHarbourSCondition_OK
           
         #region Rule HSR.Ch4.Sc3.HullGirderLoads.fnlvh_2024_OK::fnlvh_2024_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         private bool fnlvh_2024_OK(out double fnlvh)
         {
             bool fnlvh_2024_OK = false;
@@ -542,9 +570,11 @@ namespace Scripting
             if (serviceLevelDebug) rts.ExitPredicate(new System.String[] {"fnlvh"}, new System.Object[] {fnlvh});
             return fnlvh_2024_OK;
         }
+#endif
         #endregion Prologic Rule HSR.Ch4.Sc3.HullGirderLoads.fnlvh_2024_OK::fnlvh_2024_OK
           
         #region Prologic Rule HSR.Ch4.Sc3.HullGirderLoads.fnlvs_2024_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         private bool fnlvs_2024_OK(Ship shipHM, AssessmentType assessment, out double fnlvs)
         {
             bool showAllErrors = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -554,9 +584,11 @@ namespace Scripting
                 result = this.fnlvs_2024_OK_Sub2(shipHM, assessment, out fnlvs) || result;
             return result;
         }
+#endif
         #endregion Prologic Rule HSR.Ch4.Sc3.HullGirderLoads.fnlvs_2024_OK:
           
         #region Rule HSR.Ch4.Sc3.HullGirderLoads.IsFloodedSCondition_OK::IsFloodedSCondition_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         private bool IsFloodedSCondition_OK(RLOAD_SCENARIO rlsdef)
         {
             bool IsFloodedSCondition_OK = false;
@@ -576,9 +608,11 @@ namespace Scripting
             if (serviceLevelDebug) rts.ExitPredicate(new System.String[0], new System.Object[0]);
             return IsFloodedSCondition_OK;
         }
+#endif
         #endregion Prologic Rule HSR.Ch4.Sc3.HullGirderLoads.IsFloodedSCondition_OK::IsFloodedSCondition_OK
           
         #region Rule HSR.Ch4.Sc3.HullGirderLoads.IsFloodedSDCondition_OK::IsFloodedSDCondition_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.26.cs
         private bool IsFloodedSDCondition_OK(RLOAD_SCENARIO rlsdef)
         {
             bool IsFloodedSDCondition_OK = false;
@@ -598,6 +632,7 @@ namespace Scripting
             if (serviceLevelDebug) rts.ExitPredicate(new System.String[0], new System.Object[0]);
             return IsFloodedSDCondition_OK;
         }
+#endif
         #endregion Prologic Rule HSR.Ch4.Sc3.HullGirderLoads.IsFloodedSDCondition_OK::IsFloodedSDCondition_OK
           
     }

@@ -1,15 +1,14 @@
 using System;
-using MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
-using MELVENIX_RV5.Utility;
 
 namespace Scripting
 {
 	public partial class AllRuleBases
 	{
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool Is4thTierOfDeckhouse_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool retVal = false;
@@ -51,6 +50,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool Is5thTierOfDeckhouse_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool retVal = false;
@@ -83,6 +84,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool Is6thTierOfDeckhouse_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool retVal = false;
@@ -115,6 +118,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool Is7thAndAboveTierOfDeckhouse_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool retVal = false;
@@ -149,6 +154,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool IsFreeboardDeck_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool retVal = false;
@@ -204,6 +211,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool IsForecastleDeck_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos)
 		{
 			bool retVal = false;
@@ -237,6 +246,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool IsSuperDeck_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool retVal = false;
@@ -288,6 +299,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool Is3rdOrAboveTierOfDeckhouse_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool retVal = false;
@@ -322,6 +335,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool Is4thOrAboveTierOfDeckhouse_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool retVal = false;
@@ -356,6 +371,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool b1_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double b1)
 		{
 			bool retVal = false;
@@ -403,6 +420,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool B1_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double B1)
 		{
 			bool retVal = false;
@@ -445,6 +464,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool Lll_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Lll)
 		{
 			bool retVal = false;
@@ -488,6 +509,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool SuperstructureAndDeckHouse_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out int sdh)
 		{
 			bool retVal = false;
@@ -532,6 +555,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool IsExposedWheelHouseTop_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool retVal = false;
@@ -566,6 +591,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool IsSuperstructureEndBulkhead_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos)
 		{
 			bool retVal = false;
@@ -602,6 +629,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool Is1stTierOfDeckhouse_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool retVal = false;
@@ -636,6 +665,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool IsProtectedFrontBulkhead_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, bool isProtectedFrontBulkhead)
 		{
 			bool retVal = false;
@@ -670,6 +701,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool IsSideBulkhead_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos)
 		{
 			bool retVal = false;
@@ -712,6 +745,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.33.cs
 		private bool IsAftEndBulkhead_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos)
 		{
 			bool retVal = false;
@@ -749,6 +784,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
 		private bool IsFrontBulkhead_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos)
 		{
 			bool retVal = false;
@@ -785,6 +822,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
 		private bool Bx_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double Bx)
 		{
 			bool retVal = false;
@@ -830,6 +869,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
 		private bool Tlci_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double Tlci)
 		{
 			bool retVal = false;
@@ -873,6 +914,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
 		private bool IsNotAftEndBulkhead_OK(RuleInterfaces.MELVENIX_RV5.RLOADS lo)
 		{
 			bool retVal = false;
@@ -908,6 +951,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
 		private bool IsExposedPartOfMachineryCasing_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool retVal = false;
@@ -941,6 +986,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
 		private bool IsNotExposedPartOfMachineryCasing_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool retVal = false;
@@ -975,6 +1022,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
 		private bool IsUnitLoad_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool retVal = false;
@@ -1009,6 +1058,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
 		private bool IsDistributedLoad_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
 		{
 			bool retVal = false;
@@ -1043,6 +1094,8 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.34.cs
 		private bool IsTypeBFreeboardShip_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM)
 		{
 			bool retVal = false;
@@ -1077,5 +1130,6 @@ namespace Scripting
 			}
 			return (retVal);
 		}
+#endif
 	}
 }

@@ -48,34 +48,69 @@ using Allegro.TaskExecution;
 using Allegro;
 using GALDALOR.Nauticus.Hull.Analyzer.UI;
 using System.Windows;
-using DryICE;
 namespace Scripting
 {
 public partial class AllRuleBases {
 #pragma warning disable 0219, 0414, 1591, 1573
 #region RuleIDs: RuleID records corresponding to relevant rules, indicating whether or not they are executed or deprecated.
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
+#endif
 /// <summary>
 /// These flags are set when a rule's condition is evaluated, not only when it is true, so they
 /// record that the rule was checked.
 /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc3_HullGirderLoads_QSW_OKVerticalWaveShearForceStillWaterConditionHogging_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc3_HullGirderLoads_Msw_SectionScantlings_OK6_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc3_HullGirderLoads_Msw_SectionScantlings_OK5_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc3_HullGirderLoads_Msw_SectionScantlings_OK2_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc3_HullGirderLoads_Msw_SectionScantlings_OK3_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc3_HullGirderLoads_Msw_SectionScantlings_OK4_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc3_HullGirderLoads_Msw_SectionScantlings_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc3_HullGirderLoads_FBeta_OKHeadingCorrectionFactor1_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc3_HullGirderLoads_FBeta_OKHeadingCorrectionFactor2_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc3_HullGirderLoads_FBeta_OKHeadingCorrectionFactorFatigue_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc3_HullGirderLoads_MwvLC_OKSagging_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc3_HullGirderLoads_MwvLC_OKHogging_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc3_HullGirderLoads_QwvLC_OK2_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc3_HullGirderLoads_QwvLC_OK1_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc3_HullGirderLoads_Fnlvs_2024_OKNonlinearEffectsSagFatigueAssessment_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc3_HullGirderLoads_Fnlvs_2024_OKNonlinearEffectsSagStrengthAssessment_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc3_HullGirderLoads_MwvLC_FA_OKFatigueAssesmentSagging_Executed;
+#endif
 #endregion
 /// <summary>
 /// RULE
@@ -83,6 +118,7 @@ public bool HSR_Ch4_Sc3_HullGirderLoads_MwvLC_FA_OKFatigueAssesmentSagging_Execu
 /// <VERSION>2020-10-13 11:45:07 UTC</VERSION>
 /// Vertical wave shear force, hogging, at the same transverse location where Q scanlings check is specified, for intact ship. The wave shear force is taken as for the still water condition.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
 private bool QSW_OK_Sub6(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Qsw)
 { bool RuleInstance_Return = false;
 // Tracing is active only when runtime services exist and are set to measure conformance. With rts
@@ -112,6 +148,7 @@ Qsw = rhullgir.Qs_neg;
 else if (!RuleInstance_Return) {if (measureConformance) {_FalseLog();}RuleInstance_Return = false;}if (measureConformance) { rts.ExitPredicate(new string[]{"Qsw"}, new object[]{Qsw});}
 return RuleInstance_Return;
 }
+#endif
 
 /// <summary>
 /// RULE
@@ -119,6 +156,7 @@ return RuleInstance_Return;
 /// <VERSION>2020-10-13 11:45:07 UTC</VERSION>
 /// Still water vertical bending moment in harbour
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
 private bool Msw_SectionScantlings_OK_Sub1(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, out double Msw)
 { bool RuleInstance_Return = false;
 if (this.rts != null){var exhaustiveEvaluation = this.rts.ExhaustiveEvaluation;}var measureConformance = (this.rts != null && this.rts.ServiceLevel == RuntimeServiceLevel.MeasureConformance); if (measureConformance) {this.rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[]{"rlsdef", "rhullgir"}, new object[]{rlsdef, rhullgir});}
@@ -140,6 +178,7 @@ Msw =-Math.Abs(rhullgir.Ms_sagHarb) ;
 else if (!RuleInstance_Return) {if (measureConformance) {_FalseLog();}RuleInstance_Return = false;}if (measureConformance) { rts.ExitPredicate(new string[]{"Msw"}, new object[]{Msw});}
 return RuleInstance_Return;
 }
+#endif
 
 /// <summary>
 /// RULE
@@ -147,6 +186,7 @@ return RuleInstance_Return;
 /// <VERSION>2020-10-13 11:45:07 UTC</VERSION>
 /// Still water vertical bending moment in flooded condition sagging
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
 private bool Msw_SectionScantlings_OK_Sub2(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, out double Msw)
 { bool RuleInstance_Return = false;
 if (this.rts != null){var exhaustiveEvaluation = this.rts.ExhaustiveEvaluation;}var measureConformance = (this.rts != null && this.rts.ServiceLevel == RuntimeServiceLevel.MeasureConformance); if (measureConformance) {this.rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[]{"rlsdef", "rhullgir"}, new object[]{rlsdef, rhullgir});}
@@ -167,6 +207,7 @@ Msw =-Math.Abs(rhullgir.Ms_sagFlood) ;
 else if (!RuleInstance_Return) {if (measureConformance) {_FalseLog();}RuleInstance_Return = false;}if (measureConformance) { rts.ExitPredicate(new string[]{"Msw"}, new object[]{Msw});}
 return RuleInstance_Return;
 }
+#endif
 
 /// <summary>
 /// RULE
@@ -174,6 +215,7 @@ return RuleInstance_Return;
 /// <VERSION>2020-10-13 11:45:07 UTC</VERSION>
 /// Still water vertical bending moment in flooded condition hogging
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
 private bool Msw_SectionScantlings_OK_Sub3(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, out double Msw)
 { bool RuleInstance_Return = false;
 if (this.rts != null){var exhaustiveEvaluation = this.rts.ExhaustiveEvaluation;}var measureConformance = (this.rts != null && this.rts.ServiceLevel == RuntimeServiceLevel.MeasureConformance); if (measureConformance) {this.rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[]{"rlsdef", "rhullgir"}, new object[]{rlsdef, rhullgir});}
@@ -194,6 +236,7 @@ Msw =Math.Abs(rhullgir.Ms_hogFlood) ;
 else if (!RuleInstance_Return) {if (measureConformance) {_FalseLog();}RuleInstance_Return = false;}if (measureConformance) { rts.ExitPredicate(new string[]{"Msw"}, new object[]{Msw});}
 return RuleInstance_Return;
 }
+#endif
 
 /// <summary>
 /// RULE
@@ -201,6 +244,7 @@ return RuleInstance_Return;
 /// <VERSION>2020-10-13 11:45:07 UTC</VERSION>
 /// Still water vertical bending moment in harbour
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
 private bool Msw_SectionScantlings_OK_Sub4(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, out double Msw)
 { bool RuleInstance_Return = false;
 if (this.rts != null){var exhaustiveEvaluation = this.rts.ExhaustiveEvaluation;}var measureConformance = (this.rts != null && this.rts.ServiceLevel == RuntimeServiceLevel.MeasureConformance); if (measureConformance) {this.rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[]{"rlsdef", "rhullgir"}, new object[]{rlsdef, rhullgir});}
@@ -221,6 +265,7 @@ Msw =Math.Abs(rhullgir.Ms_hogHarb) ;
 else if (!RuleInstance_Return) {if (measureConformance) {_FalseLog();}RuleInstance_Return = false;}if (measureConformance) { rts.ExitPredicate(new string[]{"Msw"}, new object[]{Msw});}
 return RuleInstance_Return;
 }
+#endif
 
 /// <summary>
 /// RULE
@@ -228,6 +273,7 @@ return RuleInstance_Return;
 /// <VERSION>2020-10-13 11:45:07 UTC</VERSION>
 /// Still water vertical bending moment in intact condition sagging
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
 private bool Msw_SectionScantlings_OK_Sub5(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, out double Msw)
 { bool RuleInstance_Return = false;
 if (this.rts != null){var exhaustiveEvaluation = this.rts.ExhaustiveEvaluation;}var measureConformance = (this.rts != null && this.rts.ServiceLevel == RuntimeServiceLevel.MeasureConformance); if (measureConformance) {this.rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[]{"rlsdef", "rhullgir"}, new object[]{rlsdef, rhullgir});}
@@ -248,6 +294,7 @@ Msw =-Math.Abs(rhullgir.Ms_sag) ;
 else if (!RuleInstance_Return) {if (measureConformance) {_FalseLog();}RuleInstance_Return = false;}if (measureConformance) { rts.ExitPredicate(new string[]{"Msw"}, new object[]{Msw});}
 return RuleInstance_Return;
 }
+#endif
 
 /// <summary>
 /// RULE
@@ -255,6 +302,7 @@ return RuleInstance_Return;
 /// <VERSION>2020-10-13 11:45:07 UTC</VERSION>
 /// Still water vertical bending moment in intact condition hogging
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
 private bool Msw_SectionScantlings_OK_Sub6(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, out double Msw)
 { bool RuleInstance_Return = false;
 if (this.rts != null){var exhaustiveEvaluation = this.rts.ExhaustiveEvaluation;}var measureConformance = (this.rts != null && this.rts.ServiceLevel == RuntimeServiceLevel.MeasureConformance); if (measureConformance) {this.rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[]{"rlsdef", "rhullgir"}, new object[]{rlsdef, rhullgir});}
@@ -275,6 +323,7 @@ Msw =Math.Abs(rhullgir.Ms_hog) ;
 else if (!RuleInstance_Return) {if (measureConformance) {_FalseLog();}RuleInstance_Return = false;}if (measureConformance) { rts.ExitPredicate(new string[]{"Msw"}, new object[]{Msw});}
 return RuleInstance_Return;
 }
+#endif
 
 /// <summary>
 /// RULE
@@ -282,6 +331,7 @@ return RuleInstance_Return;
 /// <VERSION>2020-10-13 11:45:07 UTC</VERSION>
 /// fBeta = 0.8 for ultimate strength assessment and seagoing Extreme, Bsr and Bsp
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
 private bool fBeta_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fBeta)
 { bool RuleInstance_Return = false;
 if (this.rts != null){var exhaustiveEvaluation = this.rts.ExhaustiveEvaluation;}var measureConformance = (this.rts != null && this.rts.ServiceLevel == RuntimeServiceLevel.MeasureConformance); if (measureConformance) {this.rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[]{"shipHM", "rlsdef", "assessment"}, new object[]{shipHM, rlsdef, assessment});}
@@ -303,6 +353,7 @@ fBeta = 0.8;
 else if (!RuleInstance_Return) {if (measureConformance) {_FalseLog();}RuleInstance_Return = false;}if (measureConformance) { rts.ExitPredicate(new string[]{"fBeta"}, new object[]{fBeta});}
 return RuleInstance_Return;
 }
+#endif
 
 /// <summary>
 /// RULE
@@ -310,6 +361,7 @@ return RuleInstance_Return;
 /// <VERSION>2020-10-13 11:45:07 UTC</VERSION>
 /// fBeta = 1 for all other cases not covered by the clause  5.4.3.2.
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
 private bool fBeta_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fBeta)
 { bool RuleInstance_Return = false;
 if (this.rts != null){var exhaustiveEvaluation = this.rts.ExhaustiveEvaluation;}var measureConformance = (this.rts != null && this.rts.ServiceLevel == RuntimeServiceLevel.MeasureConformance); if (measureConformance) {this.rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[]{"shipHM", "rlsdef", "assessment"}, new object[]{shipHM, rlsdef, assessment});}
@@ -331,6 +383,7 @@ fBeta = 1;
 else if (!RuleInstance_Return) {if (measureConformance) {_FalseLog();}RuleInstance_Return = false;}if (measureConformance) { rts.ExitPredicate(new string[]{"fBeta"}, new object[]{fBeta});}
 return RuleInstance_Return;
 }
+#endif
 
 /// <summary>
 /// RULE
@@ -338,6 +391,7 @@ return RuleInstance_Return;
 /// <VERSION>2020-10-13 11:45:07 UTC</VERSION>
 /// fBeta = 1 for fatigue assessment
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
 private bool fBeta_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fBeta)
 { bool RuleInstance_Return = false;
 if (this.rts != null){var exhaustiveEvaluation = this.rts.ExhaustiveEvaluation;}var measureConformance = (this.rts != null && this.rts.ServiceLevel == RuntimeServiceLevel.MeasureConformance); if (measureConformance) {this.rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[]{"shipHM", "rlsdef", "assessment"}, new object[]{shipHM, rlsdef, assessment});}
@@ -359,6 +413,7 @@ fBeta = 1;
 else if (!RuleInstance_Return) {if (measureConformance) {_FalseLog();}RuleInstance_Return = false;}if (measureConformance) { rts.ExitPredicate(new string[]{"fBeta"}, new object[]{fBeta});}
 return RuleInstance_Return;
 }
+#endif
 
 /// <summary>
 /// RULE
@@ -366,6 +421,7 @@ return RuleInstance_Return;
 /// <VERSION>2020-10-13 11:45:07 UTC</VERSION>
 /// The wave induced bending moment for intact ship sagging. The scaling factor is used for destinguishing between homogenous and nonhomogenous loadings 
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
 private bool MwvLC_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double scalingFactorSag, double scalingFactorHog, out double MwvLC)
 { bool RuleInstance_Return = false;
 if (this.rts != null){var exhaustiveEvaluation = this.rts.ExhaustiveEvaluation;}var measureConformance = (this.rts != null && this.rts.ServiceLevel == RuntimeServiceLevel.MeasureConformance); if (measureConformance) {this.rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[]{"shipHM", "HSRCommon", "dist_AP", "rlsdef", "HSRDesignLoads", "assessment", "scalingFactorSag", "scalingFactorHog"}, new object[]{shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, scalingFactorSag, scalingFactorHog});}
@@ -411,6 +467,7 @@ else
 else if (!RuleInstance_Return) {if (measureConformance) {_FalseLog();}RuleInstance_Return = false;}if (measureConformance) { rts.ExitPredicate(new string[]{"MwvLC"}, new object[]{MwvLC});}
 return RuleInstance_Return;
 }
+#endif
 
 /// <summary>
 /// RULE
@@ -418,6 +475,7 @@ return RuleInstance_Return;
 /// <VERSION>2020-10-13 11:45:07 UTC</VERSION>
 /// The wave induced bending moment for intact ship hogging. The scaling factor is used for destinguishing between homogenous and nonhomogenous loadings 
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
 private bool MwvLC_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double scalingFactorSag, double scalingFactorHog, out double MwvLC)
 { bool RuleInstance_Return = false;
 if (this.rts != null){var exhaustiveEvaluation = this.rts.ExhaustiveEvaluation;}var measureConformance = (this.rts != null && this.rts.ServiceLevel == RuntimeServiceLevel.MeasureConformance); if (measureConformance) {this.rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[]{"shipHM", "HSRCommon", "dist_AP", "rlsdef", "HSRDesignLoads", "assessment", "scalingFactorSag", "scalingFactorHog"}, new object[]{shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, scalingFactorSag, scalingFactorHog});}
@@ -456,6 +514,7 @@ else
 else if (!RuleInstance_Return) {if (measureConformance) {_FalseLog();}RuleInstance_Return = false;}if (measureConformance) { rts.ExitPredicate(new string[]{"MwvLC"}, new object[]{MwvLC});}
 return RuleInstance_Return;
 }
+#endif
 
 /// <summary>
 /// RULE
@@ -463,6 +522,7 @@ return RuleInstance_Return;
 /// <VERSION>2020-10-13 11:45:07 UTC</VERSION>
 /// The vertical wave shear force in the seagoing conditions for intact ship. General case where no direct load analysis is performed 
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
 private bool QwvLC_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double QwvLC)
 { bool RuleInstance_Return = false;
 if (this.rts != null){var exhaustiveEvaluation = this.rts.ExhaustiveEvaluation;}var measureConformance = (this.rts != null && this.rts.ServiceLevel == RuntimeServiceLevel.MeasureConformance); if (measureConformance) {this.rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[]{"shipHM", "HSRCommon", "dist_AP", "rlsdef", "HSRDesignLoads", "assessment"}, new object[]{shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment});}
@@ -502,6 +562,7 @@ else
 else if (!RuleInstance_Return) {if (measureConformance) {_FalseLog();}RuleInstance_Return = false;}if (measureConformance) { rts.ExitPredicate(new string[]{"QwvLC"}, new object[]{QwvLC});}
 return RuleInstance_Return;
 }
+#endif
 
 /// <summary>
 /// RULE
@@ -509,6 +570,7 @@ return RuleInstance_Return;
 /// <VERSION>2020-10-13 11:45:07 UTC</VERSION>
 /// The vertical wave shear force in the seagoing conditions for intact ship. General case where no direct load analysis is performed 
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
 private bool QwvLC_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double QwvLC)
 { bool RuleInstance_Return = false;
 if (this.rts != null){var exhaustiveEvaluation = this.rts.ExhaustiveEvaluation;}var measureConformance = (this.rts != null && this.rts.ServiceLevel == RuntimeServiceLevel.MeasureConformance); if (measureConformance) {this.rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[]{"shipHM", "HSRCommon", "dist_AP", "rlsdef", "HSRDesignLoads", "assessment"}, new object[]{shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment});}
@@ -544,6 +606,7 @@ else
 else if (!RuleInstance_Return) {if (measureConformance) {_FalseLog();}RuleInstance_Return = false;}if (measureConformance) { rts.ExitPredicate(new string[]{"QwvLC"}, new object[]{QwvLC});}
 return RuleInstance_Return;
 }
+#endif
 
 /// <summary>
 /// RULE
@@ -551,6 +614,7 @@ return RuleInstance_Return;
 /// <VERSION>2020-10-13 11:45:07 UTC</VERSION>
 /// fnlvs = 1 for fatigue assessment
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
 private bool fnlvs_2024_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnlvs)
 { bool RuleInstance_Return = false;
 if (this.rts != null){var exhaustiveEvaluation = this.rts.ExhaustiveEvaluation;}var measureConformance = (this.rts != null && this.rts.ServiceLevel == RuntimeServiceLevel.MeasureConformance); if (measureConformance) {this.rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[]{"shipHM", "assessment"}, new object[]{shipHM, assessment});}
@@ -571,6 +635,7 @@ fnlvs = 1;
 else if (!RuleInstance_Return) {if (measureConformance) {_FalseLog();}RuleInstance_Return = false;}if (measureConformance) { rts.ExitPredicate(new string[]{"fnlvs"}, new object[]{fnlvs});}
 return RuleInstance_Return;
 }
+#endif
 
 /// <summary>
 /// RULE
@@ -578,6 +643,7 @@ return RuleInstance_Return;
 /// <VERSION>2020-10-13 11:45:07 UTC</VERSION>
 /// Ch4.3.2.3, for ultimate strength assessment 
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
 private bool fnlvs_2024_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fnlvs)
 { bool RuleInstance_Return = false;
 if (this.rts != null){var exhaustiveEvaluation = this.rts.ExhaustiveEvaluation;}var measureConformance = (this.rts != null && this.rts.ServiceLevel == RuntimeServiceLevel.MeasureConformance); if (measureConformance) {this.rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[]{"shipHM", "assessment"}, new object[]{shipHM, assessment});}
@@ -604,6 +670,7 @@ fnlvs = 0.58 * (Cb + 0.7) /Cb;
 else if (!RuleInstance_Return) {if (measureConformance) {_FalseLog();}RuleInstance_Return = false;}if (measureConformance) { rts.ExitPredicate(new string[]{"fnlvs"}, new object[]{fnlvs});}
 return RuleInstance_Return;
 }
+#endif
 
 /// <summary>
 /// RULE
@@ -611,6 +678,7 @@ return RuleInstance_Return;
 /// <VERSION>2020-10-13 11:45:07 UTC</VERSION>
 /// The wave induced bending moment for intact ship sagging for fatigue assessment  
 /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
 private bool MwvLC_FA_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOADS lo, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, GALDALOR.Nauticus.Hull.Model.DNVRV5LoadingCondition loadingCondition, double scalingFactorSag, double scalingFactorHog, out double MwvLC)
 { bool RuleInstance_Return = false;
 if (this.rts != null){var exhaustiveEvaluation = this.rts.ExhaustiveEvaluation;}var measureConformance = (this.rts != null && this.rts.ServiceLevel == RuntimeServiceLevel.MeasureConformance); if (measureConformance) {this.rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[]{"shipHM", "lo", "rlsdef", "HSRCommon", "HSRDesignLoads", "loadingCondition", "scalingFactorSag", "scalingFactorHog"}, new object[]{shipHM, lo, rlsdef, HSRCommon, HSRDesignLoads, loadingCondition, scalingFactorSag, scalingFactorHog});}
@@ -662,6 +730,7 @@ MwvLC = fBeta * Mwvc * Math.Abs (Mwv);
 else if (!RuleInstance_Return) {if (measureConformance) {_FalseLog();}RuleInstance_Return = false;}if (measureConformance) { rts.ExitPredicate(new string[]{"MwvLC"}, new object[]{MwvLC});}
 return RuleInstance_Return;
 }
+#endif
 
 
 #pragma warning restore 0219, 0414, 1591, 1573

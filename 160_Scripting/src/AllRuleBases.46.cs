@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using CTasks;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.Model;
@@ -19,6 +18,7 @@ namespace Scripting
 	/// Gives kp for HSM load cases in the Ultimate assessment. Returns true only when every helper
 	/// in the chain succeeds.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool kp_OK_Sub8(Ship shipHM, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double kp)
 	{
 		bool HSR_Ch4_Sc5_ExternalPressure_Kp_OKReturnValueToken = false;
@@ -63,10 +63,12 @@ namespace Scripting
 			rts.ExitPredicate(new string[]{"kp"}, new object[]{kp});
 		return HSR_Ch4_Sc5_ExternalPressure_Kp_OKReturnValueToken;
 	}	
+#endif
 
 	/// <summary>
 	/// Gives fnl for the Fatigue assessment. Position, load case and condition play no part here.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub1(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
 	{
 		bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken = false;
@@ -104,11 +106,13 @@ namespace Scripting
 			rts.ExitPredicate(new string[]{"fnl"}, new object[]{fnl});
 		return HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken;
 	}	
+#endif
 
 	/// <summary>
 	/// Gives fnl for HSM_1 in extreme operation at sea under Ultimate. The value depends on the
 	/// position fxl.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub2(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
 	{
 		bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken = false;
@@ -172,11 +176,13 @@ namespace Scripting
 			rts.ExitPredicate(new string[]{"fnl"}, new object[]{fnl});
 		return HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken;
 	}	
+#endif
 
 	/// <summary>
 	/// Gives fnl for HSA in extreme operation at sea under Ultimate. It uses the same curve as
 	/// HSM_1 and HSM_2 in this condition, so a change to one usually belongs in all three.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub3(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
 	{
 		bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken = false;
@@ -231,11 +237,13 @@ namespace Scripting
 			rts.ExitPredicate(new string[]{"fnl"}, new object[]{fnl});
 		return HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken;
 	}	
+#endif
 
 	/// <summary>
 	/// Gives fnl for FSM_1 in extreme operation at sea under Ultimate. The value is constant along
 	/// the length, so fxl is not evaluated.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub4(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
 	{
 		bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken = false;
@@ -273,11 +281,13 @@ namespace Scripting
 			rts.ExitPredicate(new string[]{"fnl"}, new object[]{fnl});
 		return HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken;
 	}	
+#endif
 
 	/// <summary>
 	/// Gives fnl for FSM_1 during ballast water exchange under Ultimate. The value is constant
 	/// along the length.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub5(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
 	{
 		bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken = false;
@@ -315,11 +325,13 @@ namespace Scripting
 			rts.ExitPredicate(new string[]{"fnl"}, new object[]{fnl});
 		return HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken;
 	}	
+#endif
 
 	/// <summary>
 	/// Gives fnl for BSR in extreme operation at sea under Ultimate. The value is constant along
 	/// the length.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub6(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
 	{
 		bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken = false;
@@ -357,11 +369,13 @@ namespace Scripting
 			rts.ExitPredicate(new string[]{"fnl"}, new object[]{fnl});
 		return HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken;
 	}	
+#endif
 
 	/// <summary>
 	/// Gives fnl for BSR during ballast water exchange under Ultimate. It is the same constant as
 	/// in extreme operation at sea.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub7(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
 	{
 		bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken = false;
@@ -399,11 +413,13 @@ namespace Scripting
 			rts.ExitPredicate(new string[]{"fnl"}, new object[]{fnl});
 		return HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken;
 	}	
+#endif
 
 	/// <summary>
 	/// Gives fnl for BSP in extreme operation at sea under Ultimate. The value depends on the
 	/// position fxl.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub8(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
 	{
 		bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken = false;
@@ -458,11 +474,13 @@ namespace Scripting
 			rts.ExitPredicate(new string[]{"fnl"}, new object[]{fnl});
 		return HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken;
 	}	
+#endif
 
 	/// <summary>
 	/// Gives fnl for HSA during ballast water exchange under Ultimate. The value depends on the
 	/// position fxl.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub9(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
 	{
 		bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken = false;
@@ -517,11 +535,13 @@ namespace Scripting
 			rts.ExitPredicate(new string[]{"fnl"}, new object[]{fnl});
 		return HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken;
 	}	
+#endif
 
 	/// <summary>
 	/// Gives fnl for BSP during ballast water exchange under Ultimate. It uses the same curve as
 	/// BSP in extreme operation at sea.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub10(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
 	{
 		bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken = false;
@@ -574,11 +594,13 @@ namespace Scripting
 			rts.ExitPredicate(new string[]{"fnl"}, new object[]{fnl});
 		return HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken;
 	}	
+#endif
 
 	/// <summary>
 	/// Gives fnl for OST during ballast water exchange under Ultimate. The value is constant along
 	/// the length.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub11(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
 	{
 		bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken = false;
@@ -616,11 +638,13 @@ namespace Scripting
 			rts.ExitPredicate(new string[]{"fnl"}, new object[]{fnl});
 		return HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken;
 	}	
+#endif
 
 	/// <summary>
 	/// Gives fnl for OSA in extreme operation at sea under Ultimate. The value depends on the
 	/// position fxl.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub12(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
 	{
 		bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken = false;
@@ -675,11 +699,13 @@ namespace Scripting
 			rts.ExitPredicate(new string[]{"fnl"}, new object[]{fnl});
 		return HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken;
 	}	
+#endif
 
 	/// <summary>
 	/// Gives fnl for OSA during ballast water exchange under Ultimate. The value depends on the
 	/// position fxl.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub13(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
 	{
 		bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken = false;
@@ -734,11 +760,13 @@ namespace Scripting
 			rts.ExitPredicate(new string[]{"fnl"}, new object[]{fnl});
 		return HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken;
 	}	
+#endif
 
 	/// <summary>
 	/// Gives fnl for HSM_2 during ballast water exchange under Ultimate. It uses the same curve as
 	/// HSA in this condition.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub14(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
 	{
 		bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken = false;
@@ -791,11 +819,13 @@ namespace Scripting
 			rts.ExitPredicate(new string[]{"fnl"}, new object[]{fnl});
 		return HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken;
 	}	
+#endif
 
 	/// <summary>
 	/// Gives fnl for HSM_2 in extreme operation at sea under Ultimate. It uses the same curve as
 	/// HSM_1 and HSA in this condition.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub15(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
 	{
 		bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken = false;
@@ -848,11 +878,13 @@ namespace Scripting
 			rts.ExitPredicate(new string[]{"fnl"}, new object[]{fnl});
 		return HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken;
 	}	
+#endif
 
 	/// <summary>
 	/// Gives fnl for FSM_2 in extreme operation at sea under Ultimate. The value is constant along
 	/// the length and matches FSM_1 in the same condition.
 	/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
 	private bool fnl_OK_Sub16(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
 	{
 		bool HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken = false;
@@ -890,6 +922,7 @@ namespace Scripting
 			rts.ExitPredicate(new string[]{"fnl"}, new object[]{fnl});
 		return HSR_Ch4_Sc5_ExternalPressure_Fnl_OKReturnValueToken;
 	}
+#endif
 
 
     	}

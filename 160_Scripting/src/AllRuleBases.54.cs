@@ -10,7 +10,6 @@ using GALDALOR.BRIX.Rules.Runtime.Services;
 using GALDALOR.BRIX.Rules.System;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.BRIX.Rules.Threading;
-using Analysis;
 using GALDALOR.Common.Messages;
 using GALDALOR.Nauticus.Hull.CrossSectionLib;
 using GALDALOR.Nauticus.Hull.CsisModel;
@@ -33,29 +32,56 @@ namespace Scripting
         /// Null when no runtime services are attached; every method then skips logging and still
         /// computes its result.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private IRuleRuntimeServices rts;
+#endif
 
         /// <summary>
         /// Each flag is set as soon as its rule method is entered, before its conditions are
         /// tested, so it records that the rule was tried, not that it held.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Hair_OKDistanceFromTopOfAirPipeToTopOfCompartment_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_HHPL_OKDistanceBetweenInnerBottomAndUpperIntersectionOfHopperTank2_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_HHPL_OKDistanceBetweenInnerBottomAndUpperIntersectionOfHopperTank_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Pbs_OKDryBulkCargoStaticPressure2_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Pbs_OKDryBulkCargoStaticPressure_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Pbd_OKAboveFillHeightAtSidePlate_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Pbd_OKDynamicPressureDryBulkCargo_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_PcwS_OKAboveFillHeightAtSidePlates_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_PcwS_OKDryBulkCargoDynamicShearLoad_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_PcsS_OKDryBulkCargoStaticShearLoad2_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_PcsS_OKDryBulkCargoStaticShearLoad_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc6_InternalPressuresAndForces_Permeability_OKBulkAndIron_Executed;
+#endif
 
         /// <summary>
         /// Air pipe height above the compartment top, only for the EXPECTED assessment. A false
         /// return leaves hair at 0, so hair means something only when the method returns true.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
         private bool hair_OK_Sub2(DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, AssessmentType assessment, out double hair)
         {
             bool retVal = false;
@@ -128,6 +154,7 @@ namespace Scripting
 
             return (retVal);
         }
+#endif
 
         /// <summary>
         /// Case with no hopper: a zTopHopper of exactly 0 gives hHPL = 0. The test is an exact
@@ -135,6 +162,7 @@ namespace Scripting
         /// never both return true. Both return false for a negative top, a negative bottom, or a
         /// top at or below a positive bottom.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
         private bool hHPL_OK_Sub1(double zBotHopper, double zTopHopper, out double hHPL)
         {
             bool retVal = false;
@@ -186,7 +214,9 @@ namespace Scripting
 
             return (retVal);
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
         private bool hHPL_OK_Sub2(double zBotHopper, double zTopHopper, out double hHPL)
         {
             bool retVal = false;
@@ -242,12 +272,14 @@ namespace Scripting
 
             return (retVal);
         }
+#endif
 
         /// <summary>
         /// Zero static pressure for dry bulk cargo where IsZeroPressureForLowerStoolTopPlate_OK
         /// holds. Pbs_OK_Sub2 requires the opposite result of that test, so at most one of the pair
         /// returns true. A load that is not dry bulk fails both.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
         private bool Pbs_OK_Sub1(Ship shipHM, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, double slope, double innerBottomHeightAtCL, double yl, double zl, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double p)
         {
             bool retVal = false;
@@ -299,11 +331,13 @@ namespace Scripting
 
             return (retVal);
         }
+#endif
 
         /// <summary>
         /// Static dry bulk cargo pressure for positions where the lower stool zero-pressure rule
         /// does not apply.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
         private bool Pbs_OK_Sub2(Ship shipHM, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, double slope, double innerBottomHeightAtCL, double yl, double zl, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double p)
         {
             bool retVal = false;
@@ -379,11 +413,13 @@ namespace Scripting
 
             return (retVal);
         }
+#endif
 
         /// <summary>
         /// Zero dynamic pressure for dry bulk cargo where the lower stool zero-pressure rule
         /// applies. It is the counterpart of Pbd_OK_Sub2, and pressureData is left untouched.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
         private bool Pbd_OK_Sub1(Ship shipHM, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, double slope, double innerBottomHeightAtCL, double x_dist, double yl, double zl, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, PressureData pressureData, AssessmentType assessment, int k, bool isCurrentTank, out double Pbd)
         {
             bool retVal = false;
@@ -435,11 +471,13 @@ namespace Scripting
 
             return (retVal);
         }
+#endif
 
         /// <summary>
         /// Dynamic dry bulk cargo pressure. It also stores the accelerations and density it used in
         /// pressureData, in a slot chosen by isCurrentTank and k.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
         private bool Pbd_OK_Sub2(Ship shipHM, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, double slope, double innerBottomHeightAtCL, double x_dist, double yl, double zl, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, PressureData pressureData, AssessmentType assessment, int k, bool isCurrentTank, out double Pbd)
         {
             bool retVal = false;
@@ -566,11 +604,13 @@ namespace Scripting
 
             return (retVal);
         }
+#endif
 
         /// <summary>
         /// Returns true with pCW = 0 for any dry bulk load where the lower stool zero-pressure rule
         /// does not apply. It makes no slope or height test.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
         private bool PcwS_OK_Sub1(Ship shipHM, HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, double slope, double innerBottomHeightAtCL, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pCW)
         {
             bool retVal = false;
@@ -622,10 +662,12 @@ namespace Scripting
 
             return (retVal);
         }
+#endif
 
         /// <summary>
         /// Dynamic shear load on sloped plating under dry bulk cargo.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
         private bool PcwS_OK_Sub2(Ship shipHM, HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, double slope, double innerBottomHeightAtCL, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pCW)
         {
             bool retVal = false;
@@ -710,11 +752,13 @@ namespace Scripting
 
             return (retVal);
         }
+#endif
 
         /// <summary>
         /// Zero static shear load where the lower stool zero-pressure rule applies. It is the
         /// counterpart of PcsS_OK_Sub2.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
         private bool PcsS_OK_Sub1(Ship shipHM, HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, double slope, double innerBottomHeightAtCL, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double pCS)
         {
             bool retVal = false;
@@ -766,11 +810,13 @@ namespace Scripting
 
             return (retVal);
         }
+#endif
 
         /// <summary>
         /// Static shear load for dry bulk cargo where the lower stool zero-pressure rule does not
         /// apply.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool PcsS_OK_Sub2(Ship shipHM, HSRCommonType HSRCommon, DNVRV5CompartmentData compData, DNVRV5CompartmentLoad compLoad, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, double slope, double innerBottomHeightAtCL, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double pCS)
         {
             bool retVal = false;
@@ -815,12 +861,14 @@ namespace Scripting
 
             return (retVal);
         }
+#endif
 
         /// <summary>
         /// Default permeability for bulk or iron ore cargo when none is given. A false return
         /// leaves perm at 0, which is not a usable permeability, so callers must check the return
         /// value.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.92.cs
         private bool Permeability_OK_Sub1(DNVRV5CompartmentLoad compLoad, out double perm)
         {
             bool retVal = false;
@@ -874,5 +922,6 @@ namespace Scripting
 
             return (retVal);
         }
+#endif
     }
 }
