@@ -1111,7 +1111,6 @@ namespace GALDALOR.ShipRules.Common.Commands.ExecutionState { internal static cl
 namespace GALDALOR.ShipRules.Common.Commands.Panel { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.ShipRules.Common.ComponentSystem { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.ShipRules.Common.Core { internal static class RV5MoreNamespace { } }
-namespace GALDALOR.ShipRules.Common.CreateMetaData { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.ShipRules.Common.DataAccess { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.ShipRules.Common.DataItems { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.ShipRules.Common.DiagramFramework { internal static class RV5MoreNamespace { } }
