@@ -9,7 +9,6 @@ using GALDALOR.BRIX.Rules.Tasks.SequenceRule;
 using GALDALOR.BRIX.Rules.Tasks.WhileRule;
 using global::Scripting;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Data.Root.AuxiliaryData.SmallParts;
-using static MELVENIX.ShipRules.PanelCalcComponent.DataClasses.PanelModelName;
 using MELVENIX.ShipRules.PanelCalcComponent.DataClasses;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Data.Root.Result;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Data.Root.ConstructionFile.General;
@@ -25,14 +24,17 @@ namespace Scripting
 	public partial class AllRuleBases
 	{
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.2.cs
 		public AllRuleBases()
 		{
 		}
+#endif
 
 		/// <summary>
 		/// Created on first access and reused afterwards, so every caller shares one instance and
 		/// the RuntimeServices set on it.
 		/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public static AllRuleBases Instance
 		{
 			get
@@ -43,10 +45,12 @@ namespace Scripting
 				return _instance;
 			}
 		}
+#endif
 
 		/// <summary>
 		/// May stay null. Every lookup then skips tracing and only evaluates its table.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.2.cs
 		public IRuleRuntimeServices RuntimeServices {
 			get {
 				return rts;
@@ -55,12 +59,14 @@ namespace Scripting
 				rts = value;
 			}
 		}
+#endif
 
 		
 		/// <summary>
 		/// Maps a plate location to the a and b coefficients of the plate minimum net thickness
 		/// table in this edition. Both outputs stay 0 when the location matches no row.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.8.cs
 		public bool PlateMinimumNetThickness_OK(MELVENIX_RV5.EnumPlateLocation location, out double a_coef, out double b_coef)
 		{
 			bool retVal = false;
@@ -196,6 +202,7 @@ namespace Scripting
 			 	});
 			return retVal;
 		}
+#endif
 
 
 
@@ -203,6 +210,7 @@ namespace Scripting
 		/// July 2019 edition of the plate table. It differs from the base table only in moving
 		/// INNER_BOTTOM to the keel row and LOWER_DECK to the upper-deck row, both with b = 0.01.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.14.cs
 		public bool PlateMinimumNetThickness_Jul2019_OK(MELVENIX_RV5.EnumPlateLocation location, out double a_coef, out double b_coef)
 		{
 			bool retVal = false;
@@ -327,6 +335,7 @@ namespace Scripting
 			 	});
 			return retVal;
 		}
+#endif
 
 
 
@@ -334,6 +343,7 @@ namespace Scripting
 		/// July 2021 edition of the plate table. The only change from July 2019 is
 		/// SIDE_SHELL_BELOW_MAX_DRAUGHT, whose b drops from 0.05 to 0.035.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.15.cs
 		public bool PlateMinimumNetThickness_Jul2021_OK(MELVENIX_RV5.EnumPlateLocation location, out double a_coef, out double b_coef)
 		{
 			bool retVal = false;
@@ -454,6 +464,7 @@ namespace Scripting
 			 	});
 			return retVal;
 		}
+#endif
 
 
 
@@ -461,6 +472,7 @@ namespace Scripting
 		/// Maps a primary supporting member location to its a and b coefficients. This is a single
 		/// if-chain, so the result is true exactly when the location has a row.
 		/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.3.cs
 		public bool PrimSupportMemberMinimumNetThickness_OK(MELVENIX_RV5.EnumPSMLocation location, out double a_coef , out double b_coef)
 		{
 			bool retVal = false;
@@ -540,6 +552,7 @@ namespace Scripting
 			 	});
 			return retVal;
 		}
+#endif
 
 
 
@@ -549,6 +562,7 @@ namespace Scripting
 		/// 4.5 + 0.01 * 200 = 6.5, and a side stiffener above the weather deck gets 4.5 + 0.005 *
 		/// 200 = 5.5.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.8.cs
 		public bool StiffenerMinimumNetThickness_OK(MELVENIX_RV5.EnumStiffenerLocation location, double L1, bool trippingBracket, out double minNetThickness)
 		{
 			bool retVal = false;
@@ -626,6 +640,7 @@ namespace Scripting
 			 	});
 			return retVal;
 		}
+#endif
 
 
 
@@ -633,6 +648,7 @@ namespace Scripting
 		/// Later edition of the stiffener table. It adds HATCH_SIDE_COAMING_TOP, STEM and
 		/// STERN_FRAME to the peak formula 4.5 + 0.01 * L1, and keeps all other rows unchanged.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.14.cs
 		public bool StiffenerMinimumNetThickness_Jul2019_OK(MELVENIX_RV5.EnumStiffenerLocation location, double L1, bool trippingBracket, out double minNetThickness)
 		{
 			bool retVal = false;
@@ -708,6 +724,7 @@ namespace Scripting
 			 	});
 			return retVal;
 		}
+#endif
 
 	
 
