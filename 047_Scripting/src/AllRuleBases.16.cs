@@ -18,7 +18,6 @@ using System.Linq;
 
 using GALDALOR.Nauticus.Hull.Model;
 
-using static GALDALOR.ShipRules.RuleServiceLibrary.Services.RuleService.FileServices;
                 
 
 
@@ -27,23 +26,50 @@ namespace Scripting
 public partial class AllRuleBases
 {
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
+#endif
 
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AXenv_OKEnvelopeLongitudinalAcceleration_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AYenv_OKEnvelopeTransverseAcceleration_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AZenv_OKEnvelopeVerticalAcceleration_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Ffa_OKFatigueCoefficient_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc2_MotionsAndAccelerations_F_Vib_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc2_MotionsAndAccelerations_F_R_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc2_MotionsAndAccelerations_F_L_OKCorrectionFactorBasedOnLEvelopeAccelerationX_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc2_MotionsAndAccelerations_F_V_OKCorrectionFactorBasedOnSpeedEvelopeAccelerationX_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AZenv_Pitch_OKEnvelopeVerticalAccelerationInHeadSea_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AZenv_Roll_OKEnvelopeVerticalAccelerationInBeamSea_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AX_U_OKEnvelopeLongitudinalAccelerationForDeckCargoUnitsAndHeavyEquipment_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AY_U_OKEnvelopetRansverseAccelerationForDeckCargoUnitsAndHeavyEquipment_Executed;
+#endif
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
 public bool aXenv_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double z, double T_LC, out double aXenv)
 {
 // Because exhaustive is a constant true, the false branch always runs whenever retVal is false. A
@@ -115,10 +141,12 @@ if (traceSpecified)
 }
 return retVal;
 }
+#endif
 
 
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
 public bool aYenv_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double z, out double aYenv)
 {
 const bool exhaustive = true;
@@ -181,10 +209,12 @@ if (traceSpecified)
 }
 return retVal;
 }
+#endif
 
 
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
 public bool aZenv_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double x, double y, out double aZenv)
 {
 const bool exhaustive = true;
@@ -244,10 +274,12 @@ if (traceSpecified)
 }
 return retVal;
 }
+#endif
 
 
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
 public bool fps_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double fps)
 {
 const bool exhaustive = true;
@@ -272,10 +304,12 @@ if (!retVal || exhaustiveSpecified)
 }
 return retVal;
 }
+#endif
 
 
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
 private bool ffa_OK(out double ffa)
 {
 const bool exhaustive = true;
@@ -326,10 +360,12 @@ if (traceSpecified)
 }
 return retVal;
 }
+#endif
 
 
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
 private bool f_vib_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double f_vib)
 {
 const bool exhaustive = true;
@@ -456,10 +492,12 @@ if (traceSpecified)
 }
 return retVal;
 }
+#endif
 
 
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
 public bool f_r_OK(bool isOBBEBEX_Offshore, GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double f_r)
 {
 const bool exhaustive = true;
@@ -573,10 +611,12 @@ if (traceSpecified)
 }
 return retVal;
 }
+#endif
 
 
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
 private bool f_L_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double z, double T_LC, out double f_L)
 {
 const bool exhaustive = true;
@@ -651,10 +691,12 @@ if (traceSpecified)
 }
 return retVal;
 }
+#endif
 
 
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
 private bool f_v_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double z, double T_LC, out double f_v)
 {
 const bool exhaustive = true;
@@ -735,10 +777,12 @@ if (traceSpecified)
 }
 return retVal;
 }
+#endif
 
 
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
 public bool aZenv_pitch_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double xAE, out double aZenv_pitch)
 {
 const bool exhaustive = true;
@@ -803,10 +847,12 @@ if (traceSpecified)
 }
 return retVal;
 }
+#endif
 
 
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
 public bool aZenv_roll_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double y, out double aZenv_roll)
 {
 const bool exhaustive = true;
@@ -871,10 +917,12 @@ if (traceSpecified)
 }
 return retVal;
 }
+#endif
 
 
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
 public bool aX_U_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double xAE, double y, double z, double T_LC, out double aX_U)
 {
 const bool exhaustive = true;
@@ -963,10 +1011,12 @@ if (traceSpecified)
 }
 return retVal;
 }
+#endif
 
 
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
 public bool aY_U_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double xAE, double y, double z, out double aY_U)
 {
 const bool exhaustive = true;
@@ -1057,6 +1107,7 @@ if (traceSpecified)
 }
 return retVal;
 }
+#endif
 
 
 

@@ -4,7 +4,6 @@ namespace Scripting
     using System.Linq;
     using GALDALOR.BRIX.Rules.Runtime;
     using GALDALOR.Brix.Units;
-    using static GALDALOR.BRIX.Rules.Runtime.RuntimeServices;
     using CS = GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum;
     using FP = RuleInterfaces.MELVENIX_RV5.fpEnum;
 
@@ -13,25 +12,54 @@ namespace Scripting
         /// <summary>
         /// When rts is null, both debug logging and exhaustive evaluation are off.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private IRuleRuntimeServices rts;
+#endif
         /// <summary>
         /// Each flag is set on entry to its predicate, before prerequisites are checked. True
         /// therefore means the predicate was called, not that it succeeded.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fqneg_Buckling_OKWaveSFDistributionFactorBuckling_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc3_HullGirderLoads_AddHullGirderLoadToList_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc3_HullGirderLoads_F_R_OKFactorRelatedToTheOperationalProfile_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc3_HullGirderLoads_XPrime_Wtm_OKXPrimeForWaveTorsionalMoment_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc3_HullGirderLoads_XPrime_Hwbm_OKXPromeForHorizontalWaveBendingMoment_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc3_HullGirderLoads_Qwvh_OKWaveShearForceHogging_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc3_HullGirderLoads_Qwvs_OKWaveShearForceSagging_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc3_HullGirderLoads_VSF_Aft_OKAftWaveShearForce_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc3_HullGirderLoads_VSF_Mid_OKMidWaveShearForce_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc3_HullGirderLoads_VSF_Fore_OKForeWaveShearForce_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fax_WaveShearForce_OKFunctionFaX_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc3_HullGirderLoads_Ffx_WaveShearForce_OKFunctionFfX_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public Boolean HSR_Ch4_Sc3_HullGirderLoads_Fmx_WaveShearForce_OKFunctionFmX_Executed = false;
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
         public Boolean fqneg_buckling_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, Double x_dist, CS saghogVBM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double fqneg, out Double fqneg_buckling)
         {
             Boolean _result = false;
@@ -157,6 +185,8 @@ namespace Scripting
             }
             return _result;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
         public Boolean addHullGirderLoadToList(Double xPos, String loadScenario, String loadCondition, String loadCase, String loadName, Double loadValue, RuleInterfaces.MELVENIX_RV5.ListHullGirderLoad hullGirderLoadsList)
         {
             Boolean _result = false;
@@ -211,6 +241,8 @@ namespace Scripting
             }
             return _result;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
         public Boolean f_R_OK(RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, Boolean isFPSO, out Double f_R)
         {
             Boolean _result = false;
@@ -260,6 +292,8 @@ namespace Scripting
             }
             return _result;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
         public Boolean Cw_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, Double Lref, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double Cw)
         {
             Boolean _result = false;
@@ -275,6 +309,8 @@ namespace Scripting
             }
             return _result;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
         public Boolean fx_shipOperationFactor_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, Double Lref, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double fx)
         {
             Boolean _result = false;
@@ -289,6 +325,8 @@ namespace Scripting
             }
             return _result;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
         public Boolean xPrime_vwsf_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, Double dist_AP, CS sagHog, out Double xPrime_vwsf)
         {
             Boolean _result = false;
@@ -303,6 +341,8 @@ namespace Scripting
             }
             return _result;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
         public Boolean xPrime_vwbm_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, Double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, CS sagHog, out Double xPrime_vwbm)
         {
             Boolean _result = false;
@@ -316,6 +356,8 @@ namespace Scripting
             }
             return _result;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
         public Boolean xPrime_wtm_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, Double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out Double xPrime_wtm)
         {
             Boolean _result = false;
@@ -377,6 +419,8 @@ namespace Scripting
             }
             return _result;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
         public Boolean xPrime_hwbm_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, Double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out Double xPrime_hwbm)
         {
             Boolean _result = false;
@@ -428,6 +472,8 @@ namespace Scripting
             }
             return _result;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
         public Boolean Qwvh_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, Double dist_AP, out Double Qwvh)
         {
             Boolean _result = false;
@@ -483,6 +529,8 @@ namespace Scripting
             }
             return _result;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
         public Boolean Qwvs_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, Double dist_AP, out Double Qwvs)
         {
             Boolean _result = false;
@@ -536,6 +584,8 @@ namespace Scripting
             }
             return _result;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
         public Boolean VSF_aft_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double VSF_aft)
         {
             Boolean _result = false;
@@ -613,6 +663,8 @@ namespace Scripting
             }
             return _result;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
         public Boolean VSF_mid_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double VSF_mid)
         {
             Boolean _result = false;
@@ -680,6 +732,8 @@ namespace Scripting
             }
             return _result;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
         public Boolean VSF_fore_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double VSF_fore)
         {
             Boolean _result = false;
@@ -747,6 +801,8 @@ namespace Scripting
             }
             return _result;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
         public Boolean fax_waveShearForce_OK(Double x_marked, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, out Double fax)
         {
             Boolean _result = false;
@@ -814,6 +870,8 @@ namespace Scripting
             }
             return _result;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
         public Boolean ffx_waveShearFore_OK(Double x_marked, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, out Double ffx)
         {
             Boolean _result = false;
@@ -880,6 +938,8 @@ namespace Scripting
             }
             return _result;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
         public Boolean fmx_waveShearForce_OK(Double x_marked, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, out Double fmx)
         {
             Boolean _result = false;
@@ -939,9 +999,11 @@ namespace Scripting
             }
             return _result;
         }
+#endif
         /// <summary>
         /// Without an access modifier this predicate is private, unlike the public ones above.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
         Boolean fnlvh_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out Double fnlvh)
         {
             Boolean _result = false;
@@ -955,5 +1017,6 @@ namespace Scripting
             }
             return _result;
         }
+#endif
     }
 }

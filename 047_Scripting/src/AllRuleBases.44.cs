@@ -13,8 +13,6 @@ using GALDALOR.BRIX.Units;
 using GALDALOR.Brix.Units;
 using GALDALOR.BRIX.Rules.Tasks;
 
-using static GALDALOR.BRIX.Rules.CLI.BX;
-using static GALDALOR.BRIX.Rules.CLI.units;
 
 
 
@@ -25,6 +23,7 @@ public partial class AllRuleBases {
 
 
     #pragma warning disable 162 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
     private bool QSW_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, Double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,  out Double Qsw)  {
     // Entry, exit and true/false logging happen only when a runtime service exists and its service
     // level is PredicateTrueFalse.
@@ -60,11 +59,13 @@ public partial class AllRuleBases {
     return  QSW_OK_Sub5;
 		
   }
+#endif
     #pragma warning restore 162
 
 
 
     #pragma warning disable 162 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
     private bool QSW_OK_Sub6(GALDALOR.Nauticus.Hull.Model.Ship shipHM, Double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,  out Double Qsw)  {
     bool QSW_OK_Sub6 = false;  if (rts != null) {var debug = rts.ExhaustiveEvaluation ;} var loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.PredicateTrueFalse);
     if (loggingEnabled)  rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[] {"shipHM", "x_dist", "rlsdef", "rhullgir", "assessment"}, new object[] {shipHM, x_dist, rlsdef, rhullgir, assessment });
@@ -91,11 +92,13 @@ public partial class AllRuleBases {
     return  QSW_OK_Sub6;
 		
   }
+#endif
     #pragma warning restore 162
 
 
 
     #pragma warning disable 162 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
     private bool Msw_SectionScantlings_OK_Sub1(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir,  out Double Msw)  {
     bool Msw_SectionScantlings_OK_Sub1 = false;  if (rts != null) {var debug = rts.ExhaustiveEvaluation ;} var loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.PredicateTrueFalse);
     if (loggingEnabled)  rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[] {"rlsdef", "rhullgir"}, new object[] {rlsdef, rhullgir });
@@ -124,11 +127,13 @@ public partial class AllRuleBases {
     return  Msw_SectionScantlings_OK_Sub1;
 		
   }
+#endif
     #pragma warning restore 162
 
 
 
     #pragma warning disable 162 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
     private bool Msw_SectionScantlings_OK_Sub2(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir,  out Double Msw)  {
     bool Msw_SectionScantlings_OK_Sub2 = false;  if (rts != null) {var debug = rts.ExhaustiveEvaluation ;} var loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.PredicateTrueFalse);
     if (loggingEnabled)  rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[] {"rlsdef", "rhullgir"}, new object[] {rlsdef, rhullgir });
@@ -153,11 +158,13 @@ public partial class AllRuleBases {
     return  Msw_SectionScantlings_OK_Sub2;
 		
   }
+#endif
     #pragma warning restore 162
 
 
 
     #pragma warning disable 162 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
     private bool Msw_SectionScantlings_OK_Sub3(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir,  out Double Msw)  {
     bool Msw_SectionScantlings_OK_Sub3 = false;  if (rts != null) {var debug = rts.ExhaustiveEvaluation ;} var loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.PredicateTrueFalse);
     if (loggingEnabled)  rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[] {"rlsdef", "rhullgir"}, new object[] {rlsdef, rhullgir });
@@ -183,11 +190,13 @@ public partial class AllRuleBases {
     return  Msw_SectionScantlings_OK_Sub3;
 		
   }
+#endif
     #pragma warning restore 162
 
 
 
     #pragma warning disable 162 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
     private bool Msw_SectionScantlings_OK_Sub4(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir,  out Double Msw)  {
     bool Msw_SectionScantlings_OK_Sub4 = false;  if (rts != null) {var debug = rts.ExhaustiveEvaluation ;} var loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.PredicateTrueFalse);
     if (loggingEnabled)  rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[] {"rlsdef", "rhullgir"}, new object[] {rlsdef, rhullgir });
@@ -212,11 +221,13 @@ public partial class AllRuleBases {
     return  Msw_SectionScantlings_OK_Sub4;
 		
   }
+#endif
     #pragma warning restore 162
 
 
 
     #pragma warning disable 162 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
     private bool Msw_SectionScantlings_OK_Sub5(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir,  out Double Msw)  {
     bool Msw_SectionScantlings_OK_Sub5 = false;  if (rts != null) {var debug = rts.ExhaustiveEvaluation ;} var loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.PredicateTrueFalse);
     if (loggingEnabled)  rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[] {"rlsdef", "rhullgir"}, new object[] {rlsdef, rhullgir });
@@ -241,11 +252,13 @@ public partial class AllRuleBases {
     return  Msw_SectionScantlings_OK_Sub5;
 		
   }
+#endif
     #pragma warning restore 162
 
 
 
     #pragma warning disable 162 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
     private bool Msw_SectionScantlings_OK_Sub6(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir,  out Double Msw)  {
     bool Msw_SectionScantlings_OK_Sub6 = false;  if (rts != null) {var debug = rts.ExhaustiveEvaluation ;} var loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.PredicateTrueFalse);
     if (loggingEnabled)  rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[] {"rlsdef", "rhullgir"}, new object[] {rlsdef, rhullgir });
@@ -270,11 +283,13 @@ public partial class AllRuleBases {
     return  Msw_SectionScantlings_OK_Sub6;
 		
   }
+#endif
     #pragma warning restore 162
 
 
 
     #pragma warning disable 162 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
     private bool fBeta_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,  out Double fBeta)  {
     bool fBeta_OK_Sub1 = false;  if (rts != null) {var debug = rts.ExhaustiveEvaluation ;} var loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.PredicateTrueFalse);
     if (loggingEnabled)  rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[] {"shipHM", "rlsdef", "assessment"}, new object[] {shipHM, rlsdef, assessment });
@@ -305,11 +320,13 @@ public partial class AllRuleBases {
     return  fBeta_OK_Sub1;
 		
   }
+#endif
     #pragma warning restore 162
 
 
 
     #pragma warning disable 162 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
     private bool fBeta_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,  out Double fBeta)  {
     bool fBeta_OK_Sub2 = false;  if (rts != null) {var debug = rts.ExhaustiveEvaluation ;} var loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.PredicateTrueFalse);
     if (loggingEnabled)  rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[] {"shipHM", "rlsdef", "assessment"}, new object[] {shipHM, rlsdef, assessment });
@@ -338,11 +355,13 @@ public partial class AllRuleBases {
     return  fBeta_OK_Sub2;
 		
   }
+#endif
     #pragma warning restore 162
 
 
 
     #pragma warning disable 162 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
     private bool fBeta_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,  out Double fBeta)  {
     bool fBeta_OK_Sub3 = false;  if (rts != null) {var debug = rts.ExhaustiveEvaluation ;} var loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.PredicateTrueFalse);
     if (loggingEnabled)  rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[] {"shipHM", "rlsdef", "assessment"}, new object[] {shipHM, rlsdef, assessment });
@@ -368,11 +387,13 @@ public partial class AllRuleBases {
     return  fBeta_OK_Sub3;
 		
   }
+#endif
     #pragma warning restore 162
 
 
 
     #pragma warning disable 162 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
     private bool MwvLC_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double scalingFactorSag, double scalingFactorHog,  out Double MwvLC)  {
     bool MwvLC_OK_Sub1 = false;  if (rts != null) {var debug = rts.ExhaustiveEvaluation ;} var loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.PredicateTrueFalse);
     if (loggingEnabled)  rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[] {"shipHM", "HSRCommon", "dist_AP", "rlsdef", "HSRDesignLoads", "assessment", "scalingFactorSag", "scalingFactorHog"}, new object[] {shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, scalingFactorSag, scalingFactorHog });
@@ -405,11 +426,13 @@ public partial class AllRuleBases {
     return  MwvLC_OK_Sub1;
 		
   }
+#endif
     #pragma warning restore 162
 
 
 
     #pragma warning disable 162 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
     private bool MwvLC_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double scalingFactorSag, double scalingFactorHog,  out Double MwvLC)  {
     bool MwvLC_OK_Sub2 = false;  if (rts != null) {var debug = rts.ExhaustiveEvaluation ;} var loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.PredicateTrueFalse);
     if (loggingEnabled)  rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[] {"shipHM", "HSRCommon", "dist_AP", "rlsdef", "HSRDesignLoads", "assessment", "scalingFactorSag", "scalingFactorHog"}, new object[] {shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, scalingFactorSag, scalingFactorHog });
@@ -438,11 +461,13 @@ public partial class AllRuleBases {
     return  MwvLC_OK_Sub2;
 		
   }
+#endif
     #pragma warning restore 162
 
 
 
     #pragma warning disable 162 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
     private bool QwvLC_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,  out Double QwvLC)  {
     bool QwvLC_OK_Sub1 = false;  if (rts != null) {var debug = rts.ExhaustiveEvaluation ;} var loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.PredicateTrueFalse);
     if (loggingEnabled)  rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[] {"shipHM", "HSRCommon", "dist_AP", "rlsdef", "HSRDesignLoads", "assessment"}, new object[] {shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment });
@@ -472,11 +497,13 @@ public partial class AllRuleBases {
     return  QwvLC_OK_Sub1;
 		
   }
+#endif
     #pragma warning restore 162
 
 
 
     #pragma warning disable 162 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
     private bool QwvLC_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,  out Double QwvLC)  {
     bool QwvLC_OK_Sub2 = false;  if (rts != null) {var debug = rts.ExhaustiveEvaluation ;} var loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.PredicateTrueFalse);
     if (loggingEnabled)  rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[] {"shipHM", "HSRCommon", "dist_AP", "rlsdef", "HSRDesignLoads", "assessment"}, new object[] {shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment });
@@ -503,11 +530,13 @@ public partial class AllRuleBases {
     return  QwvLC_OK_Sub2;
 		
   }
+#endif
     #pragma warning restore 162
 
 
 
     #pragma warning disable 162 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
     private bool fnlvs_2024_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,  out Double fnlvs)  {
     bool fnlvs_2024_OK_Sub1 = false;  if (rts != null) {var debug = rts.ExhaustiveEvaluation ;} var loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.PredicateTrueFalse);
     if (loggingEnabled)  rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[] {"shipHM", "assessment"}, new object[] {shipHM, assessment });
@@ -533,11 +562,13 @@ public partial class AllRuleBases {
     return  fnlvs_2024_OK_Sub1;
 		
   }
+#endif
     #pragma warning restore 162
 
 
 
     #pragma warning disable 162 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
     private bool fnlvs_2024_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,  out Double fnlvs)  {
     bool fnlvs_2024_OK_Sub2 = false;  if (rts != null) {var debug = rts.ExhaustiveEvaluation ;} var loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.PredicateTrueFalse);
     if (loggingEnabled)  rts.EnterPredicate(MethodBase.GetCurrentMethod(), new string[] {"shipHM", "assessment"}, new object[] {shipHM, assessment });
@@ -567,6 +598,7 @@ public partial class AllRuleBases {
     return  fnlvs_2024_OK_Sub2;
 		
   }
+#endif
     #pragma warning restore 162
  
 } // end of AllRuleBases

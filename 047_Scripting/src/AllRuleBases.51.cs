@@ -1,5 +1,4 @@
 using GALDALOR.BRIX.Rules.Runtime;
-using static Qel3.Qel_Integration;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.Model.BasicGeometry;
 using GALDALOR.Model.Diagnostics;
@@ -13,17 +12,14 @@ using GALDALOR.Nauticus.Hull.Data;
 using System;
 
 using RuleInterfaces.MELVENIX_RV5;
-using static RuleInterfaces.MELVENIX_RV5.CRegEnums;
 
 using PC = GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using SPFM = GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.SPFMInterface;
-using System.Windows.Forms;
 using GALDALOR.Brix.Units;
 using BX = GALDALOR.Nauticus.Hull.CrossSectionComponent.BasicX;
 using CS = GALDALOR.Nauticus.Hull.CrossSectionComponent;
 using Scripting;
 using CH3CA = GALDALOR.Nauticus.Hull.CrossSectionComponent.HullGirderConstantsCalc;
-using Sc6k;
 
 using NauticusUnits = GALDALOR.Nauticus.Common.Units.UnitConstants;
 using RuleUnits = GALDALOR.BRIX.Rules.Runtime.RuleUnitConstants;
@@ -35,6 +31,7 @@ namespace Scripting {
         /// 0.6 at 1.0. If the load case, assessment or condition differs, or fxl_OK fails, the
         /// check returns false and fnl stays 0.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
         bool fnl_OK_Sub13(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
         {
             bool ret = false;
@@ -85,10 +82,12 @@ namespace Scripting {
             if (!(rts is null) && rts.ServiceLevel == RuntimeServiceLevel.DebugExecution) { rts.ExitPredicate(new string[] { "fnl" }, new object[] { fnl }); }
             return ret;
         }
+#endif
         /// <summary>
         /// Same shape as the extreme-condition HSM-1 case, but for ballast water exchange, with a
         /// milder fall: 1 up to fxl 0.3, 0.9 at 0.7, 0.8 at 1.0.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
         bool fnl_OK_Sub14(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
         {
             bool ret = false;
@@ -127,10 +126,12 @@ namespace Scripting {
             if (!(rts is null) && rts.ServiceLevel == RuntimeServiceLevel.DebugExecution) { rts.ExitPredicate(new string[] { "fnl" }, new object[] { fnl }); }
             return ret;
         }
+#endif
         /// <summary>
         /// OST under the extreme condition uses a fixed fnl of 0.8. fxl is never computed here, so
         /// x_dist has no effect on the result.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
         bool fnl_OK_Sub15(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
         {
             bool ret = false;
@@ -157,10 +158,12 @@ namespace Scripting {
             if (!(rts is null) && rts.ServiceLevel == RuntimeServiceLevel.DebugExecution) { rts.ExitPredicate(new string[] { "fnl" }, new object[] { fnl }); }
             return ret;
         }
+#endif
         /// <summary>
         /// OST with ballast water exchange uses a fixed 0.9. As in the extreme case, position along
         /// the hull plays no part.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.83.cs
         bool fnl_OK_Sub16(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
         {
             bool ret = false;
@@ -187,11 +190,13 @@ namespace Scripting {
             if (!(rts is null) && rts.ServiceLevel == RuntimeServiceLevel.DebugExecution) { rts.ExitPredicate(new string[] { "fnl" }, new object[] { fnl }); }
             return ret;
         }
+#endif
         /// <summary>
         /// OSA under the extreme condition. fnl rises from 0.5 at fxl 0 to 0.8 at 0.3, holds 0.8 up
         /// to 0.7, then falls to 0.6 at 1.0. Unlike HSM-1, the highest value lies in the middle
         /// band, not at low fxl.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         bool fnl_OK_Sub17(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
         {
             bool ret = false;
@@ -230,9 +235,11 @@ namespace Scripting {
             if (!(rts is null) && rts.ServiceLevel == RuntimeServiceLevel.DebugExecution) { rts.ExitPredicate(new string[] { "fnl" }, new object[] { fnl }); }
             return ret;
         }
+#endif
         /// <summary>
         /// OSA with ballast water exchange: 0.75 at fxl 0, 0.9 from 0.3 to 0.7, and 0.8 at 1.0.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         bool fnl_OK_Sub18(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
         {
             bool ret = false;
@@ -269,9 +276,11 @@ namespace Scripting {
             if (!(rts is null) && rts.ServiceLevel == RuntimeServiceLevel.DebugExecution) { rts.ExitPredicate(new string[] { "fnl" }, new object[] { fnl }); }
             return ret;
         }
+#endif
         /// <summary>
         /// HSA with ballast water exchange: 0.85 at fxl 0, 0.95 from 0.3 to 0.7, and 0.8 at 1.0.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         bool fnl_OK_Sub19(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fnl)
         {
             bool ret = false;
@@ -309,11 +318,13 @@ namespace Scripting {
             if (!(rts is null) && rts.ServiceLevel == RuntimeServiceLevel.DebugExecution) { rts.ExitPredicate(new string[] { "fnl" }, new object[] { fnl }); }
             return ret;
         }
+#endif
         /// <summary>
         /// Water-line pressure p for load case OSA. It returns false, with p left at 0, as soon as
         /// any step in the chain fails. There is no try block here, so an exception from any step
         /// is not caught in this method.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         bool pWWL_OK_Sub1(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double p)
         {
             bool ret = false;
@@ -349,10 +360,12 @@ namespace Scripting {
             if (!(rts is null) && rts.ServiceLevel == RuntimeServiceLevel.DebugExecution) { rts.ExitPredicate(new string[] { "p" }, new object[] { p }); }
             return ret;
         }
+#endif
         /// <summary>
         /// Water-line pressure for load case OST. It follows the same chain and the same offset
         /// below Tlci as the OSA check, with POST in place of POSA.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         bool pWWL_OK_Sub2(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double p)
         {
             bool ret = false;
@@ -385,9 +398,11 @@ namespace Scripting {
             if (!(rts is null) && rts.ServiceLevel == RuntimeServiceLevel.DebugExecution) { rts.ExitPredicate(new string[] { "p" }, new object[] { p }); }
             return ret;
         }
+#endif
         /// <summary>
         /// Water-line pressure for load case BSP, built the same way from PBSP.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         bool pWWL_OK_Sub3(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double p)
         {
             bool ret = false;
@@ -418,9 +433,11 @@ namespace Scripting {
             if (!(rts is null) && rts.ServiceLevel == RuntimeServiceLevel.DebugExecution) { rts.ExitPredicate(new string[] { "p" }, new object[] { p }); }
             return ret;
         }
+#endif
         /// <summary>
         /// Water-line pressure for load case BSR, built the same way from PBSR.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         bool pWWL_OK_Sub4(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double p)
         {
             bool ret = false;
@@ -451,9 +468,11 @@ namespace Scripting {
             if (!(rts is null) && rts.ServiceLevel == RuntimeServiceLevel.DebugExecution) { rts.ExitPredicate(new string[] { "p" }, new object[] { p }); }
             return ret;
         }
+#endif
         /// <summary>
         /// Water-line pressure for load case FSM. Its pressure coefficient comes from PFS_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         bool pWWL_OK_Sub5(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double p)
         {
             bool ret = false;
@@ -484,10 +503,12 @@ namespace Scripting {
             if (!(rts is null) && rts.ServiceLevel == RuntimeServiceLevel.DebugExecution) { rts.ExitPredicate(new string[] { "p" }, new object[] { p }); }
             return ret;
         }
+#endif
         /// <summary>
         /// Water-line pressure for load case HSA. PHS_OK is shared with the HSM check below, so any
         /// change to it moves both results.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         bool pWWL_OK_Sub6(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double p)
         {
             bool ret = false;
@@ -518,10 +539,12 @@ namespace Scripting {
             if (!(rts is null) && rts.ServiceLevel == RuntimeServiceLevel.DebugExecution) { rts.ExitPredicate(new string[] { "p" }, new object[] { p }); }
             return ret;
         }
+#endif
         /// <summary>
         /// Water-line pressure for load case HSM. It uses IsLoadCaseHSM_OK, not the HSM-1 test used
         /// by the fnl checks.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         bool pWWL_OK_Sub7(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double p)
         {
             bool ret = false;
@@ -552,9 +575,11 @@ namespace Scripting {
             if (!(rts is null) && rts.ServiceLevel == RuntimeServiceLevel.DebugExecution) { rts.ExitPredicate(new string[] { "p" }, new object[] { p }); }
             return ret;
         }
+#endif
         /// <summary>
         /// Deck coefficient a is 0.356 for freeboard types A, B-60 and B-100.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         bool CoefficientaInTableForExternalPressureOnExposedDecks_OK_Sub1(Ship shipHM, out double a)
         {
             bool ret = false;
@@ -583,11 +608,13 @@ namespace Scripting {
             if (!(rts is null) && rts.ServiceLevel == RuntimeServiceLevel.DebugExecution) { rts.ExitPredicate(new string[] { "a" }, new object[] { a }); }
             return ret;
         }
+#endif
         /// <summary>
         /// Plain Type B freeboard gets a = 0.0726, about a fifth of the value for A, B-60 and
         /// B-100. Which of the two checks applies depends only on the freeboard predicates, not on
         /// the order of these methods.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.84.cs
         bool CoefficientaInTableForExternalPressureOnExposedDecks_OK_Sub2(Ship shipHM, out double a)
         {
             bool ret = false;
@@ -614,5 +641,6 @@ namespace Scripting {
             if (!(rts is null) && rts.ServiceLevel == RuntimeServiceLevel.DebugExecution) { rts.ExitPredicate(new string[] { "a" }, new object[] { a }); }
             return ret;
         }
+#endif
     }
 }

@@ -18,7 +18,6 @@ using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.ScantlingCalculation;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using OBBEBEX.ShipRules.PanelCalcComponent;
-using Scripting.My.Extensions;
 using GALDALOR.Common.Util;
 
 
@@ -32,6 +31,7 @@ namespace Scripting
 		/// types include type 20, otherwise 4.5. The method returns true regardless of which branch
 		/// sets t.
 		/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 		public bool t_net_min_superstructure_internal_wall_OK(Ship shipHM, PrPlate prPlate, out double t)
 		{
 		    bool t_net_min_superstructure_internal_wall_OK_Result = false;
@@ -98,6 +98,7 @@ namespace Scripting
 		    
 		    return t_net_min_superstructure_internal_wall_OK_Result;
 		}
+#endif
 
 		/// <summary>
 		/// Writes a position code into HSRDesignLoads.SuperstructureAndDeckHouse: 0 when the
@@ -105,6 +106,7 @@ namespace Scripting
 		/// longitudinal strength, 2 when it is above and does not. IsSuperstructureSide reads this
 		/// code, so this must run first on the same HSRDesignLoads.
 		/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 		public bool SetSuperstructureAndDeckHouseCode(IPcLocalScantlings prLoacalScantling, HSRDesignLoadsType HSRDesignLoads)
 		{
 		    bool SetSuperstructureAndDeckHouseCode_Result = false;
@@ -163,7 +165,9 @@ namespace Scripting
 		    
 		    return SetSuperstructureAndDeckHouseCode_Result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 		public bool IsSuperstructureSide(MEnumLevel1 level1Pos, HSRDesignLoadsType HSRDesignLoads)
 		{
 		    bool IsSuperstructureSide_Result = false;
@@ -201,7 +205,9 @@ namespace Scripting
 		    
 		    return IsSuperstructureSide_Result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 		public bool IsSuperstructureFrontAftBhd(MEnumLevel1 level1Pos, HSRDesignLoadsType HSRDesignLoads)
 		{
 		    bool IsSuperstructureFrontAftBhd_Result = false;
@@ -237,6 +243,7 @@ namespace Scripting
 		    
 		    return IsSuperstructureFrontAftBhd_Result;
 		}
+#endif
 
 		/// <summary>
 		/// Required net section modulus of a superstructure stiffener: the larger of a pressure
@@ -245,6 +252,7 @@ namespace Scripting
 		/// 0.74*50*0.8*9/(12*0.8*235) ≈ 0.118 against a floor of 0.6*0.8*9/235 ≈ 0.018, so
 		/// Z_min_net ≈ 0.118.
 		/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 		public bool Z_min_net_superstructure(double p, double s, double l_bdg, MEnumSteelType steelType, double ReH, double tensileRm, string materialName, double f_bdg, double C_s, out double Z_min_net)
 		{
 		    bool Z_min_net_superstructure_Result = false;
@@ -296,7 +304,9 @@ namespace Scripting
 		    
 		    return Z_min_net_superstructure_Result;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 		public bool IsDeckhouseSide(MEnumLevel1 level1Pos, HSRDesignLoadsType HSRDesignLoads)
 		{
 		    bool IsDeckhouseSide_Result = false;
@@ -333,10 +343,12 @@ namespace Scripting
 		    
 		    return IsDeckhouseSide_Result;
 		}	
+#endif
 
 		/// <summary>
 		/// Constant plating factor 0.64, always returned with true.
 		/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 		bool c_rp_OK(out double c_rp)
 		{
 		    bool c_rp_OK_Result = false;
@@ -380,11 +392,13 @@ namespace Scripting
 		    
 		    return c_rp_OK_Result;
 		}
+#endif
 
 		/// <summary>
 		/// Constant stiffener factor 0.74, always returned with true. Z_min_net_superstructure uses
 		/// it as c_rs.
 		/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 		bool c_rs_OK(out double c_rs)
 		{
 		    bool c_rs_OK_Result = false;
@@ -428,6 +442,7 @@ namespace Scripting
 		    
 		    return c_rs_OK_Result;
 		}
+#endif
 
 		/// <summary>
 		/// Decides whether a panel spanning zStart..zEnd lies in the fender contact zone. The

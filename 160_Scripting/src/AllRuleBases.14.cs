@@ -20,11 +20,9 @@ using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.BRIX.Rules.Tasks.Interfaces;
 using GALDALOR.BRIX.Rules.Utility;
 using GALDALOR.BRIX.Rules.Runtime;
-using static GALDALOR.BRIX.Rules.Tasks.StandardEnums;
 //Global Usings specified in Inputs to Autogeneration
 
 //Global Usings specified in MELVENIX_RV5_HullGirderLoads Rule Base 
-using System.Windows.Forms;
 using GALDALOR.BRIX.Rules.Runtime;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Common.Rules;
@@ -44,7 +42,6 @@ using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.Rules.Common;
 using GALDALOR.Nauticus.Hull.Utilities;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using static GALDALOR.Nauticus.Hull.CsisModel.CsisUtility.OBBEBEXCloneExpander;
 using System.Collections.Concurrent;
 using System.Collections.Immutable;
 using System.Linq;
@@ -62,10 +59,15 @@ namespace Scripting
 {
   public partial class AllRuleBases
   {
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     private IRuleRuntimeServices rts;
+#endif
 
     //Code from HSR_Ch4_Sc3_HullGirderLoads
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc3_HullGirderLoads_IsNotFloodedCondition_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
     private bool IsNotFloodedCondition_OK(RLOAD_SCENARIO rlsdef)
     {
       // defaultExceptions is computed in every method but is only read by fBeta_OK.
@@ -93,8 +95,12 @@ namespace Scripting
       if (isRuntimeTraceEnabled) rts.ExitPredicate(Array.Empty<string>(), Array.Empty<object>());
       return returnValue;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc3_HullGirderLoads_Cw_2024_OKWaveCoefficient_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
     public bool Cw_2024_OK(Ship shipHM, HSRCommonType HSRCommon, out double Cw)
     {
       var defaultExceptions = rts != null && rts.ExhaustiveEvaluation;
@@ -158,12 +164,14 @@ namespace Scripting
       if (isRuntimeTraceEnabled) rts.ExitPredicate(new [] { "Cw" }, new object[] { Cw });
       return returnValue;
     }
+#endif
 
     /// <summary>
     /// Sub1 is tried first, and Sub2 and Sub3 run only while no earlier one succeeded, unless
     /// exhaustive evaluation forces all three. Each later call overwrites fBeta even when the
     /// earlier result was true, so under exhaustive evaluation the last sub-rule run wins.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
     public bool fBeta_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double fBeta)
     {
       var defaultExceptions = rts != null && rts.ExhaustiveEvaluation;
@@ -181,8 +189,12 @@ namespace Scripting
 
       return returnValue;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc3_HullGirderLoads_Fsw_OKStillWaterVBMDistributionFactor_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
     private bool fsw_OK(Ship shipHM, double x_dist, out double fsw)
     {
       var defaultExceptions = rts != null && rts.ExhaustiveEvaluation;
@@ -256,8 +268,12 @@ namespace Scripting
       if (isRuntimeTraceEnabled) rts.ExitPredicate(new [] { "fsw" }, new object[] { fsw });
       return returnValue;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc3_HullGirderLoads_Fm_2024_OKWaveVBMDistributionFactor_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
     private bool fm_2024_OK(Ship shipHM, double x_dist, AssessmentType assessment, out double fm)
     {
       var defaultExceptions = rts != null && rts.ExhaustiveEvaluation;
@@ -455,8 +471,12 @@ namespace Scripting
       if (isRuntimeTraceEnabled) rts.ExitPredicate(new [] { "fm" }, new object[] { fm });
       return returnValue;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc3_HullGirderLoads_Mswhmin_OKMinimumVerticalStillWaterBendingMomentHogging_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
     public bool Mswhmin_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, HSR_Ch6_Sc3_Buckling_Interface bucklinginf, AssessmentType assessment, out double Mswhmin)
     {
       var defaultExceptions = rts != null && rts.ExhaustiveEvaluation;
@@ -522,8 +542,12 @@ namespace Scripting
       if (isRuntimeTraceEnabled) rts.ExitPredicate(new [] { "Mswhmin" }, new object[] { Mswhmin });
       return returnValue;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc3_HullGirderLoads_Mswsmin_OKMinumumVerticalStillWaterBendingMomentSagging_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
     public bool Mswsmin_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, HSR_Ch6_Sc3_Buckling_Interface bucklinginf, AssessmentType assessment, out double Mswsmin)
     {
       var defaultExceptions = rts != null && rts.ExhaustiveEvaluation;
@@ -585,8 +609,12 @@ namespace Scripting
       if (isRuntimeTraceEnabled) rts.ExitPredicate(new [] { "Mswsmin" }, new object[] { Mswsmin });
       return returnValue;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc3_HullGirderLoads_Mswpmin_OKVerticalStillWaterBendingMomentHarbour_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
     public bool Mswp_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, HSR_Ch6_Sc3_Buckling_Interface bucklinginf, AssessmentType assessment, out double Mswp)
     {
       var defaultExceptions = rts != null && rts.ExhaustiveEvaluation;
@@ -629,8 +657,12 @@ namespace Scripting
       if (isRuntimeTraceEnabled) rts.ExitPredicate(new [] { "Mswp" }, new object[] { Mswp });
       return returnValue;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc3_HullGirderLoads_Fqpos_OKPositiveVerticalWaveShearForceFactor_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
     private bool fqpos_OK(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double fqpos)
     {
       var defaultExceptions = rts != null && rts.ExhaustiveEvaluation;
@@ -713,8 +745,12 @@ namespace Scripting
       if (isRuntimeTraceEnabled) rts.ExitPredicate(new [] { "fqpos" }, new object[] { fqpos });
       return returnValue;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc3_HullGirderLoads_Fqneg_OKNegativeVerticalWaveShearForceFactor_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
     private bool fqneg_OK(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double fqneg)
     {
       var defaultExceptions = rts != null && rts.ExhaustiveEvaluation;
@@ -795,8 +831,12 @@ namespace Scripting
       if (isRuntimeTraceEnabled) rts.ExitPredicate(new [] { "fqneg" }, new object[] { fqneg });
       return returnValue;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     public bool HSR_Ch4_Sc3_HullGirderLoads_Qwvpos_OKVerticalWaveShearForcePositive_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.25.cs
     public bool Qwvpos_OK(Ship shipHM, HSRCommonType HSRCommon, double dist_AP, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double Qwvpos)
     {
       var defaultExceptions = rts != null && rts.ExhaustiveEvaluation;
@@ -887,5 +927,6 @@ namespace Scripting
       if (isRuntimeTraceEnabled) rts.ExitPredicate(new [] { "Qwvpos" }, new object[] { Qwvpos });
       return returnValue;
     }
+#endif
   }
 }

@@ -10,7 +10,6 @@ using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.KernelModel;
 using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5;
-using static GALDALOR.Nauticus.Hull.Model.UnitConversion;
 using System.Runtime.CompilerServices;
 
 
@@ -22,6 +21,7 @@ namespace Scripting
 		/// Envelope transverse acceleration for deck cargo and heavy equipment at a point (xAE, y,
 		/// z), selected by the load case of rlsdef. Returns false when any input predicate fails.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
 		public bool aY_U_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double xAE, double y, double z, out double aY_U)
 		{
 			bool result;
@@ -89,11 +89,13 @@ namespace Scripting
 				rts.ExitPredicate(new [] { "aY_U" }, new object[] { aY_U });
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Envelope vertical acceleration for deck cargo and heavy equipment at (xAE, y), signed by
 		/// load case.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
 		public bool aZ_U_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double xAE, double y, out double aZ_U)
 		{
 			bool result;
@@ -164,12 +166,14 @@ namespace Scripting
 				rts.ExitPredicate(new [] { "aZ_U" }, new object[] { aZ_U });
 			return result;
 		}
+#endif
 
 
 		/// <summary>
 		/// Strength load combination factors for load case LC; a thin traced wrapper whose result
 		/// and out values come entirely from LCF_Jul2018_OK.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.22.cs
 		public bool LoadCombinationFactors_OK(int LC, double flp, double flp_OST, double flp_OSA, double fT, double L1, out double CWV, out double CQW, out double CWH, out double CWT, out double CXS, out double CXP, out double CXG, out double CYS, out double CYR, out double CYG, out double CZH, out double CZR, out double CZP)
 		{
 			bool result = false;
@@ -213,11 +217,13 @@ namespace Scripting
 				rts.ExitPredicate(new [] { "CWV", "CQW", "CWH", "CWT", "CXS", "CXP", "CXG", "CYS", "CYR", "CYG", "CZH", "CZR", "CZP" }, new object[] { CWV, CQW, CWH, CWT, CXS, CXP, CXG, CYS, CYR, CYG, CZH, CZR, CZP });
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Fatigue counterpart of LoadCombinationFactors_OK; it takes no flp_OSA or L1 and
 		/// delegates to LCFFatigue_Jan2018_OK.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool LoadCombinationFactorsFatigue_OK(int LC, double flp, double flp_OST, double fT, out double CWV, out double CQW, out double CWH, out double CWT, out double CXS, out double CXP, out double CXG, out double CYS, out double CYR, out double CYG, out double CZH, out double CZR, out double CZP)
 		{
 			bool result = false;
@@ -259,12 +265,14 @@ namespace Scripting
 				rts.ExitPredicate(new [] { "CWV", "CQW", "CWH", "CWT", "CXS", "CXP", "CXG", "CYS", "CYR", "CYG", "CZH", "CZR", "CZP" }, new object[] { CWV, CQW, CWH, CWT, CXS, CXP, CXG, CYS, CYR, CYG, CZH, CZR, CZP });
 			return result;
 		}
+#endif
 
 
 		/// <summary>
 		/// Froude number from ship speed: Fr2 = 0.386·V/√(g·L). With V = 30, g = 9.81, L = 40:
 		/// 0.386·30/√392.4 ≈ 0.585.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool Fr2_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, out double Fr2)
 		{
 			bool result = false;
@@ -317,10 +325,12 @@ namespace Scripting
 				rts.ExitPredicate(new [] { "Fr2" }, new object[] { Fr2 });
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Speed-independent reference: Fr1 = 2.572/√(g·L). With g = 9.81 and L = 40, Fr1 ≈
 		/// 2.572/19.81 ≈ 0.130.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool Fr1_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, out double Fr1)
 		{
 			bool result = false;
@@ -370,10 +380,12 @@ namespace Scripting
 				rts.ExitPredicate(new [] { "Fr1" }, new object[] { Fr1 });
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Longitudinal reference acceleration combining a gravity component from pitch angle,
 		/// surge and pitch acceleration about the height zCorr, all scaled by fBeta.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool aX_Param_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double z, double aSurge, out double aX)
 		{
 			bool result = false;
@@ -427,11 +439,13 @@ namespace Scripting
 				rts.ExitPredicate(new [] { "aX" }, new object[] { aX });
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Transverse reference acceleration from roll angle, sway and roll acceleration about
 		/// zCorr, scaled by fBeta.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool aY_Param_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, double z, double aSway, out double aY)
 		{
 			bool result = false;
@@ -481,11 +495,13 @@ namespace Scripting
 				rts.ExitPredicate(new [] { "aY" }, new object[] { aY });
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Converts a distance from the aft perpendicular into the rule x coordinate by removing
 		/// the Lbp − L offset. Example: dist_AP = 50, Lbp = 42, L = 40 gives x = 48. Uses
 		/// shipHM.MainDimensions directly rather than L_OK/Lbp_OK, so it can never return false.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
 		public bool x_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double dist_AP, out double x)
 		{
 			bool result = false;
@@ -523,9 +539,11 @@ namespace Scripting
 				rts.ExitPredicate(new [] { "x" }, new object[] { x });
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Scales the input by 1/1000; 2500 becomes 2.5. Always returns true.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
 		public bool y_OK(double yl_in, out double y)
 		{
 			bool result = false;
@@ -563,10 +581,12 @@ namespace Scripting
 				rts.ExitPredicate(new [] { "y" }, new object[] { y });
 			return result;
 		}
+#endif
 
 		/// <summary>
 		/// Same /1000 scaling as y_OK for the vertical coordinate.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
 		public bool z_OK(double zl, out double z)
 		{
 			bool result = false;
@@ -604,10 +624,12 @@ namespace Scripting
 				rts.ExitPredicate(new [] { "z" }, new object[] { z });
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Same Lbp − L shift as x_OK, but via L_OK and Lbp_OK, so a failure there makes this
 		/// false. No /1000 scaling, unlike yG_OK, so xCg_in must already be in the same unit as L.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
 		public bool xG_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double xCg_in, out double xCg)
 		{
 			bool result = false;
@@ -648,9 +670,11 @@ namespace Scripting
 				rts.ExitPredicate(new [] { "xCg" }, new object[] { xCg });
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Transverse centre of gravity, divided by 1000 like y_OK.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
 		public bool yG_OK(double yCg_in, out double yCg)
 		{
 			bool result = false;
@@ -688,6 +712,8 @@ namespace Scripting
 				rts.ExitPredicate(new [] { "yCg" }, new object[] { yCg });
 			return result;
 		}
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.46.cs
 		public bool zG_OK(GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double innerBottomHeightAtCL, double zCg, out double zg)
 		{
 			bool result = false;
@@ -705,10 +731,12 @@ namespace Scripting
 				result = zG_OK_Sub2(compLoad, innerBottomHeightAtCL, zCg, out zg) | result;
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Longitudinal centre of gravity of the distributed load, shifted by Lbp − L with no unit
 		/// scaling, matching xG_OK.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
 		public bool xG_DistributedLoad_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double xCg)
 		{
 			bool result = false;
@@ -750,9 +778,11 @@ namespace Scripting
 				rts.ExitPredicate(new [] { "xCg" }, new object[] { xCg });
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Transverse centre of gravity of the distributed load, divided by 1000 like yG_OK.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
 		public bool yG_DistributedLoad_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double yCg)
 		{
 			bool result = false;
@@ -790,5 +820,6 @@ namespace Scripting
 				rts.ExitPredicate(new [] { "yCg" }, new object[] { yCg });
 			return result;
 		}
+#endif
     }
 }

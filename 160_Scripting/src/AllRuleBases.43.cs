@@ -7,7 +7,6 @@ using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Serialization;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Model;
-using static Scripting.RuleBaseRuntime;
 using GALDALOR.BRIX.Rules.PredicatesASTNodes;
 using CS2 = System.Collections.Generic.HashSet<System.Double>;
 using System2 = System;
@@ -21,6 +20,7 @@ namespace Scripting
 		/// conditions hold. When it returns false, fp is left at 0 and the caller must treat that
 		/// as "no value", not as a zero factor.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 		private bool fp_OK_Sub6(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, fpEnum calc, out double fp)
 		{
 			bool result = false;
@@ -62,10 +62,12 @@ namespace Scripting
 			
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Fatigue fp for sway acceleration: fp = fR * (0.24 - (6 - 2*fT) * B * 1e-4). For example,
 		/// with fR = 1, fT = 0.5 and B = 40, fp = 0.24 - 5 * 40e-4 = 0.22.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 		private bool fp_OK_Sub7(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, fpEnum calc, out double fp)
 		{
 			bool result = false;
@@ -105,10 +107,12 @@ namespace Scripting
 			
 			return result;
 		}
+#endif
 		/// <summary>
 		/// FSM-case fatigue fp for sea pressure: fp = fR * (0.21 + 0.02*fT + (6 - 4*fT) * L *
 		/// 1e-5). For example, with fR = 1, fT = 0.5 and L = 250, fp = 0.22 + 4 * 250e-5 = 0.23.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 		private bool fp_OK_Sub8(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, fpEnum calc, out double fp)
 		{
 			bool result = false;
@@ -147,10 +151,12 @@ namespace Scripting
 			
 			return result;
 		}
+#endif
 		/// <summary>
 		/// OST-case fatigue fp for sea pressure. It depends on the block coefficient rather than on
 		/// fT: fp = fR * (0.28*Cb + 0.01). For example, with Cb = 0.8 and fR = 1, fp = 0.234.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 		private bool fp_OK_Sub9(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, fpEnum calc, out double fp)
 		{
 			bool result = false;
@@ -189,10 +195,12 @@ namespace Scripting
 			
 			return result;
 		}
+#endif
 		/// <summary>
 		/// BSP-case fatigue fp for sea pressure: fp = fR * (0.2 + (8 + 16*fT) * 1e-3). For example,
 		/// with fT = 0.5 and fR = 1, fp = 0.2 + 16e-3 = 0.216.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 		private bool fp_OK_Sub10(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, fpEnum calc, out double fp)
 		{
 			bool result = false;
@@ -229,10 +237,12 @@ namespace Scripting
 			
 			return result;
 		}
+#endif
 		/// <summary>
 		/// BSR-case fatigue fp for sea pressure: fp = fR * (0.21 + 0.04*fT - (12*fT - 2) * B *
 		/// 1e-4). For example, with fT = 0.5, B = 40 and fR = 1, fp = 0.23 - 4 * 40e-4 = 0.214.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 		private bool fp_OK_Sub11(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, fpEnum calc, out double fp)
 		{
 			bool result = false;
@@ -270,10 +280,12 @@ namespace Scripting
 			
 			return result;
 		}
+#endif
 		/// <summary>
 		/// HSM-case fatigue fp for sea pressure. It uses the same expression as the FSM case, fp =
 		/// fR * (0.21 + 0.02*fT + (6 - 4*fT) * L * 1e-5), and differs only in the load case test.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 		private bool fp_OK_Sub12(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, fpEnum calc, out double fp)
 		{
 			bool result = false;
@@ -310,11 +322,13 @@ namespace Scripting
 			
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Fatigue fp for vertical acceleration. It is scaled by ffa, not by fR: fp = ffa * (0.27 -
 		/// (17 - 8*fT) * L * 1e-5). For example, with ffa = 1, fT = 0.5 and L = 250, fp = 0.27 - 13
 		/// * 250e-5 = 0.2375.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 		private bool fp_OK_Sub13(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, fpEnum calc, out double fp)
 		{
 			bool result = false;
@@ -351,11 +365,13 @@ namespace Scripting
 			
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Fatigue fp for the torsional case, scaled by ffa: fp = ffa * (0.2 + (5*fT - 4.25) * B *
 		/// 1e-4). For example, with fT = 0.5 and B = 40, the bracket is -1.75, so fp = 0.2 - 0.007
 		/// = 0.193.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 		private bool fp_OK_Sub14(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, fpEnum calc, out double fp)
 		{
 			bool result = false;
@@ -393,10 +409,12 @@ namespace Scripting
 			
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Fatigue fp for roll acceleration: fp = fR * (0.23 - 4 * fT * B * 1e-4). For example,
 		/// with fT = 0.5, B = 40 and fR = 1, fp = 0.23 - 0.008 = 0.222.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 		private bool fp_OK_Sub15(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, fpEnum calc, out double fp)
 		{
 			bool result = false;
@@ -434,10 +452,12 @@ namespace Scripting
 			
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Fatigue fp for pitch acceleration: fp = fR * (0.28 - (5 + 6*fT) * L * 1e-5). For
 		/// example, with fT = 0.5, L = 250 and fR = 1, fp = 0.28 - 8 * 250e-5 = 0.26.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 		private bool fp_OK_Sub16(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, fpEnum calc, out double fp)
 		{
 			bool result = false;
@@ -474,11 +494,13 @@ namespace Scripting
 			
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Fatigue fp for vertical wave bending moment. It is the product of ffa, f_vib and the
 		/// bracket: fp = ffa * fvib * (0.27 - (6 + 4*fT) * L * 1e-5). For example, with both
 		/// factors at 1, fT = 0.5 and L = 250, fp = 0.27 - 8 * 250e-5 = 0.25.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 		private bool fp_OK_Sub17(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, fpEnum calc, out double fp)
 		{
 			bool result = false;
@@ -516,10 +538,12 @@ namespace Scripting
 			
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Bilge keel factor for a ship without bilge keels: fBK = 1.2. This rule and the next are
 		/// picked only by their own predicates. If neither predicate holds, no fBK is produced.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 		private bool fBK_OK_Sub1(Ship shipHM, out double fBK)
 		{
 			bool result = false;
@@ -554,9 +578,11 @@ namespace Scripting
 			
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Bilge keel factor for a ship with bilge keels: fBK = 1.0.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 		private bool fBK_OK_Sub2(Ship shipHM, out double fBK)
 		{
 			bool result = false;
@@ -591,11 +617,13 @@ namespace Scripting
 			
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Roll period computed from kr and GM, used only when the scenario gives Tr as exactly 0:
 		/// Tr = 2.3 * pi * kr / sqrt(g * GM). For example, with kr = 15, GM = 2, pi = 3.1416 and g
 		/// = 9.81, Tr = 108.38 / 4.429 ≈ 24.5.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 		private bool Tr_OK_Sub1(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double Tr)
 		{
 			bool result = false;
@@ -638,10 +666,12 @@ namespace Scripting
 			
 			return result;
 		}
+#endif
 		/// <summary>
 		/// Roll period taken directly from the scenario whenever it is positive. This rule and the
 		/// computed one exclude each other for any Tr other than a negative value.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 		private bool Tr_OK_Sub2(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double Tr)
 		{
 			bool result = false;
@@ -676,10 +706,12 @@ namespace Scripting
 			
 			return result;
 		}
+#endif
 		/// <summary>
 		/// fps rule for the case where loadApplication equals 3, which returns the fixed value
 		/// 1E66. The strength fp rule copies this value into fp unchanged when it applies.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.76.cs
 		private bool fps_OK_Sub1(Ship shipHM, RLOAD_SCENARIO rlsdef, out double fps)
 		{
 			bool result = false;
@@ -716,5 +748,6 @@ namespace Scripting
 			
 			return result;
 		}
+#endif
 	}
 }

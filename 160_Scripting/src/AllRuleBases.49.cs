@@ -5,7 +5,6 @@ using RuleInterfaces;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.MessageHandler;
 using Allegro.Core;
-using Allegro.TaskExecution.Task;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Geometry.Model;
 
@@ -19,25 +18,55 @@ namespace Scripting
         /// Runtime services for rationale logging. While this stays null, every predicate below
         /// runs without any logging.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         IRuleRuntimeServices rts = null;
+#endif
         /// <summary>
         /// Each Executed flag is set as soon as its predicate is entered, before any condition is
         /// tested, so it records that the predicate was evaluated, not that it returned true.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKOSA_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKOST_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKBSP_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKFSM_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Fyz_OKHSMAndHSA_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKOSA_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKOSTFatigue_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKFSMFatigue_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKHSMFatigue_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKOST_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKFSM_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKHSA_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Ka_OKHSM_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PHS_OKHSMFatigue_Executed = false;
+#endif
 
         /// <summary>
         /// fyz for an OSA load case. The conditions are chained with short-circuit &amp;&amp; in a
@@ -46,6 +75,7 @@ namespace Scripting
         /// that were never computed. This variant has no STRENGTH test of its own; assessment
         /// reaches the chain only through LC_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool fyz_OK_Sub5(Ship shipHM, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fyz)
         {
             bool rslt = false;
@@ -94,12 +124,14 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "fyz" }, new object[] { fyz });
             return rslt;
         }
+#endif
 
         /// <summary>
         /// fyz for an OST load case, restricted to STRENGTH assessments. The chain order matters
         /// for the same reason as in the OSA variant: fyz_OST_OK needs LCorig, yl2, zl2, Tlci and
         /// fyb from the earlier steps.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool fyz_OK_Sub6(Ship shipHM, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fyz)
         {
             bool rslt = false;
@@ -140,6 +172,7 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "fyz" }, new object[] { fyz });
             return rslt;
         }
+#endif
 
 
         /// <summary>
@@ -147,6 +180,7 @@ namespace Scripting
         /// breadth factor from fyb1_OK, which does not receive the load scenario, whereas the other
         /// variants call fyb_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool fyz_OK_Sub7(Ship shipHM, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fyz)
         {
             bool rslt = false;
@@ -187,6 +221,7 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "fyz" }, new object[] { fyz });
             return rslt;
         }
+#endif
 
 
 
@@ -196,6 +231,7 @@ namespace Scripting
         /// is computed inline after the chain succeeds and is not produced by a helper predicate.
         /// No LC_OK or y_OK step is run.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool fyz_OK_Sub8(Ship shipHM, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, 
             HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fyz)
         {
@@ -260,11 +296,13 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "fyz" }, new object[] { fyz });
             return rslt;
         }
+#endif
 
         /// <summary>
         /// fyz for HSM or HSA load cases, restricted to STRENGTH. The factor produced by C_x_OK is
         /// held in Cb and combined inline once every condition has passed.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool fyz_OK_Sub9(Ship shipHM, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, 
             HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double fyz)
         {
@@ -321,12 +359,14 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "fyz" }, new object[] { fyz });
             return rslt;
         }
+#endif
 
         /// <summary>
         /// ka for an OSA load case under STRENGTH. ka1, ka2 and ka3 are all computed from fxl1, fT
         /// and fyb before the final selection, so each of those helpers has to succeed even when
         /// the final step ends up using only one of them.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool ka_OK_Sub1(Ship shipHM, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double ka)
         {
             bool rslt = false; //setup
@@ -371,11 +411,13 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "ka" }, new object[] { ka });
             return rslt;
         }
+#endif
 
         /// <summary>
         /// ka for an OST load case under FATIGUE. The final step needs LCorig, yl2, fxl1, fyb and
         /// fT, all produced earlier in the chain.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool ka_OK_Sub2(Ship shipHM, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double ka)
         {
             bool rslt = false; //setup
@@ -414,11 +456,13 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "ka" }, new object[] { ka });
             return rslt;
         }
+#endif
 
         /// <summary>
         /// ka for an FSM load case under FATIGUE. Cb_OK supplies MCo, which is used only by the
         /// final fatigue helper. No y_OK step is run for this case.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool ka_OK_Sub3(Ship shipHM, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double ka)
         {
             bool rslt = false; //setup
@@ -459,11 +503,13 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "ka" }, new object[] { ka });
             return rslt;
         }
+#endif
 
         /// <summary>
         /// ka for an HSM load case under FATIGUE. The chain is the same as in the FSM fatigue
         /// variant except for the final helper.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool ka_OK_Sub4(Ship shipHM, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double ka)
         {
             bool rslt = false; //setup
@@ -502,11 +548,13 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "ka" }, new object[] { ka });
             return rslt;
         }
+#endif
 
         /// <summary>
         /// ka for an OST load case under STRENGTH. This is the strength counterpart of the OST
         /// fatigue variant and has the same inputs.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool ka_OK_Sub5(Ship shipHM, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double ka)
         {
             bool rslt = false; //setup
@@ -545,11 +593,13 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "ka" }, new object[] { ka });
             return rslt;
         }
+#endif
 
 
         /// <summary>
         /// ka for an FSM load case under STRENGTH, using MCo from Cb_OK in the final helper.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool ka_OK_Sub6(Ship shipHM, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double ka)
         {
             bool rslt = false; //setup
@@ -588,10 +638,12 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "ka" }, new object[] { ka });
             return rslt;
         }
+#endif
 
         /// <summary>
         /// ka for an HSA load case under STRENGTH. HSA has no fatigue counterpart in this set.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool ka_OK_Sub7(Ship shipHM, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double ka)
         {
             bool rslt = false; //setup
@@ -629,11 +681,13 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "ka" }, new object[] { ka });
             return rslt;
         }
+#endif
 
         /// <summary>
         /// ka for an HSM load case under STRENGTH. This is the strength counterpart of the HSM
         /// fatigue variant.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool ka_OK_Sub8(Ship shipHM, double x_dist, double yl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double ka)
         {
             bool rslt = false; //setup
@@ -671,6 +725,7 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "ka" }, new object[] { ka });
             return rslt;
         }
+#endif
 
         /// <summary>
         /// Fatigue sea pressure PHS for an HSM load case. It multiplies fp, fh, ka, kp, fyz and cw
@@ -678,6 +733,7 @@ namespace Scripting
         /// condition's dynamic factor. ka and fyz are obtained through the ka_OK and fyz_OK
         /// dispatchers, which receive the same assessment value.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.86.cs
         private bool PHS_OK_Sub1(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double PHS)
         {
             bool rslt = false; //setup
@@ -743,5 +799,6 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "PHS" }, new object[] { PHS });
             return rslt;
         }
+#endif
     }
 }
