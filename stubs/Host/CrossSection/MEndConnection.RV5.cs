@@ -1,0 +1,14 @@
+// Stand-in for the hull application's cross-section end connection (GALDALOR.Nauticus.Hull.CrossSection.MEndConnection,
+// absent host): further values the RV5 fatigue and effective-span rule bases read. Plain data holders; a run or test fills them.
+namespace GALDALOR.Nauticus.Hull.CrossSection
+{
+    public partial class MEndConnection
+    {
+        /// <summary>Height of the supporting stiffener [m].</summary>
+        public double SuppStiffHeight { get; set; }
+        /// <summary>The triangular bracket's toe has a scallop.</summary>
+        public bool TriBracketToeScallop { get; set; }
+        /// <summary>The connection lies in a double skin.</summary>
+        public bool DoubleSkin { get; set; }
+    }
+}
