@@ -31,9 +31,9 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public class DamageArea : global::RuleInterfaces.CSRH.DamageArea { }
     [Serializable] public class DeckPlate : global::RuleInterfaces.GALRETO.DeckPlate { }
     [Serializable] public class DeckResult : global::RuleInterfaces.GALRETO.DeckResult { }
-    [Serializable] public class DesignCase : global::RuleInterfaces.GALRETO.DesignCase { }
-    [Serializable] public class DesignLoadSet : global::RuleInterfaces.GALRETO.DesignLoadSet { }
-    [Serializable] public class DesignLoadSetSmallInterface : global::RuleInterfaces.GALRETO.DesignLoadSetSmallInterface { }
+    [Serializable] public partial class DesignCase : global::RuleInterfaces.GALRETO.DesignCase { }
+    [Serializable] public partial class DesignLoadSet : global::RuleInterfaces.GALRETO.DesignLoadSet { }
+    [Serializable] public partial class DesignLoadSetSmallInterface : global::RuleInterfaces.GALRETO.DesignLoadSetSmallInterface { }
     [Serializable] public class DesignPressure : global::RuleInterfaces.GALRETO.DesignPressure { }
     [Serializable] public class EPPOffshoreFatigueResults : global::RuleInterfaces.GALRETO.EPPOffshoreFatigueResults { }
     [Serializable] public class FEMElementData : global::RuleInterfaces.CSRH.FEMElementData { }
