@@ -1,24 +1,31 @@
-// Stand-in for the hull application's result-table metadata builder input (GALDALOR.ShipRules.Common.CreateMetaData,
-// absent host): the per-column attributes (such as ColumnVisible) a task hands to CreateMetaData for a results table.
+// Stand-in for the hull application's custom result-table metadata (GALDALOR.ShipRules.Common.CreateMetaData): a list of
+// metadata attributes (visibility, name, description, column type) the RV5 aggregation tasks set on a result
+// column by property name. Plain data holders.
 using System;
 using System.Collections.Generic;
 
 namespace GALDALOR.ShipRules.Common.CreateMetaData
 {
-    /// <summary>An attribute given to one column (by its name) of a results table.</summary>
-    public class CustomMetaDataAttribute
+    public partial class CustomMetaDataAttribute
     {
-        public CustomMetaDataAttribute(string columnName, Attribute attribute)
+        public CustomMetaDataAttribute(string propertyName, Attribute attribute)
         {
-            ColumnName = columnName;
+            PropertyName = propertyName;
             Attribute = attribute;
         }
 
-        public string ColumnName { get; }
+        public string PropertyName { get; }
         public Attribute Attribute { get; }
     }
 
-    public class CustomMetaDataAttributesList : List<CustomMetaDataAttribute>
+    public partial class CustomMetaDataAttributesList : List<CustomMetaDataAttribute>
     {
+        public CustomMetaDataAttributesList()
+        {
+        }
+
+        public CustomMetaDataAttributesList(IEnumerable<CustomMetaDataAttribute> attributes) : base(attributes)
+        {
+        }
     }
 }
