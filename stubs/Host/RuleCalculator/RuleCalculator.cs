@@ -124,7 +124,7 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
         public MainStructuralArrangementSubstitute DeepestEqWLDamageData { get; set; }
     }
 
-    public class CVesselClassNotationsAttr
+    public partial class CVesselClassNotationsAttr
     {
         public int mRuleCategory { get; set; }
     }

@@ -1,0 +1,27 @@
+// Stand-in for the hull application's CSR-H compartment look-ups (GALDALOR.Nauticus.Hull.Model.ShipCompartments,
+// CSRHCompartmentData; absent host) as the CSR-H prescriptive tasks call them: plain data a run or test fills; a
+// CSIS compartment row is found by name (as the RV5 look-up finds it), a compartment by its OID.
+using System.Linq;
+using static GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
+
+namespace GALDALOR.Nauticus.Hull.Model
+{
+    public partial class CSRHCompartmentData
+    {
+        /// <summary>The compartment's CSIS object id.</summary>
+        public string C_OID { get; set; }
+        public bool IsCompartmentBulkCargo { get; set; }
+        /// <summary>Height of the tank [m].</summary>
+        public double MaximumTankHeight { get; set; }
+    }
+
+    public partial class ShipCompartments
+    {
+        /// <summary>The ship model's CSR-H compartment made from a CSIS compartment row (by name), or null.</summary>
+        public CSRHCompartmentData GetCSRHCompartmentDataFromCsisComp(CCompartment compartment) =>
+            compartment == null || compartment.IsmNameNull() ? null : CSRH.FirstOrDefault(c => c.Name == compartment.mName);
+
+        /// <summary>The ship model's CSR-H compartment with the CSIS object id, or null.</summary>
+        public CSRHCompartmentData GetCSRHCompartmentDataFromOID(string oid) => CSRH.FirstOrDefault(c => c.C_OID == oid);
+    }
+}
