@@ -25,3 +25,17 @@ namespace GALDALOR.Nauticus.Hull.Model
         public CSRHCompartmentData GetCSRHCompartmentDataFromOID(string oid) => CSRH.FirstOrDefault(c => c.C_OID == oid);
     }
 }
+
+namespace GALDALOR.Nauticus.Hull.Model
+{
+    public partial class CSRHCompartmentData
+    {
+        /// <summary>Sloshing data of a tank: cargo density [t/m3], filling height, length and breadth of the free
+        /// surface [m], and whether the tank is of cellular construction.</summary>
+        public double DensitySloshing { get; set; }
+        public double FillingHeightSloshing { get; set; }
+        public double SloshingLength { get; set; }
+        public double SloshingBreadth { get; set; }
+        public bool IsCellularConstruction { get; set; }
+    }
+}
