@@ -1,0 +1,31 @@
+// Stand-in for the hull application's prescriptive stiffener results and stiffener group (GALDALOR.Nauticus.Hull
+// .PrescriptiveCalcComponent PrStiffener, PrStiffenerGroup; absent host), as the CSR-H result writer reads them: the
+// result lists the tasks fill, the row of largest buckling utilisation, and the group the stiffener belongs to, which
+// keeps each member's required section modulus and web thickness rows (plain data a run or test fills).
+using System.Collections.Generic;
+
+namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
+{
+    public partial class PrStiffener
+    {
+        public List<object> YieldingResults { get; } = new List<object>();
+        public List<object> BucklingResults { get; } = new List<object>();
+        public List<object> BucklingInterMediateResults { get; } = new List<object>();
+        public List<object> SlendernessResults { get; } = new List<object>();
+        public List<object> BowImpactResults { get; } = new List<object>();
+        /// <summary>The buckling result row of largest utilisation (one of BucklingResults), or null.</summary>
+        public object MaxBucklingUtilisationBucklingResultsObject { get; set; }
+        /// <summary>The stiffener group the stiffener belongs to, or null.</summary>
+        public PrStiffenerGroup StiffenerGroup { get; set; }
+    }
+
+    public partial class PrStiffenerGroup
+    {
+        /// <summary>Required section modulus and web thickness result row of each member stiffener.</summary>
+        public Dictionary<PrStiffener, object> ZReqResults { get; } = new Dictionary<PrStiffener, object>();
+        public Dictionary<PrStiffener, object> TwReqResults { get; } = new Dictionary<PrStiffener, object>();
+
+        public void AddZReqResult(PrStiffener stiffener, object result) => ZReqResults[stiffener] = result;
+        public void AddtwReqResult(PrStiffener stiffener, object result) => TwReqResults[stiffener] = result;
+    }
+}
