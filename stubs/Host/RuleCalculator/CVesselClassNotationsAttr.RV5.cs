@@ -1,5 +1,5 @@
 // Stand-in for the hull application's CSIS vessel class-notation row (GALDALOR.Nauticus.Hull.CsisModel
-// .CVesselClassNotationsAttr): the ice code the RV5 rule bases read, a typed data-set column that may be unset.
+// .CVesselClassNotationsAttr): the ice code the RV5 and CSR-H rule bases read, a typed data-set column that may be unset.
 using System.Data;
 
 namespace GALDALOR.Nauticus.Hull.CsisModel
