@@ -31,10 +31,8 @@ namespace Scripting
 		/// </summary>
 		public static bool Call_CRUNAVPrescriptive_WriteShearFlowResults2HDF5_190001(ref MCrossSection crossSection, ref double XPositionInmm, ref string HDF5Path, ref Ship shipHM, IRuleService Service = null)
 		{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			CRUNAVPrescriptive_WriteShearFlowResults2HDF5.RunLinkCompiled( ref crossSection, ref XPositionInmm, ref HDF5Path, ref shipHM, Service );
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -58,7 +56,6 @@ namespace Scripting
 			//No nested object initializers found.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			Console.WriteLine("");
 			Console.WriteLine("Writing results to HDF5");
@@ -95,7 +92,6 @@ namespace Scripting
 			bottomSlammingPlateResultsArray = new ListBottomSlammingPlates();
 			bottomSlammingStiffenerResultsArray = new ListBottomSlammingStiffeners();
 			bottomSlammingTrvStiffenerResultsArray = new ListBottomSlammingStiffeners();
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -113,7 +109,6 @@ namespace Scripting
 			//No nested object initializers found.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			bucklingResultsPlatesArray.Clear();
 			bucklingResultsEPPArray.Clear();
@@ -129,7 +124,6 @@ namespace Scripting
 			highestTminPlates.Clear();
 			weakestBucklingPlates.Clear();
 			plateSeaImpactResultList = new ListPlateSeaImpactResult();
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -145,7 +139,6 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			Console.WriteLine(panel.Name);
 			bucklingGroupPath = "Buckling/" + crossSection.GetCrossSectionName() + "/" + panel.ScriptId;
@@ -153,7 +146,6 @@ namespace Scripting
 			slendernessGroupPath = "SlendernessRequirements/" + crossSection.GetCrossSectionName() + "/" + panel.ScriptId;
 			yieldingEPPGroupPath = "SummaryNEO/" + crossSection.GetCrossSectionName() + "/" + panel.ScriptId;
 			minThicknessGroupPath = "MinThickness/" + crossSection.GetCrossSectionName() + "/" + panel.ScriptId;
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -168,10 +160,8 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			prPanel = (PrPanel) panel.GetAnalysisObject(MEnumAnalysisObjectType.Prescriptive);
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -187,7 +177,6 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			highestTminPlate = (double)-1000;
 			highestRelEta = (double)-1000;
@@ -195,7 +184,6 @@ namespace Scripting
 			highestRelSigma = (double)1000;
 			highestPlateYieldingResult = null;
 			highestPlateBucklingResult = null;
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -212,7 +200,6 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			yieldingResultsPlatesArray.AddObjectList(prEPP.YieldingResults);
 			plateYieldingResultsCount = prEPP.YieldingResults.Count;
@@ -222,11 +209,9 @@ namespace Scripting
 			new PlateYieldingResults();
 			xMaxEPPYieldingResult = null;
 			plateYieldingResultIndex = 0;
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			while (plateYieldingResultIndex < plateYieldingResultsCount)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				plateYieldingResult = (PlateYieldingResults) prEPP.YieldingResults[plateYieldingResultIndex];
 				plateYieldingResult.PanelScriptID = panel.ScriptId;
@@ -255,27 +240,21 @@ namespace Scripting
 				{
 					plateYieldingResult.isOK = "No!";
 				}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				plateYieldingResultIndex = plateYieldingResultIndex + 1;
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			// If the EPP has no yielding results, nothing is added to the EPP table for it.
 			if (xMaxEPPYieldingResult != null)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				yieldingResultsEPPArray.Add(xMaxEPPYieldingResult);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			plateYieldingResultIndex = 0;
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			while (plateYieldingResultIndex < plateYieldingResultsCount)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				plateYieldingResult = (PlateYieldingResults) prEPP.YieldingResults[plateYieldingResultIndex];
 				bool flag = false;
@@ -309,11 +288,9 @@ namespace Scripting
 						highestPlateYieldingResult.isOK = "No!";
 					}
 				}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				plateYieldingResultIndex = plateYieldingResultIndex + 1;
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -331,54 +308,43 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			highestEPPBucklingResult = null;
 			highestEPPRelEta = (double)-9999;
 			iTem = prEPP.BucklingResults.Count;
 			iC = 0;
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			while (iC < iTem)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				isRUSHIPResult = prEPP.BucklingResults[iC] is PlateBucklingResultsRUSHIP;
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				if (isRUSHIPResult)
 				{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 					PlateBucklingResult = (PlateBucklingResultsRUSHIP) prEPP.BucklingResults[iC];
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 					// Every result except Invalid goes into the detailed table. Only results
 					// marked Valid compete for governing case at 305.
 					if (PlateBucklingResult != null && PlateBucklingResult.isValid != EnumPlateBucklingResultValid.Invalid)
 					{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 						bucklingResultsPlatesArray.Add(PlateBucklingResult);
 					}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 					if (PlateBucklingResult != null && PlateBucklingResult.isValid == EnumPlateBucklingResultValid.Valid)
 					{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 						// Utilisation ratio. Example: eta_act 0.9 and eta_all 1.0 give 0.9. If
 						// eta_all is 0 the ratio is infinite, or NaN when both are 0. A NaN fails
 						// every "<" test below, so such a result is never chosen.
 						thisRelEta = PlateBucklingResult.eta_act / PlateBucklingResult.eta_all;
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 						// A new plate-wide maximum is also compared against the EPP maximum. This
 						// matters because the EPP best was reset at the start of this EPP, while
 						// the plate best was not.
 						if (highestRelEta < thisRelEta)
 						{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 							highestRelEta = thisRelEta;
 							highestPlateBucklingResult = PlateBucklingResult;
@@ -389,11 +355,9 @@ namespace Scripting
 							highestPlateBucklingResult.t_p_req = rounded;
 							Rules.CeilThicknessToHalfMM(PlateBucklingResult.t_p_req_gr, out rounded);
 							highestPlateBucklingResult.t_p_req_gr = rounded;
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 							if (highestEPPRelEta < thisRelEta)
 							{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 								highestEPPRelEta = thisRelEta;
 								highestEPPBucklingResult = PlateBucklingResult;
@@ -401,7 +365,6 @@ namespace Scripting
 						}
 						else if (highestEPPRelEta < thisRelEta)
 						{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 							highestEPPRelEta = thisRelEta;
 							highestEPPBucklingResult = PlateBucklingResult;
@@ -412,15 +375,12 @@ namespace Scripting
 						}
 					}
 				}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				iC = iC + 1;
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (highestEPPBucklingResult != null)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				bucklingPlate = new PlateBucklingSummaryRUSHIP();
 				bucklingPlate.PanelScriptID = prPanel.ScriptId;
@@ -480,43 +440,35 @@ namespace Scripting
 				// Otherwise it falls back to comparing utilisations.
 				if (bucklingPlate.t_buc > 0.0)
 				{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 					if (bucklingPlate.t_buc > bucklingPlate.t_p)
 					{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 						bucklingPlate.isOK = "No!";
 					}
 					else
 					{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 						bucklingPlate.isOK = "Yes";
 					}
 				}
 				else
 				{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 					if (bucklingPlate.eta_act > bucklingPlate.eta_all)
 					{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 						bucklingPlate.isOK = "No!";
 					}
 					else
 					{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 						bucklingPlate.isOK = "Yes";
 					}
 				}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				bucklingResultsEPPArray.Add(bucklingPlate);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -531,15 +483,12 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (prEPP.BowImpactResults.Count > 0)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				bowImpactPlateResultsArray.AddObjectList(prEPP.BowImpactResults);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -550,15 +499,12 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (prEPP.BottomSlammingResults.Count > 0)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				bottomSlammingPlateResultsArray.AddObjectList(prEPP.BottomSlammingResults);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -569,15 +515,12 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (prEPP.PitchSlammingResults.Count > 0)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				pitchSlammingPlateResultsArray.AddObjectList(prEPP.PitchSlammingResults);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -588,15 +531,12 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (prEPP.WetDeckSlammingResults.Count > 0)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				wetDeckSlammingPlateResultsArray.AddObjectList(prEPP.WetDeckSlammingResults);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -611,14 +551,11 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			xIndex = 0;
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			while (xIndex < prEPP.SlendernessResults.Count)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				xSlendernessResult = (PlateSlendernessResults) prEPP.SlendernessResults[xIndex];
 				Rules.RoundThicknessToHalfMM(xSlendernessResult.tp_min_gr, out rounded);
@@ -632,14 +569,11 @@ namespace Scripting
 				{
 					xSlendernessResult.isOK = "No!";
 				}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				xIndex = xIndex + 1;
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			slendernessResultsPlatesEPPArray.AddObjectList(prEPP.SlendernessResults);
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -654,14 +588,11 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			minThicknessResultsPlatesArray.AddObjectList(prPlate.MinThicknessResults);
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (prPlate.MinThicknessResults.Count > 0)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				minThicknessResult = (PlateMinThicknessResults) prPlate.MinThicknessResults[0];
 				Rules.RoundThicknessToHalfMM(minThicknessResult.t_min_gr, out rounded);
@@ -674,7 +605,6 @@ namespace Scripting
 					minThicknessResult.isOK = "No!";
 				}
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -689,24 +619,18 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			slendernessResultsPlatesArray.AddObjectList(prPlate.SlendernessResults);
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			iTem = prPlate.SlendernessResults.Count;
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (iTem > 0)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				iC = 0;
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				while (iC < iTem)
 				{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 					plateSlendernessResults = (PlateSlendernessResults) prPlate.SlendernessResults[iC];
 					Rules.RoundThicknessToHalfMM(plateSlendernessResults.tp_min_gr, out rounded);
@@ -718,12 +642,10 @@ namespace Scripting
 					{
 						plateSlendernessResults.isOK = "No!";
 					}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 					iC = iC + 1;
 				}
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -738,19 +660,15 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (highestPlateYieldingResult != null)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				highestTminPlates.Add(highestPlateYieldingResult);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (highestPlateBucklingResult != null)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				bucklingPlate = new PlateBucklingSummaryRUSHIP();
 				bucklingPlate.PanelScriptID = prPanel.ScriptId;
@@ -805,43 +723,35 @@ namespace Scripting
 				bucklingPlate.psi_y = highestPlateBucklingResult.psi_y;
 				if (bucklingPlate.t_buc > 0.0)
 				{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 					if (bucklingPlate.t_buc > bucklingPlate.t_p)
 					{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 						bucklingPlate.isOK = "No!";
 					}
 					else
 					{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 						bucklingPlate.isOK = "Yes";
 					}
 				}
 				else
 				{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 					if (bucklingPlate.eta_act > bucklingPlate.eta_all)
 					{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 						bucklingPlate.isOK = "No!";
 					}
 					else
 					{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 						bucklingPlate.isOK = "Yes";
 					}
 				}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				weakestBucklingPlates.Add(bucklingPlate);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -856,55 +766,44 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			plateSeaImpactResult = null;
 			ipsim = 0;
 			listPlateSeaImpactResult = prPlate.ResultsContainer.GetResults<PlateSeaImpactResult>();
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			ipsim = 0;
 			while (ipsim < listPlateSeaImpactResult.Count)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				if (ipsim == 0)
 				{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 					plateSeaImpactResult = listPlateSeaImpactResult[ipsim];
 				}
 				else if (listPlateSeaImpactResult[ipsim].t_req >= plateSeaImpactResult.t_req)
 				{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 					if (Math.Abs(listPlateSeaImpactResult[ipsim].t_req - plateSeaImpactResult.t_req) < 0.0001)
 					{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 						if (string.Compare(listPlateSeaImpactResult[ipsim].EPPId, plateSeaImpactResult.EPPId, true) > 0)
 						{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 							plateSeaImpactResult = listPlateSeaImpactResult[ipsim];
 						}
 					}
 					else
 					{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 						plateSeaImpactResult = listPlateSeaImpactResult[ipsim];
 					}
 				}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				ipsim = ipsim + 1;
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (plateSeaImpactResult != null)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				// t_req is rounded to the nearest half before the check, and the rounded value is
 				// what is stored and written. t_req equal to t_act passes.
@@ -914,11 +813,9 @@ namespace Scripting
 				{
 					plateSeaImpactResult.isOK = "No!";
 				}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				plateSeaImpactResultList.Add(plateSeaImpactResult);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -933,7 +830,6 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			bucklingResultsStiffenersArray.Clear();
 			yieldingResultsStiffenersArray.Clear();
@@ -947,7 +843,6 @@ namespace Scripting
 			highestAreqStiffeners.Clear();
 			weakestBucklingStiffeners.Clear();
 			stiffenerSeaImpactResultList = new ListStiffenerSeaImpactResult();
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -963,10 +858,8 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			yieldingResultsStiffenersArray.AddObjectList(prStiffener.YieldingResults);
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			iTem = prStiffener.YieldingResults.Count;
 			highestStiffRelZ = (double)-1000;
@@ -974,11 +867,9 @@ namespace Scripting
 			i2Save1 = -1;
 			i2Save2 = -1;
 			iC = 0;
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			while (iC < iTem)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				StiffenerYieldingResult = (StiffenerYieldingResults) prStiffener.YieldingResults[iC];
 				// Ranking uses the unrounded Z_min. Z_act = 0 gives an infinite or NaN ratio, and
@@ -995,15 +886,12 @@ namespace Scripting
 					highestStiffReqA = thisStiffReqA;
 					i2Save2 = iC;
 				}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				iC = iC + 1;
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (i2Save1 >= 0)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				StiffenerYieldingResult = (StiffenerYieldingResults) prStiffener.YieldingResults[i2Save1];
 				StiffenerYieldingResult.PanelScriptID = panel.ScriptId;
@@ -1020,17 +908,14 @@ namespace Scripting
 				{
 					StiffenerYieldingResult.Z_isOK = "No!";
 				}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				highestZreqStiffeners.Add(StiffenerYieldingResult);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			// If both indices point at the same result, it is rounded a second time here and the
 			// same object may be added to both lists.
 			if (i2Save2 >= 0)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				StiffenerYieldingResult = (StiffenerYieldingResults) prStiffener.YieldingResults[i2Save2];
 				StiffenerYieldingResult.PanelScriptID = panel.ScriptId;
@@ -1043,7 +928,6 @@ namespace Scripting
 				// For other load types A_isOK is left as it was and nothing is added.
 				if (StiffenerYieldingResult.LoadType == "Impact")
 				{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 					// Equal area fails for the impact area check, unlike the thickness checks,
 					// where equality passes.
@@ -1055,12 +939,10 @@ namespace Scripting
 					{
 						StiffenerYieldingResult.A_isOK = "Yes";
 					}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 					highestAreqStiffeners.Add(StiffenerYieldingResult);
 				}
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -1076,20 +958,15 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			bucklingResultsStiffenersArray.AddObjectList(prStiffener.BucklingResults);
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			bucklingIntermediateResultsStiffenersArray.AddObjectList(prStiffener.BucklingInterMediateResults);
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			iTem = prStiffener.BucklingResults.Count;
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (iTem > 0)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				bucStiffener = new StiffenerBucklingSummaryRUSHIP();
 				bucStiffener.PanelScriptID = panel.ScriptId;
@@ -1160,11 +1037,9 @@ namespace Scripting
 				bucStiffener.M0 = StiffenerIntermediateBucklingResults.M_0;
 				bucStiffener.M1 = StiffenerIntermediateBucklingResults.M_1;
 				bucStiffener.S = StiffenerIntermediateBucklingResults.S;
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				weakestBucklingStiffeners.Add(bucStiffener);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -1180,18 +1055,14 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			slendernessResultsStiffenersArray.AddObjectList(prStiffener.SlendernessResults);
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			iTem = prStiffener.SlendernessResults.Count;
 			iC = 0;
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			while (iC < iTem)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				slendernessResultsStiffeners = (StiffenerSlendernessResults) prStiffener.SlendernessResults[iC];
 				slendernessResultsStiffeners.PanelScriptID = panel.ScriptId;
@@ -1205,11 +1076,9 @@ namespace Scripting
 				{
 					slendernessResultsStiffeners.isOK = "No!";
 				}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				iC = iC + 1;
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -1224,18 +1093,14 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			minThicknessResultsStiffenersArray.AddObjectList(prStiffener.MinThicknessResults);
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			iTem = prStiffener.MinThicknessResults.Count;
 			iC = 0;
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			while (iC < iTem)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				minThicknessResultsStiffener = (StiffenerMinThicknessResults) prStiffener.MinThicknessResults[iC];
 				minThicknessResultsStiffener.PanelScriptID = panel.ScriptId;
@@ -1256,11 +1121,9 @@ namespace Scripting
 				{
 					minThicknessResultsStiffener.isOK = "No!";
 				}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				iC = iC + 1;
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -1271,15 +1134,12 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (prStiffener.BowImpactResults.Count > 0)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				bowImpactStiffenerResultsArray.AddObjectList(prStiffener.BowImpactResults);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -1290,15 +1150,12 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (prStiffener.BottomSlammingResults.Count > 0)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				bottomSlammingStiffenerResultsArray.AddObjectList(prStiffener.BottomSlammingResults);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -1309,15 +1166,12 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (prStiffener.PitchSlammingResults.Count > 0)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				pitchSlammingStiffenerResultsArray.AddObjectList(prStiffener.PitchSlammingResults);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -1328,15 +1182,12 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (prStiffener.WetDeckSlammingResults.Count > 0)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				wetDeckSlammingStiffenerResultsArray.AddObjectList(prStiffener.WetDeckSlammingResults);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -1352,37 +1203,30 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			stiffenerSeaImpactResult = prStiffener.ResultsContainer.GetMax((StiffenerSeaImpactResult a) => Math.Max(a.Z_req / a.Z_act, a.A_req / a.A_act));
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (stiffenerSeaImpactResult != null)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				stiffenerSeaImpactResult.IsOK = "Yes";
 				stiffenerSeaImpactResult.Z_isOK = "Yes";
 				stiffenerSeaImpactResult.A_isOK = "Yes";
 				if (stiffenerSeaImpactResult.Z_req > stiffenerSeaImpactResult.Z_act)
 				{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 					stiffenerSeaImpactResult.IsOK = "No!";
 					stiffenerSeaImpactResult.Z_isOK = "No!";
 				}
 				if (stiffenerSeaImpactResult.A_req > stiffenerSeaImpactResult.A_act)
 				{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 					stiffenerSeaImpactResult.IsOK = "No!";
 					stiffenerSeaImpactResult.A_isOK = "No!";
 				}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				stiffenerSeaImpactResultList.Add(stiffenerSeaImpactResult);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -1398,7 +1242,6 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			bucklingResultsTrvStiffenersArray.Clear();
 			yieldingResultsTrvStiffenersArray.Clear();
@@ -1408,7 +1251,6 @@ namespace Scripting
 			highestTwReqStiffeners.Clear();
 			weakestBucklingStiffeners.Clear();
 			trvStiffenerSeaImpactResultList = new ListStiffenerSeaImpactResult();
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -1424,10 +1266,8 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			yieldingResultsTrvStiffenersArray.AddObjectList(prTrvStiffener.YieldingResults);
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			iTem = prTrvStiffener.YieldingResults.Count;
 			highestStiffReqZ = (double)-1000;
@@ -1435,11 +1275,9 @@ namespace Scripting
 			i2Save1 = -1;
 			i2Save2 = -1;
 			iC = 0;
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			while (iC < iTem)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				StiffenerYieldingResult = (StiffenerYieldingResults) prTrvStiffener.YieldingResults[iC];
 				thisStiffReqZ = StiffenerYieldingResult.Z_min;
@@ -1454,15 +1292,12 @@ namespace Scripting
 					highestStiffReqA = thisStiffReqA;
 					i2Save2 = iC;
 				}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				iC = iC + 1;
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (i2Save1 >= 0)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				StiffenerYieldingResult = (StiffenerYieldingResults) prTrvStiffener.YieldingResults[i2Save1];
 				StiffenerYieldingResult.PanelScriptID = panel.ScriptId;
@@ -1479,15 +1314,12 @@ namespace Scripting
 				{
 					StiffenerYieldingResult.Z_isOK = "No!";
 				}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				highestZreqStiffeners.Add(StiffenerYieldingResult);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (i2Save2 >= 0)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				StiffenerYieldingResult = (StiffenerYieldingResults) prTrvStiffener.YieldingResults[i2Save2];
 				StiffenerYieldingResult.PanelScriptID = panel.ScriptId;
@@ -1499,7 +1331,6 @@ namespace Scripting
 				StiffenerYieldingResult.Z_min = rounded;
 				if (StiffenerYieldingResult.LoadType == "Impact")
 				{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 					if (StiffenerYieldingResult.A_act <= StiffenerYieldingResult.A_req)
 					{
@@ -1509,12 +1340,10 @@ namespace Scripting
 					{
 						StiffenerYieldingResult.A_isOK = "Yes";
 					}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 					highestAreqStiffeners.Add(StiffenerYieldingResult);
 				}
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -1525,18 +1354,14 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			slendernessResultsTrvStiffenersArray.AddObjectList(prTrvStiffener.SlendernessResults);
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			iTem = prTrvStiffener.SlendernessResults.Count;
 			iC = 0;
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			while (iC < iTem)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				slendernessResultsStiffeners = (StiffenerSlendernessResults) prTrvStiffener.SlendernessResults[iC];
 				slendernessResultsStiffeners.PanelScriptID = panel.ScriptId;
@@ -1550,11 +1375,9 @@ namespace Scripting
 				{
 					slendernessResultsStiffeners.isOK = "No!";
 				}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				iC = iC + 1;
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -1565,15 +1388,12 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (prTrvStiffener.BowImpactResults.Count > 0)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				bowImpactTrvStiffenerResultsArray.AddObjectList(prTrvStiffener.BowImpactResults);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -1584,15 +1404,12 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (prTrvStiffener.BottomSlammingResults.Count > 0)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				bottomSlammingTrvStiffenerResultsArray.AddObjectList(prTrvStiffener.BottomSlammingResults);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -1603,15 +1420,12 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (prTrvStiffener.PitchSlammingResults.Count > 0)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				pitchSlammingTrvStiffenerResultsArray.AddObjectList(prTrvStiffener.PitchSlammingResults);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -1622,15 +1436,12 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (prTrvStiffener.WetDeckSlammingResults.Count > 0)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				wetDeckSlammingTrvStiffenerResultsArray.AddObjectList(prTrvStiffener.WetDeckSlammingResults);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -1641,37 +1452,30 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			trvStiffenerSeaImpactResult = prTrvStiffener.ResultsContainer.GetMax((StiffenerSeaImpactResult a) => Math.Max(a.Z_req / a.Z_act, a.A_req / a.A_act));
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			if (trvStiffenerSeaImpactResult != null)
 			{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				trvStiffenerSeaImpactResult.IsOK = "Yes";
 				trvStiffenerSeaImpactResult.Z_isOK = "Yes";
 				trvStiffenerSeaImpactResult.A_isOK = "Yes";
 				if (trvStiffenerSeaImpactResult.Z_req > trvStiffenerSeaImpactResult.Z_act)
 				{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 					trvStiffenerSeaImpactResult.IsOK = "No!";
 					trvStiffenerSeaImpactResult.Z_isOK = "No!";
 				}
 				if (trvStiffenerSeaImpactResult.A_req > trvStiffenerSeaImpactResult.A_act)
 				{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 					trvStiffenerSeaImpactResult.IsOK = "No!";
 					trvStiffenerSeaImpactResult.A_isOK = "No!";
 				}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 				trvStiffenerSeaImpactResultList.Add(trvStiffenerSeaImpactResult);
 			}
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
@@ -1686,7 +1490,6 @@ namespace Scripting
 			//All arguments that are by ref or out need to have been initialized.
 
 
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			yieldingResultsTrvStiffenersArray.Clear();
 			bucklingResultsTrvStiffenersArray.Clear();
@@ -1705,17 +1508,14 @@ namespace Scripting
 			pitchSlammingPlateResultsArray.Clear();
 			highestTminPlates.Clear();
 			weakestBucklingPlates.Clear();
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}
 
 		public static bool Call_CRUNAVPrescriptive_WriteExecutedRules_190001(ref string HDF5Path, ref string XPos, ref Ship shipHM, IRuleService Service = null)
 		{
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			CRUNAVPrescriptive_WriteExecutedRules.RunLinkCompiled( ref XPos, ref shipHM, ref HDF5Path, Service );
-#line (1,1) - (1,1) "MyTasks/RUNAVPrescriptive_WriteResultsToHDF5.xaml"
 
 			return (bool) true;
 		}

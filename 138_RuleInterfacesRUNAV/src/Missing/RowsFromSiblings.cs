@@ -49,4 +49,12 @@ namespace RuleInterfaces.RU_NAV
     public class ListStiffenerSeaImpactResult : RuleObjectList<StiffenerSeaImpactResult, ListStiffenerSeaImpactResult> { }
     public class ListWeightSummaryLong : RuleObjectList<WeightSummaryLong, ListWeightSummaryLong> { }
     public class ListWeightSummaryTrv : RuleObjectList<WeightSummaryTrv, ListWeightSummaryTrv> { }
+    public class ListBottomSlammingPlates : RuleObjectList<BottomSlammingPlates, ListBottomSlammingPlates> { }
+    public class ListBowImpactPlates : RuleObjectList<BowImpactPlates, ListBowImpactPlates> { }
+    public class ListBowImpactStiffeners : RuleObjectList<BowImpactStiffeners, ListBowImpactStiffeners> { }
+    public class ListPitchSlammingPlates : RuleObjectList<PitchSlammingPlates, ListPitchSlammingPlates> { }
+    public class ListPitchSlammingStiffeners : RuleObjectList<PitchSlammingStiffeners, ListPitchSlammingStiffeners> { }
+    public class ListStiffenerMinThicknessResults : RuleObjectList<StiffenerMinThicknessResults, ListStiffenerMinThicknessResults> { }
+    public class ListWetDeckSlammingPlates : RuleObjectList<WetDeckSlammingPlates, ListWetDeckSlammingPlates> { }
+    public class ListWetDeckSlammingStiffeners : RuleObjectList<WetDeckSlammingStiffeners, ListWetDeckSlammingStiffeners> { }
 }

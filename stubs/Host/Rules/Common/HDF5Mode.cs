@@ -1,12 +1,14 @@
 // Stand-in for the hull application's HDF5 write mode (GALDALOR.ShipRules.Common.HDF5Mode, absent host), as
-// WriteRuleObjectsToHDF5 (PULSTaskRuntime.cs) takes it: Create makes a new file; the others keep the file's other
-// tables and write the table anew.
+// WriteRuleObjectsToHDF5 (PULSTaskRuntime.cs) takes it: Create makes a new file; Add appends the rows to the table
+// (WriteRuleObjectsToHDF5.HSLC.cs); the others keep the file's other tables and write the table anew.
 namespace GALDALOR.ShipRules.Common
 {
     public enum HDF5Mode
     {
         Create,
         Overwrite,
-        CreateOrOpenWriteRecreateTable
+        CreateOrOpenWriteRecreateTable,
+        Add,
+        Crop
     }
 }

@@ -1,0 +1,43 @@
+// Stand-in for the hull application's HDF5 result writer (GALDALOR.ShipRules.Common.WriteRuleObjectsToHDF5; absent
+// host), the Add mode the HSLC executed-rules task writes with: the rows go after the rows the table already holds.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using PureHDF;
+
+namespace GALDALOR.ShipRules.Common
+{
+    public partial class WriteRuleObjectsToHDF5
+    {
+        /// <summary>The table at group/HDF5Table of the file at path with data's rows appended (data alone when there is no such table).</summary>
+        private H5Dataset Appended(string path, string[] groups, Array data)
+        {
+            if (!System.IO.File.Exists(path))
+                return new H5Dataset(data);
+            Dictionary<string, object>[] old;
+            using (var file = H5File.OpenRead(path))
+            {
+                var link = string.Join("/", groups.Append(HDF5Table));
+                if (!file.LinkExists(link))
+                    return new H5Dataset(data);
+                old = file.Dataset(link).Read<Dictionary<string, object>[]>();
+            }
+            if (old.Length == 0)
+                return new H5Dataset(data);
+            var rows = old.ToList();
+            foreach (var item in data)
+            {
+                var row = new Dictionary<string, object>();
+                foreach (var column in old[0])
+                {
+                    var type = item.GetType();
+                    var value = type.GetProperty(column.Key) is { } property ? property.GetValue(item) : type.GetField(column.Key)?.GetValue(item);
+                    var columnType = column.Value?.GetType() ?? typeof(string);
+                    row[column.Key] = value == null ? null : columnType == typeof(string) ? Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture) : Convert.ChangeType(value, columnType);
+                }
+                rows.Add(row);
+            }
+            return new H5Dataset(Rows(rows.ToArray()));
+        }
+    }
+}
