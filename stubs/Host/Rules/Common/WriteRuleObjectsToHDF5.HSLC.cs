@@ -1,5 +1,7 @@
 // Stand-in for the hull application's HDF5 result writer (GALDALOR.ShipRules.Common.WriteRuleObjectsToHDF5; absent
 // host), the Add mode the HSLC executed-rules task writes with: the rows go after the rows the table already holds.
+// Not in the net48 build, which leaves the PureHDF writer (PULSTaskRuntime.cs) out.
+#if NETCOREAPP
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -41,3 +43,4 @@ namespace GALDALOR.ShipRules.Common
         }
     }
 }
+#endif
