@@ -80,7 +80,7 @@ namespace GALDALOR.ShipRules.Common
                 }
                 parent = group;
             }
-            parent[HDF5Table] = Mode == HDF5Mode.Add ? Appended(path, groups, data) : new H5Dataset(data);
+            parent[HDF5Table] = Appends ? Appended(path, groups, data, Replaced(context)) : new H5Dataset(data);
             file.Write(path, new H5WriteOptions(IncludeClassProperties: true, IncludeClassFields: true));
         }
     }

@@ -1,6 +1,8 @@
 // Stand-in for the hull application's HDF5 write mode (GALDALOR.ShipRules.Common.HDF5Mode, absent host), as
 // WriteRuleObjectsToHDF5 (PULSTaskRuntime.cs) takes it: Create makes a new file; Add appends the rows to the table
-// (WriteRuleObjectsToHDF5.HSLC.cs); the others keep the file's other tables and write the table anew.
+// (WriteRuleObjectsToHDF5.HSLC.cs), as do Append, Merge and HDF5_Merge, and WriteOrReplaceRows after dropping the rows
+// whose key column holds the ReplaceKeyVariableName value (WriteRuleObjectsToHDF5.CSRH.cs); the others keep the file's
+// other tables and write the table anew.
 namespace GALDALOR.ShipRules.Common
 {
     public enum HDF5Mode
@@ -9,6 +11,12 @@ namespace GALDALOR.ShipRules.Common
         Overwrite,
         CreateOrOpenWriteRecreateTable,
         Add,
-        Crop
+        Crop,
+        Write,
+        Append,
+        Replace,
+        Merge,
+        HDF5_Merge,
+        WriteOrReplaceRows
     }
 }

@@ -11,8 +11,8 @@ namespace GALDALOR.ShipRules.Common
 {
     public partial class WriteRuleObjectsToHDF5
     {
-        /// <summary>The table at group/HDF5Table of the file at path with data's rows appended (data alone when there is no such table).</summary>
-        private H5Dataset Appended(string path, string[] groups, Array data)
+        /// <summary>The table at group/HDF5Table of the file at path, less the rows <paramref name="replaced"/> picks, with data's rows appended (data alone when there is no such table).</summary>
+        private H5Dataset Appended(string path, string[] groups, Array data, Func<Dictionary<string, object>, bool> replaced)
         {
             if (!System.IO.File.Exists(path))
                 return new H5Dataset(data);
@@ -22,7 +22,7 @@ namespace GALDALOR.ShipRules.Common
                 var link = string.Join("/", groups.Append(HDF5Table));
                 if (!file.LinkExists(link))
                     return new H5Dataset(data);
-                old = file.Dataset(link).Read<Dictionary<string, object>[]>();
+                old = file.Dataset(link).Read<Dictionary<string, object>[]>().Where(row => !replaced(row)).ToArray();
             }
             if (old.Length == 0)
                 return new H5Dataset(data);
