@@ -7,11 +7,11 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     {
         public string Name { get; set; }
         public double AxleLoad { get; set; }
-        public double LoadAreasPerAxle { get; set; }
+        public int LoadAreasPerAxle { get; set; }
         public double LoadAreaAlongVehicle { get; set; }
         public double LoadAreaAcrossVehicle { get; set; }
         public double MaximumTyrePressure { get; set; }
-        public double WheelsInGroup { get; set; }
+        public int WheelsInGroup { get; set; }
         public bool HarbourOnly { get; set; }
         public bool CargoHandlingVehicle { get; set; }
     }
