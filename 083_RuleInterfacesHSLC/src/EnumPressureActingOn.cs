@@ -7,5 +7,6 @@ public enum EnumPressureActingOn
 {
 	StiffenerSide = 1,
 	PlateSide = 2,
-	Plate = 3
+	Plate = 3,
+	OnOppositeSide = 4
 }
