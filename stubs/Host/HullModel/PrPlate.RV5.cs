@@ -1,0 +1,28 @@
+// Stand-in for the hull application's prescriptive plate and its elementary plate panels
+// (GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent; absent host), the members the RV5 rule project reads:
+// plain data a run or test fills.
+namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
+{
+    public partial class PrLocalScantling
+    {
+        /// <summary>The hull girder strength result objects the tasks store, by result index.</summary>
+        public System.Collections.Generic.Dictionary<int, object> HgStrengtResults { get; } = new System.Collections.Generic.Dictionary<int, object>();
+
+        /// <summary>The hull girder strength result stored at the index, or null if none is stored.</summary>
+        public object GetHgStrengtResult(int index)
+        {
+            return HgStrengtResults.TryGetValue(index, out object result) ? result : null;
+        }
+
+        public void SetHgStrengtResult(int index, object result)
+        {
+            HgStrengtResults[index] = result;
+        }
+    }
+
+    public partial class PrPlate
+    {
+        /// <summary>The elementary plate panels of the plate, in order along it.</summary>
+        public System.Collections.Generic.List<PrEPP> EPPs { get; } = new System.Collections.Generic.List<PrEPP>();
+    }
+}
