@@ -39,7 +39,7 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     public partial class PrStiffener
     {
         /// <summary>The cross-section stiffener the prescriptive one is made from.</summary>
-        public object Stiffener { get; set; }
+        public GALDALOR.Nauticus.Hull.CrossSection.MStiffener Stiffener { get; set; }
     }
 
     public partial class PrEPP : PrLocalScantling

@@ -39,10 +39,9 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         public double GrossArea => Breadth * Thickness;
     }
 
-    public partial class MStiffener
+    /// <summary>A stiffener is a named object of the section (Name, ScriptId: MPilotObject).</summary>
+    public partial class MStiffener : MPilotObject
     {
-        public string Name { get; set; }
-        public string ScriptId { get; set; }
         public MMaterial Material { get; set; } = new MMaterial();
     }
 
