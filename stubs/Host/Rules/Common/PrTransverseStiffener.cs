@@ -1,10 +1,10 @@
 // Stand-in for the hull application's prescriptive transverse stiffener (GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
-// .PrTransverseStiffener; absent host): plain data a run or test fills, and the result lists the rule tasks add to.
+// .PrTransverseStiffener; absent host): a prescriptive stiffener (the tasks go over transverse ones as PrStiffener), plain data a run or test fills, and the result lists the rule tasks add to.
 using System.Collections.Generic;
 
 namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 {
-    public partial class PrTransverseStiffener : PrGeneralStiffener
+    public partial class PrTransverseStiffener : PrStiffener
     {
         /// <summary>The stiffener is a main frame of a single side bulk carrier hold.</summary>
         public bool IsMainFrame { get; set; }
