@@ -24,5 +24,22 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     {
         /// <summary>The elementary plate panels of the plate, in order along it.</summary>
         public System.Collections.Generic.List<PrEPP> EPPs { get; } = new System.Collections.Generic.List<PrEPP>();
+        /// <summary>The plate is selected for calculation.</summary>
+        public bool CalculateThisPlate { get; set; }
+        /// <summary>Net thickness with half the corrosion addition deducted [mm].</summary>
+        public double NetThickness50 { get; set; }
+        /// <summary>Effective gross and net thickness the tasks set [mm].</summary>
+        public double GrossThicknessEffective { get; set; }
+        public double NetThicknessEffective { get; set; }
+    }
+
+    public partial class PrEPP
+    {
+        /// <summary>The panel is selected for calculation.</summary>
+        public bool CalculateThisEPP { get; set; }
+        /// <summary>The user overrides the corrosion addition.</summary>
+        public bool IsCorrosionAdditionOverridden { get; set; }
+        /// <summary>Slope of the panel [deg].</summary>
+        public double Slope { get; set; }
     }
 }

@@ -6,6 +6,18 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     {
         /// <summary>The stiffener is selected for calculation.</summary>
         public bool CalculateThisStiffener { get; set; }
+        /// <summary>Distance between the supporting webs [mm].</summary>
+        public double WebSpacing { get; set; }
+        /// <summary>Angle between the web and the attached plate [deg].</summary>
+        public double AngleBetweenWebAndPlate { get; set; }
+    }
+
+    public partial class PrPanel
+    {
+        /// <summary>The prescriptive plates and stiffeners of the panel.</summary>
+        public ListPrPlate AllPrPlates { get; } = new ListPrPlate();
+        public System.Collections.Generic.List<PrStiffener> AllPrStiffeners { get; } = new System.Collections.Generic.List<PrStiffener>();
+        public System.Collections.Generic.List<PrTransverseStiffener> AllPrTransverseStiffeners { get; } = new System.Collections.Generic.List<PrTransverseStiffener>();
     }
 
     public partial class PrCrossSection
