@@ -44,6 +44,11 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public T GetMax<T>(Func<T, double> value) where T : class
             => results.OfType<T>().Aggregate((T)null, (best, r) => best == null || value(r) > value(best) ? r : best);
 
+        /// <summary>The row of type <typeparamref name="T"/> with the smallest <paramref name="value"/> (the first of equals),
+        /// or null when there is none.</summary>
+        public T GetMin<T>(Func<T, double> value) where T : class
+            => results.OfType<T>().Aggregate((T)null, (best, r) => best == null || value(r) < value(best) ? r : best);
+
         private static bool SameValue(object a, object b)
         {
             if (a == null || b == null)

@@ -1,16 +1,34 @@
 // Stand-in for the hull application's HDF5 result writer (GALDALOR.ShipRules.Common.WriteRuleObjectsToHDF5; absent
-// host), the Add mode the HSLC executed-rules task writes with: the rows go after the rows the table already holds.
-// Not in the net48 build, which leaves the PureHDF writer (PULSTaskRuntime.cs) out.
+// host), the modes that keep a table's rows: Add, Append, Merge and HDF5_Merge add the rows after the table's rows;
+// WriteOrReplaceRows first drops the table's rows whose column ReplaceKeyColumnIndex holds the value of the context
+// variable ReplaceKeyVariableName. Not in the net48 build, which leaves the PureHDF writer (PULSTaskRuntime.cs) out.
 #if NETCOREAPP
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using Allegro.TaskExecution;
 using PureHDF;
 
 namespace GALDALOR.ShipRules.Common
 {
     public partial class WriteRuleObjectsToHDF5
     {
+        /// <summary>The context variable that holds the key value of the rows WriteOrReplaceRows replaces.</summary>
+        public string ReplaceKeyVariableName { get; set; }
+
+        private bool Appends => Mode == HDF5Mode.Add || Mode == HDF5Mode.Append || Mode == HDF5Mode.Merge || Mode == HDF5Mode.HDF5_Merge || Mode == HDF5Mode.WriteOrReplaceRows;
+
+        /// <summary>Picks the old rows to drop: with WriteOrReplaceRows those whose key column equals the key variable's value, else none.</summary>
+        private Func<Dictionary<string, object>, bool> Replaced(IExecutionContext context)
+        {
+            if (Mode != HDF5Mode.WriteOrReplaceRows || ReplaceKeyColumnIndex < 0 || string.IsNullOrEmpty(ReplaceKeyVariableName))
+                return row => false;
+            var key = Convert.ToString(context[ReplaceKeyVariableName], CultureInfo.InvariantCulture);
+            return row => row.Count > ReplaceKeyColumnIndex
+                && Convert.ToString(row.Values.ElementAt(ReplaceKeyColumnIndex), CultureInfo.InvariantCulture) == key;
+        }
+
         /// <summary>The table at group/HDF5Table of the file at path, less the rows <paramref name="replaced"/> picks, with data's rows appended (data alone when there is no such table).</summary>
         private H5Dataset Appended(string path, string[] groups, Array data, Func<Dictionary<string, object>, bool> replaced)
         {
@@ -35,7 +53,7 @@ namespace GALDALOR.ShipRules.Common
                     var type = item.GetType();
                     var value = type.GetProperty(column.Key) is { } property ? property.GetValue(item) : type.GetField(column.Key)?.GetValue(item);
                     var columnType = column.Value?.GetType() ?? typeof(string);
-                    row[column.Key] = value == null ? null : columnType == typeof(string) ? Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture) : Convert.ChangeType(value, columnType);
+                    row[column.Key] = value == null ? null : columnType == typeof(string) ? Convert.ToString(value, CultureInfo.InvariantCulture) : Convert.ChangeType(value, columnType);
                 }
                 rows.Add(row);
             }
