@@ -33,8 +33,8 @@ namespace Scripting
         /// </summary>
         public static System.Boolean Prepare_corrosion_addition_variablesbc307a9c_bd4a_4a20_b3b0_96d2778eb7ce(
                     ref System.Double corrZoneBelowDeck, 
-                    ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ICorrPlate corrosionPlate, 
-                    ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ICorrStiffener corrosionStiffener, 
+                    ref RuleInterfaces.CSRH.ICorrPlate corrosionPlate, 
+                    ref RuleInterfaces.CSRH.ICorrStiffener corrosionStiffener, 
                     ref System.String corrosionAdditionGroupPath, 
                     ref System.Boolean thisIsaPlate, 
                     ref GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType steelType, 
@@ -86,7 +86,7 @@ namespace Scripting
         /// </summary>
         public static System.Boolean Init_plate(
                     ref System.Double XPositionInmm, 
-                    ref MELVENIX.ShipRules.RuleInterfaces.CSRH.CorrosionAdditionPcPlateEx corrAddPlateEx, 
+                    ref RuleInterfaces.CSRH.CorrosionAdditionPcPlateEx corrAddPlateEx, 
                     ref System.Double maxCorrAdd, 
                     ref System.Double tcLeft_for_maxcorr, 
                     ref System.Double tcRight_for_maxcorr, 
@@ -131,7 +131,7 @@ namespace Scripting
         /// </summary>
         public static System.Boolean Set_rule_input9b9cf42d_a813_42ee_8422_1918ffaed111(
                     ref GALDALOR.Nauticus.Hull.Model.Ship Ship, 
-                    ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ICorrPlate corrosionPlate, 
+                    ref RuleInterfaces.CSRH.ICorrPlate corrosionPlate, 
                     ref System.Boolean thisIsaPlate, 
                     ref GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType steelType, 
                     ref OBBEBEX.ShipRules.PanelCalcComponent.IPcPlate panelPlate, 
@@ -184,7 +184,7 @@ namespace Scripting
         /// Set corrosion addition to zero for independent gas tank member
         /// </summary>
         public static System.Boolean Is_independent_gas_tank_member(
-                    ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ICorrPlate corrosionPlate, 
+                    ref RuleInterfaces.CSRH.ICorrPlate corrosionPlate, 
                     ref System.Boolean isIndependentGasTankMember, 
                     GALDALOR.ShipRules.Common.IRuleService Service = null) 
         {
@@ -213,8 +213,8 @@ namespace Scripting
         /// Call CCSRHPrescriptive_GetHSRtCorr.19000163-6e26-c8a4-a3a4-502adbc5e4c
         /// </summary>
         public static System.Boolean Call_CCSRHPrescriptive_GetHSRtCorr_190001636e26c8_a4a3_4502_adbc_e5e04b1e5a4c(
-                    ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ICorrPlate corrosionPlate, 
-                    ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ICorrStiffener corrosionStiffener, 
+                    ref RuleInterfaces.CSRH.ICorrPlate corrosionPlate, 
+                    ref RuleInterfaces.CSRH.ICorrStiffener corrosionStiffener, 
                     ref System.Double tCmin, 
                     ref System.Double tCtotal, 
                     ref System.Double tCside1, 
@@ -272,8 +272,8 @@ namespace Scripting
         /// </summary>
         public static System.Boolean Save_resultsde57c70b_eeab_4e89_a56d_36f6056aa2d3(
                     ref System.Double XPositionInmm, 
-                    ref MELVENIX.ShipRules.RuleInterfaces.CSRH.CorrosionAdditionPcPlateEx corrAddPlateEx, 
-                    ref MELVENIX.ShipRules.RuleInterfaces.CSRH.CorrosionAdditionPcPlateEx corrAddEPPEx, 
+                    ref RuleInterfaces.CSRH.CorrosionAdditionPcPlateEx corrAddPlateEx, 
+                    ref RuleInterfaces.CSRH.CorrosionAdditionPcPlateEx corrAddEPPEx, 
                     ref System.Double tCtotal, 
                     ref System.Double tCside1, 
                     ref System.Double tCside2, 
@@ -363,7 +363,7 @@ namespace Scripting
         /// save plate result
         /// </summary>
         public static System.Boolean save_plate_result(
-                    ref MELVENIX.ShipRules.RuleInterfaces.CSRH.CorrosionAdditionPcPlateEx corrAddPlateEx, 
+                    ref RuleInterfaces.CSRH.CorrosionAdditionPcPlateEx corrAddPlateEx, 
                     ref OBBEBEX.ShipRules.PanelCalcComponent.IPcPlate panelPlate, 
                     GALDALOR.ShipRules.Common.IRuleService Service = null) 
         {
@@ -377,7 +377,7 @@ namespace Scripting
         /// </summary>
         public static System.Boolean Initialize_result_object_stiffener(
                     ref System.Double XPositionInmm, 
-                    ref MELVENIX.ShipRules.RuleInterfaces.CSRH.CorrosionAdditionPcStiffenerEx corrAddStiffenerEx, 
+                    ref RuleInterfaces.CSRH.CorrosionAdditionPcStiffenerEx corrAddStiffenerEx, 
                     ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffener pcStiffener, 
                     GALDALOR.ShipRules.Common.IRuleService Service = null) 
         {
@@ -424,7 +424,7 @@ namespace Scripting
         /// </summary>
         public static System.Boolean Set_rule_input4b479221_8b86_4518_aaa5_f76bd43c73ca(
                     ref GALDALOR.Nauticus.Hull.Model.Ship Ship, 
-                    ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ICorrStiffener corrosionStiffener, 
+                    ref RuleInterfaces.CSRH.ICorrStiffener corrosionStiffener, 
                     ref System.Boolean thisIsaPlate, 
                     ref GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType steelType, 
                     ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, 
@@ -460,7 +460,7 @@ namespace Scripting
         /// Set corrosion addition to zero for independent gas tank member
         /// </summary>
         public static System.Boolean Is_independent_gas_tank_member70b8a644_83c1_475a_9d28_c62ccd38e559(
-                    ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ICorrStiffener corrosionStiffener, 
+                    ref RuleInterfaces.CSRH.ICorrStiffener corrosionStiffener, 
                     ref System.Boolean isIndependentGasTankMember, 
                     GALDALOR.ShipRules.Common.IRuleService Service = null) 
         {
@@ -486,8 +486,8 @@ namespace Scripting
         /// Call CCSRHPrescriptive_GetHSRtCorr.19000163-6e26-c8a4-a3a4-502adbc5e4c
         /// </summary>
         public static System.Boolean Call_CCSRHPrescriptive_GetHSRtCorr_190001cbc6d980_acd6_4c4a_bf1a_fb242c7ea965(
-                    ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ICorrPlate corrosionPlate, 
-                    ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ICorrStiffener corrosionStiffener, 
+                    ref RuleInterfaces.CSRH.ICorrPlate corrosionPlate, 
+                    ref RuleInterfaces.CSRH.ICorrStiffener corrosionStiffener, 
                     ref System.Double tCmin, 
                     ref System.Double tCtotal, 
                     ref System.Double tCside1, 
@@ -554,8 +554,8 @@ namespace Scripting
         /// </summary>
         public static System.Boolean save_results(
                     ref System.Double XPositionInmm, 
-                    ref MELVENIX.ShipRules.RuleInterfaces.CSRH.CorrosionAdditionPcStiffenerEx corrAddStiffenerEx, 
-                    ref MELVENIX.ShipRules.RuleInterfaces.CSRH.CorrosionAdditionPcStiffenerEx corrAddStiffenerSpanEx, 
+                    ref RuleInterfaces.CSRH.CorrosionAdditionPcStiffenerEx corrAddStiffenerEx, 
+                    ref RuleInterfaces.CSRH.CorrosionAdditionPcStiffenerEx corrAddStiffenerSpanEx, 
                     ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffener pcStiffener, 
                     ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, 
                     GALDALOR.ShipRules.Common.IRuleService Service = null) 
@@ -623,7 +623,7 @@ namespace Scripting
         /// save stiffener result
         /// </summary>
         public static System.Boolean save_stiffener_result(
-                    ref MELVENIX.ShipRules.RuleInterfaces.CSRH.CorrosionAdditionPcStiffenerEx corrAddStiffenerEx, 
+                    ref RuleInterfaces.CSRH.CorrosionAdditionPcStiffenerEx corrAddStiffenerEx, 
                     ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffener pcStiffener, 
                     GALDALOR.ShipRules.Common.IRuleService Service = null) 
         {
@@ -650,12 +650,12 @@ namespace Scripting
 
 
             System.Double corrZoneBelowDeck = 0;
-            MELVENIX.ShipRules.RuleInterfaces.CSRH.CorrosionAdditionPcPlateEx corrAddPlateEx = null;
-            MELVENIX.ShipRules.RuleInterfaces.CSRH.CorrosionAdditionPcPlateEx corrAddEPPEx = null;
-            MELVENIX.ShipRules.RuleInterfaces.CSRH.CorrosionAdditionPcStiffenerEx corrAddStiffenerEx = null;
-            MELVENIX.ShipRules.RuleInterfaces.CSRH.CorrosionAdditionPcStiffenerEx corrAddStiffenerSpanEx = null;
-            MELVENIX.ShipRules.RuleInterfaces.CSRH.ICorrPlate corrosionPlate = null;
-            MELVENIX.ShipRules.RuleInterfaces.CSRH.ICorrStiffener corrosionStiffener = null;
+            RuleInterfaces.CSRH.CorrosionAdditionPcPlateEx corrAddPlateEx = null;
+            RuleInterfaces.CSRH.CorrosionAdditionPcPlateEx corrAddEPPEx = null;
+            RuleInterfaces.CSRH.CorrosionAdditionPcStiffenerEx corrAddStiffenerEx = null;
+            RuleInterfaces.CSRH.CorrosionAdditionPcStiffenerEx corrAddStiffenerSpanEx = null;
+            RuleInterfaces.CSRH.ICorrPlate corrosionPlate = null;
+            RuleInterfaces.CSRH.ICorrStiffener corrosionStiffener = null;
             System.String corrosionAdditionGroupPath = "";
             System.Double tCmin = 0;
             System.Double tCtotal = 0;

@@ -1,6 +1,6 @@
 namespace Scripting
 {
-	using static RuleInterfaces.CSRH;
+	using RuleInterfaces.CSRH;
 	using static OBBEBEX.Common.Condition;
 	using static OBBEBEX.ShipRules.Constants;
 	using static System.Math;

@@ -28,26 +28,26 @@ namespace Scripting
 			ref double yPosInmm,
 			ref double zPosInmm,
 			ref double zInnerBottomAtCLInmm,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsCBHDLowerMiddleUpper resultsCBHDLMU,
+			ref RuleInterfaces.CSRH.ResultsCBHDLowerMiddleUpper resultsCBHDLMU,
 			ref bool isBulkCarrier,
 			ref bool isTanker,
 			ref GALDALOR.Nauticus.Hull.Model.ListCSRHLoadingCondition loadingConditionsArray,
 			ref GALDALOR.Nauticus.Hull.Model.ListCSRHLoadCaseEnum loadCasesArray,
 			ref GALDALOR.Nauticus.Hull.Model.ListCSRHSagHogEnum sagHogArray,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.CrossSectionDimensions prCSDimensions,
+			ref RuleInterfaces.CSRH.HSRCommonType HSRCommon,
+			ref RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,
+			ref RuleInterfaces.CSRH.CrossSectionDimensions prCSDimensions,
 			ref double slope,
 			ref bool isWatertight,
 			ref GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Position,
 			ref GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Position,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.EnumPlateLocation location,
+			ref RuleInterfaces.CSRH.EnumPlateLocation location,
 			ref double xPosInm,
 			ref double yPosInm,
 			ref double zPosInm,
 			ref double E,
 			ref GALDALOR.Nauticus.Hull.Model.ListCSRHPosNegSWSFEnum posNegSWSFArray,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.EnumStructuralComponent structuralComponent,
+			ref RuleInterfaces.CSRH.EnumStructuralComponent structuralComponent,
 			ref bool isVerticallyCorrugatedBHD,
 			ref bool isPt2ReqToBeCalculated,
 			ref bool calculatePt2TankerWebReq,
@@ -56,7 +56,7 @@ namespace Scripting
 			IRuleService Service = null
 		)
 		{
-			resultsCBHDLMU = new GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsCBHDLowerMiddleUpper();
+			resultsCBHDLMU = new RuleInterfaces.CSRH.ResultsCBHDLowerMiddleUpper();
 
 			isBulkCarrier = Ship.ApplicableRules.IsBulkCarrier;
 			isTanker = Ship.ApplicableRules.IsTanker;
@@ -68,14 +68,14 @@ namespace Scripting
 			sagHogArray.Add(GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum.Hogging);
 			sagHogArray.Add(GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum.Sagging);
 
-			HSRCommon = new GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRCommonType();
+			HSRCommon = new RuleInterfaces.CSRH.HSRCommonType();
 			Rules.CommonValues_OK(HSRCommon);
 
-			HSRDesignLoads = new GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType();
+			HSRDesignLoads = new RuleInterfaces.CSRH.HSRDesignLoadsType();
 			HSRDesignLoads.IsExposedPartOfMachineryCasing = 0;
 			HSRDesignLoads.IsPrescriptiveRuleRequirements = 1;
 
-			prCSDimensions = new GALDALOR.ShipRules.RuleInterfaces.CSRH.CrossSectionDimensions();
+			prCSDimensions = new RuleInterfaces.CSRH.CrossSectionDimensions();
 
 			prCSDimensions.DeckHeightCL = 0;
 			prCSDimensions.InnerBottomBreadth = 0;
@@ -105,7 +105,7 @@ namespace Scripting
 			}
 
 			level2Position = GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2.Undefined;
-			location = GALDALOR.ShipRules.RuleInterfaces.CSRH.EnumPlateLocation.AdjacentToMidpointOfUpperStoolSide;
+			location = RuleInterfaces.CSRH.EnumPlateLocation.AdjacentToMidpointOfUpperStoolSide;
 
 			// Inputs arrive in millimetres. The metre copies feed the rule calls that take metres,
 			// for example 12500 mm becoming 12.5 m.
@@ -167,7 +167,7 @@ namespace Scripting
 			ref double p_tot,
 			ref double p_ls,
 			ref double p_ST,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.PressureData pressureData,
+			ref RuleInterfaces.CSRH.PressureData pressureData,
 			ref string p_displayString,
 			ref string designLoadSet,
 			ref VesselAreaEnum vesselArea,
@@ -184,7 +184,7 @@ namespace Scripting
 			ref double t_f_req_Pt2Ch2Sc2_223_Middle,
 			ref double P_l_Pt2Ch2Sec3_223_Middle,
 			ref double P_u_Pt2Ch2Sec3_223_Middle,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCase_Flange_req_223_Middle,
+			ref RuleInterfaces.CSRH.DesignCase designCase_Flange_req_223_Middle,
 			IRuleService Service = null
 		)
 		{
@@ -263,7 +263,7 @@ namespace Scripting
 		}
 
 		public static bool Set_override_corr_add_value(
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Corrugation corrugation,
+			ref RuleInterfaces.CSRH.Corrugation corrugation,
 			ref double corrosionAdditionOverrideValue,
 			IRuleService Service = null
 		)
@@ -288,7 +288,7 @@ namespace Scripting
 		}
 
 		public static bool Initialize_position(
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Corrugation corrugation,
+			ref RuleInterfaces.CSRH.Corrugation corrugation,
 			ref double zPosInm,
 			ref int iPos,
 			ref bool calculateCorrosion,
@@ -317,7 +317,7 @@ namespace Scripting
 		public static bool Initialize_corrosion_calculation(
 			ref GALDALOR.Nauticus.Hull.Model.Ship Ship,
 			ref bool isTransverseBulkhead,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Corrugation corrugation,
+			ref RuleInterfaces.CSRH.Corrugation corrugation,
 			ref double zBtInmm,
 			ref bool isBulkCarrier,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHCompartmentData curCompData,
@@ -329,7 +329,7 @@ namespace Scripting
 			ref double tCside2,
 			ref double tCtotal,
 			ref double tCmin,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ICorrPlate iCorrPlate,
+			ref RuleInterfaces.CSRH.ICorrPlate iCorrPlate,
 			ref double corrosionZoneBelowDeck,
 			IRuleService Service = null
 		)
@@ -403,8 +403,8 @@ namespace Scripting
 			ref double tCtotal,
 			ref double tCmin,
 			ref bool thisIsaPlate,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ICorrPlate corrosionPlate,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ICorrStiffener corrosionStiffener,
+			ref RuleInterfaces.CSRH.ICorrPlate corrosionPlate,
+			ref RuleInterfaces.CSRH.ICorrStiffener corrosionStiffener,
 			ref GALDALOR.Nauticus.Hull.Model.Ship theShip,
 			IRuleService Service = null)
 		{
@@ -424,7 +424,7 @@ namespace Scripting
 		}
 
 		public static bool Set_corrosion_at_position(
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Corrugation corrugation,
+			ref RuleInterfaces.CSRH.Corrugation corrugation,
 			ref int iPos,
 			ref double tCtotal,
 			IRuleService Service = null
@@ -447,7 +447,7 @@ namespace Scripting
 		}
 
 		public static bool Net_corrugation_thicknesses(
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Corrugation corrugation,
+			ref RuleInterfaces.CSRH.Corrugation corrugation,
 			ref int iPos,
 			IRuleService Service = null
 		)
@@ -472,7 +472,7 @@ namespace Scripting
 		}
 
 		public static bool Calculate_actual_section_modulus8bf6bbed_5a67_4a86_b80e_6c6509b0496b(
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Corrugation corrugation,
+			ref RuleInterfaces.CSRH.Corrugation corrugation,
 			ref double Z_act,
 			IRuleService Service = null
 		)
@@ -550,8 +550,8 @@ namespace Scripting
 
 		public static bool Initialize_Position(
 			ref double zPosInmm,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Corrugation corrugation,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ListResultsCurrentAndAdjacentCBHD resultsArray,
+			ref RuleInterfaces.CSRH.Corrugation corrugation,
+			ref RuleInterfaces.CSRH.ListResultsCurrentAndAdjacentCBHD resultsArray,
 			ref double zPosInm,
 			ref double ReH,
 			ref string positionToBeChecked,
@@ -592,7 +592,7 @@ namespace Scripting
 
 		public static bool Initialize_Load_Scenario(
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum loadScenario,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
+			ref RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
 			IRuleService Service = null
 		)
 		{
@@ -647,7 +647,7 @@ namespace Scripting
 		}
 
 		public static bool Initialize_Loading_Condition(
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
+			ref RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadingCondition loadingCondition,
 			IRuleService Service = null
 		)
@@ -721,9 +721,9 @@ namespace Scripting
 		}
 
 		public static bool Update_rlsdef(
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet AC,
+			ref RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet AC,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum loadScenario,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
+			ref RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadingCondition loadingCondition,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadCaseEnum loadCase,
 			IRuleService Service = null
@@ -752,11 +752,11 @@ namespace Scripting
 
 		public static bool Get_vertical_wave_shear_force_(
 			ref GALDALOR.Nauticus.Hull.Model.Ship Ship,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,
+			ref RuleInterfaces.CSRH.HSRCommonType HSRCommon,
+			ref RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,
 			ref double xPosInm,
 			ref double Q_wv_LC,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
+			ref RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadingCondition loadingCondition,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadCaseEnum loadCase,
 			IRuleService Service = null
@@ -775,20 +775,20 @@ namespace Scripting
 		public static bool Create_Current_And_Adjacent_Objects(
 			ref GALDALOR.Nauticus.Hull.Model.CSRHCompartmentData curCompData,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHCompartmentData adjCompData,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet AC,
+			ref RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet AC,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHCompartmentLoadFatigue curCompLoad,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHCompartmentLoadFatigue adjCompLoad,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum loadScenario,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadingCondition loadingCondition,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadCaseEnum loadCase,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum sagHog,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsPerDesignCaseCBHD current,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsPerDesignCaseCBHD adjacent,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase currentDesignCase,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase adjacentDesignCase,
+			ref RuleInterfaces.CSRH.ResultsPerDesignCaseCBHD current,
+			ref RuleInterfaces.CSRH.ResultsPerDesignCaseCBHD adjacent,
+			ref RuleInterfaces.CSRH.DesignCase currentDesignCase,
+			ref RuleInterfaces.CSRH.DesignCase adjacentDesignCase,
 			ref string designLoadSetCurrent,
 			ref string designLoadSetAdjacent,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD results,
+			ref RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD results,
 			IRuleService Service = null
 		)
 		{
@@ -838,9 +838,9 @@ namespace Scripting
 
 		public static bool Set_Part2_requirements_to_be_calculated(
 			ref bool isTransverseBulkhead,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Corrugation corrugation,
+			ref RuleInterfaces.CSRH.Corrugation corrugation,
 			ref double zBtInmm,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Tanker tankerOnly,
+			ref RuleInterfaces.CSRH.Tanker tankerOnly,
 			ref bool isTanker,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHCompartmentData curCompData,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHCompartmentData adjCompData,
@@ -917,11 +917,11 @@ namespace Scripting
 			ref double M_wv_LC,
 			ref double M_wh_LC,
 			ref double M_sw,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,
+			ref RuleInterfaces.CSRH.HSRCommonType HSRCommon,
+			ref RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,
 			ref double xPosInm,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum loadScenario,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
+			ref RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadingCondition loadingCondition,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum sagHog,
 			IRuleService Service = null
@@ -988,7 +988,7 @@ namespace Scripting
 		}
 		public static bool Update_results(
 			ref double sigma_hg,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD results,
+			ref RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD results,
 			IRuleService Service = null
 		)
 		{
@@ -1009,9 +1009,9 @@ namespace Scripting
 			ref double yPosInmm,
 			ref double zPosInmm,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHCompartmentData curCompData,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.CrossSectionDimensions prCSDimensions,
+			ref RuleInterfaces.CSRH.HSRCommonType HSRCommon,
+			ref RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,
+			ref RuleInterfaces.CSRH.CrossSectionDimensions prCSDimensions,
 			ref double slope,
 			ref bool isWatertight,
 			ref GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Position,
@@ -1024,8 +1024,8 @@ namespace Scripting
 			ref double p_d_cur,
 			ref double p_s_red_cur,
 			ref double p_tot_cur,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.PressureData pressureData,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
+			ref RuleInterfaces.CSRH.PressureData pressureData,
+			ref RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadingCondition loadingCondition,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadCaseEnum loadCase,
 			IRuleService Service = null
@@ -1106,15 +1106,15 @@ namespace Scripting
 
 		public static bool Call_CCSRHPrescriptive_LocalRequirementsCorrugatedBulkheadTaskModel_190001(
 			ref bool isTransverseBulkhead,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Corrugation corrugation,
+			ref RuleInterfaces.CSRH.Corrugation corrugation,
 			ref bool isWatertight,
 			ref double ReH,
 			ref bool isVerticallyCorrugatedBHD,
 			ref string positionToBeChecked,
 			ref double sigma_hg,
 			ref double p,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsPerDesignCaseCBHD resultsPerDesignCaseCBHD,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase thisDesignCase,
+			ref RuleInterfaces.CSRH.ResultsPerDesignCaseCBHD resultsPerDesignCaseCBHD,
+			ref RuleInterfaces.CSRH.DesignCase thisDesignCase,
 			IRuleService Service = null)
 		{
 			CCSRHPrescriptive_LocalRequirementsCorrugatedBulkheadTaskModel.RunLinkCompiled(
@@ -1135,25 +1135,25 @@ namespace Scripting
 
 		public static bool Calculate_lower_design_pressure_current(
 			ref GALDALOR.Nauticus.Hull.Model.Ship Ship,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Tanker tankerOnly,
+			ref RuleInterfaces.CSRH.Tanker tankerOnly,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHCompartmentData curCompData,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.CrossSectionDimensions prCSDimensions,
+			ref RuleInterfaces.CSRH.HSRCommonType HSRCommon,
+			ref RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,
+			ref RuleInterfaces.CSRH.CrossSectionDimensions prCSDimensions,
 			ref double slope,
 			ref bool isWatertight,
 			ref GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Position,
 			ref GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Position,
 			ref double xPosInm,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHCompartmentLoadFatigue curCompLoad,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.PressureData pressureData,
+			ref RuleInterfaces.CSRH.PressureData pressureData,
 			ref double p_s_low_cur,
 			ref double p_ls_low_cur,
 			ref double p_ST_low_cur,
 			ref double p_d_low_cur,
 			ref double p_tot_low_cur,
 			ref double yPosLUTankerInmm,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
+			ref RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadingCondition loadingCondition,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadCaseEnum loadCase,
 			IRuleService Service = null
@@ -1230,25 +1230,25 @@ namespace Scripting
 
 		public static bool Calculate_upper_design_pressure_current(
 			ref GALDALOR.Nauticus.Hull.Model.Ship Ship,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Tanker tankerOnly,
+			ref RuleInterfaces.CSRH.Tanker tankerOnly,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHCompartmentData curCompData,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.CrossSectionDimensions prCSDimensions,
+			ref RuleInterfaces.CSRH.HSRCommonType HSRCommon,
+			ref RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,
+			ref RuleInterfaces.CSRH.CrossSectionDimensions prCSDimensions,
 			ref double slope,
 			ref bool isWatertight,
 			ref GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Position,
 			ref GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Position,
 			ref double xPosInm,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHCompartmentLoadFatigue curCompLoad,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.PressureData pressureData,
+			ref RuleInterfaces.CSRH.PressureData pressureData,
 			ref double p_s_upp_cur,
 			ref double p_ls_upp_cur,
 			ref double p_ST_upp_cur,
 			ref double p_d_upp_cur,
 			ref double p_tot_upp_cur,
 			ref double yPosLUTankerInmm,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
+			ref RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadingCondition loadingCondition,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadCaseEnum loadCase,
 			IRuleService Service = null
@@ -1326,9 +1326,9 @@ namespace Scripting
 		public static bool Call_CCSRHPrescriptive_VerticallyCorrugatedBulkheadsForTankersPart2_Ch2_Sec3_190001(
 			ref bool isTransverseBulkhead,
 			ref double zPosInmm,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Corrugation corrugation,
+			ref RuleInterfaces.CSRH.Corrugation corrugation,
 			ref double E,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet AC,
+			ref RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet AC,
 			ref string positionToBeChecked,
 			ref bool isFlangeReqPt2Ch2Sc2_221CalculatedAtUpper,
 			ref double t_f_req_Pt2Ch2Sc2_221,
@@ -1341,9 +1341,9 @@ namespace Scripting
 			ref double t_f_req_Pt2Ch2Sc2_223_Middle,
 			ref double P_u,
 			ref double P_l,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Tanker tanker,
+			ref RuleInterfaces.CSRH.Tanker tanker,
 			ref double zBtinmm,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsPerDesignCaseCBHD intermidResults,
+			ref RuleInterfaces.CSRH.ResultsPerDesignCaseCBHD intermidResults,
 			IRuleService Service = null
 		)
 		{
@@ -1384,7 +1384,7 @@ namespace Scripting
 			ref bool isFlangeReqPt2Ch2Sc2_223Calculated,
 			ref double t_f_req_Pt2Ch2Sc2_223,
 			ref double Z_cg_req_Pt2Ch2Sc2_224,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD results,
+			ref RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD results,
 			IRuleService Service = null
 		)
 		{
@@ -1417,9 +1417,9 @@ namespace Scripting
 			ref double yPosInmm,
 			ref double zPosInmm,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHCompartmentData adjCompData,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.CrossSectionDimensions prCSDimensions,
+			ref RuleInterfaces.CSRH.HSRCommonType HSRCommon,
+			ref RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,
+			ref RuleInterfaces.CSRH.CrossSectionDimensions prCSDimensions,
 			ref double slope,
 			ref bool isWatertight,
 			ref GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Position,
@@ -1432,8 +1432,8 @@ namespace Scripting
 			ref double p_d_adj,
 			ref double p_s_red_adj,
 			ref double p_tot_adj,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.PressureData pressureData,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
+			ref RuleInterfaces.CSRH.PressureData pressureData,
+			ref RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadingCondition loadingCondition,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadCaseEnum loadCase,
 			IRuleService Service = null
@@ -1510,14 +1510,14 @@ namespace Scripting
 
 		public static bool Call_CCSRHPrescriptive_LocalRequirementsCorrugatedBulkheadTaskModel_190001541309e4_42c5_4a83_9db7_4daa3c117a85(
 			ref bool isTransverseBulkhead,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Corrugation corrugation,
+			ref RuleInterfaces.CSRH.Corrugation corrugation,
 			ref bool isWatertight,
 			ref double ReH,
 			ref bool isVerticallyCorrugatedBHD,
 			ref string positionToBeChecked,
 			ref double sigma_hg,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase thisDesignCase,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsPerDesignCaseCBHD resultsPerDesignCaseCBHD,
+			ref RuleInterfaces.CSRH.DesignCase thisDesignCase,
+			ref RuleInterfaces.CSRH.ResultsPerDesignCaseCBHD resultsPerDesignCaseCBHD,
 			ref double p,
 			IRuleService Service = null)
 		{
@@ -1539,25 +1539,25 @@ namespace Scripting
 
 		public static bool Calculate_lower_design_pressure_adjacent(
 			ref GALDALOR.Nauticus.Hull.Model.Ship Ship,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Tanker tankerOnly,
+			ref RuleInterfaces.CSRH.Tanker tankerOnly,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHCompartmentData adjCompData,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.CrossSectionDimensions prCSDimensions,
+			ref RuleInterfaces.CSRH.HSRCommonType HSRCommon,
+			ref RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,
+			ref RuleInterfaces.CSRH.CrossSectionDimensions prCSDimensions,
 			ref double slope,
 			ref bool isWatertight,
 			ref GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Position,
 			ref GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Position,
 			ref double xPosInm,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHCompartmentLoadFatigue adjCompLoad,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.PressureData pressureData,
+			ref RuleInterfaces.CSRH.PressureData pressureData,
 			ref double p_s_low_adj,
 			ref double p_ls_low_adj,
 			ref double p_ST_low_adj,
 			ref double p_d_low_adj,
 			ref double p_tot_low_adj,
 			ref double yPosLUTankerInmm,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
+			ref RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadingCondition loadingCondition,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadCaseEnum loadCase,
 			IRuleService Service = null
@@ -1634,25 +1634,25 @@ namespace Scripting
 
 		public static bool Calculate_upper_design_pressure_adjacent(
 			ref GALDALOR.Nauticus.Hull.Model.Ship Ship,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Tanker tankerOnly,
+			ref RuleInterfaces.CSRH.Tanker tankerOnly,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHCompartmentData adjCompData,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.CrossSectionDimensions prCSDimensions,
+			ref RuleInterfaces.CSRH.HSRCommonType HSRCommon,
+			ref RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads,
+			ref RuleInterfaces.CSRH.CrossSectionDimensions prCSDimensions,
 			ref double slope,
 			ref bool isWatertight,
 			ref GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Position,
 			ref GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Position,
 			ref double xPosInm,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHCompartmentLoadFatigue adjCompLoad,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.PressureData pressureData,
+			ref RuleInterfaces.CSRH.PressureData pressureData,
 			ref double p_s_upp_adj,
 			ref double p_ls_upp_adj,
 			ref double p_ST_upp_adj,
 			ref double p_d_upp_adj,
 			ref double p_tot_upp_adj,
 			ref double yPosLUTankerInmm,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
+			ref RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadingCondition loadingCondition,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHLoadCaseEnum loadCase,
 			IRuleService Service = null
@@ -1729,9 +1729,9 @@ namespace Scripting
 		public static bool Call_CCSRHPrescriptive_VerticallyCorrugatedBulkheadsForTankersPart2_Ch2_Sec3_19000152a59956_a79f_40c0_a55e_66d8463dd416(
 			ref bool isTransverseBulkhead,
 			ref double zPosInmm,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Corrugation corrugation,
+			ref RuleInterfaces.CSRH.Corrugation corrugation,
 			ref double E,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet AC,
+			ref RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet AC,
 			ref string positionToBeChecked,
 			ref bool isFlangeReqPt2Ch2Sc2_221CalculatedAtUpper,
 			ref double t_f_req_Pt2Ch2Sc2_221,
@@ -1742,9 +1742,9 @@ namespace Scripting
 			ref double t_f_req_Pt2Ch2Sc2_223,
 			ref double Z_cg_req_Pt2Ch2Sc2_224,
 			ref double t_f_req_Pt2Ch2Sc2_223_Middle,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Tanker tanker,
+			ref RuleInterfaces.CSRH.Tanker tanker,
 			ref double zBtinmm,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsPerDesignCaseCBHD intermidResults,
+			ref RuleInterfaces.CSRH.ResultsPerDesignCaseCBHD intermidResults,
 			ref double P_l,
 			ref double P_u,
 			IRuleService Service = null)
@@ -1786,7 +1786,7 @@ namespace Scripting
 			ref bool isFlangeReqPt2Ch2Sc2_223Calculated,
 			ref double t_f_req_Pt2Ch2Sc2_223,
 			ref double Z_cg_req_Pt2Ch2Sc2_224,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD results,
+			ref RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD results,
 			IRuleService Service = null
 		)
 		{
@@ -1805,8 +1805,8 @@ namespace Scripting
 		}
 
 		public static bool Add_Results_Object_To_Array(
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ListResultsCurrentAndAdjacentCBHD resultsArray,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD results,
+			ref RuleInterfaces.CSRH.ListResultsCurrentAndAdjacentCBHD resultsArray,
+			ref RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD results,
 			IRuleService Service = null)
 		{
 			resultsArray.Add(results);
@@ -1817,7 +1817,7 @@ namespace Scripting
 			ref GALDALOR.Nauticus.Hull.Model.Ship Ship,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHCompartmentData curCompData,
 			ref GALDALOR.Nauticus.Hull.Model.CSRHCompartmentData adjCompData,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.EnumPlateLocation location,
+			ref RuleInterfaces.CSRH.EnumPlateLocation location,
 			ref double t_min_net,
 			ref double s_machinery,
 			ref VesselAreaEnum vesselAreaAdjacent,
@@ -1840,7 +1840,7 @@ namespace Scripting
 		}
 
 		public static bool Initialize_Net_Results_Variables(
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Corrugation corrugation,
+			ref RuleInterfaces.CSRH.Corrugation corrugation,
 			ref int iPos,
 			ref double t_w_max_yield_net,
 			ref double t_f_max_yield_net,
@@ -1848,7 +1848,7 @@ namespace Scripting
 			ref double designPressureForLocalPlate,
 			ref double z_max_yield_net,
 			ref double z_max_yield_net_act,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCaseMaxPlate,
+			ref RuleInterfaces.CSRH.DesignCase designCaseMaxPlate,
 			ref double t_builtup_max_net,
 			ref double sigma_hg_Plate,
 			IRuleService Service = null
@@ -1886,12 +1886,12 @@ namespace Scripting
 			ref bool is_t_f_max_Pt2Ch2Sc2_221_Calculated,
 			ref double t_f_max_Pt2Ch2Sc2_221,
 			ref double t_w_max_Pt2Ch2Sc2_221,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_221,
+			ref RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_221,
 			ref double P_l_max_net_Pt2Ch2Sc2_221,
 			ref double P_u_max_net_Pt2Ch2Sc2_221,
 			ref bool is_t_w_max_Pt2Ch2Sc2_222_Calculated,
 			ref double t_w_max_Pt2Ch2Sc2_222,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_222,
+			ref RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_222,
 			ref double P_l_max_net_Pt2Ch2Sc2_222,
 			ref double P_u_max_net_Pt2Ch2Sc2_222,
 			ref double Q_cg_max,
@@ -1899,7 +1899,7 @@ namespace Scripting
 			ref double tau_eH_max,
 			ref bool is_t_f_max_Pt2Ch2Sc2_223_Calculated,
 			ref double t_f_max_Pt2Ch2Sc2_223,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_223,
+			ref RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_223,
 			ref double P_l_max_net_Pt2Ch2Sc2_223,
 			ref double P_u_max_net_Pt2Ch2Sc2_223,
 			ref double sigma_bdg_max_max,
@@ -1908,7 +1908,7 @@ namespace Scripting
 			ref double C_f_max,
 			ref double t_f_max,
 			ref double Z_cg_max_Pt2Ch2Sc2_224,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCase_max_Z_cg_Pt2Ch2Sc2_224,
+			ref RuleInterfaces.CSRH.DesignCase designCase_max_Z_cg_Pt2Ch2Sc2_224,
 			ref double P_l_max_Z_cg_Pt2Ch2Sc2_224,
 			ref double P_u_max_Z_cg_Pt2Ch2Sc2_224,
 			ref double C_s_cg_max,
@@ -1964,13 +1964,13 @@ namespace Scripting
 			ref double t_w_max_yield_net,
 			ref double t_f_max_yield_net,
 			ref double designPressureForLocalPlate,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCaseMaxPlate,
+			ref RuleInterfaces.CSRH.DesignCase designCaseMaxPlate,
 			ref double t_builtup_max_net,
 			ref double sigma_hg_Plate,
 			ref double C_CB,
 			ref double alpha_CB,
 			ref double beta_CB,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD resultsCurrentAndAdjacentCBHD,
+			ref RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD resultsCurrentAndAdjacentCBHD,
 			IRuleService Service = null
 		)
 		{
@@ -2033,12 +2033,12 @@ namespace Scripting
 			ref bool is_t_f_max_Pt2Ch2Sc2_221_Calculated,
 			ref double t_f_max_Pt2Ch2Sc2_221,
 			ref double t_w_max_Pt2Ch2Sc2_221,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_221,
+			ref RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_221,
 			ref double P_l_max_net_Pt2Ch2Sc2_221,
 			ref double P_u_max_net_Pt2Ch2Sc2_221,
 			ref bool is_t_w_max_Pt2Ch2Sc2_222_Calculated,
 			ref double t_w_max_Pt2Ch2Sc2_222,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_222,
+			ref RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_222,
 			ref double P_l_max_net_Pt2Ch2Sc2_222,
 			ref double P_u_max_net_Pt2Ch2Sc2_222,
 			ref double Q_cg_max,
@@ -2046,7 +2046,7 @@ namespace Scripting
 			ref double tau_eH_max,
 			ref bool is_t_f_max_Pt2Ch2Sc2_223_Calculated,
 			ref double t_f_max_Pt2Ch2Sc2_223,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_223,
+			ref RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_223,
 			ref double P_l_max_net_Pt2Ch2Sc2_223,
 			ref double P_u_max_net_Pt2Ch2Sc2_223,
 			ref double sigma_bdg_max_max,
@@ -2055,7 +2055,7 @@ namespace Scripting
 			ref double C_f_max,
 			ref double t_f_max,
 			ref double Z_cg_max_Pt2Ch2Sc2_224,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCase_max_Z_cg_Pt2Ch2Sc2_224,
+			ref RuleInterfaces.CSRH.DesignCase designCase_max_Z_cg_Pt2Ch2Sc2_224,
 			ref double P_l_max_Z_cg_Pt2Ch2Sc2_224,
 			ref double P_u_max_Z_cg_Pt2Ch2Sc2_224,
 			ref double C_s_cg_max,
@@ -2064,7 +2064,7 @@ namespace Scripting
 			ref double R_bx_max,
 			ref double a_xx_max,
 			ref double b_xx_max,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD resultsCurrentAndAdjacentCBHD,
+			ref RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD resultsCurrentAndAdjacentCBHD,
 			IRuleService Service = null
 		)
 		{
@@ -2221,7 +2221,7 @@ namespace Scripting
 		}
 
 		public static bool Calculate_Gross_Plate_Requirements(
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Corrugation corrugation,
+			ref RuleInterfaces.CSRH.Corrugation corrugation,
 			ref double t_min_net,
 			ref bool isResults,
 			ref double t_w_max_yield_net,
@@ -2271,7 +2271,7 @@ namespace Scripting
 		}
 
 		public static bool Initialize_Tanker_Results(
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsTanker_Pt2_Ch2_Sec3 resultsTanker_Pt2_Ch2_Sec3,
+			ref RuleInterfaces.CSRH.ResultsTanker_Pt2_Ch2_Sec3 resultsTanker_Pt2_Ch2_Sec3,
 			IRuleService Service = null
 		)
 		{
@@ -2280,12 +2280,12 @@ namespace Scripting
 		}
 
 		public static bool Calculate_Gross_Tanker_Requirements(
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Corrugation corrugation,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Tanker tankerOnly,
+			ref RuleInterfaces.CSRH.Corrugation corrugation,
+			ref RuleInterfaces.CSRH.Tanker tankerOnly,
 			ref string positionToBeChecked,
 			ref double P_l_Pt2Ch2Sec3_223_Middle,
 			ref double P_u_Pt2Ch2Sec3_223_Middle,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCase_Flange_req_223_Middle,
+			ref RuleInterfaces.CSRH.DesignCase designCase_Flange_req_223_Middle,
 			ref int iPos,
 			ref double t_c,
 			ref bool is_t_f_max_Pt2Ch2Sc2_221_Calculated,
@@ -2293,7 +2293,7 @@ namespace Scripting
 			ref double t_w_max_Pt2Ch2Sc2_221,
 			ref bool is_t_w_max_Pt2Ch2Sc2_222_Calculated,
 			ref double t_w_max_Pt2Ch2Sc2_222,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_222,
+			ref RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_222,
 			ref double P_l_max_net_Pt2Ch2Sc2_222,
 			ref double P_u_max_net_Pt2Ch2Sc2_222,
 			ref double Q_cg_max,
@@ -2301,7 +2301,7 @@ namespace Scripting
 			ref double tau_eH_max,
 			ref bool is_t_f_max_Pt2Ch2Sc2_223_Calculated,
 			ref double t_f_max_Pt2Ch2Sc2_223,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_223,
+			ref RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_223,
 			ref double P_l_max_net_Pt2Ch2Sc2_223,
 			ref double P_u_max_net_Pt2Ch2Sc2_223,
 			ref double sigma_bdg_max_max,
@@ -2310,7 +2310,7 @@ namespace Scripting
 			ref double C_f_max,
 			ref double t_f_max,
 			ref double Z_cg_max_Pt2Ch2Sc2_224,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCase_max_Z_cg_Pt2Ch2Sc2_224,
+			ref RuleInterfaces.CSRH.DesignCase designCase_max_Z_cg_Pt2Ch2Sc2_224,
 			ref double P_l_max_Z_cg_Pt2Ch2Sc2_224,
 			ref double P_u_max_Z_cg_Pt2Ch2Sc2_224,
 			ref double C_s_cg_max,
@@ -2319,7 +2319,7 @@ namespace Scripting
 			ref double R_bx_max,
 			ref double a_xx_max,
 			ref double b_xx_max,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsTanker_Pt2_Ch2_Sec3 resultsTanker_Pt2_Ch2_Sec3,
+			ref RuleInterfaces.CSRH.ResultsTanker_Pt2_Ch2_Sec3 resultsTanker_Pt2_Ch2_Sec3,
 			ref double rounded,
 			IRuleService Service = null
 		)
@@ -2425,7 +2425,7 @@ namespace Scripting
 		}
 
 		public static bool Set_Rule_Status_Plate(
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Corrugation corrugation,
+			ref RuleInterfaces.CSRH.Corrugation corrugation,
 			ref int iPos,
 			ref double t_f_max_yield_gr,
 			ref double t_w_max_yield_gr,
@@ -2472,7 +2472,7 @@ namespace Scripting
 		}
 
 		public static bool Set_Rule_Status_Tanker(
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsTanker_Pt2_Ch2_Sec3 resultsTanker_Pt2_Ch2_Sec3,
+			ref RuleInterfaces.CSRH.ResultsTanker_Pt2_Ch2_Sec3 resultsTanker_Pt2_Ch2_Sec3,
 			ref double t_f_gr,
 			ref double t_w_gr,
 			ref double Z_act_net,
@@ -2538,10 +2538,10 @@ namespace Scripting
 		}
 
 		public static bool Update_ResultsCBHD(
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Corrugation corrugation,
+			ref RuleInterfaces.CSRH.Corrugation corrugation,
 			ref double t_c,
 			ref double designPressureForLocalPlate,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCaseMaxPlate,
+			ref RuleInterfaces.CSRH.DesignCase designCaseMaxPlate,
 			ref double sigma_hg_Plate,
 			ref double C_CB,
 			ref double alpha_CB,
@@ -2550,10 +2550,10 @@ namespace Scripting
 			ref double t_w_max_yield_gr,
 			ref double t_builtup_max_gr,
 			ref double t_min_gr,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsTanker_Pt2_Ch2_Sec3 resultsTanker_Pt2_Ch2_Sec3,
+			ref RuleInterfaces.CSRH.ResultsTanker_Pt2_Ch2_Sec3 resultsTanker_Pt2_Ch2_Sec3,
 			ref bool resultsPlateOK,
 			ref bool resultsTankerOK,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsCBHD resultsCBHD,
+			ref RuleInterfaces.CSRH.ResultsCBHD resultsCBHD,
 			IRuleService Service = null
 		)
 		{
@@ -2601,7 +2601,7 @@ namespace Scripting
 		}
 
 		public static bool Get_slenderness_variables(
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Corrugation corrugation,
+			ref RuleInterfaces.CSRH.Corrugation corrugation,
 			ref double b_flange,
 			ref double b_web,
 			ref bool isEnvelopeOrCargoOrTankBoundary,
@@ -2647,7 +2647,7 @@ namespace Scripting
 			ref bool resultsPlateOK,
 			ref double t_f_gr,
 			ref double t_w_gr,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsCBHD resultsCBHD,
+			ref RuleInterfaces.CSRH.ResultsCBHD resultsCBHD,
 			ref double t_w_slend,
 			ref double t_f_slend,
 			IRuleService Service = null
@@ -2672,16 +2672,16 @@ namespace Scripting
 
 		public static bool Store_results(
 			ref bool isTransverseBulkhead,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsCBHDLowerMiddleUpper resultsCBHDLMU,
+			ref RuleInterfaces.CSRH.ResultsCBHDLowerMiddleUpper resultsCBHDLMU,
 			ref double t_f_req_Pt2Ch2Sc2_224_Middle,
 			ref double t_f_req_Pt2Ch2Sc2_223_Middle,
 			ref double P_l_Pt2Ch2Sec3_223_Middle,
 			ref double P_u_Pt2Ch2Sec3_223_Middle,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCase_Flange_req_223_Middle,
+			ref RuleInterfaces.CSRH.DesignCase designCase_Flange_req_223_Middle,
 			ref int iPos,
 			ref double t_c,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsTanker_Pt2_Ch2_Sec3 resultsTanker_Pt2_Ch2_Sec3,
-			ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsCBHD resultsCBHD,
+			ref RuleInterfaces.CSRH.ResultsTanker_Pt2_Ch2_Sec3 resultsTanker_Pt2_Ch2_Sec3,
+			ref RuleInterfaces.CSRH.ResultsCBHD resultsCBHD,
 			IRuleService Service = null
 		)
 		{
@@ -2737,15 +2737,15 @@ namespace Scripting
 		ref double xPosInmm ,
 		ref double yPosInmm ,
 		ref double zPosInmm ,
-		ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Corrugation corrugation ,
+		ref RuleInterfaces.CSRH.Corrugation corrugation ,
 		ref double zInnerBottomAtCLInmm ,
 		ref double zBtInmm ,
-		ref GALDALOR.ShipRules.RuleInterfaces.CSRH.Tanker tankerOnly ,
+		ref RuleInterfaces.CSRH.Tanker tankerOnly ,
 		ref GALDALOR.Nauticus.Hull.Model.ListCSRHLoadScenarioEnum loadScenariosArray ,
 		ref double z_N ,
 		ref double I_y ,
 		ref double I_z ,
-		ref GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsCBHDLowerMiddleUpper resultsCBHDLMU ,
+		ref RuleInterfaces.CSRH.ResultsCBHDLowerMiddleUpper resultsCBHDLMU ,
 		ref bool runningFromRuleCalculator ,
 		ref bool isCorrosionAdditionOverridden ,
 		ref double corrosionAdditionOverrideValue ,
@@ -2762,15 +2762,15 @@ namespace Scripting
 			GALDALOR.Nauticus.Hull.Model.ListCSRHSagHogEnum sagHogArray = default(GALDALOR.Nauticus.Hull.Model.ListCSRHSagHogEnum);
 			GALDALOR.Nauticus.Hull.Model.CSRHCompartmentData curCompData = default(GALDALOR.Nauticus.Hull.Model.CSRHCompartmentData);
 			GALDALOR.Nauticus.Hull.Model.CSRHCompartmentData adjCompData = default(GALDALOR.Nauticus.Hull.Model.CSRHCompartmentData);
-			GALDALOR.ShipRules.RuleInterfaces.CSRH.ListResultsCurrentAndAdjacentCBHD resultsArray = default(GALDALOR.ShipRules.RuleInterfaces.CSRH.ListResultsCurrentAndAdjacentCBHD);
-			GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRCommonType HSRCommon = default(GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRCommonType);
-			GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads = default(GALDALOR.ShipRules.RuleInterfaces.CSRH.HSRDesignLoadsType);
-			GALDALOR.ShipRules.RuleInterfaces.CSRH.CrossSectionDimensions prCSDimensions = default(GALDALOR.ShipRules.RuleInterfaces.CSRH.CrossSectionDimensions);
+			RuleInterfaces.CSRH.ListResultsCurrentAndAdjacentCBHD resultsArray = default(RuleInterfaces.CSRH.ListResultsCurrentAndAdjacentCBHD);
+			RuleInterfaces.CSRH.HSRCommonType HSRCommon = default(RuleInterfaces.CSRH.HSRCommonType);
+			RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads = default(RuleInterfaces.CSRH.HSRDesignLoadsType);
+			RuleInterfaces.CSRH.CrossSectionDimensions prCSDimensions = default(RuleInterfaces.CSRH.CrossSectionDimensions);
 			double slope = default(double);
 			bool isWatertight = default(bool);
 			GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Position = default(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1);
 			GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Position = default(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2);
-			GALDALOR.ShipRules.RuleInterfaces.CSRH.EnumPlateLocation location = default(GALDALOR.ShipRules.RuleInterfaces.CSRH.EnumPlateLocation);
+			RuleInterfaces.CSRH.EnumPlateLocation location = default(RuleInterfaces.CSRH.EnumPlateLocation);
 			double xPosInm = default(double);
 			double yPosInm = default(double);
 			double ReH = default(double);
@@ -2780,8 +2780,8 @@ namespace Scripting
 			double Q_wv_LC = default(double);
 			double zPosInm = default(double);
 			GALDALOR.Nauticus.Hull.Model.ListCSRHPosNegSWSFEnum posNegSWSFArray = default(GALDALOR.Nauticus.Hull.Model.ListCSRHPosNegSWSFEnum);
-			GALDALOR.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet AC = default(GALDALOR.ShipRules.RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet);
-			GALDALOR.ShipRules.RuleInterfaces.CSRH.EnumStructuralComponent structuralComponent = default(GALDALOR.ShipRules.RuleInterfaces.CSRH.EnumStructuralComponent);
+			RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet AC = default(RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet);
+			RuleInterfaces.CSRH.EnumStructuralComponent structuralComponent = default(RuleInterfaces.CSRH.EnumStructuralComponent);
 			bool isVerticallyCorrugatedBHD = default(bool);
 			bool isPt2ReqToBeCalculated = default(bool);
 			bool calculatePt2TankerWebReq = default(bool);
@@ -2808,7 +2808,7 @@ namespace Scripting
 			double p_tot = default(double);
 			double p_ls = default(double);
 			double p_ST = default(double);
-			GALDALOR.ShipRules.RuleInterfaces.CSRH.PressureData pressureData = default(GALDALOR.ShipRules.RuleInterfaces.CSRH.PressureData);
+			RuleInterfaces.CSRH.PressureData pressureData = default(RuleInterfaces.CSRH.PressureData);
 			string p_displayString = default(string);
 			string designLoadSet = default(string);
 			GALDALOR.Nauticus.Hull.CsisModel.Enums.VesselAreaEnum vesselArea = default(GALDALOR.Nauticus.Hull.CsisModel.Enums.VesselAreaEnum);
@@ -2846,7 +2846,7 @@ namespace Scripting
 			double t_f_req_Pt2Ch2Sc2_223_Middle = default(double);
 			double P_l_Pt2Ch2Sec3_223_Middle = default(double);
 			double P_u_Pt2Ch2Sec3_223_Middle = default(double);
-			GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCase_Flange_req_223_Middle = default(GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase);
+			RuleInterfaces.CSRH.DesignCase designCase_Flange_req_223_Middle = default(RuleInterfaces.CSRH.DesignCase);
 			bool isResults = default(bool);
 			double Z_act = default(double);
 			Variablesa16c2d91_86a9_48aa_9f0d_fb2384a21a83(ref Ship , ref isTransverseBulkhead , ref structuralComponentString , ref xPosInmm , ref yPosInmm , ref zPosInmm , ref zInnerBottomAtCLInmm , ref resultsCBHDLMU , ref isBulkCarrier , ref isTanker , ref loadingConditionsArray , ref loadCasesArray , ref sagHogArray , ref HSRCommon , ref HSRDesignLoads , ref prCSDimensions , ref slope , ref isWatertight , ref level1Position , ref level2Position , ref location , ref xPosInm , ref yPosInm , ref zPosInm , ref E , ref posNegSWSFArray , ref structuralComponent , ref isVerticallyCorrugatedBHD , ref isPt2ReqToBeCalculated , ref calculatePt2TankerWebReq , ref calculatePt2TankerFlangeReq , ref positionToBeChecked ,Service);
@@ -2878,10 +2878,10 @@ namespace Scripting
 						double tCside2 = default (double); 
 						double tCtotal = default (double); 
 						double tCmin = default (double); 
-						GALDALOR.ShipRules.RuleInterfaces.CSRH.ICorrPlate iCorrPlate = default(GALDALOR.ShipRules.RuleInterfaces.CSRH.ICorrPlate);
+						RuleInterfaces.CSRH.ICorrPlate iCorrPlate = default(RuleInterfaces.CSRH.ICorrPlate);
 						double corrosionZoneBelowDeck = default (double); 
 						Initialize_corrosion_calculation(ref Ship , ref isTransverseBulkhead , ref corrugation , ref zBtInmm , ref isBulkCarrier , ref curCompData , ref adjCompData , ref zPosInm , ref iPos , ref thisIsAPlate , ref tCside1 , ref tCside2 , ref tCtotal , ref tCmin , ref iCorrPlate , ref corrosionZoneBelowDeck ,Service);
-						GALDALOR.ShipRules.RuleInterfaces.CSRH.ICorrStiffener corrosionStiffener = null;
+						RuleInterfaces.CSRH.ICorrStiffener corrosionStiffener = null;
 						Call_CCSRHPrescriptive_GetHSRtCorr_190001be9322cc_9a46_45a7_a27c_420f183ea93f(ref steelType , ref tCside1 , ref tCside2 , ref tCtotal , ref tCmin , ref thisIsAPlate , ref iCorrPlate , ref corrosionStiffener , ref Ship ,Service);
 						Set_corrosion_at_position(ref corrugation , ref iPos , ref tCtotal ,Service);
 					}
@@ -2911,7 +2911,7 @@ namespace Scripting
 				double t_f_max_yield_net = default (double); 
 				double t_w_max_yield_net = default (double); 
 				double t_builtup_max_net = default (double); 
-				GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCaseMaxPlate = default (GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase); 
+				RuleInterfaces.CSRH.DesignCase designCaseMaxPlate = default (RuleInterfaces.CSRH.DesignCase); 
 				double z_max_yield_net_act = default (double); 
 				double z_max_yield_net = default (double); 
 				double designPressureForLocalPlate = default (double); 
@@ -2922,12 +2922,12 @@ namespace Scripting
 				bool is_t_f_max_Pt2Ch2Sc2_221_Calculated = default (bool); 
 				double t_f_max_Pt2Ch2Sc2_221 = default (double); 
 				double t_w_max_Pt2Ch2Sc2_221 = default (double); 
-				GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_221 = default (GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase); 
+				RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_221 = default (RuleInterfaces.CSRH.DesignCase); 
 				double P_l_max_net_Pt2Ch2Sc2_221 = default (double); 
 				double P_u_max_net_Pt2Ch2Sc2_221 = default (double); 
 				bool is_t_w_max_Pt2Ch2Sc2_222_Calculated = default (bool); 
 				double t_w_max_Pt2Ch2Sc2_222 = default (double); 
-				GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_222 = default (GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase); 
+				RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_222 = default (RuleInterfaces.CSRH.DesignCase); 
 				double P_l_max_net_Pt2Ch2Sc2_222 = default (double); 
 				double P_u_max_net_Pt2Ch2Sc2_222 = default (double); 
 				double Q_cg_max = default (double); 
@@ -2935,7 +2935,7 @@ namespace Scripting
 				double tau_eH_max = default (double); 
 				bool is_t_f_max_Pt2Ch2Sc2_223_Calculated = default (bool); 
 				double t_f_max_Pt2Ch2Sc2_223 = default (double); 
-				GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_223 = default (GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase); 
+				RuleInterfaces.CSRH.DesignCase designCase_max_Pt2Ch2Sc2_223 = default (RuleInterfaces.CSRH.DesignCase); 
 				double P_l_max_net_Pt2Ch2Sc2_223 = default (double); 
 				double P_u_max_net_Pt2Ch2Sc2_223 = default (double); 
 				double sigma_bdg_max_max = default (double); 
@@ -2944,7 +2944,7 @@ namespace Scripting
 				double C_f_max = default (double); 
 				double t_f_max = default (double); 
 				double Z_cg_max_Pt2Ch2Sc2_224 = default (double); 
-				GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase designCase_max_Z_cg_Pt2Ch2Sc2_224 = default (GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase); 
+				RuleInterfaces.CSRH.DesignCase designCase_max_Z_cg_Pt2Ch2Sc2_224 = default (RuleInterfaces.CSRH.DesignCase); 
 				double P_l_max_Z_cg_Pt2Ch2Sc2_224 = default (double); 
 				double P_u_max_Z_cg_Pt2Ch2Sc2_224 = default (double); 
 				double C_s_cg_max = default (double); 
@@ -2957,18 +2957,18 @@ namespace Scripting
 				double t_w_max_yield_gr = default (double); 
 				double t_builtup_max_gr = default (double); 
 				double t_min_gr = default (double); 
-				GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsTanker_Pt2_Ch2_Sec3 resultsTanker_Pt2_Ch2_Sec3 = default (GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsTanker_Pt2_Ch2_Sec3); 
+				RuleInterfaces.CSRH.ResultsTanker_Pt2_Ch2_Sec3 resultsTanker_Pt2_Ch2_Sec3 = default (RuleInterfaces.CSRH.ResultsTanker_Pt2_Ch2_Sec3); 
 				bool resultsPlateOK = default (bool); 
 				double t_f_gr = default (double); 
 				double t_w_gr = default (double); 
 				double Z_act_net = default (double); 
 				bool resultsTankerOK = default (bool); 
 				bool isCalcTanker = default (bool); 
-				GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsCBHD resultsCBHD = default (GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsCBHD); 
+				RuleInterfaces.CSRH.ResultsCBHD resultsCBHD = default (RuleInterfaces.CSRH.ResultsCBHD); 
 				Initialize_Position(ref zPosInmm , ref corrugation , ref resultsArray , ref zPosInm , ref ReH , ref positionToBeChecked , ref isResults , ref iPos ,Service);
 				for (int i131 = 0; i131 < ((List<GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum>) loadScenariosArray).Count; i131++) {
 					GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum loadScenario = ((List<GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum>) loadScenariosArray)[i131];
-					GALDALOR.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef = default(GALDALOR.ShipRules.RuleInterfaces.CSRH.RLOAD_SCENARIO); 
+					RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef = default(RuleInterfaces.CSRH.RLOAD_SCENARIO); 
 					Initialize_Load_Scenario(ref loadScenario , ref rlsdef ,Service);
 					Set_Loading_Conditions(ref Ship , ref loadingConditionsArray , ref loadScenario ,Service);
 					Calculate_Qsw(ref Ship , ref xPosInm , ref Q_sw_pos , ref Q_sw_neg , ref loadScenario ,Service);
@@ -2986,13 +2986,13 @@ namespace Scripting
 								Get_vertical_wave_shear_force_(ref Ship , ref HSRCommon , ref HSRDesignLoads , ref xPosInm , ref Q_wv_LC , ref rlsdef , ref loadingCondition , ref loadCase ,Service);
 								for (int i134 = 0; i134 < ((List<GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum>) sagHogArray).Count; i134++) {
 									GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum sagHog = ((List<GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum>) sagHogArray)[i134];
-									GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsPerDesignCaseCBHD currentResults = null;
-									GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsPerDesignCaseCBHD adjacentResults = null;
-									GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase currentDesignCase = null;
-									GALDALOR.ShipRules.RuleInterfaces.CSRH.DesignCase adjacentDesignCase = null;
+									RuleInterfaces.CSRH.ResultsPerDesignCaseCBHD currentResults = null;
+									RuleInterfaces.CSRH.ResultsPerDesignCaseCBHD adjacentResults = null;
+									RuleInterfaces.CSRH.DesignCase currentDesignCase = null;
+									RuleInterfaces.CSRH.DesignCase adjacentDesignCase = null;
 									string designLoadSetCurrent = "";
 									string designLoadSetAdjacent = "";
-									GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD results = null;
+									RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD results = null;
 									Create_Current_And_Adjacent_Objects(ref curCompData , ref adjCompData , ref AC , ref curCompLoad , ref adjCompLoad , ref loadScenario , ref loadingCondition , ref loadCase , ref sagHog , ref currentResults , ref adjacentResults , ref currentDesignCase , ref adjacentDesignCase , ref designLoadSetCurrent , ref designLoadSetAdjacent , ref results ,Service);
 									Set_Part2_requirements_to_be_calculated(ref isTransverseBulkhead , ref corrugation , ref zBtInmm , ref tankerOnly , ref isTanker , ref curCompData , ref adjCompData , ref zPosInm , ref isPt2ReqToBeCalculated , ref calculatePt2TankerWebReq , ref calculatePt2TankerFlangeReq , ref calculatePt2TankerSMReq , ref yPosLUTankerInmm ,Service);
 									// Hull girder stress is computed only for longitudinal,
@@ -3042,8 +3042,8 @@ namespace Scripting
 				Net_Required_Minimum_Thickness(ref Ship , ref curCompData , ref adjCompData , ref location , ref t_min_net , ref s_machinery , ref vesselAreaAdjacent , ref vesselAreaCurrent , ref t_min_temp_adj , ref t_min_temp_cur ,Service);
 				Initialize_Net_Results_Variables(ref corrugation , ref iPos , ref t_w_max_yield_net , ref t_f_max_yield_net , ref t_c , ref designPressureForLocalPlate , ref z_max_yield_net , ref z_max_yield_net_act , ref designCaseMaxPlate , ref t_builtup_max_net , ref sigma_hg_Plate ,Service);
 				Initialize_Tanker_Variables(ref is_t_f_max_Pt2Ch2Sc2_221_Calculated , ref t_f_max_Pt2Ch2Sc2_221 , ref t_w_max_Pt2Ch2Sc2_221 , ref designCase_max_Pt2Ch2Sc2_221 , ref P_l_max_net_Pt2Ch2Sc2_221 , ref P_u_max_net_Pt2Ch2Sc2_221 , ref is_t_w_max_Pt2Ch2Sc2_222_Calculated , ref t_w_max_Pt2Ch2Sc2_222 , ref designCase_max_Pt2Ch2Sc2_222 , ref P_l_max_net_Pt2Ch2Sc2_222 , ref P_u_max_net_Pt2Ch2Sc2_222 , ref Q_cg_max , ref C_t_cg_max , ref tau_eH_max , ref is_t_f_max_Pt2Ch2Sc2_223_Calculated , ref t_f_max_Pt2Ch2Sc2_223 , ref designCase_max_Pt2Ch2Sc2_223 , ref P_l_max_net_Pt2Ch2Sc2_223 , ref P_u_max_net_Pt2Ch2Sc2_223 , ref sigma_bdg_max_max , ref M_cg_max , ref Z_cg_act_max , ref C_f_max , ref t_f_max , ref Z_cg_max_Pt2Ch2Sc2_224 , ref designCase_max_Z_cg_Pt2Ch2Sc2_224 , ref P_l_max_Z_cg_Pt2Ch2Sc2_224 , ref P_u_max_Z_cg_Pt2Ch2Sc2_224 , ref C_s_cg_max , ref l_0_max , ref C_3_max , ref R_bx_max , ref a_xx_max , ref b_xx_max ,Service);
-				for (int i135 = 0; i135 < ((List<GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD>) resultsArray).Count; i135++) {
-					GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD resultsCurrentAndAdjacentCBHD = ((List<GALDALOR.ShipRules.RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD>) resultsArray)[i135];
+				for (int i135 = 0; i135 < ((List<RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD>) resultsArray).Count; i135++) {
+					RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD resultsCurrentAndAdjacentCBHD = ((List<RuleInterfaces.CSRH.ResultsCurrentAndAdjacentCBHD>) resultsArray)[i135];
 					Find_Max_Net_Plate_Requirement(ref sigma_hg , ref t_w_max_yield_net , ref t_f_max_yield_net , ref designPressureForLocalPlate , ref designCaseMaxPlate , ref t_builtup_max_net , ref sigma_hg_Plate , ref C_CB , ref alpha_CB , ref beta_CB , ref resultsCurrentAndAdjacentCBHD ,Service);
 					if (isTanker ) {
 						Find_Max_Tanker_Requiremnt(ref positionToBeChecked , ref isFlangeReqPt2Ch2Sc2_221CalculatedAtUpper , ref t_f_req_Pt2Ch2Sc2_221 , ref t_w_req_Pt2Ch2Sc2_221 , ref isWebReqPt2Ch2Sc2_222Calculated , ref t_w_req_Pt2Ch2Sc2_222 , ref isFlangeReqPt2Ch2Sc2_223Calculated , ref t_f_req_Pt2Ch2Sc2_223 , ref Z_cg_req_Pt2Ch2Sc2_224 , ref is_t_f_max_Pt2Ch2Sc2_221_Calculated , ref t_f_max_Pt2Ch2Sc2_221 , ref t_w_max_Pt2Ch2Sc2_221 , ref designCase_max_Pt2Ch2Sc2_221 , ref P_l_max_net_Pt2Ch2Sc2_221 , ref P_u_max_net_Pt2Ch2Sc2_221 , ref is_t_w_max_Pt2Ch2Sc2_222_Calculated , ref t_w_max_Pt2Ch2Sc2_222 , ref designCase_max_Pt2Ch2Sc2_222 , ref P_l_max_net_Pt2Ch2Sc2_222 , ref P_u_max_net_Pt2Ch2Sc2_222 , ref Q_cg_max , ref C_t_cg_max , ref tau_eH_max , ref is_t_f_max_Pt2Ch2Sc2_223_Calculated , ref t_f_max_Pt2Ch2Sc2_223 , ref designCase_max_Pt2Ch2Sc2_223 , ref P_l_max_net_Pt2Ch2Sc2_223 , ref P_u_max_net_Pt2Ch2Sc2_223 , ref sigma_bdg_max_max , ref M_cg_max , ref Z_cg_act_max , ref C_f_max , ref t_f_max , ref Z_cg_max_Pt2Ch2Sc2_224 , ref designCase_max_Z_cg_Pt2Ch2Sc2_224 , ref P_l_max_Z_cg_Pt2Ch2Sc2_224 , ref P_u_max_Z_cg_Pt2Ch2Sc2_224 , ref C_s_cg_max , ref l_0_max , ref C_3_max , ref R_bx_max , ref a_xx_max , ref b_xx_max , ref resultsCurrentAndAdjacentCBHD ,Service);

@@ -47,25 +47,25 @@ namespace Scripting
       ref double highestStiffReqAsh,
       ref double thisRelEta,
       ref double highestRelEta,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListCorrosionAdditionPcStiffenerEx CorrosionAdditionStiffenerExArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListCorrosionAdditionPcStiffenerEx CorrosionAdditionStiffenerSpanExArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerSlendernessResults slendernessResultsTrvStiffenersArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerSlendernessResults slendernessResultsStiffenerSpanArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerSlendernessResults slendernessResultsMainFramesArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerSlendernessResults slendernessResultsMainFrameSpanArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults yieldingResultsTrvStiffenersArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults yieldingResultsStiffenerSpanArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListMainFrameYieldingResults yieldingResultsMainFramesArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListMainFrameBracketYieldingResults yieldingResultsMainFrameBracketsArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerMinThicknessResults minThicknessResultsTrvStiffenersArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerMinThicknessResults minThicknessResultsStiffenerSpansArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerMinThicknessResults minThicknessResultsMainFramesArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListConnectionStrengthData connectionStrengthConnectionsResultsArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListWeldingStiffenerResults weldingConnectionsResultsArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults highestZreqStiffeners,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults highestTwReqStiffeners,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults highestZreqStiffenerSpans,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults highestTwReqStiffenerSpans,
+      ref RuleInterfaces.CSRH.ListCorrosionAdditionPcStiffenerEx CorrosionAdditionStiffenerExArray,
+      ref RuleInterfaces.CSRH.ListCorrosionAdditionPcStiffenerEx CorrosionAdditionStiffenerSpanExArray,
+      ref RuleInterfaces.CSRH.ListStiffenerSlendernessResults slendernessResultsTrvStiffenersArray,
+      ref RuleInterfaces.CSRH.ListStiffenerSlendernessResults slendernessResultsStiffenerSpanArray,
+      ref RuleInterfaces.CSRH.ListStiffenerSlendernessResults slendernessResultsMainFramesArray,
+      ref RuleInterfaces.CSRH.ListStiffenerSlendernessResults slendernessResultsMainFrameSpanArray,
+      ref RuleInterfaces.CSRH.ListStiffenerYieldingResults yieldingResultsTrvStiffenersArray,
+      ref RuleInterfaces.CSRH.ListStiffenerYieldingResults yieldingResultsStiffenerSpanArray,
+      ref RuleInterfaces.CSRH.ListMainFrameYieldingResults yieldingResultsMainFramesArray,
+      ref RuleInterfaces.CSRH.ListMainFrameBracketYieldingResults yieldingResultsMainFrameBracketsArray,
+      ref RuleInterfaces.CSRH.ListStiffenerMinThicknessResults minThicknessResultsTrvStiffenersArray,
+      ref RuleInterfaces.CSRH.ListStiffenerMinThicknessResults minThicknessResultsStiffenerSpansArray,
+      ref RuleInterfaces.CSRH.ListStiffenerMinThicknessResults minThicknessResultsMainFramesArray,
+      ref RuleInterfaces.CSRH.ListConnectionStrengthData connectionStrengthConnectionsResultsArray,
+      ref RuleInterfaces.CSRH.ListWeldingStiffenerResults weldingConnectionsResultsArray,
+      ref RuleInterfaces.CSRH.ListStiffenerYieldingResults highestZreqStiffeners,
+      ref RuleInterfaces.CSRH.ListStiffenerYieldingResults highestTwReqStiffeners,
+      ref RuleInterfaces.CSRH.ListStiffenerYieldingResults highestZreqStiffenerSpans,
+      ref RuleInterfaces.CSRH.ListStiffenerYieldingResults highestTwReqStiffenerSpans,
       GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
       rounded = 0.0;
@@ -81,25 +81,25 @@ namespace Scripting
       highestStiffReqAsh = 0.0;
       thisRelEta = 0.0;
       highestRelEta = 0.0;
-      CorrosionAdditionStiffenerExArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListCorrosionAdditionPcStiffenerEx();
-      CorrosionAdditionStiffenerSpanExArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListCorrosionAdditionPcStiffenerEx();
-      slendernessResultsTrvStiffenersArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerSlendernessResults();
-      slendernessResultsStiffenerSpanArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerSlendernessResults();
-      slendernessResultsMainFramesArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerSlendernessResults();
-      slendernessResultsMainFrameSpanArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerSlendernessResults();
-      yieldingResultsTrvStiffenersArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults();
-      yieldingResultsStiffenerSpanArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults();
-      yieldingResultsMainFramesArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListMainFrameYieldingResults();
-      yieldingResultsMainFrameBracketsArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListMainFrameBracketYieldingResults();
-      minThicknessResultsTrvStiffenersArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerMinThicknessResults();
-      minThicknessResultsStiffenerSpansArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerMinThicknessResults();
-      minThicknessResultsMainFramesArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerMinThicknessResults();
-      connectionStrengthConnectionsResultsArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListConnectionStrengthData();
-      weldingConnectionsResultsArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListWeldingStiffenerResults();
-      highestZreqStiffeners = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults();
-      highestTwReqStiffeners = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults();
-      highestZreqStiffenerSpans = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults();
-      highestTwReqStiffenerSpans = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults();
+      CorrosionAdditionStiffenerExArray = new RuleInterfaces.CSRH.ListCorrosionAdditionPcStiffenerEx();
+      CorrosionAdditionStiffenerSpanExArray = new RuleInterfaces.CSRH.ListCorrosionAdditionPcStiffenerEx();
+      slendernessResultsTrvStiffenersArray = new RuleInterfaces.CSRH.ListStiffenerSlendernessResults();
+      slendernessResultsStiffenerSpanArray = new RuleInterfaces.CSRH.ListStiffenerSlendernessResults();
+      slendernessResultsMainFramesArray = new RuleInterfaces.CSRH.ListStiffenerSlendernessResults();
+      slendernessResultsMainFrameSpanArray = new RuleInterfaces.CSRH.ListStiffenerSlendernessResults();
+      yieldingResultsTrvStiffenersArray = new RuleInterfaces.CSRH.ListStiffenerYieldingResults();
+      yieldingResultsStiffenerSpanArray = new RuleInterfaces.CSRH.ListStiffenerYieldingResults();
+      yieldingResultsMainFramesArray = new RuleInterfaces.CSRH.ListMainFrameYieldingResults();
+      yieldingResultsMainFrameBracketsArray = new RuleInterfaces.CSRH.ListMainFrameBracketYieldingResults();
+      minThicknessResultsTrvStiffenersArray = new RuleInterfaces.CSRH.ListStiffenerMinThicknessResults();
+      minThicknessResultsStiffenerSpansArray = new RuleInterfaces.CSRH.ListStiffenerMinThicknessResults();
+      minThicknessResultsMainFramesArray = new RuleInterfaces.CSRH.ListStiffenerMinThicknessResults();
+      connectionStrengthConnectionsResultsArray = new RuleInterfaces.CSRH.ListConnectionStrengthData();
+      weldingConnectionsResultsArray = new RuleInterfaces.CSRH.ListWeldingStiffenerResults();
+      highestZreqStiffeners = new RuleInterfaces.CSRH.ListStiffenerYieldingResults();
+      highestTwReqStiffeners = new RuleInterfaces.CSRH.ListStiffenerYieldingResults();
+      highestZreqStiffenerSpans = new RuleInterfaces.CSRH.ListStiffenerYieldingResults();
+      highestTwReqStiffenerSpans = new RuleInterfaces.CSRH.ListStiffenerYieldingResults();
       return true;
     }
 
@@ -108,7 +108,7 @@ namespace Scripting
     /// are applied to them.
     /// </summary>
     public static bool Get_stiffener_span_corrosion_additions(
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListCorrosionAdditionPcStiffenerEx CorrosionAdditionStiffenerSpanExArray,
+      ref RuleInterfaces.CSRH.ListCorrosionAdditionPcStiffenerEx CorrosionAdditionStiffenerSpanExArray,
       ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan,
       GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
@@ -125,9 +125,9 @@ namespace Scripting
       ref double rounded,
       ref int iTem,
       ref int iC,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerMinThicknessResults minThicknessResultsStiffenerSpansArray,
+      ref RuleInterfaces.CSRH.ListStiffenerMinThicknessResults minThicknessResultsStiffenerSpansArray,
       ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerMinThicknessResults minThicknessResultStiffenerSpan,
+      ref RuleInterfaces.CSRH.StiffenerMinThicknessResults minThicknessResultStiffenerSpan,
       GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
       // The results are appended to the output list before they are edited in the loop below. The
@@ -137,7 +137,7 @@ namespace Scripting
       iC = 0;
       while (iC < iTem)
       {
-        minThicknessResultStiffenerSpan = (MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerMinThicknessResults) ((List<object>) pcStiffenerSpan.MinThicknessResults)[iC];
+        minThicknessResultStiffenerSpan = (RuleInterfaces.CSRH.StiffenerMinThicknessResults) ((List<object>) pcStiffenerSpan.MinThicknessResults)[iC];
         minThicknessResultStiffenerSpan.PanelScriptID = pcPanel.ScriptId;
         minThicknessResultStiffenerSpan.Panel = pcPanel.Name;
         minThicknessResultStiffenerSpan.StiffenerScriptID = minThicknessResultStiffenerSpan.StiffenerScriptID;
@@ -178,10 +178,10 @@ namespace Scripting
       ref double rounded,
       ref int iTem,
       ref int iC,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerSlendernessResults slendernessResultsStiffenerSpanArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerSlendernessResults slendernessResultsMainFrameSpanArray,
+      ref RuleInterfaces.CSRH.ListStiffenerSlendernessResults slendernessResultsStiffenerSpanArray,
+      ref RuleInterfaces.CSRH.ListStiffenerSlendernessResults slendernessResultsMainFrameSpanArray,
       ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerSlendernessResults slendernessResultStiffenerSpan,
+      ref RuleInterfaces.CSRH.StiffenerSlendernessResults slendernessResultStiffenerSpan,
       GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
       if (pcStiffenerSpan.IsMainFrame)
@@ -192,7 +192,7 @@ namespace Scripting
       iC = 0;
       while (iC < iTem)
       {
-        slendernessResultStiffenerSpan = (MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerSlendernessResults) ((List<object>) pcStiffenerSpan.SlendernessResults)[iC];
+        slendernessResultStiffenerSpan = (RuleInterfaces.CSRH.StiffenerSlendernessResults) ((List<object>) pcStiffenerSpan.SlendernessResults)[iC];
         slendernessResultStiffenerSpan.PanelScriptID = pcPanel.ScriptId;
         slendernessResultStiffenerSpan.Panel = pcPanel.Name;
         slendernessResultStiffenerSpan.StiffenerScriptID = slendernessResultStiffenerSpan.StiffenerScriptID;
@@ -235,11 +235,11 @@ namespace Scripting
       ref double thisStiffReqtw,
       ref double highestStiffRelZ,
       ref double highestStiffReqtw,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults yieldingResultsStiffenerSpanArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults highestZreqStiffenerSpans,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults highestTwReqStiffenerSpans,
+      ref RuleInterfaces.CSRH.ListStiffenerYieldingResults yieldingResultsStiffenerSpanArray,
+      ref RuleInterfaces.CSRH.ListStiffenerYieldingResults highestZreqStiffenerSpans,
+      ref RuleInterfaces.CSRH.ListStiffenerYieldingResults highestTwReqStiffenerSpans,
       ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerYieldingResults yieldingResultStiffenerSpan,
+      ref RuleInterfaces.CSRH.StiffenerYieldingResults yieldingResultStiffenerSpan,
       GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
       yieldingResultsStiffenerSpanArray.AddObjectList((List<object>) pcStiffenerSpan.YieldingResults);
@@ -253,7 +253,7 @@ namespace Scripting
       iC = 0;
       while (iC < iTem)
       {
-        yieldingResultStiffenerSpan = (MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerYieldingResults) ((List<object>) pcStiffenerSpan.YieldingResults)[iC];
+        yieldingResultStiffenerSpan = (RuleInterfaces.CSRH.StiffenerYieldingResults) ((List<object>) pcStiffenerSpan.YieldingResults)[iC];
         yieldingResultStiffenerSpan.PanelScriptID = pcPanel.ScriptId;
         yieldingResultStiffenerSpan.Panel = pcPanel.Name;
         // Required over actual, so a larger ratio means the result is further from passing. For
@@ -297,12 +297,12 @@ namespace Scripting
       // in both highest tables.
       if (i2Save1 >= 0)
       {
-        yieldingResultStiffenerSpan = (MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerYieldingResults) ((List<object>) pcStiffenerSpan.YieldingResults)[i2Save1];
+        yieldingResultStiffenerSpan = (RuleInterfaces.CSRH.StiffenerYieldingResults) ((List<object>) pcStiffenerSpan.YieldingResults)[i2Save1];
         highestZreqStiffenerSpans.Add(yieldingResultStiffenerSpan);
       }
       if (i2Save2 >= 0)
       {
-        yieldingResultStiffenerSpan = (MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerYieldingResults) ((List<object>) pcStiffenerSpan.YieldingResults)[i2Save2];
+        yieldingResultStiffenerSpan = (RuleInterfaces.CSRH.StiffenerYieldingResults) ((List<object>) pcStiffenerSpan.YieldingResults)[i2Save2];
         highestTwReqStiffenerSpans.Add(yieldingResultStiffenerSpan);
       }
       return true;
@@ -312,7 +312,7 @@ namespace Scripting
     /// Appends the stiffener-level corrosion additions unchanged.
     /// </summary>
     public static bool Get_stiffener_corrosion_additions(
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListCorrosionAdditionPcStiffenerEx CorrosionAdditionStiffenerExArray,
+      ref RuleInterfaces.CSRH.ListCorrosionAdditionPcStiffenerEx CorrosionAdditionStiffenerExArray,
       ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffener pcStiffener,
       GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
@@ -336,10 +336,10 @@ namespace Scripting
       ref double thisStiffReqtw,
       ref double highestStiffRelZ,
       ref double highestStiffReqtw,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults yieldingResultsTrvStiffenersArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerYieldingResults StiffenerYieldingResult,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults highestZreqStiffeners,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults highestTwReqStiffeners,
+      ref RuleInterfaces.CSRH.ListStiffenerYieldingResults yieldingResultsTrvStiffenersArray,
+      ref RuleInterfaces.CSRH.StiffenerYieldingResults StiffenerYieldingResult,
+      ref RuleInterfaces.CSRH.ListStiffenerYieldingResults highestZreqStiffeners,
+      ref RuleInterfaces.CSRH.ListStiffenerYieldingResults highestTwReqStiffeners,
       ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffener pcStiffener,
       GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
@@ -354,7 +354,7 @@ namespace Scripting
       iC = 0;
       while (iC < iTem)
       {
-        StiffenerYieldingResult = (MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerYieldingResults) ((List<object>) pcStiffener.YieldingResults)[iC];
+        StiffenerYieldingResult = (RuleInterfaces.CSRH.StiffenerYieldingResults) ((List<object>) pcStiffener.YieldingResults)[iC];
         // If Z_act_net is zero, the same infinity/NaN rule as for spans applies to this ratio.
         thisStiffRelZ = StiffenerYieldingResult.Z_min_net / StiffenerYieldingResult.Z_act_net;
         if (highestStiffRelZ < thisStiffRelZ)
@@ -372,7 +372,7 @@ namespace Scripting
       }
       if (i2Save1 >= 0)
       {
-        StiffenerYieldingResult = (MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerYieldingResults) ((List<object>) pcStiffener.YieldingResults)[i2Save1];
+        StiffenerYieldingResult = (RuleInterfaces.CSRH.StiffenerYieldingResults) ((List<object>) pcStiffener.YieldingResults)[i2Save1];
         StiffenerYieldingResult.PanelScriptID = pcPanel.ScriptId;
         StiffenerYieldingResult.Panel = pcPanel.Name;
         StiffenerYieldingResult.Name = StiffenerYieldingResult.Name;
@@ -396,7 +396,7 @@ namespace Scripting
         // If i2Save2 equals i2Save1, this is the same object again. The panel fields and the
         // rounding are then applied a second time, and rounding an already rounded value is
         // expected to leave it as it is.
-        StiffenerYieldingResult = (MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerYieldingResults) ((List<object>) pcStiffener.YieldingResults)[i2Save2];
+        StiffenerYieldingResult = (RuleInterfaces.CSRH.StiffenerYieldingResults) ((List<object>) pcStiffener.YieldingResults)[i2Save2];
         StiffenerYieldingResult.PanelScriptID = pcPanel.ScriptId;
         StiffenerYieldingResult.Panel = pcPanel.Name;
         StiffenerYieldingResult.StiffenerScriptID = StiffenerYieldingResult.StiffenerScriptID;
@@ -421,10 +421,10 @@ namespace Scripting
       ref double rounded,
       ref int iTem,
       ref int iC,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerMinThicknessResults minThicknessResultsTrvStiffenersArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerMinThicknessResults minThicknessResultsMainFramesArray,
+      ref RuleInterfaces.CSRH.ListStiffenerMinThicknessResults minThicknessResultsTrvStiffenersArray,
+      ref RuleInterfaces.CSRH.ListStiffenerMinThicknessResults minThicknessResultsMainFramesArray,
       ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffener pcStiffener,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerMinThicknessResults minThicknessResultStiffener,
+      ref RuleInterfaces.CSRH.StiffenerMinThicknessResults minThicknessResultStiffener,
       GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
       if (pcStiffener.IsMainFrame)
@@ -435,7 +435,7 @@ namespace Scripting
       iC = 0;
       while (iC < iTem)
       {
-        minThicknessResultStiffener = (MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerMinThicknessResults) ((List<object>) pcStiffener.MinThicknessResults)[iC];
+        minThicknessResultStiffener = (RuleInterfaces.CSRH.StiffenerMinThicknessResults) ((List<object>) pcStiffener.MinThicknessResults)[iC];
         minThicknessResultStiffener.PanelScriptID = pcPanel.ScriptId;
         minThicknessResultStiffener.Panel = pcPanel.Name;
         minThicknessResultStiffener.StiffenerScriptID = minThicknessResultStiffener.StiffenerScriptID;
@@ -470,10 +470,10 @@ namespace Scripting
       ref double rounded,
       ref int iTem,
       ref int iC,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerSlendernessResults slendernessResultsTrvStiffenersArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerSlendernessResults slendernessResultsMainFramesArray,
+      ref RuleInterfaces.CSRH.ListStiffenerSlendernessResults slendernessResultsTrvStiffenersArray,
+      ref RuleInterfaces.CSRH.ListStiffenerSlendernessResults slendernessResultsMainFramesArray,
       ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffener pcStiffener,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerSlendernessResults slendernessResultStiffener,
+      ref RuleInterfaces.CSRH.StiffenerSlendernessResults slendernessResultStiffener,
       GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
       if (pcStiffener.IsMainFrame)
@@ -484,7 +484,7 @@ namespace Scripting
       iC = 0;
       while (iC < iTem)
       {
-        slendernessResultStiffener = (MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerSlendernessResults) ((List<object>) pcStiffener.SlendernessResults)[iC];
+        slendernessResultStiffener = (RuleInterfaces.CSRH.StiffenerSlendernessResults) ((List<object>) pcStiffener.SlendernessResults)[iC];
         slendernessResultStiffener.PanelScriptID = pcPanel.ScriptId;
         slendernessResultStiffener.Panel = pcPanel.Name;
         slendernessResultStiffener.StiffenerScriptID = slendernessResultStiffener.StiffenerScriptID;
@@ -514,17 +514,17 @@ namespace Scripting
     /// normal, combined and shear weld stress. It adds only that result to the output.
     /// </summary>
     public static bool Get_connection_strength_results(
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListConnectionStrengthData connectionStrengthConnectionsResultsArray,
+      ref RuleInterfaces.CSRH.ListConnectionStrengthData connectionStrengthConnectionsResultsArray,
       ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerConnection pcStiffenerConnection,
       ref int noConnStrengthResults,
       ref int i2Save,
       ref double worstCase,
       ref int iResult,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ConnectionStrengthData connStrengthResult,
+      ref RuleInterfaces.CSRH.ConnectionStrengthData connStrengthResult,
       ref double sigma_wPercent,
       ref double sigma_wcPercent,
       ref double tauPercent,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ConnectionStrengthData connectionStrengthConnection,
+      ref RuleInterfaces.CSRH.ConnectionStrengthData connectionStrengthConnection,
       GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
       // A null or empty result list is skipped entirely. i2Save then keeps the value the caller
@@ -539,7 +539,7 @@ namespace Scripting
         iResult = 0;
         while (iResult < noConnStrengthResults)
         {
-          connStrengthResult = (MELVENIX.ShipRules.RuleInterfaces.CSRH.ConnectionStrengthData) ((List<object>) pcStiffenerConnection.ConnectionStrengthResults)[iResult];
+          connStrengthResult = (RuleInterfaces.CSRH.ConnectionStrengthData) ((List<object>) pcStiffenerConnection.ConnectionStrengthResults)[iResult];
           sigma_wPercent = 0.0;
           if (connStrengthResult.SigmaWPerm > 0.0)
           {
@@ -576,7 +576,7 @@ namespace Scripting
         }
         if (i2Save >= 0)
         {
-          connectionStrengthConnection = (MELVENIX.ShipRules.RuleInterfaces.CSRH.ConnectionStrengthData) ((List<object>) pcStiffenerConnection.ConnectionStrengthResults)[i2Save];
+          connectionStrengthConnection = (RuleInterfaces.CSRH.ConnectionStrengthData) ((List<object>) pcStiffenerConnection.ConnectionStrengthResults)[i2Save];
           connectionStrengthConnectionsResultsArray.Add(connectionStrengthConnection);
         }
       }
@@ -589,10 +589,10 @@ namespace Scripting
     /// </summary>
     public static bool Get_welding_results(
       ref int iC,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListWeldingStiffenerResults weldingConnectionsResultsArray,
+      ref RuleInterfaces.CSRH.ListWeldingStiffenerResults weldingConnectionsResultsArray,
       ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerConnection pcStiffenerConnection,
       ref int i2Save,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.WeldingStiffenerResults weldingConnectionResult,
+      ref RuleInterfaces.CSRH.WeldingStiffenerResults weldingConnectionResult,
       ref double worst,
       GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
@@ -610,7 +610,7 @@ namespace Scripting
         // to 0 here before use.
         while (iC < ((List<object>) pcStiffenerConnection.WeldingResults).Count)
         {
-          weldingConnectionResult = (MELVENIX.ShipRules.RuleInterfaces.CSRH.WeldingStiffenerResults) ((List<object>) pcStiffenerConnection.WeldingResults)[iC];
+          weldingConnectionResult = (RuleInterfaces.CSRH.WeldingStiffenerResults) ((List<object>) pcStiffenerConnection.WeldingResults)[iC];
           if (weldingConnectionResult.l_leg_req_webStiff > worst)
           {
             worst = weldingConnectionResult.l_leg_req_webStiff;
@@ -635,7 +635,7 @@ namespace Scripting
         }
         if (i2Save >= 0)
         {
-          weldingConnectionResult = (MELVENIX.ShipRules.RuleInterfaces.CSRH.WeldingStiffenerResults) ((List<object>) pcStiffenerConnection.WeldingResults)[i2Save];
+          weldingConnectionResult = (RuleInterfaces.CSRH.WeldingStiffenerResults) ((List<object>) pcStiffenerConnection.WeldingResults)[i2Save];
           weldingConnectionsResultsArray.Add(weldingConnectionResult);
         }
       }
@@ -648,24 +648,24 @@ namespace Scripting
     /// the dictionary's enumeration order, and rows within a group keep their input order.
     /// </summary>
     public static bool Sort_conn_strength_and_welding_results(
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListConnectionStrengthData connectionStrengthConnectionsResultsArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListWeldingStiffenerResults weldingConnectionsResultsArray,
-      ref Dictionary<string, MELVENIX.ShipRules.RuleInterfaces.CSRH.ListConnectionStrengthData> tempDict,
+      ref RuleInterfaces.CSRH.ListConnectionStrengthData connectionStrengthConnectionsResultsArray,
+      ref RuleInterfaces.CSRH.ListWeldingStiffenerResults weldingConnectionsResultsArray,
+      ref Dictionary<string, RuleInterfaces.CSRH.ListConnectionStrengthData> tempDict,
       ref bool found,
       ref int i,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ConnectionStrengthData obj,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListConnectionStrengthData sortedResultObjectsForKey,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListConnectionStrengthData tempList,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListConnectionStrengthData sortedConnectionStrengthResultArray,
-      ref Dictionary<string, MELVENIX.ShipRules.RuleInterfaces.CSRH.ListWeldingStiffenerResults> tempDictWeld,
+      ref RuleInterfaces.CSRH.ConnectionStrengthData obj,
+      ref RuleInterfaces.CSRH.ListConnectionStrengthData sortedResultObjectsForKey,
+      ref RuleInterfaces.CSRH.ListConnectionStrengthData tempList,
+      ref RuleInterfaces.CSRH.ListConnectionStrengthData sortedConnectionStrengthResultArray,
+      ref Dictionary<string, RuleInterfaces.CSRH.ListWeldingStiffenerResults> tempDictWeld,
       ref int iWeld,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.WeldingStiffenerResults objWeld,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListWeldingStiffenerResults sortedResultObjectsForKeyWeld,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListWeldingStiffenerResults tempListWeld,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListWeldingStiffenerResults sortedWeldingResultArray,
+      ref RuleInterfaces.CSRH.WeldingStiffenerResults objWeld,
+      ref RuleInterfaces.CSRH.ListWeldingStiffenerResults sortedResultObjectsForKeyWeld,
+      ref RuleInterfaces.CSRH.ListWeldingStiffenerResults tempListWeld,
+      ref RuleInterfaces.CSRH.ListWeldingStiffenerResults sortedWeldingResultArray,
       GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
-      tempDict = new Dictionary<string, MELVENIX.ShipRules.RuleInterfaces.CSRH.ListConnectionStrengthData>();
+      tempDict = new Dictionary<string, RuleInterfaces.CSRH.ListConnectionStrengthData>();
       for (i = 0; i < connectionStrengthConnectionsResultsArray.Count; i++)
       {
         obj = connectionStrengthConnectionsResultsArray[i];
@@ -678,17 +678,17 @@ namespace Scripting
         }
         else
         {
-          tempList = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListConnectionStrengthData();
+          tempList = new RuleInterfaces.CSRH.ListConnectionStrengthData();
           tempList.Add(obj);
           tempDict.Add(obj.IntersectingPanel, tempList);
         }
       }
       // A new list is created, so the unsorted input list stays as it is. Both lists are cleared
       // at the end of RunLinkCompiled.
-      sortedConnectionStrengthResultArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListConnectionStrengthData();
-      foreach (KeyValuePair<string, MELVENIX.ShipRules.RuleInterfaces.CSRH.ListConnectionStrengthData> pair in tempDict)
+      sortedConnectionStrengthResultArray = new RuleInterfaces.CSRH.ListConnectionStrengthData();
+      foreach (KeyValuePair<string, RuleInterfaces.CSRH.ListConnectionStrengthData> pair in tempDict)
         sortedConnectionStrengthResultArray.AddRange(pair.Value);
-      tempDictWeld = new Dictionary<string, MELVENIX.ShipRules.RuleInterfaces.CSRH.ListWeldingStiffenerResults>();
+      tempDictWeld = new Dictionary<string, RuleInterfaces.CSRH.ListWeldingStiffenerResults>();
       for (iWeld = 0; iWeld < weldingConnectionsResultsArray.Count; iWeld++)
       {
         objWeld = weldingConnectionsResultsArray[iWeld];
@@ -699,13 +699,13 @@ namespace Scripting
         }
         else
         {
-          tempListWeld = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListWeldingStiffenerResults();
+          tempListWeld = new RuleInterfaces.CSRH.ListWeldingStiffenerResults();
           tempListWeld.Add(objWeld);
           tempDictWeld.Add(objWeld.IntersectingPanel, tempListWeld);
         }
       }
-      sortedWeldingResultArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListWeldingStiffenerResults();
-      foreach (KeyValuePair<string, MELVENIX.ShipRules.RuleInterfaces.CSRH.ListWeldingStiffenerResults> pair in tempDictWeld)
+      sortedWeldingResultArray = new RuleInterfaces.CSRH.ListWeldingStiffenerResults();
+      foreach (KeyValuePair<string, RuleInterfaces.CSRH.ListWeldingStiffenerResults> pair in tempDictWeld)
         sortedWeldingResultArray.AddRange(pair.Value);
       return true;
     }
@@ -715,22 +715,22 @@ namespace Scripting
     /// carry rows into the next call. Only the lists passed in are cleared.
     /// </summary>
     public static bool Clear_Result_Lists3eb6723b_9a9c_4e56_b1d2_c7e1465ea126(
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerSlendernessResults slendernessResultsTrvStiffenersArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerSlendernessResults slendernessResultsMainFramesArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults yieldingResultsTrvStiffenersArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListMainFrameYieldingResults yieldingResultsMainFramesArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListMainFrameBracketYieldingResults yieldingResultsMainFrameBracketsArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerMinThicknessResults minThicknessResultsTrvStiffenersArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerMinThicknessResults minThicknessResultsStiffenerSpansArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerMinThicknessResults minThicknessResultsMainFramesArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListConnectionStrengthData connectionStrengthConnectionsResultsArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListWeldingStiffenerResults weldingConnectionsResultsArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults highestZreqStiffeners,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults highestTwReqStiffeners,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults highestZreqStiffenerSpans,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults highestTwReqStiffenerSpans,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListConnectionStrengthData sortedConnectionStrengthResultArray,
-      ref MELVENIX.ShipRules.RuleInterfaces.CSRH.ListWeldingStiffenerResults sortedWeldingResultArray,
+      ref RuleInterfaces.CSRH.ListStiffenerSlendernessResults slendernessResultsTrvStiffenersArray,
+      ref RuleInterfaces.CSRH.ListStiffenerSlendernessResults slendernessResultsMainFramesArray,
+      ref RuleInterfaces.CSRH.ListStiffenerYieldingResults yieldingResultsTrvStiffenersArray,
+      ref RuleInterfaces.CSRH.ListMainFrameYieldingResults yieldingResultsMainFramesArray,
+      ref RuleInterfaces.CSRH.ListMainFrameBracketYieldingResults yieldingResultsMainFrameBracketsArray,
+      ref RuleInterfaces.CSRH.ListStiffenerMinThicknessResults minThicknessResultsTrvStiffenersArray,
+      ref RuleInterfaces.CSRH.ListStiffenerMinThicknessResults minThicknessResultsStiffenerSpansArray,
+      ref RuleInterfaces.CSRH.ListStiffenerMinThicknessResults minThicknessResultsMainFramesArray,
+      ref RuleInterfaces.CSRH.ListConnectionStrengthData connectionStrengthConnectionsResultsArray,
+      ref RuleInterfaces.CSRH.ListWeldingStiffenerResults weldingConnectionsResultsArray,
+      ref RuleInterfaces.CSRH.ListStiffenerYieldingResults highestZreqStiffeners,
+      ref RuleInterfaces.CSRH.ListStiffenerYieldingResults highestTwReqStiffeners,
+      ref RuleInterfaces.CSRH.ListStiffenerYieldingResults highestZreqStiffenerSpans,
+      ref RuleInterfaces.CSRH.ListStiffenerYieldingResults highestTwReqStiffenerSpans,
+      ref RuleInterfaces.CSRH.ListConnectionStrengthData sortedConnectionStrengthResultArray,
+      ref RuleInterfaces.CSRH.ListWeldingStiffenerResults sortedWeldingResultArray,
       GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
       yieldingResultsTrvStiffenersArray.Clear();
@@ -773,39 +773,39 @@ namespace Scripting
       double highestStiffReqAsh = 0.0;
       double thisRelEta = 0.0;
       double highestRelEta = 0.0;
-      var CorrosionAdditionStiffenerExArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListCorrosionAdditionPcStiffenerEx();
-      var CorrosionAdditionStiffenerSpanExArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListCorrosionAdditionPcStiffenerEx();
-      var slendernessResultsTrvStiffenersArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerSlendernessResults();
-      var slendernessResultsStiffenerSpanArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerSlendernessResults();
-      var slendernessResultsMainFramesArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerSlendernessResults();
-      var slendernessResultsMainFrameSpanArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerSlendernessResults();
-      var yieldingResultsTrvStiffenersArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults();
-      var yieldingResultsStiffenerSpanArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults();
-      var yieldingResultsMainFramesArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListMainFrameYieldingResults();
-      var yieldingResultsMainFrameBracketsArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListMainFrameBracketYieldingResults();
-      var minThicknessResultsTrvStiffenersArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerMinThicknessResults();
-      var minThicknessResultsStiffenerSpansArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerMinThicknessResults();
-      var minThicknessResultsMainFramesArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerMinThicknessResults();
-      var connectionStrengthConnectionsResultsArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListConnectionStrengthData();
-      var weldingConnectionsResultsArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListWeldingStiffenerResults();
-      var highestZreqStiffeners = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults();
-      var highestTwReqStiffeners = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults();
-      var highestZreqStiffenerSpans = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults();
-      var highestTwReqStiffenerSpans = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListStiffenerYieldingResults();
-      MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerYieldingResults StiffenerYieldingResult = null;
-      var tempDict = new Dictionary<string, MELVENIX.ShipRules.RuleInterfaces.CSRH.ListConnectionStrengthData>();
+      var CorrosionAdditionStiffenerExArray = new RuleInterfaces.CSRH.ListCorrosionAdditionPcStiffenerEx();
+      var CorrosionAdditionStiffenerSpanExArray = new RuleInterfaces.CSRH.ListCorrosionAdditionPcStiffenerEx();
+      var slendernessResultsTrvStiffenersArray = new RuleInterfaces.CSRH.ListStiffenerSlendernessResults();
+      var slendernessResultsStiffenerSpanArray = new RuleInterfaces.CSRH.ListStiffenerSlendernessResults();
+      var slendernessResultsMainFramesArray = new RuleInterfaces.CSRH.ListStiffenerSlendernessResults();
+      var slendernessResultsMainFrameSpanArray = new RuleInterfaces.CSRH.ListStiffenerSlendernessResults();
+      var yieldingResultsTrvStiffenersArray = new RuleInterfaces.CSRH.ListStiffenerYieldingResults();
+      var yieldingResultsStiffenerSpanArray = new RuleInterfaces.CSRH.ListStiffenerYieldingResults();
+      var yieldingResultsMainFramesArray = new RuleInterfaces.CSRH.ListMainFrameYieldingResults();
+      var yieldingResultsMainFrameBracketsArray = new RuleInterfaces.CSRH.ListMainFrameBracketYieldingResults();
+      var minThicknessResultsTrvStiffenersArray = new RuleInterfaces.CSRH.ListStiffenerMinThicknessResults();
+      var minThicknessResultsStiffenerSpansArray = new RuleInterfaces.CSRH.ListStiffenerMinThicknessResults();
+      var minThicknessResultsMainFramesArray = new RuleInterfaces.CSRH.ListStiffenerMinThicknessResults();
+      var connectionStrengthConnectionsResultsArray = new RuleInterfaces.CSRH.ListConnectionStrengthData();
+      var weldingConnectionsResultsArray = new RuleInterfaces.CSRH.ListWeldingStiffenerResults();
+      var highestZreqStiffeners = new RuleInterfaces.CSRH.ListStiffenerYieldingResults();
+      var highestTwReqStiffeners = new RuleInterfaces.CSRH.ListStiffenerYieldingResults();
+      var highestZreqStiffenerSpans = new RuleInterfaces.CSRH.ListStiffenerYieldingResults();
+      var highestTwReqStiffenerSpans = new RuleInterfaces.CSRH.ListStiffenerYieldingResults();
+      RuleInterfaces.CSRH.StiffenerYieldingResults StiffenerYieldingResult = null;
+      var tempDict = new Dictionary<string, RuleInterfaces.CSRH.ListConnectionStrengthData>();
       bool found = false;
       int i = 0;
-      MELVENIX.ShipRules.RuleInterfaces.CSRH.ConnectionStrengthData obj = null;
-      var sortedResultObjectsForKey = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListConnectionStrengthData();
-      var tempList = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListConnectionStrengthData();
-      var sortedConnectionStrengthResultArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListConnectionStrengthData();
-      var tempDictWeld = new Dictionary<string, MELVENIX.ShipRules.RuleInterfaces.CSRH.ListWeldingStiffenerResults>();
+      RuleInterfaces.CSRH.ConnectionStrengthData obj = null;
+      var sortedResultObjectsForKey = new RuleInterfaces.CSRH.ListConnectionStrengthData();
+      var tempList = new RuleInterfaces.CSRH.ListConnectionStrengthData();
+      var sortedConnectionStrengthResultArray = new RuleInterfaces.CSRH.ListConnectionStrengthData();
+      var tempDictWeld = new Dictionary<string, RuleInterfaces.CSRH.ListWeldingStiffenerResults>();
       int iWeld = 0;
-      MELVENIX.ShipRules.RuleInterfaces.CSRH.WeldingStiffenerResults objWeld = null;
-      var sortedResultObjectsForKeyWeld = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListWeldingStiffenerResults();
-      var tempListWeld = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListWeldingStiffenerResults();
-      var sortedWeldingResultArray = new MELVENIX.ShipRules.RuleInterfaces.CSRH.ListWeldingStiffenerResults();
+      RuleInterfaces.CSRH.WeldingStiffenerResults objWeld = null;
+      var sortedResultObjectsForKeyWeld = new RuleInterfaces.CSRH.ListWeldingStiffenerResults();
+      var tempListWeld = new RuleInterfaces.CSRH.ListWeldingStiffenerResults();
+      var sortedWeldingResultArray = new RuleInterfaces.CSRH.ListWeldingStiffenerResults();
       // The locals above are already fresh. This call keeps the reset in one place, so that all
       // helpers start from the same zeroed state.
       Initialize_result_arrays(ref rounded, ref iTem, ref iC, ref i2Save1, ref i2Save2, ref thisStiffRelZ, ref thisStiffReqtw, ref highestStiffRelZ, ref highestStiffReqtw, ref thisStiffReqAsh, ref highestStiffReqAsh, ref thisRelEta, ref highestRelEta, 
@@ -819,8 +819,8 @@ namespace Scripting
       {
         OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffener pcStiffener = null;
         pcStiffener = pcPanel.PcStiffeners[index];
-        MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerMinThicknessResults minThicknessResultStiffener = null;
-        MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerSlendernessResults slendernessResultStiffener = null;
+        RuleInterfaces.CSRH.StiffenerMinThicknessResults minThicknessResultStiffener = null;
+        RuleInterfaces.CSRH.StiffenerSlendernessResults slendernessResultStiffener = null;
 
         // Spans are processed before their stiffener. Both levels write through the shared
         // rounded, iTem, iC and i2Save variables, and each helper resets what it needs.
@@ -828,9 +828,9 @@ namespace Scripting
         {
           OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan = null;
           pcStiffenerSpan = pcStiffener.StiffenerSpans[jndex];
-          MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerMinThicknessResults minThicknessResultStiffenerSpan = null;
-          MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerSlendernessResults slendernessResultStiffenerSpan = null;
-          MELVENIX.ShipRules.RuleInterfaces.CSRH.StiffenerYieldingResults yieldingResultStiffenerSpan = null;
+          RuleInterfaces.CSRH.StiffenerMinThicknessResults minThicknessResultStiffenerSpan = null;
+          RuleInterfaces.CSRH.StiffenerSlendernessResults slendernessResultStiffenerSpan = null;
+          RuleInterfaces.CSRH.StiffenerYieldingResults yieldingResultStiffenerSpan = null;
 
           Get_stiffener_span_corrosion_additions(ref CorrosionAdditionStiffenerSpanExArray, ref pcStiffenerSpan, Service);
           Get_stiffener_span_min_thickness_results(ref pcPanel, ref rounded, ref iTem, ref iC, ref minThicknessResultsStiffenerSpansArray, ref pcStiffenerSpan, ref minThicknessResultStiffenerSpan, Service);
@@ -852,12 +852,12 @@ namespace Scripting
           int noConnStrengthResults = 0;
           int i2Save = 0;
           int iResult = 0;
-          MELVENIX.ShipRules.RuleInterfaces.CSRH.ConnectionStrengthData connStrengthResult = null;
+          RuleInterfaces.CSRH.ConnectionStrengthData connStrengthResult = null;
           double sigma_wPercent = 0.0;
           double sigma_wcPercent = 0.0;
           double tauPercent = 0.0;
-          MELVENIX.ShipRules.RuleInterfaces.CSRH.ConnectionStrengthData connectionStrengthConnection = null;
-          MELVENIX.ShipRules.RuleInterfaces.CSRH.WeldingStiffenerResults weldingConnectionResult = null;
+          RuleInterfaces.CSRH.ConnectionStrengthData connectionStrengthConnection = null;
+          RuleInterfaces.CSRH.WeldingStiffenerResults weldingConnectionResult = null;
           double worst = 0.0;
 
           Get_connection_strength_results(ref connectionStrengthConnectionsResultsArray, ref pcStiffenerConnection, ref noConnStrengthResults, ref i2Save, ref worstCase, ref iResult, ref connStrengthResult, ref sigma_wPercent, ref sigma_wcPercent, ref tauPercent, ref connectionStrengthConnection, Service);

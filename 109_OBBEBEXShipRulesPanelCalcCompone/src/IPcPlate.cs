@@ -154,7 +154,7 @@ namespace OBBEBEX.ShipRules.PanelCalcComponent
         /// b_f_out is passed by ref, so the caller must set it before the call; t_shaped reports
         /// the flange arrangement found.
         /// </summary>
-        IPcPlate GetFlangeAttachedWebPlate(IPcStructurePart iPcStructurePart, ref double b_f_out, out bool t_shaped);
+        IPcPlate GetFlangeAttachedWebPlate(IPcStructurePart iPcStructurePart, ref double b_f_out, ref bool t_shaped);
 
 
         double GetMaxNetThicknessAdjacentPlates(double startPointY, double startPointZ, double distance);

@@ -46,10 +46,10 @@ namespace OBBEBEX.ShipRules.PanelCalcComponent
         double ShortSideLength { get; }
 
         /// <summary>
-        /// The out widths are only meaningful when the method returns true.
+        /// The widths given back are only meaningful when the method returns true.
         /// </summary>
-        bool IsVerticallyCorrugatedBhd(out double bf, out double bw);
-        bool IsHorizontallyCorrugatedBhd(out double b);
+        bool IsVerticallyCorrugatedBhd(ref double bf, ref double bw);
+        bool IsHorizontallyCorrugatedBhd(ref double b);
 
         bool IsWatertight{get;}
         bool IsRoundedSheerStrake { get; }
@@ -232,9 +232,9 @@ namespace OBBEBEX.ShipRules.PanelCalcComponent
         /// This overload also returns the projected web width, which the shorter overload does not
         /// give.
         /// </summary>
-        bool IsVerticallyCorrugatedBhd(out double b_f, out double b_w, out double b_w_proj);
+        bool IsVerticallyCorrugatedBhd(ref double b_f, ref double b_w, ref double b_w_proj);
 
-        bool IsHorizontallyCorrugatedBhd(out double b_f, out double b_w, out double b_w_proj);
+        bool IsHorizontallyCorrugatedBhd(ref double b_f, ref double b_w, ref double b_w_proj);
 
         bool HullEnvelope();
         

@@ -6,5 +6,10 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     {
         /// <summary>The stiffener is checked for buckling (it supports plating in compression).</summary>
         public bool IsBucklingStiffener { get; set; }
+        /// <summary>Steel grade name of the stiffener's material.</summary>
+        public string Steel { get; set; }
+        /// <summary>Actual net and gross section modulus of the stiffener with attached plating for yielding [cm3].</summary>
+        public double ActualNetSectionModulusYielding { get; set; }
+        public double ActualGrossSectionModulusYielding { get; set; }
     }
 }

@@ -17,6 +17,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public object MaxBucklingUtilisationBucklingResultsObject { get; set; }
         /// <summary>The stiffener group the stiffener belongs to, or null.</summary>
         public PrStiffenerGroup StiffenerGroup { get; set; }
+
+        public void AddYieldingResult(object result) => YieldingResults.Add(result);
     }
 
     public partial class PrStiffenerGroup
