@@ -193,9 +193,9 @@ namespace OBBEBEX.ShipRules.PanelCalcComponent
 
         bool IsBilgePlatingWithoutLongStiffening();
         /// <summary>
-        /// The out geometry is only valid when the method returns true.
+        /// The geometry given back is only valid when the method returns true.
         /// </summary>
-        bool IsBilgePlatingWithoutLongStiffening(out double R, out double ds1, out double ds2, out double sb);
+        bool IsBilgePlatingWithoutLongStiffening(ref double R, ref double ds1, ref double ds2, ref double sb);
         bool IsSeaChestBoundary { get; }
         bool IsKeel { get; }
         bool IsWeatherDeck { get; }

@@ -165,7 +165,7 @@ namespace OBBEBEX.ShipRules.PanelCalcComponent
         /// <summary>
         /// Gets the deck corner of the side of the ship
         /// </summary>
-        void GetDeckCorner(out double y, out double z);
+        void GetDeckCorner(ref double y, ref double z);
 
         /// <summary>
         /// Returns the z-value of the level of the the Superstructure with tier number 'tierlevelnumber'
@@ -264,9 +264,9 @@ namespace OBBEBEX.ShipRules.PanelCalcComponent
 
         double GetInnerBottomBreadth();
 
-        void GetTopWingData(out double yTopsideTop, out double zTopsideTop, out double yTopsideBottom, out double zTopsideBottom);
+        void GetTopWingData(ref double yTopsideTop, ref double zTopsideTop, ref double yTopsideBottom, ref double zTopsideBottom);
 
-        void GetHopperData(out double zBotHopper, out double zTopHopper);
+        void GetHopperData(ref double zBotHopper, ref double zTopHopper);
 
         /// <summary>
         /// Performs the superstructure calcualtion
@@ -304,7 +304,7 @@ namespace OBBEBEX.ShipRules.PanelCalcComponent
         /// <summary>
         /// Gets the lower TurnOfBilgeCoords
         /// </summary>
-        void GetLowerTurnOfBilgeCoords(bool isPortSide, out double y, out double z);
+        void GetLowerTurnOfBilgeCoords(bool isPortSide, ref double y, ref double z);
 
         /// <summary>
         /// in mm^5

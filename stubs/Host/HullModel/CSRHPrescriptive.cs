@@ -116,11 +116,9 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public PrCrossSection prCrossSection { get; set; }
     }
 
-    public class PrStiffenerSpan
+    /// <summary>A span of a transverse stiffener, a stiffener of its own (start and end point, panel: PrLocalScantling).</summary>
+    public class PrStiffenerSpan : PrGeneralStiffener
     {
-        public Point3D StartPoint { get; set; }
-        public Point3D EndPoint { get; set; }
-        public PrPanel prPanel { get; set; }
         public bool IsMainFrame { get; set; }
         /// <summary>Boundary condition factor m0 of the span's ends.</summary>
         public double BoundaryCondition { get; set; }
