@@ -16,7 +16,7 @@ namespace Scripting
 {
 	public class CCSRHPrescriptive_LocalRequirementsSteelCoilStiffenerTaskModel : TaskDiagramBase
 	{
-		public static GALDALOR.BRIX.Rules.AllRuleBases Rules
+		public static Scripting.AllRuleBases Rules
 		{
 			get
 			{

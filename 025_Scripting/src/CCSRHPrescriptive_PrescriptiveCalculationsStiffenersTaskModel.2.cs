@@ -4,6 +4,7 @@ using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
+using RuleInterfaces.CSRH;
 using System;
 
 namespace Scripting

@@ -6,6 +6,7 @@ using GALDALOR.ShipRules.Common;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.CrossSection;
+using RuleInterfaces.CSRH;
 
 
 namespace Scripting

@@ -9,12 +9,11 @@ using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.ShipRules.Common;
-using static GALDALOR.Brix.Units.Ops;
 
 namespace Scripting
 {
     public class CCSRHPrescriptive_WeldingStiffenerTaskModel : GALDALOR.ShipRules.Common.TaskDiagramBase {
-        public static RuleInterfaces.CSRH.AllRuleBases Rules => RuleInterfaces.CSRH.AllRuleBases.Instance;
+        public static Scripting.AllRuleBases Rules => Scripting.AllRuleBases.Instance;
 
         // Methods extracted from rule tasks:
 
