@@ -1,0 +1,120 @@
+// Stand-in for the hull application's ship-data slots, end connections and weld consumables
+// (GALDALOR.Nauticus.Hull.Model Slot, EndConnection, Weldings; absent host) and the stiffener members the CSR-H
+// connection-strength and welding tasks (025) read: plain data a run or test fills, looked up by id.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using GALDALOR.Nauticus.Hull.CsisModel;
+
+namespace GALDALOR.Nauticus.Hull.Model
+{
+    /// <summary>A slot (shear connection) where a stiffener passes a web: connection and collar plate on each side [mm, N/mm2].</summary>
+    public class Slot
+    {
+        public int Id { get; set; }
+        public bool Pos1Conn { get; set; }
+        public bool Pos1CollarPlate { get; set; }
+        public bool Pos2CollarPlate { get; set; }
+        public double Pos1Thickness { get; set; }
+        public double Pos2Thickness { get; set; }
+        public double Yield1 { get; set; }
+        public double Yield2 { get; set; }
+    }
+
+    public class Slots : List<Slot>
+    {
+        /// <summary>The slot of the id, or null.</summary>
+        public Slot GetSlotById(int id) => this.FirstOrDefault(s => s.Id == id);
+    }
+
+    /// <summary>An end connection: support stiffener (0: none) and the plates of its brackets [mm, N/mm2].</summary>
+    public class EndConnection
+    {
+        public int Id { get; set; }
+        public int SupportStiffener { get; set; }
+        public double Thickness_WebStiffTrippingBrkt { get; set; }
+        public double Yield_WebStiffTrippingBrkt { get; set; }
+        public double Thickness_WebStiffBracket { get; set; }
+        public double Yield_WebStiffBracket { get; set; }
+        public double Thickness_BackingBracket { get; set; }
+        public double Yield_BackingBracket { get; set; }
+    }
+
+    public class EndConnections : List<EndConnection>
+    {
+        /// <summary>The end connection of the id, or null.</summary>
+        public EndConnection GetEndConnectionById(int id) => this.FirstOrDefault(e => e.Id == id);
+    }
+
+    /// <summary>The ship's weld consumables: the yield stress of the weld deposit for base material up to a yield stress [N/mm2].</summary>
+    public class Weldings
+    {
+        public List<(double BaseMaterialYield, double WeldYield)> Consumables { get; } = new List<(double, double)>();
+
+        /// <summary>The weld deposit yield of the consumable for the least base material yield not below the given one (the strongest beyond all).</summary>
+        public double GetReHWeld(double baseMaterialYield)
+        {
+            if (Consumables.Count == 0)
+                throw new InvalidOperationException("The ship has no weld consumables.");
+            var byYield = Consumables.OrderBy(c => c.BaseMaterialYield).ToList();
+            foreach (var c in byYield)
+                if (c.BaseMaterialYield >= baseMaterialYield)
+                    return c.WeldYield;
+            return byYield[byYield.Count - 1].WeldYield;
+        }
+    }
+
+    public partial class Ship
+    {
+        public Slots Slots { get; } = new Slots();
+        public EndConnections EndConnections { get; } = new EndConnections();
+        public Weldings Weldings { get; } = new Weldings();
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.CrossSection
+{
+    /// <summary>The welding of a stiffener to the webs it passes: weld type, lengths, gap, leg sizes at each end [mm].</summary>
+    public class MStiffenerWelding
+    {
+        public int WeldingType { get; set; }
+        public double Lw { get; set; }
+        public double T_gap { get; set; }
+        public double F { get; set; }
+        public double S_ctr { get; set; }
+        public double L_weld { get; set; }
+        public double L_leg_act_Direct_Aft { get; set; }
+        public double L_leg_act_Direct_Fwd { get; set; }
+        public double L_leg_act_Shear_Aft { get; set; }
+        public double L_leg_act_Shear_Fwd { get; set; }
+    }
+
+    public partial class MStiffener
+    {
+        public MStiffenerWelding Welding { get; set; }
+    }
+
+    public partial class MEndConnection
+    {
+        /// <summary>Ids of the slot and of the end connection in the ship data (Ship.Slots, Ship.EndConnections).</summary>
+        public int RefIdToCSlot { get; set; }
+        public int RefIdToCEndConnections { get; set; }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
+{
+    public partial class PrStiffener
+    {
+        public string Dimension { get; set; }
+        public bool IsSymmetrical { get; set; }
+        /// <summary>The CSIS compartment the stiffener lies in.</summary>
+        public CompAndLoadsDS.CCompartment CurrentCsisCompartment { get; set; }
+        public List<object> ConnectionStrengthImpactResults { get; } = new List<object>();
+        public List<object> WeldingResults { get; } = new List<object>();
+
+        public CompAndLoadsDS.CCompartment GetCurrentCsisCompartment() => CurrentCsisCompartment;
+        public void AddConnectionStrengthImpactResult(object result) => ConnectionStrengthImpactResults.Add(result);
+        public void AddWeldingResult(object result) => WeldingResults.Add(result);
+    }
+}
