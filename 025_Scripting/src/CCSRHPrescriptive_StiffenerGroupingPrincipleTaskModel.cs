@@ -7,6 +7,7 @@ using GALDALOR.ShipRules.Common;
 
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.CrossSection;
+using RuleInterfaces.CSRH;
 
 
 namespace Scripting

@@ -1,11 +1,17 @@
 // Stand-in for the hull application's prescriptive stiffener results and stiffener group (GALDALOR.Nauticus.Hull
-// .PrescriptiveCalcComponent PrStiffener, PrStiffenerGroup; absent host), as the CSR-H result writer reads them: the
+// .PrescriptiveCalcComponent PrStiffener, PrStiffenerGroup, a panel's groups; absent host), as the CSR-H result writer reads them: the
 // result lists the tasks fill, the row of largest buckling utilisation, and the group the stiffener belongs to, which
 // keeps each member's required section modulus and web thickness rows (plain data a run or test fills).
 using System.Collections.Generic;
 
 namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 {
+    public partial class PrPanel
+    {
+        /// <summary>The groups of the panel's stiffeners the grouping principle is applied to.</summary>
+        public List<PrStiffenerGroup> StiffenerGroups { get; } = new List<PrStiffenerGroup>();
+    }
+
     public partial class PrStiffener
     {
         public List<object> YieldingResults { get; } = new List<object>();
@@ -29,5 +35,22 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
         public void AddZReqResult(PrStiffener stiffener, object result) => ZReqResults[stiffener] = result;
         public void AddtwReqResult(PrStiffener stiffener, object result) => TwReqResults[stiffener] = result;
+
+        /// <summary>The member stiffeners of the group.</summary>
+        public List<PrStiffener> Stiffeners { get; } = new List<PrStiffener>();
+        /// <summary>Whether the group's required section modulus and web thickness results are usable for grouping.</summary>
+        public bool ZResultsOK { get; set; }
+        public bool TwResultsOK { get; set; }
+        /// <summary>The group's common requirement [cm3, mm] and whether it was calculated.</summary>
+        public double Z_min_net_ForGroup { get; set; }
+        public double t_w_min_net_ForGroup { get; set; }
+        public bool ZisCalculated { get; set; }
+        public bool twisCalculated { get; set; }
+
+        public bool AreZresultsOK() => ZResultsOK;
+        public bool AreTwresultsOK() => TwResultsOK;
+        /// <summary>The required section modulus or web thickness row of a member stiffener, or null.</summary>
+        public object GetZreqObject(PrStiffener stiffener) => ZReqResults.TryGetValue(stiffener, out var r) ? r : null;
+        public object GettwreqObject(PrStiffener stiffener) => TwReqResults.TryGetValue(stiffener, out var r) ? r : null;
     }
 }
