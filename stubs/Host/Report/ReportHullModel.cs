@@ -54,9 +54,13 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
 
     public enum MEnumLevel3Element { Stiffener, Floor, DeepGirder, MAINFRAMESTIFFENER }
 
+    /// <summary>The kind of a transverse stiffener: 130 compares it with MConnectionElement, the report tasks match
+    /// its name against MEnumLevel3Element's.</summary>
+    public enum EStiffenerType { Stiffener, Floor, DeepGirder, MAINFRAMESTIFFENER, MConnectionElement }
+
     public class MTransverseStiffener : MStiffener
     {
-        public MEnumLevel3Element ElementType { get; set; }
+        public EStiffenerType ElementType { get; set; }
         public double Span { get; set; }
         public double Spacing { get; set; }
     }
