@@ -80,6 +80,12 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         /// <summary>Where the stiffener sits in the section [mm].</summary>
         public MPoint Position { get; set; }
     }
+
+    public partial class MCrossSection
+    {
+        /// <summary>Whether the section was made in the 3D model (NEO) rather than as a 2D section.</summary>
+        public bool IsFromNEO { get; set; }
+    }
 }
 
 namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent

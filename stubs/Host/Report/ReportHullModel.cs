@@ -124,6 +124,10 @@ namespace GALDALOR.Nauticus.Hull.Model
             double x = ship.FrameTable.GetPosOfFrameNo(frameNo);
             return this.OrderBy(s => Math.Abs(s.XPos - x)).FirstOrDefault();
         }
+
+        /// <summary>The sections at the frames, each once, in the order first found.</summary>
+        public MCrossSection[] GetUniqueCrossectionsFromPositions(string[] frameNos)
+            => frameNos.Select(GetCrossectionAtPos).Where(s => s != null).Distinct().ToArray();
     }
 
     public class FramePosition
