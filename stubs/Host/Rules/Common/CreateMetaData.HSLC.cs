@@ -3,6 +3,7 @@
 // (CustomMetaDataAttributesList.cs), named by that namespace's using. It writes the column metadata of one rule-interface
 // row type (its properties' MetaData attributes, each custom attribute replacing the property's attribute of that
 // kind) as a RowMetaData table at <table path>/<name> for each of TableNames (comma-separated) in the results file, keeping the file's other tables.
+#if NETCOREAPP
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -81,3 +82,4 @@ namespace GALDALOR.ShipRules.Common.CreateMetaData
         }
     }
 }
+#endif
