@@ -1,13 +1,12 @@
 using System;
 using System.Reflection;
 using GALDALOR.BRIX.Rules.Runtime;
-using static Allegro.Core.Runtime.Globals;
-using ds=GALDALOR.Brix.Units.DataStore;
 
 namespace Scripting
 {
     public partial class AllRuleBases
     {
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
         public bool EffectiveBendingSpan(GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrGeneralStiffener prStiffener, out double l_bdg)
         {
             // Each method returns true even when its body throws. The exception is only logged and
@@ -60,6 +59,7 @@ namespace Scripting
 
             return retVal;
         }
+#endif
         public bool StiffenerLocation_m_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, bool IsWatertight, bool IsTank, bool Vertical, bool Longitudinal, out RuleInterfaces.HSLC.EnumStiffenerLocation location)
         {
             bool retVal = false;
@@ -182,6 +182,7 @@ namespace Scripting
 
             return retVal;
         }
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
         public bool ElasticSectionModulusOfStiffener(GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrGeneralStiffener prStiffener, double t_plate, double b_eff, out double Z)
         {
             bool retVal = false;
@@ -239,6 +240,8 @@ namespace Scripting
 
             return retVal;
         }
+#endif
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
         public bool b_eff_ye_OK(bool platingBothSides, double l, double s, double t_p, out double b_eff)
         {
             bool retVal = false;
@@ -286,6 +289,7 @@ namespace Scripting
 
             return retVal;
         }
+#endif
         public bool Location_a_and_min_sea_pressure_factor_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, double z, out RuleInterfaces.HSLC.EnumPlateLocation location)
         {
             bool retVal = false;
@@ -372,6 +376,7 @@ namespace Scripting
 
             return retVal;
         }
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
         public bool ElasticMomentOfInertiaOfStiffener(GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrGeneralStiffener prStiffener, out double I)
         {
             bool retVal = false;
@@ -420,6 +425,7 @@ namespace Scripting
 
             return retVal;
         }
+#endif
         public bool PlateLocation_sigma_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrPlate prPlate, out RuleInterfaces.HSLC.EnumPlateLocation location)
         {
             bool retVal = false;

@@ -59,5 +59,17 @@ public enum EnumStiffenerLocation
 	VerticalMembers = 51,
 	DeckhouseStiffeners = 52,
 	CasingStiffeners = 53,
-	WeatherDeckHatchCovers = 54
+	WeatherDeckHatchCovers = 54,
+	// The locations 007's HSLC stiffener classification (AllRuleBases.3) names.
+	BulkHeadHSLC = 55,
+	StrengthDeckMain = 56,
+	OtherWatertight = 57,
+	MainDeckhouseSide = 58,
+	MainCasing = 59,
+	MainHatchCoaming = 60,
+	BulkheadMain = 61,
+	BulkheadMainSupporting = 62,
+	MainSupportingMemberBottom = 63,
+	MainSupportingMemberSide = 64,
+	None = 65
 }

@@ -101,6 +101,15 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     {
         /// <summary>The distributed deck load on the scantling; null when none.</summary>
         public DeckLoad DeckLoad { get; set; }
+
+        /// <summary>The HSLC structure kinds 007's plate and stiffener classification (AllRuleBases.3) tells apart.</summary>
+        public bool IsTransom { get; set; }
+        public bool IsDeckHSLC { get; set; }
+        public bool IsTrunkDeckHSLC { get; set; }
+        public bool IsStringerDeckHSLC { get; set; }
+        public bool IsInnerDeck { get; set; }
+        public bool IsInnerSide { get; set; }
+        public bool IsLongitudinalBulkheadBottomHSLC { get; set; }
     }
 
     public partial class PrPanel
