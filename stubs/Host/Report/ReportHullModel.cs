@@ -54,9 +54,13 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
 
     public enum MEnumLevel3Element { Stiffener, Floor, DeepGirder, MAINFRAMESTIFFENER }
 
+    /// <summary>The kind of a transverse stiffener: 130 compares it with MConnectionElement, the report tasks match
+    /// its name against MEnumLevel3Element's.</summary>
+    public enum EStiffenerType { Stiffener, Floor, DeepGirder, MAINFRAMESTIFFENER, MConnectionElement }
+
     public class MTransverseStiffener : MStiffener
     {
-        public MEnumLevel3Element ElementType { get; set; }
+        public EStiffenerType ElementType { get; set; }
         public double Span { get; set; }
         public double Spacing { get; set; }
     }
@@ -120,6 +124,10 @@ namespace GALDALOR.Nauticus.Hull.Model
             double x = ship.FrameTable.GetPosOfFrameNo(frameNo);
             return this.OrderBy(s => Math.Abs(s.XPos - x)).FirstOrDefault();
         }
+
+        /// <summary>The sections at the frames, each once, in the order first found.</summary>
+        public MCrossSection[] GetUniqueCrossectionsFromPositions(string[] frameNos)
+            => frameNos.Select(GetCrossectionAtPos).Where(s => s != null).Distinct().ToArray();
     }
 
     public class FramePosition
