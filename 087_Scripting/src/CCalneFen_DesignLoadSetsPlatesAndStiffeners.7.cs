@@ -6,7 +6,9 @@ namespace Scripting
 {
     public partial class CCalneFen_DesignLoadSetsPlatesAndStiffeners : GALDALOR.ShipRules.Common.TaskDiagramBase
     {
+#if RV5_REPEAT // one copy: 087_Scripting/src/CCalneFen_DesignLoadSetsPlatesAndStiffeners.cs
         public static AllRuleBases Rules { get; }
+#endif
 
         /// <summary>
         /// Adds TK-2 design load sets: tank pressure against the static sea pressure. One set is

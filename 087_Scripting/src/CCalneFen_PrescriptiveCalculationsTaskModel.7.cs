@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MELVENIX = RuleInterfaces.MELVENIX_RV5;
 using Allegro.TaskExecution;
 using GALDALOR.BRIX.Rules.Calculation;
 using GALDALOR.Nauticus.Hull.CrossSection;
@@ -19,6 +18,7 @@ using GALDALOR.ShipRules.Common.WebConfiguration;
 
 namespace Scripting
 {
+    using MELVENIX = RuleInterfaces.MELVENIX_RV5;
     public partial class CCalneFen_PrescriptiveCalculationsTaskModel : TaskDiagramBase
     {
         public static bool Initialize_result_object_slenderness_for_stiffeners(ref double XPositionInmm, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrTransverseStiffener prTrvStiffener, ref MELVENIX.StiffenerSlendernessResults resultsStiffenerSlend, ref bool haveSlendernessResults, ref bool commonResultsSetSlend, IRuleService Service = null)

@@ -52,181 +52,125 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
             GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
         
-        #line 70 "M-Drive:\\3.0-HQ-99\\Class\\NAUTICUS_Hull\\SW\\NAUTICUS_Hull_Rules_MELVENIX\\Task models\\SF1Sail_Project\\Prescriptive.PrescriptiveCalculationsTrvStiffenersTaskModel.misc"
         isTrvBhd = false;
         
-        #line 72
         curCompData = null;
         
-        #line 73
         adjCompData = null;
         
-        #line 74
         curCompLoad = null;
         
-        #line 75
         adjCompLoad = null;
         
-        #line 90
         a_x = 0;
         
-        #line 91
         a_y = 0;
         
-        #line 92
         a_z = 0;
         
-        #line 93
         x_0 = 0;
         
-        #line 94
         y_0 = 0;
         
-        #line 95
         z_0 = 0;
         
-        #line 96
         p_s_cur = 0;
         
-        #line 97
         p_s_adj = 0;
         
-        #line 98
         p_ls_cur = 0;
         
-        #line 99
         p_ls_adj = 0;
         
-        #line 100
         p_ST_cur = 0;
         
-        #line 101
         p_ST_adj = 0;
         
-        #line 102
         p_d_cur = 0;
         
-        #line 103
         p_d_adj = 0;
         
-        #line 104
         p_s_red_cur = 0;
         
-        #line 105
         p_s_red_adj = 0;
         
-        #line 106
         p_tot_cur = 0;
         
-        #line 107
         p_tot_adj = 0;
         
-        #line 108
         p_tot = 0;
         
-        #line 109
         p_ls = 0;
         
-        #line 110
         p_ST = 0;
         
-        #line 111
         pressureData = new RuleInterfaces.MELVENIX_RV5.PressureData();
         
-        #line 112
         p_displayString = "";
         
-        #line 113
         designLoadSet = "";
         
-        #line 114
         pressureFromOneSideOnly = false;
         
-        #line 115
         pressureActingOnStiffenerSide = RuleInterfaces.MELVENIX_RV5.EnumPressureActingOn.PRESSURE_ACTING_ON_STIFFENER_SIDE;
         
-        #line 116
         pressureActingOnPlateSide = RuleInterfaces.MELVENIX_RV5.EnumPressureActingOn.PRESSURE_ACTING_NOT_ON_STIFFENER_SIDE;
         
-        #line 117
         draught = loadingCondition.TlcMid;
         
-        #line 118
         vesselArea = GALDALOR.Nauticus.Hull.CsisModel.Enums.VesselAreaEnum.HULL;
         
-        #line 119
         endConstraint = RuleInterfaces.MELVENIX_RV5.EnumStiffenerEndSupport.FIXED;
         
-        #line 120
         l_stf = 0;
         
-        #line 121
         l_eff = 0;
         
-        #line 123
         origLCP = null;
         
-        #line 124
         tmp = 0;
         
-        #line 125
         p_position = 0;
         
-        #line 126
         p_position_cur = 0;
         
-        #line 127
         p_position_adj = 0;
         
-        #line 129
         // XPositionInmm is in millimetres, and the sloshing model takes metres. For example,
         // 125000 mm becomes 125.0 m.
         XPositionInm = XPositionInmm / 1000d;
         
-        #line 131
         // A new list for each span. Calculate_design_pressures trims it in place, so it cannot be
         // reused across spans.
         designLoadSets = new RuleInterfaces.MELVENIX_RV5.ListDesignLoadSet();
         
-        #line 132
         numDesignLoadSets = 0;
         
-        #line 133
         // true makes First_ take the set count from the first load calculation point only.
         first = true;
         
-        #line 136
         pcPanel = pcStiffenerSpan.PcPanel;
         
-        #line 137
         pcLocalScantlings = pcStiffenerSpan;
         
-        #line 138
         // These casts assume the span and its panel are the prescriptive types. If they are not,
         // the cast throws InvalidCastException.
         prLocalScantlings = ((GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling)(pcLocalScantlings));
         
-        #line 139
         prStiffenerSpan = ((GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffenerSpan)(pcStiffenerSpan));
         
-        #line 140
         prPanel = ((GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrPanel)(pcStiffenerSpan.PcPanel));
         
-        #line 149
         // Copies the span's protected-front-bulkhead flag into the shared HSRDesignLoads,
         // overwriting the value from the previous span.
         HSRDesignLoads.IsProtectedFrontBulkhead = pcStiffenerSpan.IsProtectedFrontBulkhead;
         
-        #line 152
         p_s_tot_OSV = 0;
         
-        #line 153
         p_d_tot_OSV = 0;
         
-        #line 154
         p_tot_OSV = 0;
         
-        #line 156
         tierNo = 0;
         return true;
     }
@@ -240,11 +184,9 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
             ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
         
-        #line 1531 "M-Drive:\\3.0-HQ-99\\Class\\NAUTICUS_Hull\\SW\\NAUTICUS_Hull_Rules_MELVENIX\\Task models\\SF1Sail_Project\\Prescriptive.PrescriptiveCalculationsTrvStiffenersTaskModel.misc"
         if ((pcStiffenerSpan.Level1Position == MEnumLevel1.POSITION_1))
         {
             
-            #line 1533
             // The load point's Z is divided by 1000 before the lookup. For example, 8500 becomes
             // 8.5.
             prCSDimensions.YAtSideShellAtLCPZ = prCrossSection.GetYAtSideShell(pcStiffenerSpan.PcLCP.pcPosition.Z / 1000);
@@ -261,23 +203,18 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
             ref double zSide, GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
         
-        #line 502 "M-Drive:\\3.0-HQ-99\\Class\\NAUTICUS_Hull\\SW\\NAUTICUS_Hull_Rules_MELVENIX\\Task models\\SF1Sail_Project\\Prescriptive.PrescriptiveCalculationsTrvStiffenersTaskModel.misc"
         if (pcStiffenerSpan.IsExposedDeck)
         {
             
-            #line 504
             pcStiffenerSpan.PcPanel.GetZatMaxY(pcStiffenerSpan.Level1Position, pcStiffenerSpan.Level2Position, ref ySide, ref zSide);
             
-            #line 505
             // Small differences keep the earlier coordinates. For example, with z_dc 20000 and
             // zSide 20300 nothing changes, while zSide 20600 replaces both values.
             if ((Math.Abs(zSide - HSRDesignLoads.z_dc) > 500))
             {
                 
-                #line 507
                 HSRDesignLoads.y_dc = ySide;
                 
-                #line 508
                 HSRDesignLoads.z_dc = zSide;
             }
         }
@@ -292,26 +229,21 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
             ref double l_bdg, ref double l_shr, GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
         
-        #line 1753 "M-Drive:\\3.0-HQ-99\\Class\\NAUTICUS_Hull\\SW\\NAUTICUS_Hull_Rules_MELVENIX\\Task models\\SF1Sail_Project\\Prescriptive.PrescriptiveCalculationsTrvStiffenersTaskModel.misc"
         // When running from NEO or the rule calculator, the span's own effective spans are used
         // and converted from millimetres. For example, 3200 becomes 3.2. Otherwise the rule
         // functions compute them from the prescriptive span.
         if ((prCrossSection.IsRunningFromNEO || prCrossSection.IsRunningFromRuleCalculator))
         {
             
-            #line 1754
             l_bdg = (pcStiffenerSpan.EffectiveBendingSpan / 1000d);
             
-            #line 1755
             l_shr = (pcStiffenerSpan.EffectiveShearSpan / 1000d);
         }
         else
         {
             
-            #line 1757
             Rules.EffectiveBendingSpan(prStiffenerSpan, out l_bdg);
             
-            #line 1759
             Rules.EffectiveShearSpan(prStiffenerSpan, out l_shr);
         }
         return true;
@@ -327,27 +259,21 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
             GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
         
-        #line 766 "M-Drive:\\3.0-HQ-99\\Class\\NAUTICUS_Hull\\SW\\NAUTICUS_Hull_Rules_MELVENIX\\Task models\\SF1Sail_Project\\Prescriptive.PrescriptiveCalculationsTrvStiffenersTaskModel.misc"
         if (prStiffenerSpan.IsBucklingStiffener)
         {
             
-            #line 768
             endConstraint = RuleInterfaces.MELVENIX_RV5.EnumStiffenerEndSupport.FIXED;
             
-            #line 769
             l_stf = pcStiffenerSpan.Span;
         }
         else
         {
             
-            #line 771
             endConstraint = RuleInterfaces.MELVENIX_RV5.EnumStiffenerEndSupport.SIMPLY_SUPPORTED;
             
-            #line 772
             l_stf = pcStiffenerSpan.Span;
         }
         
-        #line 774
         Rules.l_eff_OK(l_stf, endConstraint, out l_eff);
         return true;
     }
@@ -361,29 +287,22 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
             ref GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment curCompartment, ref GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment adjCompartment, GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
         
-        #line 796 "M-Drive:\\3.0-HQ-99\\Class\\NAUTICUS_Hull\\SW\\NAUTICUS_Hull_Rules_MELVENIX\\Task models\\SF1Sail_Project\\Prescriptive.PrescriptiveCalculationsTrvStiffenersTaskModel.misc"
         curCompartment = pcStiffenerSpan.GetCurrentCsisCompartment();
         
-        #line 798
         curCompData = Ship.Compartments.GetDNVRV5CompartmentDataFromCsisComp(curCompartment);
         
-        #line 800
         if (pcStiffenerSpan.IsCurrentCompartmentUnMapped())
         {
             
-            #line 802
             // An unmapped compartment is given type ANY. Get_Compartment_Loads relies on ANY to
             // let its load type decide whether it counts as a liquid tank.
             curCompData.Type = GALDALOR.Nauticus.Hull.Basis.CSRCompartmentTypeEnum.ANY;
         }
         
-        #line 804
         adjCompartment = pcStiffenerSpan.GetAdjacentCsisCompartment();
         
-        #line 806
         adjCompData = Ship.Compartments.GetDNVRV5CompartmentDataFromCsisComp(adjCompartment);
         
-        #line 808
         // On a symmetric section run from NEO, a centre-line member can have the same compartment
         // on both sides. The adjacent side then uses the mirrored compartment data, so the two
         // sides are not the same half.
@@ -391,19 +310,15 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
                     && (pcStiffenerSpan.IsOnCentreLineStrucure && (curCompartment == adjCompartment))))
         {
             
-            #line 809
             adjCompData = Ship.Compartments.GetDNVRV5MirroredCompartmentDataFromCsisComp(adjCompartment);
         }
         
-        #line 811
         if (pcStiffenerSpan.IsAdjacentCompartmentUnMapped())
         {
             
-            #line 813
             adjCompData.Type = GALDALOR.Nauticus.Hull.Basis.CSRCompartmentTypeEnum.ANY;
         }
         
-        #line 815
         Rules.PressureFromOneSideOnly_OK(curCompData, adjCompData, out pressureFromOneSideOnly);
         return true;
     }
@@ -417,13 +332,10 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
             ref GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad adjCompLoad, ref bool isCurCompTankForLiquidInOtherTank, ref bool isAdjCompTankForLiquidInOtherTank, GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
         
-        #line 822 "M-Drive:\\3.0-HQ-99\\Class\\NAUTICUS_Hull\\SW\\NAUTICUS_Hull_Rules_MELVENIX\\Task models\\SF1Sail_Project\\Prescriptive.PrescriptiveCalculationsTrvStiffenersTaskModel.misc"
         curCompLoad = loadingCondition.CompartmentLoadFromCompData(curCompData);
         
-        #line 824
         adjCompLoad = loadingCondition.CompartmentLoadFromCompData(adjCompData);
         
-        #line 826
         // The null test comes before LoadType is read, so a compartment with no load never throws
         // here.
         isCurCompTankForLiquidInOtherTank = (((curCompData.Type == GALDALOR.Nauticus.Hull.Basis.CSRCompartmentTypeEnum.ANY) 
@@ -437,7 +349,6 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
                     || ((curCompLoad.LoadType == GALDALOR.Nauticus.Hull.CsisModel.CompLoadTypeEnum.DEEP_TANK_NORMAL_DENSITY) 
                     || (curCompLoad.LoadType == GALDALOR.Nauticus.Hull.CsisModel.CompLoadTypeEnum.UPPER_DECK_TANK)))))))))));
         
-        #line 831
         isAdjCompTankForLiquidInOtherTank = (((adjCompData.Type == GALDALOR.Nauticus.Hull.Basis.CSRCompartmentTypeEnum.ANY) 
                     && ((adjCompLoad != null) 
                     && ((adjCompLoad.LoadType == GALDALOR.Nauticus.Hull.CsisModel.CompLoadTypeEnum.DEEP_TANK) 
@@ -613,7 +524,6 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
     public static bool Initialize_buckling_check8aad016e_f0e1_48c0_a5ed_8688d8fe1586(ref bool isBucklingCheckDone, GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
         
-        #line 1188 "M-Drive:\\3.0-HQ-99\\Class\\NAUTICUS_Hull\\SW\\NAUTICUS_Hull_Rules_MELVENIX\\Task models\\SF1Sail_Project\\Prescriptive.PrescriptiveCalculationsTrvStiffenersTaskModel.misc"
         isBucklingCheckDone = false;
         return true;
     }
@@ -627,22 +537,16 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
             ref GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
         
-        #line 1675 "M-Drive:\\3.0-HQ-99\\Class\\NAUTICUS_Hull\\SW\\NAUTICUS_Hull_Rules_MELVENIX\\Task models\\SF1Sail_Project\\Prescriptive.PrescriptiveCalculationsTrvStiffenersTaskModel.misc"
         origLCP = pcStiffenerSpan.PcLCP;
         
-        #line 1677
         p_ls_LCPList = new OBBEBEX.ShipRules.PanelCalcComponent.ListIPcLoadCalculationPoint();
         
-        #line 1678
         p_ST_LCPList = new OBBEBEX.ShipRules.PanelCalcComponent.ListIPcLoadCalculationPoint();
         
-        #line 1689
         pcStiffenerSpan.ResetLCPPressures();
         
-        #line 1705
         level1Pos = pcStiffenerSpan.Level1Position;
         
-        #line 1706
         level2Pos = pcStiffenerSpan.Level2Position;
         return true;
     }
@@ -656,7 +560,6 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
             ref int tierNo, ref double level, ref int increasedTier, GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
         
-        #line 1784 "M-Drive:\\3.0-HQ-99\\Class\\NAUTICUS_Hull\\SW\\NAUTICUS_Hull_Rules_MELVENIX\\Task models\\SF1Sail_Project\\Prescriptive.PrescriptiveCalculationsTrvStiffenersTaskModel.misc"
         level = prStiffenerSpan.GetPointAtMiddleLength().Z;
         // The mid-length Z is passed unconverted here, but it is divided by 1000 for the breadth
         // lookups below.
@@ -664,45 +567,36 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
         if ((HSRDesignLoads.TierNo > 0))
         {
             
-            #line 1786
             // An overridden tier number is kept as it is. Otherwise the rule may raise it, and the
             // raised value is used only when the rule reports success.
             if ((pcStiffenerSpan.PcPanel.PcStructurePart.IsTierNumberOverridden == false))
             {
                 
-                #line 1788
                 increasedTier = 0;
                 if (Rules.Coefficient_n_IncreaseTier_OfCh4Sc5_OK(Ship, pcStiffenerSpan.Level1Position, HSRDesignLoads.TierNo, out increasedTier))
                 {
                     
-                    #line 1789
                     HSRDesignLoads.TierNo = increasedTier;
                 }
             }
             
-            #line 1795
             // b1 is the larger of the deckhouse and superstructure breadths at that height. For
             // example, breadths of 12 and 14 give 14.
             HSRDesignLoads.b1 = Math.Max(pcStiffenerSpan.PcPanel.PcStructurePart.GetDeckhouseBreadthAt((level / 1000d)), pcStiffenerSpan.PcPanel.PcStructurePart.GetSuperstructureBreadthAt((level / 1000d)));
         }
         
-        #line 1803
         tierNo = HSRDesignLoads.TierNo;
         
-        #line 1805
         // This flag is only ever set to 1 here, never cleared. It stays set in the shared
         // HSRDesignLoads for later spans.
         if (prTrvStiffener.Stiffener.getSegment().IsExposedPartOfMachineryCasing)
         {
             
-            #line 1807
             HSRDesignLoads.IsExposedPartOfMachineryCasing = 1;
         }
         
-        #line 1820
         Rules.SetSuperstructureAndDeckHouseCode(pcStiffenerSpan, HSRDesignLoads);
         
-        #line 1823
         HSRDesignLoads.zw = pcStiffenerSpan.DistanceFromBLToBulkheadMidHeight;
         return true;
     }
@@ -717,39 +611,28 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
             ref double hIB, ref double slope, GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
         
-        #line 1844 "M-Drive:\\3.0-HQ-99\\Class\\NAUTICUS_Hull\\SW\\NAUTICUS_Hull_Rules_MELVENIX\\Task models\\SF1Sail_Project\\Prescriptive.PrescriptiveCalculationsTrvStiffenersTaskModel.misc"
         y_l = curLCP.pcPosition.Y;
         
-        #line 1845
         z_l = curLCP.pcPosition.Z;
         
-        #line 1847
         level1Pos = pcStiffenerSpan.Level1Position;
         
-        #line 1848
         level2Pos = pcStiffenerSpan.Level2Position;
         
-        #line 1849
         isWaterTight = pcStiffenerSpan.IsWatertight;
         
-        #line 1850
         isCollisionBulkhead = pcStiffenerSpan.IsCollisionBulkhead;
         
-        #line 1851
         // Always true here, because this model handles stiffeners and not plates.
         isStiffener = true;
         
-        #line 1852
         hIB = prCSDimensions.InnerBottomHeightCL;
         
-        #line 1853
         slope = pcStiffenerSpan.Slope;
         
-        #line 1894
         if (Rules.IsExposedDeck_OK(level1Pos))
         {
             
-            #line 1896
             Rules.SetTrvStiffenerRecessVariables_OK(pcStiffenerSpan, HSRDesignLoads);
         }
         return true;
@@ -785,14 +668,11 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
     public static bool First_(ref RuleInterfaces.MELVENIX_RV5.ListDesignLoadSet designLoadSets,  ref int numDesignLoadSets, ref bool first, GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
         
-        #line 2319 "M-Drive:\\3.0-HQ-99\\Class\\NAUTICUS_Hull\\SW\\NAUTICUS_Hull_Rules_MELVENIX\\Task models\\SF1Sail_Project\\Prescriptive.PrescriptiveCalculationsTrvStiffenersTaskModel.misc"
         if (first)
         {
             
-            #line 2321
             numDesignLoadSets = designLoadSets.Count;
             
-            #line 2323
             first = false;
         }
         return true;
@@ -809,19 +689,14 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
             ref int j, GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
         
-        #line 2341 "M-Drive:\\3.0-HQ-99\\Class\\NAUTICUS_Hull\\SW\\NAUTICUS_Hull_Rules_MELVENIX\\Task models\\SF1Sail_Project\\Prescriptive.PrescriptiveCalculationsTrvStiffenersTaskModel.misc"
         i = 0;
         
-        #line 2342
         j = 0;
         
-        #line 2344
         startIdx = 0;
         
-        #line 2345
         j = 0;
         
-        #line 2346
         // For each set j, that set's entry for point i is at j + i*numDesignLoadSets. For example,
         // with 3 sets and 2 points the list has 6 entries, and set 1 of point 1 is at index 4.
         for (
@@ -829,45 +704,35 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
         j++)
         {
             
-            #line 2348
             i = 0;
             
-            #line 2349
             for (
             ; (i < pcStiffenerSpan.PcLCPList.Count); 
             i++)
             {
                 
-                #line 2351
                 // The pressures of set j are loaded onto every point first, and the span pressure
                 // rule reads them from there.
                 pcStiffenerSpan.PcLCPList[i].PCurrentS = designLoadSets[(j + (i * numDesignLoadSets))].p_s;
                 
-                #line 2353
                 pcStiffenerSpan.PcLCPList[i].PCurrentD = designLoadSets[(j + (i * numDesignLoadSets))].p_d;
                 
-                #line 2355
                 pcStiffenerSpan.PcLCPList[i].PCurrentTot = designLoadSets[(j + (i * numDesignLoadSets))].p_tot;
             }
             
-            #line 2358
             Rules.p_trvStiffener_OK(pcStiffenerSpan.PcLCPList, GALDALOR.Nauticus.Hull.Model.PressureSideEnum.SHELL_SIDE, out p_s_cur, 
                     out p_d_cur, out p_tot_cur);
             
-            #line 2362
             // Writing into index j is safe. Index j is read only in this same iteration, as point
             // 0's entry, and never by a later set. For example, set 2 reads indices 2 and 5, while
             // set 1 has already written index 1.
             designLoadSets[j].p_s = p_s_cur;
             
-            #line 2364
             designLoadSets[j].p_d = p_d_cur;
             
-            #line 2367
             designLoadSets[j].p_tot = p_tot_cur;
         }
         
-        #line 2370
         // Drops the per-point entries after the first numDesignLoadSets. For example, 6 entries
         // with 3 sets leaves 3. An empty list with numDesignLoadSets 0 removes nothing.
         designLoadSets.RemoveRange(numDesignLoadSets, (designLoadSets.Count - numDesignLoadSets));
@@ -885,52 +750,36 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
             ref RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet AC, ref RuleInterfaces.MELVENIX_RV5.DesignLoadSet curDesignLoadSet, GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
         
-        #line 2431 "M-Drive:\\3.0-HQ-99\\Class\\NAUTICUS_Hull\\SW\\NAUTICUS_Hull_Rules_MELVENIX\\Task models\\SF1Sail_Project\\Prescriptive.PrescriptiveCalculationsTrvStiffenersTaskModel.misc"
         p_position = curDesignLoadSet.p_position;
         
-        #line 2433
         p_s_tot = curDesignLoadSet.p_s;
         
-        #line 2435
         p_d_tot = curDesignLoadSet.p_d;
         
-        #line 2437
         p_tot = curDesignLoadSet.p_tot;
         
-        #line 2439
         p_ls = 0;
         
-        #line 2441
         p_ST = 0;
         
-        #line 2443
         p_displayString = curDesignLoadSet.LoadType;
         
-        #line 2445
         draught = curDesignLoadSet.Draught;
         
-        #line 2447
         designLoadSet = curDesignLoadSet.Name;
         
-        #line 2449
         AC = curDesignLoadSet.AC;
         
-        #line 2451
         x_0 = curDesignLoadSet.x_0;
         
-        #line 2453
         y_0 = curDesignLoadSet.y_0;
         
-        #line 2455
         z_0 = curDesignLoadSet.z_0;
         
-        #line 2457
         a_x = curDesignLoadSet.a_x;
         
-        #line 2459
         a_y = curDesignLoadSet.a_y;
         
-        #line 2461
         a_z = curDesignLoadSet.a_z;
         return true;
     }
@@ -1004,43 +853,30 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
             ref string p_displayString, ref double p_position, GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
         
-        #line 3155 "M-Drive:\\3.0-HQ-99\\Class\\NAUTICUS_Hull\\SW\\NAUTICUS_Hull_Rules_MELVENIX\\Task models\\SF1Sail_Project\\Prescriptive.PrescriptiveCalculationsTrvStiffenersTaskModel.misc"
         p_position = 0;
         
-        #line 3157
         p_s_tot = 0;
         
-        #line 3159
         p_d_tot = 0;
         
-        #line 3161
         p_tot = 0;
         
-        #line 3163
         p_ls = 0;
         
-        #line 3165
         p_ST = 0;
         
-        #line 3167
         p_displayString = "";
         
-        #line 3169
         x_0 = 0;
         
-        #line 3171
         y_0 = 0;
         
-        #line 3173
         z_0 = 0;
         
-        #line 3175
         a_x = 0;
         
-        #line 3177
         a_y = 0;
         
-        #line 3179
         a_z = 0;
         return true;
     }
@@ -1084,38 +920,27 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
             ref RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType locHSRDesignLoads, GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
         
-        #line 3335 "M-Drive:\\3.0-HQ-99\\Class\\NAUTICUS_Hull\\SW\\NAUTICUS_Hull_Rules_MELVENIX\\Task models\\SF1Sail_Project\\Prescriptive.PrescriptiveCalculationsTrvStiffenersTaskModel.misc"
         p_ls = 0;
         
-        #line 3337
         p_ST = 0;
         
-        #line 3339
         p_s_tot = 0;
         
-        #line 3341
         p_d_tot = 0;
         
-        #line 3343
         p_tot = 0;
         
-        #line 3345
         p_position = 0;
         
-        #line 3347
         z = (prStiffenerSpan.GetPointAtMiddleLength().Z / 1000d);
         
-        #line 3349
         YPosInmm = origLCP.pcPosition.Y;
         
-        #line 3351
         ZPosInmm = origLCP.pcPosition.Z;
         
-        #line 3372
         // The deck counts as external if either neighbouring compartment is external.
         isExternal = (curCompData.IsExternal || adjCompData.IsExternal);
         
-        #line 3374
         locHSRDesignLoads = new RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType();
         return true;
     }
@@ -1127,15 +952,12 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
             ref bool WeatherDeckCargo, GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
         
-        #line 3850 "M-Drive:\\3.0-HQ-99\\Class\\NAUTICUS_Hull\\SW\\NAUTICUS_Hull_Rules_MELVENIX\\Task models\\SF1Sail_Project\\Prescriptive.PrescriptiveCalculationsTrvStiffenersTaskModel.misc"
         WeatherDeckCargo = false;
         
-        #line 3855
         if (((Ship.ApplicableRules.IsOSVNone || Ship.ApplicableRules.IsOSVPlus) 
                     && pcStiffenerSpan.IsStrengthDeck))
         {
             
-            #line 3888
             WeatherDeckCargo = true;
         }
         return true;
@@ -1176,47 +998,36 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
             ref double CargoLoad, ref double P_position, ref double y_l, ref double z_l, GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
         
-        #line 4883 "M-Drive:\\3.0-HQ-99\\Class\\NAUTICUS_Hull\\SW\\NAUTICUS_Hull_Rules_MELVENIX\\Task models\\SF1Sail_Project\\Prescriptive.PrescriptiveCalculationsTrvStiffenersTaskModel.misc"
         if (((Ship.ApplicableRules.IsOSVNone || Ship.ApplicableRules.IsOSVPlus) 
                     && pcStiffenerSpan.IsStrengthDeck))
         {
             
-            #line 5165
             factor = 0d;
             
-            #line 5167
             // The cargo load is the static exposed-deck pressure divided by g, limited to between
             // 1.5 and 4.0.
             CargoLoad = Math.Max((locHSRDesignLoads.StaticPressureOfDistributedLoadCarriedOnExposedDeck / HSRCommon.g), 1.5d);
             
-            #line 5169
             CargoLoad = Math.Min(CargoLoad, 4.0d);
             
-            #line 5171
             // The factor falls linearly from 0.8 at a cargo load of 1.5 to 0 at 4.0. For example,
             // 2.75 gives 0.8 - 0.8*1.25/2.5 = 0.4.
             factor = (0.8d - ((0.8d * (CargoLoad - 1.5d)) / 2.5d));
             
-            #line 5173
             y_l = YPosInmm;
             
-            #line 5175
             z_l = ZPosInmm;
             
-            #line 5177
             Rules.pExternalPressure_OK(Ship, HSRCommon, (XPositionInmm / 1000d), y_l, z_l, 
                     level1Pos, level2Pos, rlsdef, HSRDesignLoads, AssessmentType.LOCAL, 
                     false, out p_tot_OSV, out p_s_tot_OSV, out p_d_tot_OSV, out P_position);
             
-            #line 5183
             // Only the scaled part is added. A cargo load of 4.0 or more leaves the deck pressure
             // unchanged.
             p_s_tot = (p_s_tot + (p_s_tot_OSV * factor));
             
-            #line 5185
             p_d_tot = (p_d_tot + (p_d_tot_OSV * factor));
             
-            #line 5187
             p_tot = (p_tot + (p_tot_OSV * factor));
         }
         return true;
@@ -1307,11 +1118,9 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
     public static bool Update_isBucklingCheckDone7626d3d7_2cf1_401d_b659_4f9cd7ddf602(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref bool isBucklingCheckDone, GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
         
-        #line 5385 "M-Drive:\\3.0-HQ-99\\Class\\NAUTICUS_Hull\\SW\\NAUTICUS_Hull_Rules_MELVENIX\\Task models\\SF1Sail_Project\\Prescriptive.PrescriptiveCalculationsTrvStiffenersTaskModel.misc"
         if (isBucklingCheckDone == false)
         {
             
-            #line 5387
             isBucklingCheckDone = (pcStiffenerSpan.BucklingResults.Count > 0);
         }
         return true;
@@ -1323,7 +1132,6 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
     public static bool P___0a7cdc4fc_034d_4eb8_acb7_701dfb75f883(ref double p_tot, GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
         
-        #line 5410 "M-Drive:\\3.0-HQ-99\\Class\\NAUTICUS_Hull\\SW\\NAUTICUS_Hull_Rules_MELVENIX\\Task models\\SF1Sail_Project\\Prescriptive.PrescriptiveCalculationsTrvStiffenersTaskModel.misc"
         p_tot = 0;
         return true;
     }
@@ -1331,7 +1139,6 @@ public class CCalneFen_PrescriptiveCalculationsTrvStiffenersTaskModel : TaskDiag
     public static bool No_valid_Design_Load_Set95adc06d_38ab_47f6_beae_46976e5e4fa7(ref string designLoadSet, GALDALOR.ShipRules.Common.IRuleService Service = null)
     {
         
-        #line 5436 "M-Drive:\\3.0-HQ-99\\Class\\NAUTICUS_Hull\\SW\\NAUTICUS_Hull_Rules_MELVENIX\\Task models\\SF1Sail_Project\\Prescriptive.PrescriptiveCalculationsTrvStiffenersTaskModel.misc"
         designLoadSet = " ";
         return true;
     }
