@@ -13,7 +13,9 @@ namespace Scripting
 
     public partial class CCalneFen_HullGirderStrengthReq : TaskDiagramBase
     {
+#if RV5_REPEAT // one copy: 087_Scripting/src/CCalneFen_HullGirderStrengthReq.cs
         public static AllRuleBases Rules => _RuleBasesObject;
+#endif
 
         #region Formulas and tests for task Hull girder strength requirement - net scantling
 

@@ -10,10 +10,6 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double WebSpacing { get; set; }
         /// <summary>Angle between the web and the attached plate [deg].</summary>
         public double AngleBetweenWebAndPlate { get; set; }
-        /// <summary>The welding result rows of the stiffener, its berthing impact result and the intermediate buckling results of its governing buckling check (set by the tasks).</summary>
-        public System.Collections.Generic.List<object> WeldingResults { get; } = new System.Collections.Generic.List<object>();
-        public object BerthingImpactResult { get; set; }
-        public object MaxBucklingUtilisationBucklingIntermediateResultsObject { get; set; }
     }
 
     public partial class PrPanel
@@ -26,8 +22,6 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
     public partial class PrCrossSection
     {
-        /// <summary>T_BA (design minimum ballast draught at A.E.) is not set, so stern slamming uses T_BAL: the run warns.</summary>
-        public bool GiveSternSlammingT_BAWarningMessage { get; set; }
         /// <summary>The longitudinal prescriptive stiffeners of the section.</summary>
         public System.Collections.Generic.List<PrStiffener> AllPrStiffeners { get; } = new System.Collections.Generic.List<PrStiffener>();
         /// <summary>The transverse prescriptive stiffeners of the section.</summary>

@@ -74,17 +74,6 @@ namespace GALDALOR.Nauticus.Hull.Model
         /// <summary>The value at x on the line through (x1, y1) and (x2, y2).</summary>
         public static double InterpolateValue(double x1, double x2, double y1, double y2, double x)
             => y1 + (y2 - y1) * (x - x1) / (x2 - x1);
-
-        /// <summary>The text with each character a file name may not hold replaced by '_', for a name that becomes part of a file name.</summary>
-        public static string GetValidFileNameString(string name)
-        {
-            var chars = name.ToCharArray();
-            var invalid = System.IO.Path.GetInvalidFileNameChars();
-            for (int i = 0; i < chars.Length; i++)
-                if (Array.IndexOf(invalid, chars[i]) >= 0)
-                    chars[i] = '_';
-            return new string(chars);
-        }
     }
 
     public partial class GeneralShipData
@@ -194,8 +183,6 @@ namespace GALDALOR.Nauticus.Hull.Model
     /// <summary>The ship's loading conditions and the one being assessed.</summary>
     public partial class ShipLoads
     {
-        /// <summary>Warnings (source, text) the load look-ups add while a prescriptive run has set the list; null when no run collects them.</summary>
-        public List<KeyValuePair<string, string>> ExternalWarnings { get; set; }
         public DNVRV5LoadingCondition CurrentLoadingCondition { get; set; }
         public LoadingTypeEnum CurrentCondition { get; set; }
     }

@@ -54,7 +54,7 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
 
 namespace GALDALOR.Nauticus.Hull.CrossSection
 {
-    public enum MEnumAnalysisObjectType { MEnumAnalysisObjectType_MELVENIXContainer_S10CalcManager, Prescriptive, PrescriptiveObject, AO_Prescriptive }
+    public enum MEnumAnalysisObjectType { MEnumAnalysisObjectType_MELVENIXContainer_S10CalcManager }
 
     public partial class MCrossSection
     {

@@ -69,10 +69,6 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         public List<MPlate> Plates { get; } = new List<MPlate>();
         public List<MStiffener> Stiffeners { get; } = new List<MStiffener>();
         public List<MTransverseStiffener> TransverseStiffeners { get; } = new List<MTransverseStiffener>();
-        /// <summary>The analysis objects attached to the panel, by type (filled by the caller).</summary>
-        public Dictionary<MEnumAnalysisObjectType, object> AnalysisObjects { get; } = new Dictionary<MEnumAnalysisObjectType, object>();
-
-        public object GetAnalysisObject(MEnumAnalysisObjectType type) => AnalysisObjects.TryGetValue(type, out var o) ? o : null;
     }
 
     public partial class MCrossSection

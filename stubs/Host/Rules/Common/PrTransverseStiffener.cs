@@ -14,11 +14,6 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public void AddMinThicknessResult(object result) => MinThicknessResults.Add(result);
         public void AddSlendernessResult(object result) => SlendernessResults.Add(result);
 
-        /// <summary>Lowest and highest point of the stiffener in the cross section [mm].</summary>
-        public double MinY { get; set; }
-        public double MinZ { get; set; }
-        public double MaxY { get; set; }
-        public double MaxZ { get; set; }
         public List<object> MainFrameYieldingResults { get; } = new List<object>();
         public List<object> MainFrameBracketYieldingResults { get; } = new List<object>();
 

@@ -17,20 +17,6 @@ namespace GALDALOR.ShipRules.Common
         /// <summary>The context variable that holds the key value of the rows WriteOrReplaceRows replaces.</summary>
         public string ReplaceKeyVariableName { get; set; }
 
-        /// <summary>
-        /// Writes the rows (a list of one row type) as the table <paramref name="table"/> of <paramref name="group"/> in the
-        /// file at <paramref name="path"/>, keeping the file's other tables; a row count of -1 writes them all. Every caller
-        /// passes null as the last argument.
-        /// </summary>
-        public static void WriteRows(string path, string group, string table, IEnumerable<object> rows, int rowCount = -1, object unused = null)
-        {
-            var context = new GALDALOR.BRIX.Rules.Tasks.DualRuleTaskExecutionContext();
-            context["HDF5Path"] = path;
-            context["HDF5Group"] = group;
-            context["Rows"] = rows as System.Collections.IList ?? rows.ToList();
-            new WriteRuleObjectsToHDF5 { HDF5Group = "HDF5Group", HDF5Table = table, ItemArrayName = "Rows", RowCount = rowCount, Mode = HDF5Mode.Write }.Execute(null, context);
-        }
-
         private bool Appends => Mode == HDF5Mode.Add || Mode == HDF5Mode.Append || Mode == HDF5Mode.Merge || Mode == HDF5Mode.HDF5_Merge || Mode == HDF5Mode.WriteOrReplaceRows;
 
         /// <summary>Picks the old rows to drop: with WriteOrReplaceRows those whose key column equals the key variable's value, else none.</summary>
