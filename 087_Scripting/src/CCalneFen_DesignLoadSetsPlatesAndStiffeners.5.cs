@@ -25,8 +25,6 @@ using GALDALOR.Nauticus.Hull.ReportingComponent;
 using GALDALOR.Nauticus.Hull.ReportingComponent.ReportProducer;
 using GALDALOR.Nauticus.Hull.ReportingComponent.ReportProducer.Controllers.Melvenix.Prescriptive;
 using GALDALOR.Nauticus.Hull.ReportingComponent.ReportProducer.Controllers.Melvenix.Prescriptive.Hull;
-using RuleBases_1;
-using RuleBases_2;
 using RuleInterfaces.MELVENIX_RV5;
 using CSRHModel = GALDALOR.Nauticus.Hull.Model.Melvenix;
 using ShipModel = GALDALOR.Nauticus.Hull.Model;

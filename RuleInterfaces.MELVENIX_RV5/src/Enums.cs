@@ -126,7 +126,9 @@ namespace RuleInterfaces.MELVENIX_RV5
         PublicationNo110,
         Rules,
         SA,
-        Yield
+        Yield,
+        // Named by 087's design load sets.
+        None, PlateAndStiffener, FatigueTarget, ShipCondition
     }
 
     // RLOAD_SCENARIO.loadApplication codes (047's SectionScantlingValues_OK stores 2 for scantling values).
@@ -210,7 +212,9 @@ namespace RuleInterfaces.MELVENIX_RV5
         StrengthAndAtmObstrucBigL,
         StrengthAndAtmObstrucShortV,
         Typical,
-        UR_S11_S15_S17_First_Loading_Condition_Approach
+        UR_S11_S15_S17_First_Loading_Condition_Approach,
+        // Named by 087's design load sets.
+        POST_REPAIR, FATIGUE_TARGET, NOT, ST, Yielding_and_Buckling, fatigue_assessment, yield_allowable_stress
     }
 
     public enum EnumAssessmentMethod

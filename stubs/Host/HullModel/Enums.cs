@@ -29,6 +29,8 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         , SteelWeightCondition
         // The hull-girder state the BDF plug-in's acceleration calls set (080).
         , Hogging, Sagging
+        // Named by the RV5 design load sets (087).
+        , SLAMMING, Homogeneous_Loading, Loaded, Normal
     }
 
     public enum MEnumLevel1

@@ -29,6 +29,9 @@ namespace GALDALOR.Nauticus.Hull.Model
     public partial class ShipRule
     {
         public bool IsMelvenix_IACS { get; set; }
+        /// <summary>Bulk carrier for liquid cargo (BC-LIQ) and gas tanker with prismatic tanks of type A or B.</summary>
+        public bool IsBCLIQ { get; set; }
+        public bool IsGasTanker_PrismaticAandB { get; set; }
         public bool UseS11corrosions { get; set; }
         public bool IsOreCarrier { get; set; }
         public bool IsGrab { get; set; }
