@@ -209,7 +209,7 @@ namespace Scripting
         // module instance id: 83175ffc-4fec-4db6-9f6f-2ec18e8bb7e3
         // exec. point: b2fcfb58-25ba-4c56-bf74-122d82971f50
         // definition: Get_pressure_head
-        public static bool Get_pressure_headb2fcfb58_25ba_4c56_bf74_122d82971f50(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compartmentData, ref double xPos, ref RuleInterfaces.MELVENIX_RV5.StiffenerSupportingMembraneTankResult detailedResult, ref RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults resultSY, ref GALDALOR.Nauticus.Hull.Basis.Trigonometry.Vector accelerationVector, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrPressureHeadCalculator pressureHeadCalculator, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PressureHeadResult pressureHeadResult, GALDALOR.ShipRules.Common.IRuleService Service = null)
+        public static bool Get_pressure_headb2fcfb58_25ba_4c56_bf74_122d82971f50(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compartmentData, ref double xPos, ref RuleInterfaces.MELVENIX_RV5.StiffenerSupportingMembraneTankResult detailedResult, ref RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults resultSY, ref GALDALOR.Nauticus.Hull.Basis.Trigonometry.Vector accelerationVector, ref OBBEBEX.ShipRules.PanelCalcComponent.PcPressureHeadCalculator pressureHeadCalculator, ref OBBEBEX.ShipRules.PanelCalcComponent.PcPressureHeadResult pressureHeadResult, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
                 {
 
@@ -230,7 +230,7 @@ namespace Scripting
             // The calculator is built from the ship-motion accelerations and the compartment
             // geometry points. It must run after the acceleration step has filled
             // accelerationVector.
-            pressureHeadCalculator = new GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrPressureHeadCalculator(accelerationVector, compartmentData.GetGeometryPoints());
+            pressureHeadCalculator = new OBBEBEX.ShipRules.PanelCalcComponent.PcPressureHeadCalculator(accelerationVector, compartmentData.GetGeometryPoints());
 
             // The load point coordinates are divided by 1000 before the lookup. For example, y_l =
             // 12500 is passed as 12.5. The stored XPos, y_l and z_l keep the unscaled values.
@@ -506,8 +506,8 @@ namespace Scripting
                 // module instance id: 83175ffc-4fec-4db6-9f6f-2ec18e8bb7e3
                 // exec. point: b2fcfb58-25ba-4c56-bf74-122d82971f50
                 // definition: Get_pressure_head
-                GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrPressureHeadCalculator pressureHeadCalculator = null;
-                GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PressureHeadResult pressureHeadResult = null;
+                OBBEBEX.ShipRules.PanelCalcComponent.PcPressureHeadCalculator pressureHeadCalculator = null;
+                OBBEBEX.ShipRules.PanelCalcComponent.PcPressureHeadResult pressureHeadResult = null;
 
                 // The steps run in a fixed order: acceleration, pressure head, pressure, section
                 // modulus. Each one reads fields that the previous one wrote into detailedResult.
