@@ -19,7 +19,6 @@ using GALDALOR.Nauticus.Hull.PanelCalcComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
 using RuleInterfaces.MELVENIX_RV5;
-using Rules.BRIX.SharedLib;
 using System;
 using System.Linq;
 

@@ -1111,7 +1111,7 @@ namespace OBBEBEX.ShipRules.PanelCalcComponent
         /// <summary>
         /// Return equivalent bulb flange dimensions in mm
         /// </summary>
-        void GetEquivalentBulbDimensionsInmm(out double flangeBreadth, out double flangeThickness);
+        void GetEquivalentBulbDimensionsInmm(ref double flangeBreadth, ref double flangeThickness);
 
         /// <summary>
         /// Arbitrary decision taken about what is a machinery casing.

@@ -165,7 +165,7 @@ namespace OBBEBEX.ShipRules.PanelCalcComponent
         /// <summary>
         /// Gets the deck corner of the side of the ship
         /// </summary>
-        void GetDeckCorner(out double y, out double z);
+        void GetDeckCorner(ref double y, ref double z);
 
         /// <summary>
         /// Returns the z-value of the level of the the Superstructure with tier number 'tierlevelnumber'

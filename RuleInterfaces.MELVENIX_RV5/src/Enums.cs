@@ -128,7 +128,9 @@ namespace RuleInterfaces.MELVENIX_RV5
         SA,
         Yield,
         // Named by 087's design load sets.
-        None, PlateAndStiffener, FatigueTarget, ShipCondition
+        None, PlateAndStiffener, FatigueTarget, ShipCondition,
+        // Named by 087's local requirements.
+        Longitudinal_strength
     }
 
     // RLOAD_SCENARIO.loadApplication codes (047's SectionScantlingValues_OK stores 2 for scantling values).
@@ -214,7 +216,9 @@ namespace RuleInterfaces.MELVENIX_RV5
         Typical,
         UR_S11_S15_S17_First_Loading_Condition_Approach,
         // Named by 087's design load sets.
-        POST_REPAIR, FATIGUE_TARGET, NOT, ST, Yielding_and_Buckling, fatigue_assessment, yield_allowable_stress
+        POST_REPAIR, FATIGUE_TARGET, NOT, ST, Yielding_and_Buckling, fatigue_assessment, yield_allowable_stress,
+        // Named by 087's local requirements.
+        SLS, YielingLocalloads, Ch6_sec8, UReq, LongitudinalStrength
     }
 
     public enum EnumAssessmentMethod

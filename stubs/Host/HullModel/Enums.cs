@@ -30,7 +30,7 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         // The hull-girder state the BDF plug-in's acceleration calls set (080).
         , Hogging, Sagging
         // Named by the RV5 design load sets (087).
-        , SLAMMING, Homogeneous_Loading, Loaded, Normal
+        , SLAMMING, Homogeneous_Loading, Loaded, Normal, NB
     }
 
     public enum MEnumLevel1

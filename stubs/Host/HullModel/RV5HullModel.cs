@@ -20,6 +20,14 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
 
 namespace GALDALOR.Nauticus.Hull.Model
 {
+    /// <summary>Which set of acceptance criteria a requirement takes (rule edition or table variant), as the RV5 rule bases name them.</summary>
+    public enum WhichAcceptanceCriteriaEnum
+    {
+        Default, Vanilla, Reliability, PreProduction, forBottomAndSides, Ch2Sc1, Ch2Sc1_NSCApril15_PtbD,
+        Edition_01_07_2019, Edition_03_06_2020, Edition_01_07_2021, Edition_01_07_2021_NEW, S11A_2019_07, S11A_2019_07UR201908,
+        UR_S31_202008, UR_S32_202008, THRESHOLD_CRITERIA_BULK_HC, THRESHOLD_CRITERIA_BULK_OC, TRESHOLD_CRITERIA_WITH_HATCHWIDTH2LIMIT
+    }
+
     public partial class Ship
     {
         public DirectCalculatedLoads DirectCalculatedLoads { get; set; } = new DirectCalculatedLoads();
@@ -32,6 +40,10 @@ namespace GALDALOR.Nauticus.Hull.Model
         /// <summary>Bulk carrier for liquid cargo (BC-LIQ) and gas tanker with prismatic tanks of type A or B.</summary>
         public bool IsBCLIQ { get; set; }
         public bool IsGasTanker_PrismaticAandB { get; set; }
+        /// <summary>Enhanced survey programme (ESP) vessel; frame numbers bounding the rescue zone.</summary>
+        public bool IsESPVessel { get; set; }
+        public int RescueZoneFrom { get; set; }
+        public int RescueZoneTo { get; set; }
         public bool UseS11corrosions { get; set; }
         public bool IsOreCarrier { get; set; }
         public bool IsGrab { get; set; }
@@ -186,6 +198,8 @@ namespace GALDALOR.Nauticus.Hull.Model
     /// <summary>The ship's loading conditions and the one being assessed.</summary>
     public partial class ShipLoads
     {
+        /// <summary>Warnings (source, text) the load look-ups add while a prescriptive run has set the list; null when no run collects them.</summary>
+        public List<KeyValuePair<string, string>> ExternalWarnings { get; set; }
         public DNVRV5LoadingCondition CurrentLoadingCondition { get; set; }
         public LoadingTypeEnum CurrentCondition { get; set; }
     }

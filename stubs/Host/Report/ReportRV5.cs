@@ -69,7 +69,7 @@ namespace GALDALOR.Nauticus.Hull.Model
         public CLoadingConditionRow CsisLoadingCondition { get; set; } = new CLoadingConditionRow();
 
         /// <summary>The load of the compartment in this condition (by compartment name), or null when it is empty.</summary>
-        public DNVRV5CompartmentLoad CompartmentLoadFromCompData(DNVRV5CompartmentData comp)
+        public DNVRV5CompartmentLoad CompartmentLoadFromCompData(CompartmentData comp)
             => Loads.FirstOrDefault(l => l.CompartmentName == comp.Name);
 
         public CDistributedLoadRow[] GetDeckLoadRows() => DeckLoads.ToArray();
