@@ -2,8 +2,6 @@ using System;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using static GALDALOR.ShipRules.RuleServiceLibrary.CsRuleLibrary;
-using static GALDALOR.ShipRules.Common.BrixFunctions;
 using Hull = GALDALOR.Nauticus.Hull.Model.Hull;
 
 namespace Scripting
