@@ -13,5 +13,11 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
         public void AddMinThicknessResult(object result) => MinThicknessResults.Add(result);
         public void AddSlendernessResult(object result) => SlendernessResults.Add(result);
+
+        public List<object> MainFrameYieldingResults { get; } = new List<object>();
+        public List<object> MainFrameBracketYieldingResults { get; } = new List<object>();
+
+        public void AddMainFrameYieldingResult(object result) => MainFrameYieldingResults.Add(result);
+        public void AddMainFrameBracketYieldingResult(object result) => MainFrameBracketYieldingResults.Add(result);
     }
 }
