@@ -18,9 +18,6 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public List<object> MainFrameBucklingResults { get; } = new List<object>();
         public List<object> MainFrameBucklingIntermediateResults { get; } = new List<object>();
         public List<object> BowImpactResults { get; } = new List<object>();
-        /// <summary>Yielding result rows of a main frame and of its end brackets.</summary>
-        public List<object> MainFrameYieldingResults { get; } = new List<object>();
-        public List<object> MainFrameBracketYieldingResults { get; } = new List<object>();
 
         public void AddYieldingResult(object result) => YieldingResults.Add(result);
         public void AddBucklingResult(object result) => BucklingResults.Add(result);
