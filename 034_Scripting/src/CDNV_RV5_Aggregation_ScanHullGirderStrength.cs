@@ -598,17 +598,17 @@ namespace Scripting {
 				// collect minimum section modulus requirement from S11A analysis
 				if(theShip.ApplicableRules.IsContainerWithS11A)
 				{
-				List<S11AMinIreq> S11AMinIreqList = default;
+				List<S11AMinIreq> S11AMinIreqListAtX = default;
 				double xIreq = default;
 				int j;
 				int jMax;
-				get_S11MminIreq(ref resultsContainer, ref PosHGStrength, ref xPosition, ref S11AMinIreqList, ref xIreq, Service);
+				get_S11MminIreq(ref resultsContainer, ref PosHGStrength, ref xPosition, ref S11AMinIreqListAtX, ref xIreq, Service);
 				// get worst requirement
-				for(j = 0, jMax = S11AMinIreqList.Count; j<jMax; j++)
+				for(j = 0, jMax = S11AMinIreqListAtX.Count; j<jMax; j++)
 				{
 					S11AMinIreq xS11AMinIreq = default;
 					xS11AMinIreq = null;
-					xS11AMinIreq = S11AMinIreqList[j];
+					xS11AMinIreq = S11AMinIreqListAtX[j];
 					get_worst_req_(ref PosHGStrength, ref xIreq, ref xS11AMinIreq, Service);
 				}}
 				Save_sect_mod_req_results(ref theShip, ref resultsContainer, ref PosHGStrength, ref xPosition, ref sectModList, ref sectModBtmSag, ref sectModBtmHog, ref sectModDkSag, ref sectModDkHog, Service);

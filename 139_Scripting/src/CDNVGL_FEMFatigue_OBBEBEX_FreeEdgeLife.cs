@@ -25,27 +25,20 @@ namespace Scripting
         /// <summary>Declare data and read in common data</summary>
         public static bool DeclAndInit184f9e3e_0c40_46c6_9d4c_f217a1fada6b(ref RuleInterfaces.MELVENIX_RV5.FEMHotSpot theHotSpot, ref RuleInterfaces.MELVENIX_RV5.FreeEdgeBeam theBeam, ref RuleInterfaces.MELVENIX_RV5.ListBeamCase allBeamCases, ref RuleInterfaces.MELVENIX_RV5.ListFEMLoadCase allLoadCases, ref int iStress, ref int ElNo, ref Allegro.TaskExecution.RuleErrorList ErrorList, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
-        #line 179 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         // Both the running totals and the shared lists are reset here, so repeated runs on the
         // same hot spot do not accumulate damage from earlier calls.
         allLoadCases = new ListFEMLoadCase();
 
-        #line 180 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         iStress = 0;
 
-        #line 181 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         theHotSpot.D_air = 0;
 
-        #line 182 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         theHotSpot.D_tot = 0;
 
-        #line 183 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         ElNo = theBeam.ElNo;
 
-        #line 185 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         allBeamCases = new ListBeamCase();
 
-        #line 187 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         // Errors go to the service's list, so this method needs a non-null Service;
         // RunLinkCompiled supplies the global service when none is passed.
         ErrorList = Service.ErrorList;
@@ -54,13 +47,10 @@ namespace Scripting
         /// <summary>Create new LoadCaseList</summary>
         public static bool New_LoadCaseList(ref RuleInterfaces.MELVENIX_RV5.ListFEMLoadCase theLCases, ref RuleInterfaces.MELVENIX_RV5.FEMLoadCondition theLC, ref string thisCond, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
-        #line 197 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         theLCases = new ListFEMLoadCase();
 
-        #line 198 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         thisCond = theLC.LoadCond;
 
-        #line 202 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         theLC.delta_sigma_FS_j = 0;
         return true;
         }
@@ -73,37 +63,29 @@ namespace Scripting
         /// <summary>Read stresses for beam stress 1 (BS1)</summary>
         public static bool Set_sigma_BS1(ref RuleInterfaces.MELVENIX_RV5.ListBeamElStress theStresses, ref RuleInterfaces.MELVENIX_RV5.FreeEdgeBeam theBeam, ref RuleInterfaces.MELVENIX_RV5.FEMLoadCondition theLC, ref int iStress, ref int ElNo, ref double sigBSi1, ref Allegro.TaskExecution.RuleErrorList ErrorList, ref RuleInterfaces.MELVENIX_RV5.FEMLoadCase theLoadCase, ref string currentLoadCase, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
-        #line 232 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         // The stress list is read strictly in sequence through iStress, so any mismatch in
         // element, condition or case order is reported as fatal instead of pairing wrong stresses.
         if (theBeam.ElNo != theStresses[iStress].ElNo)
         {
-        #line 233 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
             ErrorList.FatalError("Element numbers are not matching: Element " + theBeam.ElNo.ToString() + " and " + theStresses[iStress].ElNo.ToString(), "");
         }
 
-        #line 236 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         if (theLC.LoadCond != theStresses[iStress].LoadCond) 
         {
-        #line 237 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
             ErrorList.FatalError("Stress transfer, load conditions are not matching: " + theLC.LoadCond + " and " + theStresses[iStress].LoadCond, "");
         }
 
-        #line 242 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         // The stress table holds two rows per load case, suffixed "-1" and "-2", one for each end
         // of the element; case "A" must be followed by rows "A-1" then "A-2".
         currentLoadCase = theLoadCase.LoadCase + "-1";
 
-        #line 244 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         if (currentLoadCase != theStresses[iStress].LoadCase)
         {
             ErrorList.FatalError("Stress transfer, load cases are not matching: " + currentLoadCase + " and " + theStresses[iStress].LoadCase, "");
         }
 
-        #line 248 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         sigBSi1 = theStresses[iStress].sigX;
 
-        #line 250 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         // Advancing here means Set_sigma_BS2 reads the row right after this one; calling them out
         // of order would swap the end stresses.
         iStress = iStress + 1;
@@ -112,40 +94,31 @@ namespace Scripting
         /// <summary>Read stresses for beam stress 2 (BS2)</summary>
         public static bool Set_sigma_BS2(ref RuleInterfaces.MELVENIX_RV5.ListBeamElStress theStresses, ref RuleInterfaces.MELVENIX_RV5.FreeEdgeBeam theBeam, ref RuleInterfaces.MELVENIX_RV5.FEMLoadCondition theLC, ref int iStress, ref int ElNo, ref double sigBSi2, ref Allegro.TaskExecution.RuleErrorList ErrorList, ref RuleInterfaces.MELVENIX_RV5.FEMLoadCase theLoadCase, ref string currentLoadCase, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
-        #line 259 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         if (theBeam.ElNo != theStresses[iStress].ElNo)
         {
-        #line 260 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
             ErrorList.FatalError("Element numbers are not matching: Element " + theBeam.ElNo.ToString() + " and " + theStresses[iStress].ElNo.ToString(), "");
         }
 
-        #line 263 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         if (theLC.LoadCond != theStresses[iStress].LoadCond) 
         {
-        #line 264 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
             ErrorList.FatalError("Stress transfer, load conditions are not matching: " + theLC.LoadCond + " and " + theStresses[iStress].LoadCond, "");
         }
 
-        #line 269 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         currentLoadCase = theLoadCase.LoadCase + "-2";
 
-        #line 270 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         if (currentLoadCase != theStresses[iStress].LoadCase)
         {
             ErrorList.FatalError("Stress transfer, load cases are not matching: " + currentLoadCase + " and " + theStresses[iStress].LoadCase, "");
         }
 
-        #line 274 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         sigBSi2 = theStresses[iStress].sigX;
 
-        #line 276 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         iStress = iStress + 1;
         return true;
         }
         /// <summary>Stress range</summary>
         public static bool delSigmaBS(ref double sigBSi1, ref double sigBSi2, ref double delSigBS, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
-        #line 287 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         // The range is the absolute difference of the two end stresses, so it never goes negative;
         // for example 120 and -40 give 160.
         delSigBS = System.Math.Abs(sigBSi1 - sigBSi2);
@@ -154,74 +127,57 @@ namespace Scripting
         /// <summary>Mean stress fraction of one LC</summary>
         public static bool sigmaMean(ref double sigBSi1, ref double sigBSi2, ref double delSigBS, ref RuleInterfaces.MELVENIX_RV5.FEMLoadCase theLoadCase, ref double sigMean, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
-        #line 297 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         // For example end stresses 120 and -40 give a mean of 40.
         sigMean = (sigBSi1 + sigBSi2) / 2;
 
-        #line 301 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         theLoadCase.delta_SigmaHS1 = sigBSi1;
 
-        #line 302 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         theLoadCase.delta_SigmaHS2 = sigBSi2;
 
-        #line 303 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         theLoadCase.delta_SigmaFS = delSigBS;
 
-        #line 304 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         theLoadCase.Sigma_mean_1 = sigMean;
         return true;
         }
         /// <summary>Dummy script</summary>
         public static bool Script(ref double maxDeltaSigmaFSij, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
-        #line 313 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         maxDeltaSigmaFSij = 0d;
         return true;
         }
         /// <summary>Input for following beam cases</summary>
         public static bool Get_parameters_from_theLoadCase_(ref RuleInterfaces.MELVENIX_RV5.FreeEdgeBeam theBeam, ref RuleInterfaces.MELVENIX_RV5.FEMLoadCondition theLC, ref RuleInterfaces.MELVENIX_RV5.BeamCase thisBeamCase, ref int ElNo, ref RuleInterfaces.MELVENIX_RV5.FEMLoadCase theLoadCase, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
-        #line 322 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         thisBeamCase = new RuleInterfaces.MELVENIX_RV5.BeamCase();
 
-        #line 323 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         thisBeamCase.ElNo = theBeam.ElNo;
 
-        #line 324 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         thisBeamCase.LoadCondition = theLC.LoadCond;
 
-        #line 325 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         thisBeamCase.DominantLoadCase = theLoadCase.LoadCase;
 
-        #line 326 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         thisBeamCase.sigBS1 = theLoadCase.delta_SigmaHS1;
 
-        #line 327 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         thisBeamCase.sigBS2 = theLoadCase.delta_SigmaHS2;
 
-        #line 328 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         thisBeamCase.deltaSigBS = theLoadCase.delta_SigmaFS;
 
-        #line 329 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         thisBeamCase.sigMean = theLoadCase.Sigma_mean_1;
         return true;
         }
         /// <summary>Correction factor mean stress</summary>
         public static bool f_mean(ref RuleInterfaces.MELVENIX_RV5.FEMHotSpot theHotSpot, ref RuleInterfaces.MELVENIX_RV5.BeamCase thisBeamCase, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
-        #line 338 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         // The mean-stress factor is 0.8 plus 0.4 times sigMean over twice f_e times the range,
         // clamped to 0.6 below and 1 above. For example sigMean 40, f_e 1 and range 160 give 0.8 +
         // 0.4*40/320 = 0.85. A zero range makes the division infinite, which the clamp turns into
         // 0.6 or 1.
         if (thisBeamCase.sigMean < 0) 
         {
-        #line 339 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
             thisBeamCase.fMean = System.Math.Max(0.6, 0.8 + 0.4 * thisBeamCase.sigMean / (2 * theHotSpot.f_e * thisBeamCase.deltaSigBS));
         }
         else
         {
-        #line 341 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
             thisBeamCase.fMean = System.Math.Min(1, 0.8 + 0.4 * thisBeamCase.sigMean / (2 * theHotSpot.f_e * thisBeamCase.deltaSigBS));
         }
         return true;
@@ -229,7 +185,6 @@ namespace Scripting
         /// <summary>Correction factor material</summary>
         public static bool f_material(ref RuleInterfaces.MELVENIX_RV5.FreeEdgeBeam theBeam, ref double fmaterial, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
-        #line 351 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         // For example ReH 235 gives 1200/1200 = 1.0, and ReH 355 gives 1200/1320 ≈ 0.91, so higher
         // yield strength lowers the factor.
         fmaterial = 1200 / (965 + theBeam.ReH);
@@ -238,10 +193,8 @@ namespace Scripting
         /// <summary>Correction factor thickness</summary>
         public static bool f_thck(ref RuleInterfaces.MELVENIX_RV5.FreeEdgeBeam theBeam, ref double fthick, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
-        #line 361 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         fthick = 1;
 
-        #line 363 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         // Thickness up to 25 keeps the factor at 1. Above that it is (t/25)^n; for example t 30
         // with n 0.2 gives 1.2^0.2 ≈ 1.037.
         if (theBeam.thick > 25)
@@ -257,30 +210,22 @@ namespace Scripting
         /// </summary>
         public static bool delFS(ref RuleInterfaces.MELVENIX_RV5.FEMHotSpot theHotSpot, ref RuleInterfaces.MELVENIX_RV5.FEMLoadCondition theLC, ref RuleInterfaces.MELVENIX_RV5.BeamCase thisBeamCase, ref RuleInterfaces.MELVENIX_RV5.BeamCase dimensioningBeamCase, ref double maxDeltaSigmaFSij, ref double fmaterial, ref double fthick, ref double fs, ref double fws, ref double delSigFS, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
-        #line 374 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         Rules.fs_correctionFactorStressGradient(theHotSpot.HSlocNo == GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums.FEMFatigueHotSpotType.LowerFlangeVsWeb, out fs);
-        #line 400 "FEMFatigue\Public\OBBEBEX_FEMFatigue.sgr"
 
-        #line 374 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         Rules.fws_correctionSupportingMember(theHotSpot.HSlocNo == GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums.FEMFatigueHotSpotType.LowerFlangeVsWeb, out fws);
 
-        #line 377 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         // The stress-gradient and supporting-member factors fs and fws are left out of this
         // per-case range. They are applied only to the dimensioning value stored on the load
         // condition.
         delSigFS = fmaterial * thisBeamCase.fMean * fthick * theHotSpot.f_c * theHotSpot.f_e * thisBeamCase.deltaSigBS;
 
-        #line 380 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         thisBeamCase.delSigFS = delSigFS;
 
-        #line 381 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         thisBeamCase.fMaterial = fmaterial;
 
-        #line 382 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         thisBeamCase.fThick = fthick;
         thisBeamCase.S_N_Class = theHotSpot.S_N_Class.ToString();
 
-        #line 385 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         // Using >= means that on equal ranges the later load case becomes dimensioning. The
         // maximum must be reset before each condition, which Script does, otherwise an earlier
         // condition's maximum would hide later cases.
@@ -302,25 +247,16 @@ namespace Scripting
         /// <summary>Add to beam results</summary>
         public static bool Add_to_beam_case(ref RuleInterfaces.MELVENIX_RV5.FEMHotSpot theHotSpot, ref RuleInterfaces.MELVENIX_RV5.ListBeamCase allBeamCases, ref double K2, ref double m, ref double delSig_q, ref RuleInterfaces.MELVENIX_RV5.BeamCase thisBeamCase, ref double D_E_j, ref double mu_j, ref double v_j, ref double N_D, ref double Ti0, ref double D_j, ref double delSigFS, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
-        #line 396 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         Rules.S_N_paramsAir(theHotSpot.S_N_Class, out K2, out m, out delSig_q);
-        #line 197 "FEMFatigue\Public\FEMFatigue_Computation.sgr"
 
-        #line 396 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         Rules.ElementaryFatigueDamage(theHotSpot.L, delSigFS, m, K2, delSig_q, Ti0, out N_D, out v_j, out mu_j, out D_E_j);
-        #line 217 "FEMFatigue\Public\FEMFatigue_Computation.sgr"
 
-        #line 396 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         Rules.CombinedFatigueDamage(D_E_j, theHotSpot.T_C25, theHotSpot.T_DF, out D_j);
-        #line 258 "FEMFatigue\Public\FEMFatigue_Computation.sgr"
 
-        #line 398 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         thisBeamCase.DE_air = D_E_j;
 
-        #line 399 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         thisBeamCase.DE_comb = D_j;
 
-        #line 400 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         // allBeamCases collects every load case of every condition. theBeamCases gets only one
         // dimensioning case per condition.
         allBeamCases.Add(thisBeamCase);
@@ -329,71 +265,57 @@ namespace Scripting
         /// <summary>Fatigue damage for each load condition - S-N parameters in air</summary>
         public static bool S_N_params_in_air(ref RuleInterfaces.MELVENIX_RV5.FEMHotSpot theHotSpot, ref double K2, ref double m, ref double delSig_q, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
-        #line 414 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         Rules.S_N_paramsAir(theHotSpot.S_N_Class, out K2, out m, out delSig_q);
         return true;
         }
         /// <summary>D_E_j</summary>
         public static bool D_E_j_(ref RuleInterfaces.MELVENIX_RV5.FEMHotSpot theHotSpot, ref RuleInterfaces.MELVENIX_RV5.FEMLoadCondition theLC, ref double K2, ref double m, ref double delSig_q, ref double D_E_j, ref double mu_j, ref double v_j, ref double N_D, ref double Ti0, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
-        #line 424 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         Rules.ElementaryFatigueDamage(theHotSpot.L, theLC.delta_sigma_FS_j, m, K2, delSig_q, Ti0, out N_D, out v_j, out mu_j, out D_E_j);
 
-        #line 433 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         theLC.mu_j = mu_j;
 
-        #line 434 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         theLC.v_j = v_j;
 
-        #line 435 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         theLC.D_E_j = D_E_j;
         return true;
         }
         /// <summary>Damage for load condition - combined</summary>
         public static bool D_combined__j_(ref RuleInterfaces.MELVENIX_RV5.FEMHotSpot theHotSpot, ref RuleInterfaces.MELVENIX_RV5.FEMLoadCondition theLC, ref double D_E_j, ref double D_j, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
-        #line 445 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         Rules.CombinedFatigueDamage(theLC.D_E_j, theHotSpot.T_C25, theHotSpot.T_DF, out D_j);
 
-        #line 446 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         theLC.D_j = D_j;
         return true;
         }
         /// <summary>Aggregated damage</summary>
         public static bool D_total(ref RuleInterfaces.MELVENIX_RV5.FEMHotSpot theHotSpot, ref RuleInterfaces.MELVENIX_RV5.FEMLoadCondition theLC, ref double D_E_j, ref double D_j, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
-        #line 455 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         // Damage from each condition is weighted by the time at sea f_0 and the condition's
         // fraction alpha_j, and summed across conditions.
         theHotSpot.D_air = theHotSpot.D_air + theHotSpot.f_0 * theLC.alpha_j * theLC.D_E_j;
 
-        #line 456 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         theHotSpot.D_tot = theHotSpot.D_tot + theHotSpot.f_0 * theLC.alpha_j * theLC.D_j;
         return true;
         }
         /// <summary>Add to beam results</summary>
         public static bool Add_to_beam_case791d7589_a580_4420_9c8b_31d3ce19d9d2(ref RuleInterfaces.MELVENIX_RV5.ListBeamCase theBeamCases, ref RuleInterfaces.MELVENIX_RV5.FEMLoadCondition theLC, ref RuleInterfaces.MELVENIX_RV5.BeamCase dimensioningBeamCase, ref double D_E_j, ref double D_j, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
-        #line 472 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         // Overwrites the per-case damage on the dimensioning case with the condition-level damage,
         // which includes fs and fws. Because the same object also sits in allBeamCases, that list
         // shows the overwritten values too.
         dimensioningBeamCase.DE_air = theLC.D_E_j;
 
-        #line 473 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         dimensioningBeamCase.DE_comb = theLC.D_j;
 
-        #line 474 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         theBeamCases.Add(dimensioningBeamCase);
         return true;
         }
         /// <summary>Fatigue life</summary>
         public static bool Fatigue_life(ref RuleInterfaces.MELVENIX_RV5.FEMHotSpot theHotSpot, ref double T_F, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
-        #line 484 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         Rules.FatigueLifeCalculation(theHotSpot.T_C25, theHotSpot.D_air, theHotSpot.D_tot, theHotSpot.T_DF, out T_F);
 
-        #line 485 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
         theHotSpot.T_F = T_F;
         return true;
         }
@@ -408,7 +330,6 @@ namespace Scripting
                 ruleService = GALDALOR.ShipRules.Common.TaskDiagramBase.GlobalService;
             }
             Service = ruleService;
-        #line 36 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
             ListFEMLoadCase theLCases = null;
             ListFEMLoadCase allLoadCases = null;
             FEMLoadCondition theLC = null;
@@ -427,28 +348,23 @@ namespace Scripting
             double maxDeltaSigmaFSij = 0;
             double T_F = 0;
 
-        #line 177 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
             // Must run before both loops, because the stress cursor and damage sums start at zero
             // only here.
             DeclAndInit184f9e3e_0c40_46c6_9d4c_f217a1fada6b(ref theHotSpot, ref theBeam, ref allBeamCases, ref allLoadCases, ref iStress, ref ElNo, ref ErrorList, Service);
 
             // For load condition j
-        #line 189 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
             for (int iCond = 0, nConds = theLoadConds.Count; iCond < nConds; iCond++)
             {
                 theLC = theLoadConds[iCond];
 
-        #line 195 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
                 New_LoadCaseList(ref theLCases, ref theLC, ref thisCond, Service);
 
-        #line 211 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
                 string thisLoadCondition = thisCond;
                 // Fills theLCases for this condition and appends the same cases to allLoadCases.
                 // The second loop finds them there by condition name.
                 Call_CDNVGL_FEMFatigue_OBBEBEX_CreateLoadCases_190001(ref loadCaseList, ref theLCases, ref allLoadCases, ref thisLoadCondition, Service);
                 thisCond = thisLoadCondition;
 
-        #line 213 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
                 // Consumes two stress rows per load case, in the same order as theLCases, so the
                 // stress list must follow that order.
                 for (int iCase = 0, nCases = theLCases.Count; iCase < nCases; iCase++)
@@ -459,22 +375,17 @@ namespace Scripting
                     double sigMean = 0;
 
                     // stress at one end of the element
-        #line 207 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
                     Set_sigma_BS1(ref theStresses, ref theBeam, ref theLC, ref iStress, ref ElNo, ref sigBSi1, ref ErrorList, ref theLoadCase, ref currentLoadCase, Service);
 
                     // stress at the other end of the element
-        #line 209 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
                     Set_sigma_BS2(ref theStresses, ref theBeam, ref theLC, ref iStress, ref ElNo, ref sigBSi2, ref ErrorList, ref theLoadCase, ref currentLoadCase, Service);
 
-        #line 212 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
                     delSigmaBS(ref sigBSi1, ref sigBSi2, ref delSigBS, Service);
 
-        #line 214 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
                     sigmaMean(ref sigBSi1, ref sigBSi2, ref delSigBS, ref theLoadCase, ref sigMean, Service);
                 }
             }
 
-        #line 224 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
             // The second pass depends on stresses set in the first; merging the loops would read
             // load cases before their stresses are filled.
             for (int iCond = 0, nConds = theLoadConds.Count; iCond < nConds; iCond++)
@@ -490,7 +401,6 @@ namespace Scripting
                 // Resets the running maximum so each condition picks its own dimensioning case.
                 Script(ref maxDeltaSigmaFSij, Service);
 
-        #line 248 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
                 for (int iCase = 0, nCases = allLoadCases.Count; iCase < nCases; iCase++)
                 {
                     FEMLoadCase theLoadCase = null;
@@ -506,50 +416,37 @@ namespace Scripting
                         double fws = 0;
                         double delSigFS = 0;
 
-        #line 250 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
                         Get_parameters_from_theLoadCase_(ref theBeam, ref theLC, ref thisBeamCase, ref ElNo, ref theLoadCase, Service);
 
-        #line 255 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
                         f_mean(ref theHotSpot, ref thisBeamCase, Service);
 
-        #line 261 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
                         f_material(ref theBeam, ref fmaterial, Service);
 
-        #line 262 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
                         f_thck(ref theBeam, ref fthick, Service);
 
-        #line 272 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
                         delFS(ref theHotSpot, ref theLC, ref thisBeamCase, ref dimensioningBeamCase, ref maxDeltaSigmaFSij, ref fmaterial, ref fthick, ref fs, ref fws, ref delSigFS, Service);
 
-        #line 313 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
                         Add_to_beam_case(ref theHotSpot, ref allBeamCases, ref K2, ref m, ref delSig_q, ref thisBeamCase, ref D_E_j, ref mu_j, ref v_j, ref N_D, ref Ti0, ref D_com_j, ref delSigFS, Service);
                     }
                 }
 
-        #line 383 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
                 // Runs after the case loop because it uses delta_sigma_FS_j, the largest corrected
                 // range of the condition. If a condition has no matching cases, that value stays 0
                 // and dimensioningBeamCase keeps the previous condition's object.
                 S_N_params_in_air(ref theHotSpot, ref K2, ref m, ref delSig_q, Service);
 
-        #line 388 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
                 D_E_j_(ref theHotSpot, ref theLC, ref K2, ref m, ref delSig_q, ref D_E_j, ref mu_j, ref v_j, ref N_D, ref Ti0, Service);
 
-        #line 391 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
                 D_combined__j_(ref theHotSpot, ref theLC, ref D_E_j, ref D_com_j, Service);
 
-        #line 393 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
                 D_total(ref theHotSpot, ref theLC, ref D_E_j, ref D_com_j, Service);
 
-        #line 402 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
                 Add_to_beam_case791d7589_a580_4420_9c8b_31d3ce19d9d2(ref theBeamCases, ref theLC, ref dimensioningBeamCase, ref D_E_j, ref D_com_j, Service);
             }
 
-        #line 488 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
             // Uses the sums over all conditions, so it must come after the loop.
             Fatigue_life(ref theHotSpot, ref T_F, Service);
 
-        #line 545 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
             if (bAdd2HDF5)
             {
                 var hdf5Context = new DualRuleTaskExecutionContext ();
@@ -562,7 +459,6 @@ namespace Scripting
                     // table.
                     HDF5Group = "FEMfatigueGroup", HDF5Table = "AllLoadCases", ItemArrayName = "allBeamCases", ItemType = "RuleInterfaces.MELVENIX_RV5.BeamCase", ReplaceKeyColumnIndex = 0, ReplaceKeyVariableName = "ElNo", ReplaceRemoveRows = false, RowCount = -1, RowIndexFirst = -1, Mode = GALDALOR.ShipRules.Common.HDF5Mode.Overwrite
                 }.Execute(null, hdf5Context);
-        #line 546 "FEMFatigue\Link_FreeEdgeLifeLinear.sgr"
             }
         return true;
         }

@@ -38,6 +38,14 @@ namespace RuleInterfaces.MELVENIX_RV5
         public double zPosInnerBottom { get; set; }
     }
 
+    public partial class FatigueDamagePerLC
+    {
+        public string Dj_air_HS1 { get; set; }
+        public string Dj_HS1 { get; set; }
+        public string Dj_air_HS2 { get; set; }
+        public string Dj_HS2 { get; set; }
+    }
+
     public partial class FEMHotSpot
     {
         public bool DisregardMeanStress { get; set; }

@@ -45,7 +45,7 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public partial class FEMLoadCondition : global::RuleInterfaces.CSRH.FEMLoadCondition { }
     [Serializable] public class FEMLowCycleFatigue : global::RuleInterfaces.GALRETO.FEMLowCycleFatigue { }
     [Serializable] public class FEMLowCycleIntermediateResults : global::RuleInterfaces.GALRETO.FEMLowCycleIntermediateResults { }
-    [Serializable] public class FatigueDamagePerLC : global::RuleInterfaces.CSRH.FatigueDamagePerLC { }
+    [Serializable] public partial class FatigueDamagePerLC : global::RuleInterfaces.CSRH.FatigueDamagePerLC { }
     [Serializable] public class FatigueIntermediateResult : global::RuleInterfaces.GALRETO.FatigueIntermediateResult { }
     [Serializable] public class FatiguePlateIntermediateResult : global::RuleInterfaces.GALRETO.FatiguePlateIntermediateResult { }
     [Serializable] public class FileFEMstresses : global::RuleInterfaces.CSRH.FileFEMstresses { }
@@ -126,7 +126,7 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public partial class PolarClassFrameResult : global::RuleInterfaces.CSRH.PolarClassFrameResult { }
     [Serializable] public class PolarClassPlateResult : global::RuleInterfaces.CSRH.PolarClassPlateResult { }
     [Serializable] public class PositionCorrugatedSummary : global::RuleInterfaces.CSRH.PositionCorrugatedSummary { }
-    [Serializable] public class PositionHGStrengthSummary : global::RuleInterfaces.CSRH.PositionHGStrengthSummary { }
+    [Serializable] public class PositionHGStrengthSummary : global::CTasks_HSLC_WordPrescriptiveReport.Interfaces.PositionHGStrengthSummary { }
     [Serializable] public class PositionMainFrameSummary : global::RuleInterfaces.CSRH.PositionMainFrameSummary { }
     [Serializable] public class PositionPlateSummary : global::RuleInterfaces.GALRETO.PositionPlateSummary { }
     [Serializable] public partial class PositionStiffenerSummary : global::CTasks_HSLC_WordPrescriptiveReport.Interfaces.PositionStiffenerSummary { }
@@ -147,7 +147,7 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public class S11AMinIreq : global::RuleInterfaces.GALRETO.S11AMinIreq { }
     [Serializable] public class ScantlingConnectionStrengthSummary : global::CTasks_HSLC_WordPrescriptiveReport.Interfaces.ScantlingConnectionStrengthSummary { }
     [Serializable] public class ScantlingMainFrameSummary : global::RuleInterfaces.CSRH.ScantlingMainFrameSummary { }
-    [Serializable] public class ScantlingPlateSummary : global::RuleInterfaces.HSLC.ScantlingPlateSummary { }
+    [Serializable] public class ScantlingPlateSummary : global::CTasks_HSLC_WordPrescriptiveReport.Interfaces.ScantlingPlateSummary { }
     [Serializable] public class ScantlingShearFlow : global::RuleInterfaces.CSRH.ScantlingShearFlow { }
     [Serializable] public partial class ScantlingStiffenerSummary : global::CTasks_HSLC_WordPrescriptiveReport.Interfaces.ScantlingStiffenerSummary { }
     [Serializable] public partial class ScantlingTrvStiffenerSummary : global::CTasks_HSLC_WordPrescriptiveReport.Interfaces.ScantlingTrvStiffenerSummary { }

@@ -1,5 +1,6 @@
 // Stand-in for the hull application's cross-section stiffener model (GALDALOR.Nauticus.Hull.CrossSection,
-// absent host): the stiffener and end-connection data the RV5 effective-span rules read and correct.
+// absent host): the stiffener and end-connection data the RV5 effective-span rules read and correct, the plate's
+// fatigue S-N curve.
 // Plain data holders; a run or test fills them.
 namespace GALDALOR.Nauticus.Hull.CrossSection
 {
@@ -27,6 +28,12 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         public double WebDist { get; set; }
         public MEndConnection EndConnectionAft { get; set; }
         public MEndConnection EndConnectionFwd { get; set; }
+    }
+
+    public partial class MPlate
+    {
+        /// <summary>The S-N curve the user set for the plate's fatigue check ("B", "C1", ..., or "No calc").</summary>
+        public string Fatigue_SNCurve { get; set; }
     }
 
     public partial class MEndConnection

@@ -29,6 +29,14 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         , SteelWeightCondition
         // The hull-girder state the BDF plug-in's acceleration calls set (080).
         , Hogging, Sagging
+        // The container-carrier fatigue loading conditions the RV5 aggregation (034) groups by short text.
+        , A, B, C, D
+    }
+
+    /// <summary>The short text of a loading type, the name its loading conditions carry (the enum member's name).</summary>
+    public static class LoadingType
+    {
+        public static string ShortText(LoadingTypeEnum value) => value.ToString();
     }
 
     public enum MEnumLevel1

@@ -89,6 +89,8 @@ namespace GALDALOR.Nauticus.Hull.Model
         public List<DNVRV5LoadingCondition> AllLoadingConditions { get; } = new List<DNVRV5LoadingCondition>();
         public List<DNVRV5LoadingCondition> LoadingConditionsFlooding { get; } = new List<DNVRV5LoadingCondition>();
         public List<DNVRV5LoadingCondition> LoadingConditionsSurvival { get; } = new List<DNVRV5LoadingCondition>();
+        /// <summary>Fraction of the design life at sea (the fatigue set's f0).</summary>
+        public double FractionTimeAtSea { get; set; }
     }
 
     public partial class ShipLoads

@@ -2,7 +2,8 @@
 // WriteRuleObjectsToHDF5 (PULSTaskRuntime.cs) takes it: Create makes a new file; Add appends the rows to the table
 // (WriteRuleObjectsToHDF5.HSLC.cs), as do Append, Merge and HDF5_Merge, and WriteOrReplaceRows after dropping the rows
 // whose key column holds the ReplaceKeyVariableName value (WriteRuleObjectsToHDF5.CSRH.cs); the others keep the file's
-// other tables and write the table anew.
+// other tables and write the table anew (ModeReplaceTable, Truncate and CreateOrRecreate among them, as the RV5 rule
+// bases name them).
 namespace GALDALOR.ShipRules.Common
 {
     public enum HDF5Mode
@@ -17,6 +18,9 @@ namespace GALDALOR.ShipRules.Common
         Replace,
         Merge,
         HDF5_Merge,
-        WriteOrReplaceRows
+        WriteOrReplaceRows,
+        ModeReplaceTable,
+        Truncate,
+        CreateOrRecreate
     }
 }
