@@ -30,27 +30,69 @@ namespace Scripting
 {
     public partial class AllRuleBases
     {
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         IRuleRuntimeServices rts;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_TotalCorrosionAddition_GetStiffener_TC_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_TotalCorrosionAddition_GetGrossThickness_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_TotalCorrosionAddition_Get_TC1side_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_TotalCorrosionAddition_Get_TC1sideS11A_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_TotalCorrosionAddition_GetGrossRequiredThickness_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_TotalCorrosionAddition_GetMax_TC_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_TotalCorrosionAddition_GetAppliedCorrAddForStiffener_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_TotalCorrosionAddition_GetAppliedCorrAdd_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool GetCorrZoneBelowDeck_GetCorrZoneBelowDeck_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool EffectiveBendingSpan_EffBendingSpanDoubleSkin_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool EffectiveBendingSpan_EffBendingSpanHS1andHS2_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool EffectiveBendingSpan_GetConnTypeNo_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool WarpingSpan_GetWarpingSpan_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_T_Net_Min_Superstructure_Deck_OKMinNetThicknessOfDecksOfSuperstructures_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_T_Net_Min_Superstructure_End_OKMinNetThicknessOfEndBulkheadOfSuperstructures_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_Dll_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_T_Net_Min_SuperstructureYieldingCheck_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_MinNetThicknessOfSuperstructureInternallWall_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_SetSuperstructureAndDeckHouseCode_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_IsSuperstructureSide_Executed = false;
+#endif
 
         public bool GetStiffener_tC(double tC1, out double tC)
         {
@@ -965,6 +1007,7 @@ namespace Scripting
             return returnvalue;
         }
 
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool t_net_min_superstructure_deck_OK(Ship shipHM, bool isExposedDeck, int tierNumber, out double t)
         {
             bool	returnvalue			= false;
@@ -1026,7 +1069,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool t_net_min_superstructure_end_OK(Ship shipHM, int tierNumber, MEnumLevel1 level1Pos, bool isProtectedFrontBulkhead, out double t)
         {
             bool	returnvalue			= false;
@@ -1114,7 +1159,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool Dll_OK(Ship shipHM, out double Dll)
         {
             bool	returnvalue			= false;
@@ -1165,7 +1212,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool t_net_min_superstructure(double p, double b, double alpha_p, MEnumSteelType steelType, double ReH, double tensileRm, string materialName, double Ca, out double t)
         {
             bool	returnvalue			= false;
@@ -1222,7 +1271,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool t_net_min_superstructure_internal_wall_OK(Ship shipHM, PrPlate prPlate, out double t)
         {
             bool	returnvalue			= false;
@@ -1292,7 +1343,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool SetSuperstructureAndDeckHouseCode(IPcLocalScantlings prLoacalScantling, HSRDesignLoadsType HSRDesignLoads)
         {
             bool	returnvalue			= false;
@@ -1358,7 +1411,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool IsSuperstructureSide(MEnumLevel1 level1Pos, HSRDesignLoadsType HSRDesignLoads)
         {
             bool	returnvalue			= false;
@@ -1402,5 +1457,6 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
     }
 }
