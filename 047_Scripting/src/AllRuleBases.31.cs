@@ -94,6 +94,7 @@ namespace Scripting
         public bool HSR_Ch6_Sc8_Superstructure_IsSuperstructureSide_Executed = false;
 #endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         public bool GetStiffener_tC(double tC1, out double tC)
         {
             bool	returnvalue			= false;
@@ -165,7 +166,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         public bool GetGrossThickness(double t_net, double t_c, out double t_gr)
         {
             bool	returnvalue			= false;
@@ -282,7 +285,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         public bool Get_tC1side(CSRCompartmentTypeEnum compType, bool isLowerPart, bool isIB3Notation, bool isUpperSurfaceOfDeck, out double tC1side)
         {
             bool	returnvalue			= false;
@@ -333,7 +338,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         public bool Get_tC1sideS11A(CSRCompartmentTypeEnum compType, bool isLowerPart, bool isIB3Notation, bool isUpperSurfaceOfDeck, out double tC1side)
         {
             bool	returnvalue			= false;
@@ -384,7 +391,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         public bool GetGrossRequiredThickness(double t, double tC, bool tcOverridden, out double t_gr)
         {
             bool	returnvalue			= false;
@@ -446,7 +455,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         public bool GetMax_tC(double t_gr_off, out double tCmax)
         {
             bool	returnvalue			= false;
@@ -499,7 +510,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         public bool GetAppliedCorrAddForStiffener_OK(bool isFlatbar, double t_w_gross, double t_f_gross, double t_c, out double t_c_w_applied, out double t_c_f_applied)
         {
             bool	returnvalue			= false;
@@ -578,7 +591,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         public bool GetAppliedCorrAdd_OK(double t_bracket_gross, double t_c, out double t_c_bracket_applied)
         {
             bool	returnvalue			= false;
@@ -642,7 +657,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         public bool GetCorrZoneBelowDeck(Ship theShip, out double corrZoneBelowDeck)
         {
             bool	returnvalue			= false;
@@ -714,6 +731,7 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
         public bool EffBendingSpanDoubleSkin(int typeID, bool bMirrored, bool bUseAft, MEndConnection endConn, double Hstf, out double dL, out double Xdist)
         {
