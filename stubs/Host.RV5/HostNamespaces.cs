@@ -1294,6 +1294,8 @@ namespace MELVENIX.ShipRules.Services.DataAccess { internal static class RV5More
 namespace MELVENIX.ShipRules.TaskActivities { internal static class RV5MoreNamespace { } }
 namespace MELVENIX.ShipRules.Utilities { internal static class RV5MoreNamespace { } }
 namespace MELVENIX.UR.Lib.OpenHullPatch { internal static class RV5MoreNamespace { } }
+namespace MELVENIX_UnitsAndDimensions { internal static class RV5MoreNamespace { } }
+namespace MELVENIX_UnitsAndDimensions.SIUnits.Types { internal static class RV5MoreNamespace { } }
 namespace OBBEBEX.Hull.ShipModel.Panels { internal static class RV5MoreNamespace { } }
 namespace OBBEBEX.PanelCalculator { internal static class RV5MoreNamespace { } }
 namespace OBBEBEX.Rules.Definitions { internal static class RV5MoreNamespace { } }
