@@ -30,28 +30,71 @@ namespace Scripting
 {
     public partial class AllRuleBases
     {
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         IRuleRuntimeServices rts;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_TotalCorrosionAddition_GetStiffener_TC_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_TotalCorrosionAddition_GetGrossThickness_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_TotalCorrosionAddition_Get_TC1side_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_TotalCorrosionAddition_Get_TC1sideS11A_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_TotalCorrosionAddition_GetGrossRequiredThickness_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_TotalCorrosionAddition_GetMax_TC_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_TotalCorrosionAddition_GetAppliedCorrAddForStiffener_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_TotalCorrosionAddition_GetAppliedCorrAdd_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool GetCorrZoneBelowDeck_GetCorrZoneBelowDeck_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool EffectiveBendingSpan_EffBendingSpanDoubleSkin_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool EffectiveBendingSpan_EffBendingSpanHS1andHS2_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool EffectiveBendingSpan_GetConnTypeNo_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool WarpingSpan_GetWarpingSpan_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_T_Net_Min_Superstructure_Deck_OKMinNetThicknessOfDecksOfSuperstructures_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_T_Net_Min_Superstructure_End_OKMinNetThicknessOfEndBulkheadOfSuperstructures_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_Dll_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_T_Net_Min_SuperstructureYieldingCheck_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_MinNetThicknessOfSuperstructureInternallWall_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_SetSuperstructureAndDeckHouseCode_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_IsSuperstructureSide_Executed = false;
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         public bool GetStiffener_tC(double tC1, out double tC)
         {
             bool	returnvalue			= false;
@@ -123,7 +166,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         public bool GetGrossThickness(double t_net, double t_c, out double t_gr)
         {
             bool	returnvalue			= false;
@@ -240,7 +285,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         public bool Get_tC1side(CSRCompartmentTypeEnum compType, bool isLowerPart, bool isIB3Notation, bool isUpperSurfaceOfDeck, out double tC1side)
         {
             bool	returnvalue			= false;
@@ -291,7 +338,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         public bool Get_tC1sideS11A(CSRCompartmentTypeEnum compType, bool isLowerPart, bool isIB3Notation, bool isUpperSurfaceOfDeck, out double tC1side)
         {
             bool	returnvalue			= false;
@@ -342,7 +391,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         public bool GetGrossRequiredThickness(double t, double tC, bool tcOverridden, out double t_gr)
         {
             bool	returnvalue			= false;
@@ -404,7 +455,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         public bool GetMax_tC(double t_gr_off, out double tCmax)
         {
             bool	returnvalue			= false;
@@ -457,7 +510,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         public bool GetAppliedCorrAddForStiffener_OK(bool isFlatbar, double t_w_gross, double t_f_gross, double t_c, out double t_c_w_applied, out double t_c_f_applied)
         {
             bool	returnvalue			= false;
@@ -536,7 +591,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         public bool GetAppliedCorrAdd_OK(double t_bracket_gross, double t_c, out double t_c_bracket_applied)
         {
             bool	returnvalue			= false;
@@ -600,7 +657,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         public bool GetCorrZoneBelowDeck(Ship theShip, out double corrZoneBelowDeck)
         {
             bool	returnvalue			= false;
@@ -672,6 +731,7 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
         public bool EffBendingSpanDoubleSkin(int typeID, bool bMirrored, bool bUseAft, MEndConnection endConn, double Hstf, out double dL, out double Xdist)
         {
@@ -965,6 +1025,7 @@ namespace Scripting
             return returnvalue;
         }
 
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool t_net_min_superstructure_deck_OK(Ship shipHM, bool isExposedDeck, int tierNumber, out double t)
         {
             bool	returnvalue			= false;
@@ -1026,7 +1087,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool t_net_min_superstructure_end_OK(Ship shipHM, int tierNumber, MEnumLevel1 level1Pos, bool isProtectedFrontBulkhead, out double t)
         {
             bool	returnvalue			= false;
@@ -1114,7 +1177,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool Dll_OK(Ship shipHM, out double Dll)
         {
             bool	returnvalue			= false;
@@ -1165,7 +1230,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool t_net_min_superstructure(double p, double b, double alpha_p, MEnumSteelType steelType, double ReH, double tensileRm, string materialName, double Ca, out double t)
         {
             bool	returnvalue			= false;
@@ -1222,7 +1289,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool t_net_min_superstructure_internal_wall_OK(Ship shipHM, PrPlate prPlate, out double t)
         {
             bool	returnvalue			= false;
@@ -1292,7 +1361,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool SetSuperstructureAndDeckHouseCode(IPcLocalScantlings prLoacalScantling, HSRDesignLoadsType HSRDesignLoads)
         {
             bool	returnvalue			= false;
@@ -1358,7 +1429,9 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool IsSuperstructureSide(MEnumLevel1 level1Pos, HSRDesignLoadsType HSRDesignLoads)
         {
             bool	returnvalue			= false;
@@ -1402,5 +1475,6 @@ namespace Scripting
             }
             return returnvalue;
         }
+#endif
     }
 }

@@ -31,6 +31,14 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         , Hogging, Sagging
         // Named by the RV5 design load sets (087).
         , SLAMMING, Homogeneous_Loading, Loaded, Normal, NB
+        // The container-carrier fatigue loading conditions the RV5 aggregation (034) groups by short text.
+        , A, B, C, D
+    }
+
+    /// <summary>The short text of a loading type, the name its loading conditions carry (the enum member's name).</summary>
+    public static class LoadingType
+    {
+        public static string ShortText(LoadingTypeEnum value) => value.ToString();
     }
 
     public enum MEnumLevel1
