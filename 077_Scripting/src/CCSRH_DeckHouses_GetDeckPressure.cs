@@ -81,9 +81,9 @@ namespace Scripting
                 rlsdef.GM = loadingCondition.GM;
                 rlsdef.r_rollGyr = loadingCondition.Kr;
                 // Define design load specific data.   
-                HSRDesignLoads.IsPrescriptiveRuleRequirements = (uint)BoolType.btShow;
-                HSRDesignLoads.shedderArr = (uint)BoolType.btDontShow;
-                HSRDesignLoads.IsSectionScantlings = (uint)BoolType.btShow;
+                HSRDesignLoads.IsPrescriptiveRuleRequirements = (int)BoolType.btShow;
+                HSRDesignLoads.shedderArr = (int)BoolType.btDontShow;
+                HSRDesignLoads.IsSectionScantlings = (int)BoolType.btShow;
                 HSRDesignLoads.IsFrontBhdProtectedBehindOtherDeckhouse = false;//Just a precaution, doesn't influence preliminary calculations...
             return true;
         }

@@ -64,7 +64,7 @@ namespace Scripting
             assessment = AssessmentType.Panel;
             // The distributed load centre is placed at the evaluation point, so the rule computes
             // accelerations at this x and y.
-            HSRDesignLoads.IsDistributedLoad = (uint)BoolType.btShow;
+            HSRDesignLoads.IsDistributedLoad = (int)BoolType.btShow;
             HSRDesignLoads.xCg_DistributedLoad = X_Pos_metre;
             HSRDesignLoads.yCg_DistributedLoad = Ypos;
             return true;

@@ -10,10 +10,10 @@ using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using MELVENIX.ShipRules.RuleInterfaces.CSRH;
-using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces.CSRH;
 
 namespace Scripting
 {     
+	using RuleInterfaces = global::RuleInterfaces.CSRH;
     /// <summary>
     /// This task reads the deckhouse input files in a fixed order: the info file, then the
     /// deckhouse data, then either the decks or the three bulkheads, as chosen by the calculation

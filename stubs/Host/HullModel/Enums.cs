@@ -29,6 +29,8 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         , SteelWeightCondition
         // The hull-girder state the BDF plug-in's acceleration calls set (080).
         , Hogging, Sagging
+        // Named by the CSR-H deckhouse task (077).
+        , LightWeight, HomeHarborFWE, AgainstYardQuay
     }
 
     public enum MEnumLevel1
