@@ -10,6 +10,7 @@ namespace Scripting
     {
     public partial class AllRuleBases
         {
+#if CSRH_F_BDG_OT // f_bdg_Pt2Ch2Sec3_154_OK_Sub1 (the OT-1..OT-3 load sets) is in no part
         /// <summary>
         /// Sec.3 [2.1.5]
         /// </summary>
@@ -143,6 +144,7 @@ namespace Scripting
 
             #endregion
             }// end of procedure: ZaboveUpperDeck_DkTrv			
+#endif
         /// <summary>
         /// Sec.3 [2.1.5] Table 3 
         /// </summary>

@@ -55,7 +55,6 @@ namespace Scripting
     using GALDALOR.Shared.DLL.DrawingModel.Collections;
     
     using MELVENIX.ShipRules.RuleInterfaces.Pane;
-    using static RuleInterfaces.CSRH.CommonMethodsCore;
     
     public class CPSMrequirements_DkTrvRequirements : GALDALOR.ShipRules.Common.TaskDiagramBase
     {

@@ -67,6 +67,9 @@ namespace GALDALOR.Nauticus.Hull.Model
     public class CompartmentLoad
     {
         public CompLoadTypeEnum LoadType { get; set; }
+        public string LoadTypeString { get; set; }
+        /// <summary>The compartment the load is in (its name, as the PSM tasks print it).</summary>
+        public string CompartmentReference { get; set; }
         /// <summary>Density [t/m3], filling height [mm], angle of repose [deg], permeability, bulk cargo mass [t].</summary>
         public double Density { get; set; }
         public double FillingHeight { get; set; }
@@ -78,7 +81,6 @@ namespace GALDALOR.Nauticus.Hull.Model
     /// <summary>The load of a CSR-H compartment in one loading condition.</summary>
     public partial class CSRHCompartmentLoadFatigue : CompartmentLoad
     {
-        public string LoadTypeString { get; set; }
         public bool IsWaterBallastLoad { get; set; }
         /// <summary>Pressure valve setting [kN/m2].</summary>
         public double PressureValveSettingS { get; set; }

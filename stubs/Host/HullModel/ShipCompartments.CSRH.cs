@@ -15,6 +15,12 @@ namespace GALDALOR.Nauticus.Hull.Model
         public double MaximumTankHeight { get; set; }
     }
 
+    public partial class CompartmentData
+    {
+        /// <summary>The CSIS compartment row the compartment was made from.</summary>
+        public CCompartment CsisComp { get; set; }
+    }
+
     public partial class ShipCompartments
     {
         /// <summary>The ship model's CSR-H compartment made from a CSIS compartment row (by name), or null.</summary>

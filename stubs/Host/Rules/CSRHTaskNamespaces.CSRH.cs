@@ -106,6 +106,7 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.ShipLoadsDS { internal static class C
 namespace GALDALOR.Nauticus.Hull.CsisModel.Sofos_DefaultDS { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.Nauticus.Hull.CsisModel.StiffenerProperties { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.Nauticus.Hull.CsisModel.Strength.Data { internal static class CSRHTasksNamespace { } }
+namespace GALDALOR.Nauticus.Hull.CsisModel.Types { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.Nauticus.Hull.CsisModel.Validator.Interfaces { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Factories { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Factory.ModelServices { internal static class CSRHTasksNamespace { } }
