@@ -6,7 +6,7 @@ namespace Scripting
     /// <summary>
     /// Declares no members; all behaviour comes from TaskDiagramBase.
     /// </summary>
-    public class CCSRH_Aggregation_SummaryMetaData : TaskDiagramBase
+    public partial class CCSRH_Aggregation_SummaryMetaData : TaskDiagramBase
     {
         public CCSRH_Aggregation_SummaryMetaData() : base()
         {

@@ -1,4 +1,4 @@
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
+using RuleInterfaces.CSRH;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
@@ -21,7 +21,7 @@ namespace Scripting
     /// Supplies the table folders and column attribute lists for the strength summary tables. Every
     /// method here always returns true, and each result goes back only through its ref parameters.
     /// </summary>
-    public class CCSRH_Aggregation_SummaryMetaData: GALDALOR.ShipRules.Common.TaskDiagramBase
+    public partial class CCSRH_Aggregation_SummaryMetaData: GALDALOR.ShipRules.Common.TaskDiagramBase
     {
         #region Eta rel for Critical SPan
 

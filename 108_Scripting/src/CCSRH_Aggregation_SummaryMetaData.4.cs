@@ -19,7 +19,6 @@ using Addin_CSRH.BusinessLogic.EnumsAndClasses;
 using Addin_CSRH.BusinessLogic.HullAggregation;
 using Addin_CSRH.BusinessLogic;
 using Addin_CSRH.Resources;
-using static Addin_CSRH.BusinessLogic.Components.CCSRH_Aggregation_ModuleInstances;
 
 
 namespace Scripting

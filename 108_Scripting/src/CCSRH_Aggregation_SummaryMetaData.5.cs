@@ -29,7 +29,6 @@ using GALDALOR.ShipRules.Common.Model.Report;
 using GALDALOR.ShipRules.Common.Model.Results;
 using GALDALOR.ShipRules.Common.SimplePlateModel;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using DesignState = MELVENIX.ShipRules.RuleInterfaces.CSRH.DesignState;
 using Allegro.TaskExecution.Logger;
 
 namespace Scripting

@@ -4,7 +4,7 @@ using GALDALOR.ShipRules.Common.CreateMetaData;
 
 namespace Scripting
 {
-    public class CCSRH_Aggregation_SummaryMetaData : GALDALOR.ShipRules.Common.TaskDiagramBase
+    public partial class CCSRH_Aggregation_SummaryMetaData : GALDALOR.ShipRules.Common.TaskDiagramBase
     {
 
         /// <summary>

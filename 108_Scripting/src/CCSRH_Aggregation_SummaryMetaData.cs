@@ -26,7 +26,7 @@ namespace Scripting
 	/// Builds display metadata for the summary tables. Each method fills a fresh list or path
 	/// through its ref argument and always returns true.
 	/// </summary>
-	public class CCSRH_Aggregation_SummaryMetaData : GALDALOR.ShipRules.Common.TaskDiagramBase
+	public partial class CCSRH_Aggregation_SummaryMetaData : GALDALOR.ShipRules.Common.TaskDiagramBase
 	{
 		//
 		// API to obtain Rules from within the Task azf.
