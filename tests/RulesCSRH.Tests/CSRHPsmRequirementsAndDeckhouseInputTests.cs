@@ -5,7 +5,7 @@ using Scripting;
 
 namespace RulesCSRH.Tests;
 
-/// <summary>The rules runtime's part: 066's cross-tie design load sets, 077's deck house input reading.</summary>
+/// <summary>The rules runtime's part: 066's cross-tie design load sets, 077's deck house input reading, 108's summary metadata.</summary>
 public class CSRHPsmRequirementsAndDeckhouseInputTests
 {
     [Test]
@@ -46,5 +46,19 @@ public class CSRHPsmRequirementsAndDeckhouseInputTests
         Assert.That(houses, Has.Count.EqualTo(2));
         Assert.That(platings.Select(p => p.stiffSpacing), Is.EqualTo(new[] { 600.0, 650.0 }));
         Assert.That(fwdBhds.Concat(sideBhds).Concat(aftBhds), Is.Empty);
+    }
+
+    [Test]
+    public void StiffenerSummaryMetadata_NoFatigueHidesItsColumnsAndIceClassShowsIceResult()
+    {
+        var ship = new Ship { CsisShip = new GALDALOR.Nauticus.Hull.CsisModel.CsisShip() };
+        ship.CsisShip.ShipData.CVesselClassNotationsAttr.mIceCode = 2;
+        bool fromV20 = false, anyFatigue = false, anyPrescriptive = true;
+        GALDALOR.ShipRules.Common.CreateMetaData.CustomMetaDataAttributesList attributes = null;
+
+        CCSRH_Aggregation_SummaryMetaData.Custom_attributes_for_position_stiffener_summary(ref ship, ref fromV20, ref anyFatigue,
+            ref anyPrescriptive, ref attributes);
+
+        Assert.That(attributes.Select(a => a.PropertyName), Is.EqualTo(new[] { "Tlife", "TdesLife", "HotSpot", "Rel_Tlife", "Ice_isOK", "Rel_Eta" }));
     }
 }
