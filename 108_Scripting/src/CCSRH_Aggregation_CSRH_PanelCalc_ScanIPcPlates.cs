@@ -5,7 +5,6 @@ using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
-using GALDALOR.ShipRules.RuleService;
 using GALDALOR.ShipRules.RuleServices;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using RuleInterfaces.CSRH;

@@ -8,7 +8,7 @@ using GALDALOR.Rules;
 using GALDALOR.Nauticus.Hull;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.Model;
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
+using RuleInterfaces.CSRH;
 using MELVENIX.ShipRules.RuleInterfaces.Common;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.BRIX.Rules;

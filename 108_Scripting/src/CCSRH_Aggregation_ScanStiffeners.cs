@@ -27,7 +27,7 @@ namespace Scripting
     /// </summary>
     public class CCSRH_Aggregation_ScanStiffeners: GALDALOR.ShipRules.Common.TaskDiagramBase
     {
-        public static GALDALOR.BRIX.Rules.AllRuleBases Rules => GALDALOR.BRIX.Rules.AllRuleBases.Instance;
+        public static AllRuleBases Rules => AllRuleBases.Instance;
         
         public static bool Initialize_resulst_container(ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrResultsContainer resultsContainer,ref bool anyResults,GALDALOR.ShipRules.Common.IRuleService Service = null)
         {

@@ -17,6 +17,7 @@ namespace GALDALOR.ShipRules.Common
         Replace,
         Merge,
         HDF5_Merge,
-        WriteOrReplaceRows
+        WriteOrReplaceRows,
+        HDF5_CREATE
     }
 }
