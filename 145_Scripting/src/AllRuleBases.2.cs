@@ -20,7 +20,6 @@ using RuleInterfaces.CSRH;
 namespace Scripting {
     public partial class AllRuleBases {
 #region brxpred
-#if CSRH_REPEAT // one copy: 098_Scripting/src/AllRuleBases.2.cs
         /// <summary>
         /// Checks the factored load M against the capacity M_u/gamma_R and writes the factors, the
         /// verdict and the utilisation into resultCase. Returns false, leaving resultCase
@@ -74,7 +73,6 @@ namespace Scripting {
             }
             return ret;
         }
-#endif
 #endregion brxpred
     }
 }

@@ -20,7 +20,6 @@ using RuleInterfaces.CSRH;
 namespace Scripting {
     public partial class AllRuleBases {
 #region brxpred
-#if CSRH_REPEAT // one copy: 098_Scripting/src/AllRuleBases.2.cs
         /// <summary>
         /// Combines the double bottom factor and the material factor into gamma_R. Both
         /// sub-predicates must succeed; because of short-circuiting, gamma_M is not computed if the
@@ -60,7 +59,6 @@ namespace Scripting {
             }
             return ret;
         }
-#endif
 #endregion brxpred
     }
 }

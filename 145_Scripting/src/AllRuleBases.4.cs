@@ -20,7 +20,6 @@ using RuleInterfaces.CSRH;
 namespace Scripting {
     public partial class AllRuleBases {
 #region brxpred
-#if CSRH_REPEAT // one copy: 098_Scripting/src/AllRuleBases.2.cs
         /// <summary>
         /// Picks gamma_DB from HogOrSag and Condition. The predicate always returns true. HogOrSag
         /// values other than "Hog" or "Sag" leave gamma_DB at 0, which in turn gives gamma_R = 0
@@ -91,7 +90,6 @@ namespace Scripting {
             }
             return ret;
         }
-#endif
 #endregion brxpred
     }
 }

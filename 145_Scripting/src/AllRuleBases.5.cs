@@ -21,7 +21,6 @@ using RuleInterfaces.CSRH;
 namespace Scripting {
     public partial class AllRuleBases {
 #region brxpred
-#if CSRH_REPEAT // one copy: 098_Scripting/src/AllRuleBases.2.cs
         /// <summary>
         /// Builds the design bending moment M for resultCase from the scenario's partial factors.
         /// Returns false when no factors exist for DesignLoadScenario.
@@ -84,7 +83,6 @@ namespace Scripting {
             }
             return ret;
         }
-#endif
 #endregion brxpred
     }
 }

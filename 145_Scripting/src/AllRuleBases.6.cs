@@ -20,7 +20,6 @@ using RuleInterfaces.CSRH;
 namespace Scripting {
     public partial class AllRuleBases {
 #region brxpred
-#if CSRH_REPEAT // one copy: 098_Scripting/src/AllRuleBases.2.cs
         /// <summary>
         /// The material and geometric factor is the constant 1.1. The predicate always succeeds.
         /// </summary>
@@ -55,7 +54,6 @@ namespace Scripting {
             }
             return ret;
         }
-#endif
 #endregion brxpred
     }
 }

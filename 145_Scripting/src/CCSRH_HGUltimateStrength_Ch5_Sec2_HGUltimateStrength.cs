@@ -18,9 +18,9 @@ namespace Scripting {
         /// All rule calculations go through this shared rule-base instance, so every step works
         /// against the same rule set.
         /// </summary>
-        public static GALDALOR.ShipRules.RuleServiceLibrary.AllRuleBases Rules {
+        public static AllRuleBases Rules {
             get {
-                return GALDALOR.ShipRules.RuleServiceLibrary.AllRuleBases.Instance;
+                return AllRuleBases.Instance;
             }
         }
         

@@ -21,7 +21,23 @@ namespace GALDALOR.Nauticus.Hull.Model
         public CCompartment CsisComp { get; set; }
     }
 
-    public partial class ShipCompartments
+    /// <summary>The ship's compartments as the CSR-H hull girder capacity predicates (145) take them.</summary>
+    public partial class CompartmentsCollection
+    {
+        /// <summary>The number of the cargo hold each frame lies in (a run or test fills it).</summary>
+        public System.Collections.Generic.Dictionary<string, int> CargoHoldNoAtFrame { get; } = new System.Collections.Generic.Dictionary<string, int>();
+
+        /// <summary>The number of the cargo hold the cross-section at the frame lies in; false where no cargo hold holds it.</summary>
+        public bool CargoHoldNoOfHoldInCrossSection(string frame, ref int holdNo)
+        {
+            if (frame == null || !CargoHoldNoAtFrame.TryGetValue(frame, out var no))
+                return false;
+            holdNo = no;
+            return true;
+        }
+    }
+
+    public partial class ShipCompartments : CompartmentsCollection
     {
         /// <summary>The ship model's CSR-H compartment made from a CSIS compartment row (by name), or null.</summary>
         public CSRHCompartmentData GetCSRHCompartmentDataFromCsisComp(CCompartment compartment) =>
