@@ -5,7 +5,8 @@ using Scripting;
 
 namespace RulesCSRH.Tests;
 
-/// <summary>The rules runtime's part: 066's cross-tie design load sets, 077's deck house input reading, 108's summary metadata.</summary>
+/// <summary>The rules runtime's part: 066's cross-tie design load sets, 077's deck house input reading, 108's summary metadata,
+/// 145's hull girder ultimate bending loads.</summary>
 public class CSRHPsmRequirementsAndDeckhouseInputTests
 {
     [Test]
@@ -60,5 +61,16 @@ public class CSRHPsmRequirementsAndDeckhouseInputTests
             ref anyPrescriptive, ref attributes);
 
         Assert.That(attributes.Select(a => a.PropertyName), Is.EqualTo(new[] { "Tlife", "TdesLife", "HotSpot", "Rel_Tlife", "Ice_isOK", "Rel_Eta" }));
+    }
+
+    [Test]
+    public void UltimateBendingLoads_ScenarioBTakesItsPartialSafetyFactors()
+    {
+        var ship = new Ship();
+        var resultCase = new FinalResultsIntact { DesignLoadScenario = "B", Condition = "Harbour", M_sw_U = 500, M_wv = 1000 };
+
+        CCSRH_HGUltimateStrength_Ch5_Sec2_HGUltimateStrength.HG_UltimateBendingLoads_OK(ref ship, ref resultCase);
+
+        Assert.That((resultCase.gamma_S, resultCase.gamma_W, resultCase.M), Is.EqualTo((1.0, 1.3, 1800.0)));
     }
 }
