@@ -8,16 +8,10 @@ using static GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 
 namespace GALDALOR.Nauticus.Hull.Model
 {
-    /// <summary>A loading condition of the ship; the CSR-H PSM tasks read its loading type through this base.</summary>
-    public partial class LoadingCondition
+    public partial class CSRHLoadingCondition
     {
-        public LoadingTypeEnum Condition { get; set; }
         /// <summary>Draught at midship in this condition [m].</summary>
         public double TlcMid { get; set; }
-    }
-
-    public partial class CSRHLoadingCondition : LoadingCondition
-    {
         /// <summary>The load of a CSIS compartment row in this condition (by compartment name, as
         /// ShipCompartments finds the compartment), or null when the condition holds none. The PSM tasks (066)
         /// pass true as the second argument in every call; the look-up does not depend on it.</summary>

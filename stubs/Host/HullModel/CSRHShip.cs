@@ -66,3 +66,11 @@ namespace GALDALOR.Nauticus.Hull.Model
         public double deepestEquilibriumWLDamaged { get; set; }
     }
 }
+
+namespace GALDALOR.Nauticus.Hull.Model
+{
+    public partial class CSRHLoadingCondition
+    {
+        public GALDALOR.Nauticus.Hull.CsisModel.Enums.LoadingTypeEnum Condition { get; set; }
+    }
+}

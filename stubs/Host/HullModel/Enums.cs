@@ -31,9 +31,8 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         , Hogging, Sagging
         // Named by the CSR-H deckhouse task (077).
         , LightWeight, HomeHarborFWE, AgainstYardQuay
-        // Full and partial loading as the CSR-H PSM tasks (066) compare with; the deck transverse task names them
-        // by their values (Const2, Const11) where its sibling tasks name Full and Partial.
-        , Full, Partial, Const2 = Full, Const11 = Partial
+        // Full and partial loading as the CSR-H PSM tasks (066) compare with.
+        , Full, Partial
     }
 
     public enum MEnumLevel1
