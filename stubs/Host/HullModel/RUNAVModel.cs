@@ -31,7 +31,6 @@ namespace GALDALOR.Nauticus.Hull.Model
     /// <summary>The load of an RU-NAV compartment in one loading condition.</summary>
     public partial class RUNAVCompartmentLoad : CompartmentLoad
     {
-        public string LoadTypeString { get; set; }
         public RUNAVLoadingCondition LoadingCondition { get; set; }
     }
 

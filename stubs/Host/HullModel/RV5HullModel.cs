@@ -270,7 +270,6 @@ namespace GALDALOR.Nauticus.Hull.Model
 
     public partial class DNVRV5CompartmentLoad : CompartmentLoad
     {
-        public string LoadTypeString { get; set; }
         public bool IsWaterBallastLoad { get; set; }
         public double DensityFactorFcd { get; set; }
         /// <summary>Pressure valve settings at sea and in harbour [kN/m2].</summary>
