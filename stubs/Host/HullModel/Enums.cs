@@ -33,6 +33,10 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         , SLAMMING, Homogeneous_Loading, Loaded, Normal, NB
         // The container-carrier fatigue loading conditions the RV5 aggregation (034) groups by short text.
         , A, B, C, D
+        // Named by the CSR-H deckhouse task (077).
+        , LightWeight, HomeHarborFWE, AgainstYardQuay
+        // Full and partial loading as the CSR-H PSM tasks (066) compare with.
+        , Full, Partial
     }
 
     /// <summary>The short text of a loading type, the name its loading conditions carry (the enum member's name).</summary>

@@ -21,6 +21,7 @@ namespace GALDALOR.ShipRules.Common
         WriteOrReplaceRows,
         ModeReplaceTable,
         Truncate,
-        CreateOrRecreate
+        CreateOrRecreate,
+        HDF5_CREATE
     }
 }
