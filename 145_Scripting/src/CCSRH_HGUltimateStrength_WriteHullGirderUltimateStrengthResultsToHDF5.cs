@@ -3,9 +3,9 @@ using System;
 namespace Scripting {
     public class CCSRH_HGUltimateStrength_WriteHullGirderUltimateStrengthResultsToHDF5 : GALDALOR.ShipRules.Common.TaskDiagramBase {
         #region Property for All Ruleobjects
-        public static GALDALOR.ShipRules.Common.Rule.AllRuleBases Rules {
+        public static Scripting.AllRuleBases Rules {
             get {
-                return (GALDALOR.ShipRules.Common.Rule.AllRuleBases.Instance);
+                return (Scripting.AllRuleBases.Instance);
             }
         }
         #endregion
