@@ -18,28 +18,72 @@ namespace Scripting
     {
         #region Generated Runtime Services Definitions
         // This block will be recreated at the next build
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_DensityForLiquidPressureLiquidPressure_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc6_InternalPressuresAndForces_P_Ls_3_GasTypeAB_LBHD_OKHarbourCargoTanksGasCarrierPrismatic_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_T_Net_Min_Superstructure_Deck_OKMinNetThicknessOfDecksOfSuperstructures_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_T_Net_Min_Superstructure_End_OKMinNetThicknessOfEndBulkheadOfSuperstructures_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_Dll_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_T_Net_Min_SuperstructureYieldingCheck_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_MinNetThicknessOfSuperstructureInternallWall_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_SetSuperstructureAndDeckHouseCode_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_IsSuperstructureSide_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_IsSuperstructureFrontAftBhd_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_Z_Min_Net_SuperstructureYieldingCheck_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_IsDeckhouseSide_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_FactorForSuperstucturePlating_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch6_Sc8_Superstructure_FactorForSuperstuctureStiffeners_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool UtilityMethods_IsInnerBottomPlating_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool UtilityMethods_IsInnerSidePlate_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool UtilityMethods_IsSideShellPlating_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch3_Sc1_Material_MaterialFactor_K_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch3_Sc1_Material_SteelGradeFormYield_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool RV5_Pt3_Ch10_Sec5_WheelLoading_DesignDeckPressure_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool RV5_Pt3_Ch10_Sec5_WheelLoading_DesignDeckPressureFootprintKnown_Executed;
+#endif
 
         #endregion
 
@@ -161,6 +205,7 @@ namespace Scripting
         /// <summary>
         /// Definition of the rule: 6 STRUCTURE -> 8 Superstructure -> T_Net_Min -> Superstructure_Deck -> OK
         /// </summary>
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool t_net_min_superstructure_deck_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, bool isExposedDeck, int tierNumber, out double t)
         {
             bool bReturn = false;
@@ -215,9 +260,11 @@ namespace Scripting
             }
             return bReturn;
         }
+#endif
         /// <summary>
         /// Definition of the rule: 6 STRUCTURE -> 8 Superstructure -> T_Net_Min -> Superstructure_End -> OK
         /// </summary>
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool t_net_min_superstructure_end_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, int tierNumber, MEnumLevel1 level1Pos, bool isProtectedFrontBulkhead, out double t)
         {
             bool bReturn = false;
@@ -274,9 +321,11 @@ namespace Scripting
             }
             return bReturn;
         }
+#endif
         /// <summary>
         /// Definition of the rule: 6 STRUCTURE -> 8 Superstructure -> Dll -> OK
         /// </summary>
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool Dll_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Dll)
         {
             bool bReturn = false;
@@ -322,9 +371,11 @@ namespace Scripting
             }
             return bReturn;
         }
+#endif
         /// <summary>
         /// Definition of the rule: 6 STRUCTURE -> 8 Superstructure -> T_Net_Min -> Superstructure/YieldingCheck
         /// </summary>
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool t_net_min_superstructure(double p, double b, double alpha_p, MEnumSteelType steelType, double ReH, double tensileRm, string materialName, double Ca, out double t)
         {
             bool bReturn = false;
@@ -376,9 +427,11 @@ namespace Scripting
             }
             return bReturn;
         }
+#endif
         /// <summary>
         /// Definition of the rule: 6 STRUCTURE -> 8 Superstructure -> T_Net_Min -> Superstructure -> Min net thickness of superstructure internall wall -> OK
         /// </summary>
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool t_net_min_superstructure_internal_wall_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrPlate prPlate, out double t)
         {
             bool bReturn = false;
@@ -444,9 +497,11 @@ namespace Scripting
             }
             return bReturn;
         }
+#endif
         /// <summary>
         /// Definition of the rule: 6 STRUCTURE -> 8 Superstructure -> Set superstructure and deckhouse code -> OK
         /// </summary>
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool SetSuperstructureAndDeckHouseCode(OBBEBEX.ShipRules.PanelCalcComponent.IPcLocalScantlings prLoacalScantling, HSRDesignLoadsType HSRDesignLoads)
         {
             bool bReturn = false;
@@ -508,9 +563,11 @@ namespace Scripting
             }
             return bReturn;
         }
+#endif
         /// <summary>
         /// Definition of the rule: 6 STRUCTURE -> 8 Superstructure -> Is superstructure side -> OK
         /// </summary>
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool IsSuperstructureSide(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, HSRDesignLoadsType HSRDesignLoads)
         {
             bool bReturn = false;
@@ -548,9 +605,11 @@ namespace Scripting
             }
             return bReturn;
         }
+#endif
         /// <summary>
         /// Definition of the rule: 6 STRUCTURE -> 8 Superstructure -> Is superstructure front aft bhd -> OK
         /// </summary>
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool IsSuperstructureFrontAftBhd(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, HSRDesignLoadsType HSRDesignLoads)
         {
             bool bReturn = false;
@@ -589,9 +648,11 @@ namespace Scripting
             }
             return bReturn;
         }
+#endif
         /// <summary>
         /// Definition of the rule: 6 STRUCTURE -> 8 Superstructure -> Z_min_Net -> Superstructure/YieldingCheck
         /// </summary>
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool Z_min_net_superstructure(double p, double s, double l_bdg, MEnumSteelType steelType, double ReH, double tensileRm, string materialName, double f_bdg, double C_s, out double Z_min_net)
         {
             bool bReturn = false;
@@ -643,9 +704,11 @@ namespace Scripting
             }
             return bReturn;
         }
+#endif
         /// <summary>
         /// Definition of the rule: 6 STRUCTURE -> 8 Superstructure -> Is deckhouse side -> OK
         /// </summary>
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool IsDeckhouseSide(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, HSRDesignLoadsType HSRDesignLoads)
         {
             bool bReturn = false;
@@ -683,9 +746,11 @@ namespace Scripting
             }
             return bReturn;
         }
+#endif
         /// <summary>
         /// Definition of the rule: 6 STRUCTURE -> 8 Superstructure -> F_min_net_superstructure/IceClassesHighLCorrection -> Factor for superstucture plating -> OK
         /// </summary>
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         private bool c_rp_OK(out double c_rp)
         {
             bool bReturn = false;
@@ -731,9 +796,11 @@ namespace Scripting
             }
             return bReturn;
         }
+#endif
         /// <summary>
         /// Definition of the rule: 6 STRUCTURE -> 8 Superstructure -> F_min_Net -> 3 Superstructure -> Factor for superstucture stiffeners -> OK
         /// </summary>
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         private bool c_rs_OK(out double c_rs)
         {
             bool bReturn = false;
@@ -779,6 +846,7 @@ namespace Scripting
             }
             return bReturn;
         }
+#endif
         /// <summary>
         /// Definition of the rule: UTILITY METHODS -> IS Inner bottom plating -> OK
         /// </summary>
@@ -900,6 +968,7 @@ namespace Scripting
         /// <summary>
         /// Definition of the rule: 3 CHARACTERISTICS OF MATERIAL AND WELDS -> 1 Steel Material and Welding Factors -> Material Factor k -> OK
         /// </summary>
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool MaterialFactor_k_OK(MEnumSteelType steelType, double yieldReh, double tensionRm, string materialName, out double k)
         {
             bool bReturn = false;
@@ -954,9 +1023,11 @@ namespace Scripting
             }
             return bReturn;
         }
+#endif
         /// <summary>
         /// Definition of the rule: 3 CHARACTERISTICS OF MATERIAL AND WELDS -> 1 Steel Material and Welding Factors -> GetSteelGradeFormYield
         /// </summary>
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool GetSteelGradeFromYield(double Reh, out string steelGrade)
         {
             bool bReturn = false;
@@ -1010,6 +1081,7 @@ namespace Scripting
             }
             return bReturn;
         }
+#endif
         /// <summary>
         /// Definition of the rule: 3 DLA WHEEL LOADING -> Design Deck Pressure
         /// </summary>

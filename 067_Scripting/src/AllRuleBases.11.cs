@@ -286,6 +286,7 @@ namespace Scripting
         /// Picks the correction factor ka from the sign of y, the fxl band and the load case (18–21
         /// only). It returns true when a formula applied.
         /// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.7.cs
         public  bool ka_OSA_Jan2017_OK(int LC, double y, double fxl, double fyb, double fT, double ka1, double ka2, double ka3, out double ka)
         {
             bool ka_OSA_Jan2017_OK = false;
@@ -502,11 +503,13 @@ namespace Scripting
                 return ka_OSA_Jan2017_OK;
             } // end stage
         } // *end predicate
+#endif
 
         /// <summary>
         /// Gives the test load height z_ST for one compartment, using its tank flag, vessel area
         /// and compartment type. It returns true only when a row of the table applied.
         /// </summary>
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.5.cs
         public  bool z_ST_OK_Jan2017(double zBulkheadDeck, DNVRV5CompartmentData compData, double pressureValveSettingS, out double z_ST)
         {
             bool z_ST_OK_Jan2017 = false;
@@ -631,6 +634,7 @@ namespace Scripting
                 return z_ST_OK_Jan2017;
             } // end stage
         } // *end predicate
+#endif
 
         /// <summary>
         /// Gives alpha_a, beta_a and C_a_max for plating under the Normal, NormalAndShear and

@@ -18,8 +18,6 @@ namespace Scripting {
     using GALDALOR.ShipRules.RuleService.Error;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.IRuleService;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.RuleService;
-    using ScriptingWriteDataClasses;
-    using Err = ScriptingWriteDataClasses.ErrorsAndWarnings;
 
 
     /// <summary>
@@ -33,6 +31,7 @@ namespace Scripting {
         /// Returns true when LC matches a row; otherwise it returns false with every factor at
         /// zero.
         /// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.8.cs
         public bool LCF_Jan2017_OK(int LC, double flp, double flp_OST, double flp_OSA, double fT, out double CWV, out double CQW, out double CWH, out double CWT, out double CXS, out double CXP, out double CXG, out double CYS, out double CYR, out double CYG, out double CZH, out double CZR, out double CZP ) {
             bool isOK = false;
             
@@ -509,6 +508,7 @@ namespace Scripting {
             
             return isOK;
         }
+#endif
         
         /// <summary>
         /// Looks up the wheel-loading plating factors alpha_a, beta_a and C_a_max for acceptance
@@ -643,6 +643,7 @@ namespace Scripting {
         /// isUpperSurfaceOfDeck matters only for the ballast group. An unlisted type returns false
         /// with tC1side at zero.
         /// </summary>
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.5.cs
         public bool Get_tC1sideTableJan2018(
             CSRCompartmentTypeEnum compType,
             bool isLowerPart,
@@ -779,12 +780,14 @@ namespace Scripting {
             return isOK;
             
         }
+#endif
 
         /// <summary>
         /// Same lookup as the Jan2018 table, using the Jul2019 rows. The two tables differ only for
         /// BALLAST_WATER_TREATMENT_SPACE and CLEAN_BALLAST_TANK_BALLAST_WATER_TREATMENT, so keep
         /// every other row identical in both when editing.
         /// </summary>
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.6.cs
         public bool Get_tC1sideTableJul2019(
             CSRCompartmentTypeEnum compType,
             bool isLowerPart,
@@ -919,6 +922,7 @@ namespace Scripting {
             return isOK;
             
         }
+#endif
         
     }
 

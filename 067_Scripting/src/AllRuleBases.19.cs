@@ -17,13 +17,17 @@ namespace  Scripting
 		/// When rts is null, no tracing happens: both singleTrace and debugContext are false in
 		/// every rule below.
 		/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		private IRuleRuntimeServices rts;
+#endif
 
 		/// <summary>
 		/// Each *_Executed flag is set on entry, whatever the rule then returns, so it records that
 		/// the rule was evaluated, not that it passed.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch8_Sc2_SlendernessRequirements_StiffenerSlendernessRequirementsExtended_Gross_RC_OK_Executed = false;
+#endif
 		public bool StiffenerSlendernessRequirementsExtended_gross_RC_OK(StiffenerTypeEnum stiffenerType, bool nonContStraightFlangesWithEndBrackets, bool FBnoHullGirderBending, bool FBbottomGirderSpecialSlendernessReq, bool FBisStrengtheningHatchCoamingOrCover, double h_gross, double t_w_gross, double b_f_gross, double t_f_gross, double R_eH_web, double R_eH_flange, double tc_p_applied, double tc_w_applied, double tc_f_applied, bool isTcOverridden, out double C_w, out double t_w_min_gross, out double C_f, out double b_f_min_gross, out double t_f_min_gross, out String slendernessStatus)
 		{
 			bool truthResult = false;
@@ -132,7 +136,9 @@ namespace  Scripting
 			return truthResult;
 		}
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch8_Sc2_SlendernessRequirements_B_F_Out_Max_PSM_OKMaximumDistanceFromWebToFlangeOutstandForPSM_Executed = false;
+#endif
 		public bool b_f_out_max_PSM_OK(double C_f, double t_f_net, double R_eH, out double b_f_out_max)
 		{
 			bool truthResult = false;
@@ -174,7 +180,9 @@ namespace  Scripting
 			return truthResult;
 		}
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch8_Sc2_SlendernessRequirements_B_F_Out_Max_PSM_Gross_OKMaximumDistanceFromWebToFlangeOutstandForPSM_Executed = false;
+#endif
 		public bool b_f_out_max_PSM_gross_OK(double C_f, double t_f_gross, double tc_f_applied, double R_eH, out double b_f_out_max_gross)
 		{
 			bool truthResult = false;
@@ -218,7 +226,9 @@ namespace  Scripting
 			return truthResult;
 		}
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch8_Sc2_SlendernessRequirements_B_F_Out_Max_Gross_OKMaximumDistanceFromWebToFlangeOutstandForPSM_Executed = false;
+#endif
 		public bool b_f_out_max_gross_OK(StiffenerTypeEnum stiffenerType, bool nonContStraightFlangesWithEndBrackets, double t_f_gross, double tc_f_applied, double R_eH, out double b_f_out_max_gross)
 		{
 			bool truthResult = false;
@@ -262,7 +272,9 @@ namespace  Scripting
 			return truthResult;
 		}
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool GetCorrZoneBelowDeck_GetCorrZoneBelowDeck_Executed = false;
+#endif
 		public bool GetCorrZoneBelowDeck(Ship theShip, out double corrZoneBelowDeck)
 		{
 			bool truthResult = false;
@@ -310,7 +322,9 @@ namespace  Scripting
 			return truthResult;
 		}
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool HSR_TotalCorrosionAddition_GetPlate_TC_Executed = false;
+#endif
 		public bool GetPlate_tC(double tC1, double tC2, double t_gr_off, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType steelType, bool isOBBEBEXOffshoreRules, bool userDefinedCorrAdd, out double tC)
 		{
 			bool truthResult = false;
@@ -368,7 +382,9 @@ namespace  Scripting
 			return truthResult;
 		}
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool HSR_TotalCorrosionAddition_GetStiffener_TC_Executed = false;
+#endif
 		public bool GetStiffener_tC(double tC1, out double tC)
 		{
 			bool truthResult = false;
@@ -410,7 +426,9 @@ namespace  Scripting
 			return truthResult;
 		}
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool HSR_TotalCorrosionAddition_GetGrossThickness_Executed = false;
+#endif
 		public bool GetGrossThickness(double t_net, double t_c, out double t_gr)
 		{
 			bool truthResult = false;
@@ -499,7 +517,9 @@ namespace  Scripting
 			return truthResult;
 		}
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool HSR_TotalCorrosionAddition_Get_TC1side_Executed = false;
+#endif
 		public bool Get_tC1side(GALDALOR.Nauticus.Hull.Basis.CSRCompartmentTypeEnum compType, bool isLowerPart, bool isIB3Notation, bool isUpperSurfaceOfDeck, out double tC1side)
 		{
 			bool truthResult = false;
@@ -524,7 +544,9 @@ namespace  Scripting
 			return truthResult;
 		}
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool HSR_TotalCorrosionAddition_Get_TC1sideS11A_Executed = false;
+#endif
 		public bool Get_tC1sideS11A(GALDALOR.Nauticus.Hull.Basis.CSRCompartmentTypeEnum compType, bool isLowerPart, bool isIB3Notation, bool isUpperSurfaceOfDeck, out double tC1side)
 		{
 			bool truthResult = false;
@@ -548,7 +570,9 @@ namespace  Scripting
 			return truthResult;
 		}
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool HSR_TotalCorrosionAddition_GetGrossRequiredThickness_Executed = false;
+#endif
 		public bool GetGrossRequiredThickness(double t, double tC, bool tcOverridden, out double t_gr)
 		{
 			bool truthResult = false;
@@ -589,7 +613,9 @@ namespace  Scripting
 			return truthResult;
 		}
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool HSR_TotalCorrosionAddition_GetMax_TC_Executed = false;
+#endif
 		public bool GetMax_tC(double t_gr_off, out double tCmax)
 		{
 			bool truthResult = false;
@@ -622,7 +648,9 @@ namespace  Scripting
 			return truthResult;
 		}
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool HSR_TotalCorrosionAddition_GetAppliedCorrAddForStiffener_OK_Executed = false;
+#endif
 		public bool GetAppliedCorrAddForStiffener_OK(bool isFlatbar, double t_w_gross, double t_f_gross, double t_c, out double t_c_w_applied, out double t_c_f_applied)
 		{
 			bool truthResult = false;
@@ -674,7 +702,9 @@ namespace  Scripting
 			return truthResult;
 		}
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool HSR_TotalCorrosionAddition_GetAppliedCorrAdd_OK_Executed = false;
+#endif
 		public bool GetAppliedCorrAdd_OK(double t_bracket_gross, double t_c, out double t_c_bracket_applied)
 		{
 			bool truthResult = false;
@@ -715,7 +745,9 @@ namespace  Scripting
 			return truthResult;
 		}
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_A0_OKAccelerationParameter_Executed = false;
+#endif
 		public bool a0_OK(Ship shipHM, out double a0)
 		{
 			bool truthResult = false;
@@ -760,7 +792,9 @@ namespace  Scripting
 			return truthResult;
 		}
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AHeave_OKAccelerationHeaveVertical_Executed = false;
+#endif
 		public bool aHeave_OK(Ship @shipHM, HSRCommonType @HSRCommon, RLOAD_SCENARIO @rlsdef, HSRDesignLoadsType @HSRDesignLoads, AssessmentType @assessment, out double @aHeave)
 		{
 			bool truthResult = false;

@@ -28,23 +28,47 @@ namespace Scripting
         /// <summary>
         /// Runtime services may be null, and every rule base tests for null before using them.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private IRuleRuntimeServices rts;
+#endif
         /// <summary>
         /// Each _Executed flag is set as soon as its rule base starts evaluating, before any
         /// dependency is called. It is true even when that rule base returns false or an action
         /// throws.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Ffa_OKFatigueCoefficient_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_F_Vib_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_F_R_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_F_L_OKCorrectionFactorBasedOnLEvelopeAccelerationX_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_F_V_OKCorrectionFactorBasedOnSpeedEvelopeAccelerationX_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AZenv_Pitch_OKEnvelopeVerticalAccelerationInHeadSea_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AZenv_Roll_OKEnvelopeVerticalAccelerationInBeamSea_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AX_U_OKEnvelopeLongitudinalAccelerationForDeckCargoUnitsAndHeavyEquipment_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AY_U_OKEnvelopetRansverseAccelerationForDeckCargoUnitsAndHeavyEquipment_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_AZ_U_OKEnvelopeVerticalAccelerationForDeckCargoUnitsAndHeavyEquipment_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_LoadCombinationFactors_OK_Executed;
+#endif
 
         #region Section(4/2/Motions and Accelerations)
         /// <summary>

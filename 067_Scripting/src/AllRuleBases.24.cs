@@ -30,7 +30,7 @@ namespace Scripting
             if(_IsVerboseServiceLevel)
                 rts.EnterPredicate(System.Reflection.MethodInfo.GetCurrentMethod(), new[]{ "shipHM", "HSRCommon", "x_dist", "rlsdef", "HSRDesignLoads", "assessment" }, new object[]{ shipHM, HSRCommon, x_dist, rlsdef, HSRDesignLoads, assessment });
 
-            Mwvs = 0.0; double Cw = 0.0; double fp = 0.0; double fm = 0.0; double B = 0.0; double Cb = 0.0; double fpphi = 1.0; double fsw_temp = 0.0; int iTemp = 0;
+            Mwvs = 0.0; double Cw = 0.0; double fp = 0.0; double fm = 0.0; double B = 0.0; double Cb = 0.0; double fpphi = 1.0; double fsw_temp = 0.0; double iTemp = 0;
             GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum csrhLoadScenario = 0; double LoverInv = 0.0; double LdivR = 0.0; double Q_temp5 = 0.0; int iLC_temp1 = 0; int iHL_temp = 0; GALDALOR.Common.MessageLog Log = null;
             // If the scenario cast throws, the error is logged and csrhLoadScenario keeps its zero
             // value for the user-specified check. The factor rules are chained with &&, so the
@@ -87,8 +87,8 @@ namespace Scripting
                 // The integer cast truncates. Q = 150 with Lrule = 300 gives 0, and Q = 300 gives
                 // 1. The bool returned by x_OK is not checked.
                 iLC_temp1 = (int)(Q_temp5/shipHM.CsisShip.ShipData.CVesselPrincipleDataAttr.mLrule);
-                // This call overwrites both Mwvs and iTemp, and is given a null message log.
-                OBBEBEX_Pt5_Ch2_Sec3_2_2_3(iHL_temp,shipHM,shipHM.CsisShip.ShipData.CVesselFlareAttr.mWaterplaneAreaAtTSC,shipHM.CsisShip.ShipData.CVesselFlareAttr.mDeckArea,shipHM.CsisShip.ShipData.CVesselFlareAttr.mWLArea,(shipHM.CsisShip.ShipData.CVesselFlareAttr.mZDeckFP/1000.0),iLC_temp1,assessment, fm, out LdivR, out Mwvs, out iTemp, Log);
+                // This call overwrites Mwvs (its error count is not kept), and is given a null message log.
+                OBBEBEX_Pt5_Ch2_Sec3_2_2_3(iHL_temp,shipHM,shipHM.CsisShip.ShipData.CVesselFlareAttr.mWaterplaneAreaAtTSC,shipHM.CsisShip.ShipData.CVesselFlareAttr.mDeckArea,shipHM.CsisShip.ShipData.CVesselFlareAttr.mWLArea,(shipHM.CsisShip.ShipData.CVesselFlareAttr.mZDeckFP/1000.0),iLC_temp1,assessment, fm, out LdivR, out Mwvs, out _, Log);
             }
             else
                 Mwvs = -0.19 * fsw_temp / 0.85 * fpphi * Cw * fm * fp * System.Math.Pow(shipHM.MainDimensions.L, 2) * B * (Cb + 0.7);

@@ -9,26 +9,18 @@ using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 
-using BRIXCore;
-using BrixMFCCsis;
 using C 	= GALDALOR.Nauticus.Hull.CsisModel;
 using CH 	= GALDALOR.Nauticus.Hull.CsisModel;
 using CS 	= GALDALOR.Nauticus.Hull.Model;
 using CSHC = GALDALOR.Nauticus.Hull.CSHModel;
-using RuleCommonBrix;
-using static RuleCommonBrix.MemoryDef;
-using UncertaintyFactor;
-using MessageUI;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks.DataModel;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.ShipRules.Common.Commands;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using PanelCalculations;
 using RuleInterfaces.MELVENIX_RV5;
 using System.Linq;
 
-    #line 1 ""
 namespace Scripting
 {
     public partial class AllRuleBases
@@ -939,5 +931,4 @@ public bool Mwt_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM
             return _ok;
 }
     }
-    #line hidden
 }

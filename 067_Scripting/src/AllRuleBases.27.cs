@@ -154,7 +154,7 @@ namespace Scripting
                         // The deck height at FP is divided by 1000 before the call, while the
                         // areas are passed unchanged. The count returned in _it11_ is not used
                         // further.
-                        OBBEBEX_Pt5_Ch2_Sec3_2_2_3(0, shipHM, shipHM.CsisShip.ShipData.CVesselFlareAttr.mWaterplaneAreaAtTSC, shipHM.CsisShip.ShipData.CVesselFlareAttr.mDeckArea, shipHM.CsisShip.ShipData.CVesselFlareAttr.mWLArea, (shipHM.CsisShip.ShipData.CVesselFlareAttr.mZDeckFP / 1000.0), _xPrimePos_, AssessmentType.Longterm, _fp_, out _Mwvh_, out _Mwvs_, out _it11_, (double[])null)
+                        OBBEBEX_Pt5_Ch2_Sec3_2_2_3(0, shipHM, shipHM.CsisShip.ShipData.CVesselFlareAttr.mWaterplaneAreaAtTSC, shipHM.CsisShip.ShipData.CVesselFlareAttr.mDeckArea, shipHM.CsisShip.ShipData.CVesselFlareAttr.mWLArea, (shipHM.CsisShip.ShipData.CVesselFlareAttr.mZDeckFP / 1000.0), _xPrimePos_, AssessmentType.Longterm, _fp_, out _Mwvh_, out _Mwvs_, out _it11_, null)
                         ;
                         
                         // Both outputs are assigned only after the call returns, so an exception

@@ -5,7 +5,6 @@ using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.Model;
-using GALDALOR.Nauticus.Hull.Model.MainDimensions;
 using GALDALOR.Nauticus.Hull.Model.Structure;
 using GALDALOR.Nauticus.Hull.Model.Structure.Plating;
 using GALDALOR.ShipRules.RuleInterfaces;
@@ -909,6 +908,7 @@ namespace Scripting
         /// <param name="shipHM"></param>
         /// <param name="L"></param>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         public bool L_OK(Ship shipHM, out double L)
         {
             bool result = false;
@@ -963,6 +963,7 @@ namespace Scripting
 
             return result;
         }
+#endif
 
         /// <summary>
         /// Check gravitational acceleration (m/s2)
@@ -970,6 +971,7 @@ namespace Scripting
         /// <param name="HSRCommon"></param>
         /// <param name="g"></param>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool g_OK(HSRCommonType HSRCommon, out double g)
         {
             bool result = false;
@@ -1020,6 +1022,7 @@ namespace Scripting
 
             return result;
         }
+#endif
 
         /// <summary>
         /// Check ship draught 
@@ -1027,6 +1030,7 @@ namespace Scripting
         /// <param name="shipHM"></param>
         /// <param name="T"></param>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool T_OK(Ship shipHM, out double T)
         {
             bool result = false;
@@ -1076,6 +1080,7 @@ namespace Scripting
 
             return result;
         }
+#endif
 
         /// <summary>
         /// Check midship draught
@@ -1083,6 +1088,7 @@ namespace Scripting
         /// <param name="rlsdef"></param>
         /// <param name="Tlc"></param>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool Tlc_OK(RLOAD_SCENARIO rlsdef, out double Tlc)
         {
             bool result = false;
@@ -1133,6 +1139,7 @@ namespace Scripting
 
             return result;
         }
+#endif
 
         /// <summary>
         /// Check the Number PI
@@ -1140,6 +1147,7 @@ namespace Scripting
         /// <param name="HSRCommon"></param>
         /// <param name="pi"></param>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool pi_OK(HSRCommonType HSRCommon, out double pi)
         {
             bool result = false;
@@ -1201,6 +1209,7 @@ namespace Scripting
 
             return result;
         }
+#endif
 
         /// <summary>
         /// Check ship speed
@@ -1208,6 +1217,7 @@ namespace Scripting
         /// <param name="shipHM"></param>
         /// <param name="V"></param>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool V_OK(Ship shipHM, out double V)
         {
             bool result = false;
@@ -1257,6 +1267,7 @@ namespace Scripting
 
             return result;
         }
+#endif
 
         /// <summary>
         /// Check beam of ship
@@ -1264,6 +1275,7 @@ namespace Scripting
         /// <param name="shipHM"></param>
         /// <param name="B"></param>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool B_OK(Ship shipHM, out double B)
         {
             bool result = false;
@@ -1313,6 +1325,7 @@ namespace Scripting
 
             return result;
         }
+#endif
 
         /// <summary>
         /// Check depth of ship
@@ -1320,6 +1333,7 @@ namespace Scripting
         /// <param name="shipHM"></param>
         /// <param name="D"></param>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool D_OK(Ship shipHM, out double D)
         {
             bool result = false;
@@ -1369,6 +1383,7 @@ namespace Scripting
 
             return result;
         }
+#endif
 
         /// <summary>
         /// Check probability level
@@ -1376,6 +1391,7 @@ namespace Scripting
         /// <param name="lo"></param>
         /// <param name="prLev"></param>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool prLev_OK(RLOADS lo, out int prLev)
         {
             bool result = false;
@@ -1426,12 +1442,14 @@ namespace Scripting
 
             return result;
         }
+#endif
 
         /// <summary>
         /// Check parameter value 10E-4
         /// </summary>
         /// <param name="lo"></param>
         /// <returns></returns>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool prLev4_OK(RLOADS lo)
         {
             bool result = false;
@@ -1471,5 +1489,6 @@ namespace Scripting
 
             return result;
         }
+#endif
     }
 }

@@ -8,6 +8,7 @@ namespace Scripting
 {
     public partial class AllRuleBases
     {
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool prLev8_OK(RuleInterfaces.MELVENIX_RV5.RLOADS lo)
         {
             var result = false;
@@ -40,6 +41,8 @@ namespace Scripting
 
             return result;
         }
+#endif
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         public bool Cb_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Cb)
         {
             var result = false;
@@ -71,6 +74,8 @@ namespace Scripting
 
             return result;
         }
+#endif
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         public bool rho_seawater_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, out double rho)
         {
             var result = false;
@@ -97,6 +102,8 @@ namespace Scripting
 
             return result;
         }
+#endif
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool DegreesToRadians_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double deg, out double rad)
         {
             var result = false;
@@ -125,6 +132,8 @@ namespace Scripting
 
             return result;
         }
+#endif
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool Lbp_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Lbp)
         {
             var result = false;
@@ -151,6 +160,8 @@ namespace Scripting
 
             return result;
         }
+#endif
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool SectionScantlingValues_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef)
         {
             var result = false;
@@ -177,6 +188,8 @@ namespace Scripting
 
             return result;
         }
+#endif
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool DegreesPerRadian_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, out double degperrad)
         {
             var result = false;
@@ -206,6 +219,8 @@ namespace Scripting
 
             return result;
         }
+#endif
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool Tmf_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Tmf)
         {
             var result = false;
@@ -232,6 +247,8 @@ namespace Scripting
 
             return result;
         }
+#endif
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool Tma_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Tma)
         {
             var result = false;
@@ -258,6 +275,8 @@ namespace Scripting
 
             return result;
         }
+#endif
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         public bool xAE_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double xAP, out double xAE)
         {
             var result = false;
@@ -285,6 +304,8 @@ namespace Scripting
 
             return result;
         }
+#endif
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool T_SC_OK(GALDALOR.Nauticus.Hull.Model.Ship theShip, out double T_SC)
         {
             var result = false;
@@ -311,6 +332,8 @@ namespace Scripting
 
             return result;
         }
+#endif
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         private bool T_BAL_OK(GALDALOR.Nauticus.Hull.Model.Ship theShip, out double T_BAL)
         {
             var result = false;
@@ -337,6 +360,8 @@ namespace Scripting
 
             return result;
         }
+#endif
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         public bool L_1_minThk_OK(double L, out double L_1)
         {
             var result = false;
@@ -364,6 +389,8 @@ namespace Scripting
 
             return result;
         }
+#endif
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         public bool L_2_minThk_OK(double L, out double L_2)
         {
             var result = false;
@@ -390,6 +417,8 @@ namespace Scripting
 
             return result;
         }
+#endif
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         public bool StdHeightOfSuperstructure_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double stdHeightOfSuperstructure)
         {
             var result = false;
@@ -423,6 +452,8 @@ namespace Scripting
 
             return result;
         }
+#endif
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         public bool Cb_LC_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double Cb)
         {
             var result = false;
@@ -454,6 +485,8 @@ namespace Scripting
 
             return result;
         }
+#endif
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
         public bool Cwp_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Cwp)
         {
             var result = false;
@@ -485,6 +518,8 @@ namespace Scripting
 
             return result;
         }
+#endif
+#if RV5_REPEAT // one copy: 139_Scripting/src/AllRuleBases.cs
         public bool Cwp_LC_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double Cwp)
         {
             var result = false;
@@ -514,6 +549,8 @@ namespace Scripting
 
             return result;
         }
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
         private bool IsInnerBottomPlating_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos)
         {
             var result = false;
@@ -538,6 +575,8 @@ namespace Scripting
 
             return result;
         }
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
         private bool IsInnerSidePlate_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos)
         {
             var result = false;
@@ -560,6 +599,8 @@ namespace Scripting
 
             return result;
         }
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
         private bool IsSideShellPlating_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos)
         {
             var result = false;
@@ -584,6 +625,7 @@ namespace Scripting
 
             return result;
         }
+#endif
         public bool pExternalPressure_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, bool isFEA, out double p, out double pStatic, out double pDynamic, out double p_position)
         {
             var result = false;

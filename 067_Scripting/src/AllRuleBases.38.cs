@@ -20,7 +20,6 @@ using OBBEBEX.ShipRules.PanelCalcComponent.Structures.Panel_FBPanels;
 using OBBEBEX.ShipRules.PanelCalcComponent.Common.AttributeClasses;
 using GALDALOR.ShipRules.CrossSectionComponent;
 using GALDALOR.Nauticus.Hull.Model.DrawingPlane.Types;
-using CTasks_MELVENIX_RV5_BucklingForPlateArray_202307;
 
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using RuleInterfaces.MELVENIX_RV5;

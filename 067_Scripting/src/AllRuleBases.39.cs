@@ -37,24 +37,14 @@ namespace Scripting
     using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5.RuleSurrogates.HrCommon_Surrogates;
     using GALDALOR.ShipRules.RuleServiceLibrary;
     using GALDALOR.Nauticus.Hull.CrossSectionComponent;
-    using OBBEBEX_RU_SHIP_Part3_Ch3_SectionX.Buckling;
     using GALDALOR.Nauticus.Hull.Model.Basis.Core;
-    using MELVENIX_SHIP_Rules_PrescriptiveComponents.Comp_Plate_Taper_v2;
-    using OBBEBEX_RU_SHIP_Part3_Ch3_SecB.TransverseFramesOfAnyContourIntegrallyAttachedToCylindricalAndConicalShellPlating;
-    using OBBEBEX_RU_SHIP_Part3_Ch3_SecB2.PrimaryStiffenersOfTflatbarAndGirderGirdersI;
-    using OBBEBEX_RU_SHIP_Part3_Ch3_SecH3.LocalBucklingForBendAndFlangesAndShellPlatingTanksAndHulls;
-    using OBBEBEX_RU_SHIP_Part3_Ch3_SecB1.TransverseFramesOfTFlatBarGirders;
     using GALDALOR.AMT.Asplus.Common.Arrays;
     using GALDALOR.AMT.Asplus.Core.Api;
     using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV5.RuleSurrogates.MELVENIX_RV33.Interfaces;
-    using OBBEBEX_RU_SHIP_Part3_Ch3_SecD.HormRingCalcSurrogates;
 
     using GALDALOR.Allegro.RuleChecker;
     using GALDALOR.Nauticus.Hull.Operation;
 
-    using OBBEBEX_RU_SHIP_Part3_Ch3_DesignLoads;
-    using OBBEBEX_RU_SHIP_Part3_Ch3_SecB1;
-    using OBBEBEX_RU_SHIP_Part3_Ch3_SecB2;
 
     using RuleInterfaces.MELVENIX_RV5;
 
@@ -62,10 +52,7 @@ namespace Scripting
     #region 
     
 
-    using MELVENIX_RV5_Container_BucklingForPlateArray_202306;
     using GALDALOR.ShipRules.RuleInterfaces.MELVENIX_RV13.RuleSurrogates.BasisDelegates.InterfacesOverBasisCore;
-    using OBBEBEX_RU_SHIP_Part6_Ch2_MachSystemsPipingEtc.PipingSystemsContinued;
-    using OBBEBEX_RU_SHIP_Part3_Ch3_SecH4.AxialCompression;
     using GALDALOR.Allegro.RuleChecker.CScriptSetExecution;
     using GALDALOR.AMT.Asplus.AsplsReports.Api;
     using GALDALOR.AMT.Asplus.AsplsSubmodel.Interfaces;
@@ -107,19 +94,9 @@ namespace Scripting
     using GALDALOR.BRIX.Rules.AppTypes;
     using GALDALOR.BRIX.Rules.Export;
     using GALDALOR.BRIX.Rules.Runtime;
-    using MELVENIX_SHIP_Rules_PrescriptiveComponents.LongitudinallyFramedVessel_IsCoreDoublesidedCombo_CargoHold;
 
-    using OBBEBEX_RU_SHIP_Part3_Ch7;
     using GALDALOR.Nauticus.Hull.CrossSectionComponent.CsisModelPlanes;
-    using MELVENIX_SHIP_Rules_PrescriptiveComponents.LongitudinallyFramedVessel_IsCoreDoublesidedCombo_CargoHold_v3;
-    using OBBEBEX_RU_SHIP_Part3_Ch7_SecA1_SecA2;
-    using OBBEBEX_RU_SHIP_Part3_Ch7_SecF_SecBoundaryParts;
-    using OBBEBEX_RU_SHIP_Part3_Ch7_SecAXXI;
-    using OBBEBEX_RU_SHIP_Part3_Ch7_SecKXXX;
-    using OBBEBEX_RU_SHIP_Part3_Ch3;
     using GALDALOR.ShipRules.BrixRules.Custom.OBBEBEX_RU_SHIP;
-    using OBBEBEX_RU_SHIP_Part3_Ch3_SecB2;
-    using OBBEBEX_RU_SHIP_Part3_Ch3_SecB1;
     #endregion
 
     public partial class AllRuleBases

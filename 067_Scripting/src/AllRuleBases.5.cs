@@ -9,17 +9,35 @@ namespace Scripting {
         /// <summary>
         /// May be null. Every rule below then skips tracing and runs the table alone.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private IRuleRuntimeServices rts;
+#endif
         
 		// For table decisions
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool Ka_OST_OK_Tablerule_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool KaFatigue_FSM_OK_Tablerule_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool KaFatigue_HSM_OK_Tablerule_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool KaFatigue_OST_OK_Tablerule_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool Kp_FSM_Tablerule_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool Kp_HSA_OK_Tablerule_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool Kp_HSM_OK_Tablerule_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool Kp_OSA_OK_Tablerule_Executed;
+#endif
 
 		
 		/// <summary>
@@ -27,6 +45,7 @@ namespace Scripting {
 		/// 16/17). It returns false with ka = 0 when no row matches, including any other LC, a NaN
 		/// y or a NaN fxl.
 		/// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.7.cs
 		private bool ka_OST_OK(Int32 LC, Double y, Double fxl, Double fyb, Double fT, out Double ka) {
 			var success_local_21a60ce187e5 = false;
 			var bGenerateByproducts_local_21a60ce187e5 = rts == default(IRuleRuntimeServices) ? false : rts.ExhaustiveEvaluation;
@@ -110,11 +129,13 @@ namespace Scripting {
 			if (bDetailedTrace_local_21a60ce187e5) {rts.ExitPredicate(new string[]{"ka"}, new object[]{ka});}
 			return success_local_21a60ce187e5;
 		}
+#endif
 		
 		
 		/// <summary>
 		/// Fatigue table for LC 4/5 only. Cb is accepted but does not enter any row.
 		/// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.7.cs
 		private bool kaFatigue_FSM_OK(Int32 LC, Double fxl, Double fyb, Double fT, Double Cb, out Double ka) {
 			var success_local_3aa2ff305cf9 = false;
 			var bGenerateByproducts_local_3aa2ff305cf9 = rts == default(IRuleRuntimeServices) ? false : rts.ExhaustiveEvaluation;
@@ -158,11 +179,13 @@ namespace Scripting {
 			if (bDetailedTrace_local_3aa2ff305cf9) {rts.ExitPredicate(new string[]{"ka"}, new object[]{ka});}
 			return success_local_3aa2ff305cf9;
 		}
+#endif
 		
 		
 		/// <summary>
 		/// Fatigue table for LC 0/1 only. Cb is accepted but does not enter any row.
 		/// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.7.cs
 		private bool kaFatigue_HSM_OK(Int32 LC, Double fxl, Double fyb, Double fT, Double Cb, out Double ka) {
 			var success_local_1efb184d80c8 = false;
 			var bGenerateByproducts_local_1efb184d80c8 = rts == default(IRuleRuntimeServices) ? false : rts.ExhaustiveEvaluation;
@@ -206,12 +229,14 @@ namespace Scripting {
 			if (bDetailedTrace_local_1efb184d80c8) {rts.ExitPredicate(new string[]{"ka"}, new object[]{ka});}
 			return success_local_1efb184d80c8;
 		}
+#endif
 		
 		
 		/// <summary>
 		/// Fatigue counterpart of ka_OST_OK, with the same banding, the same y mirroring and the
 		/// same failure cases.
 		/// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.2.cs
 		private bool kaFatigue_OST_OK(Int32 LC, Double y, Double fxl, Double fyb, Double fT, out Double ka) {
 			var success_local_7e39972cc855 = false;
 			var bGenerateByproducts_local_7e39972cc855 = rts == default(IRuleRuntimeServices) ? false : rts.ExhaustiveEvaluation;
@@ -278,6 +303,7 @@ namespace Scripting {
 			if (bDetailedTrace_local_7e39972cc855) {rts.ExitPredicate(new string[]{"ka"}, new object[]{ka});}
 			return success_local_7e39972cc855;
 		}
+#endif
 		
 		
 		/// <summary>

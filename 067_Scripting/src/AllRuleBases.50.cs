@@ -25,10 +25,6 @@ using GALDALOR.ShipRules.CAD.Autodex;
 using GALDALOR.ShipRules.CAD.Autodex.Commands.AutodexDwgUpdate;
 using GALDALOR.ShipRules.CAD.Report;
 using GALDALOR.ShipRules.Common.Commands;
-using DRV_A_For_MELVENIX_RV5_Rules;
-using DRV_RV5_Rules;
-using IrisInterop;
-using iriscore;
 using System;
 using System.Reflection;
 

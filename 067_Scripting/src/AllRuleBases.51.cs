@@ -3,8 +3,6 @@ using GALDALOR.BRIX.Rules.Model;
 using GALDALOR.BRIX.Rules.Library;
 using GALDALOR.BRIX.Rules.Tasks;
 using Allegro.Core.Plugin;
-using Scripting.Model;
-using Scripting.Library;
 using GALDALOR.Nauticus.Hull.Model;
 using System;
 using GALDALOR.BRIX.Rules.Runtime;

@@ -28,26 +28,56 @@ namespace Scripting
     {
         #region Runtime fields
         // This is the runtime identifier. Do not remove this one!
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private IRuleRuntimeServices rts;
+#endif
 
         #endregion Runtime fields
 
         #region BRIX Local state variables
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Z_R_OKMinimumVerticalHullGirderNetSectionModulusAtMidshipSection_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Tau_I_Perm_OKPermissibleShearStress_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_Cw0_OKWaveParameter_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_SigmaPerm_OKPermissibleLongitudinalNormalStress_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_FBeta_Hgs_OKHeadingCorrectionFactorForHullGirderStrength_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_F_D_St_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch5_Sc1_HullGirderYieldingStrength_F_D_Wt_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch8_Sc3_PrescriptiveBucklingRequirements_Tau_Hg_OKHullGirderShearStress_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch8_Sc3_PrescriptiveBucklingRequirements_T_Eq_Buc_OKEquivalentThicknessBuckling_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch8_Sc3_PrescriptiveBucklingRequirements_NormalStressesBucklingPSMGrillage_OKNormalStressesToBeUsedInBucklingCalculationsForPSMGrillage_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch8_Sc3_PrescriptiveBucklingRequirements_IsVerticallyStiffenedPlateWithin0p7Z1_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool UtilityMethodsPrescriptive_Initialize_IBucklingPlanePlate_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool UtilityMethodsPrescriptive_Initialize_IBucklingCurvedPlate_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool UtilityMethodsPrescriptive_Initialize_IBucklingVertCorrBhd_OK_Executed;
+#endif
 
         #endregion BRIX Local state variables
 
@@ -551,6 +581,7 @@ namespace Scripting
             return EvaluationResult;
         }
 
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool tau_hg_OK(double Q_R_x, double q_v, double t_ij_n50, out double tau_hg)
         {
             bool EvaluationResult = false;
@@ -611,6 +642,7 @@ namespace Scripting
 
             return EvaluationResult;
         }
+#endif
 
         public bool t_eq_buc_OK(double l1, double l2, double l3, double t1, double t2, double t3, double a, out double t_eq)
         {

@@ -716,6 +716,7 @@ public bool MinStiffenerWebNetThickness_OK(double t_min_w_f, double t_pl_min_net
 /// 'RuleBase_CSR_HSR_BC:HSR_Ch6_Sc3_Stiffening_MinStiffenerWebNetThicknessRule_OK:Stiffener minimum net thickness rule'.
 /// WARNING: if you change the name/property/type of this method, you may break models!
 /// </auto-generated>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.10.cs
 [EngineFunctionMetadata(DuplicatedLogic=true, MethodClassification=MethodClassification.PrescriptiveMethod,Priority=4700, RuleNamespace="RuleBase_CSR_HSR_BC", DisplayName="StiffenerMinimumNetThicknessRule_OK", Category="Plating helpers", CategoryOrder=530, MethodOrder=10, Description="", Tags=new string[] { }, ModelChangeCausesReevaluation=false, SuppressCacheQualityMessages=true, ReturnCategory="Miscellaneous", AcceptsNull=new bool[]{false,false,false,false,false}, ParameterDescriptions=new string[]{"","",""}, ParameterDisplayNames=new string[]{"location", "L1","trippingBracket","minNetThickness"})]
 
 public bool StiffenerMinimumNetThicknessRule_OK(RuleInterfaces.MELVENIX_RV5.EnumStiffenerLocation location, double L1, bool trippingBracket, out double minNetThickness) {
@@ -737,6 +738,7 @@ public bool StiffenerMinimumNetThicknessRule_OK(RuleInterfaces.MELVENIX_RV5.Enum
   if (doLog){ rts.ExitPredicate(new string[] {"minNetThickness"}, new object[] {minNetThickness});}
   return ret;
 }
+#endif
 /// <summary>
 /// Computes the shear force distribution factor f_shr per [Ch.06 Sec.4 table 6.4.17] apply to the shear load of a longitudinal stiffener 
 /// 

@@ -11,7 +11,6 @@ using Enums = GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.Model;
 using OBBEBEX;
 using RuleInterfaces.MELVENIX_RV5;
-using static OBBEBEX.ShipRules.PanelCalcComponent.AnalysisToolInternal.BuckPlateScv;
 namespace Scripting
 {
     public partial class AllRuleBases
@@ -242,6 +241,7 @@ namespace Scripting
             return retval;
         }
 
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.9.cs
         public bool SetIsCargoShip_OK(Ship ship, out bool isCargoShip)
         {
             bool retval = false;
@@ -313,6 +313,7 @@ namespace Scripting
 
             return retval;
         }
+#endif
 
         public bool t_min_net_PSM_RC_OK(Ship ship, PrPSM prPSM, double xPosInm, double k, out double a, out double b, out double t_min_net)
         {

@@ -428,6 +428,7 @@ namespace Scripting
     /// 100 both sides meet at 34.3. Example: Lll = 150, xll = 135, a = 0.1 gives 34.3 + (14.8 + 5)
     /// * 0.6 = 46.18. For Lll &lt; 100, Lll = 90 gives 14.9 + 0.195 * 90 = 32.45 up to 0.75.
     /// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.6.cs
     public bool pDmin_OK( double xll, double Lll, double a, bool isFEA, out double pDmin )
     {
       bool trace = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Trace;
@@ -482,11 +483,13 @@ namespace Scripting
         rts.ExitPredicate( new string[] { "pDmin" }, new object[] { pDmin } ); }
       return es;
     }
+#endif
 
     /// <summary>
     /// Force from flooded bulk cargo. It is linear in sC, and the two cases are split at zF = hC +
     /// hDB.
     /// </summary>
+#if RV5_REPEAT // one copy: 047_Scripting/src/Scripting.AllRuleBases.cs
     private bool ForceFlooded_OK( double zF, double hC, double hDB, double sC, double rho, double rhoC, double g, double pBFLE, double hLS, double angleOfReposeRad, out double FBF )
     {
       bool trace = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Trace;
@@ -519,11 +522,13 @@ namespace Scripting
         rts.ExitPredicate( new string[] { "FBF" }, new object[] { FBF } ); }
       return es;
     }
+#endif
 
     /// <summary>
     /// Pressure at height z from flooded bulk cargo. perm enters only through rho * (1 - perm). The
     /// angle term is tan^2(pi/4 - angle/2), in radians.
     /// </summary>
+#if RV5_REPEAT // one copy: 047_Scripting/src/Scripting.AllRuleBases.cs
     private bool PressureFlooded_OK( double zF, double hC, double hDB, double z, double rho, double rhoC, double g, double perm, double angleOfReposeRad, out double pBF )
     {
       bool trace = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Trace;
@@ -568,6 +573,7 @@ namespace Scripting
         rts.ExitPredicate( new string[] { "pBF" }, new object[] { pBF } ); }
       return es;
     }
+#endif
 
     /// <summary>
     /// Slenderness coefficients by stiffener type. FlatBar returns -1 for both C_w and C_f, which

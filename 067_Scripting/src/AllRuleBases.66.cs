@@ -10,7 +10,6 @@ using System.Collections.Immutable;
 using System;
 using System.Reflection;
 using System.Linq;
-using DelegateDecompiler;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.Model.Data;
 //Do not add "using" statements here
@@ -19,7 +18,6 @@ using GALDALOR.Nauticus.Hull.Model.Data;
 using System;
 using System.Linq;
 using System.Linq.Expressions;
-using MathNet.Numerics.LinearAlgebra;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.Nauticus.Hull.Model;
 using MELVENIX.ShipRules.Services.DataAccess;

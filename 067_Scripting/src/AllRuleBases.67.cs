@@ -83,7 +83,6 @@ using RuleInterfaces.MELVENIX_RV5.CriticalStructure.ResultStructures;
 using RuleInterfaces.MELVENIX_RV5.CriticalStructure.Utils.ApacManualModelebuilder;
 using RuleInterfaces.MELVENIX_RV5.CriticalStructure.Utils.SubrutineCalculation;
 using RuleInterfaces.MELVENIX_RV5.ProdArea;
-using static RuleInterfaces.MELVENIX_RV5.CriticalStructure.Enums.CargoTankRuleEnumeration;
 
 #pragma warning restore CS0105
     
@@ -98,9 +97,11 @@ namespace Scripting
         /// Parameterless constructor. It registers no rules, so RuleCollection and RuleElements
         /// stay as the base class leaves them.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.2.cs
         public AllRuleBases()
             :base()
         {}
+#endif
         
         /// <summary>
         /// Builds the rule tree for this container: a "Ship Design" root holding the Welding,

@@ -17,19 +17,35 @@ public partial class AllRuleBases
     /// <summary>
     /// Runtime services. When null, tracing is off and exhaustive evaluation reads as false.
     /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
     IRuleRuntimeServices rts;
+#endif
 
     /// <summary>
     /// Set to true on every call, before the table is evaluated and whatever the result. Nothing
     /// here resets these flags.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
     public bool TableHSR_Ch8_Sec5_BycklingFactorPlanePlatePanels_Tablerule_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
     public bool TableHSR_Ch8_Sec5_BycklingFactorCurvedPlatePanels_Tablerule_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
     public bool TableHSR_Ch8_Sec5_F_Long_Tablerule_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
     public bool TableHSR_Ch8_Sec5_L_Eff_EffectiveStiffenerSpan_Tablerule_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
     public bool TableHSR_Ch8_Sec5_SafetyFactor_Tablerule_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
     public bool TableHSR_Ch8_Sec5_C_Factor_Tablerule_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
     public bool TableHSR_Ch8_Sec5_M1_M2_Tablerule_Executed;
+#endif
     
     /// <summary>
     /// Returns the plate buckling factor K for the given case. Only Case1 scales by F_long, only

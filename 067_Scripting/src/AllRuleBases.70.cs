@@ -489,6 +489,7 @@ namespace Scripting
 		/// including null, matches nothing and gives all three factors as 0. The predicate still
 		/// returns true in that case.
 		/// </summary>
+#if RV5_REPEAT // one copy: 013_Scripting/src/AllRuleBases.2.cs
 		public  bool f_bdg_PSM_OK(System.String loadModel,  out System.Double f_bdg1,  out System.Double f_bdg2,  out System.Double f_bdg3)
 		{
 			bool c_result = false;
@@ -580,10 +581,12 @@ namespace Scripting
         }
 		return c_result;
 		}
+#endif
 		/// <summary>
 		/// Section modulus for a primary supporting member. Only the magnitude of P counts, so a
 		/// negative pressure gives the same Z as a positive one.
 		/// </summary>
+#if RV5_REPEAT // one copy: 013_Scripting/src/AllRuleBases.2.cs
 		public  bool Z_SectMod_PSM_OK(System.Double P,  System.Double S,  System.Double l_bdg,  System.Double f_bdg,  System.Double C_s,  System.Double R_eH,  out System.Double Z)
 		{
 			bool c_result = false;
@@ -643,10 +646,12 @@ namespace Scripting
         }
 		return c_result;
 		}
+#endif
 		/// <summary>
 		/// Permissible bending stress coefficient. It is 0.7 for the base strength set and 0.85 for
 		/// the BigL and ShortV variants. Any other acceptance set returns false with C_s = 0.
 		/// </summary>
+#if RV5_REPEAT // one copy: 013_Scripting/src/AllRuleBases.2.cs
 		public  bool C_s_PSM_OK(RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet AC,  out System.Double C_s)
 		{
 			bool c_result = false;
@@ -708,10 +713,12 @@ namespace Scripting
         }
 		return c_result;
 		}
+#endif
 		/// <summary>
 		/// Shear area for a primary supporting member. It uses the shear yield R_eH / √3; for
 		/// example, R_eH = 235 gives about 135.7.
 		/// </summary>
+#if RV5_REPEAT // one copy: 013_Scripting/src/AllRuleBases.2.cs
 		public  bool A_shr_PSM_OK(System.Double P,  System.Double S,  System.Double l_shr,  System.Double f_shr,  System.Double C_t,  System.Double R_eH,  out System.Double A)
 		{
 			bool c_result = false;
@@ -773,10 +780,12 @@ namespace Scripting
         }
 		return c_result;
 		}
+#endif
 		/// <summary>
 		/// Permissible shear coefficient. Its rule is identical to C_s_PSM_OK: 0.7 for the base
 		/// set, 0.85 for BigL and ShortV, and false for any other set.
 		/// </summary>
+#if RV5_REPEAT // one copy: 013_Scripting/src/AllRuleBases.2.cs
 		public  bool C_t_PSM_OK(RuleInterfaces.MELVENIX_RV5.EnumAcceptanceCriteriaSet AC,  out System.Double C_s)
 		{
 			bool c_result = false;
@@ -838,10 +847,12 @@ namespace Scripting
         }
 		return c_result;
 		}
+#endif
 		/// <summary>
 		/// Largest flange area allowed for a given plating, scaled by the ratio of the two yield
 		/// stresses. For example, b_eff 0.8, t_p 12 and equal yields give 1000 * 0.8 * 12 = 9600.
 		/// </summary>
+#if RV5_REPEAT // one copy: 013_Scripting/src/AllRuleBases.2.cs
 		public  bool MaximumFlangeArea_PSM(System.Double b_eff,  System.Double t_p,  System.Double R_eH_plate,  System.Double R_eH_flange,  out System.Double maxFlangeArea)
 		{
 			bool c_result = false;
@@ -900,10 +911,12 @@ namespace Scripting
         }
 		return c_result;
 		}
+#endif
 		/// <summary>
 		/// Shear factors at the two ends for load models A to F, matched in either case. For every
 		/// listed model f_shr1 + f_shr3 = 1. Unknown strings give 0 and 0.
 		/// </summary>
+#if RV5_REPEAT // one copy: 013_Scripting/src/AllRuleBases.2.cs
 		public  bool f_shr_PSM_OK(System.String loadModel,  out System.Double f_shr1,  out System.Double f_shr3)
 		{
 			bool c_result = false;
@@ -987,6 +1000,7 @@ namespace Scripting
         }
 		return c_result;
 		}
+#endif
 		/// <summary>
 		/// The second check runs when the first fails or when exhaustive evaluation is on. Its
 		/// result is ORed in with the non-short-circuit |, so one passing check is enough. oNumErr

@@ -26,27 +26,69 @@ namespace Scripting
 {
 	public partial class AllRuleBases
 	{
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		private IRuleRuntimeServices rts;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch8_Sc2_SlendernessRequirements_BucklingCoefficientBrackets_OKWithEdgeStiffener_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch8_Sc2_SlendernessRequirements_BucklingCoefficientBrackets_OKWithoutEdgeStiffener_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueRollMotion_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatiguePitchMotion_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueSurgeAcc_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueHeaveAcc_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueHorizontalWBM_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_Py_Cylindrical_Shell_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_Pc_Dished_End_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_Py_Dished_End_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_Ix_Stiffening_Rings_Ls_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_Ix_Stiffening_Rings_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_ShellsAndDishedEndsTmin_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_OpeningsNotRequiringReinforcement_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_OpeningRequiredReinforcement_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_OpeningRequiredReinforcementLimitShell_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_OpeningRequiredReinforcementLimitBranch_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_CylindricalShellsTmin_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_DishedEndsTmin_Executed;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool MELVENIX_Pt5_Ch7_Sc21_DesignWithMembraneTanks_SphericalShellsTmin_Executed;
+#endif
 		/// <summary>
 		/// Every check follows one pattern: outputs are zeroed, the Executed flag is set, the guard
 		/// decides the return value, and the formula runs only when the guard holds. On a false

@@ -18,27 +18,61 @@ namespace Scripting
         /// <summary>
         /// When this is null, no tracing happens, since isTracing also requires DebugMode.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
+#endif
         /// <summary>
         /// Each flag is set as soon as its predicate starts, before the condition is tested, so
         /// true means the branch was evaluated, not that it applied. Nothing here resets them.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Msw_SectionScantlings_OK3_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Msw_SectionScantlings_OK4_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Msw_SectionScantlings_OK_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_FBeta_OKHeadingCorrectionFactor1_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_FBeta_OKHeadingCorrectionFactor2_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_FBeta_OKHeadingCorrectionFactorFatigue_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_MwvLC_OKSagging_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_MwvLC_OKHogging_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_QwvLC_OK2_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_QwvLC_OK1_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Fnlvs_2024_OKNonlinearEffectsSagFatigueAssessment_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Fnlvs_2024_OKNonlinearEffectsSagStrengthAssessment_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_MwvLC_FA_OKFatigueAssesmentSagging_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_MwvLC_FA_OKFatigueAssesmentHogging_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Cw_OKWaveCoefficient2_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Cw_OKWaveCoefficient1_Executed = false;
+#endif
         
         /// <summary>
         /// Harbour hogging predicate. It returns true with a non-negative Msw only for a harbour
@@ -313,6 +347,7 @@ rlsdef ) && IsSeagoingExtremeCondition_OK( rlsdef );// (Conditional 'and') [DOVL
             return b8;
         }
 
+#if RV5_REPEAT // one copy: 087_Scripting/src/AllRuleBases.7.2.cs
         private bool fBeta_OK_Sub3(
                     GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
                     RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, 
@@ -363,6 +398,7 @@ rlsdef ) && IsSeagoingExtremeCondition_OK( rlsdef );// (Conditional 'and') [DOVL
                             fBeta }); }
             return b9;
         }
+#endif
 
         /// <summary>
         /// Sagging wave bending moment for one load scenario and position from the aft
@@ -691,6 +727,7 @@ rlsdef ) && IsSeagoingExtremeCondition_OK( rlsdef );// (Conditional 'and') [DOVL
             return b13;
         }
 
+#if RV5_REPEAT // one copy: 087_Scripting/src/AllRuleBases.12.cs
         private bool fnlvs_2024_OK_Sub1(
                     GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
                     RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, 
@@ -738,11 +775,13 @@ rlsdef ) && IsSeagoingExtremeCondition_OK( rlsdef );// (Conditional 'and') [DOVL
                             fnlvs }); }
             return b14;
         }
+#endif
 
         /// <summary>
         /// Nonlinear sagging factor for full strength assessment, which depends on the block
         /// coefficient.
         /// </summary>
+#if RV5_REPEAT // one copy: 087_Scripting/src/AllRuleBases.13.cs
         private bool fnlvs_2024_OK_Sub2(
                     GALDALOR.Nauticus.Hull.Model.Ship shipHM, 
                     RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, 
@@ -795,6 +834,7 @@ out cb );// (Conditional 'and') [DOVLassIntegration]
                             fnlvs }); }
             return b15;
         }
+#endif
 
         /// <summary>
         /// Fatigue sagging wave moment. The base moment comes from the loading condition, and

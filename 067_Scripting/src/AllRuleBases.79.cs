@@ -20,7 +20,9 @@ namespace Scripting
         /// Every predicate below tests this for null first. Enter/exit tracing runs only when its
         /// ServiceLevel is Metadata.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
+#endif
 
         #region Internal Rule Calling Code
 
@@ -28,7 +30,9 @@ namespace Scripting
         /// Set to true on every call of the method below, even when it returns false because the
         /// assessment is not Fatigue. Nothing in this file resets it.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Fx_OKShipOperationFactorFatigue_Executed = false;
+#endif
         /// <summary>
         /// Ship operation factor for fatigue. Returns true only for a Fatigue assessment, otherwise
         /// fx stays 0.
@@ -81,22 +85,22 @@ namespace Scripting
                 {
                     // Only operation types 1 to 3 set a nonzero fx. Type 0 and any other value
                     // leave fx at 0 while the method still returns true.
-                    if (shipHM.ApplicableRules.ShipOperationType == 0)
+                    if ((int)shipHM.ApplicableRules.ShipOperationType == 0)
                     {
                         fx = 0;
                     }
-                    else if (shipHM.ApplicableRules.ShipOperationType == 1)
+                    else if ((int)shipHM.ApplicableRules.ShipOperationType == 1)
                     {
                         // At Cb_Ls = 1 this gives 0.233. At Cb_Ls = 0.8, where 0.8 raised to the
                         // exponent is about 0.824, it gives about 0.227.
                         fx = -0.851 * Cb_Ls + Math.Pow (Cb_Ls, 0.8680555555555556) + 0.084;
                     }
-                    else if (shipHM.ApplicableRules.ShipOperationType == 2)
+                    else if ((int)shipHM.ApplicableRules.ShipOperationType == 2)
                     {
                         // At Cb_Ls = 1 this gives 0.111.
                         fx = -0.932 * Cb_Ls + Math.Pow (Cb_Ls, 0.9310986964618249) + 0.043;
                     }
-                    else if (shipHM.ApplicableRules.ShipOperationType == 3)
+                    else if ((int)shipHM.ApplicableRules.ShipOperationType == 3)
                     {
                         // At Cb_Ls = 1 this gives 0.367.
                         fx = -0.762 * Cb_Ls + Math.Pow (Cb_Ls, 0.8130081300813008) + 0.129;
@@ -127,7 +131,9 @@ namespace Scripting
             return flag;
         }
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Fx_OKShipOperationFactorStrength_Executed = false;
+#endif
         /// <summary>
         /// Ship operation factor for strength. Returns true only for a Main assessment, otherwise
         /// fx stays 0.
@@ -174,22 +180,22 @@ namespace Scripting
 
                 try
                 {
-                    if (shipHM.ApplicableRules.ShipOperationType == 0)
+                    if ((int)shipHM.ApplicableRules.ShipOperationType == 0)
                     {
                         fx = 0;
                     }
-                    else if (shipHM.ApplicableRules.ShipOperationType == 1)
+                    else if ((int)shipHM.ApplicableRules.ShipOperationType == 1)
                     {
                         // The strength curves use their own coefficients, so the fatigue and
                         // strength methods are not interchangeable. At Cb_Ls = 1 this gives 0.192.
                         fx = -0.852 * Cb_Ls + Math.Pow (Cb_Ls, 0.8695652173913044) + 0.044;
                     }
-                    else if (shipHM.ApplicableRules.ShipOperationType == 2)
+                    else if ((int)shipHM.ApplicableRules.ShipOperationType == 2)
                     {
                         // At Cb_Ls = 1 this gives 0.051.
                         fx = -0.969 * Cb_Ls + Math.Pow (Cb_Ls, 0.99304865938431) + 0.02;
                     }
-                    else if (shipHM.ApplicableRules.ShipOperationType == 3)
+                    else if ((int)shipHM.ApplicableRules.ShipOperationType == 3)
                     {
                         // At Cb_Ls = 1 this gives 0.232.
                         fx = -0.828 * Cb_Ls + Math.Pow (Cb_Ls, 0.8688097306689835) + 0.06;
@@ -218,7 +224,9 @@ namespace Scripting
             return flag;
         }
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_XPrime_Vwsf_OKXPrimeForVerticalWaveShearForceFatigue_Executed = false;
+#endif
         /// <summary>
         /// Fatigue shear-force position: x/Ls normalised between the bounds Cc and Cq. The bounds
         /// are built from load-condition Cb and Cwp and the load-case draught rlsdef.Tlc.
@@ -293,7 +301,9 @@ namespace Scripting
             return flag;
         }
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_XPrime_Vwsf_OKXPrimeForVerticalWaveShearForceStrength_Executed = false;
+#endif
         /// <summary>
         /// Strength shear-force position: the same normalisation, using ship-level Cb, Cwp and
         /// design draught T, with separate hog and sag coefficients.
@@ -376,7 +386,9 @@ namespace Scripting
             return flag;
         }
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_XPrime_Vwbm_OKXPrimeForVerticalWaveBendingMomentFatigue_Executed = false;
+#endif
         /// <summary>
         /// Fatigue bending-moment position: the same normalisation as for shear force, with its own
         /// coefficients and the load-case draught.
@@ -462,7 +474,9 @@ namespace Scripting
             return flag;
         }
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_XPrime_Vwbm_OKXPrimeForVerticalWaveBendingMomentStrength_Executed = false;
+#endif
         /// <summary>
         /// Strength bending-moment position, with separate hog and sag coefficients and the design
         /// draught.
@@ -556,7 +570,9 @@ namespace Scripting
             return flag;
         }
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc4_LoadCases_CXG_OKLCFFatigue_Executed = false;
+#endif
         /// <summary>
         /// Fatigue CXG comes only from the rule load combination factors for the load case found by
         /// LC_OK. There is no direct-load override.
@@ -626,7 +642,9 @@ namespace Scripting
             return flag;
         }
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc4_LoadCases_CXG_OKLCF_Executed = false;
+#endif
         /// <summary>
         /// Strength CXG: the rule value first, then replaced by directly calculated loads for the
         /// dynamic load case when they exist.
@@ -712,7 +730,9 @@ namespace Scripting
             return flag;
         }
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc4_LoadCases_CXP_OKLCFFatigue_Executed = false;
+#endif
         /// <summary>
         /// Fatigue CXP comes only from the rule factors, with no direct-load override.
         /// </summary>
@@ -779,7 +799,9 @@ namespace Scripting
             return flag;
         }
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc4_LoadCases_CXP_OKLCF_Executed = false;
+#endif
         /// <summary>
         /// Strength CXP: the rule value, then replaced by directly calculated loads when they
         /// exist.
@@ -859,7 +881,9 @@ namespace Scripting
             return flag;
         }
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc4_LoadCases_CXS_OKLCFFatigue_Executed = false;
+#endif
         /// <summary>
         /// Fatigue CXS comes only from the rule factors, with no direct-load override.
         /// </summary>
@@ -926,7 +950,9 @@ namespace Scripting
             return flag;
         }
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc4_LoadCases_CXS_OKLCF_Executed = false;
+#endif
         /// <summary>
         /// Strength CXS: the rule value, then replaced by directly calculated loads when they
         /// exist.
@@ -1006,7 +1032,9 @@ namespace Scripting
             return flag;
         }
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc4_LoadCases_CYG_OKLCFFatigue_Executed = false;
+#endif
         /// <summary>
         /// Fatigue CYG comes only from the rule factors, with no direct-load override.
         /// </summary>
@@ -1074,7 +1102,9 @@ namespace Scripting
             return flag;
         }
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc4_LoadCases_CYG_OKLCF_Executed = false;
+#endif
         /// <summary>
         /// Strength CYG: the rule value, then replaced by directly calculated loads when they
         /// exist.

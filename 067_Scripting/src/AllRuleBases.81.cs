@@ -7,7 +7,6 @@ namespace Scripting
     using System.Runtime;
     using System.Runtime.CompilerServices;
     
-    using AllScenarioDefs;
     using GALDALOR.BRIX.Rules.Runtime;
     using RuleInterfaces;
     using RuleInterfaces.MELVENIX_RV5;
@@ -25,12 +24,16 @@ namespace Scripting
         /// Full, the predicates below still compute their results but do no enter, exit or result
         /// logging.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private    IRuleRuntimeServices rts;
+#endif
         /// <summary>
         /// Each predicate sets its own flag like this one on entry, before its condition is tested.
         /// The flag shows the rule was evaluated, not that it held.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc4_LoadCases_CQW_OKLCFFatigue_Executed;
+#endif
         
         /// <summary>
         /// Fatigue variant of CQW. It holds only for AssessmentType.FATIGUE, and CQW_OK_Sub2 holds
@@ -116,7 +119,9 @@ namespace Scripting
             }
             return Return;
         }
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc4_LoadCases_CQW_OKLCF_Executed;
+#endif
         
         /// <summary>
         /// Ultimate strength variant of CQW. Unlike the fatigue variant, it also needs L1_minThk
@@ -215,7 +220,9 @@ namespace Scripting
             }
             return Return;
         }
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc4_LoadCases_LC_OKInternalLoadCaseNumber2_Executed;
+#endif
         
         /// <summary>
         /// Static scenarios get the value -1 instead of a dynamic load case index. LC_OK_Sub2 tests
@@ -270,7 +277,9 @@ namespace Scripting
             }
             return Return;
         }
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc4_LoadCases_LC_OKInternalLoadCaseNumber1_Executed;
+#endif
         
         /// <summary>
         /// Dynamic scenarios, which are exactly the cases where IsStaticLoadScenario_OK is false.
@@ -324,7 +333,9 @@ namespace Scripting
             }
             return Return;
         }
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc4_LoadCases_CWT_OKLCFFatigue_Executed;
+#endif
         
         /// <summary>
         /// Fatigue variant of CWT. Unlike CQW, it also needs flp_OST, which is passed to the factor
@@ -406,7 +417,9 @@ namespace Scripting
             }
             return Return;
         }
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc4_LoadCases_CWT_OKLCF_Executed;
+#endif
         
         /// <summary>
         /// Ultimate strength variant of CWT. It needs flp_OST, flp_OSA and L1_minThk in addition to
@@ -506,7 +519,9 @@ namespace Scripting
             }
             return Return;
         }
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKSuperstructureSideStrengthMember_Executed;
+#endif
         
         /// <summary>
         /// External pressure on superstructure sides in any non-flooded condition. Both p_SI and
@@ -599,7 +614,9 @@ namespace Scripting
             }
             return Return;
         }
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKSuperstructureOtherMembers_Executed;
+#endif
         
         /// <summary>
         /// Superstructure front and aft bulkheads and deckhouse sides, ultimate strength only,
@@ -678,7 +695,9 @@ namespace Scripting
             }
             return Return;
         }
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKExternalSeaPressureFlooded_Executed;
+#endif
         
         /// <summary>
         /// Flooded condition. Draught comes from T_OK on the ship rather than from Tlci of the
@@ -754,7 +773,9 @@ namespace Scripting
             }
             return Return;
         }
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKExposedDeck_Executed;
+#endif
         
         /// <summary>
         /// Exposed deck. There is no flooding or assessment test, so this holds in every scenario
@@ -816,7 +837,9 @@ namespace Scripting
             }
             return Return;
         }
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKExternalSeaPressureGeneral_Executed;
+#endif
         
         /// <summary>
         /// General external sea pressure in non-flooded conditions, using the scenario draught
@@ -896,7 +919,9 @@ namespace Scripting
             }
             return Return;
         }
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PExternalPressure_OKNoExternalPressure_Executed;
+#endif
         
         /// <summary>
         /// The condition is always true, so whenever this rule is reached it reports zero pressure
@@ -958,7 +983,9 @@ namespace Scripting
             }
             return Return;
         }
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthBSPFatigue_Executed;
+#endif
         
         /// <summary>
         /// Design wave length for the BSP load case in fatigue assessment. It needs both fT and L2.
@@ -1017,7 +1044,9 @@ namespace Scripting
             }
             return Return;
         }
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_Lambda_OKWaveLengthBSP_Executed;
+#endif
         
         /// <summary>
         /// Same formula for ultimate strength. The two lambda rules differ only in the assessment

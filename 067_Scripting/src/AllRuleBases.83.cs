@@ -7,7 +7,6 @@ using IM = GALDALOR.Nauticus.Hull.Model;
 using HM = GALDALOR.Nauticus.Hull.ProductInterface;
 using GALDALOR.Nauticus.Hull.CodeReviewAttributes;
 using System;
-using static GALDALOR.BRIX.Rules.RunTime;
 
 namespace Scripting
 {

@@ -10,7 +10,6 @@ using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.Model.Hold;
 using GALDALOR.Nauticus.Hull.Model.MeshModel;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using ShipRules.FormulaProcessor;
 using System;
 using System.Linq;
 using System.Reflection;
@@ -20,7 +19,9 @@ namespace Scripting
     public partial class AllRuleBases
     {
         /* Data declarations */
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private IRuleRuntimeServices rts;
+#endif
         #region JIP
 
         #region MAIN ROUTINE -----
@@ -31,7 +32,9 @@ namespace Scripting
         //  Purpose    : Load on external hull plating due to sea pressure on panels between the tiers
         //  Notes      : [HSR Ch.4 Sec.5.2.10]
         //==========================================================================
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PBSR_OKBSR1PBSR2P_Executed = false;
+#endif
 
         /// <summary>
         /// This applies only to ultimate assessment with a BSR-1P or BSR-2P load case. For anything
@@ -267,7 +270,9 @@ namespace Scripting
         //  Purpose    : Load on external hull plating due to sea pressure on panels between the tiers
         //  Notes      : [HSR Ch.4 Sec.5.2.11]
         //==========================================================================
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PBSP_OKBSPFatigue_Executed = false;
+#endif
         
         /// <summary>
         /// This applies only to fatigue assessment with a BSP load case. Unlike the ultimate
@@ -387,7 +392,9 @@ namespace Scripting
         //  Purpose    : Load on external hull plating due to sea pressure on panels between the tiers
         //  Notes      : [HSR Ch.4 Sec.5.2.12]
         //==========================================================================
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PBSP_OKBSP_Executed = false;
+#endif
         
         /// <summary>
         /// This applies only to ultimate assessment with a BSP load case. It returns false with
@@ -611,7 +618,9 @@ namespace Scripting
         //  Purpose    : Load on external hull plating due to sea pressure on panels between the tiers
         //  Notes      : [HSR Ch.4 Sec.5.2.13]
         //==========================================================================
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_POST_OKOSTFatigue_Executed = false;
+#endif
 
         /// <summary>
         /// This applies only to fatigue assessment with an OST load case. It returns false with
@@ -733,7 +742,9 @@ namespace Scripting
         //  Purpose    : Load on external hull plating due to sea pressure on panels between the tiers
         //  Notes      : [HSR Ch.4 Sec.5.2.13]
         //==========================================================================
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_POST_OKOST_Executed = false;
+#endif
         
         /// <summary>
         /// This applies only to ultimate assessment with an OST load case. It returns false with
@@ -934,7 +945,9 @@ namespace Scripting
         //  Purpose    : Load on external hull plating due to sea pressure on panels between the tiers
         //  Notes      : [HSR Ch.4 Sec.5.2.9]
         //==========================================================================
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKOSTFatigue_Executed = false;
+#endif
        
         /// <summary>
         /// This applies only to fatigue assessment with an OST load case. pW comes from POST_OK,
@@ -1036,7 +1049,9 @@ namespace Scripting
         //  Purpose    : Load on external hull plating due to sea pressure on panels between the tiers
         //  Notes      : [HSR Ch.4 Sec.5.2.10]
         //==========================================================================
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKBSPFatigue_Executed = false;
+#endif
         
         /// <summary>
         /// This applies only to fatigue assessment with a BSP load case. pW is built from PBSP_OK
@@ -1137,7 +1152,9 @@ namespace Scripting
         //  Purpose    : Load on external hull plating due to sea pressure on panels between the tiers
         //  Notes      : [HSR Ch.4 Sec.5.2.8]
         //==========================================================================
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKBSRFatigue_Executed = false;
+#endif
 
         /// <summary>
         /// This applies only to fatigue assessment with a BSR load case. PBSR_OK is called without

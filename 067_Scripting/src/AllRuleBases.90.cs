@@ -16,7 +16,6 @@ using GALDALOR.BRIX.Rules.Enums;
 using GALDALOR.Nauticus.Hull.ShipRules.PrescriptiveCalcComponent.ClassicalBeamTheory.LinearProgramming;
 using GALDALOR.Nauticus.Hull.ShipRules.PanelCalcComponent;
 using RuleInterfaces.MELVENIX_RV5;
-using static RuleInterfaces.MELVENIX_RV5.RuleHelpers;
 using Comps = GALDALOR.BRIX.Rules.Helpers;
 namespace Scripting
 {

@@ -51,7 +51,6 @@ namespace Scripting
 			try
 			{
 				theta = 0.0;
-			#line 7154 "MELVENIX-RU-SHIP_Pt5Ch04_MinRule_202309-BucklingForShips.brix"
 			}
 			catch (Exception __preActionException)
 			{
@@ -88,7 +87,6 @@ namespace Scripting
 					// becomes 1, but a NaN from 0/0 passes through both Max and Min unchanged.
 					full_t = System.Math.Max(0.0, full_t);
 					full_t = System.Math.Min(full_t, 1.0);
-				#line 7162 "MELVENIX-RU-SHIP_Pt5Ch04_MinRule_202309-BucklingForShips.brix"
 				}
 				catch (Exception __trueActionException)
 				{
@@ -140,7 +138,6 @@ namespace Scripting
 			try
 			{
 				theta = 0.0;
-			#line 7178 "MELVENIX-RU-SHIP_Pt5Ch04_MinRule_202309-BucklingForShips.brix"
 			}
 			catch (Exception __preActionException)
 			{
@@ -159,7 +156,6 @@ namespace Scripting
 				try
 				{
 					full_t = 1.0;
-				#line 7184 "MELVENIX-RU-SHIP_Pt5Ch04_MinRule_202309-BucklingForShips.brix"
 				}
 				catch (Exception __trueActionException)
 				{
@@ -210,7 +206,6 @@ namespace Scripting
 			try
 			{
 				theta = 0.0;
-			#line 7199 "MELVENIX-RU-SHIP_Pt5Ch04_MinRule_202309-BucklingForShips.brix"
 			}
 			catch (Exception __preActionException)
 			{
@@ -226,7 +221,6 @@ namespace Scripting
 				try
 				{
 					full_t = 0.67;
-				#line 7203 "MELVENIX-RU-SHIP_Pt5Ch04_MinRule_202309-BucklingForShips.brix"
 				}
 				catch (Exception __trueActionException)
 				{
@@ -284,7 +278,6 @@ namespace Scripting
 				try
 				{
 					Pld = 0.0;
-				#line 7249 "MELVENIX-RU-SHIP_Pt5Ch04_MinRule_202309-BucklingForShips.brix"
 				}
 				catch (Exception __trueActionException)
 				{
@@ -351,7 +344,6 @@ namespace Scripting
 			try
 			{
 				temp19 = false;
-			#line 7265 "MELVENIX-RU-SHIP_Pt5Ch04_MinRule_202309-BucklingForShips.brix"
 			}
 			catch (Exception __preActionException)
 			{
@@ -441,7 +433,6 @@ namespace Scripting
 						pressureData.phi_adj_2 = temp17;
 						pressureData.theta_adj_2 = temp18;
 					}
-				#line 7351 "MELVENIX-RU-SHIP_Pt5Ch04_MinRule_202309-BucklingForShips.brix"
 				}
 				catch (Exception __trueActionException)
 				{
@@ -514,7 +505,6 @@ namespace Scripting
 						temp2 = compLoad.FillingHeight - temp1;
 						zg = temp1 + temp2 / 2.0;
 					}
-				#line 11611 "MELVENIX-RU-SHIP_Pt5Ch04_MinRule_202309-BucklingForShips.brix"
 				}
 				catch (Exception __trueActionException)
 				{
@@ -572,7 +562,6 @@ namespace Scripting
 				try
 				{
 					zg = zCg / 1000.0;
-				#line 11616 "MELVENIX-RU-SHIP_Pt5Ch04_MinRule_202309-BucklingForShips.brix"
 				}
 				catch (Exception __trueActionException)
 				{
@@ -626,7 +615,6 @@ namespace Scripting
 			{
 				c = 0.0;
 				lambda_c = 0.0;
-			#line 16507 "MELVENIX-RU-SHIP_Pt5Ch04_MinRule_202309-BucklingForShips.brix"
 			}
 			catch (Exception __preActionException)
 			{
@@ -673,7 +661,6 @@ namespace Scripting
 						// the 0.75 of the general method.
 						C_x = 1.0 / (System.Math.Pow(lambda, 2.0) + 0.51);
 					}
-				#line 16521 "MELVENIX-RU-SHIP_Pt5Ch04_MinRule_202309-BucklingForShips.brix"
 				}
 				catch (Exception __trueActionException)
 				{
@@ -726,7 +713,6 @@ namespace Scripting
 			{
 				c = 0.0;
 				lambda_c = 0.0;
-			#line 16563 "MELVENIX-RU-SHIP_Pt5Ch04_MinRule_202309-BucklingForShips.brix"
 			}
 			catch (Exception __preActionException)
 			{
@@ -742,7 +728,6 @@ namespace Scripting
 				try
 				{
 					C_x = 1.0;
-				#line 16567 "MELVENIX-RU-SHIP_Pt5Ch04_MinRule_202309-BucklingForShips.brix"
 				}
 				catch (Exception __trueActionException)
 				{
@@ -794,7 +779,6 @@ namespace Scripting
 			{
 				c = 0.0;
 				lambda_c = 0.0;
-			#line 16625 "MELVENIX-RU-SHIP_Pt5Ch04_MinRule_202309-BucklingForShips.brix"
 			}
 			catch (Exception __preActionException)
 			{
@@ -825,7 +809,6 @@ namespace Scripting
 						// and lambda = 2.0 gives 1.13 * 0.445 = 0.503.
 						C_x = 1.13 * (1.0 / lambda - 0.22 / System.Math.Pow(lambda, 2.0));
 					}
-				#line 16639 "MELVENIX-RU-SHIP_Pt5Ch04_MinRule_202309-BucklingForShips.brix"
 				}
 				catch (Exception __trueActionException)
 				{

@@ -16,7 +16,9 @@ namespace Scripting
         /// <summary>
         /// May be null. Every helper then runs without tracing.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         IRuleRuntimeServices rts;
+#endif
 		#endregion Runtime Services
 
 		#region State Variables
@@ -26,12 +28,24 @@ namespace Scripting
 		/// One flag per helper below. Each is set true on entry to its helper, whether or not its
 		/// load case matched, and no code here sets it back to false.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool LoadCalculationFactors_C_QW_0_OKOSA_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool LoadCalculationFactors_C_QW_0_OKOST_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool LoadCalculationFactors_C_QW_0_OKBSP_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool LoadCalculationFactors_C_QW_0_OKBSR_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool LoadCalculationFactors_C_QW_0_OKHSA_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
 		public bool LoadCalculationFactors_C_QW_0_OKFSM_Executed = false;
+#endif
 		#endregion Marked Pledges
 
 		#endregion State Variables

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Tasks.Runtime;
 using RuleInterfaces.MELVENIX_RV5;
-using RuleServiceLibrary;
 
 namespace Scripting
 {

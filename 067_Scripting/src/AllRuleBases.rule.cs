@@ -596,6 +596,7 @@ namespace Scripting
         /// which the Min reduces to 1. alpha &lt;= 0 gives NaN or an undefined power instead of an
         /// exception.
         /// </summary>
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool zetaWeightFactor(
             System.Double sigma_x,
             System.Double sigma_y,
@@ -663,6 +664,7 @@ namespace Scripting
             }
             return ok;
         }
+#endif
 
         /// <summary>
         /// Torsional stiffener properties. Flatbars use the web alone. All other types use a web
@@ -670,6 +672,7 @@ namespace Scripting
         /// inputs to the output units. The web height term is e_f - 0.5*t_f. If it is zero, the I_T
         /// ratio divides by zero and gives Infinity or NaN, not an exception.
         /// </summary>
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool momentsOfInertia(
             GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum stiffenerType,
             System.Double h_w,
@@ -759,6 +762,7 @@ namespace Scripting
             }
             return ok;
         }
+#endif
 
         /// <summary>
         /// Pillar buckling utilisation. When sigma_E &lt;= 0.5*ReH the elastic stress is used
@@ -766,6 +770,7 @@ namespace Scripting
         /// expressions give 0.5*ReH at the switch point, so eta is continuous. Example: sigma_E
         /// 300, ReH 355 gives critical 250.0. sigma_E = 0 gives infinity.
         /// </summary>
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool BucklingUtilisationFactor_StrutsPillarsAndCrossTies_OK(
             System.Double sigma_av,
             System.Double sigma_E,
@@ -823,7 +828,9 @@ namespace Scripting
             }
             return ok;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.11.cs
         public bool ElasticColumnbucklingStress_OK(
             System.Double E,
             System.Double f_end,
@@ -880,6 +887,7 @@ namespace Scripting
             }
             return ok;
         }
+#endif
 
         /// <summary>
         /// Slamming applies only when every condition holds: L &gt; 65, both forward draughts are

@@ -1288,6 +1288,7 @@ namespace Scripting
 		/// blocks in the rule methods therefore never swallow a failure. The method ends there
 		/// without reaching its exit trace.
 		/// </summary>
+#if RV5_REPEAT // one copy: 144_Scripting/src/AllRuleBases.cs
 		private void _PreActionExceptionLog(Exception __x)
 		{
 			// The message keeps the original text, source and stack trace on separate
@@ -1300,11 +1301,13 @@ namespace Scripting
 			}
 			throw new ApplicationException( msg, __x );
 		}
+#endif
 
 		/// <summary>
 		/// Condition results are logged only at ServiceLogging, while the exception handlers also
 		/// log at ServiceTracing.
 		/// </summary>
+#if RV5_REPEAT // one copy: 144_Scripting/src/AllRuleBases.cs
 		private void _TrueLog()
 		{
 			if (rts?.ServiceLevel == RuntimeServiceLevel.ServiceLogging)
@@ -1312,11 +1315,13 @@ namespace Scripting
 				rts.Logging.Log( "Condition = true" );
 			}
 		}
+#endif
 
 		/// <summary>
 		/// Behaves like the pre-action handler but labels the failure as coming from the then-part.
 		/// It also always throws, so an interpolation or table error surfaces to the caller.
 		/// </summary>
+#if RV5_REPEAT // one copy: 144_Scripting/src/AllRuleBases.cs
 		private void _TrueActionExceptionLog(Exception __x)
 		{
 			string msg = $"True action failed:\r\n{__x.Message}\r\nSource:   {__x.Source}\r\nDetails:\r\n{__x.StackTrace}";
@@ -1326,7 +1331,9 @@ namespace Scripting
 			}
 			throw new ApplicationException( msg, __x );
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 144_Scripting/src/AllRuleBases.cs
 		private void _FalseLog()
 		{
 			if (rts?.ServiceLevel == RuntimeServiceLevel.ServiceLogging)
@@ -1334,5 +1341,6 @@ namespace Scripting
 				rts.Logging.Log( "Condition = false" );
 			}
 		}
+#endif
 	}
 }

@@ -22,8 +22,6 @@ using System.Reflection.Emit;
 
 
 using GALDALOR.Common.MessageHandler;
-using HullModel;
-using PrescriptiveCalcComponent;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using Scripting;

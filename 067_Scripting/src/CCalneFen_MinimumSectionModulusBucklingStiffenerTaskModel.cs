@@ -11,7 +11,6 @@ namespace Scripting
     using GALDALOR.Nauticus.Hull.Model;
     using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
     using GALDALOR.ShipRules.Common;
-    using FinalSolution;
     using RuleInterfaces.MELVENIX_RV5;
     
     

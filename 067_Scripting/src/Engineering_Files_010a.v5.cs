@@ -50,7 +50,6 @@ using Allegro.Taskflow.Filters;
 using Allegro.Taskflow.Reflection;
 using Allegro.Taskflow.Utility;
 using Allegro.Taskflow.Base.Fluent;
-using static RuleInterfaces.MELVENIX_RV5.CriticalStructure.Enums.CargoTankRuleEnumeration;
 using RuleInterfaces.MELVENIX_RV5;
 using RuleInterfaces.MELVENIX_RV5.CriticalStructure;
 using RuleInterfaces.MELVENIX_RV5.CriticalStructure.ResultStructures;
@@ -64,7 +63,9 @@ namespace Scripting
         /// Set to true the first time the rule runs and never reset in the code shown. Every rule
         /// method below has a flag like this.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         private static bool OBBEBEX_Pt3_Ch13_Welding_Welding_Fweld_CS_ImpactAndSlamming_Ok_Executed = false;
+#endif
         // Rule Base Welding_fweld_CS_ImpactAndSlamming_Ok : Pt.3 Ch.13  Welding - Welding, "fweld=6*W/(A1*ReHSlot_/sqrt(3)+Aw*ReHEndConnection_)
         public bool Welding_fweld_CS_ImpactAndSlamming_Ok(double W, double A1, double Aw, double ReH_slot, double ReH_endCon, out double fweld)
         {
@@ -132,7 +133,9 @@ namespace Scripting
             }
             return __result;
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         private static bool OBBEBEX_Pt3_Ch13_Welding_Welding_Tleg2_Executed = false;
+#endif
         // Rule Base Welding_tleg2 : Pt.3 Ch.13  Welding - Welding, Thickness of Fillet Welds
         public bool Welding_tleg2(double fC, double fyd, int weldingType, double fweld, RuleInterfaces.MELVENIX_RV5.EnumStiffenerCategory stiffenerCat, GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum stiffenerType, double tasbuilt, double spacing, double lw, double tgap, double f, double sctr, double lweld, out double tleg)
         {
@@ -195,7 +198,9 @@ namespace Scripting
             }
             return __result;
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         private static bool OBBEBEX_Pt3_Ch13_Welding_Welding_WeldReH_Limit_Ok_Executed = false;
+#endif
         // Rule Base Welding_WeldReH_Limit_Ok : Pt.3 Ch.13  Welding - Welding, Minimum Weld Yield Stress
         public bool Welding_WeldReH_Limit_Ok(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType materialType, double ReH, double tensileRm, string materialName, out double ReHWeld_limit)
         {
@@ -257,7 +262,9 @@ namespace Scripting
             }
             return __result;
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         private static bool OBBEBEX_Pt3_Ch13_Welding_Welding_RoundThicknessToQuarterMM_Executed = false;
+#endif
         // Rule Base Welding_RoundThicknessToQuarterMM : Pt.3 Ch.13  Welding - Welding, Thickness Rounded to Quarter of MM
         public bool Welding_RoundThicknessToQuarterMM(double thickness, out double roundedThickness)
         {
@@ -308,7 +315,9 @@ namespace Scripting
             }
             return __result;
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         private static bool OBBEBEX_Pt3_Ch13_Welding_Welding_Tthroat_Executed = false;
+#endif
         // Rule Base Welding_tthroat : Pt.3 Ch.13  Welding - Welding, Throat thickness
         public bool Welding_tthroat(double tleg, out double tthroat)
         {
@@ -356,7 +365,9 @@ namespace Scripting
             }
             return __result;
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         private static bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_TotalLoad_W_Ok_Executed = false;
+#endif
         // Rule Base CS_totalLoad_W_Ok : Pt.3 Ch.6 Sec.7 Connection Strength, Total Load
         public bool CS_totalLoad_W_Ok(double P1, double small_s1, double Capt_S1, double P2, double small_s2, double Capt_S2, double phi_w_degrees, double phi_w2_degrees, out double W)
         {
@@ -431,7 +442,9 @@ namespace Scripting
             }
             return __result;
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         private static bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_Alpha_A_Ok_Executed = false;
+#endif
         // Rule Base CS_Alpha_a_Ok : Pt.3 Ch.6 Sec.7 Connection Strength, Alpha_a
         public bool CS_Alpha_a_Ok(double small_s1, double Capt_S1, double small_s2, double Capt_S2, out double Alpha_a)
         {
@@ -495,7 +508,9 @@ namespace Scripting
             }
             return __result;
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         private static bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_W1_Ok_Executed = false;
+#endif
         // Rule Base CS_W1_Ok : Pt.3 Ch.6 Sec.7 Connection Strength, Shape Coefficient fc, W1 part
         public bool CS_W1_Ok(bool IsConnected, bool IsSymmetrical, RuleInterfaces.MELVENIX_RV5.EnumSlotType SlotType, double W, double Alpha_a, double A1, double Aw, double ld, double lc, out double fc, out double W1)
         {
@@ -580,7 +595,9 @@ namespace Scripting
             }
             return __result;
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         private static bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_F1_Ok_Executed = false;
+#endif
         // Rule Base CS_f1_Ok : Pt.3 Ch.6 Sec.7 Connection Strength, Modified excentricity to connection with Asynchronous slot/stiffeners
         public bool CS_f1_Ok(bool IsSymmetrical, double w, out double f1)
         {
@@ -648,7 +665,9 @@ namespace Scripting
             }
             return __result;
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         private static bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_W2_Ok_Executed = false;
+#endif
         // Rule Base CS_W2_Ok : Pt.3 Ch.6 Sec.7 Connection Strength, Shape Coefficient fc, W2 part
         public bool CS_W2_Ok(bool IsConnected, bool IsSymmetrical, RuleInterfaces.MELVENIX_RV5.EnumSlotType SlotType, double W, double Alpha_a, double A1, double Aw, double ld, double lc, out double W2)
         {
@@ -730,7 +749,9 @@ namespace Scripting
             }
             return __result;
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         private static bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_SigmaW_Ok_Executed = false;
+#endif
         // Rule Base CS_SigmaW_Ok : Pt.3 Ch.6 Sec.7 Connection Strength, Sigma_W
         public bool CS_SigmaW_Ok(double W2, double Aw, out double SigmaW)
         {
@@ -787,7 +808,9 @@ namespace Scripting
             }
             return __result;
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         private static bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_SigmaWc_Ok_Executed = false;
+#endif
         // Rule Base CS_SigmaWc_Ok : Pt.3 Ch.6 Sec.7 Connection Strength, Sigma_Wc
         public bool CS_SigmaWc_Ok(double W2, double Awc, out double SigmaWc)
         {
@@ -844,7 +867,9 @@ namespace Scripting
             }
             return __result;
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         private static bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_TauW_Ok_Executed = false;
+#endif
         // Rule Base CS_TauW_Ok : Pt.3 Ch.6 Sec.7 Connection Strength, Tau_W
         public bool CS_TauW_Ok(double W1, double A1, out double TauW)
         {
@@ -901,7 +926,9 @@ namespace Scripting
             }
             return __result;
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         private static bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_A1_Ok_Executed = false;
+#endif
         // Rule Base CS_A1_Ok : Pt.3 Ch.6 Sec.7 Connection Strength, Effective edge area of longitudinal stiffeners / Slot
         public bool CS_A1_Ok(RuleInterfaces.MELVENIX_RV5.EnumSlotType SlotType, double A1d, double A1c, out double A1)
         {
@@ -979,7 +1006,9 @@ namespace Scripting
             }
             return __result;
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         private static bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_A1d_Ok_Executed = false;
+#endif
         // Rule Base CS_A1d_Ok : Pt.3 Ch.6 Sec.7 Connection Strength, A1d, Effective edge area design slot
         public bool CS_A1d_Ok(double ld, double tw, out double A1d)
         {
@@ -1036,7 +1065,9 @@ namespace Scripting
             }
             return __result;
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         private static bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_A1c_Ok_Executed = false;
+#endif
         // Rule Base CS_A1c_Ok : Pt.3 Ch.6 Sec.7 Connection Strength, A1c, Effective edge area connection
         public bool CS_A1c_Ok(bool IsSymmetrical, double w, double lc, double tc, double tw, double tw_adj, out double A1c, out double f1)
         {
@@ -1099,7 +1130,9 @@ namespace Scripting
             }
             return __result;
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         private static bool OBBEBEX_Pt3_Ch6_Sc7_ConnectionStrength_CS_Ls_Ok_Executed = false;
+#endif
         // Rule Base CS_ls_Ok : Pt.3 Ch.6 Sec.7 Connection Strength, Length of longitudinal stiffeners / Slot
         public bool CS_ls_Ok(RuleInterfaces.MELVENIX_RV5.EnumSlotType SlotType, double ld, double lc, out double ls)
         {
@@ -1174,7 +1207,9 @@ namespace Scripting
             }
             return __result;
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         private static bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec1_BasicIceClass_MachineryRequiredOutputInkWRule_Executed = false;
+#endif
         // Rule Base MachineryRequiredOutputInkWRule : Pt.6 Ch.6 Sec.1 Basic Ice Class - System design load scenario for open water and ice conditions  , See if ship complies with Bollard pull requirement.  Bollard pull machinery requirement Polar class, Arc 1-4 with capable of self propulsion Arc 1-4 . Stern First Ice Operation
         public bool MachineryRequiredOutputInkWRule(GALDALOR.Nauticus.Hull.CsisModel.CsisShipData shipData, bool forUpperIceWaterLine, out double machineryMinPower)
         {
@@ -1222,7 +1257,9 @@ namespace Scripting
             }
             return __result;
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         private static bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec2_BalticIceClass_IcePressureBalticRule_Executed = false;
+#endif
         // Rule Base IcePressureBalticRule : Pt.6 Ch.6 Sec.2 Baltic Ice Class - Ice load, Ice Pressure balt
         public bool IcePressureBalticRule(GALDALOR.Nauticus.Hull.CsisModel.CsisShipData shipData, int iceClass, GALDALOR.ShipRules.Common.IceBeltRegion iceBelt, double shipDisplacement, double minMachineryPower, double actMachineryPower, bool isTransverse, double spacing, double span, GALDALOR.ShipRules.Common.IceClassStructureType structure, out double icePressure, out double Ps, out double cd, out double c1, out double ca, out double k1, out double a1, out double b1, out double la)
         {
@@ -1270,7 +1307,9 @@ namespace Scripting
             }
             return __result;
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.cs
         private static bool OBBEBEX_RU_SHIP_Pt6_Ch6_Sec2_BalticIceClass_IceBalticPlateRequirementRule_Executed = false;
+#endif
         // Rule Base IceBalticPlateRequirementRule : Pt.6 Ch.6 Sec.2 Baltic Ice Class - Ice load, Plate requirement
         public bool IceBalticPlateRequirementRule(int iceClass, bool isTransverse, double spacing, double pressure, double yieldReH, double tcInMillimeter, Allegro.TaskExecution.RuleErrorList errList, out double t_req)
         {

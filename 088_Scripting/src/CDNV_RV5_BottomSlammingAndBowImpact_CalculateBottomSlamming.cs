@@ -1,6 +1,5 @@
 using GALDALOR.BRIX.Rules;
 using GALDALOR.ShipRules.Common;
-using RuleInterfaces = MELVENIX.ShipRules.RuleInterfaces;
 using RuleServiceLibrary = GALDALOR.ShipRules.RuleServiceLibrary;
 using RuleTasks = GALDALOR.BRIX.Rules.Tasks;
 

@@ -1,7 +1,6 @@
 using System;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.Rules;
-using RuleServices;
 using GALDALOR.Nauticus.Hull.CrossSection;
 namespace Scripting
 {

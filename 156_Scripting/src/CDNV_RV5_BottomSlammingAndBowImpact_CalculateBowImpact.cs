@@ -4,7 +4,6 @@ using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using mdl.BRIX.Rules;
 using RuleInterfaces.MELVENIX_RV5;
 
 namespace Scripting { 

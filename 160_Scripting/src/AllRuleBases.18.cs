@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using CommonLibrary;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.Model.Enumerations;
@@ -30,6 +29,7 @@ namespace Scripting
 		/// Wave shear force at the forward part of the hull. Returns false when density, gravity,
 		/// breadth or Cw cannot be resolved; VSF_fore then stays 0.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 		public bool VSF_fore_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX_RV5.AssessmentType assessment, out double VSF_fore)
 		{
 			bool successful = false;
@@ -103,12 +103,14 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "VSF_fore" }, new object[] { VSF_fore });
 			return successful;
 		}
+#endif
 
 		/// <summary>
 		/// Aft distribution factor for wave shear force. It is 0 for x_marked &lt; 0 and for
 		/// x_marked &gt;= 0.5, and sin^2(2*pi*x) in between. Example: x = 0.25 gives sin^2(pi/2) =
 		/// 1, and x = 0.125 gives 0.5.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 		public bool fax_waveShearForce_OK(double x_marked, MELVENIX_RV5.HSRCommonType HSRCommon, out double fax)
 		{
 			bool successful = false;
@@ -169,11 +171,13 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "fax" }, new object[] { fax });
 			return successful;
 		}
+#endif
 
 		/// <summary>
 		/// Forward distribution factor, the mirror of fax. It is sin^2(2*pi*x) for 0.5 &lt; x &lt;=
 		/// 1 and 0 elsewhere. Example: x = 0.75 gives 1.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 		public bool ffx_waveShearFore_OK(double x_marked, MELVENIX_RV5.HSRCommonType HSRCommon, out double ffx)
 		{
 			bool successful = false;
@@ -232,11 +236,13 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "ffx" }, new object[] { ffx });
 			return successful;
 		}
+#endif
 
 		/// <summary>
 		/// Midship distribution factor. It is sin^2(2*pi*(x - 0.25)) on the open interval 0.25 &lt;
 		/// x &lt; 0.75 and 0 outside it. Example: x = 0.5 gives sin^2(pi/2) = 1.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 		public bool fmx_waveShearForce_OK(double x_marked, MELVENIX_RV5.HSRCommonType HSRCommon, out double fmx)
 		{
 			bool successful = false;
@@ -288,11 +294,13 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "fmx" }, new object[] { fmx });
 			return successful;
 		}
+#endif
 		
 		/// <summary>
 		/// Nonlinear hogging correction. It is defined only for ultimate strength assessment; for
 		/// any other assessment it returns false and fnlvh stays 0.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 		bool fnlvh_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX_RV5.AssessmentType assessment, out double fnlvh)
 		{
 			bool successful = false;
@@ -337,11 +345,13 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "fnlvh" }, new object[] { fnlvh });
 			return successful;
 		}
+#endif
 		
 		/// <summary>
 		/// Nonlinear sagging correction. Like fnlvh, it is only defined for ultimate strength
 		/// assessment.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 		bool fnlvs_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX_RV5.AssessmentType assessment, out double fnlvs)
 		{
 			bool successful = false;
@@ -386,11 +396,13 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "fnlvs" }, new object[] { fnlvs });
 			return successful;
 		}
+#endif
 
 		/// <summary>
 		/// Acceleration parameter built from L and Cb. L must be positive, because it is used as a
 		/// divisor and under a square root.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
 		public bool a0_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double a0)
 		{
 			bool successful = false;
@@ -440,12 +452,14 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "a0" }, new object[] { a0 });
 			return successful;
 		}
+#endif
 
 		/// <summary>
 		/// Vertical heave acceleration. A user-supplied value takes precedence, then
 		/// direct-calculated loads (ultimate strength only), then a rule formula whose form depends
 		/// on L.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
 		public bool aHeave_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX_RV5.AssessmentType assessment, out double aHeave)
 		{
 			bool successful = false;
@@ -528,12 +542,14 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "aHeave" }, new object[] { aHeave });
 			return successful;
 		}
+#endif
 
 		/// <summary>
 		/// Selects the applicable fp variant by trying the sub-rules in a fixed order. Without
 		/// exhaustive evaluation, the first one that succeeds ends the search, so reordering them
 		/// changes the result.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 		public bool fp_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX_RV5.AssessmentType assessment, MELVENIX_RV5.fpEnum calc, out double fp)
 		{
 			bool successful = false;
@@ -579,12 +595,14 @@ namespace Scripting
 			successful = fp_OK_Sub17(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out fp) || successful;
 		return successful;
 }
+#endif
 
 
 		/// <summary>
 		/// Transverse sway acceleration. The precedence is the same as for aHeave: user value, then
 		/// direct-calculated loads, then the rule formula.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 		public bool aSway_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX_RV5.AssessmentType assessment, out double aSway)
 		{
 			bool successful = false;
@@ -636,11 +654,13 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "aSway" }, new object[] { aSway });
 			return successful;
 		}
+#endif
 
 		/// <summary>
 		/// Longitudinal surge acceleration, with the same precedence and offshore scaling as aSway.
 		/// Here fp is resolved last, so a failing a0 or g skips the fp search entirely.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 		public bool aSurge_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX_RV5.AssessmentType assessment, out double aSurge)
 		{
 			bool successful = false;
@@ -691,11 +711,13 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "aSurge" }, new object[] { aSurge });
 			return successful;
 		}
+#endif
 
 		/// <summary>
 		/// Pitch period from wavelength: Tp = sqrt(2*pi*lambda/g). Example: lambda = 100 and g =
 		/// 9.81 give sqrt(64.05), about 8.0 s.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 		public bool Tp_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double Tp)
 		{
 			bool successful = false;
@@ -736,10 +758,12 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "Tp" }, new object[] { Tp });
 			return successful;
 		}
+#endif
 
 		/// <summary>
 		/// Pitch wavelength, 0.6*(1 + ft)*L. Example: ft = 0.5 and L = 100 give 90.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 		public bool PitchLambda_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double PitchLambda)
 		{
 			bool successful = false;
@@ -776,11 +800,13 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "PitchLambda" }, new object[] { PitchLambda });
 			return successful;
 		}
+#endif
 
 		/// <summary>
 		/// Pitch amplitude. When UsefpEq1 is true, fp is forced to 1 in the formula and the
 		/// offshore scaling of a user angle is skipped.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 		public bool PitchAmplitude_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, MELVENIX_RV5.HSRCommonType HSRCommon, MELVENIX_RV5.RLOAD_SCENARIO rlsdef, MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, MELVENIX_RV5.AssessmentType assessment, bool UsefpEq1, out double PitchAmplitude)
 		{
 			bool successful = false;
@@ -840,11 +866,13 @@ namespace Scripting
 				rts.ExitPredicate(new string[] { "PitchAmplitude" }, new object[] { PitchAmplitude });
 			return successful;
 		}
+#endif
 		
 		/// <summary>
 		/// True exactly when the ship data has a bilge keel. It has no outputs, so the trace exit
 		/// lists nothing.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 		bool IsShipWithBilgeKeel_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM)
 		{
 			bool successful = false;
@@ -869,11 +897,13 @@ namespace Scripting
 				rts.ExitPredicate(new string[] {  }, new object[] {  });
 			return successful;
 		}
+#endif
 		
 		/// <summary>
 		/// Tries two fBK variants in order. With exhaustive evaluation both run and the second
 		/// overwrites fBK.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 		public bool fBK_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double fBK)
 		{
 			bool successful = false;
@@ -886,5 +916,6 @@ namespace Scripting
 
 			return successful;
 		}
+#endif
 	}
 }

@@ -20,7 +20,6 @@ using System.Reflection;
 
 using GALDALOR.BRIX.Rules.Runtime;
 
-using YieldPair = System.Collections.Generic.KeyValuePair<GALDALOR.BRIX.Rules.Constraints.ConstraintObject, GALDALOR.BRIX.Rules.Constraints.TraceObject>;
 
 
 
@@ -31,6 +30,7 @@ namespace Scripting
 
   {
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.40.cs
     private bool IsCargoBulk_OK(GALDALOR.Nauticus.Hull.CsisModel.CompLoadTypeEnum loadType)
         {
             Boolean result = false;
@@ -77,11 +77,13 @@ namespace Scripting
 
             return result;
         }
+#endif
     
     /// <summary>
     /// Gives the angle of repose psi for a compartment load. The order of precedence is: fixed zero
     /// for types 54 to 56, then a user-given positive angle, then per-type defaults.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.40.cs
     public bool AngleOfRepose_OK(GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, out Double psi)
         {
             Boolean result = false;
@@ -167,11 +169,13 @@ namespace Scripting
 
             return result;
         }
+#endif
     
     /// <summary>
     /// The load is computed in two branches, Sub1 and Sub2, with Sub2 serving as the fallback. The
     /// same pattern is used by Pbd_OK, PcwS_OK, PcsS_OK and Permeability_OK.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.40.cs
     public Boolean Pbs_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, double slope, double innerBottomHeightAtCL, double yl, double zl, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double p) {
             Boolean result = false;
                     ;    
@@ -193,7 +197,9 @@ namespace Scripting
             return result;
             
         }
+#endif
     
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.40.cs
     public Boolean Pbd_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, double slope, double innerBottomHeightAtCL, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.PressureData pressureData, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, Int32 k, Boolean isCurrentTank, out double Pbd) {
             Boolean result = false;
                     ;    
@@ -211,11 +217,13 @@ namespace Scripting
             return result;
             
         }
+#endif
     
     /// <summary>
     /// Static shear pressure from dry bulk cargo. It returns false, with p = 0, when the load is
     /// not dry bulk or any input check fails.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.40.cs
     private Boolean PcsSSBase_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, double slope, double innerBottomHeightAtCL, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double p)
         {
             Boolean result = false;
@@ -317,7 +325,9 @@ namespace Scripting
 
             return result;
         }
+#endif
     
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.40.cs
     private Boolean IsLiquidLoad_OK(GALDALOR.Nauticus.Hull.CsisModel.CompLoadTypeEnum loadType)
         {
             Boolean result = false;
@@ -361,7 +371,9 @@ namespace Scripting
 
             return result;
         }
+#endif
     
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.40.cs
     private Boolean IsBallastWaterExchange_OK(RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef)
         {
             Boolean result = false;
@@ -404,11 +416,13 @@ namespace Scripting
 
             return result;
         }
+#endif
     
     /// <summary>
     /// Flooding distance d_0 from the ship length L. It is proportional below L = 120 and constant
     /// from there on.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.40.cs
     public Boolean d_0_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double d_0)
         {
             Boolean result = false;
@@ -485,7 +499,9 @@ namespace Scripting
 
             return result;
         }
+#endif
     
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
     public Boolean PcwS_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, double slope, double innerBottomHeightAtCL, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pCW) {
             Boolean result = false;
                     ;    
@@ -503,7 +519,9 @@ namespace Scripting
             return result;
             
         }
+#endif
     
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
     public Boolean PcsS_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData compData, GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, double slope, double innerBottomHeightAtCL, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double pCS) {
             Boolean result = false;
                     ;    
@@ -521,7 +539,9 @@ namespace Scripting
             return result;
             
         }
+#endif
     
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
     private Boolean IsCorrugated_OK(RuleInterfaces.MELVENIX_RV5.RULEPL rpldef)
         {
             Boolean result = false;
@@ -565,7 +585,9 @@ namespace Scripting
 
             return result;
         }
+#endif
     
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
     private Boolean IsForemostTransverseCorrugatedBulkhead_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
         {
             Boolean result = false;
@@ -608,7 +630,9 @@ namespace Scripting
 
             return result;
         }
+#endif
     
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
     private Boolean IsBoundaryOfCompartmentIntendedToCarryLiquids_OK()
         {
             Boolean result = false;
@@ -651,7 +675,9 @@ namespace Scripting
 
             return result;
         }
+#endif
     
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
     public Boolean Permeability_OK(GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, out double perm) {
             Boolean result = false;
                     ;    
@@ -668,7 +694,9 @@ namespace Scripting
             return result;
             
         }
+#endif
     
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
     private Boolean IsPrescriptiveRuleRequirements_OK(RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads)
         {
             Boolean result = false;
@@ -711,7 +739,9 @@ namespace Scripting
 
             return result;
         }
+#endif
     
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
     private Boolean IsNotCargoHoldLoadedToUpperDeck_OK(GALDALOR.Nauticus.Hull.CsisModel.CompLoadTypeEnum compType)
         {
             Boolean result = false;
@@ -755,7 +785,9 @@ namespace Scripting
 
             return result;
         }
+#endif
     
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
     private Boolean IsNotPermeabilitySpecified_OK(double perm)
         {
             Boolean result = false;
@@ -799,7 +831,9 @@ namespace Scripting
 
             return result;
         }
+#endif
     
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
     private Boolean IsCargoIronOre_OK(GALDALOR.Nauticus.Hull.CsisModel.CompLoadTypeEnum loadType)
         {
             Boolean result = false;
@@ -842,7 +876,9 @@ namespace Scripting
 
             return result;
         }
+#endif
     
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
     private Boolean IsNotCargoIronOre_OK(GALDALOR.Nauticus.Hull.CsisModel.CompLoadTypeEnum loadType)
         {
             Boolean result = false;
@@ -886,7 +922,9 @@ namespace Scripting
 
             return result;
         }
+#endif
     
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
     private Boolean IsNotLongitudinalStiffener_OK(RuleInterfaces.MELVENIX_RV5.RLOADS lo)
         {
             Boolean result = false;
@@ -929,7 +967,9 @@ namespace Scripting
 
             return result;
         }
+#endif
     
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
     private Boolean IsTransverseBulkhead_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos)
         {
             Boolean result = false;
@@ -973,7 +1013,9 @@ namespace Scripting
 
             return result;
         }
+#endif
     
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
     private Boolean IsLongitudinalBulkhead_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos)
         {
             Boolean result = false;
@@ -1017,7 +1059,9 @@ namespace Scripting
 
             return result;
         }
+#endif
     
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.41.cs
     private Boolean IsSlopedUpperStoolPlate_OK(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, double slope)
         {
             Boolean result = false;
@@ -1061,5 +1105,6 @@ namespace Scripting
 
             return result;
         }
+#endif
     }
 }

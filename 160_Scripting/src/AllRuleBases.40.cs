@@ -3,26 +3,53 @@ namespace Scripting
 {
     public partial class AllRuleBases
     {
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private IRuleRuntimeServices rts = null;
+#endif
 
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_QWV_OKVerticalWaveShearForcePositive_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_QWV_OKVerticalWaveShearForceNegative_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Msw_OKHarbour_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Msw_OKSectionScantlings_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Msw_OKSeagoing_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Mwv_OKSagging_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_Mwv_OKHogging_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_QSW_OKVerticalWaveShearForceStillWaterConditionSagging3_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_QSW_OKVerticalWaveShearForceStillWaterConditionSagging2_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_QSW_OKVerticalWaveShearForceStillWaterConditionHogging3_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_QSW_OKVerticalWaveShearForceStillWaterConditionHogging2_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc3_HullGirderLoads_QSW_OKVerticalWaveShearForceStillWaterConditionSagging_Executed = false;
+#endif
 
         /// <summary>
         /// Picks the d coefficients for a pressure position and load scenario by trying the
         /// alternatives d_coeff_OK_Sub1 to Sub7 in order. Normally it stops at the first one that
         /// returns true. The out values always come from the last alternative called.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
         public bool d_coeff_OK(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double d1, out double d2, out double d3, out double d4, out double d5)
         {
             bool conclusion = false;
@@ -47,11 +74,13 @@ namespace Scripting
             
             return conclusion;
         }
+#endif
 
         /// <summary>
         /// Same first-match chain as d_coeff_OK over seven alternatives, filling e1..e5. In
         /// exhaustive mode e1..e5 likewise hold the values from the last alternative called.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
         public bool e_coeff_OK(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double e1, out double e2, out double e3, out double e4, out double e5)
         {
             bool conclusion = false;
@@ -68,6 +97,7 @@ namespace Scripting
             
             return conclusion;
         }
+#endif
 
         /// <summary>
         /// Resolves Lref by trying six alternatives in order. It stops at the first true one unless
@@ -136,6 +166,7 @@ namespace Scripting
         /// Positive vertical wave shear force. It applies only when the hogging CQW at dist_AP is
         /// zero or positive, and then takes Qwv from Qwvpos_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool QWV_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.RULEST stiffener, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Qwv)
         {
             bool conclusion = false;
@@ -173,7 +204,9 @@ namespace Scripting
 
             return conclusion;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool QWV_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.RULEST stiffener, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Qwv)
         {
             bool conclusion = false;
@@ -203,11 +236,13 @@ namespace Scripting
 
             return conclusion;
         }
+#endif
 
         /// <summary>
         /// Still-water bending moment for the harbour condition. It is skipped when the design
         /// loads are in section-scantlings mode, which Msw_OK_Sub2 handles on its own.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool Msw_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.RULEST stiffener, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Msw)
         {
             bool conclusion = false;
@@ -236,11 +271,13 @@ namespace Scripting
 
             return conclusion;
         }
+#endif
 
         /// <summary>
         /// Section-scantlings mode. Here Msw comes from rhullgir through Msw_SectionScantlings_OK
         /// and does not depend on the ship model or the position.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool Msw_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.RULEST stiffener, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Msw)
         {
             bool conclusion = false;
@@ -270,11 +307,13 @@ namespace Scripting
 
             return conclusion;
         }
+#endif
 
         /// <summary>
         /// Seagoing (intact) still-water moment. It uses the minimum hogging moment for hogging
         /// scenarios and the minimum sagging moment for sagging scenarios.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool Msw_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.RULEST stiffener, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Msw)
         {
             bool conclusion = false;
@@ -303,11 +342,13 @@ namespace Scripting
 
             return conclusion;
         }
+#endif
 
         /// <summary>
         /// Sagging wave bending moment. It applies only to sagging scenarios and takes Mwv from
         /// Mwvs_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool Mwv_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Mwv)
         {
             bool conclusion = false;
@@ -335,11 +376,13 @@ namespace Scripting
 
             return conclusion;
         }
+#endif
 
         /// <summary>
         /// Hogging wave bending moment. It applies only to hogging scenarios and takes Mwv from
         /// Mwvh_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool Mwv_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Mwv)
         {
             bool conclusion = false;
@@ -366,11 +409,13 @@ namespace Scripting
 
             return conclusion;
         }
+#endif
 
         /// <summary>
         /// Positive still-water shear force for the flooded condition. The value is read straight
         /// from rhullgir once the scenario and the sign of the sagging CQW at x_dist match.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool QSW_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Qsw)
         {
             bool conclusion = false;
@@ -404,11 +449,13 @@ namespace Scripting
 
             return conclusion;
         }
+#endif
 
         /// <summary>
         /// Harbour counterpart of Sub1. It uses the same sagging CQW sign test and takes
         /// Qs_posHarb.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool QSW_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Qsw)
         {
             bool conclusion = false;
@@ -438,11 +485,13 @@ namespace Scripting
 
             return conclusion;
         }
+#endif
 
         /// <summary>
         /// Flooded condition with a negative shear force. It uses the hogging CQW, which must be
         /// strictly below zero, and takes Qs_negFlood.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool QSW_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Qsw)
         {
             bool conclusion = false;
@@ -474,11 +523,13 @@ namespace Scripting
 
             return conclusion;
         }
+#endif
 
         /// <summary>
         /// Harbour condition with a negative shear force. It uses the hogging CQW (strictly below
         /// zero) and takes Qs_negHarb.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool QSW_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Qsw)
         {
             bool conclusion = false;
@@ -508,11 +559,13 @@ namespace Scripting
 
             return conclusion;
         }
+#endif
 
         /// <summary>
         /// Intact (seagoing) condition with a positive shear force. It uses the sagging CQW, which
         /// must be zero or above, and takes Qs_pos.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.77.cs
         private bool QSW_OK_Sub5(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double x_dist, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.RHULLGIR rhullgir, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Qsw)
         {
             bool conclusion = false;
@@ -544,5 +597,6 @@ namespace Scripting
 
             return conclusion;
         }
+#endif
     }
 }

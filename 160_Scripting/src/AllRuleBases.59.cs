@@ -15,17 +15,31 @@ namespace Scripting {
         /// When rts is null all tracing is skipped; every method checks it before calling anything
         /// on it.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
+#endif
         /// <summary>
         /// Each flag is set to true by its matching b_coeff_OK_Sub method on every call, whether or
         /// not the load case matches. Nothing here resets a flag to false.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool ExternalPressure_Coefficients_B_Coeff_OKBSP_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool ExternalPressure_Coefficients_B_Coeff_OKOST_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool ExternalPressure_Coefficients_B_Coeff_OKOSA_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool ExternalPressure_Coefficients_B_Coeff_OKHSA_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool ExternalPressure_Coefficients_B_Coeff_OKFSM_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool ExternalPressure_Coefficients_B_Coeff_OKHSM_Executed;
+#endif
         /// <summary>
         /// Gives the five pressure factors for load cases accepted by IsLoadCaseBSP_OK. If the load
         /// case does not match, it returns false with all factors 0. If it matches, it returns true

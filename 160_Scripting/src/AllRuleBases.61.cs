@@ -2,7 +2,6 @@ namespace Scripting{
 	using System;
 	using System.Reflection;
 	using GALDALOR.BRIX.Rules.Runtime;
-	using RO = RuleObjects.MELVENIX_RV5;
 	using RI = RuleInterfaces.MELVENIX_RV5;
 	using GALDALOR.MOSES.RuleObjects;
 	using RSL = GALDALOR.MOSES.RuleServiceLibrary;

@@ -651,7 +651,6 @@ namespace Scripting
 		}
 #endif
 
-#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
 		public bool SetIsCargoShip_OK(Ship ship, out bool isCargoShip)
 		{
 			MethodBase currentMethod = MethodBase.GetCurrentMethod();
@@ -703,7 +702,6 @@ namespace Scripting
 			}
 			return result;
 		}
-#endif
 
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
 		public bool t_min_net_PSM_RC_OK(Ship ship, PrPSM prPSM, double xPosInm, double k, out double a, out double b, out double t_min_net)

@@ -2,7 +2,6 @@ using System;
 
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.ShipRules.Common;
-using RuleInterfaces = GALDALOR.ShipRules.RuleInterfaces;
 using GALDALOR.BRIX.Rules;
 using Rules = GALDALOR.BRIX.Rules;
 

@@ -1,11 +1,7 @@
 using System;
 using System.CodeDom;
-using MessageHandling;
 using OBBEBEX.ShipRules.SiConversion;
 using RuleInterfaces.MELVENIX_RV5.ShipRulesLibraryV5;
-using System.Windows.Forms; //allows for Error Message Display
-using CSISFEMModel;
-using CSIS=CSISFEMModel.CSISModel;
 using TCM=GALDALOR.Nauticus.Hull.Task.Common.Model;
 using GALDALOR.Nauticus.Hull.Model.XSec;
 using PanelGeometry.Common.GeometryUtilities; // CpoStrip.dll, CborStrip.dll PanelCalcComponent.dll
@@ -23,22 +19,43 @@ namespace Scripting
 {
 	public partial class AllRuleBases
 	{
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_PBSR_OKBSR1PBSR2P_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_PBSP_OKBSPFatigue_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_PBSP_OKBSP_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_POST_OKOSTFatigue_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_POST_OKOST_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKOSTFatigue_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKBSPFatigue_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKBSRFatigue_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		public bool HSR_Ch4_Sc5_ExternalPressure_PW_OKFSMFatigue_Executed = false;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
 		IRuleRuntimeServices rts;
+#endif
 		/// <summary>
 		/// Roll and beam-sea pressure PBSR for the ultimate-strength check. It only applies to load
 		/// cases BSR-1P or BSR-2P. Returns false and leaves PBSR at 0 when any guard or input
 		/// lookup fails. Where direct load results exist, the rule value is rescaled so it matches
 		/// them at this point.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.88.cs
 		private bool PBSR_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double PBSR)
 		{
 			bool action_result = default(bool);
@@ -196,12 +213,14 @@ namespace Scripting
 			}
 			return action_result;
 		}
+#endif
 		
 		/// <summary>
 		/// Beam-sea pressure PBSP for fatigue, load case BSP only. Unlike the ultimate variant it
 		/// has no fps, fnl or fbeta, and it never reads the direct load results. Only the
 		/// loading-condition factor can scale it.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.88.cs
 		private bool PBSP_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double PBSP)
 		{
 			bool action_result = default(bool);
@@ -274,12 +293,14 @@ namespace Scripting
 			}
 			return action_result;
 		}
+#endif
 		
 		/// <summary>
 		/// Beam-sea pressure PBSP for ultimate strength, load case BSP only. Like PBSR, it is
 		/// rescaled to the direct load results when they exist, and the derived factor is cached
 		/// per load case and yl.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.88.cs
 		private bool PBSP_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double PBSP)
 		{
 			bool action_result = default(bool);
@@ -408,11 +429,13 @@ namespace Scripting
 			}
 			return action_result;
 		}
+#endif
 		
 		/// <summary>
 		/// Pressure POST for fatigue, load case OST only. It uses the loading-condition factor
 		/// alone and never reads the direct load results.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.88.cs
 		private bool POST_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double POST)
 		{
 			bool action_result = default(bool);
@@ -487,11 +510,13 @@ namespace Scripting
 			}
 			return action_result;
 		}
+#endif
 		
 		/// <summary>
 		/// Pressure POST for ultimate strength, load case OST only. When direct load results exist,
 		/// it is rescaled to them at the matching pressure point.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.88.cs
 		private bool POST_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double POST)
 		{
 			bool action_result = default(bool);
@@ -615,12 +640,14 @@ namespace Scripting
 			}
 			return action_result;
 		}
+#endif
 		
 		/// <summary>
 		/// Wave pressure pW for fatigue under OST. The rule pressure and the point data are
 		/// gathered, then pWFatigue_OST_OK combines them with the waterline height hW, the draught
 		/// Tlci and the position z. The case split by LCno and LC1LC2AFT is done there.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.88.cs
 		private bool pW_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pW)
 		{
 			bool action_result = default(bool);
@@ -680,11 +707,13 @@ namespace Scripting
 			}
 			return action_result;
 		}
+#endif
 		
 		/// <summary>
 		/// Wave pressure pW for fatigue under BSP. Same structure as the OST variant, but built on
 		/// PBSP.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.88.cs
 		private bool pW_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pW)
 		{
 			bool action_result = default(bool);
@@ -742,11 +771,13 @@ namespace Scripting
 			}
 			return action_result;
 		}
+#endif
 		
 		/// <summary>
 		/// Wave pressure pW for fatigue under BSR. Same structure as the other variants, but built
 		/// on PBSR.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.88.cs
 		private bool pW_OK_Sub3(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pW)
 		{
 			bool action_result = default(bool);
@@ -806,11 +837,13 @@ namespace Scripting
 			}
 			return action_result;
 		}
+#endif
 		
 		/// <summary>
 		/// Wave pressure pW for fatigue under FSM. Same structure as the other variants, but built
 		/// on PFS.
 		/// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.89.cs
 		private bool pW_OK_Sub4(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double pW)
 		{
 			bool action_result = default(bool);
@@ -868,6 +901,7 @@ namespace Scripting
 			}
 			return action_result;
 		}
+#endif
 		
 	}
 }

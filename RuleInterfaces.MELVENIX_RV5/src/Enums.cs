@@ -126,7 +126,14 @@ namespace RuleInterfaces.MELVENIX_RV5
         PublicationNo110,
         Rules,
         SA,
-        Yield
+        Yield,
+        // Named by the RV5 rule bases of 067/160/059/011
+        AssessmentType__Fatigue,
+        AssessmentType__LimitState,
+        Both,
+        IACS,
+        Longterm,
+        SLS,
     }
 
     // RLOAD_SCENARIO.loadApplication codes (047's SectionScantlingValues_OK stores 2 for scantling values).
@@ -210,7 +217,15 @@ namespace RuleInterfaces.MELVENIX_RV5
         StrengthAndAtmObstrucBigL,
         StrengthAndAtmObstrucShortV,
         Typical,
-        UR_S11_S15_S17_First_Loading_Condition_Approach
+        UR_S11_S15_S17_First_Loading_Condition_Approach,
+        // Named by the RV5 rule bases of 067/160/059/011
+        ACCEPTANCE_OF_YRNL_BUT_NOT_ALS,
+        H,
+        HSR_Buckling,
+        HSR_BucklingStrength,
+        HSR_Yielding,
+        I,
+        RORO_and_container_ship_oil_carriers_chemical_carriers_and_gas_carriers,
     }
 
     public enum EnumAssessmentMethod
@@ -235,7 +250,9 @@ namespace RuleInterfaces.MELVENIX_RV5
         PA,
         PSA,
         general,
-        regulatoryOnly
+        regulatoryOnly,
+        // Named by the RV5 rule bases of 067/160/059/011
+        Simplified,
     }
 
     public enum EnumCurvedPlateBucklingCase
@@ -250,7 +267,16 @@ namespace RuleInterfaces.MELVENIX_RV5
         _3,
         _4,
         _5,
-        Curved_panel
+        Curved_panel,
+        // Named by the RV5 rule bases of 067/160/059/011
+        Case1,
+        Case2,
+        Case3,
+        Case4,
+        Case5,
+        EdgesAllAround,
+        EdgesAlongLongSideStiffenRails,
+        EdgesAlongTransverses,
     }
 
     public enum EnumFEMVesselType
@@ -370,7 +396,12 @@ namespace RuleInterfaces.MELVENIX_RV5
         SideshellFrames,
         SingleSkinBulkCarrierSideFrames,
         StructuresInDeckArea,
-        TransverseBulkheads
+        TransverseBulkheads,
+        // Named by the RV5 rule bases of 067/160/059/011
+        Bottom,
+        HorizontalCorrugatedPSM,
+        VerticalCorrugatedPSM_CA,
+        VerticalCorrugatedPSM_CB,
     }
 
     public enum EnumPlanePlateBucklingCase
@@ -442,7 +473,33 @@ namespace RuleInterfaces.MELVENIX_RV5
         planePlateBucklingCase3,
         planePlateBucklingCase4,
         planePlateBucklingCase5,
-        planePlateBucklingCase9
+        planePlateBucklingCase9,
+        // Named by the RV5 rule bases of 067/160/059/011
+        AdjacentContinuousStiffenersOrEdgeStrips,
+        Case10LongSideLoadSimplySupportedLongEdges,
+        Case11LongSideBaseLoadLongEdgeClampedShortEdgesLong,
+        Case12LongPlatePanelLoadSimplySupportedAllEdges,
+        Case13ShortSidePlatePanelLoadShortEdgeWeldedFreeLongEdges,
+        Case14ShortSidePlatePanelLoadShortEdgesAndLongLeavFreeUnloadedClamped,
+        Case15ShearPlatePanelSimplySupportedAllEdges,
+        Case16ShearPlatePanelClampedLongEdgesShortEdgesSimplySupported,
+        Case17PlatePanelWithCutouts,
+        Case18WeldEndOrEndBracketWhereAxialStressCaused,
+        Case19OutstandingFlange,
+        Case1LongPlatePeripheralCompression,
+        Case2PlatePanelBiaxialLoadNoLongBuckling,
+        Case3PlatePanelPerpendicularToLongStiffeners,
+        Case4PlatePanelParallelLongStiffeners,
+        Case5PlatePanelShortEdgesSimplySupportedBuckleInOneWave,
+        Case6LongPlatePanelPeripheralCompression,
+        Case7LongSidePlatePanelBiaxialLoad,
+        Case8ShortSideLoadSimplySupportedLongEdges,
+        Case9ShortSideLoadShortEdgeLong,
+        ConsideredEdgeAllAround,
+        ConsideredEdgeAlongLongSide,
+        ConsideredEdgeAlongShortSide,
+        PanelBoundedByStiffenersOrEdgeStrips,
+        TransverselyFramesOfSingleSideBondedConstructions,
     }
 
     public enum EnumPlateBoundary
@@ -607,7 +664,9 @@ namespace RuleInterfaces.MELVENIX_RV5
         VDFUnderFloor,
         WTBHAdjTank2,
         WTBHCorrugatedLongitudinalOnSteelHull,
-        WatertightCenterlineBulkhead
+        WatertightCenterlineBulkhead,
+        // Named by the RV5 rule bases of 067/160/059/011
+        PL1Bottom,
     }
 
     public enum EnumPlateTypeSlenderness
@@ -664,7 +723,14 @@ namespace RuleInterfaces.MELVENIX_RV5
         LOWER_AND_UPPER_BRACKET_DOUBLE_WEBS_WITH_COLLAR,
         Closed,
         Discontinuous,
-        None
+        None,
+        // Named by the RV5 rule bases of 067/160/059/011
+        CSSA,
+        CSSS,
+        SLAA,
+        SLAS,
+        SLSA,
+        SLSS,
     }
 
     public enum EnumStiffenerBucklingMode
@@ -674,7 +740,10 @@ namespace RuleInterfaces.MELVENIX_RV5
         NormalBuckling,
         SidewayBuckling,
         FlatBar,
-        SimpleTripping
+        SimpleTripping,
+        // Named by the RV5 rule bases of 067/160/059/011
+        ButtsBuckling,
+        PitchMidSpanBuckling,
     }
 
     public enum EnumStiffenerCategory
@@ -705,7 +774,11 @@ namespace RuleInterfaces.MELVENIX_RV5
         _MediumConstrainedAtTwoEnds,
         _Clamped,
         Both,
-        One
+        One,
+        // Named by the RV5 rule bases of 067/160/059/011
+        FixedWithBothEndsCarryingFullBendingMoment,
+        FixedWithBothEndsNotCarryingBendingMoment,
+        WeldedOrButtedIntoAdjacentPlate,
     }
 
     public enum EnumStiffenerLocation
@@ -770,7 +843,9 @@ namespace RuleInterfaces.MELVENIX_RV5
         Plate,
         TankCoffersWaterballastTankCoffers,
         NoneCLP,
-        NoneTriplePlates
+        NoneTriplePlates,
+        // Named by the RV5 rule bases of 067/160/059/011
+        Plates,
     }
 
     public enum FatigueWeldedDetailsTable4
@@ -896,7 +971,38 @@ namespace RuleInterfaces.MELVENIX_RV5
         shell_side_port,
         shell_side_stb,
         shell_top_port,
-        shell_top_stb
+        shell_top_stb,
+        // Named by the RV5 rule bases of 067/160/059/011
+        BOTTOM_CENTRE_TANK_FSM,
+        BOTTOM_CENTRE_TANK_HSM,
+        BOTTOM_SIDE_TANK_BSP,
+        BOTTOM_SIDE_TANK_BSR,
+        BOTTOM_SIDE_TANK_OST,
+        DECK_CENTRE_TANK_FSM,
+        DECK_CENTRE_TANK_HSM,
+        DECK_SIDE_TANK_FSM,
+        DECK_SIDE_TANK_HSM,
+        INNER_BOTTOM_PORT_BSP,
+        INNER_BOTTOM_PORT_BSR,
+        INNER_BOTTOM_PORT_OST,
+        INNER_BOTTOM_STBD_BSP,
+        INNER_BOTTOM_STBD_BSR,
+        INNER_BOTTOM_STBD_OST,
+        SHELL_CENTRE_TANK_FSM,
+        SHELL_CENTRE_TANK_HSM,
+        SHELL_SIDE_TANK_FSM,
+        SHELL_SIDE_TANK_HSM,
+        SIDE_SHELL_PORT_BSP,
+        SIDE_SHELL_PORT_BSR,
+        SIDE_SHELL_PORT_OST,
+        SIDE_SHELL_STBD_BSP,
+        SIDE_SHELL_STBD_BSR,
+        SIDE_SHELL_STBD_OST,
+        b_y_positive,
+        max,
+        mirrored_x_z,
+        x_z,
+        y_b,
     }
 
     public enum ProfileType
@@ -994,7 +1100,12 @@ namespace RuleInterfaces.MELVENIX_RV5
         OKFatigueVerticalWSF,
         PitchAmplitude,
         fatigue,
-        fyra
+        fyra,
+        // Named by the RV5 rule bases of 067/160/059/011
+        Calculate54,
+        HorizontalWaveShearForcePositive,
+        HorizontalWaveTorsionalMoment,
+        Yielding,
     }
 
 }

@@ -68,11 +68,11 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public class HotSpotOffshoreFatigueLoadCond : global::RuleInterfaces.GALRETO.HotSpotOffshoreFatigueLoadCond { }
     [Serializable] public class HotspotOffshoreFatigueResults : global::RuleInterfaces.GALRETO.HotspotOffshoreFatigueResults { }
     [Serializable] public class HullGirderLoad : global::RuleInterfaces.GALRETO.HullGirderLoad { }
-    [Serializable] public class IBucklingCurvedPlate : global::RuleInterfaces.RU_NAV.IBucklingCurvedPlate { }
-    [Serializable] public class IBucklingPlanePlate : global::RuleInterfaces.RU_NAV.IBucklingPlanePlate { }
+    [Serializable] public partial class IBucklingCurvedPlate : global::RuleInterfaces.RU_NAV.IBucklingCurvedPlate { }
+    [Serializable] public partial class IBucklingPlanePlate : global::RuleInterfaces.RU_NAV.IBucklingPlanePlate { }
     [Serializable] public class IBucklingPlateInteraction : global::RuleInterfaces.RU_NAV.IBucklingPlateInteraction { }
     [Serializable] public class IBucklingStiffener : global::RuleInterfaces.RU_NAV.IBucklingStiffener { }
-    [Serializable] public class IBucklingVertCorrBhd : global::RuleInterfaces.RU_NAV.IBucklingVertCorrBhd { }
+    [Serializable] public partial class IBucklingVertCorrBhd : global::RuleInterfaces.RU_NAV.IBucklingVertCorrBhd { }
     [Serializable] public partial class ICorrPlate : global::RuleInterfaces.CSRH.ICorrPlate { }
     [Serializable] public class ICorrPlateIACS : global::RuleInterfaces.GALRETO.ICorrPlateIACS { }
     [Serializable] public partial class ICorrStiffener : global::RuleInterfaces.CSRH.ICorrStiffener { }

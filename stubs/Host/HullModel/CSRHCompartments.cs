@@ -45,11 +45,7 @@ namespace GALDALOR.Nauticus.Hull.Model
         /// <summary>Cargo mass in the hold [t] for the full and the homogeneous-design condition.</summary>
         public double Mh { get; set; }
         public double Mhd { get; set; }
-    }
 
-    /// <summary>A compartment of the CSR-H ship model.</summary>
-    public partial class CSRHCompartmentData : CompartmentData
-    {
         /// <summary>Reference point of the compartment for an acceleration direction (a test sets it).</summary>
         public double ReferenceX { get; set; }
         public double ReferenceY { get; set; }
@@ -61,6 +57,11 @@ namespace GALDALOR.Nauticus.Hull.Model
             y0 = ReferenceY;
             z0 = ReferenceZ;
         }
+    }
+
+    /// <summary>A compartment of the CSR-H ship model.</summary>
+    public partial class CSRHCompartmentData : CompartmentData
+    {
     }
 
     /// <summary>The load of a compartment in one loading condition.</summary>

@@ -1,5 +1,6 @@
 // Stand-in for the hull application's DNV RV5 loading condition (GALDALOR.Nauticus.Hull.Model.DNVRV5LoadingCondition;
 // absent host), the members the RV5 rule project's design-load and hull girder tasks read: plain data a run or test fills.
+using System;
 using System.Collections.Generic;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 
@@ -18,5 +19,34 @@ namespace GALDALOR.Nauticus.Hull.Model
 
         /// <summary>Whether <paramref name="loadCase"/> is one of this condition's dynamic load cases.</summary>
         public bool IsDynamicCondition(CSRHLoadCaseEnum loadCase) => DynamicLoadCases.Contains(loadCase);
+
+        /// <summary>Ratio of the user-given horizontal wave moment to the rule's along the hull (x from AP [m]), per load
+        /// scenario (strength) and for fatigue; the host derives them from the user curves. Absent curves read as zero.</summary>
+        public Dictionary<CSRHLoadScenarioEnum, Func<double, double>> RelationUserVersusRuleCurve_WaveHorizontalMoment { get; } = new Dictionary<CSRHLoadScenarioEnum, Func<double, double>>();
+        public Func<double, double> RelationUserVersusRuleCurve_WaveHorizontalMomentFA { get; set; }
+
+        public double GetRelationUserVersusRuleCurve_WaveHorizontalMomentSA(CSRHLoadScenarioEnum scenario, double x)
+            => RelationUserVersusRuleCurve_WaveHorizontalMoment.TryGetValue(scenario, out var curve) ? curve(x) : 0.0;
+        public double GetRelationUserVersusRuleCurve_WaveHorizontalMomentFA(double x)
+            => RelationUserVersusRuleCurve_WaveHorizontalMomentFA != null ? RelationUserVersusRuleCurve_WaveHorizontalMomentFA(x) : 0.0;
+
+        /// <summary>The same ratio for the wave torsional moment.</summary>
+        public Dictionary<CSRHLoadScenarioEnum, Func<double, double>> RelationUserVersusRuleCurve_WaveTorsionMoment { get; } = new Dictionary<CSRHLoadScenarioEnum, Func<double, double>>();
+        public Func<double, double> RelationUserVersusRuleCurve_WaveTorsionMomentFA { get; set; }
+
+        public double GetRelationUserVersusRuleCurve_WaveTorsionMomentSA(CSRHLoadScenarioEnum scenario, double x)
+            => RelationUserVersusRuleCurve_WaveTorsionMoment.TryGetValue(scenario, out var curve) ? curve(x) : 0.0;
+        public double GetRelationUserVersusRuleCurve_WaveTorsionMomentFA(double x)
+            => RelationUserVersusRuleCurve_WaveTorsionMomentFA != null ? RelationUserVersusRuleCurve_WaveTorsionMomentFA(x) : 0.0;
+
+        /// <summary>Fatigue vertical wave bending moment [kNm] along the hull (x from AP [m]); null when the condition has none.</summary>
+        public Func<double, double> VerticalWaveBendingMomentFA { get; set; }
+
+        /// <summary>User-given wave shear force [kN] along the hull (x from AP [m]) per load scenario, positive and
+        /// negative. Absent curves read as zero.</summary>
+        public Dictionary<(CSRHLoadScenarioEnum, bool), Func<double, double>> UserWaveShearForce { get; } = new Dictionary<(CSRHLoadScenarioEnum, bool), Func<double, double>>();
+
+        public double GetUserSpecifiedWaveShearForceSA(CSRHLoadScenarioEnum scenario, bool isPositive, double x)
+            => UserWaveShearForce.TryGetValue((scenario, isPositive), out var curve) ? curve(x) : 0.0;
     }
 }

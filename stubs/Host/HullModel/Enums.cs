@@ -29,6 +29,8 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         , SteelWeightCondition
         // The hull-girder state the BDF plug-in's acceleration calls set (080).
         , Hogging, Sagging
+        // Named by the RV5 rule bases of 067/160/059/011.
+        , AfterLossOrDamage, AnyDamage, FullLoad, FullWaveInHarbourCondition, FullWaveInSeaCondition, Full_Load, HEAVY_BALLAST, InPort, Sea, Transit, _Sea_loading_full_ballast
     }
 
     public enum MEnumLevel1

@@ -5,6 +5,11 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 {
     public partial class PrLocalScantling
     {
+        /// <summary>Recess in the upper deck (with its transverse position [m]) and in the lower deck at this scantling.</summary>
+        public bool IsRecessUppDeck { get; set; }
+        public double YRecessUppDeck { get; set; }
+        public bool IsRecessLowDeck { get; set; }
+
         /// <summary>The hull girder strength result objects the tasks store, by result index.</summary>
         public System.Collections.Generic.Dictionary<int, object> HgStrengtResults { get; } = new System.Collections.Generic.Dictionary<int, object>();
 

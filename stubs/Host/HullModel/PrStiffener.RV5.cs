@@ -27,4 +27,19 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>The transverse prescriptive stiffeners of the section.</summary>
         public System.Collections.Generic.List<PrTransverseStiffener> AllPrTransverseStiffeners { get; } = new System.Collections.Generic.List<PrTransverseStiffener>();
     }
+
+    public partial class PrGeneralStiffener
+    {
+        /// <summary>The host's section-property calculation of the stiffener with a given attached plate (net plate
+        /// thickness [mm], effective width [mm], angle between web and plate [deg], tres-only flag), set by the run
+        /// (the panel calculation component's section properties); its result object is returned as the host returns it.</summary>
+        public System.Func<double, double, double, bool, object> NetPropertiesWithPlate { get; set; }
+
+        public dynamic GetNetPropertiesWithPlate(double newPlateThickness, double newEffectiveWidth, double angleBetweenWebAndPlate, bool useOnlytres = false)
+        {
+            if (NetPropertiesWithPlate == null)
+                throw new System.InvalidOperationException("No section-property calculation is set for stiffener " + Name + ".");
+            return NetPropertiesWithPlate(newPlateThickness, newEffectiveWidth, angleBetweenWebAndPlate, useOnlytres);
+        }
+    }
 }

@@ -12,10 +12,7 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         HSLC_Trimaran_Conventional, MonoHull, MonoHull_NS4302, Mono_Tri, Monohull_Conventional,
         Monohull_Large_Water_Plane, Monohull_Shallow_Operations, SWATH, Undefined
     }
-}
 
-namespace GALDALOR.Nauticus.Hull.Model
-{
     public enum DryCargoNotationsEnum
     {
         None, BulkCarrier,
@@ -24,7 +21,10 @@ namespace GALDALOR.Nauticus.Hull.Model
         CSR_BC_BULK_CARRIER_ESP, CarDeck_Tanker, Combination, DIAMOND, DIVISION_TIGHT_PRIMARY, DryBulkCargo, DryCargoEnum5,
         GeneralDryCargo, MELVENIX_DC_12_DryCargoCompartment_Enabled, MPV_Ship, Ore
     }
+}
 
+namespace GALDALOR.Nauticus.Hull.Model
+{
     public partial class ShipRule
     {
         public RUNAVRestrictedServiceTypes RUNAVServiceCode { get; set; }

@@ -16,10 +16,50 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
     {
         HOG, HSR, HogeNeutral, Hogging, Qwv_H_m1, Qwv_H_p2, Qwvh_pos, Qwvs_neg, Sagging, Seagoing, VerticalShearWaveSA, WV_HM, WV_SM, lcQpos
     }
+
+    /// <summary>The ship's trade (general ship data).</summary>
+    public enum TradingEnum
+    {
+        Cargo, Tanker
+    }
+
+    /// <summary>The RV5 ship type notations; <see cref="Groups"/> are the groups a ship's type notation falls in.</summary>
+    public static class ShipTypeNotationsRV5
+    {
+        public enum Groups
+        {
+            BULK, BulkCarrier, Bulk_carrier, CHEMICALCARRIER, Chemical_tanker, Container_ship, Floating_structures,
+            GASCARRIER, Gas_carrier, General_cargo, LGCarrier, LNGBUNKERING, Liquefied_gas_carrier, OIL, ORECARRIER,
+            OREOIL, Oil_tanker, OreCarrier, Ore_Bulk_Oil_carrier, PAX, Passenger_ships, RoRo, Ro_Ro, ShuttleTanker,
+            TankerPlusBulk, UORSSAndFPSO
+        }
+    }
+
+    /// <summary>How the maximum static torsional moment is given (rule options).</summary>
+    public enum TorsionalMomentCalcEnum
+    {
+        Input, InputReqired, Manual
+    }
+
+    /// <summary>The ship data's freeboard-type codes as the rule bases compare them with the integer
+    /// <c>GeneralShipData.freeboardType</c> (type A is 1, as IsTypeAFreeboardShip_OK tests).</summary>
+    public static class FreeboardTypeEnum
+    {
+        public const int A = 1;
+    }
 }
 
 namespace GALDALOR.Nauticus.Hull.Model
 {
+    /// <summary>Which acceptance criteria (rule edition or variant) a stiffening or plating check takes.</summary>
+    public enum WhichAcceptanceCriteriaEnum
+    {
+        Default, Ch2Sc1, Ch2Sc1_NSCApril15_PtbD, Edition_01_07_2019, Edition_01_07_2021, Edition_01_07_2021_NEW,
+        Edition_03_06_2020, PreProduction, Reliability, S11A_2019_07, S11A_2019_07UR201908, THRESHOLD_CRITERIA_BULK_HC,
+        THRESHOLD_CRITERIA_BULK_OC, TRESHOLD_CRITERIA_WITH_HATCHWIDTH2LIMIT, UR_S31_202008, UR_S32_202008, Vanilla,
+        forBottomAndSides
+    }
+
     public partial class Ship
     {
         public DirectCalculatedLoads DirectCalculatedLoads { get; set; } = new DirectCalculatedLoads();
@@ -62,6 +102,9 @@ namespace GALDALOR.Nauticus.Hull.Model
         public double MassOf20ftContainer { get; set; }
         public int MaxNumberOf20ftContainer { get; set; }
         public double MaxStaticTorsionalMoment { get; set; }
+        public TorsionalMomentCalcEnum MaxTorsionalMomentInput { get; set; }
+        /// <summary>The group of the ship's RV5 type notation.</summary>
+        public ShipTypeNotationsRV5.Groups ShipTypeNotationRV5Group { get; set; }
         /// <summary>User-defined largest significant wave height [m].</summary>
         public double UserDefinedMaxHs { get; set; }
         public double fBeta { get; set; }
@@ -74,6 +117,24 @@ namespace GALDALOR.Nauticus.Hull.Model
         /// <summary>The value at x on the line through (x1, y1) and (x2, y2).</summary>
         public static double InterpolateValue(double x1, double x2, double y1, double y2, double x)
             => y1 + (y2 - y1) * (x - x1) / (x2 - x1);
+
+        /// <summary>The fatigue vertical wave bending moment [kNm] of the loading condition at x (from AP [m]);
+        /// null when the condition has none.</summary>
+        public static double? GetVerticalWaveBendingMomentFA(DNVRV5LoadingCondition loadingCondition, double x)
+            => loadingCondition?.VerticalWaveBendingMomentFA != null ? loadingCondition.VerticalWaveBendingMomentFA(x) : (double?)null;
+
+        /// <summary>Heel angle [deg] of the damaged equilibrium waterline that is deepest at (x, y) (the one
+        /// GetDeepestEqWLDamageInCL takes); 0 when the ship has none.</summary>
+        public static double GetHeelAngle(Ship ship, double x, double y)
+        {
+            double deepest = double.NegativeInfinity, heel = 0;
+            foreach (var wl in ship.DamageEquilibriumWaterlines)
+            {
+                double z = wl.Z0 + wl.TrimSlope * x + wl.HeelSlope * y;
+                if (z > deepest) { deepest = z; heel = System.Math.Atan(wl.HeelSlope) * 180.0 / System.Math.PI; }
+            }
+            return heel;
+        }
     }
 
     public partial class GeneralShipData
@@ -86,6 +147,7 @@ namespace GALDALOR.Nauticus.Hull.Model
         public double AwpFwd { get; set; }
         public bool HasLargeFlare { get; set; }
         public bool IsTwoIsland { get; set; }
+        public TradingEnum Trading { get; set; }
     }
 
     /// <summary>Hull girder loads and motions from a direct calculation, per dynamic load case.</summary>
@@ -141,6 +203,11 @@ namespace GALDALOR.Nauticus.Hull.Model
         public Dictionary<HSRLoadCaseEnum, List<(double X, double Value)>> VerticalMoment { get; } = new Dictionary<HSRLoadCaseEnum, List<(double, double)>>();
         public Dictionary<HSRLoadCaseEnum, List<(double X, double Value)>> VerticalShear { get; } = new Dictionary<HSRLoadCaseEnum, List<(double, double)>>();
         public double Mwv(HSRLoadCaseEnum loadCase, double x) => Interpolate(VerticalMoment[loadCase], x);
+        /// <summary>Vertical wave bending moment and shear force curves by dynamic load case number.</summary>
+        public Dictionary<int, List<(double X, double Value)>> VerticalMomentByLoadCaseNo { get; } = new Dictionary<int, List<(double, double)>>();
+        public Dictionary<int, List<(double X, double Value)>> VerticalShearByLoadCaseNo { get; } = new Dictionary<int, List<(double, double)>>();
+        public double Mwv(int loadCase, double x) => Interpolate(VerticalMomentByLoadCaseNo[loadCase], x);
+        public double Qwv(int loadCase, double x) => Interpolate(VerticalShearByLoadCaseNo[loadCase], x);
         public double Qwv(HSRLoadCaseEnum loadCase, double x) => Interpolate(VerticalShear[loadCase], x);
 
         private static double Interpolate(List<(double X, double Value)> curve, double x)
@@ -246,7 +313,11 @@ namespace GALDALOR.Nauticus.Hull.Model
         public bool IsTankDesignedForEmptyingWithAirOverpressure { get; set; }
         public bool IsmTestHeightUserInpDefined { get; set; }
         public bool NoBoundaryToSea { get; set; }
-        public bool OverpressureFlowThroughBWE { get; set; }
+        /// <summary>Overpressure [kN/m2] of the flow-through ballast water exchange.</summary>
+        public double OverpressureFlowThroughBWE { get; set; }
+        /// <summary>Whether the compartment is one with a load-line-based filling (prescriptive).</summary>
+        public bool CompartmentWithLFL_Prescriptive { get; set; }
+        public bool IsCompartmentWithLFL_Prescriptive() => CompartmentWithLFL_Prescriptive;
         /// <summary>Heights [m], pressures [kN/m2].</summary>
         public double TestingLoadHeightUserInp { get; set; }
         public double TopOfChainPipe { get; set; }

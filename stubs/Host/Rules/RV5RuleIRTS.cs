@@ -26,4 +26,11 @@ namespace GALDALOR.BRIX.Rules.Runtime
     public partial interface IRuleRuntimeServices : Rule.IRTS
     {
     }
+
+    /// <summary>The runtime's value helpers the generated rule bases call.</summary>
+    public static class Tools
+    {
+        /// <summary>Whether the two values are equal (the type's own equality).</summary>
+        public static bool AreEqual<T>(T left, T right) => System.Collections.Generic.EqualityComparer<T>.Default.Equals(left, right);
+    }
 }

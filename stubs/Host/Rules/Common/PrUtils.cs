@@ -20,14 +20,20 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
                 && positions.Any(p => p.Level1 == level1 && (p.Level2 == null || p.Level2 == level2));
         }
 
+        public static bool IsAccommodationDeck(MEnumLevel1 level1, MEnumLevel2 level2) => Is("AccommodationDeck", level1, level2);
         public static bool IsBilge(MEnumLevel1 level1, MEnumLevel2 level2) => Is("Bilge", level1, level2);
         public static bool IsBottom(MEnumLevel1 level1, MEnumLevel2 level2) => Is("Bottom", level1, level2);
         public static bool IsBottomLongitudinal(MEnumLevel1 level1, MEnumLevel2 level2) => Is("BottomLongitudinal", level1, level2);
         public static bool IsDeck(MEnumLevel1 level1, MEnumLevel2 level2) => Is("Deck", level1, level2);
         public static bool IsDeckBetweenHatches(MEnumLevel1 level1, MEnumLevel2 level2) => Is("DeckBetweenHatches", level1, level2);
+        public static bool IsDeckhouseAftEndBulkhead(MEnumLevel1 level1, MEnumLevel2 level2) => Is("DeckhouseAftEndBulkhead", level1, level2);
+        public static bool IsDeckhouseDeck(MEnumLevel1 level1, MEnumLevel2 level2) => Is("DeckhouseDeck", level1, level2);
+        public static bool IsDeckhouseFrontBulkhead(MEnumLevel1 level1, MEnumLevel2 level2) => Is("DeckhouseFrontBulkhead", level1, level2);
+        public static bool IsDeckhouseSide_(MEnumLevel1 level1, MEnumLevel2 level2) => Is("DeckhouseSide_", level1, level2);
         public static bool IsDeckHSLC(MEnumLevel1 level1, MEnumLevel2 level2) => Is("DeckHSLC", level1, level2);
         public static bool IsDeckHouseSideBhd(MEnumLevel1 level1, MEnumLevel2 level2) => Is("DeckHouseSideBhd", level1, level2);
         public static bool IsDeckRUNAV(MEnumLevel1 level1, MEnumLevel2 level2) => Is("DeckRUNAV", level1, level2);
+        public static bool IsExposedDeck(MEnumLevel1 level1, MEnumLevel2 level2) => Is("ExposedDeck", level1, level2);
         public static bool IsFloor(MEnumLevel1 level1, MEnumLevel2 level2) => Is("Floor", level1, level2);
         public static bool IsForcastleDeck(MEnumLevel1 level1, MEnumLevel2 level2) => Is("ForcastleDeck", level1, level2);
         public static bool IsInnerBottom(MEnumLevel1 level1, MEnumLevel2 level2) => Is("InnerBottom", level1, level2);
@@ -41,7 +47,12 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public static bool IsSide(MEnumLevel1 level1, MEnumLevel2 level2) => Is("Side", level1, level2);
         public static bool IsStrengthDeck(MEnumLevel1 level1, MEnumLevel2 level2) => Is("StrengthDeck", level1, level2);
         public static bool IsStringer(MEnumLevel1 level1, MEnumLevel2 level2) => Is("Stringer", level1, level2);
+        public static bool IsSuperstructureAftEndBulkhead(MEnumLevel1 level1, MEnumLevel2 level2) => Is("SuperstructureAftEndBulkhead", level1, level2);
+        public static bool IsSuperstructureDeck(MEnumLevel1 level1, MEnumLevel2 level2) => Is("SuperstructureDeck", level1, level2);
+        public static bool IsSuperstructureFrontBulkhead(MEnumLevel1 level1, MEnumLevel2 level2) => Is("SuperstructureFrontBulkhead", level1, level2);
+        public static bool IsSuperstructureOrDeckhouse(MEnumLevel1 level1, MEnumLevel2 level2) => Is("SuperstructureOrDeckhouse", level1, level2);
         public static bool IsSuperstructureSide(MEnumLevel1 level1, MEnumLevel2 level2) => Is("SuperstructureSide", level1, level2);
+        public static bool IsSuperstructureSide_(MEnumLevel1 level1, MEnumLevel2 level2) => Is("SuperstructureSide_", level1, level2);
         public static bool IsTopSideTankBottom(MEnumLevel1 level1, MEnumLevel2 level2) => Is("TopSideTankBottom", level1, level2);
         public static bool IsTransverseBulkhead(MEnumLevel1 level1, MEnumLevel2 level2) => Is("TransverseBulkhead", level1, level2);
         public static bool IsWeatherDeck(MEnumLevel1 level1, MEnumLevel2 level2) => Is("WeatherDeck", level1, level2);

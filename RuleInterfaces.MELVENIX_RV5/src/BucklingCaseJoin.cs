@@ -1,0 +1,69 @@
+// RuleInterfaces.MELVENIX_RV5: the buckling input rows are built on RU_NAV's, whose assessment method, reduction
+// factor structure type and table case columns have RU_NAV's enum types; the RV5 rule bases set and read them with
+// the RV5 sets, which hold RU_NAV's members under the same names and values and add their own. The RV5 rows show
+// those columns in the RV5 sets; the value is stored unchanged in the base column.
+namespace RuleInterfaces.MELVENIX_RV5
+{
+    public partial class IBucklingPlanePlate
+    {
+        public new EnumAssessmentMethod AssessmentMethod
+        {
+            get => (EnumAssessmentMethod)base.AssessmentMethod;
+            set => base.AssessmentMethod = (global::RuleInterfaces.RU_NAV.EnumAssessmentMethod)value;
+        }
+
+        public new EnumStructureTypeForReductionFactor StructureTypeForReductionFactor
+        {
+            get => (EnumStructureTypeForReductionFactor)base.StructureTypeForReductionFactor;
+            set => base.StructureTypeForReductionFactor = (global::RuleInterfaces.RU_NAV.EnumStructureTypeForReductionFactor)value;
+        }
+
+        public new EnumPlanePlateBucklingCase tableCase_x
+        {
+            get => (EnumPlanePlateBucklingCase)base.tableCase_x;
+            set => base.tableCase_x = (global::RuleInterfaces.RU_NAV.EnumPlanePlateBucklingCase)value;
+        }
+
+        public new EnumPlanePlateBucklingCase tableCase_y
+        {
+            get => (EnumPlanePlateBucklingCase)base.tableCase_y;
+            set => base.tableCase_y = (global::RuleInterfaces.RU_NAV.EnumPlanePlateBucklingCase)value;
+        }
+
+        public new EnumPlanePlateBucklingCase tableCase_tau
+        {
+            get => (EnumPlanePlateBucklingCase)base.tableCase_tau;
+            set => base.tableCase_tau = (global::RuleInterfaces.RU_NAV.EnumPlanePlateBucklingCase)value;
+        }
+    }
+
+    public partial class IBucklingCurvedPlate
+    {
+        public new EnumCurvedPlateBucklingCase tableCase_ax
+        {
+            get => (EnumCurvedPlateBucklingCase)base.tableCase_ax;
+            set => base.tableCase_ax = (global::RuleInterfaces.RU_NAV.EnumCurvedPlateBucklingCase)value;
+        }
+
+        public new EnumCurvedPlateBucklingCase tableCase_tg
+        {
+            get => (EnumCurvedPlateBucklingCase)base.tableCase_tg;
+            set => base.tableCase_tg = (global::RuleInterfaces.RU_NAV.EnumCurvedPlateBucklingCase)value;
+        }
+
+        public new EnumCurvedPlateBucklingCase tableCase_tau
+        {
+            get => (EnumCurvedPlateBucklingCase)base.tableCase_tau;
+            set => base.tableCase_tau = (global::RuleInterfaces.RU_NAV.EnumCurvedPlateBucklingCase)value;
+        }
+    }
+
+    public partial class IBucklingVertCorrBhd
+    {
+        public new EnumPlanePlateBucklingCase tableCase_tau
+        {
+            get => (EnumPlanePlateBucklingCase)base.tableCase_tau;
+            set => base.tableCase_tau = (global::RuleInterfaces.RU_NAV.EnumPlanePlateBucklingCase)value;
+        }
+    }
+}
