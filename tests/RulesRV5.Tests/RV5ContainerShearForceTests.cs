@@ -1,0 +1,30 @@
+using Scripting;
+
+namespace RulesRV5.Tests;
+
+/// <summary>The rules runtime's part: 067's container-ship (S11A) hull girder predicates evaluated on the loaded rule base.</summary>
+public class RV5ContainerShearForceTests
+{
+    // Hogging wave shear force along the length: rises to the aft value by x/L = 0.2, ramps to the midship value
+    // between 0.3 and 0.4, changes sign at 0.5, ramps to the fore value by 0.6 and falls to 0 at x/L = 1.
+    [Test]
+    public void QwvHog_FollowsThePiecewiseDistributionAlongTheLength()
+    {
+        AllRuleBases.Instance = null;
+        var rules = AllRuleBases.Instance;
+        double aft = 100.0, fore = -80.0, mid = 60.0;
+
+        double Qwv(double xdl)
+        {
+            Assert.That(rules.OBBEBEX_Pt5_Ch2_Sec3_2_2_4_QwvHog(0, xdl, aft, fore, mid, out var q), Is.True);
+            return q;
+        }
+
+        Assert.That(Qwv(0.1), Is.EqualTo(50.0).Within(1e-9));
+        Assert.That(Qwv(0.35), Is.EqualTo(0.5 * aft + 0.5 * mid).Within(1e-9));
+        Assert.That(Qwv(0.5), Is.EqualTo(-mid).Within(1e-9));
+        Assert.That(Qwv(0.55), Is.EqualTo(0.5 * fore - 0.5 * mid).Within(1e-9));
+        Assert.That(Qwv(0.9), Is.EqualTo(0.4 * fore).Within(1e-9));
+        Assert.That(rules.OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_4_QwvHog_Executed, Is.True);
+    }
+}
