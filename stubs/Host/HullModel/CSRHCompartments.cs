@@ -74,15 +74,6 @@ namespace GALDALOR.Nauticus.Hull.Model
         public double AngleOfRepose { get; set; }
         public double Permeability { get; set; }
         public double BulkCargoMass { get; set; }
-    }
-
-    /// <summary>The load of a CSR-H compartment in one loading condition.</summary>
-    public partial class CSRHCompartmentLoadFatigue : CompartmentLoad
-    {
-        public string LoadTypeString { get; set; }
-        public bool IsWaterBallastLoad { get; set; }
-        /// <summary>Pressure valve setting [kN/m2].</summary>
-        public double PressureValveSettingS { get; set; }
         /// <summary>Steel coil data: coil diameter, length, mass, tiers, key coils, dunnage.</summary>
         public double dsc { get; set; }
         public double lsc { get; set; }
@@ -93,5 +84,14 @@ namespace GALDALOR.Nauticus.Hull.Model
         public bool IsCoilsBetweenFloors { get; set; }
         public double DistanceBtwOutermostDunnages { get; set; }
         public double Bdun { get; set; }
+    }
+
+    /// <summary>The load of a CSR-H compartment in one loading condition.</summary>
+    public partial class CSRHCompartmentLoadFatigue : CompartmentLoad
+    {
+        public string LoadTypeString { get; set; }
+        public bool IsWaterBallastLoad { get; set; }
+        /// <summary>Pressure valve setting [kN/m2].</summary>
+        public double PressureValveSettingS { get; set; }
     }
 }

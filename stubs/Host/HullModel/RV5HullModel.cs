@@ -64,6 +64,14 @@ namespace GALDALOR.Nauticus.Hull.Model
     {
         public DirectCalculatedLoads DirectCalculatedLoads { get; set; } = new DirectCalculatedLoads();
         public ShipHullGirderLoads HullGirderLoads { get; set; } = new ShipHullGirderLoads();
+        public BowImpactData BowImpactData { get; set; } = new BowImpactData();
+    }
+
+    /// <summary>The ship's bow impact data: whether the bow flare impact angle is 40 degrees at 0.15 L and at 0.1 L from the FP.</summary>
+    public class BowImpactData
+    {
+        public bool Has40DegImpactAngleAt015L { get; set; }
+        public bool Has40DegImpactAngleAt01L { get; set; }
     }
 
     public partial class ShipRule
