@@ -759,6 +759,7 @@ namespace Scripting
         /// Distance V_D from the neutral axis to the equivalent deck line, which feeds
         /// SectionModulusAtDeck.
         /// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.12.cs
         public bool EquivalentDeckLine(double B, double y_T, double z_T, double y_D, double z_D, double z_n, out double V_D)
         {
 
@@ -827,7 +828,9 @@ namespace Scripting
 
             return retval;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.12.cs
         private bool IsMemberAboveLine(double y_T, double z_T, double y_D, double z_D, double z_n, out bool overLine)
         {
             bool retval = false;
@@ -892,6 +895,7 @@ namespace Scripting
 
             return retval;
         }
+#endif
 
         public bool SectionModulusAtBottom(double I_y_gr, double neutralAxis, double z_bottom, out double Z_B_gr)
         {

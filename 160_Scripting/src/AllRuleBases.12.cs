@@ -744,7 +744,6 @@ namespace Scripting
         /// <param name="z_n"></param>
         /// <param name="V_D"></param>
         /// <returns><c>true</c> if the predicate succeeds, <c>false</c> if it fails</returns>
-#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
         public bool EquivalentDeckLine (double B, double y_T, double z_T, double y_D, double z_D, double z_n, out double V_D)
         {
             // predicate-local variables
@@ -821,7 +820,6 @@ namespace Scripting
             }
             return returnResult;
         }
-#endif
         #endregion // EquivalentDeckLine
             
         #region IsMemberAboveLine
@@ -835,7 +833,6 @@ namespace Scripting
         /// <param name="z_n"></param>
         /// <param name="overLine"></param>
         /// <returns><c>true</c> if the predicate succeeds, <c>false</c> if it fails</returns>
-#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.57.cs
         bool IsMemberAboveLine (double y_T, double z_T, double y_D, double z_D, double z_n, out bool overLine)
         {
             // predicate-local variables
@@ -909,7 +906,6 @@ namespace Scripting
             }
             return returnResult;
         }
-#endif
         #endregion // IsMemberAboveLine
             
         #region SectionModulusAtBottom

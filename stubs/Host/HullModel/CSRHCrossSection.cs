@@ -23,7 +23,7 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double[] InnerBottomZ { get; set; } = new double[0];
         public double FreeboardDeckHeightAtSide { get; set; }
         /// <summary>The host's cross-section model this prescriptive section was made from.</summary>
-        public object CrossSection { get; set; }
+        public GALDALOR.Nauticus.Hull.CrossSection.MCrossSection CrossSection { get; set; }
 
         public double GetDeckHeightAtCL()
         {

@@ -26,6 +26,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public System.Collections.Generic.List<PrStiffener> AllPrStiffeners { get; } = new System.Collections.Generic.List<PrStiffener>();
         /// <summary>The transverse prescriptive stiffeners of the section.</summary>
         public System.Collections.Generic.List<PrTransverseStiffener> AllPrTransverseStiffeners { get; } = new System.Collections.Generic.List<PrTransverseStiffener>();
+        /// <summary>The hull model's ship this section belongs to.</summary>
+        public GALDALOR.Nauticus.Hull.Model.Ship HullModelShip { get; set; }
     }
 
     public partial class PrGeneralStiffener

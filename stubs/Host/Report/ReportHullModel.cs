@@ -81,6 +81,10 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         public int IdMatS { get; set; }
         public int IdMatD { get; set; }
         public int IdMatAbv { get; set; }
+        /// <summary>Transverse and vertical position [mm] of the highest continuous longitudinal member at side (the
+        /// equivalent deck line is drawn through it).</summary>
+        public double Ya_contmemb { get; set; }
+        public double Za_contmemb { get; set; }
 
         /// <summary>The name the rule results of the section are stored under.</summary>
         public string GetCrossSectionName() => Name;
