@@ -10,7 +10,6 @@ using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Model.CodeNumbers;
 using System;
 using GALDALOR.Nauticus.Hull.Model.Criteria.Minimum.MELVENIX_Offshore;
-using DesignLCTable = System.Collections.Generic.SortedList<double, GALDALOR.Nauticus.Hull.Model.Loads.MultipleLoads>;
 using OBBEBEX.ShipRules.LoadsLib;
 using OBBEBEX.ShipRules.Async;
 using OBBEBEX.ShipRules.LoadsLib2;

@@ -4,7 +4,6 @@ using OBBEBEX.ShipRules.SiConversion;
 using RuleInterfaces.MELVENIX_RV5.ShipRulesLibraryV5;
 using TCM=GALDALOR.Nauticus.Hull.Task.Common.Model;
 using GALDALOR.Nauticus.Hull.Model.XSec;
-using PanelGeometry.Common.GeometryUtilities; // CpoStrip.dll, CborStrip.dll PanelCalcComponent.dll
 using GALDALOR.Nauticus.Hull.Model;
 using System.Collections; // Allegro.dll, Allegro.Core.dll, Allegro.TaskExecution.dll,
 using System.Reflection;
