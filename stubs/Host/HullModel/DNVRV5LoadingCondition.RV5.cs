@@ -49,4 +49,6 @@ namespace GALDALOR.Nauticus.Hull.Model
         public double GetUserSpecifiedWaveShearForceSA(CSRHLoadScenarioEnum scenario, bool isPositive, double x)
             => UserWaveShearForce.TryGetValue((scenario, isPositive), out var curve) ? curve(x) : 0.0;
     }
+
+    public class ListDNVRV5LoadingCondition : List<DNVRV5LoadingCondition> { }
 }

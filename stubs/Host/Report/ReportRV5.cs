@@ -85,7 +85,7 @@ namespace GALDALOR.Nauticus.Hull.Model
     /// <summary>The RV5 loading conditions: intact (all), flooding and survival; the fatigue set's conditions.</summary>
     public class DNVRV5Loads
     {
-        public List<DNVRV5LoadingCondition> LoadingConditions { get; } = new List<DNVRV5LoadingCondition>();
+        public ListDNVRV5LoadingCondition LoadingConditions { get; } = new ListDNVRV5LoadingCondition();
         public List<DNVRV5LoadingCondition> AllLoadingConditions { get; } = new List<DNVRV5LoadingCondition>();
         public List<DNVRV5LoadingCondition> LoadingConditionsFlooding { get; } = new List<DNVRV5LoadingCondition>();
         public List<DNVRV5LoadingCondition> LoadingConditionsSurvival { get; } = new List<DNVRV5LoadingCondition>();
