@@ -1,7 +1,8 @@
 // RuleInterfaces.MELVENIX_RV5: the buckling input rows are built on RU_NAV's, whose assessment method, reduction
 // factor structure type and table case columns have RU_NAV's enum types; the RV5 rule bases set and read them with
-// the RV5 sets, which hold RU_NAV's members under the same names and values and add their own. The RV5 rows show
-// those columns in the RV5 sets; the value is stored unchanged in the base column.
+// the RV5 sets, which start with RU_NAV's members under the same names and values (Case_1.., MethodA..UP_B,
+// VerticallyStiffenedSideShellPanel..Other) and add their own. The RV5 rows show those columns in the RV5 sets; the
+// value is stored unchanged (by number) in the base column, so an RV5 row reads back what the RV5 bases set.
 namespace RuleInterfaces.MELVENIX_RV5
 {
     public partial class IBucklingPlanePlate
