@@ -11,7 +11,6 @@ using Enums = GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.Model;
 using OBBEBEX;
 using RuleInterfaces.MELVENIX_RV5;
-using static OBBEBEX.ShipRules.PanelCalcComponent.AnalysisToolInternal.BuckPlateScv;
 namespace Scripting
 {
     public partial class AllRuleBases
@@ -242,6 +241,7 @@ namespace Scripting
             return retval;
         }
 
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.9.cs
         public bool SetIsCargoShip_OK(Ship ship, out bool isCargoShip)
         {
             bool retval = false;
@@ -313,6 +313,7 @@ namespace Scripting
 
             return retval;
         }
+#endif
 
         public bool t_min_net_PSM_RC_OK(Ship ship, PrPSM prPSM, double xPosInm, double k, out double a, out double b, out double t_min_net)
         {
@@ -758,6 +759,7 @@ namespace Scripting
         /// Distance V_D from the neutral axis to the equivalent deck line, which feeds
         /// SectionModulusAtDeck.
         /// </summary>
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.12.cs
         public bool EquivalentDeckLine(double B, double y_T, double z_T, double y_D, double z_D, double z_n, out double V_D)
         {
 
@@ -826,7 +828,9 @@ namespace Scripting
 
             return retval;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.12.cs
         private bool IsMemberAboveLine(double y_T, double z_T, double y_D, double z_D, double z_n, out bool overLine)
         {
             bool retval = false;
@@ -891,6 +895,7 @@ namespace Scripting
 
             return retval;
         }
+#endif
 
         public bool SectionModulusAtBottom(double I_y_gr, double neutralAxis, double z_bottom, out double Z_B_gr)
         {

@@ -130,7 +130,14 @@ namespace RuleInterfaces.MELVENIX_RV5
         // Named by 087's design load sets.
         None, PlateAndStiffener, FatigueTarget, ShipCondition,
         // Named by 087's local requirements.
-        Longitudinal_strength
+        Longitudinal_strength,
+        // Named by the RV5 rule bases of 067/160/059/011
+        AssessmentType__Fatigue,
+        AssessmentType__LimitState,
+        Both,
+        IACS,
+        Longterm,
+        SLS,
     }
 
     // RLOAD_SCENARIO.loadApplication codes (047's SectionScantlingValues_OK stores 2 for scantling values).
@@ -218,7 +225,15 @@ namespace RuleInterfaces.MELVENIX_RV5
         // Named by 087's design load sets.
         POST_REPAIR, FATIGUE_TARGET, NOT, ST, Yielding_and_Buckling, fatigue_assessment, yield_allowable_stress,
         // Named by 087's local requirements.
-        SLS, YielingLocalloads, Ch6_sec8, UReq, LongitudinalStrength
+        SLS, YielingLocalloads, Ch6_sec8, UReq, LongitudinalStrength,
+        // Named by the RV5 rule bases of 067/160/059/011
+        ACCEPTANCE_OF_YRNL_BUT_NOT_ALS,
+        H,
+        HSR_Buckling,
+        HSR_BucklingStrength,
+        HSR_Yielding,
+        I,
+        RORO_and_container_ship_oil_carriers_chemical_carriers_and_gas_carriers,
     }
 
     public enum EnumAssessmentMethod
@@ -243,7 +258,9 @@ namespace RuleInterfaces.MELVENIX_RV5
         PA,
         PSA,
         general,
-        regulatoryOnly
+        regulatoryOnly,
+        // Named by the RV5 rule bases of 067/160/059/011
+        Simplified,
     }
 
     public enum EnumCurvedPlateBucklingCase
@@ -258,7 +275,16 @@ namespace RuleInterfaces.MELVENIX_RV5
         _3,
         _4,
         _5,
-        Curved_panel
+        Curved_panel,
+        // Named by the RV5 rule bases of 067/160/059/011
+        Case1,
+        Case2,
+        Case3,
+        Case4,
+        Case5,
+        EdgesAllAround,
+        EdgesAlongLongSideStiffenRails,
+        EdgesAlongTransverses,
     }
 
     public enum EnumFEMVesselType
@@ -378,7 +404,12 @@ namespace RuleInterfaces.MELVENIX_RV5
         SideshellFrames,
         SingleSkinBulkCarrierSideFrames,
         StructuresInDeckArea,
-        TransverseBulkheads
+        TransverseBulkheads,
+        // Named by the RV5 rule bases of 067/160/059/011
+        Bottom,
+        HorizontalCorrugatedPSM,
+        VerticalCorrugatedPSM_CA,
+        VerticalCorrugatedPSM_CB,
     }
 
     public enum EnumPlanePlateBucklingCase
@@ -450,7 +481,33 @@ namespace RuleInterfaces.MELVENIX_RV5
         planePlateBucklingCase3,
         planePlateBucklingCase4,
         planePlateBucklingCase5,
-        planePlateBucklingCase9
+        planePlateBucklingCase9,
+        // Named by the RV5 rule bases of 067/160/059/011
+        AdjacentContinuousStiffenersOrEdgeStrips,
+        Case10LongSideLoadSimplySupportedLongEdges,
+        Case11LongSideBaseLoadLongEdgeClampedShortEdgesLong,
+        Case12LongPlatePanelLoadSimplySupportedAllEdges,
+        Case13ShortSidePlatePanelLoadShortEdgeWeldedFreeLongEdges,
+        Case14ShortSidePlatePanelLoadShortEdgesAndLongLeavFreeUnloadedClamped,
+        Case15ShearPlatePanelSimplySupportedAllEdges,
+        Case16ShearPlatePanelClampedLongEdgesShortEdgesSimplySupported,
+        Case17PlatePanelWithCutouts,
+        Case18WeldEndOrEndBracketWhereAxialStressCaused,
+        Case19OutstandingFlange,
+        Case1LongPlatePeripheralCompression,
+        Case2PlatePanelBiaxialLoadNoLongBuckling,
+        Case3PlatePanelPerpendicularToLongStiffeners,
+        Case4PlatePanelParallelLongStiffeners,
+        Case5PlatePanelShortEdgesSimplySupportedBuckleInOneWave,
+        Case6LongPlatePanelPeripheralCompression,
+        Case7LongSidePlatePanelBiaxialLoad,
+        Case8ShortSideLoadSimplySupportedLongEdges,
+        Case9ShortSideLoadShortEdgeLong,
+        ConsideredEdgeAllAround,
+        ConsideredEdgeAlongLongSide,
+        ConsideredEdgeAlongShortSide,
+        PanelBoundedByStiffenersOrEdgeStrips,
+        TransverselyFramesOfSingleSideBondedConstructions,
     }
 
     public enum EnumPlateBoundary
@@ -615,7 +672,9 @@ namespace RuleInterfaces.MELVENIX_RV5
         VDFUnderFloor,
         WTBHAdjTank2,
         WTBHCorrugatedLongitudinalOnSteelHull,
-        WatertightCenterlineBulkhead
+        WatertightCenterlineBulkhead,
+        // Named by the RV5 rule bases of 067/160/059/011
+        PL1Bottom,
     }
 
     public enum EnumPlateTypeSlenderness
@@ -672,7 +731,14 @@ namespace RuleInterfaces.MELVENIX_RV5
         LOWER_AND_UPPER_BRACKET_DOUBLE_WEBS_WITH_COLLAR,
         Closed,
         Discontinuous,
-        None
+        None,
+        // Named by the RV5 rule bases of 067/160/059/011
+        CSSA,
+        CSSS,
+        SLAA,
+        SLAS,
+        SLSA,
+        SLSS,
     }
 
     public enum EnumStiffenerBucklingMode
@@ -682,7 +748,10 @@ namespace RuleInterfaces.MELVENIX_RV5
         NormalBuckling,
         SidewayBuckling,
         FlatBar,
-        SimpleTripping
+        SimpleTripping,
+        // Named by the RV5 rule bases of 067/160/059/011
+        ButtsBuckling,
+        PitchMidSpanBuckling,
     }
 
     public enum EnumStiffenerCategory
@@ -713,7 +782,11 @@ namespace RuleInterfaces.MELVENIX_RV5
         _MediumConstrainedAtTwoEnds,
         _Clamped,
         Both,
-        One
+        One,
+        // Named by the RV5 rule bases of 067/160/059/011
+        FixedWithBothEndsCarryingFullBendingMoment,
+        FixedWithBothEndsNotCarryingBendingMoment,
+        WeldedOrButtedIntoAdjacentPlate,
     }
 
     public enum EnumStiffenerLocation
@@ -778,7 +851,9 @@ namespace RuleInterfaces.MELVENIX_RV5
         Plate,
         TankCoffersWaterballastTankCoffers,
         NoneCLP,
-        NoneTriplePlates
+        NoneTriplePlates,
+        // Named by the RV5 rule bases of 067/160/059/011
+        Plates,
     }
 
     public enum FatigueWeldedDetailsTable4
@@ -904,7 +979,38 @@ namespace RuleInterfaces.MELVENIX_RV5
         shell_side_port,
         shell_side_stb,
         shell_top_port,
-        shell_top_stb
+        shell_top_stb,
+        // Named by the RV5 rule bases of 067/160/059/011
+        BOTTOM_CENTRE_TANK_FSM,
+        BOTTOM_CENTRE_TANK_HSM,
+        BOTTOM_SIDE_TANK_BSP,
+        BOTTOM_SIDE_TANK_BSR,
+        BOTTOM_SIDE_TANK_OST,
+        DECK_CENTRE_TANK_FSM,
+        DECK_CENTRE_TANK_HSM,
+        DECK_SIDE_TANK_FSM,
+        DECK_SIDE_TANK_HSM,
+        INNER_BOTTOM_PORT_BSP,
+        INNER_BOTTOM_PORT_BSR,
+        INNER_BOTTOM_PORT_OST,
+        INNER_BOTTOM_STBD_BSP,
+        INNER_BOTTOM_STBD_BSR,
+        INNER_BOTTOM_STBD_OST,
+        SHELL_CENTRE_TANK_FSM,
+        SHELL_CENTRE_TANK_HSM,
+        SHELL_SIDE_TANK_FSM,
+        SHELL_SIDE_TANK_HSM,
+        SIDE_SHELL_PORT_BSP,
+        SIDE_SHELL_PORT_BSR,
+        SIDE_SHELL_PORT_OST,
+        SIDE_SHELL_STBD_BSP,
+        SIDE_SHELL_STBD_BSR,
+        SIDE_SHELL_STBD_OST,
+        b_y_positive,
+        max,
+        mirrored_x_z,
+        x_z,
+        y_b,
     }
 
     public enum ProfileType
@@ -1002,7 +1108,12 @@ namespace RuleInterfaces.MELVENIX_RV5
         OKFatigueVerticalWSF,
         PitchAmplitude,
         fatigue,
-        fyra
+        fyra,
+        // Named by the RV5 rule bases of 067/160/059/011
+        Calculate54,
+        HorizontalWaveShearForcePositive,
+        HorizontalWaveTorsionalMoment,
+        Yielding,
     }
 
 }

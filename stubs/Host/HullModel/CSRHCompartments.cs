@@ -45,11 +45,7 @@ namespace GALDALOR.Nauticus.Hull.Model
         /// <summary>Cargo mass in the hold [t] for the full and the homogeneous-design condition.</summary>
         public double Mh { get; set; }
         public double Mhd { get; set; }
-    }
 
-    /// <summary>A compartment of the CSR-H ship model.</summary>
-    public partial class CSRHCompartmentData : CompartmentData
-    {
         /// <summary>Reference point of the compartment for an acceleration direction (a test sets it).</summary>
         public double ReferenceX { get; set; }
         public double ReferenceY { get; set; }
@@ -61,6 +57,11 @@ namespace GALDALOR.Nauticus.Hull.Model
             y0 = ReferenceY;
             z0 = ReferenceZ;
         }
+    }
+
+    /// <summary>A compartment of the CSR-H ship model.</summary>
+    public partial class CSRHCompartmentData : CompartmentData
+    {
     }
 
     /// <summary>The load of a compartment in one loading condition.</summary>
@@ -76,14 +77,6 @@ namespace GALDALOR.Nauticus.Hull.Model
         public double AngleOfRepose { get; set; }
         public double Permeability { get; set; }
         public double BulkCargoMass { get; set; }
-    }
-
-    /// <summary>The load of a CSR-H compartment in one loading condition.</summary>
-    public partial class CSRHCompartmentLoadFatigue : CompartmentLoad
-    {
-        public bool IsWaterBallastLoad { get; set; }
-        /// <summary>Pressure valve setting [kN/m2].</summary>
-        public double PressureValveSettingS { get; set; }
         /// <summary>Steel coil data: coil diameter, length, mass, tiers, key coils, dunnage.</summary>
         public double dsc { get; set; }
         public double lsc { get; set; }
@@ -94,5 +87,13 @@ namespace GALDALOR.Nauticus.Hull.Model
         public bool IsCoilsBetweenFloors { get; set; }
         public double DistanceBtwOutermostDunnages { get; set; }
         public double Bdun { get; set; }
+    }
+
+    /// <summary>The load of a CSR-H compartment in one loading condition.</summary>
+    public partial class CSRHCompartmentLoadFatigue : CompartmentLoad
+    {
+        public bool IsWaterBallastLoad { get; set; }
+        /// <summary>Pressure valve setting [kN/m2].</summary>
+        public double PressureValveSettingS { get; set; }
     }
 }

@@ -37,6 +37,8 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         , LightWeight, HomeHarborFWE, AgainstYardQuay
         // Full and partial loading as the CSR-H PSM tasks (066) compare with.
         , Full, Partial
+        // Named by the RV5 rule bases of 067/160/059/011.
+        , AfterLossOrDamage, AnyDamage, FullLoad, FullWaveInHarbourCondition, FullWaveInSeaCondition, Full_Load, HEAVY_BALLAST, InPort, Sea, Transit, _Sea_loading_full_ballast
     }
 
     /// <summary>The short text of a loading type, the name its loading conditions carry (the enum member's name).</summary>
