@@ -24,7 +24,7 @@ public class RV5WheelLoadingTaskTests
         {
             "LoadNo;sId;Q;n0;NoWheels;bFootPrintKnown;a;b;isHarbourLoad",
             "1;Car;2;4;4;true;200;150;false",
-            "2;Truck;10;2;4;true;300;500;false",
+            "2;Truck;10;2;4;true;500;300;false",
         });
         ListPanelData panels = null;
         ListVehicleLoad vehicles = null;
@@ -46,11 +46,13 @@ public class RV5WheelLoadingTaskTests
         // harbour: az = 3 / sqrt(Q); at sea the (here zero) sea acceleration; p = Q (g + az) / (n0 a b) 10^6
         double azHarbour = 3 / Math.Sqrt(10);
         Assert.That(new[] { plate.az_harb, plate.Pressure_harb, plate.Pressure_sea },
-            Is.EqualTo(new[] { azHarbour, 10 * (9.81 + azHarbour) / (2 * 300 * 500.0) * 1e6, 10 * 9.81 / (2 * 300 * 500.0) * 1e6 }).Within(1e-9));
-        // the harbour pressure is the higher, so a harbour case governs plate and stiffener
+            Is.EqualTo(new[] { azHarbour, 10 * (9.81 + azHarbour) / (2 * 500 * 300.0) * 1e6, 10 * 9.81 / (2 * 500 * 300.0) * 1e6 }).Within(1e-9));
+        // the harbour pressure is the higher; for this print (a 500, b 300) the perpendicular harbour case, not the
+        // first (parallel harbour) one, governs plate and stiffener
         var tnet = new[] { plate.tnet_para_harb, plate.tnet_perp_harb, plate.tnet_para_sea, plate.tnet_perp_sea };
         var znet = new[] { stiffener.Znet_para_harb, stiffener.Znet_perp_harb, stiffener.Znet_para_sea, stiffener.Znet_perp_sea };
         Assert.That((plate.tnet_min, plate.Pressure, stiffener.Znet_min, stiffener.Pressure), Is.EqualTo((tnet.Max(), plate.Pressure_harb, znet.Max(), plate.Pressure_harb)));
-        Assert.That(tnet.Min() > 0 && znet.Min() > 0 && plate.Condition.EndsWith("Harbour") && stiffener.Asnet_min > 0, Is.True);
+        Assert.That((plate.Condition, stiffener.Condition), Is.EqualTo(("PerpendicularHarbour", "PerpendicularHarbour")));
+        Assert.That(tnet.Min() > 0 && znet.Min() > 0 && stiffener.Asnet_min > 0, Is.True);
     }
 }
