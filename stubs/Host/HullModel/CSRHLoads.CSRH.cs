@@ -17,4 +17,14 @@ namespace GALDALOR.Nauticus.Hull.Model
     public class ListCSRHLoadCaseEnum : List<CSRHLoadCaseEnum> { }
 
     public class ListCSRHLoadScenarioEnum : List<CSRHLoadScenarioEnum> { }
+
+    public class ListCSRHSagHogEnum : List<CSRHSagHogEnum> { }
+
+    /// <summary>Sign of the still-water shear force (the names the rule bases use).</summary>
+    public enum CSRHPosNegSWSFEnum
+    {
+        Positive, Negative, Pos, Neg, POSITIVE, PosSWSF, NegSWSF, Max, Min
+    }
+
+    public class ListCSRHPosNegSWSFEnum : List<CSRHPosNegSWSFEnum> { }
 }

@@ -23,6 +23,19 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         {
             HgStrengtResults[index] = result;
         }
+
+        /// <summary>The largest hull girder strength utilisation the tasks stored, by result index (0 if none).</summary>
+        public System.Collections.Generic.Dictionary<int, double> HgStrengtResultsMax { get; } = new System.Collections.Generic.Dictionary<int, double>();
+
+        public double GetHgStrengtResultMax(int index)
+        {
+            return HgStrengtResultsMax.TryGetValue(index, out double max) ? max : 0;
+        }
+
+        public void SetHgStrengtResultMax(int index, double max)
+        {
+            HgStrengtResultsMax[index] = max;
+        }
     }
 
     public partial class PrPlate

@@ -22,6 +22,13 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
     public partial class PrCrossSection
     {
+        /// <summary>The section is calculated for the S11A (IACS) check; its moments of inertia
+        /// (vertical, horizontal, torsion, warping).</summary>
+        public bool IsS11A { get; set; }
+        public double Iy { get; set; }
+        public double Iz { get; set; }
+        public double It { get; set; }
+        public double Iomega { get; set; }
         /// <summary>T_BA (design minimum ballast draught at A.E.) is not set, so stern slamming uses T_BAL: the run warns.</summary>
         public bool GiveSternSlammingT_BAWarningMessage { get; set; }
         /// <summary>The longitudinal prescriptive stiffeners of the section.</summary>

@@ -101,6 +101,10 @@ namespace GALDALOR.Nauticus.Hull.Model
         public bool IsOffshoreHarshEnvironment { get; set; }
         public bool IsOffshoreBenignRestictedTransit { get; set; }
         public bool IsWellInterventionUnit { get; set; }
+        public bool IsDrillingUnit { get; set; }
+        public bool SpecialOperationsApplicable { get; set; }
+        /// <summary>Allowable hull girder shear stress given for the ship [N/mm2].</summary>
+        public double NewAllowableShearStress { get; set; }
         public bool IsWIV { get; set; }
         public bool IsOSVNone { get; set; }
         public bool IsOSVPlus { get; set; }

@@ -23,6 +23,14 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         public bool IsCutOut { get; set; }
     }
 
+    /// <summary>Extent of a part of the section [mm]: the bounds the rule bases read.</summary>
+    public class MMinMax
+    {
+        public double minY { get; set; }
+        public double maxY { get; set; }
+        public double minZ { get; set; }
+    }
+
     /// <summary>Scantlings of the hull at one position.</summary>
     public partial class MCrossSection
     {

@@ -89,6 +89,13 @@ namespace GALDALOR.Nauticus.Hull.Model
         public List<DNVRV5LoadingCondition> AllLoadingConditions { get; } = new List<DNVRV5LoadingCondition>();
         public List<DNVRV5LoadingCondition> LoadingConditionsFlooding { get; } = new List<DNVRV5LoadingCondition>();
         public List<DNVRV5LoadingCondition> LoadingConditionsSurvival { get; } = new List<DNVRV5LoadingCondition>();
+        /// <summary>The conditions of each hull girder assessment set.</summary>
+        public ListDNVRV5LoadingCondition LoadingConditionsOperating { get; } = new ListDNVRV5LoadingCondition();
+        public ListDNVRV5LoadingCondition LoadingConditionsBWExhange { get; } = new ListDNVRV5LoadingCondition();
+        public ListDNVRV5LoadingCondition LoadingConditionsSloshing { get; } = new ListDNVRV5LoadingCondition();
+        public ListDNVRV5LoadingCondition LoadingConditionsSurvival_BWExchange { get; } = new ListDNVRV5LoadingCondition();
+        public ListDNVRV5LoadingCondition LoadingConditionsSpecialOperationsS { get; } = new ListDNVRV5LoadingCondition();
+        public ListDNVRV5LoadingCondition LoadingConditionsSpecialOperationsD { get; } = new ListDNVRV5LoadingCondition();
         /// <summary>Fraction of the design life at sea (the fatigue set's f0).</summary>
         public double FractionTimeAtSea { get; set; }
     }

@@ -13,6 +13,11 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>Distance of the point from the member's start, along the member [mm].</summary>
         public double LengthAlongMember { get; set; }
 
+        /// <summary>Hull girder unit results at the point: warping, vertical shear flow and static sectorial moment.</summary>
+        public double UnitWarping { get; set; }
+        public double UnitShearForceZ { get; set; }
+        public double StaticSectorialMoment { get; set; }
+
         /// <summary>Pressures on each side: the two components and the total [kN/m2].</summary>
         public Dictionary<PressureSideEnum, (double First, double Second, double Total)> Pressures { get; } =
             new Dictionary<PressureSideEnum, (double First, double Second, double Total)>();
