@@ -33,6 +33,12 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
             OREOIL, Oil_tanker, OreCarrier, Ore_Bulk_Oil_carrier, PAX, Passenger_ships, RoRo, Ro_Ro, ShuttleTanker,
             TankerPlusBulk, UORSSAndFPSO
         }
+
+        /// <summary>The type notations the rule bases compare a ship's notation with.</summary>
+        public enum Types
+        {
+            EX, EX_Ice, EX_Shuttle, FishingVesselNotation, FishingVesselPlus, FishingVesselStd, SternTrawlerNotation
+        }
     }
 
     /// <summary>How the maximum static torsional moment is given (rule options).</summary>
@@ -123,6 +129,8 @@ namespace GALDALOR.Nauticus.Hull.Model
         public TorsionalMomentCalcEnum MaxTorsionalMomentInput { get; set; }
         /// <summary>The group of the ship's RV5 type notation.</summary>
         public ShipTypeNotationsRV5.Groups ShipTypeNotationRV5Group { get; set; }
+        /// <summary>The ship's RV5 type notation.</summary>
+        public ShipTypeNotationsRV5.Types ShipTypeNotationRV5 { get; set; }
         /// <summary>User-defined largest significant wave height [m].</summary>
         public double UserDefinedMaxHs { get; set; }
         public double fBeta { get; set; }
