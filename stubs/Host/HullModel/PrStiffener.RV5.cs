@@ -10,6 +10,11 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double WebSpacing { get; set; }
         /// <summary>Angle between the web and the attached plate [deg].</summary>
         public double AngleBetweenWebAndPlate { get; set; }
+        /// <summary>A set web corrosion addition replaces the rule value.</summary>
+        public bool IsCorrosionAdditionWebOverridden { get; set; }
+        /// <summary>The intermediate buckling result row of largest utilisation, or null; the berthing impact result, or null.</summary>
+        public object MaxBucklingUtilisationBucklingIntermediateResultsObject { get; set; }
+        public object BerthingImpactResult { get; set; }
     }
 
     public partial class PrPanel
