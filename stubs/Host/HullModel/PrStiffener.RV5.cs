@@ -10,6 +10,11 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double WebSpacing { get; set; }
         /// <summary>Angle between the web and the attached plate [deg].</summary>
         public double AngleBetweenWebAndPlate { get; set; }
+        /// <summary>A set web corrosion addition replaces the rule value.</summary>
+        public bool IsCorrosionAdditionWebOverridden { get; set; }
+        /// <summary>The intermediate buckling result row of largest utilisation, or null; the berthing impact result, or null.</summary>
+        public object MaxBucklingUtilisationBucklingIntermediateResultsObject { get; set; }
+        public object BerthingImpactResult { get; set; }
     }
 
     public partial class PrPanel
@@ -22,6 +27,13 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
     public partial class PrCrossSection
     {
+        /// <summary>The section is calculated for the S11A (IACS) check; its moments of inertia
+        /// (vertical, horizontal, torsion, warping).</summary>
+        public bool IsS11A { get; set; }
+        public double Iy { get; set; }
+        public double Iz { get; set; }
+        public double It { get; set; }
+        public double Iomega { get; set; }
         /// <summary>T_BA (design minimum ballast draught at A.E.) is not set, so stern slamming uses T_BAL: the run warns.</summary>
         public bool GiveSternSlammingT_BAWarningMessage { get; set; }
         /// <summary>The longitudinal prescriptive stiffeners of the section.</summary>
