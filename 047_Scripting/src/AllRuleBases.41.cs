@@ -13,41 +13,71 @@ namespace Scripting
         /// only suppresses tracing. The catch blocks are the one place it is called without that
         /// guard.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         private IRuleRuntimeServices rts;
+#endif
         /// <summary>
         /// The four flags below record which stillwater bending moment variants were tried. Each is
         /// set before the condition is tested, so true means the variant was evaluated, not that it
         /// applied.
         /// </summary>
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool CSRHFatigue_SimplifiedStressAnalysis_Ch9Sec3_StillwaterBendingMomentIncludingBeta_JBulkCarrierAndDryCargoShips_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool CSRHFatigue_SimplifiedStressAnalysis_Ch9Sec3_StillwaterBendingMomentIncludingBeta_JOtherVessels_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool CSRHFatigue_SimplifiedStressAnalysis_Ch9Sec3_StillwaterBendingMomentIncludingBeta_JContainerCarrier_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool CSRHFatigue_SimplifiedStressAnalysis_Ch9Sec3_StillwaterBendingMomentIncludingBeta_JTankAndGasVessels_Executed;
+#endif
         /// <summary>
         /// These two flags are set for the attachment and no-attachment variants, whether or not
         /// their condition matched.
         /// </summary>
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool CSRHFatigue_Evaluation_Ch9Sec3_DistStiffEdgeAttachmentFootNote2NoAttachment_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool CSRHFatigue_Evaluation_Ch9Sec3_DistStiffEdgeAttachmentFootNote2Attachment_Executed;
+#endif
         /// <summary>
         /// One flag per stress-period load case group, set on entry to the matching Ti variant
         /// regardless of the outcome.
         /// </summary>
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool CSRHFatigue_Evaluation_Ch9Sec3_Ti_OKStressPeriodForLoadCase_OST_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool CSRHFatigue_Evaluation_Ch9Sec3_Ti_OKStressPeriodForLoadCase_BSP_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool CSRHFatigue_Evaluation_Ch9Sec3_Ti_OKStressPeriodForLoadCase_BSR_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
         public bool CSRHFatigue_Evaluation_Ch9Sec3_Ti_OKStressPeriodForLoadCase_HSMFSM_Executed;
+#endif
         /// <summary>
         /// These two flags are set on entry to the two centre-of-gravity variants, whichever one
         /// applies.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_DesignLoads_GetFromLocalStruct_ZG_OKCentreOfGravityPartlyFilledBulkCargoHold_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_DesignLoads_GetFromLocalStruct_ZG_OKCentreOfGravityGeneral_Executed;
+#endif
         /// <summary>
         /// These two flags are set on entry to the strength and roll-fatigue variants of fp.
         /// </summary>
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKStrengthAssessment_Executed;
+#endif
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
         public bool HSR_Ch4_Sc2_MotionsAndAccelerations_Fp_OKFatigueRollMotion_Executed;
+#endif
         /// <summary>
         /// Dry cargo variant (excluding offshore): hogging applies for cargo_ballast, part_bulk,
         /// ballast_hold_empty and full_bulk. It also applies for cargo_Holds_Full, but only under
@@ -780,6 +810,7 @@ namespace Scripting
         /// top-of-double-bottom case takes zCg directly; the others place zg halfway up the cargo
         /// above the double bottom.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.93.cs
         private bool zG_OK_Sub1(GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double innerBottomHeightAtCL, double zCg, out double zg)
         {
             bool handled = false;
@@ -858,11 +889,13 @@ namespace Scripting
             }
             return handled;
         }
+#endif
 
         /// <summary>
         /// General centre of gravity: this applies to every load that does not meet the first part
         /// of the Sub1 test. zg is zCg scaled down by 1000.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.93.cs
         private bool zG_OK_Sub2(GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentLoad compLoad, double innerBottomHeightAtCL, double zCg, out double zg)
         {
             bool handled = false;
@@ -922,12 +955,14 @@ namespace Scripting
             }
             return handled;
         }
+#endif
 
         /// <summary>
         /// fp for strength assessment: it is the vertical value from fps_OK, multiplied by the
         /// ship's fShear when calc asks for the shear variant. Every other calc value keeps the
         /// vertical value.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
         private bool fp_OK_Sub1(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, RuleInterfaces.MELVENIX_RV5.fpEnum calc, out double fp)
         {
             bool handled = false;
@@ -991,11 +1026,13 @@ namespace Scripting
             }
             return handled;
         }
+#endif
 
         /// <summary>
         /// fp for roll-motion fatigue: 0.805·L^−0.2·tR^−0.2·Cb1^−1.2. Both the assessment type and
         /// calc must select roll fatigue.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.75.cs
         private bool fp_OK_Sub2(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, RuleInterfaces.MELVENIX_RV5.fpEnum calc, out double fp)
         {
             bool handled = false;
@@ -1061,5 +1098,6 @@ namespace Scripting
             }
             return handled;
         }
+#endif
     }
 }

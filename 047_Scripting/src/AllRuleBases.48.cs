@@ -14,6 +14,7 @@ namespace Scripting
         //----------
         // Fatigue --
         //----------
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.80.cs
         private bool CWH_OK_Sub2(Ship shipHM, double dist_AP, RLOAD_SCENARIO rlsdef,
             AssessmentType assessment, out double CWH)
         {
@@ -88,6 +89,7 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
         private bool CWH_OK_Sub3(Ship shipHM, double dist_AP, RLOAD_SCENARIO rlsdef,
             AssessmentType assessment, out double CWH)
         {
@@ -169,6 +171,7 @@ namespace Scripting
             }
             return retVal;
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
         private bool CQW_OK_Sub1(Ship shipHM, double dist_AP, RLOAD_SCENARIO rlsdef,
             AssessmentType assessment, CSRHSagHogEnum sagHog, out double CQW)
         {
@@ -230,6 +233,8 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
         private bool CQW_OK_Sub2(Ship shipHM, double dist_AP, RLOAD_SCENARIO rlsdef,
             AssessmentType assessment, CSRHSagHogEnum sagHog, out double CQW)
         {
@@ -313,6 +318,8 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
         private bool CWT_OK_Sub1(Ship shipHM, double dist_AP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double CWT)
         {
             // Fatigue rule for CWT. Its sign-reversal list is the same as the fatigue CWH list.
@@ -369,6 +376,8 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
         private bool CWT_OK_Sub2(Ship shipHM, double dist_AP, RLOAD_SCENARIO rlsdef, 
             AssessmentType assessment, out double CWT)
         {
@@ -448,9 +457,11 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
         #endregion
         #region LC_OK_1
         // Calculation of the factor Load Combination (LC)
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
         private bool LC_OK_Sub1(RLOAD_SCENARIO rlsdef, AssessmentType assessment, out int LC)
         {
             // Static scenarios get LC = -1, which keeps them apart from dynamic numbers; those
@@ -504,9 +515,11 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
         #endregion
         #region LC_OK_2
         // Calculation of the factor Load Combination (LC)
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
         private bool LC_OK_Sub2(RLOAD_SCENARIO rlsdef, AssessmentType assessment, out int LC)
         {
             // Dynamic scenarios turn the one-based dynLoadCaseNo into a zero-based LC: case 1
@@ -559,12 +572,14 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
         #endregion
         #endregion
         #endregion
         #region HSR_Ch4_Sc5_ExternalPressure
         #region PExternalPressure
         //Region PExternalPressure
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
         private bool pExternalPressure_OK_Sub1(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, 
             double zl, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, RLOAD_SCENARIO rlsdef,
             HSRDesignLoadsType HSRDesignLoads,
@@ -630,6 +645,8 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
         private bool pExternalPressure_OK_Sub2(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, 
             double zl, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, RLOAD_SCENARIO rlsdef,
             HSRDesignLoadsType HSRDesignLoads,
@@ -699,6 +716,8 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
         private bool pExternalPressure_OK_Sub3(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, 
             double zl, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, RLOAD_SCENARIO rlsdef,
             HSRDesignLoadsType HSRDesignLoads,
@@ -760,6 +779,8 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
         private bool pExternalPressure_OK_Sub4(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, 
             double zl, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, RLOAD_SCENARIO rlsdef,
             HSRDesignLoadsType HSRDesignLoads,
@@ -841,6 +862,8 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.81.cs
         private bool pExternalPressure_OK_Sub5(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, 
             double zl, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, RLOAD_SCENARIO rlsdef,
             HSRDesignLoadsType HSRDesignLoads,
@@ -918,6 +941,7 @@ namespace Scripting
             }
             return retVal;
         }
+#endif
         #endregion
         #endregion
     }

@@ -11,6 +11,12 @@ using GALDALOR.Nauticus.Hull.Model;
 
 namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
 {
+    /// <summary>Dry cargo strength notations (the members the RV5 rule bases name).</summary>
+    public static class DryCargoStrengthNotations
+    {
+        public enum Types { None, Type1, CON }
+    }
+
     /// <summary>Load cases of the directly calculated hull girder loads.</summary>
     public enum HSRLoadCaseEnum
     {
@@ -75,6 +81,8 @@ namespace GALDALOR.Nauticus.Hull.Model
 
     public partial class ShipRule
     {
+        /// <summary>Dry cargo strength notation of the ship (RV5 fatigue 047, prescriptive 087).</summary>
+        public DryCargoStrengthNotations.Types DryCargoStrengthEnum { get; set; }
         public bool IsMelvenix_IACS { get; set; }
         /// <summary>Bulk carrier for liquid cargo (BC-LIQ) and gas tanker with prismatic tanks of type A or B.</summary>
         public bool IsBCLIQ { get; set; }

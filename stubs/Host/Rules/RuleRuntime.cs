@@ -30,6 +30,9 @@ namespace GALDALOR.BRIX.Rules.Runtime
         void Log(string message);
     }
 
+    /// <summary>Trace detail a rule picks from the runtime's exhaustive-evaluation flag (047 AllRuleBases.48).</summary>
+    public enum RuntimeLogLevel { LogActionsOnly, LogActionsAndStatementsOnly }
+
     /// <summary>How much the runtime traces: every level the rule bases compare with.</summary>
     public enum RuntimeServiceLevel
     {
