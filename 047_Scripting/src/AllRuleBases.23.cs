@@ -12,6 +12,7 @@ namespace Scripting
         /// Tries the first alternative, and the second only when the first fails or exhaustive
         /// evaluation is on. Returns true if either alternative succeeded.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
         private bool fnlvs_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double fnlvs)
         {
 
@@ -25,6 +26,7 @@ namespace Scripting
             if (!ok || alleVeier) ok = fnlvs_OK_Sub2(shipHM, rlsdef, assessment, out fnlvs) || ok;
             return ok;
         }
+#endif
         /// <summary>
         /// Squared-sine distribution over the normalised position from xPrime_vwbm_OK. It is 0 at
         /// both ends and 1 at xPrime = 0.5, and 0.25 gives 0.5. Outside 0 to 1 the result is 0.
@@ -618,6 +620,7 @@ namespace Scripting
         }
         /* end-block Rule.Ch4.Sc3.HullGirderLoads.VSFneg#documentation */
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
         public bool CXG_OK(Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double CXG)
         {
 
@@ -631,7 +634,9 @@ namespace Scripting
             if (!ok || alleVeier) ok = CXG_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CXG) || ok;
             return ok;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
         public bool CXP_OK(Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, AssessmentType assessment, out double CXP)
         {
 
@@ -643,7 +648,9 @@ namespace Scripting
             if (!ok || alleVeier) ok = CXP_OK_Sub2(shipHM, rlsdef, HSRCommon, assessment, out CXP) || ok;
             return ok;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
         public bool CXS_OK(Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, HSRCommonType HSRCommon, AssessmentType assessment, out double CXS)
         {
             bool ok = false;
@@ -653,7 +660,9 @@ namespace Scripting
             if (!ok || alleVeier) ok = CXS_OK_Sub2(shipHM, rlsdef, HSRCommon, assessment, out CXS) || ok;
             return ok;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
         public bool CYG_OK(Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double CYG)
         {
 
@@ -666,7 +675,9 @@ namespace Scripting
             return ok;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
         public bool CYR_OK(Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double CYR)
         {
 
@@ -678,7 +689,9 @@ namespace Scripting
             if (!ok || alleVeier) ok = CYR_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CYR) || ok;
             return ok;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
         public bool CYS_OK(Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double CYS)
         {
 
@@ -689,7 +702,9 @@ namespace Scripting
             if (!ok || alleVeier) ok = CYS_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CYS) || ok;
             return ok;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
         public bool CZP_OK(Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double CZP)
         {
 
@@ -701,7 +716,9 @@ namespace Scripting
             return ok;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
         public bool CZH_OK(Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double CZH)
         {
 
@@ -714,7 +731,9 @@ namespace Scripting
             return ok;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
         public bool CZR_OK(Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double CZR)
         {
 
@@ -726,7 +745,9 @@ namespace Scripting
             if (!ok || alleVeier) ok = CZR_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZR) || ok;
             return ok;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         public bool CWV_OK(Ship shipHM, double dist_AP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, bool calcAtxPrimeHalf, out double CWV)
         {
 
@@ -738,11 +759,13 @@ namespace Scripting
             if (!ok || alleVeier) ok = CWV_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, sagHog, calcAtxPrimeHalf, out CWV) || ok;
             return ok;
         }
+#endif
 
         /// <summary>
         /// Three alternatives. Each later one runs only if all earlier ones failed, or always in
         /// exhaustive mode, and the out value comes from the last alternative that ran.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         public bool CWH_OK(Ship shipHM, double dist_AP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double CWH)
         {
             bool ok = false;
@@ -753,10 +776,12 @@ namespace Scripting
             if (!ok || alleVeier) ok = CWH_OK_Sub3(shipHM, dist_AP, rlsdef, assessment, out CWH) || ok;
             return ok;
         }
+#endif
 
         /* begin-block Rule.Ch4.Sc4.LoadCases.IsAbaftOfAmidships#documentation
          * @return x is aft of amidship
          */
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         private bool IsAbaftOfAmidships_OK(Ship shipHM, double x_dist)
         {
             // True only when x_OK succeeds and x is strictly below half of MainDimensions.L. A
@@ -793,6 +818,7 @@ namespace Scripting
             }
             return returnValue;
         }
+#endif
         /* end-block Rule.Ch4.Sc4.LoadCases.IsAbaftOfAmidships#documentation */
     }
 }

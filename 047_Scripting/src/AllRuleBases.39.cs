@@ -643,6 +643,7 @@ namespace Scripting
         /// <summary>
         /// Returns the fatigue factor CZR_0. Its inputs and branches match CYR_0_OK.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.74.cs
         public bool CZR_0_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double CZR_0)
         {
             bool OK = false;
@@ -709,6 +710,7 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "CZR_0" }, new Object[] { CZR_0 });//end of predicate tracking
             return OK;
         }
+#endif
         #endregion
     }
 }
