@@ -4,9 +4,6 @@ using GALDALOR.BRIX.Rules.Tasks.Base;
 using GALDALOR.Port;
 using GALDALOR.Nauticus.Hull.Model;
 using RuleInterfaces.MELVENIX_RV5;
-using static GALDALOR.Nauticus.Hull.Model.Enums;
-using static RuleInterfaces.MELVENIX_RV5.CommonEnums;
-using static RuleInterfaces.MELVENIX_RV5.StructuralElementsEnums;
 using GALDALOR.BRIX.NAUTICUS.Common;
 
 
@@ -20,6 +17,7 @@ namespace Scripting
         /// sign test on the wave coefficient gives a negative value. The hogging variant below
         /// takes zero and above, so for a given input exactly one of the two applies.
         /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
         private Boolean MwvLC_FA_OK_Sub1(Ship shipHM, RLOADS lo, RLOAD_SCENARIO rlsdef, HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, DNVRV5LoadingCondition loadingCondition, Double scalingFactorSag, Double scalingFactorHog, out Double MwvLC)
         {
             var Success = false;
@@ -97,7 +95,9 @@ if (__trace) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(),
 rts.ExitPredicate(new[] {"MwvLC"}, new object[] {MwvLC});			}
 			return Success; 
         }
+#endif
     
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
         private Boolean MwvLC_FA_OK_Sub2(Ship shipHM, RLOADS lo, RLOAD_SCENARIO rlsdef,
                 HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, DNVRV5LoadingCondition loadingCondition, Double scalingFactorSag, Double scalingFactorHog, out Double MwvLC)
         {
@@ -162,6 +162,8 @@ if (__trace) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(),
 rts.ExitPredicate(new[] {"MwvLC"}, new object[] {MwvLC});			}
 			return Success; 
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
         private Boolean Cw_OK_Sub1(Ship shipHM, Double Lref, AssessmentType assessment, out Double Cw)
         {
             var Success = false;
@@ -219,6 +221,8 @@ if (__trace) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(),
 rts.ExitPredicate(new[] {"Cw"}, new object[] {Cw});			}
 			return Success; 
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.78.cs
         private Boolean Cw_OK_Sub2(Ship shipHM, Double Lref, AssessmentType assessment, out Double Cw)
         {
             var Success = false;
@@ -272,7 +276,9 @@ if (__trace) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(),
 rts.ExitPredicate(new[] {"Cw"}, new object[] {Cw});			}
 			return Success; 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private Boolean fx_shipOperationFactor_OK_Sub1(Ship shipHM, Double Lref, AssessmentType assessment, out Double fx)
         {
             var Success = false;
@@ -346,8 +352,10 @@ if (__trace) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(),
 rts.ExitPredicate(new[] {"fx"}, new object[] {fx});			}
 			return Success; 
         }
+#endif
 
         // difference is that those are for strength area
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private Boolean fx_shipOperationFactor_OK_Sub2(Ship shipHM, Double Lref, AssessmentType assessment, out Double fx)
         {
             var Success = false;
@@ -418,8 +426,10 @@ if (__trace) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(),
 rts.ExitPredicate(new[] {"fx"}, new object[] {fx});			}
 			return Success; 
         }
+#endif
 
         // vwsf - Vertical wave shear force
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private Boolean xPrime_vwsf_OK_Sub1(Ship shipHM, RLOAD_SCENARIO rlsdef, AssessmentType assessment, Double dist_AP, CSRHSagHogEnum sagHog, out Double xPrime_vwsf)
         {
             // The fatigue limits use the loading-condition draught Tlc and the loading-condition
@@ -486,7 +496,9 @@ if (__trace) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(),
 rts.ExitPredicate(new[] {"xPrime_vwsf"}, new object[] {xPrime_vwsf});			}
 			return Success; 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private Boolean xPrime_vwsf_OK_Sub2(Ship shipHM, RLOAD_SCENARIO rlsdef, AssessmentType assessment, Double dist_AP, CSRHSagHogEnum sagHog, out Double xPrime_vwsf)
         {
             var Success = false;
@@ -558,8 +570,10 @@ if (__trace) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(),
 rts.ExitPredicate(new[] {"xPrime_vwsf"}, new object[] {xPrime_vwsf});			}
 			return Success; 
         }
+#endif
 
         //vwbm - Vertical wave bending moment
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private Boolean xPrime_vwbm_OK_Sub1(Ship shipHM, Double dist_AP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, out Double xPrime_vwbm)
         {
             var Success = false;
@@ -635,6 +649,8 @@ if (__trace) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(),
 rts.ExitPredicate(new[] {"xPrime_vwbm"}, new object[] {xPrime_vwbm});			}
 			return Success; 
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private Boolean xPrime_vwbm_OK_Sub2(Ship shipHM, Double dist_AP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, out Double xPrime_vwbm)
         {
             var Success = false;
@@ -719,6 +735,7 @@ if (__trace) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(),
 rts.ExitPredicate(new[] {"xPrime_vwbm"}, new object[] {xPrime_vwbm});			}
 			return Success; 
         }
+#endif
         private Boolean fnlvh_OK_Sub1(Ship shipHM, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out Double fnlvh)
         {
             var Success = false;
@@ -925,6 +942,7 @@ if (__trace) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(),
 rts.ExitPredicate(new[] {"fnlvs"}, new object[] {fnlvs});			}
 			return Success; 
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.79.cs
         private Boolean CXG_OK_Sub1(Ship shipHM, RLOAD_SCENARIO rlsdef, HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out Double CXG)
         {
             var Success = false;
@@ -983,5 +1001,6 @@ if (__trace) rts.EnterPredicate(System.Reflection.MethodBase.GetCurrentMethod(),
 rts.ExitPredicate(new[] {"CXG"}, new object[] {CXG});			}
 			return Success; 
         }
+#endif
     } // end class
 } // namespace

@@ -138,6 +138,8 @@ namespace RuleInterfaces.MELVENIX_RV5
         IACS,
         Longterm,
         SLS,
+        // Named by 047 AllRuleBases.45.
+        SimplifiedStrengthAssessment,
     }
 
     // RLOAD_SCENARIO.loadApplication codes (047's SectionScantlingValues_OK stores 2 for scantling values).
