@@ -1,5 +1,6 @@
 using System;
 using GALDALOR.Nauticus.Hull;
+using Model = GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using RuleInterfaces.MELVENIX_RV5;
 
@@ -12,6 +13,7 @@ public partial class AllRuleBases
     /// larger of the wave pressure and the hydrostatic term. It returns false, with pW = 0, when
     /// the point or case does not apply.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
     private bool pW_IACS_OK_Sub6(
         Model.Ship shipHM,
         HSRCommonType HSRCommon,
@@ -122,6 +124,7 @@ public partial class AllRuleBases
         }
         return IsPass;
     }
+#endif
 
     /// <summary>
     /// External pressure for fatigue points between the waterline and Tlc + 2*hw.
@@ -321,6 +324,7 @@ public partial class AllRuleBases
     /// <summary>
     /// Filling height at the centreline of a partly filled hold when h1 is negative.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
     private bool hC_CL_pfch_OK_Sub1(
         Model.Ship shipHM,
         HSRCommonType HSRCommon,
@@ -406,10 +410,12 @@ public partial class AllRuleBases
         }
         return IsPass;
     }
+#endif
 
     /// <summary>
     /// Filling height at the centreline of a partly filled hold when h1 is zero or positive.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
     private bool hC_CL_pfch_OK_Sub2(
         Model.Ship shipHM,
         HSRCommonType HSRCommon,
@@ -494,10 +500,12 @@ public partial class AllRuleBases
         }
         return IsPass;
     }
+#endif
 
     /// <summary>
     /// Bulk cargo pressure coefficient for surfaces that get no cargo pressure.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.90.cs
     private bool Kc_OK_Sub1(
         HSRCommonType HSRCommon,
         Model.DNVRV5CompartmentLoad compLoad,
@@ -570,11 +578,13 @@ public partial class AllRuleBases
         }
         return IsPass;
     }
+#endif
 
     /// <summary>
     /// Bulk cargo pressure coefficient from plate slope and angle of repose for bottom, hopper,
     /// bulkhead, stool and side surfaces.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
     private bool Kc_OK_Sub2(
         HSRCommonType HSRCommon,
         Model.DNVRV5CompartmentLoad compLoad,
@@ -656,10 +666,12 @@ public partial class AllRuleBases
         }
         return IsPass;
     }
+#endif
 
     /// <summary>
     /// In fatigue assessment the air pipe height is always 0.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
     private bool hair_OK_Sub1(
         Model.DNVRV5CompartmentData compData,
         Model.DNVRV5CompartmentLoad compLoad,
@@ -725,10 +737,12 @@ public partial class AllRuleBases
         }
         return IsPass;
     }
+#endif
 
     /// <summary>
     /// Static air pipe height above the compartment top.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
     private bool hair_OK_Sub2(
         Model.DNVRV5CompartmentData compData,
         Model.DNVRV5CompartmentLoad compLoad,
@@ -810,10 +824,12 @@ public partial class AllRuleBases
         }
         return IsPass;
     }
+#endif
 
     /// <summary>
     /// Hopper height when no hopper top is defined.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
     private bool hHPL_OK_Sub1(
         double zBotHopper,
         double zTopHopper,
@@ -879,10 +895,12 @@ public partial class AllRuleBases
         }
         return IsPass;
     }
+#endif
 
     /// <summary>
     /// Hopper height from inner bottom to upper hopper intersection, in metres.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
     private bool hHPL_OK_Sub2(
         double zBotHopper,
         double zTopHopper,
@@ -949,10 +967,12 @@ public partial class AllRuleBases
         }
         return IsPass;
     }
+#endif
 
     /// <summary>
     /// Static dry bulk pressure on a lower-stool top plate flagged for zero pressure.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
     private bool Pbs_OK_Sub1(
         Model.Ship shipHM,
         Model.DNVRV5CompartmentData compData,
@@ -1038,10 +1058,12 @@ public partial class AllRuleBases
         }
         return IsPass;
     }
+#endif
 
     /// <summary>
     /// Static dry bulk pressure for all other dry bulk positions.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
     private bool Pbs_OK_Sub2(
         Model.Ship shipHM,
         Model.DNVRV5CompartmentData compData,
@@ -1155,10 +1177,12 @@ public partial class AllRuleBases
         }
         return IsPass;
     }
+#endif
 
     /// <summary>
     /// Dynamic dry bulk pressure on a lower-stool top plate flagged for zero pressure.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.91.cs
     private bool Pbd_OK_Sub1(
         Model.Ship shipHM,
         Model.DNVRV5CompartmentData compData,
@@ -1254,5 +1278,6 @@ public partial class AllRuleBases
         }
         return IsPass;
     }
+#endif
 
 }
