@@ -1,3 +1,4 @@
+using RuntimeServiceLevel = GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel;
 namespace Scripting
 {
     public partial class AllRuleBases

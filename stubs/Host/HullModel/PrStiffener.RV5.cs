@@ -15,6 +15,10 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>The intermediate buckling result row of largest utilisation, or null; the berthing impact result, or null.</summary>
         public object MaxBucklingUtilisationBucklingIntermediateResultsObject { get; set; }
         public object BerthingImpactResult { get; set; }
+        /// <summary>Equivalent flange breadth and thickness of a bulb profile [mm]; gross thickness of the attached plate [mm].</summary>
+        public double EquivalentBulbFlangeBreadth { get; set; }
+        public double EquivalentBulbFlangeThickness { get; set; }
+        public double PlateGrossThickness { get; set; }
     }
 
     public partial class PrPanel
@@ -56,6 +60,14 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
             if (NetPropertiesWithPlate == null)
                 throw new System.InvalidOperationException("No section-property calculation is set for stiffener " + Name + ".");
             return NetPropertiesWithPlate(newPlateThickness, newEffectiveWidth, angleBetweenWebAndPlate, useOnlytres);
+        }
+
+        /// <summary>Section modulus of the stiffener on its tres section, taken perpendicular to the attached plate [mm3].</summary>
+        public double TresSectionModulusPerpendicular { get; set; }
+
+        public double TresSectionModulusOfStiffenerPerpendicularToAttachedPlate()
+        {
+            return TresSectionModulusPerpendicular;
         }
     }
 }

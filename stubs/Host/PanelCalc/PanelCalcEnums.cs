@@ -19,7 +19,9 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
 
     public enum EnumStiffenerEndFixity
     {
-        Fixed, Simply, Undefined
+        Fixed, Simply, Undefined,
+        /// <summary>The end fixities the RV5 shear-load factor tells apart besides Fixed (067 AllRuleBases.55).</summary>
+        Semifixed, NotFixed
     }
 }
 

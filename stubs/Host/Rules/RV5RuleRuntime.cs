@@ -1,0 +1,76 @@
+// Stand-in for the hull application's rules runtime (GALDALOR.BRIX.Rules, absent host) under the names 067's RV5
+// rule bases use: the base class a loaded rule base derives from (AllRuleBases.65), the runtime services by the
+// short name RuntimeService (AllRuleBases.52: "RuntimeService runtimeService = rts;") and the evaluation mode read
+// from their exhaustive-evaluation flag (AllRuleBases.11), and the metadata attribute the runtime lists rule-base
+// functions by (AllRuleBases.55). The runtime services are one.
+using System;
+
+namespace GALDALOR.BRIX.Rules
+{
+    /// <summary>The runtime's base of a loaded rule base; the rule base holds its runtime services itself ("rts").</summary>
+    public class RuleRuntime
+    {
+    }
+}
+
+namespace GALDALOR.BRIX.Rules.Runtime
+{
+    /// <summary>The runtime services under the short name 067 AllRuleBases.52 holds them by.</summary>
+    public interface RuntimeService
+    {
+        RuntimeServiceLevel ServiceLevel { get; }
+    }
+
+    public partial interface IRuleRuntimeServices : RuntimeService
+    {
+    }
+
+    /// <summary>
+    /// Whether the runtime evaluates every operand of a predicate (its ExhaustiveEvaluation flag) or stops at the
+    /// first that decides it (ShortCircuited).
+    /// </summary>
+    public readonly struct RuleRuntimeEvaluationMode
+    {
+        private readonly bool exhaustive;
+
+        private RuleRuntimeEvaluationMode(bool exhaustive)
+        {
+            this.exhaustive = exhaustive;
+        }
+
+        public static RuleRuntimeEvaluationMode ShortCircuited => new RuleRuntimeEvaluationMode(false);
+
+        public static implicit operator RuleRuntimeEvaluationMode(bool exhaustiveEvaluation) => new RuleRuntimeEvaluationMode(exhaustiveEvaluation);
+    }
+}
+
+namespace GALDALOR.BRIX.Rules.Base.ScriptingSupport
+{
+    /// <summary>How the runtime classes a rule-base function.</summary>
+    public enum MethodClassification
+    {
+        PrescriptiveMethod
+    }
+
+    /// <summary>What the runtime lists a rule-base function under (name, category, order, parameter texts).</summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    public class EngineFunctionMetadataAttribute : Attribute
+    {
+        public bool DuplicatedLogic { get; set; }
+        public MethodClassification MethodClassification { get; set; }
+        public int Priority { get; set; }
+        public string RuleNamespace { get; set; }
+        public string DisplayName { get; set; }
+        public string Category { get; set; }
+        public int CategoryOrder { get; set; }
+        public int MethodOrder { get; set; }
+        public string Description { get; set; }
+        public string[] Tags { get; set; }
+        public bool ModelChangeCausesReevaluation { get; set; }
+        public bool SuppressCacheQualityMessages { get; set; }
+        public string ReturnCategory { get; set; }
+        public bool[] AcceptsNull { get; set; }
+        public string[] ParameterDescriptions { get; set; }
+        public string[] ParameterDisplayNames { get; set; }
+    }
+}
