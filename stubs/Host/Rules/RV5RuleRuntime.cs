@@ -2,7 +2,8 @@
 // rule bases use: the base class a loaded rule base derives from (AllRuleBases.65), the runtime services by the
 // short name RuntimeService (AllRuleBases.52: "RuntimeService runtimeService = rts;") and the evaluation mode read
 // from their exhaustive-evaluation flag (AllRuleBases.11), and the metadata attribute the runtime lists rule-base
-// functions by (AllRuleBases.55). The runtime services are one.
+// functions by (AllRuleBases.55). The runtime services are one. 047 CybeTro holds an evaluator's owner type and the
+// task utilities as fields it never reads: they stand here with no members.
 using System;
 
 namespace GALDALOR.BRIX.Rules
@@ -15,6 +16,14 @@ namespace GALDALOR.BRIX.Rules
 
 namespace GALDALOR.BRIX.Rules.Runtime
 {
+    /// <summary>The runtime's evaluator; the kind of its owner.</summary>
+    public static class Evaluator
+    {
+        public enum Type
+        {
+        }
+    }
+
     /// <summary>The runtime services under the short name 067 AllRuleBases.52 holds them by.</summary>
     public interface RuntimeService
     {
@@ -72,5 +81,13 @@ namespace GALDALOR.BRIX.Rules.Base.ScriptingSupport
         public bool[] AcceptsNull { get; set; }
         public string[] ParameterDescriptions { get; set; }
         public string[] ParameterDisplayNames { get; set; }
+    }
+}
+
+namespace GALDALOR.BRIX.Rules.Tasks
+{
+    /// <summary>The runtime's helpers of rule tasks.</summary>
+    public class TaskUtilities
+    {
     }
 }
