@@ -8,7 +8,6 @@ using GALDALOR.ShipRules.Common;
 
 using Allegro.TaskExecution;
 
-using LineOfWheelVessel;
 
 using RuleInterfaces.MELVENIX_RV5;
 using OBBEBEX.ShipRules.PanelCalcComponent;

@@ -8,9 +8,7 @@ using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 
 using GALDALOR.ShipRules.Common;
-using GALDALORAllegro.Common;
 
-using GALDALORAllegro;
 using GALDALOR.MessageHandler;
 
 using GALDALOR.Nauticus.Hull.Basis;

@@ -9,6 +9,7 @@ namespace Scripting
 	using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 	using GALDALOR.Nauticus.Hull.HullModel;
 	using GALDALOR.Nauticus.Hull.Model;
+	using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 	using GALDALOR.ShipRules.Common;
 	using GALDALOR.ShipRules.RuleServiceLibrary;
 	using System;

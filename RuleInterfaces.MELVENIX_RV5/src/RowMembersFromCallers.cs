@@ -150,6 +150,16 @@ namespace RuleInterfaces.MELVENIX_RV5
         public bool FBisStrengtheningHatchCoamingOrCover { get; set; }
     }
 
+    // The plate type column in the RV5 set, stored by number in RU_NAV's column (as BucklingCaseJoin.cs does).
+    public partial class ISlendernessPlate
+    {
+        public new EnumPlateTypeSlenderness plateType
+        {
+            get => (EnumPlateTypeSlenderness)base.plateType;
+            set => base.plateType = (global::RuleInterfaces.RU_NAV.EnumPlateTypeSlenderness)value;
+        }
+    }
+
     public partial class IceClassFrameResult
     {
         public double A1 { get; set; }

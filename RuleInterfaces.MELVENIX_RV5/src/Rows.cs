@@ -77,7 +77,7 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public class ICorrPlateIACS : global::RuleInterfaces.GALRETO.ICorrPlateIACS { }
     [Serializable] public partial class ICorrStiffener : global::RuleInterfaces.CSRH.ICorrStiffener { }
     [Serializable] public class ICorrStiffenerIACS : global::RuleInterfaces.GALRETO.ICorrStiffenerIACS { }
-    [Serializable] public class ISlendernessPlate : global::RuleInterfaces.RU_NAV.ISlendernessPlate { }
+    [Serializable] public partial class ISlendernessPlate : global::RuleInterfaces.RU_NAV.ISlendernessPlate { }
     [Serializable] public partial class ISlendernessStiffener : global::RuleInterfaces.RU_NAV.ISlendernessStiffener { }
     [Serializable] public class ISteelCoilInput : global::RuleInterfaces.GALRETO.ISteelCoilInput { }
     [Serializable] public class ISteelCoilOutput : global::RuleInterfaces.GALRETO.ISteelCoilOutput { }

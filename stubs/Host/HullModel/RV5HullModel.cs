@@ -363,6 +363,45 @@ namespace GALDALOR.Nauticus.Hull.Model
         /// <summary>Sloshing design density [t/m3] and filling height [m].</summary>
         public double DensitySloshing { get; set; }
         public double FillingHeightSloshing { get; set; }
+        /// <summary>The tank's longitudinal and transverse sloshing pressure areas.</summary>
+        public List<DNVRV5SloshingPressureArea> LongitudinalSloshingPressureAreas { get; } = new List<DNVRV5SloshingPressureArea>();
+        public List<DNVRV5SloshingPressureArea> TransverseSloshingPressureAreas { get; } = new List<DNVRV5SloshingPressureArea>();
+
+        /// <summary>True when (x, z) [m] lies in one of the longitudinal sloshing pressure areas; l_slh and xBhd are
+        /// that area's, else zero.</summary>
+        public bool IsPositionInLongitudinalSloshingPressureArea(double x, double z, out double l_slh, out double xBhd)
+        {
+            foreach (var area in LongitudinalSloshingPressureAreas)
+            {
+                if (x >= area.XFrom && x <= area.XTo && z >= area.ZFrom && z <= area.ZTo)
+                {
+                    l_slh = area.SloshingLength;
+                    xBhd = area.BulkheadPosition;
+                    return true;
+                }
+            }
+            l_slh = 0.0;
+            xBhd = 0.0;
+            return false;
+        }
+
+        /// <summary>True when (x, y, z) [m] lies in one of the transverse sloshing pressure areas; b_slh and yBhd are
+        /// that area's, else zero.</summary>
+        public bool IsPositionInTransverseSloshingPressureArea(double x, double y, double z, out double b_slh, out double yBhd)
+        {
+            foreach (var area in TransverseSloshingPressureAreas)
+            {
+                if (x >= area.XFrom && x <= area.XTo && y >= area.YFrom && y <= area.YTo && z >= area.ZFrom && z <= area.ZTo)
+                {
+                    b_slh = area.SloshingLength;
+                    yBhd = area.BulkheadPosition;
+                    return true;
+                }
+            }
+            b_slh = 0.0;
+            yBhd = 0.0;
+            return false;
+        }
         /// <summary>User-given corrosion addition [mm]; NaN when none is given.</summary>
         public double UserSpecifiedCorrosionAddition { get; set; } = double.NaN;
 
@@ -373,6 +412,20 @@ namespace GALDALOR.Nauticus.Hull.Model
             tC = UserSpecifiedCorrosionAddition;
             return true;
         }
+    }
+
+    /// <summary>A sloshing pressure area of a tank [m]: its x, y and z range, the sloshing length (l_slh, or the
+    /// breadth b_slh of a transverse area) and the x (or y) of the bulkhead it lies at.</summary>
+    public class DNVRV5SloshingPressureArea
+    {
+        public double XFrom { get; set; }
+        public double XTo { get; set; }
+        public double YFrom { get; set; }
+        public double YTo { get; set; }
+        public double ZFrom { get; set; }
+        public double ZTo { get; set; }
+        public double SloshingLength { get; set; }
+        public double BulkheadPosition { get; set; }
     }
 
     public partial class DNVRV5CompartmentLoad : CompartmentLoad

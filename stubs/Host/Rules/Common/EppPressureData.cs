@@ -30,4 +30,12 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results
             (StartValue, EndValue) = (EndValue, StartValue);
         }
     }
+
+    // The static (Ps) and dynamic (Pd) pressure records, the internal (in) and external (ex) ones apart.
+    public class EppPressureData_Ps : EppPressureData { public EppPressureData_Ps(PrEPP epp, string loadingCondition, string loadCase) : base(epp, loadingCondition, loadCase) { } }
+    public class EppPressureData_Pd : EppPressureData { public EppPressureData_Pd(PrEPP epp, string loadingCondition, string loadCase) : base(epp, loadingCondition, loadCase) { } }
+    public class EppPressureData_Ps_in : EppPressureData { public EppPressureData_Ps_in(PrEPP epp, string loadingCondition, string loadCase) : base(epp, loadingCondition, loadCase) { } }
+    public class EppPressureData_Pd_in : EppPressureData { public EppPressureData_Pd_in(PrEPP epp, string loadingCondition, string loadCase) : base(epp, loadingCondition, loadCase) { } }
+    public class EppPressureData_Ps_ex : EppPressureData { public EppPressureData_Ps_ex(PrEPP epp, string loadingCondition, string loadCase) : base(epp, loadingCondition, loadCase) { } }
+    public class EppPressureData_Pd_ex : EppPressureData { public EppPressureData_Pd_ex(PrEPP epp, string loadingCondition, string loadCase) : base(epp, loadingCondition, loadCase) { } }
 }
