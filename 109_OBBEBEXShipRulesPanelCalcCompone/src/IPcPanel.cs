@@ -31,7 +31,7 @@ namespace OBBEBEX.ShipRules.PanelCalcComponent
         /// Returns false when no point matches the given position codes; y and z must not be used
         /// in that case.
         /// </summary>
-        bool GetZatMaxY(Enums.MEnumLevel1 level1Pos, Enums.MEnumLevel2 level2Pos, out double y, out double z);
+        bool GetZatMaxY(Enums.MEnumLevel1 level1Pos, Enums.MEnumLevel2 level2Pos, ref double y, ref double z);
         double Bilge_S1 { get; }
         double Bilge_S2 { get; }
         

@@ -140,6 +140,10 @@ namespace RuleInterfaces.MELVENIX_RV5
         SLS,
         // Named by 047 AllRuleBases.45.
         SimplifiedStrengthAssessment,
+        // Named by 087's prescriptive tasks.
+        FinalAssessment,
+        LOCAL,
+        ImpactLoadCaseScenario,
     }
 
     // RLOAD_SCENARIO.loadApplication codes (047's SectionScantlingValues_OK stores 2 for scantling values).
@@ -709,7 +713,11 @@ namespace RuleInterfaces.MELVENIX_RV5
         On_InsideCompartmentBoundaries,
         PRESSURE_ACTING_ON_STIFFENER_SIDE,
         PRESSURE_ACTING_NOT_ON_STIFFENER_SIDE,
-        pressureActsOnPositiveSide
+        pressureActsOnPositiveSide,
+        // Named by 087's prescriptive tasks
+        PressureFromBothSideSametPdiff,
+        eFromAdjacentCompartment,
+        eFromCurrentCompartment
     }
 
     public enum EnumSlotType

@@ -10,5 +10,7 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         public bool TriBracketToeScallop { get; set; }
         /// <summary>The connection lies in a double skin.</summary>
         public bool DoubleSkin { get; set; }
+        /// <summary>Second x position of the connection [mm].</summary>
+        public double XPos2 { get; set; }
     }
 }

@@ -26,6 +26,9 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         public MStiffenerProperties Properties { get; set; } = new MStiffenerProperties();
         /// <summary>Distance between the supporting webs (span before end deductions) [m].</summary>
         public double WebDist { get; set; }
+        /// <summary>Web distance of the second span forward and aft of this one [mm].</summary>
+        public double WebDist2ndFwd { get; set; }
+        public double WebDist2ndAft { get; set; }
         public MEndConnection EndConnectionAft { get; set; }
         public MEndConnection EndConnectionFwd { get; set; }
     }

@@ -12,6 +12,8 @@ namespace GALDALOR.Nauticus.Hull.Model
         public double Kr { get; set; }
         /// <summary>Displacement in this condition [t].</summary>
         public double Displacement { get; set; }
+        /// <summary>Waterplane area in this condition [m2].</summary>
+        public double WaterplaneArea { get; set; }
         /// <summary>The density the condition's liquid loads are taken with.</summary>
         public HSRDensityTypeEnum DensityType { get; set; }
         /// <summary>The load cases of this condition that are dynamic (static + dynamic design load sets).</summary>

@@ -41,6 +41,8 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         , AfterLossOrDamage, AnyDamage, FullLoad, FullWaveInHarbourCondition, FullWaveInSeaCondition, Full_Load, HEAVY_BALLAST, InPort, Sea, Transit, _Sea_loading_full_ballast
         // Named by the RV5 fatigue rule bases (047).
         , cargo_ballast, part_bulk, ballast_hold_empty, full_bulk, cargo_Holds_Full, full_Load, cargoHolds_Empty, half_Load, array_Load
+        // Named by the RV5 prescriptive tasks (087).
+        , NormalBallast, AMMC_GDAE, FLOODED, SeaGoing
     }
 
     /// <summary>The short text of a loading type, the name its loading conditions carry (the enum member's name).</summary>

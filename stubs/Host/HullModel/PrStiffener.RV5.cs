@@ -36,6 +36,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double Iomega { get; set; }
         /// <summary>T_BA (design minimum ballast draught at A.E.) is not set, so stern slamming uses T_BAL: the run warns.</summary>
         public bool GiveSternSlammingT_BAWarningMessage { get; set; }
+        /// <summary>Set when the section is run from the NEO model (not the rule calculator).</summary>
+        public bool IsRunningFromNEO { get; set; }
         /// <summary>The longitudinal prescriptive stiffeners of the section.</summary>
         public System.Collections.Generic.List<PrStiffener> AllPrStiffeners { get; } = new System.Collections.Generic.List<PrStiffener>();
         /// <summary>The transverse prescriptive stiffeners of the section.</summary>

@@ -87,8 +87,8 @@ namespace GALDALOR.Nauticus.Hull.Model
     {
         public ListDNVRV5LoadingCondition LoadingConditions { get; } = new ListDNVRV5LoadingCondition();
         public List<DNVRV5LoadingCondition> AllLoadingConditions { get; } = new List<DNVRV5LoadingCondition>();
-        public List<DNVRV5LoadingCondition> LoadingConditionsFlooding { get; } = new List<DNVRV5LoadingCondition>();
-        public List<DNVRV5LoadingCondition> LoadingConditionsSurvival { get; } = new List<DNVRV5LoadingCondition>();
+        public ListDNVRV5LoadingCondition LoadingConditionsFlooding { get; } = new ListDNVRV5LoadingCondition();
+        public ListDNVRV5LoadingCondition LoadingConditionsSurvival { get; } = new ListDNVRV5LoadingCondition();
         /// <summary>The conditions of each hull girder assessment set.</summary>
         public ListDNVRV5LoadingCondition LoadingConditionsOperating { get; } = new ListDNVRV5LoadingCondition();
         public ListDNVRV5LoadingCondition LoadingConditionsBWExhange { get; } = new ListDNVRV5LoadingCondition();
