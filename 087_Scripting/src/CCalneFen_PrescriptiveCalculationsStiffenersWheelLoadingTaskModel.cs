@@ -7,7 +7,6 @@ using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
-using Model;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.BRIX.Rules;
 using RuleInterfaces.MELVENIX_RV5;

@@ -15,7 +15,7 @@ using MELVENIX.Nauticus.Hull.Entitlement;
 
 namespace GALDALOR.ShipRules.Common
 {
-    public static partial class RuleService
+    public partial class RuleService
     {
         /// <summary>Checks out a licence feature (019 entitlement); throws when it is refused.</summary>
         public static void CheckOut(string feature)

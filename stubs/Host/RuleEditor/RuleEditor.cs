@@ -20,7 +20,7 @@ using MELVENIX.Nauticus.Hull.Model.MetaData.Interface;
 namespace GALDALOR.ShipRules.Common
 {
     /// <summary>Process-wide settings of the rule service.</summary>
-    public static partial class RuleService
+    public partial class RuleService
     {
         public static bool IsExporting { get; set; }
 
