@@ -1,7 +1,8 @@
 // RuleInterfaces.MELVENIX_RV5: the design load set and design case rows are built on GALRETO's, whose acceptance
 // criteria column has GALRETO's enum type; the RV5 rule bases set and read it with the RV5 set, which holds
 // GALRETO's members under the same names and values (AC_S = 1 ... IACS_UR_S3 = 7) and adds its own. The RV5 rows
-// show the column in the RV5 set; the value is stored unchanged in the base column.
+// show the column in the RV5 set; the value is stored unchanged in the base column. So does the connection strength
+// row, built on CSR-H's (whose set shares AC_S = 1 ... AC_I = 3).
 namespace RuleInterfaces.MELVENIX_RV5
 {
     public partial class DesignCase
@@ -28,6 +29,15 @@ namespace RuleInterfaces.MELVENIX_RV5
         {
             get => (EnumAcceptanceCriteriaSet)base.AC;
             set => base.AC = (global::RuleInterfaces.GALRETO.EnumAcceptanceCriteriaSet)value;
+        }
+    }
+
+    public partial class ConnectionStrengthData
+    {
+        public new EnumAcceptanceCriteriaSet AC
+        {
+            get => (EnumAcceptanceCriteriaSet)base.AC;
+            set => base.AC = (global::RuleInterfaces.CSRH.EnumAcceptanceCriteriaSet)value;
         }
     }
 }

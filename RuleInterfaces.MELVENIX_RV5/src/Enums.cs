@@ -236,6 +236,8 @@ namespace RuleInterfaces.MELVENIX_RV5
         HSR_Yielding,
         I,
         RORO_and_container_ship_oil_carriers_chemical_carriers_and_gas_carriers,
+        // Named by 087's results writer.
+        CorrosionRules_AC_I, CorrosionRules_AC_II, CorrosionRules_AC_III, CorrosionRules_AC_IV,
     }
 
     public enum EnumAssessmentMethod

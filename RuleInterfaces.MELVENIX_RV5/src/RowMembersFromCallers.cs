@@ -220,7 +220,7 @@ namespace RuleInterfaces.MELVENIX_RV5
         public double t_p_req { get; set; }
         public double t_p_req_gr { get; set; }
         public string tableCase_sigma { get; set; }
-        public EnumPlanePlateBucklingCase tableCase_tau { get; set; }
+        public string tableCase_tau { get; set; }
         public double tau { get; set; }
     }
 
@@ -228,6 +228,13 @@ namespace RuleInterfaces.MELVENIX_RV5
     {
         public double alfa { get; set; }
         public double t_p_gr { get; set; }
+    }
+
+    public partial class SigmaWUtilizationData
+    {
+        public double UsSigmaW_AC_II { get; set; }
+        public double UsSigmaW_AC_III { get; set; }
+        public double UsSigmaW_AC_IV { get; set; }
     }
 
     public partial class PlateFinalResults

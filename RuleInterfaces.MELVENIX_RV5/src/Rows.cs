@@ -16,7 +16,7 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public class CSAnalyses : global::RuleInterfaces.CSRH.CSAnalyses { }
     [Serializable] public class ConnectionAreaInput : global::RuleInterfaces.GALRETO.ConnectionAreaInput { }
     [Serializable] public class ConnectionAreaOutput : global::RuleInterfaces.GALRETO.ConnectionAreaOutput { }
-    [Serializable] public class ConnectionStrengthData : global::RuleInterfaces.CSRH.ConnectionStrengthData { }
+    [Serializable] public partial class ConnectionStrengthData : global::RuleInterfaces.CSRH.ConnectionStrengthData { }
     [Serializable] public partial class ConnectionStrengthDataImpact : global::RuleInterfaces.CSRH.ConnectionStrengthDataImpact { }
     [Serializable] public class ConversionStiffenerResults : global::RuleInterfaces.GALRETO.ConversionStiffenerResults { }
     [Serializable] public class CorrosionAdditionPcPlateEx : global::RuleInterfaces.CSRH.CorrosionAdditionPcPlateEx { }
@@ -158,7 +158,7 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public partial class SigmaHgRequirement : global::RuleInterfaces.RU_NAV.SigmaHgRequirement { }
     [Serializable] public class SigmaLRequirement : global::RuleInterfaces.GALRETO.SigmaLRequirement { }
     [Serializable] public class SigmaVRequirement : global::RuleInterfaces.HSLC.SigmaVRequirement { }
-    [Serializable] public class SigmaWUtilizationData : global::RuleInterfaces.CSRH.SigmaWUtilizationData { }
+    [Serializable] public partial class SigmaWUtilizationData : global::RuleInterfaces.CSRH.SigmaWUtilizationData { }
     [Serializable] public class SlamRes : global::RuleInterfaces.GALRETO.SlamRes { }
     [Serializable] public partial class StiffReq : global::RuleInterfaces.GALRETO.StiffReq { }
     [Serializable] public class Stiffener : global::RuleInterfaces.GALRETO.Stiffener { }

@@ -28,6 +28,10 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         public double WebDist { get; set; }
         public MEndConnection EndConnectionAft { get; set; }
         public MEndConnection EndConnectionFwd { get; set; }
+        public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 Level1Position { get; set; }
+        /// <summary>Angle between a primary supporting member's web and the attached plate at the aft and fore end [deg].</summary>
+        public double PSMWebAngleToAttachedPlateAft { get; set; }
+        public double PSMWebAngleToAttachedPlateFwd { get; set; }
     }
 
     public partial class MPlate
@@ -38,6 +42,7 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
 
     public partial class MEndConnection
     {
+        public string Name { get; set; }
         public EHeelType HeelType { get; set; }
         public ESuppStiffener SupportStiffener { get; set; }
         public EBracketType BracketTypeAft { get; set; }

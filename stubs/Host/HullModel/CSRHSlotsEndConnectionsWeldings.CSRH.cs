@@ -19,6 +19,10 @@ namespace GALDALOR.Nauticus.Hull.Model
         public double Pos2Thickness { get; set; }
         public double Yield1 { get; set; }
         public double Yield2 { get; set; }
+        public string Name { get; set; }
+        /// <summary>The short text of the slot's type (the RV5 results writer shows it).</summary>
+        public string SlotShort { get; set; }
+        public string SlotShortString() => SlotShort;
     }
 
     public class Slots : List<Slot>
@@ -38,6 +42,9 @@ namespace GALDALOR.Nauticus.Hull.Model
         public double Yield_WebStiffBracket { get; set; }
         public double Thickness_BackingBracket { get; set; }
         public double Yield_BackingBracket { get; set; }
+        /// <summary>The short text of the end connection's type (the RV5 results writer shows it).</summary>
+        public string ECTypeShort { get; set; }
+        public string ECTypeShortString() => ECTypeShort;
     }
 
     public class EndConnections : List<EndConnection>

@@ -49,6 +49,13 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>Effective gross and net thickness the tasks set [mm].</summary>
         public double GrossThicknessEffective { get; set; }
         public double NetThicknessEffective { get; set; }
+        /// <summary>The result rows the tasks stored for the plate (the results writer reads them).</summary>
+        public System.Collections.Generic.List<object> SlendernessResults { get; } = new System.Collections.Generic.List<object>();
+        public System.Collections.Generic.List<object> GrabResults { get; } = new System.Collections.Generic.List<object>();
+        public System.Collections.Generic.List<object> EffectiveThicknessResults { get; } = new System.Collections.Generic.List<object>();
+        public System.Collections.Generic.List<object> WeldingResults { get; } = new System.Collections.Generic.List<object>();
+        /// <summary>The berthing impact result of the plate, or null.</summary>
+        public object BerthingImpactResult { get; set; }
     }
 
     public partial class PrEPP
@@ -59,5 +66,13 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public bool IsCorrosionAdditionOverridden { get; set; }
         /// <summary>Slope of the panel [deg].</summary>
         public double Slope { get; set; }
+        /// <summary>Corrosion addition on the left and right side of the panel [mm].</summary>
+        public double CorrosionAdditionLeft { get; set; }
+        public double CorrosionAdditionRight { get; set; }
+        /// <summary>The result rows the tasks stored for the panel (the results writer reads them).</summary>
+        public System.Collections.Generic.List<object> SlendernessResults { get; } = new System.Collections.Generic.List<object>();
+        public System.Collections.Generic.List<object> YieldingResultsBilge { get; } = new System.Collections.Generic.List<object>();
+        public System.Collections.Generic.List<object> BucklingResults { get; } = new System.Collections.Generic.List<object>();
+        public System.Collections.Generic.List<object> BowImpactResults { get; } = new System.Collections.Generic.List<object>();
     }
 }

@@ -15,6 +15,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>The intermediate buckling result row of largest utilisation, or null; the berthing impact result, or null.</summary>
         public object MaxBucklingUtilisationBucklingIntermediateResultsObject { get; set; }
         public object BerthingImpactResult { get; set; }
+        /// <summary>The connection strength result rows the tasks stored for the stiffener.</summary>
+        public System.Collections.Generic.List<object> ConnectionStrengthResults { get; } = new System.Collections.Generic.List<object>();
     }
 
     public partial class PrPanel

@@ -152,6 +152,16 @@ namespace GALDALOR.Nauticus.Hull.Model
         public static double InterpolateValue(double x1, double x2, double y1, double y2, double x)
             => y1 + (y2 - y1) * (x - x1) / (x2 - x1);
 
+        /// <summary>The text with each character a Windows file name cannot hold (\ / : * ? " &lt; &gt; | and control characters) replaced by '_'.</summary>
+        public static string GetValidFileNameString(string text)
+        {
+            var chars = text.ToCharArray();
+            for (var i = 0; i < chars.Length; i++)
+                if (chars[i] < ' ' || "\\/:*?\"<>|".IndexOf(chars[i]) >= 0)
+                    chars[i] = '_';
+            return new string(chars);
+        }
+
         /// <summary>The fatigue vertical wave bending moment [kNm] of the loading condition at x (from AP [m]);
         /// null when the condition has none.</summary>
         public static double? GetVerticalWaveBendingMomentFA(DNVRV5LoadingCondition loadingCondition, double x)

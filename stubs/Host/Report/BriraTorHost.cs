@@ -54,7 +54,10 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
 
 namespace GALDALOR.Nauticus.Hull.CrossSection
 {
-    public enum MEnumAnalysisObjectType { MEnumAnalysisObjectType_MELVENIXContainer_S10CalcManager }
+    public enum MEnumAnalysisObjectType { MEnumAnalysisObjectType_MELVENIXContainer_S10CalcManager,
+        // the names the RV5 087 write-results, shear-flow, cross-section and prescriptive tasks read
+        Prescriptive, AO_Prescriptive, PrescriptiveObject, PrescriptiveCalcObject, PrScantlingCalc, prCrossSection,
+        hgCrossSection, HullGirderCalcObject, MShearFlowSection, MShearFlowSectionS11A, ShearFlowPoints }
 
     public partial class MCrossSection
     {

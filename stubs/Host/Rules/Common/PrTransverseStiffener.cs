@@ -19,5 +19,11 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
         public void AddMainFrameYieldingResult(object result) => MainFrameYieldingResults.Add(result);
         public void AddMainFrameBracketYieldingResult(object result) => MainFrameBracketYieldingResults.Add(result);
+
+        /// <summary>The least and greatest transverse and vertical coordinate of the stiffener [mm].</summary>
+        public double MinY { get; set; }
+        public double MinZ { get; set; }
+        public double MaxY { get; set; }
+        public double MaxZ { get; set; }
     }
 }

@@ -14,6 +14,11 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public static Dictionary<string, List<(MEnumLevel1 Level1, MEnumLevel2? Level2)>> Groups { get; } =
             new Dictionary<string, List<(MEnumLevel1 Level1, MEnumLevel2? Level2)>>();
 
+        /// <summary>The text the host shows for a level-1 position, filled by the host (the position's name where none is set).</summary>
+        public static Dictionary<MEnumLevel1, string> PositionTexts { get; } = new Dictionary<MEnumLevel1, string>();
+
+        public static string PositionAsString(MEnumLevel1 level1) => PositionTexts.TryGetValue(level1, out var text) ? text : level1.ToString();
+
         private static bool Is(string group, MEnumLevel1 level1, MEnumLevel2 level2)
         {
             return Groups.TryGetValue(group, out var positions)

@@ -1,7 +1,8 @@
 // Stand-in for the hull application's HDF5 result writer (GALDALOR.ShipRules.Common.WriteRuleObjectsToHDF5; absent
 // host), the modes that keep a table's rows: Add, Append, Merge and HDF5_Merge add the rows after the table's rows;
-// WriteOrReplaceRows first drops the table's rows whose column ReplaceKeyColumnIndex holds the value of the context
-// variable ReplaceKeyVariableName. Not in the net48 build, which leaves the PureHDF writer (PULSTaskRuntime.cs) out.
+// WriteOrReplaceRows (and Update, ReplacePath, ReplaceRows) first drops the table's rows whose column ReplaceKeyColumnIndex holds the value of the context
+// variable ReplaceKeyVariableName. WriteRows writes a list of rows to a table of a file at once (the RV5 087 writers'
+// call). Not in the net48 build, which leaves the PureHDF writer (PULSTaskRuntime.cs) out.
 #if NETCOREAPP
 using System;
 using System.Collections.Generic;
@@ -17,12 +18,40 @@ namespace GALDALOR.ShipRules.Common
         /// <summary>The context variable that holds the key value of the rows WriteOrReplaceRows replaces.</summary>
         public string ReplaceKeyVariableName { get; set; }
 
-        private bool Appends => Mode == HDF5Mode.Add || Mode == HDF5Mode.Append || Mode == HDF5Mode.Merge || Mode == HDF5Mode.HDF5_Merge || Mode == HDF5Mode.WriteOrReplaceRows;
+        /// <summary>
+        /// Writes <paramref name="rows"/> as the table <paramref name="ruleObjectName"/> of group
+        /// <paramref name="groupName"/> in the file at <paramref name="path"/>, keeping the file's other tables: with a
+        /// key column the table's rows whose column holds <paramref name="replaceKey"/> are replaced, else the table is
+        /// written anew. The row type is the list's element type, or the first row's type for a list of objects.
+        /// </summary>
+        public static void WriteRows<T>(string path, string groupName, string ruleObjectName, IEnumerable<T> rows, int replaceKeyColumnIndex = -1, object replaceKey = null)
+        {
+            var items = rows.Cast<object>().ToList();
+            var rowType = typeof(T) == typeof(object) && items.Count > 0 ? items[0].GetType() : typeof(T);
+            var list = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(rowType));
+            foreach (var item in items)
+                list.Add(item);
+            var context = new GALDALOR.BRIX.Rules.Tasks.DualRuleTaskExecutionContext();
+            context["HDF5Path"] = path;
+            context["GroupName"] = groupName;
+            context["Rows"] = list;
+            context["ReplaceKey"] = replaceKey;
+            new WriteRuleObjectsToHDF5
+            {
+                HDF5Group = "GroupName", HDF5Table = ruleObjectName, ItemArrayName = "Rows",
+                ReplaceKeyColumnIndex = replaceKeyColumnIndex, ReplaceKeyVariableName = "ReplaceKey",
+                Mode = replaceKeyColumnIndex >= 0 ? HDF5Mode.WriteOrReplaceRows : HDF5Mode.Overwrite
+            }.Execute(null, context);
+        }
+
+        private bool Appends => Mode == HDF5Mode.Add || Mode == HDF5Mode.Append || Mode == HDF5Mode.Merge || Mode == HDF5Mode.HDF5_Merge || Replaces;
+
+        private bool Replaces => Mode == HDF5Mode.WriteOrReplaceRows || Mode == HDF5Mode.Update || Mode == HDF5Mode.ReplacePath || Mode == HDF5Mode.ReplaceRows;
 
         /// <summary>Picks the old rows to drop: with WriteOrReplaceRows those whose key column equals the key variable's value, else none.</summary>
         private Func<Dictionary<string, object>, bool> Replaced(IExecutionContext context)
         {
-            if (Mode != HDF5Mode.WriteOrReplaceRows || ReplaceKeyColumnIndex < 0 || string.IsNullOrEmpty(ReplaceKeyVariableName))
+            if (!Replaces || ReplaceKeyColumnIndex < 0 || string.IsNullOrEmpty(ReplaceKeyVariableName))
                 return row => false;
             var key = Convert.ToString(context[ReplaceKeyVariableName], CultureInfo.InvariantCulture);
             return row => row.Count > ReplaceKeyColumnIndex

@@ -1,0 +1,82 @@
+// Stand-in for the hull application's shear-flow facade and quantities (GALDALOR.Nauticus.Hull.HullGirderCalcComponent
+// .ShearFlow.SFFacade, GALDALOR.Brix.Units.Quantity, GALDALOR.Nauticus.Hull.CrossSection.MSegment; absent host), as the
+// RV5 shear-flow tasks of 087 read them: a section's torsional results and the shear-flow points of each panel
+// segment. Plain data holders a run or test fills.
+using System.Collections.Generic;
+
+namespace GALDALOR.Brix.Units
+{
+    /// <summary>An amount in the base unit, and the factor that gives it in the display unit.</summary>
+    public class Quantity
+    {
+        public Quantity() { }
+        public Quantity(double amount, double displayUnitFactor = 1) { Amount = amount; DisplayUnitFactor = displayUnitFactor; }
+        public double Amount { get; set; }
+        /// <summary>Display-unit amount per base-unit amount (1: the display unit is the base unit).</summary>
+        public double DisplayUnitFactor { get; set; } = 1;
+        public double GetDisplayUnitAmount() => Amount * DisplayUnitFactor;
+        public static explicit operator double(Quantity quantity) => quantity.Amount;
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow.SFFacade
+{
+    using GALDALOR.Brix.Units;
+
+    /// <summary>The torsional results of a cross section.</summary>
+    public class MShearFlowSection
+    {
+        public Quantity AccumulatedFy { get; set; }
+        public Quantity AccumulatedFz { get; set; }
+        public Quantity AccumulatedMx { get; set; }
+        public Quantity Iww { get; set; }
+        public Quantity ShearCentreY { get; set; }
+        public Quantity ShearCentreZ { get; set; }
+        public Quantity TorsionI { get; set; }
+    }
+
+    /// <summary>A shear-flow point of a segment, on the plate with script id PlateScriptID.</summary>
+    public class MShearFlowPoint
+    {
+        public int PointNo { get; set; }
+        public string PlateScriptID { get; set; }
+        public Quantity EffectivePlateThickness { get; set; }
+        public Quantity Slope { get; set; }
+        public Quantity PosY { get; set; }
+        public Quantity PosZ { get; set; }
+        public Quantity UnitShearForceForFy { get; set; }
+        public Quantity UnitShearForceForFz1 { get; set; }
+        public Quantity UnitShearForceForTorsion1 { get; set; }
+        public Quantity UnitWarping { get; set; }
+        public Quantity CurveDistance { get; set; }
+    }
+
+    public class ListMShearFlowPoint : List<MShearFlowPoint> { }
+
+    /// <summary>The shear-flow points of a segment.</summary>
+    public class MShearFlowPoints
+    {
+        public ListMShearFlowPoint Points { get; } = new ListMShearFlowPoint();
+        public ListMShearFlowPoint GetMShearFlowPointList() => Points;
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.CrossSection
+{
+    /// <summary>A segment of a panel: its level-1 position and the analysis objects attached to it.</summary>
+    public class MSegment
+    {
+        public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 Level1Position { get; set; }
+        public Dictionary<MEnumAnalysisObjectType, object> AnalysisObjects { get; } = new Dictionary<MEnumAnalysisObjectType, object>();
+        public object GetAnalysisObject(MEnumAnalysisObjectType type) => AnalysisObjects.TryGetValue(type, out var o) ? o : null;
+    }
+
+    public partial class MPanel
+    {
+        public List<MSegment> Segments { get; } = new List<MSegment>();
+        /// <summary>The analysis objects attached to the panel, by type (filled by the caller).</summary>
+        public Dictionary<MEnumAnalysisObjectType, object> AnalysisObjects { get; } = new Dictionary<MEnumAnalysisObjectType, object>();
+        public object GetAnalysisObject(MEnumAnalysisObjectType type) => AnalysisObjects.TryGetValue(type, out var o) ? o : null;
+        public MPlate GetPlate(string scriptId) => Plates.Find(p => p.ScriptId == scriptId);
+    }
+}
