@@ -13,6 +13,7 @@ namespace Scripting
     using PropertyCategory = GALDALOR.ShipRules.Common.PropertyCategory;
 
     using GALDALOR.BRIX.Rules;
+    using RuleInterfaces = GALDALOR.BRIX.Rules.RuleInterfaces;
     using GALDALOR.ShipRules.RuleServiceLibrary;
     using GALDALOR.Nauticus.Hull.HullModel;
     using GALDALOR.Nauticus.Hull.Basis.Core;
@@ -309,7 +310,7 @@ namespace Scripting
         /// Adds every membrane-tank-support result of this stiffener to the summary list, flagging
         /// each by net section modulus alone. It always returns true.
         /// </summary>
-        public static bool Get_Trv_Stiff_Supporting_Membrane_Tank_Results230f8945_5b37_4010_bff1_fb380e1dc9f7(ref RuleInterfaces.MELVENIX_RV5.ListStiffenerSupportingMembraneTankResult transverseStiffenerSupportingMembraneTankResultArray, ref PrTransverseStiffener prTrvStiffener, ref RuleInterfaces.MELVENIX_RV5.StiffenerSupportingMembraneTankResult result, ref int resultIndex, ref System.Collections.Generic.List<RuleInterfaces.MELVENIX_RV5.StiffenerSupportingMembraneTankResult> currentResults, IRuleService Service = null)
+        public static bool Get_Trv_Stiff_Supporting_Membrane_Tank_Results230f8945_5b37_4010_bff1_fb380e1dc9f7(ref RuleInterfaces.MELVENIX_RV5.ListStiffenerSupportingMembraneTankResult transverseStiffenerSupportingMembraneTankResultArray, ref PrTransverseStiffener prTrvStiffener, ref RuleInterfaces.MELVENIX_RV5.StiffenerSupportingMembraneTankResult result, ref int resultIndex, ref System.Collections.Generic.List<GALDALOR.BRIX.Rules.RuleInterfaces.MELVENIX_RV5.StiffenerSupportingMembraneTankResult> currentResults, IRuleService Service = null)
         {
             currentResults = prTrvStiffener.ResultsContainer.GetResults<RuleInterfaces.MELVENIX_RV5.StiffenerSupportingMembraneTankResult>();
             resultIndex = 0;
@@ -337,8 +338,8 @@ namespace Scripting
         {
             // Ice class governs by the lowest utilisation ratio, while polar class further down
             // governs by the highest Z_req.
-            iceClassFrameResultRelZ = ((RuleInterfaces.MELVENIX_RV5.IceClassFrameResult)prTrvStiffener.ResultsContainer.GetMin<RuleInterfaces.MELVENIX_RV5.IceClassFrameResult>((Func<RuleInterfaces.MELVENIX_RV5.IceClassFrameResult,double>)(  a => a.RelZ )));
-            iceClassFrameResultRelA = ((RuleInterfaces.MELVENIX_RV5.IceClassFrameResult)prTrvStiffener.ResultsContainer.GetMin<RuleInterfaces.MELVENIX_RV5.IceClassFrameResult>((Func<RuleInterfaces.MELVENIX_RV5.IceClassFrameResult,double>)(  a => a.RelA )));
+            iceClassFrameResultRelZ = ((RuleInterfaces.MELVENIX_RV5.IceClassFrameResult)prTrvStiffener.ResultsContainer.GetMin<GALDALOR.BRIX.Rules.RuleInterfaces.MELVENIX_RV5.IceClassFrameResult>((Func<RuleInterfaces.MELVENIX_RV5.IceClassFrameResult,double>)(  a => a.RelZ )));
+            iceClassFrameResultRelA = ((RuleInterfaces.MELVENIX_RV5.IceClassFrameResult)prTrvStiffener.ResultsContainer.GetMin<GALDALOR.BRIX.Rules.RuleInterfaces.MELVENIX_RV5.IceClassFrameResult>((Func<RuleInterfaces.MELVENIX_RV5.IceClassFrameResult,double>)(  a => a.RelA )));
             // If either lookup finds nothing, iceClassFrameResult is not assigned here and keeps
             // whatever value the caller passed in by ref.
             if( iceClassFrameResultRelZ != null && iceClassFrameResultRelA != null )
@@ -423,7 +424,7 @@ namespace Scripting
             }
             // The result with the largest required section modulus governs. Its own isOK flags are
             // copied as they are and are not re-evaluated here.
-            polarClassFrameResult = ((RuleInterfaces.MELVENIX_RV5.PolarClassFrameResult)prTrvStiffener.ResultsContainer.GetMax<RuleInterfaces.MELVENIX_RV5.PolarClassFrameResult>((Func<RuleInterfaces.MELVENIX_RV5.PolarClassFrameResult,double>)(  a => a.Z_req )));
+            polarClassFrameResult = ((RuleInterfaces.MELVENIX_RV5.PolarClassFrameResult)prTrvStiffener.ResultsContainer.GetMax<GALDALOR.BRIX.Rules.RuleInterfaces.MELVENIX_RV5.PolarClassFrameResult>((Func<RuleInterfaces.MELVENIX_RV5.PolarClassFrameResult,double>)(  a => a.Z_req )));
             if( polarClassFrameResult != null )
             {
                 // As for ice class, a copy is filled so the stiffener coordinates can be attached

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Allegro.TaskExecution;
 using PureHDF;
 
@@ -108,7 +109,10 @@ namespace GALDALOR.ShipRules.Common
             var row = Activator.CreateInstance(rowType);
             foreach (var pair in values)
             {
-                var property = rowType.GetProperty(pair.Key);
+                // A row that hides a base column with its own type (new) takes the value through its own.
+                PropertyInfo property = null;
+                for (var type0 = rowType; type0 != null && property == null; type0 = type0.BaseType)
+                    property = type0.GetProperty(pair.Key, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
                 if (property == null || !property.CanWrite || pair.Value == null)
                     continue;
                 var type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;

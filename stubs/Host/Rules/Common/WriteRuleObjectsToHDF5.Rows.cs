@@ -80,7 +80,10 @@ namespace GALDALOR.ShipRules.Common
                 foreach (var column in old[0])
                 {
                     var type = item.GetType();
-                    var value = type.GetProperty(column.Key) is { } property ? property.GetValue(item) : type.GetField(column.Key)?.GetValue(item);
+                    System.Reflection.PropertyInfo property = null;
+                    for (var declaring = type; declaring != null && property == null; declaring = declaring.BaseType)
+                        property = declaring.GetProperty(column.Key, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.DeclaredOnly);
+                    var value = property != null ? property.GetValue(item) : type.GetField(column.Key)?.GetValue(item);
                     var columnType = column.Value?.GetType() ?? typeof(string);
                     row[column.Key] = value == null ? null : columnType == typeof(string) ? Convert.ToString(value, CultureInfo.InvariantCulture) : Convert.ChangeType(value, columnType);
                 }
