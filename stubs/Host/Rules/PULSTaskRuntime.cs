@@ -65,7 +65,7 @@ namespace GALDALOR.ShipRules.Common
             var groups = (Convert.ToString(context[HDF5Group], CultureInfo.InvariantCulture) ?? "").Split('/', StringSplitOptions.RemoveEmptyEntries);
             var path = Convert.ToString(context["HDF5Path"], CultureInfo.InvariantCulture);
             var file = new H5File();
-            if (Mode != HDF5Mode.Create && Mode != HDF5Mode.CreateAndOverwrite && System.IO.File.Exists(path))
+            if (Mode != HDF5Mode.Create && System.IO.File.Exists(path))
             {
                 using var old = H5File.OpenRead(path);
                 CopyTables(old, file);

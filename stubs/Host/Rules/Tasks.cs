@@ -47,6 +47,20 @@ namespace Allegro.TaskExecution
 
         public List<Entry> Entries { get; } = new List<Entry>();
 
+        public int Count => Entries.Count;
+
+        /// <summary>The entry at the index as a message of the host's log (information: Info; a fatal entry: Error).</summary>
+        public GALDALOR.Common.Message this[int index]
+        {
+            get
+            {
+                var entry = Entries[index];
+                var type = entry.Severity == Severity.Information ? GALDALOR.Common.MessageType.Info
+                    : entry.Severity == Severity.Warning ? GALDALOR.Common.MessageType.Warning : GALDALOR.Common.MessageType.Error;
+                return new GALDALOR.Common.Message { Type = type, Text = entry.Message, Description = entry.Description };
+            }
+        }
+
         public void AddInformation(string message, string description) { Add(Severity.Information, message, description); }
         public void AddWarning(string message, string description) { Add(Severity.Warning, message, description); }
         public void AddError(string message, string description) { Add(Severity.Error, message, description); }

@@ -1,8 +1,8 @@
 // Stand-in for the hull application's HDF5 write mode (GALDALOR.ShipRules.Common.HDF5Mode, absent host), as
 // WriteRuleObjectsToHDF5 (PULSTaskRuntime.cs) takes it: Create makes a new file; Add appends the rows to the table
 // (WriteRuleObjectsToHDF5.HSLC.cs), as do Append, Merge and HDF5_Merge, and WriteOrReplaceRows after dropping the rows
-// whose key column holds the ReplaceKeyVariableName value (WriteRuleObjectsToHDF5.CSRH.cs), as do Update, ReplacePath and
-// ReplaceRows (the RV5 087 writers); CreateAndOverwrite makes a new file as Create does; the others keep the file's
+// whose key column holds the ReplaceKeyVariableName value (WriteRuleObjectsToHDF5.CSRH.cs), as do Update, ReplacePath,
+// ReplaceRows and Read | CreateIfNotExisting (flags: open the file or create it; the RV5 087 writers); the others keep the file's
 // other tables and write the table anew (ModeReplaceTable, Truncate and CreateOrRecreate among them, as the RV5 rule
 // bases name them).
 namespace GALDALOR.ShipRules.Common
@@ -28,7 +28,7 @@ namespace GALDALOR.ShipRules.Common
         ReplacePath,
         ReplaceRows,
         CreateAndOverwrite,
-        CreateIfNotExisting,
-        Read
+        CreateIfNotExisting = 0x100,
+        Read = 0x200
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the hull application's HDF5 result writer (GALDALOR.ShipRules.Common.WriteRuleObjectsToHDF5; absent
 // host), the modes that keep a table's rows: Add, Append, Merge and HDF5_Merge add the rows after the table's rows;
-// WriteOrReplaceRows (and Update, ReplacePath, ReplaceRows) first drops the table's rows whose column ReplaceKeyColumnIndex holds the value of the context
+// WriteOrReplaceRows (and Update, ReplacePath, ReplaceRows, Read | CreateIfNotExisting) first drops the table's rows whose column ReplaceKeyColumnIndex holds the value of the context
 // variable ReplaceKeyVariableName. WriteRows writes a list of rows to a table of a file at once (the RV5 087 writers'
 // call). Not in the net48 build, which leaves the PureHDF writer (PULSTaskRuntime.cs) out.
 #if NETCOREAPP
@@ -46,7 +46,8 @@ namespace GALDALOR.ShipRules.Common
 
         private bool Appends => Mode == HDF5Mode.Add || Mode == HDF5Mode.Append || Mode == HDF5Mode.Merge || Mode == HDF5Mode.HDF5_Merge || Replaces;
 
-        private bool Replaces => Mode == HDF5Mode.WriteOrReplaceRows || Mode == HDF5Mode.Update || Mode == HDF5Mode.ReplacePath || Mode == HDF5Mode.ReplaceRows;
+        private bool Replaces => Mode == HDF5Mode.WriteOrReplaceRows || Mode == HDF5Mode.Update || Mode == HDF5Mode.ReplacePath || Mode == HDF5Mode.ReplaceRows
+            || Mode == (HDF5Mode.Read | HDF5Mode.CreateIfNotExisting);
 
         /// <summary>Picks the old rows to drop: with WriteOrReplaceRows those whose key column equals the key variable's value, else none.</summary>
         private Func<Dictionary<string, object>, bool> Replaced(IExecutionContext context)
