@@ -25,5 +25,9 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double MinZ { get; set; }
         public double MaxY { get; set; }
         public double MaxZ { get; set; }
+
+        /// <summary>The spans of the transverse stiffener, as the results writer reads them: the PanelCalc component's
+        /// stiffener spans (109's IPcStiffenerSpan, which builds on this host, so the elements are typed at run time).</summary>
+        public List<dynamic> StiffenerSpans { get; } = new List<dynamic>();
     }
 }
