@@ -19,6 +19,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double EquivalentBulbFlangeBreadth { get; set; }
         public double EquivalentBulbFlangeThickness { get; set; }
         public double PlateGrossThickness { get; set; }
+        /// <summary>The connection strength result rows the tasks stored for the stiffener.</summary>
+        public System.Collections.Generic.List<object> ConnectionStrengthResults { get; } = new System.Collections.Generic.List<object>();
     }
 
     public partial class PrPanel
