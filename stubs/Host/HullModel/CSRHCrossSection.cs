@@ -22,6 +22,11 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double[] InnerBottomY { get; set; } = new double[0];
         public double[] InnerBottomZ { get; set; } = new double[0];
         public double FreeboardDeckHeightAtSide { get; set; }
+        /// <summary>The section lies within the cylindrical (parallel) part of the ship.</summary>
+        public bool IsWithinCylindricalPartOfShip { get; set; }
+        /// <summary>Deck heights at transverse positions y (ascending y); linear between them.</summary>
+        public double[] DeckY { get; set; } = new double[0];
+        public double[] DeckZ { get; set; } = new double[0];
         /// <summary>The host's cross-section model this prescriptive section was made from.</summary>
         public GALDALOR.Nauticus.Hull.CrossSection.MCrossSection CrossSection { get; set; }
 
@@ -64,6 +69,25 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
                 return InnerBottomZ[InnerBottomY.Length - 1];
             double f = (y - InnerBottomY[i - 1]) / (InnerBottomY[i] - InnerBottomY[i - 1]);
             return InnerBottomZ[i - 1] + f * (InnerBottomZ[i] - InnerBottomZ[i - 1]);
+        }
+
+        /// <summary>The inner bottom height at y, also where the inner bottom does not reach y (its end heights).</summary>
+        public double GetInnerBottomHeightForceValue(double y)
+        {
+            return GetInnerBottomHeight(y);
+        }
+
+        /// <summary>The deck height at y; the end heights beyond the given positions, 0 with none.</summary>
+        public double GetDeckHeight(double y)
+        {
+            if (DeckY.Length == 0)
+                return 0.0;
+            if (y <= DeckY[0])
+                return DeckZ[0];
+            for (int i = 1; i < DeckY.Length; i++)
+                if (y <= DeckY[i])
+                    return DeckZ[i - 1] + (y - DeckY[i - 1]) / (DeckY[i] - DeckY[i - 1]) * (DeckZ[i] - DeckZ[i - 1]);
+            return DeckZ[DeckZ.Length - 1];
         }
 
         public void GetTopWingData(ref double zBP, ref double zTP, ref double zBH, ref double zTH)

@@ -92,6 +92,29 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     public partial class MStiffener
     {
         public MStiffenerWelding Welding { get; set; }
+        /// <summary>Distance to the second web (of the primary supporting member) at the aft and fore end [mm], and
+        /// the angle of that member's web to the attached plate there [deg].</summary>
+        public double WebDist2ndAft { get; set; }
+        public double WebDist2ndFwd { get; set; }
+        public double PSMWebAngleToAttachedPlateAft { get; set; }
+        public double PSMWebAngleToAttachedPlateFwd { get; set; }
+    }
+
+    public partial class MPlate
+    {
+        /// <summary>Steel type of the plate's material on its left and right side, and the plate's overall type.</summary>
+        public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType SteelTypeLeftSide { get; set; }
+        public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType SteelTypeRightSide { get; set; }
+        public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType SteelType { get; set; }
+
+        /// <summary>The overall steel type; the left and right side's types through the ref arguments.</summary>
+        public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType getSteelType(
+            ref GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType leftSide, ref GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType rightSide)
+        {
+            leftSide = SteelTypeLeftSide;
+            rightSide = SteelTypeRightSide;
+            return SteelType;
+        }
     }
 
     public partial class MEndConnection

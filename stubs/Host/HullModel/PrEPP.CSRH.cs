@@ -1,7 +1,8 @@
 // Stand-in for the hull application's prescriptive plate and elementary plate panel (GALDALOR.Nauticus.Hull
-// .PrescriptiveCalcComponent.PrPlate, PrEPP; absent host), the members the CSR-H bottom slamming task reads: plain
-// data a run or test fills and the sea impact result list the task adds to.
+// .PrescriptiveCalcComponent.PrPlate, PrEPP; absent host), the members the CSR-H bottom slamming and prescriptive
+// calculation tasks read: plain data a run or test fills and the result lists the tasks add to.
 using System.Collections.Generic;
+using GALDALOR.Nauticus.Hull.CsisModel;
 
 namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 {
@@ -9,6 +10,11 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     {
         /// <summary>Steel grade name of the plate's material.</summary>
         public string Steel { get; set; }
+        /// <summary>The plate is bilge plating with no longitudinal stiffening.</summary>
+        public bool IsBilgePlatingWithoutLongStiffening { get; set; }
+        public List<object> SlendernessResults { get; } = new List<object>();
+
+        public void AddSlendernessResult(object result) => SlendernessResults.Add(result);
     }
 
     public partial class PrEPP
@@ -16,5 +22,37 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public List<object> SeaImpactResults { get; } = new List<object>();
 
         public void AddSeaImpactResult(object result) => SeaImpactResults.Add(result);
+
+        /// <summary>The CSIS compartments on the panel's two sides (current and adjacent).</summary>
+        public CompAndLoadsDS.CCompartment CurrentCsisCompartment { get; set; }
+        public CompAndLoadsDS.CCompartment AdjacentCsisCompartment { get; set; }
+        /// <summary>Corrosion addition the user set in place of the rule value [mm].</summary>
+        public double CorrosionAdditionOverrideValue { get; set; }
+        /// <summary>Corrugation of a corrugated bulkhead panel: vertical or horizontal, flange width, web width and
+        /// the web's projected width [mm].</summary>
+        public bool VerticallyCorrugatedBhd { get; set; }
+        public bool HorizontallyCorrugatedBhd { get; set; }
+        public double CorrugationFlangeWidth { get; set; }
+        public double CorrugationWebWidth { get; set; }
+        public double CorrugationWebWidthProjected { get; set; }
+
+        public CompAndLoadsDS.CCompartment GetCurrentCsisCompartment() => CurrentCsisCompartment;
+        public CompAndLoadsDS.CCompartment GetAdjacentCsisCompartment() => AdjacentCsisCompartment;
+
+        /// <summary>Whether the panel is part of a vertically corrugated bulkhead; if so, its corrugation's widths.</summary>
+        public bool IsVerticallyCorrugatedBhd(ref double b_f, ref double b_w, ref double b_w_proj) =>
+            VerticallyCorrugatedBhd && Corrugation(ref b_f, ref b_w, ref b_w_proj);
+
+        /// <summary>Whether the panel is part of a horizontally corrugated bulkhead; if so, its corrugation's widths.</summary>
+        public bool IsHorizontallyCorrugatedBhd(ref double b_f, ref double b_w, ref double b_w_proj) =>
+            HorizontallyCorrugatedBhd && Corrugation(ref b_f, ref b_w, ref b_w_proj);
+
+        private bool Corrugation(ref double b_f, ref double b_w, ref double b_w_proj)
+        {
+            b_f = CorrugationFlangeWidth;
+            b_w = CorrugationWebWidth;
+            b_w_proj = CorrugationWebWidthProjected;
+            return true;
+        }
     }
 }

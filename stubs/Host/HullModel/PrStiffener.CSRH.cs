@@ -11,5 +11,11 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>Actual net and gross section modulus of the stiffener with attached plating for yielding [cm3].</summary>
         public double ActualNetSectionModulusYielding { get; set; }
         public double ActualGrossSectionModulusYielding { get; set; }
+        /// <summary>Web height of the stiffener [mm].</summary>
+        public double WebHeight { get; set; }
+        /// <summary>The connection strength result rows the tasks add.</summary>
+        public System.Collections.Generic.List<object> ConnectionStrengthResults { get; } = new System.Collections.Generic.List<object>();
+
+        public void AddConnectionStrengthResult(object result) => ConnectionStrengthResults.Add(result);
     }
 }

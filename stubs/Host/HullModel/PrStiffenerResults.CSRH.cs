@@ -10,6 +10,9 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     {
         /// <summary>The groups of the panel's stiffeners the grouping principle is applied to.</summary>
         public List<PrStiffenerGroup> StiffenerGroups { get; } = new List<PrStiffenerGroup>();
+        /// <summary>The panel's prescriptive longitudinal and transverse stiffeners.</summary>
+        public List<PrStiffener> prStiffeners { get; } = new List<PrStiffener>();
+        public List<PrTransverseStiffener> prTransverseStiffeners { get; } = new List<PrTransverseStiffener>();
     }
 
     public partial class PrStiffener

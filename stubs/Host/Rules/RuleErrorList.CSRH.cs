@@ -1,5 +1,6 @@
 // Stand-in for the hull application's rule error list (Allegro.TaskExecution.RuleErrorList; absent host), the warning
-// the CSR-H tasks add once per text: a warning with the same message and description is not added again.
+// the CSR-H tasks add once per text: a warning with the same message and description is not added again; its entries
+// by index as message-log messages, as the CSR-H message writer reads them.
 // ErrorListHelper: the host helper the PSM tasks (066) add warnings through.
 using System.Linq;
 
@@ -11,6 +12,22 @@ namespace Allegro.TaskExecution
         {
             if (!Entries.Any(e => e.Severity == Severity.Warning && e.Message == message && e.Description == description))
                 AddWarning(message, description);
+        }
+
+        public int Count => Entries.Count;
+
+        /// <summary>The entry as a message of the message log (fatal errors as system errors).</summary>
+        public GALDALOR.Common.Message this[int index]
+        {
+            get
+            {
+                var entry = Entries[index];
+                var type = entry.Severity == Severity.Information ? GALDALOR.Common.MessageType.Info
+                    : entry.Severity == Severity.Warning ? GALDALOR.Common.MessageType.Warning
+                    : entry.Severity == Severity.Error ? GALDALOR.Common.MessageType.Error
+                    : GALDALOR.Common.MessageType.SystemError;
+                return new GALDALOR.Common.Message { Type = type, Text = entry.Message, Description = entry.Description };
+            }
         }
     }
 }

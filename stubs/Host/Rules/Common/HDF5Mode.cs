@@ -1,7 +1,8 @@
 // Stand-in for the hull application's HDF5 write mode (GALDALOR.ShipRules.Common.HDF5Mode, absent host), as
 // WriteRuleObjectsToHDF5 (PULSTaskRuntime.cs) takes it: Create makes a new file; Add appends the rows to the table
 // (WriteRuleObjectsToHDF5.HSLC.cs), as do Append, Merge and HDF5_Merge, and WriteOrReplaceRows after dropping the rows
-// whose key column holds the ReplaceKeyVariableName value (WriteRuleObjectsToHDF5.CSRH.cs); the others keep the file's
+// whose key column holds the ReplaceKeyVariableName value (WriteRuleObjectsToHDF5.CSRH.cs), as does OPEN_OR_CREATE (the
+// CSR-H message writer: a rerun at a position replaces that position's rows); the others keep the file's
 // other tables and write the table anew (ModeReplaceTable, Truncate and CreateOrRecreate among them, as the RV5 rule
 // bases name them).
 namespace GALDALOR.ShipRules.Common
@@ -22,6 +23,7 @@ namespace GALDALOR.ShipRules.Common
         ModeReplaceTable,
         Truncate,
         CreateOrRecreate,
-        HDF5_CREATE
+        HDF5_CREATE,
+        OPEN_OR_CREATE
     }
 }

@@ -12,6 +12,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double StartZ { get; set; }
         public double EndY { get; set; }
         public double EndZ { get; set; }
+        /// <summary>The spans of the stiffener between its supports.</summary>
+        public List<PrStiffenerSpan> StiffenerSpans { get; } = new List<PrStiffenerSpan>();
         public List<object> YieldingResults { get; } = new List<object>();
         public List<object> BucklingResults { get; } = new List<object>();
         public List<object> BucklingInterMediateResults { get; } = new List<object>();
