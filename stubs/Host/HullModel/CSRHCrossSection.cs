@@ -22,6 +22,10 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double[] InnerBottomY { get; set; } = new double[0];
         public double[] InnerBottomZ { get; set; } = new double[0];
         public double FreeboardDeckHeightAtSide { get; set; }
+        public double ForeCastleDeckHeightAtSide { get; set; }
+        /// <summary>Transverse and vertical position of the highest deck corner (deck at side) [mm].</summary>
+        public double HighestDeckCornerY { get; set; }
+        public double HighestDeckCornerZ { get; set; }
         /// <summary>The section lies within the cylindrical (parallel) part of the ship.</summary>
         public bool IsWithinCylindricalPartOfShip { get; set; }
         /// <summary>Deck heights at transverse positions y (ascending y); linear between them.</summary>
@@ -71,6 +75,17 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
             return InnerBottomZ[i - 1] + f * (InnerBottomZ[i] - InnerBottomZ[i - 1]);
         }
 
+        public double GetForeCastleDeckHeightAtSide()
+        {
+            return ForeCastleDeckHeightAtSide;
+        }
+
+        public void GetHighestDeckCorner(ref double y, ref double z)
+        {
+            y = HighestDeckCornerY;
+            z = HighestDeckCornerZ;
+        }
+
         /// <summary>The inner bottom height at y, also where the inner bottom does not reach y (its end heights).</summary>
         public double GetInnerBottomHeightForceValue(double y)
         {
@@ -96,6 +111,20 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
             zTP = TopWingTopPlateZ;
             zBH = TopWingBottomHopperZ;
             zTH = TopWingTopHopperZ;
+        }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.CrossSection
+{
+    public partial class MPanel
+    {
+        /// <summary>The panel's angle in the section plane [rad] (a straight panel: the same at each point).</summary>
+        public double Angle { get; set; }
+
+        public double curAngle(OBBEBEX.One.Geometry.Point3D position)
+        {
+            return Angle;
         }
     }
 }

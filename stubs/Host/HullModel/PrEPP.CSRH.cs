@@ -23,6 +23,12 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
         public void AddSeaImpactResult(object result) => SeaImpactResults.Add(result);
 
+        /// <summary>The side the panel's pressures are plotted on.</summary>
+        public int PressurePlotSide { get; set; }
+        public List<object> BowImpactResults { get; } = new List<object>();
+
+        public void AddBowImpactResult(object result) => BowImpactResults.Add(result);
+
         /// <summary>The CSIS compartments on the panel's two sides (current and adjacent).</summary>
         public CompAndLoadsDS.CCompartment CurrentCsisCompartment { get; set; }
         public CompAndLoadsDS.CCompartment AdjacentCsisCompartment { get; set; }

@@ -18,6 +18,10 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double UnitShearForceZ { get; set; }
         public double StaticSectorialMoment { get; set; }
 
+        /// <summary>Bow impact angle and the angle to the horizontal plane at the point [deg].</summary>
+        public double AngleBowImpact { get; set; }
+        public double AngleHorizontalPlane { get; set; }
+
         /// <summary>Pressures on each side: the two components and the total [kN/m2].</summary>
         public Dictionary<PressureSideEnum, (double First, double Second, double Total)> Pressures { get; } =
             new Dictionary<PressureSideEnum, (double First, double Second, double Total)>();
