@@ -12,6 +12,7 @@
 namespace Scripting
 {
     using System;
+    using RuleInterfaces.CSRH;
     
     
     public class CCSRHPrescriptive_CSRH_PanelCalc_CorrosionAddition : GALDALOR.ShipRules.Common.TaskDiagramBase

@@ -4,7 +4,7 @@ using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.Nauticus.Hull.CsisModel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
-
+using RuleInterfaces.CSRH;
 using GALDALOR.ShipRules.RuleServiceLibrary; 
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
