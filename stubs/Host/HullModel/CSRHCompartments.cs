@@ -82,8 +82,8 @@ namespace GALDALOR.Nauticus.Hull.Model
         public double lsc { get; set; }
         public double Wsc { get; set; }
         public double n1 { get; set; }
-        public double n3 { get; set; }
-        public double nkey { get; set; }
+        public int n3 { get; set; }
+        public int nkey { get; set; }
         public bool IsCoilsBetweenFloors { get; set; }
         public double DistanceBtwOutermostDunnages { get; set; }
         public double Bdun { get; set; }

@@ -26,6 +26,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>Transverse and vertical position of the highest deck corner (deck at side) [mm].</summary>
         public double HighestDeckCornerY { get; set; }
         public double HighestDeckCornerZ { get; set; }
+        /// <summary>The section is calculated from NEO (the structural model), not the hull application's section.</summary>
+        public bool IsRunningFromNEO { get; set; }
         /// <summary>The section lies within the cylindrical (parallel) part of the ship.</summary>
         public bool IsWithinCylindricalPartOfShip { get; set; }
         /// <summary>Deck heights at transverse positions y (ascending y); linear between them.</summary>

@@ -49,6 +49,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     public partial class PrLocalScantling
     {
         public MEnumLevel1 Level1Position { get; set; }
+        /// <summary>The member is part of the hopper tank top (sloping plate).</summary>
+        public bool IsHopperTankTop { get; set; }
     }
 
     /// <summary>A stiffener with its attached plating [mm, cm2, cm3, cm4, N/mm2].</summary>

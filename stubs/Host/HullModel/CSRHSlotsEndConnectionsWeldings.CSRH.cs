@@ -102,6 +102,11 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
 
     public partial class MPlate
     {
+        /// <summary>The plate's full script id (with the ids of the section and panel it lies in).</summary>
+        public string LongScriptId { get; set; }
+
+        public string GetLongScriptID() => LongScriptId;
+
         /// <summary>Steel type of the plate's material on its left and right side, and the plate's overall type.</summary>
         public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType SteelTypeLeftSide { get; set; }
         public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType SteelTypeRightSide { get; set; }
@@ -122,6 +127,8 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         /// <summary>Ids of the slot and of the end connection in the ship data (Ship.Slots, Ship.EndConnections).</summary>
         public int RefIdToCSlot { get; set; }
         public int RefIdToCEndConnections { get; set; }
+        /// <summary>Longitudinal position of the end connection's web (its second position) [mm].</summary>
+        public double XPos2 { get; set; }
     }
 }
 

@@ -12,6 +12,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public string Steel { get; set; }
         /// <summary>The plate is bilge plating with no longitudinal stiffening.</summary>
         public bool IsBilgePlatingWithoutLongStiffening { get; set; }
+        /// <summary>The minimum net thickness the tasks set [mm].</summary>
+        public double MinNetThickness { get; set; }
         public List<object> SlendernessResults { get; } = new List<object>();
 
         public void AddSlendernessResult(object result) => SlendernessResults.Add(result);

@@ -17,5 +17,16 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public System.Collections.Generic.List<object> ConnectionStrengthResults { get; } = new System.Collections.Generic.List<object>();
 
         public void AddConnectionStrengthResult(object result) => ConnectionStrengthResults.Add(result);
+        /// <summary>The stiffener has a valid end connection at its aft and fore end.</summary>
+        public bool AftEndConnectionValid { get; set; }
+        public bool FwdEndConnectionValid { get; set; }
+        /// <summary>Flange of the flanged profile equivalent to a bulb profile, gross and net [mm].</summary>
+        public double EquivalentBulbFlangeBreadth { get; set; }
+        public double EquivalentBulbFlangeBreadthNet { get; set; }
+        public double EquivalentBulbFlangeThickness { get; set; }
+        public double EquivalentBulbFlangeThicknessNet { get; set; }
+        /// <summary>Bending moment factor f_bdg the user set in place of the rule value.</summary>
+        public bool IsFbdgOverridden { get; set; }
+        public double FbdgOverridden { get; set; }
     }
 }

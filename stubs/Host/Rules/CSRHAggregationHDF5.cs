@@ -19,7 +19,7 @@ namespace GALDALOR.ShipRules.Common
         private static readonly Dictionary<string, Type> RowTypes = new Dictionary<string, Type>();
 
         /// <summary>Copies the groups and compound tables of <paramref name="from"/> into <paramref name="to"/> (an empty table has no rows to copy).</summary>
-        private static void CopyTables(IH5Group from, H5Group to)
+        internal static void CopyTables(IH5Group from, H5Group to)
         {
             foreach (var child in from.Children())
             {
@@ -38,7 +38,7 @@ namespace GALDALOR.ShipRules.Common
             }
         }
 
-        private static Array Rows(Dictionary<string, object>[] rows)
+        internal static Array Rows(Dictionary<string, object>[] rows)
         {
             var columns = rows[0].Select(c => (c.Key, Type: c.Value?.GetType() ?? typeof(string))).ToList();
             var key = string.Join(";", columns.Select(c => c.Key + ":" + c.Type.FullName));
