@@ -324,7 +324,6 @@ namespace Scripting
             return isOk;
         }
 
-#if CSRH_RV5_PREDICATES // left out: calls PlatingAcceptanceCriteriaHCorrLongBhd_OK(AC, out alpha, out beta, out C_CB_max), which no CSR-H part holds (only RV5, 067, with other arguments)
         /// <summary>
         /// Permissible bending stress coefficient C_CB
         /// </summary>
@@ -392,7 +391,6 @@ namespace Scripting
             if (logPredicateCalls) rts.ExitPredicate(new string[] { "beta_CB", "alpha_CB", "C_CB_max", "C_CB" }, new object[] { beta_CB, alpha_CB, C_CB_max, C_CB });
             return isOk;
         }
-#endif
 
         /// <summary>
         /// Net thickness of longitudinal bulkheads

@@ -51,6 +51,7 @@ namespace GALDALOR.BRIX.Rules.Serviceable { internal static class CSRHTasksNames
 namespace GALDALOR.BRIX.Rules.Storage { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.BRIX.Rules.SymbolTable { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.BRIX.Rules.Tasks.Printing { internal static class CSRHTasksNamespace { } }
+namespace GALDALOR.BRIX.Rules.Tasks.Condition { public class ConditionEvaluator { } } // a using-alias target of 025's corrugated bulkhead and main frame bracket tasks, nothing used from it
 namespace GALDALOR.BRIX.Scenarios.ServiceContracts.GateConditions { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.BRIX.UtilLib { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.Caesar.ULSService.Rulebase { internal static class CSRHTasksNamespace { } }

@@ -20,10 +20,10 @@ namespace GALDALOR.ShipRules.Common
         Merge,
         HDF5_Merge,
         WriteOrReplaceRows,
+        OPEN_OR_CREATE,
         ModeReplaceTable,
         Truncate,
         CreateOrRecreate,
-        HDF5_CREATE,
-        OPEN_OR_CREATE
+        HDF5_CREATE
     }
 }
