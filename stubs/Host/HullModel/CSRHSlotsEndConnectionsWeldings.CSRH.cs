@@ -89,9 +89,17 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         public double L_leg_act_Shear_Fwd { get; set; }
     }
 
+    /// <summary>Profile type codes of MStiffenerProperties.StType the CSR-H tasks name (the span tasks compare the code 36 directly).</summary>
+    public static class BASIS_STIFFENER_TYPE
+    {
+        public const int FLATBAROFFSET = 36;
+    }
+
     public partial class MStiffener
     {
         public MStiffenerWelding Welding { get; set; }
+        /// <summary>The panel the stiffener lies in.</summary>
+        public MPanel Panel { get; set; }
         /// <summary>Distance to the second web (of the primary supporting member) at the aft and fore end [mm], and
         /// the angle of that member's web to the attached plate there [deg].</summary>
         public double WebDist2ndAft { get; set; }

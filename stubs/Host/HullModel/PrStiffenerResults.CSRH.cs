@@ -28,6 +28,7 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public PrStiffenerGroup StiffenerGroup { get; set; }
 
         public void AddYieldingResult(object result) => YieldingResults.Add(result);
+        public void AddBowImpactResult(object result) => BowImpactResults.Add(result);
     }
 
     public partial class PrStiffenerGroup

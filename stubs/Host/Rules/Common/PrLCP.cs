@@ -21,6 +21,11 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>Bow impact angle and the angle to the horizontal plane at the point [deg].</summary>
         public double AngleBowImpact { get; set; }
         public double AngleHorizontalPlane { get; set; }
+        /// <summary>The same angles at the aft and fore end of the member [deg].</summary>
+        public double AngleBowImpactAft { get; set; }
+        public double AngleBowImpactFwd { get; set; }
+        public double AngleHorizontalPlaneAft { get; set; }
+        public double AngleHorizontalPlaneFwd { get; set; }
 
         /// <summary>Pressures on each side: the two components and the total [kN/m2].</summary>
         public Dictionary<PressureSideEnum, (double First, double Second, double Total)> Pressures { get; } =
