@@ -99,7 +99,7 @@ namespace Scripting
 
                 resultsSY.StiffenerScriptID = prStiffenerSpan.ScriptId;
                 resultsSY.Name = prStiffenerSpan.Name;
-                resultsSY.SpanId = (int)prStiffenerSpan.SpanId;
+                resultsSY.SpanId = prStiffenerSpan.SpanId;
                 resultsSY.profileType = prStiffenerSpan.ProfileTypeName;
                 resultsSY.Dimension = prStiffenerSpan.DimensionsString;
                 resultsSY.stiffCategory = EnumStiffenerCategory.Primary.ToString();
@@ -650,7 +650,7 @@ namespace Scripting
                 seaImpactResult.Panel = prStiffenerSpan.prPanel.Panel.Name;
                 seaImpactResult.StiffenerScriptID = prStiffenerSpan.ScriptId;
                 seaImpactResult.Name = prStiffenerSpan.Name;
-                seaImpactResult.SpanId = (int)prStiffenerSpan.SpanId;
+                seaImpactResult.SpanId = prStiffenerSpan.SpanId;
                 seaImpactResult.GoverningReq = "Bottom slamming";
                 seaImpactResult.XPos = XPositionInmm;
                 seaImpactResult.YPos = prStiffenerSpan.PcLCP.pcPosition.Y;

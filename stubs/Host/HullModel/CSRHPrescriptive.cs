@@ -124,6 +124,24 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public bool IsMainFrame { get; set; }
         /// <summary>Boundary condition factor m0 of the span's ends.</summary>
         public double BoundaryCondition { get; set; }
+        /// <summary>The transverse stiffener the span belongs to, the span's number along it.</summary>
+        public PrTransverseStiffener PrTrvStiffener { get; set; }
+        public string SpanId { get; set; }
+        /// <summary>Profile type code (as MStiffenerProperties.StType) and steel grade name.</summary>
+        public int StType { get; set; }
+        public string Steel { get; set; }
+        /// <summary>Angle between the web and the attached plate [deg].</summary>
+        public double AngleBetweenWebAndPlate { get; set; }
+        /// <summary>Extent of the span in the section [mm].</summary>
+        public double MinY { get; set; }
+        public double MaxY { get; set; }
+        public double MinZ { get; set; }
+        public double MaxZ { get; set; }
+        /// <summary>The span's load calculation point.</summary>
+        public PrLCP PcLCP { get; set; }
+        public List<object> YieldingResults { get; } = new List<object>();
+
+        public void AddYieldingResult(object result) => YieldingResults.Add(result);
     }
 
     public partial class PrPlate

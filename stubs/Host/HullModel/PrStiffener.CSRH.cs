@@ -11,8 +11,6 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>Actual net and gross section modulus of the stiffener with attached plating for yielding [cm3].</summary>
         public double ActualNetSectionModulusYielding { get; set; }
         public double ActualGrossSectionModulusYielding { get; set; }
-        /// <summary>Web height of the stiffener [mm].</summary>
-        public double WebHeight { get; set; }
         /// <summary>The connection strength result rows the tasks add.</summary>
         public System.Collections.Generic.List<object> ConnectionStrengthResults { get; } = new System.Collections.Generic.List<object>();
 
@@ -20,6 +18,12 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>The stiffener has a valid end connection at its aft and fore end.</summary>
         public bool AftEndConnectionValid { get; set; }
         public bool FwdEndConnectionValid { get; set; }
+    }
+
+    public partial class PrGeneralStiffener
+    {
+        /// <summary>Web height of the stiffener [mm].</summary>
+        public double WebHeight { get; set; }
         /// <summary>Flange of the flanged profile equivalent to a bulb profile, gross and net [mm].</summary>
         public double EquivalentBulbFlangeBreadth { get; set; }
         public double EquivalentBulbFlangeBreadthNet { get; set; }

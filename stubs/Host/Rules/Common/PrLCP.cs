@@ -9,6 +9,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     public partial class PrLCP
     {
         public OBBEBEX.One.Geometry.Point3D Position { get; set; }
+        /// <summary>The point's position as the panel calculation takes it [mm].</summary>
+        public OBBEBEX.One.Geometry.Point3D pcPosition { get; set; }
 
         /// <summary>Distance of the point from the member's start, along the member [mm].</summary>
         public double LengthAlongMember { get; set; }
