@@ -96,9 +96,39 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         public double L_leg_act_Shear_Fwd { get; set; }
     }
 
+    /// <summary>Profile type codes of MStiffenerProperties.StType the CSR-H tasks name (the span tasks compare the code 36 directly).</summary>
+    public static class BASIS_STIFFENER_TYPE
+    {
+        public const int FLATBAROFFSET = 36;
+    }
+
     public partial class MStiffener
     {
         public MStiffenerWelding Welding { get; set; }
+        /// <summary>The panel the stiffener lies in.</summary>
+        public MPanel Panel { get; set; }
+    }
+
+    public partial class MPlate
+    {
+        /// <summary>The plate's full script id (with the ids of the section and panel it lies in).</summary>
+        public string LongScriptId { get; set; }
+
+        public string GetLongScriptID() => LongScriptId;
+
+        /// <summary>Steel type of the plate's material on its left and right side, and the plate's overall type.</summary>
+        public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType SteelTypeLeftSide { get; set; }
+        public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType SteelTypeRightSide { get; set; }
+        public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType SteelType { get; set; }
+
+        /// <summary>The overall steel type; the left and right side's types through the ref arguments.</summary>
+        public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType getSteelType(
+            ref GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType leftSide, ref GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType rightSide)
+        {
+            leftSide = SteelTypeLeftSide;
+            rightSide = SteelTypeRightSide;
+            return SteelType;
+        }
     }
 
     public partial class MEndConnection

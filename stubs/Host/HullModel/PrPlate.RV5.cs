@@ -50,7 +50,6 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double GrossThicknessEffective { get; set; }
         public double NetThicknessEffective { get; set; }
         /// <summary>The result rows the tasks stored for the plate (the results writer reads them).</summary>
-        public System.Collections.Generic.List<object> SlendernessResults { get; } = new System.Collections.Generic.List<object>();
         public System.Collections.Generic.List<object> GrabResults { get; } = new System.Collections.Generic.List<object>();
         public System.Collections.Generic.List<object> EffectiveThicknessResults { get; } = new System.Collections.Generic.List<object>();
         public System.Collections.Generic.List<object> WeldingResults { get; } = new System.Collections.Generic.List<object>();
@@ -78,6 +77,5 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public System.Collections.Generic.List<object> SlendernessResults { get; } = new System.Collections.Generic.List<object>();
         public System.Collections.Generic.List<object> YieldingResultsBilge { get; } = new System.Collections.Generic.List<object>();
         public System.Collections.Generic.List<object> BucklingResults { get; } = new System.Collections.Generic.List<object>();
-        public System.Collections.Generic.List<object> BowImpactResults { get; } = new System.Collections.Generic.List<object>();
     }
 }

@@ -2,7 +2,8 @@
 // WriteRuleObjectsToHDF5 (PULSTaskRuntime.cs) takes it: Create makes a new file; Add appends the rows to the table
 // (WriteRuleObjectsToHDF5.HSLC.cs), as do Append, Merge and HDF5_Merge, and WriteOrReplaceRows after dropping the rows
 // whose key column holds the ReplaceKeyVariableName value (WriteRuleObjectsToHDF5.CSRH.cs), as do Update, ReplacePath,
-// ReplaceRows and Read | CreateIfNotExisting (flags: open the file or create it; the RV5 087 writers); the others keep the file's
+// ReplaceRows, Read | CreateIfNotExisting (flags: open the file or create it; the RV5 087 writers) and OPEN_OR_CREATE
+// (the CSR-H message writer: a rerun at a position replaces that position's rows); the others keep the file's
 // other tables and write the table anew (ModeReplaceTable, Truncate and CreateOrRecreate among them, as the RV5 rule
 // bases name them).
 namespace GALDALOR.ShipRules.Common
@@ -20,6 +21,7 @@ namespace GALDALOR.ShipRules.Common
         Merge,
         HDF5_Merge,
         WriteOrReplaceRows,
+        OPEN_OR_CREATE,
         ModeReplaceTable,
         Truncate,
         CreateOrRecreate,

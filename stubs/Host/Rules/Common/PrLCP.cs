@@ -9,6 +9,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     public partial class PrLCP
     {
         public OBBEBEX.One.Geometry.Point3D Position { get; set; }
+        /// <summary>The point's position as the panel calculation takes it [mm].</summary>
+        public OBBEBEX.One.Geometry.Point3D pcPosition { get; set; }
 
         /// <summary>Distance of the point from the member's start, along the member [mm].</summary>
         public double LengthAlongMember { get; set; }
@@ -17,6 +19,15 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double UnitWarping { get; set; }
         public double UnitShearForceZ { get; set; }
         public double StaticSectorialMoment { get; set; }
+
+        /// <summary>Bow impact angle and the angle to the horizontal plane at the point [deg].</summary>
+        public double AngleBowImpact { get; set; }
+        public double AngleHorizontalPlane { get; set; }
+        /// <summary>The same angles at the aft and fore end of the member [deg].</summary>
+        public double AngleBowImpactAft { get; set; }
+        public double AngleBowImpactFwd { get; set; }
+        public double AngleHorizontalPlaneAft { get; set; }
+        public double AngleHorizontalPlaneFwd { get; set; }
 
         /// <summary>Pressures on each side: the two components and the total [kN/m2].</summary>
         public Dictionary<PressureSideEnum, (double First, double Second, double Total)> Pressures { get; } =
