@@ -104,11 +104,11 @@ namespace Scripting
         /// <summary>
         /// Helper method to access the global AllRuleBases instance.
         /// </summary>
-        public static GALDALOR.ShipRules.RuleLibrary.AllRuleBases Rules  // read-only
+        public static AllRuleBases Rules  // read-only
         {
              get
              {
-                 return GALDALOR.ShipRules.RuleLibrary.AllRuleBases.Instance;
+                 return AllRuleBases.Instance;
              }
         }
         

@@ -87,7 +87,7 @@ namespace Scripting
                 DualRuleTaskExecutionContext __childtask_ctx_1 = new DualRuleTaskExecutionContext();
                 // InterfaceTypeName chooses the result type whose properties become the rows of
                 // the metadata table.
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_1 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_1 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "CrossSectionPropertiesView"
                 };
@@ -109,7 +109,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_2 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_2 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_2 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "ShearFlowResults"
                 };
@@ -123,7 +123,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_3 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_3 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_3 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "WeightSummaryLong"
                 };
@@ -137,7 +137,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_4 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_4 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_4 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "WeightSummaryTrv"
                 };
@@ -153,7 +153,7 @@ namespace Scripting
             Path_for_summary(ref metaPath_strVal, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_5 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_5 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_5 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PositionHGStrengthSummary"
                 };
@@ -174,7 +174,7 @@ namespace Scripting
             Custom_attributes_for_scant_HGStrength_summary(ref customHGStrengthSummaryAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_6 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_6 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_6 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PositionHGStrengthSummary"
                 };
@@ -193,7 +193,7 @@ namespace Scripting
             Custom_attributes_for_position_plate_summary(ref theShip, ref isFromV20, ref isTrvBhd, ref customPlateSummaryAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_7 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_7 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_7 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PositionPlateSummary"
                 };
@@ -209,7 +209,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_8 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_8 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_8 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "ScantlingPlateSummary"
                 };
@@ -228,7 +228,7 @@ namespace Scripting
             Custom_attributes_for_position_stiffener_summary(ref theShip, ref isFromV20, ref anyFatigueResults, ref anyPrescriptiveResults, ref customStiffenerSummaryAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_9 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_9 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_9 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PositionStiffenerSummary"
                 };
@@ -244,7 +244,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_10 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_10 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_10 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PositionConnectionStrengthSummary"
                 };
@@ -258,7 +258,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_11 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_11 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_11 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "ScantlingConnectionStrengthSummary"
                 };
@@ -272,7 +272,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_12 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_12 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_12 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PositionTrvBhdConnectionStrengthSummary"
                 };
@@ -289,7 +289,7 @@ namespace Scripting
             Custom_attributes_for_position_trv_stiffener_summary(ref theShip, ref isFromV20, ref isTrvBhd, ref customTrvStiffenerSummaryAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_13 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_13 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_13 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PositionStiffenerSummary"
                 };
@@ -308,7 +308,7 @@ namespace Scripting
             Custom_attributes_aggregated_stiffeners(ref anyFatigueResults, ref anyPrescriptiveResults, ref customScantStiffenerSummaryAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_14 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_14 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_14 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "ScantlingStiffenerSummary"
                 };
@@ -328,7 +328,7 @@ namespace Scripting
             Hide_fatigue_aggregation_for_transverse_stiffeners(ref customTrvStiffenerSummaryAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_15 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_15 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_15 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "ScantlingStiffenerSummary"
                 };
@@ -348,7 +348,7 @@ namespace Scripting
             Custom_attributes_for_position_main_frame_summary(ref isFromV20, ref customMainFrameSummaryAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_16 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_16 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_16 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PositionMainFrameSummary"
                 };
@@ -364,7 +364,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_17 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_17 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_17 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "ScantlingMainFrameSummary"
                 };
@@ -378,7 +378,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_18 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_18 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_18 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PositionCorrugatedSummary"
                 };
@@ -395,7 +395,7 @@ namespace Scripting
             Custom_attributes_for_CorrBhd_aggregated(ref customAggrCorrBhdAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_19 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_19 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_19 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PositionCorrugatedSummary"
                 };
@@ -411,7 +411,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_20 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_20 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_20 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PositionULSSummary"
                 };
@@ -425,7 +425,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_22 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_22 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_22 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PositionULSSummary"
                 };
@@ -441,7 +441,7 @@ namespace Scripting
             Custom_attributes_for_scantling_ULS_summary(ref customAggrULSSummaryAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_21 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_21 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_21 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PositionULSSummary"
                 };
@@ -460,7 +460,7 @@ namespace Scripting
             Path_for_hull_girder_strength(ref metaPath_strVal, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_23 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_23 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_23 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "HighTensionSteel"
                 };
@@ -476,7 +476,7 @@ namespace Scripting
             Custom_attributes_for_HighTensionSteel_AutoDetect(ref customHighTensileSteelAutoDetectAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_24 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_24 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_24 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "HighTensionSteelAutoDetect"
                 };
@@ -492,7 +492,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_25 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_25 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_25 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "MinHullGirderSectionReq"
                 };
@@ -506,7 +506,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_26 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_26 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_26 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "HGSectModReq"
                 };
@@ -520,7 +520,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_27 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_27 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_27 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "ShearStress"
                 };
@@ -534,7 +534,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_28 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_28 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_28 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "ShearStressRequirement"
                 };
@@ -548,7 +548,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_29 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_29 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_29 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "ShearStressRequirementPlateLevel"
                 };
@@ -565,7 +565,7 @@ namespace Scripting
             Custom_attributes_for_plate_buckling(ref isFromV20, ref customPlateBucklingAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_32 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_32 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_32 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PlateBucklingSummary"
                 };
@@ -582,7 +582,7 @@ namespace Scripting
             Custom_attributes_for_stiffener_buckling(ref isFromV20, ref customStiffenerBucklingAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_34 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_34 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_34 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "StiffenerBucklingSummary"
                 };
@@ -602,7 +602,7 @@ namespace Scripting
             Custom_attributes_for_trv__stiffener_buckling(ref isFromV20, ref customTrvStiffenerBucklingAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_36 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_36 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_36 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "StiffenerBucklingSummary"
                 };
@@ -623,7 +623,7 @@ namespace Scripting
             Custom_attributes_for_plate_corrosions(ref customCorrAdditionAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_39 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_39 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_39 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "CorrosionAdditionPcPlateEx"
                 };
@@ -644,7 +644,7 @@ namespace Scripting
             Custom_attributes_for_stiffener_corrosions(ref customCorrAdditionAttributes, ref customCorrAdditionStiffAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_41 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_41 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_41 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "CorrosionAdditionPcStiffenerEx"
                 };
@@ -663,7 +663,7 @@ namespace Scripting
             Custom_attributes_for_plate_yielding(ref isTrvBhd, ref customYieldingPlateAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_44 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_44 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_44 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PlateYieldingResults"
                 };
@@ -679,7 +679,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_45 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_45 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_45 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PlateGrabResults"
                 };
@@ -694,7 +694,7 @@ namespace Scripting
             Custom_attributes_for_yielding_Z(ref isTrvBhd, ref customYieldingZAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_46 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_46 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_46 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "StiffenerYieldingResults"
                 };
@@ -714,7 +714,7 @@ namespace Scripting
             Hide_some_properties_for_transverse_stiffeners(ref customYieldingZAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_49 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_49 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_49 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "StiffenerYieldingResults"
                 };
@@ -732,7 +732,7 @@ namespace Scripting
             Custom_attributes_for_yielding_tw(ref isTrvBhd, ref customYieldingWebAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_51 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_51 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_51 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "StiffenerYieldingResults"
                 };
@@ -751,7 +751,7 @@ namespace Scripting
             Hide_stiff_group_for_transverse_stiffeners(ref customYieldingWebAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_53 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_53 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_53 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "StiffenerYieldingResults"
                 };
@@ -770,7 +770,7 @@ namespace Scripting
             Custom_attributes_for_yielding_Z5d98141e_d526_4701_a931_b2268e81c8f1(ref customYieldingZAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_55 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_55 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_55 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "MainFrameYieldingResults"
                 };
@@ -788,7 +788,7 @@ namespace Scripting
             Custom_attributes_for_yielding_Ash(ref customYieldingAshAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_57 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_57 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_57 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "MainFrameYieldingResults"
                 };
@@ -806,7 +806,7 @@ namespace Scripting
             Custom_attributes_for_yielding_twd26254ae_bbcc_4da7_9e00_22c94fc430e1(ref customYieldingWebAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_59 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_59 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_59 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "MainFrameYieldingResults"
                 };
@@ -823,7 +823,7 @@ namespace Scripting
             Custom_attributes_for_yielding_I(ref customYieldingIAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_61 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_61 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_61 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "MainFrameYieldingResults"
                 };
@@ -839,7 +839,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_62 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_62 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_62 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "MainFrameBracketYieldingResults"
                 };
@@ -853,7 +853,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_63 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_63 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_63 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PlateSeaImpactResult"
                 };
@@ -867,7 +867,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_64 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_64 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_64 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "StiffenerSeaImpactResult"
                 };
@@ -884,7 +884,7 @@ namespace Scripting
             Custom_attributes_for_trv_stiff_sea_impact(ref customSeaImpactAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_66 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_66 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_66 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "StiffenerSeaImpactResult"
                 };
@@ -902,7 +902,7 @@ namespace Scripting
             Path_for_MinThick(ref metaPath_strVal, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_68 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_68 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_68 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PlateMinThicknessResults"
                 };
@@ -919,7 +919,7 @@ namespace Scripting
             Custome_attributes_for_stiffener_min_thickness(ref isTrvBhd, ref customMinThickStiffenerAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_69 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_69 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_69 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "StiffenerMinThicknessResults"
                 };
@@ -936,7 +936,7 @@ namespace Scripting
             Custome_attributes_for_trv__stiffener_min_thickness(ref customMinThickTrvStiffenerAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_71 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_71 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_71 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "StiffenerMinThicknessResults"
                 };
@@ -953,7 +953,7 @@ namespace Scripting
             Custom_attributes_for_main_frame_minimum_thickness(ref customMainFrameMinimumThicknessAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_73 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_73 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_73 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "StiffenerMinThicknessResults"
                 };
@@ -972,7 +972,7 @@ namespace Scripting
             Path_for_Fatigue(ref metaPath_strVal, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_76 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_76 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_76 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "StiffenerFinalResults"
                 };
@@ -986,7 +986,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_77 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_77 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_77 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "FatigueDamagePerLC"
                 };
@@ -1002,7 +1002,7 @@ namespace Scripting
             Path_for_Slenderness(ref metaPath_strVal, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_79 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_79 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_79 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PlateSlendernessResults"
                 };
@@ -1017,7 +1017,7 @@ namespace Scripting
             Custom_attributes_for_stiffener_slenderness(ref isTrvBhd, ref customSlendStiffenerAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_80 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_80 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_80 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "StiffenerSlendernessResults"
                 };
@@ -1036,7 +1036,7 @@ namespace Scripting
             Custom_attributes_for_trv_stiffener_slenderness(ref customSlendTrvStiffenerAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_82 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_82 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_82 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "StiffenerSlendernessResults"
                 };
@@ -1084,7 +1084,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_85 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_85 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_85 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "ResultsCSACorrBhdPlatesWeb"
                 };
@@ -1098,7 +1098,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_86 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_86 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_86 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "ResultsCSACorrBhdPlatesFlange"
                 };
@@ -1112,7 +1112,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_87 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_87 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_87 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "ResultsCSACorrBhdPlatesSectMod"
                 };
@@ -1128,7 +1128,7 @@ namespace Scripting
             ShearFlowPath(ref metaPath_strVal, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_88 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_88 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_88 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "ScantlingShearFlow"
                 };
@@ -1146,7 +1146,7 @@ namespace Scripting
             Custom_attributes_connection_strength(ref isTrvBhd, ref customConnectionStrengthAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_91 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_91 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_91 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "ConnectionStrengthData"
                 };
@@ -1162,7 +1162,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_92 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_92 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_92 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "SigmaWUtilizationData"
                 };
@@ -1176,7 +1176,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_93 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_93 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_93 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "ConnectionStrengthDataImpact"
                 };
@@ -1194,7 +1194,7 @@ namespace Scripting
             Custom_attributes_welding(ref isTrvBhd, ref customWeldingAttributes, ref customWeldSizeAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_96 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_96 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_96 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "WeldingStiffenerResults"
                 };
@@ -1210,7 +1210,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_97 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_97 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_97 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "WeldingStiffenerResults"
                 };
@@ -1228,7 +1228,7 @@ namespace Scripting
             Path_for_ice_class_requirements(ref metaPath_strVal, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_100 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_100 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_100 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "IceClassPlateData"
                 };
@@ -1242,7 +1242,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_101 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_101 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_101 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PolarClassPlateResult"
                 };
@@ -1260,7 +1260,7 @@ namespace Scripting
             Custom_attributes_for_stiffener_ice_result(ref customIceClassStiffenerAttributes, ref customPolarClassStiffenerAttributes, ref customPolarClassBottomStiffenerAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_102 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_102 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_102 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "IceClassFrameResult"
                 };
@@ -1276,7 +1276,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_103 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_103 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_103 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PolarClassFrameResult"
                 };
@@ -1292,7 +1292,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_104 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_104 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_104 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PolarClassFrameResult"
                 };
@@ -1311,7 +1311,7 @@ namespace Scripting
             Custom_attributes_for_transverse_stiffener_ice_result(ref customIceClassTransverseStiffenerAttributes, ref customPolarClassTransverseStiffenerAttributes, Service);
             {
                 DualRuleTaskExecutionContext __childtask_ctx_106 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_106 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_106 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "IceClassFrameResult"
                 };
@@ -1327,7 +1327,7 @@ namespace Scripting
             }
             {
                 DualRuleTaskExecutionContext __childtask_ctx_107 = new DualRuleTaskExecutionContext();
-                GALDALOR.ShipRules.Common.CreateMetaData __childtask_107 = new GALDALOR.ShipRules.Common.CreateMetaData
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData __childtask_107 = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData
                 {
                     InterfaceTypeName = "PolarClassFrameResult"
                 };

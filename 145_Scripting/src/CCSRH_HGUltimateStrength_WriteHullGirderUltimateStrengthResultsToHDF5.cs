@@ -135,7 +135,7 @@ namespace Scripting {
             // The CreateMetaData and WriteRuleObjectsToHDF5 tasks take the names of context
             // entries, not values, so each name string must match a key in the execution context
             // passed to Execute.
-            new GALDALOR.ShipRules.Common.CreateMetaData {
+            new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData {
                 InterfaceTypeName = "FinalResultsIntact",
                 H5PathVariableName = "HDF5Path",
                 TablePathVariableName = "fatHdf5Group",
@@ -146,7 +146,7 @@ namespace Scripting {
                 ["HDF5Path"] = HDF5Path,
                 ["fatHdf5Group"] = fatHdf5Group,
                 ["customAggrFinalResultAttributes"] = customAggrFinalResultAttributes});
-            new GALDALOR.ShipRules.Common.CreateMetaData {
+            new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData {
                 InterfaceTypeName = "FinalResultsDamage",
                 H5PathVariableName = "HDF5Path",
                 TablePathVariableName = "fatHdf5Group",

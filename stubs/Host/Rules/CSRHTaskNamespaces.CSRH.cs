@@ -317,3 +317,5 @@ namespace Nauticus.Utilities.UI { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.Common.Utilities { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.BRIX.Rules.BRIXExceptions { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.Common.Utilities.Core { internal static class CSRHTasksNamespace { } }
+// Host task-diagram types the CSR-H files name only in using aliases (108 ScanTRVStiffeners), nothing used from them.
+namespace Allegro.TaskExecution { public class TaskStage { } public class ForEachDecisionPoint { } }

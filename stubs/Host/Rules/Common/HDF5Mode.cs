@@ -3,7 +3,7 @@
 // (WriteRuleObjectsToHDF5.HSLC.cs), as do Append, Merge and HDF5_Merge, and WriteOrReplaceRows after dropping the rows
 // whose key column holds the ReplaceKeyVariableName value (WriteRuleObjectsToHDF5.CSRH.cs); the others keep the file's
 // other tables and write the table anew (ModeReplaceTable, Truncate and CreateOrRecreate among them, as the RV5 rule
-// bases name them).
+// bases name them; New, as 145's CSR-H results writer names it).
 namespace GALDALOR.ShipRules.Common
 {
     public enum HDF5Mode
@@ -22,6 +22,7 @@ namespace GALDALOR.ShipRules.Common
         ModeReplaceTable,
         Truncate,
         CreateOrRecreate,
-        HDF5_CREATE
+        HDF5_CREATE,
+        New
     }
 }
