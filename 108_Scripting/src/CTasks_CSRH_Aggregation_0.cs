@@ -11,7 +11,7 @@ using RuleInterfaces.CSRH;
 
 namespace Scripting
 {
-	public class AllRuleBases
+	public partial class AllRuleBases
 	{
 #if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.2.cs
 		public AllRuleBases()

@@ -3,12 +3,12 @@
 // (WriteRuleObjectsToHDF5.HSLC.cs), as do Append, Merge and HDF5_Merge, and WriteOrReplaceRows after dropping the rows
 // whose key column holds the ReplaceKeyVariableName value (WriteRuleObjectsToHDF5.CSRH.cs); the others keep the file's
 // other tables and write the table anew (ModeReplaceTable, Truncate and CreateOrRecreate among them, as the RV5 rule
-// bases name them; New, as 145's CSR-H results writer names it).
+// bases name them; New, as 145's CSR-H results writer names it). The default mode (0) is Overwrite: the scans and
+// 108's metadata task write tables with default(HDF5Mode) into the results file that holds the others.
 namespace GALDALOR.ShipRules.Common
 {
     public enum HDF5Mode
     {
-        Create,
         Overwrite,
         CreateOrOpenWriteRecreateTable,
         Add,
@@ -23,6 +23,7 @@ namespace GALDALOR.ShipRules.Common
         Truncate,
         CreateOrRecreate,
         HDF5_CREATE,
-        New
+        New,
+        Create
     }
 }
