@@ -55,10 +55,11 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     public enum MEnumLevel3Element { Stiffener, Floor, DeepGirder, MAINFRAMESTIFFENER }
 
     /// <summary>The kind of a transverse stiffener: 130 compares it with MConnectionElement, the report tasks match
-    /// its name against MEnumLevel3Element's.</summary>
-    public enum EStiffenerType { Stiffener, Floor, DeepGirder, MAINFRAMESTIFFENER, MConnectionElement }
+    /// its name against MEnumLevel3Element's, 108's CSR-H scans with FlatBar and IntermediateFrameTransverse
+    /// (TransverseStiffenerKinds.CSRH.cs).</summary>
+    public enum EStiffenerType { Stiffener, Floor, DeepGirder, MAINFRAMESTIFFENER, MConnectionElement, FlatBar, IntermediateFrameTransverse }
 
-    public class MTransverseStiffener : MStiffener
+    public partial class MTransverseStiffener : MStiffener
     {
         public EStiffenerType ElementType { get; set; }
         public double Span { get; set; }
