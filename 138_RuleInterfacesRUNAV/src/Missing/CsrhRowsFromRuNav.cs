@@ -1,6 +1,7 @@
 // CSR-H buckling rows that the CSR-H rule bases (025, 108, 113) name in RuleInterfaces.CSRH but that only
-// RU_NAV (and HSLC) hold: each is the RU_NAV / HSLC row of the same name (ScantlingConnectionStrengthSummary: 137's HSLC
-// report row, as RuleInterfaces.MELVENIX_RV5 takes it). They live in this project because
+// RU_NAV (and HSLC) hold: each is the RU_NAV / HSLC row of the same name (ScantlingConnectionStrengthSummary and
+// ScantlingPlateSummary: 137's HSLC report rows, as RuleInterfaces.MELVENIX_RV5 takes them; 108's plate scan sets the
+// gross/required thickness columns and the frame text only 137's plate row holds). They live in this project because
 // 020 cannot build on 138 (138 builds on 020). The IBuckling* input rows are 020's own (020/src/Missing).
 using System;
 
@@ -17,7 +18,7 @@ namespace RuleInterfaces.CSRH
     [Serializable] public class MainFrameBucklingResults : global::RuleInterfaces.RU_NAV.MainFrameBucklingResults { }
     [Serializable] public class MainFrameIntermediateBucklingResults : global::RuleInterfaces.RU_NAV.MainFrameIntermediateBucklingResults { }
     [Serializable] public class StiffenerIntermediateBucklingResults : global::RuleInterfaces.RU_NAV.StiffenerIntermediateBucklingResultsRUSHIP { }
-    [Serializable] public class ScantlingPlateSummary : global::RuleInterfaces.HSLC.ScantlingPlateSummary { }
+    [Serializable] public class ScantlingPlateSummary : global::CTasks_HSLC_WordPrescriptiveReport.Interfaces.ScantlingPlateSummary { }
     [Serializable] public class ScantlingConnectionStrengthSummary : global::CTasks_HSLC_WordPrescriptiveReport.Interfaces.ScantlingConnectionStrengthSummary { }
 
     public class ListStiffenerSlendernessResults : global::RuleInterfaces.RU_NAV.RuleObjectList<StiffenerSlendernessResults, ListStiffenerSlendernessResults> { }
