@@ -66,20 +66,17 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         public double Spacing { get; set; }
     }
 
-    /// <summary>A panel of the cross section: its plates, longitudinal and transverse stiffeners.</summary>
-    public class MPanel
+    /// <summary>A panel of the cross section (a named object: MPilotObject): its plates, longitudinal and transverse stiffeners.</summary>
+    public class MPanel : MPilotObject
     {
-        public string Name { get; set; }
-        public string ScriptId { get; set; }
         public List<MPlate> Plates { get; } = new List<MPlate>();
         public List<MStiffener> Stiffeners { get; } = new List<MStiffener>();
         public List<MTransverseStiffener> TransverseStiffeners { get; } = new List<MTransverseStiffener>();
     }
 
-    public partial class MCrossSection
+    /// <summary>The cross section is a named object (Name, ScriptId: MPilotObject).</summary>
+    public partial class MCrossSection : MPilotObject
     {
-        public string Name { get; set; }
-        public string ScriptId { get; set; }
         public List<MPanel> Panels { get; } = new List<MPanel>();
         /// <summary>Material ids of bottom, side, deck and the deck above.</summary>
         public int IdMatB { get; set; }
