@@ -55,30 +55,28 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     public enum MEnumLevel3Element { Stiffener, Floor, DeepGirder, MAINFRAMESTIFFENER }
 
     /// <summary>The kind of a transverse stiffener: 130 compares it with MConnectionElement, the report tasks match
-    /// its name against MEnumLevel3Element's.</summary>
-    public enum EStiffenerType { Stiffener, Floor, DeepGirder, MAINFRAMESTIFFENER, MConnectionElement }
+    /// its name against MEnumLevel3Element's, 108's CSR-H scans with FlatBar and IntermediateFrameTransverse
+    /// (TransverseStiffenerKinds.CSRH.cs).</summary>
+    public enum EStiffenerType { Stiffener, Floor, DeepGirder, MAINFRAMESTIFFENER, MConnectionElement, FlatBar, IntermediateFrameTransverse }
 
-    public class MTransverseStiffener : MStiffener
+    public partial class MTransverseStiffener : MStiffener
     {
         public EStiffenerType ElementType { get; set; }
         public double Span { get; set; }
         public double Spacing { get; set; }
     }
 
-    /// <summary>A panel of the cross section: its plates, longitudinal and transverse stiffeners.</summary>
-    public partial class MPanel
+    /// <summary>A panel of the cross section (a named object: MPilotObject): its plates, longitudinal and transverse stiffeners.</summary>
+    public partial class MPanel : MPilotObject
     {
-        public string Name { get; set; }
-        public string ScriptId { get; set; }
         public List<MPlate> Plates { get; } = new List<MPlate>();
         public List<MStiffener> Stiffeners { get; } = new List<MStiffener>();
         public List<MTransverseStiffener> TransverseStiffeners { get; } = new List<MTransverseStiffener>();
     }
 
-    public partial class MCrossSection
+    /// <summary>The cross section is a named object (Name, ScriptId: MPilotObject).</summary>
+    public partial class MCrossSection : MPilotObject
     {
-        public string Name { get; set; }
-        public string ScriptId { get; set; }
         public List<MPanel> Panels { get; } = new List<MPanel>();
         /// <summary>Material ids of bottom, side, deck and the deck above.</summary>
         public int IdMatB { get; set; }

@@ -5,12 +5,12 @@
 // ReplaceRows, Read | CreateIfNotExisting (flags: open the file or create it; the RV5 087 writers) and OPEN_OR_CREATE
 // (the CSR-H message writer: a rerun at a position replaces that position's rows); the others keep the file's
 // other tables and write the table anew (ModeReplaceTable, Truncate and CreateOrRecreate among them, as the RV5 rule
-// bases name them).
+// bases name them; New, as 145's CSR-H results writer names it). The default mode (0) is Overwrite: the scans and
+// 108's metadata task write tables with default(HDF5Mode) into the results file that holds the others.
 namespace GALDALOR.ShipRules.Common
 {
     public enum HDF5Mode
     {
-        Create,
         Overwrite,
         CreateOrOpenWriteRecreateTable,
         Add,
@@ -30,6 +30,8 @@ namespace GALDALOR.ShipRules.Common
         ReplacePath,
         ReplaceRows,
         CreateAndOverwrite,
+        New,
+        Create,
         CreateIfNotExisting = 0x100,
         Read = 0x200
     }
