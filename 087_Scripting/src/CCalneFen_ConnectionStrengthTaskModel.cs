@@ -7,7 +7,7 @@ namespace Scripting
     public class CCalneFen_ConnectionStrengthTaskModel : TaskDiagramBase
     {
         #region Fields
-        public static GALDALOR.ShipRules.Common.AllRuleBases Rules => GALDALOR.ShipRules.Common.AllRuleBases.Instance;
+        public static Scripting.AllRuleBases Rules => Scripting.AllRuleBases.Instance;
         #endregion
         #region Methods
 

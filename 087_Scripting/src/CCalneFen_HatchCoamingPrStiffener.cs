@@ -27,9 +27,6 @@ using GALDALOR.Nauticus.Hull.Model.Internal;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.CsisModel.Interfaces.Dtos;
-using static GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLoadConditionType;
-using static GALDALOR.Nauticus.Hull.HullModel.Enums.HullGirderEnums;
-using static Scripting.Library.CCalneFenAppInit;
 using static Allegro.TaskExecution.RuleErrorList;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Csis.Calculators;
 

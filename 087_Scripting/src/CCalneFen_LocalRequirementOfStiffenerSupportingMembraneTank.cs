@@ -17,6 +17,8 @@ using GALDALOR.ShipRules.RuleService;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.ShipRules.RuleServiceLibrary.Commands;
 using RuleInterfaces.MELVENIX_RV5;
+using PrPressureHeadCalculator = OBBEBEX.ShipRules.PanelCalcComponent.PcPressureHeadCalculator;
+using PressureHeadResult = OBBEBEX.ShipRules.PanelCalcComponent.PcPressureHeadResult;
 namespace Scripting
 {
     /// <summary>

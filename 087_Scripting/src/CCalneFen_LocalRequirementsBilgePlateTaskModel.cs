@@ -18,11 +18,11 @@ namespace Scripting
 {
 	public class CCalneFen_LocalRequirementsBilgePlateTaskModel : GALDALOR.ShipRules.Common.TaskDiagramBase
 	{
-		public static GALDALOR.ShipRules.Rules.AllRuleBases Rules
+		public static Scripting.AllRuleBases Rules
 		{
 			get
 			{
-				return GALDALOR.ShipRules.Rules.AllRuleBases.Instance;
+				return Scripting.AllRuleBases.Instance;
 			}
 		}
 #region user code

@@ -11,7 +11,6 @@ using GALDALOR.Nauticus.Hull.Panel;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using Scripting.Enums;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Tasks;
 using RuleInterfaces.MELVENIX_RV5;

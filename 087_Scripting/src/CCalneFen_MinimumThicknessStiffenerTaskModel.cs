@@ -16,7 +16,6 @@ using GALDALOR.Nauticus.Hull.Basis.Core.Validation;
 using MELVENIX_RV5 = RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using MELVENIX = GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using OBBEBEX.ShipRules.PanelCalcComponent;
@@ -29,12 +28,11 @@ using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.Nauticus.Hull.HullModel.Unit;
 using GALDALOR.Common.Exceptions;
 using coords = GALDALOR.Brix.Units.Enums.CoordinateSystemEnum;
-using DryCargoBulkCarrierDefinitions;
-using InboardProfileDefinitions;
 
 
 
 namespace Scripting{
+    using MELVENIX = GALDALOR.Nauticus.Hull.Model;
 	/// <summary>
     /// Task <c>CCalneFen_MinimumThicknessStiffenerTaskModel</c>
     ///        .

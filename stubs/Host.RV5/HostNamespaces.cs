@@ -1521,7 +1521,6 @@ namespace GALDALOR.Nauticus.Hull.Model.DeltaPCalculationEnum { internal static c
 namespace GALDALOR.Nauticus.Hull.Model.DesignLoadSetPSM { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Model.Dimension { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Model.DoubleRange { internal static class RV5MoreNamespace { } }
-namespace GALDALOR.Nauticus.Hull.Model.EndConnection { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Model.EnumHullLoadCaseType { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Model.EnumPanelPosition { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Model.EnumPrimaryMemberType { internal static class RV5MoreNamespace { } }
@@ -1540,7 +1539,6 @@ namespace GALDALOR.Nauticus.Hull.Model.Pillar { internal static class RV5MoreNam
 namespace GALDALOR.Nauticus.Hull.Model.Position { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Model.PrimaryMember { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Model.Services.Services { internal static class RV5MoreNamespace { } }
-namespace GALDALOR.Nauticus.Hull.Model.Slot { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Model.TripForceResult { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.DSL { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.IPcShip { internal static class RV5MoreNamespace { } }

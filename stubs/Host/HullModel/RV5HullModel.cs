@@ -76,6 +76,22 @@ namespace GALDALOR.Nauticus.Hull.Model
         public DirectCalculatedLoads DirectCalculatedLoads { get; set; } = new DirectCalculatedLoads();
         public ShipHullGirderLoads HullGirderLoads { get; set; } = new ShipHullGirderLoads();
         public BowImpactData BowImpactData { get; set; } = new BowImpactData();
+        public TugContactData TugContactData { get; set; } = new TugContactData();
+    }
+
+    /// <summary>The ship's tug contact zone: the longitudinal range and the height range where tugs push on the side [mm].</summary>
+    public class TugContactData
+    {
+        public double XFrom { get; set; }
+        public double XTo { get; set; }
+        public double ZFrom { get; set; }
+        public double ZTo { get; set; }
+
+        /// <summary>Whether the position x lies in the zone and the height range minZ..maxZ reaches into it.</summary>
+        public bool IsInTugContactZone(double x, double minZ, double maxZ)
+        {
+            return x >= XFrom && x <= XTo && maxZ >= ZFrom && minZ <= ZTo;
+        }
     }
 
     /// <summary>The ship's bow impact data: whether the bow flare impact angle is 40 degrees at 0.15 L and at 0.1 L from the FP.</summary>
@@ -126,6 +142,8 @@ namespace GALDALOR.Nauticus.Hull.Model
         public bool IsStandbyVesselS { get; set; }
         public bool IsNAABSA { get; set; }
         public bool IsSteelFendersFitted { get; set; }
+        /// <summary>Berthing tug notation: side structure checked for tug contact (RV5 Pt3 Ch10 Sec7).</summary>
+        public bool IsBerthingTugForSideFrameSPM { get; set; }
         /// <summary>Distance from AP to the forward engine-room bulkhead [mm].</summary>
         public double DistanceAPTofwdERBhd { get; set; }
         public double GammaWH_Alpha { get; set; }
