@@ -59,5 +59,10 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public bool IsCorrosionAdditionOverridden { get; set; }
         /// <summary>Slope of the panel [deg].</summary>
         public double Slope { get; set; }
+        /// <summary>The panel is part of a longitudinal strength member; of a bulkhead between a tank and a dry space
+        /// or dry cargo hold; of a transverse boundary of a water ballast tank (for the plating acceptance criteria).</summary>
+        public bool IsLongMember { get; set; }
+        public bool IsBhdBetweenTankAndDrySpaceOrDryCH { get; set; }
+        public bool IsTransverseBoundaryOfWBTank { get; set; }
     }
 }

@@ -19,7 +19,7 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
 
     public enum EnumStiffenerEndFixity
     {
-        Fixed, Simply, Undefined
+        Fixed, Simply, Undefined, Semifixed, NotFixed
     }
 }
 
