@@ -180,8 +180,8 @@ namespace Scripting
 		{
 			// Each call reports its own orientation and fills the breadths it defines: b_f and b_w
 			// for vertical corrugations, b_fw for horizontal ones.
-			isVerticallyCorrugatedBhd = pcEPP.IsVerticallyCorrugatedBhd(out b_f, out b_w);
-			isHorizontallyCorrugatedBulkhead = pcEPP.IsHorizontallyCorrugatedBhd(out b_fw);
+			isVerticallyCorrugatedBhd = pcEPP.IsVerticallyCorrugatedBhd(ref b_f, ref b_w);
+			isHorizontallyCorrugatedBulkhead = pcEPP.IsHorizontallyCorrugatedBhd(ref b_fw);
 			return true;
 		} 
 
