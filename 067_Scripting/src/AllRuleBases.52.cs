@@ -1,4 +1,5 @@
 using GALDALOR.BRIX.Rules.Runtime;
+using RuntimeService = GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices;
 using GALDALOR.Nauticus.Hull.Model;
 using RuleInterfaces.MELVENIX_RV5;
 using System;
