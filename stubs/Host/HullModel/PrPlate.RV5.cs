@@ -44,6 +44,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public System.Collections.Generic.List<PrEPP> EPPs { get; } = new System.Collections.Generic.List<PrEPP>();
         /// <summary>The plate is selected for calculation.</summary>
         public bool CalculateThisPlate { get; set; }
+        /// <summary>The plate's required net thickness from the yielding check, which the stiffener minimum thickness row reports [mm].</summary>
+        public double RequiredThicknessYielding { get; set; }
         /// <summary>Net thickness with half the corrosion addition deducted [mm].</summary>
         public double NetThickness50 { get; set; }
         /// <summary>Effective gross and net thickness the tasks set [mm].</summary>

@@ -15,6 +15,14 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>The intermediate buckling result row of largest utilisation, or null; the berthing impact result, or null.</summary>
         public object MaxBucklingUtilisationBucklingIntermediateResultsObject { get; set; }
         public object BerthingImpactResult { get; set; }
+        /// <summary>Where the stiffener lies, for its minimum thickness location: on a bulkhead of an independent tank,
+        /// on a tank boundary, on a dry bulk cargo hold boundary; its lowest height [mm].</summary>
+        public bool IsIndependentTankBulkhead { get; set; }
+        public bool IsOnTankBoundary { get; set; }
+        public bool IsOnDryBulkCargoHoldBoundary { get; set; }
+        public double MinZ { get; set; }
+        /// <summary>A set flange corrosion addition replaces the rule value.</summary>
+        public bool IsCorrosionAdditionFlangeOverridden { get; set; }
     }
 
     public partial class PrPanel
