@@ -1,3 +1,4 @@
+using GALDALOR.BRIX.Rules.Runtime;
 namespace Scripting
 {
     public partial class AllRuleBases
