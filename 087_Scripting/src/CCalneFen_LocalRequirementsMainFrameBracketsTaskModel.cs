@@ -1,7 +1,5 @@
 namespace Scripting {
 using System;
-using Rules;
-using Rules.Tasks;
 using Allegro.Core;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.Common.MessageHandler;
@@ -21,10 +19,7 @@ using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using static GALDALOR.Nauticus.Hull.Model.CrossSectionExtensions;
-using ShipRules.Makros;
 using GALDALOR.Nauticus.Hull.CrossSectionComponent.Services;
-using MELVENIX_RV5;
 public  class CCalneFen_LocalRequirementsMainFrameBracketsTaskModel : TaskDiagramBase
 {
     public static AllRuleBases Rules { get { return AllRuleBases.Instance; } }

@@ -1,8 +1,6 @@
 namespace Scripting {
 using System;
 using System.Collections.Generic;
-using Rules;
-using Rules.Tasks;
 using Allegro.Core;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.Common.MessageHandler;
@@ -23,10 +21,7 @@ using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using static GALDALOR.Nauticus.Hull.Model.CrossSectionExtensions;
-using ShipRules.Makros;
 using GALDALOR.Nauticus.Hull.CrossSectionComponent.Services;
-using MELVENIX_RV5;
 using CCompartment = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment;
 public  class CCalneFen_LocalRequirementsOfIndependentLiquefiedGasTanks : TaskDiagramBase
 {
