@@ -101,7 +101,8 @@ namespace GALDALOR.ShipRules.Common
             var lines = File.ReadAllLines((string)context[ArrayInputTextFile]);
             if (lines.Length == 0)
                 return;
-            var columns = lines[0].Split(new[] { separator }, StringSplitOptions.None).Select(n => rowType.GetProperty(n.Trim())).ToArray();
+            var properties = RuleObjectRows.Properties(rowType);
+            var columns = lines[0].Split(new[] { separator }, StringSplitOptions.None).Select(n => properties.FirstOrDefault(p => p.Name == n.Trim())).ToArray();
             foreach (var line in lines.Skip(1).Where(l => l.Trim().Length > 0))
             {
                 var row = Activator.CreateInstance(rowType);
@@ -127,7 +128,7 @@ namespace GALDALOR.ShipRules.Common
         {
             var list = (IList)context[ItemsListArrayName];
             var separator = (string)context[ItemsSeperatorChar];
-            var columns = RuleObjectRows.RowType(list).GetProperties(BindingFlags.Instance | BindingFlags.Public)
+            var columns = RuleObjectRows.Properties(RuleObjectRows.RowType(list))
                 .Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0).ToArray();
             var lines = new List<string> { string.Join(separator, columns.Select(c => c.Name)) };
             foreach (var row in list)
@@ -138,6 +139,24 @@ namespace GALDALOR.ShipRules.Common
 
     internal static class RuleObjectRows
     {
+        /// <summary>The row type's public instance properties, one per name: a column a derived row declares anew
+        /// (<c>new</c>, e.g. shown in another type) stands for the base row's column of that name.</summary>
+        public static PropertyInfo[] Properties(Type type)
+        {
+            return type.GetProperties(BindingFlags.Instance | BindingFlags.Public)
+                .GroupBy(p => p.Name)
+                .Select(g => g.OrderByDescending(p => Depth(p.DeclaringType)).First())
+                .ToArray();
+        }
+
+        private static int Depth(Type type)
+        {
+            int depth = 0;
+            for (; type != null; type = type.BaseType)
+                depth++;
+            return depth;
+        }
+
         /// <summary>Element type of a rule-object list (the ListX classes derive from List&lt;X&gt;).</summary>
         public static Type RowType(IList list)
         {

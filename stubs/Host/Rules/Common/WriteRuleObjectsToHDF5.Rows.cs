@@ -51,7 +51,7 @@ namespace GALDALOR.ShipRules.Common
                 foreach (var column in old[0])
                 {
                     var type = item.GetType();
-                    var value = type.GetProperty(column.Key) is { } property ? property.GetValue(item) : type.GetField(column.Key)?.GetValue(item);
+                    var value = RuleObjectRows.Properties(type).FirstOrDefault(p => p.Name == column.Key) is { } property ? property.GetValue(item) : type.GetField(column.Key)?.GetValue(item);
                     var columnType = column.Value?.GetType() ?? typeof(string);
                     row[column.Key] = value == null ? null : columnType == typeof(string) ? Convert.ToString(value, CultureInfo.InvariantCulture) : Convert.ChangeType(value, columnType);
                 }
