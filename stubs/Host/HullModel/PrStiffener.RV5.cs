@@ -19,6 +19,14 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double EquivalentBulbFlangeBreadth { get; set; }
         public double EquivalentBulbFlangeThickness { get; set; }
         public double PlateGrossThickness { get; set; }
+        /// <summary>Where the stiffener lies, for its minimum thickness location: on a bulkhead of an independent tank,
+        /// on a tank boundary, on a dry bulk cargo hold boundary; its lowest height [mm].</summary>
+        public bool IsIndependentTankBulkhead { get; set; }
+        public bool IsOnTankBoundary { get; set; }
+        public bool IsOnDryBulkCargoHoldBoundary { get; set; }
+        public double MinZ { get; set; }
+        /// <summary>A set flange corrosion addition replaces the rule value.</summary>
+        public bool IsCorrosionAdditionFlangeOverridden { get; set; }
     }
 
     public partial class PrPanel
