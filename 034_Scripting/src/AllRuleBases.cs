@@ -18,8 +18,6 @@ using global::GALDALOR.ShipRules.RuleServiceLibrary;
 using global::GALDALOR.Nauticus.Hull.Model;
 
 using global::GALDALOR.BRIX.Rules.Runtime;
-using global::GALDALOR.BRIX.Rules.Map;
-using global::GALDALOR.BRIX.Rules.SplitJoin;
 using global::Scripting;
 
 namespace Scripting {
@@ -28,6 +26,7 @@ namespace Scripting {
 #region "Tasks"
 	public partial class AllRuleBases
 	{
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.cs
                  private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
                  static AllRuleBases _instance;
 
@@ -47,7 +46,9 @@ namespace Scripting {
                     get { return rts; }
                     set { rts = value; }
                 }
+#endif
         
+#if RV5_REPEAT // one copy: 144_Scripting/src/AllRuleBases.cs
       /// <summary>
       /// Formats the exception message, source and stack trace, and logs them only at Integration
       /// or Verbose service level. The throw runs whether or not logging happened, and even when no
@@ -104,6 +105,8 @@ namespace Scripting {
                     rts.Logging.Log("Condition = false");
         }
 
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.100.cs
         /// <summary>
         /// Same pattern for a failed false action, which is always rethrown wrapped.
         /// </summary>
@@ -121,6 +124,7 @@ namespace Scripting {
             throw new ApplicationException(retStr, __x);
         }
 
+#endif
 	}
 		
 		public class CDNV_RV5_Aggregation_AggreagateScantlingTaskModel: TaskDiagramBase

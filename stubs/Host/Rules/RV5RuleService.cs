@@ -19,3 +19,13 @@ namespace GALDALOR.ShipRules.Common
         void GenerateExecutedRulesReport(string reportFolder, string vesselId, string xPos);
     }
 }
+
+namespace GALDALOR.ShipRules.Common.Attributes
+{
+    /// <summary>Marks a task parameter the runtime fills with the named host service (RV5 aggregation metadata tasks).</summary>
+    [System.AttributeUsage(System.AttributeTargets.Parameter)]
+    public class ServiceAttribute : System.Attribute
+    {
+        public string ServiceName { get; set; }
+    }
+}
