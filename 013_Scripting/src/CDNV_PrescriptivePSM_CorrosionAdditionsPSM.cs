@@ -8,7 +8,6 @@ using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.HullModel;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.ShipRules.RuleServiceLibrary;
-using AllegroSolver;
 using GALDALOR.Nauticus.Hull.Basis;
 
 namespace Scripting
