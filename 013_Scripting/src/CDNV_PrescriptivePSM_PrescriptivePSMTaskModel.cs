@@ -6,9 +6,6 @@ namespace Scripting
 	using System.Linq;
 	using Allegro;
 	using Allegro.TaskExecution;
-	using Nauticus.Hull.Model.Hull.BMCU;
-	using Nauticus.Hull.Model.Hull.BMCU.CSRH_H1;
-	using Nauticus.MessageHandler;
 	using GALDALOR.ShipRules.Common;
 	using GALDALOR.ShipRules.RuleServiceLibrary;
 	using GALDALOR.Nauticus.Hull.Model;
