@@ -90,6 +90,14 @@ namespace RuleInterfaces.MELVENIX_RV5
 
     public partial class FreeEdgeBeam
     {
+        /// <summary>The beam's S-N curve class as the RV5 FEM fatigue tasks set, compare and hand to the hot spot
+        /// (139 FEMfatigueTool, FreeEdgeFatigue); the CSR-H row this one is built on holds it as text (its column), kept the same.</summary>
+        public new GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums.SNCurveClass S_N_Class
+        {
+            get => _snCurveClass;
+            set { _snCurveClass = value; base.S_N_Class = value.ToString(); }
+        }
+        private GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums.SNCurveClass _snCurveClass;
         public double T_C25 { get; set; }
         public double T_DF { get; set; }
         public double f_0 { get; set; }
