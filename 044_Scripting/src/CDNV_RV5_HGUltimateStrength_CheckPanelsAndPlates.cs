@@ -7,9 +7,9 @@ namespace Scripting
 {
 	public class CDNV_RV5_HGUltimateStrength_CheckPanelsAndPlates : TaskDiagramBase
 	{
-		public static GALDALOR.Nauticus.Hull.RuleInterfaces.AllRuleBases Rules { 
+		public static AllRuleBases Rules { 
 			get { 
-				return GALDALOR.Nauticus.Hull.RuleInterfaces.AllRuleBases.Instance; 
+				return AllRuleBases.Instance; 
 			} 
 		}
 

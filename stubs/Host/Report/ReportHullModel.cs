@@ -66,7 +66,7 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     }
 
     /// <summary>A panel of the cross section: its plates, longitudinal and transverse stiffeners.</summary>
-    public class MPanel
+    public partial class MPanel
     {
         public string Name { get; set; }
         public string ScriptId { get; set; }
