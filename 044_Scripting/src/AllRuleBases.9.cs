@@ -11,6 +11,7 @@ using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.Basis.GeometricData.Common;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using RuleInterfaces;
+using MELVENIX_RV5 = RuleInterfaces.MELVENIX_RV5;
 
 
 namespace Scripting
@@ -18,6 +19,7 @@ namespace Scripting
   public partial class AllRuleBases
   { 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.48.cs
     /// <summary>
     /// Stress multiplier for the elastic buckling limit state. Exceptions inside the calculation
     /// are logged and the method still returns true, with the output possibly left at 0.
@@ -135,7 +137,9 @@ namespace Scripting
       #endregion
       return ret;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.48.cs
     public bool c_1_OK(
       MELVENIX_RV5.EnumAssessmentMethod assessmentMethod,
       MELVENIX_RV5.EnumAcceptanceCriteriaSet loadType,
@@ -217,7 +221,9 @@ namespace Scripting
       #endregion
       return ret;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.48.cs
     public bool b_eff_1_sc_OK(
       double C_x1,
       double C_x2,
@@ -286,7 +292,9 @@ namespace Scripting
       #endregion
       return ret;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.48.cs
     public bool F_tran_OK(
       bool isTransFramedEPPofSingleSideBC,
       int noOfTrippingBrackets,
@@ -369,7 +377,9 @@ namespace Scripting
       #endregion
       return ret;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.49.cs
     /// <summary>
     /// Returns the largest of four interaction terms and whether term1 was the one chosen.
     /// </summary>
@@ -512,7 +522,9 @@ namespace Scripting
       #endregion
       return ret;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.49.cs
     public bool beta_p_OK(
       double b,
       double t_p,
@@ -571,7 +583,9 @@ namespace Scripting
       #endregion
       return ret;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.49.cs
     public bool sigma_cx_OK(
       double C_x,
       double R_eH_P,
@@ -628,7 +642,9 @@ namespace Scripting
       #endregion
       return ret;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.49.cs
     public bool sigma_cy_OK(
       double C_y,
       double R_eH_P,
@@ -684,7 +700,9 @@ namespace Scripting
       #endregion
       return ret;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.49.cs
     /// <summary>
     /// Curved plate interaction value. Values above 1 indicate the combined stress exceeds capacity
     /// at the given gamma_c and S.
@@ -753,6 +771,7 @@ namespace Scripting
       #endregion
       return ret;
     }
+#endif
 
     /// <summary>
     /// Sets the safety factors, the Yes/No verdict and the utilisation on resultCase. It returns
