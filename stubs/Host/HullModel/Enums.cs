@@ -165,7 +165,9 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         Vertical_Top_Wing_Tank_Longitudinal_Bulk_Head, Vertical_Top_Wing_Tank_Transverse_Bulk_Head,
         Vertical_Transverse_Bulk_Head, VerticalGeneralTrunk, VerticalPersonnelTrunk, Weather_deck, WEATHERDECK,
         WeatherDeck, WeatherDeckPlating, WebBracket, WebBracketLower, WebBracketUpper, WELL_DECK, Wet_Deck_HSLC,
-        Width_B2, WingTank, WingTankForward, XDefaultMinusOne_ED1A
+        Width_B2, WingTank, WingTankForward, XDefaultMinusOne_ED1A,
+        /// <summary>A dummy segment (no structure), as the RV5 ultimate strength model check names it.</summary>
+        Dummy
     }
 
     public enum MEnumLevel2

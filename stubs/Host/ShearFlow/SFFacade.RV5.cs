@@ -64,7 +64,7 @@ namespace GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow.SFFacade
 namespace GALDALOR.Nauticus.Hull.CrossSection
 {
     /// <summary>A segment of a panel: its level-1 position and the analysis objects attached to it.</summary>
-    public class MSegment
+    public partial class MSegment
     {
         public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 Level1Position { get; set; }
         public Dictionary<MEnumAnalysisObjectType, object> AnalysisObjects { get; } = new Dictionary<MEnumAnalysisObjectType, object>();
