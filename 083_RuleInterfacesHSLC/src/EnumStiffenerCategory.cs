@@ -7,7 +7,9 @@ namespace RuleInterfaces.HSLC {
     Other,
     Longitudinal,
     Transverse,
-    PSM
+    PSM,
+    OrdinaryCalculations,
+    TRANSVERSE
   }
 
 

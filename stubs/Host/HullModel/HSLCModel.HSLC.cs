@@ -79,6 +79,8 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     {
         /// <summary>Where the stiffener sits in the section [mm].</summary>
         public MPoint Position { get; set; }
+        /// <summary>Span of the stiffener between its supports [mm].</summary>
+        public double Span { get; set; }
     }
 
     public partial class MCrossSection
@@ -198,6 +200,15 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>The bottom and pitch slamming result rows the tasks add.</summary>
         public List<object> BottomSlammingResults { get; } = new List<object>();
         public List<object> PitchSlammingResults { get; } = new List<object>();
+        /// <summary>The bow impact result rows the tasks add.</summary>
+        public List<object> BowImpactResults { get; } = new List<object>();
+        /// <summary>The plate buckling result rows the tasks add (the stiffener buckling tasks read them).</summary>
+        public List<object> BucklingResults { get; } = new List<object>();
+
+        public void AddBowImpactResult(object result)
+        {
+            BowImpactResults.Add(result);
+        }
 
         public void AddBottomSlammingResult(object result)
         {
@@ -208,5 +219,36 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         {
             PitchSlammingResults.Add(result);
         }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
+{
+    public partial class PrStiffener
+    {
+        public GALDALOR.Nauticus.Hull.Model.Material MaterialLib { get; set; }
+        /// <summary>Gross thickness of the attached plate the section properties take [mm].</summary>
+        public double PlateGrossThickness { get; set; }
+        /// <summary>A bulb profile, and the breadth and thickness of its equivalent flange [mm].</summary>
+        public bool IsBulbProfile { get; set; }
+        public double EquivalentBulbFlangeBreadth { get; set; }
+        public double EquivalentBulbFlangeThickness { get; set; }
+        /// <summary>The plate fields (EPPs) on either side of the stiffener; null where there is none.</summary>
+        public PrEPP AttachedEPP1 { get; set; }
+        public PrEPP AttachedEPP2 { get; set; }
+
+        public void GetAttachedEPPs(ref PrEPP epp1, ref PrEPP epp2)
+        {
+            epp1 = AttachedEPP1;
+            epp2 = AttachedEPP2;
+        }
+
+        public void AddBucklingResult(object result) => BucklingResults.Add(result);
+    }
+
+    public partial class PrCrossSection
+    {
+        /// <summary>Distance from the neutral axis to the deck line [m].</summary>
+        public double DistanceNaToDeckline { get; set; }
     }
 }

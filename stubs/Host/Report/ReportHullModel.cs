@@ -26,10 +26,9 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         public int RefIdToCMaterials { get; set; }
     }
 
-    public partial class MPlate
+    /// <summary>A plate is a named object of the section (Name, ScriptId: MPilotObject).</summary>
+    public partial class MPlate : MPilotObject
     {
-        public string Name { get; set; }
-        public string ScriptId { get; set; }
         public MMaterial Material { get; set; } = new MMaterial();
         public MEnumMaterialSide MaterialSide { get; set; } = MEnumMaterialSide.C;
         public double CutOutArea { get; set; }
@@ -61,15 +60,12 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     public class MTransverseStiffener : MStiffener
     {
         public EStiffenerType ElementType { get; set; }
-        public double Span { get; set; }
         public double Spacing { get; set; }
     }
 
-    /// <summary>A panel of the cross section: its plates, longitudinal and transverse stiffeners.</summary>
-    public class MPanel
+    /// <summary>A panel of the cross section (a named object: MPilotObject): its plates, longitudinal and transverse stiffeners.</summary>
+    public class MPanel : MPilotObject
     {
-        public string Name { get; set; }
-        public string ScriptId { get; set; }
         public List<MPlate> Plates { get; } = new List<MPlate>();
         public List<MStiffener> Stiffeners { get; } = new List<MStiffener>();
         public List<MTransverseStiffener> TransverseStiffeners { get; } = new List<MTransverseStiffener>();

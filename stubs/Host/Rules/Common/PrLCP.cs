@@ -18,6 +18,11 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double UnitShearForceZ { get; set; }
         public double StaticSectorialMoment { get; set; }
 
+        /// <summary>Bow impact angles at the point [deg]: of the waterline to the centre line (alpha) and of the
+        /// shell to the horizontal plane (beta).</summary>
+        public double AngleBowImpact { get; set; }
+        public double AngleHorizontalPlane { get; set; }
+
         /// <summary>Pressures on each side: the two components and the total [kN/m2].</summary>
         public Dictionary<PressureSideEnum, (double First, double Second, double Total)> Pressures { get; } =
             new Dictionary<PressureSideEnum, (double First, double Second, double Total)>();
