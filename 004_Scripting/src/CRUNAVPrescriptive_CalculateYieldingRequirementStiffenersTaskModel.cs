@@ -9,7 +9,7 @@ using System.Xml.XPath;
 using System.Xml.Xsl;
 using StringCollection = System.Collections.Specialized.StringCollection;
 using GALDALOR.BRIX.Rules;
-using GALDALOR.Brix.Services;  // this usings is for connected rules  
+
 
 
 

@@ -6,7 +6,6 @@ using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.ShipRules.RuleServiceLibrary;
 using GALDALOR.ShipRules.Common;
-using Rule = GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Rule;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.CsisModel;
 
@@ -17,7 +16,7 @@ namespace Scripting
 		
 		public static AllRuleBases Rules
 		{
-			get { return GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.AllRuleBases.Instance; }
+			get { return AllRuleBases.Instance; }
 		}
 		
 		

@@ -77,8 +77,6 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
 {
     public partial class MStiffener
     {
-        /// <summary>Where the stiffener sits in the section [mm].</summary>
-        public MPoint Position { get; set; }
         /// <summary>Span of the stiffener between its supports [mm].</summary>
         public double Span { get; set; }
     }

@@ -40,6 +40,20 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     {
         /// <summary>The cross-section stiffener the prescriptive one is made from.</summary>
         public GALDALOR.Nauticus.Hull.CrossSection.MStiffener Stiffener { get; set; }
+        /// <summary>Reference point of the stiffener (where its section modulus is taken) in the section [mm].</summary>
+        public double ReferencePointY { get; set; }
+        public double ReferencePointZ { get; set; }
+        /// <summary>A bending moment factor set by the user replaces the rule's m.</summary>
+        public bool IsFbdgOverridden { get; set; }
+        public double FbdgOverridden { get; set; }
+        public bool isFlangeSymmetrical { get; set; }
+        /// <summary>Tensile strength Rm of the stiffener's material [N/mm2].</summary>
+        public double TensileStrength { get; set; }
+    }
+
+    public partial class PrPanel
+    {
+        public string ScriptId { get; set; }
     }
 
     public partial class PrEPP : PrLocalScantling

@@ -26,20 +26,19 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         public int RefIdToCMaterials { get; set; }
     }
 
-    /// <summary>A plate is a named object of the section (Name, ScriptId: MPilotObject).</summary>
-    public partial class MPlate : MPilotObject
+    public partial class MPlate
     {
         public MMaterial Material { get; set; } = new MMaterial();
         public MEnumMaterialSide MaterialSide { get; set; } = MEnumMaterialSide.C;
         public double CutOutArea { get; set; }
-        public MPoint StartPoint => new MPoint(Y1, Z1);
-        public MPoint EndPoint => new MPoint(Y2, Z2);
+        public override MPoint StartPoint => new MPoint(Y1, Z1);
+        public override MPoint EndPoint => new MPoint(Y2, Z2);
         public double Breadth => Math.Sqrt((Y2 - Y1) * (Y2 - Y1) + (Z2 - Z1) * (Z2 - Z1));
         public double GrossArea => Breadth * Thickness;
     }
 
-    /// <summary>A stiffener is a named object of the section (Name, ScriptId: MPilotObject).</summary>
-    public partial class MStiffener : MPilotObject
+    /// <summary>A stiffener is a named object of a panel (Name, ScriptId, Panel, Position: MPanelObject).</summary>
+    public partial class MStiffener : MPanelObject
     {
         public MMaterial Material { get; set; } = new MMaterial();
     }
