@@ -250,3 +250,25 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double DistanceNaToDeckline { get; set; }
     }
 }
+
+namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
+{
+    public partial class PrEPP
+    {
+        /// <summary>Smallest radius of curvature of the plate field [mm].</summary>
+        public double MinRadius { get; set; }
+        /// <summary>The field is bilge plating without longitudinal stiffening.</summary>
+        public bool BilgePlatingWithoutLongStiffening { get; set; }
+        /// <summary>Vertical unit shear flow at the field's start and end (hull girder unit results).</summary>
+        public double UnitShearForceZStart { get; set; }
+        public double UnitShearForceZEnd { get; set; }
+        /// <summary>Profile type of the transverse stiffeners supporting the field.</summary>
+        public GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum TransverseStiffenerType { get; set; }
+
+        public double GetMinRadius() => MinRadius;
+
+        public bool IsBilgePlatingWithoutLongStiffening() => BilgePlatingWithoutLongStiffening;
+
+        public void AddBucklingResult(object result) => BucklingResults.Add(result);
+    }
+}
