@@ -78,6 +78,5 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>The result rows the tasks stored for the panel (the results writer reads them).</summary>
         public System.Collections.Generic.List<object> SlendernessResults { get; } = new System.Collections.Generic.List<object>();
         public System.Collections.Generic.List<object> YieldingResultsBilge { get; } = new System.Collections.Generic.List<object>();
-        public System.Collections.Generic.List<object> BucklingResults { get; } = new System.Collections.Generic.List<object>();
     }
 }

@@ -15,10 +15,6 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>The intermediate buckling result row of largest utilisation, or null; the berthing impact result, or null.</summary>
         public object MaxBucklingUtilisationBucklingIntermediateResultsObject { get; set; }
         public object BerthingImpactResult { get; set; }
-        /// <summary>Equivalent flange breadth and thickness of a bulb profile [mm]; gross thickness of the attached plate [mm].</summary>
-        public double EquivalentBulbFlangeBreadth { get; set; }
-        public double EquivalentBulbFlangeThickness { get; set; }
-        public double PlateGrossThickness { get; set; }
         /// <summary>Where the stiffener lies, for its minimum thickness location: on a bulkhead of an independent tank,
         /// on a tank boundary, on a dry bulk cargo hold boundary; its lowest height [mm].</summary>
         public bool IsIndependentTankBulkhead { get; set; }
