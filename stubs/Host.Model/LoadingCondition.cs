@@ -1,0 +1,29 @@
+// Stand-in for the hull application's loading condition base (GALDALOR.Nauticus.Hull.Model.LoadingCondition; absent
+// host) as the CSR-H PSM tasks (066) and the HSLC tasks (007) read a condition through it: its name, loading type and
+// midship draught. A project only RuleProjects/CSRH and RuleProjects/HSLC reference: the Type C tank tool (143)
+// declares a LoadingCondition of its own and imports GALDALOR.Nauticus.Hull.Model beside it, so the host stand-in
+// cannot hold this type; the CSR-H and HSLC conditions (stubs/Host) convert to it explicitly instead of deriving from it.
+using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+
+namespace GALDALOR.Nauticus.Hull.Model
+{
+    public class LoadingCondition
+    {
+        private readonly object condition;
+
+        private LoadingCondition(object condition) { this.condition = condition; }
+
+        public string Name => condition is CSRHLoadingCondition csrh ? csrh.Name : ((HSLCLoadingCondition)condition).Name;
+
+        public LoadingTypeEnum Condition => ((CSRHLoadingCondition)condition).Condition;
+
+        /// <summary>Draught at midship in this condition [m].</summary>
+        public double TlcMid => ((CSRHLoadingCondition)condition).TlcMid;
+
+        public static explicit operator LoadingCondition(CSRHLoadingCondition condition) =>
+            condition == null ? null : new LoadingCondition(condition);
+
+        public static explicit operator LoadingCondition(HSLCLoadingCondition condition) =>
+            condition == null ? null : new LoadingCondition(condition);
+    }
+}
