@@ -3,6 +3,7 @@ using GALDALOR.ShipRules.Common;
 using GALDALOR.BRIX.Rules.Tasks;
 using Allegro.TaskExecution;
 using GALDALOR.Nauticus.Hull.CrossSection;
+using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow.SFFacade;
 
 namespace Scripting
 {

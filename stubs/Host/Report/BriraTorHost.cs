@@ -57,7 +57,9 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     public enum MEnumAnalysisObjectType { MEnumAnalysisObjectType_MELVENIXContainer_S10CalcManager,
         // the names the RV5 087 write-results, shear-flow, cross-section and prescriptive tasks read
         Prescriptive, AO_Prescriptive, PrescriptiveObject, PrescriptiveCalcObject, PrScantlingCalc, prCrossSection,
-        hgCrossSection, HullGirderCalcObject, MShearFlowSection, MShearFlowSectionS11A, ShearFlowPoints }
+        hgCrossSection, HullGirderCalcObject, MShearFlowSection, MShearFlowSectionS11A, ShearFlowPoints,
+        // the name the CSR-H 025 shear-flow writer reads
+        ShearFlowSection }
 
     public partial class MCrossSection
     {

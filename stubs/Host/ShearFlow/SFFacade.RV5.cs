@@ -15,7 +15,7 @@ namespace GALDALOR.Brix.Units
         /// <summary>Display-unit amount per base-unit amount (1: the display unit is the base unit).</summary>
         public double DisplayUnitFactor { get; set; } = 1;
         public double GetDisplayUnitAmount() => Amount * DisplayUnitFactor;
-        public static explicit operator double(Quantity quantity) => quantity.Amount;
+        public static implicit operator double(Quantity quantity) => quantity.Amount;
     }
 }
 
