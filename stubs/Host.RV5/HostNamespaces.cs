@@ -1503,7 +1503,6 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums.EnumSubstructureConstructionTyp
 namespace GALDALOR.Nauticus.Hull.CsisModel.Enums.LoadCaseType { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.CsisModel.Enums.LoadConditionType { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.CsisModel.Enums.LoadScenario { internal static class RV5MoreNamespace { } }
-namespace GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumBowDoorType { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.CsisModel.Enums.MoreOrLessRequirementSet { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.CsisModel.Enums.SagHog { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.CsisModel.Panels.CSisStiffenerPointData { internal static class RV5MoreNamespace { } }

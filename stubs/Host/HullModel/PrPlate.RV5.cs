@@ -72,6 +72,9 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public bool IsLongMember { get; set; }
         public bool IsBhdBetweenTankAndDrySpaceOrDryCH { get; set; }
         public bool IsTransverseBoundaryOfWBTank { get; set; }
+        /// <summary>The panel is part of a bow door; the door's type.</summary>
+        public bool IsBowDoor { get; set; }
+        public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumBowDoorType BowDoorType { get; set; }
         /// <summary>Corrosion addition on the left and right side of the panel [mm].</summary>
         public double CorrosionAdditionLeft { get; set; }
         public double CorrosionAdditionRight { get; set; }

@@ -398,6 +398,12 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         Insulation, M_HullSTEEL, MaterialClassNone, MildSteel, NS, Normal, STAINLESS, STST, Stainless,
         Undefined, Unknown, Unset, Wood    }
 
+    /// <summary>Type of a bow door (the member the rules read; 0 is a door whose type is not set).</summary>
+    public enum MEnumBowDoorType
+    {
+        External = 1
+    }
+
 }
 
 namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums

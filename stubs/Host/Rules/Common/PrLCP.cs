@@ -28,6 +28,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double AngleBowImpactFwd { get; set; }
         public double AngleHorizontalPlaneAft { get; set; }
         public double AngleHorizontalPlaneFwd { get; set; }
+        /// <summary>Height of the point at which the bow impact angles were taken [m].</summary>
+        public double BowImpactAngle_ZPos { get; set; }
 
         /// <summary>Pressures on each side: the two components and the total [kN/m2].</summary>
         public Dictionary<PressureSideEnum, (double First, double Second, double Total)> Pressures { get; } =
