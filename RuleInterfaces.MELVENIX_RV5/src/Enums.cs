@@ -1036,19 +1036,7 @@ namespace RuleInterfaces.MELVENIX_RV5
         L3Profile = 7,
         SingleBulb = 8,
         DoubleBulb = 9,
-        Undefined = 0,
-        // The names RV5's rule bases give the profiles (067 AllRuleBases.65, AllRuleBases.MELVENIX-RV5.Service).
-        Unspecified = Undefined,
-        FlatBar = Flatbar,
-        FB = Flatbar,
-        HP = HPbulb,
-        T = Tprofile,
-        L = LProfile,
-        UC = 10,
-        PN = 11,
-        PART2BL = 12,
-        BULBFLAT = 13,
-        BULBFLATSP = 14
+        Undefined = 0
     }
 
     public enum fpEnum

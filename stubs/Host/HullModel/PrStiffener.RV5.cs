@@ -65,13 +65,5 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
                 throw new System.InvalidOperationException("No section-property calculation is set for stiffener " + Name + ".");
             return NetPropertiesWithPlate(newPlateThickness, newEffectiveWidth, angleBetweenWebAndPlate, useOnlytres);
         }
-
-        /// <summary>Section modulus of the stiffener on its tres section, taken perpendicular to the attached plate [mm3].</summary>
-        public double TresSectionModulusPerpendicular { get; set; }
-
-        public double TresSectionModulusOfStiffenerPerpendicularToAttachedPlate()
-        {
-            return TresSectionModulusPerpendicular;
-        }
     }
 }

@@ -373,10 +373,6 @@ namespace GALDALOR.Nauticus.Hull.Model
         public bool IsSeaChest { get; set; }
         public bool IsCellularConstruction { get; set; }
         public bool IsLiquefiedGasTank { get; set; }
-        /// <summary>The compartment is a liquid cargo tank, a ballast water tank, a dry bulk cargo hold.</summary>
-        public bool IsLiquidCargoTank { get; set; }
-        public bool IsBallastWaterTank { get; set; }
-        public bool IsDryBulkCargoHold { get; set; }
         public bool IsPressureValveApplicable { get; set; }
         public bool IsTankDesignedForEmptyingWithAirOverpressure { get; set; }
         public bool IsmTestHeightUserInpDefined { get; set; }

@@ -1,18 +1,9 @@
 // Stand-in for the hull application's rules runtime (GALDALOR.BRIX.Rules, absent host) under the names 067's RV5
-// rule bases use: the base class a loaded rule base derives from (AllRuleBases.65), the runtime services by the
-// short name RuntimeService (AllRuleBases.52: "RuntimeService runtimeService = rts;") and the evaluation mode read
+// rule bases use: the runtime services by the short name RuntimeService (AllRuleBases.52: "RuntimeService runtimeService = rts;") and the evaluation mode read
 // from their exhaustive-evaluation flag (AllRuleBases.11), and the metadata attribute the runtime lists rule-base
 // functions by (AllRuleBases.55). The runtime services are one. 047 CybeTro holds an evaluator's owner type and the
 // task utilities as fields it never reads: they stand here with no members.
 using System;
-
-namespace GALDALOR.BRIX.Rules
-{
-    /// <summary>The runtime's base of a loaded rule base; the rule base holds its runtime services itself ("rts").</summary>
-    public class RuleRuntime
-    {
-    }
-}
 
 namespace GALDALOR.BRIX.Rules.Runtime
 {
