@@ -57,4 +57,5 @@ namespace RuleInterfaces.RU_NAV
     public class ListStiffenerMinThicknessResults : RuleObjectList<StiffenerMinThicknessResults, ListStiffenerMinThicknessResults> { }
     public class ListWetDeckSlammingPlates : RuleObjectList<WetDeckSlammingPlates, ListWetDeckSlammingPlates> { }
     public class ListWetDeckSlammingStiffeners : RuleObjectList<WetDeckSlammingStiffeners, ListWetDeckSlammingStiffeners> { }
+    public class ListScantlingShearFlow : RuleObjectList<ScantlingShearFlow, ListScantlingShearFlow> { }
 }

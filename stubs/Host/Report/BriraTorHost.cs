@@ -57,7 +57,9 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     public enum MEnumAnalysisObjectType { MEnumAnalysisObjectType_MELVENIXContainer_S10CalcManager,
         // the names the RV5 087 write-results, shear-flow, cross-section and prescriptive tasks read
         Prescriptive, AO_Prescriptive, PrescriptiveObject, PrescriptiveCalcObject, PrScantlingCalc, prCrossSection,
-        hgCrossSection, HullGirderCalcObject, MShearFlowSection, MShearFlowSectionS11A, ShearFlowPoints }
+        hgCrossSection, HullGirderCalcObject, MShearFlowSection, MShearFlowSectionS11A, ShearFlowPoints,
+        // the segment's shear-flow points, as the RU_NAV 004 shear-flow data task reads them
+        eShearFlow }
 
     public partial class MCrossSection
     {
