@@ -16,4 +16,16 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     {
         public const EStiffenerType IntermediateFrameTransverse = EStiffenerType.IntermediateFrameTransverse;
     }
+
+    // the kinds RV5's 034 scans compare with: panelElements.isMainFrame (ScanMainFrames; the main frame kind the
+    // report 148 matches by name) and EPanelObject.TransverseStiffener_CurvedEdge (ScanTRVStiffeners)
+    public static class panelElements
+    {
+        public const EStiffenerType isMainFrame = EStiffenerType.MAINFRAMESTIFFENER;
+    }
+
+    public static class EPanelObject
+    {
+        public const EStiffenerType TransverseStiffener_CurvedEdge = EStiffenerType.TransverseStiffener_CurvedEdge;
+    }
 }

@@ -55,7 +55,7 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     /// <summary>The kind of a transverse stiffener: 130 compares it with MConnectionElement, the report tasks match
     /// its name against MEnumLevel3Element's, 108's CSR-H scans with FlatBar and IntermediateFrameTransverse
     /// (TransverseStiffenerKinds.CSRH.cs).</summary>
-    public enum EStiffenerType { Stiffener, Floor, DeepGirder, MAINFRAMESTIFFENER, MConnectionElement, FlatBar, IntermediateFrameTransverse }
+    public enum EStiffenerType { Stiffener, Floor, DeepGirder, MAINFRAMESTIFFENER, MConnectionElement, FlatBar, IntermediateFrameTransverse, TransverseStiffener_CurvedEdge }
 
     public partial class MTransverseStiffener : MStiffener
     {
