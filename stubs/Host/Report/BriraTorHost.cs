@@ -59,7 +59,9 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         Prescriptive, AO_Prescriptive, PrescriptiveObject, PrescriptiveCalcObject, PrScantlingCalc, prCrossSection,
         hgCrossSection, HullGirderCalcObject, MShearFlowSection, MShearFlowSectionS11A, ShearFlowPoints,
         // the segment's shear-flow points, as the RU_NAV 004 shear-flow data task reads them
-        eShearFlow }
+        eShearFlow,
+        // the section's prescriptive scantling object, as the RV5 034 aggregation rule base reads it
+        PRESCRIPTIVE_SCANTLING_CROSS_SECTION }
 
     public partial class MCrossSection
     {
