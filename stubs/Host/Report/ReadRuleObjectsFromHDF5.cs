@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using Allegro.TaskExecution;
 using PureHDF;
 
@@ -107,12 +106,11 @@ namespace GALDALOR.ShipRules.Common
         private static object Row(Type rowType, Dictionary<string, object> values)
         {
             var row = Activator.CreateInstance(rowType);
+            // A row that hides a base column with its own type (new) takes the value through its own.
+            var properties = RuleObjectRows.Properties(rowType);
             foreach (var pair in values)
             {
-                // A row that hides a base column with its own type (new) takes the value through its own.
-                PropertyInfo property = null;
-                for (var type0 = rowType; type0 != null && property == null; type0 = type0.BaseType)
-                    property = type0.GetProperty(pair.Key, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                var property = properties.FirstOrDefault(p => p.Name == pair.Key);
                 if (property == null || !property.CanWrite || pair.Value == null)
                     continue;
                 var type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;

@@ -70,17 +70,7 @@ namespace GALDALOR.Nauticus.Hull.Model
                     : c.Value is string ? "" : Activator.CreateInstance(c.Value.GetType()));
             }
             rows.Add(row);
-            H5Group parent = h5;
-            foreach (var name in groups)
-            {
-                if (!(parent.TryGetValue(name, out var existing) && existing is H5Group child))
-                {
-                    child = new H5Group();
-                    parent[name] = child;
-                }
-                parent = child;
-            }
-            parent[table] = new H5Dataset(WriteRuleObjectsToHDF5.Rows(rows.ToArray()));
+            WriteRuleObjectsToHDF5.GroupAt(h5, groups)[table] = new H5Dataset(WriteRuleObjectsToHDF5.Rows(rows.ToArray()));
             h5.Write(file, new H5WriteOptions(IncludeClassProperties: true, IncludeClassFields: true));
         }
     }

@@ -70,7 +70,14 @@ namespace GALDALOR.ShipRules.Common
                 using var old = H5File.OpenRead(path);
                 CopyTables(old, file);
             }
-            H5Group parent = file;
+            GroupAt(file, groups)[HDF5Table] = Appends ? Appended(path, groups, data, Replaced(context)) : new H5Dataset(data);
+            file.Write(path, new H5WriteOptions(IncludeClassProperties: true, IncludeClassFields: true));
+        }
+
+        /// <summary>The group at the path <paramref name="groups"/> under <paramref name="root"/>, made where missing.</summary>
+        internal static H5Group GroupAt(H5Group root, IEnumerable<string> groups)
+        {
+            H5Group parent = root;
             foreach (var name in groups)
             {
                 if (!(parent.TryGetValue(name, out var existing) && existing is H5Group group))
@@ -80,8 +87,7 @@ namespace GALDALOR.ShipRules.Common
                 }
                 parent = group;
             }
-            parent[HDF5Table] = Appends ? Appended(path, groups, data, Replaced(context)) : new H5Dataset(data);
-            file.Write(path, new H5WriteOptions(IncludeClassProperties: true, IncludeClassFields: true));
+            return parent;
         }
     }
 }

@@ -78,10 +78,11 @@ namespace GALDALOR.ShipRules.Common
             foreach (var item in data)
             {
                 var row = new Dictionary<string, object>();
+                var type = item.GetType();
+                var properties = RuleObjectRows.Properties(type);
                 foreach (var column in old[0])
                 {
-                    var type = item.GetType();
-                    var value = RuleObjectRows.Properties(type).FirstOrDefault(p => p.Name == column.Key) is { } property ? property.GetValue(item) : type.GetField(column.Key)?.GetValue(item);
+                    var value = properties.FirstOrDefault(p => p.Name == column.Key) is { } property ? property.GetValue(item) : type.GetField(column.Key)?.GetValue(item);
                     var columnType = column.Value?.GetType() ?? typeof(string);
                     row[column.Key] = value == null ? null : columnType == typeof(string) ? Convert.ToString(value, CultureInfo.InvariantCulture) : Convert.ChangeType(value, columnType);
                 }
