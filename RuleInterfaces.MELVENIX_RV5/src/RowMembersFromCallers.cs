@@ -50,7 +50,7 @@ namespace RuleInterfaces.MELVENIX_RV5
     {
         public bool DisregardMeanStress { get; set; }
         public double DynBendReductionFactor { get; set; }
-        public double HSWeldingType { get; set; }
+        public GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums.FEMFatigeWeldedType HSWeldingType { get; set; }
         public double K { get; set; }
         public double Km { get; set; }
         public double Kp { get; set; }

@@ -24,11 +24,13 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums
         // Names the CSR-H fatigue rule base (153) also compares with.
         TopOfExisting_HolePlate_1, Flangepr, StiffenerFlange, UnsymettricalStiffenerWelds, SymmetricalStiffenerWelds
     }
+
+    // TypeA..TypeC as the FE Fatigue Tool (075) names them; the rest as the RV5 FEM fatigue tasks (139) compare them.
+    public enum FEMFatigeWeldedType { TypeA, TypeB, TypeC, PartialPenetration, FilletWeldWithFreeToe, NotWelded, incidental, magnified }
 }
 
 namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel
 {
-    public enum FEMFatigeWeldedType { TypeA, TypeB, TypeC }
 
     /// <summary>The FE fatigue calculation file (.nhfef): general data, hot spots and the SIN result files.</summary>
     public partial class FEF_Model
