@@ -9,7 +9,8 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums
         _1_FA,
         _2_EAC,
         FA = _1_FA,
-        EAC = _2_EAC
+        EAC = _2_EAC,
+        FatigueAssessment = _1_FA
     }
 }
 

@@ -139,6 +139,9 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel
     public partial class FEMFatigueElement
     {
         public int elementNumber { get; set; }
+        /// <summary>Position of the element in the hot spot's element grid (u along the row, v the row).</summary>
+        public int u { get; set; }
+        public int v { get; set; }
         public List<FEMFatigueStresses> StressList { get; set; } = new List<FEMFatigueStresses>();
         public List<FEMFatigueStresses> StressList_Static_lowCycleFat { get; set; } = new List<FEMFatigueStresses>();
     }
@@ -150,6 +153,8 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel
         public double sigX { get; set; }
         public double sigY { get; set; }
         public double tauXY { get; set; }
+        public double tauXZ { get; set; }
+        public double tauYZ { get; set; }
         public double sigXmemb { get; set; }
         public double sigYmemb { get; set; }
         public double tauXYmemb { get; set; }
@@ -165,6 +170,7 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel
         public FEMFatigueHotSpotType Type { get; set; }
         public double DesignLife { get; set; }
         public double ElementWidth { get; set; }
+        public int JointCategory { get; set; }
         public double MinYieldStrength { get; set; }
         public SNCurveClass SNClass { get; set; }
         public Surface SurfaceOfWeld { get; set; }
@@ -183,7 +189,6 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel
     public partial class HotSpotWeldedTypea : HotSpotBase
     {
         public FEMFatigeWeldedType WeldedType { get; set; }
-        public int JointCategory { get; set; }
         public double Thickness_t1_net50 { get; set; }
         public double Thickness_t2_net50 { get; set; }
         public double Thickness_ta { get; set; }
@@ -250,9 +255,14 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel
 
     public partial class HotSpotFreeEdge : HotSpotBase
     {
-        public int JointCategory { get; set; }
         public double Thickness_t_net50 { get; set; }
         public List<FEMFatigueResults> ElementResults { get; set; }
+
+        /// <summary>Starts a new, empty list of per-element results.</summary>
+        public void MakeNewElementResults()
+        {
+            ElementResults = new List<FEMFatigueResults>();
+        }
 
         public static HotSpotFreeEdge NewDefaultHotSpot() => new HotSpotFreeEdge { Type = FEMFatigueHotSpotType.FreeEdge };
 
@@ -301,7 +311,6 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel
 
     public partial class HotSpotScreeningBracketToe : HotSpotBase
     {
-        public int JointCategory { get; set; }
         public StructuralDetailCategory StructuralDetailCategory { get; set; }
         public double Thickness_t1_net50 { get; set; }
         public double Thickness_t2_net50 { get; set; }
@@ -335,11 +344,12 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel
         public string Status { get; set; }
         public List<LoadCaseResults> LoadCases { get; set; } = new List<LoadCaseResults>();
         public List<LoadConditionResults> LoadConditions { get; set; } = new List<LoadConditionResults>();
-        public FEMFatigueResultsLowCycle ResultsLowCycle { get; set; }
+        public FEMFatigueResultsLowCycle ResultsLowCycle { get; set; } = new FEMFatigueResultsLowCycle();
     }
 
     public partial class LoadCaseResults
     {
+        public int ElementNumber { get; set; }
         public string Name { get; set; }
         public string LoadCondition { get; set; }
         public double sigma_membrane_HS1 { get; set; }
@@ -362,17 +372,45 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel
         public double delta_sigma_bending_HS2 { get; set; }
     }
 
+    public class ListLoadCaseResultsCrProp : List<LoadCaseResultsCrProp>
+    {
+    }
+
     public partial class FEMFatigueResultsLowCycle
     {
+        public double D_LCF { get; set; }
+        public double D_HCF { get; set; }
+        public double D_F_combined { get; set; }
+        public double T_F_combined { get; set; }
+        public string Status_combined { get; set; }
+        public List<FEMFatigueLowCycleIntermediateResults> IntermediateResults { get; set; } = new List<FEMFatigueLowCycleIntermediateResults>();
+    }
+
+    public partial class FEMFatigueLowCycleIntermediateResults
+    {
+        public string Name { get; set; }
+        public double lambda_n { get; set; }
+        public double delta_sigma_comb { get; set; }
     }
 
     public partial class FEMFatigueResultsFractMech
     {
-        public List<LoadCaseResults> LoadCases { get; set; } = new List<LoadCaseResults>();
+        public List<LoadCaseResultsFractMech> LoadCases { get; set; } = new List<LoadCaseResultsFractMech>();
+    }
+
+    public partial class LoadCaseResultsFractMech
+    {
+        public string Name { get; set; }
+        public string LoadCondition { get; set; }
+        public double sigma_membrane_HS1 { get; set; }
+        public double sigma_membrane_HS2 { get; set; }
+        public double sigma_bending_HS1 { get; set; }
+        public double sigma_bending_HS2 { get; set; }
     }
 
     public partial class LoadConditionResults
     {
+        public int ElementNumber { get; set; }
         public string Name { get; set; }
         public double Damage { get; set; }
         public double D_E_air { get; set; }
