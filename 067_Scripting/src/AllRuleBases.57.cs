@@ -653,18 +653,18 @@ namespace Scripting
                     // single point is used as it is, without the middle-point check below.
                     if (LCPs.Count == 1)
                     {
-                        LCPs[0].GetPressure(pressureSide, ref pS, ref pD, ref pTot);
+                        LCPs[0].GetPressure(pressureSide, out pS, out pD, out pTot);
                     }
                     else if (LCPs.Count > 1)
                     {
                         pS1 = 0;
                         pD1 = 0;
                         pTot1 = 0;
-                        LCPs[0].GetPressure(pressureSide, ref pS1, ref pD1, ref pTot1);
+                        LCPs[0].GetPressure(pressureSide, out pS1, out pD1, out pTot1);
                         pS2 = 0;
                         pD2 = 0;
                         pTot2 = 0;
-                        LCPs[LCPs.Count - 1].GetPressure(pressureSide, ref pS2, ref pD2, ref pTot2);
+                        LCPs[LCPs.Count - 1].GetPressure(pressureSide, out pS2, out pD2, out pTot2);
                         // The last point's length along the member is the denominator of the ratio
                         // below.
                         loncLength2 = LCPs[LCPs.Count - 1].LengthAlongMember;
@@ -695,7 +695,7 @@ namespace Scripting
                                     pS3 = 0;
                                     pD3 = 0;
                                     pTot3 = 0;
-                                    LCPs[i].GetPressure(pressureSide, ref pS3, ref pD3, ref pTot3);
+                                    LCPs[i].GetPressure(pressureSide, out pS3, out pD3, out pTot3);
 
                                     if (Math.Abs(pTot3) < 0.001)
                                     {
@@ -723,7 +723,7 @@ namespace Scripting
                         pSMid = 0;
                         pDMid = 0;
                         pTotMid = 0;
-                        LCPs[iMid].GetPressure(pressureSide, ref pSMid, ref pDMid, ref pTotMid);
+                        LCPs[iMid].GetPressure(pressureSide, out pSMid, out pDMid, out pTotMid);
                         // Compared by magnitude, so a larger negative middle pressure also wins.
                         // All three values are then taken from the middle point together.
                         if (Math.Abs(pTotMid) > Math.Abs(pTot))

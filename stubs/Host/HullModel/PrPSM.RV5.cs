@@ -34,6 +34,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public bool IsLowerPartAdjacent() => LowerPartAdjacent;
         public bool IsUpperSurfaceOfDeckCurComp() => UpperSurfaceOfDeckCurComp;
         public bool IsUpperSurfaceOfDeckAdjComp() => UpperSurfaceOfDeckAdjComp;
+        /// <summary>Whether the member lies below a longitudinal bulkhead (a bottom centreline girder under it).</summary>
+        public bool IsBelowLongBhd { get; set; }
 
         /// <summary>Corrosion additions [mm] the tasks store: attached plate, web, flange.</summary>
         public double Tc_plate { get; set; }
