@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using GeneralFunctions;
 using RuleInterfaces.MELVENIX_RV5;
 using GALDALOR.ShipRules.Common;
 using Allegro.TaskExecution;

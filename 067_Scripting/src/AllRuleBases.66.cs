@@ -34,7 +34,6 @@ namespace Scripting {
 //</GlobalCode>
 public  
 //<MethodVisibility>
-partial
 //</MethodVisibility>
  bool TresElasticSectionModulusOfPcStiffener(OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan stiffener, out double Z) {
 	    bool retVal = false;
@@ -84,7 +83,6 @@ partial
 	}
 	public  
 //<MethodVisibility>
-partial
 //</MethodVisibility>
  bool NetElasticMomentOfInertiaOfStiffener(GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrGeneralStiffener stiffener, out double I) {
 	    bool retVal = false;
@@ -127,7 +125,6 @@ partial
 	}
 	public  
 //<MethodVisibility>
-partial
 //</MethodVisibility>
  bool isSternSlammingApplicable(Ship ship, double XPositionInmm) {
 	    bool retVal = false;
@@ -166,7 +163,6 @@ partial
 	}
 	public  
 //<MethodVisibility>
-partial
 //</MethodVisibility>
  bool a_0_ss_OK(Ship Ship, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, out double a_0) {
 	    bool retVal = false;
@@ -225,7 +221,6 @@ partial
 	}
 	public  
 //<MethodVisibility>
-partial
 //</MethodVisibility>
  bool h_0_ss_OK(Ship ship, double z_pos, out double h_0) {
 	    bool retVal = false;
@@ -283,7 +278,6 @@ partial
 	}
 	public  
 //<MethodVisibility>
-partial
 //</MethodVisibility>
  bool C_ss_OK(Ship ship, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double z_pos, out double h_0, out double C) {
 	    bool retVal = false;
@@ -344,7 +338,6 @@ partial
 	}
 	public  
 //<MethodVisibility>
-partial
 //</MethodVisibility>
  bool P_SS_OK(Ship ship, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, double alpha, double xAP, double z_pos, out double C, out double h_0, out double fwv_uls, out double P_SS) {
 	    bool retVal = false;
@@ -453,7 +446,6 @@ partial
 	}
 	public  
 //<MethodVisibility>
-partial
 //</MethodVisibility>
  bool X_ss_OK(Ship Ship, double xAP, out double X) {
 	    bool retVal = false;
@@ -509,7 +501,6 @@ partial
 	}
 	public  
 //<MethodVisibility>
-partial
 //</MethodVisibility>
  bool P_PSM_sl_OK(double P_SSL, out double P_PSM_sl) {
 	    bool retVal = false;
@@ -553,7 +544,6 @@ partial
 	}
 	public  
 //<MethodVisibility>
-partial
 //</MethodVisibility>
  bool Welding_tleg1(double fC, int weldingType, RuleInterfaces.MELVENIX_RV5.EnumStiffenerCategory stiffenerCat, StiffenerTypeEnum stiffenerType, double tasbuilt, double f, out double tleg) {
 	    bool retVal = false;
@@ -612,7 +602,6 @@ partial
 	}
 	public  
 //<MethodVisibility>
-partial
 //</MethodVisibility>
  bool Welding_fyd_Ok(MEnumSteelType materialType, double ReH, double tensileRm, string materialName, double WeldReH, out double fyd) {
 	    bool retVal = false;
@@ -674,7 +663,6 @@ partial
 	}
 	public  
 //<MethodVisibility>
-partial
 //</MethodVisibility>
  bool Welding_fC_Ok(DNVRV5CompartmentData curCompContent, out double fC) {
 	    bool retVal = false;
@@ -730,7 +718,6 @@ partial
 	}
 	public  
 //<MethodVisibility>
-partial
 //</MethodVisibility>
  bool Welding_WeldReH_Ok(double ReH, out double WeldReH) {
 	    bool retVal = false;
@@ -781,7 +768,6 @@ partial
 	}
 	public  
 //<MethodVisibility>
-partial
 //</MethodVisibility>
  bool Welding_tw_Ok(RuleInterfaces.MELVENIX_RV5.EnumStiffenerCategory stiffenerCat, StiffenerTypeEnum stiffenerType, double tasbuilt, out double tw) {
 	    bool retVal = false;
@@ -839,7 +825,6 @@ partial
 	}
 	public  
 //<MethodVisibility>
-partial
 //</MethodVisibility>
  bool Welding_f1_Ok(int weldingType, out double f1) {
 	    bool retVal = false;
@@ -894,7 +879,6 @@ partial
 	}
 	public  
 //<MethodVisibility>
-partial
 //</MethodVisibility>
  bool Welding_f2_Ok(double weldingtype, double tasbuilt, double f, out double f2) {
 	    bool retVal = false;
@@ -957,7 +941,6 @@ partial
 	}
 	public  
 //<MethodVisibility>
-partial
 //</MethodVisibility>
  bool Welding_f3_Ok(int weldingType, double spacing, double lw, double sctr, double lweld, out double f3) {
 	    bool retVal = false;
@@ -1024,7 +1007,6 @@ partial
 	}
 	public  
 //<MethodVisibility>
-partial
 //</MethodVisibility>
  bool Welding_f0_Ok(double spacing, double lw, out double f0) {
 	    bool retVal = false;
@@ -1076,7 +1058,6 @@ partial
 	}
 	public  
 //<MethodVisibility>
-partial
 //</MethodVisibility>
  bool Welding_tleg_s(double fC, double fyd, double W1, double ls, double TauPerm, double tgap, double ts, out double tleg_s) {
 	    bool retVal = false;
@@ -1148,7 +1129,6 @@ partial
 	}
 	public  
 //<MethodVisibility>
-partial
 //</MethodVisibility>
  bool Welding_tleg_w(double fC, double fyd, double W2, double dwc, double SigmaPerm, double tgap, double tw, out double tleg_w) {
 	    bool retVal = false;

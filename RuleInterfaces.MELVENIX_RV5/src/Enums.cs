@@ -1036,7 +1036,19 @@ namespace RuleInterfaces.MELVENIX_RV5
         L3Profile = 7,
         SingleBulb = 8,
         DoubleBulb = 9,
-        Undefined = 0
+        Undefined = 0,
+        // Named by 067 AllRuleBases.65 and AllRuleBases.MELVENIX-RV5.Service
+        FlatBar,
+        Unspecified,
+        FB,
+        HP,
+        T,
+        L,
+        UC,
+        PN,
+        PART2BL,
+        BULBFLAT,
+        BULBFLATSP,
     }
 
     public enum fpEnum

@@ -88,6 +88,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>Section values of the stiffener taken perpendicular to the attached plate.</summary>
         public double NetSectionModulusPerpendicular { get; set; }
         public double GrossSectionModulusPerpendicular { get; set; }
+        /// <summary>The same section modulus with the thickness reduction (t_res) the rule bases take for it.</summary>
+        public double TresSectionModulusPerpendicular { get; set; }
         public double NetMomentOfInertiaPerpendicular { get; set; }
 
         public double NetSectionModulusOfStiffenerPerpendicularToAttachedPlate()
@@ -98,6 +100,11 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double GrossSectionModulusOfStiffenerPerpendicularToAttachedPlate()
         {
             return GrossSectionModulusPerpendicular;
+        }
+
+        public double TresSectionModulusOfStiffenerPerpendicularToAttachedPlate()
+        {
+            return TresSectionModulusPerpendicular;
         }
 
         public double NetMomentOfInertiaOfStiffenerPerpendicularToAttachedPlate()

@@ -30,6 +30,10 @@ namespace GALDALOR.Nauticus.Hull.Model
         public VesselAreaEnum VesselArea { get; set; }
         public CSRCompartmentTypeEnum Type { get; set; }
         public bool IsBallastDuct { get; set; }
+        /// <summary>What the compartment holds: liquid cargo, ballast water, dry bulk cargo.</summary>
+        public bool IsLiquidCargoTank { get; set; }
+        public bool IsBallastWaterTank { get; set; }
+        public bool IsDryBulkCargoHold { get; set; }
         public bool IsPressureValveEnabled { get; set; }
         /// <summary>Highest point of the compartment [mm].</summary>
         public double MaxZ { get; set; }

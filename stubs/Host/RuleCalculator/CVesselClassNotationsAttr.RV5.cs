@@ -16,5 +16,8 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
         }
 
         public bool IsmIceCodeNull() => iceCode == null;
+
+        /// <summary>The dry cargo notation code (046 sets it from its overview rows).</summary>
+        public int mDryCargo { get; set; }
     }
 }

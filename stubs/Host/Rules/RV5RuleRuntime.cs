@@ -42,6 +42,19 @@ namespace GALDALOR.BRIX.Rules.Runtime
 
         public static implicit operator RuleRuntimeEvaluationMode(bool exhaustiveEvaluation) => new RuleRuntimeEvaluationMode(exhaustiveEvaluation);
     }
+
+    /// <summary>The runtime's exhaustive-evaluation flag under the name 067 AllRuleBases.68 reads it by.</summary>
+    public readonly struct RuntimeExhaustiveEvaluation
+    {
+        public bool IsExhaustive { get; }
+
+        private RuntimeExhaustiveEvaluation(bool exhaustive)
+        {
+            IsExhaustive = exhaustive;
+        }
+
+        public static implicit operator RuntimeExhaustiveEvaluation(bool exhaustiveEvaluation) => new RuntimeExhaustiveEvaluation(exhaustiveEvaluation);
+    }
 }
 
 namespace GALDALOR.BRIX.Rules.Base.ScriptingSupport

@@ -297,3 +297,11 @@ namespace GALDALOR.BRIX.Rules.Runtime
         x3
     }
 }
+
+namespace GALDALOR.BRIX.Rules
+{
+    /// <summary>The runtime's base class of a rule base (067 AllRuleBases.65 derives AllRuleBases from it); the rule base holds its runtime services itself.</summary>
+    public abstract class RuleRuntime
+    {
+    }
+}

@@ -47,6 +47,11 @@ namespace Allegro.TaskExecution
 
         public List<Entry> Entries { get; } = new List<Entry>();
 
+        /// <summary>The message log the host's calculation libraries write to for this list (067 AllRuleBases.68 hands the list on as one).</summary>
+        public GALDALOR.Common.MessageLog Log { get; } = new GALDALOR.Common.MessageLog();
+
+        public static explicit operator GALDALOR.Common.MessageLog(RuleErrorList list) => list.Log;
+
         public void AddInformation(string message, string description) { Add(Severity.Information, message, description); }
         public void AddWarning(string message, string description) { Add(Severity.Warning, message, description); }
         public void AddError(string message, string description) { Add(Severity.Error, message, description); }

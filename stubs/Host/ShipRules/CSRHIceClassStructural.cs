@@ -18,6 +18,12 @@ namespace GALDALOR.ShipRules.Common
             throw NotHere();
         }
 
+        public static double IceBalticPlateRequirement(int iceClass, bool isTransverse, double spacing, double pressure,
+            double yieldReH, double tcInMillimeter, int tcid, GALDALOR.Common.MessageLog errList)
+        {
+            throw NotHere();
+        }
+
         public static double IceBalticAdditionalReqForIce1AxF(int iceClass, IceBeltRegion region, double spacingInMillimeter,
             double shipRuleLengthInMeter, double yieldReH)
         {
@@ -27,6 +33,13 @@ namespace GALDALOR.ShipRules.Common
         public static double IceWebThicknessReq(int iceClass, IceBeltRegion region, double pressure, double spacingInMillimeter,
             double hwInMillimeter, bool isTransverse, bool isFlatBar, double yieldReH, double tcInMillimeter, int tcid,
             RuleErrorList errList)
+        {
+            throw NotHere();
+        }
+
+        public static double IceWebThicknessReq(int iceClass, IceBeltRegion region, double pressure, double spacingInMillimeter,
+            double hwInMillimeter, bool isTransverse, bool isFlatBar, double yieldReH, double tcInMillimeter, int tcid,
+            GALDALOR.Common.MessageLog errList)
         {
             throw NotHere();
         }

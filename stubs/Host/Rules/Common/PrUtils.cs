@@ -64,5 +64,13 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public static bool IsWetDeck(MEnumLevel1 level1, MEnumLevel2 level2) => Is("WetDeck", level1, level2);
 
         public static bool isNaN(double value) => double.IsNaN(value);
+
+        /// <summary>The host's stiffener type of each profile type code (MStiffenerProperties.StType), filled by the host.</summary>
+        public static Dictionary<int, GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum> StiffenerTypes { get; } =
+            new Dictionary<int, GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum>();
+
+        /// <summary>The stiffener type of a profile type code; Unknown for a code the host holds none for.</summary>
+        public static GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum GetStiffenerType(int stiffenerType) =>
+            StiffenerTypes.TryGetValue(stiffenerType, out var type) ? type : GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum.Unknown;
     }
 }
