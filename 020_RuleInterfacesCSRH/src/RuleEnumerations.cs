@@ -441,6 +441,9 @@ namespace RuleInterfaces.CSRH
         No = 0,
         Yes = 1,
         ForCxOnly = 2,
+        // The names 025's HDF5 writer tests: a fresh row's (not yet set) state is left out, a valid one is ranked.
+        UnSetOrInitailized = No,
+        Valid = Yes,
     }
 
     public enum EnumPlateLocation

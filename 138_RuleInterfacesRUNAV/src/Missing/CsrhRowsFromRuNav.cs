@@ -13,7 +13,69 @@ namespace RuleInterfaces.CSRH
         public new EnumPlanePlateBucklingCase tableCase_tau { get; set; }
     }
     [Serializable] public class ISlendernessPlate : global::RuleInterfaces.RU_NAV.ISlendernessPlate { }
-    [Serializable] public class PlateBucklingResults : global::RuleInterfaces.RU_NAV.PlateBucklingResults { }
+    [Serializable] public class PlateBucklingResults : global::RuleInterfaces.RU_NAV.PlateBucklingResults
+    {
+        /// <summary>The buckling input, stresses and factors the CSR-H plate/stiffener buckling tasks (025, 113) copy in and 025's HDF5 writer reads.</summary>
+        public double a { get; set; }
+        public double alpha { get; set; }
+        public double B { get; set; }
+        public double b { get; set; }
+        public double c_1 { get; set; }
+        public double C_tau { get; set; }
+        public double C_x { get; set; }
+        public double c_x { get; set; }
+        public double C_y { get; set; }
+        public double c_y { get; set; }
+        public double deltaQmdf { get; set; }
+        public double E { get; set; }
+        public double F { get; set; }
+        public double F_long { get; set; }
+        public double F_tran { get; set; }
+        public double gamma_c { get; set; }
+        public double H { get; set; }
+        public EnumPlateBucklingResultValid isValid { get; set; }
+        public double K_tau { get; set; }
+        public double K_x { get; set; }
+        public double K_y { get; set; }
+        public double lambda_cx { get; set; }
+        public double lambda_cy { get; set; }
+        public double lambda_tau { get; set; }
+        public double lambda_x { get; set; }
+        public double lambda_y { get; set; }
+        public double lambdap_sqr { get; set; }
+        public string loadCondition { get; set; }
+        public double Mwh { get; set; }
+        public double Mwv { get; set; }
+        public string Name { get; set; }
+        public string PosNeg { get; set; }
+        public double psi_x { get; set; }
+        public double psi_y { get; set; }
+        public double q_v1 { get; set; }
+        public double q_v2 { get; set; }
+        public double Qwv { get; set; }
+        public double R { get; set; }
+        public double R_eH_P { get; set; }
+        public double radius { get; set; }
+        public double S { get; set; }
+        public string SagHog { get; set; }
+        public double sigma_cx { get; set; }
+        public double sigma_cy { get; set; }
+        public double sigma_E { get; set; }
+        public double sigma_hg1 { get; set; }
+        public double sigma_hg2 { get; set; }
+        public double sigma_x { get; set; }
+        public double sigma_y { get; set; }
+        public int stressCombinationCase { get; set; }
+        public double T { get; set; }
+        public double t_c { get; set; }
+        public double t_i_n50 { get; set; }
+        public double t_p_req { get; set; }
+        public string tableCase_sigma { get; set; }
+        public string tableCase_tau { get; set; }
+        public double tau { get; set; }
+        public double tau1 { get; set; }
+        public double tau2 { get; set; }
+    }
     [Serializable] public class PlateBucklingIntermediateResult : global::RuleInterfaces.RU_NAV.PlateBucklingIntermediateResult { }
     [Serializable] public class MainFrameBucklingResults : global::RuleInterfaces.RU_NAV.MainFrameBucklingResults { }
     [Serializable] public class MainFrameIntermediateBucklingResults : global::RuleInterfaces.RU_NAV.MainFrameIntermediateBucklingResults { }

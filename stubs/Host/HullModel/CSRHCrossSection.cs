@@ -6,6 +6,9 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     public partial class PrCrossSection
     {
         public double DeckHeightAtCL { get; set; }
+        /// <summary>The section is of a bulk carrier; of a single-sided one.</summary>
+        public bool IsBulkCarrier { get; set; }
+        public bool IsSingleSidedBulkCarrier { get; set; }
         /// <summary>Lower and upper z of the topside tank's sloping plate and of its vertical (hopper) part.</summary>
         public double TopWingBottomPlateZ { get; set; }
         public double TopWingTopPlateZ { get; set; }

@@ -116,6 +116,29 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     public partial class PrPanel
     {
         public PrCrossSection prCrossSection { get; set; }
+
+        /// <summary>Unit direction (x = 0, y, z) of the segment of the panel's curve (Panel.CurveNodes, start to end)
+        /// nearest the point; the zero vector when the panel has no segment.</summary>
+        public GALDALOR.Nauticus.Hull.Basis.Trigonometry.Vector GetDirectionVector(OBBEBEX.One.Geometry.Point3D point)
+        {
+            var nodes = Panel.CurveNodes;
+            double best = double.MaxValue, dirY = 0, dirZ = 0;
+            for (int i = 0; i + 1 < nodes.Count; i++)
+            {
+                double dy = nodes[i + 1].Y - nodes[i].Y, dz = nodes[i + 1].Z - nodes[i].Z, length2 = dy * dy + dz * dz;
+                if (length2 == 0)
+                    continue;
+                double t = System.Math.Max(0, System.Math.Min(1, ((point.Y - nodes[i].Y) * dy + (point.Z - nodes[i].Z) * dz) / length2));
+                double offY = nodes[i].Y + t * dy - point.Y, offZ = nodes[i].Z + t * dz - point.Z, off = offY * offY + offZ * offZ;
+                if (off < best)
+                {
+                    best = off;
+                    dirY = dy / System.Math.Sqrt(length2);
+                    dirZ = dz / System.Math.Sqrt(length2);
+                }
+            }
+            return new GALDALOR.Nauticus.Hull.Basis.Trigonometry.Vector(0, dirY, dirZ);
+        }
     }
 
     /// <summary>A span of a transverse stiffener, a stiffener of its own (start and end point, panel: PrLocalScantling).</summary>

@@ -151,6 +151,9 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public List<object> WeldingResults { get; } = new List<object>();
 
         public CompAndLoadsDS.CCompartment GetCurrentCsisCompartment() => CurrentCsisCompartment;
+        /// <summary>The CSIS compartment on the stiffener's other side.</summary>
+        public CompAndLoadsDS.CCompartment AdjacentCsisCompartment { get; set; }
+        public CompAndLoadsDS.CCompartment GetAdjacentCsisCompartment() => AdjacentCsisCompartment;
         public void AddConnectionStrengthImpactResult(object result) => ConnectionStrengthImpactResults.Add(result);
         public void AddWeldingResult(object result) => WeldingResults.Add(result);
     }

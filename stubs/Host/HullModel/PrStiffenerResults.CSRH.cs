@@ -29,6 +29,14 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
         public void AddYieldingResult(object result) => YieldingResults.Add(result);
         public void AddBowImpactResult(object result) => BowImpactResults.Add(result);
+        public void AddBucklingIntermediateResult(object result) => BucklingInterMediateResults.Add(result);
+
+        /// <summary>The largest buckling utilisation (eta_act / eta_all) the buckling task found, and its rule interface row.</summary>
+        public double MaxBucklingUtilisation { get; set; }
+        public object MaxBucklingUtilisationRuleInterfaceObject { get; set; }
+        /// <summary>The stiffener lies in a cargo hold; it is on the bottom (sloping plate) of a topside tank.</summary>
+        public bool IsInCargoHold { get; set; }
+        public bool IsTopSideTankBottom { get; set; }
     }
 
     public partial class PrStiffenerGroup
