@@ -441,9 +441,12 @@ namespace RuleInterfaces.CSRH
         No = 0,
         Yes = 1,
         ForCxOnly = 2,
-        // The names 025's HDF5 writer tests: a fresh row's (not yet set) state is left out, a valid one is ranked.
+        // The names 025's plate buckling task sets and its HDF5 writer tests: a fresh row's (not yet set) state is
+        // left out, a valid one is ranked, a set but invalid one is listed only.
         UnSetOrInitailized = No,
         Valid = Yes,
+        IsValid = Yes,
+        NotValid = 3,
     }
 
     public enum EnumPlateLocation

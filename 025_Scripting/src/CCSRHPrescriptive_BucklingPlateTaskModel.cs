@@ -188,9 +188,9 @@ namespace Scripting
             plateBucklingIntermediateResult = new PlateBucklingIntermediateResult();
             plateBucklingIntermediateResult.PanelScriptId = prPlate.prPanel.Panel.ScriptId;
             plateBucklingIntermediateResult.PanelName = prPlate.prPanel.Name;
-            plateBucklingIntermediateResult.PlateScriptId = (int)prPlate.ScriptId;
+            plateBucklingIntermediateResult.PlateScriptId = prPlate.ScriptId;
             plateBucklingIntermediateResult.PlateName = prPlate.Name;
-            plateBucklingIntermediateResult.EppScriptId = (int)prEPP.Id;
+            plateBucklingIntermediateResult.EppScriptId = prEPP.Id;
             plateBucklingIntermediateResult.XPos = XPositionInmm;
             plateBucklingIntermediateResult.StartY = prEPP.StartPoint.Y;
             plateBucklingIntermediateResult.StartZ = prEPP.StartPoint.Z;

@@ -9,6 +9,10 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>The section is of a bulk carrier; of a single-sided one.</summary>
         public bool IsBulkCarrier { get; set; }
         public bool IsSingleSidedBulkCarrier { get; set; }
+        /// <summary>The section's transverse bulkheads stand on lower stools.</summary>
+        public bool LowerStools { get; set; }
+
+        public bool HasLowerStools() => LowerStools;
         /// <summary>Lower and upper z of the topside tank's sloping plate and of its vertical (hopper) part.</summary>
         public double TopWingBottomPlateZ { get; set; }
         public double TopWingTopPlateZ { get; set; }

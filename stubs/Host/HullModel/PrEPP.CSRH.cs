@@ -46,6 +46,36 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
         public CompAndLoadsDS.CCompartment GetCurrentCsisCompartment() => CurrentCsisCompartment;
         public CompAndLoadsDS.CCompartment GetAdjacentCsisCompartment() => AdjacentCsisCompartment;
+        /// <summary>The breadth of a horizontally corrugated bulkhead's corrugation [mm].</summary>
+        public double HorizontalCorrugationBreadth { get; set; }
+        /// <summary>The minimum gross, net and effective net thickness of the plates the panel spans [mm].</summary>
+        public double MinGrossThickness { get; set; }
+        public double MinNetThickness { get; set; }
+        public double MinNetThicknessEffective { get; set; }
+        /// <summary>The fraction of the panel's length that is curved.</summary>
+        public double CurvedLengthFraction { get; set; }
+        /// <summary>The largest buckling utilisation the plate buckling task found, its rule interface and result rows,
+        /// and whether it came from the curved panel check.</summary>
+        public double MaxBucklingUtilisation { get; set; }
+        public object MaxBucklingUtilisationRuleInterfaceObject { get; set; }
+        public object MaxBucklingUtilisationResultsObject { get; set; }
+        public bool MaxBucklingUtilisationCurvedPanel { get; set; }
+
+        /// <summary>Whether the panel is part of a vertically corrugated bulkhead; if so, its flange and web widths.</summary>
+        public bool IsVerticallyCorrugatedBhd(ref double b_f, ref double b_w)
+        {
+            double b_w_proj = 0;
+            return IsVerticallyCorrugatedBhd(ref b_f, ref b_w, ref b_w_proj);
+        }
+
+        /// <summary>Whether the panel is part of a horizontally corrugated bulkhead; if so, its corrugation's breadth.</summary>
+        public bool IsHorizontallyCorrugatedBhd(ref double b)
+        {
+            if (!HorizontallyCorrugatedBhd)
+                return false;
+            b = HorizontalCorrugationBreadth;
+            return true;
+        }
 
         /// <summary>Whether the panel is part of a vertically corrugated bulkhead; if so, its corrugation's widths.</summary>
         public bool IsVerticallyCorrugatedBhd(ref double b_f, ref double b_w, ref double b_w_proj) =>
