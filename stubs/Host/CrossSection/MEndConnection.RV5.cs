@@ -6,6 +6,10 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     {
         /// <summary>Height of the supporting stiffener [m].</summary>
         public double SuppStiffHeight { get; set; }
+        /// <summary>Thickness of the supporting stiffener and of the aft and forward brackets [mm] (the CSR-H 096 bend-span tables return them).</summary>
+        public double SuppStiffThickness { get; set; }
+        public double BracketThicknessAft { get; set; }
+        public double BracketThicknessFwd { get; set; }
         /// <summary>The triangular bracket's toe has a scallop.</summary>
         public bool TriBracketToeScallop { get; set; }
         /// <summary>The connection lies in a double skin.</summary>

@@ -7,18 +7,24 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     // Member names as the RV5 rule bases name them.
     public enum EHeelType
     {
-        None, Heel25, Heel50, HeelNone, HeelFace, HeelBorder, Flanged, Radiused, Square, Straight
+        None, Heel25, Heel50, HeelNone, HeelFace, HeelBorder, Flanged, Radiused, Square, Straight,
+        // the names the CSR-H 096 bend-span tables compare
+        SchnitzerFlat, Soft, Stiff
     }
 
     public enum ESuppStiffener
     {
         None, No, AStiff, FStiff, Facemat, Fender, Afterward, Forward, AfterwardTriBracketOnly, ForwardTriBracketOnly,
-        SuppStiffenerNone, SuppStiffenerNoSide, SuppStiffenerAft, SuppStiffenerFwd, SuppStiffenerBothSides
+        SuppStiffenerNone, SuppStiffenerNoSide, SuppStiffenerAft, SuppStiffenerFwd, SuppStiffenerBothSides,
+        // the names the CSR-H 096 bend-span tables compare
+        BracketLow, TriBrackets
     }
 
     public enum EBracketType
     {
-        None, BktNone, BktTriangular, BktCircleCutout
+        None, BktNone, BktTriangular, BktCircleCutout,
+        // the names the CSR-H 096 bend-span tables compare
+        CircularHole, FLBracket, TriBracket
     }
 
     public partial class MStiffener
