@@ -45,6 +45,8 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         , NormalBallast, AMMC_GDAE, FLOODED, SeaGoing
         // Named by the CSR-H fatigue rule bases (096 AllRuleBases.3).
         , MaxSagging, MaxHogging, EmptyHold, NonHomogeneousLC, BallastHoldSagging
+        // Named by the CSR-H fatigue rule bases (096 AllRuleBases.8).
+        , Heavy_ballast
     }
 
     /// <summary>The short text of a loading type, the name its loading conditions carry (the enum member's name).</summary>

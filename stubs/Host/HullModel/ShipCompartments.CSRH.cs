@@ -35,10 +35,28 @@ namespace GALDALOR.Nauticus.Hull.Model
             holdNo = no;
             return true;
         }
+
+        /// <summary>The two transverse bulkhead positions [m] bounding the cargo hold each frame lies in (a run or test fills them).</summary>
+        public System.Collections.Generic.Dictionary<string, (double First, double Second)> CargoHoldTBHDAtFrame { get; } = new System.Collections.Generic.Dictionary<string, (double First, double Second)>();
+
+        /// <summary>The transverse bulkhead positions bounding the hold at the frame; false where no cargo hold holds it.</summary>
+        public bool CargoHoldTBHDOfHoldInCrossSection(string frame, ref double first, ref double second)
+        {
+            if (frame == null || !CargoHoldTBHDAtFrame.TryGetValue(frame, out var bounds))
+                return false;
+            first = bounds.First;
+            second = bounds.Second;
+            return true;
+        }
     }
 
     public partial class ShipCompartments : CompartmentsCollection
     {
+        /// <summary>Numbers of the cargo holds that are heavy ballast holds (a run or test fills them).</summary>
+        public System.Collections.Generic.HashSet<int> HeavyBallastHolds { get; } = new System.Collections.Generic.HashSet<int>();
+
+        public bool IsHeavyBallastHold(int holdNo) => HeavyBallastHolds.Contains(holdNo);
+
         /// <summary>The ship model's CSR-H compartment made from a CSIS compartment row (by name), or null.</summary>
         public CSRHCompartmentData GetCSRHCompartmentDataFromCsisComp(CCompartment compartment) =>
             compartment == null || compartment.IsmNameNull() ? null : CSRH.FirstOrDefault(c => c.Name == compartment.mName);
