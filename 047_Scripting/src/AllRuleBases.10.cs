@@ -1,7 +1,5 @@
 using System;
 using GALDALOR.Nauticus.Hull.Model;
-using MEnumStiffenerManufact = GALDALOR.Nauticus.CrossSectionComponent.Model.EnumStiffenerManufact;
-using MEnumStiffenerGroup = GALDALOR.Nauticus.CrossSectionComponent.Model.EnumStiffenerGroup;
 using MEnumEndConnectsStiffener = GALDALOR.Nauticus.CrossSectionComponent.Model.EnumEndConnectsStiffener;
 using MEnumEndConnectsStiffenerClosedCollar = GALDALOR.Nauticus.CrossSectionComponent.Model.EnumEndConnectsStiffenerClosedCollar;
 using MEnumMatlYieldPt = GALDALOR.Nauticus.CrossSectionComponent.Model.EnumMatlYieldPt;
@@ -18,18 +16,42 @@ namespace Scripting
 {
     public partial class AllRuleBases
     {
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
         private GALDALOR.BRIX.Rules.Runtime.IRuleRuntimeServices rts;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
 public bool CSRHFatigue_SimplifiedStressAnalysis_Ch9Sec3_WavePressureCorrection_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
 public bool CSRHFatigue_SimplifiedStressAnalysis_Ch9Sec3_FA_OffsetFactor_OK_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
 public bool CSRHFatigue_SimplifiedStressAnalysis_Ch9Sec3_HPEquivalentGeneral_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
 public bool CSRHFatigue_SimplifiedStressAnalysis_Ch9Sec3_HotSpotStressRange_HotSpotLoadCase_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
 public bool CSRHFatigue_SimplifiedStressAnalysis_Ch9Sec3_HotSpotMeanStress_HotSpotLoadCase_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
 public bool CSRHFatigue_SimplifiedStressAnalysis_Ch9Sec3_StressDueToSWHullGirderBM_HotSpotLoadCase_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
 public bool CSRHFatigue_SimplifiedStressAnalysis_Ch9Sec3_C_Ht_Fatigue_OKReductionCoeffDueToCombWithWarpingStress_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
 public bool CSRHFatigue_Evaluation_Ch9Sec3_Convert_LoadCaseKGV2EJ_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
 public bool CSRHFatigue_Evaluation_Ch9Sec3_Convert_LoadCase_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
 public bool CSRHFatigue_Evaluation_Ch9Sec3_SigmaGDStress_HullGirderWaveMoment_Executed;
+#endif
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.cs
 public bool CSRHFatigue_Evaluation_Ch9Sec3_Convert_ToStruct_Executed;
+#endif
 /// <summary>
 /// Nonlinear correction factor for wave pressure near the waterline, piecewise in (z - T_LC) / h_w.
 /// The pieces join without jumps: at 2h_w above T_LC the value is 1, it falls to 0.5 at 1.8h_w,

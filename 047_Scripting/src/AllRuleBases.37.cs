@@ -27,6 +27,7 @@ public partial class AllRuleBases
     /// This rule gives the hull girder bending stress at height iz from the still water and wave
     /// moments. It returns false when Iy is outside 0.001 to 1E+99.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
     public bool OBBEBEX_Pt5_Ch2_Sec2_2_3_SigHG(int iMode, double iMSW, double iMWV, double iIy, double iZn, double iz, out double oSigHG, out int oNumErr, MessageLog uMessageLog)
     {
         bool result = false;
@@ -116,11 +117,13 @@ public partial class AllRuleBases
         }
         return result;
     }
+#endif
 
     /// <summary>
     /// This rule gives the hull girder shear stress from the still water and wave shear forces,
     /// with toff required to be at least 0.001.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
     public bool OBBEBEX_Pt5_Ch2_Sec2_2_3_TauHG(int iMode, double iQSW, double iQWV, double itoff, double iqv, out double oTauHG, out int oNumErr, MessageLog uMessageLog)
     {
         bool result = false;
@@ -200,11 +203,13 @@ public partial class AllRuleBases
         }
         return result;
     }
+#endif
 
     /// <summary>
     /// This rule gives the required vertical moment of inertia from the scantling length and the
     /// combined moment.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.71.cs
     public bool OBBEBEX_Pt5_Ch2_Sec4_2_4_1(int iMode, double iL, double iMSW, double iMWV, out double oIy, out int oNumErr, MessageLog uMessageLog)
     {
         bool result = false;
@@ -279,11 +284,13 @@ public partial class AllRuleBases
         }
         return result;
     }
+#endif
 
     /// <summary>
     /// This rule gives the two partial factors for the permissible stress. iType must be 0 or 1,
     /// XbL must be within about 0 to 1, ReH within 100 to 1000, and k within 0 to 1.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
     public bool OBBEBEX_Pt5_Ch2_Sec4_2_4_2_Gamma(int iMode, int iType, bool iRSD, double iXbL, double iReH, double ik, out double oGamma1, out double oGamma2, out int oNumErr, MessageLog uMessageLog)
     {
         bool result = false;
@@ -380,7 +387,9 @@ public partial class AllRuleBases
         }
         return result;
     }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
     public bool OBBEBEX_Pt5_Ch2_Sec4_2_4_2_perm(int iMode, int iType, bool iRSD, double iXbL, double iReH, double ik, double iSigX, double iTau, out double oSigTauEq, out double oSigTauPerm, out int oNumErr, MessageLog uMessageLog)
     {
         bool result = false;
@@ -470,11 +479,13 @@ public partial class AllRuleBases
         }
         return result;
     }
+#endif
 
     /// <summary>
     /// This rule picks the bending moments and shear forces for a hogging or sagging load case at a
     /// given position.
     /// </summary>
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
     public bool OBBEBEX_Pt5_Ch2_Sec4_2_2(int iMode, double iXdL, bool iHogging, double iMSWhog, double iMSWsag, double iMWVhog, double iMWVsag, double iQSWmax, double iQSWmin, double iQWVmax, double iQWVmin, out double oMSW_lc, out double oMWV_lc, out double oQSW_lc, out double oQWV_lc, out int oNumErr, MessageLog uMessageLog)
     {
         bool result = false;
@@ -585,6 +596,7 @@ public partial class AllRuleBases
         }
         return result;
     }
+#endif
 
     public bool HotSpotStressRange_Plate(HotSpotLoadCasePlate hotSpotLoadCase)
     {

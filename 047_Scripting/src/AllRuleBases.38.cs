@@ -536,6 +536,7 @@ namespace Scripting
 		
 		}
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
 		public bool a_coeff_OK(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum,RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,out double a1,out double a2,out double a3,out double a4,out double a5)
 		{
 		
@@ -576,7 +577,9 @@ namespace Scripting
 			}
 			return rslt;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
 		public bool b_coeff_OK(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum,RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,out double b1,out double b2,out double b3,out double b4,out double b5)
 		{
 		
@@ -611,7 +614,9 @@ namespace Scripting
 			}
 			return rslt;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
 		public bool c_coeff_OK(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum,RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,out double c1,out double c2,out double c3,out double c4,out double c5)
 		{
 		
@@ -646,7 +651,9 @@ namespace Scripting
 			}
 			return rslt;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
 		public bool d_coeff_OK(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum,RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,out double d1,out double d2,out double d3,out double d4,out double d5)
 		{
 		
@@ -686,7 +693,9 @@ namespace Scripting
 			}
 			return rslt;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
 		public bool e_coeff_OK(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum,RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,out double e1,out double e2,out double e3,out double e4,out double e5)
 		{
 		
@@ -721,7 +730,9 @@ namespace Scripting
 			}
 			return rslt;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.40.cs
 		public bool Lref_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM,RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads,out double Lref)
 		{
 		
@@ -755,7 +766,9 @@ namespace Scripting
 			}
 			return rslt;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.40.cs
 		public bool f_coeff_OK(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum,RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,out double F)
 		{
 		
@@ -776,7 +789,9 @@ namespace Scripting
 			}
 			return rslt;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.40.cs
 		public bool g_coeff_OK(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum,RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,out double G)
 		{
 		
@@ -795,7 +810,9 @@ namespace Scripting
 			}
 			return rslt;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.40.cs
 		public bool h_coeff_OK(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum,RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,out double H)
 		{
 		
@@ -814,5 +831,6 @@ namespace Scripting
 			}
 			return rslt;
 		}
+#endif
     }
 }

@@ -13,6 +13,7 @@ namespace Scripting {
 	public partial class AllRuleBases {
 
 		#region Methods
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.74.cs
 		public bool CZP_0_OK(
 
 		Ship shipHM, 
@@ -93,9 +94,11 @@ namespace Scripting {
 			}
 			return CZP_0_OK;
 		}
+#endif
 
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.74.cs
 		public bool fTL_LC_OK(
 
 		Ship shipHM, 
@@ -143,7 +146,9 @@ namespace Scripting {
 			}
 			return fTL_LC_OK;
 		}
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.74.cs
 		public bool fBL_OK(
 
 		Ship shipHM, 
@@ -194,6 +199,7 @@ namespace Scripting {
 			}
 			return fBL_OK;
 		}
+#endif
 
 		private bool ThicknessEffect_Stiffener_Sub1(
 			MEnumStiffenerGroup stiffenerType, 

@@ -7,6 +7,7 @@ namespace Scripting
 {
 public partial class AllRuleBases {
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases_cs.cs
   public bool Get_tC1side_IACS_S11 (bool thisIsaPlate, RR.ICorrPlateIACS thePlate, RR.ICorrStiffenerIACS theStiffener, out double tC1side)
   {
     // Read but not used in this method. Only the dispatchers that chain _Sub rules consult the
@@ -299,11 +300,13 @@ public partial class AllRuleBases {
     }
     return GALDALOR_BRIX_Rules_Runtime_RetVal;
   }
+#endif
 
   /// <summary>
   /// This is a table lookup of S-N curve parameters in air by detail class. It returns false, with
   /// all outputs 0, for any class not listed.
   /// </summary>
+#if RV5_REPEAT // one copy: 139_Scripting/src/AllRuleBases.cs
   public bool Tbl_S_N_paramsAir_Jul2024 (GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums.SNCurveClass Class, out double K2, out double m, out double delSig_q)
   {
     bool GALDALOR_BRIX_Rules_Runtime_RuleBaseExhaustiveEvaluation = (rts != null ? rts.ExhaustiveEvaluation : false);
@@ -402,6 +405,7 @@ public partial class AllRuleBases {
     }
     return GALDALOR_BRIX_Rules_Runtime_RetVal;
   }
+#endif
 
 
   /// <summary>

@@ -5,7 +5,6 @@ using GALDALOR.BRIX.Rules.RuleImplementations;
 using GALDALOR.BRIX.Rules.Tasks.Json;
 
 using GALDALOR.BRIX.Rules.Runtime;
-using static GALDALOR.BRIX.Rules.Runtime.DebugHelper;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalc;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalc.GALRETO;

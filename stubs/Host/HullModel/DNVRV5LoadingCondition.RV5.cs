@@ -12,6 +12,8 @@ namespace GALDALOR.Nauticus.Hull.Model
         public double Kr { get; set; }
         /// <summary>Displacement in this condition [t].</summary>
         public double Displacement { get; set; }
+        /// <summary>Fraction beta_j of the maximum permissible still-water bending moment the condition reaches (047's fatigue rule bases).</summary>
+        public double FractionOfMaxPermissibleSWBM { get; set; }
         /// <summary>Waterplane area in this condition [m2].</summary>
         public double WaterplaneArea { get; set; }
         /// <summary>The density the condition's liquid loads are taken with.</summary>

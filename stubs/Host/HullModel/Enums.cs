@@ -47,6 +47,8 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         , MaxSagging, MaxHogging, EmptyHold, NonHomogeneousLC, BallastHoldSagging
         // Named by the CSR-H fatigue rule bases (096 AllRuleBases.8).
         , Heavy_ballast
+        // Named by the RV5 fatigue rule bases (047 AllRuleBases.10/.40).
+        , HeavyBallast, MinimumLoad, BallastOnlyMale
     }
 
     /// <summary>The short text of a loading type, the name its loading conditions carry (the enum member's name).</summary>

@@ -1,7 +1,7 @@
 // Stand-in for the hull application's prescriptive fatigue model (GALDALOR.Nauticus.Hull.FatigueComponent
 // FatigueStiffener: the fatigue analysis object a stiffener carries for its current hot spot; a stiffener's profile
-// group and manufacture and its attached plate breadth; absent host), as the RV5 047 and CSR-H 096 fatigue rule bases
-// read them: plain data the fatigue tasks (or a test) fill.
+// group and manufacture and its attached plate breadth; the section's inner bottom height through CrossSectionUtils;
+// absent host), as the RV5 047 and CSR-H 096 fatigue rule bases read them: plain data the fatigue tasks (or a test) fill.
 using GALDALOR.Nauticus.Hull.CrossSection;
 
 namespace GALDALOR.Nauticus.Hull.FatigueComponent
@@ -56,6 +56,18 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     {
         /// <summary>Breadth of the attached plate (the stiffener spacing) [mm].</summary>
         public double bplate { get; set; }
+    }
+
+    public partial class MCrossSection
+    {
+        /// <summary>Height of the inner bottom above base [m] (a run or test fills it).</summary>
+        public double InnerBottomHeight { get; set; }
+    }
+
+    /// <summary>The host's section look-ups the fatigue rule bases call.</summary>
+    public static class CrossSectionUtils
+    {
+        public static double GetCrossSectionInnerBottomHeight(MCrossSection crossSection) => crossSection.InnerBottomHeight;
     }
 }
 
