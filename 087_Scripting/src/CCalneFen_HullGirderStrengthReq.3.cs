@@ -13,16 +13,8 @@ namespace Scripting
 	using Allegro.Core;
 	using Allegro.Core.Operators;
 	using RuleInterfaces.MELVENIX_RV5;
-	using static GALDALOR.Nauticus.Hull.Model.CasualtyLeakageCategoriesEnum;
-	using static GALDALOR.Nauticus.Hull.Model.CasualtyResidualStrengthConditionEnum;
-	using static GALDALOR.Nauticus.Hull.Model.CasualtyScenarioBaseEnum;
-	using static GALDALOR.Nauticus.Hull.Model.CasualtyScenarioTypeEnum;
 	using static GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum;
-	using static GALDALOR.Nauticus.Hull.Model.CSRHResidualStrengthConditionEnum;
 	using static GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum;
-	using static GALDALOR.Nauticus.Hull.Model.DamageCasualtyResult;
-	using static GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.HullGirderStrengthPoint;
-	using static GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.HullGirderStrengthPointAndId;
 	using static RuleInterfaces.MELVENIX_RV5.EnumHullGirderStrengthPos;
 	
 	using GALDALOR.ShipRules.Common.Commands;

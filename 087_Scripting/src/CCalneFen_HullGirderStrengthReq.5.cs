@@ -1,9 +1,6 @@
 using System;
 using Queries = GALDALOR.ShipRules.Common.Queries;
 using Commands = GALDALOR.ShipRules.Common.Commands;
-using AllRuleBases = Rules.AllRuleBasesEXT;
-using EnumsExt = Rules.MEnumsExt;
-using RuleBaseFunctions = Rules.RuleBaseFunctions;
 
 using GALDALOR.ShipRules.Common;
 using GALDALOR.BRIX.Rules;

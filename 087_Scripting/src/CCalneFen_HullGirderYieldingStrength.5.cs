@@ -1,10 +1,8 @@
 using System;
 using Scripting;
-using Model;
 using GALDALOR.Rules;
 using GALDALOR.Rules.Tasks;
 using GALDALOR.Rules.Validation.Base;
-using Basis;
 using GALDALOR.Common;
 using GALDALOR.Common.MessageHandler;
 using GALDALOR.Nauticus.Hull.HullModel;
@@ -21,7 +19,7 @@ namespace Scripting
 {
 	public partial class CCalneFen_HullGirderYieldingStrength : GALDALOR.ShipRules.Common.TaskDiagramBase
 	{
-		public static bool Calculate_Wave_Hull_Girder_Loads402ec3b2_21b3_40f5_a1de_a073e585027d(ref GALDALOR.Nauticus.Hull.Model.Ship Ship, ref double XPositionInmm, ref double scalingFactorSagMwv, ref double scalingFactorHogMwv, ref double XPositionInm, ref bool torsionApplicable, ref double I_t, ref double I_omega, ref GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum loadScenario, ref GALDALOR.Nauticus.Hull.Model.DNVRV5LoadingCondition loadingCondition, ref GALDALOR.Nauticus.Hull.Model.CSRHLoadCaseEnum loadCase, ref RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, ref RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, ref RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, ref RuleInterfaces.MELVENIX_RV5.ListHullGirderLoad hullGirderLoads, ref double M_tau_st, ref double M_sig_wt_LC, ref double M_wt_LC_max, ref double M_wt_LC, ref double M_wh_LC, ref double M_wv_LC, ref double M_tau_wt_LC, ref double Q_wv_LC, ref GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ListDouble factors_sig_st, ref GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ListDouble factors_tau_st, GALDALOR.ShipRules.Common.IRuleService Service = null)
+		public static bool Calculate_Wave_Hull_Girder_Loads402ec3b2_21b3_40f5_a1de_a073e585027d(ref GALDALOR.Nauticus.Hull.Model.Ship Ship, ref double XPositionInmm, ref double scalingFactorSagMwv, ref double scalingFactorHogMwv, ref double XPositionInm, ref bool torsionApplicable, ref double I_t, ref double I_omega, ref GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum loadScenario, ref GALDALOR.Nauticus.Hull.Model.DNVRV5LoadingCondition loadingCondition, ref GALDALOR.Nauticus.Hull.Model.CSRHLoadCaseEnum loadCase, ref RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, ref RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, ref RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, ref RuleInterfaces.MELVENIX_RV5.ListHullGirderLoad hullGirderLoads, ref double M_tau_st, ref double M_sig_wt_LC, ref double M_wt_LC_max, ref double M_wt_LC, ref double M_wh_LC, ref double M_wv_LC, ref double M_tau_wt_LC, ref double Q_wv_LC, ref Scripting.ListDouble factors_sig_st, ref Scripting.ListDouble factors_tau_st, GALDALOR.ShipRules.Common.IRuleService Service = null)
 		{
 			// en:Section Calculate vertical and horizontal wave and dynamic weight hull girder bending moments. 5-3 /1.3-1.7 / 5.3
 			
@@ -70,9 +68,9 @@ namespace Scripting
 			// This runs for static conditions too. Callers loop over these factors: one pass (+1)
 			// without torsion, and two passes (+1, -1) with torsion, so the static warping part is
 			// taken both ways.
-			factors_sig_st = new GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ListDouble();
+			factors_sig_st = new Scripting.ListDouble();
 			factors_sig_st.Add(1.0);
-			factors_tau_st = new GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ListDouble();
+			factors_tau_st = new Scripting.ListDouble();
 			factors_tau_st.Add(1.0);
 			if (torsionApplicable)
 			{

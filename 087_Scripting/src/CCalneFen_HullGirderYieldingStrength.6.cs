@@ -19,12 +19,6 @@ using R = GALDALOR.BRIX.Rules.Tasks ;
 using RuleInterfaces.MELVENIX_RV5;
 
 using Helpers = GALDALOR.BRIX.Rules.Tasks.Helpers ;
-using CReadCalneFen_205007_Ch_5_Sec_2_2_3 =
-  RuleInterfaces.MELVENIX_RV5.IReadCDNVPt5Ch205007Ch5Sec22Service;
-using CReadCalneFen_205007_Ch_5_Sec_4 =
-  RuleInterfaces.MELVENIX_RV5.IReadCDNVPt5Ch2205007Ch5Sec4Service;
-using static GALDALOR.BRIX.Rules.Tasks.Helpers.PrescriptiveHelpers;
-using static GALDALOR.Nauticus.Hull.Basis.Core.BasisFunctions;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using RuleInterfaces;

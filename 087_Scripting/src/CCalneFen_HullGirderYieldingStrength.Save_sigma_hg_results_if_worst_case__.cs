@@ -5,7 +5,6 @@ namespace Scripting {
     using GALDALOR.BRIX.Rules.Tasks;
     using MELVENIX.ShipRules.Scripting;
     using GALDALOR.Nauticus.Hull.Model;
-    using DNVB.Nauticus.Hull.Tasks;
     using GALDALOR.Nauticus.Hull.CrossSection;
     using GALDALOR.Nauticus.Hull.HullModel;
     using GALDALOR.Nauticus.Hull.CrossSection.Utility;

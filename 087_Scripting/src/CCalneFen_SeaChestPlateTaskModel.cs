@@ -47,9 +47,7 @@ using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.Nauticus.Hull.Model.Spatial;
 
 using Compartment = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment;
-using SecondRankCross = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CSecondRankCross;
 using ShipGeo_Point3D = GALDALOR.ShipRules.Common.Spatial.M3dPoint;
-using TransverseFrame = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CTransverseFrame;
 using Enum_MELVENIX_Adjacent = GALDALOR.Nauticus.Hull.CsisModel.Enums.EnumAdjacentPosition;
 using Enum_MELVENIX_CoordinateSystem = GALDALOR.Nauticus.Hull.Model.Enums.EnumCoordinateSystem;
 using Enum_MELVENIX_Girok_Position = GALDALOR.Nauticus.Hull.CsisModel.Enums.EnumGirokPosition;
@@ -81,24 +79,12 @@ using GALDALOR.ShipRules.Common.Commands;
 
 
 using StiffenerTypes = GALDALOR.Nauticus.Hull.CsisModel.Enums.EnumStiffenerType;
-using SheerStrakes = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CSheerStrake;
-using PanelLoadSetData = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.PanelLoadSet;
-using HullGirderLoadingData = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.HullGirderLoading;
-using WeldType = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CTNodeWeldCompound;
 using StiffenerData = GALDALOR.Nauticus.Hull.CsisModel.ComponentDS.SM3DSCSidePart;
-using ShipAttributesData = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.ShipAttributes;
-using TextDocumentBasedPilotObject = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CTextDocument;
-using NetworkDocumentBasedPilotObject = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CNetworkDocument;
-using LongitudinalMemberData = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CShellWebWeb;
-using LongitudinalStructureData = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CGeneralPartition;
-using BracketData = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CBracket;
 using ProfileTypes = GALDALOR.Nauticus.Hull.CsisModel.Enums.EnumProfileType_ForStiffenersAndWebFrames;
 
 using GlobalDocSaveSets = GALDALOR.Nauticus.Hull.Model.Ship; /* to replace calls to 'Global.DocSaveSets' */
 using LogTool = GALDALOR.Nauticus.Hull.CsisModel.Util.Logger; /* to replace calls to 'Global.Log4' */
 /* non-type references for common objects */
-using NauticusCommonRefs = ScriptingAPI_HELP.ShipRules_NauticusCommonRefs_HELP;
-using ScalarRef = GALDALOR.Nauticus.Hull.Model.ScalarRef<int>;
 
 namespace Scripting {
   /// <summary> This class contains a Scripting Model which describes the tasks and data needed to calculate

@@ -13,7 +13,6 @@ namespace Scripting
     using PropertyCategory = GALDALOR.ShipRules.Common.PropertyCategory;
 
     using GALDALOR.BRIX.Rules;
-    using RuleInterfaces = GALDALOR.BRIX.Rules.RuleInterfaces;
     using GALDALOR.ShipRules.RuleServiceLibrary;
     using GALDALOR.Nauticus.Hull.HullModel;
     using GALDALOR.Nauticus.Hull.Basis.Core;
@@ -310,7 +309,7 @@ namespace Scripting
         /// Adds every membrane-tank-support result of this stiffener to the summary list, flagging
         /// each by net section modulus alone. It always returns true.
         /// </summary>
-        public static bool Get_Trv_Stiff_Supporting_Membrane_Tank_Results230f8945_5b37_4010_bff1_fb380e1dc9f7(ref RuleInterfaces.MELVENIX_RV5.ListStiffenerSupportingMembraneTankResult transverseStiffenerSupportingMembraneTankResultArray, ref PrTransverseStiffener prTrvStiffener, ref RuleInterfaces.MELVENIX_RV5.StiffenerSupportingMembraneTankResult result, ref int resultIndex, ref System.Collections.Generic.List<GALDALOR.BRIX.Rules.RuleInterfaces.MELVENIX_RV5.StiffenerSupportingMembraneTankResult> currentResults, IRuleService Service = null)
+        public static bool Get_Trv_Stiff_Supporting_Membrane_Tank_Results230f8945_5b37_4010_bff1_fb380e1dc9f7(ref RuleInterfaces.MELVENIX_RV5.ListStiffenerSupportingMembraneTankResult transverseStiffenerSupportingMembraneTankResultArray, ref PrTransverseStiffener prTrvStiffener, ref RuleInterfaces.MELVENIX_RV5.StiffenerSupportingMembraneTankResult result, ref int resultIndex, ref System.Collections.Generic.List<RuleInterfaces.MELVENIX_RV5.StiffenerSupportingMembraneTankResult> currentResults, IRuleService Service = null)
         {
             currentResults = prTrvStiffener.ResultsContainer.GetResults<RuleInterfaces.MELVENIX_RV5.StiffenerSupportingMembraneTankResult>();
             resultIndex = 0;

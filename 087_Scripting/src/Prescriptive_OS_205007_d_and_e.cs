@@ -15,7 +15,6 @@ using GALDALOR.Nauticus.Hull.PanelCalcComponent;
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent;
 using MyTypes=GALDALOR.Nauticus.Hull.Basis.Core;
 using RuleInterfaces.MELVENIX_RV5;
-using Scripting.Helpers;
 
 namespace Scripting
 {

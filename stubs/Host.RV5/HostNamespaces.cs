@@ -1493,7 +1493,6 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.CSR_OB { internal static class RV5Mor
 namespace GALDALOR.Nauticus.Hull.CsisModel.Common { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.CsisModel.ComponentDS.SM3DSCSidePart { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.CsisModel.Enums.EnumAdjacentPosition { internal static class RV5MoreNamespace { } }
-namespace GALDALOR.Nauticus.Hull.CsisModel.Enums.EnumCompartmentType { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.CsisModel.Enums.EnumGeometryType { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.CsisModel.Enums.EnumGirokPosition { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.CsisModel.Enums.EnumProfileType_ForStiffenersAndWebFrames { internal static class RV5MoreNamespace { } }

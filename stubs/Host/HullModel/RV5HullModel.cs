@@ -371,6 +371,8 @@ namespace GALDALOR.Nauticus.Hull.Model
     {
         public bool IsMoonpool { get; set; }
         public bool IsSeaChest { get; set; }
+        /// <summary>The sea chest's blow-out pressure [bar] (087's sea chest tasks).</summary>
+        public double SeaChestBlowOutPress { get; set; }
         public bool IsCellularConstruction { get; set; }
         public bool IsLiquefiedGasTank { get; set; }
         public bool IsPressureValveApplicable { get; set; }
@@ -511,5 +513,15 @@ namespace GALDALOR.Common
     {
         public void AddInformation(string text, string description, Exception exception)
             => Add(new Message { Type = MessageType.Info, Text = text, Description = description });
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
+{
+    /// <summary>The CSR compartment type code of a CSIS compartment (`CCompAttr.mCSRCompartmentType`) as 087's sea chest
+    /// tasks compare it. 097 RendaFenAPI writes the codes 1-8 of its tank types; the sea chest takes a code beside them.</summary>
+    public enum EnumCompartmentType
+    {
+        SeaChest = 9
     }
 }

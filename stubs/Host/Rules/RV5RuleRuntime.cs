@@ -2,7 +2,7 @@
 // rule bases use: the runtime services by the short name RuntimeService (AllRuleBases.52: "RuntimeService runtimeService = rts;") and the evaluation mode read
 // from their exhaustive-evaluation flag (AllRuleBases.11), and the metadata attribute the runtime lists rule-base
 // functions by (AllRuleBases.55). The runtime services are one. 047 CybeTro holds an evaluator's owner type and the
-// task utilities as fields it never reads: they stand here with no members.
+// task utilities as fields it never reads: they stand here with no members. 087 HullGirderYieldingStrength.7 marks its steps with two attributes of the shared attribute namespace.
 using System;
 
 namespace GALDALOR.BRIX.Rules.Runtime
@@ -80,5 +80,23 @@ namespace GALDALOR.BRIX.Rules.Tasks
     /// <summary>The runtime's helpers of rule tasks.</summary>
     public class TaskUtilities
     {
+    }
+}
+
+namespace GALDALOR.Shared.Attributes
+{
+    /// <summary>Marks a task step that changes the model's state (087 HullGirderYieldingStrength.7).</summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    public class ModifiesStateAttribute : Attribute
+    {
+    }
+
+    /// <summary>The object a task-step parameter stands for when none is given (087 HullGirderYieldingStrength.7).</summary>
+    [AttributeUsage(AttributeTargets.Parameter)]
+    public class Brix_Specified_ObjectAttribute : Attribute
+    {
+        public Brix_Specified_ObjectAttribute(string value) { Value = value; }
+
+        public string Value { get; }
     }
 }
