@@ -81,5 +81,21 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>The result rows the tasks stored for the panel (the results writer reads them).</summary>
         public System.Collections.Generic.List<object> SlendernessResults { get; } = new System.Collections.Generic.List<object>();
         public System.Collections.Generic.List<object> YieldingResultsBilge { get; } = new System.Collections.Generic.List<object>();
+
+        /// <summary>The point is the panel's own load calculation point.</summary>
+        public bool IsSameLCP(OBBEBEX.One.Geometry.Point3D position) => LCP != null && LCP.Position.Equals(position);
+
+        /// <summary>The point lies on the panel's line from StartPoint to EndPoint in the section plane (y, z) [mm].</summary>
+        public bool IsLCPonEPP(OBBEBEX.One.Geometry.Point3D position)
+        {
+            double dy = EndPoint.Y - StartPoint.Y, dz = EndPoint.Z - StartPoint.Z;
+            double py = position.Y - StartPoint.Y, pz = position.Z - StartPoint.Z;
+            double length2 = dy * dy + dz * dz;
+            if (length2 == 0.0)
+                return py == 0.0 && pz == 0.0;
+            double t = (py * dy + pz * dz) / length2;
+            double cross = py * dz - pz * dy;
+            return t >= 0.0 && t <= 1.0 && System.Math.Abs(cross) <= 1e-6 * length2;
+        }
     }
 }

@@ -166,6 +166,11 @@ namespace GALDALOR.Nauticus.Hull.Model
     /// <summary>Linear look-ups of the hull model.</summary>
     public static partial class UtilityMethods
     {
+        /// <summary>The load scenarios the run counts as dynamic (wave loads act).</summary>
+        public static readonly HashSet<CSRHLoadScenarioEnum> DynamicLoadScenarios = new HashSet<CSRHLoadScenarioEnum>();
+
+        public static bool IsDynamicLoadScenario(CSRHLoadScenarioEnum loadScenario) => DynamicLoadScenarios.Contains(loadScenario);
+
         /// <summary>The value at x on the line through (x1, y1) and (x2, y2).</summary>
         public static double InterpolateValue(double x1, double x2, double y1, double y2, double x)
             => y1 + (y2 - y1) * (x - x1) / (x2 - x1);
@@ -355,6 +360,18 @@ namespace GALDALOR.Nauticus.Hull.Model
             => UserWaveHorizontalMoment.TryGetValue(scenario, out var curve) ? curve(x) : 0.0;
         public double GetUserSpecifiedWaveTorsionMomentSA(CSRHLoadScenarioEnum scenario, double x)
             => UserWaveTorsionMoment.TryGetValue(scenario, out var curve) ? curve(x) : 0.0;
+        /// <summary>User-given dynamic bimoments [kNm2] along the hull (x from AP [m]) per dynamic load case: the
+        /// warping-stress and the shear-stress moment.</summary>
+        public Dictionary<CSRHLoadCaseEnum, Func<double, (double Sig, double Tau)>> UserDynamicBiMoment { get; } = new Dictionary<CSRHLoadCaseEnum, Func<double, (double Sig, double Tau)>>();
+
+        /// <summary>False (moments unchanged) when the user gave none for the load case.</summary>
+        public bool GetUserSpecifiedDynamicBiMoment(double x, CSRHLoadCaseEnum loadCase, ref double mSig, ref double mTau)
+        {
+            if (!UserDynamicBiMoment.TryGetValue(loadCase, out var curve))
+                return false;
+            (mSig, mTau) = curve(x);
+            return true;
+        }
         public double GetIceBendingMomentSA(double x, ref bool isApplicable)
         {
             isApplicable = IceBendingMoment != null;

@@ -63,7 +63,9 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         // the segment's shear-flow points, as the RU_NAV 004 shear-flow data task reads them
         eShearFlow,
         // the section's prescriptive scantling object, as the RV5 034 aggregation rule base reads it
-        PRESCRIPTIVE_SCANTLING_CROSS_SECTION }
+        PRESCRIPTIVE_SCANTLING_CROSS_SECTION,
+        // the section's prescriptive calculation object, as the RV5 087 hull girder yielding task reads it
+        PrescriptiveCalcComponent }
 
     public partial class MCrossSection
     {
