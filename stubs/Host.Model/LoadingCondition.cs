@@ -1,8 +1,9 @@
 // Stand-in for the hull application's loading condition base (GALDALOR.Nauticus.Hull.Model.LoadingCondition; absent
 // host) as the CSR-H PSM tasks (066) and the HSLC tasks (007) read a condition through it: its name, loading type and
-// midship draught. A project only RuleProjects/CSRH and RuleProjects/HSLC reference: the Type C tank tool (143)
+// midship draught (the RV5 087 hull girder yielding step reads an RV5 condition's name through it). A project only
+// RuleProjects/CSRH, RuleProjects/HSLC and RuleProjects/RV5 reference: the Type C tank tool (143)
 // declares a LoadingCondition of its own and imports GALDALOR.Nauticus.Hull.Model beside it, so the host stand-in
-// cannot hold this type; the CSR-H and HSLC conditions (stubs/Host) convert to it explicitly instead of deriving from it.
+// cannot hold this type; the CSR-H, HSLC and RV5 conditions (stubs/Host) convert to it explicitly instead of deriving from it.
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 
 namespace GALDALOR.Nauticus.Hull.Model
@@ -13,7 +14,8 @@ namespace GALDALOR.Nauticus.Hull.Model
 
         private LoadingCondition(object condition) { this.condition = condition; }
 
-        public string Name => condition is CSRHLoadingCondition csrh ? csrh.Name : ((HSLCLoadingCondition)condition).Name;
+        public string Name => condition is CSRHLoadingCondition csrh ? csrh.Name
+            : condition is DNVRV5LoadingCondition rv5 ? rv5.Name : ((HSLCLoadingCondition)condition).Name;
 
         public LoadingTypeEnum Condition => ((CSRHLoadingCondition)condition).Condition;
 
@@ -24,6 +26,9 @@ namespace GALDALOR.Nauticus.Hull.Model
             condition == null ? null : new LoadingCondition(condition);
 
         public static explicit operator LoadingCondition(HSLCLoadingCondition condition) =>
+            condition == null ? null : new LoadingCondition(condition);
+
+        public static explicit operator LoadingCondition(DNVRV5LoadingCondition condition) =>
             condition == null ? null : new LoadingCondition(condition);
     }
 }
