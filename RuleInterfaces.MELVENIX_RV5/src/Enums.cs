@@ -144,6 +144,8 @@ namespace RuleInterfaces.MELVENIX_RV5
         FinalAssessment,
         LOCAL,
         ImpactLoadCaseScenario,
+        // Named by 087 CCalneFen_HullGirderYieldingStrength.2 (the buckling wave load factor step).
+        PanelBuckling,
     }
 
     // RLOAD_SCENARIO.loadApplication codes (047's SectionScantlingValues_OK stores 2 for scantling values).

@@ -17,6 +17,8 @@ namespace GALDALOR.Nauticus.Hull.Model
         public double L { get; set; }
         /// <summary>Load-line length [m].</summary>
         public double Dll { get; set; }
+        /// <summary>Displacement [t].</summary>
+        public double Displacement { get; set; }
     }
 
     public partial class GeneralShipData

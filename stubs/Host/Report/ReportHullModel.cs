@@ -227,6 +227,13 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
         public const string Wave = "Wave";
     }
 
+    /// <summary>Condition names of the hull-girder curves (as GetCSRCurveConditionList names them; the offshore survival curve beside them).</summary>
+    public static class CSRCurveCondition
+    {
+        public const string Seagoing = "Seagoing";
+        public const string SeagoingSurvival = "SeagoingSurvival";
+    }
+
 }
 
 namespace GALDALOR.Nauticus.Hull.Model
@@ -250,6 +257,10 @@ namespace GALDALOR.Nauticus.Hull.Model
 
         public static bool UserMomOrShearTableExists(CsisShip ship, string bendOrShear, string stillOrWave, string condition, string hogOrSag)
             => Curve(ship, bendOrShear, stillOrWave, condition, hogOrSag, "User") != null;
+
+        /// <summary>The curve value at x [m] as the rule tasks read it (the same held curves as the report).</summary>
+        public static bool GetRuleOrUserMomOrShearAtPos(CsisShip ship, string bendOrShear, string stillOrWave, string condition, string hogOrSag, string ruleOrUser, double x, ref double value)
+            => GetRuleOrUserMomOrShearAtPosForReport(ship, bendOrShear, stillOrWave, condition, hogOrSag, ruleOrUser, x, ref value);
 
         /// <summary>The curve value at x [m], interpolated linearly; false when there is no curve or x is outside it.</summary>
         public static bool GetRuleOrUserMomOrShearAtPosForReport(CsisShip ship, string bendOrShear, string stillOrWave, string condition, string hogOrSag, string ruleOrUser, double x, ref double value)
