@@ -65,7 +65,7 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     }
 
     /// <summary>The host's section look-ups the fatigue rule bases call.</summary>
-    public static class CrossSectionUtils
+    public static partial class CrossSectionUtils
     {
         public static double GetCrossSectionInnerBottomHeight(MCrossSection crossSection) => crossSection.InnerBottomHeight;
     }
