@@ -1,8 +1,9 @@
 // Stand-in for the hull application's loading condition base (GALDALOR.Nauticus.Hull.Model.LoadingCondition; absent
 // host) as the CSR-H PSM tasks (066) and the HSLC tasks (007) read a condition through it: its name, loading type and
-// midship draught. A project only RuleProjects/CSRH and RuleProjects/HSLC reference: the Type C tank tool (143)
+// midship draught; the RV5 tasks (087) read an RV5 condition through it the same way (name, midship draught and a
+// compartment's load in it). A project only RuleProjects/CSRH and RuleProjects/HSLC reference: the Type C tank tool (143)
 // declares a LoadingCondition of its own and imports GALDALOR.Nauticus.Hull.Model beside it, so the host stand-in
-// cannot hold this type; the CSR-H and HSLC conditions (stubs/Host) convert to it explicitly instead of deriving from it.
+// cannot hold this type; the CSR-H, HSLC and RV5 conditions (stubs/Host) convert to it explicitly instead of deriving from it.
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 
 namespace GALDALOR.Nauticus.Hull.Model
@@ -13,14 +14,22 @@ namespace GALDALOR.Nauticus.Hull.Model
 
         private LoadingCondition(object condition) { this.condition = condition; }
 
-        public string Name => condition is CSRHLoadingCondition csrh ? csrh.Name : ((HSLCLoadingCondition)condition).Name;
+        public string Name => condition is CSRHLoadingCondition csrh ? csrh.Name
+            : condition is DNVRV5LoadingCondition rv5 ? rv5.Name : ((HSLCLoadingCondition)condition).Name;
 
         public LoadingTypeEnum Condition => ((CSRHLoadingCondition)condition).Condition;
 
         /// <summary>Draught at midship in this condition [m].</summary>
-        public double TlcMid => ((CSRHLoadingCondition)condition).TlcMid;
+        public double TlcMid => condition is DNVRV5LoadingCondition rv5 ? rv5.TlcMid : ((CSRHLoadingCondition)condition).TlcMid;
+
+        /// <summary>The load of the compartment in this (RV5) condition, or null when it is empty.</summary>
+        public DNVRV5CompartmentLoad CompartmentLoadFromCompData(CompartmentData comp) =>
+            ((DNVRV5LoadingCondition)condition).CompartmentLoadFromCompData(comp);
 
         public static explicit operator LoadingCondition(CSRHLoadingCondition condition) =>
+            condition == null ? null : new LoadingCondition(condition);
+
+        public static explicit operator LoadingCondition(DNVRV5LoadingCondition condition) =>
             condition == null ? null : new LoadingCondition(condition);
 
         public static explicit operator LoadingCondition(HSLCLoadingCondition condition) =>

@@ -60,3 +60,14 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         public double SoftToeRadius { get; set; }
     }
 }
+
+namespace GALDALOR.Nauticus.Hull.Model
+{
+    /// <summary>The end connection's support-stiffener kinds under the name another host edition gives them (087's
+    /// connection strength task compares <c>MEndConnection.SupportStiffener</c> with it): its members are the
+    /// <see cref="GALDALOR.Nauticus.Hull.CrossSection.ESuppStiffener"/> values the other callers compare with.</summary>
+    public static class AftForeEndSupportEnum
+    {
+        public const GALDALOR.Nauticus.Hull.CrossSection.ESuppStiffener None = GALDALOR.Nauticus.Hull.CrossSection.ESuppStiffener.None;
+    }
+}

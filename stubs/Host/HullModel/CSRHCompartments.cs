@@ -19,6 +19,8 @@ namespace GALDALOR.Nauticus.Hull.Model
     public partial class CompartmentData
     {
         public string Name { get; set; }
+        /// <summary>The compartment is a tank for liquid (its sloshing and liquid pressures apply).</summary>
+        public bool IsTankForLiquid { get; set; }
         public CSRCompartmentTypeEnum Type { get; set; }
         public GALDALOR.Nauticus.Hull.CsisModel.Enums.VesselAreaEnum VesselArea { get; set; }
         public double MinZ { get; set; }

@@ -19,8 +19,6 @@ namespace GALDALOR.Nauticus.Hull.Model
 
     public partial class HSLCCompartmentData
     {
-        public bool IsTankForLiquid { get; set; }
-
         public List<HSLCSloshingPressureArea> LongitudinalSloshingPressureAreas { get; } = new List<HSLCSloshingPressureArea>();
 
         /// <summary>True when (x, z) [m] lies in one of the tank's longitudinal sloshing pressure areas; lt and xBhd

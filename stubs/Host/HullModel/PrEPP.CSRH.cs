@@ -31,8 +31,7 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
         public void AddBowImpactResult(object result) => BowImpactResults.Add(result);
 
-        /// <summary>The CSIS compartments on the panel's two sides (current and adjacent).</summary>
-        public CompAndLoadsDS.CCompartment CurrentCsisCompartment { get; set; }
+        /// <summary>The CSIS compartment on the panel's adjacent side (the current side's is the scantling's).</summary>
         public CompAndLoadsDS.CCompartment AdjacentCsisCompartment { get; set; }
         /// <summary>Corrosion addition the user set in place of the rule value [mm].</summary>
         public double CorrosionAdditionOverrideValue { get; set; }
@@ -44,7 +43,6 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double CorrugationWebWidth { get; set; }
         public double CorrugationWebWidthProjected { get; set; }
 
-        public CompAndLoadsDS.CCompartment GetCurrentCsisCompartment() => CurrentCsisCompartment;
         public CompAndLoadsDS.CCompartment GetAdjacentCsisCompartment() => AdjacentCsisCompartment;
 
         /// <summary>Whether the panel is part of a vertically corrugated bulkhead; if so, its corrugation's widths.</summary>

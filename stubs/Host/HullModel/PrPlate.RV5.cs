@@ -5,6 +5,11 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 {
     public partial class PrLocalScantling
     {
+        /// <summary>The CSIS compartment the scantling lies in (a plate panel's current side, a stiffener's side).</summary>
+        public GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment CurrentCsisCompartment { get; set; }
+
+        public GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment GetCurrentCsisCompartment() => CurrentCsisCompartment;
+
         /// <summary>Recess in the upper deck (with its transverse position [m]) and in the lower deck at this scantling.</summary>
         public bool IsRecessUppDeck { get; set; }
         public double YRecessUppDeck { get; set; }

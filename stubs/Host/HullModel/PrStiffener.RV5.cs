@@ -23,6 +23,10 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double MinZ { get; set; }
         /// <summary>A set flange corrosion addition replaces the rule value.</summary>
         public bool IsCorrosionAdditionFlangeOverridden { get; set; }
+        /// <summary>The web corrosion addition the user set in place of the rule value [mm].</summary>
+        public double CorrosionAdditionWebOverrideValue { get; set; }
+        /// <summary>The fixity of the stiffener's ends.</summary>
+        public GALDALOR.Nauticus.Hull.CsisModel.Enums.EnumStiffenerEndFixity EndFixity { get; set; }
     }
 
     public partial class PrPanel
@@ -54,6 +58,9 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
     public partial class PrGeneralStiffener
     {
+        /// <summary>The stiffener's general corrosion addition [mm].</summary>
+        public double CorrosionAdditionGeneral { get; set; }
+
         /// <summary>The host's section-property calculation of the stiffener with a given attached plate (net plate
         /// thickness [mm], effective width [mm], angle between web and plate [deg], tres-only flag), set by the run
         /// (the panel calculation component's section properties); its result object is returned as the host returns it.</summary>

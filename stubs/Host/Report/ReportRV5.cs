@@ -52,6 +52,13 @@ namespace GALDALOR.Nauticus.Hull.Model
     {
         public DNVRV5CompartmentList DNVRV5 { get; } = new DNVRV5CompartmentList();
 
+        /// <summary>On a symmetric model, each compartment's mirror on the other side, keyed by the CSIS compartment's name.</summary>
+        public Dictionary<string, DNVRV5CompartmentData> DNVRV5Mirrored { get; } = new Dictionary<string, DNVRV5CompartmentData>();
+
+        /// <summary>The mirror of a CSIS compartment on the other side of a symmetric model, or null when none is held.</summary>
+        public DNVRV5CompartmentData GetDNVRV5MirroredCompartmentDataFromCsisComp(CCompartment compartment) =>
+            compartment == null || compartment.IsmNameNull() || !DNVRV5Mirrored.TryGetValue(compartment.mName, out var mirrored) ? null : mirrored;
+
         public DNVRV5CompartmentList GetDNVRV5Compartments()
         {
             var list = new DNVRV5CompartmentList();
@@ -80,6 +87,10 @@ namespace GALDALOR.Nauticus.Hull.Model
     public partial class DNVRV5CompartmentLoad
     {
         public string CompartmentName { get; set; }
+
+        /// <summary>True when the other load is the same compartment's load in the same loading condition.</summary>
+        public bool IsSameCompartmentLoad(DNVRV5CompartmentLoad other) =>
+            other != null && CompartmentName == other.CompartmentName && LoadingCondition == other.LoadingCondition;
     }
 
     /// <summary>The RV5 loading conditions: intact (all), flooding and survival; the fatigue set's conditions.</summary>
