@@ -242,6 +242,9 @@ namespace RuleInterfaces.MELVENIX_RV5
         RORO_and_container_ship_oil_carriers_chemical_carriers_and_gas_carriers,
         // Named by 087's results writer.
         CorrosionRules_AC_I, CorrosionRules_AC_II, CorrosionRules_AC_III, CorrosionRules_AC_IV,
+        // Named by 087's stiffener wheel loading: no set chosen yet, the wheel loading set (WL-2), the grounding or
+        // floodable holds set (WL-1).
+        NotApplicable, WheelLoading_Rules, GroundingOrFloodableHolds_Rules,
     }
 
     public enum EnumAssessmentMethod

@@ -10,6 +10,9 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
         public GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment GetCurrentCsisCompartment() => CurrentCsisCompartment;
 
+        /// <summary>The scantling (plate panel or stiffener) is a longitudinal strength member.</summary>
+        public bool IsLongMember { get; set; }
+
         /// <summary>Recess in the upper deck (with its transverse position [m]) and in the lower deck at this scantling.</summary>
         public bool IsRecessUppDeck { get; set; }
         public double YRecessUppDeck { get; set; }
@@ -72,9 +75,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public bool IsCorrosionAdditionOverridden { get; set; }
         /// <summary>Slope of the panel [deg].</summary>
         public double Slope { get; set; }
-        /// <summary>The panel is a longitudinal member; a bulkhead between a tank and a dry space or dry cargo hold;
-        /// a transverse boundary of a water ballast tank.</summary>
-        public bool IsLongMember { get; set; }
+        /// <summary>The panel is a bulkhead between a tank and a dry space or dry cargo hold;
+        /// a transverse boundary of a water ballast tank (a longitudinal member: the scantling's IsLongMember).</summary>
         public bool IsBhdBetweenTankAndDrySpaceOrDryCH { get; set; }
         public bool IsTransverseBoundaryOfWBTank { get; set; }
         /// <summary>The panel is part of a bow door; the door's type.</summary>

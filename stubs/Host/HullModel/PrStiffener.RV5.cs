@@ -27,6 +27,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double CorrosionAdditionWebOverrideValue { get; set; }
         /// <summary>The fixity of the stiffener's ends.</summary>
         public GALDALOR.Nauticus.Hull.CsisModel.Enums.EnumStiffenerEndFixity EndFixity { get; set; }
+        /// <summary>Unit warping at the stiffener's reference point (from the section's shear-flow analysis) [mm2].</summary>
+        public double UnitWarping { get; set; }
     }
 
     public partial class PrPanel

@@ -22,5 +22,13 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public WheelLoad WheelLoad { get; set; }
         public double LoadAreaParallelToStiffeners { get; set; }
         public double LoadAreaPerpendicularToStiffeners { get; set; }
+        /// <summary>The deck area the wheel load is applied on.</summary>
+        public WheelLoadApplicationArea ApplicationArea { get; set; } = new WheelLoadApplicationArea();
+    }
+
+    /// <summary>A deck area wheel loads are applied on: whether its stiffeners are rigidly supported at the girders.</summary>
+    public partial class WheelLoadApplicationArea
+    {
+        public bool StiffenersRigidlySupportedAtGirders { get; set; }
     }
 }
