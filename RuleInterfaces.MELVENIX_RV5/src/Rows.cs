@@ -141,8 +141,8 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public class ResultsCBHD : global::RuleInterfaces.GALRETO.ResultsCBHD { }
     [Serializable] public class ResultsCSACorrBhdPlates : global::RuleInterfaces.CSRH.ResultsCSACorrBhdPlates { }
     [Serializable] public class ResultsCSACorrBhdPlatesSectMod : global::RuleInterfaces.GALRETO.ResultsCSACorrBhdPlatesSectMod { }
-    [Serializable] public class ResultsCurrentAndAdjacentCBHD : global::RuleInterfaces.GALRETO.ResultsCurrentAndAdjacentCBHD { }
-    [Serializable] public class ResultsPerDesignCaseCBHD : global::RuleInterfaces.GALRETO.ResultsPerDesignCaseCBHD { }
+    [Serializable] public partial class ResultsCurrentAndAdjacentCBHD : global::RuleInterfaces.GALRETO.ResultsCurrentAndAdjacentCBHD { }
+    [Serializable] public partial class ResultsPerDesignCaseCBHD : global::RuleInterfaces.GALRETO.ResultsPerDesignCaseCBHD { }
     [Serializable] public class RulesExecuted : global::RuleInterfaces.CSRH.RulesExecuted { }
     [Serializable] public class S11AMinIreq : global::RuleInterfaces.GALRETO.S11AMinIreq { }
     [Serializable] public class ScantlingConnectionStrengthSummary : global::CTasks_HSLC_WordPrescriptiveReport.Interfaces.ScantlingConnectionStrengthSummary { }

@@ -50,6 +50,13 @@ namespace GALDALOR.Nauticus.Hull.Model
 
         public double GetUserSpecifiedWaveShearForceSA(CSRHLoadScenarioEnum scenario, bool isPositive, double x)
             => UserWaveShearForce.TryGetValue((scenario, isPositive), out var curve) ? curve(x) : 0.0;
+
+        /// <summary>Still-water bending moment [kNm] along the hull (x from AP [m]) per load scenario and sagging/hogging
+        /// (the condition's curve as the host holds it). Absent curves read as zero.</summary>
+        public Dictionary<(CSRHLoadScenarioEnum, CSRHSagHogEnum), Func<double, double>> StillWaterBendingMoment { get; } = new Dictionary<(CSRHLoadScenarioEnum, CSRHSagHogEnum), Func<double, double>>();
+
+        public double GetStillWaterBendingMomentSA(CSRHLoadScenarioEnum scenario, CSRHSagHogEnum sagHog, double x)
+            => StillWaterBendingMoment.TryGetValue((scenario, sagHog), out var curve) ? curve(x) : 0.0;
     }
 
     public class ListDNVRV5LoadingCondition : List<DNVRV5LoadingCondition> { }

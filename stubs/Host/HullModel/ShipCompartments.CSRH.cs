@@ -8,8 +8,6 @@ namespace GALDALOR.Nauticus.Hull.Model
 {
     public partial class CSRHCompartmentData
     {
-        /// <summary>The compartment's CSIS object id.</summary>
-        public string C_OID { get; set; }
         public bool IsCompartmentBulkCargo { get; set; }
         /// <summary>Height of the tank [m].</summary>
         public double MaximumTankHeight { get; set; }
@@ -17,6 +15,8 @@ namespace GALDALOR.Nauticus.Hull.Model
 
     public partial class CompartmentData
     {
+        /// <summary>The compartment's CSIS object id.</summary>
+        public string C_OID { get; set; }
         /// <summary>The CSIS compartment row the compartment was made from.</summary>
         public CCompartment CsisComp { get; set; }
     }

@@ -59,6 +59,9 @@ namespace GALDALOR.Nauticus.Hull.Model
         public DNVRV5CompartmentData GetDNVRV5MirroredCompartmentDataFromCsisComp(CCompartment compartment) =>
             compartment == null || compartment.IsmNameNull() || !DNVRV5Mirrored.TryGetValue(compartment.mName, out var mirrored) ? null : mirrored;
 
+        /// <summary>The ship model's RV5 compartment with the CSIS object id, or null.</summary>
+        public DNVRV5CompartmentData GetDNVRV5CompartmentDataFromOID(string oid) => DNVRV5.FirstOrDefault(c => c.C_OID == oid);
+
         public DNVRV5CompartmentList GetDNVRV5Compartments()
         {
             var list = new DNVRV5CompartmentList();
