@@ -144,6 +144,7 @@ namespace RuleInterfaces.MELVENIX_RV5
         FinalAssessment,
         LOCAL,
         ImpactLoadCaseScenario,
+        Bilge,
     }
 
     // RLOAD_SCENARIO.loadApplication codes (047's SectionScantlingValues_OK stores 2 for scantling values).

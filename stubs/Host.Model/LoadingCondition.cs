@@ -1,7 +1,7 @@
 // Stand-in for the hull application's loading condition base (GALDALOR.Nauticus.Hull.Model.LoadingCondition; absent
 // host) as the CSR-H PSM tasks (066) and the HSLC tasks (007) read a condition through it: its name, loading type and
-// midship draught; the RV5 tasks (087) read an RV5 condition through it the same way (name, midship draught and a
-// compartment's load in it). A project only RuleProjects/CSRH and RuleProjects/HSLC reference: the Type C tank tool (143)
+// midship draught; the RV5 tasks (087) read an RV5 condition through it the same way (name, loading type, midship draught
+// and a compartment's load in it). A project only RuleProjects/CSRH and RuleProjects/HSLC reference: the Type C tank tool (143)
 // declares a LoadingCondition of its own and imports GALDALOR.Nauticus.Hull.Model beside it, so the host stand-in
 // cannot hold this type; the CSR-H, HSLC and RV5 conditions (stubs/Host) convert to it explicitly instead of deriving from it.
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
@@ -17,7 +17,7 @@ namespace GALDALOR.Nauticus.Hull.Model
         public string Name => condition is CSRHLoadingCondition csrh ? csrh.Name
             : condition is DNVRV5LoadingCondition rv5 ? rv5.Name : ((HSLCLoadingCondition)condition).Name;
 
-        public LoadingTypeEnum Condition => ((CSRHLoadingCondition)condition).Condition;
+        public LoadingTypeEnum Condition => condition is DNVRV5LoadingCondition rv5 ? rv5.Condition : ((CSRHLoadingCondition)condition).Condition;
 
         /// <summary>Draught at midship in this condition [m].</summary>
         public double TlcMid => condition is DNVRV5LoadingCondition rv5 ? rv5.TlcMid : ((CSRHLoadingCondition)condition).TlcMid;

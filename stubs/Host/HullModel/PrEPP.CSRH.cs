@@ -31,8 +31,6 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
         public void AddBowImpactResult(object result) => BowImpactResults.Add(result);
 
-        /// <summary>The CSIS compartment on the panel's adjacent side (the current side's is the scantling's).</summary>
-        public CompAndLoadsDS.CCompartment AdjacentCsisCompartment { get; set; }
         /// <summary>Corrosion addition the user set in place of the rule value [mm].</summary>
         public double CorrosionAdditionOverrideValue { get; set; }
         /// <summary>Corrugation of a corrugated bulkhead panel: vertical or horizontal, flange width, web width and
@@ -42,8 +40,6 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double CorrugationFlangeWidth { get; set; }
         public double CorrugationWebWidth { get; set; }
         public double CorrugationWebWidthProjected { get; set; }
-
-        public CompAndLoadsDS.CCompartment GetAdjacentCsisCompartment() => AdjacentCsisCompartment;
 
         /// <summary>Whether the panel is part of a vertically corrugated bulkhead; if so, its corrugation's widths.</summary>
         public bool IsVerticallyCorrugatedBhd(ref double b_f, ref double b_w, ref double b_w_proj) =>

@@ -10,6 +10,14 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
         public GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment GetCurrentCsisCompartment() => CurrentCsisCompartment;
 
+        /// <summary>The CSIS compartment on the scantling's adjacent side.</summary>
+        public GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment AdjacentCsisCompartment { get; set; }
+
+        public GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment GetAdjacentCsisCompartment() => AdjacentCsisCompartment;
+
+        /// <summary>The scantling lies on a centreline structure (the same compartment on both sides on a symmetric model).</summary>
+        public bool IsOnCentreLineStrucure { get; set; }
+
         /// <summary>The scantling (plate panel or stiffener) is a longitudinal strength member.</summary>
         public bool IsLongMember { get; set; }
 
@@ -88,5 +96,64 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>The result rows the tasks stored for the panel (the results writer reads them).</summary>
         public System.Collections.Generic.List<object> SlendernessResults { get; } = new System.Collections.Generic.List<object>();
         public System.Collections.Generic.List<object> YieldingResultsBilge { get; } = new System.Collections.Generic.List<object>();
+    }
+
+    /// <summary>The bilge data the RV5 bilge plate task reads: plain data a run or test fills.</summary>
+    public partial class PrPlate
+    {
+        /// <summary>The plate adjoins the start or the end of the bilge; its plate seam's distance from the bilge's start/end [mm].</summary>
+        public bool IsBilgeStartAdjacentPlate { get; set; }
+        public bool IsBilgeEndAdjacentPlate { get; set; }
+        public double Bilge_DS1PlateSeam { get; set; }
+        public double Bilge_DS2PlateSeam { get; set; }
+    }
+
+    public partial class PrPanel
+    {
+        /// <summary>The panel's bilge spacings at the bilge's start and end [mm].</summary>
+        public double Bilge_S1 { get; set; }
+        public double Bilge_S2 { get; set; }
+    }
+
+    public partial class PrEPP
+    {
+        /// <summary>The bilge radius, the distances to the plate seams at both ends and the bilge spacing the host
+        /// derived for bilge plating without longitudinal stiffening [mm].</summary>
+        public double BilgeR0 { get; set; }
+        public double BilgeDs1 { get; set; }
+        public double BilgeDs2 { get; set; }
+        public double BilgeSb { get; set; }
+
+        /// <summary>Whether the panel is bilge plating without longitudinal stiffening; if so, its bilge radius, seam
+        /// distances and bilge spacing (the refs are left as they are otherwise).</summary>
+        public bool IsBilgePlatingWithoutLongStiffening(ref double R, ref double ds1, ref double ds2, ref double sb)
+        {
+            if (!IsBilgePlatingWithoutLongStiffening())
+                return false;
+            R = BilgeR0;
+            ds1 = BilgeDs1;
+            ds2 = BilgeDs2;
+            sb = BilgeSb;
+            return true;
+        }
+
+        public void AddYieldingResultBilge(object result) => YieldingResultsBilge.Add(result);
+    }
+
+    public partial class PrCrossSection
+    {
+        /// <summary>The section's prescriptive plates under the name the RV5 tasks read them by.</summary>
+        public ListPrPlate prPlates => AllPrPlates;
+        /// <summary>The lower turn of the bilge on the port and the starboard side (y, z) [mm].</summary>
+        public double LowerTurnOfBilgePortY { get; set; }
+        public double LowerTurnOfBilgePortZ { get; set; }
+        public double LowerTurnOfBilgeStarboardY { get; set; }
+        public double LowerTurnOfBilgeStarboardZ { get; set; }
+
+        public void GetLowerTurnOfBilgeCoords(bool isPortSide, ref double y, ref double z)
+        {
+            y = isPortSide ? LowerTurnOfBilgePortY : LowerTurnOfBilgeStarboardY;
+            z = isPortSide ? LowerTurnOfBilgePortZ : LowerTurnOfBilgeStarboardZ;
+        }
     }
 }

@@ -43,6 +43,13 @@ namespace GALDALOR.Nauticus.Hull.Model
         public CSRHCompartmentData GetCSRHCompartmentDataFromCsisComp(CCompartment compartment) =>
             compartment == null || compartment.IsmNameNull() ? null : CSRH.FirstOrDefault(c => c.Name == compartment.mName);
 
+        /// <summary>On a symmetric model, each compartment's mirror on the other side, keyed by the CSIS compartment's name.</summary>
+        public System.Collections.Generic.Dictionary<string, CSRHCompartmentData> CSRHMirrored { get; } = new System.Collections.Generic.Dictionary<string, CSRHCompartmentData>();
+
+        /// <summary>The mirror of a CSIS compartment on the other side of a symmetric model, or null when none is held.</summary>
+        public CSRHCompartmentData GetCSRHMirroredCompartmentDataFromCsisComp(CCompartment compartment) =>
+            compartment == null || compartment.IsmNameNull() || !CSRHMirrored.TryGetValue(compartment.mName, out var mirrored) ? null : mirrored;
+
         /// <summary>The ship model's CSR-H compartment with the CSIS object id, or null.</summary>
         public CSRHCompartmentData GetCSRHCompartmentDataFromOID(string oid) => CSRH.FirstOrDefault(c => c.C_OID == oid);
     }

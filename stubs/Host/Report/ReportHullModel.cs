@@ -75,6 +75,8 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     public partial class MCrossSection : MPilotObject
     {
         public List<MPanel> Panels { get; } = new List<MPanel>();
+        /// <summary>The section is modelled symmetric about the centreline (one side modelled, the other mirrored).</summary>
+        public bool IsSymmetric { get; set; }
         /// <summary>Material ids of bottom, side, deck and the deck above.</summary>
         public int IdMatB { get; set; }
         public int IdMatS { get; set; }
