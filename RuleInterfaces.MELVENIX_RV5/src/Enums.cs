@@ -145,6 +145,7 @@ namespace RuleInterfaces.MELVENIX_RV5
         LOCAL,
         ImpactLoadCaseScenario,
         Bilge,
+        Hull_assessment,
     }
 
     // RLOAD_SCENARIO.loadApplication codes (047's SectionScantlingValues_OK stores 2 for scantling values).
@@ -755,6 +756,8 @@ namespace RuleInterfaces.MELVENIX_RV5
         SLAS,
         SLSA,
         SLSS,
+        // Named by 087's connection strength impact task (a stiffener end without a slot).
+        NoSlot,
     }
 
     public enum EnumStiffenerBucklingMode
@@ -785,7 +788,10 @@ namespace RuleInterfaces.MELVENIX_RV5
         bottomStiffener,
         Stiffener,
         General,
-        OrdinaryStiffener
+        OrdinaryStiffener,
+        // Named by 087's hatch coaming and panel stiffener tasks.
+        HATCHCOAMING,
+        StiffenerSpan,
     }
 
     public enum EnumStiffenerEndSupport

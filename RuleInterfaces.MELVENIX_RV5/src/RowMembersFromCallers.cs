@@ -275,6 +275,12 @@ namespace RuleInterfaces.MELVENIX_RV5
         public double k { get; set; }
     }
 
+    public partial class MainFrameYieldingResults
+    {
+        public double P_ST { get; set; }
+        public double P_ls { get; set; }
+    }
+
     public partial class PlateYieldingResults
     {
         public double Msig_st { get; set; }

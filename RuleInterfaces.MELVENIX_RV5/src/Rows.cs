@@ -91,7 +91,7 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public class MainFrameBracketYieldingResults : global::RuleInterfaces.GALRETO.MainFrameBracketYieldingResults { }
     [Serializable] public class MainFrameBucklingResults : global::RuleInterfaces.RU_NAV.MainFrameBucklingResults { }
     [Serializable] public class MainFrameIntermediateBucklingResults : global::RuleInterfaces.RU_NAV.MainFrameIntermediateBucklingResults { }
-    [Serializable] public class MainFrameYieldingResults : global::RuleInterfaces.CSRH.MainFrameYieldingResults { }
+    [Serializable] public partial class MainFrameYieldingResults : global::RuleInterfaces.CSRH.MainFrameYieldingResults { }
     [Serializable] public class MaximumDynamicRelativeDeflection : global::RuleInterfaces.GALRETO.MaximumDynamicRelativeDeflection { }
     [Serializable] public class MaximumStaticRelativeDeflection : global::RuleInterfaces.GALRETO.MaximumStaticRelativeDeflection { }
     [Serializable] public class MelvenixPillarBucklingGeneralOptions : global::RuleInterfaces.GALRETO.MelvenixPillarBucklingGeneralOptions { }

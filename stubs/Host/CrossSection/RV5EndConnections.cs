@@ -35,6 +35,8 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         /// <summary>Angle between a primary supporting member's web and the attached plate at the aft and fore end [deg].</summary>
         public double PSMWebAngleToAttachedPlateAft { get; set; }
         public double PSMWebAngleToAttachedPlateFwd { get; set; }
+        /// <summary>Slope of the stiffener [deg].</summary>
+        public double Slope { get; set; }
         /// <summary>The stiffener is a buckling stiffener (it takes no hull girder stress in the yielding checks).</summary>
         public bool IsBucklingStiffener { get; set; }
     }

@@ -42,6 +42,8 @@ namespace GALDALOR.Nauticus.Hull.Model
         public double Yield_WebStiffBracket { get; set; }
         public double Thickness_BackingBracket { get; set; }
         public double Yield_BackingBracket { get; set; }
+        /// <summary>The one yield stress the end connection's welds are taken with [N/mm2].</summary>
+        public double Yield_Unified { get; set; }
         /// <summary>The short text of the end connection's type (the RV5 results writer shows it).</summary>
         public string ECTypeShort { get; set; }
         public string ECTypeShortString() => ECTypeShort;

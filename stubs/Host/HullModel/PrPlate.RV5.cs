@@ -20,6 +20,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
         /// <summary>The scantling (plate panel or stiffener) is a longitudinal strength member.</summary>
         public bool IsLongMember { get; set; }
+        /// <summary>The scantling is part of a bow door.</summary>
+        public bool IsBowDoor { get; set; }
 
         /// <summary>Recess in the upper deck (with its transverse position [m]) and in the lower deck at this scantling.</summary>
         public bool IsRecessUppDeck { get; set; }
@@ -87,8 +89,7 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// a transverse boundary of a water ballast tank (a longitudinal member: the scantling's IsLongMember).</summary>
         public bool IsBhdBetweenTankAndDrySpaceOrDryCH { get; set; }
         public bool IsTransverseBoundaryOfWBTank { get; set; }
-        /// <summary>The panel is part of a bow door; the door's type.</summary>
-        public bool IsBowDoor { get; set; }
+        /// <summary>The panel's bow door type (whether it is part of one: the scantling's IsBowDoor).</summary>
         public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumBowDoorType BowDoorType { get; set; }
         /// <summary>Corrosion addition on the left and right side of the panel [mm].</summary>
         public double CorrosionAdditionLeft { get; set; }

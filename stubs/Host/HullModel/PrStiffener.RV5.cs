@@ -27,6 +27,9 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double CorrosionAdditionWebOverrideValue { get; set; }
         /// <summary>The fixity of the stiffener's ends.</summary>
         public GALDALOR.Nauticus.Hull.CsisModel.Enums.EnumStiffenerEndFixity EndFixity { get; set; }
+        /// <summary>The user set the stiffener's plastic-section factor f_pl (rule calculator runs read it in place of the rule value).</summary>
+        public bool IsFplOverridden { get; set; }
+        public double FplOverridden { get; set; }
         /// <summary>Unit warping at the stiffener's reference point (from the section's shear-flow analysis) [mm2].</summary>
         public double UnitWarping { get; set; }
     }

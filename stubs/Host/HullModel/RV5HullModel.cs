@@ -369,6 +369,8 @@ namespace GALDALOR.Nauticus.Hull.Model
 
     public partial class DNVRV5CompartmentData : CompartmentData
     {
+        /// <summary>The number of the cargo hold the compartment is (0 when it is none).</summary>
+        public int HoldNo { get; set; }
         public bool IsMoonpool { get; set; }
         public bool IsSeaChest { get; set; }
         public bool IsCellularConstruction { get; set; }
