@@ -146,6 +146,8 @@ namespace RuleInterfaces.MELVENIX_RV5
         ImpactLoadCaseScenario,
         // Named by 087 CCalneFen_HullGirderYieldingStrength.2 (the buckling wave load factor step).
         PanelBuckling,
+        Bilge,
+        Hull_assessment,
     }
 
     // RLOAD_SCENARIO.loadApplication codes (047's SectionScantlingValues_OK stores 2 for scantling values).
@@ -244,6 +246,9 @@ namespace RuleInterfaces.MELVENIX_RV5
         RORO_and_container_ship_oil_carriers_chemical_carriers_and_gas_carriers,
         // Named by 087's results writer.
         CorrosionRules_AC_I, CorrosionRules_AC_II, CorrosionRules_AC_III, CorrosionRules_AC_IV,
+        // Named by 087's stiffener wheel loading: no set chosen yet, the wheel loading set (WL-2), the grounding or
+        // floodable holds set (WL-1).
+        NotApplicable, WheelLoading_Rules, GroundingOrFloodableHolds_Rules,
     }
 
     public enum EnumAssessmentMethod
@@ -753,6 +758,8 @@ namespace RuleInterfaces.MELVENIX_RV5
         SLAS,
         SLSA,
         SLSS,
+        // Named by 087's connection strength impact task (a stiffener end without a slot).
+        NoSlot,
     }
 
     public enum EnumStiffenerBucklingMode
@@ -783,7 +790,10 @@ namespace RuleInterfaces.MELVENIX_RV5
         bottomStiffener,
         Stiffener,
         General,
-        OrdinaryStiffener
+        OrdinaryStiffener,
+        // Named by 087's hatch coaming and panel stiffener tasks.
+        HATCHCOAMING,
+        StiffenerSpan,
     }
 
     public enum EnumStiffenerEndSupport

@@ -91,7 +91,7 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public class MainFrameBracketYieldingResults : global::RuleInterfaces.GALRETO.MainFrameBracketYieldingResults { }
     [Serializable] public class MainFrameBucklingResults : global::RuleInterfaces.RU_NAV.MainFrameBucklingResults { }
     [Serializable] public class MainFrameIntermediateBucklingResults : global::RuleInterfaces.RU_NAV.MainFrameIntermediateBucklingResults { }
-    [Serializable] public class MainFrameYieldingResults : global::RuleInterfaces.CSRH.MainFrameYieldingResults { }
+    [Serializable] public partial class MainFrameYieldingResults : global::RuleInterfaces.CSRH.MainFrameYieldingResults { }
     [Serializable] public class MaximumDynamicRelativeDeflection : global::RuleInterfaces.GALRETO.MaximumDynamicRelativeDeflection { }
     [Serializable] public class MaximumStaticRelativeDeflection : global::RuleInterfaces.GALRETO.MaximumStaticRelativeDeflection { }
     [Serializable] public class MelvenixPillarBucklingGeneralOptions : global::RuleInterfaces.GALRETO.MelvenixPillarBucklingGeneralOptions { }
@@ -141,8 +141,8 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public class ResultsCBHD : global::RuleInterfaces.GALRETO.ResultsCBHD { }
     [Serializable] public class ResultsCSACorrBhdPlates : global::RuleInterfaces.CSRH.ResultsCSACorrBhdPlates { }
     [Serializable] public class ResultsCSACorrBhdPlatesSectMod : global::RuleInterfaces.GALRETO.ResultsCSACorrBhdPlatesSectMod { }
-    [Serializable] public class ResultsCurrentAndAdjacentCBHD : global::RuleInterfaces.GALRETO.ResultsCurrentAndAdjacentCBHD { }
-    [Serializable] public class ResultsPerDesignCaseCBHD : global::RuleInterfaces.GALRETO.ResultsPerDesignCaseCBHD { }
+    [Serializable] public partial class ResultsCurrentAndAdjacentCBHD : global::RuleInterfaces.GALRETO.ResultsCurrentAndAdjacentCBHD { }
+    [Serializable] public partial class ResultsPerDesignCaseCBHD : global::RuleInterfaces.GALRETO.ResultsPerDesignCaseCBHD { }
     [Serializable] public class RulesExecuted : global::RuleInterfaces.CSRH.RulesExecuted { }
     [Serializable] public class S11AMinIreq : global::RuleInterfaces.GALRETO.S11AMinIreq { }
     [Serializable] public class ScantlingConnectionStrengthSummary : global::CTasks_HSLC_WordPrescriptiveReport.Interfaces.ScantlingConnectionStrengthSummary { }

@@ -17,10 +17,15 @@ namespace GALDALOR.Nauticus.Hull.Model
         public string Name => condition is CSRHLoadingCondition csrh ? csrh.Name
             : condition is DNVRV5LoadingCondition rv5 ? rv5.Name : ((HSLCLoadingCondition)condition).Name;
 
-        public LoadingTypeEnum Condition => ((CSRHLoadingCondition)condition).Condition;
+        public LoadingTypeEnum Condition => condition is DNVRV5LoadingCondition rv5 ? rv5.Condition : ((CSRHLoadingCondition)condition).Condition;
 
         /// <summary>Draught at midship in this condition [m].</summary>
-        public double TlcMid => ((CSRHLoadingCondition)condition).TlcMid;
+        public double TlcMid => condition is DNVRV5LoadingCondition rv5 ? rv5.TlcMid : ((CSRHLoadingCondition)condition).TlcMid;
+
+        /// <summary>The load of the compartment in this (RV5) condition, or null when it is empty (the RV5 087 plate and
+        /// bilge tasks read it through the base).</summary>
+        public DNVRV5CompartmentLoad CompartmentLoadFromCompData(CompartmentData comp) =>
+            ((DNVRV5LoadingCondition)condition).CompartmentLoadFromCompData(comp);
 
         public static explicit operator LoadingCondition(CSRHLoadingCondition condition) =>
             condition == null ? null : new LoadingCondition(condition);

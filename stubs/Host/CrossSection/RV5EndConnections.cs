@@ -41,6 +41,10 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         /// <summary>Angle between a primary supporting member's web and the attached plate at the aft and fore end [deg].</summary>
         public double PSMWebAngleToAttachedPlateAft { get; set; }
         public double PSMWebAngleToAttachedPlateFwd { get; set; }
+        /// <summary>Slope of the stiffener [deg].</summary>
+        public double Slope { get; set; }
+        /// <summary>The stiffener is a buckling stiffener (it takes no hull girder stress in the yielding checks).</summary>
+        public bool IsBucklingStiffener { get; set; }
     }
 
     public partial class MPlate
@@ -64,5 +68,16 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         public bool SoftToe { get; set; }
         public double SoftToelength { get; set; }
         public double SoftToeRadius { get; set; }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.Model
+{
+    /// <summary>The end connection's support-stiffener kinds under the name another host edition gives them (087's
+    /// connection strength task compares <c>MEndConnection.SupportStiffener</c> with it): its members are the
+    /// <see cref="GALDALOR.Nauticus.Hull.CrossSection.ESuppStiffener"/> values the other callers compare with.</summary>
+    public static class AftForeEndSupportEnum
+    {
+        public const GALDALOR.Nauticus.Hull.CrossSection.ESuppStiffener None = GALDALOR.Nauticus.Hull.CrossSection.ESuppStiffener.None;
     }
 }

@@ -42,6 +42,8 @@ namespace GALDALOR.Nauticus.Hull.Model
         public double Yield_WebStiffBracket { get; set; }
         public double Thickness_BackingBracket { get; set; }
         public double Yield_BackingBracket { get; set; }
+        /// <summary>The one yield stress the end connection's welds are taken with [N/mm2].</summary>
+        public double Yield_Unified { get; set; }
         /// <summary>The short text of the end connection's type (the RV5 results writer shows it).</summary>
         public string ECTypeShort { get; set; }
         public string ECTypeShortString() => ECTypeShort;
@@ -145,15 +147,9 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     {
         public string Dimension { get; set; }
         public bool IsSymmetrical { get; set; }
-        /// <summary>The CSIS compartment the stiffener lies in.</summary>
-        public CompAndLoadsDS.CCompartment CurrentCsisCompartment { get; set; }
         public List<object> ConnectionStrengthImpactResults { get; } = new List<object>();
         public List<object> WeldingResults { get; } = new List<object>();
 
-        public CompAndLoadsDS.CCompartment GetCurrentCsisCompartment() => CurrentCsisCompartment;
-        /// <summary>The CSIS compartment on the stiffener's other side.</summary>
-        public CompAndLoadsDS.CCompartment AdjacentCsisCompartment { get; set; }
-        public CompAndLoadsDS.CCompartment GetAdjacentCsisCompartment() => AdjacentCsisCompartment;
         public void AddConnectionStrengthImpactResult(object result) => ConnectionStrengthImpactResults.Add(result);
         public void AddWeldingResult(object result) => WeldingResults.Add(result);
     }

@@ -51,6 +51,8 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         , Heavy_ballast
         // Named by the RV5 fatigue rule bases (047 AllRuleBases.10/.40).
         , HeavyBallast, MinimumLoad, BallastOnlyMale
+        // Named by the RV5 bilge plate task (087).
+        , Arrival_Full_LHD, Arrival_HO_LHD, Ballast_Water_Exchange, Departure_Ballast_LHD
     }
 
     /// <summary>The short text of a loading type, the name its loading conditions carry (the enum member's name).</summary>

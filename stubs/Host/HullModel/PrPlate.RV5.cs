@@ -5,6 +5,24 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 {
     public partial class PrLocalScantling
     {
+        /// <summary>The CSIS compartment the scantling lies in (a plate panel's current side, a stiffener's side).</summary>
+        public GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment CurrentCsisCompartment { get; set; }
+
+        public GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment GetCurrentCsisCompartment() => CurrentCsisCompartment;
+
+        /// <summary>The CSIS compartment on the scantling's adjacent side.</summary>
+        public GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment AdjacentCsisCompartment { get; set; }
+
+        public GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment GetAdjacentCsisCompartment() => AdjacentCsisCompartment;
+
+        /// <summary>The scantling lies on a centreline structure (the same compartment on both sides on a symmetric model).</summary>
+        public bool IsOnCentreLineStrucure { get; set; }
+
+        /// <summary>The scantling (plate panel or stiffener) is a longitudinal strength member.</summary>
+        public bool IsLongMember { get; set; }
+        /// <summary>The scantling is part of a bow door.</summary>
+        public bool IsBowDoor { get; set; }
+
         /// <summary>Recess in the upper deck (with its transverse position [m]) and in the lower deck at this scantling.</summary>
         public bool IsRecessUppDeck { get; set; }
         public double YRecessUppDeck { get; set; }
@@ -67,13 +85,11 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public bool IsCorrosionAdditionOverridden { get; set; }
         /// <summary>Slope of the panel [deg].</summary>
         public double Slope { get; set; }
-        /// <summary>The panel is a longitudinal member; a bulkhead between a tank and a dry space or dry cargo hold;
-        /// a transverse boundary of a water ballast tank.</summary>
-        public bool IsLongMember { get; set; }
+        /// <summary>The panel is a bulkhead between a tank and a dry space or dry cargo hold;
+        /// a transverse boundary of a water ballast tank (a longitudinal member: the scantling's IsLongMember).</summary>
         public bool IsBhdBetweenTankAndDrySpaceOrDryCH { get; set; }
         public bool IsTransverseBoundaryOfWBTank { get; set; }
-        /// <summary>The panel is part of a bow door; the door's type.</summary>
-        public bool IsBowDoor { get; set; }
+        /// <summary>The panel's bow door type (whether it is part of one: the scantling's IsBowDoor).</summary>
         public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumBowDoorType BowDoorType { get; set; }
         /// <summary>Corrosion addition on the left and right side of the panel [mm].</summary>
         public double CorrosionAdditionLeft { get; set; }
@@ -96,6 +112,65 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
             double t = (py * dy + pz * dz) / length2;
             double cross = py * dz - pz * dy;
             return t >= 0.0 && t <= 1.0 && System.Math.Abs(cross) <= 1e-6 * length2;
+        }
+    }
+
+    /// <summary>The bilge data the RV5 bilge plate task reads: plain data a run or test fills.</summary>
+    public partial class PrPlate
+    {
+        /// <summary>The plate adjoins the start or the end of the bilge; its plate seam's distance from the bilge's start/end [mm].</summary>
+        public bool IsBilgeStartAdjacentPlate { get; set; }
+        public bool IsBilgeEndAdjacentPlate { get; set; }
+        public double Bilge_DS1PlateSeam { get; set; }
+        public double Bilge_DS2PlateSeam { get; set; }
+    }
+
+    public partial class PrPanel
+    {
+        /// <summary>The panel's bilge spacings at the bilge's start and end [mm].</summary>
+        public double Bilge_S1 { get; set; }
+        public double Bilge_S2 { get; set; }
+    }
+
+    public partial class PrEPP
+    {
+        /// <summary>The bilge radius, the distances to the plate seams at both ends and the bilge spacing the host
+        /// derived for bilge plating without longitudinal stiffening [mm].</summary>
+        public double BilgeR0 { get; set; }
+        public double BilgeDs1 { get; set; }
+        public double BilgeDs2 { get; set; }
+        public double BilgeSb { get; set; }
+
+        /// <summary>Whether the panel is bilge plating without longitudinal stiffening; if so, its bilge radius, seam
+        /// distances and bilge spacing (the refs are left as they are otherwise).</summary>
+        public bool IsBilgePlatingWithoutLongStiffening(ref double R, ref double ds1, ref double ds2, ref double sb)
+        {
+            if (!IsBilgePlatingWithoutLongStiffening())
+                return false;
+            R = BilgeR0;
+            ds1 = BilgeDs1;
+            ds2 = BilgeDs2;
+            sb = BilgeSb;
+            return true;
+        }
+
+        public void AddYieldingResultBilge(object result) => YieldingResultsBilge.Add(result);
+    }
+
+    public partial class PrCrossSection
+    {
+        /// <summary>The section's prescriptive plates under the name the RV5 tasks read them by.</summary>
+        public ListPrPlate prPlates => AllPrPlates;
+        /// <summary>The lower turn of the bilge on the port and the starboard side (y, z) [mm].</summary>
+        public double LowerTurnOfBilgePortY { get; set; }
+        public double LowerTurnOfBilgePortZ { get; set; }
+        public double LowerTurnOfBilgeStarboardY { get; set; }
+        public double LowerTurnOfBilgeStarboardZ { get; set; }
+
+        public void GetLowerTurnOfBilgeCoords(bool isPortSide, ref double y, ref double z)
+        {
+            y = isPortSide ? LowerTurnOfBilgePortY : LowerTurnOfBilgeStarboardY;
+            z = isPortSide ? LowerTurnOfBilgePortZ : LowerTurnOfBilgeStarboardZ;
         }
     }
 }
