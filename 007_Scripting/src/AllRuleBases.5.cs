@@ -156,6 +156,7 @@ Psea = Psea_;
 			}
 			return calculationok;
 		}
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases.11.cs
 		public bool RC_min_sea_pressure_Pt3_Ch1_Sc3_351_OK(Ship shipHM,MEnumLevel1 level1Pos,int TierFront, double alpha_tier, double z, out double Pmin)
 		{
 			bool calculationok = false;
@@ -372,6 +373,7 @@ Pdeck = Pdeck_;
 			}
 			return calculationok;
 		}
+#endif
 		public bool p_Pt5_Ch2_Sc3_111_OK(Ship shipHM, HSLCLoadCaseEnum loadCase, double xR, double Q, double a, double b, int n0, out double p)
 		{
 			bool calculationok = false;
@@ -505,6 +507,7 @@ p = p_;
 			}
 			return calculationok;
 		}
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases.11.cs
 		public bool p0_Pt5_Ch2_Sc3_112_OK(double p0_user, double Q, bool cargoHandlingVehicles, out double p0)
 		{
 			bool calculationok = false;
@@ -1164,5 +1167,6 @@ A = A_;
 			}
 			return calculationok;
 		}
+#endif
 	}
 }

@@ -9,7 +9,8 @@ namespace RuleInterfaces.HSLC {
     Transverse,
     PSM,
     OrdinaryCalculations,
-    TRANSVERSE
+    TRANSVERSE,
+    Normal
   }
 
 

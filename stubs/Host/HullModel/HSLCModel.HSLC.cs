@@ -137,6 +137,9 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double[] WetDeckZ { get; set; } = new double[0];
 
         public double GetWetDeckHeightAtY(double y) => Interpolate(WetDeckY, WetDeckZ, y);
+
+        /// <summary>Hull girder section modulus at the bottom as the HSLC rules take it [m3].</summary>
+        public double SectionModulusAtBottom_HSLC { get; set; }
     }
 }
 

@@ -1,0 +1,80 @@
+using System.Reflection;
+using GALDALOR.BRIX.Rules.Runtime;
+using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using GALDALOR.Nauticus.Hull.Model;
+
+// Own code missing from every part: the HSLC forms of 004's RU-NAV predicates that 007's tasks and AllRuleBases.5
+// call with HSLC's own types (the host's HSLCLoadCaseEnum, RuleInterfaces.HSLC's HSRDesignLoadsType). 007's
+// AllRuleBases.5 shows the HSLC rule base holds such forms beside RU-NAV's (its p_Pt5_Ch2_Sc3_111/112_OK take an
+// HSLCLoadCaseEnum where 004's take a RUNAVLoadCaseEnum), so the two enumerations are not one host type.
+// The wheel-load predicates tell one load case apart, RU-NAV's combined container case (RUNAVLoadCaseEnum.Combined,
+// Pt.5 Ch.2 Sc.3 [6]); HSLCLoadCaseEnum names no such case, so every HSLC load case takes the RU-NAV predicate's
+// other branch: it is handed over as RUNAVLoadCaseEnum.Still (each case but Combined gives the same result).
+// The superstructure/deckhouse tests are 004's (AllRuleBases_4ShipRulesHSR.cs) on HSLC's design-load row.
+namespace Scripting
+{
+    public partial class AllRuleBases
+    {
+        private static RUNAVLoadCaseEnum RUNAVLoadCaseOf(HSLCLoadCaseEnum loadCase) => RUNAVLoadCaseEnum.Still;
+
+        /// <summary>Wheel pressure factor av, Pt.5 Ch.2 Sc.3 [1.1.1], in the argument order 007's callers use.</summary>
+        public bool av_Pt5_Ch2_Sc3_111_OK(Ship shipHM, double xR, double Q, HSLCLoadCaseEnum loadCase, out double av)
+        {
+            return av_Pt5_Ch2_Sc3_111_OK(shipHM, Q: Q, xR: xR, loadCase: RUNAVLoadCaseOf(loadCase), av: out av);
+        }
+
+        public bool sigma_Pt5_Ch2_Sc3_121_OK(Ship shipHM, double xR, double z, double zB, double zDC, double zNA, double f1, double f2b, double f2d, bool isTransverselyStiffened, HSLCLoadCaseEnum loadCase, out double sigma)
+        {
+            return sigma_Pt5_Ch2_Sc3_121_OK(shipHM, xR, z, zB, zDC, zNA, f1, f2b, f2d, isTransverselyStiffened, RUNAVLoadCaseOf(loadCase), out sigma);
+        }
+
+        public bool sigma_Pt5_Ch2_Sc3_131_OK(Ship shipHM, double xR, double z, double zB, double zDC, double zNA, double f1, double f2b, double f2d, bool isLongitudinal, HSLCLoadCaseEnum loadCase, out double sigma)
+        {
+            return sigma_Pt5_Ch2_Sc3_131_OK(shipHM, xR, z, zB, zDC, zNA, f1, f2b, f2d, isLongitudinal, RUNAVLoadCaseOf(loadCase), out sigma);
+        }
+
+        public bool sigma_Pt5_Ch2_Sc3_151_OK(Ship shipHM, double f1, HSLCLoadCaseEnum loadCase, out double sigma)
+        {
+            return sigma_Pt5_Ch2_Sc3_151_OK(shipHM, f1, RUNAVLoadCaseOf(loadCase), out sigma);
+        }
+
+        public bool sigma_Pt5_Ch2_Sc3_161_OK(Ship shipHM, double f1, HSLCLoadCaseEnum loadCase, out double sigma)
+        {
+            return sigma_Pt5_Ch2_Sc3_161_OK(shipHM, f1, RUNAVLoadCaseOf(loadCase), out sigma);
+        }
+
+        public bool IsSuperstructureSideRule(MEnumLevel1 level1Pos, RuleInterfaces.HSLC.HSRDesignLoadsType HSRDesignLoads)
+        {
+            UtilityMethodsPrescriptive_IsSuperstructureSide_Executed = true;
+            return HSLCLevelTest(MethodBase.GetCurrentMethod(), level1Pos, HSRDesignLoads,
+                (level1Pos == MEnumLevel1.SideShell && HSRDesignLoads.SuperstructureAndDeckHouse > 0)
+                || level1Pos == MEnumLevel1.SuperstructureSide);
+        }
+
+        public bool IsSuperstructureFrontAftBhd(MEnumLevel1 level1Pos, RuleInterfaces.HSLC.HSRDesignLoadsType HSRDesignLoads)
+        {
+            UtilityMethodsPrescriptive_IsSuperstructureFrontAftBhd_Executed = true;
+            return HSLCLevelTest(MethodBase.GetCurrentMethod(), level1Pos, HSRDesignLoads,
+                level1Pos == MEnumLevel1.DeckhouseFrontBulkhead || level1Pos == MEnumLevel1.DeckhouseAftBulkhead
+                || level1Pos == MEnumLevel1.SuperstructureFrontBulkhead || level1Pos == MEnumLevel1.SuperstructureAftBulkhead);
+        }
+
+        public bool IsDeckhouseSide(MEnumLevel1 level1Pos, RuleInterfaces.HSLC.HSRDesignLoadsType HSRDesignLoads)
+        {
+            UtilityMethodsPrescriptive_IsDeckhouseSide_Executed = true;
+            return HSLCLevelTest(MethodBase.GetCurrentMethod(), level1Pos, HSRDesignLoads, level1Pos == MEnumLevel1.DeckhouseSide);
+        }
+
+        private bool HSLCLevelTest(MethodBase method, MEnumLevel1 level1Pos, RuleInterfaces.HSLC.HSRDesignLoadsType HSRDesignLoads, bool result)
+        {
+            bool trace = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Predicate;
+            if (trace)
+            {
+                rts.EnterPredicate(method, new[] { "level1Pos", "HSRDesignLoads" }, new object[] { level1Pos, HSRDesignLoads });
+                if (result) _TrueLog(); else _FalseLog();
+                rts.ExitPredicate(new string[0], new object[0]);
+            }
+            return result;
+        }
+    }
+}
