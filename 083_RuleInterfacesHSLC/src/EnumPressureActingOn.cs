@@ -8,5 +8,7 @@ public enum EnumPressureActingOn
 	StiffenerSide = 1,
 	PlateSide = 2,
 	Plate = 3,
-	OnOppositeSide = 4
+	OnOppositeSide = 4,
+	PressureActingOnBoth = 5,
+	PressureActingOnNone = 6
 }

@@ -10,7 +10,7 @@ using GALDALOR.Nauticus.Hull.Model;
 // The wheel-load predicates tell one load case apart, RU-NAV's combined container case (RUNAVLoadCaseEnum.Combined,
 // Pt.5 Ch.2 Sc.3 [6]); HSLCLoadCaseEnum names no such case, so every HSLC load case takes the RU-NAV predicate's
 // other branch: it is handed over as RUNAVLoadCaseEnum.Still (each case but Combined gives the same result).
-// The superstructure/deckhouse tests are 004's (AllRuleBases_4ShipRulesHSR.cs) on HSLC's design-load row.
+// The superstructure/deckhouse tests and code are 004's (AllRuleBases_4ShipRulesHSR.cs, .30) on HSLC's design-load row.
 namespace Scripting
 {
     public partial class AllRuleBases
@@ -63,6 +63,28 @@ namespace Scripting
         {
             UtilityMethodsPrescriptive_IsDeckhouseSide_Executed = true;
             return HSLCLevelTest(MethodBase.GetCurrentMethod(), level1Pos, HSRDesignLoads, level1Pos == MEnumLevel1.DeckhouseSide);
+        }
+
+        /// <summary>004's superstructure/deckhouse code (AllRuleBases.30.cs) on HSLC's design-load row: 0 at or below
+        /// the freeboard deck, above it 1 for structure contributing to longitudinal strength and 2 for other.</summary>
+        public bool SetSuperstructureAndDeckHouseCode(GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, RuleInterfaces.HSLC.HSRDesignLoadsType HSRDesignLoads)
+        {
+            bool trace = rts != null && rts.ServiceLevel == RuntimeServiceLevel.RuleTaskExecution;
+            if (trace)
+            {
+                rts.EnterPredicate(MethodBase.GetCurrentMethod(), new[] { "prLocalScantling", "HSRDesignLoads" }, prLocalScantling, HSRDesignLoads);
+                _TrueLog();
+            }
+            UtilityMethodsPrescriptive_SetSuperstructureAndDeckHouseCode_Executed = true;
+            try
+            {
+                HSRDesignLoads.SuperstructureAndDeckHouse = !prLocalScantling.IsStructureAboveFreeboardDeck ? 0
+                    : prLocalScantling.IsStructureAboveFreeboardDeckNotContributingToLongitudinalStrength ? 2 : 1;
+            }
+            catch (System.Exception e) { _TrueActionExceptionLog(e); }
+            if (trace)
+                rts.ExitPredicate(new string[0], new object[0]);
+            return true;
         }
 
         private bool HSLCLevelTest(MethodBase method, MEnumLevel1 level1Pos, RuleInterfaces.HSLC.HSRDesignLoadsType HSRDesignLoads, bool result)

@@ -266,3 +266,77 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public void AddBucklingResult(object result) => BucklingResults.Add(result);
     }
 }
+
+namespace GALDALOR.Nauticus.Hull.Model
+{
+    public class HSLCCompartmentList : List<HSLCCompartmentData> { }
+
+    public partial class ShipCompartments
+    {
+        public HSLCCompartmentList HSLC { get; } = new HSLCCompartmentList();
+        /// <summary>The compartment on the other side of the centre line of a symmetric section, by the name of the
+        /// CSIS compartment that lies on it (a run fills it).</summary>
+        public Dictionary<string, HSLCCompartmentData> HSLCMirrored { get; } = new Dictionary<string, HSLCCompartmentData>();
+
+        /// <summary>The ship model's HSLC compartment made from a CSIS compartment row (by name), or null.</summary>
+        public HSLCCompartmentData GetHSLCCompartmentDataFromCsisComp(CsisModel.CompAndLoadsDS.CCompartment compartment) =>
+            compartment == null || compartment.IsmNameNull() ? null : HSLC.Find(c => c.Name == compartment.mName);
+
+        /// <summary>The mirrored HSLC compartment of a CSIS compartment row (by name), or null.</summary>
+        public HSLCCompartmentData GetHSLCMirroredCompartmentDataFromCsisComp(CsisModel.CompAndLoadsDS.CCompartment compartment) =>
+            compartment == null || compartment.IsmNameNull() || !HSLCMirrored.TryGetValue(compartment.mName, out var mirrored) ? null : mirrored;
+    }
+
+    public partial class HSLCLoadingCondition
+    {
+        /// <summary>The load of the HSLC compartment in this condition, or null when it is empty.</summary>
+        public HSLCCompartmentLoad CompartmentLoadFromCompData(HSLCCompartmentData comp) =>
+            CompartmentLoadFromCompData((RUNAVCompartmentData)comp) as HSLCCompartmentLoad;
+    }
+
+    public partial class Material
+    {
+        public bool IsAluminium { get; set; }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.CrossSection
+{
+    public partial class MCrossSection
+    {
+        /// <summary>The section is symmetric about the centre line.</summary>
+        public bool IsSymmetric { get; set; }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
+{
+    public partial class PrEPP
+    {
+        /// <summary>Front bulkhead protected by a structure forward of it (HSLC design loads).</summary>
+        public bool IsProtectedFrontBulkhead { get; set; }
+        /// <summary>Distance from the baseline to the mid-height of the bulkhead [m].</summary>
+        public double DistanceFromBLToBulkheadMidHeight { get; set; }
+        /// <summary>The field lies on a centre-line structure.</summary>
+        public bool IsOnCentreLineStrucure { get; set; }
+        /// <summary>A given tier factor alpha for the superstructure/deckhouse field, and whether it is given.</summary>
+        public bool IsAlphaGiven { get; set; }
+        public double AlphaTier { get; set; }
+        /// <summary>The current/adjacent CSIS compartment has no compartment type mapped in the hull model.</summary>
+        public bool CurrentCompartmentUnMapped { get; set; }
+        public bool AdjacentCompartmentUnMapped { get; set; }
+
+        public bool IsCurrentCompartmentUnMapped() => CurrentCompartmentUnMapped;
+
+        public bool IsAdjacentCompartmentUnMapped() => AdjacentCompartmentUnMapped;
+    }
+
+    public partial class PrCrossSection
+    {
+        /// <summary>Breadth of the deckhouse at heights above the baseline (ascending heights) [m]; linear between them.</summary>
+        public double[] DeckhouseLevels { get; set; } = new double[0];
+        public double[] DeckhouseBreadths { get; set; } = new double[0];
+
+        public double GetDeckhouseBreadthAt(double level) => Interpolate(DeckhouseLevels, DeckhouseBreadths, level);
+    }
+}
