@@ -123,6 +123,10 @@ namespace RuleInterfaces.RU_NAV
 
         // Further names the RU_NAV rule bases (004) use.
         [EnumMember]
-        Deck = 59
+        Deck = 59,
+
+        // The name the RU_NAV hull girder yielding task (004) passes.
+        [EnumMember]
+        Method_A = 60
     }
 }

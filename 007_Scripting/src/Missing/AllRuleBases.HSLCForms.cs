@@ -10,7 +10,8 @@ using GALDALOR.Nauticus.Hull.Model;
 // The wheel-load predicates tell one load case apart, RU-NAV's combined container case (RUNAVLoadCaseEnum.Combined,
 // Pt.5 Ch.2 Sc.3 [6]); HSLCLoadCaseEnum names no such case, so every HSLC load case takes the RU-NAV predicate's
 // other branch: it is handed over as RUNAVLoadCaseEnum.Still (each case but Combined gives the same result).
-// The superstructure/deckhouse tests and code are 004's (AllRuleBases_4ShipRulesHSR.cs, .30) on HSLC's design-load row.
+// The superstructure/deckhouse tests and code are 004's (AllRuleBases_4ShipRulesHSR.cs, .30) on HSLC's design-load row,
+// addHullGirderLoadToList 004's (AllRuleBases.7.cs) on HSLC's hull girder load rows.
 namespace Scripting
 {
     public partial class AllRuleBases
@@ -82,6 +83,30 @@ namespace Scripting
                     : prLocalScantling.IsStructureAboveFreeboardDeckNotContributingToLongitudinalStrength ? 2 : 1;
             }
             catch (System.Exception e) { _TrueActionExceptionLog(e); }
+            if (trace)
+                rts.ExitPredicate(new string[0], new object[0]);
+            return true;
+        }
+
+        /// <summary>004's addHullGirderLoadToList (AllRuleBases.7.cs) on HSLC's hull girder load rows: appends one record.</summary>
+        public bool addHullGirderLoadToList(double xPos, string loadScenario, string loadCondition, string loadCase, string loadName, double loadValue, RuleInterfaces.HSLC.ListHullGirderLoad hullGirderLoadsList)
+        {
+            bool trace = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Maintenance;
+            if (trace)
+            {
+                rts.EnterPredicate(MethodBase.GetCurrentMethod(), new[] { "xPos", "loadScenario", "loadCondition", "loadCase", "loadName", "loadValue", "hullGirderLoadsList" },
+                    new object[] { xPos, loadScenario, loadCondition, loadCase, loadName, loadValue, hullGirderLoadsList });
+                _TrueLog();
+            }
+            RUNAV_Pt3_Ch1_Sc3_DesignLoads_AddHullGirderLoadToList_Executed = true;
+            try
+            {
+                hullGirderLoadsList.Add(new RuleInterfaces.HSLC.HullGirderLoad
+                {
+                    XPos = xPos, LoadScenario = loadScenario, LoadCondition = loadCondition, LoadCase = loadCase, LoadName = loadName, LoadValue = loadValue,
+                });
+            }
+            catch (System.Exception exc) { _TrueActionExceptionLog(exc); }
             if (trace)
                 rts.ExitPredicate(new string[0], new object[0]);
             return true;

@@ -9,7 +9,10 @@ namespace GALDALOR.Nauticus.Hull.Model
 {
     public partial class HSLCLoadingCondition
     {
-        public LoadingTypeEnum Condition { get; set; }
+        /// <summary>The load cases of this condition that are dynamic.</summary>
+        public List<HSLCLoadCaseEnum> DynamicHSLCLoadCases { get; } = new List<HSLCLoadCaseEnum>();
+
+        public bool IsHSLCDynamicCondition(HSLCLoadCaseEnum loadCase) => DynamicHSLCLoadCases.Contains(loadCase);
 
         /// <summary>Still-water bending moment [kNm] along the hull (x from AP [m]) per load scenario and sagging/hogging.</summary>
         public Dictionary<(HSLCLoadScenarioEnum, HSLCSagHogCreHolEnum), Func<double, double>> StillWaterBendingMoment { get; } = new Dictionary<(HSLCLoadScenarioEnum, HSLCSagHogCreHolEnum), Func<double, double>>();

@@ -2,6 +2,9 @@
 // roles of GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling, absent host; the RU-NAV compartments
 // and loading conditions are in ReportRUNAV.cs): plain data holders a run or
 // test fills, with the members the RU_NAV rule bases (004) read.
+using System;
+using System.Collections.Generic;
+
 namespace GALDALOR.Nauticus.Hull.Model
 {
     public enum RUNAVLoadScenarioEnum
@@ -34,12 +37,40 @@ namespace GALDALOR.Nauticus.Hull.Model
         public RUNAVLoadingCondition LoadingCondition { get; set; }
     }
 
-    /// <summary>A loading condition of the RU-NAV ship model.</summary>
-    public partial class RUNAVLoadingCondition
+    /// <summary>A loading condition of the RU-NAV ship model. The host's ship loads hold the RU-NAV (and HSLC) condition
+    /// being calculated where they hold the RV5 one (004's hull girder task sets Ship.Loads.CurrentLoadingCondition to
+    /// it), so the stand-in's DNVRV5LoadingCondition, whose name and loading type it reads, is its base.</summary>
+    public partial class RUNAVLoadingCondition : DNVRV5LoadingCondition
     {
-        public string Name { get; set; }
         /// <summary>Heel angle [deg].</summary>
         public double HeelAngle { get; set; }
+        /// <summary>The load cases of this condition that are dynamic.</summary>
+        public List<RUNAVLoadCaseEnum> DynamicRUNAVLoadCases { get; } = new List<RUNAVLoadCaseEnum>();
+
+        /// <summary>Still-water bending moment [kNm] along the hull (x from AP [m]) per load scenario and sagging/hogging.</summary>
+        public Dictionary<(RUNAVLoadScenarioEnum, RUNAVSagHogCreHolEnum), Func<double, double>> StillWaterBendingMomentRUNAV { get; } = new Dictionary<(RUNAVLoadScenarioEnum, RUNAVSagHogCreHolEnum), Func<double, double>>();
+        /// <summary>Still-water shear force [kN] along the hull (x from AP [m]) per load scenario, positive and negative.</summary>
+        public Dictionary<(RUNAVLoadScenarioEnum, bool), Func<double, double>> StillWaterShearForceRUNAV { get; } = new Dictionary<(RUNAVLoadScenarioEnum, bool), Func<double, double>>();
+
+        public bool IsRUNAVDynamicCondition(RUNAVLoadCaseEnum loadCase) => DynamicRUNAVLoadCases.Contains(loadCase);
+
+        public double GetRUNAVStillWaterBendingMomentSA(RUNAVLoadScenarioEnum scenario, RUNAVSagHogCreHolEnum sagHog, double x)
+            => StillWaterBendingMomentRUNAV.TryGetValue((scenario, sagHog), out var curve) ? curve(x) : 0.0;
+
+        /// <summary>The last flag is passed on as the host takes it; the curves a run fills are the values it returns.</summary>
+        public double GetRUNAVStillWaterShearForceSA(RUNAVLoadScenarioEnum scenario, bool isPositive, double x, bool corrected)
+            => StillWaterShearForceRUNAV.TryGetValue((scenario, isPositive), out var curve) ? curve(x) : 0.0;
+    }
+
+    public static partial class UtilityMethods
+    {
+        /// <summary>The RU-NAV and HSLC load scenarios that are dynamic (a run fills them).</summary>
+        public static HashSet<RUNAVLoadScenarioEnum> RUNAVDynamicLoadScenarios { get; } = new HashSet<RUNAVLoadScenarioEnum>();
+        public static HashSet<HSLCLoadScenarioEnum> HSLCDynamicLoadScenarios { get; } = new HashSet<HSLCLoadScenarioEnum>();
+
+        public static bool IsRUNAVDynamicLoadScenario(RUNAVLoadScenarioEnum scenario) => RUNAVDynamicLoadScenarios.Contains(scenario);
+
+        public static bool IsHSLCDynamicLoadScenario(HSLCLoadScenarioEnum scenario) => HSLCDynamicLoadScenarios.Contains(scenario);
     }
 }
 
@@ -79,5 +110,42 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public bool IsTweenDeck { get; set; }
         public bool IsWeatherDeck { get; set; }
         public bool IsWetDeck { get; set; }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
+{
+    public partial class PrCrossSection
+    {
+        /// <summary>The plates of the section.</summary>
+        public ListPrPlate prPlates { get; } = new ListPrPlate();
+    }
+
+    public partial class PrPlate
+    {
+        /// <summary>Tensile strength of the plate's material [N/mm2].</summary>
+        public double TensileStrength { get; set; }
+        /// <summary>The load calculation points of the plate for the hull girder strength check.</summary>
+        public List<PrLCP> HullGirderStrengthLCPs { get; } = new List<PrLCP>();
+    }
+
+    public partial class PrEPP
+    {
+        /// <summary>Whether the field's own load calculation point is at the position.</summary>
+        public bool IsSameLCP(OBBEBEX.One.Geometry.Point3D position) =>
+            LCP != null && LCP.Position.X == position.X && LCP.Position.Y == position.Y && LCP.Position.Z == position.Z;
+
+        /// <summary>Whether the position lies on the field, between its start and end points in the section (y, z).</summary>
+        public bool IsLCPonEPP(OBBEBEX.One.Geometry.Point3D position)
+        {
+            double dy = EndPoint.Y - StartPoint.Y, dz = EndPoint.Z - StartPoint.Z;
+            double py = position.Y - StartPoint.Y, pz = position.Z - StartPoint.Z;
+            double lengthSquared = dy * dy + dz * dz;
+            if (lengthSquared == 0)
+                return py == 0 && pz == 0;
+            double t = (py * dy + pz * dz) / lengthSquared;
+            double cross = py * dz - pz * dy;
+            return t >= 0 && t <= 1 && System.Math.Abs(cross) <= 1e-9 * lengthSquared;
+        }
     }
 }

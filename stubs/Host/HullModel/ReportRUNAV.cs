@@ -25,7 +25,7 @@ namespace GALDALOR.Nauticus.Hull.Model
 
     public partial class RUNAVLoadingCondition
     {
-        public List<RUNAVCompartmentLoad> Loads { get; } = new List<RUNAVCompartmentLoad>();
+        public new List<RUNAVCompartmentLoad> Loads { get; } = new List<RUNAVCompartmentLoad>();
 
         /// <summary>The load of the compartment in this condition, or null when it is empty.</summary>
         public RUNAVCompartmentLoad CompartmentLoadFromCompData(RUNAVCompartmentData comp)
@@ -36,11 +36,20 @@ namespace GALDALOR.Nauticus.Hull.Model
     {
         public List<RUNAVLoadingCondition> AllLoadingConditions { get; } = new List<RUNAVLoadingCondition>();
         public List<RUNAVLoadingCondition> LoadingConditionsFlooding { get; } = new List<RUNAVLoadingCondition>();
+        /// <summary>The conditions the hull girder strength is checked in.</summary>
+        public ListRUNAVLoadingCondition LoadingConditions { get; } = new ListRUNAVLoadingCondition();
+    }
+
+    public class HSLCPrescriptiveLoads
+    {
+        /// <summary>The conditions the hull girder strength is checked in.</summary>
+        public ListHSLCLoadingCondition LoadingConditions { get; } = new ListHSLCLoadingCondition();
     }
 
     public partial class ShipLoads
     {
         public RUNAVPrescriptiveLoads RUNAVPrescriptive { get; } = new RUNAVPrescriptiveLoads();
+        public HSLCPrescriptiveLoads HSLCPrescriptive { get; } = new HSLCPrescriptiveLoads();
     }
 
     public partial class ShipCompartments

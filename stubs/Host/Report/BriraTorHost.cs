@@ -63,7 +63,9 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         // the segment's shear-flow points, as the RU_NAV 004 shear-flow data task reads them
         eShearFlow,
         // the section's prescriptive scantling object, as the RV5 034 aggregation rule base reads it
-        PRESCRIPTIVE_SCANTLING_CROSS_SECTION }
+        PRESCRIPTIVE_SCANTLING_CROSS_SECTION,
+        // the section's prescriptive object, as the RU_NAV 004 and HSLC 007 hull girder yielding tasks read it
+        PrescriptiveCalc, eTypePrCross }
 
     public partial class MCrossSection
     {

@@ -1,6 +1,6 @@
 // Stand-in for the hull application's HDF5 write mode (GALDALOR.ShipRules.Common.HDF5Mode, absent host), as
 // WriteRuleObjectsToHDF5 (PULSTaskRuntime.cs) takes it: Create makes a new file; Add appends the rows to the table
-// (WriteRuleObjectsToHDF5.HSLC.cs), as do Append, Merge and HDF5_Merge, and WriteOrReplaceRows after dropping the rows
+// (WriteRuleObjectsToHDF5.HSLC.cs), as do Append, HDF5ModeAppend (the HSLC hull girder task), Merge and HDF5_Merge, and WriteOrReplaceRows after dropping the rows
 // whose key column holds the ReplaceKeyVariableName value (WriteRuleObjectsToHDF5.CSRH.cs), as do Update, ReplacePath,
 // ReplaceRows, Read | CreateIfNotExisting (flags: open the file or create it; the RV5 087 writers) and OPEN_OR_CREATE
 // (the CSR-H message writer: a rerun at a position replaces that position's rows); the others keep the file's
@@ -32,6 +32,7 @@ namespace GALDALOR.ShipRules.Common
         CreateAndOverwrite,
         New,
         Create,
+        HDF5ModeAppend,
         CreateIfNotExisting = 0x100,
         Read = 0x200
     }

@@ -44,7 +44,7 @@ namespace GALDALOR.ShipRules.Common
             }.Execute(null, context);
         }
 
-        private bool Appends => Mode == HDF5Mode.Add || Mode == HDF5Mode.Append || Mode == HDF5Mode.Merge || Mode == HDF5Mode.HDF5_Merge || Replaces;
+        private bool Appends => Mode == HDF5Mode.Add || Mode == HDF5Mode.Append || Mode == HDF5Mode.HDF5ModeAppend || Mode == HDF5Mode.Merge || Mode == HDF5Mode.HDF5_Merge || Replaces;
 
         private bool Replaces => Mode == HDF5Mode.WriteOrReplaceRows || Mode == HDF5Mode.Update || Mode == HDF5Mode.ReplacePath || Mode == HDF5Mode.ReplaceRows
             || Mode == (HDF5Mode.Read | HDF5Mode.CreateIfNotExisting) || Mode == HDF5Mode.OPEN_OR_CREATE;
