@@ -117,8 +117,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 {
     public partial class PrCrossSection
     {
-        /// <summary>The plates of the section.</summary>
-        public ListPrPlate prPlates { get; } = new ListPrPlate();
+        /// <summary>The plates of the section, as the hull girder tasks name them.</summary>
+        public ListPrPlate prPlates => AllPrPlates;
     }
 
     public partial class PrPlate
