@@ -229,6 +229,11 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public PrEPP AttachedEPP1 { get; set; }
         public PrEPP AttachedEPP2 { get; set; }
 
+        /// <summary>The bottom, pitch and wet-deck slamming result rows the stiffener tasks add.</summary>
+        public List<object> BottomSlammingResults { get; } = new List<object>();
+        public List<object> PitchSlammingResults { get; } = new List<object>();
+        public List<object> WetDeckSlammingResults { get; } = new List<object>();
+
         public void GetAttachedEPPs(ref PrEPP epp1, ref PrEPP epp2)
         {
             epp1 = AttachedEPP1;
