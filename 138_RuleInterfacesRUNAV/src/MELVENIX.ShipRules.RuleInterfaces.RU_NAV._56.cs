@@ -18,6 +18,11 @@ namespace RuleInterfaces.RU_NAV
         Yes = 1,
 
         [EnumMember]
-        ForCxOnly = 2
+        ForCxOnly = 2,
+
+        // The names the RU_NAV results writer (004) tests a result by; the RUShip plate buckling task sets the
+        // values 0 (not valid) and 1 (valid) it tells apart.
+        Invalid = No,
+        Valid = Yes
     }
 }
