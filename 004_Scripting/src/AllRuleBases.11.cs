@@ -363,7 +363,7 @@ namespace Scripting
             // Update local statistics
             RUNAV_Pt5_Ch2_Wheelloads_P_Pt5_Ch2_Sc3_111_OK_Executed = true;
             // Evaluate all clauses
-            _returnValue = this.av_Pt5_Ch2_Sc3_111_OK(shipHM, xR, Q, loadCase, out av) && (n0 > 0) && a*b>0;
+            _returnValue = this.av_Pt5_Ch2_Sc3_111_OK(shipHM, Q, xR, loadCase, out av) && (n0 > 0) && a*b>0;
             if (_returnValue)
             {
                 if (rb_log) _TrueLog();
@@ -414,7 +414,7 @@ namespace Scripting
             // Update local statistics
             RUNAV_Pt5_Ch2_Wheelloads_P_Pt5_Ch2_Sc3_112_OK_Executed = true;
             // Evaluate all clauses
-            _returnValue = this.av_Pt5_Ch2_Sc3_111_OK(shipHM, xR, Q, loadCase, out av) && (this.p0_Pt5_Ch2_Sc3_112_OK(p0_user, Q, cargoHandlingVehicles, out p0)) && (this.w_Pt5_Ch2_Sc3_112_OK(nWheels, out w)) && (n0 > 0);
+            _returnValue = this.av_Pt5_Ch2_Sc3_111_OK(shipHM, Q, xR, loadCase, out av) && (this.p0_Pt5_Ch2_Sc3_112_OK(p0_user, Q, cargoHandlingVehicles, out p0)) && (this.w_Pt5_Ch2_Sc3_112_OK(nWheels, out w)) && (n0 > 0);
             if (_returnValue)
             {
                 if (rb_log) _TrueLog();

@@ -55,4 +55,14 @@ public class RUNAVPredicateTests
 
         Assert.That((c1Lateral, c1, c1Small), Is.EqualTo((0.0, 0.5, 0.0)));
     }
+
+    [Test]
+    public void WheelLoadPressureInTheCombinedCase_TakesItsAccelerationFromTheAxleLoadNotThePosition()
+    {
+        var rules = Rules();
+
+        // combined case: av = 6 / sqrt(Q) = 6 / sqrt(9) = 2; p = Q (9.81 + 0.5 av) / (n0 a b) = 9 · 10.81 / (4 · 0.5 · 0.5)
+        Assert.That(rules.p_Pt5_Ch2_Sc3_111_OK(null, GALDALOR.Nauticus.Hull.Model.RUNAVLoadCaseEnum.Combined, 100.0, 9.0, 0.5, 0.5, 4, out var p), Is.True);
+        Assert.That(p, Is.EqualTo(97.29).Within(1e-9));
+    }
 }
