@@ -9,6 +9,7 @@ namespace Scripting
 {
     public partial class AllRuleBases
     {
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases_cs.cs
        /// <summary>
        /// Gets the one-side corrosion addition of a plate or a stiffener from the IACS S11 table
        /// </summary>
@@ -431,7 +432,9 @@ namespace Scripting
 
             
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         /// <summary>
         /// Sets the depth of the corrosion zone below deck from the applicable rules. 1A1 is
         /// checked before CSR, so a ship flagged as both gets 1.5. A ship that is neither gets 0,
@@ -495,7 +498,9 @@ namespace Scripting
             }
             return result_0;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         /// <summary>
         /// Total plate corrosion addition. High-tensile steel uses only the fixed tC2side and
         /// ignores tC1, tC2 and the cap. Other steel uses tC1 + tC2 + 0.5, capped at 20 % of
@@ -576,7 +581,9 @@ namespace Scripting
             return result_0;
 
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         /// <summary>
         /// Stiffener total: the one-side value counted twice plus 0.5, with no cap. For example,
         /// tC1 = 1.0 gives tC = 2.5.
@@ -638,7 +645,9 @@ namespace Scripting
             }
             return result_0;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         /// <summary>
         /// Gross thickness is t_net plus the smaller of t_c and a stepped limit taken from t_net.
         /// The limit rises 0.5 for every 2 mm of net thickness, with steps at x.75. For example,
@@ -744,7 +753,9 @@ namespace Scripting
             }
             return result_0;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         /// <summary>
         /// This delegates to the table rule of that name. It returns its result and output
         /// unchanged, apart from tracing.
@@ -786,7 +797,9 @@ namespace Scripting
             }
             return result_0;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         /// <summary>
         /// This delegates to the S11A table rule of that name. The output is passed through
         /// unchanged.
@@ -829,7 +842,9 @@ namespace Scripting
             }
             return result_0;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         /// <summary>
         /// Required gross thickness. Without an override, the addition is capped at 25 % of t. For
         /// example, t = 8 with tC = 3 gives min(11, 10) = 10. An overridden tC is added in full.
@@ -886,7 +901,9 @@ namespace Scripting
             }
             return result_0;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         /// <summary>
         /// The maximum corrosion addition is 20 % of the given gross thickness. For example, 12 mm
         /// gives 2.4 mm. A negative input gives a negative limit.
@@ -936,7 +953,9 @@ namespace Scripting
             }
             return result_0;
         }
+#endif
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         /// <summary>
         /// The addition is capped separately for web and flange at 20 % of each one's gross
         /// thickness. For example, web 10 and flange 15 with t_c = 2.5 give 2.0 and 2.5.
@@ -1011,8 +1030,10 @@ namespace Scripting
             }
             return result_0;
         }
+#endif
 
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.19.cs
         /// <summary>
         /// A bracket's corrosion addition is capped at 20 % of its gross thickness. For example, 8
         /// mm with t_c = 2.0 gives 1.6.
@@ -1072,6 +1093,7 @@ namespace Scripting
             }
             return result_0;
         }
+#endif
 
         /// <summary>
         /// Collapse stress of one element: edge function times the equivalent minimum yield stress.

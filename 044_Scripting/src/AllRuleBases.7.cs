@@ -280,6 +280,7 @@ namespace Scripting {
             }
             return ActionExecutedTaken;
         }
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.12.cs
         /// <summary>EquivalentDeckLine</summary>
         public bool EquivalentDeckLine(
                 double B, 
@@ -344,6 +345,8 @@ namespace Scripting {
             }
             return ActionExecutedTaken;
         }
+#endif
+#if RV5_REPEAT // one copy: 160_Scripting/src/AllRuleBases.12.cs
         /// <summary>IsMemberAboveLine</summary>
         private bool IsMemberAboveLine(
                 double y_T, 
@@ -399,6 +402,7 @@ namespace Scripting {
             }
             return ActionExecutedTaken;
         }
+#endif
         /// <summary>SectionModulusAtBottom</summary>
         public bool SectionModulusAtBottom(double I_y_gr, double neutralAxis, double z_bottom, out double Z_B_gr) {
             bool ActionExecutedTaken = false;
@@ -485,6 +489,7 @@ namespace Scripting {
             }
             return ActionExecutedTaken;
         }
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
         /// <summary>sigma_E_OK</summary>
         public bool sigma_E_OK(double E, double nu, double t_p, double b, out double sigma_E) {
             bool ActionExecutedTaken = false;
@@ -524,6 +529,8 @@ namespace Scripting {
             }
             return ActionExecutedTaken;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
         /// <summary>F_long_OK</summary>
         public bool F_long_OK(
                 bool continuousStiffener1, 
@@ -599,6 +606,8 @@ namespace Scripting {
             }
             return ActionExecutedTaken;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
         /// <summary>C_x_ppp_OK</summary>
         public bool C_x_ppp_OK(
                 double sigma_x, 
@@ -624,6 +633,8 @@ namespace Scripting {
             if (!(ActionExecutedTaken) || IsLoggingDisabled) { ActionExecutedTaken = C_x_ppp_OK_Sub4(sigma_x, Case, lambda, psi, assessmentMethod, out c, out lambda_c, out C_x) || ActionExecutedTaken; }
             return ActionExecutedTaken;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
         /// <summary>C_y_ppp_OK</summary>
         public bool C_y_ppp_OK(
                 double sigma_y, 
@@ -658,6 +669,8 @@ namespace Scripting {
             if (!(ActionExecutedTaken) || IsLoggingDisabled) { ActionExecutedTaken = C_y_ppp_OK_Sub5(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out c, out lambda_c, out R, out lambda_p_sqr, out c_1, out F, out T, out H, out C_y) || ActionExecutedTaken; }
             return ActionExecutedTaken;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
         /// <summary>C_tau_ppp_OK</summary>
         public bool C_tau_ppp_OK(EnumPlanePlateBucklingCase Case, double lambda, out double C_tau) {
             bool ActionExecutedTaken = false;
@@ -667,6 +680,8 @@ namespace Scripting {
             if (!(ActionExecutedTaken) || IsLoggingDisabled) { ActionExecutedTaken = C_tau_ppp_OK_Sub2(Case, lambda, out C_tau) || ActionExecutedTaken; }
             return ActionExecutedTaken;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
         /// <summary>C_ax_cpp_OK</summary>
         public bool C_ax_cpp_OK(
                 double sigma_ax, 
@@ -681,6 +696,8 @@ namespace Scripting {
             if (!(ActionExecutedTaken) || IsLoggingDisabled) { ActionExecutedTaken = C_ax_cpp_OK_Sub2(sigma_ax, Case, curvedSingleField, lambda, out C_ax) || ActionExecutedTaken; }
             return ActionExecutedTaken;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
         /// <summary>C_tg_cpp_OK</summary>
         public bool C_tg_cpp_OK(
                 double sigma_tg, 
@@ -695,6 +712,8 @@ namespace Scripting {
             if (!(ActionExecutedTaken) || IsLoggingDisabled) { ActionExecutedTaken = C_tg_cpp_OK_Sub2(sigma_tg, Case, curvedSingleField, lambda, out C_tg) || ActionExecutedTaken; }
             return ActionExecutedTaken;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
         /// <summary>C_tau_cpp_OK</summary>
         public bool C_tau_cpp_OK(EnumCurvedPlateBucklingCase Case, double lambda, out double C_tau) {
             bool ActionExecutedTaken = false;
@@ -704,6 +723,8 @@ namespace Scripting {
             if (!(ActionExecutedTaken) || IsLoggingDisabled) { ActionExecutedTaken = C_tau_cpp_OK_Sub2(Case, lambda, out C_tau) || ActionExecutedTaken; }
             return ActionExecutedTaken;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
         /// <summary>tau_c_pc_OK</summary>
         public bool tau_c_pc_OK(double C_tau, double R_eH_P, out double tau_c) {
             bool ActionExecutedTaken = false;
@@ -741,6 +762,8 @@ namespace Scripting {
             }
             return ActionExecutedTaken;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
         /// <summary>lambda_pc_OK</summary>
         public bool lambda_pc_OK(double R_eH_P, double K, double sigma_E, out double lambda) {
             bool ActionExecutedTaken = false;
@@ -780,6 +803,8 @@ namespace Scripting {
             }
             return ActionExecutedTaken;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
         /// <summary>limit_sc_OK</summary>
         public bool limit_sc_OK(
                 double sigma_a, 
@@ -831,6 +856,8 @@ namespace Scripting {
             }
             return ActionExecutedTaken;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
         /// <summary>gamma_c_sc_OK</summary>
         public bool gamma_c_sc_OK(
                 double sigma_a, 
@@ -892,6 +919,8 @@ namespace Scripting {
             }
             return ActionExecutedTaken;
         }
+#endif
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.47.cs
         /// <summary>b_eff_sc_OK</summary>
         public bool b_eff_sc_OK(
                 double C_x1, 
@@ -960,5 +989,6 @@ namespace Scripting {
             }
             return ActionExecutedTaken;
         }
+#endif
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using MEnumColumnBucklingEulerAxis = GALDALOR.Nauticus.Hull.GlobalULSComponent.CSRH.MultiStepElement.EnumColumnBucklingEulerAxis;
 using MEnumFieldStress = GALDALOR.Nauticus.Hull.GlobalULSComponent.CSRH.MultiStepElement.EnumFieldStress;
-using MEnumStiffenerGroup = GALDALOR.Nauticus.Hull.GlobalULSComponent.CSRH.MultiStepElement.EnumStiffenerGroup;
 using MEnumVectorComponent = GALDALOR.Nauticus.Hull.Basis.Core.Numerical.Vector3D.EnumVectorComponent;
 
 
@@ -13,6 +12,7 @@ namespace Scripting
         #region LoadCalculationFactors
 
         #region CZH_0
+#if RV5_REPEAT // one copy: 047_Scripting/src/AllRuleBases.39.cs
         /// <summary>
         /// Wave load factor CZH_0 for the LCF fatigue assessment only. It returns false for any
         /// other assessment type, or when any prerequisite predicate fails; CZH_0 is then 0.
@@ -102,10 +102,12 @@ namespace Scripting
 
             return result;
         }
+#endif
 
         #endregion
 
         #region CZR_0
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.74.cs
         /// <summary>
         /// Wave load factor CZR_0 for LCF fatigue. It has the same gating as CZH_0, and it returns
         /// 0 for the HSM and FSM cases.
@@ -189,10 +191,12 @@ namespace Scripting
 
             return result;
         }
+#endif
 
         #endregion
 
         #region CZP_0
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.74.cs
         /// <summary>
         /// Wave load factor CZP_0 for LCF fatigue. Unlike CZH_0 and CZR_0, it does not require
         /// TR_nonDim, so a failing TR_nonDim predicate does not block it.
@@ -274,10 +278,12 @@ namespace Scripting
 
             return result;
         }
+#endif
 
         #endregion
 
         #region fTL_LC_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.74.cs
         /// <summary>
         /// Draft-to-length ratio of the load case. Example: Tlc = 12, L = 240 gives fTL = 0.05.
         /// </summary>
@@ -329,10 +335,12 @@ namespace Scripting
 
             return result;
         }
+#endif
 
         #endregion
 
         #region fBL_OK
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.74.cs
         /// <summary>
         /// Breadth-to-length ratio of the ship. Example: B = 38.4, L = 240 gives fBL = 0.16.
         /// </summary>
@@ -391,6 +399,7 @@ namespace Scripting
 
             return result;
         }
+#endif
 
         #endregion
 
@@ -760,6 +769,7 @@ namespace Scripting
         #region C_x_ppp_OK
 
         #region C_x_ppp_OK_Sub1
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.93.cs
         /// <summary>
         /// Reduction factor C_x for buckling cases 3, 4 and 5. The outputs c and lambda_c are
         /// always 0 here.
@@ -852,10 +862,12 @@ namespace Scripting
 
             return result;
         }
+#endif
 
         #endregion
 
         #region C_x_ppp_OK_Sub2
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.93.cs
         /// <summary>
         /// The fallback for every case not in {1, 3, 4, 5, 9, 11, 13} always gives C_x = 1, with no
         /// reduction, whatever sigma_x or lambda is.
@@ -915,10 +927,12 @@ namespace Scripting
 
             return result;
         }
+#endif
 
         #endregion
 
         #region C_x_ppp_OK_Sub3
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.93.cs
         /// <summary>
         /// Reduction factor C_x for buckling cases 9, 11 and 13. The outputs c and lambda_c are
         /// always 0.
@@ -993,10 +1007,12 @@ namespace Scripting
 
             return result;
         }
+#endif
 
         #endregion
 
         #region C_x_ppp_OK_Sub4
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.94.cs
         /// <summary>
         /// Reduction factor C_x for buckling case 1. Here c and lambda_c depend on the stress ratio
         /// psi, and both are reported as outputs.
@@ -1080,6 +1096,7 @@ namespace Scripting
 
             return result;
         }
+#endif
 
         #endregion
 

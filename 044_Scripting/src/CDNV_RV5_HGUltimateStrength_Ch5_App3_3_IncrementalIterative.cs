@@ -9,8 +9,6 @@ using GALDALOR.Nauticus.Hull.Model;
 using OBBEBEX.ShipRules.PanelCalcComponent;
 using GALDALOR.BRIX.Rules.Tasks;
 using GALDALOR.Nauticus.Hull.Basis;
-using static GALDALOR.ShipRules.Common.Convert;
-using static GALDALOR.ShipRules.Common.ShipOperations;
 
 #line default
 #line hidden

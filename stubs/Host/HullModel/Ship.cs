@@ -9,6 +9,13 @@ namespace GALDALOR.Nauticus.Hull.Model
     {
         public MainDimensions MainDimensions { get; set; } = new MainDimensions();
         public GeneralShipData GeneralShipData { get; set; } = new GeneralShipData();
+        public MaterialData MaterialData { get; set; } = new MaterialData();
+    }
+
+    public partial class MaterialData
+    {
+        /// <summary>Young's modulus E [N/mm2].</summary>
+        public double E { get; set; }
     }
 
     public partial class MainDimensions

@@ -64,5 +64,11 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public static bool IsWetDeck(MEnumLevel1 level1, MEnumLevel2 level2) => Is("WetDeck", level1, level2);
 
         public static bool isNaN(double value) => double.IsNaN(value);
+
+        /// <summary>The host's stiffener type of each stiffener type code, filled by the host.</summary>
+        public static Dictionary<int, GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum> StiffenerTypes { get; } =
+            new Dictionary<int, GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum>();
+
+        public static GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum GetStiffenerType(int stiffenerTypeCode) => StiffenerTypes[stiffenerTypeCode];
     }
 }

@@ -1,3 +1,5 @@
+// Stand-in for the hull application's step-wise ULS enumerations (GALDALOR.Nauticus.Hull.GlobalULSComponent.CSRH,
+// absent host): the element and analysis kinds its MultiStepElement and the rule interfaces hold.
 namespace GALDALOR.Nauticus.Hull.GlobalULSComponent.CSRH
 {
     /// <summary>Kind of cross-section element in the step-wise ultimate strength calculation.</summary>
