@@ -33,7 +33,10 @@ namespace Scripting
 {
 	public partial class AllRuleBases
 	{
+#if RV5_REPEAT // one copy: 011_Scripting/src/AllRuleBases.4.cs
 		IRuleRuntimeServices rts;
+#endif
+#if RV5_REPEAT // one copy: 044_Scripting/src/AllRuleBases.cs, 067_Scripting/src/AllRuleBases.cs
 		public Boolean HullGirderUltimateStrength_Ch5_Sec2_SafetyFactorWideContainerShips_OK_Executed=false;
 		public Boolean HSR_Ch4_Sc3_HullGirderLoads_Mswh_OKVerticalStillWaterBendingMomentSeagoingHoggingAmidships_Executed=false;
 		public Boolean HSR_Ch4_Sc3_HullGirderLoads_Msws_OKVerticalStillWaterBendingMomentSeagoingSaggingAmidships_Executed=false;
@@ -46,6 +49,7 @@ namespace Scripting
 		public Boolean HSR_Ch4_Sc3_HullGirderLoads_IsFloodedCondition_OK_Executed=false;
 		public Boolean HSR_Ch4_Sc3_HullGirderLoads_IsHarbourCondition_OK_Executed=false;
 		public Boolean HSR_Ch4_Sc3_HullGirderLoads_Mwvs_OKVerticalWaveBendingMomentSagging_Executed=false;
+#endif
 		
 		
 		/// <summary>
@@ -58,7 +62,7 @@ namespace Scripting
 		/// </summary>
 		public bool SafetyFactorWideContainerShips_OK(Ship theShip, double XPositionInmm, double igamma_W, bool iUseMELVENIX_RV5_GlobalULS_WIVLevel2Values, string iHogOrSag, 
 		                                              double iMWV, double iMDMin, double iMDMax,
-		                                              out double ogamma_WH, out double ogamma_WH_HMON, out double ogamma_WH_general, out double ogamma_dU, out double onew_gamma_W, MessageLog uMessageLog)
+		                                              out double ogamma_WH, out double ogamma_WH_HMON, out double ogamma_WH_general, out double ogamma_dU, out double onew_gamma_W, MessageLog uMessageLog = null)
 		{
 			bool restVal =  false;
 			Double xstar;
@@ -192,6 +196,7 @@ namespace Scripting
 			return restVal;
 		}
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool Mswh_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, 
 		                  HSR_Ch6_Sc3_Buckling_Interface bucklinginf, AssessmentType assessment, out double Mswh)
 		{
@@ -224,7 +229,9 @@ namespace Scripting
 			if(rts!=null && rts.ServiceLevel == RuntimeServiceLevel.Runtime) {rts.ExitPredicate(new string[]{"Mswh"}, new object[]{Mswh});}
 			return restVal;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool Msws_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, 
 		                  HSR_Ch6_Sc3_Buckling_Interface bucklinginf, AssessmentType assessment, out double Msws)
 		{
@@ -257,7 +264,9 @@ namespace Scripting
 			if(rts!=null && rts.ServiceLevel == RuntimeServiceLevel.Runtime) {rts.ExitPredicate(new string[]{"Msws"}, new object[]{Msws});}
 			return restVal;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool Mwvh_OK(Ship shipHM, HSRCommonType HSRCommon, double dist_AP, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double Mwvh)
 		{
 			bool restVal =  false;
@@ -339,7 +348,9 @@ namespace Scripting
 			if(rts!=null && rts.ServiceLevel == RuntimeServiceLevel.Runtime) {rts.ExitPredicate(new string[]{"Mwvh"}, new object[]{Mwvh});}
 			return restVal;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool AFQ_OK(Ship shipHM, out double AFQ)
 		{
 			bool restVal =  false;
@@ -368,7 +379,9 @@ namespace Scripting
 			if(rts!=null && rts.ServiceLevel == RuntimeServiceLevel.Runtime) {rts.ExitPredicate(new string[]{"AFQ"}, new object[]{AFQ});}
 			return restVal;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool QWV_OK(Ship shipHM, HSRCommonType HSRCommon, double dist_AP, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads,
 		                   RULEST stiffener, HSR_Ch6_Sc3_Buckling_Interface bucklinginf, AssessmentType assessment, out double Qwv)
 		{
@@ -383,8 +396,10 @@ namespace Scripting
 			
 			return restVal;
 		}
+#endif
 		
 
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool Mwh_OK(Ship shipHM, HSRCommonType HSRCommon, double dist_AP, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads,
 		                   AssessmentType assessment, out double Mwh)
 		{
@@ -458,7 +473,9 @@ namespace Scripting
 			if(rts!=null && rts.ServiceLevel == RuntimeServiceLevel.Runtime) {rts.ExitPredicate(new string[]{"Mwh"}, new object[]{Mwh});}
 			return restVal;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		private bool IsSaggingCondition_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool restVal =  false;
@@ -483,7 +500,9 @@ namespace Scripting
 			if(rts!=null && rts.ServiceLevel == RuntimeServiceLevel.Runtime) {rts.ExitPredicate(new string[0], new object[0]);}
 			return restVal;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		private bool IsHoggingCondition_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool restVal =  false;
@@ -506,7 +525,9 @@ namespace Scripting
 			if(rts!=null && rts.ServiceLevel == RuntimeServiceLevel.Runtime) {rts.ExitPredicate(new string[0], new object[0]);}
 			return restVal;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		private bool IsIntactCondition_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool restVal =  false;
@@ -531,7 +552,9 @@ namespace Scripting
 			if(rts!=null && rts.ServiceLevel == RuntimeServiceLevel.Runtime) {rts.ExitPredicate(new string[0], new object[0]);}
 			return restVal;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		private bool IsFloodedCondition_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool restVal =  false;
@@ -554,7 +577,9 @@ namespace Scripting
 			if(rts!=null && rts.ServiceLevel == RuntimeServiceLevel.Runtime) {rts.ExitPredicate(new string[0], new object[0]);}
 			return restVal;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		private bool IsHarbourCondition_OK(RLOAD_SCENARIO rlsdef)
 		{
 			bool restVal =  false;
@@ -577,7 +602,9 @@ namespace Scripting
 			if(rts!=null && rts.ServiceLevel == RuntimeServiceLevel.Runtime) {rts.ExitPredicate(new string[0], new object[0]);}
 			return restVal;
 		}
+#endif
 		
+#if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
 		public bool Mwvs_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads,
 		                    AssessmentType assessment, out double Mwvs)
 		{
@@ -651,5 +678,6 @@ namespace Scripting
 			if(rts!=null && rts.ServiceLevel == RuntimeServiceLevel.Runtime) {rts.ExitPredicate(new string[]{"Mwvs"}, new object[]{Mwvs});}
 			return restVal;
 		}
+#endif
 	}
 }

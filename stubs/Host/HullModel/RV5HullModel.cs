@@ -45,6 +45,12 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         {
             EX, EX_Ice, EX_Shuttle, FishingVesselNotation, FishingVesselPlus, FishingVesselStd, SternTrawlerNotation
         }
+
+        /// <summary>The additional notations the rule bases compare a ship's additional notation with.</summary>
+        public enum AdditionalNotations
+        {
+            BulkCarrierESP, OreBulkOilCarrier, OilCarrierOboDBSideTank
+        }
     }
 
     /// <summary>How the maximum static torsional moment is given (rule options).</summary>
@@ -148,6 +154,14 @@ namespace GALDALOR.Nauticus.Hull.Model
         public double DistanceAPTofwdERBhd { get; set; }
         public double GammaWH_Alpha { get; set; }
         public double GammaWH_V { get; set; }
+        /// <summary>HMON-G notation; the ship's own gamma_dU factor and whether it is given (044 whipping factor).</summary>
+        public bool IsHMONG { get; set; }
+        /// <summary>Additional notation, holds that may be empty, OBBEBEX RU-NAV rules applied (044 hull girder safety factors).</summary>
+        public ShipTypeNotationsRV5.AdditionalNotations ShipAdditionalNotationRV5 { get; set; }
+        public bool HoldsMayBeEmpty { get; set; }
+        public bool IsOBBEBEX_RUNAV { get; set; }
+        public bool IsGammaDU { get; set; }
+        public double GammaDU { get; set; }
         /// <summary>Container mass [t] and the most 20 ft containers carried.</summary>
         public double MassOf20ftContainer { get; set; }
         public int MaxNumberOf20ftContainer { get; set; }
