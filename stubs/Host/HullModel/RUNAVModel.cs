@@ -6,7 +6,8 @@ namespace GALDALOR.Nauticus.Hull.Model
 {
     public enum RUNAVLoadScenarioEnum
     {
-        Bi_AxialCompression_q1_y_0, Bi_AxialCompression_q1_y_0_5, Bi_AxialCompression_q1_y_1, Compression, DAM, DamageLocal_PanelsNetPressure, FloodedLoadScenarioA, FloodingPrincipal, Intact, IntactHullPrincipal, KANC, KLSWET, KnownElement, LoadIdealized, RLInternal, RLSlamming, RUNAVLoadScenarioFlooding, RUNAVLoadScenarioSeaGoing, RUNAVLoadScenarioSloshing, RUNAVLoadScenarioSpecialConditions, TESTING, TESTING_BULKHEAD, UDL
+        Bi_AxialCompression_q1_y_0, Bi_AxialCompression_q1_y_0_5, Bi_AxialCompression_q1_y_1, Compression, DAM, DamageLocal_PanelsNetPressure, FloodedLoadScenarioA, FloodingPrincipal, Intact, IntactHullPrincipal, KANC, KLSWET, KnownElement, LoadIdealized, RLInternal, RLSlamming, RUNAVLoadScenarioFlooding, RUNAVLoadScenarioSeaGoing, RUNAVLoadScenarioSloshing, RUNAVLoadScenarioSpecialConditions, TESTING, TESTING_BULKHEAD, UDL,
+        Full, Harbour, Flooding
     }
 
     public enum RUNAVLoadCaseEnum
@@ -16,7 +17,7 @@ namespace GALDALOR.Nauticus.Hull.Model
 
     public enum RUNAVSagHogCreHolEnum
     {
-        Hogging, RUNAVSagHogCreHolHo, RUNAVSagHogCreHolSa, RuleNav, Sag, Sagging
+        Hogging, RUNAVSagHogCreHolHo, RUNAVSagHogCreHolSa, RuleNav, Sag, Sagging, Hog
     }
 
     /// <summary>A compartment of the RU-NAV ship model.</summary>

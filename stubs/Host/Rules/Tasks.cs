@@ -50,6 +50,8 @@ namespace Allegro.TaskExecution
         public void AddInformation(string message, string description) { Add(Severity.Information, message, description); }
         public void AddWarning(string message, string description) { Add(Severity.Warning, message, description); }
         public void AddError(string message, string description) { Add(Severity.Error, message, description); }
+        public void AddWarning(string message) { AddWarning(message, ""); }
+        public void AddError(string message) { AddError(message, ""); }
         public void FatalError(string message, string description) { Add(Severity.Fatal, message, description); }
 
         public bool IsNoErrors()
