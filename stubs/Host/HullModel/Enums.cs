@@ -192,12 +192,21 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         Plate, Plating_0, Primary, RSCHL_AMPL_EXTERN_PRES_PERP_PLAN_X, ScantlingElementDeckTransverseWebSide,
         ScantlingElementInnerbottomTransverseWebSide, Side_Odd_Stringer, SIDE_SHELL, SidesStringersLongitudinal,
         START_OF_DEEP_TANK, Transverse_Web_Frame, UNDEFINED, Undefined, Unknown, Unknown_Undefined,
-        WingOrInnerSidePlating
+        WingOrInnerSidePlating,
+        /// <summary>The left end of a member (RV5 PSM minimum thickness skips it).</summary>
+        EndLeft
     }
 }
 
 namespace GALDALOR.Nauticus.Hull.Basis
 {
+    /// <summary>The level 2 positions as the RV5 PSM minimum thickness task names them: the same values as MEnumLevel2,
+    /// which PrPSM.Level2pos holds and the PSM task model reads.</summary>
+    public static class Level2PositionEnum
+    {
+        public const GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 EndLeft = GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2.EndLeft;
+    }
+
     public class ListCSRCompartmentTypeEnum : List<CSRCompartmentTypeEnum>
     {
     }

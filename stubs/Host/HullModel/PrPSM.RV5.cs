@@ -41,5 +41,64 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double Tc_plate { get; set; }
         public double Tc_PSMweb { get; set; }
         public double Tc_PSMflange { get; set; }
+
+        /// <summary>Level 2 position of the member.</summary>
+        public MEnumLevel2 Level2pos { get; set; }
+        /// <summary>Position [m] and flags of the member's kind the tasks test (bottom, bilge, side).</summary>
+        public double Zl { get; set; }
+        public bool IsBottom { get; set; }
+        public bool IsBilge { get; set; }
+        public bool IsSide { get; set; }
+        /// <summary>Flare angle [deg] given for bow impact; null where not given.</summary>
+        public double? Alpha_BowImpact { get; set; }
+        /// <summary>Spacing, bending span and its factors, shear span [as the hull model holds them]; yield strength, tensile strength, material name of the member.</summary>
+        public double Spacing { get; set; }
+        public double L_bdg { get; set; }
+        public double F_bdg1 { get; set; }
+        public double F_bdg2 { get; set; }
+        public double F_bdg3 { get; set; }
+        public double L_shr { get; set; }
+        public double YieldPSM { get; set; }
+        public double TensileStrengthPSM { get; set; }
+        public string MaterialNamePSM { get; set; }
+
+        /// <summary>Results the tasks store on the member.</summary>
+        public PSMYieldingResults YieldingResults { get; set; } = new PSMYieldingResults();
+        public PSMMinThickResults MinThickResults { get; set; } = new PSMMinThickResults();
+    }
+
+    /// <summary>Yielding results of a member: governing requirements, the case that set them, one detailed row a case.</summary>
+    public class PSMYieldingResults
+    {
+        public double Zmax_req { get; set; }
+        public double Amax_req { get; set; }
+        public double Z1_req { get; set; }
+        public double Z2_req { get; set; }
+        public double Z3_req { get; set; }
+        public double A1_req { get; set; }
+        public double A3_req { get; set; }
+        public double DesignPressure { get; set; }
+        public string DimensioningDesignCaseZ { get; set; }
+        public string DimensioningDesignCaseA { get; set; }
+        public System.Collections.Generic.List<object[]> DetailedResults { get; } = new System.Collections.Generic.List<object[]>();
+
+        public void AddDetailedResults(string loadScenario, string loadingCondition, string loadCase, string ac, string designLoadSet, double draught,
+            double C_t, double C_s, double pressure, double pressureS, double pressureD, double Z1, double Z2, double Z3, double A1, double A3, double tw)
+        {
+            DetailedResults.Add(new object[] { loadScenario, loadingCondition, loadCase, ac, designLoadSet, draught, C_t, C_s, pressure, pressureS, pressureD, Z1, Z2, Z3, A1, A3, tw });
+        }
+    }
+
+    /// <summary>Minimum thickness results of a member.</summary>
+    public class PSMMinThickResults
+    {
+        public double a_PSM { get; set; }
+        public double b_PSM { get; set; }
+        public double t_min_net_PSM { get; set; }
+        public double tc_PSMweb { get; set; }
+        public double tc_PSMflange { get; set; }
+        public double t_min_gr_PSMweb { get; set; }
+        public double t_min_gr_PSMflange { get; set; }
+        public string RuleStatus { get; set; }
     }
 }
