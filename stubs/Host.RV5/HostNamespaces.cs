@@ -1513,8 +1513,6 @@ namespace GALDALOR.Nauticus.Hull.GlobalULSComponent.CSRH.MultiStepElement.EnumSt
 namespace GALDALOR.Nauticus.Hull.Model.CDataType { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Model.Common.MeasuredValueNavigationClasses { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Model.Component { internal static class RV5MoreNamespace { } }
-namespace GALDALOR.Nauticus.Hull.Model.DeltaPCalculationEnum { internal static class RV5MoreNamespace { } }
-namespace GALDALOR.Nauticus.Hull.Model.DesignLoadSetPSM { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Model.Dimension { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Model.DoubleRange { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Model.EnumHullLoadCaseType { internal static class RV5MoreNamespace { } }
@@ -1529,7 +1527,6 @@ namespace GALDALOR.Nauticus.Hull.Model.Hull { internal static class RV5MoreNames
 namespace GALDALOR.Nauticus.Hull.Model.MEnumStiffenerLocationType { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Model.MEnumStiffenerMaterialType { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Model.ManufacturerTolerances { internal static class RV5MoreNamespace { } }
-namespace GALDALOR.Nauticus.Hull.Model.MaxLoadComponentEnum { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Model.PanelType { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Model.Pillar { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Model.Position { internal static class RV5MoreNamespace { } }

@@ -88,6 +88,32 @@ namespace GALDALOR.BRIX.Rules.Base.ScriptingSupport
     }
 }
 
+namespace GALDALOR.BRIX.Rules.Support
+{
+    /// <summary>How a rule expression is evaluated.</summary>
+    public enum BrixExpressionType
+    {
+        Deterministic
+    }
+
+    /// <summary>The language a rule expression is written in.</summary>
+    public enum BrixExpressionLanguage
+    {
+        CSharp
+    }
+
+    /// <summary>Where a rule-base function's expression stands in the rule source (067 AllRuleBases.50).</summary>
+    [AttributeUsage(AttributeTargets.Method)]
+    public class ShipRuleExpressionAttribute : Attribute
+    {
+        public string Path { get; set; }
+        public BrixExpressionType Type { get; set; }
+        public BrixExpressionLanguage Language { get; set; }
+        public int Line { get; set; }
+        public int Column { get; set; }
+    }
+}
+
 namespace GALDALOR.BRIX.Rules.Tasks
 {
     /// <summary>The runtime's helpers of rule tasks.</summary>
