@@ -783,7 +783,8 @@ namespace RuleInterfaces.MELVENIX_RV5
         bottomStiffener,
         Stiffener,
         General,
-        OrdinaryStiffener
+        OrdinaryStiffener,
+        ArrayStiffenerLeastEffectiveInDeck
     }
 
     public enum EnumStiffenerEndSupport

@@ -145,15 +145,9 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     {
         public string Dimension { get; set; }
         public bool IsSymmetrical { get; set; }
-        /// <summary>The CSIS compartment the stiffener lies in.</summary>
-        public CompAndLoadsDS.CCompartment CurrentCsisCompartment { get; set; }
         public List<object> ConnectionStrengthImpactResults { get; } = new List<object>();
         public List<object> WeldingResults { get; } = new List<object>();
 
-        public CompAndLoadsDS.CCompartment GetCurrentCsisCompartment() => CurrentCsisCompartment;
-        /// <summary>The CSIS compartment on the stiffener's other side.</summary>
-        public CompAndLoadsDS.CCompartment AdjacentCsisCompartment { get; set; }
-        public CompAndLoadsDS.CCompartment GetAdjacentCsisCompartment() => AdjacentCsisCompartment;
         public void AddConnectionStrengthImpactResult(object result) => ConnectionStrengthImpactResults.Add(result);
         public void AddWeldingResult(object result) => WeldingResults.Add(result);
     }

@@ -31,9 +31,6 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
         public void AddBowImpactResult(object result) => BowImpactResults.Add(result);
 
-        /// <summary>The CSIS compartments on the panel's two sides (current and adjacent).</summary>
-        public CompAndLoadsDS.CCompartment CurrentCsisCompartment { get; set; }
-        public CompAndLoadsDS.CCompartment AdjacentCsisCompartment { get; set; }
         /// <summary>Corrosion addition the user set in place of the rule value [mm].</summary>
         public double CorrosionAdditionOverrideValue { get; set; }
         /// <summary>Corrugation of a corrugated bulkhead panel: vertical or horizontal, flange width, web width and
@@ -44,8 +41,6 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double CorrugationWebWidth { get; set; }
         public double CorrugationWebWidthProjected { get; set; }
 
-        public CompAndLoadsDS.CCompartment GetCurrentCsisCompartment() => CurrentCsisCompartment;
-        public CompAndLoadsDS.CCompartment GetAdjacentCsisCompartment() => AdjacentCsisCompartment;
         /// <summary>The breadth of a horizontally corrugated bulkhead's corrugation [mm].</summary>
         public double HorizontalCorrugationBreadth { get; set; }
         /// <summary>The minimum gross, net and effective net thickness of the plates the panel spans [mm].</summary>

@@ -10,6 +10,14 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double YRecessUppDeck { get; set; }
         public bool IsRecessLowDeck { get; set; }
 
+        /// <summary>The CSIS compartments on the scantling's two sides (current and adjacent; one copy for plates,
+        /// panels and stiffeners).</summary>
+        public GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment CurrentCsisCompartment { get; set; }
+        public GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment AdjacentCsisCompartment { get; set; }
+
+        public GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment GetCurrentCsisCompartment() => CurrentCsisCompartment;
+        public GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS.CCompartment GetAdjacentCsisCompartment() => AdjacentCsisCompartment;
+
         /// <summary>The hull girder strength result objects the tasks store, by result index.</summary>
         public System.Collections.Generic.Dictionary<int, object> HgStrengtResults { get; } = new System.Collections.Generic.Dictionary<int, object>();
 
@@ -63,6 +71,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     {
         /// <summary>The panel is selected for calculation.</summary>
         public bool CalculateThisEPP { get; set; }
+        /// <summary>The panel has a cutout with free edges (berthing impact coefficient C).</summary>
+        public bool IsCutoutWithFreeEdges { get; set; }
         /// <summary>The user overrides the corrosion addition.</summary>
         public bool IsCorrosionAdditionOverridden { get; set; }
         /// <summary>Slope of the panel [deg].</summary>

@@ -23,6 +23,27 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double MinZ { get; set; }
         /// <summary>A set flange corrosion addition replaces the rule value.</summary>
         public bool IsCorrosionAdditionFlangeOverridden { get; set; }
+        /// <summary>The stiffener lies on a sea chest boundary.</summary>
+        public bool IsOnSeaChestBoundary { get; set; }
+        /// <summary>Actual net section modulus for yielding from the tres properties [cm3]; gross section modulus
+        /// with the plate's effective width [mm3].</summary>
+        public double ActualTresSectionModulusYielding { get; set; }
+        public double GrossSectionModulusPlateEffectiveWidth { get; set; }
+        /// <summary>A set impact-load stiffener coefficient f_pl replaces the calculated one.</summary>
+        public bool IsFplOverridden { get; set; }
+        public double FplOverridden { get; set; }
+
+        /// <summary>The host's section-property calculation of the stiffener as if it had a new gross flange breadth
+        /// [mm] (tres-only flag), set by the run (the panel calculation component's section properties); its result
+        /// object is returned as the host returns it.</summary>
+        public System.Func<double, bool, object> NetPropertiesForNewFlange { get; set; }
+
+        public dynamic GetNetPropertiesForNewFlange(double newFlangeBreadthGross, bool useOnlytres = false)
+        {
+            if (NetPropertiesForNewFlange == null)
+                throw new System.InvalidOperationException("No section-property calculation is set for stiffener " + Name + ".");
+            return NetPropertiesForNewFlange(newFlangeBreadthGross, useOnlytres);
+        }
     }
 
     public partial class PrPanel
