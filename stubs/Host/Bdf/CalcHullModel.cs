@@ -71,6 +71,10 @@ namespace GALDALOR.Nauticus.Hull.Model
         /// <summary>The ship model's compartment made from a CSIS compartment row (by name), or null.</summary>
         public DNVRV5CompartmentData GetDNVRV5CompartmentDataFromCsisComp(CCompartment compartment) =>
             compartment == null || compartment.IsmNameNull() ? null : DNVRV5.FirstOrDefault(c => c.Name == compartment.mName);
+
+        /// <summary>The cargo hold whose transverse bulkheads enclose x [m from AP], or null.</summary>
+        public DNVRV5CompartmentData GetDNVRV5CargoHoldAtX(double x) =>
+            DNVRV5.FirstOrDefault(c => c.IsCargoHold && x >= c.TransverseBulkheadAftX && x <= c.TransverseBulkheadFwdX);
     }
 
     public partial class Ship

@@ -5,12 +5,11 @@ using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 
 namespace GALDALOR.Nauticus.Hull.CrossSection
 {
-    public partial class MMaterial
+    public partial class MMaterial : MPilotObject
     {
-        /// <summary>The material's steel type, tensile strength Rm [N/mm2] and name, as the RV5 tasks read them for the material factor k.</summary>
+        /// <summary>The material's steel type, tensile strength Rm [N/mm2] and name (MPilotObject.Name), as the RV5 tasks read them for the material factor k.</summary>
         public MEnumSteelType MaterialTypeId { get; set; }
         public double TensileStrength { get; set; }
-        public string Name { get; set; }
 
         public static double MaterialFactor_k_OK(MEnumSteelType steelType, double yieldReh, double tensionRm, string materialName,
             double tCk, RuleCategories ruleCategories, int dateOfApproval)

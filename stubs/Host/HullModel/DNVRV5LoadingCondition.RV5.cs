@@ -52,6 +52,34 @@ namespace GALDALOR.Nauticus.Hull.Model
 
         public double GetUserSpecifiedWaveShearForceSA(CSRHLoadScenarioEnum scenario, bool isPositive, double x)
             => UserWaveShearForce.TryGetValue((scenario, isPositive), out var curve) ? curve(x) : 0.0;
+
+        /// <summary>Still-water bending moment [kNm] along the hull (x from AP [m]) per load scenario, sagging and hogging
+        /// (087's hull girder yielding task). Absent curves read as zero.</summary>
+        public Dictionary<(CSRHLoadScenarioEnum, CSRHSagHogEnum), Func<double, double>> StillWaterBendingMoment { get; } = new Dictionary<(CSRHLoadScenarioEnum, CSRHSagHogEnum), Func<double, double>>();
+
+        public double GetStillWaterBendingMomentSA(CSRHLoadScenarioEnum scenario, CSRHSagHogEnum sagHog, double x)
+            => StillWaterBendingMoment.TryGetValue((scenario, sagHog), out var curve) ? curve(x) : 0.0;
+
+        /// <summary>Still-water shear force [kN] along the hull (x from AP [m]) per load scenario, positive and negative, and
+        /// the caller's last flag (its curves are held apart). Absent curves read as zero.</summary>
+        public Dictionary<(CSRHLoadScenarioEnum, bool, bool), Func<double, double>> StillWaterShearForce { get; } = new Dictionary<(CSRHLoadScenarioEnum, bool, bool), Func<double, double>>();
+
+        public double GetStillWaterShearForceSA(CSRHLoadScenarioEnum scenario, bool isPositive, double x, bool flag = false)
+            => StillWaterShearForce.TryGetValue((scenario, isPositive, flag), out var curve) ? curve(x) : 0.0;
+
+        /// <summary>Still-water torsional moment [kNm] along the hull (x from AP [m]) per load scenario, and its largest
+        /// value per load scenario. Absent curves read as zero and are reported not found.</summary>
+        public Dictionary<CSRHLoadScenarioEnum, Func<double, double>> StillWaterTorsionalMoment { get; } = new Dictionary<CSRHLoadScenarioEnum, Func<double, double>>();
+        public Dictionary<CSRHLoadScenarioEnum, double> MaxStillWaterTorsionalMoment { get; } = new Dictionary<CSRHLoadScenarioEnum, double>();
+
+        public double GetStillWaterTorsionalMomentSA(CSRHLoadScenarioEnum scenario, double x, ref bool curveFound)
+        {
+            curveFound = StillWaterTorsionalMoment.TryGetValue(scenario, out var curve);
+            return curveFound ? curve(x) : 0.0;
+        }
+
+        public double GetMaxStillWaterTorsionalMoment(CSRHLoadScenarioEnum scenario)
+            => MaxStillWaterTorsionalMoment.TryGetValue(scenario, out double max) ? max : 0.0;
     }
 
     public class ListDNVRV5LoadingCondition : List<DNVRV5LoadingCondition> { }

@@ -65,6 +65,24 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public System.Collections.Generic.List<object> WeldingResults { get; } = new System.Collections.Generic.List<object>();
         /// <summary>The berthing impact result of the plate, or null.</summary>
         public object BerthingImpactResult { get; set; }
+        /// <summary>The load calculation points of the plate the hull girder strength check runs at.</summary>
+        public System.Collections.Generic.List<PrLCP> HullGirderStrengthLCPs { get; } = new System.Collections.Generic.List<PrLCP>();
+        /// <summary>Shear force correction deltaQ the effective thickness task sets [kN].</summary>
+        public double DeltaQ { get; set; }
+        /// <summary>The panel at the middle of the plate's length.</summary>
+        public PrEPP EPPAtMiddleLength { get; set; }
+
+        public void AddEffectiveThicknessResult(object result) => EffectiveThicknessResults.Add(result);
+
+        public PrEPP GetEPPAtMiddleLenght() => EPPAtMiddleLength;
+
+        /// <summary>The lower end (y, z) of the plate strake [mm]: of its two ends, the one of lower z.</summary>
+        public void GetLowerPlateEdge(ref double y, ref double z)
+        {
+            bool firstIsLower = Plate.Z1 <= Plate.Z2;
+            y = firstIsLower ? Plate.Y1 : Plate.Y2;
+            z = firstIsLower ? Plate.Z1 : Plate.Z2;
+        }
     }
 
     public partial class PrEPP

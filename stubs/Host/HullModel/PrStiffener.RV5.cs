@@ -50,6 +50,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     {
         /// <summary>The prescriptive plates and stiffeners of the panel.</summary>
         public ListPrPlate AllPrPlates { get; } = new ListPrPlate();
+        /// <summary>The panel's prescriptive plates (the list AllPrPlates holds).</summary>
+        public ListPrPlate prPlates => AllPrPlates;
         public System.Collections.Generic.List<PrStiffener> AllPrStiffeners { get; } = new System.Collections.Generic.List<PrStiffener>();
         public System.Collections.Generic.List<PrTransverseStiffener> AllPrTransverseStiffeners { get; } = new System.Collections.Generic.List<PrTransverseStiffener>();
     }
@@ -71,6 +73,33 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public System.Collections.Generic.List<PrTransverseStiffener> AllPrTransverseStiffeners { get; } = new System.Collections.Generic.List<PrTransverseStiffener>();
         /// <summary>The hull model's ship this section belongs to.</summary>
         public GALDALOR.Nauticus.Hull.Model.Ship HullModelShip { get; set; }
+
+        /// <summary>The section's prescriptive plates (the list AllPrPlates holds).</summary>
+        public ListPrPlate prPlates => AllPrPlates;
+
+        /// <summary>Breadth of the section with the gunwale modification [m] at heights z [m] (ascending); linear between them.</summary>
+        public double[] BreadthWithGunwhaleModificationZ { get; set; } = new double[0];
+        public double[] BreadthWithGunwhaleModification { get; set; } = new double[0];
+
+        public double GetBreadthAtWithGunwhaleModification(double z) => Interpolate(BreadthWithGunwhaleModificationZ, BreadthWithGunwhaleModification, z);
+
+        /// <summary>The cargo region's aft and forward ends [m from AP].</summary>
+        public double CargoRegionAftX { get; set; }
+        public double CargoRegionFwdX { get; set; }
+
+        public bool IsInCargoRegion(double x) => x >= CargoRegionAftX && x <= CargoRegionFwdX;
+
+        /// <summary>The ore carrier's gross plate areas A_1 and A_2 [mm2] and deck height h_dk the host sums over the section.</summary>
+        public double GrossPlateAreaOreCarrierA1 { get; set; }
+        public double GrossPlateAreaOreCarrierA2 { get; set; }
+        public double DeckHeightOreCarrier { get; set; }
+
+        public void GetGrossPlateAreasOreCarrier(ref double a1, ref double a2, ref double h_dk)
+        {
+            a1 = GrossPlateAreaOreCarrierA1;
+            a2 = GrossPlateAreaOreCarrierA2;
+            h_dk = DeckHeightOreCarrier;
+        }
     }
 
     public partial class PrGeneralStiffener

@@ -390,6 +390,31 @@ namespace GALDALOR.Nauticus.Hull.Model
         public bool IsSeaChest { get; set; }
         /// <summary>The sea chest's blow-out pressure [bar] (087's sea chest tasks).</summary>
         public double SeaChestBlowOutPress { get; set; }
+        /// <summary>A cargo hold, with its transverse bulkheads at aft and forward [m from AP]; its draughts for the ore
+        /// carrier's double bottom check (maximum empty and minimum full, at harbour and at sea) [m]; mean breadth [m];
+        /// the counts and net properties of its floors, girders, wash bulkheads and transverse primary supporting members
+        /// (span [m], moment of inertia, shear areas) (087's ore carrier effective thickness task).</summary>
+        public bool IsCargoHold { get; set; }
+        public double TransverseBulkheadAftX { get; set; }
+        public double TransverseBulkheadFwdX { get; set; }
+        public double TmaxEmptyHar { get; set; }
+        public double TmaxEmptySea { get; set; }
+        public double TminFullHar { get; set; }
+        public double TminFullSea { get; set; }
+        public double MeanBreadthOfCargoHold { get; set; }
+        public int NumberOfFloors { get; set; }
+        public int NumberOfLongitudinalGirders { get; set; }
+        public int NumberOfWashBulkheads { get; set; }
+        public double MeanSpanOfTransversePSM { get; set; }
+        public double NetMomentOfInertiaTransversePSM { get; set; }
+        public double NetShearAreaTransversePSM { get; set; }
+        public double NetShearAreaWashBulkhead { get; set; }
+
+        public void GetTransverseBulkheadPositions(ref double xAft, ref double xFwd)
+        {
+            xAft = TransverseBulkheadAftX;
+            xFwd = TransverseBulkheadFwdX;
+        }
         public bool IsCellularConstruction { get; set; }
         public bool IsLiquefiedGasTank { get; set; }
         public bool IsPressureValveApplicable { get; set; }

@@ -65,7 +65,9 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         // the section's prescriptive scantling object, as the RV5 034 aggregation rule base reads it
         PRESCRIPTIVE_SCANTLING_CROSS_SECTION,
         // the section's prescriptive calculation object, as the RV5 087 hull girder yielding task reads it
-        PrescriptiveCalcComponent }
+        PrescriptiveCalcComponent,
+        // the panel's prescriptive object, as the RV5 087 ore carrier effective thickness task reads it
+        PrPanel }
 
     public partial class MCrossSection
     {

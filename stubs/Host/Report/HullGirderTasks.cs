@@ -49,6 +49,25 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         /// <summary>Area factor of the last section-property calculation (corrosion deduction).</summary>
         public double AreaFactor { get; set; } = 1;
 
+        /// <summary>Moulded breadth of the section [mm] at heights [mm] (ascending), as the RV5 hull girder yielding task asks
+        /// for it at the draught; linear between them, the end values beyond (0 for no table).</summary>
+        public double[] BreadthHeights { get; set; } = new double[0];
+        public double[] Breadths { get; set; } = new double[0];
+
+        public double FindBreadthAtHeight(double z)
+        {
+            if (Breadths.Length == 0)
+                return 0;
+            if (z <= BreadthHeights[0])
+                return Breadths[0];
+            for (int i = 1; i < BreadthHeights.Length; i++)
+            {
+                if (z <= BreadthHeights[i])
+                    return GALDALOR.Nauticus.Hull.Model.UtilityMethods.InterpolateValue(BreadthHeights[i - 1], BreadthHeights[i], Breadths[i - 1], Breadths[i], z);
+            }
+            return Breadths[Breadths.Length - 1];
+        }
+
         public string GetDrawingNo(int index) => index < DrawingNos.Count ? DrawingNos[index] : "";
         public string GetDrawingRevision(int index) => index < DrawingRevisions.Count ? DrawingRevisions[index] : "";
     }

@@ -98,6 +98,10 @@ namespace GALDALOR.Nauticus.Hull.Model
         public ListDNVRV5LoadingCondition LoadingConditionsSpecialOperationsD { get; } = new ListDNVRV5LoadingCondition();
         /// <summary>Fraction of the design life at sea (the fatigue set's f0).</summary>
         public double FractionTimeAtSea { get; set; }
+        /// <summary>The offshore survival load scenarios the ship has; the hull girder tasks append them to their list.</summary>
+        public List<CSRHLoadScenarioEnum> OffshoreSurvivalScenarios { get; } = new List<CSRHLoadScenarioEnum>();
+
+        public void AddOffshoreSurvivalScenarios(List<CSRHLoadScenarioEnum> loadScenarios) => loadScenarios.AddRange(OffshoreSurvivalScenarios);
     }
 
     public partial class ShipLoads

@@ -18,6 +18,7 @@ namespace GALDALOR.ShipRules.Common
         Write,
         Append,
         Replace,
+        Edit,
         Merge,
         HDF5_Merge,
         WriteOrReplaceRows,
