@@ -23,6 +23,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double MinZ { get; set; }
         /// <summary>A set flange corrosion addition replaces the rule value.</summary>
         public bool IsCorrosionAdditionFlangeOverridden { get; set; }
+        /// <summary>Highest z of the stiffener [mm].</summary>
+        public double MaxZ { get; set; }
         /// <summary>The stiffener lies on a sea chest boundary.</summary>
         public bool IsOnSeaChestBoundary { get; set; }
         /// <summary>Actual net section modulus for yielding from the tres properties [cm3]; gross section modulus
@@ -80,6 +82,26 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>Breadth of the section with the gunwale modification [m] at heights z [m] (ascending); linear between them.</summary>
         public double[] BreadthWithGunwhaleModificationZ { get; set; } = new double[0];
         public double[] BreadthWithGunwhaleModification { get; set; } = new double[0];
+
+        /// <summary>The permissible hull girder stress is increased outside the midship region.</summary>
+        public bool IcreasedPermHGStressOutsideMidshipRegion { get; set; }
+
+        /// <summary>The top of the continuous strength members above the neutral axis as the host finds it, by the
+        /// caller's flag: its y and z, z above base [mm] and the number of points found.</summary>
+        public System.Collections.Generic.Dictionary<bool, (double yT, double zT, double zTbase, int numberOfPoints)> TopOfContinuousStrMember { get; }
+            = new System.Collections.Generic.Dictionary<bool, (double, double, double, int)>();
+
+        public void DistanceNaToTopOfContinuousStrMemberCalc(bool flag, ref double yT, ref double zT, ref double zTbase, ref int numberOfPoints)
+        {
+            if (!TopOfContinuousStrMember.TryGetValue(flag, out var top))
+                top = (0.0, 0.0, 0.0, 0);
+            (yT, zT, zTbase, numberOfPoints) = top;
+        }
+
+        /// <summary>Height of the highest weather strength deck [mm].</summary>
+        public double MaxWeatherStrengthDeckHeight { get; set; }
+
+        public double GetMaxWeatherStrengthDeckHeight() => MaxWeatherStrengthDeckHeight;
 
         public double GetBreadthAtWithGunwhaleModification(double z) => Interpolate(BreadthWithGunwhaleModificationZ, BreadthWithGunwhaleModification, z);
 

@@ -67,7 +67,11 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         // the section's prescriptive calculation object, as the RV5 087 hull girder yielding task reads it
         PrescriptiveCalcComponent,
         // the panel's prescriptive object, as the RV5 087 ore carrier effective thickness task reads it
-        PrPanel }
+        PrPanel,
+        // the plate's prescriptive object, as the RV5 087 hull girder shear strength task reads it
+        PrPlate,
+        // the section's prescriptive object, as the RV5 087 hull girder strength requirement task reads it
+        PrescriptiveCrossSectionType }
 
     public partial class MCrossSection
     {

@@ -52,6 +52,41 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         /// <summary>Moulded breadth of the section [mm] at heights [mm] (ascending), as the RV5 hull girder yielding task asks
         /// for it at the draught; linear between them, the end values beyond (0 for no table).</summary>
         public double[] BreadthHeights { get; set; } = new double[0];
+
+        /// <summary>The section's high tensile steel zones: the program detects their heights (else the user's heights at
+        /// deck and bottom [mm] hold); the section's own default material is used for the hull girder strength check;
+        /// yield stress [N/mm2] and material factor k of the bottom, side, deck and above-deck zones; whether the zone
+        /// height could be calculated there.</summary>
+        public bool HTSteelZoneLetProgramDetect { get; set; }
+        public double HsHeightDeck { get; set; }
+        public double HsHeightBott { get; set; }
+        public bool UseDefaultMaterialForHGStrengthCalc { get; set; }
+        public double Sigfb { get; set; }
+        public double Sigfs { get; set; }
+        public double Sigfd { get; set; }
+        public double Sigfabv { get; set; }
+        public double kMatB { get; set; }
+        public double kMatS { get; set; }
+        public double kMatD { get; set; }
+        public double kMatAbv { get; set; }
+        public bool ZhtsCalcPossibleBT { get; set; }
+        public bool ZhtsCalcPossibleS { get; set; }
+        public bool ZhtsCalcPossibleDK { get; set; }
+        public bool ZhtsCalcPossibleAD { get; set; }
+        /// <summary>A continuous strength member above deck is used for the deck's section modulus, and the program
+        /// detects it (else the user's Ya_contmemb/Za_contmemb hold).</summary>
+        public bool Use_contmemb { get; set; }
+        public bool ContinousStrengthMembersLetProgramDetect { get; set; }
+
+        /// <summary>The least and greatest y and the least z of the section's plate strakes [mm].</summary>
+        public void FindMinMax(ref MMinMax minMax)
+        {
+            if (Plates.Count == 0)
+                return;
+            minMax.minY = Plates.Min(p => Math.Min(p.Y1, p.Y2));
+            minMax.maxY = Plates.Max(p => Math.Max(p.Y1, p.Y2));
+            minMax.minZ = Plates.Min(p => Math.Min(p.Z1, p.Z2));
+        }
         public double[] Breadths { get; set; } = new double[0];
 
         public double FindBreadthAtHeight(double z)

@@ -53,6 +53,7 @@ namespace Allegro.TaskExecution
         public static explicit operator GALDALOR.Common.MessageLog(RuleErrorList list) => list.Log;
 
         public void AddInformation(string message, string description) { Add(Severity.Information, message, description); }
+        public void AddInformation(string message, string description, object referenceObject) { Add(Severity.Information, message, description); }
         public void AddWarning(string message, string description) { Add(Severity.Warning, message, description); }
         public void AddError(string message, string description) { Add(Severity.Error, message, description); }
         public void FatalError(string message, string description) { Add(Severity.Fatal, message, description); }

@@ -79,4 +79,11 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         public object GetAnalysisObject(MEnumAnalysisObjectType type) => AnalysisObjects.TryGetValue(type, out var o) ? o : null;
         public MPlate GetPlate(string scriptId) => Plates.Find(p => p.ScriptId == scriptId);
     }
+
+    public partial class MPlate
+    {
+        /// <summary>The analysis objects attached to the plate, by type (filled by the caller).</summary>
+        public Dictionary<MEnumAnalysisObjectType, object> AnalysisObjects { get; } = new Dictionary<MEnumAnalysisObjectType, object>();
+        public object GetAnalysisObject(MEnumAnalysisObjectType type) => AnalysisObjects.TryGetValue(type, out var o) ? o : null;
+    }
 }
