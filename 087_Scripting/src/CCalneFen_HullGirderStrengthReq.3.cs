@@ -75,8 +75,8 @@ namespace Scripting
 		hullGirderStrengthPosArray.Add(Bottom);
 		hullGirderStrengthPosArray.Add(Deck);
 		sagHogArray      = new ListCSRHSagHogEnum();
-        sagHogArray.Add(Sagging);
-        sagHogArray.Add(Hogging);
+        sagHogArray.Add(CSRHSagHogEnum.Sagging);
+        sagHogArray.Add(CSRHSagHogEnum.Hogging);
         sectModReqArray = new ListHGSectModReq();
 		highTensionSteelArray = new ListHighTensionSteel();
 		// sigmaLRequirement starts as null and is created anew for each result row.
@@ -214,8 +214,8 @@ namespace Scripting
 		M_sw_hog      = 0;
 		// Both signs are computed each pass. The sag or hog choice happens later when M_sw is
 		// selected.
-		M_sw_sag      = loadingCondition.GetStillWaterBendingMomentSA(loadSc, Sagging, XPositionInm);
-        M_sw_hog      = loadingCondition.GetStillWaterBendingMomentSA(loadSc, Hogging, XPositionInm);
+		M_sw_sag      = loadingCondition.GetStillWaterBendingMomentSA(loadSc, CSRHSagHogEnum.Sagging, XPositionInm);
+        M_sw_hog      = loadingCondition.GetStillWaterBendingMomentSA(loadSc, CSRHSagHogEnum.Hogging, XPositionInm);
 		
         return true;
         }

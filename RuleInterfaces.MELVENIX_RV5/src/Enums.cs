@@ -147,7 +147,9 @@ namespace RuleInterfaces.MELVENIX_RV5
         // Named by 087 CCalneFen_HullGirderYieldingStrength.2 (the buckling wave load factor step).
         PanelBuckling,
         // Named by 087 CCalneFen_HullGirderStrengthReq.2 (the wave bending moment step).
-        Full
+        Full,
+        // Named by 087 CCalneFen_HullGirderStrengthReq.3 (the wave bending moment step).
+        IHSRPrescriptiveRequirements
     }
 
     // RLOAD_SCENARIO.loadApplication codes (047's SectionScantlingValues_OK stores 2 for scantling values).

@@ -67,6 +67,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public object BerthingImpactResult { get; set; }
         /// <summary>The load calculation points of the plate the hull girder strength check runs at.</summary>
         public System.Collections.Generic.List<PrLCP> HullGirderStrengthLCPs { get; } = new System.Collections.Generic.List<PrLCP>();
+        /// <summary>The same points for the gross scantling check.</summary>
+        public System.Collections.Generic.List<PrLCP> HullGirderStrengthLCPsGross { get; } = new System.Collections.Generic.List<PrLCP>();
         /// <summary>Highest z of the plate [mm]; its material's steel type, tensile strength Rm [N/mm2] and name.</summary>
         public double MaxZ { get; set; }
         public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType MaterialTypeId { get; set; }

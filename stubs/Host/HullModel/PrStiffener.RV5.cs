@@ -83,6 +83,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double[] BreadthWithGunwhaleModificationZ { get; set; } = new double[0];
         public double[] BreadthWithGunwhaleModification { get; set; } = new double[0];
 
+        /// <summary>The section lies in the midship region.</summary>
+        public bool IsMidshipCrossSection { get; set; }
         /// <summary>The permissible hull girder stress is increased outside the midship region.</summary>
         public bool IcreasedPermHGStressOutsideMidshipRegion { get; set; }
 

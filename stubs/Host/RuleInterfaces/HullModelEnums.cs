@@ -141,7 +141,9 @@ namespace GALDALOR.Nauticus.Hull.Model
         _MS3_FL_CA, _MS3_SL_H_CA, _MS3_TT_CA, _MSA_DS_CA, _MSA_DS_H_CA, _MSA_SL_CA, _MSA_SL_H_CA, _MSD_ED,
         _MSD_FL, _MSD_TT, csrhBallastWater, csrhDamageExtent, csrhFlooding, csrhHarbourTesting,
         csrhHogging, csrhLurkingErrors, csrhSagging, csrhSloshing, f12_PT, f13_PT, f14_PT, f15_PT, f17_PT,
-        f19_PT, f1_PT, f2_PT, f7_PT, transitSagging, transit_fore_end_with_sea_pressure_on_both_sides    }
+        f19_PT, f1_PT, f2_PT, f7_PT, transitSagging, transit_fore_end_with_sea_pressure_on_both_sides,
+        // the RV5 087 hull girder strength requirement task's dock (external flooding) and survival ballast water exchange scenarios
+        Dock_Ext_Flooded, Survival_BWExchange    }
 
     public enum CSRHLoadCaseEnum
     {
