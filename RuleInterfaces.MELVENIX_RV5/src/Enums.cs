@@ -148,6 +148,10 @@ namespace RuleInterfaces.MELVENIX_RV5
         PanelBuckling,
         Bilge,
         Hull_assessment,
+        // Named by 087 CCalneFen_HullGirderStrengthReq.2 (the wave bending moment step).
+        Full,
+        // Named by 087 CCalneFen_HullGirderStrengthReq.3 (the wave bending moment step).
+        IHSRPrescriptiveRequirements
     }
 
     // RLOAD_SCENARIO.loadApplication codes (047's SectionScantlingValues_OK stores 2 for scantling values).
@@ -794,6 +798,7 @@ namespace RuleInterfaces.MELVENIX_RV5
         // Named by 087's hatch coaming and panel stiffener tasks.
         HATCHCOAMING,
         StiffenerSpan,
+        ArrayStiffenerLeastEffectiveInDeck
     }
 
     public enum EnumStiffenerEndSupport

@@ -75,12 +75,39 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public System.Collections.Generic.List<object> WeldingResults { get; } = new System.Collections.Generic.List<object>();
         /// <summary>The berthing impact result of the plate, or null.</summary>
         public object BerthingImpactResult { get; set; }
+        /// <summary>The load calculation points of the plate the hull girder strength check runs at.</summary>
+        public System.Collections.Generic.List<PrLCP> HullGirderStrengthLCPs { get; } = new System.Collections.Generic.List<PrLCP>();
+        /// <summary>The same points for the gross scantling check.</summary>
+        public System.Collections.Generic.List<PrLCP> HullGirderStrengthLCPsGross { get; } = new System.Collections.Generic.List<PrLCP>();
+        /// <summary>Highest z of the plate [mm]; its material's steel type, tensile strength Rm [N/mm2] and name.</summary>
+        public double MaxZ { get; set; }
+        public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType MaterialTypeId { get; set; }
+        public double TensileStrength { get; set; }
+        public string MaterialName { get; set; }
+        /// <summary>Shear force correction deltaQ the effective thickness task sets [kN].</summary>
+        public double DeltaQ { get; set; }
+        /// <summary>The panel at the middle of the plate's length.</summary>
+        public PrEPP EPPAtMiddleLength { get; set; }
+
+        public void AddEffectiveThicknessResult(object result) => EffectiveThicknessResults.Add(result);
+
+        public PrEPP GetEPPAtMiddleLenght() => EPPAtMiddleLength;
+
+        /// <summary>The lower end (y, z) of the plate strake [mm]: of its two ends, the one of lower z.</summary>
+        public void GetLowerPlateEdge(ref double y, ref double z)
+        {
+            bool firstIsLower = Plate.Z1 <= Plate.Z2;
+            y = firstIsLower ? Plate.Y1 : Plate.Y2;
+            z = firstIsLower ? Plate.Z1 : Plate.Z2;
+        }
     }
 
     public partial class PrEPP
     {
         /// <summary>The panel is selected for calculation.</summary>
         public bool CalculateThisEPP { get; set; }
+        /// <summary>The panel has a cutout with free edges (berthing impact coefficient C).</summary>
+        public bool IsCutoutWithFreeEdges { get; set; }
         /// <summary>The user overrides the corrosion addition.</summary>
         public bool IsCorrosionAdditionOverridden { get; set; }
         /// <summary>Slope of the panel [deg].</summary>

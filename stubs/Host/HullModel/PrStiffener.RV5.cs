@@ -32,12 +32,34 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double FplOverridden { get; set; }
         /// <summary>Unit warping at the stiffener's reference point (from the section's shear-flow analysis) [mm2].</summary>
         public double UnitWarping { get; set; }
+        /// <summary>Highest z of the stiffener [mm].</summary>
+        public double MaxZ { get; set; }
+        /// <summary>The stiffener lies on a sea chest boundary.</summary>
+        public bool IsOnSeaChestBoundary { get; set; }
+        /// <summary>Actual net section modulus for yielding from the tres properties [cm3]; gross section modulus
+        /// with the plate's effective width [mm3].</summary>
+        public double ActualTresSectionModulusYielding { get; set; }
+        public double GrossSectionModulusPlateEffectiveWidth { get; set; }
+
+        /// <summary>The host's section-property calculation of the stiffener as if it had a new gross flange breadth
+        /// [mm] (tres-only flag), set by the run (the panel calculation component's section properties); its result
+        /// object is returned as the host returns it.</summary>
+        public System.Func<double, bool, object> NetPropertiesForNewFlange { get; set; }
+
+        public dynamic GetNetPropertiesForNewFlange(double newFlangeBreadthGross, bool useOnlytres = false)
+        {
+            if (NetPropertiesForNewFlange == null)
+                throw new System.InvalidOperationException("No section-property calculation is set for stiffener " + Name + ".");
+            return NetPropertiesForNewFlange(newFlangeBreadthGross, useOnlytres);
+        }
     }
 
     public partial class PrPanel
     {
         /// <summary>The prescriptive plates and stiffeners of the panel.</summary>
         public ListPrPlate AllPrPlates { get; } = new ListPrPlate();
+        /// <summary>The panel's prescriptive plates (the list AllPrPlates holds).</summary>
+        public ListPrPlate prPlates => AllPrPlates;
         public System.Collections.Generic.List<PrStiffener> AllPrStiffeners { get; } = new System.Collections.Generic.List<PrStiffener>();
         public System.Collections.Generic.List<PrTransverseStiffener> AllPrTransverseStiffeners { get; } = new System.Collections.Generic.List<PrTransverseStiffener>();
     }
@@ -59,6 +81,52 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public System.Collections.Generic.List<PrTransverseStiffener> AllPrTransverseStiffeners { get; } = new System.Collections.Generic.List<PrTransverseStiffener>();
         /// <summary>The hull model's ship this section belongs to.</summary>
         public GALDALOR.Nauticus.Hull.Model.Ship HullModelShip { get; set; }
+
+        /// <summary>Breadth of the section with the gunwale modification [m] at heights z [m] (ascending); linear between them.</summary>
+        public double[] BreadthWithGunwhaleModificationZ { get; set; } = new double[0];
+        public double[] BreadthWithGunwhaleModification { get; set; } = new double[0];
+
+        /// <summary>The section lies in the midship region.</summary>
+        public bool IsMidshipCrossSection { get; set; }
+        /// <summary>The permissible hull girder stress is increased outside the midship region.</summary>
+        public bool IcreasedPermHGStressOutsideMidshipRegion { get; set; }
+
+        /// <summary>The top of the continuous strength members above the neutral axis as the host finds it, by the
+        /// caller's flag: its y and z, z above base [mm] and the number of points found.</summary>
+        public System.Collections.Generic.Dictionary<bool, (double yT, double zT, double zTbase, int numberOfPoints)> TopOfContinuousStrMember { get; }
+            = new System.Collections.Generic.Dictionary<bool, (double, double, double, int)>();
+
+        public void DistanceNaToTopOfContinuousStrMemberCalc(bool flag, ref double yT, ref double zT, ref double zTbase, ref int numberOfPoints)
+        {
+            if (!TopOfContinuousStrMember.TryGetValue(flag, out var top))
+                top = (0.0, 0.0, 0.0, 0);
+            (yT, zT, zTbase, numberOfPoints) = top;
+        }
+
+        /// <summary>Height of the highest weather strength deck [mm].</summary>
+        public double MaxWeatherStrengthDeckHeight { get; set; }
+
+        public double GetMaxWeatherStrengthDeckHeight() => MaxWeatherStrengthDeckHeight;
+
+        public double GetBreadthAtWithGunwhaleModification(double z) => Interpolate(BreadthWithGunwhaleModificationZ, BreadthWithGunwhaleModification, z);
+
+        /// <summary>The cargo region's aft and forward ends [m from AP].</summary>
+        public double CargoRegionAftX { get; set; }
+        public double CargoRegionFwdX { get; set; }
+
+        public bool IsInCargoRegion(double x) => x >= CargoRegionAftX && x <= CargoRegionFwdX;
+
+        /// <summary>The ore carrier's gross plate areas A_1 and A_2 [mm2] and deck height h_dk the host sums over the section.</summary>
+        public double GrossPlateAreaOreCarrierA1 { get; set; }
+        public double GrossPlateAreaOreCarrierA2 { get; set; }
+        public double DeckHeightOreCarrier { get; set; }
+
+        public void GetGrossPlateAreasOreCarrier(ref double a1, ref double a2, ref double h_dk)
+        {
+            a1 = GrossPlateAreaOreCarrierA1;
+            a2 = GrossPlateAreaOreCarrierA2;
+            h_dk = DeckHeightOreCarrier;
+        }
     }
 
     public partial class PrGeneralStiffener

@@ -114,13 +114,3 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     }
 }
 
-namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
-{
-    public partial class PrPlate
-    {
-        /// <summary>Tensile strength of the plate's material [N/mm2].</summary>
-        public double TensileStrength { get; set; }
-        /// <summary>The load calculation points of the plate for the hull girder strength check.</summary>
-        public List<PrLCP> HullGirderStrengthLCPs { get; } = new List<PrLCP>();
-    }
-}
