@@ -281,13 +281,14 @@ namespace RuleInterfaces.CSRH
         I_P = 1,
         I_T = 2,
         I_w = 3,
-        // Members the CSR-H rule bases (113, 025, 145, 153) also name.
-        EnumMomInertiaType_P = 4,
-        EnumMomInertiaType_T = 5,
-        EnumMomInertiaType_w = 6,
+        // Members the CSR-H rule bases (113, 025, 145, 153) also name: MomentOfInertia_OK (113) tests the MomInertia_
+        // names; the stiffener interaction task asks for I_P, I_T and I_w under the EnumMomInertiaType_ names.
         MomInertia_BendingAroundOZAxis = 7,
         MomInertia_TorsionalMomentOfInertia = 8,
         MomInertia_WarpingMomentOfInertia = 9,
+        EnumMomInertiaType_P = MomInertia_BendingAroundOZAxis,
+        EnumMomInertiaType_T = MomInertia_TorsionalMomentOfInertia,
+        EnumMomInertiaType_w = MomInertia_WarpingMomentOfInertia,
     }
 
     public enum EnumPSMOpeningOption
