@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using GALDALOR.ShipRules.Common;
 using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow;
+using GALDALOR.Nauticus.Hull.HullGirderCalcComponent.ShearFlow.SFFacade;
 
 using RuleInterfaces.CSRH;
 

@@ -73,7 +73,9 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         // the plate's prescriptive object, as the RV5 087 hull girder shear strength task reads it
         PrPlate,
         // the section's prescriptive object, as the RV5 087 hull girder strength requirement task reads it
-        PrescriptiveCrossSectionType }
+        PrescriptiveCrossSectionType,
+        // the segment's shear-flow points, as the CSR-H 025 shear-flow data task reads them
+        ShearFlowResults }
 
     public partial class MCrossSection
     {

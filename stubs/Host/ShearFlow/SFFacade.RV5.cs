@@ -1,6 +1,6 @@
 // Stand-in for the hull application's shear-flow facade and quantities (GALDALOR.Nauticus.Hull.HullGirderCalcComponent
 // .ShearFlow.SFFacade, GALDALOR.Brix.Units.Quantity, GALDALOR.Nauticus.Hull.CrossSection.MSegment; absent host), as the
-// RV5 shear-flow tasks of 087 read them: a section's torsional results and the shear-flow points of each panel
+// RV5 shear-flow tasks of 087 and the CSR-H 025 shear-flow data task read them: a section's torsional results and the shear-flow points of each panel
 // segment. Plain data holders a run or test fills.
 using System.Collections.Generic;
 
@@ -16,6 +16,18 @@ namespace GALDALOR.Brix.Units
         public double DisplayUnitFactor { get; set; } = 1;
         public double GetDisplayUnitAmount() => Amount * DisplayUnitFactor;
         public static implicit operator double(Quantity quantity) => quantity.Amount;
+
+        /// <summary>The amount in the named unit (the amount is held in the SI base unit): the units callers name.</summary>
+        public double To(string unit)
+        {
+            switch (unit)
+            {
+                case "m": case "rad": case "1/m3": return Amount;
+                case "mm": return Amount * 1000.0;
+                case "kN/m": return Amount / 1000.0;
+                default: throw new System.NotSupportedException("unit " + unit);
+            }
+        }
     }
 }
 
@@ -67,6 +79,8 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     public partial class MSegment
     {
         public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 Level1Position { get; set; }
+        /// <summary>The panel the segment belongs to.</summary>
+        public MPanel Panel { get; set; }
         public Dictionary<MEnumAnalysisObjectType, object> AnalysisObjects { get; } = new Dictionary<MEnumAnalysisObjectType, object>();
         public object GetAnalysisObject(MEnumAnalysisObjectType type) => AnalysisObjects.TryGetValue(type, out var o) ? o : null;
     }
