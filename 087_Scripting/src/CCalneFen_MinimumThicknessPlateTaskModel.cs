@@ -306,7 +306,8 @@ namespace Scripting
                 false,
                 out xftCG,
                 out t_min_net,
-                out xNumErr);
+                out xNumErr,
+                null);
                 xRequirementName="Center girder (min. thickness)";
                 }
                 else
@@ -318,7 +319,8 @@ namespace Scripting
                 xhIB,
                 k_factor,
                 out t_min_net,
-                out xNumErr);
+                out xNumErr,
+                null);
                 xRequirementName="Side girder (min. thickness)";
                 }
                 }

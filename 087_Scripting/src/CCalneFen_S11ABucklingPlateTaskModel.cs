@@ -80,11 +80,11 @@ namespace Scripting
             // Wave bending moment
             // Hogging wave moment, M_wv_hog (kNm)
             // CALCULATE WAVE BENDING MOMENT, G.9.2.2
-            Rules.OBBEBEX_Pt5_Ch2_Sec3_2_2_3(0, Ship, Ship.CsisShip.ShipData.CVesselFlareAttr.mWaterplaneAreaAtTSC, Ship.CsisShip.ShipData.CVesselFlareAttr.mDeckArea, Ship.CsisShip.ShipData.CVesselFlareAttr.mWLArea, Ship.CsisShip.ShipData.CVesselFlareAttr.mZDeckFP / 1000, XdL, RuleInterfaces.MELVENIX_RV5.AssessmentType.FatigueStrength, 1.0, out xM_wv_hog, out xM_wv_sag, out xNumErr);
+            Rules.OBBEBEX_Pt5_Ch2_Sec3_2_2_3(0, Ship, Ship.CsisShip.ShipData.CVesselFlareAttr.mWaterplaneAreaAtTSC, Ship.CsisShip.ShipData.CVesselFlareAttr.mDeckArea, Ship.CsisShip.ShipData.CVesselFlareAttr.mWLArea, Ship.CsisShip.ShipData.CVesselFlareAttr.mZDeckFP / 1000, XdL, RuleInterfaces.MELVENIX_RV5.AssessmentType.FatigueStrength, 1.0, out xM_wv_hog, out xM_wv_sag, out xNumErr, null);
 
             // Wave shear force
             // CALCULATE WAVE SHEAR FORCE, G.9.2.2
-            Rules.OBBEBEX_Pt5_Ch2_Sec3_2_2_4(0, Ship, Ship.CsisShip.ShipData.CVesselFlareAttr.mWaterplaneAreaAtTSC, Ship.CsisShip.ShipData.CVesselFlareAttr.mDeckArea, Ship.CsisShip.ShipData.CVesselFlareAttr.mWLArea, Ship.CsisShip.ShipData.CVesselFlareAttr.mZDeckFP / 1000, XdL, RuleInterfaces.MELVENIX_RV5.AssessmentType.FatigueStrength, 1.0, out xQ_wv_pos, out xQ_wv_neg, out xNumErr); // G.9.2.2.4
+            Rules.OBBEBEX_Pt5_Ch2_Sec3_2_2_4(0, Ship, Ship.CsisShip.ShipData.CVesselFlareAttr.mWaterplaneAreaAtTSC, Ship.CsisShip.ShipData.CVesselFlareAttr.mDeckArea, Ship.CsisShip.ShipData.CVesselFlareAttr.mWLArea, Ship.CsisShip.ShipData.CVesselFlareAttr.mZDeckFP / 1000, XdL, RuleInterfaces.MELVENIX_RV5.AssessmentType.FatigueStrength, 1.0, out xQ_wv_pos, out xQ_wv_neg, out xNumErr, null); // G.9.2.2.4
 
             return true;
         }
@@ -111,8 +111,8 @@ namespace Scripting
 
             // Called twice, once with true and once with false. The outputs fill the lchog and
             // lcsag sets respectively, and both calls read the same still-water and wave inputs.
-            Rules.OBBEBEX_Pt5_Ch2_Sec4_2_2(0, XdL, true, xM_sw_hog, xM_sw_sag, xM_wv_hog, xM_wv_sag, xQ_sw_pos, xQ_sw_neg, xQ_wv_pos, xQ_wv_neg, out xM_sw_lchog, out xM_wv_lchog, out xQ_sw_lchog, out xQ_wv_lchog, out xNumErr); // sagging=False
-            Rules.OBBEBEX_Pt5_Ch2_Sec4_2_2(0, XdL, false, xM_sw_hog, xM_sw_sag, xM_wv_hog, xM_wv_sag, xQ_sw_pos, xQ_sw_neg, xQ_wv_pos, xQ_wv_neg, out xM_sw_lcsag, out xM_wv_lcsag, out xQ_sw_lcsag, out xQ_wv_lcsag, out xNumErr); // sagging=True
+            Rules.OBBEBEX_Pt5_Ch2_Sec4_2_2(0, XdL, true, xM_sw_hog, xM_sw_sag, xM_wv_hog, xM_wv_sag, xQ_sw_pos, xQ_sw_neg, xQ_wv_pos, xQ_wv_neg, out xM_sw_lchog, out xM_wv_lchog, out xQ_sw_lchog, out xQ_wv_lchog, out xNumErr, null); // sagging=False
+            Rules.OBBEBEX_Pt5_Ch2_Sec4_2_2(0, XdL, false, xM_sw_hog, xM_sw_sag, xM_wv_hog, xM_wv_sag, xQ_sw_pos, xQ_sw_neg, xQ_wv_pos, xQ_wv_neg, out xM_sw_lcsag, out xM_wv_lcsag, out xQ_sw_lcsag, out xQ_wv_lcsag, out xNumErr, null); // sagging=True
             return true;
         }
 
