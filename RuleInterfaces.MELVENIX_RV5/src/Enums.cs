@@ -799,6 +799,7 @@ namespace RuleInterfaces.MELVENIX_RV5
         OrdinaryStiffener,
         // Named by 087's hatch coaming and panel stiffener tasks.
         HATCHCOAMING,
+        HATCHCOVER,
         StiffenerSpan,
         ArrayStiffenerLeastEffectiveInDeck
     }

@@ -40,6 +40,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// with the plate's effective width [mm3].</summary>
         public double ActualTresSectionModulusYielding { get; set; }
         public double GrossSectionModulusPlateEffectiveWidth { get; set; }
+        /// <summary>The stiffener lies on a front bulkhead protected by a structure forward of it.</summary>
+        public bool IsProtectedFrontBulkhead { get; set; }
 
         /// <summary>The host's section-property calculation of the stiffener as if it had a new gross flange breadth
         /// [mm] (tres-only flag), set by the run (the panel calculation component's section properties); its result
@@ -109,6 +111,12 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double GetMaxWeatherStrengthDeckHeight() => MaxWeatherStrengthDeckHeight;
 
         public double GetBreadthAtWithGunwhaleModification(double z) => Interpolate(BreadthWithGunwhaleModificationZ, BreadthWithGunwhaleModification, z);
+
+        /// <summary>Breadth between the hatch coamings [m] at heights z [m] (ascending); linear between them.</summary>
+        public double[] HatchCoamingBreadthZ { get; set; } = new double[0];
+        public double[] HatchCoamingBreadth { get; set; } = new double[0];
+
+        public double GetHatchCoamingBreadthAt(double z) => Interpolate(HatchCoamingBreadthZ, HatchCoamingBreadth, z);
 
         /// <summary>The cargo region's aft and forward ends [m from AP].</summary>
         public double CargoRegionAftX { get; set; }
