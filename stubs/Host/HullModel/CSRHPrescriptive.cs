@@ -172,6 +172,41 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public List<object> YieldingResults { get; } = new List<object>();
 
         public void AddYieldingResult(object result) => YieldingResults.Add(result);
+
+        /// <summary>The main frame's lower and upper end brackets [mm]: flange thickness and breadth, web depth and
+        /// thickness, corrosion addition.</summary>
+        public double FlangeThicknessLowerBracket { get; set; }
+        public double FlangeBreadthLowerBracket { get; set; }
+        public double WebDepthLowerBracket { get; set; }
+        public double WebThicknessLowerBracket { get; set; }
+        public double CorrosionAdditionLowerBracket { get; set; }
+        public double FlangeThicknessUpperBracket { get; set; }
+        public double FlangeBreadthUpperBracket { get; set; }
+        public double WebDepthUpperBracket { get; set; }
+        public double WebThicknessUpperBracket { get; set; }
+        public double CorrosionAdditionUpperBracket { get; set; }
+        /// <summary>Required net section modulus of the main frame [cm3] (the main frame yielding check sets it).</summary>
+        public double RequiredSectionModulusMainFrame { get; set; }
+
+        /// <summary>The host's net section modulus of the frame with its lower/upper bracket [cm3] from the bracket's
+        /// corrosion addition, the attached plate's net thickness [mm] and effective breadth, set by the run (the
+        /// panel calculation component's section properties).</summary>
+        public System.Func<double, double, double, double> ActualSectionModulusLB { get; set; }
+        public System.Func<double, double, double, double> ActualSectionModulusUB { get; set; }
+
+        public double CalculateActualSectionModulusLB(double tc, double tpNet, double bEff) => SectionModulus(ActualSectionModulusLB, tc, tpNet, bEff);
+        public double CalculateActualSectionModulusUB(double tc, double tpNet, double bEff) => SectionModulus(ActualSectionModulusUB, tc, tpNet, bEff);
+
+        private double SectionModulus(System.Func<double, double, double, double> calculation, double tc, double tpNet, double bEff)
+        {
+            if (calculation == null)
+                throw new System.InvalidOperationException("No bracket section-modulus calculation is set for span " + SpanId + ".");
+            return calculation(tc, tpNet, bEff);
+        }
+
+        public List<object> MainFrameBracketYieldingResults { get; } = new List<object>();
+
+        public void AddMainFrameBracketYieldingResult(object result) => MainFrameBracketYieldingResults.Add(result);
     }
 
     public partial class PrPlate
