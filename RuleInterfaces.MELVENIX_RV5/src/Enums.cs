@@ -546,9 +546,7 @@ namespace RuleInterfaces.MELVENIX_RV5
         ForCxOnly = 2,
         PlateNotValid,
         Valid,
-        OutsideSmallPartialBoundaryConditionLimit,
-        // The not yet set state (0) 087's S11A plate buckling task passes over.
-        none = No
+        OutsideSmallPartialBoundaryConditionLimit
     }
 
     public enum EnumPlateLocation
