@@ -797,6 +797,7 @@ namespace RuleInterfaces.MELVENIX_RV5
         OrdinaryStiffener,
         // Named by 087's hatch coaming and panel stiffener tasks.
         HATCHCOAMING,
+        HATCHCOVER,
         StiffenerSpan,
         ArrayStiffenerLeastEffectiveInDeck
     }
