@@ -168,20 +168,7 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
         public double GetMinBottomHeight() => MinBottomHeight;
 
-        /// <summary>The value at x of the table (xs ascending), linear between points, the end values beyond it (0 for no table).</summary>
-        private static double Interpolate(double[] xs, double[] ys, double x)
-        {
-            if (ys.Length == 0)
-                return 0;
-            if (x <= xs[0])
-                return ys[0];
-            for (int i = 1; i < xs.Length; i++)
-            {
-                if (x <= xs[i])
-                    return GALDALOR.Nauticus.Hull.Model.UtilityMethods.InterpolateValue(xs[i - 1], xs[i], ys[i - 1], ys[i], x);
-            }
-            return ys[ys.Length - 1];
-        }
+        private static double Interpolate(double[] xs, double[] ys, double x) => GALDALOR.Nauticus.Hull.Model.UtilityMethods.InterpolateTable(xs, ys, x);
     }
 }
 

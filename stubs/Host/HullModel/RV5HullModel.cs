@@ -189,6 +189,21 @@ namespace GALDALOR.Nauticus.Hull.Model
         public static double InterpolateValue(double x1, double x2, double y1, double y2, double x)
             => y1 + (y2 - y1) * (x - x1) / (x2 - x1);
 
+        /// <summary>The value at x of the table (xs ascending), linear between points, the end values beyond it (0 for no table).</summary>
+        public static double InterpolateTable(double[] xs, double[] ys, double x)
+        {
+            if (ys.Length == 0)
+                return 0;
+            if (x <= xs[0])
+                return ys[0];
+            for (int i = 1; i < xs.Length; i++)
+            {
+                if (x <= xs[i])
+                    return InterpolateValue(xs[i - 1], xs[i], ys[i - 1], ys[i], x);
+            }
+            return ys[ys.Length - 1];
+        }
+
         /// <summary>The text with each character a Windows file name cannot hold (\ / : * ? " &lt; &gt; | and control characters) replaced by '_'.</summary>
         public static string GetValidFileNameString(string text)
         {

@@ -80,19 +80,7 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
 
         public double[] Breadths { get; set; } = new double[0];
 
-        public double FindBreadthAtHeight(double z)
-        {
-            if (Breadths.Length == 0)
-                return 0;
-            if (z <= BreadthHeights[0])
-                return Breadths[0];
-            for (int i = 1; i < BreadthHeights.Length; i++)
-            {
-                if (z <= BreadthHeights[i])
-                    return GALDALOR.Nauticus.Hull.Model.UtilityMethods.InterpolateValue(BreadthHeights[i - 1], BreadthHeights[i], Breadths[i - 1], Breadths[i], z);
-            }
-            return Breadths[Breadths.Length - 1];
-        }
+        public double FindBreadthAtHeight(double z) => GALDALOR.Nauticus.Hull.Model.UtilityMethods.InterpolateTable(BreadthHeights, Breadths, z);
 
         public string GetDrawingNo(int index) => index < DrawingNos.Count ? DrawingNos[index] : "";
         public string GetDrawingRevision(int index) => index < DrawingRevisions.Count ? DrawingRevisions[index] : "";
