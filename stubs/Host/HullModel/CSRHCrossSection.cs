@@ -130,6 +130,9 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     {
         /// <summary>The panel's angle in the section plane [rad] (a straight panel: the same at each point).</summary>
         public double Angle { get; set; }
+        /// <summary>How many times the panel stands in the section: 2 when it is mirrored about the centreline.</summary>
+        public int NoOfInstances { get; set; } = 1;
+        public int getNoOfInstances() => NoOfInstances;
 
         public double curAngle(OBBEBEX.One.Geometry.Point3D position)
         {

@@ -13,10 +13,17 @@ using GALDALOR.BRIX.Rules.Tasks;
 
 namespace GALDALOR.BRIX.Rules.Tasks
 {
-    /// <summary>Named values a task reads and writes while it runs; a name never set reads as null.</summary>
-    public partial class DualRuleTaskExecutionContext
+    /// <summary>Named values a task reads and writes while it runs; a name never set reads as null. A collection
+    /// initializer ({ name, value } pairs) sets them.</summary>
+    public partial class DualRuleTaskExecutionContext : IEnumerable<KeyValuePair<string, object>>
     {
         private readonly Dictionary<string, object> variables = new Dictionary<string, object>();
+
+        public void Add(string name, object value) => variables[name] = value;
+
+        public IEnumerator<KeyValuePair<string, object>> GetEnumerator() => variables.GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 
         public object this[string name]
         {

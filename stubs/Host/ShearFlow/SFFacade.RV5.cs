@@ -79,10 +79,24 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     public partial class MSegment
     {
         public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 Level1Position { get; set; }
+        /// <summary>The segment's level-2 position (e.g. a girder).</summary>
+        public SegmentPosition Level2Position { get; set; }
+        /// <summary>The node the segment starts at [mm].</summary>
+        public MNode StartNode { get; set; }
         /// <summary>The panel the segment belongs to.</summary>
         public MPanel Panel { get; set; }
         public Dictionary<MEnumAnalysisObjectType, object> AnalysisObjects { get; } = new Dictionary<MEnumAnalysisObjectType, object>();
         public object GetAnalysisObject(MEnumAnalysisObjectType type) => AnalysisObjects.TryGetValue(type, out var o) ? o : null;
+    }
+
+    /// <summary>The level-2 position of a segment; None when the host gives it none.</summary>
+    public enum SegmentPosition { None, Girder }
+
+    /// <summary>A node of the section's panel curves: its transverse (Y) and vertical (Z) position [mm].</summary>
+    public partial class MNode
+    {
+        public double Y { get; set; }
+        public double Z { get; set; }
     }
 
     public partial class MPanel
