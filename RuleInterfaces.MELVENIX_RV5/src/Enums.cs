@@ -764,6 +764,17 @@ namespace RuleInterfaces.MELVENIX_RV5
         SLSS,
         // Named by 087's connection strength impact task (a stiffener end without a slot).
         NoSlot,
+        // Named by 087's connection strength task (the slot's type as the host gives it).
+        FlatOrBulbBarFreeEnd,
+        FlatBarWithAttLugFreeEnd,
+        FlangedBracketFreeEnd,
+        FlangedBracketWebFreeEnd,
+        FreeEndFlangeBracket,
+        WebOrFlangeOfBracketWithWeldedLug,
+        UBracketToAttachedPlateAll,
+        UBracketToAttachedPlateMinusShedderPlates,
+        NoLugOrStiffenerOnPSM,
+        Other,
     }
 
     public enum EnumStiffenerBucklingMode

@@ -23,6 +23,19 @@ namespace GALDALOR.Nauticus.Hull.Model
         /// <summary>The short text of the slot's type (the RV5 results writer shows it).</summary>
         public string SlotShort { get; set; }
         public string SlotShortString() => SlotShort;
+        /// <summary>Connection at position 2; heights of the position-2 collar/lug from top and bottom; radii of the slot's top and bottom [mm].</summary>
+        public bool Pos2Conn { get; set; }
+        public double Pos2HTop { get; set; }
+        public double Pos2HBot { get; set; }
+        public double RTop { get; set; }
+        public double RBot { get; set; }
+        /// <summary>Width of the collar plate; or, where Use_WidthCollarPlateMinusFlange, its width without the stiffener's flange [mm].</summary>
+        public double WidthCollarPlate { get; set; }
+        public bool Use_WidthCollarPlateMinusFlange { get; set; }
+        public double WidthCollarPlateMinusFlange { get; set; }
+        /// <summary>The slot's type number (the rule projects read it as their EnumSlotType).</summary>
+        public int SlotType { get; set; }
+        public int TypeOfSlot() => SlotType;
     }
 
     public class Slots : List<Slot>
@@ -47,6 +60,41 @@ namespace GALDALOR.Nauticus.Hull.Model
         /// <summary>The short text of the end connection's type (the RV5 results writer shows it).</summary>
         public string ECTypeShort { get; set; }
         public string ECTypeShortString() => ECTypeShort;
+        public string Name { get; set; }
+        /// <summary>Soft heel at the web stiffener's end.</summary>
+        public bool HasSoftHeel { get; set; }
+        /// <summary>Thickness and yield stress of the web stiffener and of the aft and forward brackets [mm, N/mm2].</summary>
+        public double WebStiffenerThickness { get; set; }
+        public double WebStiffenerYield { get; set; }
+        public double AftBracketThickness { get; set; }
+        public double AftBracketYield { get; set; }
+        public double FwdBracketThickness { get; set; }
+        public double FwdBracketYield { get; set; }
+        /// <summary>Weld leg sizes of the web stiffener (Dw) and collar (Dwc) connections, aft and forward [mm].</summary>
+        public double DwAft { get; set; }
+        public double DwFwd { get; set; }
+        public double DwcAft { get; set; }
+        public double DwcFwd { get; set; }
+
+        /// <summary>The host's weld areas of the aft/forward web stiffener (Aw) and collar (Awc) connections for a net
+        /// bracket thickness and the net thickness of the adjacent web stiffener [mm2], set by the run (the host's
+        /// end-connection calculation).</summary>
+        public Func<double, double, double> AwAft { get; set; }
+        public Func<double, double, double> AwFwd { get; set; }
+        public Func<double, double, double> AwcAft { get; set; }
+        public Func<double, double, double> AwcFwd { get; set; }
+
+        public double GetAwAft(double tw, double tw_adj) => WeldArea(AwAft, nameof(AwAft), tw, tw_adj);
+        public double GetAwFwd(double tw, double tw_adj) => WeldArea(AwFwd, nameof(AwFwd), tw, tw_adj);
+        public double GetAwcAft(double tw, double tw_adj) => WeldArea(AwcAft, nameof(AwcAft), tw, tw_adj);
+        public double GetAwcFwd(double tw, double tw_adj) => WeldArea(AwcFwd, nameof(AwcFwd), tw, tw_adj);
+
+        private double WeldArea(Func<double, double, double> area, string name, double tw, double tw_adj)
+        {
+            if (area == null)
+                throw new InvalidOperationException("No weld area calculation " + name + " is set for end connection " + Id + ".");
+            return area(tw, tw_adj);
+        }
     }
 
     public class EndConnections : List<EndConnection>
