@@ -36,6 +36,13 @@ namespace RuleInterfaces.MELVENIX_RV5
             get => (EnumPlanePlateBucklingCase)base.tableCase_tau;
             set => base.tableCase_tau = (global::RuleInterfaces.RU_NAV.EnumPlanePlateBucklingCase)value;
         }
+
+        // the load type (acceptance criteria set) the RV5 C_y_ppp_OK reads: RU_NAV's set holds AC_S = 1 ... IACS_UR_S3 = 7 as RV5's
+        public new EnumAcceptanceCriteriaSet loadType
+        {
+            get => (EnumAcceptanceCriteriaSet)base.loadType;
+            set => base.loadType = (global::RuleInterfaces.RU_NAV.EnumAcceptanceCriteriaSet)value;
+        }
     }
 
     public partial class IBucklingCurvedPlate

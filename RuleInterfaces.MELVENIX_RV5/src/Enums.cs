@@ -546,7 +546,12 @@ namespace RuleInterfaces.MELVENIX_RV5
         ForCxOnly = 2,
         PlateNotValid,
         Valid,
-        OutsideSmallPartialBoundaryConditionLimit
+        OutsideSmallPartialBoundaryConditionLimit,
+        // Named by 087's plate buckling task (a panel result of the other kind, plane or curved; a result for a
+        // plate thinner than required) and S11A plate buckling task (none: a row not yet set, the 0 of a new row).
+        NotRelevant,
+        NotValidBecauseThinner,
+        none = No
     }
 
     public enum EnumPlateLocation
@@ -870,7 +875,10 @@ namespace RuleInterfaces.MELVENIX_RV5
         FlatBarSectionStiffener,
         FlatPlate,
         StiffenerEF,
-        StiffenerPF
+        StiffenerPF,
+        // Named by 087's plate buckling task (the plate panel's component for the allowable utilisation).
+        SideShellAndDeck,
+        TransverseBulkhead
     }
 
     public enum EnumStructureTypeForReductionFactor

@@ -240,6 +240,41 @@ namespace RuleInterfaces.MELVENIX_RV5
         public string tableCase_sigma { get; set; }
         public string tableCase_tau { get; set; }
         public double tau { get; set; }
+        // The load effects, stresses and factors 087's plate buckling task copies in.
+        public string PosNeg { get; set; }
+        public double Mwv { get; set; }
+        public double Mwh { get; set; }
+        public double Mst { get; set; }
+        public double Msig_st { get; set; }
+        public double Msig_wt_LC { get; set; }
+        public double Qwv { get; set; }
+        public double Mtau_st { get; set; }
+        public double Mtau_wt_LC { get; set; }
+        public double deltaQmdf { get; set; }
+        public double sigma_hg1 { get; set; }
+        public double sigma_hg2 { get; set; }
+        public double q_v1 { get; set; }
+        public double q_v2 { get; set; }
+        public double tau1 { get; set; }
+        public double tau2 { get; set; }
+        public double sigma_cx { get; set; }
+        public double sigma_cy { get; set; }
+        public double lambda_x { get; set; }
+        public double lambda_y { get; set; }
+        public double lambda_tau { get; set; }
+        public double c_x { get; set; }
+        public double c_y { get; set; }
+        public double lambda_cx { get; set; }
+        public double lambda_cy { get; set; }
+        public double F_tran { get; set; }
+        public double R { get; set; }
+        public double F { get; set; }
+        public double H { get; set; }
+        public double T { get; set; }
+        public double lambdap_sqr { get; set; }
+        public double c_1 { get; set; }
+        public double B { get; set; }
+        public double E { get; set; }
     }
 
     public partial class PlateBucklingSummary

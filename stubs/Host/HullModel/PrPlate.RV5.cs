@@ -106,6 +106,12 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     {
         /// <summary>The panel is selected for calculation.</summary>
         public bool CalculateThisEPP { get; set; }
+        /// <summary>Unit warping and static sectorial moment at the field's start and end (hull girder torsion unit results,
+        /// beside UnitShearForceZStart/End).</summary>
+        public double UnitWarpingStart { get; set; }
+        public double UnitWarpingEnd { get; set; }
+        public double StaticSectorialMomentStart { get; set; }
+        public double StaticSectorialMomentEnd { get; set; }
         /// <summary>The panel has a cutout with free edges (berthing impact coefficient C).</summary>
         public bool IsCutoutWithFreeEdges { get; set; }
         /// <summary>The user overrides the corrosion addition.</summary>
