@@ -498,7 +498,9 @@ namespace RuleInterfaces.CSRH
     {
         StiffenerSide = 1,
         PlateSide = 2,
-        Plate = 3
+        Plate = 3,
+        // Named by 025's sloshing task (the pressure acts from inside the compartment).
+        INSIDE = 4
     }
 
     public enum EnumScantlingArea

@@ -140,7 +140,7 @@ namespace Scripting
                         loadingCondition.GM, 
                         out p_slh_t);
                 }
-                else if(pcScantling.IsStringerOnLongitudinalBulkhead(ref yMin, ref yMax)) //May apply to top of Duct keel
+                else if(pcScantling.IsStringerOnLongitudinalBulkhead(out yMin, out yMax)) //May apply to top of Duct keel
                 {
                     Rules.P_slh_t_OK(
                         compartmentData.DensitySloshing,
@@ -182,7 +182,7 @@ namespace Scripting
                             p_slh_t = p_slh_t_reduced;
                     }
                 }
-                else if(pcScantling.IsLongitudinalDeckGirder(ref zMin, ref zMax)) //May apply to top of Duct keel
+                else if(pcScantling.IsLongitudinalDeckGirder(out zMin, out zMax)) //May apply to top of Duct keel
                 {
                     Rules.P_slh_t_OK(
                         compartmentData.DensitySloshing,

@@ -114,6 +114,30 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
             return DeckZ[DeckZ.Length - 1];
         }
 
+        /// <summary>The host's net plate areas A_1, A_2, A_3 of the section's shear force correction [mm2] with the given
+        /// fraction of the corrosion addition deducted. Set by the run.</summary>
+        public System.Func<double, (double A_1, double A_2, double A_3)> NetPlateAreas { get; set; }
+
+        public void GetNetPlateAreas(double corrosionFraction, ref double A_1, ref double A_2, ref double A_3)
+        {
+            if (NetPlateAreas == null)
+                throw new System.InvalidOperationException("No net plate areas are set for the cross section.");
+            var a = NetPlateAreas(corrosionFraction);
+            A_1 = a.A_1;
+            A_2 = a.A_2;
+            A_3 = a.A_3;
+        }
+
+        /// <summary>The host's count of the section's longitudinal bulkheads at the given height [mm]. Set by the run.</summary>
+        public System.Func<double, int> NumberOfLongitudinalBulkheads { get; set; }
+
+        public int GetNumberOfLongitudinalBulkheads(double z)
+        {
+            if (NumberOfLongitudinalBulkheads == null)
+                throw new System.InvalidOperationException("No longitudinal bulkheads are set for the cross section.");
+            return NumberOfLongitudinalBulkheads(z);
+        }
+
         public void GetTopWingData(ref double zBP, ref double zTP, ref double zBH, ref double zTH)
         {
             zBP = TopWingBottomPlateZ;

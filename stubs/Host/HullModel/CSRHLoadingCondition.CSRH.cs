@@ -29,5 +29,24 @@ namespace GALDALOR.Nauticus.Hull.Model
 
         /// <summary>Whether <paramref name="loadCase"/> is one of this condition's dynamic load cases.</summary>
         public bool IsDynamicCondition(CSRHLoadCaseEnum loadCase) => DynamicLoadCases.Contains(loadCase);
+
+        /// <summary>The host's shear force correction data of a tanker's cargo tank at x [m] in this condition (centre tank
+        /// cargo weight, the same full, wing ballast weight [kN], breadths b_2 and b_80, tank length [m], mean draught [m]).
+        /// Set by the run.</summary>
+        public System.Func<double, (double W_CT, double W_CT_Full, double W_CWBT, double b_2, double b_80, double l_tk, double T_mean)> ShearForceCorrectionDataTanker { get; set; }
+
+        public void GetShearForceCorrectionDataTanker(double x, ref double W_CT, ref double W_CT_Full, ref double W_CWBT, ref double b_2, ref double b_80, ref double l_tk, ref double T_mean)
+        {
+            if (ShearForceCorrectionDataTanker == null)
+                throw new System.InvalidOperationException("No shear force correction data are set for loading condition " + Name + ".");
+            var d = ShearForceCorrectionDataTanker(x);
+            W_CT = d.W_CT;
+            W_CT_Full = d.W_CT_Full;
+            W_CWBT = d.W_CWBT;
+            b_2 = d.b_2;
+            b_80 = d.b_80;
+            l_tk = d.l_tk;
+            T_mean = d.T_mean;
+        }
     }
 }

@@ -8,6 +8,8 @@ namespace GALDALOR.Nauticus.Hull.Model
     {
         /// <summary>The ship is assessed to the IACS common structural rules (not the class society's own edition).</summary>
         public bool IsCsr_IACS { get; set; }
+        /// <summary>The shear force correction takes its minimum double bottom forces at 0.65 of the scantling draught.</summary>
+        public bool UseNewTscForShearForceCorrection { get; set; }
         /// <summary>The numbers of the holds that are empty in the alternate loading (BC-A notation).</summary>
         public List<int> EmptyHolds { get; } = new List<int>();
 

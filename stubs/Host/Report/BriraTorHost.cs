@@ -75,7 +75,10 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         // the section's prescriptive object, as the RV5 087 hull girder strength requirement task reads it
         PrescriptiveCrossSectionType,
         // the segment's shear-flow points, as the CSR-H 025 shear-flow data task reads them
-        ShearFlowResults }
+        ShearFlowResults,
+        // the section's and panel's prescriptive objects, as the CSR-H 025 effective net thickness, results writer
+        // and prescriptive calculation tasks read them
+        PrescriptiveExtended, XSectionPrescriptive, PrescriptiveCrossSection }
 
     public partial class MCrossSection
     {
