@@ -48,6 +48,10 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     /// <summary>A structural member of the prescriptive model with its place in the hull.</summary>
     public partial class PrLocalScantling
     {
+        /// <summary>Empties the calculation results the member holds (its results container and every result list or
+        /// table, the properties named ...Results), as the results writer does before a new calculation.</summary>
+        public void ClearResults() => PrResults.Clear(this);
+
         public MEnumLevel1 Level1Position { get; set; }
         /// <summary>The member is part of the hopper tank top (sloping plate).</summary>
         public bool IsHopperTankTop { get; set; }
@@ -214,6 +218,31 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double NetThickness { get; set; }
         public double Yield { get; set; }
         public double BendingEfficiency { get; set; }
+    }
+
+    public partial class PrCrossSection
+    {
+        /// <summary>Empties the calculation results the section holds (as PrLocalScantling.ClearResults).</summary>
+        public void ClearResults() => PrResults.Clear(this);
+    }
+
+    /// <summary>The result holders of a prescriptive object: its results container and its result lists and tables.</summary>
+    internal static class PrResults
+    {
+        public static void Clear(object owner)
+        {
+            foreach (var property in owner.GetType().GetProperties())
+            {
+                if (property.GetIndexParameters().Length > 0)
+                    continue;
+                if (property.PropertyType == typeof(PrResultsContainer))
+                    ((PrResultsContainer)property.GetValue(owner))?.Clear();
+                else if (property.Name.EndsWith("Results") && property.GetValue(owner) is System.Collections.IList list)
+                    list.Clear();
+                else if (property.Name.EndsWith("Results") && property.GetValue(owner) is System.Collections.IDictionary table)
+                    table.Clear();
+            }
+        }
     }
 }
 

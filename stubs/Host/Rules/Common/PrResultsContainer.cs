@@ -24,6 +24,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
         public void AddResultsRange(IEnumerable items) => results.AddRange(items.Cast<object>());
 
+        public void Clear() => results.Clear();
+
         /// <summary>The rows of type <typeparamref name="T"/> whose property <paramref name="propertyName"/> equals
         /// <paramref name="value"/> (numbers compared by value, so 1 matches 1.0).</summary>
         public PrResultsContainer Where<T>(string propertyName, object value)

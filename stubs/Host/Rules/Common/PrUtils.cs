@@ -19,6 +19,18 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
         public static string PositionAsString(MEnumLevel1 level1) => PositionTexts.TryGetValue(level1, out var text) ? text : level1.ToString();
 
+        /// <summary>The text the host shows for a level-1/level-2 position in the form the flag selects (the CSR-H 025
+        /// results writer asks for it), filled by the host.</summary>
+        public static Dictionary<(MEnumLevel1 Level1, MEnumLevel2 Level2, bool Flag), string> PositionLevelTexts { get; } =
+            new Dictionary<(MEnumLevel1 Level1, MEnumLevel2 Level2, bool Flag), string>();
+
+        public static string PositionAsString(MEnumLevel1 level1, MEnumLevel2 level2, bool flag)
+        {
+            if (!PositionLevelTexts.TryGetValue((level1, level2, flag), out var text))
+                throw new System.InvalidOperationException("No position text is set for " + level1 + "/" + level2 + " (" + flag + ").");
+            return text;
+        }
+
         private static bool Is(string group, MEnumLevel1 level1, MEnumLevel2 level2)
         {
             return Groups.TryGetValue(group, out var positions)
