@@ -29,7 +29,7 @@ using CNXControlFlowStatus = Allegro.TaskExecution.CNX.ControlFlowStatus;
     /// <summary>
     /// Description of Calculations for stiffeners
     /// </summary>
-    public class CCSRHPrescriptive_PrescriptiveCalculationsStiffenersTaskModel : TaskDiagramBase
+    public partial class CCSRHPrescriptive_PrescriptiveCalculationsStiffenersTaskModel : TaskDiagramBase
     {
     /// <summary>
     /// Exposes the rule base to the user.

@@ -1,7 +1,8 @@
 // Stand-in for the hull application's compartment (GALDALOR.Nauticus.Hull.Model.CompartmentData, base of CSRHCompartmentData; absent
 // host), the extents the CSR-H rule project's PSM and corrugated bulkhead tasks read: plain data a run or test fills.
-// The compartment geometry queries of the CSR-H 025 effective net thickness and sloshing tasks (stringer connection
-// areas, sloshing pressure areas) are the host's calculations: the run sets them (they throw when unset).
+// The compartment geometry queries of the CSR-H 025 effective net thickness, sloshing and prescriptive calculation tasks
+// (stringer connection areas, sloshing pressure areas, extreme points of the rotated compartment) are the host's
+// calculations: the run sets them (they throw when unset).
 namespace GALDALOR.Nauticus.Hull.Model
 {
     public partial class CompartmentData
@@ -73,6 +74,25 @@ namespace GALDALOR.Nauticus.Hull.Model
             b_slh = area.SloshingBreadth;
             yBhd = area.YBulkhead;
             return area.InArea;
+        }
+
+        /// <summary>The host's lowest and highest point of the compartment with the section rotated by the angle [deg] about
+        /// the x or the y axis. Set by the run.</summary>
+        public System.Func<double, GALDALOR.Nauticus.Hull.Basis.Trigonometry.Vector> LowestPointRotatedXaxis { get; set; }
+        public System.Func<double, GALDALOR.Nauticus.Hull.Basis.Trigonometry.Vector> HighestPointRotatedXaxis { get; set; }
+        public System.Func<double, GALDALOR.Nauticus.Hull.Basis.Trigonometry.Vector> LowestPointRotatedYaxis { get; set; }
+        public System.Func<double, GALDALOR.Nauticus.Hull.Basis.Trigonometry.Vector> HighestPointRotatedYaxis { get; set; }
+
+        public GALDALOR.Nauticus.Hull.Basis.Trigonometry.Vector GetLowestPointRotatedXaxis(double angle) => RotatedPoint(LowestPointRotatedXaxis, angle, "lowest", "x");
+        public GALDALOR.Nauticus.Hull.Basis.Trigonometry.Vector GetHighestPointRotatedXaxis(double angle) => RotatedPoint(HighestPointRotatedXaxis, angle, "highest", "x");
+        public GALDALOR.Nauticus.Hull.Basis.Trigonometry.Vector GetLowestPointRotatedYaxis(double angle) => RotatedPoint(LowestPointRotatedYaxis, angle, "lowest", "y");
+        public GALDALOR.Nauticus.Hull.Basis.Trigonometry.Vector GetHighestPointRotatedYaxis(double angle) => RotatedPoint(HighestPointRotatedYaxis, angle, "highest", "y");
+
+        private GALDALOR.Nauticus.Hull.Basis.Trigonometry.Vector RotatedPoint(System.Func<double, GALDALOR.Nauticus.Hull.Basis.Trigonometry.Vector> point, double angle, string which, string axis)
+        {
+            if (point == null)
+                throw new System.InvalidOperationException("No " + which + " point about the " + axis + " axis is set for compartment " + Name + ".");
+            return point(angle);
         }
     }
 }
