@@ -80,6 +80,19 @@ namespace GALDALOR.Nauticus.Hull.Model
 
         public double GetMaxStillWaterTorsionalMoment(CSRHLoadScenarioEnum scenario)
             => MaxStillWaterTorsionalMoment.TryGetValue(scenario, out double max) ? max : 0.0;
+
+        /// <summary>The host's shear force correction data of a tanker at x [m from AP] in this condition, set by the run
+        /// (the host takes them from the cargo and ballast tanks at x): cargo tank weight W_CT, the same tanks full
+        /// W_CT_Full, wing ballast tank weight W_CWBT [t], breadths b_2 and b_80 [m], tank length l_tk [m], mean draught
+        /// T_mean [m].</summary>
+        public Func<double, (double W_CT, double W_CT_Full, double W_CWBT, double b_2, double b_80, double l_tk, double T_mean)> ShearForceCorrectionDataTanker { get; set; }
+
+        public void GetShearForceCorrectionDataTanker(double x, ref double W_CT, ref double W_CT_Full, ref double W_CWBT, ref double b_2, ref double b_80, ref double l_tk, ref double T_mean)
+        {
+            if (ShearForceCorrectionDataTanker == null)
+                throw new InvalidOperationException("No tanker shear force correction data are set for loading condition " + Name + ".");
+            (W_CT, W_CT_Full, W_CWBT, b_2, b_80, l_tk, T_mean) = ShearForceCorrectionDataTanker(x);
+        }
     }
 
     public class ListDNVRV5LoadingCondition : List<DNVRV5LoadingCondition> { }

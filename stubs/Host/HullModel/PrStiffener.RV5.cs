@@ -64,10 +64,40 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public ListPrPlate prPlates => AllPrPlates;
         public System.Collections.Generic.List<PrStiffener> AllPrStiffeners { get; } = new System.Collections.Generic.List<PrStiffener>();
         public System.Collections.Generic.List<PrTransverseStiffener> AllPrTransverseStiffeners { get; } = new System.Collections.Generic.List<PrTransverseStiffener>();
+
+        /// <summary>The panel's plate whose strake spans height z [mm] (null when none does).</summary>
+        public PrPlate GetPrPlateAtZ(double z)
+        {
+            foreach (var prPlate in prPlates)
+                if (z >= System.Math.Min(prPlate.Plate.Z1, prPlate.Plate.Z2) && z <= System.Math.Max(prPlate.Plate.Z1, prPlate.Plate.Z2))
+                    return prPlate;
+            return null;
+        }
     }
 
     public partial class PrCrossSection
     {
+        /// <summary>The host's plate areas A_1, A_2, A_3 of the section (shear force correction) by the caller's
+        /// selector, set by the run (the host sums them over the section's plates).</summary>
+        public System.Func<int, (double A_1, double A_2, double A_3)> NetPlateAreas { get; set; }
+
+        public void GetNetPlateAreas(int selector, ref double a1, ref double a2, ref double a3)
+        {
+            if (NetPlateAreas == null)
+                throw new System.InvalidOperationException("No plate areas (A_1, A_2, A_3) are set for the cross section.");
+            (a1, a2, a3) = NetPlateAreas(selector);
+        }
+
+        /// <summary>The host's count of longitudinal bulkheads the section has at height z [mm], set by the run.</summary>
+        public System.Func<double, int> NumberOfLongitudinalBulkheads { get; set; }
+
+        public int GetNumberOfLongitudinalBulkheads(double z)
+        {
+            if (NumberOfLongitudinalBulkheads == null)
+                throw new System.InvalidOperationException("No longitudinal bulkhead count is set for the cross section.");
+            return NumberOfLongitudinalBulkheads(z);
+        }
+
         /// <summary>The section is calculated for the S11A (IACS) check; its moments of inertia
         /// (vertical, horizontal, torsion, warping).</summary>
         public bool IsS11A { get; set; }

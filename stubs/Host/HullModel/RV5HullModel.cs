@@ -446,6 +446,18 @@ namespace GALDALOR.Nauticus.Hull.Model
             xAft = TransverseBulkheadAftX;
             xFwd = TransverseBulkheadFwdX;
         }
+
+        /// <summary>The host's test of a plate segment (at x [m], from z1 to z2 [m], between inner bottom h_db and deck
+        /// h_dk [m]) against the tank's stringer connection areas, set by the run: true when it lies in one, with one
+        /// entry a stringer added to the lists (z_st_k, h_k, h_k+1, l_st_k, b_st_k [m]).</summary>
+        public Func<double, double, double, double, double, global::Scripting.ListDouble, global::Scripting.ListDouble, global::Scripting.ListDouble, global::Scripting.ListDouble, global::Scripting.ListDouble, bool> StringerConnectionArea { get; set; }
+
+        public bool IsSegmentInStringerConnectionArea(double x, double z1, double z2, double h_db, double h_dk, global::Scripting.ListDouble z_st_k, global::Scripting.ListDouble h_k, global::Scripting.ListDouble h_k_1, global::Scripting.ListDouble l_st_k, global::Scripting.ListDouble b_st_k)
+        {
+            if (StringerConnectionArea == null)
+                throw new InvalidOperationException("No stringer connection areas are set for compartment " + Name + ".");
+            return StringerConnectionArea(x, z1, z2, h_db, h_dk, z_st_k, h_k, h_k_1, l_st_k, b_st_k);
+        }
         public bool IsCellularConstruction { get; set; }
         public bool IsLiquefiedGasTank { get; set; }
         public bool IsPressureValveApplicable { get; set; }

@@ -75,7 +75,9 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         // the section's prescriptive object, as the RV5 087 hull girder strength requirement task reads it
         PrescriptiveCrossSectionType,
         // the segment's shear-flow points, as the CSR-H 025 shear-flow data task reads them
-        ShearFlowResults }
+        ShearFlowResults,
+        // the section's and the panel's prescriptive scantling object, as the RV5 087 FPSO effective thickness task reads them
+        PrScantling }
 
     public partial class MCrossSection
     {
