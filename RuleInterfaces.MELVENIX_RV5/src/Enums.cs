@@ -799,7 +799,9 @@ namespace RuleInterfaces.MELVENIX_RV5
         HATCHCOAMING,
         HATCHCOVER,
         StiffenerSpan,
-        ArrayStiffenerLeastEffectiveInDeck
+        ArrayStiffenerLeastEffectiveInDeck,
+        // Named by 087's transverse stiffener bow impact task.
+        SecondaryStiffener
     }
 
     public enum EnumStiffenerEndSupport

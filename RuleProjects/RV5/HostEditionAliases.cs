@@ -6,3 +6,6 @@ global using CustomMetaDataAttributesList = GALDALOR.ShipRules.Common.CreateMeta
 global using CustomMetaDataAttribute = GALDALOR.ShipRules.Common.CreateMetaData.CustomMetaDataAttribute;
 global using CreateMetaData = GALDALOR.ShipRules.Common.CreateMetaData;
 global using MetaData = GALDALOR.ShipRules.Common.Model.MetaData;
+// 087's transverse stiffener bow impact task casts a span's transverse stiffener to PrTrvStiffener, another edition's
+// name of the host's prescriptive transverse stiffener the span holds (PrStiffenerSpan.PrTrvStiffener, a PrTransverseStiffener).
+global using PrTrvStiffener = GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrTransverseStiffener;

@@ -1,12 +1,18 @@
 // Stand-in for the hull application's cross-section look-ups (GALDALOR.Nauticus.Hull.CrossSection.CrossSectionUtils,
-// absent host) as the RV5 087 hull girder yielding task calls them: the section's deck corner is plain data the run sets
-// on the section (MCrossSection.DeckCorner); the look-up reads it back.
+// absent host) as the RV5 087 hull girder yielding and prescriptive tasks call them: the section's deck corner is plain
+// data the run sets on the section (MCrossSection.DeckCorner); the look-up reads it back; the stool centroids are
+// calculations the run sets on the section.
 namespace GALDALOR.Nauticus.Hull.CrossSection
 {
     public partial class MCrossSection
     {
         /// <summary>The deck corner (y, z) [m] of the section, or null when the run has set none.</summary>
         public (double Y, double Z)? DeckCorner { get; set; }
+
+        /// <summary>The host's lower and upper stool centroid heights z at transverse position y [m], set by the run
+        /// (the host computes them from the stools' geometry).</summary>
+        public System.Func<double, double> LowerStoolCentroidZ { get; set; }
+        public System.Func<double, double> UpperStoolCentroidZ { get; set; }
     }
 
     public static partial class CrossSectionUtils
@@ -22,6 +28,20 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
             y = crossSection.DeckCorner.Value.Y;
             z = crossSection.DeckCorner.Value.Z;
             return true;
+        }
+
+        public static double GetLowerStoolCentroidZ(MCrossSection crossSection, double y)
+        {
+            if (crossSection?.LowerStoolCentroidZ == null)
+                throw new System.InvalidOperationException("No lower stool centroid is set for the cross section.");
+            return crossSection.LowerStoolCentroidZ(y);
+        }
+
+        public static double GetUpperStoolCentroidZ(MCrossSection crossSection, double y)
+        {
+            if (crossSection?.UpperStoolCentroidZ == null)
+                throw new System.InvalidOperationException("No upper stool centroid is set for the cross section.");
+            return crossSection.UpperStoolCentroidZ(y);
         }
     }
 }

@@ -93,6 +93,22 @@ namespace GALDALOR.Nauticus.Hull.Model
                 throw new InvalidOperationException("No tanker shear force correction data are set for loading condition " + Name + ".");
             (W_CT, W_CT_Full, W_CWBT, b_2, b_80, l_tk, T_mean) = ShearForceCorrectionDataTanker(x);
         }
+
+        /// <summary>The host's shear force correction data of a bulk carrier's cargo hold at x [m from AP] in this
+        /// condition, set by the run: whether there are any, then M, B_H, l_H, b_0, l_0 as 067's deltaQ_mdf predicate takes
+        /// them, the hold's transverse bulkheads aft and forward [m from AP], whether it is the aftmost or foremost cargo
+        /// hold (outputs left unchanged when there are none).</summary>
+        public Func<double, (bool Found, double M, double B_H, double l_H, double b_0, double l_0, double xAftBhd, double xFwdBhd, bool AftmostCH, bool ForemostCH)> ShearForceCorrectionData { get; set; }
+
+        public bool GetShearForceCorrectionData(double x, ref double M, ref double B_H, ref double l_H, ref double b_0, ref double l_0, ref double xAftBhd, ref double xFwdBhd, ref bool aftmostCH, ref bool foremostCH)
+        {
+            if (ShearForceCorrectionData == null)
+                throw new InvalidOperationException("No shear force correction data are set for loading condition " + Name + ".");
+            var d = ShearForceCorrectionData(x);
+            if (d.Found)
+                (M, B_H, l_H, b_0, l_0, xAftBhd, xFwdBhd, aftmostCH, foremostCH) = (d.M, d.B_H, d.l_H, d.b_0, d.l_0, d.xAftBhd, d.xFwdBhd, d.AftmostCH, d.ForemostCH);
+            return d.Found;
+        }
     }
 
     public class ListDNVRV5LoadingCondition : List<DNVRV5LoadingCondition> { }

@@ -93,6 +93,17 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
         public PrEPP GetEPPAtMiddleLenght() => EPPAtMiddleLength;
 
+        /// <summary>The host's search for the plates adjacent to the plate at one of its ends (y, z [mm]), with the
+        /// caller's signed distance [mm] (negative at the start, positive at the end), set by the run.</summary>
+        public System.Func<GALDALOR.Nauticus.Hull.CrossSection.MPoint, double, System.Collections.Generic.IEnumerable<PrPlate>> AdjacentPlatesAtEnd { get; set; }
+
+        public void GetAdjacentPlates(GALDALOR.Nauticus.Hull.CrossSection.MPoint point, double distance, ListPrPlate plates)
+        {
+            if (AdjacentPlatesAtEnd == null)
+                throw new System.InvalidOperationException("No adjacent plate search is set for plate " + Name + ".");
+            plates.AddRange(AdjacentPlatesAtEnd(point, distance));
+        }
+
         /// <summary>The lower end (y, z) of the plate strake [mm]: of its two ends, the one of lower z.</summary>
         public void GetLowerPlateEdge(ref double y, ref double z)
         {
@@ -106,6 +117,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     {
         /// <summary>The panel is selected for calculation.</summary>
         public bool CalculateThisEPP { get; set; }
+        /// <summary>The net thicknesses of the panel's plate [mm], as the host lists them for an attached stiffener.</summary>
+        public System.Collections.Generic.List<double> NetThicknesses { get; } = new System.Collections.Generic.List<double>();
         /// <summary>The panel has a cutout with free edges (berthing impact coefficient C).</summary>
         public bool IsCutoutWithFreeEdges { get; set; }
         /// <summary>The user overrides the corrosion addition.</summary>

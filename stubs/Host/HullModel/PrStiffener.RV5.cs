@@ -98,6 +98,31 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
             return NumberOfLongitudinalBulkheads(z);
         }
 
+        /// <summary>The host's lower and upper stool look-ups at transverse position y [mm], set by the run: whether a
+        /// stool stands there and its point [mm] (the lower stool's top z, the upper stool's bottom z).</summary>
+        public System.Func<double, (bool Has, double Point)> LowerStoolAt { get; set; }
+        public System.Func<double, (bool Has, double Point)> UpperStoolAt { get; set; }
+
+        public bool HasLowerStools(double y, ref double point)
+        {
+            if (LowerStoolAt == null)
+                throw new System.InvalidOperationException("No lower stool data are set for the cross section.");
+            var stool = LowerStoolAt(y);
+            if (stool.Has)
+                point = stool.Point;
+            return stool.Has;
+        }
+
+        public bool HasUpperStools(double y, ref double point)
+        {
+            if (UpperStoolAt == null)
+                throw new System.InvalidOperationException("No upper stool data are set for the cross section.");
+            var stool = UpperStoolAt(y);
+            if (stool.Has)
+                point = stool.Point;
+            return stool.Has;
+        }
+
         /// <summary>The section is calculated for the S11A (IACS) check; its moments of inertia
         /// (vertical, horizontal, torsion, warping).</summary>
         public bool IsS11A { get; set; }
