@@ -240,6 +240,8 @@ namespace RuleInterfaces.MELVENIX_RV5
         POST_REPAIR, FATIGUE_TARGET, NOT, ST, Yielding_and_Buckling, fatigue_assessment, yield_allowable_stress,
         // Named by 087's local requirements.
         SLS, YielingLocalloads, Ch6_sec8, UReq, LongitudinalStrength,
+        // Named by 087's stiffener local requirements task.
+        DESIGN_VERIFICATION, THRESHOLD_CRITERIA_WITH_HATCHWIDTH2LIMIT, DESIGN_VERIFICATION_WITH_BUCKLING,
         // Named by the RV5 rule bases of 067/160/059/011
         ACCEPTANCE_OF_YRNL_BUT_NOT_ALS,
         H,
@@ -801,7 +803,9 @@ namespace RuleInterfaces.MELVENIX_RV5
         StiffenerSpan,
         ArrayStiffenerLeastEffectiveInDeck,
         // Named by 087's transverse stiffener bow impact task.
-        SecondaryStiffener
+        SecondaryStiffener,
+        // Named by 087's stiffener local requirements task.
+        Yielding
     }
 
     public enum EnumStiffenerEndSupport

@@ -27,9 +27,13 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         CircularHole, FLBracket, TriBracket
     }
 
+    /// <summary>Where a longitudinal stiffener stands for the double bottom stresses (087's stiffener local requirements).</summary>
+    public enum MEnumDoubleBottomStressesCategory { StiffenerNotOnInnerOrOuterBottom, StiffenerOnInnerBottom, StiffenerOnOuterBottom }
+
     public partial class MStiffener
     {
         public MStiffenerProperties Properties { get; set; } = new MStiffenerProperties();
+        public MEnumDoubleBottomStressesCategory DoubleBottomStressesCategory { get; set; }
         /// <summary>Distance between the supporting webs (span before end deductions) [m].</summary>
         public double WebDist { get; set; }
         /// <summary>Web distance of the second span forward and aft of this one [mm].</summary>

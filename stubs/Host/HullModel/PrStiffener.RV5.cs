@@ -6,6 +6,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     {
         /// <summary>The stiffener is selected for calculation.</summary>
         public bool CalculateThisStiffener { get; set; }
+        /// <summary>The stiffener lies at a container hold.</summary>
+        public bool IsAtContainerHold { get; set; }
         /// <summary>Distance between the supporting webs [mm].</summary>
         public double WebSpacing { get; set; }
         /// <summary>Angle between the web and the attached plate [deg].</summary>
@@ -97,6 +99,15 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
                 throw new System.InvalidOperationException("No longitudinal bulkhead count is set for the cross section.");
             return NumberOfLongitudinalBulkheads(z);
         }
+
+        /// <summary>The rule calculator's settings when it runs the section (null otherwise).</summary>
+        public RuleCalculatorSettings RuleCalculatorSettings { get; set; }
+
+        /// <summary>Heights of the section's superstructure tiers [mm] by tier number (1 the lowest).</summary>
+        public System.Collections.Generic.Dictionary<int, double> SuperstructureTierHeights { get; } = new System.Collections.Generic.Dictionary<int, double>();
+
+        /// <summary>The tier's height [mm]; -1 when the section has no such tier.</summary>
+        public double GetSuperstructureTierHeight(int tier) => SuperstructureTierHeights.TryGetValue(tier, out double z) ? z : -1;
 
         /// <summary>The host's lower and upper stool look-ups at transverse position y [mm], set by the run: whether a
         /// stool stands there and its point [mm] (the lower stool's top z, the upper stool's bottom z).</summary>
@@ -190,6 +201,17 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
             a2 = GrossPlateAreaOreCarrierA2;
             h_dk = DeckHeightOreCarrier;
         }
+    }
+
+    /// <summary>The rule calculator's settings for a section it runs: its highest z above the freeboard deck [mm], whether
+    /// its settings apply, with all load scenarios or the selected one, whether the ice class is calculated.</summary>
+    public class RuleCalculatorSettings
+    {
+        public double HighestZposAboveFreeboardDeck { get; set; }
+        public bool UseRuleCalculatorSettings { get; set; }
+        public bool UseAllLoadScenarios { get; set; }
+        public GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum SelectedLoadScenario { get; set; }
+        public bool CalculateIceClass { get; set; }
     }
 
     public partial class PrGeneralStiffener
