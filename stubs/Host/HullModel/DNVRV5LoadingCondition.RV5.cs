@@ -112,4 +112,36 @@ namespace GALDALOR.Nauticus.Hull.Model
     }
 
     public class ListDNVRV5LoadingCondition : List<DNVRV5LoadingCondition> { }
+
+    public partial class DNVRV5LoadingCondition
+    {
+        /// <summary>The host's check of this condition's steel coil compartment loads at x [mm], set by the run: true when one
+        /// of them has a tier number the host does not accept.</summary>
+        public Func<double, bool> IllegalSteelCoilTierNoAtX { get; set; }
+
+        public bool HasCompLoadWithIllegalSteelCoilTierNoAtXPos(double x)
+        {
+            if (IllegalSteelCoilTierNoAtX == null)
+                throw new InvalidOperationException("No steel coil tier check is set for loading condition " + Name + ".");
+            return IllegalSteelCoilTierNoAtX(x);
+        }
+    }
+
+    public static partial class UtilityMethods
+    {
+        /// <summary>The host's check of a ship's deepest equilibrium waterline input (flooding conditions) at x [mm], set by
+        /// the run: null when the input is complete there, else the warning the host gives.</summary>
+        public static readonly Dictionary<Ship, Func<double, string>> DeepestEquilibriumWaterlineInputCheck = new Dictionary<Ship, Func<double, string>>();
+
+        public static bool IsDeepestEquilibriumWaterlineInputOk_xPos(Ship ship, double x, ref string warning)
+        {
+            if (!DeepestEquilibriumWaterlineInputCheck.TryGetValue(ship, out var check))
+                throw new InvalidOperationException("No deepest equilibrium waterline check is set for the ship.");
+            string w = check(x);
+            if (w == null)
+                return true;
+            warning = w;
+            return false;
+        }
+    }
 }

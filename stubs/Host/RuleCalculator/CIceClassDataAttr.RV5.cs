@@ -8,6 +8,8 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
     public partial class CsisShipData
     {
         public CIceClassDataAttr CIceClassDataAttr { get; } = new CIceClassDataAttr();
+        /// <summary>The ship's loads include steel coil loads (087's prescriptive calculations check their tier numbers).</summary>
+        public bool HasSteelCoilLoads { get; set; }
     }
 
     public partial class CIceClassDataAttr
