@@ -34,6 +34,10 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     {
         public MStiffenerProperties Properties { get; set; } = new MStiffenerProperties();
         public MEnumDoubleBottomStressesCategory DoubleBottomStressesCategory { get; set; }
+        /// <summary>The panel segment the stiffener stands on.</summary>
+        public MSegment Segment { get; set; }
+
+        public MSegment getSegment() => Segment;
         /// <summary>Distance between the supporting webs (span before end deductions) [m].</summary>
         public double WebDist { get; set; }
         /// <summary>Web distance of the second span forward and aft of this one [mm].</summary>

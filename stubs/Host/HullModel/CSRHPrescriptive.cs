@@ -187,6 +187,12 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double CorrosionAdditionUpperBracket { get; set; }
         /// <summary>Required net section modulus of the main frame [cm3] (the main frame yielding check sets it).</summary>
         public double RequiredSectionModulusMainFrame { get; set; }
+        /// <summary>The span is checked for buckling; the point at the middle of its length [mm] (RV5 087's transverse
+        /// stiffener task).</summary>
+        public bool IsBucklingStiffener { get; set; }
+        public OBBEBEX.One.Geometry.Point3D PointAtMiddleLength { get; set; }
+
+        public OBBEBEX.One.Geometry.Point3D GetPointAtMiddleLength() => PointAtMiddleLength;
 
         /// <summary>The host's net section modulus of the frame with its lower/upper bracket [cm3] from the bracket's
         /// corrosion addition, the attached plate's net thickness [mm] and effective breadth, set by the run (the

@@ -8,6 +8,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public bool CalculateThisStiffener { get; set; }
         /// <summary>The stiffener lies at a container hold.</summary>
         public bool IsAtContainerHold { get; set; }
+        /// <summary>The stiffener is a scantling of an independent (liquefied gas) tank.</summary>
+        public bool IsIndependentTankScantling { get; set; }
         /// <summary>Distance between the supporting webs [mm].</summary>
         public double WebSpacing { get; set; }
         /// <summary>Angle between the web and the attached plate [deg].</summary>

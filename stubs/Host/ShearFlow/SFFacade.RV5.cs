@@ -81,6 +81,8 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 Level1Position { get; set; }
         /// <summary>The panel the segment belongs to.</summary>
         public MPanel Panel { get; set; }
+        /// <summary>The segment is an exposed part of a machinery casing (RV5 087's transverse stiffener task).</summary>
+        public bool IsExposedPartOfMachineryCasing { get; set; }
         public Dictionary<MEnumAnalysisObjectType, object> AnalysisObjects { get; } = new Dictionary<MEnumAnalysisObjectType, object>();
         public object GetAnalysisObject(MEnumAnalysisObjectType type) => AnalysisObjects.TryGetValue(type, out var o) ? o : null;
     }
