@@ -10,6 +10,17 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public bool IsAtContainerHold { get; set; }
         /// <summary>The stiffener is a scantling of an independent (liquefied gas) tank.</summary>
         public bool IsIndependentTankScantling { get; set; }
+        /// <summary>The stiffener lies on an exposed deck; the distance from the baseline to the mid-height of its
+        /// bulkhead [m].</summary>
+        public bool IsExposedDeck { get; set; }
+        public double DistanceFromBLToBulkheadMidHeight { get; set; }
+        /// <summary>The current/adjacent CSIS compartment has no compartment type mapped in the hull model.</summary>
+        public bool CurrentCompartmentUnMapped { get; set; }
+        public bool AdjacentCompartmentUnMapped { get; set; }
+
+        public bool IsCurrentCompartmentUnMapped() => CurrentCompartmentUnMapped;
+
+        public bool IsAdjacentCompartmentUnMapped() => AdjacentCompartmentUnMapped;
         /// <summary>Distance between the supporting webs [mm].</summary>
         public double WebSpacing { get; set; }
         /// <summary>Angle between the web and the attached plate [deg].</summary>
@@ -68,6 +79,31 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public ListPrPlate prPlates => AllPrPlates;
         public System.Collections.Generic.List<PrStiffener> AllPrStiffeners { get; } = new System.Collections.Generic.List<PrStiffener>();
         public System.Collections.Generic.List<PrTransverseStiffener> AllPrTransverseStiffeners { get; } = new System.Collections.Generic.List<PrTransverseStiffener>();
+
+        /// <summary>The host's point (y, z) [mm] of the panel's largest y for the given position, set by the run: whether
+        /// there is one, and its y and z.</summary>
+        public System.Func<GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2, (bool Found, double Y, double Z)> ZatMaxY { get; set; }
+
+        public bool GetZatMaxY(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2, ref double y, ref double z)
+        {
+            if (ZatMaxY == null)
+                throw new System.InvalidOperationException("No largest-y point is set for the panel.");
+            var point = ZatMaxY(level1, level2);
+            if (point.Found)
+                (y, z) = (point.Y, point.Z);
+            return point.Found;
+        }
+
+        /// <summary>The host's search for the panel's transverse stiffener at a stiffener's load calculation point [mm],
+        /// set by the run (null when there is none).</summary>
+        public System.Func<OBBEBEX.One.Geometry.Point3D, PrTransverseStiffener> PrTransverseStiffenerAt { get; set; }
+
+        public PrTransverseStiffener GetPrTransverseStiffener(OBBEBEX.One.Geometry.Point3D position)
+        {
+            if (PrTransverseStiffenerAt == null)
+                throw new System.InvalidOperationException("No transverse stiffener search is set for the panel.");
+            return PrTransverseStiffenerAt(position);
+        }
 
         /// <summary>The panel's plate whose strake spans height z [mm] (null when none does).</summary>
         public PrPlate GetPrPlateAtZ(double z)
