@@ -138,6 +138,12 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
             return NumberOfLongitudinalBulkheads(z);
         }
 
+        /// <summary>The run calculates an additional position of the section; several positions in one run; the section
+        /// has the 3D hull geometry.</summary>
+        public bool CalculatingAdditionalPosition { get; set; }
+        public bool CalculatingMultiplePositions { get; set; }
+        public bool Has3DGeometry { get; set; }
+
         /// <summary>The rule calculator's settings when it runs the section (null otherwise).</summary>
         public RuleCalculatorSettings RuleCalculatorSettings { get; set; }
 
