@@ -15,6 +15,15 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
 
     public partial class MPanel
     {
+        /// <summary>A vertically corrugated bulkhead's load model ("D", "E", ...), its bending moment factors at the
+        /// upper end, middle and lower end, and whether the corrugation is in compression (087's corrugated bulkhead
+        /// steps).</summary>
+        public string LoadModelCorrug { get; set; }
+        public double mUpperVCorrug { get; set; }
+        public double mMidVCorrug { get; set; }
+        public double mLowerVCorrug { get; set; }
+        public bool CorrugationInCompression { get; set; }
+
         /// <summary>The nodes of the panel's curve, start node first and end node last [mm].</summary>
         public List<MPoint> CurveNodes { get; } = new List<MPoint>();
 

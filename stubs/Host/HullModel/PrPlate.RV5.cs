@@ -93,6 +93,9 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
         public PrEPP GetEPPAtMiddleLenght() => EPPAtMiddleLength;
 
+        /// <summary>The plate's governing yielding result (the task keeps the one of largest required thickness).</summary>
+        public object ResultObjectRequiredThicknessYielding { get; set; }
+
         /// <summary>The host's search for the plates adjacent to the plate at one of its ends (y, z [mm]), with the
         /// caller's signed distance [mm] (negative at the start, positive at the end), set by the run.</summary>
         public System.Func<GALDALOR.Nauticus.Hull.CrossSection.MPoint, double, System.Collections.Generic.IEnumerable<PrPlate>> AdjacentPlatesAtEnd { get; set; }
@@ -117,6 +120,10 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     {
         /// <summary>The panel is selected for calculation.</summary>
         public bool CalculateThisEPP { get; set; }
+        /// <summary>The panel is the lowest strake of a centre-line bulkhead connected to the keel plate.</summary>
+        public bool LowestStrakeOfCLBhdConnectedToKeelPlate { get; set; }
+
+        public bool IsLowestStrakeOfCLBhdConnectedToKeelPlate() => LowestStrakeOfCLBhdConnectedToKeelPlate;
         /// <summary>The net thicknesses of the panel's plate [mm], as the host lists them for an attached stiffener.</summary>
         public System.Collections.Generic.List<double> NetThicknesses { get; } = new System.Collections.Generic.List<double>();
         /// <summary>The panel has a cutout with free edges (berthing impact coefficient C).</summary>

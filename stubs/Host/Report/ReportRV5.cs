@@ -110,6 +110,10 @@ namespace GALDALOR.Nauticus.Hull.Model
         public ListDNVRV5LoadingCondition LoadingConditionsSurvival_BWExchange { get; } = new ListDNVRV5LoadingCondition();
         public ListDNVRV5LoadingCondition LoadingConditionsSpecialOperationsS { get; } = new ListDNVRV5LoadingCondition();
         public ListDNVRV5LoadingCondition LoadingConditionsSpecialOperationsD { get; } = new ListDNVRV5LoadingCondition();
+        /// <summary>The IGC (liquefied gas) intact and survival conditions and the bow impact conditions.</summary>
+        public ListDNVRV5LoadingCondition LoadingConditionsIGC { get; } = new ListDNVRV5LoadingCondition();
+        public ListDNVRV5LoadingCondition LoadingConditionsIGCSurvival { get; } = new ListDNVRV5LoadingCondition();
+        public ListDNVRV5LoadingCondition LoadingConditionsBowImpact { get; } = new ListDNVRV5LoadingCondition();
         /// <summary>Fraction of the design life at sea (the fatigue set's f0).</summary>
         public double FractionTimeAtSea { get; set; }
         /// <summary>The offshore survival load scenarios the ship has; the hull girder tasks append them to their list.</summary>
