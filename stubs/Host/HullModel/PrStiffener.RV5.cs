@@ -147,10 +147,10 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>The rule calculator's settings when it runs the section (null otherwise).</summary>
         public RuleCalculatorSettings RuleCalculatorSettings { get; set; }
 
-        /// <summary>Heights of the section's superstructure tiers [mm] by tier number (1 the lowest).</summary>
+        /// <summary>Heights of the section's superstructure tiers by tier number (1 the lowest), as z_2ndDeck is read.</summary>
         public System.Collections.Generic.Dictionary<int, double> SuperstructureTierHeights { get; } = new System.Collections.Generic.Dictionary<int, double>();
 
-        /// <summary>The tier's height [mm]; -1 when the section has no such tier.</summary>
+        /// <summary>The tier's height; -1 when the section has no such tier.</summary>
         public double GetSuperstructureTierHeight(int tier) => SuperstructureTierHeights.TryGetValue(tier, out double z) ? z : -1;
 
         /// <summary>The host's lower and upper stool look-ups at transverse position y [mm], set by the run: whether a
@@ -247,7 +247,7 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         }
     }
 
-    /// <summary>The rule calculator's settings for a section it runs: its highest z above the freeboard deck [mm], whether
+    /// <summary>The rule calculator's settings for a section it runs: its highest z above the freeboard deck, whether
     /// its settings apply, with all load scenarios or the selected one, whether the ice class is calculated.</summary>
     public class RuleCalculatorSettings
     {
