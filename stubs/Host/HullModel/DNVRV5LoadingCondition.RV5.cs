@@ -80,7 +80,68 @@ namespace GALDALOR.Nauticus.Hull.Model
 
         public double GetMaxStillWaterTorsionalMoment(CSRHLoadScenarioEnum scenario)
             => MaxStillWaterTorsionalMoment.TryGetValue(scenario, out double max) ? max : 0.0;
+
+        /// <summary>The host's shear force correction data of a tanker at x [m from AP] in this condition, set by the run
+        /// (the host takes them from the cargo and ballast tanks at x): cargo tank weight W_CT, the same tanks full
+        /// W_CT_Full, wing ballast tank weight W_CWBT [t], breadths b_2 and b_80 [m], tank length l_tk [m], mean draught
+        /// T_mean [m].</summary>
+        public Func<double, (double W_CT, double W_CT_Full, double W_CWBT, double b_2, double b_80, double l_tk, double T_mean)> ShearForceCorrectionDataTanker { get; set; }
+
+        public void GetShearForceCorrectionDataTanker(double x, ref double W_CT, ref double W_CT_Full, ref double W_CWBT, ref double b_2, ref double b_80, ref double l_tk, ref double T_mean)
+        {
+            if (ShearForceCorrectionDataTanker == null)
+                throw new InvalidOperationException("No tanker shear force correction data are set for loading condition " + Name + ".");
+            (W_CT, W_CT_Full, W_CWBT, b_2, b_80, l_tk, T_mean) = ShearForceCorrectionDataTanker(x);
+        }
+
+        /// <summary>The host's shear force correction data of a bulk carrier's cargo hold at x [m from AP] in this
+        /// condition, set by the run: whether there are any, then M, B_H, l_H, b_0, l_0 as 067's deltaQ_mdf predicate takes
+        /// them, the hold's transverse bulkheads aft and forward [m from AP], whether it is the aftmost or foremost cargo
+        /// hold (outputs left unchanged when there are none).</summary>
+        public Func<double, (bool Found, double M, double B_H, double l_H, double b_0, double l_0, double xAftBhd, double xFwdBhd, bool AftmostCH, bool ForemostCH)> ShearForceCorrectionData { get; set; }
+
+        public bool GetShearForceCorrectionData(double x, ref double M, ref double B_H, ref double l_H, ref double b_0, ref double l_0, ref double xAftBhd, ref double xFwdBhd, ref bool aftmostCH, ref bool foremostCH)
+        {
+            if (ShearForceCorrectionData == null)
+                throw new InvalidOperationException("No shear force correction data are set for loading condition " + Name + ".");
+            var d = ShearForceCorrectionData(x);
+            if (d.Found)
+                (M, B_H, l_H, b_0, l_0, xAftBhd, xFwdBhd, aftmostCH, foremostCH) = (d.M, d.B_H, d.l_H, d.b_0, d.l_0, d.xAftBhd, d.xFwdBhd, d.AftmostCH, d.ForemostCH);
+            return d.Found;
+        }
     }
 
     public class ListDNVRV5LoadingCondition : List<DNVRV5LoadingCondition> { }
+
+    public partial class DNVRV5LoadingCondition
+    {
+        /// <summary>The host's check of this condition's steel coil compartment loads at x [mm], set by the run: true when one
+        /// of them has a tier number the host does not accept.</summary>
+        public Func<double, bool> IllegalSteelCoilTierNoAtX { get; set; }
+
+        public bool HasCompLoadWithIllegalSteelCoilTierNoAtXPos(double x)
+        {
+            if (IllegalSteelCoilTierNoAtX == null)
+                throw new InvalidOperationException("No steel coil tier check is set for loading condition " + Name + ".");
+            return IllegalSteelCoilTierNoAtX(x);
+        }
+    }
+
+    public static partial class UtilityMethods
+    {
+        /// <summary>The host's check of a ship's deepest equilibrium waterline input (flooding conditions) at x [mm], set by
+        /// the run: null when the input is complete there, else the warning the host gives.</summary>
+        public static readonly Dictionary<Ship, Func<double, string>> DeepestEquilibriumWaterlineInputCheck = new Dictionary<Ship, Func<double, string>>();
+
+        public static bool IsDeepestEquilibriumWaterlineInputOk_xPos(Ship ship, double x, ref string warning)
+        {
+            if (!DeepestEquilibriumWaterlineInputCheck.TryGetValue(ship, out var check))
+                throw new InvalidOperationException("No deepest equilibrium waterline check is set for the ship.");
+            string w = check(x);
+            if (w == null)
+                return true;
+            warning = w;
+            return false;
+        }
+    }
 }

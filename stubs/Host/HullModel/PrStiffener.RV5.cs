@@ -6,6 +6,21 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     {
         /// <summary>The stiffener is selected for calculation.</summary>
         public bool CalculateThisStiffener { get; set; }
+        /// <summary>The stiffener lies at a container hold.</summary>
+        public bool IsAtContainerHold { get; set; }
+        /// <summary>The stiffener is a scantling of an independent (liquefied gas) tank.</summary>
+        public bool IsIndependentTankScantling { get; set; }
+        /// <summary>The stiffener lies on an exposed deck; the distance from the baseline to the mid-height of its
+        /// bulkhead [m].</summary>
+        public bool IsExposedDeck { get; set; }
+        public double DistanceFromBLToBulkheadMidHeight { get; set; }
+        /// <summary>The current/adjacent CSIS compartment has no compartment type mapped in the hull model.</summary>
+        public bool CurrentCompartmentUnMapped { get; set; }
+        public bool AdjacentCompartmentUnMapped { get; set; }
+
+        public bool IsCurrentCompartmentUnMapped() => CurrentCompartmentUnMapped;
+
+        public bool IsAdjacentCompartmentUnMapped() => AdjacentCompartmentUnMapped;
         /// <summary>Distance between the supporting webs [mm].</summary>
         public double WebSpacing { get; set; }
         /// <summary>Angle between the web and the attached plate [deg].</summary>
@@ -64,10 +79,105 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public ListPrPlate prPlates => AllPrPlates;
         public System.Collections.Generic.List<PrStiffener> AllPrStiffeners { get; } = new System.Collections.Generic.List<PrStiffener>();
         public System.Collections.Generic.List<PrTransverseStiffener> AllPrTransverseStiffeners { get; } = new System.Collections.Generic.List<PrTransverseStiffener>();
+
+        /// <summary>The host's point (y, z) [mm] of the panel's largest y for the given position, set by the run: whether
+        /// there is one, and its y and z.</summary>
+        public System.Func<GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2, (bool Found, double Y, double Z)> ZatMaxY { get; set; }
+
+        public bool GetZatMaxY(GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2, ref double y, ref double z)
+        {
+            if (ZatMaxY == null)
+                throw new System.InvalidOperationException("No largest-y point is set for the panel.");
+            var point = ZatMaxY(level1, level2);
+            if (point.Found)
+                (y, z) = (point.Y, point.Z);
+            return point.Found;
+        }
+
+        /// <summary>The host's search for the panel's transverse stiffener at a stiffener's load calculation point [mm],
+        /// set by the run (null when there is none).</summary>
+        public System.Func<OBBEBEX.One.Geometry.Point3D, PrTransverseStiffener> PrTransverseStiffenerAt { get; set; }
+
+        public PrTransverseStiffener GetPrTransverseStiffener(OBBEBEX.One.Geometry.Point3D position)
+        {
+            if (PrTransverseStiffenerAt == null)
+                throw new System.InvalidOperationException("No transverse stiffener search is set for the panel.");
+            return PrTransverseStiffenerAt(position);
+        }
+
+        /// <summary>The panel's plate whose strake spans height z [mm] (null when none does).</summary>
+        public PrPlate GetPrPlateAtZ(double z)
+        {
+            foreach (var prPlate in prPlates)
+                if (z >= System.Math.Min(prPlate.Plate.Z1, prPlate.Plate.Z2) && z <= System.Math.Max(prPlate.Plate.Z1, prPlate.Plate.Z2))
+                    return prPlate;
+            return null;
+        }
     }
 
     public partial class PrCrossSection
     {
+        /// <summary>The host's plate areas A_1, A_2, A_3 of the section (shear force correction) by the caller's
+        /// selector, set by the run (the host sums them over the section's plates).</summary>
+        public System.Func<int, (double A_1, double A_2, double A_3)> NetPlateAreas { get; set; }
+
+        public void GetNetPlateAreas(int selector, ref double a1, ref double a2, ref double a3)
+        {
+            if (NetPlateAreas == null)
+                throw new System.InvalidOperationException("No plate areas (A_1, A_2, A_3) are set for the cross section.");
+            (a1, a2, a3) = NetPlateAreas(selector);
+        }
+
+        /// <summary>The host's count of longitudinal bulkheads the section has at height z [mm], set by the run.</summary>
+        public System.Func<double, int> NumberOfLongitudinalBulkheads { get; set; }
+
+        public int GetNumberOfLongitudinalBulkheads(double z)
+        {
+            if (NumberOfLongitudinalBulkheads == null)
+                throw new System.InvalidOperationException("No longitudinal bulkhead count is set for the cross section.");
+            return NumberOfLongitudinalBulkheads(z);
+        }
+
+        /// <summary>The run calculates an additional position of the section; several positions in one run; the section
+        /// has the 3D hull geometry.</summary>
+        public bool CalculatingAdditionalPosition { get; set; }
+        public bool CalculatingMultiplePositions { get; set; }
+        public bool Has3DGeometry { get; set; }
+
+        /// <summary>The rule calculator's settings when it runs the section (null otherwise).</summary>
+        public RuleCalculatorSettings RuleCalculatorSettings { get; set; }
+
+        /// <summary>Heights of the section's superstructure tiers by tier number (1 the lowest), as z_2ndDeck is read.</summary>
+        public System.Collections.Generic.Dictionary<int, double> SuperstructureTierHeights { get; } = new System.Collections.Generic.Dictionary<int, double>();
+
+        /// <summary>The tier's height; -1 when the section has no such tier.</summary>
+        public double GetSuperstructureTierHeight(int tier) => SuperstructureTierHeights.TryGetValue(tier, out double z) ? z : -1;
+
+        /// <summary>The host's lower and upper stool look-ups at transverse position y [mm], set by the run: whether a
+        /// stool stands there and its point [mm] (the lower stool's top z, the upper stool's bottom z).</summary>
+        public System.Func<double, (bool Has, double Point)> LowerStoolAt { get; set; }
+        public System.Func<double, (bool Has, double Point)> UpperStoolAt { get; set; }
+
+        public bool HasLowerStools(double y, ref double point)
+        {
+            if (LowerStoolAt == null)
+                throw new System.InvalidOperationException("No lower stool data are set for the cross section.");
+            var stool = LowerStoolAt(y);
+            if (stool.Has)
+                point = stool.Point;
+            return stool.Has;
+        }
+
+        public bool HasUpperStools(double y, ref double point)
+        {
+            if (UpperStoolAt == null)
+                throw new System.InvalidOperationException("No upper stool data are set for the cross section.");
+            var stool = UpperStoolAt(y);
+            if (stool.Has)
+                point = stool.Point;
+            return stool.Has;
+        }
+
         /// <summary>The section is calculated for the S11A (IACS) check; its moments of inertia
         /// (vertical, horizontal, torsion, warping).</summary>
         public bool IsS11A { get; set; }
@@ -135,6 +245,17 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
             a2 = GrossPlateAreaOreCarrierA2;
             h_dk = DeckHeightOreCarrier;
         }
+    }
+
+    /// <summary>The rule calculator's settings for a section it runs: its highest z above the freeboard deck, whether
+    /// its settings apply, with all load scenarios or the selected one, whether the ice class is calculated.</summary>
+    public class RuleCalculatorSettings
+    {
+        public double HighestZposAboveFreeboardDeck { get; set; }
+        public bool UseRuleCalculatorSettings { get; set; }
+        public bool UseAllLoadScenarios { get; set; }
+        public GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum SelectedLoadScenario { get; set; }
+        public bool CalculateIceClass { get; set; }
     }
 
     public partial class PrGeneralStiffener

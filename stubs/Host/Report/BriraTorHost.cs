@@ -78,7 +78,9 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         ShearFlowResults,
         // the section's and panel's prescriptive objects, as the CSR-H 025 effective net thickness, results writer
         // and prescriptive calculation tasks read them
-        PrescriptiveExtended, XSectionPrescriptive, PrescriptiveCrossSection }
+        PrescriptiveExtended, XSectionPrescriptive, PrescriptiveCrossSection,
+        // the section's and the panel's prescriptive scantling object, as the RV5 087 FPSO effective thickness task reads them
+        PrScantling }
 
     public partial class MCrossSection
     {
