@@ -117,27 +117,6 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
     public partial class PrCrossSection
     {
-        /// <summary>The host's plate areas A_1, A_2, A_3 of the section (shear force correction) by the caller's
-        /// selector, set by the run (the host sums them over the section's plates).</summary>
-        public System.Func<int, (double A_1, double A_2, double A_3)> NetPlateAreas { get; set; }
-
-        public void GetNetPlateAreas(int selector, ref double a1, ref double a2, ref double a3)
-        {
-            if (NetPlateAreas == null)
-                throw new System.InvalidOperationException("No plate areas (A_1, A_2, A_3) are set for the cross section.");
-            (a1, a2, a3) = NetPlateAreas(selector);
-        }
-
-        /// <summary>The host's count of longitudinal bulkheads the section has at height z [mm], set by the run.</summary>
-        public System.Func<double, int> NumberOfLongitudinalBulkheads { get; set; }
-
-        public int GetNumberOfLongitudinalBulkheads(double z)
-        {
-            if (NumberOfLongitudinalBulkheads == null)
-                throw new System.InvalidOperationException("No longitudinal bulkhead count is set for the cross section.");
-            return NumberOfLongitudinalBulkheads(z);
-        }
-
         /// <summary>The run calculates an additional position of the section; several positions in one run; the section
         /// has the 3D hull geometry.</summary>
         public bool CalculatingAdditionalPosition { get; set; }
