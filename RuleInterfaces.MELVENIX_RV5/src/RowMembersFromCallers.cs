@@ -13,6 +13,8 @@ namespace RuleInterfaces.MELVENIX_RV5
         public double Ztop { get; set; }
         public double z_deck { get; set; }
         public double z_top { get; set; }
+        public double z_bottom { get; set; }
+        public double y_side { get; set; }
     }
 
     public partial class Corrugation

@@ -1,12 +1,16 @@
 // Stand-in for the hull application's cross-section look-ups (GALDALOR.Nauticus.Hull.CrossSection.CrossSectionUtils,
-// absent host) as the RV5 087 hull girder yielding task calls them: the section's deck corner is plain data the run sets
-// on the section (MCrossSection.DeckCorner); the look-up reads it back.
+// absent host) as the RV5 087 hull girder yielding and cross-section properties tasks call them: the section's deck corner
+// and highest continuous members above deck are plain data the run sets on the section; the look-ups read them back.
 namespace GALDALOR.Nauticus.Hull.CrossSection
 {
     public partial class MCrossSection
     {
         /// <summary>The deck corner (y, z) [m] of the section, or null when the run has set none.</summary>
         public (double Y, double Z)? DeckCorner { get; set; }
+        /// <summary>The highest point (y, z) [m] of the continuous strength members above deck on port and on starboard,
+        /// or null when the run has set none.</summary>
+        public (double Y, double Z)? HighestContinuousMemberAboveDeckPort { get; set; }
+        public (double Y, double Z)? HighestContinuousMemberAboveDeckStarboard { get; set; }
     }
 
     public static partial class CrossSectionUtils
@@ -22,6 +26,22 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
             y = crossSection.DeckCorner.Value.Y;
             z = crossSection.DeckCorner.Value.Z;
             return true;
+        }
+
+        /// <summary>The section's highest continuous strength member above deck [m] on port (yP, zP) and starboard (yS, zS);
+        /// a side the section holds none for is left unchanged.</summary>
+        public static void GetCrossSectionContinuousStrengthMemberHeighestYZAboveDeck(MCrossSection crossSection, double D, double B, ref double yP, ref double zP, ref double yS, ref double zS)
+        {
+            if (crossSection.HighestContinuousMemberAboveDeckPort is (double, double) port)
+            {
+                yP = port.Item1;
+                zP = port.Item2;
+            }
+            if (crossSection.HighestContinuousMemberAboveDeckStarboard is (double, double) starboard)
+            {
+                yS = starboard.Item1;
+                zS = starboard.Item2;
+            }
         }
     }
 }

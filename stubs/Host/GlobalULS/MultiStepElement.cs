@@ -129,9 +129,10 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         /// <summary>Smallest yield stress [N/mm2] of the members above the depth, filled by the host.</summary>
         public double MinimumYieldStressAboveD { get; set; }
 
-        /// <summary>The extent of the section's plates [mm].</summary>
+        /// <summary>The extent of the section's plates [mm] (a new extent when none is passed).</summary>
         public void FindMinMax(ref MMinMax minMax)
         {
+            if (minMax == null) minMax = new MMinMax();
             if (Plates.Count == 0) return;
             minMax.minY = Plates.Min(p => Math.Min(p.Y1, p.Y2));
             minMax.maxY = Plates.Max(p => Math.Max(p.Y1, p.Y2));

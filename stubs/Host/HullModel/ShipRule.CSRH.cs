@@ -12,5 +12,9 @@ namespace GALDALOR.Nauticus.Hull.Model
         public List<int> EmptyHolds { get; } = new List<int>();
 
         public bool IsEmptyHold(int holdNo) => EmptyHolds.Contains(holdNo);
+        /// <summary>The hull girder properties are also wanted with the gross corrosion percentage HG_Gross_Percentage [%]
+        /// (the cross-section properties tasks of CSR-H 025 and RV5 087).</summary>
+        public bool IsHGGross { get; set; }
+        public double HG_Gross_Percentage { get; set; }
     }
 }

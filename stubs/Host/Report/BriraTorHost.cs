@@ -74,6 +74,8 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         PrPlate,
         // the section's prescriptive object, as the RV5 087 hull girder strength requirement task reads it
         PrescriptiveCrossSectionType,
+        // the section's and its members' hull-girder objects, as the CSR-H 025 cross-section and corrosion-addition tasks and the RV5 044 corrosion-addition task read them
+        FourNodeShell, HULLGIRDER, Ultimate,
         // the segment's shear-flow points, as the CSR-H 025 shear-flow data task reads them
         ShearFlowResults }
 

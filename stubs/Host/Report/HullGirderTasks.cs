@@ -91,7 +91,9 @@ namespace GALDALOR.Nauticus.Hull.HullGirderCalcComponent
 {
     public enum MEnumEfficiencyType
     {
-        All, Efficient
+        All, Efficient,
+        // the efficiency types the CSR-H 025 and RV5 087 cross-section properties tasks run the neutral axis with
+        ASBUILT, AS_BUILT, STATIC, GROSS
     }
 }
 
@@ -113,8 +115,13 @@ namespace GALDALOR.Nauticus.Hull.HullGirderCalcComponent.Tasks
     /// <summary>
     /// Neutral axis and moment of inertia of the hull-girder elements: efficient ones only when the efficiency
     /// type says so, cut-outs left out when SubtractCutOuts is true, areas reduced by the corrosion fraction [%].
+    /// A section holding hull-girder section objects (HgCrossSection analysis objects) has the host's calculation
+    /// run on them instead (HgCrossSection.CalculateNeutralAxisAndMomentOfInertia).
     /// </summary>
     public class CalculateNeutralAxisAndMomentOfInertia
+#if NETCOREAPP
+        : Allegro.TaskExecution.Task
+#endif
     {
         public string CrossSection { get; set; }
         public string EfficiencyType { get; set; }
@@ -123,9 +130,23 @@ namespace GALDALOR.Nauticus.Hull.HullGirderCalcComponent.Tasks
         public string ErrorList { get; set; }
         public string Ship { get; set; }
 
-        public void Execute(IExecutionContext context)
+        public
+#if NETCOREAPP
+            override
+#endif
+            void Execute(IExecutionContext context)
         {
             var section = (MCrossSection)context[CrossSection];
+            var hgSections = section.AnalysisObjects.Values.OfType<GALDALOR.Nauticus.Hull.HullGirderCalcComponent.HgCrossSection>().Distinct().ToList();
+            if (hgSections.Count > 0)
+            {
+                var type = (MEnumEfficiencyType)context[EfficiencyType];
+                bool subtract = Convert.ToBoolean(context[SubtractCutOuts]);
+                double percent = Convert.ToDouble(context[CorrosionFractionPercent]);
+                foreach (var hg in hgSections)
+                    hg.CalculateNeutralAxisAndMomentOfInertia(type, subtract, percent);
+                return;
+            }
             var errors = context.HasVariable(ErrorList) ? context[ErrorList] as RuleErrorList : null;
             bool efficientOnly = context.HasVariable(EfficiencyType) && Equals(context[EfficiencyType], MEnumEfficiencyType.Efficient);
             bool subtractCutOuts = context.HasVariable(SubtractCutOuts) && Convert.ToBoolean(context[SubtractCutOuts]);

@@ -2,7 +2,7 @@
 // WriteRuleObjectsToHDF5 (PULSTaskRuntime.cs) takes it: Create makes a new file; Add appends the rows to the table
 // (WriteRuleObjectsToHDF5.HSLC.cs), as do Append, HDF5ModeAppend (the HSLC hull girder task), Merge and HDF5_Merge, and WriteOrReplaceRows after dropping the rows
 // whose key column holds the ReplaceKeyVariableName value (WriteRuleObjectsToHDF5.CSRH.cs), as do Update, ReplacePath,
-// ReplaceRows, ReplaceRowsByKey (044's ULS history tables), Incremental (044's ULS results), Read | CreateIfNotExisting (flags: open the file or create it; the RV5 087 writers) and OPEN_OR_CREATE
+// ReplaceRows, ReplaceRowsByKey (044's ULS history tables), RvmToHdf (044's corrosion-addition tables), Incremental (044's ULS results), Read | CreateIfNotExisting (flags: open the file or create it; the RV5 087 writers) and OPEN_OR_CREATE
 // (the CSR-H message writer: a rerun at a position replaces that position's rows); the others keep the file's
 // other tables and write the table anew (ModeReplaceTable, Truncate and CreateOrRecreate among them, as the RV5 rule
 // bases name them; New, as 145's CSR-H results writer names it). The default mode (0) is Overwrite: the scans and
@@ -36,6 +36,7 @@ namespace GALDALOR.ShipRules.Common
         HDF5ModeAppend,
         ReplaceRowsByKey,
         Incremental,
+        RvmToHdf,
         CreateIfNotExisting = 0x100,
         Read = 0x200
     }

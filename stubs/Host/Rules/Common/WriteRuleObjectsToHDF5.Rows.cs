@@ -46,7 +46,7 @@ namespace GALDALOR.ShipRules.Common
 
         private bool Appends => Mode == HDF5Mode.Add || Mode == HDF5Mode.Append || Mode == HDF5Mode.HDF5ModeAppend || Mode == HDF5Mode.Merge || Mode == HDF5Mode.HDF5_Merge || Replaces;
 
-        private bool Replaces => Mode == HDF5Mode.WriteOrReplaceRows || Mode == HDF5Mode.Update || Mode == HDF5Mode.ReplacePath || Mode == HDF5Mode.ReplaceRows || Mode == HDF5Mode.ReplaceRowsByKey || Mode == HDF5Mode.Incremental
+        private bool Replaces => Mode == HDF5Mode.WriteOrReplaceRows || Mode == HDF5Mode.Update || Mode == HDF5Mode.ReplacePath || Mode == HDF5Mode.ReplaceRows || Mode == HDF5Mode.ReplaceRowsByKey || Mode == HDF5Mode.Incremental || Mode == HDF5Mode.RvmToHdf
             || Mode == (HDF5Mode.Read | HDF5Mode.CreateIfNotExisting) || Mode == HDF5Mode.OPEN_OR_CREATE;
 
         /// <summary>Picks the old rows to drop: with the replacing modes those whose key column equals the key variable's value, else none.</summary>
