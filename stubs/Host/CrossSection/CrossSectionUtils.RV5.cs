@@ -32,15 +32,15 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         /// a side the section holds none for is left unchanged.</summary>
         public static void GetCrossSectionContinuousStrengthMemberHeighestYZAboveDeck(MCrossSection crossSection, double D, double B, ref double yP, ref double zP, ref double yS, ref double zS)
         {
-            if (crossSection.HighestContinuousMemberAboveDeckPort is (double, double) port)
+            if (crossSection.HighestContinuousMemberAboveDeckPort is { } port)
             {
-                yP = port.Item1;
-                zP = port.Item2;
+                yP = port.Y;
+                zP = port.Z;
             }
-            if (crossSection.HighestContinuousMemberAboveDeckStarboard is (double, double) starboard)
+            if (crossSection.HighestContinuousMemberAboveDeckStarboard is { } starboard)
             {
-                yS = starboard.Item1;
-                zS = starboard.Item2;
+                yS = starboard.Y;
+                zS = starboard.Z;
             }
         }
     }
