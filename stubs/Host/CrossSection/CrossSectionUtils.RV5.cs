@@ -1,7 +1,7 @@
 // Stand-in for the hull application's cross-section look-ups (GALDALOR.Nauticus.Hull.CrossSection.CrossSectionUtils,
-// absent host) as the RV5 087 hull girder yielding and prescriptive tasks call them: the section's deck corner is plain
-// data the run sets on the section (MCrossSection.DeckCorner); the look-up reads it back; the stool centroids are
-// calculations the run sets on the section.
+// absent host) as the RV5 087 hull girder yielding, prescriptive and cross-section properties tasks call them: the
+// section's deck corner (MCrossSection.DeckCorner) and highest continuous members above deck are plain data the run
+// sets on the section; the look-ups read them back; the stool centroids are calculations the run sets on the section.
 namespace GALDALOR.Nauticus.Hull.CrossSection
 {
     public partial class MCrossSection
@@ -13,6 +13,10 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         /// (the host computes them from the stools' geometry).</summary>
         public System.Func<double, double> LowerStoolCentroidZ { get; set; }
         public System.Func<double, double> UpperStoolCentroidZ { get; set; }
+        /// <summary>The highest point (y, z) [m] of the continuous strength members above deck on port and on starboard,
+        /// or null when the run has set none.</summary>
+        public (double Y, double Z)? HighestContinuousMemberAboveDeckPort { get; set; }
+        public (double Y, double Z)? HighestContinuousMemberAboveDeckStarboard { get; set; }
     }
 
     public static partial class CrossSectionUtils
@@ -42,6 +46,22 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
             if (crossSection?.UpperStoolCentroidZ == null)
                 throw new System.InvalidOperationException("No upper stool centroid is set for the cross section.");
             return crossSection.UpperStoolCentroidZ(y);
+        }
+
+        /// <summary>The section's highest continuous strength member above deck [m] on port (yP, zP) and starboard (yS, zS);
+        /// a side the section holds none for is left unchanged.</summary>
+        public static void GetCrossSectionContinuousStrengthMemberHeighestYZAboveDeck(MCrossSection crossSection, double D, double B, ref double yP, ref double zP, ref double yS, ref double zS)
+        {
+            if (crossSection.HighestContinuousMemberAboveDeckPort is { } port)
+            {
+                yP = port.Y;
+                zP = port.Z;
+            }
+            if (crossSection.HighestContinuousMemberAboveDeckStarboard is { } starboard)
+            {
+                yS = starboard.Y;
+                zS = starboard.Z;
+            }
         }
     }
 }
