@@ -68,3 +68,30 @@ namespace RuleInterfaces.MELVENIX_RV5
         }
     }
 }
+
+// The stiffener buckling row is built on RU_NAV's too: its category, buckling mode and end support columns have RU_NAV's
+// enum types, which the RV5 stiffener buckling tasks set and read with the RV5 sets (SI = 1, PI = 2; Longitudinal = 1 ..;
+// Simply = 1 ..). The RV5 row shows them in the RV5 sets; the value is stored unchanged (by number) in the base column.
+namespace RuleInterfaces.MELVENIX_RV5
+{
+    public partial class IBucklingStiffener
+    {
+        public new EnumStiffenerCategory stiffCategory
+        {
+            get => (EnumStiffenerCategory)base.stiffCategory;
+            set => base.stiffCategory = (global::RuleInterfaces.RU_NAV.EnumStiffenerCategory)value;
+        }
+
+        public new EnumStiffenerBucklingMode bucklingMode
+        {
+            get => (EnumStiffenerBucklingMode)base.bucklingMode;
+            set => base.bucklingMode = (global::RuleInterfaces.RU_NAV.EnumStiffenerBucklingMode)value;
+        }
+
+        public new EnumStiffenerEndSupport endConstraint
+        {
+            get => (EnumStiffenerEndSupport)base.endConstraint;
+            set => base.endConstraint = (global::RuleInterfaces.RU_NAV.EnumStiffenerEndSupport)value;
+        }
+    }
+}

@@ -546,7 +546,9 @@ namespace RuleInterfaces.MELVENIX_RV5
         ForCxOnly = 2,
         PlateNotValid,
         Valid,
-        OutsideSmallPartialBoundaryConditionLimit
+        OutsideSmallPartialBoundaryConditionLimit,
+        // Named by 087's stiffener buckling tasks: GALRETO's No, "result is invalid"
+        Invalid = No,
     }
 
     public enum EnumPlateLocation
@@ -766,17 +768,33 @@ namespace RuleInterfaces.MELVENIX_RV5
         NoSlot,
     }
 
+    // Named by the RV5 moment of inertia predicate (Missing/AllRuleBases.MomentOfInertia.cs), as in GALRETO/RU_NAV
+    public enum EnumMomInertiaType
+    {
+        I_P = 1,
+        I_T = 2,
+        I_w = 3,
+    }
+
     public enum EnumStiffenerBucklingMode
     {
         SI = 1,
         PI = 2,
-        NormalBuckling,
-        SidewayBuckling,
-        FlatBar,
-        SimpleTripping,
+        // The RV5 parts name the two modes under other names, each with the meaning its CSR-H form gives mode 1
+        // (stiffener induced: top-fibre section modulus, stiffener yield stress, pressure coefficient +1 for P >= 0)
+        // or mode 2 (plate induced: bottom fibre, no warping stress, plate thickness search).
+        NormalBuckling = SI,
+        SidewayBuckling = PI,
+        FlatBar = PI,
+        SimpleTripping = SI,
         // Named by the RV5 rule bases of 067/160/059/011
-        ButtsBuckling,
-        PitchMidSpanBuckling,
+        ButtsBuckling = SI,
+        PitchMidSpanBuckling = PI,
+        // Named by 087's stiffener and transverse stiffener buckling tasks
+        StiffenerBuckling = SI,
+        PlateInducedBuckling = PI,
+        StiffenerInteraction = SI,
+        PlateInteraction = PI,
     }
 
     public enum EnumStiffenerCategory
@@ -817,6 +835,8 @@ namespace RuleInterfaces.MELVENIX_RV5
         FixedWithBothEndsCarryingFullBendingMoment,
         FixedWithBothEndsNotCarryingBendingMoment,
         WeldedOrButtedIntoAdjacentPlate,
+        // Named by the RV5 form of the buckling utilisation task (RU_NAV's row name of the free end, no M_2)
+        FreeRotationAndDisplacement,
     }
 
     public enum EnumStiffenerLocation
@@ -870,7 +890,10 @@ namespace RuleInterfaces.MELVENIX_RV5
         FlatBarSectionStiffener,
         FlatPlate,
         StiffenerEF,
-        StiffenerPF
+        StiffenerPF,
+        // Named by 087's stiffener and transverse stiffener buckling tasks for the stiffener they check
+        StiffenerTask = Stiffener,
+        StiffenedPlateStiffener = Stiffener,
     }
 
     public enum EnumStructureTypeForReductionFactor

@@ -71,7 +71,7 @@ namespace RuleInterfaces.MELVENIX_RV5
     [Serializable] public partial class IBucklingCurvedPlate : global::RuleInterfaces.RU_NAV.IBucklingCurvedPlate { }
     [Serializable] public partial class IBucklingPlanePlate : global::RuleInterfaces.RU_NAV.IBucklingPlanePlate { }
     [Serializable] public class IBucklingPlateInteraction : global::RuleInterfaces.RU_NAV.IBucklingPlateInteraction { }
-    [Serializable] public class IBucklingStiffener : global::RuleInterfaces.RU_NAV.IBucklingStiffener { }
+    [Serializable] public partial class IBucklingStiffener : global::RuleInterfaces.RU_NAV.IBucklingStiffener { }
     [Serializable] public partial class IBucklingVertCorrBhd : global::RuleInterfaces.RU_NAV.IBucklingVertCorrBhd { }
     [Serializable] public partial class ICorrPlate : global::RuleInterfaces.CSRH.ICorrPlate { }
     [Serializable] public class ICorrPlateIACS : global::RuleInterfaces.GALRETO.ICorrPlateIACS { }
