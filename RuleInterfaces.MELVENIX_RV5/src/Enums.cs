@@ -817,7 +817,9 @@ namespace RuleInterfaces.MELVENIX_RV5
         HATCHCOAMING,
         HATCHCOVER,
         StiffenerSpan,
-        ArrayStiffenerLeastEffectiveInDeck
+        ArrayStiffenerLeastEffectiveInDeck,
+        // Named by 087's transverse stiffener buckling task
+        GIRDER,
     }
 
     public enum EnumStiffenerEndSupport

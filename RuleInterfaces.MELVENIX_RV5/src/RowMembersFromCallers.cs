@@ -384,7 +384,8 @@ namespace RuleInterfaces.MELVENIX_RV5
 
     public partial class StiffenerBucklingResults
     {
-        public string RowID { get; set; }
+        // the stiffener's row number, as 087's stiffener buckling tasks set it (an int, as in RU_NAV's rows)
+        public int RowID { get; set; }
         public string loadType { get; set; }
         public double t_p_gr { get; set; }
     }

@@ -173,6 +173,21 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
         public void AddYieldingResult(object result) => YieldingResults.Add(result);
 
+        /// <summary>Length [mm] of the span (StartPoint to EndPoint) that the piece from start to end covers when laid
+        /// onto the span's line in the section (y, z); 0 where they do not meet.</summary>
+        public double GetOverlapLength(OBBEBEX.One.Geometry.Point3D start, OBBEBEX.One.Geometry.Point3D end)
+        {
+            double dy = EndPoint.Y - StartPoint.Y, dz = EndPoint.Z - StartPoint.Z;
+            double length = System.Math.Sqrt(dy * dy + dz * dz);
+            if (length <= 0)
+                return 0;
+            double t1 = ((start.Y - StartPoint.Y) * dy + (start.Z - StartPoint.Z) * dz) / length;
+            double t2 = ((end.Y - StartPoint.Y) * dy + (end.Z - StartPoint.Z) * dz) / length;
+            double from = System.Math.Max(0, System.Math.Min(t1, t2));
+            double to = System.Math.Min(length, System.Math.Max(t1, t2));
+            return System.Math.Max(0, to - from);
+        }
+
         /// <summary>The main frame's lower and upper end brackets [mm]: flange thickness and breadth, web depth and
         /// thickness, corrosion addition.</summary>
         public double FlangeThicknessLowerBracket { get; set; }

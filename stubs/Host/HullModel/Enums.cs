@@ -53,6 +53,8 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         , HeavyBallast, MinimumLoad, BallastOnlyMale
         // Named by the RV5 bilge plate task (087).
         , Arrival_Full_LHD, Arrival_HO_LHD, Ballast_Water_Exchange, Departure_Ballast_LHD
+        // Named by the RV5 stiffener and transverse stiffener buckling tasks (087).
+        , InitialSeafastConditionPreferred, CargoOperation_Ore_Wlm
     }
 
     /// <summary>The short text of a loading type, the name its loading conditions carry (the enum member's name).</summary>

@@ -54,6 +54,33 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
                 throw new System.InvalidOperationException("No section-property calculation is set for stiffener " + Name + ".");
             return NetPropertiesForNewFlange(newFlangeBreadthGross, useOnlytres);
         }
+
+        /// <summary>The host's section-property calculation of the stiffener with its web and flange scaled by a factor
+        /// (and a reduced web thickness [mm], 0 for none), and of the stiffener with its attached plate thickness scaled
+        /// by a factor over an effective breadth [mm]; set by the run (the panel calculation component's section
+        /// properties). Their result objects are returned as the host returns them.</summary>
+        public System.Func<double, double, object> PropertiesForScaledStiffener { get; set; }
+        public System.Func<double, double, object> PropertiesForScaledPlate { get; set; }
+
+        public dynamic GetPropertiesForScaledStiffener(double scale, double t_w_red)
+        {
+            if (PropertiesForScaledStiffener == null)
+                throw new System.InvalidOperationException("No scaled section-property calculation is set for stiffener " + Name + ".");
+            return PropertiesForScaledStiffener(scale, t_w_red);
+        }
+
+        public dynamic GetPropertiesForScaledPlate(double scale, double b_eff)
+        {
+            if (PropertiesForScaledPlate == null)
+                throw new System.InvalidOperationException("No scaled-plate section-property calculation is set for stiffener " + Name + ".");
+            return PropertiesForScaledPlate(scale, b_eff);
+        }
+
+        /// <summary>The smallest |tau| [N/mm2] among the load cases of largest buckling utilisation (the buckling task's tie rule).</summary>
+        public double MinBucklingTau { get; set; }
+
+        /// <summary>The elementary plate panel of the direct strength (FE) analysis the stiffener's buckling reads, or null.</summary>
+        public PrEPP PanelForDirectStrengthAnalaysis { get; set; }
     }
 
     public partial class PrPanel

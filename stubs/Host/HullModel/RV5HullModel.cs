@@ -112,6 +112,9 @@ namespace GALDALOR.Nauticus.Hull.Model
         /// <summary>Dry cargo strength notation of the ship (RV5 fatigue 047, prescriptive 087).</summary>
         public DryCargoStrengthNotations.Types DryCargoStrengthEnum { get; set; }
         public bool IsMelvenix_IACS { get; set; }
+        /// <summary>Special bulk carrier (SBC) notation; the highest cargo density the ship is designed for [t/m3].</summary>
+        public bool IsSBC { get; set; }
+        public double MaxCargoDensity { get; set; }
         /// <summary>Bulk carrier for liquid cargo (BC-LIQ) and gas tanker with prismatic tanks of type A or B.</summary>
         public bool IsBCLIQ { get; set; }
         public bool IsGasTanker_PrismaticAandB { get; set; }

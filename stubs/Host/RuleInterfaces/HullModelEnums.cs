@@ -406,6 +406,13 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         External = 1
     }
 
+    /// <summary>The CSR-H compartment type names the RV5 stiffener buckling task (087) casts to CSRCompartmentTypeEnum:
+    /// the same values.</summary>
+    public enum CSRHCompartmentTypeEnum
+    {
+        Cargo = (int)GALDALOR.Nauticus.Hull.Basis.CSRCompartmentTypeEnum.Cargo
+    }
+
 }
 
 namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums
