@@ -542,13 +542,13 @@ namespace RuleInterfaces.MELVENIX_RV5
     public enum EnumPlateBucklingResultValid
     {
         No = 0,
+        // Named by 087's stiffener buckling tasks: GALRETO's No, "result is invalid"
+        Invalid = No,
         Yes = 1,
         ForCxOnly = 2,
         PlateNotValid,
         Valid,
-        OutsideSmallPartialBoundaryConditionLimit,
-        // Named by 087's stiffener buckling tasks: GALRETO's No, "result is invalid"
-        Invalid = No,
+        OutsideSmallPartialBoundaryConditionLimit
     }
 
     public enum EnumPlateLocation
@@ -881,6 +881,9 @@ namespace RuleInterfaces.MELVENIX_RV5
     {
         Plate = 1,
         Stiffener = 2,
+        // Named by 087's stiffener and transverse stiffener buckling tasks for the stiffener they check
+        StiffenerTask = Stiffener,
+        StiffenedPlateStiffener = Stiffener,
         StiffenedPanel = 3,
         Strut = 4,
         Pillar = 5,
@@ -892,10 +895,7 @@ namespace RuleInterfaces.MELVENIX_RV5
         FlatBarSectionStiffener,
         FlatPlate,
         StiffenerEF,
-        StiffenerPF,
-        // Named by 087's stiffener and transverse stiffener buckling tasks for the stiffener they check
-        StiffenerTask = Stiffener,
-        StiffenedPlateStiffener = Stiffener,
+        StiffenerPF
     }
 
     public enum EnumStructureTypeForReductionFactor

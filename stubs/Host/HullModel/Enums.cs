@@ -43,6 +43,8 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         , cargo_ballast, part_bulk, ballast_hold_empty, full_bulk, cargo_Holds_Full, full_Load, cargoHolds_Empty, half_Load, array_Load
         // Named by the RV5 prescriptive tasks (087).
         , NormalBallast, AMMC_GDAE, FLOODED, SeaGoing
+        // Named by the RV5 stiffener and transverse stiffener buckling tasks (087).
+        , InitialSeafastConditionPreferred, CargoOperation_Ore_Wlm
         // Named by the CSR-H buckling tasks (025).
         , BallastWater, LightDraft
         // Named by the CSR-H fatigue rule bases (096 AllRuleBases.3).
@@ -53,8 +55,6 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         , HeavyBallast, MinimumLoad, BallastOnlyMale
         // Named by the RV5 bilge plate task (087).
         , Arrival_Full_LHD, Arrival_HO_LHD, Ballast_Water_Exchange, Departure_Ballast_LHD
-        // Named by the RV5 stiffener and transverse stiffener buckling tasks (087).
-        , InitialSeafastConditionPreferred, CargoOperation_Ore_Wlm
     }
 
     /// <summary>The short text of a loading type, the name its loading conditions carry (the enum member's name).</summary>

@@ -124,12 +124,6 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         /// <summary>The result rows the tasks stored for the panel (the results writer reads them).</summary>
         public System.Collections.Generic.List<object> SlendernessResults { get; } = new System.Collections.Generic.List<object>();
         public System.Collections.Generic.List<object> YieldingResultsBilge { get; } = new System.Collections.Generic.List<object>();
-        /// <summary>Unit warping and static sectorial moment at the panel's start and end (the section's shear-flow
-        /// analysis) [mm2, mm4].</summary>
-        public double UnitWarpingStart { get; set; }
-        public double UnitWarpingEnd { get; set; }
-        public double StaticSectorialMomentStart { get; set; }
-        public double StaticSectorialMomentEnd { get; set; }
         /// <summary>The net plate thicknesses the buckling tasks try for the panel, and the effective net thickness
         /// that goes with each [mm].</summary>
         public System.Collections.Generic.List<double> NetThicknesses { get; } = new System.Collections.Generic.List<double>();
