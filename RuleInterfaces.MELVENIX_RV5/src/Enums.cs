@@ -548,7 +548,12 @@ namespace RuleInterfaces.MELVENIX_RV5
         ForCxOnly = 2,
         PlateNotValid,
         Valid,
-        OutsideSmallPartialBoundaryConditionLimit
+        OutsideSmallPartialBoundaryConditionLimit,
+        // Named by 087's plate buckling task (a panel result of the other kind, plane or curved; a result for a
+        // plate thinner than required) and S11A plate buckling task (none: a row not yet set, the 0 of a new row).
+        NotRelevant,
+        NotValidBecauseThinner,
+        none = No
     }
 
     public enum EnumPlateLocation
@@ -766,6 +771,17 @@ namespace RuleInterfaces.MELVENIX_RV5
         SLSS,
         // Named by 087's connection strength impact task (a stiffener end without a slot).
         NoSlot,
+        // Named by 087's connection strength task (the slot's type as the host gives it).
+        FlatOrBulbBarFreeEnd,
+        FlatBarWithAttLugFreeEnd,
+        FlangedBracketFreeEnd,
+        FlangedBracketWebFreeEnd,
+        FreeEndFlangeBracket,
+        WebOrFlangeOfBracketWithWeldedLug,
+        UBracketToAttachedPlateAll,
+        UBracketToAttachedPlateMinusShedderPlates,
+        NoLugOrStiffenerOnPSM,
+        Other,
     }
 
     // Named by the RV5 moment of inertia predicate (Missing/AllRuleBases.MomentOfInertia.cs), as in GALRETO/RU_NAV
@@ -895,7 +911,10 @@ namespace RuleInterfaces.MELVENIX_RV5
         FlatBarSectionStiffener,
         FlatPlate,
         StiffenerEF,
-        StiffenerPF
+        StiffenerPF,
+        // Named by 087's plate buckling task (the plate panel's component for the allowable utilisation).
+        SideShellAndDeck,
+        TransverseBulkhead
     }
 
     public enum EnumStructureTypeForReductionFactor
