@@ -897,9 +897,11 @@ namespace RuleInterfaces.MELVENIX_RV5
     {
         Plate = 1,
         Stiffener = 2,
-        // Named by 087's stiffener and transverse stiffener buckling tasks for the stiffener they check
-        StiffenerTask = Stiffener,
-        StiffenedPlateStiffener = Stiffener,
+        // Named by 087's stiffener and transverse stiffener buckling tasks for the stiffener of a stiffened panel
+        // they check: the allowable buckling utilisation table (067 AllRuleBases.14) has it in the plate and
+        // stiffener group (FlatPlate/StiffenerPF/StiffenerEF)
+        StiffenerTask = StiffenerPF,
+        StiffenedPlateStiffener = StiffenerPF,
         StiffenedPanel = 3,
         Strut = 4,
         Pillar = 5,
