@@ -544,6 +544,8 @@ namespace RuleInterfaces.MELVENIX_RV5
     public enum EnumPlateBucklingResultValid
     {
         No = 0,
+        // Named by 087's stiffener buckling tasks: GALRETO's No, "result is invalid"
+        Invalid = No,
         Yes = 1,
         ForCxOnly = 2,
         PlateNotValid,
@@ -784,17 +786,33 @@ namespace RuleInterfaces.MELVENIX_RV5
         Other,
     }
 
+    // Named by the RV5 moment of inertia predicate (Missing/AllRuleBases.MomentOfInertia.cs), as in GALRETO/RU_NAV
+    public enum EnumMomInertiaType
+    {
+        I_P = 1,
+        I_T = 2,
+        I_w = 3,
+    }
+
     public enum EnumStiffenerBucklingMode
     {
         SI = 1,
         PI = 2,
-        NormalBuckling,
-        SidewayBuckling,
-        FlatBar,
-        SimpleTripping,
+        // The RV5 parts name the two modes under other names, each with the meaning its CSR-H form gives mode 1
+        // (stiffener induced: top-fibre section modulus, stiffener yield stress, pressure coefficient +1 for P >= 0)
+        // or mode 2 (plate induced: bottom fibre, no warping stress, plate thickness search).
+        NormalBuckling = SI,
+        SidewayBuckling = PI,
+        FlatBar = PI,
+        SimpleTripping = SI,
         // Named by the RV5 rule bases of 067/160/059/011
-        ButtsBuckling,
-        PitchMidSpanBuckling,
+        ButtsBuckling = SI,
+        PitchMidSpanBuckling = PI,
+        // Named by 087's stiffener and transverse stiffener buckling tasks
+        StiffenerBuckling = SI,
+        PlateInducedBuckling = PI,
+        StiffenerInteraction = SI,
+        PlateInteraction = PI,
     }
 
     public enum EnumStiffenerCategory
@@ -818,6 +836,8 @@ namespace RuleInterfaces.MELVENIX_RV5
         HATCHCOVER,
         StiffenerSpan,
         ArrayStiffenerLeastEffectiveInDeck,
+        // Named by 087's transverse stiffener buckling task
+        GIRDER,
         // Named by 087's transverse stiffener bow impact task.
         SecondaryStiffener,
         // Named by 087's stiffener local requirements task.
@@ -839,6 +859,8 @@ namespace RuleInterfaces.MELVENIX_RV5
         FixedWithBothEndsCarryingFullBendingMoment,
         FixedWithBothEndsNotCarryingBendingMoment,
         WeldedOrButtedIntoAdjacentPlate,
+        // Named by the RV5 form of the buckling utilisation task (RU_NAV's row name of the free end, no M_2)
+        FreeRotationAndDisplacement,
     }
 
     public enum EnumStiffenerLocation
@@ -881,6 +903,11 @@ namespace RuleInterfaces.MELVENIX_RV5
     {
         Plate = 1,
         Stiffener = 2,
+        // Named by 087's stiffener and transverse stiffener buckling tasks for the stiffener of a stiffened panel
+        // they check: the allowable buckling utilisation table (067 AllRuleBases.14) has it in the plate and
+        // stiffener group (FlatPlate/StiffenerPF/StiffenerEF)
+        StiffenerTask = StiffenerPF,
+        StiffenedPlateStiffener = StiffenerPF,
         StiffenedPanel = 3,
         Strut = 4,
         Pillar = 5,
