@@ -1,4 +1,4 @@
-using MELVENIX.ShipRules.RuleInterfaces.CSRH;
+using RuleInterfaces.CSRH;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
 using GALDALOR.BRIX.Rules.Runtime.Interpreter.Data;
@@ -35,7 +35,6 @@ using Scripting;
 using MELVENIX.Services.Rules.Client.RuleExecution;
 using GALDALOR.Nauticus.Hull.CsisModel.Properties;
 using GALDALOR.Nauticus.Hull.Factory.ModelServices;
-using CSRHHull = GALDALOR.Nauticus.Hull.Model.SpecialModeling.CSRHHull;
 using GALDALOR.Nauticus.Hull.CrossSectionComponent.CrossSectionConversion;
 using GALDALOR.Nauticus.Hull.CrossSectionComponent.FEMesh;
 using GALDALOR.Nauticus.Hull.CrossSectionComponent.FEMeshWebFrames;

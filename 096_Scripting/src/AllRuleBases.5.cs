@@ -423,6 +423,7 @@ namespace Scripting
             return resultCode;
         }
 
+#if CSRH_SCF_JUL2018 // FatigueStressConcentrationFactors_Jul2018 (the CSR-H stress concentration factor table, flag TableFatigue_Table2_Jul2018) is in no part
         public bool Ka_Kb_factor(MEndConnection theEndConnection, global::MEnumStiffenerGroup stiffenerType, double thicknessAttachment, double thicknessLongitudinal, int connTypeID, bool isMirrored, int hotSpot, out double Ka, out double Kb)
         {
             bool exhaustiveEvaluation = rts != null ? rts.ExhaustiveEvaluation : false;
@@ -509,6 +510,7 @@ namespace Scripting
             if (serviceLevel) rts.ExitPredicate(new string[] { "Ka", "Kb" }, new object[] { Ka, Kb });
             return resultCode;
         }
+#endif
 
         public bool DistStiffEdgeAttachmentFootNote2(global::MEnumStiffenerGroup stiffenerType, int connTypeID, double DistStiffEdgeAndFaceEnd, double thicknessAttachment, double thicknessLongitudinal, out double footnote2factor)
         {

@@ -20,21 +20,12 @@ using BrixDMO;
 using HullUsing;
 using HullMethodExtensions;
 using HullSummaryExtensions;
-using static GALDALOR.Nauticus.Hull.Helper.Helper;
-using static HullMethodExtensions.HullObjectModelExtension;
-using static HullMethodExtensions.PrescriptiveCalModelExtension;
-using static HullMethodExtensions.Utility;
 
 using GALDALOR.Caesar.ULSService.ULSMessaging;
 
 using GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Model;
-using static GALDALOR.Nauticus.Hull.Helper.EndConnectionHelper;
-using static GALDALOR.Nauticus.Hull.Helper.MaterialHelper;
-using MStroke = GALDALOR.Nauticus.Hull.CrossSectionComponent.MPrescriptiveStruct;
 
-using NH_LoadingCondition = GALDALOR.Nauticus.Hull.Model.LoadingCondition;
 
-using ShellPlating = GALDALOR.Nauticus.Hull.CrossSection.MPrescriptiveShellPlating;
 
 namespace Scripting
 {
@@ -402,6 +393,7 @@ namespace Scripting
                     return br;
                 }
 
+#if CSRH_SCF_JUL2018 // FatigueStressConcentrationFactors_Jul2018 (the CSR-H stress concentration factor table, flag TableFatigue_Table2_Jul2018) is in no part
         /// <summary>
         /// Gets the stress concentration factors for both points (Pa and Pb) from the connection
         /// type and the height of the supporting stiffener. All four factors stay 0 when the lookup
@@ -455,6 +447,7 @@ namespace Scripting
                         rts.ExitPredicate(new[] { "Ka_Pa", "Kb_Pa", "Ka_Pb", "Kb_Pb" }, new object[] { Ka_Pa, Kb_Pa, Ka_Pb, Kb_Pb });
                     return br;
                 }
+#endif
 
         /// <summary>
         /// Gets the attachment thicknesses aft and forward of an end connection. The return value

@@ -22,7 +22,7 @@ using static GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 using GALDALOR.Nauticus.Hull.CsisModel.DefinitionDS;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.CsisModel.NauticusWarningsDS;
-using GALDALOR.Nauticus.Hull.CsisModel.ShipDataDS;
+using static GALDALOR.Nauticus.Hull.CsisModel.ShipDataDS;
 using GALDALOR.Nauticus.Hull.CsisModel.ShipLoadsDS;
 using GALDALOR.Nauticus.Hull.CsisModel.Sofos_DefaultDS;
 

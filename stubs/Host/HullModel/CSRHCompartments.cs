@@ -97,5 +97,7 @@ namespace GALDALOR.Nauticus.Hull.Model
         public bool IsWaterBallastLoad { get; set; }
         /// <summary>Pressure valve setting [kN/m2].</summary>
         public double PressureValveSettingS { get; set; }
+        /// <summary>The kind of load as its number (a MeltingDataLoadTypeEnum value).</summary>
+        public int LoadTypeInt { get; set; }
     }
 }

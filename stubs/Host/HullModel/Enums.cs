@@ -49,10 +49,19 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         , MaxSagging, MaxHogging, EmptyHold, NonHomogeneousLC, BallastHoldSagging
         // Named by the CSR-H fatigue rule bases (096 AllRuleBases.8).
         , Heavy_ballast
+        // Named by the CSR-H fatigue rule bases (096 AllRuleBases.5).
+        , PartLoaded
         // Named by the RV5 fatigue rule bases (047 AllRuleBases.10/.40).
         , HeavyBallast, MinimumLoad, BallastOnlyMale
         // Named by the RV5 bilge plate task (087).
         , Arrival_Full_LHD, Arrival_HO_LHD, Ballast_Water_Exchange, Departure_Ballast_LHD
+    }
+
+    /// <summary>The kind of load a compartment load carries, as its LoadTypeInt numbers it (named by the CSR-H
+    /// fatigue rule base, 096 AllRuleBases.5).</summary>
+    public enum MeltingDataLoadTypeEnum
+    {
+        Bulk, Oil, Liquid, WetStoresGround
     }
 
     /// <summary>The short text of a loading type, the name its loading conditions carry (the enum member's name).</summary>

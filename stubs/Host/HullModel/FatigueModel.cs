@@ -2,6 +2,10 @@
 // FatigueStiffener: the fatigue analysis object a stiffener carries for its current hot spot; a stiffener's profile
 // group and manufacture and its attached plate breadth; the section's inner bottom height through CrossSectionUtils;
 // absent host), as the RV5 047 and CSR-H 096 fatigue rule bases read them: plain data the fatigue tasks (or a test) fill.
+// The stiffener's web angle, level 2 position and watertightness, and the section geometry the CSR-H 096 fatigue
+// pressures and corrosion zones read (hopper and top wing data, deck height at CL, inner bottom breadth and heights,
+// inner side) are plain data with look-ups over them; the corrosion heights on the hopper tank and at the lower main
+// frame bracket are host calculations the run sets.
 using GALDALOR.Nauticus.Hull.CrossSection;
 
 namespace GALDALOR.Nauticus.Hull.FatigueComponent
@@ -56,18 +60,90 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     {
         /// <summary>Breadth of the attached plate (the stiffener spacing) [mm].</summary>
         public double bplate { get; set; }
+        /// <summary>Angle of the web from the section's y axis [deg].</summary>
+        public double Ang_web { get; set; }
+        /// <summary>The stiffener's level 2 position (girder, stringer ...).</summary>
+        public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 Girder { get; set; }
+        public bool Watertight { get; set; }
+
+        public bool IsWatertight() => Watertight;
     }
+
+    /// <summary>The host's corrosion-height calculation of a section: from the rule's addition [mm] and the side
+    /// (port when true) it gives the text it reports and the height.</summary>
+    public delegate void CorrosionHeightCalculation(double addition, bool isPortSide, ref string corrosionInfo, ref double height);
 
     public partial class MCrossSection
     {
         /// <summary>Height of the inner bottom above base [m] (a run or test fills it).</summary>
         public double InnerBottomHeight { get; set; }
+        /// <summary>Lower and upper z of the hopper tank.</summary>
+        public double HopperLowZ { get; set; }
+        public double HopperHighZ { get; set; }
+        /// <summary>The top wing tank's values in the order GetTopWingData hands them out.</summary>
+        public double TopWingYLow { get; set; }
+        public double TopWingZTop { get; set; }
+        public double TopWingYUp { get; set; }
+        public double TopWingZBottom { get; set; }
+        public double DeckHeightAtCL { get; set; }
+        /// <summary>Breadth of the inner bottom [m].</summary>
+        public double InnerBottomBreadth { get; set; }
+        /// <summary>Inner bottom (or hopper) heights [m] at transverse positions y [m] (ascending y); linear between them.</summary>
+        public double[] InnerBottomOrHopperY { get; set; } = new double[0];
+        public double[] InnerBottomOrHopperZ { get; set; } = new double[0];
+        public bool HasInnerSide { get; set; }
+        /// <summary>The host's corrosion heights on the hopper tank and at the lower main frame bracket (with the
+        /// addition), set by the run.</summary>
+        public CorrosionHeightCalculation HeightOnHopperTank { get; set; }
+        public CorrosionHeightCalculation HeightOfLowerMainFrameBracketIncludingAddition { get; set; }
+
+        public void GetHopperData(ref double zLow, ref double zHigh)
+        {
+            zLow = HopperLowZ;
+            zHigh = HopperHighZ;
+        }
+
+        public void GetTopWingData(ref double yLow, ref double zTop, ref double yUp, ref double zBottom)
+        {
+            yLow = TopWingYLow;
+            zTop = TopWingZTop;
+            yUp = TopWingYUp;
+            zBottom = TopWingZBottom;
+        }
+
+        public double FindDeckHeightAtCL() => DeckHeightAtCL;
+
+        public double BreadthOfInnerBottom() => InnerBottomBreadth;
+
+        public bool CrossSectionHasInnerSide() => HasInnerSide;
+
+        public void GetHeightOnHopperTank(double addition, bool isPortSide, ref string corrosionInfo, ref double height)
+        {
+            if (HeightOnHopperTank == null)
+                throw new System.InvalidOperationException("No hopper tank corrosion height calculation is set for the cross section.");
+            HeightOnHopperTank(addition, isPortSide, ref corrosionInfo, ref height);
+        }
+
+        public void GetHeightOfLowerMainFrameBracketIncludingAddition(double addition, bool isPortSide, ref string corrosionInfo, ref double height)
+        {
+            if (HeightOfLowerMainFrameBracketIncludingAddition == null)
+                throw new System.InvalidOperationException("No lower main frame bracket corrosion height calculation is set for the cross section.");
+            HeightOfLowerMainFrameBracketIncludingAddition(addition, isPortSide, ref corrosionInfo, ref height);
+        }
     }
 
     /// <summary>The host's section look-ups the fatigue rule bases call.</summary>
     public static partial class CrossSectionUtils
     {
         public static double GetCrossSectionInnerBottomHeight(MCrossSection crossSection) => crossSection.InnerBottomHeight;
+
+        /// <summary>The inner bottom or hopper height [m] at y [m], linear over the section's held heights.</summary>
+        public static double GetCrossSectionInnerBottomOrHopperHeight(MCrossSection crossSection, double y)
+        {
+            if (crossSection.InnerBottomOrHopperY.Length == 0)
+                throw new System.InvalidOperationException("No inner bottom or hopper heights are set for the cross section.");
+            return GALDALOR.Nauticus.Hull.Model.UtilityMethods.InterpolateTable(crossSection.InnerBottomOrHopperY, crossSection.InnerBottomOrHopperZ, y);
+        }
     }
 }
 
