@@ -6,6 +6,8 @@
 // pressures and corrosion zones read (hopper and top wing data, deck height at CL, inner bottom breadth and heights,
 // inner side) are plain data with look-ups over them; the corrosion heights on the hopper tank and at the lower main
 // frame bracket are host calculations the run sets.
+// The fatigue stress range result row (PrescriptiveCalcComponent.Results), the ship data's transverse bulkhead row and
+// the host's relative displacement access of an FE analysis (ComApiUtilCommand) are plain data the run fills.
 using GALDALOR.Nauticus.Hull.CrossSection;
 
 namespace GALDALOR.Nauticus.Hull.FatigueComponent
@@ -151,4 +153,73 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
 public enum MEnumStiffenerManufact
 {
     SymmetricalStiffener, WELDED_UNTAPERED
+}
+
+namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.Results
+{
+    /// <summary>One fatigue stress range result row of a stiffener hot spot in a loading condition and load case
+    /// (the row the CSR-H 096 fatigue calculation fills and writes to HDF5).</summary>
+    public class StiffenerFatigueStressRange
+    {
+        public string PanelScriptId { get; set; }
+        public string StiffenerScriptId { get; set; }
+        public string LoadingCondition { get; set; }
+        public string LoadCase { get; set; }
+        public int HotSpot { get; set; }
+        public double FatigueStressRange { get; set; }
+        public double HotSpotStressRange { get; set; }
+        public double CorrectionFactorForMeanStress { get; set; }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.CrossSection
+{
+    /// <summary>The host's access to a relative displacement set of an FE analysis: the run registers each set (ship,
+    /// relative displacement id) with the relative displacements of its stiffener ends; ReadFeaResults opens one.</summary>
+    public class ComApiUtilCommand
+    {
+        /// <summary>A relative displacement set: the aft and forward displacement of a stiffener (panel and stiffener
+        /// script id) in a loading condition and load case.</summary>
+        public class RelativeDisplacementSet
+        {
+            public System.Collections.Generic.Dictionary<(string Panel, string Stiffener, string LoadingCondition, string LoadCase), (double Aft, double Fwd)> Displacements { get; } =
+                new System.Collections.Generic.Dictionary<(string, string, string, string), (double, double)>();
+        }
+
+        /// <summary>The sets the run has, by ship id and relative displacement id.</summary>
+        public static System.Collections.Generic.Dictionary<(string ShipId, string RelDispId), RelativeDisplacementSet> Sets { get; } =
+            new System.Collections.Generic.Dictionary<(string, string), RelativeDisplacementSet>();
+
+        private RelativeDisplacementSet read;
+        private string readId;
+
+        public bool ReadFeaResults(string shipId, string relDispId)
+        {
+            if (!Sets.TryGetValue((shipId, relDispId), out read))
+                return false;
+            readId = relDispId;
+            return true;
+        }
+
+        public bool GetRelativeDisplacementsCSR_H(string panelScriptId, string stiffenerScriptId, string relDispId, string loadingCondition, string loadCase, ref double deltaAft, ref double deltaFwd)
+        {
+            if (read == null || readId != relDispId || !read.Displacements.TryGetValue((panelScriptId, stiffenerScriptId, loadingCondition, loadCase), out var d))
+                return false;
+            deltaAft = d.Aft;
+            deltaFwd = d.Fwd;
+            return true;
+        }
+    }
+}
+
+namespace GALDALOR.Nauticus.Hull.CsisModel
+{
+    public partial class ShipDataDS
+    {
+        /// <summary>A transverse bulkhead of the ship data: its x position [m].</summary>
+        public class CTransBulkPositionsRow
+        {
+            public double XPosition { get; set; }
+        }
+    }
 }
