@@ -1,3 +1,4 @@
+using MELVENIX.ShipRules.RuleInterfaces.CSRH;
 using RuleInterfaces.CSRH;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.BRIX.Rules.Runtime;
