@@ -130,8 +130,6 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public bool LowestStrakeOfCLBhdConnectedToKeelPlate { get; set; }
 
         public bool IsLowestStrakeOfCLBhdConnectedToKeelPlate() => LowestStrakeOfCLBhdConnectedToKeelPlate;
-        /// <summary>The net thicknesses of the panel's plate [mm], as the host lists them for an attached stiffener.</summary>
-        public System.Collections.Generic.List<double> NetThicknesses { get; } = new System.Collections.Generic.List<double>();
         /// <summary>The panel has a cutout with free edges (berthing impact coefficient C).</summary>
         public bool IsCutoutWithFreeEdges { get; set; }
         /// <summary>The user overrides the corrosion addition.</summary>
