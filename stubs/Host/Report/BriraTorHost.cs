@@ -82,7 +82,9 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         // and prescriptive calculation tasks read them
         PrescriptiveExtended, XSectionPrescriptive, PrescriptiveCrossSection,
         // the section's and the panel's prescriptive scantling object, as the RV5 087 FPSO effective thickness task reads them
-        PrScantling }
+        PrScantling,
+        // the section's hull-girder object, as the HSLC 007 prescriptive and cross-section properties tasks read it
+        Yielding }
 
     public partial class MCrossSection
     {
