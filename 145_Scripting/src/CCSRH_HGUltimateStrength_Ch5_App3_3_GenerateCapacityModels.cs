@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using GALDALOR.Common;
 using GALDALOR.Nauticus.Hull.Basis;
 using GALDALOR.Nauticus.Hull.GlobalULSComponent.CSRH;
-using MEnumSectionType=GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSectionType;
 using GALDALOR.Nauticus.Hull.HullGirderCalcComponent;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
 using GALDALOR.Nauticus.Hull.CrossSection;
@@ -26,8 +25,6 @@ using GALDALOR.Nauticus.Hull.CsisModel.Entities.Structural;
 
 using GALDALOR.Nauticus.Hull.Core;
 using DNVL.MessageHandling;
-using CoreMath=GALDALOR.Nauticus.Hull.CsisModel.Math;
-using MPointDictionary=System.Collections.Generic.Dictionary<System.Numerics.Complex, GALDALOR.Nauticus.Hull.Core.Math.MPoint>;
 using MStringDictionary=System.Collections.Generic.Dictionary<string, string>;
 
 #endregion 

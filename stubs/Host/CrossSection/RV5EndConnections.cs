@@ -38,6 +38,8 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         public MSegment Segment { get; set; }
 
         public MSegment getSegment() => Segment;
+        /// <summary>Distance [mm] along its panel's curve from the panel start to the stiffener.</summary>
+        public double CurveDistance { get; set; }
         /// <summary>Distance between the supporting webs (span before end deductions) [m].</summary>
         public double WebDist { get; set; }
         /// <summary>Web distance of the second span forward and aft of this one [mm].</summary>

@@ -22,6 +22,8 @@ namespace GALDALOR.Nauticus.Hull.GlobalULSComponent.CSRH
 
         public double XPos { get; set; }
         public string PanelName { get; set; }
+        /// <summary>Curve distance [mm] along its panel where the element ends.</summary>
+        public double EndCurveDistance { get; set; }
         public double yStartPoint { get; set; }
         public double zStartPoint { get; set; }
         public double yEndPoint { get; set; }
@@ -112,6 +114,14 @@ namespace GALDALOR.Nauticus.Hull.GlobalULSComponent.CSRH
     /// <summary>The host's ULS helpers on the section.</summary>
     public static class ULSHelper
     {
+        /// <summary>Whether the panel has dummy segments (level-1 position Dummy), and whether all its segments are.</summary>
+        public static bool IsDummySegmentsOnPanel(GALDALOR.Nauticus.Hull.CrossSection.MPanel panel, ref bool allSegmentsAreDummy)
+        {
+            int dummies = panel.Segments.Count(s => s.Level1Position == GALDALOR.Nauticus.Hull.CrossSection.MPositionQuantifier5.Dummy);
+            allSegmentsAreDummy = dummies > 0 && dummies == panel.Segments.Count;
+            return dummies > 0;
+        }
+
         /// <summary>The smallest yield stress of the members above the depth D, as the section holds it
         /// (<see cref="GALDALOR.Nauticus.Hull.CrossSection.MCrossSection.MinimumYieldStressAboveD"/>).</summary>
         public static void MinimumYieldStressAboveD(double D, GALDALOR.Nauticus.Hull.CrossSection.MCrossSection crossSection,

@@ -25,6 +25,10 @@ namespace GALDALOR.Nauticus.Hull.GlobalULSComponent.CSRH
         GlobalIntactAnalysis,
         RelativeMotion,
         ReserveEnergy,
-        N
+        N,
+        // the rule editions the capacity-model tasks build for (intact, damage, extreme damage)
+        N2012,
+        N2017,
+        N2017_ExtremeDamage
     }
 }

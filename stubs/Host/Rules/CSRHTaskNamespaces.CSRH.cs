@@ -87,6 +87,7 @@ namespace GALDALOR.Nauticus.Hull.Chain { internal static class CSRHTasksNamespac
 namespace GALDALOR.Nauticus.Hull.Controller { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Core { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.Nauticus.Hull.Core.CoordinateSystems { internal static class CSRHTasksNamespace { } }
+namespace GALDALOR.Nauticus.Hull.Core.Materials { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.Nauticus.Hull.CrossSection.GeneralizedBeam { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.Nauticus.Hull.CsisModel.BasicGeometry { internal static class CSRHTasksNamespace { } }
 namespace GALDALOR.Nauticus.Hull.CsisModel.CSRH { internal static class CSRHTasksNamespace { } }

@@ -99,6 +99,8 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
     {
         public double Y { get; set; }
         public double Z { get; set; }
+        public double GetY() => Y;
+        public double GetZ() => Z;
     }
 
     public partial class MPanel
