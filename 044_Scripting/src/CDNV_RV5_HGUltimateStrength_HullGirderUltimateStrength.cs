@@ -354,7 +354,7 @@ namespace Scripting
             Custom_attributes_for_result(ref theShip, ref customHGUSSummaryAttributes, Service);
 
             DualRuleTaskExecutionContext metaDataContext = new DualRuleTaskExecutionContext();
-            GALDALOR.ShipRules.Common.CreateMetaData createMetaData = new GALDALOR.ShipRules.Common.CreateMetaData() { InterfaceTypeName = "FinalResultsIntact" };
+            GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData createMetaData = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData() { InterfaceTypeName = "FinalResultsIntact" };
             metaDataContext["HDF5Path"] = HDF5Path;
             createMetaData.H5PathVariableName = "HDF5Path";
             metaDataContext["fatHdf5Group"] = fatHdf5Group;

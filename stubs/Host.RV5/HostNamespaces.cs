@@ -1558,6 +1558,7 @@ namespace GALDALOR.ShipRules.RuleServiceLibrary.MELVENIXKeyValue { internal stat
 namespace GALDALOR.ShipRules.RuleServiceLibrary.ModelReader { internal static class RV5MoreNamespace { } }
 namespace GALDALOR.Shipdata.Scantlings { internal static class RV5MoreNamespace { } }
 namespace OBBEBEX.ShipRules.PanelCalcComponent.Interface.Panel.Panel { internal static class RV5MoreNamespace { } }
+namespace PanelCalcComponent { internal static class RV5MoreNamespace { } }
 namespace RuleInterfaces.MELVENIX_RV5.ModelInterfaceTypes.UTNSluiceType { internal static class RV5MoreNamespace { } }
 namespace RuleInterfaces.MELVENIX_RV5.ModelInterfaceTypes.UtilityTanksBallastTankType { internal static class RV5MoreNamespace { } }
 namespace RuleInterfaces.MELVENIX_RV5.PanelScenarios.scenarioCriteria { internal static class RV5MoreNamespace { } }

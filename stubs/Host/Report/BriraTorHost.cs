@@ -64,6 +64,8 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         eShearFlow,
         // the section's prescriptive scantling object, as the RV5 034 aggregation rule base reads it
         PRESCRIPTIVE_SCANTLING_CROSS_SECTION,
+        // the section's hull girder object, as the RV5 044 hull girder ultimate strength task reads it
+        HullGirder,
         // the section's prescriptive calculation object, as the RV5 087 hull girder yielding task reads it
         PrescriptiveCalcComponent,
         // the section's prescriptive object, as the RU_NAV 004 and HSLC 007 hull girder yielding tasks read it

@@ -93,7 +93,9 @@ namespace GALDALOR.Nauticus.Hull.HullGirderCalcComponent
     {
         All, Efficient,
         // the efficiency types the CSR-H 025 and RV5 087 cross-section properties tasks run the neutral axis with
-        ASBUILT, AS_BUILT, STATIC, GROSS
+        ASBUILT, AS_BUILT, STATIC, GROSS,
+        // the efficiency type the RV5 044 hull girder ultimate strength task runs the section with
+        Effective
     }
 }
 
