@@ -95,7 +95,9 @@ namespace GALDALOR.Nauticus.Hull.HullGirderCalcComponent
         // the efficiency types the CSR-H 025 and RV5 087 cross-section properties tasks run the neutral axis with
         ASBUILT, AS_BUILT, STATIC, GROSS,
         // the efficiency the HSLC 007 prescriptive and cross-section properties tasks run the neutral axis with for the section's properties
-        EqualToOne
+        EqualToOne,
+        // the efficiency type the RV5 044 hull girder ultimate strength task runs the section with
+        Effective
     }
 }
 
