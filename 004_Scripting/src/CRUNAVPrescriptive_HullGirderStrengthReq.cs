@@ -56,8 +56,8 @@ namespace Scripting
             Iy = 0;
             CentroidZ = 0;
             // Main depth D and breadth B locate the corner; the corner coordinates and the message
-            // come back through out parameters.
-            deckCornerOk = GALDALOR.Nauticus.Hull.CrossSection.CrossSectionUtils.GetCrossSectionDeckCorner(crossSection, shipHM.MainDimensions.D, shipHM.MainDimensions.B, out y_deckCorner, out z_deckCorner, out warningString);
+            // come back through ref parameters.
+            deckCornerOk = GALDALOR.Nauticus.Hull.CrossSection.CrossSectionUtils.GetCrossSectionDeckCorner(crossSection, shipHM.MainDimensions.D, shipHM.MainDimensions.B, ref y_deckCorner, ref z_deckCorner, ref warningString);
             // A missing deck corner only adds a warning, and the strength check still runs.
             if(!deckCornerOk)
             {

@@ -82,7 +82,9 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         // and prescriptive calculation tasks read them
         PrescriptiveExtended, XSectionPrescriptive, PrescriptiveCrossSection,
         // the section's and the panel's prescriptive scantling object, as the RV5 087 FPSO effective thickness task reads them
-        PrScantling }
+        PrScantling,
+        // the section's and panel's rules objects, as the RU_NAV 004 hull girder strength requirement task reads them
+        eRules }
 
     public partial class MCrossSection
     {
