@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 using Allegro.TaskExecution;
 using GALDALOR.ShipRules.Common;
-using RenderingManager = global::RuleInterfaces.RU_NAV.RenderingManager;
 using GALDALOR.BRIX.Rules;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
-using EnumPoint3D = GALDALOR.Nauticus.Hull.CsisModel.Enums.EnumPoint3D;
-using EnumPoint = GALDALOR.Nauticus.Hull.CsisModel.Enums.EnumPoint;
-using Point3D = GALDALOR.Nauticus.Hull.CsisModel.Point3D;
 using Scripting;
 
 namespace Scripting

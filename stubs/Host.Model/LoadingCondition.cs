@@ -1,7 +1,7 @@
 // Stand-in for the hull application's loading condition base (GALDALOR.Nauticus.Hull.Model.LoadingCondition; absent
 // host) as the CSR-H PSM tasks (066) and the HSLC tasks (007) read a condition through it: its name, loading type and
 // midship draught (the RV5 087 hull girder yielding step reads an RV5 condition's name through it). A project only
-// RuleProjects/CSRH, RuleProjects/HSLC and RuleProjects/RV5 reference: the Type C tank tool (143)
+// RuleProjects/CSRH, RuleProjects/HSLC, RuleProjects/RU_NAV and RuleProjects/RV5 reference: the Type C tank tool (143)
 // declares a LoadingCondition of its own and imports GALDALOR.Nauticus.Hull.Model beside it, so the host stand-in
 // cannot hold this type; the CSR-H, HSLC and RV5 conditions (stubs/Host) convert to it explicitly instead of deriving from it.
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;

@@ -66,8 +66,7 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double RequiredThicknessYielding { get; set; }
         /// <summary>Net thickness with half the corrosion addition deducted [mm].</summary>
         public double NetThickness50 { get; set; }
-        /// <summary>Effective gross and net thickness the tasks set [mm].</summary>
-        public double GrossThicknessEffective { get; set; }
+        /// <summary>Effective net thickness the tasks set [mm] (the gross one: PrPlateBase).</summary>
         public double NetThicknessEffective { get; set; }
         /// <summary>The result rows the tasks stored for the plate (the results writer reads them).</summary>
         public System.Collections.Generic.List<object> GrabResults { get; } = new System.Collections.Generic.List<object>();

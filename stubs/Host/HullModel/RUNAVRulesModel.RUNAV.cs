@@ -5,6 +5,7 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 {
     public partial class PrLocalScantling
     {
+        public string Id { get; set; }
         /// <summary>Slope of the attached plate, inwards and upwards from horizontal [deg].</summary>
         public double PlateSlopeAngleInwardsAndUpwards { get; set; }
         public GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 Level2Position { get; set; }
@@ -61,7 +62,6 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public bool IsTransverselyStiffened { get; set; }
         /// <summary>Tensile strength Rm of the panel's material [N/mm2].</summary>
         public double Tensile { get; set; }
-        public string Id { get; set; }
         public PrPlate prPlate { get; set; }
         /// <summary>Corrosion addition [mm].</summary>
         public double CorrosionAddition { get; set; }
@@ -78,14 +78,9 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
     public partial class PrPlate
     {
-        public string Name { get; set; }
-        public string ScriptId { get; set; }
         public GALDALOR.Nauticus.Hull.Model.Material MaterialLib { get; set; }
         /// <summary>Tensile strength Rm [N/mm2].</summary>
         public double Tensile { get; set; }
-        public double GrossThickness { get; set; }
-        /// <summary>Corrosion addition [mm].</summary>
-        public double CorrosionAddition { get; set; }
         /// <summary>Lowest z of the plate [mm].</summary>
         public double MinZ { get; set; }
         /// <summary>The largest stiffener spacing over the plate's width [mm].</summary>

@@ -18,12 +18,24 @@ namespace GALDALOR.Nauticus.Hull.Model
 
 namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 {
-    public partial class PrPlate : PrLocalScantling
+    public partial class PrPlate : PrPlateBase
     {
         /// <summary>The cross-section plate strake the prescriptive plate is made from.</summary>
         public GALDALOR.Nauticus.Hull.CrossSection.MPlate Plate { get; set; }
         public PrPanel prPanel { get; set; }
         public double ShearEfficiency { get; set; }
+    }
+
+    /// <summary>The plate's thickness data, through which the RU_NAV 004 RUShip plate buckling task reads a plate.</summary>
+    public partial class PrPlateBase : PrLocalScantling
+    {
+        public string Name { get; set; }
+        public string ScriptId { get; set; }
+        public double GrossThickness { get; set; }
+        /// <summary>Corrosion addition [mm].</summary>
+        public double CorrosionAddition { get; set; }
+        /// <summary>Effective gross thickness the tasks set [mm].</summary>
+        public double GrossThicknessEffective { get; set; }
     }
 
     public partial class PrLocalScantling

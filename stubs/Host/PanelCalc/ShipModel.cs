@@ -13,11 +13,11 @@ namespace GALDALOR.Nauticus.Hull.Model
         public CsisShip CsisShip { get; set; }
     }
 
-    /// <summary>The rule set and notations applied to the ship.</summary>
-    public partial class ShipRule
+    /// <summary>The rule set and notations applied to the ship (the offshore flag on its base, through which the
+    /// RU_NAV 004 RUShip plate buckling task reads it).</summary>
+    public partial class ShipRule : GALDALOR.ShipRules.Common.ShipApplicableRule
     {
         public bool IsMELVENIX_RV5 { get; set; }
-        public bool IsOBBEBEX_Offshore { get; set; }
         public GrabLoadingIBxTypes.Types GrabLoadingNotation { get; set; }
         public bool UseCurrentRulesForHullGirder { get; set; }
     }
@@ -65,5 +65,14 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
             xBegin = compartment.mXBegin; yBegin = compartment.mYBegin; zBegin = compartment.mZBegin;
             xEnd = compartment.mXEnd; yEnd = compartment.mYEnd; zEnd = compartment.mZEnd;
         }
+    }
+}
+
+namespace GALDALOR.ShipRules.Common
+{
+    /// <summary>The ship's applicable rule flags common to the rule sets.</summary>
+    public partial class ShipApplicableRule
+    {
+        public bool IsOBBEBEX_Offshore { get; set; }
     }
 }
