@@ -127,6 +127,10 @@ namespace RuleInterfaces.RU_NAV
 
         // The name the RU_NAV hull girder yielding task (004) passes.
         [EnumMember]
-        Method_A = 60
+        Method_A = 60,
+
+        // The name the RU_NAV prescriptive plate calculations task (004) passes.
+        [EnumMember]
+        yieldRUStaFacLSCRHCorrosionResisAss = 61
     }
 }

@@ -19,6 +19,10 @@ namespace RuleInterfaces.RU_NAV
         PlateSide = 2,
 
         [EnumMember]
-        Plate = 3
+        Plate = 3,
+
+        // The name the RU_NAV prescriptive plate calculations task (004) starts from.
+        [EnumMember]
+        Bothsides = 4
     }
 }

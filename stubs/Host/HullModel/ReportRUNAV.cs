@@ -1,6 +1,7 @@
 // Stand-in for the hull application's RU_NAV compartments and prescriptive loading conditions as the RU-NAV
 // Word report (069) reads them (GALDALOR.Nauticus.Hull.Model, absent host): plain data holders a run or test
-// fills, and the ship's wave coefficient.
+// fills, and the ship's wave coefficient; the compartment look-ups by CSIS compartment the RU_NAV prescriptive plate
+// calculations task (004) calls.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -55,6 +56,18 @@ namespace GALDALOR.Nauticus.Hull.Model
     public partial class ShipCompartments
     {
         public RUNAVCompartmentList RUNAV { get; } = new RUNAVCompartmentList();
+        /// <summary>The compartment on the other side of the centre line of a symmetric section, by the name of the
+        /// CSIS compartment that lies on it (a run fills it).</summary>
+        public Dictionary<string, RUNAVCompartmentData> RUNAVMirrored { get; } = new Dictionary<string, RUNAVCompartmentData>();
+
+        /// <summary>The ship model's RU_NAV compartment made from a CSIS compartment row (by name), or null (the RU_NAV
+        /// 004 prescriptive plate calculations task reads it).</summary>
+        public RUNAVCompartmentData GetRUNAVCompartmentDataFromCsisComp(CsisModel.CompAndLoadsDS.CCompartment compartment) =>
+            compartment == null || compartment.IsmNameNull() ? null : RUNAV.Find(c => c.Name == compartment.mName);
+
+        /// <summary>The mirrored RU_NAV compartment of a CSIS compartment row (by name), or null.</summary>
+        public RUNAVCompartmentData GetRUNAVMirroredCompartmentDataFromCsisComp(CsisModel.CompAndLoadsDS.CCompartment compartment) =>
+            compartment == null || compartment.IsmNameNull() || !RUNAVMirrored.TryGetValue(compartment.mName, out var mirrored) ? null : mirrored;
 
         /// <summary>A copy of the RU_NAV compartments (the report filters it).</summary>
         public RUNAVCompartmentList GetRUNAVCompartments()
