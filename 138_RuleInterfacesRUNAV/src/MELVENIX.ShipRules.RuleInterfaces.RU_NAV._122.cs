@@ -21,6 +21,9 @@ namespace RuleInterfaces.RU_NAV
         Sidesway = 4,
         TorsionalWeakAxis = 5,
         Tripping = 6,
-        ULS = 7
+        ULS = 7,
+        // The SI and PI modes as the RU_NAV RUShip stiffener buckling task (004) names them (its own codes "SI"/"PI").
+        SideOfStiffener = SI,
+        PlatingOnSideOfStiffener = PI
     }
 }

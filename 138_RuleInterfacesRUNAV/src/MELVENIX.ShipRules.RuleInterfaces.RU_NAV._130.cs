@@ -21,6 +21,15 @@ namespace RuleInterfaces.RU_NAV
         PSM = 3,
 
         [EnumMember]
-        StiffOnPSM = 4
+        StiffOnPSM = 4,
+
+        // The category the RU_NAV RUShip stiffener buckling task (004) reports.
+        [EnumMember]
+        Stiffener = 5,
+
+        // The category the stiffener interaction task's variables start from (its CSR-H and RV5 forms, as the RU_NAV
+        // form in 004 src/Missing/RU_NAV).
+        [EnumMember]
+        Primary = 6
     }
 }

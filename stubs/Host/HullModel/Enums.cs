@@ -59,6 +59,8 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         , Arrival_Full_LHD, Arrival_HO_LHD, Ballast_Water_Exchange, Departure_Ballast_LHD
         // Named by the RV5 plate buckling task (087), which skips it.
         , ApplicableConditionAP_FreeLight
+        // Named by the RU_NAV RUShip stiffener buckling task (004), which skips it.
+        , DryDockCondition
     }
 
     /// <summary>The kind of load a compartment load carries, as its LoadTypeInt numbers it (named by the CSR-H
