@@ -86,7 +86,9 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         // the section's and the panel's prescriptive scantling object, as the RV5 087 FPSO effective thickness task reads them
         PrScantling,
         // the section's hull-girder object, as the HSLC 007 prescriptive and cross-section properties tasks read it
-        Yielding }
+        Yielding,
+        // the section's and panel's rules objects, as the RU_NAV 004 hull girder strength requirement task reads them
+        eRules }
 
     public partial class MCrossSection
     {
