@@ -86,6 +86,8 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
         public double LateralDeformationAdditionWeb { get; set; }
         public double PlateNetThickness { get; set; }
         public double PlateEffectiveWidth { get; set; }
+        /// <summary>Effective width of the attached plate for yielding [m], as the RV5 prescriptive task sets it.</summary>
+        public double PlateEffectiveWidthYield { get; set; }
         public double NetArea { get; set; }
         public double NetMomentOfInertiaNAParallelToPlate { get; set; }
         public double NetMomentOfInertiaNAParallelToPlateEffectiveWidth { get; set; }
@@ -156,6 +158,13 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
     public class PrStiffenerSpan : PrGeneralStiffener
     {
         public bool IsMainFrame { get; set; }
+        /// <summary>The span's attached plating (the stiffener's AttacedPlating, under the span's name for it).</summary>
+        public PrPlate AttachedPlating { get => AttacedPlating; set => AttacedPlating = value; }
+        /// <summary>Gross thickness of the attached plate [mm]; actual net, net (t_res) and gross section modulus for yielding [cm3].</summary>
+        public double PlateGrossThickness { get; set; }
+        public double ActualNetSectionModulusYielding { get; set; }
+        public double ActualTresSectionModulusYielding { get; set; }
+        public double ActualGrossSectionModulusYielding { get; set; }
         /// <summary>Boundary condition factor m0 of the span's ends.</summary>
         public double BoundaryCondition { get; set; }
         /// <summary>The transverse stiffener the span belongs to, the span's number along it.</summary>

@@ -144,6 +144,24 @@ namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 
     public partial class PrCrossSection
     {
+        /// <summary>The host's own work on the section that the prescriptive calculation task starts (grouping the
+        /// stiffeners, the superstructure tiers, the recess data, the deck and wheel loads of a loading condition at x [mm]):
+        /// set by the run; each call throws when its routine is unset.</summary>
+        public System.Action StiffenerGrouping { get; set; }
+        public System.Action SuperstructureCalculation { get; set; }
+        public System.Action RecessDataInitialization { get; set; }
+        public System.Action<object, double> DeckLoadsUpdate { get; set; }
+        public System.Action<object, double> WheelLoadsUpdate { get; set; }
+
+        public void CreateStiffenerGroups() => Routine(StiffenerGrouping, "stiffener grouping")();
+        public void CalculateSuperstructure() => Routine(SuperstructureCalculation, "superstructure calculation")();
+        public void InitializeRecessData() => Routine(RecessDataInitialization, "recess data")();
+        public void UpdateDeckLoads(object loadingCondition, double x) => Routine(DeckLoadsUpdate, "deck loads")(loadingCondition, x);
+        public void UpdateWheelLoads(object loadingCondition, double x) => Routine(WheelLoadsUpdate, "wheel loads")(loadingCondition, x);
+
+        private static T Routine<T>(T routine, string what) where T : class
+            => routine ?? throw new System.InvalidOperationException("The host routine for the section's " + what + " is not set.");
+
         /// <summary>The run calculates an additional position of the section; several positions in one run; the section
         /// has the 3D hull geometry.</summary>
         public bool CalculatingAdditionalPosition { get; set; }

@@ -83,6 +83,8 @@ namespace GALDALOR.Nauticus.Hull.CrossSection
         // the section's and panel's prescriptive objects, as the CSR-H 025 effective net thickness, results writer
         // and prescriptive calculation tasks read them
         PrescriptiveExtended, XSectionPrescriptive, PrescriptiveCrossSection,
+        // the section's prescriptive object, as the RV5 087 prescriptive calculation task reads it
+        PrescriptiveCCalc,
         // the section's and the panel's prescriptive scantling object, as the RV5 087 FPSO effective thickness task reads them
         PrScantling,
         // the section's hull-girder object, as the HSLC 007 prescriptive and cross-section properties tasks read it

@@ -449,7 +449,7 @@ namespace GALDALOR.Common
 
     public partial class MessageLog : List<Message>
     {
-        public void AddWarning(string text, string description, object referenceObject)
+        public void AddWarning(string text, string description, object referenceObject = null)
             => Add(new Message { Type = MessageType.Warning, Text = text, Description = description, ReferenceObject = referenceObject });
     }
 }
