@@ -44,7 +44,7 @@ namespace Scripting
                 // by the names given in H5PathVariableName and TablePathVariableName. The context
                 // key and the name given to the task must be the same string, or the task cannot
                 // find the value.
-                var metaPropTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var metaPropTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 metaPropTask.InterfaceTypeName = "CrossSectionPropertiesView";
                 // Each block gets a new context, so keys set for one table never carry over into
                 // the next table.
@@ -66,7 +66,7 @@ namespace Scripting
             {
                 // This block writes to the same metaPath as the block above but to a different
                 // table, so the two do not overwrite each other.
-                var metaPropTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var metaPropTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 metaPropTask.InterfaceTypeName = "TorsionalCharacteristicsView";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -84,7 +84,7 @@ namespace Scripting
 
             // PrepDataAccess
             {
-                var metaPropTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var metaPropTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 metaPropTask.InterfaceTypeName = "WeightSummaryLong";
                 var taskCtx = new DualRuleTaskExecutionContext();
                 taskCtx["HDF5Path"] = HDF5Path;
@@ -100,7 +100,7 @@ namespace Scripting
 
             // PrepDataAccess
             {
-                var metaPropTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var metaPropTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 metaPropTask.InterfaceTypeName = "WeightSummaryTrv";
                 var taskCtx = new DualRuleTaskExecutionContext();
                 taskCtx["HDF5Path"] = HDF5Path;
@@ -116,7 +116,7 @@ namespace Scripting
 
             //  PrepDataAccess
             {
-                var metaPropTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var metaPropTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 metaPropTask.InterfaceTypeName = "WeightSummaryPc";
                 var taskCtx = new DualRuleTaskExecutionContext();
                 taskCtx["HDF5Path"] = HDF5Path;
@@ -148,7 +148,7 @@ namespace Scripting
 
             //Shipdata.HullSection.HighTensionSteel.metaData
             {
-                var hTextentTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hTextentTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hTextentTask.InterfaceTypeName = "HighTensionSteel";
                 var taskCtx = new DualRuleTaskExecutionContext();
                 taskCtx["HDF5Path"] = HDF5Path;
@@ -174,7 +174,7 @@ namespace Scripting
 
             // Shipdata.HullSection.HighTensionSteelAutoDetect.metaData
             {
-                var hTextentTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hTextentTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hTextentTask.InterfaceTypeName = "HighTensionSteelAutoDetect";
                 var taskCtx = new DualRuleTaskExecutionContext();
                 taskCtx["HDF5Path"] = HDF5Path;
@@ -193,7 +193,7 @@ namespace Scripting
 
             // Shipdata.HullSection.MinReqSectionModulus  
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "MinHullGirderSectionReq";
                 var taskCtx = new DualRuleTaskExecutionContext();
                 taskCtx["HDF5Path"] = HDF5Path;
@@ -214,7 +214,7 @@ namespace Scripting
 
             // Shipdata.HullSection.HullGirderSMReq.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "HGSectModReq";
                 var taskCtx = new DualRuleTaskExecutionContext();
                 taskCtx["HDF5Path"] = HDF5Path;
@@ -234,7 +234,7 @@ namespace Scripting
             {
                 // This table and the two shear stress tables after it are written with default
                 // attributes only, so no custom list is placed in the context.
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "S11AMinIreq";
                 var taskCtx = new DualRuleTaskExecutionContext();
                 taskCtx["HDF5Path"] = HDF5Path;
@@ -249,7 +249,7 @@ namespace Scripting
             }
             // Shipdata.HullSection.ShearStress.metaData
             {
-                var stressTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var stressTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 stressTask.InterfaceTypeName = "ShearStress";
                 var taskCtx = new DualRuleTaskExecutionContext();
                 taskCtx["HDF5Path"] = HDF5Path;
@@ -265,7 +265,7 @@ namespace Scripting
 
             // Shipdata.HullSection.ShearStressReq.metaData
             {
-                var stressTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var stressTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 stressTask.InterfaceTypeName = "ShearStressRequirement";
                 var taskCtx = new DualRuleTaskExecutionContext();
                 taskCtx["HDF5Path"] = HDF5Path;
@@ -281,7 +281,7 @@ namespace Scripting
 
             // Shipdata.HullSection.ShearStressReqPlateLevel.metaData
             {
-                var stressTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var stressTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 stressTask.InterfaceTypeName = "ShearStressRequirementPlateLevel";
                 var taskCtx = new DualRuleTaskExecutionContext();
                 taskCtx["HDF5Path"] = HDF5Path;
@@ -297,7 +297,7 @@ namespace Scripting
 
             // Shipdata.HullSection.SigmaHgReq.metaData
             {
-                var sigmaTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var sigmaTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 sigmaTask.InterfaceTypeName = "SigmaHgRequirement";
                 var taskCtx = new DualRuleTaskExecutionContext();
                 taskCtx["HDF5Path"] = HDF5Path;
@@ -313,7 +313,7 @@ namespace Scripting
 
             // Shipdata.HullSection.SigmaHgS11AReq.metaData
             {
-                var sigmaTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var sigmaTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 sigmaTask.InterfaceTypeName = "SigmaHgRequirementS11A";
                 var taskCtx = new DualRuleTaskExecutionContext();
                 taskCtx["HDF5Path"] = HDF5Path;
@@ -329,7 +329,7 @@ namespace Scripting
 
             // Shipdata.HullSection.TauHgReq.metaData
             {
-                var tauTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var tauTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 tauTask.InterfaceTypeName = "TauHgRequirement";
                 var taskCtx = new DualRuleTaskExecutionContext();
                 taskCtx["HDF5Path"] = HDF5Path;
@@ -345,7 +345,7 @@ namespace Scripting
 
             // Shipdata.HullSection.TauHgS11AReq.metaData
             {
-                var tauTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var tauTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 tauTask.InterfaceTypeName = "TauHgRequirementS11A";
                 var taskCtx = new DualRuleTaskExecutionContext();
                 taskCtx["HDF5Path"] = HDF5Path;
@@ -361,7 +361,7 @@ namespace Scripting
 
             // Shipdata.HullSection.SigmaVReq.metaData
             {
-                var sigmaTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var sigmaTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 sigmaTask.InterfaceTypeName = "SigmaVRequirement";
                 var taskCtx = new DualRuleTaskExecutionContext();
                 taskCtx["HDF5Path"] = HDF5Path;
@@ -377,7 +377,7 @@ namespace Scripting
 
             // Shipdata.HullSection.IceSigmaAHgReq.metaData
             {
-                var sigmaTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var sigmaTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 sigmaTask.InterfaceTypeName = "IceSigmaAHgRequirement";
                 var taskCtx = new DualRuleTaskExecutionContext();
                 taskCtx["HDF5Path"] = HDF5Path;
@@ -393,7 +393,7 @@ namespace Scripting
 
             // Shipdata.HullSection.IceTauAHgReq.metaData
             {
-                var tauTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var tauTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 tauTask.InterfaceTypeName = "IceTauAHgRequirement";
                 var taskCtx = new DualRuleTaskExecutionContext();
                 taskCtx["HDF5Path"] = HDF5Path;
@@ -419,7 +419,7 @@ namespace Scripting
             Custom_position_HG_Strenght_summary_attributes(ref theShip, ref customPositionHGStrengthSummaryAttributes, Service);
 
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "PositionHGStrengthSummary";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -445,7 +445,7 @@ namespace Scripting
 
             // Shipdata.HullSection.HullGirderAggregatedSummary.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 // This uses the same interface as the positional summary. Only the table name and
                 // the extended attribute list make the two tables differ.
                 hGTask.InterfaceTypeName = "PositionHGStrengthSummary";
@@ -473,7 +473,7 @@ namespace Scripting
 
             // Shipdata.HullSection.PlateStrengthSummary.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "PositionPlateSummary";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -494,7 +494,7 @@ namespace Scripting
 
             // Shipdata.HullSection.PlateStrengthAggregatedSummary.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 // The scantling list from the helper above is used here and nowhere else.
                 hGTask.InterfaceTypeName = "ScantlingPlateSummary";
                 var taskCtx = new DualRuleTaskExecutionContext();
@@ -520,7 +520,7 @@ namespace Scripting
 
             // Shipdata.HullSection.StiffenerStrengthSummary.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "PositionStiffenerSummary";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -547,7 +547,7 @@ namespace Scripting
 
             // Shipdata.HullSection.TrvStiffenerStrengthSummary.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "PositionTrvStiffenerSummary";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -572,7 +572,7 @@ namespace Scripting
 
             // Shipdata.HullSection.StiffenerAggregatedStrengthSummary.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "ScantlingStiffenerSummary";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -593,7 +593,7 @@ namespace Scripting
 
             // Shipdata.HullSection.TrvStiffenerAggregatedStrengthSummary.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "ScantlingTrvStiffenerSummary";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -615,7 +615,7 @@ namespace Scripting
 
             // Shipdata.HullSection.MainFrameStrengthSummary.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "PositionMainFrameSummary";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -636,7 +636,7 @@ namespace Scripting
 
             // Shipdata.HullSection.MainFrameStrengthAggregatedSummary.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "ScantlingMainFrameSummary";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -654,7 +654,7 @@ namespace Scripting
 
             // Shipdata.HullSection.CorrBhdSummary.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "PositionCorrugatedSummary";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -676,7 +676,7 @@ namespace Scripting
 
             // Shipdata.HullSection.CorrBhdAggregatedSummary.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 // This uses the same interface as the positional corrugated summary. It differs
                 // only through its table name and the custom list.
                 hGTask.InterfaceTypeName = "PositionCorrugatedSummary";
@@ -699,7 +699,7 @@ namespace Scripting
 
             // Shipdata.HullSection.StiffenerConnectionStrengthSummary.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "PositionConnectionStrengthSummary";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -717,7 +717,7 @@ namespace Scripting
 
             // Shipdata.HullSection.TrvBhdStiffenerConnectionStrengthSummary.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "PositionTrvBhdConnectionStrengthSummary";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -735,7 +735,7 @@ namespace Scripting
 
             // Shipdata.HullSection.StiffenerStrengthAggregatedSummary.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "ScantlingConnectionStrengthSummary";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -753,7 +753,7 @@ namespace Scripting
 
             //// Shipdata.HullSection.FatigueSummary.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 // The fatigue summary sits under the summary path, next to the other aggregated
                 // summaries, and not under the fatigue path set later.
                 hGTask.InterfaceTypeName = "AllPositionsAggregated";
@@ -773,7 +773,7 @@ namespace Scripting
 
             // Shipdata.HullSection.ULSSummary.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "PositionULSSummary";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -795,7 +795,7 @@ namespace Scripting
 
             // Shipdata.HullSection.AggregatedULSSummary.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 // This uses the same interface as the positional ULS table, extended by the custom
                 // list.
                 hGTask.InterfaceTypeName = "PositionULSSummary";
@@ -825,7 +825,7 @@ namespace Scripting
 
             // Shipdata.HullSection.PlateBucklingStrengthSummary.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "PlateBucklingSummary";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -848,7 +848,7 @@ namespace Scripting
             Custom_attributes_for_stiffener_buckling(ref isFromV20, ref customStiffenerBucklingAttributes, Service);
             //Shipdata.HullSection.StiffenerBucklingStrengthSummary.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "StiffenerBucklingSummary";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -873,7 +873,7 @@ namespace Scripting
             Custom_attributes_for_trv_stiffener_buckling(ref isFromV20, ref customTrvStiffenerBucklingAttributes, Service);
             // Shipdata.HullSection.TrvStiffenerBucklingStrengthSummary.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 // This reuses the stiffener buckling interface. Its own list and table name keep
                 // the transverse table separate.
                 hGTask.InterfaceTypeName = "StiffenerBucklingSummary";
@@ -904,7 +904,7 @@ namespace Scripting
 
             // Shipdata.HullSection.CorrosionAdditionPlate.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "CorrosionAdditionPlateEx";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -928,7 +928,7 @@ namespace Scripting
             {
                 // Shipdata.HullSection.CorrosionAdditionPlatePC.metaData
                 {
-                    var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                    var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                     hGTask.InterfaceTypeName = "CorrosionAdditionPcPlateEx";
                     var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -954,7 +954,7 @@ namespace Scripting
 
             // Shipdata.HullSection.CorrosionAdditionStiffener.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "CorrosionAdditionStiffenerEx";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -977,7 +977,7 @@ namespace Scripting
             {
                 // Shipdata.HullSection.CorrosionAdditionStiffenerPC.metaData
                 {
-                    var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                    var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                     hGTask.InterfaceTypeName = "CorrosionAdditionPcStiffenerEx";
                     var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1002,7 +1002,7 @@ namespace Scripting
 
             //Shipdata.HullSection.CorrosionAdditionTransverseStiffener.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "CorrosionAdditionTransverseStiffenerEx";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1032,7 +1032,7 @@ namespace Scripting
 
             // Shipdata.HullSection.YieldingPlates.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "PlateYieldingResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1053,7 +1053,7 @@ namespace Scripting
 
             // Shipdata.HullSection.GrabbingPlates.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "PlateGrabResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1076,7 +1076,7 @@ namespace Scripting
 
             // Shipdata.HullSection.YieldingStiffenerZ.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "StiffenerYieldingResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1101,7 +1101,7 @@ namespace Scripting
 
             // Shipdata.HullSection.YieldingTrvStiffenerZ.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 // This is the same interface as the longitudinal Z table. The changed list and the
                 // table name are what separate the two tables.
                 hGTask.InterfaceTypeName = "StiffenerYieldingResults";
@@ -1127,7 +1127,7 @@ namespace Scripting
 
             // Shipdata.HullSection.YieldingStiffenerWeb.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "StiffenerYieldingResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1151,7 +1151,7 @@ namespace Scripting
             HIde_stiffener_grouping_for_trv_stiffener(ref customYieldingWebAttributes, Service);
             // Shipdata.HullSection.YieldingTrvStiffenerWeb.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "StiffenerYieldingResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1176,7 +1176,7 @@ namespace Scripting
 
             // Shipdata.HullSection.MainFrameZ.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "MainFrameYieldingResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1201,7 +1201,7 @@ namespace Scripting
 
             // Shipdata.HullSection.MainFramWeb.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "MainFrameYieldingResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1225,7 +1225,7 @@ namespace Scripting
             Custom_Ash_attributes(ref customYieldingAshAttributes, Service);
             // Shipdata.HullSection.MainFramSIgma.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "MainFrameYieldingResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1245,7 +1245,7 @@ namespace Scripting
             }
             // Shipdata.HullSection.MainFrameBracketsZ.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "MainFrameBracketYieldingResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1264,7 +1264,7 @@ namespace Scripting
             //ML_SeaImpact OK
             // Shipdata.HullSection.PlateSeaImpactResults.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "PlateSeaImpactResult";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1282,7 +1282,7 @@ namespace Scripting
 
             // Shipdata.HullSection.StiffenerSeaImpactResults.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "StiffenerSeaImpactResult";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1304,7 +1304,7 @@ namespace Scripting
             Custom_attributes_for_trv_stiffener_sea_impact(ref customSeaImpactTrvStiffenerAttributes, Service);
             // Shipdata.HullSection.TrvStiffenerSeaImpactResults.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "StiffenerSeaImpactResult";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1328,7 +1328,7 @@ namespace Scripting
 
             // Shipdata.HullSection.PlateMinThickResults.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "PlateMinThicknessResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1349,7 +1349,7 @@ namespace Scripting
             Custome_attributes_for_stiffener_min_thickness(ref isTrvBhd, ref customMinThickStiffenerAttributes, Service);
             // Shipdata.HullSection.StiffenerMinThickResults.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "StiffenerMinThicknessResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1373,7 +1373,7 @@ namespace Scripting
             Custome_attributes_for_trv_stiff_min_thickness(ref customMinThickTrvStiffenerAttributes, Service);
             // Shipdata.HullSection.TrvStiffenerMinThickResults.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "StiffenerMinThicknessResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1402,7 +1402,7 @@ namespace Scripting
 
             // Shipdata.HullSection.FatigueStiffenerResults.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "StiffenerFinalResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1426,7 +1426,7 @@ namespace Scripting
 
             // Shipdata.HullSection.FatigueStiffenerResultsConversion.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "ConversionStiffenerResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1447,7 +1447,7 @@ namespace Scripting
 
             // Shipdata.HullSection.StiffenerFatigueDamagePerLC.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "FatigueDamagePerLC";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1474,7 +1474,7 @@ namespace Scripting
 
             // Shipdata.HullSection.FatiguePlateResults.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "PlateFinalResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1495,7 +1495,7 @@ namespace Scripting
 
             // Shipdata.HullSection.FatiguePlateIntermediateResults.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "FatiguePlateIntermediateResult";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1516,7 +1516,7 @@ namespace Scripting
 
             // Shipdata.HullSection.FatiguePlateFinalOverview.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "PlateFinalFatigueOverview";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1537,7 +1537,7 @@ namespace Scripting
 
             // Shipdata.HullSection.PlateFreeEdgeFatigueOverview.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "PlateFatigueFreeEdgeOverview";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1558,7 +1558,7 @@ namespace Scripting
 
             // Shipdata.HullSection.EPPOffshoreFatigueResults.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "EPPOffshoreFatigueResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1579,7 +1579,7 @@ namespace Scripting
 
             // Shipdata.HullSection.SlenderPlateResults.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "PlateSlendernessResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1601,7 +1601,7 @@ namespace Scripting
             Custom_attributes_for_stiffener_slenderness(ref isTrvBhd, ref customSlendStiffenerAttributes, Service);
             // Shipdata.HullSection.SlenderStiffenerResults.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "StiffenerSlendernessResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1624,7 +1624,7 @@ namespace Scripting
             Custom_attributes_for_trv_stiffener_slenderness(ref customSlendTrvStiffenerAttributes, Service);
             // Shipdata.HullSection.SlenderTrvStiffenerResults.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "StiffenerSlendernessResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1648,7 +1648,7 @@ namespace Scripting
 
             // Shipdata.HullSection.SlenderMainFrameResults.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "StiffenerSlendernessResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1717,7 +1717,7 @@ namespace Scripting
             {
                 // This table is written under the corrugated path, next to the row table written
                 // above.
-                var sectModTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var sectModTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 sectModTask.InterfaceTypeName = "ResultsCSACorrBhdPlatesSectMod";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1736,7 +1736,7 @@ namespace Scripting
 
             // Shipdata.HullSection.IceClassPlate.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "IceClassPlateData";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1754,7 +1754,7 @@ namespace Scripting
 
             // Shipdata.HullSection.PolarClassPlate.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "PolarClassPlateResult";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1778,7 +1778,7 @@ namespace Scripting
             Custom_attributes_for_stiffener_ice_result(ref customIceClassStiffenerAttributes, ref customPolarClassStiffenerAttributes, ref customPolarClassBottomStiffenerAttributes, Service);
             // Shipdata.HullSection.IceClassFrame.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "IceClassFrameResult";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1799,7 +1799,7 @@ namespace Scripting
 
             // Shipdata.HullSection.PolarClassFrame.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "PolarClassFrameResult";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1820,7 +1820,7 @@ namespace Scripting
 
             // Shipdata.HullSection.PolarClassBottomFrame.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 // This is the same polar frame interface used for the side frames. Only the bottom
                 // list and the table name are different.
                 hGTask.InterfaceTypeName = "PolarClassFrameResult";
@@ -1846,7 +1846,7 @@ namespace Scripting
             Custom_attributes_for_transverse_stiffener_ice_result(ref customIceClassTransverseStiffenerAttributes, ref customPolarClassTransverseStiffenerAttributes, Service);
             // Shipdata.HullSection.IceClassTrvFrame.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "IceClassFrameResult";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1867,7 +1867,7 @@ namespace Scripting
 
             // Shipdata.HullSection.PolarClassTrvFrame.metaData
             {
-                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "PolarClassFrameResult";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1896,7 +1896,7 @@ namespace Scripting
 
             // Shipdata.HullSection.ConnStrengthReqStiffenerEnds.metaData
             {
-                GALDALOR.ShipRules.Common.CreateMetaData hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "ConnectionStrengthData";
                 DualRuleTaskExecutionContext taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1917,7 +1917,7 @@ namespace Scripting
 
             // Shipdata.HullSection.ConnStrengthUtilizations.metaData
             {
-                GALDALOR.ShipRules.Common.CreateMetaData hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "SigmaWUtilizationData";
                 DualRuleTaskExecutionContext taskCtx = new DualRuleTaskExecutionContext();
                 taskCtx["HDF5Path"] = HDF5Path;
@@ -1934,7 +1934,7 @@ namespace Scripting
 
             // Shipdata.HullSection.ConnStrengthReqStiffenerImpact.metaData
             {
-                GALDALOR.ShipRules.Common.CreateMetaData hGTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData hGTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 hGTask.InterfaceTypeName = "ConnectionStrengthDataImpact";
                 DualRuleTaskExecutionContext taskCtx = new DualRuleTaskExecutionContext();
                 taskCtx["HDF5Path"] = HDF5Path;
@@ -1959,7 +1959,7 @@ namespace Scripting
 
             // Shipdata.HullSection.WeldingStiffenerResults.metaData
             {
-                var weldingTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var weldingTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 weldingTask.InterfaceTypeName = "WeldingStiffenerResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 
@@ -1979,7 +1979,7 @@ namespace Scripting
             }
             // Shipdata.HullSection.WeldingStiffenerResults.metaData
             {
-                var weldingTask = new GALDALOR.ShipRules.Common.CreateMetaData();
+                var weldingTask = new GALDALOR.ShipRules.Common.CreateMetaData.CreateMetaData();
                 weldingTask.InterfaceTypeName = "WeldingStiffenerResults";
                 var taskCtx = new DualRuleTaskExecutionContext();
 

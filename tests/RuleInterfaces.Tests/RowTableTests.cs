@@ -18,7 +18,7 @@ public class RowTableTests
         var columns = new List<Column>();
         foreach (var p in rowType.GetProperties())
         {
-            var all = p.GetCustomAttribute<MetaDataAttribute>();
+            var all = p.GetCustomAttributes<MetaDataAttribute>().FirstOrDefault(a => a.GetType() == typeof(MetaDataAttribute));
             if (all != null)
             {
                 columns.Add(new Column(p, all.Name));

@@ -152,6 +152,8 @@ namespace GALDALOR.Nauticus.Hull.Model
         public bool IsNAABSA { get; set; }
         /// <summary>Design pressure of the NAABSA notation (bottom loads when aground) [kN/m2].</summary>
         public double pNAABSA { get; set; }
+        /// <summary>The vessel is a conversion (the RV5 aggregation metadata shows its conversion columns).</summary>
+        public bool IsConversion { get; set; }
         public bool IsSteelFendersFitted { get; set; }
         /// <summary>Berthing tug notation: side structure checked for tug contact (RV5 Pt3 Ch10 Sec7).</summary>
         public bool IsBerthingTugForSideFrameSPM { get; set; }

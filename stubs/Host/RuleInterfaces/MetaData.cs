@@ -58,9 +58,10 @@ namespace GALDALOR.ShipRules.Common.Model.MetaData
         public int Value { get; }
     }
 
-    /// <summary>Visibility code (0..3).</summary>
+    /// <summary>Visibility code (0..3). A MetaDataAttribute, as the host edition the RV5 034 metadata pieces use has it
+    /// (there the column attributes share that base; the older all-in-one MetaDataAttribute's own columns stay unset).</summary>
     [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
-    public partial class ColumnVisible : Attribute
+    public partial class ColumnVisible : MetaDataAttribute
     {
         public const int Visible = 0;
         public const int Hidden = 1;

@@ -44,10 +44,10 @@ namespace GALDALOR.ShipRules.Common.CreateMetaData
                 var attributes = property.GetCustomAttributes(true).OfType<Attribute>().ToList();
                 if (!attributes.OfType<Name>().Any())
                     continue;
-                foreach (var custom in customs.Where(c => c.PropertyName == property.Name))
+                foreach (var custom in customs.Where(c => c.PropertyName == property.Name).SelectMany(c => c.Attributes))
                 {
-                    attributes.RemoveAll(a => a.GetType() == custom.Attribute.GetType());
-                    attributes.Add(custom.Attribute);
+                    attributes.RemoveAll(a => a.GetType() == custom.GetType());
+                    attributes.Add(custom);
                 }
                 rows.Add(new RowMetaData
                 {

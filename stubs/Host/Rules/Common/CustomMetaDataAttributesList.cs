@@ -8,14 +8,19 @@ namespace GALDALOR.ShipRules.Common.CreateMetaData
 {
     public partial class CustomMetaDataAttribute
     {
-        public CustomMetaDataAttribute(string propertyName, Attribute attribute)
+        public CustomMetaDataAttribute(string propertyName, Attribute attribute) : this(propertyName, new[] { attribute })
+        {
+        }
+
+        /// <summary>Several metadata attributes for the column (an edition whose column attributes are MetaDataAttributes).</summary>
+        public CustomMetaDataAttribute(string propertyName, Attribute[] attributes)
         {
             PropertyName = propertyName;
-            Attribute = attribute;
+            Attributes = attributes;
         }
 
         public string PropertyName { get; }
-        public Attribute Attribute { get; }
+        public IReadOnlyList<Attribute> Attributes { get; }
     }
 
     public partial class CustomMetaDataAttributesList : List<CustomMetaDataAttribute>
