@@ -36,7 +36,7 @@ public class RV5TrvStiffenerScanTaskTests
     }
 
     /// <summary>A ship with a frame table of 800 mm spacing from AP.</summary>
-    private static Ship FramedShip()
+    internal static Ship FramedShip()
     {
         var ship = new Ship();
         ship.Init();
