@@ -33,8 +33,8 @@ public class RV5AggregationTaskRunTests
         };
         var context = new DualRuleTaskExecutionContext { ["HDF5Path"] = file, ["group"] = "Yielding/CS1/P1/", ["rows"] = results };
         new WriteRuleObjectsToHDF5 { ItemArrayName = "rows", HDF5Group = "group", HDF5Table = "Highest_Z_req_TRVstiffeners", Mode = HDF5Mode.Create }.Execute(null, context);
-        Calculations.RecordCalculation(file, "MELVENIX-RV5 Prescriptive", "10");
-        Calculations.RecordCalculation(file, "MELVENIX-RV5 Fatigue", "20");
+        ship.Calculations.WriteCalcSummaryStart(file, "MELVENIX-RV5 Prescriptive", "10");   // as the calculation tasks record their frame
+        ship.Calculations.WriteCalcSummaryStart(file, "MELVENIX-RV5 Fatigue", "20");
 
         var service = Substitute.For<IRuleService>();
         service.ErrorList.Returns(new RuleErrorList());

@@ -195,12 +195,14 @@ namespace GALDALOR.Nauticus.Hull.Model
 
         private static string Key(string file, string task, string position = "") => file + "|" + task + "|" + position;
 
-        public void WriteCalcSummaryStart(string file, string task, string comment) => Runs[Key(file, task)] = DateTime.Now;
+        /// <summary>Records a run of a task; a calculation task passes the position (frame) it calculates, others a blank.</summary>
+        public void WriteCalcSummaryStart(string file, string task, string position)
+        {
+            Runs[Key(file, task)] = DateTime.Now;
+            if (!string.IsNullOrWhiteSpace(position)) Runs[Key(file, task, position)] = DateTime.Now;
+        }
 
         public void WriteCalcSummaryEnd(string file, string task, string comment) => Runs[Key(file, task) + "|end"] = DateTime.Now;
-
-        /// <summary>Records a run of a calculation task (at a position); the rule base does this when it calculates.</summary>
-        public static void RecordCalculation(string file, string task, string position = "") => Runs[Key(file, task, position)] = DateTime.Now;
 
         public string LastCalculationDate(string file, string task)
             => Runs.TryGetValue(Key(file, task), out var t) ? t.ToString(CultureInfo.InvariantCulture) : "";

@@ -34,7 +34,7 @@ namespace GALDALOR.ShipRules.Common
     /// <summary>
     /// Writes a rule-object list as one compound dataset at &lt;group&gt;/&lt;table&gt; of the context's HDF5Path,
     /// one member per public property. HDF5Group and ItemArrayName name context variables; RowIndexFirst/RowCount
-    /// (-1: all) take a slice. Create makes a new file; Overwrite replaces the table and keeps the file's
+    /// (-1: all) take a slice. Create and Overwrite replace the table and keep the file's
     /// other tables.
     /// </summary>
     public partial class WriteRuleObjectsToHDF5 : AtomicTaskActivity
@@ -65,7 +65,7 @@ namespace GALDALOR.ShipRules.Common
             var groups = (Convert.ToString(context[HDF5Group], CultureInfo.InvariantCulture) ?? "").Split('/', StringSplitOptions.RemoveEmptyEntries);
             var path = Convert.ToString(context["HDF5Path"], CultureInfo.InvariantCulture);
             var file = new H5File();
-            if (Mode != HDF5Mode.Create && System.IO.File.Exists(path))
+            if (System.IO.File.Exists(path))
             {
                 using var old = H5File.OpenRead(path);
                 CopyTables(old, file);

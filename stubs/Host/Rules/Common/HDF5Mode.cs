@@ -1,5 +1,6 @@
 // Stand-in for the hull application's HDF5 write mode (GALDALOR.ShipRules.Common.HDF5Mode, absent host), as
-// WriteRuleObjectsToHDF5 (PULSTaskRuntime.cs) takes it: Create makes a new file; Add appends the rows to the table
+// WriteRuleObjectsToHDF5 (PULSTaskRuntime.cs) takes it: every mode keeps the file's other tables (Create too: 108's
+// aggregation writes its hull girder summary with it, then reads the ULS results from the same file); Add appends the rows to the table
 // (WriteRuleObjectsToHDF5.HSLC.cs), as do Append, HDF5ModeAppend (the HSLC hull girder task), Merge and HDF5_Merge, and WriteOrReplaceRows after dropping the rows
 // whose key column holds the ReplaceKeyVariableName value (WriteRuleObjectsToHDF5.CSRH.cs), as do Update, ReplacePath,
 // ReplaceRows, ReplaceRowsByKey (044's ULS history tables), DeleteAndWriteRows (145's grounding damage boxes), RvmToHdf (044's corrosion-addition tables), Incremental (044's ULS results), Read | CreateIfNotExisting (flags: open the file or create it; the RV5 087 writers) and OPEN_OR_CREATE
