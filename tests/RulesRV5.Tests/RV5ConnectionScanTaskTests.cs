@@ -58,7 +58,7 @@ public class RV5ConnectionScanTaskTests
     }
 
     /// <summary>The panel's results store as the panel calculation keeps it: rows filtered by a property's value.</summary>
-    private sealed class ResultsList(List<object> rows = null) : IPcResultsContainer
+    internal sealed class ResultsList(List<object> rows = null) : IPcResultsContainer
     {
         private readonly List<object> _rows = rows ?? new List<object>();
 
