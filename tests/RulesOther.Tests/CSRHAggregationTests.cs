@@ -5,8 +5,10 @@ using GALDALOR.Nauticus.Hull.CrossSection;
 using GALDALOR.Nauticus.Hull.Model;
 using GALDALOR.ShipRules.Common;
 using NSubstitute;
+using OBBEBEX.ShipRules.PanelCalcComponent;
 using RuleInterfaces.CSRH;
 using AggregationTask = CSRH::Scripting.CCSRH_Aggregation_AggregationTask;
+using PanelCalcAggregationTask = CSRH::Scripting.CCSRH_Aggregation_CSRH_PanelCalc_RunAggregationTaskModel;
 using ScanGlobalULS = CSRH::Scripting.CCSRH_Aggregation_ScanGlobalULS;
 
 namespace RulesOther.Tests;
@@ -69,6 +71,59 @@ public class CSRHAggregationTests
         // the prescriptive frame 10 and the fatigue-only frame 20 are both positions of CS1
         Assert.That(((ListPositionULSSummary)context["sum"]).Select(r => (r.XPos, r.Frame, r.IntactOK)),
             Is.EqualTo(new[] { (8000.0, "10", "Yes"), (16000.0, "20", "No!") }));
+    }
+
+    [Test]
+    public void PanelCalcAggregationTask_SummarisesEachPlatePositionUnderItsGoverningRequirement()
+    {
+        var file = Path.Combine(TestContext.CurrentContext.WorkDirectory, "csrh_panelcalc_aggregation.h5");
+        Write(file, "MinThickness/TBHD 40/P1/", "Plates", new ListPlateMinThicknessResults
+        {
+            new() { PlateScriptID = "11", XPos = 8000, t_min_gr = 10.5, t_act_gr = 12, Requirement = "Minimum thickness", isOK = "Yes" },
+            new() { PlateScriptID = "11", XPos = 16000, t_min_gr = 10.5, t_act_gr = 12, Requirement = "Minimum thickness", isOK = "Yes" },
+        }, HDF5Mode.Create);
+        Write(file, "Yielding/TBHD 40/P1/", "Highest_tmin_req_plates", new ListPlateYieldingResults
+        {
+            new() { PlateScriptID = "11", XPos = 8000, t_min_gr = 12.5, t_act_gr = 12, EPPId = "E1", isOK = "No!" },
+        }, HDF5Mode.Overwrite);
+        var plate = Substitute.For<IPcPlate>();
+        plate.ScriptId.Returns("11");
+        var panel = Substitute.For<IPcPanel>();
+        panel.ScriptId.Returns("P1");
+        panel.PcPlates.Returns(new List<IPcPlate> { plate });
+        panel.ResultsContainer.Returns(new ResultsList());
+        var part = Substitute.For<IPcStructurePart>();
+        part.Name.Returns("TBHD 40");
+        part.PcPanels.Returns(new List<IPcPanel> { panel });
+        var ship = FramedShip();
+        var positions = new List<double> { 8000, 16000, 24000 };
+        var service = Substitute.For<IRuleService>();
+        service.ErrorList.Returns(new RuleErrorList());
+
+        PanelCalcAggregationTask.RunLinkCompiled(ref ship, ref part, ref positions, ref file, service);
+
+        var context = new DualRuleTaskExecutionContext { ["HDF5Path"] = file, ["path"] = "Summary/TBHD 40/P1/", ["sum"] = new ListPositionPlateSummary() };
+        new ReadRuleObjectsFromHDF5 { ItemArrayName = "sum", HDF5Group = "path", HDF5Table = "PlateSummary" }.Execute(null, context);
+        // 8000: yielding 12.5 > minimum 10.5 governs, 12.5 - 12 = 0.5 short, "No!"; 16000: minimum thickness 10.5 - 12 = -1.5;
+        // 24000 has no result, so no row
+        Assert.That(((ListPositionPlateSummary)context["sum"]).Select(r => (r.XPos, r.GoverningReq, r.t_req, r.Rel_t_req, r.isOK)),
+            Is.EqualTo(new[] { (8000.0, "Yielding", 12.5, 0.5, "No!"), (16000.0, "Minimum thickness", 10.5, -1.5, "Yes") }));
+        Assert.That(service.ErrorList.Entries.Select(e => e.Message), Is.Empty);
+    }
+
+    /// <summary>The panel's results store as the panel calculation keeps it: rows filtered by a property's value.</summary>
+    private sealed class ResultsList(List<object> rows = null) : IPcResultsContainer
+    {
+        private readonly List<object> _rows = rows ?? new List<object>();
+
+        public List<T> GetResults<T>() where T : class => _rows.OfType<T>().ToList();
+        public void AddResultsRange<T>(IEnumerable<T> resultsRange) where T : class => _rows.AddRange(resultsRange);
+        public IPcResultsContainer Where<T>(string propertyName, object propertyValue) where T : class =>
+            new ResultsList(_rows.OfType<T>().Where(r => Equals(typeof(T).GetProperty(propertyName)!.GetValue(r), propertyValue)).Cast<object>().ToList());
+        public T GetMax<T>(Func<T, double> propertyGetter) where T : class => throw new NotSupportedException();
+        public T GetMin<T>(Func<T, double> propertyGetter) where T : class => throw new NotSupportedException();
+        public void AddResult<T>(T result) where T : class => throw new NotSupportedException();
+        public void AddResult<T>(string id, T result) where T : class => throw new NotSupportedException();
     }
 
     /// <summary>A ship with a frame table of 800 mm spacing from AP.</summary>
