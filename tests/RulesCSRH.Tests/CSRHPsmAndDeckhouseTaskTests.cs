@@ -85,4 +85,36 @@ public class CSRHPsmAndDeckhouseTaskTests
         Assert.That(loadSet, Is.EqualTo("Minimum pressure"));
         Assert.That(pMax, Is.EqualTo(0.0));
     }
+    [Test]
+    public void DeckhouseLoop_WheelhouseTopTierGetsItsPlatingStiffenerAndGirderRequirements()
+    {
+        var ship = new Ship();
+        ship.MainDimensions.L = 100; ship.MainDimensions.D = 20;
+        var houses = new ListDeckhouseData();
+        houses.Add(new DeckhouseData { Tier = 1, height = 2.8, wheelhouseTop = "Y", exposedDeck = "Y", XmAft = 10, XmFwd = 20, dhBreadth_aft = 12 });
+        for (int i = 2; i <= 10; i++) houses.Add(new DeckhouseData { Tier = i });   // ten tier slots; no height, no tier
+        var platings = new ListDeckPlating
+        {
+            new() { Tier = 1, protBySheath = "N", sigYd_plate = 235, sigYd_stiffener = 315, sigYd_girder = 235, stiffSpacing = 600, stiffL_bdg = 2.4,
+                stiffL_shr = 2.4, stiffIsFixed = "N", girderSpacing = 2.4, girderL_bdg = 6, girderL_shr = 6, girderIsFixed = "Y" },
+        };
+        ListBulkhead fwd = new(), side = new(), aft = new();
+        int calcType = 1;
+        var errors = new RuleErrorList();
+
+        CCSRH_DeckHouses_DeckhouseLoop.RunLinkCompiled(ref ship, ref houses, ref platings, ref fwd, ref side, ref aft, ref calcType, Service(errors));
+
+        var p = platings[0];
+        // k = 1 (235 N/mm2), 0.78 (315); L1 = 100: t_exp = 7.5 sqrt(k s / (470 + 1.67 L1)), t_unexp = max(0.9 t_exp, 5.5);
+        // wheelhouse top P = 12.5 kN/m2; stiffener (simply supported) c = 0.75, Z = P c k s l^2, ma = 0.204 a (4 - a^2) with a = 0.6 / 2.4,
+        // A = 0.05 (1 - 0.817 ma) P k s l; girder (fixed) c = 0.55, Z = P c k S l^2, A = 0.05 P k S l
+        Assert.That(new[] { p.tgr_exp, p.tgr_unexp, p.stiffZgr, p.stiffAgr_shr, p.girderZgr, p.girderAgr_shr }, Is.EqualTo(new[]
+        {
+            7.5 * Math.Sqrt(600 / 637.0), 0.9 * 7.5 * Math.Sqrt(600 / 637.0), 12.5 * 0.75 * 0.78 * 0.6 * 2.4 * 2.4,
+            0.05 * (1 - 0.817 * 0.204 * 0.25 * (4 - 0.0625)) * 12.5 * 0.78 * 0.6 * 2.4, 12.5 * 0.55 * 2.4 * 36, 0.05 * 12.5 * 2.4 * 6,
+        }).Within(1e-9));
+        // the load point: the aft end at half the deck house breadth, at D + the tier height
+        Assert.That((p.designP, p.desLoadSet, p.xLoadPoint, p.yLoadPoint, p.zLoadPoint), Is.EqualTo((12.5, "WheelHouseTop", 10.0, 6.0, 22.8)));
+        Assert.That(errors.Entries, Is.Empty);
+    }
 }
