@@ -117,4 +117,32 @@ public class CSRHPsmAndDeckhouseTaskTests
         Assert.That((p.designP, p.desLoadSet, p.xLoadPoint, p.yLoadPoint, p.zLoadPoint), Is.EqualTo((12.5, "WheelHouseTop", 10.0, 6.0, 22.8)));
         Assert.That(errors.Entries, Is.Empty);
     }
+    [Test]
+    public void SideTrvRequirements_ReturnVoyageRecordsTheSeaPressurePointsAtTheScantlingDraught()
+    {
+        var ship = new Ship();
+        ship.MainDimensions.L = 196; ship.MainDimensions.B = 32; ship.MainDimensions.T = 12;
+        var sideTrv = new SideTransverse { thisType = PSMtype.SIDE_TRV, Xm = 100, Comp1Name = "WBT 3P", Spacing = 4.8, NoSideStringers = 2, R_EH = 315, CrossSectionType = 1 };
+        var scenario = CSRHLoadScenarioEnum.SeaGoingCondition_HSR;
+        var condition = new CSRHLoadingCondition { Condition = LoadingTypeEnum.ReturnVoyage, TlcMid = 9 };
+        var loadCase = CSRHLoadCaseEnum.StaticCondition;
+        var common = new HSRCommonType { g = 9.81, rho_seawater = 1.025 };
+        var rlsdef = new RLOAD_SCENARIO { loadScenario = (short)scenario, Tlc = 9, TlcMid = 9 };
+        var lo = new RLOADS(); var loads = new HSRDesignLoadsType(); var dims = new CrossSectionDimensions();
+        var current = new CSRHCompartmentData { MinZ = 2000 }; var sea = new CSRHCompartmentData { IsExternal = true };
+        var section = Section();
+        section.lst = 14; section.hu_side = 2; section.hl_side = 3; section.bUseLst = true;
+        var pressures = new ListPressures();
+
+        CPSMrequirements_SideTrvRequirements.RunLinkCompiled(ref sideTrv, ref scenario, ref condition, ref loadCase, ref ship, ref common,
+            ref rlsdef, ref lo, ref loads, ref current, ref sea, ref pressures, ref section, ref dims, Service(new RuleErrorList()));
+
+        // no load in the compartment: only the sea side; static return voyage: SEA-2 at the scantling draught T = 12 m;
+        // points at x = Xm, y = B/2, z = 2 + 14 - 2/2 = 15 m (upper end) and 2 + 3/2 = 3.5 m (lower end)
+        Assert.That(pressures.Select(p => (p.LoadSet, p.Draught, p.X, p.Y, p.Z, p.External)), Is.EqualTo(new[]
+        {
+            ("SeaGoingCondition_HSR, ReturnVoyage, StaticCondition", 12.0, 100.0, 16000.0, 15000.0, true),
+            ("SeaGoingCondition_HSR, ReturnVoyage, StaticCondition", 12.0, 100.0, 16000.0, 3500.0, true),
+        }));
+    }
 }
