@@ -145,4 +145,39 @@ public class CSRHPsmAndDeckhouseTaskTests
             ("SeaGoingCondition_HSR, ReturnVoyage, StaticCondition", 12.0, 100.0, 16000.0, 3500.0, true),
         }));
     }
+    [Test]
+    public void VertWebFrameRequirements_LoadedCargoTankGivesTheWebDepthAndRecordsItsPressurePoints()
+    {
+        var compartments = new GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS().CCompartmentTable;
+        var row = compartments.NewCCompartment();
+        row.mName = "COT 3";
+        compartments.AddCCompartment(row);
+        var ship = new Ship();
+        var frame = new VertWebFrame { CrossSectionType = 1, bZonLbdg_vw = true, Xm = 100, Comp1Name = "COT 3", Spacing = 4.8, R_EH = 315 };
+        var scenario = CSRHLoadScenarioEnum.Static_DefaultCargoTankScenario;
+        var condition = new CSRHLoadingCondition { Condition = LoadingTypeEnum.ReturnVoyage, TlcMid = 9 };
+        condition.Loads.Add(new CSRHCompartmentLoadFatigue { CompartmentName = "COT 3", LoadType = GALDALOR.Nauticus.Hull.CsisModel.CompLoadTypeEnum.Liquid_Cargo });
+        var loadCase = CSRHLoadCaseEnum.StaticCondition;
+        var common = new HSRCommonType { g = 9.81, rho_seawater = 1.025 };
+        var rlsdef = new RLOAD_SCENARIO { loadScenario = (short)scenario, Tlc = 9, TlcMid = 9 };
+        var lo = new RLOADS(); var loads = new HSRDesignLoadsType(); var dims = new CrossSectionDimensions();
+        var tank = new CSRHCompartmentData { CsisComp = row, MinZ = 2000, MaxZ = 24000, yCg = 5, MaxY = 10000 };
+        var wing = new CSRHCompartmentData { MinZ = 2500, yCg = 14, MinY = 10000 };
+        var section = new CrossSectionMembers { lvw = 20, hu_lbhd = 2, hl_lbhd = 3, lbdg_vw = 18 };
+        var pressures = new ListPressures();
+        var errors = new RuleErrorList();
+
+        CPSMrequirements_VertWebFrameRequirements.RunLinkCompiled(ref frame, ref scenario, ref condition, ref loadCase, ref ship, ref common,
+            ref rlsdef, ref lo, ref loads, ref tank, ref wing, ref pressures, ref section, ref dims, Service(errors));
+
+        // web depth 0.14 l_bdg (cross section type 1) = 0.14 * 18, extent 0.2 l_bdg; the loaded tank's static design load set is TK-2,
+        // the wing tank's (no load) "-"; points at y = 10 m (the common boundary), z = 2 + 20 - 2/2 = 21 m and 2 + 3/2 = 3.5 m,
+        // on the wing side 2.5 + 20 - 1 = 21.5 m and 2.5 + 1.5 = 4 m
+        Assert.That((frame.WebDepth, frame.Zextent), Is.EqualTo((0.14 * 18, 0.2 * 18)).Within(1e-9));
+        Assert.That(pressures.Select(p => (p.LoadSet.Split(", ").Last(), p.X, p.Y, p.Z)), Is.EqualTo(new[]
+        {
+            ("TK-2", 100.0, 10000.0, 21000.0), ("TK-2", 100.0, 10000.0, 3500.0), ("-", 100.0, 10000.0, 21500.0), ("-", 100.0, 10000.0, 4000.0),
+        }));
+        Assert.That(errors.Entries, Is.Empty);
+    }
 }
