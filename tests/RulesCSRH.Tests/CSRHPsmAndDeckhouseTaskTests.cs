@@ -8,7 +8,7 @@ using Scripting;
 
 namespace RulesCSRH.Tests;
 
-/// <summary>The rules runtime's part: 066's PSM input and hull breadth tasks, 077's deck house bulkhead pressure task.</summary>
+/// <summary>The rules runtime's part: 066's PSM input and hull breadth tasks and its side transverse and vertical web frame jobs, 077's deck house bulkhead pressure task and its deck house job.</summary>
 public class CSRHPsmAndDeckhouseTaskTests
 {
     private static IRuleService Service(RuleErrorList errors)

@@ -13,7 +13,7 @@ using ScanGlobalULS = CSRH::Scripting.CCSRH_Aggregation_ScanGlobalULS;
 
 namespace RulesOther.Tests;
 
-/// <summary>108's hull-girder ULS aggregation: per-position summary of the intact/grounding/collision results the test writes.</summary>
+/// <summary>108's hull-girder ULS aggregation (per-position summary of the intact/grounding/collision results the test writes) and its PanelCalc aggregation job.</summary>
 public class CSRHAggregationTests
 {
     private static void Write<T>(string file, string group, string table, List<T> rows, HDF5Mode mode)
