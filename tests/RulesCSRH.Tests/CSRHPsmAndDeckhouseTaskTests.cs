@@ -8,7 +8,7 @@ using Scripting;
 
 namespace RulesCSRH.Tests;
 
-/// <summary>The rules runtime's part: 066's PSM input and hull breadth tasks, 077's deck house bulkhead pressure task.</summary>
+/// <summary>The rules runtime's part: 066's PSM input and hull breadth tasks and its side transverse and vertical web frame jobs, 077's deck house bulkhead pressure task and its deck house job.</summary>
 public class CSRHPsmAndDeckhouseTaskTests
 {
     private static IRuleService Service(RuleErrorList errors)
@@ -84,5 +84,100 @@ public class CSRHPsmAndDeckhouseTaskTests
 
         Assert.That(loadSet, Is.EqualTo("Minimum pressure"));
         Assert.That(pMax, Is.EqualTo(0.0));
+    }
+    [Test]
+    public void DeckhouseLoop_WheelhouseTopTierGetsItsPlatingStiffenerAndGirderRequirements()
+    {
+        var ship = new Ship();
+        ship.MainDimensions.L = 100; ship.MainDimensions.D = 20;
+        var houses = new ListDeckhouseData();
+        houses.Add(new DeckhouseData { Tier = 1, height = 2.8, wheelhouseTop = "Y", exposedDeck = "Y", XmAft = 10, XmFwd = 20, dhBreadth_aft = 12 });
+        for (int i = 2; i <= 10; i++) houses.Add(new DeckhouseData { Tier = i });   // ten tier slots; no height, no tier
+        var platings = new ListDeckPlating
+        {
+            new() { Tier = 1, protBySheath = "N", sigYd_plate = 235, sigYd_stiffener = 315, sigYd_girder = 235, stiffSpacing = 600, stiffL_bdg = 2.4,
+                stiffL_shr = 2.4, stiffIsFixed = "N", girderSpacing = 2.4, girderL_bdg = 6, girderL_shr = 6, girderIsFixed = "Y" },
+        };
+        ListBulkhead fwd = new(), side = new(), aft = new();
+        int calcType = 1;
+        var errors = new RuleErrorList();
+
+        CCSRH_DeckHouses_DeckhouseLoop.RunLinkCompiled(ref ship, ref houses, ref platings, ref fwd, ref side, ref aft, ref calcType, Service(errors));
+
+        var p = platings[0];
+        // k = 1 (235 N/mm2), 0.78 (315); L1 = 100: t_exp = 7.5 sqrt(k s / (470 + 1.67 L1)), t_unexp = max(0.9 t_exp, 5.5);
+        // wheelhouse top P = 12.5 kN/m2; stiffener (simply supported) c = 0.75, Z = P c k s l^2, ma = 0.204 a (4 - a^2) with a = 0.6 / 2.4,
+        // A = 0.05 (1 - 0.817 ma) P k s l; girder (fixed) c = 0.55, Z = P c k S l^2, A = 0.05 P k S l
+        Assert.That(new[] { p.tgr_exp, p.tgr_unexp, p.stiffZgr, p.stiffAgr_shr, p.girderZgr, p.girderAgr_shr }, Is.EqualTo(new[]
+        {
+            7.5 * Math.Sqrt(600 / 637.0), 0.9 * 7.5 * Math.Sqrt(600 / 637.0), 12.5 * 0.75 * 0.78 * 0.6 * 2.4 * 2.4,
+            0.05 * (1 - 0.817 * 0.204 * 0.25 * (4 - 0.0625)) * 12.5 * 0.78 * 0.6 * 2.4, 12.5 * 0.55 * 2.4 * 36, 0.05 * 12.5 * 2.4 * 6,
+        }).Within(1e-9));
+        // the load point: the aft end at half the deck house breadth, at D + the tier height
+        Assert.That((p.designP, p.desLoadSet, p.xLoadPoint, p.yLoadPoint, p.zLoadPoint), Is.EqualTo((12.5, "WheelHouseTop", 10.0, 6.0, 22.8)));
+        Assert.That(errors.Entries, Is.Empty);
+    }
+    [Test]
+    public void SideTrvRequirements_ReturnVoyageRecordsTheSeaPressurePointsAtTheScantlingDraught()
+    {
+        var ship = new Ship();
+        ship.MainDimensions.L = 196; ship.MainDimensions.B = 32; ship.MainDimensions.T = 12;
+        var sideTrv = new SideTransverse { thisType = PSMtype.SIDE_TRV, Xm = 100, Comp1Name = "WBT 3P", Spacing = 4.8, NoSideStringers = 2, R_EH = 315, CrossSectionType = 1 };
+        var scenario = CSRHLoadScenarioEnum.SeaGoingCondition_HSR;
+        var condition = new CSRHLoadingCondition { Condition = LoadingTypeEnum.ReturnVoyage, TlcMid = 9 };
+        var loadCase = CSRHLoadCaseEnum.StaticCondition;
+        var common = new HSRCommonType { g = 9.81, rho_seawater = 1.025 };
+        var rlsdef = new RLOAD_SCENARIO { loadScenario = (short)scenario, Tlc = 9, TlcMid = 9 };
+        var lo = new RLOADS(); var loads = new HSRDesignLoadsType(); var dims = new CrossSectionDimensions();
+        var current = new CSRHCompartmentData { MinZ = 2000 }; var sea = new CSRHCompartmentData { IsExternal = true };
+        var section = Section();
+        section.lst = 14; section.hu_side = 2; section.hl_side = 3; section.bUseLst = true;
+        var pressures = new ListPressures();
+
+        CPSMrequirements_SideTrvRequirements.RunLinkCompiled(ref sideTrv, ref scenario, ref condition, ref loadCase, ref ship, ref common,
+            ref rlsdef, ref lo, ref loads, ref current, ref sea, ref pressures, ref section, ref dims, Service(new RuleErrorList()));
+
+        // no load in the compartment: only the sea side; static return voyage: SEA-2 at the scantling draught T = 12 m;
+        // points at x = Xm, y = B/2, z = 2 + 14 - 2/2 = 15 m (upper end) and 2 + 3/2 = 3.5 m (lower end)
+        Assert.That(pressures.Select(p => (p.LoadSet, p.Draught, p.X, p.Y, p.Z, p.External)), Is.EqualTo(new[]
+        {
+            ("SeaGoingCondition_HSR, ReturnVoyage, StaticCondition", 12.0, 100.0, 16000.0, 15000.0, true),
+            ("SeaGoingCondition_HSR, ReturnVoyage, StaticCondition", 12.0, 100.0, 16000.0, 3500.0, true),
+        }));
+    }
+    [Test]
+    public void VertWebFrameRequirements_LoadedCargoTankGivesTheWebDepthAndRecordsItsPressurePoints()
+    {
+        var compartments = new GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS().CCompartmentTable;
+        var row = compartments.NewCCompartment();
+        row.mName = "COT 3";
+        compartments.AddCCompartment(row);
+        var ship = new Ship();
+        var frame = new VertWebFrame { CrossSectionType = 1, bZonLbdg_vw = true, Xm = 100, Comp1Name = "COT 3", Spacing = 4.8, R_EH = 315 };
+        var scenario = CSRHLoadScenarioEnum.Static_DefaultCargoTankScenario;
+        var condition = new CSRHLoadingCondition { Condition = LoadingTypeEnum.ReturnVoyage, TlcMid = 9 };
+        condition.Loads.Add(new CSRHCompartmentLoadFatigue { CompartmentName = "COT 3", LoadType = GALDALOR.Nauticus.Hull.CsisModel.CompLoadTypeEnum.Liquid_Cargo });
+        var loadCase = CSRHLoadCaseEnum.StaticCondition;
+        var common = new HSRCommonType { g = 9.81, rho_seawater = 1.025 };
+        var rlsdef = new RLOAD_SCENARIO { loadScenario = (short)scenario, Tlc = 9, TlcMid = 9 };
+        var lo = new RLOADS(); var loads = new HSRDesignLoadsType(); var dims = new CrossSectionDimensions();
+        var tank = new CSRHCompartmentData { CsisComp = row, MinZ = 2000, MaxZ = 24000, yCg = 5, MaxY = 10000 };
+        var wing = new CSRHCompartmentData { MinZ = 2500, yCg = 14, MinY = 10000 };
+        var section = new CrossSectionMembers { lvw = 20, hu_lbhd = 2, hl_lbhd = 3, lbdg_vw = 18 };
+        var pressures = new ListPressures();
+        var errors = new RuleErrorList();
+
+        CPSMrequirements_VertWebFrameRequirements.RunLinkCompiled(ref frame, ref scenario, ref condition, ref loadCase, ref ship, ref common,
+            ref rlsdef, ref lo, ref loads, ref tank, ref wing, ref pressures, ref section, ref dims, Service(errors));
+
+        // web depth 0.14 l_bdg (cross section type 1) = 0.14 * 18, extent 0.2 l_bdg; the loaded tank's static design load set is TK-2,
+        // the wing tank's (no load) "-"; points at y = 10 m (the common boundary), z = 2 + 20 - 2/2 = 21 m and 2 + 3/2 = 3.5 m,
+        // on the wing side 2.5 + 20 - 1 = 21.5 m and 2.5 + 1.5 = 4 m
+        Assert.That((frame.WebDepth, frame.Zextent), Is.EqualTo((0.14 * 18, 0.2 * 18)).Within(1e-9));
+        Assert.That(pressures.Select(p => (p.LoadSet.Split(", ").Last(), p.X, p.Y, p.Z)), Is.EqualTo(new[]
+        {
+            ("TK-2", 100.0, 10000.0, 21000.0), ("TK-2", 100.0, 10000.0, 3500.0), ("-", 100.0, 10000.0, 21500.0), ("-", 100.0, 10000.0, 4000.0),
+        }));
+        Assert.That(errors.Entries, Is.Empty);
     }
 }
