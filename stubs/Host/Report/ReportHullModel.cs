@@ -209,8 +209,11 @@ namespace GALDALOR.Nauticus.Hull.Model
 
         /// <summary>The positions a task was calculated at in the file, in the order first recorded.</summary>
         public string[] GetCalculatedPositions(string file, string task)
-            => Runs.Keys.Where(k => k.StartsWith(Key(file, task)) && !k.EndsWith("|end") && k.Length > Key(file, task).Length)
-                .Select(k => k.Substring(Key(file, task).Length)).ToArray();
+        {
+            var prefix = Key(file, task);
+            return Runs.Keys.Where(k => k.StartsWith(prefix) && !k.EndsWith("|end") && k.Length > prefix.Length)
+                .Select(k => k.Substring(prefix.Length)).ToArray();
+        }
 
         public string CalculationTime(string file, string task, string position)
             => Runs.TryGetValue(Key(file, task, position), out var t) ? t.ToString(CultureInfo.InvariantCulture) : "";
