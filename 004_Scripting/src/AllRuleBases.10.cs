@@ -146,6 +146,7 @@ Pwetmin
             return result;
         }
 
+#if !HSLC // the HSLC project builds 007's form (007_Scripting/src/AllRuleBases.4.cs)
         public bool Psea_Pt3_Ch1_Sc3_351_OK( GALDALOR.Nauticus.Hull.Model.Ship shipHM, int TierFront, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, double alpha_tier, double xR, double z, out double h0, out double Pmin, out double Psea)
         {            
             bool result = false;
@@ -341,6 +342,7 @@ h0, Pmin, Psea
 
             return result;
         }
+#endif
 
         public bool a_factor_Pt3_Ch1_Sc3_351_OK( GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, int TierFront, double z, out double a)
         {            
@@ -420,6 +422,7 @@ a
             return result;
         }
 
+#if !HSLC // the HSLC project builds 007's form (007_Scripting/src/AllRuleBases.4.cs)
         public bool ks_factor_Pt3_Ch1_Sc3_351_OK( GALDALOR.Nauticus.Hull.Model.Ship shipHM, double xR, out double ks)
         {            
             bool result = false;
@@ -601,6 +604,7 @@ ks
 
             return result;
         }
+#endif
 
         public bool Pbhd_Pt3_Ch1_Sec3_353_OK( GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.RUNAVCompartmentData compData, GALDALOR.Nauticus.Hull.Model.RUNAVCompartmentLoad compLoad, double yl, double zl, bool isWatertight, out double Pbhd)
         {            
@@ -1043,6 +1047,7 @@ lt, Pwash
             return result;
         }
 
+#if !HSLC // the HSLC project builds 007's form (007_Scripting/src/AllRuleBases.4.cs)
         public bool Pdeck_Pt3_Ch1_Sc3_371_OK( GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, double xR, out double q, out double Pdeck)
         {            
             bool result = false;
@@ -1156,7 +1161,9 @@ q, Pdeck
 
             return result;
         }
+#endif
 
+#if !HSLC // the HSLC project builds 007's form (007_Scripting/src/AllRuleBases.4.cs)
         public bool maxPressureAndIndexAndRulePressureCode_OK(ListDouble pressureList, ListInt indexList, ListString rulePressureCodeList, out double maxPressure, out int index, out string rulePressureCode)
         {            
             bool result = false;
@@ -1233,6 +1240,7 @@ maxPressure, index, rulePressureCode
 
             return result;
         }
+#endif
 
         public bool DesignLoadSet_OK(GALDALOR.Nauticus.Hull.CsisModel.CompLoadTypeEnum loadType, GALDALOR.Nauticus.Hull.Basis.CSRCompartmentTypeEnum compType, GALDALOR.Nauticus.Hull.CsisModel.Enums.LoadingTypeEnum condition, GALDALOR.Nauticus.Hull.Model.RUNAVLoadScenarioEnum scenario, bool externalPressureOtherSide, GALDALOR.Nauticus.Hull.Model.Ship shipHM, out string designLoadSet)
         {            

@@ -26,6 +26,7 @@ namespace Scripting
     public partial class AllRuleBases
     {
         #region Rule Pt3_Ch1_Sc3_381_OK
+#if !HSLC // the HSLC project builds 007's form (007_Scripting/src/AllRuleBases.4.cs)
         /// <summary>
         /// Estimate pressure due to heavy unit load
         /// <list type="number">
@@ -101,6 +102,7 @@ namespace Scripting
             return _returnValue;
             
         }
+#endif
         #endregion
 
         #region Rule Pt3_Ch1_Sc3_351_OK
@@ -233,6 +235,7 @@ namespace Scripting
         #endregion
 
         #region Rule Pt3_Ch1_Sc3_371_OK
+#if !HSLC // the HSLC project builds 007's form (007_Scripting/src/AllRuleBases.5.cs)
         /// <summary>
         /// Pressure on deck and bottom
         /// The pressure on deck is not to be less than:
@@ -310,6 +313,7 @@ namespace Scripting
             return _returnValue;
             
         }
+#endif
         #endregion
 
         #region Rule p_Pt5_Ch2_Sc3_111_OK
@@ -448,6 +452,7 @@ namespace Scripting
         ///  else p0 = 120 * sqrt(Q + 3)
         /// </summary>
 
+#if !HSLC // the HSLC project builds 007's form (007_Scripting/src/AllRuleBases.5.cs)
         public bool p0_Pt5_Ch2_Sc3_112_OK(double p0_user, double Q, bool cargoHandlingVehicles,
             out double p0)
         {
@@ -491,12 +496,14 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "p0" }, new object[] { p0 });
             return _returnValue;
         }
+#endif
         #endregion
         #region Rule w_Pt5_Ch2_Sc3_112_OK
         /// <summary>
         /// w ={1|1.2|1.27}
         /// </summary>
 
+#if !HSLC // the HSLC project builds 007's form (007_Scripting/src/AllRuleBases.5.cs)
         public bool w_Pt5_Ch2_Sc3_112_OK(int nWheels,
             out double w)
         {
@@ -539,6 +546,7 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "w" }, new object[] { w });
             return _returnValue;
         }
+#endif
         #endregion
 
 
@@ -548,6 +556,7 @@ namespace Scripting
         /// <br/>
         /// </summary>
 
+#if !HSLC // the HSLC project builds 007's form (007_Scripting/src/AllRuleBases.5.cs)
         public bool t_Pt5_Ch2_Sc3_121_OK(Ship shipHM, double p, double sigma, double s, double l, 
             double Q, double p0_user, double a_user, double b_user, int n0, int nWheels,
             bool cargoHandlingVehicles, bool axleParallelToStiff,
@@ -613,6 +622,7 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "ka", "m", "t" }, new object[] { ka, m, t });
             return _returnValue;
         }
+#endif
         #endregion
 
         #region Rule a_Pt5_Ch2_Sc3_112_OK
@@ -635,6 +645,7 @@ namespace Scripting
         /// </list>
         /// </summary>
 
+#if !HSLC // the HSLC project builds 007's form (007_Scripting/src/AllRuleBases.5.cs)
         public bool a_Pt5_Ch2_Sc3_112_OK(double a_user, double Q, double p0_user, double s, int n0,
                                         int nWheels, bool isPlating, bool cargoHandlingVehicles, bool axleParallelToStiff,
             out double a)
@@ -683,6 +694,7 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "a" }, new object[] { a });
             return _returnValue;
         }
+#endif
         #endregion
 
         #region Rule b_Pt5_Ch2_Sc3_112_OK
@@ -705,6 +717,7 @@ namespace Scripting
         /// </list>
         /// </summary>
 
+#if !HSLC // the HSLC project builds 007's form (007_Scripting/src/AllRuleBases.5.cs)
         public bool b_Pt5_Ch2_Sc3_112_OK(double b_user, double Q, double p0_user, double s, int n0,
                                         int nWheels, bool isPlating, bool cargoHandlingVehicles, bool axleParallelToStiff,
             out double b)
@@ -751,6 +764,7 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "b" }, new object[] { b });
             return _returnValue;
         }
+#endif
         #endregion
         #region Rule k_Pt5_Ch2_Sc3_112_OK
         /// <summary>
@@ -772,6 +786,7 @@ namespace Scripting
         /// </list>
         /// </summary>
 
+#if !HSLC // the HSLC project builds 007's form (007_Scripting/src/AllRuleBases.5.cs)
         public bool k_Pt5_Ch2_Sc3_112_OK(double Q, double p0_user, double s, double w, int n0,
                                         int nWheels, bool cargoHandlingVehicles, bool axleParallelToStiff, bool isPlating,
             out double k)
@@ -822,6 +837,7 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "k" }, new object[] { k });
             return _returnValue;
         }
+#endif
         #endregion
 
         #region Rule k1_Pt5_Ch2_Sc3_112_OK
@@ -829,6 +845,7 @@ namespace Scripting
         /// k1 = 1.
         /// </summary>
 
+#if !HSLC // the HSLC project builds 007's form (007_Scripting/src/AllRuleBases.5.cs)
         public bool k1_Pt5_Ch2_Sc3_112_OK(int nWheels,
                                         bool axleParallelToStiff,
             out double k1)
@@ -874,6 +891,7 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "k1" }, new object[] { k1 });
             return _returnValue;
         }
+#endif
         #endregion
 
         #region Rule k2_Pt5_Ch2_Sc3_112_OK
@@ -885,6 +903,7 @@ namespace Scripting
         ///         = Q/k2
         /// </summary>
 
+#if !HSLC // the HSLC project builds 007's form (007_Scripting/src/AllRuleBases.5.cs)
         public bool k2_Pt5_Ch2_Sc3_112_OK(double Q, double p0_user, double s, 
             int n0, int nWheels, bool cargoHandlingVehicles, 
             out double k2_factor, out double k2)
@@ -934,12 +953,14 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "k2_factor", "k2" }, new object[] { k2_factor, k2 });
             return _returnValue;
         }
+#endif
         #endregion
         #region Rule A_area_Pt5_Ch2_Sc3_112_OK
         /// <summary>
         /// AW = g·nw·Q/(n0 · p0)
         /// </summary>
 
+#if !HSLC // the HSLC project builds 007's form (007_Scripting/src/AllRuleBases.5.cs)
         public bool A_area_Pt5_Ch2_Sc3_112_OK(double Q, double p0_user, int n0,
             int nWheels, bool cargoHandlingVehicles, 
             out double A)
@@ -986,6 +1007,7 @@ namespace Scripting
                 rts.ExitPredicate(new string[] { "A" }, new object[] { A });
             return _returnValue;
         }
+#endif
         #endregion
 
 

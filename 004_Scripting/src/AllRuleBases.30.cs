@@ -269,6 +269,7 @@ public partial class AllRuleBases{
             rts.ExitPredicate(new string[] {"l_shr" }, new object[] {l_shr });
         return return_value;
     }
+#if !HSLC // the HSLC project builds 007's form (007_Scripting/src/AllRuleBases.3.cs)
     public bool EffectiveBendingSpan(GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrGeneralStiffener prStiffener, out double l_bdg)
     {
         var return_value = false;
@@ -309,6 +310,7 @@ public partial class AllRuleBases{
             rts.ExitPredicate(new string[] {"l_bdg" }, new object[] {l_bdg });
         return return_value;
     }
+#endif
     public bool StiffenerLocation_m_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, bool IsWatertight, bool Vertical, bool Longitudinal, out RuleInterfaces.RU_NAV.EnumStiffenerLocation location)
     {
         var return_value = false;

@@ -285,6 +285,7 @@ namespace Scripting
             }
             return result;
         }
+#if !HSLC // the HSLC project builds 007's form (007_Scripting/src/AllRuleBases.cs.cs)
         /// <summary>
         /// Still-water bending moment for twin hulls. It returns false unless there are two hulls
         /// and L is at least 50.
@@ -676,6 +677,7 @@ namespace Scripting
             }
             return result;
         }
+#endif
         /// <summary>
         /// Vertical acceleration at the centre of gravity in three speed regimes, chosen by
         /// V/sqrt(L): at least 10.86, at least 3, and below 3.
@@ -772,6 +774,7 @@ namespace Scripting
             }
             return result;
         }
+#if !HSLC // the HSLC project builds 007's form (007_Scripting/src/AllRuleBases.cs.cs)
         /// <summary>
         /// Hull-type factor kh from Table 3. This rule always returns true.
         /// </summary>
@@ -936,6 +939,7 @@ namespace Scripting
             }
             return result;
         }
+#endif
         /// <summary>
         /// Rule factor c. It is 0.36 for patrol notations and 0.24 otherwise. This rule always
         /// returns true.
@@ -995,6 +999,7 @@ namespace Scripting
             }
             return result;
         }
+#if !HSLC // the HSLC project builds 007's form (007_Scripting/src/AllRuleBases.cs.cs)
         /// <summary>
         /// Service-area factor cRW. It falls as the unrestricted range grows and defaults to 1 for
         /// unlisted codes. This rule always returns true.
@@ -1297,5 +1302,6 @@ namespace Scripting
             }
             return result;
         }
+#endif
     }
 }

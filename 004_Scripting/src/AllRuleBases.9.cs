@@ -82,6 +82,7 @@ namespace Scripting
             return __result;
         }
 
+#if !HSLC // the HSLC project builds 007's form (007_Scripting/src/AllRuleBases.cs.cs)
         /// <summary>
         /// Always returns true and leaves Hs at 0. Callers get no value for Hs from this method.
         /// </summary>
@@ -106,6 +107,7 @@ namespace Scripting
             if (__expandedLog) rts.ExitPredicate(new [] { "Hs" }, new object[] { Hs });
             return __result;
         }
+#endif
 
         /// <summary>
         /// Wave coefficient. Returns false only when no f_r table entry exists for the service

@@ -6,7 +6,6 @@ namespace Scripting
 {
     public partial class AllRuleBases
     {
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
         public bool EffectiveBendingSpan(GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrGeneralStiffener prStiffener, out double l_bdg)
         {
             // Each method returns true even when its body throws. The exception is only logged and
@@ -59,7 +58,6 @@ namespace Scripting
 
             return retVal;
         }
-#endif
         public bool StiffenerLocation_m_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, bool IsWatertight, bool IsTank, bool Vertical, bool Longitudinal, out RuleInterfaces.HSLC.EnumStiffenerLocation location)
         {
             bool retVal = false;

@@ -27,7 +27,6 @@ namespace Scripting
 {
 	public partial class AllRuleBases
 	{
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 		public bool Psea_Pt3_Ch1_Sc3_351_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, int TierFront, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, double alpha_tier, double xR, double z, out double h0, out double Pmin, out double Psea)
 		{
 			bool b = false;
@@ -149,9 +148,8 @@ namespace Scripting
 			if (dbg) this.rts.ExitPredicate(new string[] { "h0", "Pmin", "Psea" }, new Object[] { h0, Pmin, Psea });
 			return b;
 		}
-#endif
 		
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
+#if HSLC_TABLES // 007's HSLC form: its tables on HSLC locations and service codes are in no part; the HSLC build keeps 004's
 		public bool a_factor_Pt3_Ch1_Sc3_351_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, int TierFront, double z, out double a)
 		{
 			bool b = false;
@@ -180,7 +178,6 @@ namespace Scripting
 		}
 #endif
 		
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 		public bool ks_factor_Pt3_Ch1_Sc3_351_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double xR, out double ks)
 		{
 			bool b = false;
@@ -288,7 +285,6 @@ namespace Scripting
 			if (dbg) this.rts.ExitPredicate(new string[] { "ks" }, new Object[] { ks });
 			return b;
 		}
-#endif
 		
 		public bool Pbhd_Pt3_Ch1_Sec3_353_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, GALDALOR.Nauticus.Hull.Model.HSLCCompartmentData compData, GALDALOR.Nauticus.Hull.Model.HSLCCompartmentLoad compLoad, double yl, double zl, bool isWatertight, out double Pbhd)
 		{
@@ -397,7 +393,7 @@ namespace Scripting
 			return b;
 		}
 		
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
+#if HSLC_TABLES // 007's HSLC form: its tables on HSLC locations and service codes are in no part; the HSLC build keeps 004's
 		public bool Pmin_Pt3_Ch1_Sc3_351_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, int TierFront, double z, double alpha_tier, out double Pmin)
 		{
 			bool b = false;
@@ -472,7 +468,6 @@ namespace Scripting
 			return b;
 		}
 		
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 		public bool Pdeck_Pt3_Ch1_Sc3_371_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, double xR, out double q, out double Pdeck)
 		{
 			bool b = false;
@@ -526,9 +521,7 @@ namespace Scripting
 			if (dbg) this.rts.ExitPredicate(new string[] { "q", "Pdeck" }, new Object[] { q, Pdeck });
 			return b;
 		}
-#endif
 		
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 		public bool maxPressureAndIndexAndRulePressureCode_OK(ListDouble pressureList, ListInt indexList, ListString rulePressureCodeList, out double maxPressure, out int index, out String rulePressureCode)
 		{
 			bool b = false;
@@ -555,7 +548,6 @@ namespace Scripting
 			if (dbg) this.rts.ExitPredicate(new string[] { "maxPressure", "index", "rulePressureCode" }, new Object[] { maxPressure, index, rulePressureCode });
 			return b;
 		}
-#endif
 		
 		public bool DesignLoadSet_OK(GALDALOR.Nauticus.Hull.CsisModel.CompLoadTypeEnum loadType, GALDALOR.Nauticus.Hull.Basis.CSRCompartmentTypeEnum compType, GALDALOR.Nauticus.Hull.CsisModel.Enums.LoadingTypeEnum condition, GALDALOR.Nauticus.Hull.Model.HSLCLoadScenarioEnum scenario, bool externalPressureOtherSide, GALDALOR.Nauticus.Hull.Model.Ship shipHM, out String designLoadSet)
 		{
@@ -620,7 +612,7 @@ namespace Scripting
 			return b;
 		}
 		
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
+#if HSLC_TABLES // 007's HSLC form: its tables on HSLC locations and service codes are in no part; the HSLC build keeps 004's
 		public bool min_sea_pressure_Pt3_Ch1_Sc3_351_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, int TierFront, double alpha_tier, double z, out double Pmin)
 		{
 			bool b = false;
@@ -662,7 +654,6 @@ namespace Scripting
 		}
 #endif
 		
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 		public bool Pheavy_unit_Pt3_Ch1_Sc3_381_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling prLocalScantling, double xR, double M, out double Pheavy)
 		{
 			bool b = false;
@@ -707,7 +698,6 @@ namespace Scripting
 			if (dbg) this.rts.ExitPredicate(new string[] { "Pheavy" }, new Object[] { Pheavy });
 			return b;
 		}
-#endif
 		
 		public bool h_b_HSLC_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.HSLCCompartmentData compData, GALDALOR.Nauticus.Hull.Model.HSLCCompartmentLoad compLoad, double y, double z, out double h_b)
 		{

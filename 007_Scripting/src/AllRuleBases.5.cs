@@ -156,7 +156,7 @@ Psea = Psea_;
 			}
 			return calculationok;
 		}
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases.11.cs
+#if HSLC_TABLES // 007's HSLC form: its tables on HSLC locations and service codes are in no part; the HSLC build keeps 004's
 		public bool RC_min_sea_pressure_Pt3_Ch1_Sc3_351_OK(Ship shipHM,MEnumLevel1 level1Pos,int TierFront, double alpha_tier, double z, out double Pmin)
 		{
 			bool calculationok = false;
@@ -228,6 +228,8 @@ Pmin = Pmin_;
 			}
 			return calculationok;
 		}
+#endif
+#if HSLC_TABLES // 007's HSLC form: its tables on HSLC locations and service codes are in no part; the HSLC build keeps 004's
 		public bool RC_a_factor_Pt3_Ch1_Sc3_351_OK(Ship shipHM, MEnumLevel1 level1Pos, int TierFront, double z, out double a)
 		{
 			bool calculationok = false;
@@ -290,6 +292,7 @@ a = a_;
 			}
 			return calculationok;
 		}
+#endif
 		public bool RC_Pdeck_Pt3_Ch1_Sc3_371_OK(Ship shipHM, MEnumLevel1 level1Position, double xR, out double q, out double Pdeck)
 		{
 			bool calculationok = false;
@@ -373,7 +376,6 @@ Pdeck = Pdeck_;
 			}
 			return calculationok;
 		}
-#endif
 		public bool p_Pt5_Ch2_Sc3_111_OK(Ship shipHM, HSLCLoadCaseEnum loadCase, double xR, double Q, double a, double b, int n0, out double p)
 		{
 			bool calculationok = false;
@@ -507,7 +509,6 @@ p = p_;
 			}
 			return calculationok;
 		}
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases.11.cs
 		public bool p0_Pt5_Ch2_Sc3_112_OK(double p0_user, double Q, bool cargoHandlingVehicles, out double p0)
 		{
 			bool calculationok = false;
@@ -1167,6 +1168,5 @@ A = A_;
 			}
 			return calculationok;
 		}
-#endif
 	}
 }

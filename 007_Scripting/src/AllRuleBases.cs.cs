@@ -18,7 +18,6 @@ namespace Scripting
 {
 public partial class AllRuleBases
 {
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 /// <summary>
 /// Twin-hull still-water bending moment, applied only to two hulls with L of at least 50. Returns
 /// false otherwise, leaving Ms0 at 0.
@@ -97,9 +96,7 @@ rts.ExitPredicate(new string[]{"Ms0"}, new object[]{Ms0});
 
 return res_MB_twin_SW_Pt3_Ch1_Sc4_225_OK;
 }
-#endif
 
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 /// <summary>
 /// Twin-hull shear force. It divides displacement times the acg value by kb from the Table1
 /// factors.
@@ -165,9 +162,7 @@ rts.ExitPredicate(new string[]{"S"}, new object[]{S});
 
 return res_Q_twin_S_Pt3_Ch1_Sc4_223_OK;
 }
-#endif
 
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 /// <summary>
 /// Twin-hull pitch connecting moment, Mp = Δ·acg·L/8. Example: Δ 100, acg 9.81, L 30 gives 3678.75.
 /// </summary>
@@ -229,9 +224,7 @@ rts.ExitPredicate(new string[]{"Mp"}, new object[]{Mp});
 
 return res_MB_twin_Pitch_Pt3_Ch1_Sc4_231_OK;
 }
-#endif
 
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 /// <summary>
 /// Twin-hull torsional moment, Mt = Δ·acg·Bdist/4, using the full Bdist.
 /// </summary>
@@ -293,9 +286,7 @@ rts.ExitPredicate(new string[]{"Mt"}, new object[]{Mt});
 
 return res_MB_twin_torsional_Pt3_Ch1_Sc4_241_OK;
 }
-#endif
 
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 /// <summary>
 /// SWATH/twin bending moment. It is gated on two hulls and on the SlenderCatamaran hull type.
 /// </summary>
@@ -375,7 +366,6 @@ rts.ExitPredicate(new string[]{"Ms"}, new object[]{Ms});
 
 return res_MB_twin_SWATH_Pt3_Ch1_Sc4_222_OK;
 }
-#endif
 
 /// <summary>
 /// Vertical acceleration at the centre of gravity, chosen from three speed regimes by V/√L. Its
@@ -464,7 +454,6 @@ rts.ExitPredicate(new string[]{"acgi"}, new object[]{acgi});
 return result_acgi_Pt3_Ch1_Sc3_221_OK;
 }
 
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 /// <summary>
 /// Hull-type factor kh. It defaults to 1.00 for any type not listed and always returns true.
 /// </summary>
@@ -528,9 +517,7 @@ rts.ExitPredicate(new string[]{"kh"}, new object[]{kh});
 
 return result_Hulltype_Pt3_Ch1_Sc3_221Table3_OK;
 }
-#endif
 
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 /// <summary>
 /// Design vertical acceleration acg. It is built from cHSLC·cRW·(V/√L)·g, then raised to the design
 /// value and the lower limit, and capped at 6g.
@@ -609,7 +596,6 @@ rts.ExitPredicate(new string[]{"acg"}, new object[]{acg});
 
 return res_acg_Pt3_Ch1_Sc3_221_OK;
 }
-#endif
 
 /// <summary>
 /// Patrol notations use 0.36; all others use 0.24.
@@ -662,7 +648,6 @@ rts.ExitPredicate(new string[]{"cHSLC"}, new object[]{cHSLC});
 return res_cHSLC_Pt3_Ch1_Sc3_221_OK;
 }
 
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 /// <summary>
 /// Restricted-service reduction factor, 1.00 unless the service code matches one listed below.
 /// </summary>
@@ -732,9 +717,7 @@ rts.ExitPredicate(new string[]{"cRW"}, new object[]{cRW});
 
 return res_cRW_Pt3_Ch1_Sc3_221_OK;
 }
-#endif
 
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 /// <summary>
 /// Vertical acceleration along the length, av = kv·acg at position xR.
 /// </summary>
@@ -785,9 +768,7 @@ rts.ExitPredicate(new string[]{"av"}, new object[]{av});
 
 return res_av_Pt3_Ch1_Sc3_222_OK;
 }
-#endif
 
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 /// <summary>
 /// kv is 1.0 up to midships (xR/L ≤ 0.5), then rises linearly, reaching 2.0 at xR = L. Example:
 /// xR/L 0.75 gives kv 1.5.
@@ -849,9 +830,7 @@ rts.ExitPredicate(new string[]{"kv"}, new object[]{kv});
 
 return res_kv_Pt3_Ch1_Sc3_222_OK;
 }
-#endif
 
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 /// <summary>
 /// Longitudinal acceleration: acg/6, floored at 0.25g. Example: acg 12 gives 2.0, so the floor of
 /// 2.4525 applies.
@@ -911,7 +890,6 @@ rts.ExitPredicate(new string[]{"ali"}, new object[]{ali});
 
 return res_ali_Pt3_Ch1_Sc3_231_OK;
 }
-#endif
 
 /// <summary>
 /// Transverse acceleration at height z from the roll period, the roll angle and the lever arm about
@@ -1002,7 +980,6 @@ rts.ExitPredicate(new string[]{"theta_r", "r_r", "T_R", "at", "atStatic"}, new o
 return res_at_Pt3_Ch1_Sc3_232_OK;
 }
 
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
 public bool HS_Pt3_Ch1_Sc3_212_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double Hs)
 {
 bool result_HS_Pt3_Ch1_Sc3_212_OK = false;
@@ -1041,7 +1018,6 @@ rts.ExitPredicate(new string[]{"Hs"}, new object[]{Hs});
 
 return result_HS_Pt3_Ch1_Sc3_212_OK;
 }
-#endif
 
 /// <summary>
 /// Wave height at 0.7 times the speed. It is found by solving the acgi regime formulas for Hs, with

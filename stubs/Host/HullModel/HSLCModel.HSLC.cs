@@ -58,6 +58,14 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
     }
 }
 
+namespace GALDALOR.Nauticus.Hull.CsisModel
+{
+    public enum HSLCRestrictedServiceTypes
+    {
+        L12to20FormerHSCCarPassenger, L30to90Offshore, OverL20FormerHSCCarPassenger, OverL30OffshorePassenger, OverL9FormerHSCCarPassengerHighSpeed, OverL9FormerHSCCarPassengerLimitedSpeed
+    }
+}
+
 namespace GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent
 {
     public class ListPrPlate : List<PrPlate> { }
@@ -70,6 +78,7 @@ namespace GALDALOR.Nauticus.Hull.Model
         /// <summary>Whether the craft is a crew boat (HSLC deck loads).</summary>
         public bool IsCrew { get; set; }
         public GALDALOR.Nauticus.Hull.CsisModel.Enums.HSLCHullTypeEnums HSLC_HullType { get; set; }
+        public GALDALOR.Nauticus.Hull.CsisModel.HSLCRestrictedServiceTypes HSLCServiceCode { get; set; }
     }
 }
 
