@@ -11,6 +11,20 @@ public class RV5PermissibleStressTests
         return AllRuleBases.Instance;
     }
 
+    // Material factor k through the host's cross-section material library: the rule code's table, not 235 / ReH.
+    [Test]
+    public void MaterialFactorK_FollowsTheRuleTableForHighTensileSteel()
+    {
+        var rules = Rules();
+        var steel = GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType.HighTensile;
+
+        rules.MaterialFactor_k_OK(steel, 315, 440, "VL-32", out var k315);
+        rules.MaterialFactor_k_OK(steel, 355, 490, "VL-36", out var k355);
+        rules.MaterialFactor_k_OK(steel, 275, 400, "VL-27", out var k275);
+
+        Assert.That((k315, k355, k275), Is.EqualTo((0.78, 0.72, 0.89)).Within(1e-12));
+    }
+
     // Pt.3 Ch.10 Sec.4 permissible bending stress coefficient: C_s = beta_s - alpha_s·|sigma_hg|/R_eH, capped at C_s_max.
     [Test]
     public void CsSlh_FixedEndsWithoutLateralPressure_TakesTheFormulaBelowTheCap()

@@ -34,9 +34,9 @@ public class RV5TugContactTaskTests
 
         CCalneFen_TugContactPlateTaskModel.RunLinkCompiled(ref ship, ref plate, ref x);
 
-        // Delta = 1.025 Cb L B T = 23062.5 t, P_fl = Delta / 100 = 230.6 kN (within 200..700); k = 235 / 315;
+        // Delta = 1.025 Cb L B T = 23062.5 t, P_fl = Delta / 100 = 230.6 kN (within 200..700); k = 0.78 at ReH 315;
         // t_net = 0.65 sqrt(P_fl k), gross = min(t_net + tc, 1.25 t_net) as the addition is not overridden
-        double tNet = 0.65 * Math.Sqrt(230.625 * 235.0 / 315.0);
+        double tNet = 0.65 * Math.Sqrt(230.625 * 0.78);
         var result = (PlateYieldingResults)plate.EPPs[0].YieldingResults.Single();
         Assert.That((result.P, result.t_min_net, result.t_min_gr), Is.EqualTo((230.625, tNet, Math.Min(tNet + 1.5, 1.25 * tNet))).Within(1e-9));
         Assert.That(result.DesignLoadSet, Is.EqualTo("Tug contact"));

@@ -5,7 +5,8 @@
 // initialise refuses (no licence), opening a result file fails through the Error argument. Objects
 // the engine makes itself (a part's settings, a state's result group per geometry, a model's spec,
 // a view's camera, overlay and clipping) are created on first request and kept with their owner; a
-// part's bounding box is worked out from its data's vertices; constructors keep the data and
+// part's transformation reads as the identity until one is set, its bounding box is worked out from
+// its data's vertices under that transformation; constructors keep the data and
 // vertices they are given; DataElements keeps each element's type and nodes. Everything else
 // (render, draw, ...) does nothing and returns the default.
 using System;
@@ -128,6 +129,7 @@ public static class NativeHeap {
 
     // Objects the engine makes itself for their owner: made on first request and kept with it.
     if (cls == "Part" && member == "BoundingBox") return Convert(Bounds(self), ret);
+    if (cls == "Part" && member == "Transformation") return Convert(Transformation(self), ret);
     string madeKind;
     if (engineMade.TryGetValue(cls + "_" + member, out madeKind)) {
       string key = Key(member, rest); object made;
@@ -189,7 +191,16 @@ public static class NativeHeap {
     { "View_Clipping", "Clipping" },
   };
 
-  // A part's bounding box: the extent of its data's vertices (the part's transformation not applied).
+  // A part's transformation: the matrix last set, the identity until then.
+  static Obj Transformation(Obj part) {
+    object m;
+    if (part.Values.TryGetValue("Transformation", out m) && m is Obj) return (Obj)m;
+    Obj identity = new Obj("Mat4d");
+    for (int r = 0; r < 4; r++) for (int c = 0; c < 4; c++) identity.Values["m" + r + c] = r == c ? 1.0 : 0.0;
+    return identity;
+  }
+
+  // A part's bounding box: the extent of its data's vertices under the part's transformation.
   static Obj Bounds(Obj part) {
     Obj box = new Obj("BoundingBox"); box.Values["valid"] = false;
     object data, vertices;
@@ -197,10 +208,12 @@ public static class NativeHeap {
     List<object> points = List((Obj)vertices, "items", false);
     if (points == null || points.Count == 0) return box;
     string[] axes = { "x", "y", "z" };
-    Obj min = new Obj("Vec3d"), max = new Obj("Vec3d");
-    foreach (string a in axes) {
-      IEnumerable<double> c = points.OfType<Obj>().Select(p => { object v; return p.Values.TryGetValue(a, out v) ? System.Convert.ToDouble(v) : 0.0; });
-      min.Values[a] = c.Min(); max.Values[a] = c.Max();
+    Obj m = Transformation(part), min = new Obj("Vec3d"), max = new Obj("Vec3d");
+    Func<Obj, int, double> at = (p, i) => { object v; return p.Values.TryGetValue(axes[i], out v) ? System.Convert.ToDouble(v) : 0.0; };
+    Func<int, int, double> mat = (r, c) => { object v; return m.Values.TryGetValue("m" + r + c, out v) ? System.Convert.ToDouble(v) : 0.0; };
+    for (int r = 0; r < 3; r++) {
+      IEnumerable<double> c = points.OfType<Obj>().Select(p => mat(r, 0) * at(p, 0) + mat(r, 1) * at(p, 1) + mat(r, 2) * at(p, 2) + mat(r, 3));
+      min.Values[axes[r]] = c.Min(); max.Values[axes[r]] = c.Max();
     }
     box.Values["min"] = min; box.Values["max"] = max; box.Values["valid"] = true;
     return box;

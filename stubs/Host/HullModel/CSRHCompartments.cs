@@ -73,7 +73,7 @@ namespace GALDALOR.Nauticus.Hull.Model
         public string LoadTypeString { get; set; }
         /// <summary>The compartment the load is in (its name, as the PSM tasks print it).</summary>
         public string CompartmentReference { get; set; }
-        /// <summary>Density [t/m3], filling height [mm], angle of repose [deg], permeability, bulk cargo mass [t].</summary>
+        /// <summary>Density [t/m3], filling height [m], angle of repose [deg], permeability, bulk cargo mass [t].</summary>
         public double Density { get; set; }
         public double FillingHeight { get; set; }
         public double AngleOfRepose { get; set; }

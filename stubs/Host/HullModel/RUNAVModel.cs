@@ -28,7 +28,7 @@ namespace GALDALOR.Nauticus.Hull.Model
     {
         public bool IsTank { get; set; }
         public bool IsSeaChest { get; set; }
-        /// <summary>Waterline height in the damaged condition [mm].</summary>
+        /// <summary>Waterline height in the damaged condition [m].</summary>
         public double WaterlineHeightInDamagedCondition { get; set; }
     }
 
