@@ -180,7 +180,7 @@ namespace Scripting
 
             return retVal;
         }
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases.30.cs
         public bool ElasticSectionModulusOfStiffener(GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrGeneralStiffener prStiffener, double t_plate, double b_eff, out double Z)
         {
             bool retVal = false;
@@ -239,7 +239,7 @@ namespace Scripting
             return retVal;
         }
 #endif
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases.30.cs
         public bool b_eff_ye_OK(bool platingBothSides, double l, double s, double t_p, out double b_eff)
         {
             bool retVal = false;
@@ -374,7 +374,7 @@ namespace Scripting
 
             return retVal;
         }
-#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases*.cs
+#if HSLC_REPEAT // one copy: 004_Scripting/src/AllRuleBases.30.cs
         public bool ElasticMomentOfInertiaOfStiffener(GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrGeneralStiffener prStiffener, out double I)
         {
             bool retVal = false;
