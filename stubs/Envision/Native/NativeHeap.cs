@@ -195,9 +195,7 @@ public static class NativeHeap {
   static Obj Transformation(Obj part) {
     object m;
     if (part.Values.TryGetValue("Transformation", out m) && m is Obj) return (Obj)m;
-    Obj identity = new Obj("Mat4d");
-    for (int r = 0; r < 4; r++) for (int c = 0; c < 4; c++) identity.Values["m" + r + c] = r == c ? 1.0 : 0.0;
-    return identity;
+    using (Mat4d identity = new Mat4d()) return identity.Native;
   }
 
   // A part's bounding box: the extent of its data's vertices under the part's transformation.
