@@ -266,7 +266,7 @@ D = shipHM.MainDimensions.D;
     // The order of this chain matters. A front bulkhead takes 3 in the first tier and 2.3 in
     // higher tiers before the side and end checks are reached. Only the last two branches set
     // Pmin; the others set a.
-    if((TierFront==1)&&(prLocalScantling.IsDeckhouseFrontBulkhead || prLocalScantling.IsSuperstructureFrontBulkhead)){a=3;}
+    else if((TierFront==1)&&(prLocalScantling.IsDeckhouseFrontBulkhead || prLocalScantling.IsSuperstructureFrontBulkhead)){a=3;}
     else if((TierFront!=1)&&(prLocalScantling.IsDeckhouseFrontBulkhead || prLocalScantling.IsSuperstructureFrontBulkhead)){a=2.3;}
     else if((prLocalScantling.IsDeckhouseSide || prLocalScantling.IsSuperstructureSide) || (prLocalScantling.IsDeckhouseEndBulkhead || prLocalScantling.IsSuperstructureEndBulkhead )){a=1.5;}
     else if((prLocalScantling.IsSide) || (prLocalScantling.IsSuperstructureSide) || (prLocalScantling.IsSheerStrake)){Pmin=10;}
@@ -1567,7 +1567,7 @@ D = shipHM.MainDimensions.D;
 
     // Tier order matters here too. A first-tier front bulkhead takes 3 and higher tiers take 2.3,
     // before the side and stern checks.
-    if(TierFront==1 && (level1Pos==MEnumLevel1.MEDeckhouseFrontBulkhead || level1Pos==MEnumLevel1.MESuperstructureForcastleBulkhead)){a=3;}
+    else if(TierFront==1 && (level1Pos==MEnumLevel1.MEDeckhouseFrontBulkhead || level1Pos==MEnumLevel1.MESuperstructureForcastleBulkhead)){a=3;}
     else if(TierFront!=1 && (level1Pos==MEnumLevel1.MEDeckhouseFrontBulkhead || level1Pos==MEnumLevel1.MESuperstructureForcastleBulkhead)){a=2.3;}
     else if(level1Pos==MEnumLevel1.MEDeckhouseSide 
           || level1Pos==MEnumLevel1.MESuperstructureSide
