@@ -64,7 +64,7 @@ namespace Scripting
 				serviceCode = shipHM.ApplicableRules.RUNAVServiceCode; 
 				// z, zDC and zB are divided by 1000 so that they are in the same unit as L and xR.
 				// zNA is left unscaled.
-				z = z / 1000; zDC = zDC / 1000; zB = zB / 1000; z = z / 1000; 
+				z = z / 1000; zDC = zDC / 1000; zB = zB / 1000; 
 			} 
 			catch (Exception _exception) { 
 				// A failure in the pre-action step is only logged. The calculation then proceeds
