@@ -302,12 +302,12 @@ public partial class AllRuleBases
                         Iw = 1.0 / 36.0 * Math.Pow(hw, 3.0) * (Math.Pow(tw, 3.0)) * (Math.Pow(10.0, -6.0));                        //[m^6]
                     }
 
-                    if (stiffenerType == StiffenerTypeEnum.BulbFlat)
+                    if (stiffenerType == StiffenerTypeEnum.TProfile)
                     {
                         Iw = tf * Math.Pow(bf, 3.0) * Math.Pow(hw, 2.0) * (1.0 / 12.0) * (Math.Pow(10.0, -6.0));//[m^6]
                     }
 
-                    if ((stiffenerType == StiffenerTypeEnum.TProfile) || (stiffenerType == StiffenerTypeEnum.LBulb)
+                    if ((stiffenerType == StiffenerTypeEnum.BulbFlat) || (stiffenerType == StiffenerTypeEnum.LBulb)
                         || (stiffenerType == StiffenerTypeEnum.LAngle) || (stiffenerType == StiffenerTypeEnum.HpUpright))
                     {
                         // Iw1, Iw2 and Iw3 split bf³hw² / (12 (bf + hw)²) * (tf (bf² + 2 bf hw + 4
