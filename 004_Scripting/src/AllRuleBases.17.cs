@@ -51,7 +51,7 @@ namespace Scripting
             numMessages_214 = uMessageLog.Count; // line:11
 
             // The count is taken before the parameter checks, so oNumErr is always 0 here.
-            // Problems that the checks log below do not block the computation.
+            // It is taken again after the checks below, so their problems block the computation.
             oNumErr = uMessageLog.Count - numMessages_214; // line:12
 
 
@@ -64,6 +64,8 @@ namespace Scripting
             // <V3_f_pr_Pcond checks="true" line="15">
             // <V3_f_aux_IfExpression id="priv_2_OBBEBEX_RUNAV_Pt3_Ch1_Sec4_1_15_5_TauLim" line="15">
             OBBEBEX_Check_Parameter_NotStrictWithin("Rk", iRk, 0, 685, out undefStateParaIndex_218, uMessageLog);
+
+            oNumErr = uMessageLog.Count - numMessages_214;
             // </V3_f_aux_IfExpression>
             // </V3_f_pr_Pcond>
             // </Action>
