@@ -857,7 +857,7 @@ namespace Scripting
                     {
                         // With SigmaLim=300, Sigmax=50, W=1000 and Cki=1.333: (300/1.66 −
                         // 50)*1000/1333 ≈ 98.1.
-                        oMbmax=(oSigmaLim_/(oGammaM_)-oSigmax_)*iW/(1000*oCki);
+                        oMbmax=(oCki>0) ? (oSigmaLim_/(oGammaM_)-oSigmax_)*iW/(1000*oCki) : 0;
                         // The result is clamped at zero. When Sigmax already exceeds
                         // SigmaLim/1.66, no bending capacity remains and Mbmax is reported as 0
                         // rather than negative.
