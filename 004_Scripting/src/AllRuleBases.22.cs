@@ -998,15 +998,18 @@ namespace Scripting
                 OBBEBEX_Check_Parameter_NotStrictWithin("W", iW, 0.0, 1e+99, out numErrParameter, uMessageLog);
                 OBBEBEX_Check_Parameter_StrictWithin("n", i_n, 1.0, 1e+99, out numErrParameter, uMessageLog);
                 oNumErr = uMessageLog.Count - iCount;
-                // Because the checks run inside the true branch, rc is already true. Invalid W or
-                // n therefore returns true with oFEstat 0 and oNumErr above 0, so callers must
-                // check oNumErr as well as the return value.
+                // Because the checks run inside the true branch, rc is already true here. Invalid
+                // W or n therefore sets rc back to false, leaving oFEstat 0 and oNumErr above 0.
                 if (oNumErr <= 0)
                 {
                     // Example: W = 10 and n = 4 give 2.5·g per wheel.
                     oFEstat = oG * iW / i_n;
                     
                     if (iMode == 1) uMessageLog.AddInformation("RULE", "RUNAV_Pt.3 Ch.4 Sec.4 [2.3];FEstat");
+                }
+                else
+                {
+                    rc = false;
                 }
             }
             catch (System.Exception x_)
