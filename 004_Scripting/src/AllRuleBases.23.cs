@@ -265,8 +265,8 @@ namespace Scripting
 				try
 				{
 					// Unlike the other methods here, these checks run after the true branch has
-					// already been taken. Failure therefore shows up only as an error count and a
-					// zero f; the method still returns true.
+					// already been taken. On failure the error count is set, f stays zero and the
+					// method returns false.
 					OBBEBEX_Check_Parameter_NotStrictWithin(@"FEstat", iFEstat, 0.0d, (double.MaxValue / 10), out numErrPre_OBBEBEX_Check_Parameter_StrictWithin, uMessageLog);
 					// Ptyre is checked strictly, so zero is rejected. That keeps the division
 					// below from dividing by zero.
@@ -280,6 +280,10 @@ namespace Scripting
 						{
 							uMessageLog.AddInformation(@"RULE", "RUNAVAL_Pt.3 Ch.1 Sec.5 [5.2.2];f", null);
 						}
+					}
+					else
+					{
+						br_flag = false;
 					}
 				}
 				catch (Exception e)
