@@ -359,7 +359,7 @@ namespace Scripting
                 {                
                     if ( 0.0 <= iXdL && iXdL < 0.1 )
                     {
-                        oCQSL = 1.0 + 0.25 * iXdL;
+                        oCQSL = 1.0 + 2.5 * iXdL;
                     }
                     else if ( 0.1 <= iXdL && iXdL < 0.3 )
                     {
