@@ -413,8 +413,7 @@ public bool OBBEBEX_RUNAVAL_Pt3_Ch2_Sec2_4_3_cr(
             {
                 int iFlagError_CheckParam_r = 0;
                 // A curved plate must have r ≥ 2a. If that check fails, the log grows, oNumErr
-                // becomes nonzero and cr stays 0. The method still returns true, so a caller that
-                // ignores oNumErr would multiply its thickness by 0.
+                // becomes nonzero, cr stays 0 and the method returns false.
                 this.OBBEBEX_Check_Parameter_NotStrictWithin("r", ir, (double) 2.0000 /* task comp: 2 */  * ia, (double) 1e99 /* task comp: 1E99 */ , out iFlagError_CheckParam_r, uMessageLog);
                 oNumErr = uMessageLog.Count - orgNumberOfErrors;
                 if (iFlagError_CheckParam_r == 0)
@@ -424,6 +423,10 @@ public bool OBBEBEX_RUNAVAL_Pt3_Ch2_Sec2_4_3_cr(
                     // anyway.
                     ocr = (double) 1.0000 /* task comp: 1 */  - ia / ((double) 2.0000 /* task comp: 2 */  * ir);
                     ocr = Math.Max((double) 0.7500 /* task comp: 0.75 */ , ocr);
+                }
+                else
+                {
+                    blnPredResult = false;
                 }
             }
 
