@@ -679,15 +679,15 @@ try
 					{
 					// Math.Abs makes the deflection independent of the sign of P.
 					mp1 = C_i * Math.Abs(P) * spacing * Math.Pow(l_stf, 4) / (384.0 * 10000000.0 * E * I);
-					// A clamped end support multiplies the base term by 5 and a simple one by 2;
+					// A clamped end support multiplies the base term by 2 and a simple one by 5;
 					// any other value uses the base term as is.
 					if (endSupport == RuleInterfaces.RU_NAV.EnumStiffenerEndSupport.CLAMPED_END_SUPPORT)
 					{
-					w_1 = 5 * mp1;
+					w_1 = 2 * mp1;
 					}
 					else if (endSupport == RuleInterfaces.RU_NAV.EnumStiffenerEndSupport.SIMPLE_END_SUPPORT)
 					{
-					w_1 = 2 * mp1;
+					w_1 = 5 * mp1;
 					}
 					else
 					{
