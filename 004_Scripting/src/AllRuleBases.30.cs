@@ -160,7 +160,7 @@ public partial class AllRuleBases{
             {
                 location = RuleInterfaces.RU_NAV.EnumPlateLocation.MachineryRoom_DoubleBottom_MachineryRoomCaissonDoubleBottomTank;
             }
-            else if (prLocalScantling.IsTransverseBulkhead || prLocalScantling.IsLongitudinalBulkhead)
+            else if ((prLocalScantling.IsTransverseBulkhead && !IsWatertight) || prLocalScantling.IsLongitudinalBulkhead)
             {
                 location = RuleInterfaces.RU_NAV.EnumPlateLocation.Cargo_Tanks_CentralCargoTank_Bhd;
             }
@@ -648,7 +648,7 @@ public partial class AllRuleBases{
             {
                 location = RuleInterfaces.RU_NAV.EnumPlateLocation.MachineryRoom_DoubleBottom_MachineryRoomCaissonDoubleBottomTank;
             }
-            else if (((GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling)prPlate).IsTransverseBulkhead || ((GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling)prPlate).IsLongitudinalBulkhead)
+            else if ((((GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling)prPlate).IsTransverseBulkhead && !prPlate.IsWatertight) || ((GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrLocalScantling)prPlate).IsLongitudinalBulkhead)
             {
                 location = RuleInterfaces.RU_NAV.EnumPlateLocation.Cargo_Tanks_CentralCargoTank_Bhd;
             }
