@@ -948,9 +948,9 @@ namespace Scripting
 	          _TrueLog();
 	    	try 
 	    	{ 
-	            // s is used without the 0.001 scaling applied in the non-slamming version with
+	            // s is scaled by 0.001 as in the non-slamming version with
 	            // factors.
-	            t = 15.8 * ka * kr * s * Math.Pow(Psl, 0.5) / Math.Pow(sigma, 0.5);
+	            t = 15.8 * ka * kr * s * 0.001 * Math.Pow(Psl, 0.5) / Math.Pow(sigma, 0.5);
 	      }
 	      catch (Exception ex) 
 	      {
