@@ -121,7 +121,7 @@ namespace Scripting
 
                     zRGreaterThanZA = false;
                     zAGreaterThanZR = false;
-                    if((ZA / ZR) > 0.9 || ZA/ZR < 1.1)
+                    if((ZA / ZR) > 0.9 && ZA/ZR < 1.1)
                     {
                         zRGreaterThanZA = true;
                     }else if (ZA / ZR >= 2)
@@ -163,9 +163,9 @@ namespace Scripting
                             {
                                 if (LongitudinalStiffening && !ZPos_closetoneutralAxis && !ZPos_closetoBottomorMaindeck && !ZPos_mainDeckheight)
                                 {
-                                    // This is a linear grade from 120·f1 towards 180·f1, scaled by
-                                    // ZPos over the span between the neutral axis and the bottom.
-                                    sigma = plateExposedSigmaA5 + ZPos * ((plateExposedSigmaB5 - plateExposedSigmaA5) / Math.Abs(neutralaxisHeightMM - bottomHeight));
+                                    // This is a linear grade from 180·f1 at the neutral axis towards 120·f1,
+                                    // by the offset of ZPos from the neutral axis over the span to the bottom.
+                                    sigma = plateExposedSigmaB5 - Math.Abs(ZPos - neutralaxisHeightMM) * ((plateExposedSigmaB5 - plateExposedSigmaA5) / Math.Abs(neutralaxisHeightMM - bottomHeight));
                                 }
                                 if (!LongitudinalStiffening && !ZPos_closetoneutralAxis && !ZPos_closetoBottomorMaindeck)
                                 {
@@ -175,11 +175,11 @@ namespace Scripting
                                         // neutral axis and the span to the bottom below it. When
                                         // ZPos equals the neutral axis height exactly, neither
                                         // branch runs.
-                                        sigma = plateExposedSigmaA5 + ZPos * ((stiffenerExposedSigmaC - plateExposedSigmaA5) / Math.Abs(neutralaxisHeightMM - maindeckHeight));
+                                        sigma = stiffenerExposedSigmaC - Math.Abs(ZPos - neutralaxisHeightMM) * ((stiffenerExposedSigmaC - plateExposedSigmaA5) / Math.Abs(neutralaxisHeightMM - maindeckHeight));
                                     }
                                     else if (ZPos < neutralaxisHeightMM)
                                     {
-                                        sigma = plateExposedSigmaA5 + ZPos * ((stiffenerExposedSigmaC - plateExposedSigmaA5) / Math.Abs(neutralaxisHeightMM - bottomHeight));
+                                        sigma = stiffenerExposedSigmaC - Math.Abs(ZPos - neutralaxisHeightMM) * ((stiffenerExposedSigmaC - plateExposedSigmaA5) / Math.Abs(neutralaxisHeightMM - bottomHeight));
                                     }
                                 }
                             }
@@ -192,11 +192,11 @@ namespace Scripting
                                         // Stiffener grade from 95·f1 towards 160·f1. The span is
                                         // chosen on the same rule as for plates: main deck above
                                         // the neutral axis, bottom below it.
-                                        sigma = stiffenerExposedSigmaA1 + ZPos * ((stiffenerExposedSigmaB1 - stiffenerExposedSigmaA1) / Math.Abs(neutralaxisHeightMM - maindeckHeight));
+                                        sigma = stiffenerExposedSigmaB1 - Math.Abs(ZPos - neutralaxisHeightMM) * ((stiffenerExposedSigmaB1 - stiffenerExposedSigmaA1) / Math.Abs(neutralaxisHeightMM - maindeckHeight));
                                     }
                                     else if (ZPos < neutralaxisHeightMM)
                                     {
-                                        sigma = stiffenerExposedSigmaA1 + ZPos * ((stiffenerExposedSigmaB1 - stiffenerExposedSigmaA1) / Math.Abs(neutralaxisHeightMM - bottomHeight));
+                                        sigma = stiffenerExposedSigmaB1 - Math.Abs(ZPos - neutralaxisHeightMM) * ((stiffenerExposedSigmaB1 - stiffenerExposedSigmaA1) / Math.Abs(neutralaxisHeightMM - bottomHeight));
                                     }
                                 }
                                 if (!LongitudinalStiffening)
@@ -244,11 +244,11 @@ namespace Scripting
                                     {
                                         // Bottom plating with longitudinal stiffening is graded
                                         // from 120·f1 towards 160·f1 by height.
-                                        sigma = sigmaA1 + ZPos * ((slammingPlateExposed - sigmaA1) / Math.Abs(neutralaxisHeightMM - maindeckHeight));
+                                        sigma = slammingPlateExposed - Math.Abs(ZPos - neutralaxisHeightMM) * ((slammingPlateExposed - sigmaA1) / Math.Abs(neutralaxisHeightMM - maindeckHeight));
                                     }
                                     else if (ZPos < neutralaxisHeightMM)
                                     {
-                                        sigma = sigmaA1 + ZPos * ((slammingPlateExposed - sigmaA1) / Math.Abs(neutralaxisHeightMM - bottomHeight));
+                                        sigma = slammingPlateExposed - Math.Abs(ZPos - neutralaxisHeightMM) * ((slammingPlateExposed - sigmaA1) / Math.Abs(neutralaxisHeightMM - bottomHeight));
                                     }
                                 }
                                 if (!LongitudinalStiffening && !ZPos_closetoneutralAxis && !ZPos_closetoBottomorMaindeck)
@@ -257,11 +257,11 @@ namespace Scripting
                                     {
                                         // Bottom plating without longitudinal stiffening is graded
                                         // from 120·f1 towards 140·f1.
-                                        sigma = sigmaCoefficient + ZPos * ((sigmaB2 - sigmaCoefficient) / Math.Abs(neutralaxisHeightMM - maindeckHeight));
+                                        sigma = sigmaB2 - Math.Abs(ZPos - neutralaxisHeightMM) * ((sigmaB2 - sigmaCoefficient) / Math.Abs(neutralaxisHeightMM - maindeckHeight));
                                     }
                                     else if (ZPos < neutralaxisHeightMM)
                                     {
-                                        sigma = sigmaCoefficient + ZPos * ((sigmaB2 - sigmaCoefficient) / Math.Abs(neutralaxisHeightMM - bottomHeight));
+                                        sigma = sigmaB2 - Math.Abs(ZPos - neutralaxisHeightMM) * ((sigmaB2 - sigmaCoefficient) / Math.Abs(neutralaxisHeightMM - bottomHeight));
                                     }
                                 }
                             }
@@ -272,11 +272,11 @@ namespace Scripting
                                     if (ZPos > neutralaxisHeightMM)
                                     {
                                         // Bottom stiffeners are graded from 95·f1 towards 150·f1.
-                                        sigma = sigmaA2 + ZPos * ((sigmaB1 - sigmaA2) / Math.Abs(neutralaxisHeightMM - maindeckHeight));
+                                        sigma = sigmaB1 - Math.Abs(ZPos - neutralaxisHeightMM) * ((sigmaB1 - sigmaA2) / Math.Abs(neutralaxisHeightMM - maindeckHeight));
                                     }
                                     else if (ZPos < neutralaxisHeightMM)
                                     {
-                                        sigma = sigmaA2 + ZPos * ((sigmaB1 - sigmaA2) / Math.Abs(neutralaxisHeightMM - bottomHeight));
+                                        sigma = sigmaB1 - Math.Abs(ZPos - neutralaxisHeightMM) * ((sigmaB1 - sigmaA2) / Math.Abs(neutralaxisHeightMM - bottomHeight));
                                     }
                                 }
                                 if (!LongitudinalStiffening)
@@ -360,11 +360,11 @@ namespace Scripting
                                             }
                                             else if (ZPos > neutralaxisHeightMM)
                                             {
-                                                // Above the neutral axis, the value runs from R1 at
-                                                // the neutral axis to R2 at the main deck. When ZPos
+                                                // Above the neutral axis, the value runs from R2 at
+                                                // the neutral axis to R1 at the main deck. When ZPos
                                                 // equals the neutral axis exactly, neither branch
                                                 // runs and sigma is left as it was.
-                                                sigma = R1_fromTable + (ZPos - neutralaxisHeightMM) * (R2_fromTable - R1_fromTable) / (maindeckHeight - neutralaxisHeightMM);
+                                                sigma = R2_fromTable + (ZPos - neutralaxisHeightMM) * (R1_fromTable - R2_fromTable) / (maindeckHeight - neutralaxisHeightMM);
                                             }
                                         }
                                     }
