@@ -720,7 +720,6 @@ namespace Scripting
                 Bpw = shipHM.MainDimensions.Bwl2;
                 Psi = shipHM.GeneralShipData.DeadriseAngle;
                 disv = shipHM.MainDimensions.DisplacementHSLC;
-                Hs = 1;
                 g = 9.81;
                 // 0.5144 converts knots to m/s. Fn is the volumetric Froude number based on
                 // disv^(1/3).
