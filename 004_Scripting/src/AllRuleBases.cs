@@ -1382,6 +1382,8 @@ namespace Scripting
 						 location == EnumPlateLocation.WithinL025WithoutLongitStiffenersHullLISlamming ||
 						 location == EnumPlateLocation.WithinO4LBetweenZbarSA_KandKyHullHopper ||
 						 location == EnumPlateLocation.Outside04LHullHopper ||
+						 location == EnumPlateLocation.Outside04LHullTank ||
+						 location == EnumPlateLocation.WithinL025WithoutLongitStiffenersHullTankLISlamming ||
 						 location == EnumPlateLocation.Outside04LHull)
 				{
 					if (location == EnumPlateLocation.Outside04LHull)
@@ -1646,6 +1648,10 @@ namespace Scripting
                         {
                             ruleExecuted = false;
                         }
+					}
+					else
+					{
+						ruleExecuted = false;
 					}
 				}
                 else
