@@ -350,7 +350,7 @@ namespace Scripting
 				resultsSY.ZReq_midship = ZReq;
 				resultsSY.m = m;
 				resultsSY.k_sp = xKsp;
-				resultsSY.f1 = xfm;
+				resultsSY.f1 = f1;
 				resultsSY.fL = xfL;
 				resultsSY.M = xMmax;
 				resultsSY.F = xFmax;
