@@ -355,6 +355,7 @@ namespace Scripting
             // rules, but not into the horizontal moment rule.
             xIsFlooded = loadScenario == RUNAVLoadScenarioEnum.FloodedLoadScenarioA;
             xNumErr = 0;
+            Mwh_LC = 0.0;
             // Calculates Wave Hull Girder Loads
 
             if ((loadingCondition.IsRUNAVDynamicCondition(loadCase) == true)) {
@@ -594,14 +595,9 @@ namespace Scripting
                 }
             }
 
-            // sigma_hg_perm is only updated for dynamic conditions. For still load cases it keeps
-            // the value from an earlier plate or condition, or 0.0, which makes the utilisation
-            // below infinite or NaN.
-            if ((loadingCondition.IsRUNAVDynamicCondition(loadCase) == true))
-            {
-                Rules.OBBEBEX_RUNAVAL_Pt3_Ch1_Sec4_1_2_SigmaLim(0, prPlate.Yield, fm, out sigma_hg_perm, out xNumErr, prCrossSection.Messages);
-                sigma_hg_perm = (sigma_hg_perm / GammaM);
-            }
+            // sigma_hg_perm is updated for every condition from the current plate's yield and fm.
+            Rules.OBBEBEX_RUNAVAL_Pt3_Ch1_Sec4_1_2_SigmaLim(0, prPlate.Yield, fm, out sigma_hg_perm, out xNumErr, prCrossSection.Messages);
+            sigma_hg_perm = (sigma_hg_perm / GammaM);
             return true;
         }
 
@@ -771,13 +767,9 @@ namespace Scripting
             // it in through Qsw_dyn.
             Rules.OBBEBEX_RUNAV_Pt3_Ch5_Sec3_2_TauLEx(0, xN_years, xFshear, Qsw, Qwv_LC, out tau_hg_sw, out tau_hg_dyn, out tau_hg, out xNumErr, prCrossSection.Messages);
 
-            // As with sigma, tau_hg_perm is only refreshed for dynamic conditions. For still cases
-            // it keeps its earlier value.
-            if ((loadingCondition.IsRUNAVDynamicCondition(loadCase) == true))
-            {
-                Rules.OBBEBEX_RUNAV_Pt3_Ch1_Sec4_1_15_5_TauLim(0, prPlate.Yield, fm, out tau_hg_perm, out xTk, out xNumErr, prCrossSection.Messages);
-                tau_hg_perm = (tau_hg_perm / xGammaM);
-            }
+            // As with sigma, tau_hg_perm is refreshed for every condition from the current plate.
+            Rules.OBBEBEX_RUNAV_Pt3_Ch1_Sec4_1_15_5_TauLim(0, prPlate.Yield, fm, out tau_hg_perm, out xTk, out xNumErr, prCrossSection.Messages);
+            tau_hg_perm = (tau_hg_perm / xGammaM);
             return true;
         }
 
@@ -1131,7 +1123,7 @@ namespace Scripting
                         int xNumErr = 0;
                         Initialize_Rule_Interfacese6e956a6_f944_4f7a_840f_8d796a1a02b8(Service);
                         // Mwh_LC lives outside the load case loop. When a condition is not
-                        // dynamic, it keeps the horizontal moment from the last dynamic condition.
+                        // dynamic, it is reset to zero.
                         Calculate_Wave_Hull_Girder_Loads(ref shipHM, ref XPositionInmm, ref x_ruleInm, ref prCrossSection, ref Mwh_LC, ref loadingCondition, ref loadCase, ref draught, ref hullGirderLoads, ref loadScenario, ref Mwv_h_LC, ref Mwv_s_LC, ref Qwv_h_LC, ref Qwv_s_LC, ref xMode, ref xIsFlooded, ref xNumErr, Service);
 
                         // Loop through all malues in sagHogCreHolArray
