@@ -422,6 +422,7 @@ namespace Scripting
             xIsFlooded = loadScenario == RUNAVLoadScenarioEnum.RUNAVLoadScenarioFlooding;
             
             xNumErr = 0;
+            Mwh_LC = 0;
             
             // Only if LC is dynamic
             if (loadingCondition.IsRUNAVDynamicCondition(loadCase))
@@ -747,9 +748,8 @@ namespace Scripting
             results.tw_act = prStiffener.WebThicknessNet;
             results.tw_act_gr = prStiffener.WebThickness;
             results.tw_min = ISS.t_w_min;
-            // The gross minimum web thickness is taken directly from t_w_min, with no corrosion
-            // addition added here.
-            tw_min_gr = ISS.t_w_min;
+            // The gross minimum web thickness is t_w_min plus the web corrosion addition.
+            tw_min_gr = ISS.t_w_min + prStiffener.CorrosionAdditionWeb;
             results.tw_min_gr = tw_min_gr;
             results.tf_act = prStiffener.FlangeThicknessNet;
             results.tf_act_gr = prStiffener.FlangeThickness;
@@ -760,7 +760,7 @@ namespace Scripting
             // keep tf_min_gr at 0.
             if (prStiffener.FlangeThickness > 0)
             {
-                tf_min_gr = ISS.t_f_min;
+                tf_min_gr = ISS.t_f_min + prStiffener.CorrosionAdditionFlange;
                 results.tf_min_gr = tf_min_gr;
             }
             
@@ -839,6 +839,13 @@ namespace Scripting
             ListRUNAVLoadScenarioEnum loadScenariosArray = null;
             bool runAllRUNAVLoadScenarios = false;
             Initialize_Load_Scenariosafb375d9_5e5a_4593_bcb6_c0caa86acf37(/*OUT*/ref loadScenariosArray, /*OUT*/ref runAllRUNAVLoadScenarios, Service);
+            
+            // Without a prescriptive object there is nothing to check for this cross-section.
+            if (prCrossSection == null)
+            {
+                Add_external_warnings_to_ErrorList(ref Ship, ref ErrorList, ref externalWarnings, ref warningIndex, Service);
+                return true;
+            }
             
             // Added 07.02.2021
             Initialize_Recess_Data(ref prCrossSection, Service);
