@@ -384,7 +384,8 @@ namespace Scripting
 																while (EPP1Index >= 0 && (resultsEPP.loadCase == "S11A" && resultsEPP.SagHog != sagHogString)) 
 																{
 																	EPP1Index = EPP1Index-1;
-																	resultsEPP = (RuleInterfaces.RU_NAV.PlateBucklingResultsRUSHIP)prEPP1.BucklingResults[EPP1Index];
+																	if (EPP1Index >= 0)
+																		resultsEPP = (RuleInterfaces.RU_NAV.PlateBucklingResultsRUSHIP)prEPP1.BucklingResults[EPP1Index];
 																}
 																// Undo the final decrement so the index points just
 																// past the first matching result. The caller's loop
@@ -395,7 +396,8 @@ namespace Scripting
 																while (EPP2Index >= 0 && (resultsEPP.loadCase == "S11A" && resultsEPP.SagHog != sagHogString)) 
 																{
 																	EPP2Index = EPP2Index-1;
-																	resultsEPP = (RuleInterfaces.RU_NAV.PlateBucklingResultsRUSHIP)prEPP2.BucklingResults[EPP2Index];
+																	if (EPP2Index >= 0)
+																		resultsEPP = (RuleInterfaces.RU_NAV.PlateBucklingResultsRUSHIP)prEPP2.BucklingResults[EPP2Index];
 																}
 																EPP2Index = EPP2Index+1;
 															}
