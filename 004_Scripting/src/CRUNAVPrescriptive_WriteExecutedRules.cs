@@ -102,16 +102,18 @@ namespace Scripting
 					context["HDF5Path"] = HDF5Path;
 					context["executedSourcesGroupPath"] = executedSourcesGroupPath;
 					context["srcList"] = srcList;
-					// This step reads the Sources table back into srcList through the context,
-					// replacing the list built from the filtered sources.
-					new ReadRuleObjectsFromHDF5 {
+					// This step writes srcList, built from the filtered sources, to the Sources
+					// table through the context.
+					new WriteRuleObjectsToHDF5 {
 		                HDF5Group = "executedSourcesGroupPath", 
 		                HDF5Table = "Sources", 
 		                ItemArrayName = "srcList", 
 		                ItemType = "RuleInterfaces.RU_NAV.RulesExecuted", 
 		                ReplaceKeyColumnIndex = -1, 
+		                ReplaceRemoveRows = false, 
 		                RowCount = -1, 
-		                RowIndexFirst = -1
+		                RowIndexFirst = -1, 
+		                Mode = HDF5Mode.CreateOrOpenWriteRecreateTable
 					}.Execute(null, context);
 					srcList = (RuleInterfaces.RU_NAV.ListRulesExecuted)context["srcList"];
 				}
