@@ -275,7 +275,7 @@ namespace AlsaVik.FEA.Model
                 else
                 {
                     // With a single edge the loads go straight onto its end nodes; the mid load is
-                    // placed only if LocalMidNode finds a node.
+                    // placed on LocalMidNode, or spread evenly over the edge nodes when it finds none.
                     LocalStartNode.PointLoad.AddForce(_pointLoadStart.Force);
                     LocalStartNode.PointLoad.AddMoment(_pointLoadStart.Moment);
                     if (GlobalMidNode != null)
@@ -285,6 +285,19 @@ namespace AlsaVik.FEA.Model
                         {
                             localMidNode.PointLoad.AddForce(GlobalMidNode.PointLoad.Force);
                             localMidNode.PointLoad.AddMoment(GlobalMidNode.PointLoad.Moment);
+                        }
+                        else if (ElementEdges[0].Nodes.Count > 0)
+                        {
+                            int edgeNodes = ElementEdges[0].Nodes.Count;
+                            Vector midForce = new Vector(GlobalMidNode.PointLoad.Force);
+                            midForce.scale(1.0 / edgeNodes);
+                            Vector midMoment = new Vector(GlobalMidNode.PointLoad.Moment);
+                            midMoment.scale(1.0 / edgeNodes);
+                            foreach (var node in ElementEdges[0].Nodes)
+                            {
+                                node.PointLoad.AddForce(midForce);
+                                node.PointLoad.AddMoment(midMoment);
+                            }
                         }
                     }
                     LocalEndNode.PointLoad.AddForce(_pointLoadEnd.Force);
