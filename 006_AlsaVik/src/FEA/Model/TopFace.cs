@@ -37,9 +37,9 @@ namespace AlsaVik.FEA.Model
             bb.Reset();
             foreach (var co in CoEdges)
             {
-                // Only the start node of each edge is added; on a closed loop this still covers
+                // Only the start node of each co-edge is added; on a closed loop this still covers
                 // every corner.
-                var p = co.TopEdge.Start.TopNode.Point3D;
+                var p = co.Start.TopNode.Point3D;
                 bb.Update(p.X, p.Y, p.Z);
             }
             return bb;
