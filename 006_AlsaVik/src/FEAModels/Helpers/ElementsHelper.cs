@@ -229,26 +229,34 @@ namespace AlsaVik.FEAModels.Helpers {
             }
 
 
+            if (startElement == null) {
+                return retList;
+            }
             List<TopNode> nodesFound = new List<TopNode>();
             // The first section is sorted by distance from (xVal, 0, 0). The call after this one
             // assumes at least one point was added, because it reads the last point of retList.
             List<Point3D> allPoints = FindElementIntersectPoints(nodesFound, startElement, xVal, 0.5, new Point3D(xVal, 0, 0));
 
             AddToList(retList, allPoints, toleranceAddPointToList);
+            if (retList.Count == 0) {
+                return retList;
+            }
 
             List<Element> completedElements = new List<Element>();
             completedElements.Add(startElement);
             List<Element> prevCandidates = new List<Element>();
             Element nextElement = FindNextElement(prevCandidates, nodesFound, sortedElements, completedElements, startElement, xVal, retList[retList.Count - 1]);
             prevCandidates.Add(nextElement);
-            // The default point is used to mean that no point was recorded yet.
+            // prevFound tells whether a point was recorded yet.
             Point3D prev = new Point3D();
+            bool prevFound = false;
             while (nextElement != null) {
                 allPoints = FindElementIntersectPoints(nodesFound, nextElement, xVal, 0.5, retList[retList.Count - 1]);
                 if (AddToList(retList, allPoints, toleranceAddPointToList)) {
                     completedElements.Add(nextElement);
                     if (allPoints.Count > 0) {
                         prev = allPoints[allPoints.Count - 1];
+                        prevFound = true;
                     }
                 }
                 nextElement = FindNextElement(prevCandidates, nodesFound, sortedElements, completedElements, nextElement, xVal, retList[retList.Count - 1]);
@@ -256,7 +264,9 @@ namespace AlsaVik.FEAModels.Helpers {
             }
             // Makes sure the last point of the last accepted element ends the polyline. A point
             // closer than the tolerance to the current end replaces it.
-            ForceAddToList(retList, prev, toleranceAddPointToList);
+            if (prevFound) {
+                ForceAddToList(retList, prev, toleranceAddPointToList);
+            }
             return retList;
         }
 
