@@ -334,7 +334,7 @@ else
 				try 
 				{
 //---     t = 15.8*ka_Pt3_Ch2_Sc5_222ka_OK*kr_Pt3_Ch2_Sc5_222kr_OK*s*sqrt(Psl/sigma)    ( s is in [m] )
-	t = 15.8*ka*kr* s*Math.Pow(Psl, 0.5)/Math.Pow(sigma, 0.5);
+	t = 15.8*ka*kr* s*0.001*Math.Pow(Psl, 0.5)/Math.Pow(sigma, 0.5);
 //--- stop
 				}
 				catch ( Exception exp ) 
