@@ -718,7 +718,7 @@ namespace Scripting
                         location = RuleInterfaces.HSLC.EnumPlateLocation.ScantlingBottomShell;
                         goto CA2635996349_37;
                     }
-                    if (prPlate.IsSide || prPlate.IsTransom || prPlate.IsSheerStrake)  // we need to whether it is in tank or not ???
+                    if (prPlate.IsTransom || ((prPlate.IsSide || prPlate.IsSheerStrake) && !prPlate.IsStructureAboveFreeboardDeck))  // we need to whether it is in tank or not ???
                     {
                         location = RuleInterfaces.HSLC.EnumPlateLocation.ShellAboveKeel;
                         goto CA2635996349_37;
