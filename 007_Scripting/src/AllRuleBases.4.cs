@@ -101,7 +101,7 @@ namespace Scripting
 						{
 							Pmin = 10;
 						}
-						else if (prLocalScantling.IsWeatherDeck || prLocalScantling.IsPoopDeck || prLocalScantling.IsForcastleDeck || prLocalScantling.IsDeckForCargo || prLocalScantling.IsStrengthDeck)
+						if (prLocalScantling.IsWeatherDeck || prLocalScantling.IsPoopDeck || prLocalScantling.IsForcastleDeck || prLocalScantling.IsDeckForCargo || prLocalScantling.IsStrengthDeck)
 						{
 							if (z <= (D_10 + depth_) && z >= (depth_ - D_10))
 							{
