@@ -25,8 +25,8 @@ namespace Scripting
             XPositionInm = XPositionInmm / 1000;
             // Initialize new BowImpactStiffeners result object
             bowImpactRes = new BowImpactStiffeners();
-            // The Z position for the pressure also comes from the stiffener's LCP, and it is set
-            // once, before the loop over the load points.
+            // The Z position also comes from the stiffener's LCP, and it is set once, before the
+            // loop; the pressure at each load point uses that point's own height.
             ZPositionInmm = prTrvStiffener.LCP.Position.Z;
             isPlate = false;
             SeaPressure = false;
@@ -164,8 +164,8 @@ namespace Scripting
         {
             // Extract governing design pressure from all pressures calculated for all the load cases: LCA through LCH.
             p_tot = 0;
-            // p_tot is taken as the larger pressure over all LCPs. The later steps do not read
-            // p_tot; they size the stiffener with the last Pbow. The value of p_tot is therefore
+            // p_tot is taken as the larger pressure over all LCPs. The steel path sizes the
+            // stiffener with p_tot; the aluminium path uses the last Pbow. The value of p_tot is
             // not part of the stored results.
             Rules.p_trvStiffener_OK(prTrvStiffener.LCPList, PressureSideEnum.LargerPressure, out p_tot);
             return true;
@@ -216,9 +216,9 @@ namespace Scripting
             neutralaxisHeight = prCrossSection.Zn;
             maindeckHeight = prCrossSection.GetDeckHeightAtCL();
             Rules.AllowableStresses_for_stiffener_at_location_Pt3_Ch2_Sc5_131(shipHM, prLocalScantling, yield, IsWatertight, isPlate, SeaPressure, Slamming, Longitudinal, bottomHeight, neutralaxisHeight, maindeckHeight, ZAct, ZReq, XPositionInm, ZPositionInmm, out sigma);
-            // The steel section modulus uses Pbow, the pressure at the last load point in the
-            // loop. The aluminium path reads resultsSY.P instead, which holds the same value
-            // because Calculate_pressure writes both.
+            // The steel section modulus uses the Pbow parameter, which the caller passes as the
+            // governing design pressure p_tot. The aluminium path reads resultsSY.P instead,
+            // the pressure at the last load point in the loop.
             Rules.Z_Pt3_Ch2_Sc5_311_OK(m, l_bdg, resultsSY.s, Pbow, sigma, out Z_min);
             // Stiffener does not have panel shear area
             return true;
@@ -365,7 +365,8 @@ namespace Scripting
                         // Call the ActionScripting method for the diagram assignment Initialize_pressure_input_data.
                         Initialize_pressure_input_data3ead8db8_2978_40b2_add6_0bf8b4126503(ref prTrvStiffener, ref prCrossSection, ref bowImpactRes, ref alpha_bi, ref beta_bi, ref resultsSY, ref e, Service);
                         // Calculate dynamic bow impact loads and save in results for stiffener.
-                        Calculate_pressure3e6f4290_f597_487a_a96d_3b268c82f491(ref shipHM, ref l_bdg, ref XPositionInm, ref bowImpactRes, ref ZPositionInmm, ref alpha_bi, ref beta_bi, ref Pbow, ref h0, ref isPlate, ref resultsSY, ref e, Service);
+                        double curZPositionInmm = curLCP.Position.Z;
+                        Calculate_pressure3e6f4290_f597_487a_a96d_3b268c82f491(ref shipHM, ref l_bdg, ref XPositionInm, ref bowImpactRes, ref curZPositionInmm, ref alpha_bi, ref beta_bi, ref Pbow, ref h0, ref isPlate, ref resultsSY, ref e, Service);
                         // Call the ActionScripting method for the diagram assignment Save_calculated_pressure.
                         Save_calculated_pressure(ref alpha_bi, ref beta_bi, ref Pbow, ref h0, ref middle_LCP, ref count, ref middle_y, ref middle_z, ref middle_h0, ref middle_alpha_bi, ref middle_beta_bi, ref curLCP, Service);
                     }
@@ -386,7 +387,7 @@ namespace Scripting
                         // read from the cross-section first. ZAct and ZReq are passed in still at
                         // zero, as Variables set them, and no shear area is computed here, so
                         // A_shear stays at zero for steel.
-                        Calculate_Minimum_Section_Modulus4956af60_80e8_48a0_9b50_d6a68e02a712(ref shipHM, ref l_bdg, ref prCrossSection, ref prLocalScantling, ref XPositionInm, ref ZPositionInmm, ref Pbow, ref isPlate, ref SeaPressure, ref Slamming, ref sigma, ref yield, ref Z_min, ref ZAct, ref ZReq, ref resultsSY, ref Longitudinal, ref IsWatertight, ref m, ref bottomHeight, ref neutralaxisHeight, ref maindeckHeight, Service);
+                        Calculate_Minimum_Section_Modulus4956af60_80e8_48a0_9b50_d6a68e02a712(ref shipHM, ref l_bdg, ref prCrossSection, ref prLocalScantling, ref XPositionInm, ref ZPositionInmm, ref p_tot, ref isPlate, ref SeaPressure, ref Slamming, ref sigma, ref yield, ref Z_min, ref ZAct, ref ZReq, ref resultsSY, ref Longitudinal, ref IsWatertight, ref m, ref bottomHeight, ref neutralaxisHeight, ref maindeckHeight, Service);
                     }
                     // Call the ActionScripting method for the diagram assignment Add_result_object.
                     Add_result_objectb9a58cb3_69f1_4786_86be_2e1ef4553ffa(ref prTrvStiffener, ref bowImpactRes, ref sigma, ref f1, ref Z_min, ref A_shear, ref resultsSY, Service);
