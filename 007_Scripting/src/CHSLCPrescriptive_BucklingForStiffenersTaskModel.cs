@@ -92,7 +92,6 @@ namespace Scripting
             {
                 bf = prStiffener.EquivalentBulbFlangeBreadth;
                 tf = prStiffener.EquivalentBulbFlangeThickness;
-                tf = 0;
             }
             else
             {
