@@ -276,9 +276,9 @@ resultsSY.f1 = f1;
 		// it.
 		if (designLoadSet != "-")
 		{
-			// Only watertight stiffeners, the full load midship 3 hour scenario, and the UDL-1 and
-			// INT-1 load sets are checked. Other stiffeners and load sets are passed over.
-			if (prStiffener.IsWatertight || loadScenario == HSLCLoadScenarioEnum.FullLoad_MidShip_3hours || designLoadSet == "UDL-1" || designLoadSet == "INT-1")  //Watertight stiffener
+			// Only watertight stiffeners, and the UDL-1 and INT-1 load sets in the full load midship
+			// 3 hour scenario, are checked. Other stiffeners and load sets are passed over.
+			if (prStiffener.IsWatertight || (loadScenario == HSLCLoadScenarioEnum.FullLoad_MidShip_3hours && (designLoadSet == "UDL-1" || designLoadSet == "INT-1")))  //Watertight stiffener
 			{
 				// Buckling stiffeners are assessed only in the full load midship scenario.
 				if ( ! prStiffener.IsBucklingStiffener || loadScenario == HSLCLoadScenarioEnum.FullLoad_MidShip_3hours)
