@@ -27,8 +27,6 @@ public static bool Set_common_variables
     // The HDF5 group is keyed by cross-section name, so separate sections write to separate
     // groups.
     hdf5Group = "HullGirderStrength/" + crossSection.GetCrossSectionName();
-    Iy = 0;
-    CentroidZ = 0;
     // The deck corner comes from the cross-section geometry, checked against the moulded depth and
     // breadth. On failure only a warning is logged and the run continues with whatever corner
     // values were returned.
