@@ -176,8 +176,6 @@ namespace Scripting
             }
             // One load record is added per quantity, with "-" as the load case because still water
             // loads do not depend on the load case.
-            Rules.addHullGirderLoadToList(XPositionInmm, loadScenario.ToString(), loadingCondition.Name, "-", "Msws", Msws, hullGirderLoads);
-            Rules.addHullGirderLoadToList(XPositionInmm, loadScenario.ToString(), loadingCondition.Name, "-", "Mswh", Mswh, hullGirderLoads);
             Rules.addHullGirderLoadToList(XPositionInmm, loadScenario.ToString(), loadingCondition.Name, "-", "Qsws", Qsws, hullGirderLoads);
             Rules.addHullGirderLoadToList(XPositionInmm, loadScenario.ToString(), loadingCondition.Name, "-", "Qswh", Qswh, hullGirderLoads);
             return true;
@@ -225,8 +223,6 @@ namespace Scripting
             }
             Rules.addHullGirderLoadToList(XPositionInmm, loadScenario.ToString(), loadingCondition.Name, "-", "Msws", Msws, hullGirderLoads);
             Rules.addHullGirderLoadToList(XPositionInmm, loadScenario.ToString(), loadingCondition.Name, "-", "Mswh", Mswh, hullGirderLoads);
-            Rules.addHullGirderLoadToList(XPositionInmm, loadScenario.ToString(), loadingCondition.Name, "-", "Qsws", Qsws, hullGirderLoads);
-            Rules.addHullGirderLoadToList(XPositionInmm, loadScenario.ToString(), loadingCondition.Name, "-", "Qswh", Qswh, hullGirderLoads);
             return true;
         }
         public static bool Initialize_Rule_Interfaces(ref PrCrossSection prCrossSection, ref double y_dc, ref double z_dc, IRuleService Service = null)
