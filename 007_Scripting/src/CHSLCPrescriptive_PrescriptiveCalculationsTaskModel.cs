@@ -1197,6 +1197,7 @@ Variables13348866_0f49_4ac1_a4a5_32f14268ca8d(ref Ship, ref XPositionInmm, ref X
  Clear_old_results(ref crossSection, ref prCrossSection, Service); 
 double z_N = 0.0; double I_y = 0.0; RuleInterfaces.HSLC.CrossSectionDimensions prCSDimensions = null; 
 Get_cross_section_properties54d60f7c_754b_4622_8831_80f2c84c9ce7(ref prCrossSection, ref z_N, ref I_y, ref prCSDimensions, Service);
+if (prCrossSection == null) { int iNoSection = default(int); Add_external_warnings_to_ErrorList(ref Ship, ref ErrorList, ref externalWarnings, ref iNoSection, Service); return true; }
  Hull.Model.ListHSLCLoadScenarioEnum loadScenariosArray = null; bool runAllHSLCLoadScenarios = default(bool); 
 Initialize_Load_Scenariosff026ba4_55d4_4ae4_9328_89a9fc7148ca(ref Ship, ref XPositionInmm, ref prCrossSection, ref loadScenariosArray, ref runAllHSLCLoadScenarios, Service);
  Initialize_Recess_Data(ref prCrossSection, Service); 
