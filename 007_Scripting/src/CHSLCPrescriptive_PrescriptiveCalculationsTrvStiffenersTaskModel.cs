@@ -1075,12 +1075,12 @@ namespace Scripting
 							int N4;
 							int SORD4;
 							
-							// The loop element is unused; each pass fills design load sets for the
-							// next LCP, appending to designLoadSets in LCP order, which the index
-							// layout in Calculate_design_pressures depends on.
+							// Each pass sets the loop element as the stiffener's current LCP and fills
+							// design load sets for it, appending to designLoadSets in LCP order, which
+							// the index layout in Calculate_design_pressures depends on.
 							for (SORD4 = prTrvStiffener.LCPList.Count, N4 = 0; N4 < SORD4; N4++)
 							{
-								_ = prTrvStiffener.LCPList[N4];
+								prTrvStiffener.LCP = prTrvStiffener.LCPList[N4];
 								
 								double ZPositionInmm = 0.0;
 								
@@ -1148,6 +1148,8 @@ namespace Scripting
 								    	Service
 								    	);
 							}
+							prTrvStiffener.LCP = origLCP;
+							
 							// An empty list means no design load set applied to any LCP; buckling
 							// then runs once with cleared pressure data instead of per set.
 							if (designLoadSets.Count > 0)
