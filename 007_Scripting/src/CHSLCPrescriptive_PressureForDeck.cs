@@ -60,7 +60,7 @@ namespace Scripting
             // Only update static pressure because XCg and YCg should be already updated again and again for each LCP                                                                                 
             //
             
-            if (prLocalScantling.DeckLoad != null)
+            if (prLocalScantling.DeckLoad != null && locHSRDesignLoads != null)
             {
                 // Static pressure is 9.81 times stowage rate times stowage height, divided by
                 // 1000. For example, a rate of 1000 and a height of 2 give 19.62. When there is no
@@ -68,13 +68,16 @@ namespace Scripting
                 locHSRDesignLoads.StaticPressureOfDistributedLoadCarriedOnExposedDeck = 9.81 * prLocalScantling.DeckLoad.StowageRate * prLocalScantling.DeckLoad.StowageHeight / 1000d;
             }
             
-            // locHSRDesignLoads is dereferenced here without a check, so it must be non-null
-            // whenever this step runs.
-            locHSRDesignLoads.IsDistributedLoad = 1;
-            // For example, 45000 mm gives 45 m. The load's longitudinal centre is taken as the
-            // section position, and its transverse centre as the LCP's Y coordinate.
-            locHSRDesignLoads.xCg_DistributedLoad = XPositionInmm / 1000d; // change from mm to m
-            locHSRDesignLoads.yCg_DistributedLoad = prLocalScantling.LCP.Position.Y;
+            // locHSRDesignLoads is null in the non-TLPP case; then only the position in metres
+            // is set here.
+            if (locHSRDesignLoads != null)
+            {
+                locHSRDesignLoads.IsDistributedLoad = 1;
+                // For example, 45000 mm gives 45 m. The load's longitudinal centre is taken as the
+                // section position, and its transverse centre as the LCP's Y coordinate.
+                locHSRDesignLoads.xCg_DistributedLoad = XPositionInmm / 1000d; // change from mm to m
+                locHSRDesignLoads.yCg_DistributedLoad = prLocalScantling.LCP.Position.Y;
+            }
             XPositionInm = XPositionInmm / 1000d; // change from mm to m, from now on in meters
             
             return true;
