@@ -172,8 +172,9 @@ namespace Scripting
             Mwh = 0;Mws = 0;			
 			// The hog and sag rule calls run again here with the same ship and position, then the
 			// crest and hollow moments are added. The next step chooses which pair to use.
-			Rules.MB_hog_Pt3_Ch1_Sc4_151_OK(shipHM, XPositionInm, out Mswh_mid, out Mswh, out Mwh_mid, out Mwh);//hog
-			Rules.MB_sag_Pt3_Ch1_Sc4_151_OK(shipHM, XPositionInm, out Msws_mid, out Msws, out Mws_mid, out Mws);//sag
+			double Mswh_rule = 0, Msws_rule = 0;
+			Rules.MB_hog_Pt3_Ch1_Sc4_151_OK(shipHM, XPositionInm, out Mswh_mid, out Mswh_rule, out Mwh_mid, out Mwh);//hog
+			Rules.MB_sag_Pt3_Ch1_Sc4_151_OK(shipHM, XPositionInm, out Msws_mid, out Msws_rule, out Mws_mid, out Mws);//sag
 
 			Mbc_mid = 0;Mbh_mid = 0;Mbc = 0;Mbh = 0;
 			// Crest and hollow give only a midship value and a local value. Neither has a
