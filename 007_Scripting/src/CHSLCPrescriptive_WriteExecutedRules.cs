@@ -250,16 +250,18 @@ namespace Scripting
     	litt2_dualRuleTaskExecutionContext["executedSourcesGroupPath"]  = executedSourcesGroupPath;
     	litt2_dualRuleTaskExecutionContext["srcList"]  = srcList;
 
-    #region Atomic Task Activity: GALDALOR.ShipRules.Common.ReadRuleObjectsFromHDF5
-    ReadRuleObjectsFromHDF5 litt2_ReadRuleObjectsFromHDF5_0 = new ReadRuleObjectsFromHDF5();
-    litt2_ReadRuleObjectsFromHDF5_0.HDF5Group = "executedSourcesGroupPath";
-    litt2_ReadRuleObjectsFromHDF5_0.HDF5Table = "Sources";
-    litt2_ReadRuleObjectsFromHDF5_0.ItemArrayName = "srcList";
-    litt2_ReadRuleObjectsFromHDF5_0.ItemType = "RulesExecuted";
-    litt2_ReadRuleObjectsFromHDF5_0.ReplaceKeyColumnIndex = -1;
-    litt2_ReadRuleObjectsFromHDF5_0.RowCount = -1;
-    litt2_ReadRuleObjectsFromHDF5_0.RowIndexFirst = -1;
-    litt2_ReadRuleObjectsFromHDF5_0.Execute(null, litt2_dualRuleTaskExecutionContext);
+    #region Atomic Task Activity: GALDALOR.ShipRules.Common.WriteRuleObjectsToHDF5
+    WriteRuleObjectsToHDF5 litt2_WriteRuleObjectsToHDF5_0 = new WriteRuleObjectsToHDF5();
+    litt2_WriteRuleObjectsToHDF5_0.HDF5Group = "executedSourcesGroupPath";
+    litt2_WriteRuleObjectsToHDF5_0.HDF5Table = "Sources";
+    litt2_WriteRuleObjectsToHDF5_0.ItemArrayName = "srcList";
+    litt2_WriteRuleObjectsToHDF5_0.ItemType = "RulesExecuted";
+    litt2_WriteRuleObjectsToHDF5_0.ReplaceKeyColumnIndex = -1;
+    litt2_WriteRuleObjectsToHDF5_0.ReplaceRemoveRows = false;
+    litt2_WriteRuleObjectsToHDF5_0.RowCount = -1;
+    litt2_WriteRuleObjectsToHDF5_0.RowIndexFirst = -1;
+    litt2_WriteRuleObjectsToHDF5_0.Mode = HDF5Mode.Add;
+    litt2_WriteRuleObjectsToHDF5_0.Execute(null, litt2_dualRuleTaskExecutionContext);
     #endregion
     	// The list is read back from the context after the activity runs, because the activity may
     	// replace that entry.
