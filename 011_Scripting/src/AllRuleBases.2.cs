@@ -456,10 +456,9 @@ TableHSR_Ch4_Sc6_Table5_StaticFloodedPressure_Tablerule_Executed = true;
 							if (z_F >= z && z >= z_C) { // [1]
 								P_bf_s = rho * 9.81 * (z_F - z);
 							} else { // ALL
-								// Strict on both ends: z equal to z_C uses the branch above, and z
-								// equal to h_DB returns false, unlike the z_C > z_F case, where
-								// h_DB itself is accepted.
-								if (z_C > z && z > h_DB) { // [1]
+								// Strict at the top only: z equal to z_C uses the branch above, and
+								// z equal to h_DB is accepted, as in the z_C > z_F case.
+								if (z_C > z && z >= h_DB) { // [1]
 									P_bf_s = rho * 9.81 * (z_F - z) + (rho_C - rho * (1 - perm)) * 9.81 * (z_C - z) * K_C_f;
 								} else { // ALL
 									tableResult = false;
