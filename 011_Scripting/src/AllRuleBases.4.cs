@@ -391,8 +391,8 @@ namespace Scripting
             t = (double)(0);
             double k = (double)(0);
             HSR_Ch6_Sc8_Superstructure_T_Net_Min_SuperstructureYieldingCheck_Executed = true;
-            // MaterialFactor_k_OK always returns true. If the material lookup inside it throws, k
-            // stays 0, and the thickness computed below is then 0.
+            // MaterialFactor_k_OK returns false if the material lookup inside it throws, and t
+            // then stays 0 while this rule fails.
             bReturn = MaterialFactor_k_OK(steelType,ReH,tensileRm,materialName,out k);
             if (bReturn == true)
             {
@@ -668,8 +668,8 @@ namespace Scripting
             Z_min_net = (double)(0);
             double k = (double)(0);
             HSR_Ch6_Sc8_Superstructure_Z_Min_Net_SuperstructureYieldingCheck_Executed = true;
-            // MaterialFactor_k_OK always returns true. A k of 0 from a failed lookup makes the
-            // first term below 0, so the ReH term alone decides the result.
+            // MaterialFactor_k_OK returns false when the material lookup fails, so Z_min_net then
+            // stays 0 and this rule fails.
             bReturn = MaterialFactor_k_OK(steelType,ReH,tensileRm,materialName,out k);
             if (bReturn == true)
             {
@@ -986,8 +986,8 @@ namespace Scripting
             int version = (int)0;
             double minThk = (double)0.0;
             HSR_Ch3_Sc1_Material_MaterialFactor_K_OK_Executed = true;
-            // This rule always returns true. A failure in the lookup shows only as k = 0 plus a
-            // logged exception.
+            // This rule starts as true. A failure in the lookup leaves k = 0, logs the exception
+            // and makes the rule return false.
             bReturn = true;
             if (bReturn == true)
             {
@@ -1007,6 +1007,7 @@ namespace Scripting
                 catch (Exception x)
                 {
                     _TrueActionExceptionLog(x);
+                    bReturn = false;
                 }
             }
             else if (bReturn == false)
