@@ -814,7 +814,7 @@ namespace Scripting
                     Coeff_c(theStiffReq.b, thePanel.spacemm, out out1);
                     theStiffReq.c = out1;
 
-                    Coeff_d(theStiffReq.a, thePanel.spanmm*1000d, out out1);
+                    Coeff_d(theStiffReq.a, thePanel.spanmm, out out1);
                     theStiffReq.d = out1;
 
                     out1 = theStiffReq.fshr * theStiffReq.Press * theStiffReq.c * theStiffReq.d * theStiffReq.kz;
@@ -1409,7 +1409,7 @@ namespace Scripting
                     Coeff_c(theStiffReq.b, thePanel.spacemm, out fshr);
                     theStiffReq.c = fshr;
 
-                    Coeff_d(theStiffReq.a, thePanel.spanmm*1000d, out fshr);
+                    Coeff_d(theStiffReq.a, thePanel.spanmm, out fshr);
                     theStiffReq.d = fshr;
 
                     // After this line, fshr holds the full numerator, not the distribution factor.
