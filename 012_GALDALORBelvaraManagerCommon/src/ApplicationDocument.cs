@@ -50,9 +50,9 @@ namespace GALDALOR.Belvara.Manager.Common
         public override bool ContainsKeyWord(string keyWord)
         {
             // The path is checked first, so a path match returns true even when ApplicationName is
-            // null; otherwise a null ApplicationName throws.
+            // null; otherwise a null ApplicationName gives false.
             bool result = base.ContainsKeyWord(keyWord)
-                || (ApplicationName.IndexOf
+                || (ApplicationName != null && ApplicationName.IndexOf
                 (keyWord, StringComparison.OrdinalIgnoreCase) != -1);
             return result;
         }
