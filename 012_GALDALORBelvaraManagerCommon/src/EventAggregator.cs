@@ -125,16 +125,16 @@ namespace GALDALOR.Belvara.Manager.Common
             var deliveryActions = this.GetLiveHandlers(messageType);
             foreach (var deliveryAction in deliveryActions)
             {
-                if (message != null)
+                if (deliveryAction.GetType().GetMethod("Invoke").GetParameters().Length > 0)
                 {
-                    // DynamicInvoke passes exactly one argument, so it must match the handler's
-                    // parameter count. A handler exception arrives wrapped in
+                    // The argument count follows the handler's own signature; a payloadless publish
+                    // passes null. A handler exception arrives wrapped in
                     // TargetInvocationException and stops delivery to the remaining handlers.
                     deliveryAction.DynamicInvoke(message);
                 }
                 else
                 {
-                    // Publishing without a payload calls each handler with no arguments.
+                    // Parameterless handlers are called with no arguments.
                     deliveryAction.DynamicInvoke();
                 }
             }
