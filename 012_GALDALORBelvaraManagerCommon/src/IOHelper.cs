@@ -76,7 +76,7 @@ namespace GALDALOR.Belvara.Manager.Common
             // The directory gets a trailing backslash so Uri treats it as a folder; without it the
             // last segment would be dropped. For example "C:\a\b" and "C:\a\b\c\d.txt" give
             // "c\d.txt".
-            var relativeStr = new Uri(AppendBackslash(destinationDir)).MakeRelativeUri(new Uri(path)).ToString();
+            var relativeStr = Uri.UnescapeDataString(new Uri(AppendBackslash(destinationDir)).MakeRelativeUri(new Uri(path)).ToString());
 
             // the path were equal, then relative as current path
             return relativeStr == string.Empty ? @".\" : relativeStr.Replace("/", @"\");
@@ -93,7 +93,8 @@ namespace GALDALOR.Belvara.Manager.Common
         {
             // Going through Uri turns "file:" URIs into local paths, while GetFullPath resolves
             // ".." segments; trailing separators are trimmed, so "C:\a\" becomes "C:\a".
-            return Path.GetFullPath(new Uri(path).LocalPath)
+            Uri uri;
+            return Path.GetFullPath(Uri.TryCreate(path, UriKind.Absolute, out uri) ? uri.LocalPath : path)
                 .TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
         }
 
@@ -403,6 +404,7 @@ namespace GALDALOR.Belvara.Manager.Common
             }
 
             // Create the destination directory
+            EnsureFolderExists(destination);
             foreach (var dir in Directory.EnumerateDirectories(source, "*", SearchOption.AllDirectories)
                 .Where(x => Directory.EnumerateFiles(x).Any()).ToArray())
             {
