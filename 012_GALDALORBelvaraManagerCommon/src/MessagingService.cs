@@ -135,15 +135,17 @@ namespace GALDALOR.Belvara.Manager.Common
             private readonly object target;
             private readonly SubscriptionToken token;
             private readonly bool keepReferenceAlive;
+            private readonly ConditionalWeakTable<object, Delegate> handlers = new ConditionalWeakTable<object, Delegate>();
             private Subscription(Delegate action, SubscriptionToken token, bool keepReferenceAlive)
             {
-                this.keepReferenceAlive = keepReferenceAlive;
-                if (!keepReferenceAlive)
+                this.keepReferenceAlive = keepReferenceAlive || action?.Target == null;
+                if (!this.keepReferenceAlive)
                 {
-                    // Weak mode holds only a WeakReference to the delegate, so if nothing else
-                    // references the delegate it can be collected and the subscription is pruned
-                    // on the next publish.
-                    this.target = new WeakReference(action);
+                    // Weak mode holds only a WeakReference to the delegate's target, and the
+                    // delegate lives as long as that target, so once nothing else references the
+                    // target it can be collected and the subscription is pruned on the next publish.
+                    this.target = new WeakReference(action.Target);
+                    handlers.Add(action.Target, action);
                 }
                 else
                 {
@@ -164,9 +166,15 @@ namespace GALDALOR.Belvara.Manager.Common
             {
                 get
                 {
-                    // In weak mode this returns null once the delegate has been collected; callers
-                    // treat null as a dead subscription.
-                    return keepReferenceAlive ? (Delegate)target : (Delegate)((WeakReference)target).Target;
+                    // In weak mode this returns null once the delegate's target has been collected;
+                    // callers treat null as a dead subscription.
+                    if (keepReferenceAlive)
+                    {
+                        return (Delegate)target;
+                    }
+
+                    var owner = ((WeakReference)target).Target;
+                    return owner != null && handlers.TryGetValue(owner, out var handler) ? handler : null;
                 }
             }
 
