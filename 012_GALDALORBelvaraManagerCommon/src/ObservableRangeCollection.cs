@@ -33,8 +33,8 @@ namespace GALDALOR.Belvara.Manager.Common
             {
                 Items.Remove(i);
             }
-            // Listeners receive one Remove notice carrying all the given items.
-            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Remove, collection.ToList()));
+            // Listeners receive one Reset notice and reread the whole list.
+            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
         }
 
         public void Replace(T item)
