@@ -52,8 +52,16 @@ namespace GALDALOR.Belvara.Manager.Common
         {
             // ReSharper disable once PossibleNullReferenceException
             AddProcess(key, p, jobID);
-            // Registration comes before Start, so a process whose Start throws stays in the list.
-            p.Start();
+            // Registration comes before Start; a process whose Start throws is removed again.
+            try
+            {
+                p.Start();
+            }
+            catch
+            {
+                _instance[key].Remove(new JobProcessPair(p, jobID));
+                throw;
+            }
         }
 
         public static int ProcessCount(string key)
