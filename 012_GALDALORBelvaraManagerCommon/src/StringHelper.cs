@@ -48,15 +48,25 @@ namespace GALDALOR.Belvara.Manager.Common
                 {
                     case '"':
                     case '\\':
-                    case '\b':
-                    case '\f':
-                    case '\n':
-                    case '\r':
-                    case '\t':
                     // '>' is backslash-escaped too, and Unescape accepts "\>" back.
                     case '>':
                         sb.Append('\\');
                         sb.Append(c);
+                        break;
+                    case '\b':
+                        sb.Append("\\b");
+                        break;
+                    case '\f':
+                        sb.Append("\\f");
+                        break;
+                    case '\n':
+                        sb.Append("\\n");
+                        break;
+                    case '\r':
+                        sb.Append("\\r");
+                        break;
+                    case '\t':
+                        sb.Append("\\t");
                         break;
                     default:
                         if (c < ' ')
