@@ -132,7 +132,12 @@ namespace GALDALOR.Belvara.Manager.Common
                 // read before the failure stay in memory.
                 if (File.Exists(Uri))
                 {
-                    File.Move(Uri, Path.GetFileNameWithoutExtension(Uri) + ".backup");
+                    var backupPath = Path.ChangeExtension(Uri, ".backup");
+                    if (File.Exists(backupPath))
+                    {
+                        File.Delete(backupPath);
+                    }
+                    File.Move(Uri, backupPath);
                 }
             }
         }
@@ -159,15 +164,20 @@ namespace GALDALOR.Belvara.Manager.Common
                 root.Add(fileGroupElement);
             }
 
-            var tempFile = Path.GetTempFileName();
-            root.Save(tempFile);
-
             // In string mode nothing touches the disk; the new XML replaces _content.
             if (_content == null)
             {
-                root.Save(tempFile);
-                // The third argument allows overwriting the existing list file.
-                File.Copy(tempFile, Uri, true);
+                var tempFile = Path.GetTempFileName();
+                try
+                {
+                    root.Save(tempFile);
+                    // The third argument allows overwriting the existing list file.
+                    File.Copy(tempFile, Uri, true);
+                }
+                finally
+                {
+                    File.Delete(tempFile);
+                }
             }
             else
             {
