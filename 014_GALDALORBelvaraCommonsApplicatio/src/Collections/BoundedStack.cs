@@ -165,23 +165,26 @@ namespace GALDALOR.Belvara.Commons.ApplicationCore.Collections
         {
             //check if item already exists
             int itemLocation = -1;
-            for (int i = 0; i <= this.last; i++)
+            int size = this.internalBuffer.Length;
+            for (int j = 0; j < this.count; j++)
             {
+                int i = (this.last - j + size) % size;
                 if (this.internalBuffer[i].Equals(item))
                 {
-                    itemLocation = i;
+                    itemLocation = j;
                     break;
                 }
             }
 
             //move the item if already exists and otherwise push it
-            if ((itemLocation >= 0) && (itemLocation <= this.last))
+            if (itemLocation >= 0)
             {
                 // Shifts the entries above the match down one slot to keep their order. The item
                 // then goes into the top slot, and count is unchanged.
-                for (int i = itemLocation; i < this.last; i++)
+                for (int j = itemLocation; j > 0; j--)
                 {
-                    this.internalBuffer[i] = this.internalBuffer[i + 1];
+                    int i = (this.last - j + size) % size;
+                    this.internalBuffer[i] = this.internalBuffer[(i + 1) % size];
                 }
                 //item already in last cell
                 this.internalBuffer[this.last] = item;
