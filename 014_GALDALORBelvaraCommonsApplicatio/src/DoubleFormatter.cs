@@ -82,12 +82,12 @@ namespace GALDALOR.Belvara.Commons.ApplicationCore
             if (Math.Abs(value) >= this.UpperBound || Math.Abs(value) < this.LowerBound && !value.Equals(0))
             {
                 // Use the scientific notation.
-                result = FormatWithScientificNotation(culture, value, this.NumberOfDigits);
+                result = this.NumberOfDigits.HasValue ? FormatWithScientificNotation(culture, value, this.NumberOfDigits) : value.ToString("E", culture);
             }
             else
             {
                 // Format to the right digits.
-                result = Format(culture, value, this.NumberOfDigits.Value);
+                result = this.NumberOfDigits.HasValue ? Format(culture, value, this.NumberOfDigits.Value) : value.ToString(culture);
             }
 
             return result;
