@@ -84,7 +84,7 @@ namespace GALDALOR.Belvara.Commons.ApplicationCore
 				{
 					// The last occurrence is removed, together with its trailing newline when
 					// enough characters follow it.
-					if (this.journalBuilder.Length < index + (command + Environment.NewLine).Length)
+					if (command.EndsWith("\n") || this.journalBuilder.Length < index + (command + Environment.NewLine).Length)
 						this.journalBuilder.Remove(index, command.Length);
 					else
 						this.journalBuilder.Remove(index, (command + Environment.NewLine).Length);
@@ -195,6 +195,18 @@ namespace GALDALOR.Belvara.Commons.ApplicationCore
 			{
 				// Unable to write back to main journal, write to event log.
 				EventLogFacade.WriteException(exception);
+				if (this.stream != null && this.stream.BaseStream == null)
+				{
+					try
+					{
+						this.stream = new StreamWriter(this.currentJournalPath, true) { AutoFlush = true };
+					}
+					catch (Exception reopenException)
+					{
+						EventLogFacade.WriteException(reopenException);
+						this.stream = null;
+					}
+				}
 			}
 		}
 
