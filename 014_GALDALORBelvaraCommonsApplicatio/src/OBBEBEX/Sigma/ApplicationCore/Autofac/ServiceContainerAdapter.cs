@@ -60,6 +60,7 @@ namespace OBBEBEX.Sigma.ApplicationCore.Autofac
             var interfaceTypes = GetSupportedServices(implementationType);
 
             var registrationBuilder = this.containerBuilder.RegisterType(implementationType).As(interfaceTypes);
+            this.registeredTypes.Add(implementationType);
             foreach (var iface in interfaceTypes)
             {
                 // Each exposed interface counts as registered, so a later RegisterTypeIfMissing
@@ -113,8 +114,8 @@ namespace OBBEBEX.Sigma.ApplicationCore.Autofac
         /// <inheritdoc />
         public void RegisterTypeIfMissing<TImplementation>(ServiceLifetimeOption scope)
         {
-            // Checks the concrete type, but RegisterType of one type parameter records only its
-            // interfaces, so this lookup does not see a registration made that way.
+            // Checks the concrete type, which RegisterType of one type parameter records along
+            // with its interfaces.
             bool registered = this.IsRegistered(typeof(TImplementation));
             if (!registered)
             {
