@@ -31,6 +31,16 @@ namespace GALDALOR.Belvara.Commons.ApplicationCore
 				result *= v;
 			}
 
+			if (n <= 0)
+			{
+				for (int i = 0; i < -n; ++i)
+				{
+					result *= v;
+				}
+
+				result = v / result;
+			}
+
 			return result;
 		}
 
