@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 
 namespace GALDALOR.Belvara.Commons.ApplicationCore
 {
@@ -7,6 +8,8 @@ namespace GALDALOR.Belvara.Commons.ApplicationCore
         private readonly bool keepReferenceAlive;
         private readonly object target;
         private readonly SubscriptionToken token;
+        private readonly MethodInfo method;
+        private readonly Type delegateType;
 
         public static Subscription Create(Type messageType, Delegate actionToPerform, bool keepReferenceAlive)
         {
@@ -18,10 +21,12 @@ namespace GALDALOR.Belvara.Commons.ApplicationCore
 
         private Subscription(Delegate action, SubscriptionToken token, bool keepReferenceAlive)
         {
-            this.keepReferenceAlive = keepReferenceAlive;
-            // A weak reference to the delegate itself, not its target; a lambda kept only here can
-            // be collected and silently stop receiving messages.
-            this.target = keepReferenceAlive ? (object)action : new WeakReference(action);
+            // Static handlers have no target to hold weakly, so they are kept as they are.
+            this.keepReferenceAlive = keepReferenceAlive || action.Target == null;
+            // A weak reference to the delegate's target; the delegate is rebuilt on demand.
+            this.target = this.keepReferenceAlive ? (object)action : new WeakReference(action.Target);
+            this.method = action.Method;
+            this.delegateType = action.GetType();
             this.token = token;
         }
 
@@ -29,9 +34,15 @@ namespace GALDALOR.Belvara.Commons.ApplicationCore
         {
             get
             {
-                return this.keepReferenceAlive 
-                    ? (Delegate)this.target 
-                    : (Delegate)((WeakReference)this.target).Target;
+                if (this.keepReferenceAlive)
+                {
+                    return (Delegate)this.target;
+                }
+
+                var instance = ((WeakReference)this.target).Target;
+                return instance == null
+                    ? null
+                    : Delegate.CreateDelegate(this.delegateType, instance, this.method);
             }
         }
 
