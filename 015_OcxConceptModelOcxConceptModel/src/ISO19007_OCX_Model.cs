@@ -115,6 +115,7 @@ namespace OcxConceptModel.OcxConceptModel
                 !TryToGetType(UBar, out type, out section) &&
                 !TryToGetType(IBar, out type, out section) &&
                 !TryToGetType(RoundBar, out type, out section) &&
+                !TryToGetType(HalfRoundBar, out type, out section) &&
                 !TryToGetType(RectangularTube, out type, out section) &&
                 !TryToGetType(Tube, out type, out section) &&
                 !TryToGetType(SquareBar, out type, out section) &&
@@ -131,10 +132,13 @@ namespace OcxConceptModel.OcxConceptModel
 
             foreach (var property in type.GetProperties())
             {
-                // The unboxing cast requires every public property of the chosen section type to
-                // be a double, and values are written with the invariant culture so "12.5" never
-                // becomes "12,5".
-                var value = (double)property.GetValue(section);
+                // Only simple convertible values such as doubles and ints are listed, and values
+                // are written with the invariant culture so "12.5" never becomes "12,5".
+                if (!(property.GetValue(section) is IConvertible value))
+                {
+                    continue;
+                }
+
                 list.Add(property.Name, value.ToString(CultureInfo.InvariantCulture));
             }
 
