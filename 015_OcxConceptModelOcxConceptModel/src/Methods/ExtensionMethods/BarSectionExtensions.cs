@@ -91,9 +91,9 @@ namespace OcxConceptModel.OcxConceptModel.Methods.ExtensionMethods
                 var listA = enumerableA.Cast<object?>().ToList();
                 var listB = enumerableB.Cast<object?>().ToList();
 
-                // Two empty collections compare as unequal, so any profile holding an empty list
-                // never equals another one.
-                if (listA.Count == 0 && listB.Count == 0) return false;
+                // Two empty collections compare as equal, so a profile holding an empty list
+                // can equal another one.
+                if (listA.Count == 0 && listB.Count == 0) return true;
                 if (listA.Count != listB.Count) return false;
 
                 // Order matters: the same items in a different order are unequal.
