@@ -99,6 +99,11 @@ namespace OcxConceptModel.OcxConceptModel.Methods.ExtensionMethods
         /// the Segments property of the OcxCurve.</returns>
         private static List<OcxCurve> ConvertSegmentsToOcxCurves(OcxCurve curve)
         {
+            if (curve.Segments == null)
+            {
+                return new List<OcxCurve>();
+            }
+
             // Each existing segment is wrapped in its own single-segment OcxCurve, e.g. three
             // Curve3DBase items give three curves of one segment each. Segments that are not
             // Curve3DBase make the cast throw.
