@@ -155,8 +155,8 @@ namespace RuleInterfaces.CSRH
 		private double _tw_min_req;
 		/// <summary>
 		/// Difference in mm: tw_min_req - tw_gr. As with the other required-minus-actual columns, a
-		/// negative value is a margin and a positive value is a shortfall. Unlike those columns,
-		/// its format string has no "Inv".
+		/// negative value is a margin and a positive value is a shortfall. Like those columns,
+		/// its format string carries "Inv".
 		/// </summary>
 		private double _Rel_tw_min_req;
 		/// <summary>
@@ -168,7 +168,7 @@ namespace RuleInterfaces.CSRH
 		/// Order is reversed from the other thickness differences: tw_gr - tw_max_req, because this
 		/// is an upper limit. For example, an actual 12.0 minus a maximum 14.0 gives -2.0, which is
 		/// within the limit. A positive value means the web is thicker than allowed. Its column
-		/// format does not carry "Inv".
+		/// format carries "Inv".
 		/// </summary>
 		private double _Rel_tw_max_req;
 		/// <summary>
@@ -605,7 +605,7 @@ namespace RuleInterfaces.CSRH
 		[GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
 		[GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("1")]
 		[GALDALOR.ShipRules.Common.Model.MetaData.Description("tw min req - tw act gr [mm]")]
-		[GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat("Min=-2;Max=2.1")]
+		[GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat("Min=-2;Max=2.1;Inv")]
 		[GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("0")]
 		public double Rel_tw_min_req { get { return _Rel_tw_min_req; } set { _Rel_tw_min_req = value; } }
 		/// <summary> Maximum allowable gross web thickness [mm] </summary>
@@ -625,7 +625,7 @@ namespace RuleInterfaces.CSRH
 		[GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("-1")]
 		[GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("1")]
 		[GALDALOR.ShipRules.Common.Model.MetaData.Description("tw act gr - tw max req [mm]")]
-		[GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat("Min=-2;Max=2.1")]
+		[GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat("Min=-2;Max=2.1;Inv")]
 		[GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("0")]
 		public double Rel_tw_max_req { get { return _Rel_tw_max_req; } set { _Rel_tw_max_req = value; } }
 		/// <summary> Required gross web thickness (slenderness) [mm] </summary>
