@@ -798,7 +798,7 @@ namespace RuleInterfaces.CSRH
         [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.Double")]
         [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("0")]
         [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
-        [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("45")]
+        [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("50")]
         [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("1")]
         [GALDALOR.ShipRules.Common.Model.MetaData.Description("Proposed net section modulus for stiffeners exceeding maximum allowable utilization factor [cm3]")]
         [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
