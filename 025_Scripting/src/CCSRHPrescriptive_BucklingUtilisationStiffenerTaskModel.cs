@@ -29,6 +29,7 @@ namespace Scripting
 			IBST.sigma_xl = 0;
 			IBST.P_z = 0;
 			IBST.M_0 = 0;
+			IBST.sigma_warping = 0;
 			return true;
 		}
 
@@ -204,7 +205,7 @@ namespace Scripting
 			Initialize2d19e85f_56a6_4b74_aa4b_1b30a3baef19(ref IBST, ref l_M_0, ref l_sigma_b, ref l_sigma_xl, ref l_tau_1, ref l_P_z, Service);
 			Set_yield_stress(ref IBST, Service);
 			// A positive gamma_GEB selects the GEB moment and warping path. Otherwise the older
-			// path gives zero warping stress only when the value on IBST was already zero.
+			// path gives zero warping stress.
 			if (gamma_GEB > 0)
 			{
 				New_M_0_for_GEB(ref IBST, ref gamma_temp, ref gamma_GEB, ref l_M_0, ref l_sigma_xl, ref l_tau_1, ref l_P_z, Service);
