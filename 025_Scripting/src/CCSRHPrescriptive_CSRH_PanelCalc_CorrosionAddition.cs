@@ -600,7 +600,7 @@ namespace Scripting
                 corrAddStiffenerEx.CompTypeAdjacent = corrAddStiffenerSpanEx.CompTypeAdjacent;
             }
             // Take max on Flange
-            else if (pcStiffenerSpan.CorrosionAdditionFlange > pcStiffener.CorrosionAdditionWeb)
+            else if (pcStiffenerSpan.CorrosionAdditionFlange > pcStiffener.CorrosionAdditionFlange)
             {
                 pcStiffener.CorrosionAdditionFlange = pcStiffenerSpan.CorrosionAdditionFlange;
                 corrAddStiffenerEx.SpanId = pcStiffenerSpan.SpanId;
