@@ -992,7 +992,7 @@ namespace Scripting
 		public static bool Set_connection_strength_input_data(ref Ship Ship, ref CSRHLoadingCondition loadingCondition, ref double XPositionInmm, ref CSRHLoadCaseEnum loadCase, ref CSRHLoadScenarioEnum loadScenario, ref string designLoadSet, ref double draught, ref CSRHSagHogEnum sagHog, ref IPcStiffener pcStiffener, ref IPcStiffenerConnection pcStiffenerConnection, ref IPcStiffenerSpan pcStiffenerSpanBehind, ref IPcStiffenerSpan pcStiffenerSpanFront, ref double tCtotalPSM, ref double tCtotalWebStiff, ref IPcConnectionStrengthData connStrengthData, ref double p1, ref double p2, ref EnumAcceptanceCriteriaSet AC, ref double span_S1, ref double span_S2, ref double spacing_s1, ref double spacing_s2, ref Slot Slot, ref EndConnection EndConnection, ref bool isConnected, ref bool isSymmetrical, ref string loadType, ref double psmWebAngleToAttachedPlate, ref double stiffWebToPlateAngle, ref CCompartment curCompartment, ref double zPos, ref double stiffHeight, ref double stiffWebHeight, ref double stiffWebThick, ref double stiffFlangeBreadth, ref bool calculateWelding, ref bool hasConnectionStrengthResults, ref bool hasWeldingResults, ref ConnectionStrengthData CSData, ref WeldingStiffenerResults weldingCSResult, IRuleService Service = null)
 		{
 
-            // The shared designLoadSet and draught are overwritten here from the record. From this
+            // The shared designLoadSet and the draught passed in are overwritten here from the record. From this
             // point they hold the values of the last record processed, not those of the span loop.
             designLoadSet = connStrengthData.DesignLoadSet;
 			
@@ -1670,7 +1670,8 @@ namespace Scripting
 										bool hasWeldingResults = false;
 										ConnectionStrengthData CSData = null;
 										WeldingStiffenerResults weldingCSResult = null;
-										Set_connection_strength_input_data(ref Ship, ref loadingCondition, ref XPositionInmm, ref loadCase, ref loadScenario, ref designLoadSet, ref draught, ref sagHog, ref pcStiffener, ref pcStiffenerConnection, ref pcStiffenerSpanBehind, ref pcStiffenerSpanFront, ref tCtotalPSM, ref tCtotalWebStiff, ref connStrengthData, ref p1, ref p2, ref AC, ref span_S1, ref span_S2, ref spacing_s1, ref spacing_s2, ref Slot, ref EndConnection, ref isConnected, ref isSymmetrical, ref loadType, ref psmWebAngleToAttachedPlate, ref stiffWebToPlateAngle, ref curCompartment, ref zPos, ref stiffHeight, ref stiffWebHeight, ref stiffWebThick, ref stiffFlangeBreadth, ref calculateWelding, ref hasConnectionStrengthResults, ref hasWeldingResults, ref CSData, ref weldingCSResult, Service);
+										double csDraught = draught;
+										Set_connection_strength_input_data(ref Ship, ref loadingCondition, ref XPositionInmm, ref loadCase, ref loadScenario, ref designLoadSet, ref csDraught, ref sagHog, ref pcStiffener, ref pcStiffenerConnection, ref pcStiffenerSpanBehind, ref pcStiffenerSpanFront, ref tCtotalPSM, ref tCtotalWebStiff, ref connStrengthData, ref p1, ref p2, ref AC, ref span_S1, ref span_S2, ref spacing_s1, ref spacing_s2, ref Slot, ref EndConnection, ref isConnected, ref isSymmetrical, ref loadType, ref psmWebAngleToAttachedPlate, ref stiffWebToPlateAngle, ref curCompartment, ref zPos, ref stiffHeight, ref stiffWebHeight, ref stiffWebThick, ref stiffFlangeBreadth, ref calculateWelding, ref hasConnectionStrengthResults, ref hasWeldingResults, ref CSData, ref weldingCSResult, Service);
 
 										// Run CS module
 										bool IsConnectedCopy = false;
