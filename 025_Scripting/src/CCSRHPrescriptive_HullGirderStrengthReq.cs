@@ -1762,7 +1762,7 @@ namespace Scripting
          Write_info_and_possible_set_global_values(ref crossSection, ref ErrorList, ref xStr, ref z_hts_deck_max, ref z_hts_bottom_max, ref xUseHighTensionSteelAutoDetect, Service);
          if (xUseHighTensionSteelAutoDetect)
          {
-            Write_array_to_HDF5(HDF5Path, hdf5Group, XPositionInmm, "highTensionSteelAutoDetectArray", highTensionSteelAutoDetectArray, "HighTensionSteelAutoDetect", "RuleInterfaces.CSRH.HighTensionSteel", 0);
+            Write_array_to_HDF5(HDF5Path, hdf5Group, XPositionInmm, "highTensionSteelAutoDetectArray", highTensionSteelAutoDetectArray, "HighTensionSteelAutoDetect", "RuleInterfaces.CSRH.HighTensionSteelAutoDetect", 0);
          }
 
          // minimum yield of existing members
