@@ -142,8 +142,8 @@ namespace Scripting
 			IRuleService Service = null
 			)
 		{
-			yPos = startPoint.Y + iPoint / nPoints * (endPoint.Y - startPoint.Y);
-			zPos = startPoint.Z + iPoint / nPoints * (endPoint.Z - startPoint.Z);
+			yPos = startPoint.Y + (double)iPoint / nPoints * (endPoint.Y - startPoint.Y);
+			zPos = startPoint.Z + (double)iPoint / nPoints * (endPoint.Z - startPoint.Z);
 			pointToCheck = new MPoint(yPos,zPos);
 			return true;
         }
@@ -369,12 +369,12 @@ namespace Scripting
 		{
 			// A pressure entry is written only when at least one end of the segment carries ice
 			// pressure. This keeps segments with no ice load out of the cross-section results.
-			if (pressureList[0]>0.0 || pressureList[nPoints-1]>0.0)
+			if (pressureList[0]>0.0 || pressureList[pressureList.Count-1]>0.0)
 			{
 				eppPressureData = new EppPressureData(prEPP,"Impact loads","-");
 				eppPressureData.DesignLoadSet = "Ice Pressure";
 				eppPressureData.StartValue = pressureList[0];
-				eppPressureData.EndValue = pressureList[nPoints-1];
+				eppPressureData.EndValue = pressureList[pressureList.Count-1];
                 prEPP.prPanel.prCrossSection.ResultsContainer.AddResult<EppPressureData>(eppPressureData);
 			}
             return true;
