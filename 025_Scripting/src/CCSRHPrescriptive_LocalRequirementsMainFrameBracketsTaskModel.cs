@@ -204,17 +204,18 @@ public static AllRuleBases Rules
 			,ref System.Double Z_act_net_UB			
 			, IRuleService Service = null)
 		{
-			// Span is divided by 1000 to pass it to the effective-breadth rule; AttacedPlating is
-			// used without a null check here.
+			// Span is divided by 1000 to pass it to the effective-breadth rule; without attached
+			// plating the plate net thickness is taken as zero.
+			var plateNetThickness = prTrvStiffener.AttacedPlating != null ? prTrvStiffener.AttacedPlating.NetThickness : 0;
 			Rules.b_eff_ye_OK(true,prTrvStiffener.Span/1000,prTrvStiffener.Spacing,
-			prTrvStiffener.AttacedPlating.NetThickness,out b_eff_ye);
+			plateNetThickness,out b_eff_ye);
 			
 			Z_act_net_LB = prTrvStiffener.CalculateActualSectionModulusLB(prTrvStiffener.CorrosionAdditionLowerBracket,
-				prTrvStiffener.AttacedPlating.NetThickness, b_eff_ye);
+				plateNetThickness, b_eff_ye);
 			resultsMFBY.Z_LB_act_net = Z_act_net_LB;
 			
 			Z_act_net_UB = prTrvStiffener.CalculateActualSectionModulusUB(prTrvStiffener.CorrosionAdditionUpperBracket,
-				prTrvStiffener.AttacedPlating.NetThickness, b_eff_ye);
+				plateNetThickness, b_eff_ye);
 			resultsMFBY.Z_UB_act_net = Z_act_net_UB;
 			
 			// Rewrites the web depths with the same values set when the result object was made.
