@@ -290,8 +290,9 @@ namespace Scripting
 			Rules.Z_min_net_coil_OK(resultsSY.P, dataOut.K3, C_s, ((PrGeneralStiffener)prStiffener).Yield, out Zmin);
 			resultsSY.Z_min_net = Zmin;
 			b_eff_ye = 0;
-			// Unlike the shear depth step, this dereferences the attached plating directly.
-			Rules.b_eff_ye_OK(true, (prStiffener.WebSpacing / 1000), ((PrGeneralStiffener)prStiffener).Spacing, ((PrGeneralStiffener)prStiffener).AttacedPlating.NetThickness, out b_eff_ye);
+			// As in the shear depth step, a missing attached plating gives a net thickness of zero.
+			double t_p_net = ((PrGeneralStiffener)prStiffener).AttacedPlating != null ? ((PrGeneralStiffener)prStiffener).AttacedPlating.NetThickness : 0;
+			Rules.b_eff_ye_OK(true, (prStiffener.WebSpacing / 1000), ((PrGeneralStiffener)prStiffener).Spacing, t_p_net, out b_eff_ye);
 			((PrGeneralStiffener)prStiffener).PlateEffectiveWidth = b_eff_ye;
 			return true;
 		}
