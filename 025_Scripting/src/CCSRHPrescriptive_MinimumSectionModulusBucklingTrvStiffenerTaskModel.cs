@@ -530,6 +530,15 @@ namespace Scripting
                     GALDALOR.ShipRules.Common.IRuleService Declare_slenderness_resultca4991f8_f96d_4346_94b0_2e7696aecfad_ruleServiceInterface = default(GALDALOR.ShipRules.Common.IRuleService);
                     int Declare_slenderness_resultca4991f8_f96d_4346_94b0_2e7696aecfad_ruleEdition = default(int);
 
+                    // Section properties of the original profile, put back once the search is done.
+                    var Restore_I_orig = IBST.I;
+                    var Restore_A_w_orig = IBST.A_w;
+                    var Restore_A_f_orig = IBST.A_f;
+                    var Restore_A_s_orig = IBST.A_s;
+                    var Restore_w_na_orig = IBST.w_na;
+                    var Restore_Z_orig = IBST.Z;
+                    var Restore_t_w_red_orig = IBST.t_w_red;
+
 
                     if (IBST.eta_act > IBST.eta_all)
                     {
@@ -573,6 +582,20 @@ namespace Scripting
                     Declare_slenderness_result(ref pcStiffenerSpan, ref Declare_slenderness_resultca4991f8_f96d_4346_94b0_2e7696aecfad_prStiffenerSpan, ref Declare_slenderness_resultca4991f8_f96d_4346_94b0_2e7696aecfad_prGeneralStiffener, ref Declare_slenderness_resultca4991f8_f96d_4346_94b0_2e7696aecfad_ruleServiceInterface, ref Declare_slenderness_resultca4991f8_f96d_4346_94b0_2e7696aecfad_ruleEdition, Service);
                     Call_CCSRHPrescriptive_SlendernessRequirementsStiffenerTaskModel_190001(ref XPositionInmm, ref Declare_slenderness_resultca4991f8_f96d_4346_94b0_2e7696aecfad_prGeneralStiffener, ref Call_CCSRHPrescriptive_SlendernessRequirementsStiffenerTaskModel_190001e2eeb792_9f31_4e73_a361_b1b69de37d01_slendernessResult, ref Declare_slenderness_resultca4991f8_f96d_4346_94b0_2e7696aecfad_ruleEdition, Service);
                     Set_result(ref IBST, ref Variablesfa40720e_c06e_43a9_b7e9_7902c538d537_t_f_cur, ref Variablesfa40720e_c06e_43a9_b7e9_7902c538d537_h_w_cur, ref Variablesfa40720e_c06e_43a9_b7e9_7902c538d537_t_w_cur, ref Variablesfa40720e_c06e_43a9_b7e9_7902c538d537_b_f_cur, ref Variablesfa40720e_c06e_43a9_b7e9_7902c538d537_curLoop, ref Variablesfa40720e_c06e_43a9_b7e9_7902c538d537_maxLoop, ref Call_CCSRHPrescriptive_SlendernessRequirementsStiffenerTaskModel_190001e2eeb792_9f31_4e73_a361_b1b69de37d01_slendernessResult, Service);
+
+                    // Put the original profile back and rerun the check so eta_act matches it again.
+                    IBST.h_w = Variablesfa40720e_c06e_43a9_b7e9_7902c538d537_h_w_orig;
+                    IBST.t_w = Variablesfa40720e_c06e_43a9_b7e9_7902c538d537_t_w_orig;
+                    IBST.t_f = Variablesfa40720e_c06e_43a9_b7e9_7902c538d537_t_f_orig;
+                    IBST.b_f = Variablesfa40720e_c06e_43a9_b7e9_7902c538d537_b_f_orig;
+                    IBST.t_w_red = Restore_t_w_red_orig;
+                    IBST.I = Restore_I_orig;
+                    IBST.A_w = Restore_A_w_orig;
+                    IBST.A_f = Restore_A_f_orig;
+                    IBST.A_s = Restore_A_s_orig;
+                    IBST.w_na = Restore_w_na_orig;
+                    IBST.Z = Restore_Z_orig;
+                    Call_CCSRHPrescriptive_BucklingStiffenerInteractionTaskModel_190001ece0a63e_430b_4aed_8619_cb989d2a7024(ref IBST, Service);
                 }
                 else
                 {
