@@ -470,6 +470,7 @@ namespace Scripting
                         // of the Get_* methods has also set sRequirement.
                         if (t_min_net > 0)
                         {   
+                            resultsPM = null;
                             int variableb64bd687_ca10_43bd_9ee5_4de3384686a1;
                             int variable345411d9_2c52_4258_850a_336234c428b5 = pcPlate.MinThicknessResults.Count;
                             for (variableb64bd687_ca10_43bd_9ee5_4de3384686a1 = 0; variableb64bd687_ca10_43bd_9ee5_4de3384686a1 < variable345411d9_2c52_4258_850a_336234c428b5; variableb64bd687_ca10_43bd_9ee5_4de3384686a1++)
