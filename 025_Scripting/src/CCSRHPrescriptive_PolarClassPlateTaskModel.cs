@@ -672,8 +672,8 @@ ref double zPos    ,
 ref GALDALOR.Nauticus.Hull.CrossSection.MPoint pointToCheck            , GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
             #region Assignments
-yPos =startPoint.Y+((iPoint/3)*(endPoint.Y-startPoint.Y))  ; 
-zPos =startPoint.Z+((iPoint/3)*(endPoint.Z-startPoint.Z))  ; 
+yPos =startPoint.Y+((iPoint/3d)*(endPoint.Y-startPoint.Y))  ; 
+zPos =startPoint.Z+((iPoint/3d)*(endPoint.Z-startPoint.Z))  ; 
 pointToCheck =new GALDALOR.Nauticus.Hull.CrossSection.MPoint(yPos,zPos)  ; 
 
 #endregion
