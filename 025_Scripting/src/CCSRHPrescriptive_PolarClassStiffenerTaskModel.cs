@@ -180,10 +180,10 @@ namespace Scripting
             }
             else if (prStiffener.StiffenerType == StiffenerTypeEnum.Tbar)
             {
-                // For T-bars a further 12 is subtracted from the outstand on top of the web
-                // thickness, e.g. 150 - 12 - 12 = 126. Anglebars and unsymmetric T-bars subtract
-                // only the web, e.g. 150 - 12 = 138.
-                bf_out_act = prStiffener.FlangeBreadth - prStiffener.WebThickness - 12;
+                // A symmetric T-bar flange stands out on both sides of the web, so half the free
+                // breadth counts, e.g. (150 - 12) / 2 = 69. Anglebars and unsymmetric T-bars
+                // subtract only the web, e.g. 150 - 12 = 138.
+                bf_out_act = (prStiffener.FlangeBreadth - prStiffener.WebThickness) / 2;
             }
             else if (prStiffener.StiffenerType == StiffenerTypeEnum.Unsymmetric_Tbar)
             {
