@@ -611,7 +611,7 @@ namespace Scripting
 			IRuleService Service = null
 		)
 		{
-			loadingConditionsArray.Clear();
+			loadingConditionsArray = new GALDALOR.Nauticus.Hull.Model.ListCSRHLoadingCondition();
 			// The flooding and ballast exchange scenarios draw on their own condition lists. All
 			// other scenarios use the general list.
 			if (loadScenario == CSRHLoadScenarioEnum.AFlooding
