@@ -428,8 +428,8 @@ return true;
      if (prStiffener.StiffenerType == StiffenerTypeEnum.LIGHT_PROFILE)
      {
       // For light profiles the gross flange breadth takes its value from
-      // EquivalentBulbFlangeThickness, while the net step uses EquivalentBulbFlangeBreadthNet.
-      b_f_gr = prStiffener.EquivalentBulbFlangeThickness;
+      // EquivalentBulbFlangeBreadth, while the net step uses EquivalentBulbFlangeBreadthNet.
+      b_f_gr = prStiffener.EquivalentBulbFlangeBreadth;
      }
      h_f_ctr = prStiffener.Height - 0.5 * t_f_gr;
      if (prStiffener.Stiffener.Properties.StType == 36)
