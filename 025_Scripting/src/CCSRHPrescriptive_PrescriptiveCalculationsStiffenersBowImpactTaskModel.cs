@@ -920,7 +920,7 @@ namespace Scripting
             {
                 // Only side shell and sheer strake stiffeners get results. Other stiffeners in the
                 // area return with the reset values.
-                if (prStiffener.IsSide || prStiffener.IsSheerStrake)
+                if ((prStiffener.IsSide || prStiffener.IsSheerStrake) && prStiffener.prPanel != null && prStiffener.prPanel.prCrossSection != null)
                 {
                     #region Additional local variables
                     double gamma_wl = 0.0;
