@@ -159,8 +159,8 @@ public static bool Call_CCSRHPrescriptive_LocalRequirementsStiffenerTaskModel_19
 /// </summary>
 public static bool Design_Load_Set4f003cbb_fda4_4d3d_82fa_82d8eb83ec98(ref CSRHLoadingCondition loadingCondition, ref CSRHLoadCaseEnum loadCase, ref CSRHLoadScenarioEnum  loadScenario, ref CSRHCompartmentData curCompData, ref CSRHCompartmentData adjCompData, ref CSRHCompartmentLoadFatigue curCompLoad, ref CSRHCompartmentLoadFatigue adjCompLoad, ref string designLoadSet, IRuleService Service=null)
 {
-            // No default is assigned before the branches. If neither matches, designLoadSet keeps
-            // the value it held on entry.
+            // "-" is assigned before the branches. If neither matches, designLoadSet stays "-".
+            designLoadSet = "-";
             if ((curCompData.IsExternal) && (adjCompLoad != null))
             {
                 //loadingCondition			CSRHLoadingCondition			in
