@@ -101,8 +101,7 @@ namespace Scripting
 			stiffFlangeBreadth = prStiffener.FlangeBreadth;
 			psmWebAngleToAttachedPlate = prStiffener.Stiffener.PSMWebAngleToAttachedPlateAft;
 			// calculateWelding is true only when welding data exists. The welding fields further
-			// down read Welding without checking it, so a null Welding throws there even when
-			// calculateWelding is false.
+			// down are read from Welding only when calculateWelding is true.
 			calculateWelding = false;
 			if ( prStiffener.Stiffener.Welding != null )
 			{
@@ -130,6 +129,10 @@ namespace Scripting
 			weldingCSResult.SagHog = sagHog.ToString();
 			weldingCSResult.Loadtype = CSData.Loadtype;
 			weldingCSResult.DesignLoadSet = csLoadData.designLoadSet;
+			if ( !calculateWelding )
+			{
+				return true;
+			}
 			weldingCSResult.WeldingType = prStiffener.Stiffener.Welding.WeldingType;
 			weldingCSResult.Lw = prStiffener.Stiffener.Welding.Lw;
 			weldingCSResult.T_gap = prStiffener.Stiffener.Welding.T_gap;
