@@ -165,8 +165,10 @@ namespace Scripting
             weldingCSResult.SagHog = sagHog.ToString();
             weldingCSResult.Loadtype = (string) CSData.Loadtype;
             weldingCSResult.DesignLoadSet = (string) csLoadData.designLoadSet;
-            // Welding is dereferenced here without checking the calculateWelding flag set above,
-            // so a stiffener with no Welding object throws at this line.
+            // Welding data is read only when the calculateWelding flag set above says a Welding
+            // object exists.
+            if (calculateWelding)
+            {
             weldingCSResult.WeldingType = (string) prStiffener.Stiffener.Welding.WeldingType;
             weldingCSResult.Lw = (int) prStiffener.Stiffener.Welding.Lw;
             weldingCSResult.T_gap = (double) prStiffener.Stiffener.Welding.T_gap;
@@ -190,6 +192,7 @@ namespace Scripting
             
             if (Slot.Pos2CollarPlate == true)
             { weldingCSResult.l_leg_act_lug = (double) prStiffener.Stiffener.Welding.L_leg_act_Shear_Fwd;}
+            }
 
             return true;
         }
