@@ -33,7 +33,7 @@ namespace Scripting
     double I_y = I_yParam;
     double I_z = I_zParam;
     CSRHLoadingCondition loadingCondition = loadingConditionParam;
-    double XPositionInmm = XPositionInmmParam;
+    double XPositionInmmInput = XPositionInmmParam;
     CSRHLoadCaseEnum loadCase = loadCaseParam;
     CSRHLoadScenarioEnum loadScenario = loadScenarioParam;
     CSRHSagHogEnum sagHog = sagHogParam;
@@ -62,6 +62,8 @@ namespace Scripting
       PrStiffener stiffener;
 
       stiffener = prCrossSection.prStiffeners[iLoop_Stiffeners];
+
+      double XPositionInmm = XPositionInmmInput;
 
       // The attached-plate flag starts false for every stiffener. It is filled in by the helper on
       // the next line and later passed to each pressure calculation.
@@ -1087,7 +1089,7 @@ namespace Scripting
 
                       double initialPressure_M_WV4 = 0;
 
-                      bool plateAttachedFlag = false;
+                      bool plateAttachedFlag = lTemp_Plate_attachedToShellOrPlatformDeck;
 
                       PxLocalAftConn2 = XPositionAftConnection;
 
@@ -1114,7 +1116,7 @@ namespace Scripting
 
                       pressure_total = pAdjacentAft;
 
-                      // The attached-plate flag is cleared before this call. Whatever the call
+                      // The attached-plate flag goes into this call as computed. Whatever the call
                       // leaves in it stays for every later pressure call of this stiffener,
                       // including the forward block below.
                       lTemp_Plate_attachedToShellOrPlatformDeck = plateAttachedFlag;
@@ -1925,7 +1927,7 @@ namespace Scripting
 
 
             // Runs only after every stiffener has finished. Any local that an iteration changed,
-            // such as Ship or XPositionInmm, goes back to the caller with the last value it was
+            // such as Ship, goes back to the caller with the last value it was
             // given.
             ShipParam = Ship;
             M_swParam = M_sw;
@@ -1935,7 +1937,7 @@ namespace Scripting
             I_yParam = I_y;
             I_zParam = I_z;
             loadingConditionParam = loadingCondition;
-            XPositionInmmParam = XPositionInmm;
+            XPositionInmmParam = XPositionInmmInput;
             loadCaseParam = loadCase;
             loadScenarioParam = loadScenario;
             sagHogParam = sagHog;
