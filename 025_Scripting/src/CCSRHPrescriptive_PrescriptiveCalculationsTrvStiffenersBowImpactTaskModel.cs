@@ -235,14 +235,13 @@ namespace Scripting
 			origLCP = prStiffenerSpan.LCP;
 			//Reset lcp pressures (to avoid sum with previous calculations).
 			prStiffenerSpan.ResetLCPPressures();
-			// Count / 2 is integer division, so Math.Round has no effect. count starts at 1, so
-			// the middle LCP is the one at 1-based position Count/2. For example, 5 LCPs give 2,
-			// the second LCP (index 1). With a single LCP this gives 0, which never matches, so
-			// the middle values stay 0.
+			// Count / 2 is integer division, so Math.Round has no effect. count starts at 0, so
+			// the middle LCP is the one at 0-based index Count/2. For example, 5 LCPs give 2,
+			// the third LCP (index 2). With a single LCP this gives 0, the only LCP.
 			middleLCP = (int)Math.Round((double)(prStiffenerSpan.LCPList.Count / 2));
-			// Starts at 1 so that it is a 1-based position, matched against middleLCP in
+			// Starts at 0 so that it is a 0-based index, matched against middleLCP in
 			// Save_calculated_pressure.
-			count = 1.0;
+			count = 0.0;
 			middle_y = 0.0;
 			middle_z = 0.0;
 			middle_gamma_wl = 0.0;
