@@ -1186,6 +1186,8 @@ public class CCSRHPrescriptive_PrescriptiveCalculationsTrvStiffenersTaskModel : 
                                     draught = 0;
                                     Call_CCSRHPrescriptive_BucklingTrvStiffenerTaskModel_1900015f89956b_41d5_4d68_802d_e5137f43339d (ref Ship, ref M_sw, ref M_wv_LC, ref M_wh_LC, ref z_N, ref I_y, ref I_z, ref loadingCondition, ref XPositionInmm, ref loadCase, ref loadScenario, ref sagHog, ref Q_sw_pos, ref Q_sw_neg, ref Q_wv_LC, ref deltaQ_mdf, ref StiffenerRowId, ref prCrossSection, ref prPanel, ref p_tot, ref p_displayString, ref designLoadSet, ref draught, ref endConstraint, ref l_stf, ref l_eff, ref prStiffenerSpan, Service);
                                     Call_CCSRHPrescriptive_LocalRequirementsTrvStiffenerTaskModel_190001f0a723d5_fae5_49da_b561_8115c70d9445 (ref Ship, ref M_sw, ref M_wv_LC, ref M_wh_LC, ref z_N, ref I_y, ref I_z, ref loadingCondition, ref XPositionInmm, ref loadCase, ref loadScenario, ref sagHog, ref curCompData, ref a_x, ref a_y, ref a_z, ref x_0, ref y_0, ref z_0, ref p_s_tot, ref p_d_tot, ref p_tot, ref p_displayString, ref designLoadSet, ref draught, ref pcStiffenerSpan, ref l_bdg, ref l_shr, Service);
+                                    // Set draught back to original values for the following spans
+                                    Reset_draughtaea42abe_6a8c_4a24_ae2f_82d264700277 (ref loadingCondition, ref draught, Service);
                                 }
                             }
                         }
