@@ -376,13 +376,13 @@ namespace Scripting
 				resTrvVertCorrBhdFlooded.low_t_gr_req_wider = System.Math.Round(2 * t_f_req_net) / 2.0 + t_c;
 				// The part flags are only ever set to true here and never back to false. They keep
 				// their values across the three calls.
-				if (low_t_w_gr >= resTrvVertCorrBhdFlooded.low_t_gr_req && low_t_f_gr >= resTrvVertCorrBhdFlooded.low_t_gr_req_wider)
+				if (c <= a && low_t_w_gr >= resTrvVertCorrBhdFlooded.low_t_gr_req && low_t_f_gr >= resTrvVertCorrBhdFlooded.low_t_gr_req_wider)
 				{
 					// {Function} Set the satisfied plate thickness check to be true.
 					low_plateThicknessOK = true;
 				}
 				// When c is greater than a, the required values are overwritten, so the report
-				// shows the swapped pair. A pass flag already set by the first test stays true.
+				// shows the swapped pair. Only the swapped pair is then tested.
 				if (c > a)
 				{
 					// {Function} Rounding result of required gross plate thickness to half prescision and adding t_corr to get to requirement.
@@ -406,7 +406,7 @@ namespace Scripting
 					resTrvVertCorrBhdFlooded.mid_t_gr_req = System.Math.Round(2 * t_w_req_net) / 2.0 + t_c;
 					// {Function} Rounding result of required gross plate thickness to half prescision and adding t_corr to get to requirement.
 					resTrvVertCorrBhdFlooded.mid_t_gr_req_wider = System.Math.Round(2 * t_f_req_net) / 2.0 + t_c;
-					if (mid_t_w_gr >= resTrvVertCorrBhdFlooded.mid_t_gr_req && mid_t_f_gr >= resTrvVertCorrBhdFlooded.mid_t_gr_req_wider)
+					if (c <= a && mid_t_w_gr >= resTrvVertCorrBhdFlooded.mid_t_gr_req && mid_t_f_gr >= resTrvVertCorrBhdFlooded.mid_t_gr_req_wider)
 					{
 						// {Function} Set the satisfied plate thickness check to be true.
 						mid_plateThicknessOK = true;
@@ -434,7 +434,7 @@ namespace Scripting
 						resTrvVertCorrBhdFlooded.upp_t_gr_req = System.Math.Round(2 * t_w_req_net) / 2.0 + t_c;
 						// {Function} Rounding result of required gross plate thickness to half prescision and adding t_corr to get to requirement.
 						resTrvVertCorrBhdFlooded.upp_t_gr_req_wider = System.Math.Round(2 * t_f_req_net) / 2.0 + t_c;
-						if (upp_t_w_gr >= resTrvVertCorrBhdFlooded.upp_t_gr_req && upp_t_f_gr >= resTrvVertCorrBhdFlooded.upp_t_gr_req_wider)
+						if (c <= a && upp_t_w_gr >= resTrvVertCorrBhdFlooded.upp_t_gr_req && upp_t_f_gr >= resTrvVertCorrBhdFlooded.upp_t_gr_req_wider)
 						{
 							// {Function} Set the satisfied plate thickness check to be true.
 							upp_plateThicknessOK = true;
