@@ -1426,25 +1426,25 @@ RowIndexFirst = -1
 // Builds the filtered source list from the size and item returned by the previous call, so it must
 // run after GetAllExecutedRules.
 Get_filtered_sources( ref executedSourcesGroupPath,ref filteredSourcesListResult,ref filteredSourcesList,ref rulesExecutedItem,ref rulesExecutedListSize, Service:Service);
-// Guarded like the Rules table: with no filtered sources, nothing is read.
+// Guarded like the Rules table: with no filtered sources, nothing is written.
 if( filteredSourcesList.Count > 0 ){
 DualRuleTaskExecutionContext context0 = new DualRuleTaskExecutionContext();
 context0["HDF5Path"] = HDF5Path;
 context0["executedSourcesGroupPath"] = executedSourcesGroupPath;
 context0["srcList"] = filteredSourcesListResult;
-// This reads the existing Sources table into the context entry "srcList", seeded with the filtered
-// list.
-new ReadRuleObjectsFromHDF5{
+// This writes the filtered list held in the context entry "srcList" to the Sources table.
+new WriteRuleObjectsToHDF5{
 HDF5Group = "executedSourcesGroupPath", 
 HDF5Table = "Sources", 
 ItemArrayName = "srcList", 
 ItemType = "RulesExecuted", 
+Mode = HDF5Mode.Overwrite, 
 ReplaceKeyColumnIndex = -1, 
+ReplaceRemoveRows = false, 
 RowCount = -1, 
 RowIndexFirst = -1
 }.Execute(null, context0);
-// The reader stores its output in the context, so the list must be taken back from context0 to see
-// what was read.
+// The list is taken back from context0 after the write.
 filteredSourcesListResult = (ListRulesExecuted)context0["srcList"];
 }
 // The coverage report runs whenever rule checking is on, whether or not any rules or sources were
