@@ -237,10 +237,10 @@ namespace Scripting
         public static bool Get_Minimum_Thickness_Requirements(ref ListStiffenerMinThicknessResults minThicknessResultsStiffenersArray, ref int iTem, ref int iC, ref GALDALOR.Nauticus.Hull.CrossSection.MPanel panel, ref PrStiffener prStiffener, IRuleService Service=null) 
         {
             minThicknessResultsStiffenersArray.AddObjectList(prStiffener.MinThicknessResults);
-            // The count is taken from the whole accumulated list, not just this stiffener's
-            // results, so the loop goes through every entry the list holds.
+            // The count is taken from the whole accumulated list, and the loop covers only the
+            // entries just added for this stiffener.
             iTem = minThicknessResultsStiffenersArray.Count;
-            for (iC = 0; iC < iTem; iC += 1)
+            for (iC = iTem - prStiffener.MinThicknessResults.Count; iC < iTem; iC += 1)
             {
                 minThicknessResultsStiffenersArray[iC].PanelScriptID = panel.ScriptId;
                 minThicknessResultsStiffenersArray[iC].Panel = panel.Name;
@@ -268,9 +268,9 @@ namespace Scripting
         public static bool Get_Slenderness_Results1887526e_512f_40be_9d60_dcc76cd29b1a(ref ListStiffenerSlendernessResults slendernessResultsStiffenersArray, ref int iTem, ref int iC, ref GALDALOR.Nauticus.Hull.CrossSection.MPanel panel, ref PrStiffener prStiffener, IRuleService Service=null) 
         {
             slendernessResultsStiffenersArray.AddObjectList(prStiffener.SlendernessResults);
-            // As above, the loop covers the full accumulated list.
+            // As above, the loop covers only the entries just added for this stiffener.
             iTem = slendernessResultsStiffenersArray.Count;
-            for (iC = 0; iC < iTem; iC += 1)
+            for (iC = iTem - prStiffener.SlendernessResults.Count; iC < iTem; iC += 1)
             {
                 slendernessResultsStiffenersArray[iC].PanelScriptID = panel.ScriptId;
                 slendernessResultsStiffenersArray[iC].Panel = panel.Name;
