@@ -36,11 +36,10 @@ namespace Scripting
 			iTem = minThicknessResultsStiffenerSpansArray.Count;
 
 			// loop thru compiled list
-			iC = 0; while (iC < iTem)
+			iC = iTem - prStiffenerSpan.MinThicknessResults.Count; while (iC < iTem)
 			{
-				// The loop runs over every entry in the compiled list, including entries added by
-				// earlier calls, so those entries are also stamped with this panel's ID and name
-				// and rounded again.
+				// The loop runs over only the entries added by this call, so entries added by
+				// earlier calls keep their panel ID and name and are not rounded again.
 				minThicknessResultsStiffenerSpansArray[iC].PanelScriptID = panel.ScriptId;
 				minThicknessResultsStiffenerSpansArray[iC].Panel = panel.Name;
 
@@ -97,14 +96,13 @@ namespace Scripting
 			slendernessResultsStiffenerSpansArray.AddObjectList(prStiffenerSpan.SlendernessResults);
 
 			// get total number of hits from compiled list
-			iTem = prStiffenerSpan.SlendernessResults.Count;
+			iTem = slendernessResultsStiffenerSpansArray.Count;
 
 			// loop thru compiled list
-			iC = 0; while (iC < iTem)
+			iC = iTem - prStiffenerSpan.SlendernessResults.Count; while (iC < iTem)
 			{
-				// The index starts at the head of the compiled list while iTem counts only this
-				// span's results, so these entries are this span's results only when the list was
-				// empty before the add.
+				// The index starts after the entries that were in the compiled list before the
+				// add, so only this span's results are processed.
 				slendernessResultsStiffenerSpansArray[iC].PanelScriptID = panel.ScriptId;
 				slendernessResultsStiffenerSpansArray[iC].Panel = panel.Name;
 				// reduce decimal points
