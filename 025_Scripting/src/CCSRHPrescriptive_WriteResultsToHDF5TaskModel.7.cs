@@ -35,11 +35,12 @@ namespace Scripting
             #region Get
             if (prTrvStiffener.IsMainFrame)
             {
+                iC = minThicknessResultsMainFramesArray.Count;
                 minThicknessResultsMainFramesArray.AddObjectList(prTrvStiffener.MinThicknessResults);
                 iTem = minThicknessResultsMainFramesArray.Count;
                 // Runs to the list count taken after the append. If the stiffener brings no
                 // results and the list is empty, nothing is tagged or checked.
-                for (iC = 0; iC < iTem; iC++)
+                for (; iC < iTem; iC++)
                 {
                     minThicknessResultsMainFramesArray[iC].PanelScriptID = panel.ScriptId;
                     minThicknessResultsMainFramesArray[iC].Panel = panel.Name;
@@ -75,9 +76,10 @@ namespace Scripting
                 // Stiffeners that are not main frames go to their own list. The checks that follow
                 // match the main-frame branch, so a change to one branch needs the same change in
                 // the other.
+                iC = minThicknessResultsTrvStiffenersArray.Count;
                 minThicknessResultsTrvStiffenersArray.AddObjectList(prTrvStiffener.MinThicknessResults);
                 iTem = minThicknessResultsTrvStiffenersArray.Count;
-                for (iC = 0; iC < iTem; iC++)
+                for (; iC < iTem; iC++)
                 {
                     minThicknessResultsTrvStiffenersArray[iC].PanelScriptID = panel.ScriptId;
                     minThicknessResultsTrvStiffenersArray[iC].Panel = panel.Name;
@@ -124,9 +126,10 @@ namespace Scripting
             #region Get
             if (prTrvStiffener.IsMainFrame)
             {
+                iC = slendernessResultsMainFramesArray.Count;
                 slendernessResultsMainFramesArray.AddObjectList(prTrvStiffener.SlendernessResults);
                 iTem = slendernessResultsMainFramesArray.Count;
-                for (iC = 0; iC < iTem; iC++)
+                for (; iC < iTem; iC++)
                 {
                     slendernessResultsMainFramesArray[iC].PanelScriptID = panel.ScriptId;
                     slendernessResultsMainFramesArray[iC].Panel = panel.Name;
@@ -154,9 +157,10 @@ namespace Scripting
             }
             else
             {
+                iC = slendernessResultsTrvStiffenersArray.Count;
                 slendernessResultsTrvStiffenersArray.AddObjectList(prTrvStiffener.SlendernessResults);
                 iTem = slendernessResultsTrvStiffenersArray.Count;
-                for (iC = 0; iC < iTem; iC++)
+                for (; iC < iTem; iC++)
                 {
                     slendernessResultsTrvStiffenersArray[iC].PanelScriptID = panel.ScriptId;
                     slendernessResultsTrvStiffenersArray[iC].Panel = panel.Name;
