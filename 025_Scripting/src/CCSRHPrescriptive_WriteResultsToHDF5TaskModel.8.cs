@@ -244,9 +244,9 @@ namespace Scripting
             // Check brackets
             //
             iTem = yieldingResultsMainFrameBracketsArray.Count;
-            // This loop runs over the whole accumulated bracket array, not only the brackets added
-            // for the current stiffener.
-            for (iC = 0; iC < iTem; iC++)
+            // This loop runs only over the brackets just added for the current stiffener, at the
+            // end of the accumulated bracket array.
+            for (iC = iTem - prTrvStiffener.MainFrameBracketYieldingResults.Count; iC < iTem; iC++)
             {
                 yieldingResultsMainFrameBracketsArray[iC].PanelScriptID = panel.ScriptId;
                 yieldingResultsMainFrameBracketsArray[iC].Panel = panel.Name;
