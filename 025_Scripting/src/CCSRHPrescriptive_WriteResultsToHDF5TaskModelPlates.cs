@@ -692,7 +692,7 @@ public class CCSRHPrescriptive_WriteResultsToHDF5TaskModelPlates : TaskDiagramBa
       }
       // Adds a row only when the yielding step found a governing result for this EPP. This step
       // must therefore run after Get_Yielding_Results_and_corrosion_addition for the same EPP.
-      if ((xMaxEPPYieldingResult != null))
+      if (((xMaxEPPYieldingResult != null) && (xMaxSeaImpactResult != null)))
       {
          seaImpactResultsPlatesEPPArray.Add(xMaxSeaImpactResult);
       }
@@ -1321,8 +1321,8 @@ public class CCSRHPrescriptive_WriteResultsToHDF5TaskModelPlates : TaskDiagramBa
       WriteRuleObjectsTaskContext26["HDF5Path"] = HDF5Path;
       WriteRuleObjectsTaskContext26["yieldingGroupPath"] = yieldingGroupPath;
       WriteRuleObjectsTaskContext26["seaImpactResultsPlatesEPPArray"] = seaImpactResultsPlatesEPPArray;
-      WriteRuleObjectsTaskContext26["6"] = 6;
-      new WriteRuleObjectsToHDF5() { HDF5Group = "yieldingGroupPath", HDF5Table = "PlatesEppSeaImpact", ItemArrayName = "seaImpactResultsPlatesEPPArray", ItemType = "PlateSeaImpactResult", ReplaceKeyColumnIndex = 0, ReplaceKeyVariableName = "6", ReplaceRemoveRows = false, RowCount = -1, RowIndexFirst = -1, Mode = HDF5Mode.Append }.Execute(null, WriteRuleObjectsTaskContext26);
+      WriteRuleObjectsTaskContext26["XPositionInmm"] = XPositionInmm;
+      new WriteRuleObjectsToHDF5() { HDF5Group = "yieldingGroupPath", HDF5Table = "PlatesEppSeaImpact", ItemArrayName = "seaImpactResultsPlatesEPPArray", ItemType = "PlateSeaImpactResult", ReplaceKeyColumnIndex = 6, ReplaceKeyVariableName = "XPositionInmm", ReplaceRemoveRows = false, RowCount = -1, RowIndexFirst = -1, Mode = HDF5Mode.Append }.Execute(null, WriteRuleObjectsTaskContext26);
       // Must follow every write above, since each writer reads these lists.
       Clear_Result_Lists(ref bucklingResultsPlatesArray, ref bucklingResultsEPPArray, ref slendernessResultsPlatesArray, ref slendernessResultsEPPArray, ref yieldingResultsPlatesArray, ref yieldingResultsEPPArray, ref grabResultsPlatesArray, ref grabResultsEPPArray, ref minThicknessResultsPlatesArray, ref effThicknessResultsPlatesArray, ref bowImpactResultsPlatesArray, ref seaImpactResultsPlatesEPPArray, Service);
       return true;
