@@ -118,8 +118,10 @@ public class CCSRHPrescriptive_MinThicknessBucklingPlanePlateTaksModel : GALDALO
         if (sameTpAdj2) {
             IBPP.t_p_adj2 = IBPP.t_p;
         }
-        // Here the shear stress is scaled regardless of scaleShearStress.
-        IBPP.tau = ((tau_orig * t_p_orig) / IBPP.t_p);
+        // Here the shear stress is scaled only when scaleShearStress is set.
+        if (IBPP.scaleShearStress) {
+            IBPP.tau = ((tau_orig * t_p_orig) / IBPP.t_p);
+        }
         return true;
     }
     /// <summary>Method <c>Call_CCSRHPrescriptive_BucklingPlanePlateTaksModel_190001fef4aae6_5cef_4465_a903_f784714c65c0</c> encapsulates the initialization of a
@@ -197,7 +199,9 @@ public class CCSRHPrescriptive_MinThicknessBucklingPlanePlateTaksModel : GALDALO
         fB = fA;
         xA = 0.01;
         IBPP.t_p = xA;
-        IBPP.tau = ((tau_orig * t_p_orig) / IBPP.t_p);
+        if (IBPP.scaleShearStress) {
+            IBPP.tau = ((tau_orig * t_p_orig) / IBPP.t_p);
+        }
         if (sameTpAdj1) {
             IBPP.t_p_adj1 = IBPP.t_p;
         }
