@@ -562,13 +562,15 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel
                     if (lg == null)
                         return;
 
+                    if (Model.GeneralData.LoadConditions.Remove(lg))
+                        HasChanges = true;
+
                     foreach (var loadCase in LoadCaseList)
                     {
                         if (loadCase.LoadCondition == lg)
                         {
-                            // The model condition is removed inside the match, so the model list
-                            // and the load case list change together.
-                            Model.GeneralData.LoadConditions.Remove(lg);
+                            // The model condition is removed above, whether or not a load case
+                            // matches.
                             LoadCaseList.Remove(loadCase);
                             OnPropertyChanged("LoadCaseList");
                             HasChanges = true;
@@ -642,11 +644,13 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel
                     if (lg == null)
                         return;
 
+                    if (Model.GeneralData.LoadConditionsLowCycle.Remove(lg))
+                        HasChanges = true;
+
                     foreach (var loadCaseLowCycle in LoadCaseListLowCycle)
                     {
                         if (loadCaseLowCycle.LoadCondition == lg)
                         {
-                            Model.GeneralData.LoadConditionsLowCycle.Remove(lg);
                             LoadCaseListLowCycle.Remove(loadCaseLowCycle);
                             OnPropertyChanged("LoadCaseList");
                             HasChanges = true;
