@@ -221,8 +221,8 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel
         }
 
         /// <summary>
-        /// Once List exists, editing it in place raises only FilteredList. The counts, Has flags
-        /// and icons are re-raised only when List is assigned.
+        /// Once List exists, it is edited in place and then reassigned to itself, so the counts,
+        /// Has flags and icons are re-raised along with FilteredList.
         /// </summary>
         internal void AddWarnings(List<string> warningList)
         {
@@ -236,7 +236,7 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel
                 List.AddWarning(s, "", null);
             }
 
-            UpdateList();
+            List = List;
         }
 
         /// <summary>
@@ -254,7 +254,7 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel
                 List.Clear();
             }
 
-            UpdateList();
+            List = List;
         }
 
         public bool DoErrors
