@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
+using System.ComponentModel;
 
 namespace GALDALOR.Belvara.Manager.Task.Util
 {
@@ -75,7 +76,7 @@ namespace GALDALOR.Belvara.Manager.Task.Util
         /// <param name="lpStartupInfo">structure of type STARTUPINFO that specifies the main window appearance and standard handles for the process.</param>
         /// <param name="lpProcessInformation">A pointer to a PROCESS_INFORMATION structure that receives identification information about the new process.</param>
         /// <returns>True indicates success.</returns>
-        [DllImport( "kernel32.dll" )]
+        [DllImport( "kernel32.dll", SetLastError = true )]
         static extern bool CreateProcess(
                 string lpApplicationName,
             string lpCommandLine,
@@ -142,9 +143,9 @@ namespace GALDALOR.Belvara.Manager.Task.Util
             else if ( pStartInfo.WindowStyle == ProcessWindowStyle.Minimized)
                 si.wShowWindow = 2;
 
-            // The boolean result is discarded. On failure pInfo is still returned, with whatever
-            // the call left in it.
-            CreateProcess(null, commandLine, ref ps, ref ts, inheritedHandles, creationFlag, IntPtr.Zero, workingDirectory, ref si, out pInfo);
+            // On failure a Win32Exception carrying the system error code is thrown.
+            if (!CreateProcess(null, commandLine, ref ps, ref ts, inheritedHandles, creationFlag, IntPtr.Zero, workingDirectory, ref si, out pInfo))
+                throw new Win32Exception(Marshal.GetLastWin32Error());
             return pInfo;
         }
 
