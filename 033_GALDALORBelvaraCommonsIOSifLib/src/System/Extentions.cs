@@ -16,7 +16,7 @@ namespace System
             {
                 return false;
             }
-            var q = firstArray.Where((t, i) => !firstArray.GetValue(i).Equals(secondArray.GetValue(i)));
+            var q = firstArray.Where((t, i) => !object.Equals(firstArray.GetValue(i), secondArray.GetValue(i)));
             return q.Any() == false;
         }
 
@@ -25,14 +25,14 @@ namespace System
         /// </summary>
         public static bool CompareByValue<T>(this T[,] firstArray, T[,] secondArray)
         {
-            if (firstArray.Length != secondArray.Length)
+            if (firstArray.GetLength(0) != secondArray.GetLength(0) || firstArray.GetLength(1) != secondArray.GetLength(1))
             {
                 return false;
             }
             for (var dim1 = 0; dim1 < firstArray.GetLength(0); dim1++)
                 for (var dim2 = 0; dim2 < firstArray.GetLength(1); dim2++)
                 {
-                    if (!firstArray.GetValue(dim1, dim2).Equals(secondArray.GetValue(dim1, dim2)))
+                    if (!object.Equals(firstArray.GetValue(dim1, dim2), secondArray.GetValue(dim1, dim2)))
                     {
                         return false;
                     }
