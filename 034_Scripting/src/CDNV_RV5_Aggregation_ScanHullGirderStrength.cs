@@ -369,10 +369,12 @@ namespace Scripting {
 #line hidden
 		public static bool Save_sigma_v__results(ref PrResultsContainer resultsContainer, ref PositionHGStrengthSummary PosHGStrength, ref double xPosition, ref MPlate thePlate, ref MPanel thePanel, ref double currRelativeSigma, ref double posRelativeSigma, ref SigmaVRequirement sigmaVRequirement, IRuleService Service = default)
 		{
-			// Of several matching records, the one with the greatest signed Sigma_v is taken, then
-			// ranked against the current worst by ratio like the other stresses. A null result
-			// means no match and the plate is skipped.
-			sigmaVRequirement = resultsContainer.Where<SigmaVRequirement>("PlateScriptID", Convert.ToInt32(thePlate.ScriptId)).Where<SigmaVRequirement>("PanelScriptID", Convert.ToInt32(thePanel.ScriptId)).Where<SigmaVRequirement>("XPos", xPosition).GetMax<SigmaVRequirement>((i) => i.Sigma_v);
+			// Every matching record is ranked against the current worst by ratio like the other
+			// stresses, and any failing record sets the verdict. With no match the plate is
+			// skipped.
+			foreach (SigmaVRequirement currSigmaV in resultsContainer.Where<SigmaVRequirement>("PlateScriptID", Convert.ToInt32(thePlate.ScriptId)).Where<SigmaVRequirement>("PanelScriptID", Convert.ToInt32(thePanel.ScriptId)).Where<SigmaVRequirement>("XPos", xPosition).GetResults<SigmaVRequirement>())
+			{
+			sigmaVRequirement = currSigmaV;
 			if(sigmaVRequirement!=null)
 			{
 				currRelativeSigma = Math.Abs(sigmaVRequirement.Sigma_v)/sigmaVRequirement.Sigma_v_perm;
@@ -387,6 +389,7 @@ namespace Scripting {
 					PosHGStrength.sigma_vOK = "No!";
 					PosHGStrength.isOK = "No!";
 				}
+			}
 			}		return true;
 		}
 
