@@ -149,8 +149,7 @@ namespace Scripting
             // NaN signals to Update_scantling_summary that no position has set the governing
             // requirement yet.
             ScantPlate.t_req_gr = double.NaN;
-            // The plate summary starts as passing and takes its status from the position that
-            // governs.
+            // The plate summary starts as passing and fails if any position fails.
             ScantPlate.isOK = "Yes";
             
             return true;
@@ -615,6 +614,11 @@ namespace Scripting
             
             if (anyPlateResultsOnPosition)
             {
+                // Any failing position marks the whole plate as failing, whether or not it governs.
+                if (PosPlate.isOK == "No!")
+                {
+                    ScantPlate.isOK = "No!";
+                }
                 // A NaN t_req_gr marks a plate that no position has updated yet, so the first
                 // position with results always wins. After that only a strictly larger gross
                 // requirement replaces it, so the earliest x position keeps a tie.
@@ -622,9 +626,6 @@ namespace Scripting
                 {
                     ScantPlate.tc = PosPlate.tc;
                     ScantPlate.Governing_Req = PosPlate.Governing_Req;
-                    // isOK is copied from the governing position only. A failing position that
-                    // does not govern the gross requirement leaves no trace in this plate summary.
-                    ScantPlate.isOK = PosPlate.isOK;
                     ScantPlate.t_net = PosPlate.t_net;
                     ScantPlate.t_grs = PosPlate.t_grs;
                     ScantPlate.t_req = PosPlate.t_req;
