@@ -793,12 +793,15 @@ public class CDNV_RV5_Aggregation_ScanMainFrames : TaskDiagramBase
                         Update_scantling_summary4cdeff24_80b3_424f_875d_4077570a2ef0(ref PosMainFrame
                             , ref ScantMainFrame, svc);
                     }
-                    // Save stiffener summary
-                    Save_stiffener_summary(ref ScantStiffener
-                        , ref ScantMainFrame, svc);
-                    // Add scantling summary
-                    Add_scantling_summary1333442e_ec73_4533_a231_ae23bb484324(ref ScantMainFrameSum
-                        , ref ScantMainFrame, svc);
+                    if (scantMainFrameHasResults)
+                    {
+                        // Save stiffener summary
+                        Save_stiffener_summary(ref ScantStiffener
+                            , ref ScantMainFrame, svc);
+                        // Add scantling summary
+                        Add_scantling_summary1333442e_ec73_4533_a231_ae23bb484324(ref ScantMainFrameSum
+                            , ref ScantMainFrame, svc);
+                    }
                 }
             }
 
