@@ -287,7 +287,7 @@ namespace Scripting
                     {
                         HDF5Group = "hullGirderStrengthPath",
                         HDF5Table = "Tau_hg",
-                        ItemType = "RuleInterfaces.MELVENIX_RV5.SigmaHgRequirement",
+                        ItemType = "RuleInterfaces.MELVENIX_RV5.TauHgRequirement",
                         ItemArrayName = "TauHgPlates",
                         RowIndexFirst = -1,
                         RowCount = -1,
@@ -1166,7 +1166,7 @@ namespace Scripting
             }
 
             // Save results to thickness summary
-            if (double.IsNaN(ScantPlate.t_req_gr) || (ScantPlate.isOK == "Yes" && PosPlate.isOK == "No!"))
+            if (ScantPlate.isOK == "Yes" && (double.IsNaN(ScantPlate.t_req_gr) || PosPlate.isOK == "No!"))
             {
                 ScantPlate.Governing_Req = PosPlate.Governing_Req;
                 ScantPlate.isOK = PosPlate.isOK;
@@ -1192,7 +1192,7 @@ namespace Scripting
                 }
             }
             // Save results to thickness summary
-            if (double.IsNaN(ScantPlate.t_req_gr) || (ScantPlate.isOK == "Yes" && PosPlate.isOK == "No!"))
+            if (ScantPlate.isOK == "Yes" && (double.IsNaN(ScantPlate.t_req_gr) || PosPlate.isOK == "No!"))
             {
                 ScantPlate.Governing_Req = PosPlate.Governing_Req;
                 ScantPlate.isOK = PosPlate.isOK;
