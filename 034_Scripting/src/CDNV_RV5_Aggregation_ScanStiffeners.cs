@@ -266,13 +266,12 @@ namespace Scripting
       fatStiff2Save.isOK = "Yes";
       isFatigueOK = true;
       // When both hot spot lives are NaN, the entry keeps Damage and RemainingLife as NaN, HotSpot
-      // 0 and "Yes". Because any comparison with NaN is false, the else branch (hot spot 2) is
-      // taken whenever either life is NaN.
+      // 0 and "Yes". When only one life is NaN, the hot spot with the valid life is taken.
       if (!(double.IsNaN(fatStiff.T_F_HS1) && double.IsNaN(fatStiff.T_F_HS2)))
       {
         // The hot spot with the shorter fatigue life governs, and ties go to hot spot 1. Example:
         // HS1 = 18 years and HS2 = 31 years selects hot spot 1 with 18 years.
-        if (fatStiff.T_F_HS1 <= fatStiff.T_F_HS2)
+        if (double.IsNaN(fatStiff.T_F_HS2) || fatStiff.T_F_HS1 <= fatStiff.T_F_HS2)
         {
           fatStiff2Save.Damage = fatStiff.D_HS1;
           fatStiff2Save.RemainingLife = fatStiff.T_F_HS1;
@@ -514,11 +513,14 @@ namespace Scripting
     }
     public static bool Save_results(ref RuleInterfaces.MELVENIX_RV5.ScantlingStiffenerSummary ScantStiffener, IRuleService Service = null)//Service=null
     {
-      ScantStiffener.TdesLife = 0;
-      ScantStiffener.Tlife = 0;
-      ScantStiffener.Rel_Tlife = 0;
-      // A single space rather than an empty string is used for the frame field.
-      ScantStiffener.Frame_Tlife = " ";
+      if (double.IsNaN(ScantStiffener.Rel_Tlife))
+      {
+        ScantStiffener.TdesLife = 0;
+        ScantStiffener.Tlife = 0;
+        ScantStiffener.Rel_Tlife = 0;
+        // A single space rather than an empty string is used for the frame field.
+        ScantStiffener.Frame_Tlife = " ";
+      }
       return true;
     }
     public static bool Save_fatigue_conversion_requirement(
@@ -549,7 +551,7 @@ namespace Scripting
           // the position already had.
           if (!(double.IsNaN(fatigueConversionResult.T_F_HS1) && double.IsNaN(fatigueConversionResult.T_F_HS2)))
           {
-            if (fatigueConversionResult.T_F_HS1 <= fatigueConversionResult.T_F_HS2)
+            if (double.IsNaN(fatigueConversionResult.T_F_HS2) || fatigueConversionResult.T_F_HS1 <= fatigueConversionResult.T_F_HS2)
             {
               PosStiffener.Tlife = fatigueConversionResult.T_F_HS1;
               PosStiffener.HotSpot = 1;
@@ -626,12 +628,11 @@ namespace Scripting
     {
       fatStiffDamageLC = null;
       iDamageLC = 0;
-      // Searches the panel-wide list by stiffener id and load condition only, not by x position.
-      // Entries from an earlier position of the same stiffener can therefore be matched and
-      // updated.
+      // Searches the panel-wide list by stiffener id, x position and load condition, so entries
+      // from another position of the same stiffener are not matched.
       while (iDamageLC < PosFatigueDamagePerLCList.Count && fatStiffDamageLC == null)
       {
-        if (PosFatigueDamagePerLCList[iDamageLC].StiffenerScriptID == fatigueLCResult.StiffenerScriptID && PosFatigueDamagePerLCList[iDamageLC].LoadCond == fatigueLCResult.LoadCond)
+        if (PosFatigueDamagePerLCList[iDamageLC].StiffenerScriptID == fatigueLCResult.StiffenerScriptID && PosFatigueDamagePerLCList[iDamageLC].XPos == fatigueConversionResult.XPos && PosFatigueDamagePerLCList[iDamageLC].LoadCond == fatigueLCResult.LoadCond)
         {
           fatStiffDamageLC = PosFatigueDamagePerLCList[iDamageLC];
         }
@@ -1341,8 +1342,8 @@ namespace Scripting
             }
             else
             {
-              // Only reached when there is no single fatigue row. The scantling fatigue fields
-              // become zeros instead of NaN, with a blank frame.
+              // Only reached when there is no single fatigue row. Scantling fatigue fields still at
+              // NaN become zeros, with a blank frame.
               Save_results(
                 ScantStiffener: ref ScantStiffener,
                 Service);
