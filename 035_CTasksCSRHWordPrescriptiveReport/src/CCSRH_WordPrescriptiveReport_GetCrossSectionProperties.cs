@@ -133,10 +133,10 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
                 bCrossSectionRead = true;
                 // "Now check 'weakest' Section"
                 // "at given xPos"
-                for (i = 0; i <= 3; i++)
+                for (i = 0; i <= 3 && i < PropertiesArray.Count; i++)
                 {
-                    // The loop assumes at least four rows at indices 0 to 3; fewer rows would
-                    // throw. Each row is placed in one of four slots: net (corrosion fraction
+                    // The loop reads at most four rows at indices 0 to 3, fewer if fewer exist.
+                    // Each row is placed in one of four slots: net (corrosion fraction
                     // above zero) or gross, each with or without cut-outs. A later row with the
                     // same combination overwrites an earlier one.
                     if (PropertiesArray[i].CorrosionFraction > 0)
