@@ -151,11 +151,17 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
                     // =======================================
                     // RULE CALCULATION MESSAGES
                     // =======================================
-                    CCSRH_WordPrescriptiveReport_GetRuleCalculationMessages.RunLinkCompiled(ref crossSection, ref GrTabRuleCalculationMessages, ref FrameGroupName, ref HDF5Path, ref xPosframe, Service);
+                    if (crossSection != null)
+                        CCSRH_WordPrescriptiveReport_GetRuleCalculationMessages.RunLinkCompiled(ref crossSection, ref GrTabRuleCalculationMessages, ref FrameGroupName, ref HDF5Path, ref xPosframe, Service);
                    
                     // Collects the summary plots for this frame into the shared plot lists before
                     // the panel loop runs.
                     GetPlotFiles.RunLinkCompiled(ref ResultStatusPlotElementList, ref xPos, ref PlateSummaryPlots, ref StiffenerSummaryPlots, ref Connection2PSMSummaryPlots, ref TrvStiffenerSummaryPlots, ref MainFrameSummaryPlots);
+                    if (crossSection == null)
+                    {
+                        Console.WriteLine("At " + xPos + ", no cross section found!");
+                        continue;
+                    }
                     for (int iPanel = 0; iPanel < crossSection.Panels.Count; iPanel++)
                     {                        
                         reportPanel = crossSection.Panels[iPanel];
