@@ -170,8 +170,8 @@ public bool PlateMinimumNetThickness_Jul2025_OK(EnumPlateLocation location ,out 
 	try
 			{
 				allPredicateBooleansTrue = true;
-			// The location is tested in four separate if-chains. A location matches at most one
-			// branch across them, so the coefficients come from that branch alone.
+			// The location is tested in one if-chain. A location matches at most one
+			// branch in it, so the coefficients come from that branch alone.
 			if (location == EnumPlateLocation.BOTTOM || location == EnumPlateLocation.SECOND_BOTTOM || location == EnumPlateLocation.INNER_BOTTOM)
 			{
 			 a_coef = 4.5d;
@@ -190,12 +190,7 @@ public bool PlateMinimumNetThickness_Jul2025_OK(EnumPlateLocation location ,out 
 			 b_coef = 0.035d;
 
 			}
-			else
-			{
-				allPredicateBooleansTrue = false;
-			}
-
-			if (location == EnumPlateLocation.SIDE_SHELL || location == EnumPlateLocation.BOTTOM_SIDE_SHELL)
+			else if (location == EnumPlateLocation.SIDE_SHELL || location == EnumPlateLocation.BOTTOM_SIDE_SHELL)
 			{
 			 a_coef = 4.5d;
 			 b_coef = 0.02d;
@@ -213,12 +208,7 @@ public bool PlateMinimumNetThickness_Jul2025_OK(EnumPlateLocation location ,out 
 			 b_coef = 0.01d;
 
 			}
-			else
-			{
-				allPredicateBooleansTrue = false;
-			}
-
-			if (location == EnumPlateLocation.DECK)
+			else if (location == EnumPlateLocation.DECK)
 			{
 			 a_coef = 5.5d;
 			 b_coef = 0.025d;
@@ -230,12 +220,7 @@ public bool PlateMinimumNetThickness_Jul2025_OK(EnumPlateLocation location ,out 
 			 b_coef = 0.02d;
 
 			}
-			else
-			{
-				allPredicateBooleansTrue = false;
-			}
-
-			if (location == EnumPlateLocation.DIVISION_NON_TIGHT_DECK)
+			else if (location == EnumPlateLocation.DIVISION_NON_TIGHT_DECK)
 			{
 			 a_coef = 4.5d;
 			 b_coef = 0.015d;
