@@ -261,7 +261,7 @@ namespace Scripting
 			IBPI.R_eH_P = IBCP.R_eH_P;
 			IBPI.E = IBCP.E;
 			IBPI.t_p = IBCP.t_p;
-			IBPI.b = IBCP.d;
+			IBPI.b = Math.Min(IBCP.d, IBCP.g);
 			// Aspect ratio is always at least 1, longer side over shorter; e.g. d 3.0, g 1.5 gives
 			// 2.0.
 			IBPI.alpha = Math.Max(IBCP.d, IBCP.g)/Math.Min(IBCP.d, IBCP.g);

@@ -161,7 +161,7 @@ namespace Scripting
 			IBPI.E = IBCP.E;
 			IBPI.t_p = IBCP.t_p;
 			// b is always taken as d, whichever side is longer.
-			IBPI.b = IBCP.d;
+			IBPI.b = Math.Min(IBCP.d, IBCP.g);
 			// Aspect ratio is always >= 1, longer side over shorter. Example: d = 800, g = 2400
 			// gives alpha = 3.0. Both d and g must be nonzero.
 			IBPI.alpha = Math.Max(IBCP.d, IBCP.g) / Math.Min(IBCP.d, IBCP.g);

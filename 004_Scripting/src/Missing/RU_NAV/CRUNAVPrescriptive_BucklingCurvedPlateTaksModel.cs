@@ -119,7 +119,7 @@ namespace Scripting {
       IBPI.R_eH_P = IBCP.R_eH_P;
       IBPI.E = IBCP.E;
       IBPI.t_p = IBCP.t_p;
-      IBPI.b = IBCP.d;
+      IBPI.b = Math.Min(IBCP.d, IBCP.g);
       // Aspect ratio is the longer side over the shorter, so never below 1. For example, d 800 and
       // g 2400 give 3.
       IBPI.alpha = Math.Max(IBCP.d, IBCP.g) / Math.Min(IBCP.d, IBCP.g);
