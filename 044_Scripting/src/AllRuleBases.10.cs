@@ -56,8 +56,8 @@ namespace Scripting
 		/// Computes the whipping factor gamma_WH, its HMON variant and the reduced wave factor
 		/// onew_gamma_W. The outputs are zeroed first, and onew_gamma_W is reset to igamma_W, so a
 		/// failure later in the try block leaves the unchanged input factor rather than zero.
-		/// XPositionInmm is divided by L, so both must be in the same unit for xstar to fall in
-		/// 0..1. The method always returns true; failures show only through the message log and the
+		/// XPositionInmm is converted to metres and divided by L, so xstar falls in 0..1.
+		/// The method always returns true; failures show only through the message log and the
 		/// exception log.
 		/// </summary>
 		public bool SafetyFactorWideContainerShips_OK(Ship theShip, double XPositionInmm, double igamma_W, bool iUseMELVENIX_RV5_GlobalULS_WIVLevel2Values, string iHogOrSag, 
@@ -94,7 +94,7 @@ namespace Scripting
 						uMessageLog.AddInformation("RULE", "Pt.5 Ch.2 Sec.4 [2.6.2]", null);
 					}
 					
-					xstar = XPositionInmm / theShip.MainDimensions.L;
+					xstar = (XPositionInmm / 1000.0) / theShip.MainDimensions.L;
 					fx = 1.0;
 					if(xstar <= 0.5)
 						fx = Math.Sin(Math.PI * (xstar));
