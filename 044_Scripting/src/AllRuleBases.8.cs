@@ -399,7 +399,7 @@ namespace Scripting
 					// For FB only the plate term remains: t_p = 12, spacing = 800 gives 1728/2400
 					// = 0.72.
 					if(stiffenerType == StiffenerTypeEnum.FB) { epsilon = Math.Pow(t_p,3) / (3 * spacing ) ; } 
-					else if ( stiffenerType == StiffenerTypeEnum.L || stiffenerType == StiffenerTypeEnum.LA || stiffenerType == StiffenerTypeEnum.HP || stiffenerType == StiffenerTypeEnum.T || stiffenerType == StiffenerTypeEnum.GIR ){ z = ( 3 * spacing / Math.Pow(t_p,3) ) + ( 2 * h_w / Math.Pow(t_w,3) ); epsilon = Math.Pow(z, -1); } 
+					else if ( stiffenerType == StiffenerTypeEnum.L || stiffenerType == StiffenerTypeEnum.LA || stiffenerType == StiffenerTypeEnum.HP || stiffenerType == StiffenerTypeEnum.T || stiffenerType == StiffenerTypeEnum.TA || stiffenerType == StiffenerTypeEnum.GIR ){ z = ( 3 * spacing / Math.Pow(t_p,3) ) + ( 2 * h_w / Math.Pow(t_w,3) ); epsilon = Math.Pow(z, -1); } 
 					;
 
                 }
@@ -601,10 +601,10 @@ namespace Scripting
                 if (rtsConditionalInterventionRequired) _TrueLog();
                 try
                 {
-					// FB uses half the web thickness and HP half the flange width; every other
+					// FB uses half the web thickness and T half the flange width; every other
 					// type, TA included, uses the centroid formula, which needs A_s > 0.
 					if ( stiffenerType == StiffenerTypeEnum.FB ) { y_w = t_w / 2 ; } 
-					else if ( stiffenerType == StiffenerTypeEnum.HP ) { y_w = b_f / 2 ; } 
+					else if ( stiffenerType == StiffenerTypeEnum.T ) { y_w = b_f / 2 ; } 
 					else { y_w = b_f - (( h_w * t_w * t_w) + ( t_f * b_f * b_f)) / ( 2 * A_s ); } ;
 
                 }
