@@ -350,6 +350,10 @@ namespace Scripting
         // starts before the stiffener and ends after the previous one.
         isSpecialSegmentActive = startSpecialSegment < stiffenerCurveDistance && endSpecialSegment > stiffenerCurveDistance - currentBreadth;
       }
+      else
+      {
+        isSpecialSegmentActive = false;
+      }
 
       isSHalfToBeUsed = false;
 
