@@ -447,12 +447,12 @@ namespace Scripting
 
         public static bool Get_Max_mu(ref double Mu_max_hog, ref double Mu_max_sag, ref RuleInterfaces.MELVENIX_RV5.IncrementHistory incrementStepData, ref bool maxMuIsFound, ref int hogZeroOrSagOne, IRuleService Service = null)
         {
-            // A peak is recognised the first time |Mu| falls below the running maximum for this
-            // direction. Mu_max_hog and Mu_max_sag keep the largest value seen. They start at 0,
-            // so the first increment can never flag a peak.
+            // A peak is recognised the first time |Mu| no longer rises above the running maximum
+            // for this direction. Mu_max_hog and Mu_max_sag keep the largest value seen. They
+            // start at 0, so the first increment flags a peak only if its moment is zero.
             if (hogZeroOrSagOne == 0)
             {
-                if (Mu_max_hog > System.Math.Abs(incrementStepData.Mu))
+                if (Mu_max_hog >= System.Math.Abs(incrementStepData.Mu))
                 {
                     maxMuIsFound = true;
                 }
@@ -461,7 +461,7 @@ namespace Scripting
             }
             else
             {
-                if (Mu_max_sag > System.Math.Abs(incrementStepData.Mu))
+                if (Mu_max_sag >= System.Math.Abs(incrementStepData.Mu))
                 {
                     maxMuIsFound = true;
                 }
@@ -475,9 +475,9 @@ namespace Scripting
         public static bool Evaluate_looping(ref RuleInterfaces.MELVENIX_RV5.IncrementalMethodMainData incrementalMethodMainData, ref double chi_i, ref bool maxMuIsFound, ref bool continueChiLoop, ref double chiLoopTerminationCriteria, IRuleService Service = null)
         {
             // Stops only when curvature has passed the current limit and the moment has already
-            // begun to fall. Otherwise the limit grows by 0.5 * chi_F each time, with no upper
+            // stopped rising. Otherwise the limit grows by 0.5 * chi_F each time, with no upper
             // bound. For example, chi_F = 1e-4 gives limits of 1e-4, 1.5e-4, 2e-4 and so on until
-            // a drop in moment is seen.
+            // a moment that does not rise is seen.
             if (System.Math.Abs(chi_i) >= chiLoopTerminationCriteria)
             {
                 if (maxMuIsFound)
