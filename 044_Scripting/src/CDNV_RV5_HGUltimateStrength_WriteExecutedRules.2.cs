@@ -117,8 +117,8 @@ namespace Scripting
 					executionContext["HDF5Path"] = HDF5Path;
 					executionContext["executedSourcesGroupPath"] = executedSourcesGroupPath;
 					executionContext["srcList"] = srcList;
-					(new ReadRuleObjectsFromHDF5()
-					{HDF5Group="executedSourcesGroupPath", HDF5Table="Sources", ItemArrayName="srcList", ItemType="RuleInterfaces.MELVENIX_RV5.RulesExecuted", ReplaceKeyColumnIndex=-1, RowCount=-1, RowIndexFirst=-1}).Execute(null, executionContext);
+					(new WriteRuleObjectsToHDF5()
+					{HDF5Group="executedSourcesGroupPath", HDF5Table="Sources", ItemArrayName="srcList", ItemType="RuleInterfaces.MELVENIX_RV5.RulesExecuted", ReplaceKeyColumnIndex=-1, ReplaceRemoveRows=false, RowCount=-1, RowIndexFirst=-1, Mode=HDF5Mode.Overwrite}).Execute(null, executionContext);
 					// srcList is replaced by whatever object the task leaves under that key in the
 					// context.
 					srcList = (ListRulesExecuted) executionContext["srcList"];
