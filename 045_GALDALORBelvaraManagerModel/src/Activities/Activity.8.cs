@@ -471,11 +471,11 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
             // The message is kept on the activity even when no message cache is registered.
             Messages.Add(message);
             var messageListCache = ServiceContainer.Current.TryResolve<IMessageListCache>();
-            if (messageListCache != null)
+            Job job = FindJob();
+            if (messageListCache != null && job != null)
             {
-                // FindJob is dereferenced without a null check, so this throws for an activity
-                // that is not under a Job.
-                messageListCache.WriteMessage(FindJob().Uid, new MessageItem
+                // The cache entry is written only for an activity that is under a Job.
+                messageListCache.WriteMessage(job.Uid, new MessageItem
                 {
                     Description = message,
                     Source = Name,
