@@ -190,7 +190,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 			// The name is checked against every activity in the whole job, not only siblings, so
 			// names are unique per job. Null or whitespace names are never rejected. The
 			// comparison is case-sensitive.
-			if (!string.IsNullOrWhiteSpace(activity.Name) && ((CompositeActivity)job).GetAllActivityProperties<string>(x => x.Name).Any(x => x.Equals(activity.Name)))
+			if (!string.IsNullOrWhiteSpace(activity.Name) && ((CompositeActivity)job).GetAllActivityProperties<string>(x => x.Name).Any(x => string.Equals(x, activity.Name)))
 			{
 				throw new InvalidOperationException("The activity '" + activity.Name + "' already exists.");
 			}
