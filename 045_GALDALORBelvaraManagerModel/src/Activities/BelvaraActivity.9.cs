@@ -69,6 +69,10 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
                 return;
             }
             String defaultCmdInputFilePath = Path.Combine(Workspace, DefaultCmdInputFileName);
+            if (File.Exists(defaultCmdInputFilePath))
+            {
+                return;
+            }
             String content = GetDefaultCmdInputFileContent();
             File.WriteAllText(defaultCmdInputFilePath, content);
         }
