@@ -46,7 +46,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
                         // A child with no workspace yet is treated as freshly created. It is only
                         // told it was inserted when it also has a name, because its variable
                         // binding and folder both depend on the name.
-                        if (IsNewActivity(newActivity) && !string.IsNullOrWhiteSpace(newActivity.Name))
+                        if (!isAddingChild && IsNewActivity(newActivity) && !string.IsNullOrWhiteSpace(newActivity.Name))
                         {
                             newActivity.OnActivityInserted(true);
                         }
@@ -182,6 +182,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 
         #region Tree management
 
+        private bool isAddingChild;
+
         /// <summary>
         /// Add child activity to composite activity
         /// </summary>
@@ -200,10 +202,18 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
                 return;
             }
 
-            this.Activities.Add(activity);
+            isAddingChild = true;
+            try
+            {
+                this.Activities.Add(activity);
+            }
+            finally
+            {
+                isAddingChild = false;
+            }
             // This runs after Add, so the collection handler has already bound the name and placed
-            // the workspace. For a new named child it has also already called
-            // OnActivityInserted(true), so this is a second call.
+            // the workspace. The handler leaves the insertion hook to this method, so it runs once
+            // with the given flag.
             activity.OnActivityInserted(needApplyJobValue);
         }
 
