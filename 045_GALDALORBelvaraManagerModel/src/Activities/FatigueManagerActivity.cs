@@ -281,9 +281,9 @@ using GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer;
                 // Background arguments are positional: database file, parallel run count,
                 // selected-only flag as 1 or 0, then the results file in quotes. For example,
                 // DatabaseName "Run1", 4 runs, RunSelectedOnly true and ResultsFileName "Res"
-                // give: Run1.xml 4 1 "Res.txt". The database name is not quoted, so a name
-                // containing spaces would be split into separate arguments.
-                baniBuilder.AppendFormat("{0}.xml {1} {2} \"{3}.txt\"", DatabaseName, NumberOfParallelRuns, RunSelectedOnly ? 1 : 0, ResultsFileName); //background mode
+                // give: "Run1.xml" 4 1 "Res.txt". The database file is quoted, so a name
+                // containing spaces stays a single argument.
+                baniBuilder.AppendFormat("\"{0}.xml\" {1} {2} \"{3}.txt\"", DatabaseName, NumberOfParallelRuns, RunSelectedOnly ? 1 : 0, ResultsFileName); //background mode
             }
             else
             {
