@@ -378,7 +378,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
             // Only a new database follows the activity name. An existing database keeps its own
             // name, so a rename does not point the run at a different database. The assignment is
             // made while undo is suspended.
-            if (DatabaseStatus == DatabaseStatus.New)
+            if (DatabaseStatus == DatabaseStatus.New &&
+                (string.IsNullOrEmpty(DatabaseName) || string.Equals(DatabaseName, oldName, StringComparison.OrdinalIgnoreCase)))
             {
                 // Database name will be rename synchronously with activity's name when
                 // user rename activity's name without manually input database name.
