@@ -85,7 +85,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
                 AnalysisType == SestraAnalysisType.StaticRetracking)
             {
                 IsDataCheckOnlyEnabled = versionHelper.IsSelectedVersionLowerThan(ProgramVersion,
-                    "Sestra", SestraVersionValidator.LowestVersionForDynamicSpectralFatigueInTimeDomain);
+                    "Sestra", SestraVersionValidator.LowestVersionForStaticAnalysisInNewSestra);
                 // An option that becomes disabled is also reset, so a hidden value is not carried
                 // into the command line.
                 if (!IsDataCheckOnlyEnabled)
