@@ -335,7 +335,8 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 		protected override string GetCommandLineArgs(bool usePredefined = false)
 		{
 			StringBuilder cmdLineArgsBuilder = new StringBuilder();
-			cmdLineArgsBuilder.AppendFormat("-data {0} ", Workspace);
+			string workspace = Workspace ?? string.Empty;
+			cmdLineArgsBuilder.AppendFormat("-data \"{0}\" ", workspace.EndsWith(@"\") ? workspace + @"\" : workspace);
 
 			if (!string.IsNullOrEmpty(ImportFile))
 			{
