@@ -77,12 +77,12 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private void PrepareCmdInputFileCore()
         {
-            // The local input file is copied first, then the default input file is copied
-            // unconditionally.
+            // The local input file is copied when selected; otherwise the default input file is
+            // copied.
             if (UseLocalCmdInputFile)
                 CopyCmdInputFileToWorkspace();
-
-            CopyDefaultInpFileToWorkspace();
+            else
+                CopyDefaultInpFileToWorkspace();
         }
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private void CheckExecutionLogCore() => LogFileHelper.ReportErrors(Path.Combine(Workspace,@"WAJAC.LIS"));
