@@ -98,10 +98,12 @@ namespace GALDALOR.Belvara.Manager.Model
         /// <param name="name">The name of the file to remove.</param>
         public void Remove(string name)
         {
-            // The probe file is built with this group's Folder, so it matches a stored file only
-            // if BelvaraFile equality accepts that folder; files added by name were stored with a
-            // null folder.
-            Remove(new BelvaraFile(name,Folder));
+            // The probe file is built with this group's Folder first; files added by name were
+            // stored with a null folder, so a probe with a null folder is tried next.
+            if (!Files.Remove(new BelvaraFile(name,Folder)))
+            {
+                Files.Remove(new BelvaraFile(name, null));
+            }
         }
 
         /// <summary>
