@@ -120,7 +120,7 @@ namespace GALDALOR.Belvara.Manager.Model
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         public void ExportZip(string zipFileName, Job job, IsCancelledCallback isCancelled)
         {
-            using (var stream = new FileStream(zipFileName, FileMode.OpenOrCreate))
+            using (var stream = new FileStream(zipFileName, FileMode.Create))
             {
                 _archivingService.ArchiveDirectory(stream, new List<ArchiveFile>(new[] { new ArchiveFile(job.Workspace, null) }), isCancelled);
             }
@@ -143,7 +143,7 @@ namespace GALDALOR.Belvara.Manager.Model
                 // example, workspace "C:\ws" and directory "C:\ws\sub\" give "\sub\".
                 filePaths.Add(new ArchiveFile(filePair.ActualPath, FlattenPath(job.Workspace, directoryName)));
             }
-            using (var stream = new FileStream(zipFileName, FileMode.OpenOrCreate))
+            using (var stream = new FileStream(zipFileName, FileMode.Create))
             {
                 _archivingService.Archive(stream, filePaths, isCanceled);
             }
@@ -429,6 +429,10 @@ namespace GALDALOR.Belvara.Manager.Model
                     catch (Exception)
                     {
                         // Ignore the one which is not definition file.
+                        if (targetJob != null)
+                        {
+                            throw;
+                        }
                     }
                 }
             }
