@@ -124,7 +124,7 @@ namespace GALDALOR.Belvara.Manager.Model
         }
         scriptingService.BindVariable(newName, this);
       }
-      if (string.IsNullOrWhiteSpace(oldName))
+      if (string.IsNullOrWhiteSpace(oldName) || string.IsNullOrWhiteSpace(Workspace))
       {
         return;
       }
