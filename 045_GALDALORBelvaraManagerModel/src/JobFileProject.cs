@@ -189,7 +189,7 @@ namespace GALDALOR.Belvara.Manager.Model
                 string xmlFileName = $"{_currentJob.Name}.xml";
                 // The XML project file is listed only when it exists in the workspace, unlike the
                 // script file, which is always added.
-                if (File.Exists(Path.Combine(_currentJob.Workspace, xmlFileName)))
+                if (File.Exists(Path.Combine(_currentJob.Workspace ?? string.Empty, xmlFileName)))
                 {
                     Files.Add(
                         new BelvaraFile(xmlFileName, _currentJob.Workspace)
@@ -257,22 +257,21 @@ namespace GALDALOR.Belvara.Manager.Model
 
             foreach (string path in tempFileGroupPaths)
             {
-                // The do-while reads FileGroups[0] before checking Count, so the list must not
-                // become empty while stale paths remain.
+                // The loop checks Count before reading a group, so the list may become empty.
                 int j = 0;
-                do
+                while (j < FileGroups.Count())
                 {
-                    // Contains is a substring test, so a stale path "A" also removes groups such
-                    // as "AB\Input" or "X\A\Output". The continue skips j++ because Remove shifts
+                    // Only the path itself and groups below it are removed, so a stale path "A"
+                    // leaves "AB\Input" alone. The continue skips j++ because Remove shifts
                     // the next group into index j.
-                    if (FileGroups[j].Path.Contains(path))
+                    if (FileGroups[j].Path == path || FileGroups[j].Path.StartsWith(path + "\\", StringComparison.Ordinal))
                     {
                         FileGroups.Remove(FileGroups[j]);
                         continue;
                     }
 
                     j++;
-                } while (j < FileGroups.Count());
+                }
             }
         }
 
@@ -328,15 +327,15 @@ namespace GALDALOR.Belvara.Manager.Model
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model", ApplyToStateMachine = false)]
         public void CleanFileGroup(string path, string[] extensions)
         {
-            // The prefix match has no separator check, so "Step1" also cleans "Step10" groups.
-            List<BelvaraFileGroup> startsWith = Enumerable.ToList(Enumerable.Where(FileGroups, (BelvaraFileGroup fg) => fg.Path.StartsWith(path, StringComparison.OrdinalIgnoreCase)));
+            // The prefix match requires a separator, so "Step1" does not clean "Step10" groups.
+            List<BelvaraFileGroup> startsWith = Enumerable.ToList(Enumerable.Where(FileGroups, (BelvaraFileGroup fg) => fg.Path.Equals(path, StringComparison.OrdinalIgnoreCase) || fg.Path.StartsWith(path + "\\", StringComparison.OrdinalIgnoreCase)));
             CleanGroups(startsWith, extensions);
         }
 
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model", ApplyToStateMachine = false)]
         public void DeleteFileGroup(string path)
         {
-            List<BelvaraFileGroup> startsWith = Enumerable.ToList(Enumerable.Where(FileGroups, (BelvaraFileGroup fg) => fg.Path.StartsWith(path, StringComparison.OrdinalIgnoreCase)));
+            List<BelvaraFileGroup> startsWith = Enumerable.ToList(Enumerable.Where(FileGroups, (BelvaraFileGroup fg) => fg.Path.Equals(path, StringComparison.OrdinalIgnoreCase) || fg.Path.StartsWith(path + "\\", StringComparison.OrdinalIgnoreCase)));
             DeleteGroups(startsWith);
         }
 
