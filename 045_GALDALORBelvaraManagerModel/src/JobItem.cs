@@ -131,6 +131,7 @@ namespace GALDALOR.Belvara.Manager.Model
                   _description = description;
             }
 
+            [field: NonSerialized]
             public event PropertyChangedEventHandler PropertyChanged;
 
             /// <summary>
