@@ -32,10 +32,9 @@ namespace GALDALOR.Belvara.Manager.Model
             }
             
             this._messagesDict[id].AddRange(items);
-            // The flag reflects only this batch, so adding plain notes after a warning publishes
-            // false.
-            bool containsError = items.Any(x => x.Type != MessageType.Message);
-            // Publishes even for an empty batch, which then reports false.
+            // The flag reflects every message stored for this run.
+            bool containsError = this._messagesDict[id].Any(x => x.Type != MessageType.Message);
+            // Publishes even for an empty batch.
             this._eventAggregator.Publish(new MessageListChangedMessage(id, containsError));
         }
 
@@ -64,8 +63,9 @@ namespace GALDALOR.Belvara.Manager.Model
             }
 
             this._messagesDict[id].RemoveAll(m => m.Type == type);
-            // Always publishes false, even if messages of other kinds remain.
-            this._eventAggregator.Publish(new MessageListChangedMessage(id, false));
+            // Publishes whether any non-plain messages remain.
+            bool containsError = this._messagesDict[id].Any(x => x.Type != MessageType.Message);
+            this._eventAggregator.Publish(new MessageListChangedMessage(id, containsError));
         }
     }
 }
