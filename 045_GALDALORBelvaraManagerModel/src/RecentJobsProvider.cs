@@ -64,6 +64,10 @@ namespace GALDALOR.Belvara.Manager.Model
 		[LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model", ApplyToStateMachine = false)]
 		public void ToggleRecentJobPinStatus(Guid id)
 		{
+			if (_recentJobDict.TryGetValue(id, out var recentJob))
+			{
+				recentJob.IsPinned = !recentJob.IsPinned;
+			}
 			_eventAggregator.Publish(new RecentJobsChangedMessage());
 			SaveRecentJobs();
 		}
@@ -249,17 +253,17 @@ namespace GALDALOR.Belvara.Manager.Model
 		[LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model", ApplyToStateMachine = false)]
 		private void Load()
 		{
-			// This load runs outside the try block, so a malformed file makes the constructor
-			// throw. Line 35 makes sure the file exists first.
-			var xDocument = XDocument.Load(_recentJobsFile);
-			// Without a root element there is nothing to read, and the list stays empty.
-			if (xDocument.Root == null)
-			{
-				return;
-			}
-
 			try
 			{
+				// This load runs inside the try block, so a malformed file is logged and the list
+				// stays empty. Line 35 makes sure the file exists first.
+				var xDocument = XDocument.Load(_recentJobsFile);
+				// Without a root element there is nothing to read, and the list stays empty.
+				if (xDocument.Root == null)
+				{
+					return;
+				}
+
 				var recentJobsElement = xDocument.Root.Element("Jobs");
 				if (recentJobsElement == null)
 				{
