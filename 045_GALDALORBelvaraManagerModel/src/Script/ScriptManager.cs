@@ -226,6 +226,7 @@ namespace GALDALOR.Belvara.Manager.Model.Script
                 }
 
                 var isInsideQuotation = false;
+                var quotationMark = '\0';
                 var lastCharIsAsperand = false;
                 for (var i = 0; i < line.Length; i++)
                 {
@@ -235,10 +236,12 @@ namespace GALDALOR.Belvara.Manager.Model.Script
                     //If current char is qoutation mark, while its previous char is not backslash 
                     //Or there has been a @ as the previous char
                     //eg. """"aaaa"""" or @ """"aaaa"""", which is verbatim string
-                    if (current == '\"' && (previous != '\\' | lastCharIsAsperand))
+                    if ((current == '\"' || current == '\'') && (!isInsideQuotation || current == quotationMark) &&
+                        (previous != '\\' | lastCharIsAsperand))
                     {
                         //When it's in string, meaning before the quotation mark there has been another one
                         isInsideQuotation = !isInsideQuotation;
+                        quotationMark = current;
                         //Prepare for verbatim string checking
                         lastCharIsAsperand = previous == '@';
                         statementContent.Append(current);
@@ -257,7 +260,12 @@ namespace GALDALOR.Belvara.Manager.Model.Script
 
                     statementContent.Append(current);
                 }
+
+                statementContent.Append(TxtNewLineDelimiter);
             }
+
+            if (!string.IsNullOrWhiteSpace(statementContent.ToString()))
+                plainScriptLines.Add(statementContent.ToString());
 
             return plainScriptLines;
         }
@@ -328,7 +336,7 @@ namespace GALDALOR.Belvara.Manager.Model.Script
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         private static string RemoveComments(string script)
         {
-            var rx = new Regex(@"/\*(.*?)\*/|//(.*?)(\r?\n|$)|""((\\[^\n]|[^""\n])*)""|@(""[^""]*"")+",
+            var rx = new Regex(@"/\*(.*?)\*/|//(.*?)(\r?\n|$)|""((\\[^\n]|[^""\n])*)""|'((\\[^\n]|[^'\n])*)'|@(""[^""]*"")+",
                 RegexOptions.Singleline);
 
             // Remove the matches
