@@ -284,6 +284,10 @@ namespace GALDALOR.Belvara.Manager.Model.Script
                 return;
             }
 
+            if (_jobManager.CurrentJob == null)
+            {
+                throw new Exception("This method can only be used inside a job.");
+            }
             // Collects the status of every activity in the manager's current job, not OwnerJob.
             var flagList = _jobManager.CurrentJob.GetAllActivityProperties(x => x.Status).ToList();
             // Exits only when no activity has status Failed. A job with no activities gives an
