@@ -25,6 +25,8 @@ namespace GALDALOR.Belvara.Manager.Model
 
         private readonly Dictionary<Guid, Task> _tasks = new Dictionary<Guid, Task>();
 
+        private readonly HashSet<Guid> _tasksToRemoveOnAbort = new HashSet<Guid>();
+
         private int _numberOfProcessors;
 
         private string _endPoint;
@@ -185,6 +187,7 @@ namespace GALDALOR.Belvara.Manager.Model
             }
 
             this._tasks.Remove(taskId);
+            this._tasksToRemoveOnAbort.Remove(taskId);
             this._eventAggregator.Publish(new TaskDeletedMessage(taskId));
         }
         #endregion
@@ -213,6 +216,11 @@ namespace GALDALOR.Belvara.Manager.Model
             }
             
             task.Notify(e);
+
+            if (task.Status == TaskStatus.Aborted && this._tasksToRemoveOnAbort.Contains(e.JobId))
+            {
+                this.DeleteTask(e.JobId);
+            }
         }
         #endregion
 
@@ -292,6 +300,7 @@ namespace GALDALOR.Belvara.Manager.Model
 
                     if (task != null)
                     {
+                        this._tasksToRemoveOnAbort.Add(task.Id);
                         task.Abort();
 
                         // If not during execution, then remove the task, else the task will be removed from the List of tasks when the last event of the execution is GALDALOR.BRIX.TaskExecution.ExecutionModel.TaskEventType.StatusChanged with the status TaskStatus.Aborted
