@@ -141,9 +141,9 @@ namespace GALDALOR.Belvara.Manager.Model.Utilities {
         public static string FindGFile(string targetDir, string originalFile, string GFilePrefix, int superelementNumber) {
             if (!Directory.Exists(targetDir)) return string.Empty;
 
-            // The original file is checked with the R-file rule, not a G-file rule, so a G-file
-            // passed here is not returned early and goes through the folder search.
-            if (!string.IsNullOrWhiteSpace(originalFile) && IsRFileWithSuperelementNumber(Path.GetFileName(originalFile), superelementNumber)) {
+            // The original file is checked with the G-file rule, so a G-file of the given
+            // superelement passed here is returned early.
+            if (!string.IsNullOrWhiteSpace(originalFile) && Regex.IsMatch(Path.GetFileName(originalFile), string.Format(@"^\w*G{0}\.SI[F|N|U]$", superelementNumber), RegexOptions.IgnoreCase)) {
                 return originalFile;
             }
 
