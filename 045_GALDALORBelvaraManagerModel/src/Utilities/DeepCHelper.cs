@@ -116,9 +116,9 @@ namespace GALDALOR.Belvara.Manager.Model.Utilities
                         continue;
                     }
 
-                    temperature = match.Groups[1].Value;
-                    length = match.Groups[2].Value;
-                    force = match.Groups[3].Value;
+                    length = match.Groups[1].Value;
+                    force = match.Groups[2].Value;
+                    temperature = match.Groups[3].Value;
 
                     // Only the first matching line counts, so later setDatabaseUnits calls in the
                     // script are ignored.
