@@ -1207,15 +1207,18 @@ namespace Scripting
 			// Only exhaustive evaluation decides whether Sub2 also runs after Sub1 has passed.
 			bool reportTrueAndFalseConditions = rts != null ? rts.ExhaustiveEvaluation : false;
 			bool loggCond = rts != null && rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.TRACE;
-			// Sub1 is tried first. Its zg is what the caller gets unless Sub2 also runs.
+			// Sub1 is tried first. Its zg is what the caller gets whenever it passes.
 			result = zG_OK_Sub1(compLoad, innerBottomHeightAtCL, zCg, out zg);
 			// Sub2 runs when Sub1 failed, and also on every call when exhaustive evaluation is on.
-			// When both run, zg is the value Sub2 leaves, whichever of the two passed.
+			// Sub2's zg is used only when Sub1 failed.
 			if(!result | reportTrueAndFalseConditions)
 			{
 				// The non-short-circuit | keeps a pass from Sub1, so the result is true if either
 				// sub-rule passed.
-				result = zG_OK_Sub2(compLoad, innerBottomHeightAtCL, zCg, out zg) | result;
+				double zg2;
+				bool result2 = zG_OK_Sub2(compLoad, innerBottomHeightAtCL, zCg, out zg2);
+				if(!result) { zg = zg2; }
+				result = result2 | result;
 			}
 			return result;
 		}
