@@ -472,9 +472,8 @@ public bool aHeave_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsde
 #endif
 /// <summary>
 /// Returns the first fp that one of the seventeen sub-rules accepts. When ExhaustiveEvaluation is
-/// on, every sub-rule still runs, and each call rewrites fp through its out parameter. The value
-/// returned is then whatever the last sub-rule called wrote, not necessarily the first match. The
-/// result is true if any sub-rule succeeded.
+/// on, every sub-rule still runs, but sub-rules called after a match write into a scratch value,
+/// so fp keeps the first match. The result is true if any sub-rule succeeded.
 /// </summary>
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 private bool fp_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, fpEnum calc, out double fp)
@@ -485,54 +484,55 @@ private bool fp_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, 
 	bool b_Log = (rts != null && rts.ServiceLevel == RuntimeServiceLevel.Reporting) ? true : false;
 
 	b = fp_OK_Sub1(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp);
+	double fpTmp;
 
 	if (b_IgnoreTrue || !b) 
-		b = fp_OK_Sub2(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp) || b;
+		b = (b ? fp_OK_Sub2(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fpTmp) : fp_OK_Sub2(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp)) || b;
 
 	if (b_IgnoreTrue || !b) 
-		b = fp_OK_Sub3(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp) || b;
+		b = (b ? fp_OK_Sub3(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fpTmp) : fp_OK_Sub3(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp)) || b;
 
 	if (b_IgnoreTrue || !b) 
-		b = fp_OK_Sub4(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp) || b;
+		b = (b ? fp_OK_Sub4(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fpTmp) : fp_OK_Sub4(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp)) || b;
 
 	if (b_IgnoreTrue || !b) 
-		b = fp_OK_Sub5(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp) || b;
+		b = (b ? fp_OK_Sub5(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fpTmp) : fp_OK_Sub5(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp)) || b;
 
 	if (b_IgnoreTrue || !b) 
-		b = fp_OK_Sub6(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp) || b;
+		b = (b ? fp_OK_Sub6(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fpTmp) : fp_OK_Sub6(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp)) || b;
 
 	if (b_IgnoreTrue || !b) 
-		b = fp_OK_Sub7(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp) || b;
+		b = (b ? fp_OK_Sub7(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fpTmp) : fp_OK_Sub7(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp)) || b;
 
 	if (b_IgnoreTrue || !b) 
-		b = fp_OK_Sub8(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp) || b;
+		b = (b ? fp_OK_Sub8(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fpTmp) : fp_OK_Sub8(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp)) || b;
 
 	if (b_IgnoreTrue || !b) 
-		b = fp_OK_Sub9(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp) || b;
+		b = (b ? fp_OK_Sub9(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fpTmp) : fp_OK_Sub9(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp)) || b;
 
 	if (b_IgnoreTrue || !b) 
-		b = fp_OK_Sub10(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp) || b;
+		b = (b ? fp_OK_Sub10(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fpTmp) : fp_OK_Sub10(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp)) || b;
 
 	if (b_IgnoreTrue || !b) 
-		b = fp_OK_Sub11(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp) || b;
+		b = (b ? fp_OK_Sub11(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fpTmp) : fp_OK_Sub11(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp)) || b;
 
 	if (b_IgnoreTrue || !b) 
-		b = fp_OK_Sub12(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp) || b;
+		b = (b ? fp_OK_Sub12(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fpTmp) : fp_OK_Sub12(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp)) || b;
 
 	if (b_IgnoreTrue || !b) 
-		b = fp_OK_Sub13(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp) || b;
+		b = (b ? fp_OK_Sub13(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fpTmp) : fp_OK_Sub13(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp)) || b;
 
 	if (b_IgnoreTrue || !b) 
-		b = fp_OK_Sub14(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp) || b;
+		b = (b ? fp_OK_Sub14(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fpTmp) : fp_OK_Sub14(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp)) || b;
 
 	if (b_IgnoreTrue || !b) 
-		b = fp_OK_Sub15(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp) || b;
+		b = (b ? fp_OK_Sub15(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fpTmp) : fp_OK_Sub15(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp)) || b;
 
 	if (b_IgnoreTrue || !b) 
-		b = fp_OK_Sub16(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp) || b;
+		b = (b ? fp_OK_Sub16(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fpTmp) : fp_OK_Sub16(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp)) || b;
 
 	if (b_IgnoreTrue || !b) 
-		b = fp_OK_Sub17(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp) || b;
+		b = (b ? fp_OK_Sub17(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fpTmp) : fp_OK_Sub17(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc, out fp)) || b;
 
 
 	return b;
