@@ -997,11 +997,13 @@ namespace Scripting
 				}
 				else if (shipHM.DirectCalculatedLoads.HasData && flp_OK(shipHM, dist_AP, out flp))
 				{
-					// This writes the loading condition into the ship model, and it stays Full
-					// after the method returns. fm_2024_OK reads the same property to choose its
-					// ballast or non-ballast table, so later calls on this ship see Full.
+					// This sets the loading condition in the ship model to Full while the direct
+					// value is read, then puts the previous condition back. fm_2024_OK reads the
+					// same property to choose its ballast or non-ballast table.
+					var condition = shipHM.Loads.CurrentCondition;
 					shipHM.Loads.CurrentCondition = LoadingTypeEnum.Full;
-					Qwvpos = flp * shipHM.DirectCalculatedLoads.Qwv(HSRLoadCaseEnum.Qwvh_pos, dist_AP);
+					try { Qwvpos = flp * shipHM.DirectCalculatedLoads.Qwv(HSRLoadCaseEnum.Qwvh_pos, dist_AP); }
+					finally { shipHM.Loads.CurrentCondition = condition; }
 				}
 				else if (dist_AP/L <= 0.5)
 				{
@@ -1121,10 +1123,12 @@ namespace Scripting
 				}
 				else if (shipHM.DirectCalculatedLoads.HasData && flp_OK(shipHM, dist_AP, out flp))
 				{
-					// This makes the same lasting change to the ship's loading condition as in
-					// Qwvpos_OK, before the direct value is read.
+					// This makes the same temporary change to the ship's loading condition as in
+					// Qwvpos_OK while the direct value is read.
+					var condition = shipHM.Loads.CurrentCondition;
 					shipHM.Loads.CurrentCondition = LoadingTypeEnum.Full;
-					Qwvneg = flp * shipHM.DirectCalculatedLoads.Qwv(HSRLoadCaseEnum.Qwvs_neg, dist_AP);
+					try { Qwvneg = flp * shipHM.DirectCalculatedLoads.Qwv(HSRLoadCaseEnum.Qwvs_neg, dist_AP); }
+					finally { shipHM.Loads.CurrentCondition = condition; }
 				}
 				else if (dist_AP/L <= 0.5)
 				{
@@ -1194,7 +1198,7 @@ namespace Scripting
 			result = Qwvpos_OK (shipHM, HSRCommon, x_pos, rlsdef, HSRDesignLoads, assessment, out Qwvpos);
 
 			// The harbour positive shear is 0.4 times the seagoing positive value, so Qwvpos =
-			// 5,000 gives 2,000. Qwvpos_OK may also set the ship's loading condition to Full.
+			// 5,000 gives 2,000.
 			if(result)
 			{
 				//@LOG------------->
