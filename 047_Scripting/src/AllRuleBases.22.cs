@@ -301,11 +301,17 @@ namespace Scripting
             Boolean _debugEnabled = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;
             _result = Cw_OK_Sub1(shipHM, Lref, assessment, out Cw);
             // Sub2 runs when Sub1 fails, and also in exhaustive evaluation after Sub1 has
-            // succeeded. In that case Sub2's out value replaces Sub1's Cw. The result is true if
+            // succeeded. In that case Sub1's Cw is kept. The result is true if
             // either branch held.
             if(!_result | _traceEnabled)
             {
-                _result = Cw_OK_Sub2(shipHM, Lref, assessment, out Cw) | _result;
+                Double tempCwSub2;
+                Boolean _sub2Result = Cw_OK_Sub2(shipHM, Lref, assessment, out tempCwSub2);
+                if(!_result)
+                {
+                    Cw = tempCwSub2;
+                }
+                _result = _sub2Result | _result;
             }
             return _result;
         }
@@ -333,11 +339,17 @@ namespace Scripting
             Boolean _traceEnabled = rts != null && rts.ExhaustiveEvaluation;
             Boolean _debugEnabled = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;
             _result = xPrime_vwsf_OK_Sub1(shipHM, rlsdef, assessment, dist_AP, sagHog, out xPrime_vwsf);
-            // Same fallback rule. Whenever Sub2 runs, its xPrime_vwsf is the value returned, even
-            // if Sub1 already succeeded.
+            // Same fallback rule. Sub2's xPrime_vwsf is the value returned only when Sub1
+            // failed.
             if(!_result | _traceEnabled)
             {
-                _result = xPrime_vwsf_OK_Sub2(shipHM, rlsdef, assessment, dist_AP, sagHog, out xPrime_vwsf) | _result;
+                Double tempXPrimeSub2;
+                Boolean _sub2Result = xPrime_vwsf_OK_Sub2(shipHM, rlsdef, assessment, dist_AP, sagHog, out tempXPrimeSub2);
+                if(!_result)
+                {
+                    xPrime_vwsf = tempXPrimeSub2;
+                }
+                _result = _sub2Result | _result;
             }
             return _result;
         }
