@@ -1501,9 +1501,9 @@ namespace Scripting
           }
           else if (iXdL < 0.65000000000000002220)
           {
-            // At 0.6 this gives the mean of the fore and midship values, a step from iQwvMid. At
+            // At 0.6 this gives the midship value, with no step from iQwvMid. At
             // 0.65 it reaches the fore value.
-            oQwvSag = (iQwvForeSag * (10.0 * iXdL - 5.5) + (6.5 - 10.0 * iXdL) * iQwvMid);
+            oQwvSag = (iQwvForeSag * (20.0 * iXdL - 12.0) + (13.0 - 20.0 * iXdL) * iQwvMid);
           }
           else if (iXdL < 0.75)
           {
