@@ -986,12 +986,12 @@ namespace Scripting
                 {
                     _TrueLog();
                 }
-                // The result line uses corr1 and fnl but no fT term; fT enters only the domain
-                // below. The root divides by MainDimensions.L.
+                // The result line uses corr1, fnl and the (1.15 - 0.3*fT) term, as does the domain
+                // below apart from fnl. The root divides by MainDimensions.L.
                 try
                 {
                     //<OKAction>
-                    POST = (((((((1.38 * _corr1) * _fp_) * _fnl_) * _ka_) * _kp_) * _fyz_) * _Cw_2024_) * Math.Sqrt(((_L2_ + _lambda_) - 125) / shipHM.MainDimensions.L);
+                    POST = ((((((((1.38 * _corr1) * (1.15 - (0.3 * _fT_))) * _fp_) * _fnl_) * _ka_) * _kp_) * _fyz_) * _Cw_2024_) * Math.Sqrt(((_L2_ + _lambda_) - 125) / shipHM.MainDimensions.L);
                     /*<AssignExpr>*/
                     //nop, alredy done above!
                     /*</AssignExpr>*/
