@@ -528,9 +528,10 @@ namespace Scripting {
             double C_QW_0_p1 = 0d;
             // Set before the guard, so it is true even when HSA does not match.
             LoadCalculationFactors_C_QW_0_OKHSA_Executed = true;
-            // All four checks must hold. fTL_LC must resolve for the guard to pass even though the
-            // IACS rows below do not use it.
-            resultval = (IsLoadCaseHSA_OK(rlsdef) && (xPrime_vwsf_OK(shipHM, rlsdef, assessment, x_distAP, sagHog, out xPrime_vwsf) && (fBL_OK(shipHM, out fBL) && (fTL_LC_OK(shipHM, rlsdef, out fTL_LC) && Cb_LC_OK(shipHM, rlsdef, out Cb_LC)))));
+            // Only the IACS standard has a table here, so the assessment is tested after the load
+            // case. All five checks must hold. fTL_LC must resolve for the guard to pass even
+            // though the IACS rows below do not use it.
+            resultval = (IsLoadCaseHSA_OK(rlsdef) && assessment == AssessmentType.IACS && (xPrime_vwsf_OK(shipHM, rlsdef, assessment, x_distAP, sagHog, out xPrime_vwsf) && (fBL_OK(shipHM, out fBL) && (fTL_LC_OK(shipHM, rlsdef, out fTL_LC) && Cb_LC_OK(shipHM, rlsdef, out Cb_LC)))));
             if (resultval) {
                 if (log) {
                     _TrueLog();
