@@ -346,8 +346,8 @@ public class CDNV_RV5_Fatigue_FatiguePlateAnalysisForHotSpot : GALDALOR.ShipRule
       hotSpotLoadCondForCurrentCase.LoadCond = loadCondition.Name;
       // The longer of the two corrosion times applies. For example, 5 and 10 give 10.
       hotSpotLoadCondForCurrentCase.T_C_25 = Math.Max(T_C_25_current, T_C_25_adjacent);
-      hotSpotLoadCondForCurrentCase.CurrentCompartmentName = currentCompartmentData.Name;
-      hotSpotLoadCondForCurrentCase.AdjacentCompartmentName = adjacentCompartmentData.Name;
+      hotSpotLoadCondForCurrentCase.CurrentCompartmentName = currentCompartmentData != null ? currentCompartmentData.Name : null;
+      hotSpotLoadCondForCurrentCase.AdjacentCompartmentName = adjacentCompartmentData != null ? adjacentCompartmentData.Name : null;
       hotSpotLoadCondForCurrentCase.T_C_25_current = T_C_25_current;
       hotSpotLoadCondForCurrentCase.T_C_25_adjacent = T_C_25_adjacent;
       // The result row is taken by case number minus one. plateWeldingList must hold at least five
@@ -705,8 +705,8 @@ public class CDNV_RV5_Fatigue_FatiguePlateAnalysisForHotSpot : GALDALOR.ShipRule
         hotSpotLoadCondForCurrentCase.z = zLCP;
         hotSpotLoadCondForCurrentCase.LoadCond = loadCondition.Name;
         hotSpotLoadCondForCurrentCase.T_C_25 = Math.Max(T_C_25_current, T_C_25_adjacent);
-        hotSpotLoadCondForCurrentCase.CurrentCompartmentName = currentCompartmentData.Name;
-        hotSpotLoadCondForCurrentCase.AdjacentCompartmentName = adjacentCompartmentData.Name;
+        hotSpotLoadCondForCurrentCase.CurrentCompartmentName = currentCompartmentData != null ? currentCompartmentData.Name : null;
+        hotSpotLoadCondForCurrentCase.AdjacentCompartmentName = adjacentCompartmentData != null ? adjacentCompartmentData.Name : null;
         hotSpotLoadCondForCurrentCase.T_C_25_current = T_C_25_current;
         hotSpotLoadCondForCurrentCase.T_C_25_adjacent = T_C_25_adjacent;
         plateFinalResultForCurrentCase = plateFreeEdgeList[iFreeEdgeCase - 1];
