@@ -1500,9 +1500,9 @@ namespace Scripting
                 // as not calculated, because Total_fatigue_damage stores 0 for hot spots without
                 // damage. Without that check, a zero would always win the comparison.
                 if (dimensioningEPPForCurrentPlate.T_F_HS1 > MConst.TOLERANCE &&
-                    dimensioningEPPForCurrentPlate.T_F_HS1 <= dimensioningEPPForCurrentPlate.T_F_HS2 &&
-                    dimensioningEPPForCurrentPlate.T_F_HS1 <= dimensioningEPPForCurrentPlate.T_F_HS3 &&
-                    dimensioningEPPForCurrentPlate.T_F_HS1 <= dimensioningEPPForCurrentPlate.T_F_HS4)
+                    (dimensioningEPPForCurrentPlate.T_F_HS2 <= MConst.TOLERANCE || dimensioningEPPForCurrentPlate.T_F_HS1 <= dimensioningEPPForCurrentPlate.T_F_HS2) &&
+                    (dimensioningEPPForCurrentPlate.T_F_HS3 <= MConst.TOLERANCE || dimensioningEPPForCurrentPlate.T_F_HS1 <= dimensioningEPPForCurrentPlate.T_F_HS3) &&
+                    (dimensioningEPPForCurrentPlate.T_F_HS4 <= MConst.TOLERANCE || dimensioningEPPForCurrentPlate.T_F_HS1 <= dimensioningEPPForCurrentPlate.T_F_HS4))
                 {
                     plateOffshoreFatigueResult.T_F_HS1 = dimensioningEPPForCurrentPlate.T_F_HS1;
                     plateOffshoreFatigueResult.D_air_HS1 = dimensioningEPPForCurrentPlate.D_air_HS1;
@@ -1518,8 +1518,8 @@ namespace Scripting
                     plateOffshoreFatigueResult.D_HS4 = 0.0;
                 }
                 else if (dimensioningEPPForCurrentPlate.T_F_HS2 > MConst.TOLERANCE &&
-                         dimensioningEPPForCurrentPlate.T_F_HS2 <= dimensioningEPPForCurrentPlate.T_F_HS3 &&
-                         dimensioningEPPForCurrentPlate.T_F_HS2 <= dimensioningEPPForCurrentPlate.T_F_HS4)
+                         (dimensioningEPPForCurrentPlate.T_F_HS3 <= MConst.TOLERANCE || dimensioningEPPForCurrentPlate.T_F_HS2 <= dimensioningEPPForCurrentPlate.T_F_HS3) &&
+                         (dimensioningEPPForCurrentPlate.T_F_HS4 <= MConst.TOLERANCE || dimensioningEPPForCurrentPlate.T_F_HS2 <= dimensioningEPPForCurrentPlate.T_F_HS4))
                 {
                     plateOffshoreFatigueResult.T_F_HS2 = dimensioningEPPForCurrentPlate.T_F_HS2;
                     plateOffshoreFatigueResult.D_air_HS2 = dimensioningEPPForCurrentPlate.D_air_HS2;
@@ -1535,7 +1535,7 @@ namespace Scripting
                     plateOffshoreFatigueResult.D_HS4 = 0.0;
                 }
                 else if (dimensioningEPPForCurrentPlate.T_F_HS3 > MConst.TOLERANCE &&
-                         dimensioningEPPForCurrentPlate.T_F_HS3 <= dimensioningEPPForCurrentPlate.T_F_HS4)
+                         (dimensioningEPPForCurrentPlate.T_F_HS4 <= MConst.TOLERANCE || dimensioningEPPForCurrentPlate.T_F_HS3 <= dimensioningEPPForCurrentPlate.T_F_HS4))
                 {
                     plateOffshoreFatigueResult.T_F_HS3 = dimensioningEPPForCurrentPlate.T_F_HS3;
                     plateOffshoreFatigueResult.D_air_HS3 = dimensioningEPPForCurrentPlate.D_air_HS3;
