@@ -206,16 +206,18 @@ namespace Scripting
                     context1["executedSourcesGroupPath"] = executedSourcesGroupPath;
                     context1["srcList"] = srcList;
                     // Activity
-                    new ReadRuleObjectsFromHDF5() 
+                    new WriteRuleObjectsToHDF5() 
                             {
                                 // As above, these strings name context entries. The group comes
                                 // from the executedSourcesGroupPath entry and the table name is
                                 // Sources.
                                 HDF5Group = "executedSourcesGroupPath", 
+                                Mode = default(HDF5Mode), 
                                 HDF5Table = "Sources", 
                                 ItemArrayName = "srcList", 
                                 ItemType = "RuleInterfaces.MELVENIX_RV5.RulesExecuted", 
                                 ReplaceKeyColumnIndex = -1, 
+                                ReplaceRemoveRows = false, 
                                 RowCount = -1, 
                                 RowIndexFirst = -1}.Execute(null, context1);
                     // CopyOut
