@@ -185,12 +185,12 @@ public partial class AllRuleBases
             }
             else if (zF < (hC + hDB))
             {
-                // Flood level is below the cargo top. The first term is ρ·g·(hC + hDB − zF)²/2
+                // Flood level is below the cargo top. The first term is rhoC·g·(hC + hDB − zF)²/2
                 // times tan²(π/4 − φ/2), where 0.785398163 is π/4 in radians. For φ = 30° (0.5236
                 // rad) that factor is tan²(30°) = 1/3. The second term averages the cargo pressure
                 // at the flood level with pBFLE over the height zF − hDB − hLS. Both terms are
                 // scaled by sC.
-                FBF = ((sC * (rho * g * Math.Pow((hC + hDB - zF), 2) / 2 * Math.Pow(Math.Tan(0.785398163 - (angleOfReposeRad / 2)), 2)))
+                FBF = ((sC * (rhoC * g * Math.Pow((hC + hDB - zF), 2) / 2 * Math.Pow(Math.Tan(0.785398163 - (angleOfReposeRad / 2)), 2)))
                         + (sC * (((rhoC * g * (hC + hDB - zF) * Math.Pow(Math.Tan(0.785398163 - (angleOfReposeRad / 2)), 2)) + pBFLE) / 2 * (zF - hDB - hLS))));
             }
             else
