@@ -307,16 +307,18 @@ namespace Scripting
 				Context["HDF5Path"] = HDF5Path;
 				Context["executedSourcesGroupPath"] = executedSourcesGroupPath;
 				Context["srcList"] = srcList;
-				AtomicTaskActivity ReadRuleObjectsFromHDF5 = new ReadRuleObjectsFromHDF5() {
+				AtomicTaskActivity WriteRuleObjectsToHDF5 = new WriteRuleObjectsToHDF5() {
 					HDF5Group = "executedSourcesGroupPath",
 					HDF5Table = "Sources",
 					ItemArrayName = "srcList",
 					ItemType = "RuleInterfaces.MELVENIX_RV5.RulesExecuted",
 					ReplaceKeyColumnIndex = -1,
+					ReplaceRemoveRows = false,
 					RowCount = -1,
-					RowIndexFirst = -1
+					RowIndexFirst = -1,
+					Mode = HDF5Mode.CreateAndOverwrite
 				};
-				ReadRuleObjectsFromHDF5.Execute(null, Context);
+				WriteRuleObjectsToHDF5.Execute(null, Context);
 				srcList = (MELVENIX_RV5.ListRulesExecuted)Context["srcList"];
 			}
 
