@@ -675,7 +675,7 @@ public static bool RunLinkCompiled(
             HDF5Group = "hullGirderStrengthPath",
             HDF5Table = "Tau_hg",
             ItemArrayName = "TauHgPlates",
-            ItemType = "SigmaHgRequirement",
+            ItemType = "TauHgRequirement",
             ReplaceKeyColumnIndex = -1,
             RowCount = -1,
             RowIndexFirst = -1,
