@@ -444,9 +444,9 @@ namespace Scripting {
       }
       try {
         // Values at the segment ends: 1.0 at 0, 1.25 from 0.1 to 0.3, 1.0 at 0.45 and 0.5, 1.25 at
-        // 0.65 and 0.75, 1.0 at 1. Below 0.1 the value runs from 1.0 to just under 1.025.
+        // 0.65 and 0.75, 1.0 at 1. Below 0.1 the value runs from 1.0 up to 1.25.
         if (iXdL >= 0 && iXdL < 0.1) {
-          oCQSL = 1 + 0.25 * iXdL;
+          oCQSL = 1 + 2.5 * iXdL;
         }
         else if (iXdL >= 0.1 && iXdL < 0.3) {
           oCQSL = 1.25;
