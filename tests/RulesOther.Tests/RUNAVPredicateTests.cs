@@ -65,4 +65,26 @@ public class RUNAVPredicateTests
         Assert.That(rules.p_Pt5_Ch2_Sc3_111_OK(null, GALDALOR.Nauticus.Hull.Model.RUNAVLoadCaseEnum.Combined, 100.0, 9.0, 0.5, 0.5, 4, out var p), Is.True);
         Assert.That(p, Is.EqualTo(97.29).Within(1e-9));
     }
+
+    [Test]
+    public void StillWaterShearCoefficient_RisesFrom1At0To125At01L()
+    {
+        var rules = Rules();
+
+        // 1 + 2.5 xdL below 0.1 L, joining the 1.25 plateau
+        Assert.That(rules.OBBEBEX_RUNAVAL_Pt3_Ch1_Sec6_3_2_1_7_CQSL(0, 0.05, out var cqsl, out _, new GALDALOR.Common.MessageLog()), Is.True);
+        Assert.That(cqsl, Is.EqualTo(1.125).Within(1e-12));
+    }
+
+    [Test]
+    public void StiffenerDeflectionUnderLateralPressure_SimplySupportedEndsDeflectMoreThanClampedOnes()
+    {
+        var rules = Rules();
+
+        // C_i P s l^4 / (384e7 E I) = 1 · 10 · 800 · 4000^4 / (384e7 · 206000 · 5000) = 0.5178..., times 5 simple, 2 clamped
+        rules.w_1_sc_OK(10, EnumStiffenerEndSupport.SIMPLE_END_SUPPORT, 1, 800, 4000, 206000, 5000, out var simple);
+        rules.w_1_sc_OK(10, EnumStiffenerEndSupport.CLAMPED_END_SUPPORT, 1, 800, 4000, 206000, 5000, out var clamped);
+        double basic = 10.0 * 800 * System.Math.Pow(4000, 4) / (384e7 * 206000 * 5000);
+        Assert.That((simple, clamped), Is.EqualTo((5 * basic, 2 * basic)).Within(1e-12));
+    }
 }
