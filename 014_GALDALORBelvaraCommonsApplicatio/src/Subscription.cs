@@ -1,5 +1,5 @@
 using System;
-using System.Reflection;
+using System.Runtime.CompilerServices;
 
 namespace GALDALOR.Belvara.Commons.ApplicationCore
 {
@@ -8,8 +8,7 @@ namespace GALDALOR.Belvara.Commons.ApplicationCore
         private readonly bool keepReferenceAlive;
         private readonly object target;
         private readonly SubscriptionToken token;
-        private readonly MethodInfo method;
-        private readonly Type delegateType;
+        private readonly ConditionalWeakTable<object, Delegate> handlers = new ConditionalWeakTable<object, Delegate>();
 
         public static Subscription Create(Type messageType, Delegate actionToPerform, bool keepReferenceAlive)
         {
@@ -23,10 +22,12 @@ namespace GALDALOR.Belvara.Commons.ApplicationCore
         {
             // Static handlers have no target to hold weakly, so they are kept as they are.
             this.keepReferenceAlive = keepReferenceAlive || action.Target == null;
-            // A weak reference to the delegate's target; the delegate is rebuilt on demand.
+            // A weak reference to the delegate's target; the delegate lives as long as that target.
             this.target = this.keepReferenceAlive ? (object)action : new WeakReference(action.Target);
-            this.method = action.Method;
-            this.delegateType = action.GetType();
+            if (!this.keepReferenceAlive)
+            {
+                this.handlers.Add(action.Target, action);
+            }
             this.token = token;
         }
 
@@ -40,9 +41,7 @@ namespace GALDALOR.Belvara.Commons.ApplicationCore
                 }
 
                 var instance = ((WeakReference)this.target).Target;
-                return instance == null
-                    ? null
-                    : Delegate.CreateDelegate(this.delegateType, instance, this.method);
+                return instance != null && this.handlers.TryGetValue(instance, out var handler) ? handler : null;
             }
         }
 
