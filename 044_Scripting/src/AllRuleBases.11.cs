@@ -1170,6 +1170,7 @@ namespace Scripting
               catch (Exception e__Local_3)
               {
               _TrueActionExceptionLog(e__Local_3); 
+              __RetVal = false;
               }
             }
             else if (!__RetVal)

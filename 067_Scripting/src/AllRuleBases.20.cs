@@ -71,10 +71,9 @@ using RuleInterfaces.MELVENIX_RV5;
 #endif
         /// <summary>
         /// Tries the alternative rules Sub1 to Sub17 in this order and stops at the first that
-        /// succeeds, unless ExhaustiveEvaluation is on, in which case every alternative runs. Each
-        /// alternative assigns the out value, so fp holds the output of the last alternative
-        /// evaluated, not necessarily the first that matched. With exhaustive evaluation that is
-        /// always Sub17's value.
+        /// succeeds, unless ExhaustiveEvaluation is on, in which case every alternative runs.
+        /// Alternatives evaluated after a match write into a scratch value, so fp holds the output
+        /// of the first alternative that matched.
         /// </summary>
         public bool fp_OK (GALDALOR.Nauticus.Hull.Model.Ship shipHM,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads,RuleInterfaces.MELVENIX_RV5.AssessmentType assessment,RuleInterfaces.MELVENIX_RV5.fpEnum calc,out double fp) {
             var OR_result = false;
@@ -84,53 +83,54 @@ using RuleInterfaces.MELVENIX_RV5;
             var DBQ_isCallTraced = rts != null ? rts.ServiceLevel == RuntimeServiceLevel.Debug : false;
             
             OR_result = fp_OK_Sub1(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp);
+            double fpTmp;
             if (!OR_result || DBQ_breakOnTrue) {
-              OR_result = fp_OK_Sub2(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp) || OR_result;
+              OR_result = (OR_result ? fp_OK_Sub2(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fpTmp) : fp_OK_Sub2(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp)) || OR_result;
             }
             if (!OR_result || DBQ_breakOnTrue) {
-              OR_result = fp_OK_Sub3(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp) || OR_result;
+              OR_result = (OR_result ? fp_OK_Sub3(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fpTmp) : fp_OK_Sub3(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp)) || OR_result;
             }
             if (!OR_result || DBQ_breakOnTrue) {
-              OR_result = fp_OK_Sub4(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp) || OR_result;
+              OR_result = (OR_result ? fp_OK_Sub4(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fpTmp) : fp_OK_Sub4(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp)) || OR_result;
             }
             if (!OR_result || DBQ_breakOnTrue) {
-              OR_result = fp_OK_Sub5(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp) || OR_result;
+              OR_result = (OR_result ? fp_OK_Sub5(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fpTmp) : fp_OK_Sub5(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp)) || OR_result;
             }
             if (!OR_result || DBQ_breakOnTrue) {
-              OR_result = fp_OK_Sub6(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp) || OR_result;
+              OR_result = (OR_result ? fp_OK_Sub6(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fpTmp) : fp_OK_Sub6(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp)) || OR_result;
             }
             if (!OR_result || DBQ_breakOnTrue) {
-              OR_result = fp_OK_Sub7(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp) || OR_result;
+              OR_result = (OR_result ? fp_OK_Sub7(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fpTmp) : fp_OK_Sub7(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp)) || OR_result;
             }
             if (!OR_result || DBQ_breakOnTrue) {
-              OR_result = fp_OK_Sub8(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp) || OR_result;
+              OR_result = (OR_result ? fp_OK_Sub8(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fpTmp) : fp_OK_Sub8(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp)) || OR_result;
             }
             if (!OR_result || DBQ_breakOnTrue) {
-              OR_result = fp_OK_Sub9(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp) || OR_result;
+              OR_result = (OR_result ? fp_OK_Sub9(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fpTmp) : fp_OK_Sub9(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp)) || OR_result;
             }
             if (!OR_result || DBQ_breakOnTrue) {
-              OR_result = fp_OK_Sub10(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp) || OR_result;
+              OR_result = (OR_result ? fp_OK_Sub10(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fpTmp) : fp_OK_Sub10(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp)) || OR_result;
             }
             if (!OR_result || DBQ_breakOnTrue) {
-              OR_result = fp_OK_Sub11(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp) || OR_result;
+              OR_result = (OR_result ? fp_OK_Sub11(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fpTmp) : fp_OK_Sub11(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp)) || OR_result;
             }
             if (!OR_result || DBQ_breakOnTrue) {
-              OR_result = fp_OK_Sub12(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp) || OR_result;
+              OR_result = (OR_result ? fp_OK_Sub12(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fpTmp) : fp_OK_Sub12(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp)) || OR_result;
             }
             if (!OR_result || DBQ_breakOnTrue) {
-              OR_result = fp_OK_Sub13(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp) || OR_result;
+              OR_result = (OR_result ? fp_OK_Sub13(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fpTmp) : fp_OK_Sub13(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp)) || OR_result;
             }
             if (!OR_result || DBQ_breakOnTrue) {
-              OR_result = fp_OK_Sub14(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp) || OR_result;
+              OR_result = (OR_result ? fp_OK_Sub14(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fpTmp) : fp_OK_Sub14(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp)) || OR_result;
             }
             if (!OR_result || DBQ_breakOnTrue) {
-              OR_result = fp_OK_Sub15(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp) || OR_result;
+              OR_result = (OR_result ? fp_OK_Sub15(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fpTmp) : fp_OK_Sub15(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp)) || OR_result;
             }
             if (!OR_result || DBQ_breakOnTrue) {
-              OR_result = fp_OK_Sub16(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp) || OR_result;
+              OR_result = (OR_result ? fp_OK_Sub16(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fpTmp) : fp_OK_Sub16(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp)) || OR_result;
             }
             if (!OR_result || DBQ_breakOnTrue) {
-              OR_result = fp_OK_Sub17(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp) || OR_result;
+              OR_result = (OR_result ? fp_OK_Sub17(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fpTmp) : fp_OK_Sub17(shipHM,HSRCommon,rlsdef,HSRDesignLoads,assessment,calc,out fp)) || OR_result;
             }
             return OR_result;
         }

@@ -390,10 +390,12 @@ public bool Qwvpos_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM
                 // dist_AP, taken from load case Qwv_H_p2 for the positive force.
                 if ( (shipHM.DirectCalculatedLoads.HasData && flp_OK(shipHM, dist_AP, out Q)) )
                     {
-             // This assigns FullLoad on the shared ship model before the direct loads are read and
-             // does not restore the earlier value. Anything that runs afterwards sees FullLoad.
+             // This assigns FullLoad on the shared ship model while the direct loads are read, then
+             // puts the earlier value back.
+             var condition = shipHM.Loads.CurrentCondition;
              shipHM.Loads.CurrentCondition = GALDALOR.Nauticus.Hull.CsisModel.Enums.LoadingTypeEnum.FullLoad;
-             Qwvpos = (Q*shipHM.DirectCalculatedLoads.Qwv(GALDALOR.Nauticus.Hull.CsisModel.Enums.HSRLoadCaseEnum.Qwv_H_p2, dist_AP));
+             try { Qwvpos = (Q*shipHM.DirectCalculatedLoads.Qwv(GALDALOR.Nauticus.Hull.CsisModel.Enums.HSRLoadCaseEnum.Qwv_H_p2, dist_AP)); }
+             finally { shipHM.Loads.CurrentCondition = condition; }
                     }
                 else { 
                 if ( (shipHM.ApplicableRules.IsContainerWithS11A) )
@@ -489,10 +491,11 @@ public bool Qwvneg_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM
                 // Load case Qwv_H_m1 supplies the negative force, where Qwvpos_OK reads Qwv_H_p2.
                 if ( (shipHM.DirectCalculatedLoads.HasData && flp_OK(shipHM, dist_AP, out Q)) )
                     {
-             // Same side effect as in Qwvpos_OK: CurrentCondition is left at FullLoad after this
-             // call.
+             // The same temporary FullLoad as in Qwvpos_OK while the direct loads are read.
+             var condition = shipHM.Loads.CurrentCondition;
              shipHM.Loads.CurrentCondition = GALDALOR.Nauticus.Hull.CsisModel.Enums.LoadingTypeEnum.FullLoad;
-             Qwvneg = (Q*shipHM.DirectCalculatedLoads.Qwv(GALDALOR.Nauticus.Hull.CsisModel.Enums.HSRLoadCaseEnum.Qwv_H_m1, dist_AP));
+             try { Qwvneg = (Q*shipHM.DirectCalculatedLoads.Qwv(GALDALOR.Nauticus.Hull.CsisModel.Enums.HSRLoadCaseEnum.Qwv_H_m1, dist_AP)); }
+             finally { shipHM.Loads.CurrentCondition = condition; }
                     }
                 else { 
                 if ( (shipHM.ApplicableRules.IsContainerWithS11A) )

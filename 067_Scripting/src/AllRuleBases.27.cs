@@ -893,11 +893,13 @@ namespace Scripting
             bool RetVal = false;
             bool isExhaustiveEval0 = (rts == null ? false : rts.ExhaustiveEvaluation);
             bool isLogging0 = ((rts != null ? rts.ServiceLevel == RuntimeServiceLevel.RecordLogging : false));
-            // Same Sub1-then-Sub2 order as MwvLC_FA_OK. With exhaustive evaluation on, Cw comes
-            // from Sub2 whenever Sub2 runs.
+            // Same Sub1-then-Sub2 order as MwvLC_FA_OK. With exhaustive evaluation on, Sub2 also
+            // runs after a Sub1 success, but Cw comes from Sub2 only when Sub1 failed.
             RetVal = Cw_OK_Sub1(shipHM, Lref, assessment, out Cw);
             if (((!RetVal) || isExhaustiveEval0)) {
-                RetVal =  Cw_OK_Sub2(shipHM, Lref, assessment, out Cw) || RetVal;
+                bool RetVal2 = Cw_OK_Sub2(shipHM, Lref, assessment, out double Cw2);
+                if (!RetVal) { Cw = Cw2; }
+                RetVal = RetVal2 || RetVal;
             }
             return RetVal;
         }
@@ -921,11 +923,13 @@ namespace Scripting
             bool RetVal = false;
             bool isExhaustiveEval0 = (rts == null ? false : rts.ExhaustiveEvaluation);
             bool isLogging0 = ((rts != null ? rts.ServiceLevel == RuntimeServiceLevel.RecordLogging : false));
-            // Sub1 first, then Sub2 on failure or exhaustive evaluation; Sub2's output then
-            // replaces xPrime_vwsf.
+            // Sub1 first, then Sub2 on failure or exhaustive evaluation; Sub2's output replaces
+            // xPrime_vwsf only when Sub1 failed.
             RetVal = xPrime_vwsf_OK_Sub1(shipHM, rlsdef, assessment, dist_AP, sagHog, out xPrime_vwsf);
             if (((!RetVal) || isExhaustiveEval0)) {
-                RetVal =  xPrime_vwsf_OK_Sub2(shipHM, rlsdef, assessment, dist_AP, sagHog, out xPrime_vwsf) || RetVal;
+                bool RetVal2 = xPrime_vwsf_OK_Sub2(shipHM, rlsdef, assessment, dist_AP, sagHog, out double xPrime2);
+                if (!RetVal) { xPrime_vwsf = xPrime2; }
+                RetVal = RetVal2 || RetVal;
             }
             return RetVal;
         }

@@ -945,12 +945,15 @@ namespace Scripting
             bool logging_enabled = (rts!= null) && rts.ServiceLevel == RuntimeServiceLevel.SERVICE_DETAILED_LOGGING;
             
             // Sub1 is always tried first. Sub2 runs only when Sub1 fails or exhaustive evaluation
-            // is on. In exhaustive mode Sub2 also runs after a Sub1 success, and because zg is an
-            // out argument, Sub2's value replaces Sub1's. The result is true if either one
-            // succeeded.
+            // is on. In exhaustive mode Sub2 also runs after a Sub1 success, but its zg is used
+            // only when Sub1 failed. The result is true if either one succeeded.
             res = zG_OK_Sub1(compLoad, innerBottomHeightAtCL, zCg, out zg);
             if(!res | exhaustive_mode)
-                res = zG_OK_Sub2(compLoad, innerBottomHeightAtCL, zCg, out zg) | res;
+            {
+                bool res2 = zG_OK_Sub2(compLoad, innerBottomHeightAtCL, zCg, out double zg2);
+                if(!res) { zg = zg2; }
+                res = res2 | res;
+            }
             
             return res;
         }

@@ -664,7 +664,7 @@ namespace Scripting
                     else if (iXdL < 0.6)
                         oQwvSag = iQwvMid;
                     else if (iXdL < 0.65)
-                        oQwvSag = iQwvForeSag * (10.0 * iXdL - 5.5) + iQwvMid * (6.5 - 10.0 * iXdL);
+                        oQwvSag = iQwvForeSag * (20.0 * iXdL - 12.0) + iQwvMid * (13.0 - 20.0 * iXdL);
                     else if (iXdL < 0.75)
                         oQwvSag = iQwvForeSag;
                     else oQwvSag = 4.0 * iQwvForeSag * (1.0 - iXdL);

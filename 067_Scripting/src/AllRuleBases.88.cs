@@ -842,7 +842,7 @@ namespace Scripting
                 {
                     // P_OST method changed in 2024 RV-C5 -- rlsdef passed into extra bits to fT_OK
 
-                    POST = (1.38 * corr * fps * fnl * ka * kp * fyz * Cw_2024 *
+                    POST = (1.38 * corr * (1.15 - 0.3 * fT) * fps * fnl * ka * kp * fyz * Cw_2024 *
                             Math.Sqrt((L2 + lambda - 125) / shipHM.MainDimensions.L) );
 
                     // With direct-calculation data present, the stored or derived factor is used
@@ -891,13 +891,12 @@ namespace Scripting
                             fyz_OK(shipHM, pressureCoordX, pressureCoordY, pressureCoordZ, rlsnew, HSRDesignLoads, assessment, out fyz);
                             lambda_OK(shipHM, HSRCommon, rlsnew, HSRDesignLoads, assessment, out lambda);
                             // fT is recomputed for the new scenario and is used only in
-                            // calculatedPressure. POST itself has no fT term.
+                            // calculatedPressure; POST above took the fT of its own scenario.
                             fT_OK(shipHM, rlsnew, out fT);
 
-                            // Unlike POST above, this expression includes (1.15 - 0.3·fT) and
-                            // leaves out fnl. The stored factor therefore carries both differences
-                            // into POST. With fT = 0.5 the bracket is 1.0, and with fT = 1 it is
-                            // 0.85.
+                            // Like POST above, this expression includes (1.15 - 0.3·fT), but it
+                            // leaves out fnl, so the stored factor carries that difference into
+                            // POST. With fT = 0.5 the bracket is 1.0, and with fT = 1 it is 0.85.
                             var calculatedPressure = seaPressureSign * 1.38 * corr * (-0.3 * fT + 1.15) * fps * ka * kp *
                                                      fyz * Cw_2024 *
                                                      Math.Sqrt((L2 + lambda - 125) / shipHM.MainDimensions.L);

@@ -982,9 +982,10 @@ namespace Scripting
 
 			// Set before the HSA test, whatever the outcome.
 			LoadCalculationFactors_C_QW_0_OKHSA_Executed = true;
-			// All four inputs must resolve before the table is used; a failure in any of them,
-			// fTL_LC included, makes the call return false with 0.0.
-			retVal = ( (IsLoadCaseHSA_OK( rlsdef )) && (xPrime_vwsf_OK( shipHM, rlsdef, assessment, x_distAP, sagHog, out xPrime)) && (fBL_OK( shipHM, out fBL)) && (fTL_LC_OK( shipHM, rlsdef, out fTL_LC)) && (Cb_LC_OK( shipHM, rlsdef, out Cb)) );
+			// Only the MELVENIX_RULES assessment has a table here, so it is tested after the load
+			// case. All four inputs must resolve before the table is used; a failure in any of
+			// them, fTL_LC included, makes the call return false with 0.0.
+			retVal = ( (IsLoadCaseHSA_OK( rlsdef )) && assessment == RInt_MELVENIX_RV5.AssessmentType.MELVENIX_RULES && (xPrime_vwsf_OK( shipHM, rlsdef, assessment, x_distAP, sagHog, out xPrime)) && (fBL_OK( shipHM, out fBL)) && (fTL_LC_OK( shipHM, rlsdef, out fTL_LC)) && (Cb_LC_OK( shipHM, rlsdef, out Cb)) );
 			
 			if ( retVal )
 			{
