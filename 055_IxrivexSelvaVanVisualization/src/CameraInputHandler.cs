@@ -148,11 +148,11 @@ public class CameraInputHandler : RefCountedObject {
   }
 
   /// <summary>
-  /// This method always calls the native implementation directly. An override in a subclass is
-  /// reached from native code through the director delegate, not through this body.
+  /// The explicit-or-virtual choice here follows the same recursion rule as mousePressEvent. An
+  /// override in a subclass is reached from native code through the director delegate.
   /// </summary>
   public virtual CameraInputHandler.NavigationType navigationTypeFromInputState(int mouseButtons, int keyboardModifiers) {
-    int returnValue = visPINVOKE.CameraInputHandler_navigationTypeFromInputState(swigCPtr, mouseButtons, keyboardModifiers);
+    int returnValue = SwigDerivedClassHasMethod("navigationTypeFromInputState", swigMethodTypes5) ? visPINVOKE.CameraInputHandler_navigationTypeFromInputStateSwigExplicitCameraInputHandler(swigCPtr, mouseButtons, keyboardModifiers) : visPINVOKE.CameraInputHandler_navigationTypeFromInputState(swigCPtr, mouseButtons, keyboardModifiers);
     if (visPINVOKE.SWIGPendingException.Pending) throw visPINVOKE.SWIGPendingException.Retrieve();
     return (CameraInputHandler.NavigationType)returnValue;
   }

@@ -62,6 +62,7 @@ public static class visPINVOKE {
   public static void CameraInputHandler_mouseReleaseEvent(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("CameraInputHandler_mouseReleaseEvent", typeof(void), a0, a1, a2); }
   public static void CameraInputHandler_mouseReleaseEventSwigExplicitCameraInputHandler(HandleRef a0, int a1, HandleRef a2) { NativeHeap.Invoke("CameraInputHandler_mouseReleaseEventSwigExplicitCameraInputHandler", typeof(void), a0, a1, a2); }
   public static int CameraInputHandler_navigationTypeFromInputState(HandleRef a0, int a1, int a2) { return (int)NativeHeap.Invoke("CameraInputHandler_navigationTypeFromInputState", typeof(int), a0, a1, a2); }
+  public static int CameraInputHandler_navigationTypeFromInputStateSwigExplicitCameraInputHandler(HandleRef a0, int a1, int a2) { return (int)NativeHeap.Invoke("CameraInputHandler_navigationTypeFromInputStateSwigExplicitCameraInputHandler", typeof(int), a0, a1, a2); }
   public static bool CameraInputHandler_reverseZoom(HandleRef a0) { return (bool)NativeHeap.Invoke("CameraInputHandler_reverseZoom", typeof(bool), a0); }
   public static bool CameraInputHandler_reverseZoomSwigExplicitCameraInputHandler(HandleRef a0) { return (bool)NativeHeap.Invoke("CameraInputHandler_reverseZoomSwigExplicitCameraInputHandler", typeof(bool), a0); }
   public static double CameraInputHandler_rotationSensitivity(HandleRef a0) { return (double)NativeHeap.Invoke("CameraInputHandler_rotationSensitivity", typeof(double), a0); }
