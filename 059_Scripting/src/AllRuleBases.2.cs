@@ -186,12 +186,10 @@ position == GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1.m100065_CargoBhdP
 					// entries.
 					designLoadSets.Add( new DesignLoadSetPSM("SEA-1h", CSRHSagHogEnum.Sagging, LoadingTypeEnum.FullWaveInSeaCondition, CSRHLoadScenarioEnum.LowestEnergy, MaxLoadComponentEnum.SeaExternalSideshellPressure, ApplicablePressureEnum.Sea_Condition, ApplicablePressureEnum.InternalAbovePanelZone_Cnd, DeltaPCalculationEnum.SafeSide, false ) );
 					designLoadSets.Add( new DesignLoadSetPSM("SEA-1s", CSRHSagHogEnum.Hogging, LoadingTypeEnum.FullWaveInSeaCondition, CSRHLoadScenarioEnum.LowestEnergy, MaxLoadComponentEnum.SeaExternalSideshellPressure, ApplicablePressureEnum.Sea_Condition, ApplicablePressureEnum.InternalAbovePanelZone_Cnd, DeltaPCalculationEnum.SafeSide, false ) );
-					// In this pair the sagging set uses the half-height condition on both sides,
-					// while the hogging set uses the above-panel-zone condition on the second
-					// side. Unlike the other pairs, these two differ in more than the hull girder
-					// state.
+					// In this pair both the sagging and the hogging set use the half-height
+					// condition on both sides, so the two differ only in the hull girder state.
 					designLoadSets.Add( new DesignLoadSetPSM("TK-1h,WB-1h", CSRHSagHogEnum.Sagging, LoadingTypeEnum.FullWaveInHarbourCondition, CSRHLoadScenarioEnum.LowestEnergy, MaxLoadComponentEnum.SeaExternalSideshellPressure, ApplicablePressureEnum.SeaAndTankAtHalfHeight_Cnd, ApplicablePressureEnum.SeaAndTankAtHalfHeight_Cnd, DeltaPCalculationEnum.SafeSeaMinusTank, false ) );
-					designLoadSets.Add( new DesignLoadSetPSM("TK-1s,WB-1s", CSRHSagHogEnum.Hogging, LoadingTypeEnum.FullWaveInHarbourCondition, CSRHLoadScenarioEnum.LowestEnergy, MaxLoadComponentEnum.SeaExternalSideshellPressure, ApplicablePressureEnum.SeaAndTankAtHalfHeight_Cnd, ApplicablePressureEnum.InternalAbovePanelZone_Cnd, DeltaPCalculationEnum.SafeSeaMinusTank, false ) );
+					designLoadSets.Add( new DesignLoadSetPSM("TK-1s,WB-1s", CSRHSagHogEnum.Hogging, LoadingTypeEnum.FullWaveInHarbourCondition, CSRHLoadScenarioEnum.LowestEnergy, MaxLoadComponentEnum.SeaExternalSideshellPressure, ApplicablePressureEnum.SeaAndTankAtHalfHeight_Cnd, ApplicablePressureEnum.SeaAndTankAtHalfHeight_Cnd, DeltaPCalculationEnum.SafeSeaMinusTank, false ) );
 					designLoadSets.Add( new DesignLoadSetPSM("TK-3h,WB-4h", CSRHSagHogEnum.Sagging, LoadingTypeEnum.FullWaveInHarbourCondition, CSRHLoadScenarioEnum.InflectionPoint, MaxLoadComponentEnum.SeaExternalSideshellPressure, ApplicablePressureEnum.SeaAndTankAtHalfHeight_Cnd, ApplicablePressureEnum.InternalAbovePanelZone_Cnd, DeltaPCalculationEnum.SafeSeaMinusTank, false ) );
 					designLoadSets.Add( new DesignLoadSetPSM("TK-3s,WB-4s", CSRHSagHogEnum.Hogging, LoadingTypeEnum.FullWaveInHarbourCondition, CSRHLoadScenarioEnum.InflectionPoint, MaxLoadComponentEnum.SeaExternalSideshellPressure, ApplicablePressureEnum.SeaAndTankAtHalfHeight_Cnd, ApplicablePressureEnum.InternalAbovePanelZone_Cnd, DeltaPCalculationEnum.SafeSeaMinusTank, false ) );
 					// The FD sets use the FoD_Condition scenario with the sea loading type. All
