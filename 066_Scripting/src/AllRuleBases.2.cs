@@ -470,11 +470,11 @@ namespace Scripting
 					}
 					else if (zF < hC + hDB)
 					{
-						// The upper triangle here mixes rho with the tan² factor. Inputs should be
+						// The upper triangle here uses rhoC with the tan² factor. Inputs should be
 						// kept in the same units as the pressure table, because nothing here
 						// checks them.
 						FBF = sC *
-							(rho * g * Math.Pow(hC + hDB - zF, 2.0) / 2.0 * Math.Pow(Math.Tan(0.785398163 -
+							(rhoC * g * Math.Pow(hC + hDB - zF, 2.0) / 2.0 * Math.Pow(Math.Tan(0.785398163 -
 							angleOfReposeRad / 2.0), 2.0)) + sC *
 							( (rhoC * g *
 								(hC + hDB - zF) * Math.Pow(Math.Tan(0.785398163 - angleOfReposeRad / 2.0), 2.0) +
@@ -680,7 +680,7 @@ namespace Scripting
 						{
 							P_bf_s = rho * 9.81 * (z_F - z);
 						}
-						else if (z < z_C && z > h_DB)
+						else if (z < z_C && z >= h_DB)
 						{
 							P_bf_s = rho * 9.81 * (z_F - z) + (rho_C - rho * (1.0 - perm)) * 9.81 * (z_C - z) * K_C_f;
 						}
