@@ -1356,10 +1356,11 @@ namespace Scripting
       		zw = Math.Sqrt(zw);
       		Sig1 = (SigX+SigY)/2 + zw;
       		Sig2 = (SigX+SigY)/2 - zw;
-      		// zw is reused here for the direction ratio. Math.Atan gives fi_deg in (−90, 90)
+      		// zw is reused here for the direction ratio. fi_deg lies in (−90, 90]
       		// degrees.
       		zw = TauXY/(Sig1-SigY);
       		fi_deg = Math.Atan(zw) * 180 / Math.PI;
+      		if (Double.IsNaN(zw)) { fi_deg = (SigY > SigX) ? 90 : 0; }
       	}
       	catch (Exception e)
       	{
