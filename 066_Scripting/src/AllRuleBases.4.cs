@@ -425,15 +425,16 @@ namespace Scripting
 			_result = BetaVW_DkTrv(lbdg_dt, lbdg_vw, Idt, Ivw, out BetaVW);
 			if(_result)
 			{ 
+				_result = GetCstAndCvwFromTable(CStype, Cv, Cst, lbdg_vw, lbdg_vw_ct, out Cs, out Cvw);
+			}
+			if(_result)
+			{ 
 				if(etlg__) { _TrueLog();}
 				try 
 				{
 				
-					// GetCstAndCvwFromTable is passed (CStype, Cv, Cst, lbdg_vw, lbdg_vw_ct) here
-					// but (CStype, lbdg_st, lbdg_st_ct, Cv, Cwv) in Mst_DkTrv, so the arguments
-					// land in different parameter slots; its return value is also ignored here, so
-					// Mvw is computed whatever the table lookup reports.
-					GetCstAndCvwFromTable(CStype, Cv, Cst, lbdg_vw, lbdg_vw_ct, out Cs, out Cvw);
+					// GetCstAndCvwFromTable is called above with the vw lengths in its vw slots
+					// (Mst_DkTrv fills the st slots), and a failed table lookup makes the rule false.
 					Mvw = Cvw * BetaVW * Pin_vw * S * Math.Pow(lbdg_vw, 2);
 					// Unlike Mst_DkTrv, this substitution of lbdg_vw_ct does not depend on CStype.
 					// With lbdg_vw = 4.0 any lbdg_vw_ct above 2.8 replaces it, and Mvw grows by
