@@ -32,11 +32,17 @@ namespace Scripting
             #region MDS block 0
 
             // Sub1 is tried first. Sub2 is called only when Sub1 fails, or always in exhaustive
-            // mode. In exhaustive mode Sub2 overwrites f_bdg even when Sub1 succeeded, so the
-            // value from Sub2 wins.
+            // mode. In exhaustive mode Sub2 is still called when Sub1 succeeded, but the
+            // value from Sub1 is kept.
             predResult = f_bdg_Pt2Ch2Sec3_154_OK_Sub1 (designLoadSet, out f_bdg);
             if (!predResult || exhaustive)
-                predResult = f_bdg_Pt2Ch2Sec3_154_OK_Sub2 (designLoadSet, out f_bdg) || predResult; // Exhaustive mode, sub-predicate is always called.
+                {
+                double f_bdg_sub2;
+                bool sub2Result = f_bdg_Pt2Ch2Sec3_154_OK_Sub2 (designLoadSet, out f_bdg_sub2);
+                if (!predResult)
+                    f_bdg = f_bdg_sub2;
+                predResult = sub2Result || predResult; // Exhaustive mode, sub-predicate is always called.
+                }
 
             #endregion
 
