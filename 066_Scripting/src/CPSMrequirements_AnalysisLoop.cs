@@ -253,7 +253,7 @@ public class CPSMrequirements_AnalysisLoop : GALDALOR.ShipRules.Common.TaskDiagr
         // Damage head sea at deeper draught is matched here even though Set_Load_Scenarios never
         // adds it; every scenario not listed here gets the single flooded case.
         if (loadScenario == CSRHLoadScenarioEnum.CSRH_SCENARIO_EXTREME_BEAM_SEA ||
-            loadScenario == CSRHLoadScenarioEnum.CSRH_SCENARIO_DAMAGE_HEADSEA ||
+            loadScenario == CSRHLoadScenarioEnum.CSRH_SCENARIO_DAMAGE_BEAMSEA ||
             loadScenario == CSRHLoadScenarioEnum.CSRH_SCENARIO_DAMAGE_BEAMSEA_DEEPER ||
             loadScenario == CSRHLoadScenarioEnum.CSRH_SCENARIO_DAMAGE_HEADSEA_DEEPER)
         {
