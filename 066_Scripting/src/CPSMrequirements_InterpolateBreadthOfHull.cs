@@ -84,8 +84,13 @@ public class CPSMrequirements_InterpolateBreadthOfHull : TaskDiagramBase
                 breadthConsidered = thisCS.y_dc * 2;
 
             }
-            // A point exactly at zValue is taken as neither bound, so it never anchors the
-            // interpolation.
+            // A point exactly at zValue gives the breadth directly.
+            if (zConsidered == zValue)
+            {
+                breadth = breadthConsidered;
+                ErrorList = Service.ErrorList;
+                return true;
+            }
             if (zConsidered < zValue)
             {
                 if (zConsidered > zUnder)
