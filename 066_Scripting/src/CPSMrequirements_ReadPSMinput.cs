@@ -270,7 +270,7 @@ public class CPSMrequirements_ReadPSMinput : TaskDiagramBase
             No_of_DkTrans(ref DkTrves, ref PSMitems, Service);
             // End Action link node
         }
-        else if(thisPSMType == PSMtype.SIDETRANS)
+        else if(PSMList[0].MemberType == PSMtype.SIDETRANS)
         {
             // Action link node
             Prepare_SideTrans(ref SideTrves, Service);
@@ -298,7 +298,7 @@ public class CPSMrequirements_ReadPSMinput : TaskDiagramBase
             No_of_SideTrans(ref PSMitems, ref SideTrves, Service);
             // End Action link node
         }
-        else if(thisPSMType == PSMtype.VERTWEBFRAME)
+        else if(PSMList[0].MemberType == PSMtype.VERTWEBFRAME)
         {
             // Action link node
             Prepare_VertWebs(ref VertWebs, Service);
@@ -326,7 +326,7 @@ public class CPSMrequirements_ReadPSMinput : TaskDiagramBase
             No_of_VertWebs(ref PSMitems, ref VertWebs, Service);
             // End Action link node
         }
-        else if(thisPSMType == PSMtype.HORIZONTALSTRINGER)
+        else if(PSMList[0].MemberType == PSMtype.HORIZONTALSTRINGER)
         {
             // Action link node
             Prepare_Hor_stringer(ref HorStrs, Service);
@@ -354,7 +354,7 @@ public class CPSMrequirements_ReadPSMinput : TaskDiagramBase
             No_of_HorStrs(ref PSMitems, ref HorStrs, Service);
             // End Action link node
         }
-        else if(thisPSMType == PSMtype.CROSSTIE)
+        else if(PSMList[0].MemberType == PSMtype.CROSSTIE)
         {
             // Action link node
             Prepare_Cross_Tie(ref CrossTies, Service);
