@@ -723,15 +723,14 @@ namespace Scripting
             // set applies to this condition.
             if((seaCompLoad == null) && (DLSExt != "-"))
             {
-            	// Here draught is passed as z and wl_breadth as the result. The argument order
-            	// differs from the internal call, but the roles are the same: the breadth is taken
-            	// at the draught just set by External_design_load_set. The table draught set on
-            	// the next line then replaces rlsdef.Tlc, so the waterline breadth belongs to the
-            	// earlier draught.
-            	Call_CPSMrequirements_InterpolateBreadthOfHullede1710f_e63c_4591_841f_75e3c65ce351(ref thisCS, ref wl_breadth, ref draught, Service);
             	// This overwrites rlsdef.Tlc and TlcMid with the table draught for DLSExt. That
             	// replaces the draught External_design_load_set wrote on the step before.
             	Set_SEA_draughte94850e0_38a7_4b4d_b412_cdf69ef3b045(ref SideTrv, ref theShip, ref rlsdef, ref bDebug, ref DLSExt, ref draught, ref wl_breadth, ref b2BHDs, Service);
+            	// Here draught is passed as z and wl_breadth as the result. The argument order
+            	// differs from the internal call, but the roles are the same: the breadth is taken
+            	// at the table draught just set, and stored in rlsdef alongside it.
+            	Call_CPSMrequirements_InterpolateBreadthOfHullede1710f_e63c_4591_841f_75e3c65ce351(ref thisCS, ref wl_breadth, ref draught, Service);
+            	rlsdef.wlBreadth_Tlc = wl_breadth;
             	Set_Zupper_position(ref lo, ref ps_upp_ext, ref pd_upp_ext, ref ptot_upp_ext, ref Zupp, Service);
             	Call_CPSMrequirements_CalculatePressures1756f61a_ff99_4697_9b16_d814831a6bff(ref loadScenario, ref loadingCondition, ref loadCase, ref HSRCommon, ref rlsdef, ref lo, ref HSRDesignLoads, ref CSDims, ref theShip, ref ps_upp_ext, ref pd_upp_ext, ref ptot_upp_ext, ref seaCompLoad, ref adjCompData, Service);
             	Save_upper_sea_pressure(ref SideTrv, ref loadingCondition, ref loadCase, ref rlsdef, ref lo, ref adjCompData, ref thePressures, ref ptot_upp_ext, ref sCond, ref thisPress, Service);
