@@ -706,7 +706,7 @@ lo.z_airpipe = adjCompData.TopOfAirPipe*1000;
 				// WebD is used only to pass the result out of the web depth step.
 				double WebD = 0;
 				// Pmid is set separately, allows for separate demand and capacity calculations. As the greatest Pmid gives the greatest demandST it will give the most conservative wastage
-				if (DLSIntCurr != "")
+				if (DLSIntCurr != "" && DLSIntCurr != "-")
 				{
 					// set rloads for current comp
 					Current_Compartment7447d112_5bac_46a6_a6e0_eb9735f7ddc8(ref VWFr, ref lo, ref curCompData, ref curPosLevel1, ref curPosLevel2, ref curGirderType, ref curCompLoad, Service);
@@ -738,7 +738,7 @@ lo.z_airpipe = adjCompData.TopOfAirPipe*1000;
 					Save_largest_Z_so_far(ref VWFr, ref bDebug, ref ptot_1, ref Cu_Z, ref Cl_Z, ref Mu, ref Ml, ref Zu, ref Zl, ref sCond, ref Cs_pr, ref DLSIntCurr, Service);
 				}
 				// Rules should be applied irrespective of length of compartments (observe partial span compartments)
-				if (DLSIntAdj != "")
+				if (DLSIntAdj != "" && DLSIntAdj != "-")
 				{
 					// set rloads for adjacent comp
 					Adjacent_Compartment(ref VWFr, ref lo, ref adjCompData, ref adjPosLevel1, ref adjPosLevel2, ref adjGirderType, ref adjCompLoad, Service);
