@@ -262,9 +262,9 @@ namespace Scripting {
       try
       {
         PermanenceFactor = true;
-          // HS1 to HS4 and HG1 share the higher curve, and HG2 to HG4 use the lower one. Any other
+          // HS1 to HS4 share the higher curve, and HG1 to HG4 use the lower one. Any other
           // scenario returns false.
-          if ((loadScenario == GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.HS1) || (loadScenario == GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.HS2) || (loadScenario == GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.HS3) || (loadScenario == GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.HS4) || (loadScenario == GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.HG1))
+          if ((loadScenario == GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.HS1) || (loadScenario == GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.HS2) || (loadScenario == GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.HS3) || (loadScenario == GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.HS4))
           {
             // Bands are chosen by the ratio x/L. With L = 0 and x > 0, the ratio is +infinity and
             // lands in the last band. With x = 0 and L = 0, the ratio is NaN, no band matches, and
@@ -298,7 +298,7 @@ namespace Scripting {
             PermanenceFactor = false;
           }
 
-          else if ((loadScenario == GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.HG2) || (loadScenario == GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.HG3) || (loadScenario == GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.HG4))
+          else if ((loadScenario == GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.HG1) || (loadScenario == GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.HG2) || (loadScenario == GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.HG3) || (loadScenario == GALDALOR.Nauticus.Hull.Model.CSRHLoadScenarioEnum.HG4))
           {
             if (x / L <= 0.1)
           {
