@@ -291,7 +291,7 @@ namespace Scripting
                     else if (service == GALDALOR.Nauticus.Hull.CsisModel.RestrictedServiceTypes.Restricted3)
                         f_r = 0.6;
                     else if (service == GALDALOR.Nauticus.Hull.CsisModel.RestrictedServiceTypes.Unrestricted)
-                        f_r = 0.5;
+                        f_r = 1.0;
                 }
                 catch (Exception _ex1)
                 {
