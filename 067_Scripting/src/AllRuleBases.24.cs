@@ -71,7 +71,7 @@ namespace Scripting
             // when none of these apply. In the first branch the user moment is scaled by fm /
             // iTemp, with iTemp from f_r_OK.
             if(shipHM.Loads.CurrentLoadingCondition != null && shipHM.HullGirderLoads.IsUserSpecifiedVerticalWaveBendingMomentApplicable(csrhLoadScenario) && assessment == AssessmentType.DesignStress)
-                Mwvs = fm / iTemp * shipHM.Loads.CurrentLoadingCondition.GetUserSpecifiedWaveBendingMomentSA(csrhLoadScenario, GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum.Hogging, x_dist);
+                Mwvs = fm / iTemp * shipHM.Loads.CurrentLoadingCondition.GetUserSpecifiedWaveBendingMomentSA(csrhLoadScenario, GALDALOR.Nauticus.Hull.Model.CSRHSagHogEnum.Sagging, x_dist);
             else if (shipHM.DirectCalculatedLoads.HasData)
             {
                 // The Design loading condition stays on the model after return. fm_2024_OK reads
