@@ -79,12 +79,15 @@ public bool Mswp_OK(    GALDALOR.Nauticus.Hull.Model.Ship shipHM
               // An exception here is only logged. _ok stays true, so the method reports success
               // while Mswp may still be 0.
               try {
-                fp_OK(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, fpEnum.Yielding, out fp);
+                if (!fp_OK(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, fpEnum.Yielding, out fp))
+                    _ok = false;
+                else {
                 // mwv is divided by fp before the 0.60 factor, so Mswp = mswmin + 0.6·mwv/fp.
                 // Example: mswmin 100, mwv 200, fp 0.8 gives mwv 250 and Mswp 250. fp = 0 yields
                 // an infinite value, not an exception.
                 mwv = 1.0/fp*mwv;
                 Mswp = mswmin + 0.60*mwv;                          
+                }
             } catch (System.Exception e) {
                 _TrueActionExceptionLog(e); }
         }
