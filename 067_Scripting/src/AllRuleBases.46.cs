@@ -604,9 +604,9 @@ namespace Scripting
             double ztk = 0 ;
         
             HSR_Ch4_Sc6_InternalPressuresAndForces_Pls_Param_OKFatigue_Executed = true;
-                // The gate requires the SingleCompartmentFlooding assessment type. Any other
+                // The gate requires the Fatigue assessment type. Any other
                 // assessment returns false with Pls at 0.
-                res = IsSegmentWatertight_OK(isWaterTight) && IsLiquidLoad_OK(compLoad.LoadType) && assessment==AssessmentType.SingleCompartmentFlooding && compLoad.FillingHeight>0 && RhoL_OK(compLoad.Density, out rho_L) && g_OK(HSRCommon, out g) && ztk_OK(zl, zTop, out ztk);
+                res = IsSegmentWatertight_OK(isWaterTight) && IsLiquidLoad_OK(compLoad.LoadType) && assessment==AssessmentType.Fatigue && compLoad.FillingHeight>0 && RhoL_OK(compLoad.Density, out rho_L) && g_OK(HSRCommon, out g) && ztk_OK(zl, zTop, out ztk);
             if(res)
             { if(logging_enabled){_TrueLog();}
                 try
