@@ -356,9 +356,9 @@ namespace Scripting
 					// reaches it as well.
 					if (xAP / L < 0.45)
 					{
-						// The boolean returned by MwtLC_OK is ignored, so a failed lookup still
-						// gives a result from whatever Mwt was set to.
-						MwtLC_OK(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, out Mwt);
+						// The boolean returned by MwtLC_OK becomes the result, so a failed lookup
+						// makes the method return false.
+						result = MwtLC_OK(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, out Mwt);
 						M_tau_wt_LC = c_h * c_r * Mwt;
 					}
 					else if (xAP / L <= 0.53)
@@ -366,18 +366,18 @@ namespace Scripting
 						// Example: with Lbp = 105, L = 100 and xAP/L = 0.5, the moment is read at
 						// 105 - 100 + 45 = 50.
 						xAPmod = Lbp - L + 0.45 * L;
-						MwtLC_OK(shipHM, HSRCommon, xAPmod, rlsdef, HSRDesignLoads, assessment, out Mwt_LC_033);
+						result = MwtLC_OK(shipHM, HSRCommon, xAPmod, rlsdef, HSRDesignLoads, assessment, out Mwt_LC_033);
 						M_tau_wt_LC = c_h * c_r * Mwt_LC_033;
 					}
 					else if (xAP / L <= 0.6)
 					{
 						xAPmod = Lbp - L + 0.6 * L;
-						MwtLC_OK(shipHM, HSRCommon, xAPmod, rlsdef, HSRDesignLoads, assessment, out Mwt_LC_040);
+						result = MwtLC_OK(shipHM, HSRCommon, xAPmod, rlsdef, HSRDesignLoads, assessment, out Mwt_LC_040);
 						M_tau_wt_LC = 0.85 * c_h * c_r * Mwt_LC_040;
 					}
 					else
 					{
-						MwtLC_OK(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, out Mwt);
+						result = MwtLC_OK(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, out Mwt);
 						M_tau_wt_LC = 0.85 * c_h * c_r * Mwt;
 					}
 				}
