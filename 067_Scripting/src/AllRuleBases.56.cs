@@ -368,10 +368,10 @@ namespace Scripting {
 			{
 				_PreActionExceptionLog(TempException5402);
 			}
-			// The two equality tests joined by && can never both hold, so this guard is always
-			// true and every stiffType value reaches the table below; types without a row keep f_u
+			// Types 0 and 5 fail this guard, so the predicate returns false for them; every other
+			// stiffType value reaches the table below, and types without a row keep f_u
 			// at 0.
-			TRUE_CHAIN_0r0 = ! (GALDALOR.BRIX.Rules.Runtime.Tools.AreEqual((GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum)(stiffType),(GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum)(0)) && GALDALOR.BRIX.Rules.Runtime.Tools.AreEqual((GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum)(stiffType),(GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum)(5)));
+			TRUE_CHAIN_0r0 = ! (GALDALOR.BRIX.Rules.Runtime.Tools.AreEqual((GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum)(stiffType),(GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum)(0)) || GALDALOR.BRIX.Rules.Runtime.Tools.AreEqual((GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum)(stiffType),(GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum)(5)));
 			if (TRUE_CHAIN_0r0) {
 				if (Log_This) this._TrueLog();
 				try
