@@ -509,7 +509,7 @@ namespace Scripting
         { FBF = sC * ( rho * g * Math.Pow(  zF - hC - hDB, 2.0  ) / 2 + ( rho * g * ( zF - hC - hDB ) + pBFLE ) / 2 * ( hC - hLS ) ); }
         else
         if ( zF <  hC + hDB )
-        { FBF = sC * ( rho * g * Math.Pow(  hC + hDB - zF, 2.0 ) / 2 * Math.Pow(  Math.Tan(  0.785398163 - angleOfReposeRad / 2 ), 2  ) ) + sC * ( ( rhoC * g * ( hC + hDB - zF ) * Math.Pow(  Math.Tan(  0.785398163 - angleOfReposeRad / 2 ), 2 ) + pBFLE ) / 2 * ( zF - hDB - hLS ) ); }
+        { FBF = sC * ( rhoC * g * Math.Pow(  hC + hDB - zF, 2.0 ) / 2 * Math.Pow(  Math.Tan(  0.785398163 - angleOfReposeRad / 2 ), 2  ) ) + sC * ( ( rhoC * g * ( hC + hDB - zF ) * Math.Pow(  Math.Tan(  0.785398163 - angleOfReposeRad / 2 ), 2 ) + pBFLE ) / 2 * ( zF - hDB - hLS ) ); }
         else
         { es = false; } }
       catch (Exception ex)
