@@ -471,9 +471,9 @@ public bool EffectiveGrossPlacticModulusOfStiffener(PrStiffener prStiffener, out
 	double d_f_n = 0.0;
 	OBBEBEX_Pt3_Ch3_Sec7_StructuralIdealization_EffectiveGrossPlacticModulusOfStiffener_Executed = true;
 	// Unlike the transverse variants, this uses the effective bending span, not the full span,
-	// converted to m. If EffectiveBendingSpan is zero or negative it is passed through as is,
-	// because the fallback in EffectiveBendingSpanParams is not applied here.
-	P__11 = StiffenerTypeToProfileType(prStiffener.Stiffener.Properties.StType, out profileType) && EffectiveFlangeDimensions(prStiffener, out b_f, out t_f) && GetNetParameters(profileType, prStiffener.Height, prStiffener.WebThickness, b_f, t_f, 12.0, prStiffener.PlateGrossThickness, 0, 0, 0, out h_w, out t_w, out t_p, out d_n, out h_w_n, out t_f_n, out d_f_n, out d_f) && Z_pl_stiffener(profileType, false, h_w, t_w, t_p, d_n, h_w_n, t_f_n, d_f_n, d_f, prStiffener.AngleBetweenWebAndPlate, prStiffener.EffectiveBendingSpan / 1000, out Z_pl);
+	// converted to m. If EffectiveBendingSpan is zero or negative the full span is used instead,
+	// as in EffectiveBendingSpanParams.
+	P__11 = StiffenerTypeToProfileType(prStiffener.Stiffener.Properties.StType, out profileType) && EffectiveFlangeDimensions(prStiffener, out b_f, out t_f) && GetNetParameters(profileType, prStiffener.Height, prStiffener.WebThickness, b_f, t_f, 12.0, prStiffener.PlateGrossThickness, 0, 0, 0, out h_w, out t_w, out t_p, out d_n, out h_w_n, out t_f_n, out d_f_n, out d_f) && Z_pl_stiffener(profileType, false, h_w, t_w, t_p, d_n, h_w_n, t_f_n, d_f_n, d_f, prStiffener.AngleBetweenWebAndPlate, (prStiffener.EffectiveBendingSpan > 0 ? prStiffener.EffectiveBendingSpan : prStiffener.Span) / 1000, out Z_pl);
 
 	if (P__11) 
 	{
