@@ -376,9 +376,14 @@ namespace Scripting
 			instance_result = WaveLateralPressureHatchCoaming_OK_Sub1(isNo1ForwardTransverseHatchCoaming, isForcastleFitted, out P_Coam);
 
 			// Sub2 runs only when Sub1 fails or exhaustive evaluation is on. If both run, P_Coam
-			// holds Sub2's output even when Sub1 succeeded, and the result is true if either
-			// succeeded.
-			if(!instance_result || exhaustive) instance_result = (WaveLateralPressureHatchCoaming_OK_Sub2(isNo1ForwardTransverseHatchCoaming, isForcastleFitted, out P_Coam) || instance_result);
+			// holds Sub2's output when Sub2 succeeded or Sub1 failed, otherwise Sub1's, and the
+			// result is true if either succeeded.
+			if(!instance_result || exhaustive) {
+				double P_Coam_Sub2;
+				bool sub2_result = WaveLateralPressureHatchCoaming_OK_Sub2(isNo1ForwardTransverseHatchCoaming, isForcastleFitted, out P_Coam_Sub2);
+				if (sub2_result || !instance_result) P_Coam = P_Coam_Sub2;
+				instance_result = (sub2_result || instance_result);
+			}
 
 			return instance_result;
 			
