@@ -1624,6 +1624,10 @@ namespace Scripting
                         ruleconditionresult = false;
                     }
                 }
+                else
+                {
+                    ruleconditionresult = false;
+                }
             }
             catch(System.Exception rex)
             {
