@@ -529,7 +529,7 @@ else	if(	h_DB	<=	z_C	&&	 z_C	<=	 z_F	)	{
 		P_bf_s	=	0	;}
 else	if(	z_F	>=	 z	&&	 z	>=	 z_C	)	{ 
 		P_bf_s	=	rho*9.81*(z_F-z)	;}
-else	if(	z_C	>	 z	&&	 z	>	 h_DB	)	{ 
+else	if(	z_C	>	 z	&&	 z	>=	 h_DB	)	{ 
 		P_bf_s	=	rho*9.81*(z_F - z)+(rho_C-rho*(1.0-perm))*9.81*(z_C - z)	*	K_C_f	;}
 else { ret = false; }	}
 }
