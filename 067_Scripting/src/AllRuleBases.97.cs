@@ -732,11 +732,19 @@ namespace Scripting
                             yValue_2 = yValue_1;
                         }
                     }
+                    else
+                    {
+                        // Only assessment type 0 has a table for this load case.
+                        result = false;
+                    }
 
                     // Example for assessment 0 with fBL = 0.1, Cb_LC = 0.8 and x' = 0.55: the
                     // value at 0.5 is −1.23 + 0.06 + 0.40 = −0.77 and at 0.6 it is −1.4 + 0.18 +
                     // 0.24 = −0.98, so C_WV_0 = −0.875.
-                    this.InterpolateValue_OK(xValue1, xValue2, yValue_1, yValue_2, xPrime_vwbm,  out C_WV_0);
+                    if (result)
+                    {
+                        this.InterpolateValue_OK(xValue1, xValue2, yValue_1, yValue_2, xPrime_vwbm,  out C_WV_0);
+                    }
                 }
                 catch(Exception actionException)
                 {
