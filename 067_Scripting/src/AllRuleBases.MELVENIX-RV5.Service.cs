@@ -624,7 +624,7 @@ namespace Scripting
 				        tf = tf_gr - tc_flange;
 				        hw = h_stf - tf;
 				        bf = bf_gr - tc_web;
-				        bf_ctr = (double) 0.5*(bf - tw);
+				        bf_ctr = profileType == ProfileType.T ? 0 : (double) 0.5*(bf - tw);
 				        hf_ctr = hw + (double) 0.5*tf;
 				    }
 				    else if (profileType == ProfileType.UC)
