@@ -1490,6 +1490,7 @@ namespace Scripting
                 // A null plate or stiffener throws here before any row is chosen; the method then
                 // returns false with tC1side at 0.
                 this._PreActionExceptionLog(exception);
+                _resultFull = false;
             }
             _result = _resultFull;
             if (_result)
