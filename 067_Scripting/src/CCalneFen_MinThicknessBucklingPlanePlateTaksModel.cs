@@ -251,8 +251,12 @@ public class CCalneFen_MinThicknessBucklingPlanePlateTaksModel : TaskDiagramBase
             IBPP.t_p_adj2 = IBPP.t_p;
 
         }
-        // This rescales tau whether or not scaleShearStress is set.
-        IBPP.tau = tau_orig * t_p_orig / IBPP.t_p;
+        // Shear stress is rescaled only when scaleShearStress is set.
+        if (IBPP.scaleShearStress)
+        {
+            IBPP.tau = tau_orig * t_p_orig / IBPP.t_p;
+
+        }
 
         return true;
     }
@@ -399,7 +403,7 @@ public class CCalneFen_MinThicknessBucklingPlanePlateTaksModel : TaskDiagramBase
         IRuleService Service = null)
     {
         // The old lower bound becomes the upper one, and a near-zero thickness is tried as the new
-        // lower end. The division by t_p makes tau very large here.
+        // lower end. With shear scaling on, the division by t_p makes tau very large here.
         xB = xA;
 
         fB = fA;
@@ -408,7 +412,11 @@ public class CCalneFen_MinThicknessBucklingPlanePlateTaksModel : TaskDiagramBase
 
         IBPP.t_p = xA;
 
-        IBPP.tau = tau_orig * t_p_orig / IBPP.t_p;
+        if (IBPP.scaleShearStress)
+        {
+            IBPP.tau = tau_orig * t_p_orig / IBPP.t_p;
+
+        }
 
         if (sameTpAdj1)
         {
