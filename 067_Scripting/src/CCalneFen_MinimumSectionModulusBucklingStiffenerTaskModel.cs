@@ -833,7 +833,7 @@ namespace Scripting
                 // is overwritten by side 2 whenever side 2 sets it.
                 sigma_x1 = IBST.sigma_x;
                 sigma_y1 = IBST.sigma_y;
-                tau_1 = ((IBST.tau * t_p_orig) 
+                tau_1 = ((IBST.tau * IBST.t_p) 
                             / t_p_cur);
                 psi_x1 = 1;
                 psi_y1 = IBST.psi;
@@ -877,7 +877,7 @@ namespace Scripting
             {
                 sigma_x2 = IBST.sigma_x;
                 sigma_y2 = IBST.sigma_y;
-                tau_2 = ((IBST.tau * t_p_orig) 
+                tau_2 = ((IBST.tau * IBST.t_p) 
                             / t_p_cur);
                 psi_x2 = 1;
                 psi_y2 = IBST.psi;
@@ -1149,7 +1149,7 @@ namespace Scripting
             {
                 sigma_x1 = IBST.sigma_x;
                 sigma_y1 = IBST.sigma_y;
-                tau_1 = ((IBST.tau * t_p_orig) 
+                tau_1 = ((IBST.tau * IBST.t_p) 
                             / t_p_cur);
                 psi_x1 = 1;
                 psi_y1 = IBST.psi;
@@ -1193,7 +1193,7 @@ namespace Scripting
             {
                 sigma_x2 = IBST.sigma_x;
                 sigma_y2 = IBST.sigma_y;
-                tau_2 = ((IBST.tau * t_p_orig) 
+                tau_2 = ((IBST.tau * IBST.t_p) 
                             / t_p_cur);
                 psi_x2 = 1;
                 psi_y2 = IBST.psi;
