@@ -225,7 +225,7 @@ namespace CTasks_RUNAV_WordPrescriptiveReport
             {
                 prepareCS_properties_loop(ref index, ref cSPropertiesODFound, ref cSPropertiesOIFound, Service);
                 // Stops early once both OD and OI are set. If either is never found, it stays null
-                // and the fill steps below would dereference it.
+                // and the fill steps below that need it are skipped.
                 while (index < PropertiesArray.Count && !(cSPropertiesODFound && cSPropertiesOIFound))
                 {
                     set_CSProperties_OI_OD(ref PropertiesArray, ref CSPropertiesOD, ref CSPropertiesOI, ref index, ref cSPropertiesODFound, ref cSPropertiesOIFound, Service);
@@ -268,7 +268,7 @@ namespace CTasks_RUNAV_WordPrescriptiveReport
                     RowIndexFirst = -1
                 }.Execute(null, tempVar2);
                 hdf5WSTrvArr = (RuleInterfaces.RU_NAV.ListWeightSummaryTrv)tempVar2["hdf5WSTrvArr"];
-                if (hdf5WSLongArr.Count > 0)
+                if (hdf5WSLongArr.Count > 0 && cSPropertiesODFound && cSPropertiesOIFound)
                 {
                     // Index and material list are reset here because both are shared with the
                     // transverse pass that follows.
@@ -280,7 +280,7 @@ namespace CTasks_RUNAV_WordPrescriptiveReport
                     // The total row is set only when at least one longitudinal row was read.
                     set_total_data(ref WSLongTotal, ref CSPropertiesOD, ref CSPropertiesOI, Service);
                 }
-                if (hdf5WSTrvArr.Count > 0)
+                if (hdf5WSTrvArr.Count > 0 && cSPropertiesOIFound)
                 {
                     // The material list is recreated here so ids seen in the longitudinal pass do
                     // not suppress transverse rows.
