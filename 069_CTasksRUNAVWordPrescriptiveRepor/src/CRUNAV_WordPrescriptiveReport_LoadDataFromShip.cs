@@ -26,8 +26,9 @@ namespace CTasks_RUNAV_WordPrescriptiveReport
                         // to Bhds on the next line.
                         theFrameTable = theShip.FrameTable.FramespaceList();
                         Bhds = theShip.Bulkheads.TrvBhds.ListOfTrvBhds();
-                        // Throws if theFrames is empty, since element 0 is read without a check.
-                        xXPos = theShip.FrameTable.GetPosOfFrameNo(theFrames[0]);
+                        // Element 0 is read only when theFrames is not empty; otherwise xXPos is left as passed.
+                        if (theFrames.Count > 0)
+                            xXPos = theShip.FrameTable.GetPosOfFrameNo(theFrames[0]);
                         return true;
                     }
             
