@@ -127,9 +127,9 @@ namespace CTasks_RUNAV_WordPrescriptiveReport.Source
 			{
 				bCrossSectionRead = true;
 
-				// Exactly two rows are read by index, so any non-empty list with only one row
-				// throws. If both rows have the same flag, the second row overwrites the first.
-				for(i = 0; i < 2; i++)
+				// At most two rows are read by index, fewer if the list holds fewer rows.
+				// If both rows have the same flag, the second row overwrites the first.
+				for(i = 0; i < 2 && i < PropertiesArray.Count; i++)
 				{
 					// This is an exact, case-sensitive string match, so any value other than
 					// "True" goes to the gross columns.
