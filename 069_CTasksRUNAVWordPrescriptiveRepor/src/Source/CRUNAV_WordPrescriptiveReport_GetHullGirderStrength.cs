@@ -209,6 +209,7 @@ public class CRUNAV_WordPrescriptiveReport_GetHullGirderStrength : TaskDiagramBa
     // Must come after the cross-section lookup, because the path is built from that section's
     // name.
     CTasks_RUNAV_WordPrescriptiveReport.Source.CRUNAV_WordPrescriptiveReport_GetHullGirderStrength.Set_path( ref crossSection, ref path, ref HGreq, Service);
+    anyResults = false;
     // HGReq is passed through a copy and written back, so the later aggregate calls add to the
     // same object that AggregateSectionModulus may replace.
     CTasks_RUNAV_WordPrescriptiveReport.Interfaces.HGReq MACRO_FIXUP_NEW_53 = HGreq; CTasks_RUNAV_WordPrescriptiveReport.Source.CRUNAV_WordPrescriptiveReport_GetHullGirderStrength.Call_CRUNAV_WordPrescriptiveReport_AggregateSectionModulus( ref HDF5Path, ref XPosM, ref path, ref anyResults, ref MACRO_FIXUP_NEW_53, Service); HGreq = MACRO_FIXUP_NEW_53;
