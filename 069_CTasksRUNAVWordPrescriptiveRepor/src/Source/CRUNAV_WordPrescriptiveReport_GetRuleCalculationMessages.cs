@@ -121,7 +121,7 @@ namespace CTasks_RUNAV_WordPrescriptiveReport.Source
       readRuleObjectsFromHDF5.HDF5Group = "ruleCalculatiomMessagesPath";
       readRuleObjectsFromHDF5.HDF5Table = "Messages";
       readRuleObjectsFromHDF5.ItemArrayName = "ruleCalculationMessages";
-      readRuleObjectsFromHDF5.ItemType = "RuleInterfaces.HSLC.Message";
+      readRuleObjectsFromHDF5.ItemType = "RuleInterfaces.RU_NAV.Message";
       // Column 0 of the stored rows is matched against XPosInmm from the context.
       readRuleObjectsFromHDF5.ReplaceKeyColumnIndex = 0;
       readRuleObjectsFromHDF5.ReplaceKeyVariableName = "XPosInmm";
