@@ -164,9 +164,9 @@ namespace CTasks_RUNAV_WordPrescriptiveReport.Source
       readRuleObjectsFromHDF5.HDF5Group = "yieldPath";
       readRuleObjectsFromHDF5.HDF5Table = "StiffenersSeaImpact";
       readRuleObjectsFromHDF5.ItemArrayName = "SeaImpactStiffeners";
-      // The sea impact rows use the yielding item type but are cast to the sea impact list type
+      // The sea impact rows use the sea impact item type, matching the list type they are cast to
       // below.
-      readRuleObjectsFromHDF5.ItemType = "Scripting.StiffenerYieldingResults";
+      readRuleObjectsFromHDF5.ItemType = "Scripting.StiffenerSeaImpactResult";
       readRuleObjectsFromHDF5.ReplaceKeyColumnIndex = 5;
       readRuleObjectsFromHDF5.ReplaceKeyVariableName = "XPosInmm";
       readRuleObjectsFromHDF5.RowCount = -1;
