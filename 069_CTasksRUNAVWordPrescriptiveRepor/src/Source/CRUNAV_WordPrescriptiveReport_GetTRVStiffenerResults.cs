@@ -154,7 +154,7 @@ namespace CTasks_RUNAV_WordPrescriptiveReport.Source
 				task_GALDALOR_ShipRules_Common_ReadRuleObjectsFromHDF5_9b6014d6_f4b3_416b_92c8_23c720cab808["SeaImpactStiffeners"] = SeaImpactStiffeners;
 				// Sea-impact results sit in the yielding group and use key column 5, where the
 				// other tables use column 4.
-				task_GALDALOR_ShipRules_Common_ReadRuleObjectsFromHDF5_9b6014d6_f4b3_416b_92c8_23c720cab808["XPosInmm"] = XPosInmm;new GALDALOR.ShipRules.Common.ReadRuleObjectsFromHDF5(){ HDF5Group = @"yieldPath", HDF5Table = @"StiffenersSeaImpact", ItemArrayName = @"SeaImpactStiffeners", ItemType = @"Scripting.StiffenerYieldingResults", ReplaceKeyColumnIndex = 5, ReplaceKeyVariableName = @"XPosInmm", RowCount = -1, RowIndexFirst = -1}.Execute(null, task_GALDALOR_ShipRules_Common_ReadRuleObjectsFromHDF5_9b6014d6_f4b3_416b_92c8_23c720cab808);
+				task_GALDALOR_ShipRules_Common_ReadRuleObjectsFromHDF5_9b6014d6_f4b3_416b_92c8_23c720cab808["XPosInmm"] = XPosInmm;new GALDALOR.ShipRules.Common.ReadRuleObjectsFromHDF5(){ HDF5Group = @"yieldPath", HDF5Table = @"StiffenersSeaImpact", ItemArrayName = @"SeaImpactStiffeners", ItemType = @"Scripting.StiffenerSeaImpactResult", ReplaceKeyColumnIndex = 5, ReplaceKeyVariableName = @"XPosInmm", RowCount = -1, RowIndexFirst = -1}.Execute(null, task_GALDALOR_ShipRules_Common_ReadRuleObjectsFromHDF5_9b6014d6_f4b3_416b_92c8_23c720cab808);
 				SeaImpactStiffeners = (RuleInterfaces.RU_NAV.ListStiffenerSeaImpactResult)task_GALDALOR_ShipRules_Common_ReadRuleObjectsFromHDF5_9b6014d6_f4b3_416b_92c8_23c720cab808["SeaImpactStiffeners"];
 			
 				var task_GALDALOR_ShipRules_Common_ReadRuleObjectsFromHDF5_3af4f6dc_b08d_4eba_bec5_d837df60fe21 = new GALDALOR.BRIX.Rules.Tasks.DualRuleTaskExecutionContext();
