@@ -331,6 +331,7 @@ namespace CTasks_RUNAV_WordPrescriptiveReport.Source
 			// The generator may replace the error list, so the list read back from the context
 			// afterwards is the one used.
 			TaskGenerateReport.RunLinkCompiled(context, theShip, theFrames, true, templatePath, templateFile, reportPath, reportFile, ref CSPlot, theErrorList, true);
+			theErrorList = context["ErrorList"] as RuleErrorList;
 			context["CSPlot"] = CSPlot; context["ErrorList"] = theErrorList;
 
             RuleErrorList aErrList = context["ErrorList"] as RuleErrorList;
