@@ -94,8 +94,8 @@ public class CRUNAV_WordPrescriptiveReport_SaveStiffenerResults : TaskDiagramBas
     actVal.Spacing = ZreqStiffeners[iC].s;
     actVal.Z_act = ZreqStiffeners[iC].Z_act;
     actVal.f1 = ZreqStiffeners[iC].f1;
-    // R_eH is f1 scaled by 160; for example, f1 = 1.5 gives 240.
-    actVal.R_eH = actVal.f1 * 160.0;
+    // R_eH is f1 scaled by 235; for example, f1 = 1.0 gives 235.
+    actVal.R_eH = actVal.f1 * 235.0;
     actVal.sig_hg = ZreqStiffeners[iC].sigma_hg;
     actVal.l_bdg = ZreqStiffeners[iC].l_bdg;
     actVal.l_shr = ZreqStiffeners[iC].l_shr;
