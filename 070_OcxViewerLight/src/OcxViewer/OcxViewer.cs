@@ -244,7 +244,7 @@ public class OcxViewer
 		{
 			var conceptsToConvert = concepts.Select(x => x).ToList();
 			concepts.Clear();
-			Task<List<T>> getConceptsTask = GetConcepts(ParallelOptions.MaxDegreeOfParallelism, conceptReader, "ocx:Vessel");
+			Task<List<T>> getConceptsTask = GetConcepts(ParallelOptions.MaxDegreeOfParallelism, conceptReader, "ocx:ReferenceSurfaces");
 			var refSurfaces = GetReferenceSurfaces(conceptsToConvert);
 
 			PreProcessGeometry(refSurfaces, vesselConverter);
