@@ -43,7 +43,7 @@ public class XmlBracketParametersReader : OcxSchemaReaderBase
                 FlangeEdgeReinforcementReader.ReadAction),
             ReinforcementType = reinforcementType,
 
-            NumberOfSupports = ReadIntAttribute(ocxBracketParameters, "numberOfSupports", -1),
+            NumberOfSupports = ReadIntAttribute(ocxBracketParameters, "ocx:numberOfSupports", -1),
 
             Origin = ReadXmlItem(ocxBracketParameters, "ocx:Origin", Point3DReader.ReadInMetersAction),
             UDirection = ReadXmlItem(ocxBracketParameters, "ocx:UDirection", Vector3DReader.ReadNormalizedAction),
