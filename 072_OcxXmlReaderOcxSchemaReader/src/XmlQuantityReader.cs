@@ -45,8 +45,8 @@ public class XmlQuantityReader : OcxSchemaReaderBase
     }
     public double ReadAngleInDeg(XmlNode quantity)
     {
-        // Converts to base units and then treats the result as degrees: 90 becomes about 1.5708.
-        return ReadInBaseUnits(quantity) * Math.PI / 180;
+        // Converts to base units (radians) and then to degrees: 90 degrees stays 90.
+        return ReadInBaseUnits(quantity) * 180 / Math.PI;
     }
     public Func<XmlNode, double> ReadLengthInMetersAction => ReadLengthInMeters;
     /// <summary>
