@@ -80,7 +80,7 @@ namespace OcxExport.Exporters.GeometryExporters
                                     knots.Add(knots[knots.Count - 1]);
                                     listWithAllCurves.Add(OcxCurveWithId(OcxCreate.GetOcxCurve(
                                         OcxCreate.GetNurbs3DList(nurbsCurve.Points.Select(x =>
-                                            OcxCreate.GetControlPt3D(new Point3D(x.X, x.Y, x.Z), 1d)).ToList(),
+                                            OcxCreate.GetControlPt3D(new Point3D(x.X, x.Y, x.Z), x.Weight)).ToList(),
                                         knots, nurbsCurve.Order))));
                                 }
                                 else
