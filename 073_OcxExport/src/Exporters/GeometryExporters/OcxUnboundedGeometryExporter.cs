@@ -294,7 +294,7 @@ public class OcxUnboundedGeometryExporter : OcxExporterBase<WorkspaceObject, Unb
         }
         else if (face.Geometry is Surface4MultiEdges surface4MultiEdges)
         {
-            ExportCurvedFace(surface4MultiEdges, unboundedGeometry);
+            ExportCurvedFace(null, surface4MultiEdges, unboundedGeometry);
         }
     }
 
