@@ -34,7 +34,8 @@ public class OcxDocumentExporter
         >(Mappings.MaterialNhToOcxMapping , materialCatalogueExporter.ExportFunc);
 
         // Attach MaterialCatalogue to Vessel only if it has materials
-        OcxDocument.Vessel.MaterialCatalogue = (materialCatalogue?.Materials?.Count > 0) ? materialCatalogue : null;
+        if (OcxDocument.Vessel != null)
+            OcxDocument.Vessel.MaterialCatalogue = (materialCatalogue?.Materials?.Count > 0) ? materialCatalogue : null;
 
         return OcxDocument;
     }
