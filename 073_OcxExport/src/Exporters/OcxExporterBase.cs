@@ -50,9 +50,9 @@ namespace OcxExport.Exporters
         protected void SetBaseAttributes<T>(T concept, string? name = null, string? objectType = null)
             where T : class
         {
-            // A CompositeConcept matches both checks, so SetBaseAttributes runs twice on it and
-            // takes two ids; the second id and name are the ones kept.
-            if (concept is Entity e)
+            // A CompositeConcept is also an Entity, so it is handled only by the CompositeConcept
+            // overload and takes a single id.
+            if (concept is Entity e && !(concept is CompositeConcept))
                 SetBaseAttributes(e, name, objectType);
 
             if (concept is CompositeConcept cc)
