@@ -141,10 +141,10 @@ namespace OcxExport.Exporters
                 // still attempted.
                 using (new InitializationScope(false, true))
                 {
+                    var copiedSubSurfaces = new List<SurfaceConceptBase>();
                     try
                     {
                         var explodedPanelsAndOldNames = new List<Tuple<Panel, string>>();
-                        var copiedSubSurfaces = new List<SurfaceConceptBase>();
 
                         // Orientation of every original stiffener is sampled before the combined
                         // surface is split, because the exploded panels get new stiffeners whose
@@ -177,14 +177,17 @@ namespace OcxExport.Exporters
                             panels.Add(ocxPanel);
                         }
 
-                        // The copied sub-surfaces are removed from the model only after every
-                        // split panel has been exported, since export reads their geometry. If an
-                        // exception occurs earlier, this step is not reached.
-                        CleanupTemporaryCopiedSurfaces(copiedSubSurfaces);
                     }
                     catch (Exception ex)
                     {
                         LogService.Error(ex, true, false);
+                    }
+                    finally
+                    {
+                        // The copied sub-surfaces are removed from the model only after every
+                        // split panel has been exported, since export reads their geometry. If an
+                        // exception occurs earlier, they are still removed here.
+                        CleanupTemporaryCopiedSurfaces(copiedSubSurfaces);
                     }
                 }
             }
