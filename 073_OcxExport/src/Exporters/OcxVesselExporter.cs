@@ -139,9 +139,9 @@ namespace OcxExport.Exporters
                             }
                             else if (panel is Panel panelConcept)
                             {
-                                // Any bracket surface excludes the panel here, since bracket
-                                // panels are exported separately.
-                                if (panelConcept.GetSurfaces().Any(p => p.FunctionTypeLevel2 ==
+                                // A panel made only of bracket surfaces is excluded here, since
+                                // bracket panels are exported separately.
+                                if (panelConcept.GetSurfaces().All(p => p.FunctionTypeLevel2 ==
                                                          SurfaceFunctionTypeLevel2.Bracket)) continue;
                                 
                                 var ocxPanelExporter = ExporterFactory.Create<OcxPanelExporter>();
