@@ -26,7 +26,7 @@ namespace OcxExport.Exporters.ProfileExporters
             {
                 Tube = new BarSectionTube
                 {
-                    DiameterInMm = dimensions.OuterRadiusInMillimeter,
+                    DiameterInMm = dimensions.OuterRadiusInMillimeter * 2,
                     ThicknessInMm = dimensions.WebThicknessInMillimeter
                 }
             };
