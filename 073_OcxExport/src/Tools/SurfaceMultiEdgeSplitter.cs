@@ -154,6 +154,12 @@ namespace OcxExport.Tools
                     if (edge.Start != current && edge.End != current)
                         continue;
 
+                    // The side begins with the edge that follows the corner, i.e. whose predecessor
+                    // in the loop also touches it.
+                    var prevEdge = loop[(guard - 1 + loop.Count) % loop.Count];
+                    if (prevEdge.Start != current && prevEdge.End != current)
+                        continue;
+
                     started = true;
                 }
 
