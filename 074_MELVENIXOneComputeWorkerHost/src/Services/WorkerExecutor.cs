@@ -328,9 +328,10 @@ public partial class WorkerExecutor
                 if (workItemStatus == WorkStatus.Cancelled)
                 {
                     SetTerminalWorkItemInfo(WorkStatus.Cancelled, "Execution was cancelled");
-                    // This return skips output upload, result storage and FinalizeResultAndStatus.
-                    // The Cancelled info stays cached but is never written to the status service.
+                    // This return skips output upload and result storage.
+                    // The Cancelled info is written to the status service before returning.
                     // The finally block still runs.
+                    FinalizeResultAndStatus();
                     return default;
                 }
                 else if (_cachedTerminalWorkItemInfo is null)
@@ -346,8 +347,9 @@ public partial class WorkerExecutor
                 var errorMessage = e.Message;
 
                 // The inner messages are flattened into one line, for example "A. B. C", and e
-                // ends up as the innermost exception. That innermost exception is the one checked
-                // for intentional termination.
+                // ends up as the innermost exception. Both the original and the innermost exception
+                // are checked for intentional termination.
+                var originalException = e;
                 while (e.InnerException is not null)
                 {
                     errorMessage += ". " + e.InnerException.Message;
@@ -360,6 +362,7 @@ public partial class WorkerExecutor
                 // propagates out of ExecuteAsync instead of being recorded on a work item.
                 SetTerminalWorkItemInfo(workItemStatus, errorMessage);
 
+                TerminateExecutionIfIntentional(originalException);
                 TerminateExecutionIfIntentional(e);
             }
 
@@ -393,6 +396,12 @@ public partial class WorkerExecutor
             {
                 Console.WriteLine(e);
                 Logger?.LogErrorAsync(e.Source, e.Message);
+                if (_cachedTerminalWorkItemInfo is not null)
+                {
+                    _cachedTerminalWorkItemInfo.Status = WorkStatus.Failed;
+                    _cachedTerminalWorkItemInfo.Message = e.Message;
+                }
+
                 TerminateExecutionIfIntentional(e);
             }
 
