@@ -136,7 +136,7 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ModelHelpers
         internal bool UpdateFEF()
         {
             bool hasChanged = false;
-            if (_model == null || _model.GeneralData == null || _model.GeneralData.LoadConditions == null)
+            if (_model == null || _model.GeneralData == null || _model.GeneralData.LoadConditionsLowCycle == null)
             {
                 return hasChanged;
             }
