@@ -50,103 +50,103 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ModelHelpers
         public StressType Stress { get; internal set; }
 
         /// <summary>
-        /// Each LCn_k holds the stress for load case n, variant k (1 or 2). Setters write the field
-        /// directly and do not raise HasChanges.
+        /// Each LCn_k holds the stress for load case n, variant k (1 or 2). Setters go through
+        /// SetValue and raise HasChanges when the value differs.
         /// </summary>
         public double LC1_1
         {
             get { return _LC1_1; }
-            set { _LC1_1 = value; }
+            set { SetValue(value, ref _LC1_1); }
         }
 
         public double LC1_2
         {
             get { return _LC1_2; }
-            set { _LC1_2 = value; }
+            set { SetValue(value, ref _LC1_2); }
         }
 
         public double LC2_1
         {
             get { return _LC2_1; }
-            set { _LC2_1 = value; }
+            set { SetValue(value, ref _LC2_1); }
         }
 
         public double LC2_2
         {
             get { return _LC2_2; }
-            set { _LC2_2 = value; }
+            set { SetValue(value, ref _LC2_2); }
         }
 
         public double LC3_1
         {
             get { return _LC3_1; }
-            set { _LC3_1 = value; }
+            set { SetValue(value, ref _LC3_1); }
         }
 
         public double LC3_2
         {
             get { return _LC3_2; }
-            set { _LC3_2 = value; }
+            set { SetValue(value, ref _LC3_2); }
         }
 
         public double LC4_1
         {
             get { return _LC4_1; }
-            set { _LC4_1 = value; }
+            set { SetValue(value, ref _LC4_1); }
         }
 
         public double LC4_2
         {
             get { return _LC4_2; }
-            set { _LC4_2 = value; }
+            set { SetValue(value, ref _LC4_2); }
         }
 
         public double LC5_1
         {
             get { return _LC5_1; }
-            set { _LC5_1 = value; }
+            set { SetValue(value, ref _LC5_1); }
         }
 
         public double LC5_2
         {
             get { return _LC5_2; }
-            set { _LC5_2 = value; }
+            set { SetValue(value, ref _LC5_2); }
         }
 
         public double LC6_1
         {
             get { return _LC6_1; }
-            set { _LC6_1 = value; }
+            set { SetValue(value, ref _LC6_1); }
         }
 
         public double LC6_2
         {
             get { return _LC6_2; }
-            set { _LC6_2 = value; }
+            set { SetValue(value, ref _LC6_2); }
         }
 
         public double LC7_1
         {
             get { return _LC7_1; }
-            set { _LC7_1 = value; }
+            set { SetValue(value, ref _LC7_1); }
         }
 
         public double LC7_2
         {
             get { return _LC7_2; }
-            set { _LC7_2 = value; }
+            set { SetValue(value, ref _LC7_2); }
         }
 
         public double LC8_1
         {
             get { return _LC8_1; }
-            set { _LC8_1 = value; }
+            set { SetValue(value, ref _LC8_1); }
         }
 
         public double LC8_2
         {
             get { return _LC8_2; }
-            set { _LC8_2 = value; }
+            set { SetValue(value, ref _LC8_2); }
         }
 
         /// <summary>
