@@ -80,7 +80,7 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel
         }
 
         /// <summary>
-        /// Unlike the other inputs this setter neither skips equal values nor clears results.
+        /// Unlike the other inputs this setter does not skip equal values.
         /// </summary>
         public StructuralDetailCategory StructDetailCategory
         {
@@ -89,6 +89,7 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel
             {
                 _hs.StructuralDetailCategory = value;
                 OnPropertyChanged("StructDetailCategory");
+                ClearResults();
             }
         }
 
