@@ -91,9 +91,9 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel
                 // The combined load case list and the SIN objects are rebuilt from the stored
                 // no-result-file load cases so hot spots can be evaluated without a SIN file.
                 this.Model.GeneralData.UpdateLoadCaseList();
-                // fatCalc is null when the rule client could not be made, and this line then
-                // throws.
-                fatCalc.MakeSINObjectsOnLoadConds(this.Model.GeneralData);
+                // fatCalc is null when the rule client could not be made, and this step is then
+                // skipped.
+                fatCalc?.MakeSINObjectsOnLoadConds(this.Model.GeneralData);
             }
             // Attached in every case, unlike the load condition handlers, so user edits to the
             // no-result-file list always reach the model.
@@ -592,8 +592,8 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel
                     FEMFatigueLoadCondition femLoadCond = item.FEMFatigueLoadCond;
                     if (femLoadCond is null) return;
 
-                    // With a SIN file, the condition is removed from the model only if it has a
-                    // matching load case.
+                    // A condition with a matching load case is removed together with that load
+                    // case.
                     foreach (LoadCaseModel lcm in LoadCaseList)
                         if (lcm.LoadCondition == femLoadCond)
                         {
@@ -605,9 +605,8 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel
                         }
 
                   
-                    // Without a result file there are no load cases to match, so the condition is
-                    // removed from the model directly.
-                    if (NoResultFileAvailable)
+                    // When no load case matched, the condition is removed from the model directly.
+                    if (Model.GeneralData.LoadConditions.Contains(femLoadCond))
                     {
                         Model.GeneralData.LoadConditions.Remove(femLoadCond);
                         HasChanges = true;
@@ -770,6 +769,12 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel
                             HasChanges = true;
                             break;
                         }
+
+                    if (Model.GeneralData.LoadConditionsLowCycle.Contains(femLoadCond))
+                    {
+                        Model.GeneralData.LoadConditionsLowCycle.Remove(femLoadCond);
+                        HasChanges = true;
+                    }
 
                     if (HotSpotList is not null)
                     {
