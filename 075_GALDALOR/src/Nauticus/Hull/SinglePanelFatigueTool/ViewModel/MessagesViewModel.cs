@@ -186,6 +186,9 @@ public class MessagesViewModel : ViewModelBase
         }
         // Warnings are added to List in place, so FilteredList must be rebuilt to include them.
         UpdateList();
+        OnPropertyChanged("NumWarnings");
+        OnPropertyChanged("HasWarnings");
+        OnPropertyChanged("WarningIcon");
     }
 
     internal void Clear()
@@ -197,6 +200,15 @@ public class MessagesViewModel : ViewModelBase
         else
             List.Clear();
         UpdateList();
+        OnPropertyChanged("NumErrors");
+        OnPropertyChanged("NumWarnings");
+        OnPropertyChanged("NumInfo");
+        OnPropertyChanged("HasErrors");
+        OnPropertyChanged("HasWarnings");
+        OnPropertyChanged("HasInfo");
+        OnPropertyChanged("ErrorIcon");
+        OnPropertyChanged("WarningIcon");
+        OnPropertyChanged("InfoIcon");
     }
 
     #region MessageFilter
