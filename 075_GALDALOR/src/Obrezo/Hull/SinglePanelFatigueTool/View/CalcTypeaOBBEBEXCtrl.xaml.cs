@@ -5,6 +5,7 @@ using System.Windows.Data;
 using System.Windows.Threading;
 using System.Windows.Media.Media3D;
 using System.Linq;
+using System.Collections.Generic;
 
 using GALDALOR.Nauticus.Hull.Basis.WpfControls;
 using GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.ViewModel;
@@ -18,6 +19,8 @@ using GALDALOR.Common;
     /// </summary>
     public partial class CalcTypeaOBBEBEXCtrl : UserControl
     {
+        private readonly List<DataGridColumn> generatedStressColumns = new List<DataGridColumn>();
+
         /// <summary>
         /// Constructor
         /// </summary>
@@ -36,8 +39,7 @@ using GALDALOR.Common;
         }
 
         /// <summary>
-        /// Columns are appended on every load without clearing, so loading the control twice with
-        /// the same grid adds a second set of load case columns.
+        /// Load case columns are rebuilt on every load, replacing those added by a previous load.
         /// </summary>
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
@@ -63,6 +65,9 @@ using GALDALOR.Common;
             // Binding paths are numbered from one by position, not by name. For example, the third
             // load case binds to LC3_1 and LC3_2, so the row type must expose matching properties
             // in the same order.
+            foreach (DataGridColumn oldCol in generatedStressColumns)
+                stressesNoResultFile.Columns.Remove(oldCol);
+            generatedStressColumns.Clear();
             for (int i = 0; i < analysis.MainVM.LoadCasesCollection_NoResultFile.Count; i++)
             {
                 LoadCaseNoResultFileViewModel loadCase = analysis.MainVM.LoadCasesCollection_NoResultFile[i];
@@ -73,11 +78,13 @@ using GALDALOR.Common;
                 col1.Binding = new Binding($"LC{i + 1}_1") { StringFormat = "F1" };
                 col1.ElementStyle = (Style)FindResource("rightAlignTxtBlk");
                 stressesNoResultFile.Columns.Add(col1);
+                generatedStressColumns.Add(col1);
                 DataGridTextColumn col2 = new DataGridTextColumn();
                 col2.Header = loadCase.Name + "-2";
                 col2.Binding = new Binding($"LC{i + 1}_2") { StringFormat = "F1" };
                 col2.ElementStyle = (Style)FindResource("rightAlignTxtBlk");
                 stressesNoResultFile.Columns.Add(col2);
+                generatedStressColumns.Add(col2);
             }
         }
     }
