@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
@@ -12,6 +13,8 @@ namespace GALDALOR.Nauticus.Hull.SinglePanelFatigueTool.View;
 /// </summary>
 public partial class ResultViewOBBEBEX
 {
+    private readonly List<DataGridColumn> _noResultFileColumns = new();
+
     public ResultViewOBBEBEX()
     {
         InitializeComponent();
@@ -59,8 +62,8 @@ public partial class ResultViewOBBEBEX
     private void UserControl_Loaded(object sender, RoutedEventArgs e)
     {
      
-        // Runs on every Loaded event. A control that is unloaded and loaded again adds the same
-        // columns a second time.
+        // Runs on every Loaded event. Columns added by an earlier load are removed before the
+        // columns are added again.
         MakeIntermediateResultGridForNoResultFile();
     }
 
@@ -77,6 +80,9 @@ public partial class ResultViewOBBEBEX
         { return; }
         if (obbebexVM.MainVM.NoResultFileAvailable == false)
         { return; }
+        foreach (var oldColumn in _noResultFileColumns)
+        { intermediateResultsNoResultFile.Columns.Remove(oldColumn); }
+        _noResultFileColumns.Clear();
         // Load cases are numbered from one in the binding paths, so index 0 binds to LC1_delta and
         // LC1_fmean. An empty list adds no columns.
         for (int lcIndex = 0; lcIndex < obbebexVM.MainVM.Model.GeneralData.LoadCaseList_NoResultFile.Count; lcIndex++)
@@ -96,6 +102,7 @@ public partial class ResultViewOBBEBEX
                 ElementStyle = (Style)FindResource("rightAlignTxtBlk")
             };
             intermediateResultsNoResultFile.Columns.Add(dataGridColumn);
+            _noResultFileColumns.Add(dataGridColumn);
 
             tb = new InlineTextBlock();
             tb.Inlines.Add(new Run(loadCaseName));
@@ -109,6 +116,7 @@ public partial class ResultViewOBBEBEX
                 ElementStyle = (Style)FindResource("rightAlignTxtBlk")
             };
             intermediateResultsNoResultFile.Columns.Add(dataGridColumn);
+            _noResultFileColumns.Add(dataGridColumn);
 
 
         }
