@@ -24,6 +24,7 @@ public class CommandsViewModel : ViewModelBase
     protected RelayCommand? _saveAsCommand;
     protected RelayCommand? _showAboutWindowCommand;
     protected RelayCommand? _showConsoleCommand;
+    private bool _lastSaveSucceeded;
 
     public CommandsViewModel()
     {
@@ -204,6 +205,7 @@ public class CommandsViewModel : ViewModelBase
     /// <param name="parameter">It's not needed</param>
     public void Save(object? parameter = null)
     {
+        _lastSaveSucceeded = false;
         if (MainVM != null)
         {
             try
@@ -211,6 +213,7 @@ public class CommandsViewModel : ViewModelBase
                 if (string.IsNullOrWhiteSpace(MainVM.Model.FilePath) == false)
                 {
                     MainVM.WriteXml(MainVM.Model.FilePath);
+                    _lastSaveSucceeded = true;
                 }
             }
             catch (Exception ex)
@@ -276,6 +279,7 @@ public class CommandsViewModel : ViewModelBase
     /// <param name="parameter">If it's a string its value is the new path</param>
     public void SaveAs(object? parameter = null)
     {
+        _lastSaveSucceeded = false;
         string? filename = parameter as string;
 
         if (string.IsNullOrWhiteSpace(filename))
@@ -304,6 +308,7 @@ public class CommandsViewModel : ViewModelBase
         try
         {
             MainVM.WriteXml(filename);
+            _lastSaveSucceeded = true;
             // Only the title is refreshed here. No change flag is cleared.
             OnPropertyChanged(nameof(Title));
 
@@ -450,14 +455,14 @@ public class CommandsViewModel : ViewModelBase
                     if (string.IsNullOrWhiteSpace(MainVM.Model.FilePath))
                     {
                         // Save As is used when there is no path. If the user then cancels the
-                        // dialog, this still returns true and the caller goes on without saving.
+                        // dialog, this returns false and the caller stops.
                         SaveAs(null);
                     }
                     else
                     {
                         Save(null);
                     }
-                    return true;
+                    return _lastSaveSucceeded;
                 case MessageBoxResult.Cancel:
                 // Any result other than Yes or No counts as Cancel.
                 default:
