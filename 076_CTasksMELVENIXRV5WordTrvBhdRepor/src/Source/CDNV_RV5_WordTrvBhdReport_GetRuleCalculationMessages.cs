@@ -135,7 +135,7 @@ public class CDNV_RV5_WordTrvBhdReport_GetRuleCalculationMessages : GALDALOR.Shi
       localContext["HDF5Path"] = HDF5Path;
       localContext["ruleCalculatiomMessagesPath"] = ruleCalculatiomMessagesPath;
       localContext["ruleCalculationMessages"] = ruleCalculationMessages;
-      ((AtomicTaskActivity)new GALDALOR.ShipRules.Common.ReadRuleObjectsFromHDF5() { HDF5Group = "ruleCalculatiomMessagesPath", HDF5Table = "Messages", ItemArrayName = "ruleCalculationMessages", ItemType = "GALDALOR.ShipRules.Common.Model.MetaData.RowMetaData", ReplaceKeyColumnIndex = -1, RowCount = -1, RowIndexFirst = -1 }).Execute(null, localContext);
+      ((AtomicTaskActivity)new GALDALOR.ShipRules.Common.ReadRuleObjectsFromHDF5() { HDF5Group = "ruleCalculatiomMessagesPath", HDF5Table = "Messages", ItemArrayName = "ruleCalculationMessages", ItemType = "RuleInterfaces.MELVENIX_RV5.Message", ReplaceKeyColumnIndex = -1, RowCount = -1, RowIndexFirst = -1 }).Execute(null, localContext);
       // The list is read back from the context because the reader may replace the object that was
       // stored.
       ruleCalculationMessages = (RuleInterfaces.MELVENIX_RV5.ListMessage)localContext["ruleCalculationMessages"];
