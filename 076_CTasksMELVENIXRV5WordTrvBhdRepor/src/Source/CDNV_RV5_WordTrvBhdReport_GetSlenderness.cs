@@ -198,7 +198,7 @@ namespace CTasks_MELVENIX_RV5_WordTrvBhdReport.Source
           localContext["HDF5Path"] = HDF5Path;
           localContext["slendernessResultsPath"] = slendernessResultsPath;
           localContext["stiffenerSlendResArr"] = stiffenerSlendResArr;
-          ((AtomicTaskActivity)new GALDALOR.ShipRules.Common.ReadRuleObjectsFromHDF5() { HDF5Group = "slendernessResultsPath", HDF5Table = "TransverseStiffeners", ItemArrayName = "stiffenerSlendResArr", ItemType = "Scripting.PlateSlendernessResults", ReplaceKeyColumnIndex = -1, RowCount = -1, RowIndexFirst = -1 }).Execute(null, localContext);
+          ((AtomicTaskActivity)new GALDALOR.ShipRules.Common.ReadRuleObjectsFromHDF5() { HDF5Group = "slendernessResultsPath", HDF5Table = "TransverseStiffeners", ItemArrayName = "stiffenerSlendResArr", ItemType = "Scripting.StiffenerSlendernessResults", ReplaceKeyColumnIndex = -1, RowCount = -1, RowIndexFirst = -1 }).Execute(null, localContext);
           stiffenerSlendResArr = (RuleInterfaces.MELVENIX_RV5.ListStiffenerSlendernessResults)localContext["stiffenerSlendResArr"];
         }
       }
