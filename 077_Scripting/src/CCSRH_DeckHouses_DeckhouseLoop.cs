@@ -824,6 +824,7 @@ while ( iH < 10 )
                 Position_aft ( ref theDeckhouses, ref thePlatings, ref iH, ref tier, ref DkhouseBreadth, ref BreadthDeck, ref xPosM, ref yPosMM, ref zPosMM, ref HSRDesignLoads, ref isExposedDeck, ref specifiedDeckLoadPoint, ref P_dl_s, Service );
                 // The deck breadth, not the deckhouse breadth, is passed as DkBreadth.
                 Call_CCSRH_DeckHouses_GetDeckPressure ( ref HSRDesignLoads, ref theShip, ref xPosM, ref yPosMM, ref zPosMM, ref level1Pos, ref BreadthDeck, ref PressAft, ref loadSetAft, ref isExposedDeck, ref isAccommodationDeck, Service );
+                Z_position ( ref theShip, ref theDeckhouses, ref iH, ref zPosMM, ref isAccommodationDeck, ref isWheelHouseTop, ref isExposedDeck, Service );
                 Position_fwd ( ref theDeckhouses, ref thePlatings, ref iH, ref tier, ref DkhouseBreadth, ref BreadthDeck, ref xPosM, ref yPosMM, ref zPosMM, ref HSRDesignLoads, ref isExposedDeck, ref specifiedDeckLoadPoint, ref P_dl_s, Service );
                 Call_CCSRH_DeckHouses_GetDeckPressure15523109_014c_44e2_b2ab_8a46cd5bd28d ( ref HSRDesignLoads, ref isAccommodationDeck, ref isExposedDeck, ref loadSetFwd, ref PressFwd, ref BreadthDeck, ref level1Pos, ref zPosMM, ref yPosMM, ref xPosM, ref theShip, Service );
             }
