@@ -100,7 +100,9 @@ namespace SYDEVO.CSRH.Rules
 
         private void CalculateReactions(IDictionary<double, Vector3d> loadsOnPositions)
         {
+            CalculateRvFore(positions, loadsOnPositions);
             CalculateRvAft(positions, loadsOnPositions);
+            CalculateRhFore(positions, loadsOnPositions);
             CalculateRhAft(positions, loadsOnPositions);
         }
 
