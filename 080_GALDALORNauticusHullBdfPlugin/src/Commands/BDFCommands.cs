@@ -923,6 +923,8 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Commands
         private BDFAnalysis? GetActiveBDFAnalysis()
         {
             var ws = GetWorkspace();
+            if (ws == null)
+                return null;
             if (ws.SelectionContext.Selected is BDFAnalysis)
                 return ws.SelectionContext.Selected as BDFAnalysis;
 
