@@ -273,6 +273,7 @@ internal class BdfUpdater
         // New subcases are numbered after the highest surviving subcase id, e.g. existing ids 1
         // and 3 give new ids 4, 5 and so on.
         long nextSubcaseN = maxSubcase + 1;
+        var newSubcases = new List<(int Llc, SubcaseBlock Block)>();
 
         foreach (var tdload in tdloads)
         {
@@ -282,6 +283,7 @@ internal class BdfUpdater
             subcase.Entries.Add(new Subtitle(tdload.SetName));
             subcase.Entries.Add(new MELVENIX.ExtFem.Bdf.Header.CaseControl.Load(llc));
             result.CaseControl.Subcases.Add(subcase);
+            newSubcases.Add((llc, subcase));
         }
 
         progress?.Report(50);
@@ -354,9 +356,8 @@ internal class BdfUpdater
             }
             else
             {
-                // Non-uniform cases with fewer than four values set P1–P3 directly, which assumes
-                // at least three values are present. With one or two values a uniform check still
-                // applies.
+                // Non-uniform cases with fewer than four values set P1 and the present ones of
+                // P2–P3 directly. With one or two values a uniform check still applies.
                 double sum = 0, min = rloads[0], max = rloads[0];
                 for (int i = 0; i < availablePressures; i++)
                 {
@@ -372,7 +373,9 @@ internal class BdfUpdater
                     ? new Pload4(sid, elnox, mean)
                     : availablePressures >= 4
                         ? new Pload4(sid, elnox, rloads[0], rloads[1], rloads[2], rloads[3])
-                        : new Pload4(sid, elnox, rloads[0]) { P2 = rloads[1], P3 = rloads[2] };
+                        : availablePressures >= 3
+                            ? new Pload4(sid, elnox, rloads[0]) { P2 = rloads[1], P3 = rloads[2] }
+                            : new Pload4(sid, elnox, rloads[0]) { P2 = rloads[1] };
             }
             result.BulkData.Cards.Add(pload);
             llcsDueToBeuslo.Add(oldLlc);
@@ -451,7 +454,7 @@ internal class BdfUpdater
 
         // One LOAD card is written per TDLOAD Llc. Its id matches the subcase's LOAD request, and
         // it sums each non-empty offset set with factor 1.0. A TDLOAD with no generated items gets
-        // no LOAD card, leaving its subcase's request unresolved.
+        // no LOAD card, and its subcase is dropped.
         foreach (var tdload in tdloads)
         {
             token.ThrowIfCancellationRequested();
@@ -461,6 +464,11 @@ internal class BdfUpdater
             bool bgravPresent = llcsDueToBgrav.Contains(llc);
             if (!beusloPresent && !bnloadPresent && !bgravPresent)
             {
+                foreach (var (subLlc, block) in newSubcases)
+                {
+                    if (subLlc == llc)
+                        result.CaseControl.Subcases.Remove(block);
+                }
                 continue;
             }
 
