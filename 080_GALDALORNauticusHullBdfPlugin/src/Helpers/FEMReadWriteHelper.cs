@@ -85,6 +85,7 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Helpers
             catch (System.Exception exception)
             {
                 System.Console.WriteLine("Error writing cards to FEM file: " + exception.Message);
+                throw;
             }
         }
     }
