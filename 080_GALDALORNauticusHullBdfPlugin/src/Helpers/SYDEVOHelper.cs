@@ -133,11 +133,11 @@ internal class SYDEVOHelper
             $"-f {_analysis.GetFEMFilePath()}",
             $"-r {ruleLoadsXmlPath}",
             $"-h {GetShipRegion()}",
-            $"--z_r={_analysis.TorsionalReferenceZ}",
+            FormattableString.Invariant($"--z_r={_analysis.TorsionalReferenceZ}"),
             $"-o {GetSydevoDirectoryPath(_analysis)}",
             "--fem_file=Yes",
             "--loads_fem_file=No",
-            $"--blk={blk1[0]} {blk1[blk1.Length - 1]}",
+            FormattableString.Invariant($"--blk={blk1[0]} {blk1[blk1.Length - 1]}"),
         };
 
         File.WriteAllLines(outputFilePath, lines);
