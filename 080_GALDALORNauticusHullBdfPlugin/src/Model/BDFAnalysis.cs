@@ -251,6 +251,7 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
                 catch (System.IO.IOException) { }
                 // This backs up the new FEM file, but only if no backup exists yet.
                 EnsureBackup();
+                CreateFEMReadWriteHelper(GetFEMFilePath());
             }
             CreateFEMReadWriteHelper();
             
