@@ -288,14 +288,14 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
                     if (onlyOneContainerHasStack) //1 = 40ft
                     {
                         // With a 40 ft forward bottom container the whole force goes to the
-                        // forward station. This branch reads FzAft for the bottom container but
-                        // FzFwd for the containers above it.
-                        fzFwdFwdLoad += FEMCommands_Containers.GetContainerFzAft(assignedBottomFwd);
+                        // forward station. This branch reads FzFwd for the bottom container and
+                        // for the containers above it.
+                        fzFwdFwdLoad += FEMCommands_Containers.GetContainerFzFwd(assignedBottomFwd);
                     }
                     else
                     {
-                    fzFwdLoad += FEMCommands_Containers.GetContainerFzAft(assignedBottomFwd) / 2.0;
-                    fzFwdFwdLoad += FEMCommands_Containers.GetContainerFzAft(assignedBottomFwd) / 2.0;
+                    fzFwdLoad += FEMCommands_Containers.GetContainerFzFwd(assignedBottomFwd) / 2.0;
+                    fzFwdFwdLoad += FEMCommands_Containers.GetContainerFzFwd(assignedBottomFwd) / 2.0;
                     }
 
                     for (int idx = bottomFwdIndex + 1; idx < stackContainers.Count; idx++)
