@@ -95,7 +95,7 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
                         _fy += FEMCommands_Containers.GetContainersFy(containersInStack) / 2.0f;
                     }
                 }
-                else if (i == hatchCoversYpos.Count - 2 && stacksOutsideTransverseExtent_Aft.Count > 0) // aft hatch cover
+                if (i == hatchCoversYpos.Count - 2 && stacksOutsideTransverseExtent_Aft.Count > 0) // aft hatch cover
                 {
                     foreach (var stackOutsideExtent in stacksOutsideTransverseExtent_Aft)
                     {
