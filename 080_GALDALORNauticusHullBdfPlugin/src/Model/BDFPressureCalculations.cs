@@ -223,12 +223,12 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
                 {
                     loadScenario = getCsrhLoadScenarioEnumFromHSRLoadScenarioEnum(loadingCondition.mAnalysisType);
                 }
-                if (loadingCondition.mAnalysisType ==
+                if (!loadingCondition.IsmAnalysisTypeNull() && loadingCondition.mAnalysisType ==
                     (int)HSRLoadScenarioEnum.HarbourMooring)
                 {
                     isStrengthAssessment = false;
                 }
-                else if (loadingCondition.mAnalysisType ==
+                else if (!loadingCondition.IsmAnalysisTypeNull() && loadingCondition.mAnalysisType ==
                     (int)HSRLoadScenarioEnum.InlandMooring)
                 {
                     isOverfilling = true;
@@ -303,7 +303,7 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
                                         if (connectionInfo.xRefRule <
                                             DynamicGeometry.Math.Abs(connectionInfo.CenterOfIntersection.Y))
                                         {
-                                            halfBreadth = connectionInfo.CenterOfIntersection.Y;
+                                            halfBreadth = DynamicGeometry.Math.Abs(connectionInfo.CenterOfIntersection.Y);
                                         }
 
                                         elementBreadth = halfBreadth * 2;
@@ -518,7 +518,7 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
                                             connectionInfo.CenterOfIntersection, out _);
                                         if (connectionInfo.xRefRule < DynamicGeometry.Math.Abs(connectionInfo.CenterOfIntersection.Y))
                                         {
-                                            halfBreadth = connectionInfo.CenterOfIntersection.Y;
+                                            halfBreadth = DynamicGeometry.Math.Abs(connectionInfo.CenterOfIntersection.Y);
                                         }
 
                                         elementBreadth = halfBreadth * 2;
@@ -569,7 +569,7 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
                                             foreach (var id in elementIds)
                                             {
                                                 var eleConInfo = femReadWriteHelper.GetConnectionInfo(id);
-                                                var leakages = Compartments.Leakages(femReadWriteHelper.BDFNodes[id], ds);
+                                                var leakages = eleConInfo.node1.Keys.Where(n => Compartments.Leakages(femReadWriteHelper.BDFNodes[n], ds).Count > 0).ToList();
 
                                                 if (leakages.Count > 0)
                                                 {
@@ -866,7 +866,8 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
                                     isStartingHeight = false;
                                 }
 
-                                foreach (var nodeId in setElements[set.Key])
+                                var elementNodeIds = connectionInfo.node1.Keys.ToList();
+                                foreach (var nodeId in elementNodeIds)
                                 {
                                     var node = femReadWriteHelper.BDFNodes[nodeId];
 
@@ -918,9 +919,9 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
                                     // calculated sign.
                                     ApplyInternalPressureSign(floodSignOverrides, elementId, femReadWriteHelper, ref pressure);
 
-                                    // The index is the id's position in the set's list, so that
-                                    // list's order must stay unchanged between conditions.
-                                    var index = setElements[set.Key].IndexOf(nodeId);
+                                    // The index is the node's position in the element's node
+                                    // list, so that list's order decides the corner used.
+                                    var index = elementNodeIds.IndexOf(nodeId);
 
                                     Card surfacePressureCard = null;
                                     lock (progressLock)
