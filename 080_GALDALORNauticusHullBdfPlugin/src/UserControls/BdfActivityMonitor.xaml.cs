@@ -139,10 +139,18 @@ public partial class BdfActivityMonitor
 
     private async void CancelButton_Click(object sender, RoutedEventArgs e)
     {
-        await AbortAsync();
-        // The later Closing event finds IsRunning false when the abort has finished, so it does
-        // not abort a second time.
-        Close();
+        try
+        {
+            await AbortAsync();
+            // The later Closing event finds IsRunning false when the abort has finished, so it does
+            // not abort a second time.
+            Close();
+        }
+        catch (Exception ex)
+        {
+            Mouse.OverrideCursor = null;
+            MessageBox.Show("An error occurred: " + ex.Message, "Error", MessageBoxButton.OK, MessageBoxImage.Error);
+        }
     }
 
     private void ReconfigureActivitiesButton_Click(object sender, RoutedEventArgs e)
