@@ -108,6 +108,7 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.UserControls
                     if (!ctrl.BeforeEnter())
                     {
                         _feHatchCoverTool.Enabled = false;
+                        compModel.Errors.ListChanged -= Errors_ListChanged;
                     }
                     else
                     {
@@ -169,7 +170,7 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.UserControls
                     {
                         _feHatchCoverTool.AfterLeave();
                     }
-                    _feHatchCoverTool.Controller.Leave();
+                    _feHatchCoverTool.Controller?.Leave();
 
                     winFormHost.Child.Dispose();
                     _feHatchCoverTool = null;
