@@ -265,8 +265,8 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.UserControls
                 int calcScenario = csisLoadCase.IsmAnalysisTypeNull() ? 2 : BDFPressureCalculations.getCsrhLoadScenarioEnumFromHSRLoadScenarioEnum(csisLoadCase.mAnalysisType);
 
                 // Analysis type 7 turns off HSR accelerations; this check reads mAnalysisType
-                // without the null test used just above.
-                if (csisLoadCase.mAnalysisType == 7)
+                // only after the same null test used just above.
+                if (!csisLoadCase.IsmAnalysisTypeNull() && csisLoadCase.mAnalysisType == 7)
                 {
                     useHsrAcc = false;
                 }
