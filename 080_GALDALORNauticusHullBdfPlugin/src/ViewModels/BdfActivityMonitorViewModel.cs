@@ -22,6 +22,7 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.ViewModels
     public class BdfActivityMonitorViewModel : INotifyPropertyChanged
     {
         private bool _isRunning;
+        private bool _isResetting;
         private double _progress;
         private CancellationTokenSource _cts;
         public ObservableCollection<Model.BDFActivityItem> Activities { get; }
@@ -263,7 +264,7 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.ViewModels
 
         private async Task StartAsync()
         {
-            if (IsRunning)
+            if (IsRunning || _isResetting)
             {
                 return;
             }
@@ -294,8 +295,16 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.ViewModels
 
                 // The yield lets the UI process the status resets before Reset() does its blocking
                 // file work.
-                await Task.Yield();
-                Reset();
+                _isResetting = true;
+                try
+                {
+                    await Task.Yield();
+                    Reset();
+                }
+                finally
+                {
+                    _isResetting = false;
+                }
             }
 
             IsRunning = true;
