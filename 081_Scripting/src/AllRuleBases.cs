@@ -650,7 +650,7 @@ namespace Scripting
     /// from the bottom, that splits the area into two equal halves. ztp is its distance from the
     /// top.
     /// </summary>
-    public bool Calculate_plast2topIshape_OK(Double Mom, Boolean doubleSym, Double hz, Double tw, Double bt, Double tt, Double bb, Double tb, Double fr, Double wyp, Double wzp, Double hp, out Double ztp) 
+    public bool Calculate_plast2topIshape_OK(Double Mom, Boolean doubleSym, Double hz, Double tw, Double bt, Double tt, Double bb, Double tb, Double fr, ref Double wyp, Double wzp, Double hp, out Double ztp) 
     { 
       var isExhaustive = rts == null ? false : rts.ExhaustiveEvaluation;
       var rtsIsErrorLogged = rts == null ? false : rts.ServiceLevel == RuntimeServiceLevel.Logging;
@@ -3130,12 +3130,12 @@ namespace Scripting
           // The first call passes the web thickness divided by 100. This models a section whose
           // resistance comes almost only from the flanges, giving MfRd. The second call uses the
           // real web and gives MplRd.
-          this.Calculate_plast2topIshape_OK(MyEd, doubleSym, d, tefWeb / 100.0, bteff, tt, bbeff, tb, fr, wyp, wzp, hp, out ztp);
+          this.Calculate_plast2topIshape_OK(MyEd, doubleSym, d, tefWeb / 100.0, bteff, tt, bbeff, tb, fr, ref wyp, wzp, hp, out ztp);
           MfRd = wyp * fy / gammaM0;
           // The flange moment is reduced for axial force using the gross flange areas.
           this.Calculate_eq59_OK(System.Math.Abs(NEd), bt * tt, bb * tb, fy, gammaM0, out eq59);
           MfRd = MfRd * eq59;
-          this.Calculate_plast2topIshape_OK(MyEd, doubleSym, d, tefWeb, bteff, tt, bbeff, tb, fr, wyp, wzp, hp, out ztp);
+          this.Calculate_plast2topIshape_OK(MyEd, doubleSym, d, tefWeb, bteff, tt, bbeff, tb, fr, ref wyp, wzp, hp, out ztp);
           MplRd = wyp * fy / gammaM0;
           bMean = (bt + bb) / 2.0;
           tfMean = (tt + tb) / 2.0;
@@ -8700,8 +8700,8 @@ namespace Scripting
 
         try
         {
-          // Solid circle: Isv = r^4 / 2, with no pi factor.
-          Isv = System.Math.Pow(r, 4.0) / 2.0;
+          // Solid circle: Isv = pi r^4 / 2.
+          Isv = System.Math.PI * System.Math.Pow(r, 4.0) / 2.0;
         }
         catch (Exception __x)
         {
