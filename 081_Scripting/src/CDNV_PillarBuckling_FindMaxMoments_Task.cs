@@ -139,10 +139,9 @@ namespace Scripting
             {
                 My033 = My025 + (My05 - My025) * (x033 - x025) / (x05 - x025);
                 Mz033 = Mz025 + (Mz05 - Mz025) * (x033 - x025) / (x05 - x025);
-                // Math.Max compares signed values, so with negative moments the result is the one
-                // nearer zero, not the larger magnitude.
-                MyMiddleThird = Math.Max(MyMiddleThird, My033);
-                MzMiddleThird = Math.Max(MzMiddleThird, Mz033);
+                // The value of larger magnitude is kept with its sign, as for MyMax and MzMax.
+                MyMiddleThird = Math.Abs(My033) > Math.Abs(MyMiddleThird) ? My033 : MyMiddleThird;
+                MzMiddleThird = Math.Abs(Mz033) > Math.Abs(MzMiddleThird) ? Mz033 : MzMiddleThird;
             }
 
             // Same interpolation at 2/3 between the points nearest 0.5 and 0.75, skipped when they
@@ -151,8 +150,8 @@ namespace Scripting
             {
                 My066 = My05 + (My075 - My05) * (x066 - x05) / (x075 - x05);
                 Mz066 = Mz05 + (Mz075 - Mz05) * (x066 - x05) / (x075 - x05);
-                MyMiddleThird = Math.Max(MyMiddleThird, My066);
-                MzMiddleThird = Math.Max(MzMiddleThird, Mz066);
+                MyMiddleThird = Math.Abs(My066) > Math.Abs(MyMiddleThird) ? My066 : MyMiddleThird;
+                MzMiddleThird = Math.Abs(Mz066) > Math.Abs(MzMiddleThird) ? Mz066 : MzMiddleThird;
             }
 
             return true;
