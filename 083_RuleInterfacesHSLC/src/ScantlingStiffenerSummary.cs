@@ -1292,13 +1292,13 @@ public class ScantlingStiffenerSummary
     }
 
     /// <summary>
-    /// TargetColumn "30" links this value to another column by position.
+    /// TargetColumn "53" links this value to the 'I_act buc' column by position.
     /// </summary>
     [Name("I_req buc")]
     [ParameterType("System.Double")]
     [ColumnType("3")]
     [NumberOfDecimals("2")]
-    [TargetColumn("30")]
+    [TargetColumn("53")]
     [ColumnVisible("0")]
     [Description("Required moment of inertia including effective width of attached plating (buckling) [cm4]")]
     public double I_req
