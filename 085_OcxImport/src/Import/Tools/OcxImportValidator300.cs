@@ -105,7 +105,7 @@ namespace Import.Tools
             SummarizeItems(XmlDataProvider.GetVirtualPanels(), ModelDataProvider.GetPanels(), "panels");
             SummarizeItems(XmlDataProvider.GetPlates(), ModelDataProvider.GetPlates(), "plates");
             SummarizeItems(XmlDataProvider.GetBrackets(), ModelDataProvider.GetPanels(), "brackets");
-            SummarizeItems(XmlDataProvider.GetPillars(), ModelDataProvider.GetPanels(), "pillars");
+            SummarizeItems(XmlDataProvider.GetPillars(), ModelDataProvider.GetPillars(), "pillars");
             SummarizeItems(XmlDataProvider.GetStiffeners(), GetModelStiffenersAndFlanges(), StiffenersTag);
             SummarizeItems(XmlDataProvider.GetEdgeReinforcements(), GetModelStiffenersAndFlanges(), "edge reinforcements");
             LogSummaryEndMessage();
