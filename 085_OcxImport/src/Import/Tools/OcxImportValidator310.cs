@@ -136,9 +136,9 @@ namespace Import.Tools
         public void Validate()
         {
             this.LogValidationStartMessage();
-            this.ValidateItems(this.XmlDataProvider.GetVirtualPanels(), this.ModelDataProvider.GetPanels(), "non-virtual panels");
+            this.ValidateItems(this.XmlDataProvider.GetPanels(), this.ModelDataProvider.GetPanels(), "non-virtual panels");
             // Weight checking is off here, so these items pass on a reference match alone.
-            this.ValidateItems(this.XmlDataProvider.GetPanels(), this.ModelDataProvider.GetPanels(), "virtual panels", false);
+            this.ValidateItems(this.XmlDataProvider.GetVirtualPanels(), this.ModelDataProvider.GetPanels(), "virtual panels", false);
             this.ValidateItems(this.XmlDataProvider.GetPlates(), this.ModelDataProvider.GetPlates(), "plates");
             // Brackets are looked up among the model panels, because the model keeps them in the
             // same collection.
