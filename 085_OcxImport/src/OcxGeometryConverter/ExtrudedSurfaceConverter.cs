@@ -42,22 +42,24 @@ namespace OcxImport.OcxGeometryConverter
 
             // An empty list comes back when the base curve's segments cannot be sorted.
             var baseCurve = GetBaseCurve(extrudedSurface);
-            // The problem is reported but not returned on, so an empty base curve reaches
-            // GetExtrudeStartCoordinate, which reads the first point.
+            // The problem is reported and no surface is built, since GetExtrudeStartCoordinate
+            // reads the first point.
             if (baseCurve.Count < 2)
             {
                 LogError(extrudedSurface);
                  ImportDiagnosticsHandler.SendErrorInfoToImportDiagnostics(EnumImportWarningCategory.MalformedGeometry, Model, extrudedSurface,
                     "Error in converting base curve for ExtrudedSurface");
+                return null;
             }
 
-            // Reporting does not stop execution; the later reads of the sweep vector still run
-            // with a missing vector.
+            // A missing sweep vector is reported and no surface is built, since the later code
+            // reads the sweep vector.
             if (extrudedSurface.Sweep?.Vector3D == null)
             {
                 LogError(extrudedSurface);
                  ImportDiagnosticsHandler.SendErrorInfoToImportDiagnostics(EnumImportWarningCategory.MalformedGeometry, Model, extrudedSurface,
                     "Error in converting base curve for ExtrudedSurface");
+                return null;
             }
 
             EnumCoordinate enumCoordinate = GetEnumCoordinate(extrudedSurface);

@@ -186,7 +186,7 @@ namespace OcxImport.OcxGeometryConverter
             // built.
             if (update)
             {
-                result.BuildGeometry(GeometryAsyncService.Service);
+                result?.BuildGeometry(GeometryAsyncService.Service);
             }
 
             return result;
