@@ -156,6 +156,7 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
             if (bracketExtended != null)
             {
                 OcxConceptToSurfaceMap.Add(panel, bracketExtended);
+                ConceptToBracketSurfaceMap.Add(panel, bracketExtended);
             }
         }
 
