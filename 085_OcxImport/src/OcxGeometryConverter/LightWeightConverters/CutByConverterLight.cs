@@ -71,7 +71,7 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
         {
             // Nothing is built without hole or inner contours, so PlateTopology stays as it was,
             // which is null when no earlier call set it.
-            if (ConceptCutBy == null || (ConceptCutBy.Hole2DContours.Count == 0 && ConceptCutBy.InnerContours.Count == 0))
+            if (ConceptCutBy == null || (ConceptCutBy.Hole2DContours.Count == 0 && (ConceptCutBy.InnerContours == null || ConceptCutBy.InnerContours.Count == 0)))
             {
                 return;
             }
@@ -87,15 +87,14 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
                 ConvertBase(ConvertHole2D, hole2DContour);
             }
 
-            // Hole contours are already converted at this point; a null inner contour list skips
-            // the splitting and face marking below, so those curves are never applied.
-            if (ConceptCutBy.InnerContours == null)
+            // Hole contours are already converted at this point; a null inner contour list only
+            // skips inner contour conversion, and the splitting and face marking below still run.
+            if (ConceptCutBy.InnerContours != null)
             {
-                return;
-            }
-            foreach (var innerContour in ConceptCutBy.InnerContours)
-            {
-                ConvertBase(ConvertInnerContour, innerContour);
+                foreach (var innerContour in ConceptCutBy.InnerContours)
+                {
+                    ConvertBase(ConvertInnerContour, innerContour);
+                }
             }
 
             // Closed curves on the surfaces are split first, before cutout curves are added and
