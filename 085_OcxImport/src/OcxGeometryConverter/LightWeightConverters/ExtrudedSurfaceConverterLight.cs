@@ -30,12 +30,11 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
                 OcxLogger.LogWarning("Import of SweepCurve not supported yet.", null);
             }
 
-            // GetBaseCurve can return null, in which case the count check below throws rather than
-            // logs.
+            // GetBaseCurve can return null, in which case the check below logs the error.
             var baseCurve = GetBaseCurve(extrudedSurface);
             // The two checks here only log a warning; conversion continues and may still throw
             // further on.
-            if (baseCurve.CurvePoints.Count < 2) //Fails in GetExtrudeStartCoordinate if CurvePoints.Count == 0
+            if (baseCurve == null || baseCurve.CurvePoints.Count < 2) //Fails in GetExtrudeStartCoordinate if CurvePoints.Count == 0
             {
                 LogError(extrudedSurface);
             }
