@@ -58,6 +58,8 @@ public class NurbsSurfaceConverterLight : DexConverterBase
         // Map faces with curves
         Dictionary<Face, List<CurveReference>> facesAndCurves;
         CreateFaceGeometry(out facesAndCurves);
+        if (Surface == null)
+            return;
 
         // Create curvePoints on CurveUVs in UV mode.
         CreateCurvePointsOnTrimCurves(facesAndCurves, true);
