@@ -50,6 +50,7 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
         {
             ConceptPanel = panel;
             PanelSurface = panelSurface;
+            cutOutNames = cutoutNames ?? new List<string>();
             PlateConverter = DexConverterFactory.Create<PlateConverterLight>(panel, panelSurface);
         }
 
