@@ -671,8 +671,8 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
             }
 
             // Orders the projected positions along the curve. The vectors in the loop below are
-            // still taken as WebDirection[i] and FlangeDirection[i] by sorted index, so this
-            // relies on the positions being given in curve order.
+            // taken by the original position index stored in the dictionary, so the positions
+            // need not be given in curve order.
             var sortedInclinationPoints = curve.PointsToSortedList(positionTuple).ToList();
             if (sortedInclinationPoints.Count == 0)
             {
@@ -727,12 +727,6 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
                 var inclinationStartVertexReference = sortedInclinationPoints[i];
                 var inclinationEndVertexReference = sortedInclinationPoints[i + 1];
 
-                var inclinationStartWebVector = inclination.WebDirection[i];
-                var inclinationEndWebVector = inclination.WebDirection[i + 1];
-
-                var inclinationStartFlangeVector = inclination.FlangeDirection[i];
-                var inclinationEndFlangeVector = inclination.FlangeDirection[i + 1];
-
                 var isNotOneInclinationPoint = inclinationStartVertexReference.Point
                                                    .DistanceToSquared(inclinationEndVertexReference.Point) >
                                                Tolerance.SnapSquared;
@@ -746,6 +740,12 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
                     flangeDirections.Add(new Vector3D(0, 0, -1));
                     continue;
                 }
+
+                var inclinationStartWebVector = inclination.WebDirection[startPointData.Item1];
+                var inclinationEndWebVector = inclination.WebDirection[endPointData.Item1];
+
+                var inclinationStartFlangeVector = inclination.FlangeDirection[startPointData.Item1];
+                var inclinationEndFlangeVector = inclination.FlangeDirection[endPointData.Item1];
 
                 for (var j = previousPointIndex; j < curve.CurvePoints.Count; j++)
                 {
@@ -844,6 +844,8 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
                 if (!curvePointsToInclinationDictionary.TryGetValue(currentPoint.Point, out var point1Data) ||
                     !curvePointsToInclinationDictionary.TryGetValue(nextPoint.Point, out var point2Data)) continue;
 
+                var normalizedEnd = previousPointIndex;
+
                 for (var j = previousPointIndex; j < curve.CurvePoints.Count; j++)
                 {
                     var curvePoint = curve.CurvePoints[j];
@@ -866,12 +868,13 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
                                     if (i == sortedInclinationPoints.Count - 2)
                                     {
                                         // The last span keeps adding points past its end, each
-                                        // with its distance from the span start. All of them are
-                                        // divided by the current distance, so the point just added
-                                        // becomes 1 and earlier ones fall below it.
+                                        // with its distance from the span start. Those not yet
+                                        // normalised are divided by the current distance, so the
+                                        // point just added becomes 1 and earlier ones fall below it.
                                         result.Add(j, firstToCurrentPointDistance);
-                                        NormalizePositions(previousPointIndex, j + 1, result,
+                                        NormalizePositions(normalizedEnd, j + 1, result,
                                             firstToCurrentPointDistance);
+                                        normalizedEnd = j + 1;
                                         continue;
                                     }
 
@@ -895,7 +898,8 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
                         if (i == sortedInclinationPoints.Count - 2)
                         {
                             result.Add(j, firstToCurrentPointDistance);
-                            NormalizePositions(previousPointIndex, j + 1, result, firstToCurrentPointDistance);
+                            NormalizePositions(normalizedEnd, j + 1, result, firstToCurrentPointDistance);
+                            normalizedEnd = j + 1;
                             continue;
                         }
 
