@@ -462,8 +462,8 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
                 ControlPoints3D = SetControlPoints(nurbsConvertibleSurface),
                 UKnotVector = uKnots,
                 VKnotVector = vKnots,
-                UNurbsProperties = SetUvProperties(nurbsConvertibleSurface.USize),
-                VNurbsProperties = SetUvProperties(nurbsConvertibleSurface.VSize),
+                UNurbsProperties = SetUvProperties(nurbsConvertibleSurface.USize, uKnots.Count),
+                VNurbsProperties = SetUvProperties(nurbsConvertibleSurface.VSize, vKnots.Count),
                 FaceBoundaryCurve = ocxSurface.FaceBoundaryCurve,
                 Name = ocxSurface.Name,
                 Id = ocxSurface.Id,
@@ -477,17 +477,17 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
         }
 
         /// <summary>
-        /// Every direction is declared degree 1 with 4 knots whatever the size, which matches the
-        /// clamped vectors only when size is 2.
+        /// Takes the knot count from the clamped knot vector and derives the degree from it: size 2
+        /// with 4 knots is degree 1.
         /// </summary>
-        private static NurbsProperties SetUvProperties(int size)
+        private static NurbsProperties SetUvProperties(int size, int numberOfKnots)
         {
             return new NurbsProperties
             {
                 NumberOfControlPoints = size,
-                NumberOfKnots = 4,
+                NumberOfKnots = numberOfKnots,
                 Form = "Open",
-                Degree = 1
+                Degree = numberOfKnots - size - 1
             };
         }
 
