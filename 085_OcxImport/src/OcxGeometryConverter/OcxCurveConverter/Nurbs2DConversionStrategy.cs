@@ -52,6 +52,15 @@ public class Nurbs2DConversionStrategy(OcxCurve conceptCurve, IOcxConverterFacto
         // pairing of knots with control points.
         segment.ControlPts.Reverse();
         segment.KnotVector.Reverse();
+        // Mirror the knots within their range so the reversed vector stays non-decreasing.
+        if (segment.KnotVector.Count > 0)
+        {
+            var knotSum = segment.KnotVector[0] + segment.KnotVector[^1];
+            for (var i = 0; i < segment.KnotVector.Count; i++)
+            {
+                segment.KnotVector[i] = knotSum - segment.KnotVector[i];
+            }
+        }
     }
 
     protected override List<CurveUVConcept> ConvertToCurveUv(Nurbs2D segment)
