@@ -49,6 +49,9 @@ public class Nurbs3DConversionStrategy(OcxCurve conceptCurve, IOcxConverterFacto
         // traversed in the opposite direction.
         segment.ControlPoints3D.Reverse();
         segment.KnotVector.Reverse();
+        var knotSum = segment.KnotVector.FirstOrDefault() + segment.KnotVector.LastOrDefault();
+        for (var i = 0; i < segment.KnotVector.Count; i++)
+            segment.KnotVector[i] = knotSum - segment.KnotVector[i];
     }
 
     protected override List<CurveUVConcept> ConvertToCurveUv(Nurbs3D segment)
