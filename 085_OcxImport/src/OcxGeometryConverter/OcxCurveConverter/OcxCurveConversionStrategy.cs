@@ -53,8 +53,8 @@ namespace OcxImport.OcxGeometryConverter.OcxCurveConverter
                     return true;
                 case Nurbs _:
                     {
-                        var segmentsAsListNurbs2D = GetSegmentsAsList<Nurbs2D>(segment);
-                        var segmentsAsListNurbs3D = GetSegmentsAsList<Nurbs3D>(segment);
+                        var segmentsAsListNurbs2D = segmentsAsList.OfType<Nurbs2D>();
+                        var segmentsAsListNurbs3D = segmentsAsList.OfType<Nurbs3D>();
                         // A NURBS counts as curved only when some part has order above 2. Order 2
                         // or less is treated as straight.
                         var hasOrder3Curves = segmentsAsListNurbs2D.Any(x => x.Order > 2);
