@@ -101,6 +101,9 @@ namespace OcxImport.OcxGeometryConverter.PlanarConverters
                     Definition.CreateSurfaceLimit(curve.Curve);
                 }
 
+                if (update)
+                    SurfaceObjectConcept.BuildGeometry(GeometryService as GeometryAsyncService);
+
                 return;
             }
 
@@ -233,9 +236,12 @@ namespace OcxImport.OcxGeometryConverter.PlanarConverters
             var idId = limitWithIdAndGuids.Item2;
             limitConcept.ExternalReference = new ExternalReference() { GuidID = idGuid, ID = idId };
 
-            // Add throws on a duplicate key, so two limiting objects with the same UniqueId in one
-            // panel make the conversion fail here. A null UniqueId also throws.
-            LimitsMap.Add(limitWithIdAndGuids.Item2, new LimitData(limitConcept.GetLimitName(), limit.BoundingBox, limit.ContourBounds));
+            // The first limit with a given UniqueId wins; later duplicates and limits without a
+            // UniqueId are skipped rather than thrown.
+            if (limitWithIdAndGuids.Item2 != null && !LimitsMap.ContainsKey(limitWithIdAndGuids.Item2))
+            {
+                LimitsMap.Add(limitWithIdAndGuids.Item2, new LimitData(limitConcept.GetLimitName(), limit.BoundingBox, limit.ContourBounds));
+            }
 
             // The GUID map is only filled when the GuidRef parses as a Guid. The first limit with
             // a given GuidRef wins and later duplicates are skipped rather than thrown.
