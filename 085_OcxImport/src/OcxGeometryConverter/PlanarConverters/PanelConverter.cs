@@ -197,7 +197,7 @@ public class PanelConverter : PanelConverterBase
         }
 
         return ImportOptions.RegionStartInM - minPoint.Value.X < Tolerance.Snap &&
-               ImportOptions.RegionEndInM - maxPoint.Value.X > Tolerance.Snap;
+               maxPoint.Value.X - ImportOptions.RegionEndInM < Tolerance.Snap;
     }
 
     public SurfaceConceptBase ConvertPanelSurface(bool update)
