@@ -42,7 +42,7 @@ namespace OcxImport.OcxGeometryConverter.ShipDataConverters
                     ParseXPositions(ocxXPositions, frameTable);
                 }
             }
-            else
+            else if (ImportOptions.IncludeFrameTable)
             {
                 ParseXPositionsFromVesselGrid(frameTable);
             }
@@ -86,7 +86,7 @@ namespace OcxImport.OcxGeometryConverter.ShipDataConverters
                 if (Math.Abs(currentSpacingValue - spacingValue) > Tolerance.Snap ||
                     Math.Abs(currentFrameNumber - ocxXPositions.Last()) < Tolerance.Snap)
                 {
-                    result += " " + spacingValue.ToString() + " " + index.ToString();
+                    result += " " + spacingValue.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " + index.ToString();
                 }
 
                 currentNo = currentFrameNumber;
@@ -97,10 +97,10 @@ namespace OcxImport.OcxGeometryConverter.ShipDataConverters
             // here and again below. A single position yields "pos 0".
             if (ocxXPositions.Count == 2)
             {
-                result += " " + spacingValue.ToString();
+                result += " " + spacingValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
 
-            result += $" {spacingValue}";
+            result += " " + spacingValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
             frameTable.ParseFrames(result);
             // The positions already include the reference plane origin, so no further offset is
             // applied.
@@ -181,9 +181,9 @@ namespace OcxImport.OcxGeometryConverter.ShipDataConverters
             xSpacingGroup.Sort(new GridSpacingSystemComparer());
             var resultFrames = xSpacingGroup.First().FirstGridNumber.ToString();
             resultFrames = xSpacingGroup.Aggregate(resultFrames,
-                (current, spacingGroup) => current + " " + spacingGroup.SpacingInM + " " +
+                (current, spacingGroup) => current + " " + spacingGroup.SpacingInM.ToString(System.Globalization.CultureInfo.InvariantCulture) + " " +
                                            (spacingGroup.FirstGridNumber + spacingGroup.Count));
-            resultFrames = resultFrames + " " + xSpacingGroup.Last().SpacingInM;
+            resultFrames = resultFrames + " " + xSpacingGroup.Last().SpacingInM.ToString(System.Globalization.CultureInfo.InvariantCulture);
             frameTableModel.ParseFrames(resultFrames);
             // The frame 0 offset comes from the first XGrid entry only and is converted from
             // metres to millimetres.
