@@ -78,7 +78,9 @@ namespace OcxImport.OcxGeometryConverter.ShipDataConverters
         {
             // Computed before defaults apply, so a missing Young's modulus yields 0 here and the
             // shear modulus then falls back too.
-            var shearModulus = GetShearModulusInMPa(ocxMaterial.YoungsModulusInMPa, ocxMaterial.PoissonRatio);
+            var shearModulus = Math.Abs(ocxMaterial.PoissonRatio) > Comm.SurfaceGeometry.Tolerance.Snap
+                ? GetShearModulusInMPa(ocxMaterial.YoungsModulusInMPa, ocxMaterial.PoissonRatio)
+                : 0;
             var material = new Material
             {
                 mId = ++MappingIdCounter,
