@@ -401,9 +401,9 @@ public class PenetrationConverter : ShipDataConverterBase<Slot, Penetration>
         }
         else // Collar plate
         {
-            // With one lug plate the collar width subtracts the lower radius, while with two lug
-            // plates it subtracts the upper radius.
-            slot.mWidthCollarPlate = ocxSlot.WidthInMm - ocxSlot.LowerRadiusInMm;
+            // With one lug plate the collar width subtracts the upper radius, as with two lug
+            // plates.
+            slot.mWidthCollarPlate = ocxSlot.WidthInMm - ocxSlot.UpperRadiusInMm;
         }
     }
 
