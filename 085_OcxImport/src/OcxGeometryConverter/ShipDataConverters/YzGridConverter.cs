@@ -100,9 +100,9 @@ namespace OcxImport.OcxGeometryConverter.ShipDataConverters
                     ? frameTables.ZRefPlanes.First()
                     : frameTables.ZRefPlanes.FirstOrDefault(x => x.IsMainSystem);
 
-            // The Z planes are shifted by the Z of the Y reference plane origin, not by an origin
-            // of the Z system.
-            xyRefPlane?.RefPlane?.ForEach(x => x.Value += xzOffset.Z);
+            // The Z planes are shifted by the Z of the origin of the Z reference plane system.
+            Point3D xyOffset = xyRefPlane?.Origin ?? new Point3D();
+            xyRefPlane?.RefPlane?.ForEach(x => x.Value += xyOffset.Z);
 
             if (xzRefPlane != null)
                 ParsePositions(xzRefPlane.RefPlane, yzGrid, SetYPosition);
