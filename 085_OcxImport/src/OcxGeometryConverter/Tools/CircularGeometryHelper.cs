@@ -60,12 +60,12 @@ namespace OcxImport.OcxGeometryConverter.Tools
         public static Vector GetCenterPoint(Vector p1, Vector p2, Vector vector)
         {
             // When p1 and p2 coincide (closer than 1e-5), the three points cannot define a circle,
-            // so the offset is read as a diameter and half of it is returned, e.g. vector (4, 2)
-            // gives (2, 1).
+            // so the offset is read as a diameter and p1 plus half of it is returned, e.g. p1 at
+            // the origin and vector (4, 2) gives (2, 1).
             var isClose = (p1 - p2).Length < 1e-05;
             if (isClose)
             {
-                return new Vector(vector.X * 0.5, vector.Y *0.5);
+                return new Vector(p1.X + (vector.X * 0.5), p1.Y + (vector.Y * 0.5));
             }
 
             var middlePoint = (0.5 * (p1 + p2)) + vector;
