@@ -101,7 +101,7 @@ public class ContourProvider
     private static void TranslateNurbs(double uTranslation, double vTranslation,
         IEnumerable<Nurbs2D> inputNurbsSegments)
     {
-        if (uTranslation != 0 && vTranslation != 0)
+        if (uTranslation != 0 || vTranslation != 0)
         {
             var tempAllControlPoints = inputNurbsSegments.SelectMany(x => x.ControlPts);
             foreach (var controlPt2D in tempAllControlPoints)
@@ -114,14 +114,14 @@ public class ContourProvider
     private static void TranslateNurbs(double xTranslation, double yTranslation,
         IEnumerable<Nurbs3D> inputNurbsSegments)
     {
-        if (xTranslation != 0 && yTranslation != 0)
+        if (xTranslation != 0 || yTranslation != 0)
         {
-            var tempAllControlPoints = inputNurbsSegments.SelectMany(x => x.ControlPoints3D).Select(y => y.Point).Distinct()
+            var tempAllControlPoints = inputNurbsSegments.SelectMany(x => x.ControlPoints3D)
                 .ToArray();
             for (int i = 0; i < tempAllControlPoints.Count(); i++)
             {
-                tempAllControlPoints[i] = new Point3D(tempAllControlPoints[i].X + xTranslation, tempAllControlPoints[i].Y + yTranslation,
-                    tempAllControlPoints[i].Z);
+                tempAllControlPoints[i].Point = new Point3D(tempAllControlPoints[i].Point.X + xTranslation, tempAllControlPoints[i].Point.Y + yTranslation,
+                    tempAllControlPoints[i].Point.Z);
             }
         }
     }
