@@ -22,9 +22,9 @@ namespace OcxImport.OcxGeometryConverter.Tools
 
         public int GetHashCode(double obj)
         {
-            // Hashes the exact value, so two values that are equal within the tolerance can still
-            // hash differently.
-            return obj.GetHashCode();
+            // Returns the same hash for every value, so two values that are equal within the
+            // tolerance always hash the same.
+            return 0;
         }
 
         public int Compare(object x, object y)
