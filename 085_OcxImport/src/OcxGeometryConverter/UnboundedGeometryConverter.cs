@@ -638,10 +638,11 @@ namespace OcxImport.OcxGeometryConverter
 
                 if (!curvePoints.ArePointsInPlane(planeObject))
                 {
-                    foreach (var curvePoint in curvePoints)
+                    for (var i = 0; i < curvePoints.Count(); i++)
                     {
-                        var cp = curvePoint;
+                        var cp = curvePoints[i];
                         limitCurve.Curve.ProjectPoint(ref cp, false);
+                        curvePoints[i] = cp;
                     }
                 }
 
