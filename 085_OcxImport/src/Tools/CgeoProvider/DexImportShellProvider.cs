@@ -146,10 +146,10 @@ public class DexImportShellProvider : IShellProvider
         {
             if (r == null)
             {
-                return null;
+                return Enumerable.Empty<Face>();
             }
             
-            return r.Surface.Value?.Surface?.Faces;
+            return r.Surface.Value?.Surface?.Faces ?? Enumerable.Empty<Face>();
         }
     }
 
