@@ -140,7 +140,8 @@ namespace OcxImport.Tools.CgeoProvider
                 File.WriteAllText(path, content);
             });
 
-            // Fails if the zip already exists in the output folder.
+            // An existing zip of the same name in the output folder is replaced.
+            File.Delete(Path.Combine(outputFolderPath, fileName));
             ZipFile.CreateFromDirectory(geoOutputFolderPath, Path.Combine(outputFolderPath, fileName));
             ClearDir(geoOutputFolderPath);
         }
