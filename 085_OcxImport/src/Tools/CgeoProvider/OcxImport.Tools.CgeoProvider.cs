@@ -138,10 +138,9 @@ namespace OcxImport.Tools.CgeoProvider
       // Plates held directly on the vessel have no parent panel, so only their own function type
       // is checked here.
       var vesselPlates = Vessel?.Plates?.Cast<TopologyItem>().ToList() ?? new List<TopologyItem>();
-      // FunctionType and its Value are dereferenced without null checks, unlike the panel path
-      // above.
-      Plates.AddRange(vesselPlates.Where(x => !x.FunctionType.Value.StartsWith(GirderFunctionTypeTag)).ToList());
-      Girders.AddRange(vesselPlates.Where(x => x.FunctionType.Value.StartsWith(GirderFunctionTypeTag)).ToList());
+      // A missing FunctionType or Value counts as not a girder, as in the panel path above.
+      Plates.AddRange(vesselPlates.Where(x => x.FunctionType?.Value?.StartsWith(GirderFunctionTypeTag) != true).ToList());
+      Girders.AddRange(vesselPlates.Where(x => x.FunctionType?.Value?.StartsWith(GirderFunctionTypeTag) == true).ToList());
 
       // all stiffeners and brackets will be concatenated here (not separated by each panel)
       Stiffeners = OcxVesselDataProvider.GetStiffeners(Vessel).Cast<TopologyItem>().Concat(OcxVesselDataProvider.GetEdgeReinforcements(Vessel)).ToList();
