@@ -33,7 +33,8 @@ public class OcxShellFilter
 
             // A shell is kept only if no other shell shares its guid or its id; all members of a
             // duplicate group are dropped, not just the extra copies.
-            if (shells.Count(x => x.ExternalReference.GuidID == shell.ExternalReference.GuidID
+            if (shells.Count(x => (shell.ExternalReference.GuidID != default
+                                   && x.ExternalReference.GuidID == shell.ExternalReference.GuidID)
                                   || x.ExternalReference.ID == shell.ExternalReference.ID) == 1
                 && !hasDuplicatedParentPanel)
             {
