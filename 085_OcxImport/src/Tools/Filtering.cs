@@ -175,7 +175,7 @@ namespace OcxImport.Tools
         {
             // The second test is true only when min reaches past maxAllowed by more than the
             // tolerance, so touching within tolerance still keeps the element.
-            return minAllowedExtent - max > Tolerance.Snap || maxAllowedExtent - min < Tolerance.Snap;
+            return minAllowedExtent - max > Tolerance.Snap || maxAllowedExtent - min < -Tolerance.Snap;
         }
 
         private static bool TryToGetXExtent(ISupportsBoundingBox contour, out double min, out double max)
