@@ -17,8 +17,8 @@ public class MeshReader
 {
     private static bool ValidateInput(MeshTriangles mesh)
     {
-        // A null list passes this check; only empty lists are rejected here.
-        if (mesh.Triangles?.Count == 0 || mesh.VertexList?.Count == 0)
+        // Null and empty lists are both rejected here.
+        if ((mesh.Triangles?.Count ?? 0) == 0 || (mesh.VertexList?.Count ?? 0) == 0)
         {
             return false;
         }
