@@ -24,7 +24,7 @@ public class HoleRefProvider
 
         var matchingHole =
             HoleShapeCatalogue.Hole2D.FirstOrDefault(h => string.Equals(h.Id, hole2D.Id, StringComparison.OrdinalIgnoreCase)
-                                                       || h.GuidRef == hole2D.GuidRef);
+                                                       || (!string.IsNullOrEmpty(hole2D.GuidRef) && h.GuidRef == hole2D.GuidRef));
 
         if (matchingHole == null)
         {
