@@ -32,7 +32,7 @@ namespace OcxXmlWriter.OcxSchemaWriter
             // are treated as distinct items
             int hash = !string.IsNullOrWhiteSpace(obj.IdWithoutBb)
                 ? obj.IdWithoutBb.GetHashCode()
-                : obj.GuidRefWithoutBb.GetHashCode();
+                : (obj.GuidRefWithoutBb?.GetHashCode() ?? 0);
 
             // Bounds affect the hash only for bounded objects, which Equals already treats as
             // unequal; for example, hash h becomes (h*31+start)*31+end.
