@@ -29,7 +29,7 @@ namespace OcxXmlWriter.OcxSchemaWriter
             WriteXmlAttributes(edgeCurveRefNode, ocxItemPtr);
             if (ocxItemPtr.ContourBounds != null)
             {
-                ContourBoundsWriter.Write(ocxItemPtr.ContourBounds, "ContourBounds");
+                WriterFactory.Create<XmlContourBoundsWriter>(edgeCurveRefNode).Write(ocxItemPtr.ContourBounds, "ContourBounds");
             }
         }
     }
