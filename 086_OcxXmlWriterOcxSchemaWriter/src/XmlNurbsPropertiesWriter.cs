@@ -29,7 +29,6 @@ namespace OcxXmlWriter.OcxSchemaWriter
             WriteAttribute(childNode, "form", "Open");
             // Lower-cased so the boolean reads as true or false in the XML.
             WriteAttribute(childNode, "isRational", nurbs3D.Rational.ToString().ToLower());
-            WriteXmlAttributes(childNode, nurbs3D);
 
         }
     }
