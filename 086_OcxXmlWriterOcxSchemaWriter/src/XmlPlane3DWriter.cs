@@ -34,7 +34,7 @@ namespace OcxXmlWriter.OcxSchemaWriter
                 quantityWriter.WriteVector3D("UDirection", plane3D.UDirection);
 
             if (plane3D.LimitedBy != null)
-                LimitedByWriter.Write(plane3D.LimitedBy, "LimitedBy");
+                WriterFactory.Create<XmlLimitedByWriter>(planeNode).Write(plane3D.LimitedBy, "LimitedBy");
         }
     }
 }
