@@ -27,7 +27,7 @@ namespace OcxXmlWriter.OcxSchemaWriter
       }
 
       // Write mandatory attributes
-      this.WriteAttribute(parentNode, "isMainSystem", refPlanes.IsMainSystem.ToString().ToLowerInvariant());
+      this.WriteAttribute(parentNode, "isMainSystem", refPlanes?.IsMainSystem.ToString().ToLowerInvariant() ?? "false");
     }
   }
 }
