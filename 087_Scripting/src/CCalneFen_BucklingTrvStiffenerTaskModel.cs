@@ -504,8 +504,8 @@ CCalneFen_BucklingPlateForSITaskModel.RunLinkCompiled(ref prEPP, ref t_p, ref E,
         /// </summary> 
         public static bool Specify_Stress_Combinationcb1532ec_720b_4a7a_9ad5_b283646542cf(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref double XPositionInmm, ref GALDALOR.Nauticus.Hull.Model.DNVRV5LoadingCondition loadingCondition, ref GALDALOR.Nauticus.Hull.Model.CSRHLoadCaseEnum loadCase, ref GALDALOR.Nauticus.Hull.Model.Ship Ship, ref double I_omega, ref double M_tau_st, ref double M_tau_wt_LC, ref double stressComb2FactorSig, ref double stressComb1FactorTau, ref double factor_tau_st, ref double Q_v_tot, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP1, ref double max_sigma_hg, ref double tau_1, ref double tau_2, ref double q_v_1, ref double q_v_2, ref double t_eff_current, ref int stressCombination, ref double sigma_x, ref double sigma_y, ref double tau, ref double tau_st, ref double tau_wt_LC, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
-            // The start end negates the sectorial moment in both branches and the end point does
-            // not, so the two ends carry opposite sign conventions into tau_st.
+            // The start end negates the sectorial moment in both branches; the end point negates it
+            // in the dynamic branch, where the sign of tau_wt_LC matters.
             tau_1 = 0; tau_st = 0; tau_wt_LC = 0;
             Rules.tau_hg_OK(Q_v_tot, q_v_1, t_eff_current, out tau_1);
             if (loadingCondition.IsDynamicCondition(loadCase))
@@ -533,10 +533,10 @@ CCalneFen_BucklingPlateForSITaskModel.RunLinkCompiled(ref prEPP, ref t_p, ref E,
             if (loadingCondition.IsDynamicCondition(loadCase))
             {
                 Rules.tau_st_OK(Ship, XPositionInmm / 1000, M_tau_st,
-                    pcStiffenerSpan.StaticSectorialMomentEnd, I_omega,
+                    -pcStiffenerSpan.StaticSectorialMomentEnd, I_omega,
                     t_eff_current, out tau_st);
                 Rules.tau_wt_LC_OK(M_tau_wt_LC,
-                    pcStiffenerSpan.StaticSectorialMomentEnd, I_omega,
+                    -pcStiffenerSpan.StaticSectorialMomentEnd, I_omega,
                     t_eff_current, out tau_wt_LC);
             }
             else
