@@ -235,8 +235,8 @@ namespace Scripting
             // Compartment positions are in metres, so the section position is converted from mm.
             cargoHold = Ship.Compartments.GetDNVRV5CargoHoldAtX(XPositionInmm / (double)1000);
             // If no hold is found at this x, the hold values keep those of the previous call, or
-            // zero on the first call. cargoHold stays null here, but it is used later when
-            // bulkhead positions are read.
+            // zero on the first call. cargoHold stays null here, and the side tank correction
+            // that reads bulkhead positions is then skipped.
             if (cargoHold != null)
             {
                 M_H = cargoHold.Mh;
@@ -426,7 +426,7 @@ namespace Scripting
                 // one side. If there is none, sideTankCompData stays null.
                 if (curCompData != null && adjCompData != null && (curCompData.Type == GALDALOR.Nauticus.Hull.Basis.CSRCompartmentTypeEnum.CentreLongBulkheadDoubleHull || adjCompData.Type == GALDALOR.Nauticus.Hull.Basis.CSRCompartmentTypeEnum.CentreLongBulkheadDoubleHull))
                 {
-                    if ((curCompData.Type == GALDALOR.Nauticus.Hull.Basis.CSRCompartmentTypeEnum.CentreLongBulkheadDoubleHull && adjCompData.Type == GALDALOR.Nauticus.Hull.Basis.CSRCompartmentTypeEnum.SideShellLongBulkheadDoubleHull) || adjCompData.Type == GALDALOR.Nauticus.Hull.Basis.CSRCompartmentTypeEnum.WingTank)
+                    if (curCompData.Type != GALDALOR.Nauticus.Hull.Basis.CSRCompartmentTypeEnum.CentreLongBulkheadDoubleHull && adjCompData.Type == GALDALOR.Nauticus.Hull.Basis.CSRCompartmentTypeEnum.CentreLongBulkheadDoubleHull)
                     {
                         sideTankCompData = adjCompData;
                     }
@@ -678,7 +678,7 @@ namespace Scripting
                                         // Initialize_results_object is still added below, with the
                                         // tank terms left at zero and t_sfi_gr equal to the gross
                                         // thickness.
-                                        if (sideTankCompData != null)
+                                        if (sideTankCompData != null && cargoHold != null)
                                         {
                                             Get_side_tank_properties(ref l_h, ref b, ref l_tk, ref sideTankCompData, ref n, ref n_s, ref A_T_gr, ref A_Q_gr, ref I_psm_gr, Service);
                                             double xAft = (double)0;
