@@ -529,7 +529,7 @@ namespace Scripting
             if (t_sti_k_gr < t_sti_k_gr_min)
             {
                 prPlate.GrossThicknessEffective = t_sti_k_gr;
-                if (createResultObjects) t_sti_k_gr_min = t_sti_k_gr;
+                t_sti_k_gr_min = t_sti_k_gr;
             }
             return true;
         }
@@ -747,8 +747,9 @@ namespace Scripting
                                         Get_if_plate_is_in_stringer_connection_area(ref XPositionInmm, ref h_db, ref h_dk, ref wingCompData, ref inStringerConnectionArea, ref z_st_k_list, ref h_k_list, ref h_k_1_list, ref l_st_k_list, ref b_st_k_list, ref prPlate, Service);
 
                                         // A stringer correction needs both a connection area and a
-                                        // load for the wing tank in this loading condition.
-                                        if (inStringerConnectionArea && wingCompLoad != null)
+                                        // load for the wing tank in this loading condition, and with
+                                        // two bulkheads also a load for the centre tank.
+                                        if (inStringerConnectionArea && wingCompLoad != null && (numLongBhds != 2 || centreCompLoad != null))
                                         {
                                             double loadAreaMinz = 0;
                                             double loadAreaMaxZ = 0;
