@@ -290,7 +290,7 @@ namespace Scripting{
 		{
 			if(loadScenario == CSRHLoadScenarioEnum.Hold1 || loadScenario == CSRHLoadScenarioEnum.Hold2)
 			{
-				if(( curCompData.IsTank && adjCompData.IsTank && curCompLoad != null) || (( isCurCompBallastTankorHoldInOtherTank |isCurCompOtherTankThanBallastTankInOtherTank) && (isAdjCompBallastTankorHoldInOtherTank | isAdjCompOtherTankThanBallastTankInOtherTank) ))
+				if(( curCompData.IsTank && adjCompData.IsTank && curCompLoad != null) || (( isCurCompBallastTankorHoldInOtherTank |isCurCompOtherTankThanBallastTankInOtherTank) && (isAdjCompBallastTankorHoldInOtherTank | isAdjCompOtherTankThanBallastTankInOtherTank) && curCompLoad != null ))
 				{
 					 // The pressure depends only on the current compartment's load type.
 					 Rules.P_int_OK( curCompLoad.LoadType, false, out P_int);
