@@ -621,7 +621,7 @@ namespace Scripting
 			// This is the distance from the neutral axis beyond which the stress stays under
 			// sigmaPermZhts. Example: distToNA = 10 m, sigmaPermZhts = 175 and sigmaL = 250 give
 			// 10*(1-0.7) = 3 m, which becomes 3000 mm.
-			ZhtsReq        = distToNA*(1 - (sigmaPermZhts/sigmaL));
+			ZhtsReq        = distToNA*(1 - (sigmaPermZhts/Math.Abs(sigmaL)));
 			ZhtsReq        = ZhtsReq*1000;
 		}
 		else
