@@ -68,7 +68,8 @@ namespace Scripting
             waveBendingShearBucklingUser.SeaSagBuck = "NA";
             waveBendingShearBucklingUser.XPos = XPositionInmm;
             // The curve lookups take the position in metres, so 25000 mm is passed as 25.0.
-            if (UtilityMethods.GetRuleOrUserMomOrShearAtPos(Ship.CsisShip, bendOrShear, StillOrWave, loadCond, hogOrSag, RuleOrUser, XPositionInmm / 1000.0, ref Mwv))
+            bool sagFound = UtilityMethods.GetRuleOrUserMomOrShearAtPos(Ship.CsisShip, bendOrShear, StillOrWave, loadCond, hogOrSag, RuleOrUser, XPositionInmm / 1000.0, ref Mwv);
+            if (sagFound)
             {
                 waveBendingShearBuckling.SeaSagBuck = Mwv.ToString(sFmt);
             }
@@ -92,8 +93,11 @@ namespace Scripting
                         // because the hogging lookup below refills Mwv.
                         Mwv = Mwv * fm_buc / fm;
                     }
-                    waveBendingShearBuckling.SeaSagBuck = Mwv.ToString(sFmt);
-                    waveBendingShearBuckling.SeaSagBuckfm = fm_buc.ToString(sFmt2);
+                    if (sagFound)
+                    {
+                        waveBendingShearBuckling.SeaSagBuck = Mwv.ToString(sFmt);
+                        waveBendingShearBuckling.SeaSagBuckfm = fm_buc.ToString(sFmt2);
+                    }
                     // The user curve is read only for offshore units, and it reuses the same
                     // fm/fm_buc pair as the rule value. If that lookup fails, the user cells stay
                     // "NA".
@@ -118,7 +122,8 @@ namespace Scripting
             // set on both rows.
             waveBendingShearBuckling.SeaHogBuck = "NA";
             waveBendingShearBucklingUser.SeaHogBuck = "NA";
-            if (UtilityMethods.GetRuleOrUserMomOrShearAtPos(Ship.CsisShip, bendOrShear, StillOrWave, loadCond, hogOrSag, RuleOrUser, XPositionInmm / 1000.0, ref Mwv))
+            bool hogFound = UtilityMethods.GetRuleOrUserMomOrShearAtPos(Ship.CsisShip, bendOrShear, StillOrWave, loadCond, hogOrSag, RuleOrUser, XPositionInmm / 1000.0, ref Mwv);
+            if (hogFound)
             {
                 waveBendingShearBuckling.SeaHogBuck = Mwv.ToString(sFmt);
             }
@@ -134,8 +139,11 @@ namespace Scripting
                     {
                         Mwv = Mwv * fm_buc / fm;
                     }
-                    waveBendingShearBuckling.SeaHogBuck = Mwv.ToString(sFmt);
-                    waveBendingShearBuckling.SeaHogBuckfm = fm_buc.ToString(sFmt2);
+                    if (hogFound)
+                    {
+                        waveBendingShearBuckling.SeaHogBuck = Mwv.ToString(sFmt);
+                        waveBendingShearBuckling.SeaHogBuckfm = fm_buc.ToString(sFmt2);
+                    }
                     RuleOrUser = "User";
                     if (Ship.ApplicableRules.IsOBBEBEX_Offshore &&
                         UtilityMethods.GetRuleOrUserMomOrShearAtPos(Ship.CsisShip, bendOrShear, StillOrWave, loadCond, hogOrSag, RuleOrUser, XPositionInmm / 1000.0, ref Mwv))
@@ -264,7 +272,8 @@ namespace Scripting
             // curve, and the other selectors are unchanged.
             waveBendingShearBuckling.SeaHogShearNegBuck = "NA"; waveBendingShearBuckling.SeaSagShearNegBuck = "NA";
             waveBendingShearBucklingUser.SeaHogShearNegBuck = "NA"; waveBendingShearBucklingUser.SeaSagShearNegBuck = "NA";
-            if (UtilityMethods.GetRuleOrUserMomOrShearAtPos(Ship.CsisShip, bendOrShear, StillOrWave, loadCond, hogOrSag, RuleOrUser, XPositionInmm / 1000.0, ref Qwv))
+            bool negFound = UtilityMethods.GetRuleOrUserMomOrShearAtPos(Ship.CsisShip, bendOrShear, StillOrWave, loadCond, hogOrSag, RuleOrUser, XPositionInmm / 1000.0, ref Qwv);
+            if (negFound)
             {
                 waveBendingShearBuckling.SeaHogShearNegBuck = Qwv.ToString(sFmt);
                 waveBendingShearBuckling.SeaSagShearNegBuck = Qwv.ToString(sFmt);
@@ -294,8 +303,11 @@ namespace Scripting
                     {
                         Qwv2 = Qwv;
                     }
-                    waveBendingShearBuckling.SeaHogShearNegBuck = Qwv2.ToString(sFmt);
-                    waveBendingShearBuckling.SeaHogShearNegBuckfq = fq_buc.ToString(sFmt2);
+                    if (negFound)
+                    {
+                        waveBendingShearBuckling.SeaHogShearNegBuck = Qwv2.ToString(sFmt);
+                        waveBendingShearBuckling.SeaHogShearNegBuckfq = fq_buc.ToString(sFmt2);
+                    }
                     RuleOrUser = "User";
                     if (Ship.ApplicableRules.IsOBBEBEX_Offshore &&
                         UtilityMethods.GetRuleOrUserMomOrShearAtPos(Ship.CsisShip, bendOrShear, StillOrWave, loadCond, hogOrSag, RuleOrUser, XPositionInmm / 1000.0, ref QwvUser))
@@ -324,8 +336,11 @@ namespace Scripting
                     {
                         Qwv2 = Qwv;
                     }
-                    waveBendingShearBuckling.SeaSagShearNegBuck = Qwv2.ToString(sFmt);
-                    waveBendingShearBuckling.SeaSagShearNegBuckfq = fq_buc.ToString(sFmt2);
+                    if (negFound)
+                    {
+                        waveBendingShearBuckling.SeaSagShearNegBuck = Qwv2.ToString(sFmt);
+                        waveBendingShearBuckling.SeaSagShearNegBuckfq = fq_buc.ToString(sFmt2);
+                    }
                     RuleOrUser = "User";
                     if (Ship.ApplicableRules.IsOBBEBEX_Offshore &&
                         UtilityMethods.GetRuleOrUserMomOrShearAtPos(Ship.CsisShip, bendOrShear, StillOrWave, loadCond, hogOrSag, RuleOrUser, XPositionInmm / 1000.0, ref QwvUser))
