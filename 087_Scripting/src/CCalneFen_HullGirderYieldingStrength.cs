@@ -237,7 +237,9 @@ namespace Scripting {
                 y_deckCorner = Ship.MainDimensions.B / 2;
                 z_deckCorner = Ship.MainDimensions.D;
             }
-            // Calculate and assign values
+            // Calculate and assign values. Without a prescriptive cross-section, V_D and z_VD keep their current values.
+            if (prCrossSection == null)
+                return true;
             Rules.EquivalentDeckLine((double)Ship.MainDimensions.B, y, z, y_deckCorner, z_deckCorner, prCrossSection.Zn, out V_D);
             // z_VD turns V_D from a distance above the neutral axis into a height above the
             // baseline by adding Zn. For example, V_D = 8.0 m with Zn = 7.5 m gives z_VD = 15.5 m.
