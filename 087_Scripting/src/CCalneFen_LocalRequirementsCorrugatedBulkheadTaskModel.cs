@@ -615,7 +615,7 @@ namespace Scripting
             double Z_req_net = default(double);
             double Z_rel = default(double);
             double fbdg = default(double);
-            double z_check_point = default(double);
+            double z_check_point = zSectionModulusInmm;
             bool hasPermissibleLoadLimits = default(bool);
             GALDALOR.ShipRules.Common.IRuleService ruleServiceInterface = null;
             int ruleEdition = default(int);
