@@ -283,9 +283,9 @@ namespace Scripting
             resultsSY.Z_min_net = Zmin;
             b_eff_ye = 0;
             // WebSpacing is divided by 1000 but Spacing is not, so the two arguments are passed in
-            // different units. AttacedPlating is dereferenced here without the null check used in
+            // different units. With no attached plating a net thickness of 0 is used, as in
             // Get_d_shr.
-            Rules.b_eff_ye_OK(true, prStiffener.WebSpacing / 1000, prStiffener.Spacing, prStiffener.AttacedPlating.NetThickness, out b_eff_ye);
+            Rules.b_eff_ye_OK(true, prStiffener.WebSpacing / 1000, prStiffener.Spacing, prStiffener.AttacedPlating?.NetThickness ?? 0, out b_eff_ye);
             // The effective width is written back onto the stiffener itself, not onto resultsSY.
             prStiffener.PlateEffectiveWidth = b_eff_ye;
             return true;
