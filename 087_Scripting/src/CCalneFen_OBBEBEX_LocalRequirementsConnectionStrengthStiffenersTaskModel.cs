@@ -113,12 +113,14 @@ namespace Scripting
             weldingCSResult.Loadtype = CSData.Loadtype;
             weldingCSResult.DesignLoadSet = designLoadSet;
             // Welding geometry is copied unchanged from the stiffener's welding definition.
-            weldingCSResult.F = prStiffener.Stiffener.Welding.F;
-            weldingCSResult.Lw = prStiffener.Stiffener.Welding.Lw;
-            weldingCSResult.S_ctr = prStiffener.Stiffener.Welding.S_ctr;
-            weldingCSResult.L_weld = prStiffener.Stiffener.Welding.L_weld;
-            weldingCSResult.t_gap = prStiffener.Stiffener.Welding.T_gap;
-            weldingCSResult.WeldingType = prStiffener.Stiffener.Welding.WeldingType;
+            if ((prStiffener.Stiffener.Welding != null) ) {
+                weldingCSResult.F = prStiffener.Stiffener.Welding.F;
+                weldingCSResult.Lw = prStiffener.Stiffener.Welding.Lw;
+                weldingCSResult.S_ctr = prStiffener.Stiffener.Welding.S_ctr;
+                weldingCSResult.L_weld = prStiffener.Stiffener.Welding.L_weld;
+                weldingCSResult.t_gap = prStiffener.Stiffener.Welding.T_gap;
+                weldingCSResult.WeldingType = prStiffener.Stiffener.Welding.WeldingType;
+            }
             return true;
         }
         /// <summary>
@@ -149,18 +151,18 @@ namespace Scripting
             // Each actual leg length is written only when its matching bracket yield value is
             // positive or its slot position flag is set. Otherwise the value already in
             // weldingCSResult is left as it was.
-            if ((EndConnection.Yield_WebStiffTrippingBrkt) > ( 0)) {
+            if ((prStiffener.Stiffener.Welding != null) && (EndConnection.Yield_WebStiffTrippingBrkt) > ( 0)) {
                 weldingCSResult.l_leg_act_webstiff = prStiffener.Stiffener.Welding.L_leg_act_Direct_Aft;
             }
-            if ((EndConnection.Yield_BackingBracket) > ( 0)) {
+            if ((prStiffener.Stiffener.Welding != null) && (EndConnection.Yield_BackingBracket) > ( 0)) {
                 weldingCSResult.l_leg_act_brkt = prStiffener.Stiffener.Welding.L_leg_act_Direct_Aft;
             }
             // Position 1 takes the shear leg length if it has either a connection or a collar
             // plate.
-            if ((Slot.Pos1Conn) || (Slot.Pos1CollarPlate)) {
+            if ((prStiffener.Stiffener.Welding != null) && ((Slot.Pos1Conn) || (Slot.Pos1CollarPlate))) {
                 weldingCSResult.l_leg_act_direct = prStiffener.Stiffener.Welding.L_leg_act_Shear_Aft;
             }
-            if ((Slot.Pos2CollarPlate)) {
+            if ((prStiffener.Stiffener.Welding != null) && (Slot.Pos2CollarPlate)) {
                     weldingCSResult.l_leg_act_lug = prStiffener.Stiffener.Welding.L_leg_act_Shear_Aft;
             }
             return true;
@@ -187,16 +189,16 @@ namespace Scripting
             psmWebAngleToAttachedPlate = prStiffener.Stiffener.PSMWebAngleToAttachedPlateFwd;
             // As on the aft end, each leg length is set only when its bracket or slot condition
             // holds. Otherwise the incoming value is kept.
-            if ((EndConnection.Yield_WebStiffTrippingBrkt) > ( 0)) {
+            if ((prStiffener.Stiffener.Welding != null) && (EndConnection.Yield_WebStiffTrippingBrkt) > ( 0)) {
                 weldingCSResult.l_leg_act_webstiff = prStiffener.Stiffener.Welding.L_leg_act_Direct_Fwd;
             }
-            if ((EndConnection.Yield_BackingBracket) > ( 0)) {
+            if ((prStiffener.Stiffener.Welding != null) && (EndConnection.Yield_BackingBracket) > ( 0)) {
                 weldingCSResult.l_leg_act_brkt = prStiffener.Stiffener.Welding.L_leg_act_Direct_Fwd;
             }
-            if ((Slot.Pos1Conn) || (Slot.Pos1CollarPlate)) {
+            if ((prStiffener.Stiffener.Welding != null) && ((Slot.Pos1Conn) || (Slot.Pos1CollarPlate))) {
                 weldingCSResult.l_leg_act_direct = prStiffener.Stiffener.Welding.L_leg_act_Shear_Fwd;
             }
-            if ((Slot.Pos2CollarPlate)) {
+            if ((prStiffener.Stiffener.Welding != null) && (Slot.Pos2CollarPlate)) {
                     weldingCSResult.l_leg_act_lug = prStiffener.Stiffener.Welding.L_leg_act_Shear_Fwd;
             }
             return true;
