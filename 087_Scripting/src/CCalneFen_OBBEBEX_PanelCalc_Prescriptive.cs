@@ -136,7 +136,7 @@ namespace Scripting
 				// is 0.
 				Call_CCalneFen_OBBEBEX_PanelCalc_PrescriptiveCalculations_190001(ref structurePart, ref Ship, ref HDF5Path, ref ExtendedOutput, ref HSRCommon, ref XPositionInmm, Service);
 				
-				ExtendedOutput = writeToTextFiles;
+				writeToTextFiles = ExtendedOutput;
 				Call_CCalneFen_OBBEBEX_PanelCalc_WriteResultsToHDF5Gross_190001(ref HDF5Path, ref ExtendedOutput, ref XPositionInmm, ref structurePart, ref XPosition, ref Ship, ref writeToTextFiles, Service);
 
 
