@@ -176,13 +176,13 @@ namespace Scripting
             // ENDCOMMENT
             // Calculating the element plate width
 			var empty=Rules.b_eff_ye_OK(true,pcStiffenerSpan.Span/1000.0,pcStiffenerSpan.Spacing
-			                        ,pcStiffenerSpan.AttachedPlating.NetThickness
+			                        ,pcStiffenerSpan.AttachedPlating?.NetThickness ?? 0.0
 			                        ,out b_eff_ye);
 			pcStiffenerSpan.PlateEffectiveWidth=b_eff_ye;
 			
 			// Calculating elastis section modulii 
-            pcStiffenerSpan.PlateNetThickness = pcStiffenerSpan.AttachedPlating.NetThickness;
-		    pcStiffenerSpan.PlateGrossThickness=pcStiffenerSpan.AttachedPlating.GrossThickness;
+            pcStiffenerSpan.PlateNetThickness = pcStiffenerSpan.AttachedPlating?.NetThickness ?? 0.0;
+		    pcStiffenerSpan.PlateGrossThickness=pcStiffenerSpan.AttachedPlating?.GrossThickness ?? 0.0;
 			// Net, "tres" and gross moduli are each stored on the span as the actual values used
 			// for yielding.
 			empty=Rules.NetElasticSectionModulusOfPcStiffener(pcStiffenerSpan,out Z_net);
