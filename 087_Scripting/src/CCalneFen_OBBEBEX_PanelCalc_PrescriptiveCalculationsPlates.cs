@@ -872,7 +872,7 @@ namespace Scripting
 									}
 									// Panels from the NEO model also get a start and end pressure
 									// pair for plotting. startY_l, startZ_l, endY_l and endZ_l
-									// still hold their default of zero when passed in, and each
+									// are taken from the panel's start and end points, and each
 									// list begins empty before its own design load set run.
 									if (pcStructurePart.IsFromNEO)
 									{
@@ -886,6 +886,10 @@ namespace Scripting
 										int iPressure = default(int);
 										EppPressureDataTBHD eppPressureData = null;
 										Prepare_positions2d452463_861f_453b_9d9e_4ffb09543241(ref startDesignLoadSets, ref endDesignLoadSets, Service);
+										startY_l = prEPP.StartPoint_forReportingOnly.Y;
+										startZ_l = prEPP.StartPoint_forReportingOnly.Z;
+										endY_l = prEPP.EndPoint_forReportingOnly.Y;
+										endZ_l = prEPP.EndPoint_forReportingOnly.Z;
 										Ship startShip = null;
 										double startXAPmm = default(double);
 										startShip = Ship;
