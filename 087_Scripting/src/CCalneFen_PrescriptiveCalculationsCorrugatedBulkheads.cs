@@ -186,10 +186,13 @@ iCorrPlate.isWeatherDeckPlating = false;
         iCorrPlate.isLowerPartAdj = false;
         // The lower-part flag applies only when the current compartment holds ballast or sea
         // water. The plate then counts as lower when it lies within 1500 mm above zBtInmm. The
-        // same current-compartment test sets the adjacent flag as well.
+        // adjacent flag is set the same way from the adjacent compartment type.
         if (curCompData.Type == CSRCompartmentTypeEnum.BallastWaterInNormalBallastCondition || curCompData.Type == CSRCompartmentTypeEnum.BallastWaterNotAllPermanentlyTankSite || curCompData.Type == CSRCompartmentTypeEnum.SeaWater)
         {
             iCorrPlate.isLowerPartCur = (zPosInmm < zBtInmm + 1500);
+        }
+        if (adjCompData.Type == CSRCompartmentTypeEnum.BallastWaterInNormalBallastCondition || adjCompData.Type == CSRCompartmentTypeEnum.BallastWaterNotAllPermanentlyTankSite || adjCompData.Type == CSRCompartmentTypeEnum.SeaWater)
+        {
             iCorrPlate.isLowerPartAdj = (zPosInmm < zBtInmm + 1500);
         }
         iCorrPlate.isIB3Notation = (Ship.ApplicableRules.GrabLoadingNotation == GrabLoadingIBxTypes.Types.Grab3);
@@ -252,11 +255,11 @@ return true;
         /// <summary>
         /// Picks the loading condition list for the scenario. Ballast water exchange and flooding
         /// have their own lists, and all other scenarios share the general one. The list is
-        /// replaced by reference, so the Clear acts on whichever list was previously assigned.
+        /// replaced by reference, after first being set to a fresh empty list.
         /// </summary>
         public static bool Set_Loading_Conditions( ref Ship Ship , ref ListDNVRV5LoadingCondition loadingConditionsArray , ref CSRHLoadScenarioEnum loadScenario , IRuleService Service = null )
         {
-loadingConditionsArray.Clear();
+loadingConditionsArray = new ListDNVRV5LoadingCondition();
 if( loadScenario == CSRHLoadScenarioEnum.LoadScenarioBWExchange )
 {
     loadingConditionsArray = Ship.Loads.CalneFen.LoadingConditionsBWExhange;
