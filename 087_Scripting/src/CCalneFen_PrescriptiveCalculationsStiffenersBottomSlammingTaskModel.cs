@@ -245,9 +245,8 @@ namespace Scripting
         public static bool Effective_net_plastic_section_modulus___Z_act_net_(ref PrStiffener prStiffener, ref StiffenerYieldingResults resultsSY, ref double Z_pl_act, ref double Z_pl_gr, IRuleService Service = null)
         {
             // This writes the plating gross thickness onto the stiffener before the modulus calls
-            // read it. Unlike Calculate_misc_factors, there is no null check on AttacedPlating
-            // here.
-            prStiffener.PlateGrossThickness = prStiffener.AttacedPlating.GrossThickness;
+            // read it. As in Calculate_misc_factors, the thickness is 0 without attached plating.
+            prStiffener.PlateGrossThickness = prStiffener.AttacedPlating != null ? prStiffener.AttacedPlating.GrossThickness : 0.0d;
             Rules.EffectiveNetPlacticModulusOfStiffener(prStiffener, out Z_pl_act);
             resultsSY.Z_act_net = Z_pl_act;
             Rules.EffectiveGrossPlacticModulusOfStiffener(prStiffener, out Z_pl_gr);
