@@ -270,9 +270,9 @@ namespace Scripting
 		public static bool Effective_net_plastic_section_modulus___Z_act_net_73006fc9_0b7b_4aa0_8cf5_4517d3b3091a([RefDataContext("Stiffeners")] ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref StiffenerYieldingResults resultsSY, ref double Z_pl_act, ref double Z_pl_gr, GALDALOR.ShipRules.Common.IRuleService Service=null)
 		{
 			// The plate gross thickness is written to the stiffener before the modulus calls,
-			// which read it from the stiffener. This line dereferences AttacedPlating without the
-			// null check used in the misc-factor step.
-			prStiffener.PlateGrossThickness = prStiffener.AttacedPlating.GrossThickness;
+			// which read it from the stiffener. As in the misc-factor step, with no attached
+			// plating the plate thickness is taken as zero.
+			prStiffener.PlateGrossThickness = prStiffener.AttacedPlating != null ? prStiffener.AttacedPlating.GrossThickness : 0;
 			Rules.EffectiveNetPlacticModulusOfStiffener(prStiffener, out Z_pl_act);
 			resultsSY.Z_act_net = Z_pl_act;
 			Rules.EffectiveGrossPlacticModulusOfStiffener(prStiffener, out Z_pl_gr);
