@@ -465,8 +465,8 @@ namespace OcxImport.OcxGeometryConverter
                 ControlPoints3D = SetControlPoints(nurbsConvertibleSurface),
                 UKnotVector = uKnots,
                 VKnotVector = vKnots,
-                UNurbsProperties = SetUvProperties(nurbsConvertibleSurface.USize),
-                VNurbsProperties = SetUvProperties(nurbsConvertibleSurface.VSize),
+                UNurbsProperties = SetUvProperties(nurbsConvertibleSurface.USize, uKnots.Count),
+                VNurbsProperties = SetUvProperties(nurbsConvertibleSurface.VSize, vKnots.Count),
                 FaceBoundaryCurve = ocxSurface.FaceBoundaryCurve,
                 Name = ocxSurface.Name,
                 Id = ocxSurface.Id,
@@ -479,17 +479,17 @@ namespace OcxImport.OcxGeometryConverter
         }
 
         /// <summary>
-        /// Every converted surface is written as an open, degree-1 definition with four knots per
-        /// direction. Only the control point count varies.
+        /// Every converted surface is written as an open definition whose knot count is that of the
+        /// clamped knot vector and whose degree follows from it: size 2 with 4 knots is degree 1.
         /// </summary>
-        private static NurbsProperties SetUvProperties(int size)
+        private static NurbsProperties SetUvProperties(int size, int numberOfKnots)
         {
             return new NurbsProperties()
             {
                 NumberOfControlPoints = size,
-                NumberOfKnots = 4,
+                NumberOfKnots = numberOfKnots,
                 Form = "Open",
-                Degree = 1
+                Degree = numberOfKnots - size - 1
             };
         }
 
