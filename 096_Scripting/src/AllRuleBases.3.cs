@@ -668,14 +668,14 @@ out double P_bf_s)
 				
 			   else if (h_DB <= z_C && z_C <= z_F)
 			   {
-				   // Here water stands above the cargo level. A point below h_DB, or exactly at
-				   // h_DB, falls to the else and returns false, as does a z_C below h_DB. At z =
-				   // z_C both formulas give rho × 9.81 × (z_F − z_C).
+				   // Here water stands above the cargo level. A point below h_DB falls to the
+				   // else and returns false, as does a z_C below h_DB. At z = z_C both formulas
+				   // give rho × 9.81 × (z_F − z_C).
 				   if ( z > z_F )
 					   P_bf_s = 0;
 				   else if ( z_F >= z && z >= z_C )
 					   P_bf_s = rho * 9.81 * (z_F - z);
-				   else if ( z_C > z && z > h_DB )
+				   else if ( z_C > z && z >= h_DB )
 					   P_bf_s = rho * 9.81 * (z_F - z) + ( rho_C - rho * (1 - perm)) * 9.81 * (z_C - z) * K_C_f;
                    else
                        predicate_result_value = false; 
