@@ -1758,10 +1758,8 @@ namespace Scripting
                       P_bf_s = rho*9.81 * (z_F - z);  
                   }
               
-                  else if(z_C > z && z > h_DB)
+                  else if(z_C > z && z >= h_DB)
                   {
-                      // This lower bound is strict (z > h_DB), unlike the branch above it, so z
-                      // equal to h_DB returns false in this layout.
                       P_bf_s = rho*9.81 * (z_F - z) + (rho_C - rho*(1 - perm))*9.81 * (z_C - z) * K_C_f;
                   }
               
