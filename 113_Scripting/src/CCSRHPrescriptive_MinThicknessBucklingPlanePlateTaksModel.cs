@@ -98,9 +98,8 @@ namespace Scripting
                 IBPP.t_p_adj1 = IBPP.t_p;
             if (sameTpAdj2)
                 IBPP.t_p_adj2 = IBPP.t_p;
-            // Shear is rescaled here even when scaleShearStress is false, which differs from the
-            // other thickness setters.
-            IBPP.tau = tau_orig * t_p_orig / IBPP.t_p;
+            if (IBPP.scaleShearStress == true)
+                IBPP.tau = tau_orig * t_p_orig / IBPP.t_p;
             return true;
         }
         public static bool Call_CCSRHPrescriptive_BucklingPlanePlateTaksModel_19000122cd6457_99fa_499d_8b4e_a617c735fbed(ref IBucklingPlanePlate IBPP, ref bool calcOnlyC_x, GALDALOR.ShipRules.Common.IRuleService Service = null)
@@ -169,7 +168,8 @@ namespace Scripting
             fB = fA;
             xA = 0.01;
             IBPP.t_p = xA;
-            IBPP.tau = tau_orig * t_p_orig / IBPP.t_p;
+            if (IBPP.scaleShearStress == true)
+                IBPP.tau = tau_orig * t_p_orig / IBPP.t_p;
             if (sameTpAdj1)
                 IBPP.t_p_adj1 = IBPP.t_p;
             if (sameTpAdj2)
