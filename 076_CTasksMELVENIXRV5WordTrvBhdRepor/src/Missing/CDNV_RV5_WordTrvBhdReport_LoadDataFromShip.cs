@@ -30,9 +30,10 @@ namespace CTasks_MELVENIX_RV5_WordTrvBhdReport.Source
             Compartments = theShip.Compartments.GetDNVRV5Compartments();
             theFrameTable = theShip.FrameTable.FramespaceList();
             Bhds = theShip.Bulkheads.TrvBhds.ListOfTrvBhds();
-            // theFrames must hold at least one entry, or this index throws. The position is
-            // computed but not passed back to the caller.
-            xXPos = theShip.FrameTable.GetPosOfFrameNo(theFrames[0]);
+            // Element 0 is read only when theFrames is not empty. The position is computed but not
+            // passed back to the caller.
+            if (theFrames.Count > 0)
+                xXPos = theShip.FrameTable.GetPosOfFrameNo(theFrames[0]);
 
 
 
