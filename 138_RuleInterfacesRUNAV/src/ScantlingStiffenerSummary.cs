@@ -1191,7 +1191,7 @@ namespace RuleInterfaces.RU_NAV
         [ParameterType("System.Double")]
         [ColumnType("3")]
         [NumberOfDecimals("2")]
-        [TargetColumn("30")]
+        [TargetColumn("53")]
         [ColumnVisible("2")]
         [Description("Required moment of inertia including effective width of attached plating (buckling) [cm4]")]
         public double I_req
