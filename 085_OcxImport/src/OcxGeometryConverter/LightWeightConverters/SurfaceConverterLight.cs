@@ -554,12 +554,12 @@ namespace OcxImport.OcxGeometryConverter.LightWeightConverters
 
                 if (!ocxCurvePoints.ArePointsInPlane(plane))
                 {
-                    foreach (var curvePoint in ocxCurvePoints)
+                    for (var i = 0; i < ocxCurvePoints.Count; i++)
                     {
-                        // Projects a copy of each point. Whether CurvePoints changes depends on
-                        // ProjectPoint and how points are stored.
-                        var point = curvePoint;
+                        // Each projected point is written back into CurvePoints.
+                        var point = ocxCurvePoints[i];
                         projectionCurve.ProjectPoint(ref point, false);
+                        ocxCurvePoints[i] = point;
                     }
                 }
             }
