@@ -171,12 +171,12 @@ public class CSRHPsmAndDeckhouseTaskTests
             ref rlsdef, ref lo, ref loads, ref tank, ref wing, ref pressures, ref section, ref dims, Service(errors));
 
         // web depth 0.14 l_bdg (cross section type 1) = 0.14 * 18, extent 0.2 l_bdg; the loaded tank's static design load set is TK-2,
-        // the wing tank's (no load) "-"; points at y = 10 m (the common boundary), z = 2 + 20 - 2/2 = 21 m and 2 + 3/2 = 3.5 m,
-        // on the wing side 2.5 + 20 - 1 = 21.5 m and 2.5 + 1.5 = 4 m
+        // the wing tank's (no load) "-", so only the tank side is calculated; points at y = 10 m (the common boundary),
+        // z = 2 + 20 - 2/2 = 21 m and 2 + 3/2 = 3.5 m
         Assert.That((frame.WebDepth, frame.Zextent), Is.EqualTo((0.14 * 18, 0.2 * 18)).Within(1e-9));
         Assert.That(pressures.Select(p => (p.LoadSet.Split(", ").Last(), p.X, p.Y, p.Z)), Is.EqualTo(new[]
         {
-            ("TK-2", 100.0, 10000.0, 21000.0), ("TK-2", 100.0, 10000.0, 3500.0), ("-", 100.0, 10000.0, 21500.0), ("-", 100.0, 10000.0, 4000.0),
+            ("TK-2", 100.0, 10000.0, 21000.0), ("TK-2", 100.0, 10000.0, 3500.0),
         }));
         Assert.That(errors.Entries, Is.Empty);
     }
