@@ -86,6 +86,19 @@ public class BdfUpdaterTests
     }
 
     [Test]
+    public void BuildBdfWithLoadsFromFem_ALoadCaseWithoutLoadsGetsNoSubcase()
+    {
+        var empty = Line("TDLOAD", "4.0", "8.0", "104.0", "0.0") + "\n        EMPTY\n";
+        File.WriteAllText(Path.Combine(_dir, "hold.fem"), Fem.Replace(Line("GNODE", "104.0"), empty + Line("GNODE", "104.0")));
+
+        var model = BdfUpdater.BuildBdfWithLoadsFromFem(Path.Combine(_dir, "hold.bdf"), Path.Combine(_dir, "hold.fem"));
+
+        var requested = model.CaseControl.Subcases.SelectMany(s => s.Entries.OfType<MELVENIX.ExtFem.Bdf.Header.CaseControl.Load>()).Select(l => l.N);
+        Assert.That(requested, Is.EqualTo(new[] { 7 }));
+        Assert.That(model.BulkData.Cards.OfType<MELVENIX.ExtFem.Bdf.Cards.Load>().Select(l => l.Sid), Is.EqualTo(new[] { 7 }));
+    }
+
+    [Test]
     public void BuildBdfWithLoadsFromFem_RefusesDecksWithTwoConstraintSets()
     {
         File.WriteAllText(Path.Combine(_dir, "hold.bdf"), Deck.Replace("SUBCASE 2\n   SUBTITLE = constraints only\n   SPC = 1", "SUBCASE 2\n   SPC = 2"));

@@ -73,6 +73,19 @@ public class CSRHPsmAndDeckhouseTaskTests
     }
 
     [Test]
+    public void InterpolateBreadthOfHull_AtTheDeckCornerHeightTakesItsBreadth()
+    {
+        var errors = new RuleErrorList();
+        double z = 18, breadth = 0;
+        var section = Section();
+
+        CPSMrequirements_InterpolateBreadthOfHull.RunLinkCompiled(ref z, ref section, ref breadth, Service(errors));
+
+        Assert.That(breadth, Is.EqualTo(32000.0));
+        Assert.That(errors.Entries, Is.Empty);
+    }
+
+    [Test]
     public void DeckHouseBulkheadPressure_OffTheBulkheadsTheMinimumGoverns()
     {
         var ship = new Ship();
