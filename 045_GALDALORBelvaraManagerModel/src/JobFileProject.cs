@@ -328,14 +328,20 @@ namespace GALDALOR.Belvara.Manager.Model
         public void CleanFileGroup(string path, string[] extensions)
         {
             // The prefix match requires a separator, so "Step1" does not clean "Step10" groups.
-            List<BelvaraFileGroup> startsWith = Enumerable.ToList(Enumerable.Where(FileGroups, (BelvaraFileGroup fg) => fg.Path.Equals(path, StringComparison.OrdinalIgnoreCase) || fg.Path.StartsWith(path + "\\", StringComparison.OrdinalIgnoreCase)));
+            List<BelvaraFileGroup> startsWith = Enumerable.ToList(Enumerable.Where(FileGroups, (BelvaraFileGroup fg) => IsPathOrBelow(fg.Path, path)));
             CleanGroups(startsWith, extensions);
+        }
+
+        /// <summary>True for the path itself and for paths below it, compared without case.</summary>
+        private static bool IsPathOrBelow(string groupPath, string path)
+        {
+            return groupPath.Equals(path, StringComparison.OrdinalIgnoreCase) || groupPath.StartsWith(path + "\\", StringComparison.OrdinalIgnoreCase);
         }
 
         [LogAllMethodsAspect(NamespaceFilter = "GALDALOR.Belvara.Manager.Model", ApplyToStateMachine = false)]
         public void DeleteFileGroup(string path)
         {
-            List<BelvaraFileGroup> startsWith = Enumerable.ToList(Enumerable.Where(FileGroups, (BelvaraFileGroup fg) => fg.Path.Equals(path, StringComparison.OrdinalIgnoreCase) || fg.Path.StartsWith(path + "\\", StringComparison.OrdinalIgnoreCase)));
+            List<BelvaraFileGroup> startsWith = Enumerable.ToList(Enumerable.Where(FileGroups, (BelvaraFileGroup fg) => IsPathOrBelow(fg.Path, path)));
             DeleteGroups(startsWith);
         }
 
