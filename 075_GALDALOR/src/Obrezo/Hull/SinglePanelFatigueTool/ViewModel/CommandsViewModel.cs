@@ -24,7 +24,6 @@ public class CommandsViewModel : ViewModelBase
     protected RelayCommand? _saveAsCommand;
     protected RelayCommand? _showAboutWindowCommand;
     protected RelayCommand? _showConsoleCommand;
-    private bool _lastSaveSucceeded;
 
     public CommandsViewModel()
     {
@@ -203,9 +202,9 @@ public class CommandsViewModel : ViewModelBase
     ///     Save the content of the viewer in the current file
     /// </summary>
     /// <param name="parameter">It's not needed</param>
-    public void Save(object? parameter = null)
+    /// <returns>Whether the file was written.</returns>
+    public bool Save(object? parameter = null)
     {
-        _lastSaveSucceeded = false;
         if (MainVM != null)
         {
             try
@@ -213,7 +212,7 @@ public class CommandsViewModel : ViewModelBase
                 if (string.IsNullOrWhiteSpace(MainVM.Model.FilePath) == false)
                 {
                     MainVM.WriteXml(MainVM.Model.FilePath);
-                    _lastSaveSucceeded = true;
+                    return true;
                 }
             }
             catch (Exception ex)
@@ -223,6 +222,7 @@ public class CommandsViewModel : ViewModelBase
                   MessageBoxButton.OK, MessageBoxImage.Error);
             }
         }
+        return false;
     }
 
 
@@ -277,9 +277,9 @@ public class CommandsViewModel : ViewModelBase
     /// Show an SaveFileDialog to retrieve the path where to save the file
     /// </summary>
     /// <param name="parameter">If it's a string its value is the new path</param>
-    public void SaveAs(object? parameter = null)
+    /// <returns>Whether the file was written.</returns>
+    public bool SaveAs(object? parameter = null)
     {
-        _lastSaveSucceeded = false;
         string? filename = parameter as string;
 
         if (string.IsNullOrWhiteSpace(filename))
@@ -301,17 +301,16 @@ public class CommandsViewModel : ViewModelBase
             }
             else
             {
-                return;
+                return false;
             }
         }
 
         try
         {
             MainVM.WriteXml(filename);
-            _lastSaveSucceeded = true;
             // Only the title is refreshed here. No change flag is cleared.
             OnPropertyChanged(nameof(Title));
-
+            return true;
         }
         catch (Exception ex)
         {
@@ -319,6 +318,7 @@ public class CommandsViewModel : ViewModelBase
             MessageBox.Show("Fail to save file as " + filename + ".\n" + ex.Message, "Save as",
               MessageBoxButton.OK, MessageBoxImage.Error);
         }
+        return false;
     }
 
     #endregion
@@ -456,13 +456,12 @@ public class CommandsViewModel : ViewModelBase
                     {
                         // Save As is used when there is no path. If the user then cancels the
                         // dialog, this returns false and the caller stops.
-                        SaveAs(null);
+                        return SaveAs(null);
                     }
                     else
                     {
-                        Save(null);
+                        return Save(null);
                     }
-                    return _lastSaveSucceeded;
                 case MessageBoxResult.Cancel:
                 // Any result other than Yes or No counts as Cancel.
                 default:
