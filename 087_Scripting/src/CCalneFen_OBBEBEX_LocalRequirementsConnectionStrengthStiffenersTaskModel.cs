@@ -151,19 +151,21 @@ namespace Scripting
             // Each actual leg length is written only when its matching bracket yield value is
             // positive or its slot position flag is set. Otherwise the value already in
             // weldingCSResult is left as it was.
-            if ((prStiffener.Stiffener.Welding != null) && (EndConnection.Yield_WebStiffTrippingBrkt) > ( 0)) {
-                weldingCSResult.l_leg_act_webstiff = prStiffener.Stiffener.Welding.L_leg_act_Direct_Aft;
-            }
-            if ((prStiffener.Stiffener.Welding != null) && (EndConnection.Yield_BackingBracket) > ( 0)) {
-                weldingCSResult.l_leg_act_brkt = prStiffener.Stiffener.Welding.L_leg_act_Direct_Aft;
-            }
-            // Position 1 takes the shear leg length if it has either a connection or a collar
-            // plate.
-            if ((prStiffener.Stiffener.Welding != null) && ((Slot.Pos1Conn) || (Slot.Pos1CollarPlate))) {
-                weldingCSResult.l_leg_act_direct = prStiffener.Stiffener.Welding.L_leg_act_Shear_Aft;
-            }
-            if ((prStiffener.Stiffener.Welding != null) && (Slot.Pos2CollarPlate)) {
-                    weldingCSResult.l_leg_act_lug = prStiffener.Stiffener.Welding.L_leg_act_Shear_Aft;
+            if ((prStiffener.Stiffener.Welding != null) ) {
+                if ((EndConnection.Yield_WebStiffTrippingBrkt) > ( 0)) {
+                    weldingCSResult.l_leg_act_webstiff = prStiffener.Stiffener.Welding.L_leg_act_Direct_Aft;
+                }
+                if ((EndConnection.Yield_BackingBracket) > ( 0)) {
+                    weldingCSResult.l_leg_act_brkt = prStiffener.Stiffener.Welding.L_leg_act_Direct_Aft;
+                }
+                // Position 1 takes the shear leg length if it has either a connection or a collar
+                // plate.
+                if ((Slot.Pos1Conn) || (Slot.Pos1CollarPlate)) {
+                    weldingCSResult.l_leg_act_direct = prStiffener.Stiffener.Welding.L_leg_act_Shear_Aft;
+                }
+                if ((Slot.Pos2CollarPlate)) {
+                        weldingCSResult.l_leg_act_lug = prStiffener.Stiffener.Welding.L_leg_act_Shear_Aft;
+                }
             }
             return true;
         }
@@ -189,17 +191,19 @@ namespace Scripting
             psmWebAngleToAttachedPlate = prStiffener.Stiffener.PSMWebAngleToAttachedPlateFwd;
             // As on the aft end, each leg length is set only when its bracket or slot condition
             // holds. Otherwise the incoming value is kept.
-            if ((prStiffener.Stiffener.Welding != null) && (EndConnection.Yield_WebStiffTrippingBrkt) > ( 0)) {
-                weldingCSResult.l_leg_act_webstiff = prStiffener.Stiffener.Welding.L_leg_act_Direct_Fwd;
-            }
-            if ((prStiffener.Stiffener.Welding != null) && (EndConnection.Yield_BackingBracket) > ( 0)) {
-                weldingCSResult.l_leg_act_brkt = prStiffener.Stiffener.Welding.L_leg_act_Direct_Fwd;
-            }
-            if ((prStiffener.Stiffener.Welding != null) && ((Slot.Pos1Conn) || (Slot.Pos1CollarPlate))) {
-                weldingCSResult.l_leg_act_direct = prStiffener.Stiffener.Welding.L_leg_act_Shear_Fwd;
-            }
-            if ((prStiffener.Stiffener.Welding != null) && (Slot.Pos2CollarPlate)) {
-                    weldingCSResult.l_leg_act_lug = prStiffener.Stiffener.Welding.L_leg_act_Shear_Fwd;
+            if ((prStiffener.Stiffener.Welding != null) ) {
+                if ((EndConnection.Yield_WebStiffTrippingBrkt) > ( 0)) {
+                    weldingCSResult.l_leg_act_webstiff = prStiffener.Stiffener.Welding.L_leg_act_Direct_Fwd;
+                }
+                if ((EndConnection.Yield_BackingBracket) > ( 0)) {
+                    weldingCSResult.l_leg_act_brkt = prStiffener.Stiffener.Welding.L_leg_act_Direct_Fwd;
+                }
+                if ((Slot.Pos1Conn) || (Slot.Pos1CollarPlate)) {
+                    weldingCSResult.l_leg_act_direct = prStiffener.Stiffener.Welding.L_leg_act_Shear_Fwd;
+                }
+                if ((Slot.Pos2CollarPlate)) {
+                        weldingCSResult.l_leg_act_lug = prStiffener.Stiffener.Welding.L_leg_act_Shear_Fwd;
+                }
             }
             return true;
         }
