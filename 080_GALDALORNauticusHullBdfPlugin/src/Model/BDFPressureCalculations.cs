@@ -569,7 +569,7 @@ namespace GALDALOR.Nauticus.Hull.BdfPlugin.Model
                                             foreach (var id in elementIds)
                                             {
                                                 var eleConInfo = femReadWriteHelper.GetConnectionInfo(id);
-                                                var leakages = eleConInfo.node1.Keys.Where(n => Compartments.Leakages(femReadWriteHelper.BDFNodes[n], ds).Count > 0).ToList();
+                                                var leakages = eleConInfo.node1.Keys.Select(n => Compartments.Leakages(femReadWriteHelper.BDFNodes[n], ds)).FirstOrDefault(l => l.Count > 0) ?? new List<Leakage>();
 
                                                 if (leakages.Count > 0)
                                                 {
