@@ -76,7 +76,7 @@ public static bool  Calculate_Hull_Girder_Bending_Stress7bb22ada_8a9e_4814_8a78_
 	sigma_wt_LC = 0;
 	// Buckling stiffeners, and plating that takes no part in girder bending, carry no hull girder
 	// stress.
-	if(prStiffener.AttacedPlating.BendingEfficiency <= 0 || prStiffener.Stiffener.IsBucklingStiffener)
+	if((prStiffener.AttacedPlating != null && prStiffener.AttacedPlating.BendingEfficiency <= 0) || prStiffener.Stiffener.IsBucklingStiffener)
 	    {
 	        sigma_hg = 0.0;
 	    }
@@ -106,7 +106,7 @@ public static bool  Calculate_Hull_Girder_Bending_Stress7bb22ada_8a9e_4814_8a78_
 	        // Bending efficiency is a percentage. Values of 100 or more leave the stress unscaled,
 	        // and zero or below is handled above by forcing zero stress. For example, 80 turns 150
 	        // into 120.
-	        if (prStiffener.AttacedPlating.BendingEfficiency < 100)
+	        if (prStiffener.AttacedPlating != null && prStiffener.AttacedPlating.BendingEfficiency < 100)
 	        {
 	            sigma_hg = sigma_hg * prStiffener.AttacedPlating.BendingEfficiency / 100.0;
 	        }
