@@ -119,9 +119,9 @@ public static bool Calculate_misc_factorsf2a5cfe1_b28e_4c1c_a931_6306b13c26d8(re
 ///ScriptBlock: Effective net plastic section modulus - (Z_act_net)
 ///</summary>
 public static bool Effective_net_plastic_section_modulus___Z_act_net_0fddc86d_6ac9_493d_b24b_9db9f8e102b3(ref OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan, ref RuleInterfaces.MELVENIX_RV5.StiffenerYieldingResults resultsSY, ref double Z_pl_act, ref double Z_pl_gr, IRuleService Service = null) {
-    // AttachedPlating is dereferenced without a null check, unlike in Calculate_misc_factors. The
-    // gross plate thickness has to be set on the span before the modulus rules read it.
-    pcStiffenerSpan.PlateGrossThickness = pcStiffenerSpan.AttachedPlating.GrossThickness;
+    // AttachedPlating may be null, as in Calculate_misc_factors, and then the plate thickness is
+    // taken as 0. The gross plate thickness has to be set on the span before the modulus rules read it.
+    pcStiffenerSpan.PlateGrossThickness = pcStiffenerSpan.AttachedPlating != null ? pcStiffenerSpan.AttachedPlating.GrossThickness : 0.0;
     Rules.EffectiveNetPlacticModulusOfTrvStiffener(pcStiffenerSpan, out Z_pl_act);
     resultsSY.Z_act_net = Z_pl_act;
     Rules.EffectiveGrossPlacticModulusOfTrvStiffener(pcStiffenerSpan, out Z_pl_gr);
