@@ -121,8 +121,8 @@ namespace Scripting
                     z_N: z_N,
                     M_wh_LC: C_ht * M_wh_LC, // MELVENIX RV5 2022 [6 5 3.3] the horizontal hull girder bending moment shall be multiplied by a factor C_ht
                     I_z: I_z,
-                    z: pcStiffenerSpan.PcLCP.pcPosition.Y / 1000.0,
-                    x: pcStiffenerSpan.PcLCP.pcPosition.Z / 1000.0,
+                    z: pcStiffenerSpan.PcLCP.pcPosition.Z / 1000.0,
+                    x: pcStiffenerSpan.PcLCP.pcPosition.Y / 1000.0,
                     sigma_hg: out sigma_hg);
 
                 // Dynamic load cases get both the static and the wave warping stress. Static cases
