@@ -1335,11 +1335,11 @@ namespace Scripting
                         // SubActivity Call_CCalneFen_WriteResultsToHDF5TaskModelGross starts
                         string __tempObj6 = XPosition;
                         Ship __tempObj7 = Ship;
-                        bool __tempObj8 = ExtendedOutput;
+                        bool __tempObj8 = WriteToTextFile;
                         Call_CCalneFen_WriteResultsToHDF5TaskModelGross_190001(ref crossSection, ref HDF5Path, ref AllowStiffenerGrouping, ref ExtendedOutput, ref XPositionInmm, ref __tempObj6, ref __tempObj8, ref __tempObj7, Service);
                         XPosition = __tempObj6;
                         Ship = __tempObj7;
-                        ExtendedOutput = __tempObj8;
+                        WriteToTextFile = __tempObj8;
                         // SubActivity Call_CCalneFen_WriteResultsToHDF5TaskModelGross ends
                     } // withscope
             } // if 
@@ -1350,11 +1350,11 @@ namespace Scripting
                         // SubActivity Call_CCalneFen_WriteResultsToHDF5TaskModel starts
                         string __tempObj6 = XPosition;
                         Ship __tempObj7 = Ship;
-                        bool __tempObj8 = ExtendedOutput;
+                        bool __tempObj8 = WriteToTextFile;
                         Call_CCalneFen_WriteResultsToHDF5TaskModel_190001(ref crossSection, ref HDF5Path, ref ExtendedOutput, ref XPositionInmm, ref __tempObj8, ref __tempObj6, ref __tempObj7, Service);
                         XPosition = __tempObj6;
                         Ship = __tempObj7;
-                        ExtendedOutput = __tempObj8;
+                        WriteToTextFile = __tempObj8;
                         // SubActivity Call_CCalneFen_WriteResultsToHDF5TaskModel ends
                     } // withscope
             } // else
