@@ -174,10 +174,10 @@ namespace Scripting
             for (xI = 0; xI < prEPP.BucklingResults.Count; xI += 1) // not foreach, EPPIndex
             {
                 B = (PlateBucklingResults)prEPP.BucklingResults[xI];
-                // Only results tagged with load case "S11A" and a validity other than none or
-                // Valid are copied. Everything else in the EPP's result list, including null
+                // Only results tagged with load case "S11A" and a validity other than none are
+                // copied. Everything else in the EPP's result list, including null
                 // entries, is passed over.
-                if (B != null && B.isValid != EnumPlateBucklingResultValid.none && B.isValid != EnumPlateBucklingResultValid.Valid && B.loadCase == "S11A")
+                if (B != null && B.isValid != EnumPlateBucklingResultValid.none && B.loadCase == "S11A")
                 {
                     xS11AEPPBucklingResultArray.Add(B);
                     bucklingPlate = new PlateBucklingSummary();
@@ -407,6 +407,7 @@ namespace Scripting
                     {
                         MPanel panel = crossSection.Panels[xPanel];
                         Get_prPanel_from_MPanel___Initialize_Result_Arrays(ref xS11ABucklingPlatesAggregated, ref xS11AEPPBucklingPlates, ref xS11AEPPBucklingPlatesAggregated, ref prPanel, ref panel, Service);
+                        xS11AEPPBucklingResultArray.Clear();
                         double xEtaMax = 0;
                         double xEta = 0;
                         string xEPPid = "";
