@@ -430,7 +430,7 @@ namespace Scripting
 			// Whether a sea impact row is added depends on the yielding result of the same
 			// sub-panel. So Get_Yielding_Results_and_corrosion_addition must run first for each
 			// sub-panel.
-			if (xMaxEPPYieldingResult != null)
+			if (xMaxEPPYieldingResult != null && xMaxSeaImpactResult != null)
 			{
 				seaImpactResultsPlatesEPPArray.Add(xMaxSeaImpactResult);
 			}
