@@ -319,9 +319,10 @@ namespace Scripting {
 			IRuleService Service = null
 		)
 		{
+			int firstNew = slendernessResultsStiffenerSpansArray.Count;
 			slendernessResultsStiffenerSpansArray.AddObjectList(pcStiffenerSpan.SlendernessResults);
 			iTem = slendernessResultsStiffenerSpansArray.Count;
-			for (iC = 0; iC < iTem; iC++)
+			for (iC = firstNew; iC < iTem; iC++)
 			{
 				(slendernessResultsStiffenerSpansArray[iC]).PanelScriptID = panel.ScriptId;
 				(slendernessResultsStiffenerSpansArray[iC]).Panel = panel.Name;
@@ -366,6 +367,7 @@ namespace Scripting {
 		{
 			iceClassFrameResultRelZ = pcStiffenerSpan.ResultsContainer.GetMin<IceClassFrameResult>(a => a.RelZ);
 			iceClassFrameResultRelA = pcStiffenerSpan.ResultsContainer.GetMin<IceClassFrameResult>(a => a.RelA);
+			iceClassFrameResult = null;
 			// The governing ice result is the one with the lower of its RelZ and RelA minimums. On
 			// a tie the modulus result wins.
 			if (iceClassFrameResultRelZ != null && iceClassFrameResultRelA != null)
