@@ -199,12 +199,12 @@ namespace Scripting {
                 resultsTwReq.XPos = StiffenerYieldingResult.XPos;
                 resultsTwReq.YPos = StiffenerYieldingResult.YPos;
                 resultsTwReq.ZPos = StiffenerYieldingResult.ZPos;
-                // This row takes the stiffener's MinY/MinZ and MaxY/MaxZ, while the
-                // section-modulus row above takes StartY/StartZ and EndY/EndZ.
-                resultsTwReq.StartY = prTrvStiffener.MinY;
-                resultsTwReq.StartZ = prTrvStiffener.MinZ;
-                resultsTwReq.EndY = prTrvStiffener.MaxY;
-                resultsTwReq.EndZ = prTrvStiffener.MaxZ;
+                // This row takes the stiffener's StartY/StartZ and EndY/EndZ, the same as the
+                // section-modulus row above.
+                resultsTwReq.StartY = prTrvStiffener.StartY;
+                resultsTwReq.StartZ = prTrvStiffener.StartZ;
+                resultsTwReq.EndY = prTrvStiffener.EndY;
+                resultsTwReq.EndZ = prTrvStiffener.EndZ;
                 resultsTwReq.s = StiffenerYieldingResult.s;
 
                 resultsTwReq.Steel = StiffenerYieldingResult.Steel;
