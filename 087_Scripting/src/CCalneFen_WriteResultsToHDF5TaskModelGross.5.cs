@@ -253,12 +253,13 @@ return true;
 public static bool Get_span_slendernessd1f794d8_331e_44b3_b0db_04b3d6e0755a(ref ListStiffenerSlendernessResults slendernessResultsStiffenerSpansArray, 
 		  ref int iTem, ref int iC, ref MPanel panel, ref IPcStiffenerSpan pcStiffenerSpan, IRuleService Service = null)
 {
-// The span's results are appended to the shared list. The loop below then walks the whole list, so
-// entries from earlier calls are re-stamped with this panel and rounded again.
+// The span's results are appended to the shared list. The loop below then walks only the newly
+// appended entries, so entries from earlier calls keep their panel and rounding.
+int iFirst = slendernessResultsStiffenerSpansArray.Count;
 slendernessResultsStiffenerSpansArray.AddObjectList(pcStiffenerSpan.SlendernessResults);
 iTem = slendernessResultsStiffenerSpansArray.Count;
 
-for (iC = 0; iC < iTem; iC++)
+for (iC = iFirst; iC < iTem; iC++)
 {
 	slendernessResultsStiffenerSpansArray[iC].PanelScriptID = panel.ScriptId;
 	slendernessResultsStiffenerSpansArray[iC].Panel = panel.Name;            
@@ -291,6 +292,7 @@ public static bool Get_span_ice_(ref ListIceClassFrameResult iceClassFrameRequir
 		  ref IceClassFrameResult iceClassFrameResultRelA, ref IceClassFrameResult iceClassFrameResultRelZ, IRuleService Service = null)
 {
 // The lower of the two relative ratios governs. On a tie, the section modulus result is chosen.
+iceClassFrameResult = null;
 iceClassFrameResultRelZ = pcStiffenerSpan.ResultsContainer.GetMin<IceClassFrameResult>(a => a.RelZ);
 iceClassFrameResultRelA = pcStiffenerSpan.ResultsContainer.GetMin<IceClassFrameResult>(a => a.RelA);
 if (iceClassFrameResultRelZ != null && iceClassFrameResultRelA != null)
@@ -304,8 +306,7 @@ if (iceClassFrameResultRelZ != null && iceClassFrameResultRelA != null)
 		iceClassFrameResult = iceClassFrameResultRelA;
 	}
 }
-// iceClassFrameResult is not reset here. When the span has no ice results, the value passed in by
-// the caller is stored again.
+// iceClassFrameResult is reset above. When the span has no ice results, nothing is stored.
 if (iceClassFrameResult != null)
 {
 	// Main-frame spans are stored only on the stiffener. They are kept out of the
