@@ -339,8 +339,9 @@ namespace Scripting
             // governs by the highest Z_req.
             iceClassFrameResultRelZ = ((RuleInterfaces.MELVENIX_RV5.IceClassFrameResult)prTrvStiffener.ResultsContainer.GetMin<GALDALOR.BRIX.Rules.RuleInterfaces.MELVENIX_RV5.IceClassFrameResult>((Func<RuleInterfaces.MELVENIX_RV5.IceClassFrameResult,double>)(  a => a.RelZ )));
             iceClassFrameResultRelA = ((RuleInterfaces.MELVENIX_RV5.IceClassFrameResult)prTrvStiffener.ResultsContainer.GetMin<GALDALOR.BRIX.Rules.RuleInterfaces.MELVENIX_RV5.IceClassFrameResult>((Func<RuleInterfaces.MELVENIX_RV5.IceClassFrameResult,double>)(  a => a.RelA )));
-            // If either lookup finds nothing, iceClassFrameResult is not assigned here and keeps
-            // whatever value the caller passed in by ref.
+            // If either lookup finds nothing, iceClassFrameResult stays null and no ice class
+            // entry is written for this stiffener.
+            iceClassFrameResult = null;
             if( iceClassFrameResultRelZ != null && iceClassFrameResultRelA != null )
             {
                 // On a tie the RelZ result is preferred.
