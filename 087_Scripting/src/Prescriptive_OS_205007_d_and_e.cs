@@ -163,6 +163,8 @@ namespace Scripting
                     // addition. For example, 14.0 gross minus 1.5 gives 12.5 net.
                     t_req_net = t_req_gr - prEPP.CorrosionAddition;
                     resultsPY.t_min_net = t_req_net;
+                    netThickness = t_req_net;
+                    b = prEPP.ShortSideLength;
 
                 }
                 else
@@ -185,9 +187,7 @@ namespace Scripting
 
 
                 // The plate result keeps the largest net thickness found over all its EPPs,
-                // together with the b that gave it. Only the else branch assigns netThickness and
-                // b, so an EPP handled by the stringer branch leaves them at the 0.0 they were
-                // given by the caller.
+                // together with the b that gave it. Both branches assign netThickness and b.
                 if (netThickness > plateBerthingImpactResult.t_min_net)
                 {
                     plateBerthingImpactResult.t_min_net = netThickness;
