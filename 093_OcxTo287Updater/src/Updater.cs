@@ -14,6 +14,7 @@ class Updater(List<string> ocxModel)
     {
         var startReferences = new List<int>();
         var endReferences = new List<int>();
+        int? pendingStart = null;
 
         foreach (var (line, index) in OcxModel.Select((line, index) => (line, index)))
         {
@@ -22,11 +23,17 @@ class Updater(List<string> ocxModel)
             // without attributes.
             if (trimmedLine == UnboundedGeometryStartLine)
             {
-                startReferences.Add(index);
+                pendingStart = index;
             }
-            else if (trimmedLine == UnboundedGeometryEndLine)
+            else if (trimmedLine == UnboundedGeometryEndLine && pendingStart.HasValue)
             {
+                startReferences.Add(pendingStart.Value);
                 endReferences.Add(index);
+                pendingStart = null;
+            }
+            else if (trimmedLine == "</ocx:CompartmentFace>")
+            {
+                pendingStart = null;
             }
         }
 
