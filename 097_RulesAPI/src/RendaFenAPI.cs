@@ -13,6 +13,7 @@ using RuleCalculatorModel=GALDALOR.Nauticus.Hull.RuleCalculator.Model;
 using NauticusHullModel=GALDALOR.Nauticus.Hull.Model;
 using System.Linq;
 using GALDALOR.Nauticus.Hull.CsisModel.Enums;
+using System.Globalization;
 using CompAndLoadsDS = GALDALOR.Nauticus.Hull.CsisModel.CompAndLoadsDS;
 
 namespace RulesAPI
@@ -262,14 +263,14 @@ namespace RulesAPI
             geometryAttr.mCompXcog = iCogX;
             geometryAttr.mCompYcog = iCogY;
             geometryAttr.mCompZcog = iCogZ;
-            // Tank types must match exactly, with no case folding. "DRYBULKCARGOHOLD " needs its
-            // trailing space to match. An unknown type returns false after the compartment row and
-            // its COG are already set.
+            // Tank types must match exactly, with no case folding. "DRYBULKCARGOHOLD" is accepted
+            // with or without a trailing space. An unknown type returns false after the compartment
+            // row and its COG are already set.
             if (iTankType == "BALLASTWATERTANK")
             {
                 result.GetCCompAttr.mCSRCompartmentType = 1;
             }
-            else if (iTankType == "DRYBULKCARGOHOLD ")
+            else if (iTankType == "DRYBULKCARGOHOLD" || iTankType == "DRYBULKCARGOHOLD ")
             {
                 result.GetCCompAttr.mCSRCompartmentType = 2;
             }
@@ -420,9 +421,9 @@ namespace RulesAPI
             if (MyCompartment != null)
             {
                 // _loadingConditions is set only when CreateStandardLoadingConditions built new
-                // conditions. Otherwise this loop throws. When several compartments share a name,
+                // conditions. Otherwise the workspace conditions are used. When several compartments share a name,
                 // the last one wins. The method always returns true, even when nothing matched.
-                foreach (CompAndLoadsDS.CLoadCondition lc in _loadingConditions)
+                foreach (CompAndLoadsDS.CLoadCondition lc in _loadingConditions ?? _ship.CompAndLoads.DataSet.CLoadConditionTable.Rows.Cast<CompAndLoadsDS.CLoadCondition>())
                 {
                     CompAndLoadsDS.CCompLoad[] spaceLoads = lc.GetCCompLoadRows();
 
@@ -713,12 +714,12 @@ namespace RulesAPI
                 sw.WriteLine(RCtext02);
 
                 sw.WriteLine("<ReqCalc_Id>{0}</ReqCalc_Id>", "0");
-                sw.WriteLine("<mXPosMM>{0}</mXPosMM>", xPos);
+                sw.WriteLine("<mXPosMM>{0}</mXPosMM>", xPos.ToString(CultureInfo.InvariantCulture));
                 sw.WriteLine("<mXPos>{0}</mXPos>", frameNo);
-                sw.WriteLine("<mY>{0}</mY>", yPos);
-                sw.WriteLine("<mSlope>{0}</mSlope>", slope);
+                sw.WriteLine("<mY>{0}</mY>", yPos.ToString(CultureInfo.InvariantCulture));
+                sw.WriteLine("<mSlope>{0}</mSlope>", slope.ToString(CultureInfo.InvariantCulture));
                 sw.WriteLine("<mAngleStiffener>90</mAngleStiffener>");
-                sw.WriteLine("<mZ>{0}</mZ>", zPos);
+                sw.WriteLine("<mZ>{0}</mZ>", zPos.ToString(CultureInfo.InvariantCulture));
                 sw.WriteLine("<mCanvasTextPlate />");
                 sw.WriteLine("<mComp1OID />");
                 sw.WriteLine("<mComp2OID>{0}</mComp2OID>", getCCompartmentGUID(compartmentName));
@@ -731,9 +732,9 @@ namespace RulesAPI
                 sw.WriteLine("<mGirderLev2>0</mGirderLev2>");
                 sw.WriteLine("<mEdge2>0</mEdge2>");
                 sw.WriteLine("<mTierNumber>0</mTierNumber>");
-                sw.WriteLine("<mEppBreadth>{0}</mEppBreadth>", spacing);
-                sw.WriteLine("<mEppLength>{0}</mEppLength>", unsupportedLength);
-                sw.WriteLine("<mPlateThickness>{0}</mPlateThickness>", tgr);
+                sw.WriteLine("<mEppBreadth>{0}</mEppBreadth>", spacing.ToString(CultureInfo.InvariantCulture));
+                sw.WriteLine("<mEppLength>{0}</mEppLength>", unsupportedLength.ToString(CultureInfo.InvariantCulture));
+                sw.WriteLine("<mPlateThickness>{0}</mPlateThickness>", tgr.ToString(CultureInfo.InvariantCulture));
                 // The plate is always treated as 235 yield, material 1, standard steel, whatever
                 // the actual plate is.
                 sw.WriteLine("<mYield>235</mYield>");
@@ -745,9 +746,9 @@ namespace RulesAPI
                 sw.WriteLine("<mLoadCondition>None</mLoadCondition>");
                 sw.WriteLine("<mShearForceFactor1>0</mShearForceFactor1>");
                 sw.WriteLine("<mShearForceFactor3>0</mShearForceFactor3>");
-                sw.WriteLine("<mStiffSpacing>{0}</mStiffSpacing>", spacing);
-                sw.WriteLine("<mSpanBend>{0}</mSpanBend>", unsupportedLength);
-                sw.WriteLine("<mSpanShear>{0}</mSpanShear>", unsupportedLength);
+                sw.WriteLine("<mStiffSpacing>{0}</mStiffSpacing>", spacing.ToString(CultureInfo.InvariantCulture));
+                sw.WriteLine("<mSpanBend>{0}</mSpanBend>", unsupportedLength.ToString(CultureInfo.InvariantCulture));
+                sw.WriteLine("<mSpanShear>{0}</mSpanShear>", unsupportedLength.ToString(CultureInfo.InvariantCulture));
                 sw.WriteLine("<mStiffDef />");
                 sw.WriteLine("<mIsVerticalPlate>false</mIsVerticalPlate>");
                 sw.WriteLine("<mIsVerticalStiff>false</mIsVerticalStiff>");
@@ -787,7 +788,7 @@ namespace RulesAPI
                     designP = row.IsmResPltDesPrNull() ? 0 : row.mResPltDesPr;
                     govCase = row.IsmResPltDesMaxPNull() ? "unknown" : row.mResPltDesMaxP;
                 }
-                return pressCalc != null;             
+                return oRetCode == 0;             
             }
             return false;
         }
