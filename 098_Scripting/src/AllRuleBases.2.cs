@@ -140,7 +140,7 @@ namespace Scripting
 					// The check passes when the design moment M is at most M_u / gamma_R. For
 					// example, M_u = 1.2e6 kNm and gamma_R = 1.10 * 1.0 = 1.10 give an allowed M
 					// of about 1.091e6 kNm.
-					if (resultCase.M <= resultCase.M_u / gamma_R)
+					if (gamma_R > 0 && resultCase.M <= resultCase.M_u / gamma_R)
 					{
 						resultCase.isOK = "Yes";
 					}
