@@ -409,10 +409,9 @@ public sealed class BdfModel
                 }
             }
         }
-        // A position of -1 never occurs, so this call writes nothing. Comments that came after the
-        // last entry have position equal to Count, and no loop index reaches that value, so they
-        // are not written.
-        EmitCommentsBefore(writer, comments, -1);
+        // Comments that came after the last entry have position equal to Count, so they are
+        // written here, after every entry.
+        EmitCommentsBefore(writer, comments, entries.Count);
     }
 
     private static void EmitCommentsBefore(TextWriter writer, List<(int Position, CommentCard Comment)> comments, int index)
