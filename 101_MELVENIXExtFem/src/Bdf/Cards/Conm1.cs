@@ -21,7 +21,7 @@ public sealed class Conm1 : BdfCard
     {
         ArgumentNullException.ThrowIfNull(tokens);
         // CONM1, EID, G, CID, M11, M21, M31, M41, M51, M61, M22, ..., M66 — 25 fields.
-        if (tokens.Count < 25)
+        if (tokens.Count < 3)
             throw new BdfParseException("CONM1: illegal number of entries.");
 
         Eid = TokenInt(tokens, 1) ?? throw new BdfParseException("CONM1: EID required.");
