@@ -136,6 +136,11 @@ public static class NastranFormat
         if (!truncateOnOverflow)
             return minimalSci;
 
+        // Dropping the E before the signed exponent saves one column and keeps every digit.
+        var compactSci = minimalSci.Replace("E", string.Empty, StringComparison.Ordinal);
+        if (compactSci.Length <= width)
+            return compactSci.PadLeft(width);
+
         // Cutting to the field width can drop exponent digits, so the field no longer holds the
         // value.
         return minimalSci[..width];
