@@ -22,12 +22,12 @@ public sealed class BdfStringBound
 
     public BdfStringBound(IEnumerable<string> allowed)
     {
-        _allowed = new HashSet<string>(allowed, StringComparer.Ordinal);
+        var set = new HashSet<string>(allowed, StringComparer.Ordinal);
+        _allowed = set.Count == 0 ? null : set;
     }
 
-    public BdfStringBound(IEnumerable<string> allowed, string defaultValue)
+    public BdfStringBound(IEnumerable<string> allowed, string defaultValue) : this(allowed)
     {
-        _allowed = new HashSet<string>(allowed, StringComparer.Ordinal);
         _default = defaultValue;
     }
 
