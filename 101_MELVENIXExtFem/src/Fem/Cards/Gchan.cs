@@ -25,8 +25,8 @@ public sealed class Gchan : BeamPropertyCard
     public override void Read(IReadOnlyList<string> fields)
     {
         ArgumentNullException.ThrowIfNull(fields);
-        // Ten fields cover keyword through K; Nloby and Nlobz at 9 and 10 are optional.
-        if (fields.Count < 10)
+        // Nine fields cover keyword through K; Nloby and Nlobz at 9 and 10 are optional.
+        if (fields.Count < 9)
         {
             throw new FemParseException("GCHAN: Illegal number of entries.");
         }
