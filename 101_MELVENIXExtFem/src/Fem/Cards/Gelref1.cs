@@ -55,17 +55,17 @@ public sealed class Gelref1 : FemCard
         // Node values are cleared first so that a second Read on the same instance does not append
         // to the previous record.
         NodeValues.Clear();
-        // Trailing fields are read until the first empty or zero entry, so padding zeros at the
-        // end of the record are not kept as node values.
+        // Trailing fields are all read, empty entries as zero, and the run of empty or zero
+        // entries at the end is dropped, so padding zeros at the end of the record are not kept
+        // as node values.
         for (var index = 13; index < fields.Count; index++)
         {
             var value = TokenLong(fields, index);
-            if (!value.HasValue || value.Value == 0)
-            {
-                break;
-            }
-
-            NodeValues.Add(value.Value);
+            NodeValues.Add(value.GetValueOrDefault());
+        }
+        while (NodeValues.Count > 0 && NodeValues[NodeValues.Count - 1] == 0)
+        {
+            NodeValues.RemoveAt(NodeValues.Count - 1);
         }
     }
 
