@@ -46,10 +46,11 @@ public static class FemFormat
         // Nine decimals plus the exponent; for example 1.5 becomes "1.500000000E+00", which with
         // its sign is 16 characters.
         string sci = abs.ToString("0.000000000E+00", CultureInfo.InvariantCulture);
+        if (sci.Length > FieldWidth - 1) sci = abs.ToString("0.00000000E+00", CultureInfo.InvariantCulture);
         // Converts the capital E in definitions to small letter for writing to file compatibility
         sci = sign + sci.Replace("E", "e");
         if (sci.Length == FieldWidth) return sci;
-        // Exponents with three digits give 17 characters, and the last character is cut to keep
+        // Exponents with three digits are written with eight decimals above, so they also keep
         // 16.
         return sci.Length < FieldWidth ? sci.PadRight(FieldWidth) : sci[..FieldWidth];
     }
