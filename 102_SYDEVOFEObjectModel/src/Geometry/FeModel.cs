@@ -232,9 +232,9 @@ namespace SYDEVO.FE.ObjectModel.Geometry
 				foreach (var xPos in Env.Vessel.WebframePositionsNewGui)
 				{
 					// User positions snap to the nearest node X; two inputs snapping to the same X
-					// make Add throw.
+					// give one frame.
 					var j = Env.FindJClosestToTargetPosition(XPositions, xPos);
-					framesGroupedByPostion.Add(XPositions[j], string.Empty);
+					framesGroupedByPostion[XPositions[j]] = string.Empty;
 				}
 			}
 			// Sorted by X so frames are created from aft to fore.
