@@ -48,17 +48,18 @@ namespace SYDEVO.FE.ObjectModel.Vessel
         public override double CalculateCrossSectionalArea(double x, out Vector3d center, out double length)
         {
             length = 0;
-            // Only the first two nodes are tested. This holds whether the nodes are ordered aft to
+            // Only the first node and the end node are tested. This holds whether the nodes are ordered aft to
             // fore or fore to aft.
-            if ((Nodes[0].Gcoord.X <= x && Nodes[1].Gcoord.X >= x) || (Nodes[0].Gcoord.X >= x && Nodes[1].Gcoord.X <= x))
+            var endNode = Nodes.Count == 3 ? Nodes[2] : Nodes[1];
+            if ((Nodes[0].Gcoord.X <= x && endNode.Gcoord.X >= x) || (Nodes[0].Gcoord.X >= x && endNode.Gcoord.X <= x))
             {
                 if (Math.Abs(x - Nodes[0].Gcoord.X) < Env.Precision)
                 {
                     center = new Vector3d(Nodes[0].Gcoord.X, Nodes[0].Gcoord.Y, Nodes[0].Gcoord.Z);
                 }
-                else if (Math.Abs(x - Nodes[1].Gcoord.X) < Env.Precision)
+                else if (Math.Abs(x - endNode.Gcoord.X) < Env.Precision)
                 {
-                    center = new Vector3d(Nodes[1].Gcoord.X, Nodes[1].Gcoord.Y, Nodes[1].Gcoord.Z);
+                    center = new Vector3d(endNode.Gcoord.X, endNode.Gcoord.Y, endNode.Gcoord.Z);
                 }
                 else
                 {
