@@ -69,7 +69,7 @@ namespace SYDEVO.FE.ObjectModel.Vessel
                 double position;
                 // The invariant culture is used, so a comma decimal separator fails to parse and
                 // throws below.
-                if (double.TryParse(pos, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out position))
+                if (double.TryParse(pos, System.Globalization.NumberStyles.Any & ~System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out position))
                 {
                     // A repeated position throws from Dictionary.Add. Only successfully parsed
                     // entries advance the numbering.
