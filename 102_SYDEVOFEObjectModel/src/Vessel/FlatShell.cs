@@ -121,6 +121,11 @@ namespace SYDEVO.FE.ObjectModel.Vessel
                 // The element counts for shear flow only when its normal is not close to the X
                 // axis. A plate whose normal is near the lengthwise direction cuts across the
                 // section rather than lying along it.
+                if (this.Normal == null)
+                {
+                    _ = this.Area;
+                }
+
                 return Math.Abs(this.Normal.X) < 0.937;
             }
         }
@@ -347,8 +352,8 @@ namespace SYDEVO.FE.ObjectModel.Vessel
         private List<VirtualNode> FindNodesOnEdges(Section section, List<VirtualNode> nodes)
         {
             List<VirtualNode> list = new List<VirtualNode>();
-            Edge[] array = null;
-            // For any other node count the edge array stays null, and the loop below throws.
+            Edge[] array = new Edge[0];
+            // For any other node count the edge array stays empty, so no edge points are found.
             if (base.Nodes.Count == 3 || base.Nodes.Count == 6)
             {
                 Vector3d p = new Vector3d(base.Nodes[0].Gcoord.X, base.Nodes[0].Gcoord.Y, base.Nodes[0].Gcoord.Z);
