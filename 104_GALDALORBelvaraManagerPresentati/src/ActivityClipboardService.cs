@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using GALDALOR.Commons.ObservableModel.Scripting;
 using GALDALOR.Commons.ObservableModel.Serialization;
 using GALDALOR.Commons.ObservableModel.UndoRedo;
@@ -270,7 +271,8 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
                     stringBuilder =
                         stringBuilder.Replace(string.Format(AddActivityFormat, subActivity.Name, subActivity.GetType().Name, oldCompositeActivityName),
                             string.Format(AddActivityFormat, newSubActivityName, subActivity.GetType().Name, newCompositeActivityName));
-                    stringBuilder = stringBuilder.Replace(subActivity.Name + ".", newSubActivityName + ".");
+                    stringBuilder = new StringBuilder(Regex.Replace(stringBuilder.ToString(),
+                        @"(?<![\w@])" + Regex.Escape(subActivity.Name) + @"\.", m => newSubActivityName + "."));
 
                     stringBuilder = ReplaceSubActivityName(subActivity, scriptingService, stringBuilder, newSubActivityName, newSubActivityName);
                 }
