@@ -501,9 +501,8 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
         {
             ActivityHelper.ApplyActionOn<BelvaraActivity>(Activity, belvaraActivity =>
             {
-                // No null check is done here, unlike the can-execute check, so each visited
-                // activity is taken to have a ProgramVersion.
-                if (belvaraActivity.ProgramVersion.Type != VersionType.Default)
+                // Activities without a ProgramVersion are skipped, as in the can-execute check.
+                if (belvaraActivity.ProgramVersion != null && belvaraActivity.ProgramVersion.Type != VersionType.Default)
                 {
                     belvaraActivity.ProgramVersion = new Version(VersionType.Default);
                 }
@@ -519,7 +518,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
         {
             ActivityHelper.ApplyActionOn<BelvaraActivity>(Activity, belvaraActivity =>
             {
-                if (belvaraActivity.ProgramVersion.Type != VersionType.Latest)
+                if (belvaraActivity.ProgramVersion != null && belvaraActivity.ProgramVersion.Type != VersionType.Latest)
                 {
                     belvaraActivity.ProgramVersion = new Version(VersionType.Latest);
                 }
@@ -542,6 +541,9 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
 
             ActivityHelper.ApplyActionOn<BelvaraActivity>(Activity, belvaraActivity =>
             {
+                if (belvaraActivity.ProgramVersion == null)
+                    return;
+
                 if (belvaraActivity.ProgramVersion.Type == VersionType.Latest)
                 {
                     Application latestApplication = applicationService.GetLatestApplication(belvaraActivity.ApplicationName);
