@@ -40,9 +40,9 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
                     {
                         if (FullPath.EndsWith("." + key))
                         {
-                            // The de + ".not" key is not in IconDic, so the lookup below throws
-                            // for excluded non-logical files with a known extension and a path.
-                            de = IsInProject ? key : IsLogical ? (FullPath == "" ? IconFileLogicalMissing : IconFileHidden) : FullPath == "" ? IconFileMissing : de + ".not";
+                            // An excluded non-logical file with a known extension and a path
+                            // gets the hidden icon.
+                            de = IsInProject ? key : IsLogical ? (FullPath == "" ? IconFileLogicalMissing : IconFileHidden) : FullPath == "" ? IconFileMissing : IconFileHidden;
                             break;
                         }
 
