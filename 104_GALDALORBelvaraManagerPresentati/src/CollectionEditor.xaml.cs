@@ -65,6 +65,10 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
 		private IEnumerable<GlobalSuperelementScopeItem> ConvertStringCollectionToItems()
 		{
 			List<GlobalSuperelementScopeItem> items = new List<GlobalSuperelementScopeItem>();
+			if (Items == null)
+			{
+				return items;
+			}
 			foreach (string item in Items)
 			{
 				string[] splits = item.Split(";".ToCharArray(), 2, System.StringSplitOptions.RemoveEmptyEntries);
