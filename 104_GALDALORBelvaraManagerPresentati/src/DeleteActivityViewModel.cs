@@ -36,8 +36,11 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
          // Activities count as sharing when the name differs and the workspace matches ignoring
          // case; the activity itself is excluded by name.
          var sharedWorkspaceActivityNames = job.GetAllActivityProperties(x => x).Where(x => x.Name != activity.Name && x.Workspace.Equals(activity.Workspace, System.StringComparison.OrdinalIgnoreCase)).Select(x => x.Name).ToArray();
-         // This is a plain prefix test, so "C:\Job10" counts as inside "C:\Job1".
-         var outsideMainWorkspace = !activity.Workspace.StartsWith(job.Workspace, System.StringComparison.OrdinalIgnoreCase);
+         // The prefix must end at a folder boundary, so "C:\Job10" does not count as inside "C:\Job1".
+         var outsideMainWorkspace = !(activity.Workspace.StartsWith(job.Workspace, System.StringComparison.OrdinalIgnoreCase)
+            && (activity.Workspace.Length == job.Workspace.Length
+               || job.Workspace.EndsWith("\\") || job.Workspace.EndsWith("/")
+               || activity.Workspace[job.Workspace.Length] == '\\' || activity.Workspace[job.Workspace.Length] == '/'));
 
          bool sharedWorkspace = sharedWorkspaceActivityNames.Any();
          if (sharedWorkspace || outsideMainWorkspace)
