@@ -255,8 +255,8 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
         }
 
         /// <summary>
-        /// Returns true when the content was handed to SaveFile and false when the user cancelled
-        /// save-as. A failed write still returns true, but IsDirty stays set.
+        /// Returns true when the content was written and false when the user cancelled
+        /// save-as. A failed write returns false, and IsDirty stays set.
         /// </summary>
         private bool SaveChanges()
         {
@@ -275,7 +275,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
                     // warning.
                     this.FilePath = this._saveFileDialogService.FileName;
                     this._saveDefaultCallback.Invoke(this.FilePath);
-                    return true;
+                    return !this.IsDirty;
                 }
 
                 return false;
@@ -283,7 +283,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
             else
             {
                 this.SaveFile(this.FilePath, this.Content);
-                return true;
+                return !this.IsDirty;
             }
         }
 
