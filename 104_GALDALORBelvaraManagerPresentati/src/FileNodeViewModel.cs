@@ -114,6 +114,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
             set
             {
                 SetValue(ref _isExpanded, value, () => IsExpanded);
+                RaisePropertyChanged(() => IconPath);
             }
         }
 
