@@ -253,9 +253,10 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
         {
             // The last flag only tells the converter whether a job is open; a null result leaves
             // the previous scripts and list untouched.
-            _resultScripts = _belvaraExplorerScriptConvert.Convert(SourceFile, UseDefaultFileHandling, KeepWorkspaceReferences, _jobManager.CurrentJob != null);
-            if (_resultScripts != null)
+            var converted = _belvaraExplorerScriptConvert.Convert(SourceFile, UseDefaultFileHandling, KeepWorkspaceReferences, _jobManager.CurrentJob != null);
+            if (converted != null)
             {
+                _resultScripts = converted;
                 ScriptFiles.ReplaceRange(_resultScripts.Keys);
                 // First() throws on an empty dictionary, which the catch in OnTranslate turns into
                 // a message box. Selecting the key already loads its text through the
