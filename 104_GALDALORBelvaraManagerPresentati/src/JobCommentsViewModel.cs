@@ -191,12 +191,12 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
                 }
             }
 
-            // With no current job, _job keeps its old value, so a later Submit or Cancel still
-            // targets the previous job.
+            // With no current job, _job is cleared, so a later Submit or Cancel targets no job.
             if (message.NewJob == null)
             {
                 Comments = string.Empty;
                 Editable = false;
+                _job = null;
             }
             else
             {
@@ -221,7 +221,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
             {
                 return;
             }
-            if (obj.Job.Uid != _job.Uid)
+            if (_job == null || obj.Job.Uid != _job.Uid)
                 return;
             Comments = obj.Job.Comments;
         }
