@@ -201,12 +201,17 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
                     try
                     {
                         // Reading t.Result rethrows a scan failure as an AggregateException, which
-                        // is swallowed and leaves the previous list in place.
+                        // clears the list and is reported to the user.
                         _jobItems.ReplaceRange(t.Result);
                         SelectedJobItem = _jobItems.FirstOrDefault();
                     }
-                    catch (AggregateException)
+                    catch (AggregateException ex)
                     {
+                        _jobItems.Clear();
+                        SelectedJobItem = null;
+                        var message = string.Format("Error occurs when loading jobs from '{0}':\r\n\r\n{1}",
+                            RootDirectory, ex.GetBaseException().Message);
+                        _messageBoxService.Show(message, "Load Jobs", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                     finally
                     {
