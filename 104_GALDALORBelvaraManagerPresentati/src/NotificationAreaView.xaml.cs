@@ -16,14 +16,14 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
             var viewModel = args.NewValue as NotificationAreaViewModel;
             if (viewModel != null) {
                 viewModel.RequestShow += () => {
-                    // Show and Hide requests take effect only while this window is active;
-                    // otherwise they are ignored.
-                    if (IsActive) {
+                    // Show and Hide requests take effect only when they change the window's
+                    // visibility; otherwise they are ignored.
+                    if (!IsVisible) {
                         Show();
                     }
                 };
                 viewModel.RequestHide += () => {
-                    if (IsActive) {
+                    if (IsVisible) {
                         Hide();
                     }
                 };
