@@ -132,7 +132,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
             try
             {
                 _jobManager.OpenJob(workflowFile);
-                _eventAggregator.Publish(new RequestCloseApplicationMenuMessage());
+                _eventAggregator?.Publish(new RequestCloseApplicationMenuMessage());
             }
             catch (Exception ex)
             {
