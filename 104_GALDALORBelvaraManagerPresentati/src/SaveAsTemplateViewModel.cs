@@ -134,8 +134,8 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
             if (string.IsNullOrWhiteSpace(NewInstanceName)) error.Add("- New instance name should not be empty.");
 
             // A letter or underscore, then up to 29 word characters, so 30 at most; a null name
-            // makes IsMatch throw.
-            if (!Regex.IsMatch(NewInstanceName, @"^[_a-zA-Z]\w{0,29}$"))
+            // makes IsMatch throw, so this runs only once a name is given.
+            else if (!Regex.IsMatch(NewInstanceName, @"^[_a-zA-Z]\w{0,29}$"))
             {
                 error.Add("- New instance name should only contains alphabets, digits and underscores.");
                 error.Add("- New instance name should not start with digits.");
