@@ -26,6 +26,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
 
         private string _content;
         private bool _isDirty;
+        private bool _saveFailed;
         private IAutoCompletionProvider _autoCompletionProvider;
 
         public ScriptEditorViewModel(LeafActivity activity, ScriptType scriptType, IMessageBoxService messageBoxService, ISaveFileDialogService saveFileDialogService, IAutoCompletionProvider autoCompletionProvider)
@@ -217,6 +218,10 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
                 if (_saveFileDialogService.ShowDialog() == true)
                 {
                     SaveFile(_saveFileDialogService.FileName, _content);
+                    if (_saveFailed)
+                    {
+                        return false;
+                    }
                     if (_scriptType == ScriptType.PreExecuteScript)
                     {
                         _activity.PreExecuteScript = _saveFileDialogService.FileName;
@@ -225,8 +230,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
                     {
                         _activity.PostExecuteScript = _saveFileDialogService.FileName;
                     }
-                    // Only reached when the dialog was accepted; SaveFile reports its own errors
-                    // and does not signal failure, so the flag is cleared even if writing failed.
+                    // Only reached when the dialog was accepted and the file was written.
                     IsDirty = false;
                     return true;
                 }
@@ -235,6 +239,10 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
             }
 
             SaveFile(ScriptFilePath, _content);
+            if (_saveFailed)
+            {
+                return false;
+            }
             IsDirty = false;
             return true;
         }
@@ -246,6 +254,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
 
         private void SaveFile(string fileName, string content)
         {
+            _saveFailed = false;
             try
             {
                 FileInfo fileInfo = new FileInfo(fileName);
@@ -259,8 +268,8 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
             }
             catch (Exception e)
             {
-                // Errors are shown to the user and swallowed, so callers cannot tell a failed save
-                // from a successful one.
+                // Errors are shown to the user and recorded in _saveFailed for the callers.
+                _saveFailed = true;
                 string message = string.Format("Error occurs when saving the changes to '{0}'. \r\n\r\nDetails:\r\n{1}", fileName, e.Message);
                 _messageBoxService.Show(message, "Save changes", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
