@@ -23,11 +23,11 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
             DependencyProperty.Register("TextFontWeight", typeof(FontWeight), typeof(ScriptPicker), new UIPropertyMetadata(FontWeights.Normal));
 
         /// <summary>
-        /// The registered name differs from the ScriptType CLR property, so XAML bindings must go
-        /// through the property wrapper's name only where the framework resolves by CLR name.
+        /// The registered name matches the ScriptType CLR property, so XAML bindings and styles
+        /// resolve it by that name.
         /// </summary>
         public static readonly DependencyProperty ScriptTypeProperty =
-            DependencyProperty.Register("ScriptTypeProperty", typeof(ScriptType), typeof(ScriptPicker), new UIPropertyMetadata(ScriptType.PreExec));
+            DependencyProperty.Register("ScriptType", typeof(ScriptType), typeof(ScriptPicker), new UIPropertyMetadata(ScriptType.PreExec));
 
         public ScriptPicker()
         {
@@ -100,6 +100,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
         {
             var optionsService = ServiceContainer.Current.Resolve<IOptionsService>();
             LeafActivity activity = GetActivity(this);
+            if (activity == null) return;
 
             // A missing activity default input folder falls back to the workspace root from the
             // options.
