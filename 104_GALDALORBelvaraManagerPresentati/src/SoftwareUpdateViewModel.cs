@@ -79,7 +79,13 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
         public BelvaraApplicationUpdate SelectedApplicationUpdate
         {
             get { return _selectedApplicationUpdate; }
-            set { SetValue(ref _selectedApplicationUpdate, value, () => SelectedApplicationUpdate); }
+            set
+            {
+                if (SetValue(ref _selectedApplicationUpdate, value, () => SelectedApplicationUpdate))
+                {
+                    ((DelegateCommand)CopyRowCommand).RaiseCanExecuteChanged();
+                }
+            }
         }
 
         public string LastCheckedTimeMessage
