@@ -27,9 +27,9 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
             if (textBlock != null)
             {
                 textBlock.Inlines.Clear();
-                // A null new value is passed to AddRange as is, after the old inlines have already
-                // been cleared.
-                textBlock.Inlines.AddRange((IEnumerable<Inline>)args.NewValue);
+                // A null new value leaves the inlines cleared.
+                if (args.NewValue != null)
+                    textBlock.Inlines.AddRange((IEnumerable<Inline>)args.NewValue);
             }
 
         }
