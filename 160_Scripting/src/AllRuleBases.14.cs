@@ -179,12 +179,12 @@ namespace Scripting
       bool returnValue = fBeta_OK_Sub1(shipHM, rlsdef, assessment, out fBeta);
       if (!returnValue || defaultExceptions)
       {
-        returnValue = fBeta_OK_Sub2(shipHM, rlsdef, assessment, out fBeta) || returnValue;
+        if (fBeta_OK_Sub2(shipHM, rlsdef, assessment, out var fBeta2)) { fBeta = fBeta2; returnValue = true; }
       }
 
       if (!returnValue || defaultExceptions)
       {
-        returnValue = fBeta_OK_Sub3(shipHM, rlsdef, assessment, out fBeta) || returnValue;
+        if (fBeta_OK_Sub3(shipHM, rlsdef, assessment, out var fBeta3)) { fBeta = fBeta3; returnValue = true; }
       }
 
       return returnValue;
