@@ -76,7 +76,7 @@ namespace GALDALOR.Belvara.Converters.SNS.Console
             {
                 throw new IOException("A problem has been detected while validating path. Please check if it's valid.");
             }
-            if (!Directory.Exists(directoryPath))
+            if (directoryPath.Length > 0 && !Directory.Exists(directoryPath))
             {
                 Directory.CreateDirectory(directoryPath);
             }
