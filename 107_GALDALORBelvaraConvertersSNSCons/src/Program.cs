@@ -88,7 +88,10 @@ namespace GALDALOR.Belvara.Converters.SNS.Console
             }
 
             // If the logger failed to start, logger is null here.
-            LogStatus(logger, exitStats);
+            if (logger != null)
+            {
+                LogStatus(logger, exitStats);
+            }
             logger?.Shutdown();
             return exitStats;
         }
