@@ -322,7 +322,7 @@ namespace Scripting
                             HDF5Group = "panelSummaryPath",
                             HDF5Table = "ConnectionStrengthSummary",
                             ItemArrayName = "sortedConnectionStrengthSummary",
-                            ItemType = "PositionConnectionStrengthSummary",
+                            ItemType = "PositionTrvBhdConnectionStrengthSummary",
                             ReplaceKeyColumnIndex = -1,
                             ReplaceRemoveRows = false,
                             RowCount = -1,
