@@ -464,6 +464,7 @@ requirements = new GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrRequiremen
     bracketResult = bracketResultsList[bracketResultNo];
     if (bracketResult.isOK == "No!")
     {
+      isOK = false;
       PosMainFrame.isOK = "No!";
       PosMainFrame.BracketsAreOK = "No!";
     }
@@ -541,7 +542,7 @@ requirements = new GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrRequiremen
   requirements.AddMaximumRequirement("Buckling - Utilization", PosStiffener.Eta_act, PosStiffener.Eta_all);
   requirements.AddMinimumRequirement("Fatigue", PosStiffener.Tlife, PosStiffener.TdesLife);
   requirements.AddMinimumRequirement("Yielding - Z req", PosMainFrame.Z_net, PosMainFrame.Z_loc_req);
-  requirements.AddMinimumRequirement("Yielding - tw req", PosMainFrame.tw_act_gr, PosStiffener.tw_loc_req);
+  requirements.AddMinimumRequirement("Yielding - tw req", PosMainFrame.tw_act_gr, PosMainFrame.tw_loc_gr);
   requirements.AddMinimumRequirement("Yielding - Ash req", PosMainFrame.Ash_net, PosMainFrame.Ash_loc_req);
   requirements.AddMinimumRequirement("Yielding - I req", PosMainFrame.I_act_loc, PosMainFrame.I_loc_req);
   // Governing_Req is read only after all requirements for the position have been added. It must
