@@ -261,12 +261,12 @@ namespace Scripting
         {
             fatStiffDamageLC = null;
             iDamageLC = 0;
-            // Looks up an existing per-load-condition row by stiffener id and load condition only.
+            // Looks up an existing per-load-condition row by stiffener id, x position and load condition.
             // The two hot spots of one load condition arrive as separate rows and must fill the
             // same entry. The loop stops at the first match.
             while (iDamageLC < PosFatigueDamagePerLCList.Count && fatStiffDamageLC == null)
             {
-                if (PosFatigueDamagePerLCList[iDamageLC].StiffenerScriptID == fatigueLCResult.StiffenerScriptID && PosFatigueDamagePerLCList[iDamageLC].LoadCond == fatigueLCResult.LoadCond)
+                if (PosFatigueDamagePerLCList[iDamageLC].StiffenerScriptID == fatigueLCResult.StiffenerScriptID && PosFatigueDamagePerLCList[iDamageLC].XPos == fatStiff.XPos && PosFatigueDamagePerLCList[iDamageLC].LoadCond == fatigueLCResult.LoadCond)
                 {
                     fatStiffDamageLC = PosFatigueDamagePerLCList[iDamageLC];
                 }
