@@ -88,8 +88,7 @@ namespace OBBEBEX.ShipRules.PanelCalcComponent
         public double LateralDeformationAdditionWeb { get; set; }
 
         /// <summary>
-        /// Replaces the whole profile object but leaves the caches untouched, so results from an
-        /// earlier profile can remain.
+        /// Replaces the whole profile object and resets the cached section properties.
         /// </summary>
         public void SetMStiffenerProperties(int idNo, string russianCode, int stType, double h, double bf, double tw, double tf, double angleWeb)
         {
@@ -102,6 +101,10 @@ namespace OBBEBEX.ShipRules.PanelCalcComponent
             StiffenerProperties.tw = tw;
             StiffenerProperties.tf = tf;
             StiffenerProperties.AngleWeb = angleWeb;
+
+            _nettoStiffProp = null;
+            _grossStiffProp = null;
+            _tresStiffProp = null;
         }
 
         /// <summary>
