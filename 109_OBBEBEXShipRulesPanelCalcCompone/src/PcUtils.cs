@@ -403,13 +403,13 @@ namespace OBBEBEX.ShipRules.PanelCalcComponent
 
 
 		/// <summary>
-		/// This requires level 2 to be neither bulkhead nor deck, the same as the plain platform
-		/// deck check and unlike the other PSM checks.
+		/// This requires level 2 to be anything other than neither bulkhead nor deck, the complement
+		/// of the plain platform deck check, like the other PSM checks.
 		/// </summary>
 		public static bool IsPlattformDeckPSM(MEnumLevel1 _level1Pos, MEnumLevel2 _level2Pos)
 		{
-			return (((_level1Pos == MEnumLevel1.Platform_deck) && (_level2Pos == MEnumLevel2.Neither_bulkhead_nor_deck)) ||
-					  ((_level1Pos == MEnumLevel1.Transverse_Platform_Deck) && (_level2Pos == MEnumLevel2.Neither_bulkhead_nor_deck)));
+			return (((_level1Pos == MEnumLevel1.Platform_deck) && (_level2Pos != MEnumLevel2.Neither_bulkhead_nor_deck)) ||
+					  ((_level1Pos == MEnumLevel1.Transverse_Platform_Deck) && (_level2Pos != MEnumLevel2.Neither_bulkhead_nor_deck)));
 		}
 
 		public static bool IsPlattformDeckInMachinerySpaces(MEnumLevel1 _level1Pos, MEnumLevel2 _level2Pos)
