@@ -255,7 +255,7 @@ namespace CTasks_CSRH_WordTrvBhdReport.Source
         HDF5Group = "slendernessResultsPath",
         HDF5Table = "TransverseStiffeners",
         ItemArrayName = "stiffenerSlendResArr",
-        ItemType = "RuleInterfaces.CSRH.PlateSlendernessResults",
+        ItemType = "RuleInterfaces.CSRH.StiffenerSlendernessResults",
         ReplaceKeyColumnIndex = -1,
         RowCount = -1,
         RowIndexFirst = -1
