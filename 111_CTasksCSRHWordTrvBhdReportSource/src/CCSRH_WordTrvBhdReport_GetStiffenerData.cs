@@ -254,16 +254,22 @@ public class CCSRH_WordTrvBhdReport_GetStiffenerData : TaskDiagramBase
 				}
 				// A run closes when any grouping key changes or when the panel's final stiffener
 				// is reached. Material is compared as formatted text, not as numbers.
-				if (prevStiffProp.Type != stiffProp.Type || prevStiffProp.Dimension != stiffProp.Dimension || prevStiffProp.Material != stiffProp.Material || iStiff == nStiff - 1)
+				bool keyChanged_ = prevStiffProp.Type != stiffProp.Type || prevStiffProp.Dimension != stiffProp.Dimension || prevStiffProp.Material != stiffProp.Material;
+				if (keyChanged_ || iStiff == nStiff - 1)
 				{
-					// On the final stiffener, the open run is extended to it before being
+					// On the final stiffener, a matching open run is extended to it before being
 					// appended.
-					if (iStiff == nStiff - 1)
+					if (iStiff == nStiff - 1 && !keyChanged_)
 					{
 						SetLastId(ref stiffProp, ref prevStiffProp, Service);
 					}
 					AddPrevStiffener(ref stiffenersArray, ref prevStiffProp, Service);
 					SetPrevStiffener(ref stiffProp, ref prevStiffProp, Service);
+					// A final stiffener that differs from the open run gets its own row.
+					if (iStiff == nStiff - 1 && keyChanged_)
+					{
+						AddPrevStiffener(ref stiffenersArray, ref prevStiffProp, Service);
+					}
 				}
 				else
 				{
