@@ -333,13 +333,13 @@ TableHSR_CorrAddTable_IACS_Tablerule_Executed = true;
 					 result=false;
 					}
 				}
-				else if ( (!thePlate.isWithinCorrosionZoneBelowDeck) &&
-						  (!thePlate.isWithinCorrosionZoneBelowDeck) 
+				else if ( ( thisIsaPlate && !thePlate.isWithinCorrosionZoneBelowDeck) ||
+						  ( !thisIsaPlate && !theStiffener.isWithinCorrosionZoneBelowDeck) 
 						   )
 				{
-					// This test reads only the plate's flag, even when thisIsaPlate is false.
-					if ( (!thePlate.isWithinCorrosionZoneBelowDeck) &&
-						  (!thePlate.isWithinCorrosionZoneBelowDeck) 
+					// This test reads the plate's flag for a plate and the stiffener's flag otherwise.
+					if ( ( thisIsaPlate && !thePlate.isWithinCorrosionZoneBelowDeck) ||
+						  ( !thisIsaPlate && !theStiffener.isWithinCorrosionZoneBelowDeck) 
 
 						   )
 					{
