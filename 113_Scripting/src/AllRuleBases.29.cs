@@ -562,7 +562,7 @@ namespace Scripting
 
       // Every term in this chain must succeed before the angle is computed. Order matters only
       // where outputs feed later calls: zG is computed before aX because aX_OK takes zG.
-      ok = xG_OK(shipHM, compData.xCg, out xG) && yG_OK(compData.yCg * 1000, out yG) && zG_OK(compLoad, deckHeightAtCL, compData.zCg * 1000, out zG) && aX_OK(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, zG, out aX) && g_OK(HSRCommon, out g) && CXG_OK(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CXG) && PitchAmplitude_OK(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out theta1) && DegreesToRadians_OK(HSRCommon, theta1, out theta1radian) && pi_OK(HSRCommon, out pi);
+      ok = xG_OK(shipHM, compData.xCg, out xG) && yG_OK(compData.yCg * 1000, out yG) && zG_OK(compLoad, deckHeightAtCL, compData.zCg * 1000, out zG) && aX_OK(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, zG, out aX) && aZ_OK(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, xG, yG, out aZ) && g_OK(HSRCommon, out g) && CXG_OK(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CXG) && PitchAmplitude_OK(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out theta1) && DegreesToRadians_OK(HSRCommon, theta1, out theta1radian) && pi_OK(HSRCommon, out pi);
       if (ok)
       {
         #region True Actions
