@@ -585,11 +585,16 @@ namespace Scripting
 			bool logging = (rts is not null) ? rts.ServiceLevel == RuntimeServiceLevel.Logging : false;
 
 			// Sub1 runs first. Sub2 runs only when Sub1 fails or when exhaustive evaluation is on,
-			// and its outputs then overwrite B2 and hC_CL even if Sub1 succeeded. The result is
+			// and its outputs are used for B2 and hC_CL only when Sub1 failed. The result is
 			// true if either one succeeded.
 			bool result = hC_CL_pfch_OK_Sub1(shipHM, HSRCommon, compData, compLoad, csDimensions, rlsdef, HSRDesignLoads, out B2, out hC_CL);
 
-			if (!result || verbose) result = hC_CL_pfch_OK_Sub2(shipHM, HSRCommon, compData, compLoad, csDimensions, rlsdef, HSRDesignLoads, out B2, out hC_CL) || result;
+			if (!result || verbose)
+			{
+				bool result2 = hC_CL_pfch_OK_Sub2(shipHM, HSRCommon, compData, compLoad, csDimensions, rlsdef, HSRDesignLoads, out Double B2_2, out Double hC_CL_2);
+				if (!result) { B2 = B2_2; hC_CL = hC_CL_2; }
+				result = result2 || result;
+			}
 
 			return result;
 		}
@@ -804,9 +809,9 @@ namespace Scripting
 				{
 					help_1=(Double)(h_DB+h_C);
 					// h_DB cancels, leaving the squared cargo height above h_LS, times half of rho
-					// g K_C_f, times s_C. Unlike p, this value is not clamped, and squaring makes
-					// it positive even when h_LS exceeds h_C.
-					F_bs=(Double)(rho*g*s_C*Pow(help_1-h_DB-h_LS,2.0)/2.0*K_C_f);
+					// g K_C_f, times s_C. Like p, the height is clamped at zero, so the force is
+					// zero when h_LS exceeds h_C.
+					F_bs=(Double)(rho*g*s_C*Pow(Math.Max(help_1-h_DB-h_LS,0.0),2.0)/2.0*K_C_f);
 				}
 				catch(Exception e)
 				{
