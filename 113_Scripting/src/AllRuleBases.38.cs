@@ -354,11 +354,11 @@ namespace Scripting
 				try
 				{
 					
-					// Angles above 180 become negative here, for example 200 becomes -20, which
-					// then falls into the inclined branch below.
-					if (phi_w > 180)
+					// Angles above 90 are mirrored here, for example 120 becomes 60 and 200
+					// becomes 20, which then fall into the inclined branch below.
+					if (phi_w > 90)
 					{
-						phi_w = 180 - phi_w;
+						phi_w = Math.Abs(180 - phi_w);
 					}
 					if (gamma > 1)
 					{
