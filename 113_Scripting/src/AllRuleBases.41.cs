@@ -1083,10 +1083,10 @@ namespace Scripting
 				if (doTrace) _TrueLog();
 				try
 				{
-					// t = 0.0158 * alpha_p * s / Cd * sqrt(P_SL / (Ca * ReH)). For example,
-					// alpha_p = 1, s = 800, P_SL = 500 and ReH = 235 give 0.0158 * 615.4 * 1.459,
-					// which is about 14.2.
-					t_min_net = 0.0158 * alpha_p * s/Cd * System.Math.Sqrt(P_SL / (Ca * ReH));
+					// t = 0.0158 * alpha_p * s * sqrt(P_SL / (Cd * Ca * ReH)). For example,
+					// alpha_p = 1, s = 800, P_SL = 500 and ReH = 235 give 0.0158 * 800 * 1.279,
+					// which is about 16.2.
+					t_min_net = 0.0158 * alpha_p * s * System.Math.Sqrt(P_SL / (Cd * Ca * ReH));
 				}
 				catch (Exception _theException)
 				{
