@@ -62,7 +62,7 @@ namespace Scripting
 					// Sig1 equals SigY. The double division then yields NaN or infinity rather
 					// than throwing, so the catch does not run.
 					denominatorTemp = TauXY / (Sig1 - SigY);
-					fi_deg = Math.Atan(denominatorTemp) * 180 / Math.PI;
+					fi_deg = (TauXY == 0 && SigY > SigX) ? 90 : Math.Atan(denominatorTemp) * 180 / Math.PI;
 				}
 				catch(Exception err)
 				{
@@ -411,9 +411,8 @@ namespace Scripting
 				if (logPredicates) _TrueLog();
 				try
 				{
-					// Only the listed compartment types count as pressure tanks, and EmptySpace is
-					// included. Every other value keeps the false default, because there is no
-					// default branch.
+					// Only the listed compartment types count as pressure tanks. Every other value
+					// keeps the false default, because there is no default branch.
 					switch (compDataType)
 					{
 					case Basis.CSRCompartmentTypeEnum.FuelOil:
@@ -427,7 +426,6 @@ namespace Scripting
 					case Basis.CSRCompartmentTypeEnum.CargoOilTank_F:
 					case Basis.CSRCompartmentTypeEnum.SlopTank_C:
 					case Basis.CSRCompartmentTypeEnum.SlopTank_F:
-					case Basis.CSRCompartmentTypeEnum.EmptySpace:
 						isTankIntendedForPressure = true;
 						break;
 					}
