@@ -152,9 +152,9 @@ namespace Scripting
                     _TrueLog();
                 }
                 // Unlike R_bt, the leading area here is divided by l_ib instead of b_ib. The
-                // bracketed factors use the same ib ratio, with the longitudinal stool values in
+                // bracketed factors use the inverse ib ratio, with the longitudinal stool values in
                 // place of the transverse ones.
-                try { R_bl = A_bl/l_ib*(1+l_ib/b_ib)*(1+b_av_l/h_sl); }
+                try { R_bl = A_bl/l_ib*(1+b_ib/l_ib)*(1+b_av_l/h_sl); }
                 catch (Exception _e){_TrueActionExceptionLog(_e);}
                 
                 
