@@ -59,7 +59,7 @@ namespace Scripting
 						}
 						else if (((IsLoadCaseOSA_1P_OK(rlsdef) || IsLoadCaseOSA_2P_OK(rlsdef)) && posEnum == RuleInterfaces.CSRH.PressureCoefficientPositionEnum.Starboard) || ((IsLoadCaseOSA_1S_OK(rlsdef) || IsLoadCaseOSA_2S_OK(rlsdef)) && posEnum == RuleInterfaces.CSRH.PressureCoefficientPositionEnum.Port))
 						{
-							F = 108.0;
+							F = 1.08;
 						}
 					}
 				}
