@@ -190,7 +190,7 @@ namespace Scripting
             // 0.785398163 is π/4 in radians. With φ = 0 the coefficient is tan²(π/4) = 1, so the
             // head acts as a full hydrostatic load. A larger φ lowers it: φ = 0.6 gives about
             // 0.25.
-            FBF = sC * (rho * g * System.Math.Pow(hC + hDB - zF, 2) / 2 * System.Math.Pow(System.Math.Tan(0.785398163 - angleOfReposeRad / 2), 2)) + sC * ((rhoC * g * (hC + hDB - zF) * System.Math.Pow(System.Math.Tan(0.785398163 - angleOfReposeRad / 2), 2) + pBFLE) / 2 * (zF - hDB - hLS));
+            FBF = sC * (rhoC * g * System.Math.Pow(hC + hDB - zF, 2) / 2 * System.Math.Pow(System.Math.Tan(0.785398163 - angleOfReposeRad / 2), 2)) + sC * ((rhoC * g * (hC + hDB - zF) * System.Math.Pow(System.Math.Tan(0.785398163 - angleOfReposeRad / 2), 2) + pBFLE) / 2 * (zF - hDB - hLS));
           }
           else
           {
