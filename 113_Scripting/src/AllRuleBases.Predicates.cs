@@ -84,6 +84,9 @@ namespace Scripting
                 // Matching starts out assumed. Every path that finds no band or no n3 column
                 // clears it, so the flag left after the if-chain is the match result.
                 executed = true;
+                // The last column covers n3 of 6 and above.
+                if ( n3 > 6 )
+                    n3 = 6;
                 // Each L/s band is open at its lower end and closed at its upper end, so a ratio
                 // exactly on a boundary takes the lower band's values. For example, lONlst = 0.5
                 // with n3 = 4 gives n2 = 2, while 0.5001 falls into the next band and gives 3.
@@ -109,14 +112,14 @@ namespace Scripting
                     }                    
                     else if ( n3 == 6 )
                     {
-                        // Only n3 values 2 through 6 are matched, each by exact equality. A count
-                        // of 7 or more is not treated as the table's "n3>=6" column; it goes to
-                        // the else below and the lookup fails, just as 0, 1 or negative counts do.
+                        // Counts of 7 or more were brought to 6 above, so this branch is the
+                        // table's "n3>=6" column. Counts of 0, 1 or below go to the else below
+                        // and the lookup fails.
                         n2 = 1;
                     }                    
                     else
                     {
-                        // This is the miss path for a valid band with an n3 outside 2..6. n2 keeps
+                        // This is the miss path for a valid band with an n3 below 2. n2 keeps
                         // the 0 set above.
                         executed = false;
                     }
@@ -1068,6 +1071,9 @@ namespace Scripting
                 // The match is presumed until a row or column test fails. The else branches clear
                 // it.
                 executed = true;
+                // The last column covers n3 of 6 and above.
+                if( n3 > 6 )
+                    n3 = 6;
                 // The n2 rows line up with Tbl_n2_202401. For a given n3, each Llp multiplier
                 // equals the lower L/s bound at which that method first returns this n2. For n3 =
                 // 4, n2 first becomes 4 above L/s 0.75, and here Llp = 0.75 * Lst. Changing a band
@@ -1075,7 +1081,7 @@ namespace Scripting
                 // breaks that correspondence.
                 if(  n2 == 1  )
                 {
-                    // Only n2 = 1 takes Llp straight from Bdun, for every n3 from 2 to 6; Lst is
+                    // Only n2 = 1 takes Llp straight from Bdun, for every n3 of 2 or more; Lst is
                     // ignored on this row. All other rows scale Lst.
                     if( n3 == 2 )
                     {
@@ -1132,8 +1138,8 @@ namespace Scripting
                     else
                     if( n3 == 6 )
                     {
-                        // As in the other table, n3 must be exactly 2..6. Any other n3 leaves Llp
-                        // at 0 and makes the method return false, even when n2 is valid.
+                        // As in the other table, n3 of 6 or more uses this column. An n3 below 2
+                        // leaves Llp at 0 and makes the method return false, even when n2 is valid.
                         Llp = Lst*(0.17);
                     }                    
                     else
@@ -1409,7 +1415,7 @@ namespace Scripting
             // The output is logged whether or not a row matched, so a miss appears as Llp = 0.
             if (inputLogging)
                 rts.ExitPredicate(new string[] { "Llp" }, new object[] { Llp });
-            // True means n2 was between 1 and 10 and n3 between 2 and 6. In that case Llp is
+            // True means n2 was between 1 and 10 and n3 was 2 or more. In that case Llp is
             // either Bdun or Lst times that cell's multiplier.
             return result;
         }
