@@ -258,8 +258,8 @@ public partial class AllRuleBases
         #region Base rule body
         HSR_Ch4_Sc5_ExternalPressure_PExposedDeckDistributedLoad_OKLoadCarriedOnExposedDeck_Executed = true;
         // The chain order matters. xG and yG have to be computed before aZ_OK, because they are
-        // passed into it. The method applies only when IsDistributedLoad_OK holds, and a static
-        // pressure that is not positive stops the chain before any coordinates are read.
+        // passed into it. The method applies only when IsDistributedLoad_OK holds, and a negative
+        // static pressure stops the chain before any coordinates are read.
         isTrue = IsDistributedLoad_OK(HSRDesignLoads) && pStaticPressure_OK(HSRDesignLoads, out p_dl_s) && xG_DistributedLoad_OK(shipHM, HSRDesignLoads, out xG) && yG_DistributedLoad_OK(HSRDesignLoads, out yG) && aZ_OK(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, xG, yG, out a_z) && g_OK(HSRCommon, out g) && fBeta_OK(shipHM, rlsdef, assessment, out Fbeta); 
         #endregion
 
@@ -319,9 +319,9 @@ public partial class AllRuleBases
         
         #region Base rule body
         HSR_Ch4_Sc5_ExternalPressure_PStaticPressure_OKStaticPressureForDistributedLoadDefinedByDesigner_Executed = true;
-        // Only a strictly positive designer value passes this gate. A zero or negative value
-        // returns false with pS = 0, so the floor of 10 below is never applied to such values.
-        isTrue = HSRDesignLoads.StaticPressureOfDistributedLoadCarriedOnExposedDeck > 0; 
+        // Only a non-negative designer value passes this gate. A negative value returns false
+        // with pS = 0, while zero is raised to the floor of 10 below.
+        isTrue = HSRDesignLoads.StaticPressureOfDistributedLoadCarriedOnExposedDeck >= 0; 
         #endregion
 
         if (isTrue) {
