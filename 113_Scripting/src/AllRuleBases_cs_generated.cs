@@ -238,6 +238,7 @@ namespace Scripting {
 						pressureData.y0_adj_2 = y0;
 						pressureData.z0_adj_2 = z0;
 						pressureData.fbeta_adj_2 = fbeta;
+						pressureData.rho_l_adj_2 = rho_l;
 					}
 				}catch (Exception ex) {
 					_TrueActionExceptionLog(ex);
