@@ -107,7 +107,7 @@ using OBBEBEX.ShipRules.PanelCalcComponent;
             if (panelShortSide > 0.0)
                 aspectRatioAlpha = panelLongSide / panelShortSide;
 
-            IBST_FEA.alpha = averageStiffenerSpacing;
+            IBST_FEA.alpha = aspectRatioAlpha;
             
             return true;
         }
