@@ -329,7 +329,7 @@ namespace Scripting
 
 			// Any compressive stress forces the interaction check to run, even when the caller
 			// asked for C_x only. The change is also passed back through the ref flag.
-			if (IBPP.sigma_x < 0 || IBPP.sigma_y < 0)
+			if (IBPP.sigma_x > 0 || IBPP.sigma_y > 0)
 			{
 				calcOnlyC_x = false;
 			}

@@ -172,7 +172,7 @@ namespace Scripting
 			IBPP.lambda_c_x = lambda_c_x;
 			IBPP.C_x = C_x;
 			IBPP.C_x_b = C_x;
-			if (IBPP.sigma_x < 0 || IBPP.sigma_y < 0)
+			if (IBPP.sigma_x > 0 || IBPP.sigma_y > 0)
 			{
 				calcOnlyC_x = false;
 			}
