@@ -180,6 +180,7 @@ namespace Scripting
 			ref Double beta_p, ref Double sigma_cy, ref Double tau_c, ref Double gamma_c_3, ref Double sqr_3, 
 			IRuleService Service = null)
         {
+			if (IBPI.sigma_y < 0) return true;
 			sqr_3 = 1 / 
 					(Math.Pow((IBPI.sigma_y * IBPI.S) / sigma_cy, 2 / Math.Pow(beta_p, 0.25)) + 
 					 Math.Pow((Math.Abs(IBPI.tau) * IBPI.S) / tau_c, 2 / Math.Pow(beta_p, 0.25)));
@@ -226,6 +227,7 @@ namespace Scripting
 			ref Double beta_p, ref Double sigma_cx, ref Double tau_c, ref Double gamma_c_2, ref Double sqr_2, 
 			IRuleService Service = null)
         {
+			if (IBPI.sigma_x < 0) return true;
 			sqr_2 = 1 / 
 					(Math.Pow((IBPI.sigma_x * IBPI.S) / sigma_cx, 2 / Math.Pow(beta_p, 0.25)) + 
 					 Math.Pow((Math.Abs(IBPI.tau) * IBPI.S) / tau_c, 2 / Math.Pow(beta_p, 0.25)));
