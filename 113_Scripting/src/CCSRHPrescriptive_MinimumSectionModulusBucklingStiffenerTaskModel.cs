@@ -879,7 +879,7 @@ namespace Scripting
       {
         sigma_x1 = IBST.sigma_x;
         sigma_y1 = IBST.sigma_y;
-        tau_1 = (IBST.tau) * t_p_orig / t_p_cur;
+        tau_1 = (IBST.tau) * IBST.t_p / t_p_cur;
         // Without a matching plate result, the stiffener's own stresses are used with psi_x fixed
         // at 1 and psi_y taken from IBST.psi.
         psi_x1 = 1;
@@ -923,7 +923,7 @@ namespace Scripting
       {
         sigma_x2 = IBST.sigma_x;
         sigma_y2 = IBST.sigma_y;
-        tau_2 = (IBST.tau) * t_p_orig / t_p_cur;
+        tau_2 = (IBST.tau) * IBST.t_p / t_p_cur;
         psi_x2 = 1;
         psi_y2 = IBST.psi;
         S = IBST.S;
@@ -1234,7 +1234,7 @@ namespace Scripting
       {
         sigma_x1 = IBST.sigma_x;
         sigma_y1 = IBST.sigma_y;
-        tau_1 = (IBST.tau) * t_p_orig / t_p_cur;
+        tau_1 = (IBST.tau) * IBST.t_p / t_p_cur;
         psi_x1 = 1;
         psi_y1 = IBST.psi;
         S = IBST.S;
@@ -1276,7 +1276,7 @@ namespace Scripting
       {
         sigma_x2 = IBST.sigma_x;
         sigma_y2 = IBST.sigma_y;
-        tau_2 = (IBST.tau) * t_p_orig / t_p_cur;
+        tau_2 = (IBST.tau) * IBST.t_p / t_p_cur;
         psi_x2 = 1;
         psi_y2 = IBST.psi;
         S = IBST.S;
