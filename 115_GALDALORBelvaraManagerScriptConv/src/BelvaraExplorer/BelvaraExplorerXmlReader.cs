@@ -505,7 +505,7 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer
 
         /// <summary>
         /// Reads the k/v pairs under cpc. The first value for a key wins, and empty values are
-        /// skipped. A missing mValue element makes this throw, because input is then null.
+        /// skipped. A missing mValue element adds nothing to the list.
         /// </summary>
         private void ReadMValue(XElement input, Dictionary<string, string> list)
         {
@@ -514,7 +514,7 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer
             const string tagNameKeyOrValue = "k";
             const string tagNameValueOrValue = "v";
 
-            XElement innerElement = input.Element(_nsmgr + tagNameContainer);
+            XElement innerElement = input != null ? input.Element(_nsmgr + tagNameContainer) : null;
             var container = innerElement;
             if (container != null)
             {
@@ -571,20 +571,20 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer
 
         /// <summary>
         /// Inside each sequencer, a Wadam activity that directly follows a Prewad in child order is
-        /// marked as not real. The first child is never checked as the second of a pair, and a
-        /// Sequencer in the first slot is not recursed into.
+        /// marked as not real. The first child is never checked as the second of a pair, and every
+        /// Sequencer child is recursed into.
         /// </summary>
         private void RemovePrewadWadamPairs(BelvaraExplorerActivity activity)
         {
             var children = activity.Children.Keys.ToList(); // make a copy to avoid changing the keys when removing them
             children.Sort();
-            for (var i = 1; i < children.Count; i++)
+            for (var i = 0; i < children.Count; i++)
             {
                 if (activity.Children[children[i]].ActivityType == ActivityType.Sequencer)
                 {
                     RemovePrewadWadamPairs(activity.Children[children[i]]);
                 }
-                else if (activity.Children[children[i - 1]].OriginalActivityType == "GALDALOR.Belvara.WorkflowManager.Win.PrewadControl,GALDALOR.Belvara.Controllers" && activity.Children[children[i]].OriginalActivityType == "GALDALOR.Belvara.WorkflowManager.Win.WadamControl,GALDALOR.Belvara.Controllers")
+                else if (i > 0 && activity.Children[children[i - 1]].OriginalActivityType == "GALDALOR.Belvara.WorkflowManager.Win.PrewadControl,GALDALOR.Belvara.Controllers" && activity.Children[children[i]].OriginalActivityType == "GALDALOR.Belvara.WorkflowManager.Win.WadamControl,GALDALOR.Belvara.Controllers")
                 {
                     activity.Children[children[i]].IsRealActivity = false;
                 }
