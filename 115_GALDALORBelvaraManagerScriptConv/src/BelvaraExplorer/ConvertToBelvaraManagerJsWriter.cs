@@ -600,7 +600,8 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.BelvaraExplorer
             if (!string.IsNullOrEmpty(inputValue))
             {
                 _outputBuilder.AppendFormat("{0}.{1} = \"{2}\";{3}",
-                    activity == _job.RootActivity ? "this" : activity.Name, belvaraManagerPropertyName, inputValue, Environment.NewLine);
+                    activity == _job.RootActivity ? "this" : activity.Name, belvaraManagerPropertyName,
+                    inputValue.Replace("\\", "\\\\").Replace("\"", "\\\""), Environment.NewLine);
             }
         }
 
