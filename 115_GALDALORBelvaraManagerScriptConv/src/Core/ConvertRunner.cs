@@ -142,10 +142,12 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.Core
         /// <returns>a list of behavior representation</returns>
         private static IList<Behavior> ConvertToBehavior(string inputFile, IConvert converter)
         {
-            // The reader is never disposed, so the file handle stays open until the object is
-            // finalized.
-            StreamReader rd = new StreamReader(inputFile.ReadFile(mode: FileMode.Open, access: FileAccess.Read));
-            string script = rd.ReadToEnd();
+            // The reader is disposed once the script is read, which also closes the file.
+            string script;
+            using (StreamReader rd = new StreamReader(inputFile.ReadFile(mode: FileMode.Open, access: FileAccess.Read)))
+            {
+                script = rd.ReadToEnd();
+            }
             // Only the drive or volume root is passed as the root directory, not the folder of the
             // script.
             string rootDir = Path.GetPathRoot(inputFile);
