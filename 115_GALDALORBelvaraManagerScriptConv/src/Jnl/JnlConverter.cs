@@ -81,6 +81,11 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.Jnl
         private readonly string[] _allowedCommands = { "FILE ", "PROJECT ", "RUN ", "SET ", "HELP ", "EXIT", "%", "@" };
 
         /// <summary>
+        /// Nested journal files currently being converted.
+        /// </summary>
+        private readonly HashSet<string> _nestedFiles = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>
         /// Split whole script into belvara statements.
         /// </summary>
         /// <param name="input">Belvara script</param>
@@ -102,7 +107,7 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.Jnl
                     // kept as an invalid comment.
                     if (lastStatement != null && !lastStatement.StartsWith("%"))
                     {
-                        statements.Remove(lastStatement);
+                        statements.RemoveAt(statements.Count - 1);
                         // Rejoins the pieces with " ||" in place of the removed delimiter.
                         string combinedStatement = lastStatement + " ||" + statement;
                         statements.Add(combinedStatement);
@@ -137,15 +142,26 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.Jnl
             {
                 return new[] { GenerateCommentBehavior(string.Format("Invalid: @{0} - The nested file, {0}, does not exist.", filename)) };
             }
-            var content = File.ReadAllText(info.FullName);
-            if (info.Directory != null)
+            if (!_nestedFiles.Add(info.FullName))
             {
-                var directory = info.Directory.FullName;
-                // Nested files are resolved against their own directory; a file that includes
-                // itself recurses without end.
-                return ConvertToBehavior(content, directory);
+                return new[] { GenerateCommentBehavior(string.Format("Invalid: @{0} - The nested file, {0}, includes itself.", filename)) };
             }
-            return ConvertToBehavior(content, rootpath);
+            try
+            {
+                var content = File.ReadAllText(info.FullName);
+                if (info.Directory != null)
+                {
+                    var directory = info.Directory.FullName;
+                    // Nested files are resolved against their own directory; a file that includes
+                    // itself is reported as invalid.
+                    return ConvertToBehavior(content, directory);
+                }
+                return ConvertToBehavior(content, rootpath);
+            }
+            finally
+            {
+                _nestedFiles.Remove(info.FullName);
+            }
         }
 
         private IEnumerable<Behavior> GetMatchedBehavior(string statement)
