@@ -89,7 +89,7 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.Jnl
                         };
                         // Only the last word of a template gets MatchedBehavior. When a later
                         // template ends on a word that an earlier, longer template already
-                        // created, the node is reused and keeps no behavior.
+                        // created, the node is reused and receives the behavior below.
                         if (i != parts.Length - 1)
                         {
                             // not the last node
@@ -109,6 +109,10 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.Jnl
                     // The First lookup cannot fail here, because the matching child either already
                     // existed or was just added.
                     currentNode = currentNode.NextLevel.First(x => x.Value.ToString().Equals(parts[i], ignoreCase));
+                    if (i == parts.Length - 1 && currentNode.MatchedBehavior == null)
+                    {
+                        currentNode.MatchedBehavior = behavior;
+                    }
                 }
             }
         }
