@@ -10,9 +10,9 @@ namespace GALDALOR.Belvara.Manager.ScriptConverter.Utility {
         }
 
         public int GetHashCode(Language obj) {
-            // The hash is case-sensitive while Equals is not, so names differing only by case may
-            // hash apart.
-            return obj.LanguageName.GetHashCode();
+            // The hash ignores case in the same way as Equals, so names differing only by case
+            // hash together.
+            return StringComparer.InvariantCultureIgnoreCase.GetHashCode(obj.LanguageName);
         }
     }
 }
