@@ -74,17 +74,18 @@ namespace GALDALOR.Commons.ModelCore
             {
                 case NotifyCollectionChangedAction.Reset:
                     // For a reset, the cleared items are put back from index 0 in their original
-                    // order. Null old items restore nothing, but an Add inverse is still returned.
-                    if (this.OldItems != null)
+                    // order. Null cleared items restore nothing, but an Add inverse is still returned.
+                    var clearedItems = this.ClearedItems ?? this.OldItems;
+                    if (clearedItems != null)
                     {
                         var i = 0;
-                        foreach (var oldItem in this.OldItems)
+                        foreach (var oldItem in clearedItems)
                         {
                             this.Target.InsertItem(i++, oldItem);
                         }
                     }
 
-                    return new CollectionChangeUndoRedoAction(this.Target, NotifyCollectionChangedAction.Add, this.OldItems, null, 0, -1, this.Command, newVariableBindings);
+                    return new CollectionChangeUndoRedoAction(this.Target, NotifyCollectionChangedAction.Add, clearedItems, null, 0, -1, this.Command, newVariableBindings);
 
                 case NotifyCollectionChangedAction.Add:
                     // Items are removed by value, not by index. A duplicate elsewhere in the list
