@@ -43,16 +43,16 @@ namespace GALDALOR.Commons.ModelCore
         /// <returns>A lookup table of error messages, keyed by the property names that have errors.</returns>
         public ILookup<string, T> GetErrors()
         {
-            // Keyed by the error object itself, so the same instance listed under two properties
-            // makes Add throw an ArgumentException.
-            Dictionary<T, string> messagesMap = new Dictionary<T, string>();
+            // Pairs each error object with its property, so the same instance may be listed under
+            // two properties.
+            List<KeyValuePair<T, string>> messagesMap = new List<KeyValuePair<T, string>>();
             lock (this.syncRoot)
             {
                 foreach (var validationResult in this.validationResults)
                 {
                     foreach (var message in validationResult.Value)
                     {
-                        messagesMap.Add(message, validationResult.Key);
+                        messagesMap.Add(new KeyValuePair<T, string>(message, validationResult.Key));
                     }
                 }
             }
