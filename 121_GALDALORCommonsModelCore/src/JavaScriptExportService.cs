@@ -194,12 +194,18 @@ namespace GALDALOR.Commons.ModelCore
         /// <param name="writer">The writer.</param>
         protected virtual void ExportCore(IScriptableObject instance, StringBuilder writer)
         {
-            WritePreamble(instance, writer);
-            WriteObject(instance, writer, null);
-            WritePostScript(instance, writer);
-            // Clearing lets the same service export again; without it a second export would skip
-            // everything written before.
-            exportedObjects.Clear();
+            try
+            {
+                WritePreamble(instance, writer);
+                WriteObject(instance, writer, null);
+                WritePostScript(instance, writer);
+            }
+            finally
+            {
+                // Clearing lets the same service export again; without it a second export would skip
+                // everything written before.
+                exportedObjects.Clear();
+            }
         }
 
 
@@ -504,10 +510,11 @@ namespace GALDALOR.Commons.ModelCore
             if (list.Count > 0)
                 writer.AppendLine("//");
 
+            var index = 0;
             foreach (var value in list)
             {
                 var line = scriptBuilder.ChangeCollection(relationalObject, NotifyCollectionChangedAction.Add,
-                    new List<object>() { value }, null, list.Count - 1, 0, variables);
+                    new List<object>() { value }, null, index++, 0, variables);
                 writer.AppendLine(line);
             }
         }
