@@ -544,6 +544,8 @@ namespace GALDALOR.Commons.ModelCore
 				throw new ArgumentException("Incorrect element number in the row.", "row");
 			}
 			// No TableChanged or undo action here, unlike the public overload.
+			row.CollectionChanged -= OnElementChanged;
+			row.CollectionChanged += OnElementChanged;
 			rowsList.Insert(index, row);
 		}
 
