@@ -26,7 +26,7 @@ namespace GALDALOR.Commons.ModelCore
         /// <summary>
         /// A flag that requests the 3D view to invalidated.
         /// </summary>
-        Invalidate3DView,
+        Invalidate3DView = 4,
 
         /// <summary>
         /// The property should not be validated even if it has validation attribute associated with it.
