@@ -87,7 +87,7 @@ namespace GALDALOR.Commons.ModelCore
 		void IRelationalObject.OnSerializing() => OnSerializing();
 
 		/// <summary>
-		/// Returns null here; subclasses override to search.
+		/// Searches the root when this is not the root, else returns null; subclasses override to search.
 		/// </summary>
 		public virtual IRelationalObject Find(string path)
 		{
@@ -95,7 +95,7 @@ namespace GALDALOR.Commons.ModelCore
 			if (root != null && root != this)
 			{
 				//If no result within "this" then search root from other instances
-				root.Find(path);
+				return root.Find(path);
 			}
 
 			return null;
@@ -259,8 +259,8 @@ namespace GALDALOR.Commons.ModelCore
 		}
 
 		/// <summary>
-		/// Resolves every public reference property by reflection after deserialization; writes go
-		/// to a boxed copy, so the struct properties themselves are not updated.
+		/// Resolves every reference property by reflection after deserialization and writes the
+		/// resolved value back through the property setter when it has one.
 		/// </summary>
 		protected virtual void OnDeserialized()
 
@@ -270,6 +270,10 @@ namespace GALDALOR.Commons.ModelCore
 			{
 				var fieldValue = (IReference)field.GetValue(this);
 				fieldValue.Resolve(this);
+				if (field.CanWrite)
+				{
+					field.SetValue(this, fieldValue);
+				}
 			}
 
 		}
