@@ -62,9 +62,9 @@ namespace GALDALOR.Commons.ModelCore
 			}
 
 			var sha256 = SHA256.Create();
-			// ASCII encoding maps non-ASCII characters to '?', so strings that differ only there
-			// produce equal hashes.
-			var bytes = sha256.ComputeHash(Encoding.ASCII.GetBytes(inputString));
+			// UTF-8 encoding keeps non-ASCII characters distinct and gives the same bytes as ASCII
+			// for ASCII-only strings.
+			var bytes = sha256.ComputeHash(Encoding.UTF8.GetBytes(inputString));
 			return new HashValue
 			{
 				Int = BitConverter.ToInt32(bytes.Take(4).ToArray(), 0),
