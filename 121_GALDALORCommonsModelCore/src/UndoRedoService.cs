@@ -193,7 +193,7 @@ namespace GALDALOR.Commons.ModelCore
 				var trimChars = Environment.NewLine.ToCharArray();
 				// The commands are trimmed of line breaks and joined into one journal entry per
 				// transaction.
-				var command = string.Join(Environment.NewLine, action.GetCommands().Select(e => e.Trim(trimChars)).ToArray());
+				var command = string.Join(Environment.NewLine, action.GetCommands().Skip(transactionJournaledCommands.Count).Select(e => e.Trim(trimChars)).ToArray());
 				journalService?.Append(command);
 
 				transactionTree = null;
@@ -260,7 +260,7 @@ namespace GALDALOR.Commons.ModelCore
 					}
 					else
 					{
-						foreach (var command in undoAction.GetCommands())
+						foreach (var command in redoAction.GetCommands())
 						{
 							journalService.Append(command);
 						}
