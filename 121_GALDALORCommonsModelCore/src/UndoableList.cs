@@ -173,9 +173,9 @@ namespace GALDALOR.Commons.ModelCore
 			// belongs to.
 			this.clearedItems = null;
 
-			// This assumes a parent; a list built with the parameterless constructor has none, and
-			// this call on a null Parent would throw.
-			Parent.SetRootModified();
+			// A list built with the parameterless constructor has no parent, and then this call
+			// is skipped.
+			Parent?.SetRootModified();
 		}
 
 		protected virtual UndoRedoActionBase GetCollectionChangeUndoRedoAction(NotifyCollectionChangedEventArgs e)
