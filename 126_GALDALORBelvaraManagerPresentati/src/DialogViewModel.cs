@@ -99,9 +99,12 @@ namespace GALDALOR.Belvara.Manager.Presentation.Core
         public virtual void Submit()
         {
             _dialogResult = DialogResults.Ok;
-            // Submit closes only when CanClose allows it; the result is already Ok even if the
+            // Submit closes only when CanClose allows it; the result goes back to Cancel if the
             // window stays open.
-            TryClose();
+            if (CanClose())
+                Close();
+            else
+                _dialogResult = DialogResults.Cancel;
         }
 
         public void TryClose()
