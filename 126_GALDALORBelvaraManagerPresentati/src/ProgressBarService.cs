@@ -41,7 +41,12 @@ namespace GALDALOR.Belvara.Manager.Presentation.Core
             _dialog = new ProgressBarDialogView { WindowStartupLocation = WindowStartupLocation.CenterOwner, Owner = Application.Current.MainWindow, DataContext = _viewModel };
             // The dialog is modal, so progress updates and Dismiss have to come from code that
             // runs while it is open, such as a dispatcher or a background callback.
-            _dialog.ShowDialog();
+            var dialog = _dialog;
+            dialog.ShowDialog();
+            if (_dialog == dialog)
+            {
+                _dialog = null;
+            }
         }
 
         /// <summary>
