@@ -52,10 +52,14 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
                     throw new ScriptException(message, LineNo, ColumnNo);
 
                 case 20:
-                    var arguments = ntToken.Tokens[1].UserObject as ArgumentListElement;
+                    var element = ntToken.Tokens[1].UserObject as JavaScriptElement;
+                    var arguments = element as ArgumentListElement;
 
                     var parameterTypes = new List<Type>();
-                    arguments.GetTypeList(scope,null,parameterTypes);
+                    if (arguments != null)
+                        arguments.GetTypeList(scope,null,parameterTypes);
+                    else
+                        parameterTypes.Add(element.ComputeType(scope, null));
 
                     // Widening starts from the first element's type. A matching or base type
                     // replaces it, int and double combine to double, and anything else falls back
