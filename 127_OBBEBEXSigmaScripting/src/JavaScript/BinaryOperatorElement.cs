@@ -150,11 +150,11 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
                     break;
 
                 case BinaryOperator.And:
-                    output = _And(lhsElement, rhsElement, context);
+                    output = _And(lhsElement, rhsElement, context, input);
                     break;
 
                 case BinaryOperator.Or:
-                    output = _Or(lhsElement, rhsElement, context);
+                    output = _Or(lhsElement, rhsElement, context, input);
                     break;
 
                 // Like has a result type in ComputeType but no evaluation case, so it reaches this
@@ -171,9 +171,9 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
             Type output = null;
             NonterminalToken nt = this.Token as NonterminalToken;
             JavaScriptElement lhsElement = nt.Tokens[0].UserObject as JavaScriptElement;
-            // The right operand is always read at index 2 here, unlike the other methods, which
-            // switch to index 1 for Implicit.
-            JavaScriptElement rhsElement = nt.Tokens[2].UserObject as JavaScriptElement;
+            // The right operand sits at index 1 for Implicit, as in the other methods.
+            int rhsIndex = _operator == BinaryOperator.Implicit ? 1 : 2;
+            JavaScriptElement rhsElement = nt.Tokens[rhsIndex].UserObject as JavaScriptElement;
             Type lhsType = lhsElement.ComputeType(scope, null);
             Type rhsType = rhsElement.ComputeType(scope, null);
             switch (_operator)
@@ -196,6 +196,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
                     break;
 
                 case BinaryOperator.Times:
+                case BinaryOperator.Implicit:
                     output = _ComputeBinaryArithmeticTypeCoercion(scope, lhsType, rhsType, lhsElement, rhsElement, "op_Multiply");
                     break;
 
@@ -343,7 +344,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
 
             object output = null;
             // Numeric pairs that are neither double nor both integral, such as decimal or float
-            // without a double, leave the output null.
+            // without a double, are added as decimal when either side is decimal, else as double.
             if (_IsNumeric(v1) && _IsNumeric(v2))
             {
                 if (v1 is double || v2 is double)
@@ -364,6 +365,14 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
                     {
                         output = CastTo<int>(v1) + CastTo<int>(v2);
                     }
+                }
+                else if (v1 is decimal || v2 is decimal)
+                {
+                    output = Convert.ToDecimal(v1) + Convert.ToDecimal(v2);
+                }
+                else
+                {
+                    output = Convert.ToDouble(v1) + Convert.ToDouble(v2);
                 }
             }
             else if (v1 is string)
@@ -441,6 +450,14 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
                     {
                         output = CastTo<int>(v1) - CastTo<int>(v2);
                     }
+                }
+                else if (v1 is decimal || v2 is decimal)
+                {
+                    output = Convert.ToDecimal(v1) - Convert.ToDecimal(v2);
+                }
+                else
+                {
+                    output = Convert.ToDouble(v1) - Convert.ToDouble(v2);
                 }
             }
             else
@@ -678,7 +695,11 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
                 {
                     double v11 = Convert.ToDouble(v1);
                     double v21 = Convert.ToDouble(v2);
-                    output = Convert.ToInt32(System.Math.Round(System.Math.Pow(v11, v21)));
+                    double r = System.Math.Round(System.Math.Pow(v11, v21));
+                    if (v1 is long || v2 is long || r > int.MaxValue || r < int.MinValue)
+                        output = Convert.ToInt64(r);
+                    else
+                        output = Convert.ToInt32(r);
                 }
                 else if (_IsIntegral(v1) && _IsIntegral(v2))
                 {
@@ -1034,12 +1055,12 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
             return !(bool)_EQ(v1, v2);
         }
 
-        private object _And(JavaScriptElement lhsElement, JavaScriptElement rhsElement, IContext context)
+        private object _And(JavaScriptElement lhsElement, JavaScriptElement rhsElement, IContext context, object input)
         {
             bool lhVal = false;
             bool rhVal = false;
-            // Operands are evaluated with a null input, not with the input passed to Evaluate.
-            object lhObject = lhsElement.Evaluate(context, null);
+            // Operands are evaluated with the input passed to Evaluate.
+            object lhObject = lhsElement.Evaluate(context, input);
             if (lhObject is bool)
             {
                 lhVal = (bool)lhObject;
@@ -1055,7 +1076,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
             {
                 return false;
             }
-            object rhObject = rhsElement.Evaluate(context, null);
+            object rhObject = rhsElement.Evaluate(context, input);
             if (rhObject is bool)
             {
                 rhVal = (bool)rhObject;
@@ -1068,11 +1089,11 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
             return rhVal;
         }
 
-        private object _Or(JavaScriptElement lhsElement, JavaScriptElement rhsElement, IContext context)
+        private object _Or(JavaScriptElement lhsElement, JavaScriptElement rhsElement, IContext context, object input)
         {
             bool lhVal = false;
             bool rhVal = false;
-            object lhObject = lhsElement.Evaluate(context, null);
+            object lhObject = lhsElement.Evaluate(context, input);
             if (lhObject is bool)
             {
                 lhVal = (bool)lhObject;
@@ -1087,7 +1108,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
             {
                 return true;
             }
-            object rhObject = rhsElement.Evaluate(context, null);
+            object rhObject = rhsElement.Evaluate(context, input);
             if (rhObject is bool)
             {
                 rhVal = (bool)rhObject;
