@@ -848,7 +848,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
                 case 64: // <quantity_expression> ::= <quantity_expression> '*' <unit>
                     {
                         QuantityElement left = nt.Tokens[0].UserObject as QuantityElement;
-                        UnitConstantElement unitTerm = nt.Tokens[1].UserObject as UnitConstantElement;
+                        UnitConstantElement unitTerm = nt.Tokens[2].UserObject as UnitConstantElement;
                         Unit = string.Format("{0}*{1}", left.Unit, unitTerm.Expression);
                         Amount = left.Amount;
                         // A compound unit name such as "m*s" or "m/s" is first looked up as a
