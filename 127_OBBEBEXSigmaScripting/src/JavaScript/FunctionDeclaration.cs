@@ -113,7 +113,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
 
         /// <summary>
         /// Builds the function again from the token on every evaluation and binds it under its name
-        /// in the given context. Only rules 223 and 224 are accepted here; any other rule throws.
+        /// in the given context. Only rules 223 to 226 are accepted here; any other rule throws.
         /// </summary>
         public override object Evaluate(IContext context, object input)
         {
@@ -126,6 +126,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
             switch (nonterm.Rule.Id)
             {
                 case 223: //<function declaration> ::= function id( <argument list> ) : <type> '{' <script> '}'
+                case 225: //<function declaration> ::= function id '(' <argument list> ')' ':' <type> '{' <script> '}'
                     {
                         string name = (nonterm.Tokens[1].UserObject as JavaScriptElement).Expression;
 
@@ -155,14 +156,15 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
                                 args[i] = new OBBEBEX.Sigma.Scripting.Core.FunctionArgument(argumentlist.ArgumentValues[i].ToString(), typeof(object), ParameterAttributes.In);
                             }
                         }
-                        _functionBody = nonterm.Tokens[6].UserObject as JavaScriptElement;
+                        _functionBody = nonterm.Tokens[nonterm.Rule.Id == 225 ? 8 : 6].UserObject as JavaScriptElement;
                         _function = new ScriptFunction(name, args, _functionBody);
                     }
                     break;
                 case 224: //<function declaration> ::= function id'(' ')' '{' <script> '}'
+                case 226: //<function declaration> ::= function id'(' ')' ':' <type> '{' <script> '}'
                     {
                         string name = (nonterm.Tokens[1].UserObject as JavaScriptElement).Expression;
-                        _functionBody = nonterm.Tokens[5].UserObject as JavaScriptElement;
+                        _functionBody = nonterm.Tokens[nonterm.Rule.Id == 226 ? 7 : 5].UserObject as JavaScriptElement;
                         _function = new ScriptFunction(name, new OBBEBEX.Sigma.Scripting.Core.FunctionArgument[] { }, _functionBody);
                     }
                     break;
