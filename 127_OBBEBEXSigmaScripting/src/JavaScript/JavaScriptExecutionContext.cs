@@ -91,9 +91,9 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
             //make sure the value is synchronized with this derivation
             JavaScriptExpression expr = new JavaScriptExpression();
             expr.Parse(valueExpression);
-            // Despite the summary, this goes through BindVariable, which does check outer contexts
+            // Binds in this context only, without checking outer contexts
             // first.
-            BindVariable(varName, expr);
+            BindLocal(varName, expr);
         }
 
 
