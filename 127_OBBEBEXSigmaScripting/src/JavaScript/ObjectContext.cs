@@ -75,10 +75,17 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
                 throw new ArgumentException("Unable to reassign this in object context");
             }
             System.Type t = null;
-            // Null skips all member lookup and always becomes a local binding, even when a
-            // property of that name exists.
+            // Null clears a public property with a setter; otherwise it skips member lookup and
+            // becomes a local binding.
             if (value == null)
             {
+                var nullPropertyInfo = _selfType.GetProperty(variableName);
+                var nullSetter = nullPropertyInfo != null ? nullPropertyInfo.GetSetMethod() : null;
+                if (nullSetter != null)
+                {
+                    nullSetter.Invoke(_self, new object[] { null });
+                    return;
+                }
                 base.BindVariable(variableName, value);
                 return;
             }
