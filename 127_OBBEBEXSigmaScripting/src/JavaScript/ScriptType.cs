@@ -74,7 +74,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
                     var args = ((arglistElement.Evaluate(context, null)) as ArgumentList).ArgumentValues;
                     foreach (var arg in args)
                     {
-                        var argType = (arg is ScriptType) ? (arg as ScriptType).TypeOfType : arg.GetType();
+                        var argType = (arg is ScriptType) ? (arg as ScriptType).TypeOfType : (arg?.GetType() ?? typeof(object));
                         //only get the core component of this script type
                         argTypes.Add(argType);
                         if (arg is ScriptType)
@@ -129,6 +129,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
 
                             if (paramsObject != null)
                             {
+                                if (ctorParams.Length - 1 > argTypes.Count) continue;
                                 for (int i = 0; i < ctorParams.Length - 1; i++)
                                 {
                                     if (!ctorParams[i].ParameterType.IsAssignableFrom(argTypes[i]))
@@ -169,7 +170,9 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
                                     }
                                 }
                                 if (!args) continue;
+                                constructor = ctor;
                                 instance = ctor.Invoke(argumentInstances);
+                                break;
                             }
                         }
                     }
@@ -248,7 +251,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
                 //attempt to bind first with target type and then try other options
                 var methodAttempt = TypeExtensions.GetStaticMethod(type, memberName, false);
                 //Ignore case-sensitive matching options
-                if (methodAttempt == null && ScriptOptions.AcceptJavaScriptMemberNameConventions)
+                if (methodAttempt == null && ScriptOptions != null && ScriptOptions.AcceptJavaScriptMemberNameConventions)
                 {
                     methodAttempt = TypeExtensions.GetStaticMethod(type, memberName, true);
                     if (methodAttempt != null && (!ScriptHelper.CompareMemberNames(memberName, methodAttempt.Name)))
@@ -263,7 +266,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
                 }
             }
             var staticMethod =  TypeExtensions.GetStaticMethod(type, memberName, argumentTypes, false);
-            if (staticMethod == null && ScriptOptions.AcceptJavaScriptMemberNameConventions)
+            if (staticMethod == null && ScriptOptions != null && ScriptOptions.AcceptJavaScriptMemberNameConventions)
             {
                 staticMethod = TypeExtensions.GetStaticMethod(type, memberName, argumentTypes, true);
                 if (staticMethod != null && (!ScriptHelper.CompareMemberNames(memberName, staticMethod.Name)))
@@ -312,7 +315,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
             if (staticMethod == null)
             {
                 staticMethod = TypeExtensions.GetStaticMethod(type, memberName, false);
-                if(staticMethod == null && ScriptOptions.AcceptJavaScriptMemberNameConventions)
+                if(staticMethod == null && ScriptOptions != null && ScriptOptions.AcceptJavaScriptMemberNameConventions)
                 {
                     staticMethod = TypeExtensions.GetStaticMethod(type, memberName, true);
                     if (staticMethod != null && (!ScriptHelper.CompareMemberNames(memberName, staticMethod.Name)))
@@ -441,7 +444,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
 
         public static PropertyInfo GetStaticProperty(Type type, string propName, JavaScriptExpression.ScriptOptions options)
         {
-            return TypeExtensions.GetStaticProperty(type, propName, null);
+            return TypeExtensions.GetStaticProperty(type, propName, options);
         }
         public static PropertyInfo GetProperty(Type type, string propName, JavaScriptExpression.ScriptOptions options)
         {
@@ -604,12 +607,12 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
                 var parameters = method.GetParameters();
                 if (parameters.Length == types.Length)
                 {
-                    var matched = false;
+                    var matched = true;
                     for (int i = 0; i < parameters.Length; i++)
                     {
                         var type = types[i];
                         var methparam = parameters[i];
-                        if (type.IsByRef && type.HasElementType && methparam.ParameterType.IsAssignableOrConvertibleFrom(type.GetElementType()))
+                        if ((type.IsByRef && type.HasElementType) ? methparam.ParameterType.IsAssignableOrConvertibleFrom(type.GetElementType()) : methparam.ParameterType.IsAssignableOrConvertibleFrom(type))
                         {
                             matched = true;
                             continue;
@@ -661,7 +664,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
             var method = TypeExtensions.GetStaticMethod(targetType, methodName, argumentTypes, false);
             if (method == null && options.AcceptJavaScriptMemberNameConventions)
             {
-                method = TypeExtensions.GetStaticMethod(targetType, methodName, true);
+                method = (argumentTypes != null) ? TypeExtensions.GetStaticMethod(targetType, methodName, argumentTypes, true) : TypeExtensions.GetStaticMethod(targetType, methodName, true);
                 if (method != null && (!ScriptHelper.CompareMemberNames(methodName, method.Name)))
                     method = null;
             }
@@ -757,6 +760,8 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
             {
                 _scope.UsingNamespaces.Add(ns);
             }
+            if (_usingNamespaces == null)
+                _usingNamespaces = new List<string>();
             if (!_usingNamespaces.Contains(ns))
             {
                 _usingNamespaces.Add(ns);
@@ -796,6 +801,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
             catch (Exception e)
             {
                 OBBEBEX.Sigma.Scripting.Core.LogUtility.Error( $"Error when reading script file {fullPath}: {e.Message}");
+                return null;
             }
             var js = (_usingNamespaces != null) ? new JavaScriptExpression(_usingNamespaces) : new JavaScriptExpression();
             js.Parse(scriptText);
