@@ -165,7 +165,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript {
                                             o = fxp.Evaluate(argArray, methodContext);
                                             for (int i = 0; i < argArray.Length; i++) {
                                                 var argname = argList.ArgumentElements[i].Expression;
-                                                if (context.HasVariable(argname) && !context.GetValue(argname).Equals(argArray[i]))
+                                                if (context.HasVariable(argname) && !Equals(context.GetValue(argname), argArray[i]))
                                                     context.BindVariable(argname, argArray[i]);
                                             }
                                         } else {
@@ -250,7 +250,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript {
                                                         JavaScriptElement elem = argList.ArgumentElements[i];
                                                         if (elem.IsVariable) {
                                                             var varname = elem.Expression;
-                                                            context.BindVariable(varname, argArray[i]);
+                                                            context.BindVariable(varname, argumentValues[i]);
                                                         }
                                                     }
                                                 }
@@ -299,7 +299,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript {
                                 Type type2 = mo as Type;
                                 List<Type> argumentTypes2 = new List<Type>();
                                 foreach (var arg in args.ArgumentValues) {
-                                    argumentTypes2.Add(arg.GetType());
+                                    argumentTypes2.Add(arg != null ? arg.GetType() : typeof(object));
                                 }
                                 Type[] argTypes = argumentTypes2.ToArray();
                                 MethodInfo method = null;
@@ -353,7 +353,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript {
                             } else {
                                 JavaScriptElement paramsElement = nt.Tokens[1].UserObject as JavaScriptElement;
                                 object[] parameters = _GetArgumentsFromArgListElement(context, paramsElement);
-                                m = targetType.GetMethod(methodName, parameters.Select(a => a.GetType()).ToArray());
+                                m = targetType.GetMethod(methodName, parameters.Select(a => a != null ? a.GetType() : typeof(object)).ToArray());
                                 if (m != null) {
                                     o = m.Invoke(targetObject, parameters);
                                 } else {
