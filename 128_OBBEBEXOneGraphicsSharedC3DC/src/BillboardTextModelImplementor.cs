@@ -281,6 +281,8 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
                         textMarkupPart.DrawBorder = borderColor.Value.A > 0.0;
                     }
 
+                    textMarkupPart.Target.Visible = IsVisible;
+
                     targets.Add(textMarkupPart);
 
                     // A part is added to a known view at once, even if the parent is not attached;
