@@ -220,7 +220,9 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
                 return false;
 
             // Check the angle is not to small
-            return Vector3D.AngleBetween(upDirection, lookDirection) >= DoubleTolerance;
+            return Vector3D.AngleBetween(upDirection, lookDirection) >= DoubleTolerance &&
+                   Vector3D.AngleBetween(upDirection,
+                       new Vector3D(-lookDirection.X, -lookDirection.Y, -lookDirection.Z)) >= DoubleTolerance;
         }
     }
 }
