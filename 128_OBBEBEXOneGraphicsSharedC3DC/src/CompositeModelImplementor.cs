@@ -81,10 +81,9 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
 
         public override void ApplyTransform(Mat4d matrix)
         {
-            // A null parent matrix clears the combined transform even when this group has a local
-            // one.
+            // A null parent matrix leaves only this group's local transform, if it has one.
             if (matrix == null)
-                ConcatenatedTransform = null;
+                ConcatenatedTransform = transform != null ? new Mat4d(transform) : null;
             else if (transform != null)
                 ConcatenatedTransform = matrix * transform;
             else
