@@ -135,7 +135,7 @@ internal class Fonts
 
     public static Double ConvertPtsToPixel(Double size)
     {
-        return ConvertDipToPixel(size / 96 * 72);
+        return ConvertDipToPixel(size / 72 * 96);
     }
 
     public static Double ConvertPixelToDip(Int32 size)
