@@ -241,7 +241,10 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             
             // A zero move still re-clamps the overlay to the new viewport size, so a shrink pulls
             // it back into view.
-            MoveOverlay(0, 0); //corrects the the top left overlay position after resize
+            if (MousePositionBox != null)
+            {
+                MoveOverlay(0, 0); //corrects the the top left overlay position after resize
+            }
 
             base.OnResize(e);
         }
@@ -1095,7 +1098,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             GC.SuppressFinalize(this);
         }
 
-        protected virtual void Dispose(bool disposing)
+        protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
@@ -1120,6 +1123,8 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
                 modelPickDictionary.Clear();
                 overlayModelPickDictionary.Clear();
             }
+
+            base.Dispose(disposing);
         }
 
         public void UpdateGeometryModel()
