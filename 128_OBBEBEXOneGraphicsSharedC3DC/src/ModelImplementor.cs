@@ -210,7 +210,7 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             transform = matrix != null ? new Mat4d(matrix) : null;
             // The parent's accumulated transform is combined with the local one; a root model or a
             // parent that is not composite passes null, and only the local transform applies.
-            var transformImplementor = Model.Parent?.Implementor as CompositeModelImplementor;
+            var transformImplementor = Model?.Parent?.Implementor as CompositeModelImplementor;
             ApplyTransform(transformImplementor?.ConcatenatedTransform);
         }
 
