@@ -111,8 +111,8 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             {
                 colors = value;
                 RaisePropertyChanged("Colors");
-                // Setting Colors rebuilds the map at once. The mapper kind is fixed by IsGradient
-                // at the first map, so set IsGradient before Colors.
+                // Setting Colors rebuilds the map at once. The mapper kind follows IsGradient
+                // at each map, so set IsGradient before Colors.
                 ApplyColorMap();
             }
         }
@@ -301,8 +301,9 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
 
             if (IsGradient)
             {
-                if (mapper == null)
+                if (!(mapper is ScalarMapperContinuous))
                 {
+                    mapper?.Dispose();
                     mapper = new ScalarMapperContinuous();
 
                     if (Texture == null)
@@ -319,8 +320,9 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             }
             else
             {
-                if (mapper == null)
+                if (!(mapper is ScalarMapperFilledContoursUniform))
                 {
+                    mapper?.Dispose();
                     mapper = new ScalarMapperFilledContoursUniform();
 
                     if (Texture == null)
