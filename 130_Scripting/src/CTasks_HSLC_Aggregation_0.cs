@@ -132,7 +132,7 @@ namespace Scripting
                     ScantStiffener.I_req = PosStiffener.I_req;
                     ScantStiffener.I_act = PosStiffener.I_act;
                     ScantStiffener.Rel_I_req = PosStiffener.Rel_I_req;
-                    ScantStiffener.Frame_flange_req = frameNo;
+                    ScantStiffener.Frame_I_req = frameNo;
                 }
                 // Moment of inertia is a minimum requirement, unlike the eta checks above, which
                 // are maximum requirements.
