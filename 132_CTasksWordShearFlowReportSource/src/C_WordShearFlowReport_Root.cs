@@ -185,8 +185,8 @@ namespace CTasks_WordShearFlowReport.Source
             templatePath = templatePath + "/RuleBase/MELVENIX_RV5/ReportTemplates/Prescriptive";
             templateFile = "RepTmpl_ShearFlowReport.docx";
             reportPath = Ship.ReportFolder();
-            // ReportFile comes from the context without an extension; the same name is used for
-            // every frame in the loop.
+            // ReportFile comes from the context without an extension; when several frames are
+            // reported, the loop adds the frame number to it.
             reportFile = (string)ReportFile;
             reportFile = reportFile + ".docx";
             Console.WriteLine("Creating report...");
@@ -384,6 +384,8 @@ namespace CTasks_WordShearFlowReport.Source
                 string reportFile = "";
 
                 Set_report_template(ref templateFile, ref templatePath, ref reportPath, ref reportFile);
+                if (frameCount > 1)
+                    reportFile = reportFile.Substring(0, reportFile.Length - ".docx".Length) + "_" + XPosition + ".docx";
 
 
                 // The report template reads these context keys by name, so changing a key name
