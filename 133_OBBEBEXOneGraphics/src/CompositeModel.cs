@@ -102,7 +102,7 @@ namespace OBBEBEX.One.Graphics
 
         public override Rect3D GetBoundsWithTransformation()
         {
-            return GetBounds();
+            return Transform.Transform(GetBounds());
         }
     }
 }
