@@ -97,14 +97,14 @@ namespace OBBEBEX.One.Graphics
                 // Rim points are listed twice so each flat cap and the side get separate vertices
                 // and do not share normals.
                 positions = new[] {topCenter, topRim, topRim, bottomRim, bottomRim, bottomCenter};
-                textureValues = new[] { bottomValue, bottomValue, bottomValue, topValue, topValue, topValue };
+                textureValues = new[] { topValue, topValue, topValue, bottomValue, bottomValue, bottomValue };
             }
             else
             {
                 // Without a top radius the tip needs no cap, so the profile has four points
                 // instead of six.
                 positions = new[] { topCenter, bottomRim, bottomRim, bottomCenter };
-                textureValues = new[] { bottomValue, bottomValue, bottomValue, topValue };
+                textureValues = new[] { topValue, bottomValue, bottomValue, bottomValue };
             }
             
             builder.AddSurfaceOfRevolution(positions, bottom, top - bottom, textureValues, divisions,
