@@ -90,10 +90,13 @@ public class InertiaManager
             if (Math.Abs(dx) > 0)
             {
                 // Milliseconds are turned into seconds; two updates in the same millisecond give
-                // dt = 0 and an infinite velocity.
+                // dt = 0 and keep the last velocity.
                 var dt = (t - this.previousUpdateTime) * 0.001;
                 // Units per second, for example dx = 5 over 50 ms gives 100.
-                this.velocity = dx * (1.0 / dt);
+                if (dt > 0)
+                {
+                    this.velocity = dx * (1.0 / dt);
+                }
             }
         }
         else
