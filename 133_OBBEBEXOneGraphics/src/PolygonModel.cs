@@ -632,9 +632,9 @@ public class PolygonModel : CompositeModel, IPickableModel
 
     private PointGeometry CreateVertexPointGeometry()
     {
-        // This resets the triangle-to-face map, so selection lookups made after vertices are built
-        // no longer match the face triangles.
-        triangleIndexToFaceIndex = new List<int>();
+        // This keeps any existing triangle-to-face map, so selection lookups made after vertices
+        // are built still match the face triangles.
+        triangleIndexToFaceIndex ??= new List<int>();
 
         var positionList = new List<Point3D>();
         var sizeList = new List<double>();
@@ -661,7 +661,7 @@ public class PolygonModel : CompositeModel, IPickableModel
 
     private MeshGeometry CreateVertexSphereGeometry()
     {
-        triangleIndexToFaceIndex = new List<int>();
+        triangleIndexToFaceIndex ??= new List<int>();
         var indexSet = new HashSet<int>();
         var builder = new MeshGeometryBuilder(false, false);
 
