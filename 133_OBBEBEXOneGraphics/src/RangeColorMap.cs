@@ -184,8 +184,10 @@ namespace OBBEBEX.One.Graphics
             // Only an unset Step is calculated; a set Step is used unchanged.
             this.ActualStep = double.IsNaN(this.Step) ? this.CalculateStep() : this.Step;
 
-            // Equal minimum and maximum give an infinite scale, and no data leaves both NaN.
-            this.scale = 1.0 / (this.ActualMaximum - this.ActualMinimum);
+            // Equal minimum and maximum give a zero scale, so every value maps to the start of the
+            // range, and no data leaves both NaN.
+            double range = this.ActualMaximum - this.ActualMinimum;
+            this.scale = range != 0 ? 1.0 / range : 0.0;
             this.offset = this.ActualMinimum;
         }
 
