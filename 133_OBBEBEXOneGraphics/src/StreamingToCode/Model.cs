@@ -37,26 +37,26 @@ namespace OBBEBEX.One.Graphics.StreamingToCode
         #region Implementation of IModelImplementor
 
         /// <summary>
-        /// The bool values are formatted as True and False, not as lowercase C# literals.
+        /// The bool values are formatted as lowercase C# literals.
         /// </summary>
         bool IModelImplementor.IsSelectable
         {
-            set => this.Factory.AppendCommand("{0}.IsSelectable = {1};", this, value);
+            set => this.Factory.AppendCommand("{0}.IsSelectable = {1};", this, value ? "true" : "false");
         }
 
         bool IModelImplementor.IsEyeLiftSet
         {
-            set => this.Factory.AppendCommand("{0}.IsEyeLiftSet = {1};", this, value);
+            set => this.Factory.AppendCommand("{0}.IsEyeLiftSet = {1};", this, value ? "true" : "false");
         }
 
         bool IModelImplementor.IsVisible
         {
-            set => this.Factory.AppendCommand("{0}.IsVisible = {1};", this, value);
+            set => this.Factory.AppendCommand("{0}.IsVisible = {1};", this, value ? "true" : "false");
         }
 
         bool IModelImplementor.IncludeInBounds
         {
-            set => this.Factory.AppendCommand("{0}.IncludeInBounds = {1};", this, value);
+            set => this.Factory.AppendCommand("{0}.IncludeInBounds = {1};", this, value ? "true" : "false");
         }
 
         /// <summary>
