@@ -38,8 +38,8 @@ namespace OBBEBEX.One.Graphics.StreamingToCode
 
         public double[] OuterDiameters
         {
-            // The array is passed to SetValue as a single object, not element by element.
-            set => this.SetValue(value);
+            // SetListValue formats the array's items, so the diameters are written out element by element.
+            set => this.SetListValue(value);
         }
         #endregion
     }

@@ -38,14 +38,14 @@ namespace OBBEBEX.One.Graphics.StreamingToCode
 
         public IList<double> InnerDiameters
         {
-            // SetValue formats the list object itself, not its items, so the diameters are not
-            // written out element by element.
-            set => this.SetValue(value);
+            // SetListValue formats the list's items, so the diameters are written out element by
+            // element.
+            set => this.SetListValue(value);
         }
 
         public IList<double> OuterDiameters
         {
-            set => this.SetValue(value);
+            set => this.SetListValue(value);
         }
 
         #endregion
