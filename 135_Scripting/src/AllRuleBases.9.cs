@@ -64,8 +64,8 @@ namespace Scripting
 				OBBEBEX_Check_Parameter_StrictWithin("L", iL, 0, 300, out nDummy, uMessageLog);
 				OBBEBEX_Check_Parameter_NotStrictWithin("L", iL, 24, 300, out nDummy, uMessageLog);
 				OBBEBEX_Check_Parameter_NotStrictWithin("XbL", iXbL, 0, 1, out nDummy,  uMessageLog);
-				OBBEBEX_Check_Parameter_NotStrictWithin("xXbLSLStart", iXbL, 0, 1, out nDummy,  uMessageLog);
-				OBBEBEX_Check_Parameter_NotStrictWithin("xXbLSLEnd", iXbL, xXbLSLStart, 1, out nDummy,  uMessageLog);
+				OBBEBEX_Check_Parameter_NotStrictWithin("xXbLSLStart", iXbLSLStart, 0, 1, out nDummy,  uMessageLog);
+				OBBEBEX_Check_Parameter_NotStrictWithin("xXbLSLEnd", iXbLSLEnd, iXbLSLEnd==0 ? 0 : iXbLSLStart, 1, out nDummy,  uMessageLog);
 				oNumErr = uMessageLog.Count - nNumErrBase;
 				} catch (S.Exception exc) { _PreActionExceptionLog (exc); }
 			// The factor is only computed when no check added a log entry. Otherwise oKWD stays 0
