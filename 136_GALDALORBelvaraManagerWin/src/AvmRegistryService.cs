@@ -120,7 +120,7 @@ namespace GALDALOR.Belvara.Manager.Win
 
                 if (versions.Count >= 1)
                 {
-                    var maxver = versions.Keys.Max();
+                    var maxver = versions.Keys.OrderBy(v => Version.Parse(v)).Last();
                     // The normalised text may not be a real subkey name, so the original name is
                     // tried next.
                     var subkey = key.OpenSubKey(maxver);
