@@ -19,8 +19,8 @@ namespace GALDALOR.Belvara.Manager.Win
 			if (values.Count() != 2)
 				return Enumerable.Empty<Inline>();
 
-			var text = values[0].ToString();
-			var keyword = values[1].ToString();
+			var text = values[0]?.ToString();
+			var keyword = values[1]?.ToString();
 
 			if (string.IsNullOrWhiteSpace(text) || string.IsNullOrWhiteSpace(keyword))
 				return Enumerable.Empty<Inline>();
