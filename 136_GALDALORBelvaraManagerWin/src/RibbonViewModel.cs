@@ -1086,6 +1086,10 @@ namespace GALDALOR.Belvara.Manager.Win
                 // The progress bar is dismissed on every outcome, including errors and
                 // cancellation.
                 progressBar.Dismiss();
+                if (e.Error != null)
+                {
+                    this._messageBoxService.Show($"Export '{zipFile}' failed.\r\nDetails:\r\n{e.Error.Message}", ExportZipTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             };
             worker.RunWorkerAsync();
             // The bar is shown after the worker starts. Its cancel action requests cancellation
