@@ -105,9 +105,12 @@ namespace GALDALOR.Belvara.Manager.Win
             {
                 if (result == false)
                 {
+                    e.Handled = true;
+                }
+                else
+                {
                     e.Handled = false;
                 }
-                e.Handled = false;
             });
         }
 
