@@ -664,7 +664,7 @@ namespace CTasks_HSLC_WordPrescriptiveReport.Interfaces
         [MetaData.ParameterType("System.Double")]
         [MetaData.ColumnType("0")]
         [MetaData.NumberOfDecimals("2")]
-        [MetaData.TargetColumn("40")]
+        [MetaData.TargetColumn("35")]
         [MetaData.ColumnVisible("0")]
         [MetaData.CustomFormat("Inv")]
         [MetaData.Description("Eta actual")]
