@@ -586,7 +586,7 @@ public class ScantlingTrvStiffenerSummary
     [ParameterType("System.Double")]
     [ColumnType("0")]
     [NumberOfDecimals("2")]
-    [TargetColumn("40")]
+    [TargetColumn("35")]
     [ColumnVisible("0")]
     [Description("Eta actual")]
     [CustomFormat("Inv")]
