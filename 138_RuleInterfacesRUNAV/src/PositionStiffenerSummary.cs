@@ -192,7 +192,7 @@ namespace RuleInterfaces.RU_NAV
 		/// </summary>
 		private string _SeaImpactIsOK;
 		[MetaData.CustomFormat("Yes=Green;No!=Red")]
-		[MetaData.ParameterType("System.Double")]
+		[MetaData.ParameterType("System.String")]
 		[MetaData.Name("Sea imp OK")]
 		[MetaData.Description("Sea impact requiremet OK")]
 		[MetaData.TargetColumn("-1")]
