@@ -1137,14 +1137,14 @@ namespace RuleInterfaces.RU_NAV {
     }
     
     /// <summary>
-    /// The target column is 45, which links this proposed modulus to another column by number, as
+    /// The target column is 51, which links this proposed modulus to another column by number, as
     /// with I_minReq above. Column order matters to that link.
     /// </summary>
     [GALDALOR.ShipRules.Common.Model.MetaData.Name("Z_prop")]
     [GALDALOR.ShipRules.Common.Model.MetaData.ParameterType("System.Double")]
     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnType("0")]
     [GALDALOR.ShipRules.Common.Model.MetaData.NumberOfDecimals("0")]
-    [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("45")]
+    [GALDALOR.ShipRules.Common.Model.MetaData.TargetColumn("51")]
     [GALDALOR.ShipRules.Common.Model.MetaData.ColumnVisible("2")]
     [GALDALOR.ShipRules.Common.Model.MetaData.CustomFormat(" ")]
     [GALDALOR.ShipRules.Common.Model.MetaData.Description("Proposed scantlings for stiffeners exceeding maximum allowable utilization factor [cm3]")]
