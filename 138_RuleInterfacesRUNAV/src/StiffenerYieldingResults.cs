@@ -528,12 +528,12 @@ namespace RuleInterfaces.RU_NAV
         }
 
         /// <summary>
-        /// TargetColumn("41") is a fixed index like the one on Z_min. Adding, removing or moving
+        /// TargetColumn("46") is a fixed index like the one on Z_min. Adding, removing or moving
         /// any property declared before it can change which column it refers to, so recheck it
         /// after such edits.
         /// </summary>
         [Name("A_shear_req"), ParameterType("System.Double"), ColumnType("3"), NumberOfDecimals("2"),
-         TargetColumn("41"), ColumnVisible("2"), Description("Required shear area (cm^2)")]
+         TargetColumn("46"), ColumnVisible("2"), Description("Required shear area (cm^2)")]
         public double A_req
         {
             get { return _A_req; }
