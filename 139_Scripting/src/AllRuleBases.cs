@@ -1597,9 +1597,14 @@ namespace Scripting
 
             // Sub1 runs first and only succeeds when the mean stress is to be disregarded. Sub2 is
             // tried when Sub1 fails, or also after it in exhaustive mode, and the result is true
-            // if either sub-rule succeeded. Both sub-rules write the same out parameter f_mean.
+            // if either sub-rule succeeded. The value from Sub2 is kept only when Sub2 succeeds.
             ruleOK = GetFmean_Sub1(disregardMeanStress, Sig_mean, fe, DeltaSigmaHS, out f_mean);
-            if (!ruleOK || exhaustive) ruleOK = GetFmean_Sub2(disregardMeanStress, Sig_mean, fe, DeltaSigmaHS, out f_mean) || ruleOK;
+            double f_mean2;
+            if ((!ruleOK || exhaustive) && GetFmean_Sub2(disregardMeanStress, Sig_mean, fe, DeltaSigmaHS, out f_mean2))
+            {
+                f_mean = f_mean2;
+                ruleOK = true;
+            }
 
             return ruleOK;
         }
