@@ -469,9 +469,9 @@ public partial class CDNVGL_FEMFatigue_OBBEBEX_FEMfatigueTool : TaskDiagramBase
       iLoadCond = iLoadCond + 1;
     }
     iLoadCond = (1);
-    // The outer loop walks every low-cycle load condition even when low-cycle fatigue is off; the
-    // inner check then skips all the work.
-    while (iLoadCond <= generalData.LoadConditionsLowCycle.Count)
+    // The outer loop walks the low-cycle load conditions only when low-cycle fatigue is on; the
+    // inner check also guards the work.
+    while (calculateLowCycleFatigue && iLoadCond <= generalData.LoadConditionsLowCycle.Count)
     {
       if (calculateLowCycleFatigue)
       {
