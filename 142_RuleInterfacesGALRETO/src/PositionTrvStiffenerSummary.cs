@@ -190,7 +190,7 @@ namespace RuleInterfaces.GALRETO
         /// <summary>
         /// Holds the same "Yes"/"No!" text as isOK, and the colour rule depends on that exact text.
         /// </summary>
-        [Name("Sea imp OK"), ParameterType("System.Double"), TargetColumn("-1"), ColumnType("3"), Description("Sea impact requiremet OK"), CustomFormat("Yes=Green;No!=Red"), ColumnVisible("0")]
+        [Name("Sea imp OK"), ParameterType("System.String"), TargetColumn("-1"), ColumnType("3"), Description("Sea impact requiremet OK"), CustomFormat("Yes=Green;No!=Red"), ColumnVisible("0")]
         public string SeaImpactIsOK {
         	get{ return _SeaImpactIsOK;}
         	set{_SeaImpactIsOK = value;}
@@ -199,7 +199,7 @@ namespace RuleInterfaces.GALRETO
         /// <summary>
         /// Same "Yes"/"No!" colour rule as the other pass flags.
         /// </summary>
-        [Name("Ice OK"), ParameterType("System.Double"), TargetColumn("-1"), ColumnType("3"), Description("Ice requirements OK"), CustomFormat("Yes=Green;No!=Red"), ColumnVisible("2")]
+        [Name("Ice OK"), ParameterType("System.String"), TargetColumn("-1"), ColumnType("3"), Description("Ice requirements OK"), CustomFormat("Yes=Green;No!=Red"), ColumnVisible("2")]
         public string Ice_isOK {
         	get{ return _Ice_isOK;}
         	set{_Ice_isOK = value;}
