@@ -565,9 +565,8 @@ namespace RuleInterfaces.GALRETO
                     ii++;
                     if (ii>=maxPositions)
                     {
-                        // startIndex is set to the index of the last entry added, not the one
-                        // after it.
-                        startIndex = i;
+                        // startIndex is set to the index after the last entry added.
+                        startIndex = i+1;
                         break;
                     }
                 }
@@ -596,8 +595,8 @@ namespace RuleInterfaces.GALRETO
                     ii++;
                     if (ii>=maxPositions)
                     {
-                        // As with loads, startIndex points at the last entry added, not past it.
-                        startIndex = i;
+                        // As with loads, startIndex points past the last entry added.
+                        startIndex = i+1;
                         break;
                     }
                 }
