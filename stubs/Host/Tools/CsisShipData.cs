@@ -51,7 +51,10 @@ namespace GALDALOR.Nauticus.Hull.CsisModel
         public double mT => this.Get("mT");
 
         public bool IsmLppNull() => this.IsNull("mLpp");
+        public bool IsmLruleNull() => this.IsNull("mLrule");
         public bool IsmLllNull() => this.IsNull("mLll");
+        public bool IsmBNull() => this.IsNull("mB");
+        public bool IsmCbNull() => this.IsNull("mCb");
         public bool IsmTNull() => this.IsNull("mT");
     }
 

@@ -102,10 +102,10 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
                 // Values absent from the file are skipped, so those properties keep their current
                 // values.
                 if (!shipData.CVesselPrincipleDataAttr.IsmLppNull()) { this.Lpp = shipData.CVesselPrincipleDataAttr.mLpp; }
-                if (!shipData.CVesselPrincipleDataAttr.IsmLppNull()) { this.Lrule = shipData.CVesselPrincipleDataAttr.mLrule; }
+                if (!shipData.CVesselPrincipleDataAttr.IsmLruleNull()) { this.Lrule = shipData.CVesselPrincipleDataAttr.mLrule; }
                 if (!shipData.CVesselPrincipleDataAttr.IsmLllNull()) { this.Lll = shipData.CVesselPrincipleDataAttr.mLll; }
-                if (!shipData.CVesselPrincipleDataAttr.IsmLppNull()) { this.B = shipData.CVesselPrincipleDataAttr.mB; }
-                if (!shipData.CVesselPrincipleDataAttr.IsmLppNull()) { this.CB = shipData.CVesselPrincipleDataAttr.mCb; }
+                if (!shipData.CVesselPrincipleDataAttr.IsmBNull()) { this.B = shipData.CVesselPrincipleDataAttr.mB; }
+                if (!shipData.CVesselPrincipleDataAttr.IsmCbNull()) { this.CB = shipData.CVesselPrincipleDataAttr.mCb; }
                 if (!shipData.CVesselPrincipleDataAttr.IsmTNull()) { this.T = shipData.CVesselPrincipleDataAttr.mT; }
                 if (!shipData.CVesselShipDataAttr.IsmVNull()) { this.V = shipData.CVesselShipDataAttr.mV; }
 
