@@ -56,7 +56,7 @@ namespace MELVENIX.Nauticus.Hull.CTank.Rules
 
             dynamic rules = RuleClient.Rules.ShellsAndDishedEndsTmin;
             rules.Da = Da;
-            rules.c = 0.0;
+            rules.c = c;
 
             double t = rules.tmin;
 
