@@ -140,6 +140,7 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
                     OnPropertyChanged("VapourPressureA");
                     OnPropertyChanged("VapourPressureP0Calc");
                     OnPropertyChanged("VapourPressureP0");
+                    OnPropertyChanged("Peq");
                     
                 }
             }
@@ -156,6 +157,7 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
                     OnPropertyChanged("VapourPressureA");
                     OnPropertyChanged("VapourPressureP0Calc");
                     OnPropertyChanged("VapourPressureP0");
+                    OnPropertyChanged("Peq");
                 }
             }
         }
@@ -171,6 +173,7 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
                     OnPropertyChanged("VapourPressureA");
                     OnPropertyChanged("VapourPressureP0Calc");
                     OnPropertyChanged("VapourPressureP0");
+                    OnPropertyChanged("Peq");
                 }
             }
         }
