@@ -163,7 +163,7 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
         /// <summary>
         /// t
         /// </summary>
-        public double CylinderShellT { get { return _cylindershellt; } set { SetProperty(ref _cylindershellt, value); OnPropertyChanged(nameof(CylinderShellDi)); OnPropertyChanged(nameof(CylinderShellTmin1)); OnPropertyChanged(nameof(CylinderShellTmin1OK)); OnPropertyChanged(nameof(CylinderShellTmin2)); OnPropertyChanged(nameof(CylinderShellTmin2OK)); OnPropertyChanged(nameof(TestTmin1CylinderOK)); OnPropertyChanged(nameof(TestTmin2CylinderOK));} }//t
+        public double CylinderShellT { get { return _cylindershellt; } set { SetProperty(ref _cylindershellt, value); OnPropertyChanged(nameof(CylinderShellDi)); OnPropertyChanged(nameof(CylinderShellD0)); OnPropertyChanged(nameof(CylinderShellTmin1)); OnPropertyChanged(nameof(CylinderShellTmin1OK)); OnPropertyChanged(nameof(CylinderShellTmin2)); OnPropertyChanged(nameof(CylinderShellTmin2OK)); OnPropertyChanged(nameof(TestTmin1Cylinder)); OnPropertyChanged(nameof(TestTmin1CylinderOK)); OnPropertyChanged(nameof(TestTmin2Cylinder)); OnPropertyChanged(nameof(TestTmin2CylinderOK));} }//t
 
         double _cylindershelld0;
 
@@ -616,7 +616,7 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
 
         double _dishedendt_ext;
 
-        public double DishedEndT_ext { get { return _dishedendt_ext; } set { SetProperty(ref _dishedendt_ext, value); OnPropertyChanged(nameof(DishedEndR_ext)); OnPropertyChanged(nameof(DishedEndPc)); OnPropertyChanged(nameof(DishedEndPy)); OnPropertyChanged(nameof(DishedEndPcOK)); OnPropertyChanged(nameof(DishedEndPyOK)); OnPropertyChanged(nameof(DishedEndPcUtilization)); OnPropertyChanged(nameof(DishedEndPyUtilization));} }
+        public double DishedEndT_ext { get { return _dishedendt_ext; } set { SetProperty(ref _dishedendt_ext, value); OnPropertyChanged(nameof(DishedEndR_ext)); OnPropertyChanged(nameof(DishedEndPc)); OnPropertyChanged(nameof(DishedEndPy)); OnPropertyChanged(nameof(DishedEndPcOK)); OnPropertyChanged(nameof(DishedEndPyOK)); OnPropertyChanged(nameof(DishedEndPcUtilization)); OnPropertyChanged(nameof(DishedEndPyUtilization)); OnPropertyChanged(nameof(DishedEndTmin)); OnPropertyChanged(nameof(DishedEndTminOK));} }
 
         double _dishedendr_ext;
 
