@@ -1010,9 +1010,9 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
         {
             get
             {
-                // The comparison uses TankendS, not TankendS_outer_shell, so it does not match the
-                // test that triggers the warning above.
-                if (MainVM.CurrentInstance.Model.TankData.TankendS >= DimensionsOfHead_TCyl)
+                // The comparison uses TankendS_outer_shell, so it matches the test that triggers
+                // the warning above.
+                if (MainVM.CurrentInstance.Model.TankData.TankendS_outer_shell >= DimensionsOfHead_TCyl)
                     return true;
 
                 return false;
