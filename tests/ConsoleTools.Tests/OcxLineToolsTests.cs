@@ -35,6 +35,36 @@ public class OcxLineToolsTests
     }
 
     [Test]
+    public void OcxTo287Updater_LeavesABoundaryCurveOutsideAFaceAlone()
+    {
+        var dir = ProgramRunner.NewFolder();
+        var input = new[]
+        {
+            "<ocx:Plate>",
+            "  <ocx:FaceBoundaryCurve>",
+            "  </ocx:FaceBoundaryCurve>",
+            "</ocx:Plate>",
+            "<ocx:CompartmentFace>",
+            "  <ocx:Plane3D/>",
+            "<ocx:FaceBoundaryCurve>",
+            "</ocx:CompartmentFace>",
+        };
+        File.WriteAllLines(Path.Combine(dir, "ship.3Docx"), input);
+
+        ProgramRunner.Run(System.Reflection.Assembly.Load("OcxTo287Updater"), dir);
+
+        var lines = File.ReadAllLines(Path.Combine(dir, "UpdatedFiles", "ship_updatedTo287.3dOcx"));
+        Assert.That(lines, Is.EqualTo(input.Take(5).Concat(new[]
+        {
+            "  <ocx:UnboundedGeometry>",
+            "\t  <ocx:Plane3D/>",
+            "  </ocx:UnboundedGeometry>",
+            "<ocx:FaceBoundaryCurve>",
+            "</ocx:CompartmentFace>",
+        })));
+    }
+
+    [Test]
     public void OcxExtGeomHandler_AddsStepReferenceAfterEachItem()
     {
         var dir = ProgramRunner.NewFolder();

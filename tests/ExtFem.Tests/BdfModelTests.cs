@@ -85,6 +85,16 @@ public class BdfModelTests
     }
 
     [Test]
+    public void Write_KeepsACommentAfterTheLastExecutiveEntry()
+    {
+        var model = ReadFile("SOL 101\n$ checked by hand\nCEND\nBEGIN BULK\nENDDATA\n");
+
+        var sw = new StringWriter();
+        model.Write(sw);
+        Assert.That(sw.ToString(), Does.Contain("$ checked by hand"));
+    }
+
+    [Test]
     public void Cquad4ThicknessContinuation_ReadsAndWritesInBothFormats()
     {
         // TFLAG in field 3 of the continuation, T1-T4 after it (the card layout CTRIA3 shares).

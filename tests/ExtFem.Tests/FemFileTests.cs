@@ -99,6 +99,19 @@ public class FemFileTests
     }
 
     [Test]
+    public void Gelref1_KeepsNodeValuesAfterAZero()
+    {
+        // GEONO -1: one geometry number per node, the second node without one.
+        string text = string.Join("\n",
+            Line("GELREF1", "10.0", "1.0", "0.0", "0.0"),
+            Line("", "0.0", "0.0", "0.0", "0.0"),
+            Line("", "-1.0", "0.0", "0.0", "0.0"),
+            Line("", "3.0", "0.0", "5.0", "0.0")) + "\n";
+        var card = FemFile.Read(new StringReader(text)).OfType<Gelref1>().Single();
+        Assert.That(card.NodeValues, Is.EqualTo(new long[] { 3, 0, 5 }));
+    }
+
+    [Test]
     public void Read_ShortLoadRecordIsRejected()
     {
         // NDOF says 6 load values but the record ends after the node line.
