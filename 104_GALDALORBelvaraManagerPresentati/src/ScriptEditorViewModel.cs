@@ -26,7 +26,6 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
 
         private string _content;
         private bool _isDirty;
-        private bool _saveFailed;
         private IAutoCompletionProvider _autoCompletionProvider;
 
         public ScriptEditorViewModel(LeafActivity activity, ScriptType scriptType, IMessageBoxService messageBoxService, ISaveFileDialogService saveFileDialogService, IAutoCompletionProvider autoCompletionProvider)
@@ -217,8 +216,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
                 _saveFileDialogService.Filter = "Javascript Files|*.js";
                 if (_saveFileDialogService.ShowDialog() == true)
                 {
-                    SaveFile(_saveFileDialogService.FileName, _content);
-                    if (_saveFailed)
+                    if (!SaveFile(_saveFileDialogService.FileName, _content))
                     {
                         return false;
                     }
@@ -238,8 +236,7 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
                 return false;
             }
 
-            SaveFile(ScriptFilePath, _content);
-            if (_saveFailed)
+            if (!SaveFile(ScriptFilePath, _content))
             {
                 return false;
             }
@@ -252,9 +249,8 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
             return string.Format("{0}_{1}", _activity.Name, _scriptType == ScriptType.PreExecuteScript ? "pre" : "post");
         }
 
-        private void SaveFile(string fileName, string content)
+        private bool SaveFile(string fileName, string content)
         {
-            _saveFailed = false;
             try
             {
                 FileInfo fileInfo = new FileInfo(fileName);
@@ -268,12 +264,13 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
             }
             catch (Exception e)
             {
-                // Errors are shown to the user and recorded in _saveFailed for the callers.
-                _saveFailed = true;
+                // Errors are shown to the user, and false tells the callers the file was not written.
                 string message = string.Format("Error occurs when saving the changes to '{0}'. \r\n\r\nDetails:\r\n{1}", fileName, e.Message);
                 _messageBoxService.Show(message, "Save changes", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
+                return false;
             }
+
+            return true;
         }
 
         /// <summary>
