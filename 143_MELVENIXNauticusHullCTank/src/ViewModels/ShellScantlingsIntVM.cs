@@ -120,6 +120,14 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
                     OnPropertyChanged("DishedEndTmin1");
                     OnPropertyChanged("DishedEndTmin1OK");
                     OnPropertyChanged("DishedEndBeta");
+                    OnPropertyChanged("LongBH_Tmin1");
+                    OnPropertyChanged("LongBH_Tmin1OK");
+                    OnPropertyChanged("LongBH_Tmin2");
+                    OnPropertyChanged("LongBH_Tmin2OK");
+                    foreach (var i in InternalPositionsLongBH)
+                    {
+                        i.TriggerPropertyChanged("Name");
+                    }
                     foreach (var i in InternalPositionsShell)
                     {
                         i.TriggerPropertyChanged("Name");
@@ -1030,13 +1038,16 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
                 // Lcomp adds the end length to the cylinder length, except for end shape 1, where
                 // Lend is taken as zero.
                 double Lcomp = MainVM.CurrentInstance.Model.TankData.Lcyl + Lend;
-                double y = MainVM.CurrentInstance.Model.TankData.Excentricity / 2;
-                // z is the half-chord height where two circles of radius R, with centres e apart,
-                // intersect. Example: R = 5, e = 6 gives z = sqrt(25 − 9) = 4. When e/2 > R the
-                // square root is NaN and every result below is NaN.
-                double z = Math.Sqrt(
+                bool stacked = MainVM.CurrentInstance.Model.TankData.IsVerticallyStacked;
+                // The half-chord is where two circles of radius R, with centres e apart,
+                // intersect. Example: R = 5, e = 6 gives sqrt(25 − 9) = 4. When e/2 > R the
+                // square root is NaN and every result below is NaN. Side by side it is the
+                // height z; stacked it is the width y and z is e/2.
+                double halfChord = Math.Sqrt(
                     Math.Pow(MainVM.CurrentInstance.Model.TankData.InternalR, 2) -
                     Math.Pow(MainVM.CurrentInstance.Model.TankData.Excentricity / 2, 2));
+                double y = stacked ? halfChord : MainVM.CurrentInstance.Model.TankData.Excentricity / 2;
+                double z = stacked ? MainVM.CurrentInstance.Model.TankData.Excentricity / 2 : halfChord;
                 RuleCalc.LiquidPressurePgdTypeC_OK(
                     Lcomp,
                     y,
@@ -1992,7 +2003,10 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
                         xlobe = 0;
                     // The local radius shrinks along a spherical end: sqrt(R² − x²). Example: R =
                     // 5, x = 3 gives 4. An x larger than R gives NaN.
-                    rabsXbottom = Math.Sqrt(Math.Pow(MainVM.CurrentInstance.Model.TankData.InternalR, 2) - Math.Pow(xlobe, 2));
+                    if (EndShape == 1)
+                        rabsXbottom = Math.Sqrt(Math.Pow(MainVM.CurrentInstance.Model.TankData.InternalR, 2) - Math.Pow(xlobe, 2));
+                    else
+                        rabsXbottom = MainVM.CurrentInstance.Model.TankData.InternalR;
                     if (MainVM.CurrentInstance.Model.TankData.TankShellShape == 2)
                     {
                         if (MainVM.CurrentInstance.Model.TankData.IsVerticallyStacked)
@@ -2033,7 +2047,7 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
                         xlobe = X - MainVM.CurrentInstance.Model.TankData.Lcyl;
                     else
                         xlobe = 0;
-                    // Z only uses the shrunken radius for shape 1. Y always uses it.
+                    // Z only uses the shrunken radius for shape 1, as does Y.
                     if (EndShape == 1)
                         rabsXbottom = Math.Sqrt(Math.Pow(MainVM.CurrentInstance.Model.TankData.InternalR, 2) - Math.Pow(xlobe, 2));
                     else
