@@ -456,14 +456,16 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
             {
                 SetProperty(ref _cylindershellt, value);
 
-                // Raising CylinderShellDi lets views refresh the inner diameter alongside the
+                // Raising CylinderShellD0 lets views refresh the outside diameter alongside the
                 // thickness-dependent results.
-                OnPropertyChanged(nameof(CylinderShellDi));
+                OnPropertyChanged(nameof(CylinderShellD0));
                 OnPropertyChanged(nameof(CylinderShellTmin1));
                 OnPropertyChanged(nameof(CylinderShellTmin1OK));
                 OnPropertyChanged(nameof(CylinderShellTmin2));
                 OnPropertyChanged(nameof(CylinderShellTmin2OK));
+                OnPropertyChanged(nameof(TestTmin1Cylinder));
                 OnPropertyChanged(nameof(TestTmin1CylinderOK));
+                OnPropertyChanged(nameof(TestTmin2Cylinder));
                 OnPropertyChanged(nameof(TestTmin2CylinderOK));
             }
         }
