@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Windows.Media.Effects;
@@ -143,10 +144,10 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
 
             // XSect
             if (TankData.TankShellShape == 2)
-                GrXSect = string.Format("M 150,150 m 0,-{0:0.#} a {1:0.#},{1:0.#} 0 0,0 -{2:0.#},{0:0.#} a {1:0.#},{1:0.#} 0 0,0 {2:0.#},{0:0.#} a {1:0.#},{1:0.#} 0 0,0 {2:0.#},-{0:0.#} a {1:0.#},{1:0.#} 0 0,0 -{2:0.#},-{0:0.#}",
+                GrXSect = string.Format(CultureInfo.InvariantCulture, "M 150,150 m 0,-{0:0.#} a {1:0.#},{1:0.#} 0 0,0 -{2:0.#},{0:0.#} a {1:0.#},{1:0.#} 0 0,0 {2:0.#},{0:0.#} a {1:0.#},{1:0.#} 0 0,0 {2:0.#},-{0:0.#} a {1:0.#},{1:0.#} 0 0,0 -{2:0.#},-{0:0.#}",
                     smallTopCircle_h, r, r + eccentricity / 2.0);   // small TankTop circle, 2 big circles and back
             else
-                GrXSect = string.Format("M 150,150 m -{0:0.#},0 a {0:0.#},{0:0.#} 0 1,0 {1:0.#},0 a {0:0.#},{0:0.#} 0 1,0 -{1},0", r, 2.0 * r);
+                GrXSect = string.Format(CultureInfo.InvariantCulture, "M 150,150 m -{0:0.#},0 a {0:0.#},{0:0.#} 0 1,0 {1:0.#},0 a {0:0.#},{0:0.#} 0 1,0 -{1},0", r, 2.0 * r);
 
             // Shape 2 draws the twin-lobe cross-section as four arcs through the lobe intersection
             // points. Any other value draws a single circle of radius r.
@@ -156,7 +157,7 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
             // vacuum insulated. Otherwise the last value is kept.
             if (TankData.IsVacuumInsulated)
             {
-                GrOuterXSect = string.Format("M 150,{2:0.#} m -{0:0.#},0 a {0:0.#},{0:0.#} 0 1,0 {1:0.#},0 a {0:0.#},{0:0.#} 0 1,0 -{1},0", r_outer, 2.0 * r_outer, 150.0 - zShift);
+                GrOuterXSect = string.Format(CultureInfo.InvariantCulture, "M 150,{2:0.#} m -{0:0.#},0 a {0:0.#},{0:0.#} 0 1,0 {1:0.#},0 a {0:0.#},{0:0.#} 0 1,0 -{1},0", r_outer, 2.0 * r_outer, 150.0 - zShift);
                 OnPropertyChanged("GrOuterXSect");
             }
 
@@ -165,10 +166,10 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
             // Shapes 2 and 3 are drawn the same way: a knuckle arc, a crown arc and a second
             // knuckle arc going up the aft end. The crown spans 2r − 2·yend.
             if (tankEndShape_aft == 3 || tankEndShape_aft == 2)    // parabolic end, backward side
-                rightSide = string.Format("a {3:0.#},{3:0.#} 0 0,0 {4:0.#},-{5:0.#} a {6:0.#},{6:0.#} 0 0,0 0,-{7:0.#} a {3:0.#},{3:0.#} 0 0,0 -{4:0.#},-{5:0.#}",
+                rightSide = string.Format(CultureInfo.InvariantCulture, "a {3:0.#},{3:0.#} 0 0,0 {4:0.#},-{5:0.#} a {6:0.#},{6:0.#} 0 0,0 0,-{7:0.#} a {3:0.#},{3:0.#} 0 0,0 -{4:0.#},-{5:0.#}",
                     r, 2.0 * r, r, kr_aft, xend_aft, yend_aft, sr_aft, 2.0 * r - 2 * yend_aft);
             else    // flat end
-                rightSide = string.Format("a {0:0.#},{0:0.#} 0 1,0 0,-{1:0.#}", r, 2.0 * r);
+                rightSide = string.Format(CultureInfo.InvariantCulture, "a {0:0.#},{0:0.#} 0 1,0 0,-{1:0.#}", r, 2.0 * r);
 
             // The insulated profile leaves out the dome notch, because IsDomeVisible is false in
             // that case.
@@ -183,33 +184,33 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
 
                 // describe left side of pressure vessel internal shell (\"internal\")
                 if (TankData.TankEndShape == 3)            // bent shape TankBottom
-                    GrProfile = string.Format("M 150,150 m 0,-{0:0.#} a {3:0.#},{3:0.#} 0 0,0 -{4:0.#},{5:0.#} a {6:0.#},{6:0.#} 0 0,0 0,{2:0.#} a {3:0.#},{3:0.#} 0 0,0 {4:0.#},{5:0.#} h{7:0.#}  {8} z",
+                    GrProfile = string.Format(CultureInfo.InvariantCulture, "M 150,150 m 0,-{0:0.#} a {3:0.#},{3:0.#} 0 0,0 -{4:0.#},{5:0.#} a {6:0.#},{6:0.#} 0 0,0 0,{2:0.#} a {3:0.#},{3:0.#} 0 0,0 {4:0.#},{5:0.#} h{7:0.#}  {8} z",
                         r, 2.0 * r, 2.0 * r - 2 * yend, kr, xend, yend, sr, lcyl, rightSide);
                 else if (TankData.TankEndShape == 2)       // parabolic shape TankBottom
-                    GrProfile = string.Format("M 150,150 m 0,-{0:0.#} a {3:0.#},{3:0.#} 0 0,0 -{4:0.#},{5:0.#} a {6:0.#},{6:0.#} 0 0,0 0,{2:0.#} a {3:0.#},{3:0.#} 0 0,0 {4:0.#},{5:0.#} h{7:0.#}  {8} z",
+                    GrProfile = string.Format(CultureInfo.InvariantCulture, "M 150,150 m 0,-{0:0.#} a {3:0.#},{3:0.#} 0 0,0 -{4:0.#},{5:0.#} a {6:0.#},{6:0.#} 0 0,0 0,{2:0.#} a {3:0.#},{3:0.#} 0 0,0 {4:0.#},{5:0.#} h{7:0.#}  {8} z",
                         r, 2.0 * r, 2.0 * r - 2 * yend, kr, xend, yend, sr, lcyl, rightSide);
                 else        // flat TankBottom
-                    GrProfile = string.Format("M 150,150 m 0,-{0:0.#} a {0:0.#},{0:0.#} 0 1,0 0,{1:0.#} h{2:0.#}  {3} z",
+                    GrProfile = string.Format(CultureInfo.InvariantCulture, "M 150,150 m 0,-{0:0.#} a {0:0.#},{0:0.#} 0 1,0 0,{1:0.#} h{2:0.#}  {3} z",
                         r, 2.0 * r, lcyl, rightSide);
 
                 // describe right side of outer pressure vessel shell (\"outer\")
                 string rightSide_outer;
                 // This mirrors the inner aft end but uses the outer-shell dimensions.
                 if (tankEndShape_outer_shell_aft == 3 || tankEndShape_outer_shell_aft == 2)    // parabolic end, backward side
-                    rightSide_outer = string.Format("a {3:0.#},{3:0.#} 0 0,0 {4:0.#},-{5:0.#} a {6:0.#},{6:0.#} 0 0,0 0,-{7:0.#} a {3:0.#},{3:0.#} 0 0,0 -{4:0.#},-{5:0.#}",
+                    rightSide_outer = string.Format(CultureInfo.InvariantCulture, "a {3:0.#},{3:0.#} 0 0,0 {4:0.#},-{5:0.#} a {6:0.#},{6:0.#} 0 0,0 0,-{7:0.#} a {3:0.#},{3:0.#} 0 0,0 -{4:0.#},-{5:0.#}",
                         r_outer, 2.0 * r_outer, r_outer, kr_outer_aft, xend_outer_aft, yend_outer_aft, sr_outer_aft, 2.0 * r_outer - 2 * yend_outer_aft);
                 else    // flat end
-                    rightSide_outer = string.Format("a {0:0.#},{0:0.#} 0 1,0 0,-{1:0.#}", r_outer, 2.0 * r_outer);
+                    rightSide_outer = string.Format(CultureInfo.InvariantCulture, "a {0:0.#},{0:0.#} 0 1,0 0,-{1:0.#}", r_outer, 2.0 * r_outer);
 
                 // describe left side of pressure vessel external shell (\"outer\")
                 if (TankData.TankEndShape_outer_shell == 3)            // bent shape TankBottom
-                    GrOuterProfile = string.Format("M {2:0.#},150 m 0,-{0:0.#} a {5:0.#},{5:0.#} 0 0,0 -{3:0.#},{4:0.#} a {6:0.#},{6:0.#} 0 0,0 0,{1:0.#} a {5:0.#},{5:0.#} 0 0,0 {3:0.#},{4:0.#} h{7:0.#}  {8} z",
+                    GrOuterProfile = string.Format(CultureInfo.InvariantCulture, "M {2:0.#},150 m 0,-{0:0.#} a {5:0.#},{5:0.#} 0 0,0 -{3:0.#},{4:0.#} a {6:0.#},{6:0.#} 0 0,0 0,{1:0.#} a {5:0.#},{5:0.#} 0 0,0 {3:0.#},{4:0.#} h{7:0.#}  {8} z",
                         r_outer, 2.0 * r_outer - 2 * yend_outer, 150.0 - 3 * zShift - xShift, xend_outer, yend_outer, kr_outer, sr_outer, lcyl_outer, rightSide_outer);
                 else if (TankData.TankEndShape_outer_shell == 2)       // parabolic shape TankBottom
-                    GrOuterProfile = string.Format("M {2:0.#},150 m 0,-{0:0.#} a {5:0.#},{5:0.#} 0 0,0 -{3:0.#},{4:0.#} a {6:0.#},{6:0.#} 0 0,0 0,{1:0.#} a {5:0.#},{5:0.#} 0 0,0 {3:0.#},{4:0.#} h{7:0.#}  {8} z",
+                    GrOuterProfile = string.Format(CultureInfo.InvariantCulture, "M {2:0.#},150 m 0,-{0:0.#} a {5:0.#},{5:0.#} 0 0,0 -{3:0.#},{4:0.#} a {6:0.#},{6:0.#} 0 0,0 0,{1:0.#} a {5:0.#},{5:0.#} 0 0,0 {3:0.#},{4:0.#} h{7:0.#}  {8} z",
                         r_outer, 2.0 * r_outer - 2 * yend_outer, 150.0 - 3 * zShift - xShift, xend_outer, yend_outer, kr_outer, sr_outer, lcyl_outer, rightSide_outer);
                 else        // flat TankBottom
-                    GrOuterProfile = string.Format("M {2:0.#},150 m 0,-{0:0.#} a {0:0.#},{0:0.#} 0 1,0 0,{1:0.#} h{3:0.#}  {4} z",
+                    GrOuterProfile = string.Format(CultureInfo.InvariantCulture, "M {2:0.#},150 m 0,-{0:0.#} a {0:0.#},{0:0.#} 0 1,0 0,{1:0.#} h{3:0.#}  {4} z",
                         r_outer, 2.0 * r_outer, 150.0 - 3 * zShift - xShift, lcyl_outer, rightSide_outer);
             }
             else
@@ -223,20 +224,20 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
 
                 // describe pressure vessel shell
                 if (TankData.TankEndShape == 3)            // bent shape TankBottom
-                    GrProfile = string.Format("M 150,150 m 0,-{0:0.#} a {3:0.#},{3:0.#} 0 0,0 -{4:0.#},{5:0.#} a {6:0.#},{6:0.#} 0 0,0 0,{2:0.#} a {3:0.#},{3:0.#} 0 0,0 {4:0.#},{5:0.#} h{7:0.#} {11} h-{8:0.#} v-{10:0.#} h-{9:0.#} v{10:0.#} z",
+                    GrProfile = string.Format(CultureInfo.InvariantCulture, "M 150,150 m 0,-{0:0.#} a {3:0.#},{3:0.#} 0 0,0 -{4:0.#},{5:0.#} a {6:0.#},{6:0.#} 0 0,0 0,{2:0.#} a {3:0.#},{3:0.#} 0 0,0 {4:0.#},{5:0.#} h{7:0.#} {11} h-{8:0.#} v-{10:0.#} h-{9:0.#} v{10:0.#} z",
                         r, 2.0 * r, 2.0 * r - 2 * yend, kr, xend, yend, sr, lcyl, height_TankTop, width_TankTop, r_TankTop, rightSide);
                 else if (TankData.TankEndShape == 2)       // parabolic shape TankBottom
-                    GrProfile = string.Format("M 150,150 m 0,-{0:0.#} a {3:0.#},{3:0.#} 0 0,0 -{4:0.#},{5:0.#} a {6:0.#},{6:0.#} 0 0,0 0,{2:0.#} a {3:0.#},{3:0.#} 0 0,0 {4:0.#},{5:0.#} h{7:0.#} {11} h-{8:0.#} v-{10:0.#} h-{9:0.#} v{10:0.#} z",
+                    GrProfile = string.Format(CultureInfo.InvariantCulture, "M 150,150 m 0,-{0:0.#} a {3:0.#},{3:0.#} 0 0,0 -{4:0.#},{5:0.#} a {6:0.#},{6:0.#} 0 0,0 0,{2:0.#} a {3:0.#},{3:0.#} 0 0,0 {4:0.#},{5:0.#} h{7:0.#} {11} h-{8:0.#} v-{10:0.#} h-{9:0.#} v{10:0.#} z",
                         r, 2.0 * r, 2.0 * r - 2 * yend, kr, xend, yend, sr, lcyl, height_TankTop, width_TankTop, r_TankTop, rightSide);
                 else        // flat TankBottom
-                    GrProfile = string.Format("M 150,150 m 0,-{0:0.#} a {0:0.#},{0:0.#} 0 1,0 0,{1:0.#} h{2:0.#}  {6} h-{3:0.#} v-{5:0.#} h-{4:0.#} v{5:0.#} z",
+                    GrProfile = string.Format(CultureInfo.InvariantCulture, "M 150,150 m 0,-{0:0.#} a {0:0.#},{0:0.#} 0 1,0 0,{1:0.#} h{2:0.#}  {6} h-{3:0.#} v-{5:0.#} h-{4:0.#} v{5:0.#} z",
                         r, 2.0 * r, lcyl, height_TankTop, width_TankTop, r_TankTop, rightSide);
             }
             // prepare outer TankTop geometry
             double rAngle = TankData.IsVerticallyStacked ? r + eccentricity / 2.0 : r;
             // The dome's top arc starts at lcyl − height_TankTop along the cylinder. On a
             // twin-lobe tank it is raised by eccentricity/2.
-            GrProfileTankTop = string.Format("M 150,150 m {3:0.#},-{2:0.#} a {0:0.#},{0:0.#} 0 0,1 -{1:0.#},0", r, width_TankTop, rAngle, lcyl - height_TankTop);
+            GrProfileTankTop = string.Format(CultureInfo.InvariantCulture, "M 150,150 m {3:0.#},-{2:0.#} a {0:0.#},{0:0.#} 0 0,1 -{1:0.#},0", r, width_TankTop, rAngle, lcyl - height_TankTop);
 
             // if is vertically stacked, draw the split line
             if (TankData.IsVerticallyStacked)
@@ -247,15 +248,15 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
                 // meet the split line at mid-height.
                 if (TankData.TankEndShape == 3 || TankData.TankEndShape == 2)           // parabolic end, forward side
                 {
-                    leftSide = string.Format("a {3:0.#},{3:0.#} 0 0,0 -{4:0.#},{5:0.#} a {6:0.#},{6:0.#} 0 0,0 0,{7:0.#}",
+                    leftSide = string.Format(CultureInfo.InvariantCulture, "a {3:0.#},{3:0.#} 0 0,0 -{4:0.#},{5:0.#} a {6:0.#},{6:0.#} 0 0,0 0,{7:0.#}",
                         r, r_TankTop, r_TankTop, kr, xend, yend, sr, r + eccentricity / 2.0 - yend);
-                    leftSide_lower = string.Format("a {6:0.#},{6:0.#} 0 0,0 0,{7:0.#} a {3:0.#},{3:0.#} 0 0,0 {4:0.#},{5:0.#}",
+                    leftSide_lower = string.Format(CultureInfo.InvariantCulture, "a {6:0.#},{6:0.#} 0 0,0 0,{7:0.#} a {3:0.#},{3:0.#} 0 0,0 {4:0.#},{5:0.#}",
                         r, r_TankTop, r_TankTop, kr, xend, yend, sr, r + eccentricity / 2.0 - yend);
                 }
                 else
                 {
-                    leftSide = string.Format("a {0:0.#},{0:0.#} 0 0,0 -{1:0.#},{2:0.#}", r, smallTopCircle_h, r + eccentricity / 2.0);
-                    leftSide_lower = string.Format("a {0:0.#},{0:0.#} 0 0,0 {1:0.#},{2:0.#}", r, smallTopCircle_h, r + eccentricity / 2.0);
+                    leftSide = string.Format(CultureInfo.InvariantCulture, "a {0:0.#},{0:0.#} 0 0,0 -{1:0.#},{2:0.#}", r, smallTopCircle_h, r + eccentricity / 2.0);
+                    leftSide_lower = string.Format(CultureInfo.InvariantCulture, "a {0:0.#},{0:0.#} 0 0,0 {1:0.#},{2:0.#}", r, smallTopCircle_h, r + eccentricity / 2.0);
                 }
 
                 // The aft halves are traced bottom-to-top, so the sign of each relative arc
@@ -263,24 +264,24 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
                 string rightSide_aft, rightSide_aft_upper;
                 if (tankEndShape_aft == 3 || tankEndShape_aft == 2)          // parabolic end, backward side
                 {
-                    rightSide_aft = string.Format("a {3:0.#},{3:0.#} 0 0,0 {4:0.#},-{5:0.#} a {6:0.#},{6:0.#} 0 0,0 0,-{7:0.#}",
+                    rightSide_aft = string.Format(CultureInfo.InvariantCulture, "a {3:0.#},{3:0.#} 0 0,0 {4:0.#},-{5:0.#} a {6:0.#},{6:0.#} 0 0,0 0,-{7:0.#}",
                         r, r_TankTop, r_TankTop, kr_aft, xend_aft, yend_aft, sr_aft, r + eccentricity / 2.0 - yend_aft);
-                    rightSide_aft_upper = string.Format("a {6:0.#},{6:0.#} 0 0,0 0,-{7:0.#} a {3:0.#},{3:0.#} 0 0,0 -{4:0.#},-{5:0.#}",
+                    rightSide_aft_upper = string.Format(CultureInfo.InvariantCulture, "a {6:0.#},{6:0.#} 0 0,0 0,-{7:0.#} a {3:0.#},{3:0.#} 0 0,0 -{4:0.#},-{5:0.#}",
                         r, r_TankTop, r_TankTop, kr_aft, xend_aft, yend_aft, sr_aft, r + eccentricity / 2.0 - yend_aft);
                 }
                 else
                 {
-                    rightSide_aft = string.Format("a {0:0.#},{0:0.#} 0 0,0 {1:0.#},-{2:0.#}", r, smallTopCircle_h, r + eccentricity / 2.0);
-                    rightSide_aft_upper = string.Format("a {0:0.#},{0:0.#} 0 0,0 -{1:0.#},-{2:0.#}", r, smallTopCircle_h, r + eccentricity / 2.0);
+                    rightSide_aft = string.Format(CultureInfo.InvariantCulture, "a {0:0.#},{0:0.#} 0 0,0 {1:0.#},-{2:0.#}", r, smallTopCircle_h, r + eccentricity / 2.0);
+                    rightSide_aft_upper = string.Format(CultureInfo.InvariantCulture, "a {0:0.#},{0:0.#} 0 0,0 -{1:0.#},-{2:0.#}", r, smallTopCircle_h, r + eccentricity / 2.0);
                 }
 
                 // define path
-                GrProfile = string.Format("M 150,150 m 0,-{0:0.#} {6} {7} h{1:0.#} {3} {4} h-{8:0.#} v-{2:0.#} h-{5:0.#} v{2:0.#} z"
+                GrProfile = string.Format(CultureInfo.InvariantCulture, "M 150,150 m 0,-{0:0.#} {6} {7} h{1:0.#} {3} {4} h-{8:0.#} v-{2:0.#} h-{5:0.#} v{2:0.#} z"
                     , r + eccentricity / 2.0, lcyl
                     , r_TankTop, rightSide_aft, rightSide_aft_upper, width_TankTop, leftSide, leftSide_lower, height_TankTop);
 
                 // split line
-                GrBilobeSplitLine = string.Format("M 150,150 h{0:0.#}", lcyl);
+                GrBilobeSplitLine = string.Format(CultureInfo.InvariantCulture, "M 150,150 h{0:0.#}", lcyl);
             }
             else
             {
@@ -321,13 +322,13 @@ namespace MELVENIX.Nauticus.Hull.CTank.ViewModels
                 double prXmiddle = 150 + _redDotPos.Value.X / scale;     // this one should be exactly from first point of lcyl. We may consider more precision
                 double crX = crYmiddle + (_redDotPos.Value.Y / scale);
                 double crY = crYmiddle - (_redDotPos.Value.Z / scale);
-                GrXSectRedDot = String.Format("M{0:0.#},{1:0.#} m -5,0 a5,5 0 1,0 10,0 a 5,5 0 1,0 -10,0", crX, crY);
+                GrXSectRedDot = String.Format(CultureInfo.InvariantCulture, "M{0:0.#},{1:0.#} m -5,0 a5,5 0 1,0 10,0 a 5,5 0 1,0 -10,0", crX, crY);
                 OnPropertyChanged(nameof(GrXSectRedDot));
 
-                GrProfVerticalDottedLine = String.Format("M {0:0.#},0 v{1:0.#}", prXmiddle, crY);
+                GrProfVerticalDottedLine = String.Format(CultureInfo.InvariantCulture, "M {0:0.#},0 v{1:0.#}", prXmiddle, crY);
                 // The path starts 5 units left of the point because the first arc runs 10 units to
                 // the right. The third format argument is not used.
-                GrProfRedDot = String.Format("M{0:0.#},{1:0.#} a5,5 0 1,0 10,0 a 5,5 0 1,0 -10,0", prXmiddle - 5, crY, crX);
+                GrProfRedDot = String.Format(CultureInfo.InvariantCulture, "M{0:0.#},{1:0.#} a5,5 0 1,0 10,0 a 5,5 0 1,0 -10,0", prXmiddle - 5, crY, crX);
                 OnPropertyChanged(nameof(GrProfRedDot));
                 OnPropertyChanged(nameof(GrProfVerticalDottedLine));
             }
