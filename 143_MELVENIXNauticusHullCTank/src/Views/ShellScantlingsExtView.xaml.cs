@@ -35,8 +35,8 @@ namespace MELVENIX.Nauticus.Hull.CTank.Views
         {
             // The executable needs to be in the same folder.
             var execPath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "GALDALOR.Nauticus.Hull.ProfileWindows.exe");
-            // Process.Start splits this at the space, so the path itself must contain no spaces.
-            var tempProfWinFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "TypeCTempProfileWindowFile.xml BeamEdit");
+            // Process.Start splits this at spaces, so the path is quoted to stay one argument.
+            var tempProfWinFile = "\"" + System.IO.Path.Combine(System.IO.Path.GetTempPath(), "TypeCTempProfileWindowFile.xml") + "\" BeamEdit";
 
             Process.Start(execPath, tempProfWinFile);
         }
