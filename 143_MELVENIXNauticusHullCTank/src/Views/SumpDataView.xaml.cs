@@ -33,11 +33,11 @@ namespace MELVENIX.Nauticus.Hull.CTank.Views
             var PathToProgram = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location),
                            "GALDALOR.Nauticus.Hull.ProfileWindows.exe");
             string profileWindowFileName = Path.Combine(Path.GetTempPath(),
-                                        "TypeCTempProfileWindowFile.xml BeamEdit");
+                                        "TypeCTempProfileWindowFile.xml");
 
             // The temp file name and "BeamEdit" are passed together as one argument string, so the
             // started program receives them as separate arguments.
-            Process.Start(PathToProgram, profileWindowFileName);
+            Process.Start(PathToProgram, "\"" + profileWindowFileName + "\" BeamEdit");
         }
         //================================================================
         private void OnClickSaveProfWin(object sender, RoutedEventArgs e)
