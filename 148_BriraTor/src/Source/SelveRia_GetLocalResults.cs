@@ -186,8 +186,14 @@ namespace BriraTor.Source
         frameGrPlateWeldedDetailsFatigueResults = GrTabPlateWeldedDetailsFatigueResults.AddGroupEntry(frameId, null);
         frameGrPlateWeldedDetailsFatigueFreeEdgeResults = GrTabPlateWeldedDetailsFatigueFreeEdgeResults.AddGroupEntry(frameId, null);
         // With no cross sections on the ship, or none at this frame, crossSection is null and the
-        // panel loop below throws.
+        // frame is skipped after its empty groups are added.
         crossSection=ship.CrossSections!=null?ship.CrossSections.GetCrossectionAtPos(frameNo):null;
+        if (crossSection == null)
+        {
+          Console.WriteLine("At " + frameNo + ", no cross section found!");
+          continue;
+        }
+
         // Messages are read before the panels so they are grouped under the same frame label as
         // the result tables.
         SelveRia_GetRuleCalculationMessages.RunLinkCompiled(ref crossSection, ref GrTabRuleCalculationMessages, ref frameId, ref HDF5Path,
