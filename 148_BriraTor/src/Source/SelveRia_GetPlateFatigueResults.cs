@@ -282,7 +282,7 @@ namespace BriraTor.Source
             ReadOffshoreFatFrame.HDF5Group = "fatiguePlatePath";
             ReadOffshoreFatFrame.HDF5Table = "PlateOffshoreFatigueResults";
             ReadOffshoreFatFrame.ItemArrayName = "bendingFatPlates";
-            ReadOffshoreFatFrame.ItemType = "Scripting.PlateFinalFatigueOverview";
+            ReadOffshoreFatFrame.ItemType = "Scripting.EPPOffshoreFatigueResults";
             // Column 6 of each read row is replaced with the XPosInmm value from the context, so
             // every plate read here is tied to this frame. The same index is used for all three
             // tables, so they must share that column layout.
