@@ -143,8 +143,8 @@ namespace BriraTor.Source
                     wSLong.TotalAreaOI = wSLong.PlateAreaOI + wSLong.StiffAreaOI;
                     wSLong.TotalWeight = wSLong.PlateWeight + wSLong.StiffWeight;
 
-                    // The percentages divide by the cross-section totals. If no OD or OI entry was
-                    // found, the totals stay null and an exception is thrown here. A total of zero
+                    // The percentages divide by the cross-section totals. The caller only gets
+                    // here once both an OD and an OI entry were found. A total of zero
                     // gives infinity or NaN. For example, a total area of 0.8 against 4.0 gives
                     // 20.
                     wSLong.RelAreaOD = wSLong.TotalAreaOD / CSPropertiesOD.TotalArea * 100;
@@ -294,12 +294,17 @@ namespace BriraTor.Source
             if(PropertiesArray.Count > 0)
             {
                 prepareCS_properties_loop(ref index, ref cSPropertiesODFound, ref cSPropertiesOIFound, Service);
-                // The loop stops early once both variants are found. The flags are not checked
-                // afterwards, so missing properties show up later as null.
+                // The loop stops early once both variants are found. The flags are checked
+                // afterwards, and missing properties are reported instead of read.
                 while(index < PropertiesArray.Count && !(cSPropertiesODFound && cSPropertiesOIFound))
                     {
                         set_CSProperties_OI_OD(ref PropertiesArray, ref CSPropertiesOD, ref CSPropertiesOI, ref index, ref cSPropertiesODFound, ref cSPropertiesOIFound, Service);
                     }
+                if(!(cSPropertiesODFound && cSPropertiesOIFound))
+                {
+                    debug_info(Service);
+                    return true;
+                }
 
                 // get some HDF5 data
                 GALDALOR.BRIX.Rules.Tasks.DualRuleTaskExecutionContext ReadRuleObjectsFromHDF5Context = new GALDALOR.BRIX.Rules.Tasks.DualRuleTaskExecutionContext();
