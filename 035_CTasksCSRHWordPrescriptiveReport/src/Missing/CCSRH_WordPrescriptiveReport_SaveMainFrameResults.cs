@@ -429,10 +429,11 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
             // 1000 * 100 = 90.
             iceExceedance = iceStiffener.Z_act / iceStiffener.Z_req * 100;
 
-            // The ice result replaces the bending row only when its utilisation is lower than the
-            // current one, so the row always shows the most critical case. With no earlier Z
-            // result, Exc still holds whatever locReq carried in.
-            if (iceExceedance < locReq.Exc)
+            // The ice result replaces the bending row when its utilisation is lower than the
+            // current one, or when no bending requirement is set yet, so the row always shows the
+            // most critical case. With no earlier Z result, Exc still holds whatever locReq
+            // carried in.
+            if (iceExceedance < locReq.Exc || (locReq.Exc <= 0.0 && iceStiffener.Z_req > 0))
             {
                 locReq.LoadRef_Z = "Ice class -  bending, Zgross";
                 locReq.Z_net = iceStiffener.Z_req;
@@ -539,7 +540,7 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
 
             // RelZ is used directly as a percentage, so it is compared with Exc without any
             // conversion.
-            if (polarStiffener.RelZ < locReq.Exc)
+            if (polarStiffener.RelZ < locReq.Exc || (locReq.Exc <= 0.0 && polarStiffener.Z_req > 0))
             {
                 locReq.LoadRef_Z = "Polar class -  bending";
                 locReq.Z_net = polarStiffener.Z_req;

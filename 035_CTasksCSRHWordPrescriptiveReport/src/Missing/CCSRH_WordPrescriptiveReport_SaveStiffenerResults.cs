@@ -504,10 +504,10 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
 		public static bool Set_ice_results(ref MStiffener theStiffener, ref StiffACTual actVal, ref StiffLOCal locReq, ref bool ThereIsBadStiffener, ref IceClassFrameResult iceStiffener, ref double iceExceedance, ref double webheight, ref double tw_shearReq, GALDALOR.ShipRules.Common.IRuleService Service = null)
 		{
 			// Ratio in percent, for example Z_act 450 and Z_req 500 give 90. The ice entry
-			// replaces the bending row only when its ratio is lower than the current locReq.Exc,
-			// so the worse of the two is reported.
+			// replaces the bending row when its ratio is lower than the current locReq.Exc, or when
+			// no bending requirement is set yet, so the worse of the two is reported.
 			iceExceedance = iceStiffener.Z_act/iceStiffener.Z_req * 100.0;
-			if (iceExceedance < locReq.Exc)
+			if (iceExceedance < locReq.Exc || (locReq.Exc <= 0.0 && iceStiffener.Z_req > 0))
 			{
 				locReq.LoadRef_Z = "Ice class -  bending, Zgross";
 				locReq.Z_net = iceStiffener.Z_req;
@@ -604,7 +604,7 @@ namespace CTasks_CSRH_WordPrescriptiveReport.Source
 
 		public static bool Set_polar_results(ref StiffACTual actVal, ref StiffLOCal locReq, ref StiffBUCling bucRes, ref bool ThereIsBadStiffener, ref PolarClassFrameResult polarStiffener, ref double tw_shearReq, GALDALOR.ShipRules.Common.IRuleService Service = null)
 		{
-			if (polarStiffener.RelZ < locReq.Exc)
+			if (polarStiffener.RelZ < locReq.Exc || (locReq.Exc <= 0.0 && polarStiffener.Z_req > 0))
 			{
 				locReq.LoadRef_Z = "Polar class -  bending";
 				locReq.Z_net = polarStiffener.Z_req;

@@ -259,11 +259,11 @@ namespace BriraTor.Source
 
     public static bool Set_ice_results1a9e3516_fcb8_4160_bdc8_026f94641f50(ref GALDALOR.Nauticus.Hull.CrossSection.MTransverseStiffener theStiffener, ref BriraTor.Interfaces.StiffACTual actVal, ref BriraTor.Interfaces.StiffLOCal locReq, ref RuleInterfaces.MELVENIX_RV5.IceClassFrameResult iceStiffener, ref double iceExceedance, ref double webheight, ref double tw_shearReq, IRuleService Service = null)
     {
-      // The ice bending result replaces the rule bending result only when its utilisation is
-      // lower, so the report shows the governing case. For example, a rule Exc of 110 and an ice
+      // The ice bending result replaces the rule bending result when its utilisation is lower,
+      // or when no rule bending requirement is set, so the report shows the governing case. For example, a rule Exc of 110 and an ice
       // utilisation of 95 put the ice values in the report and mark a failure.
       iceExceedance = iceStiffener.Z_act / iceStiffener.Z_req * 100;
-      if (iceExceedance < locReq.Exc)
+      if (iceExceedance < locReq.Exc || (locReq.Exc <= 0.0 && iceStiffener.Z_req > 0))
       {
         locReq.LoadRef_Z = "Ice class -  bending, Zgross";  locReq.Z_net = iceStiffener.Z_req;
         // The draught is set to 0 because the ice load has no draught reference.
@@ -332,8 +332,8 @@ namespace BriraTor.Source
     public static bool Set_polar_resultsb234f5af_aea8_44ee_be24_26c78596d0ea(ref BriraTor.Interfaces.StiffACTual actVal, ref BriraTor.Interfaces.StiffLOCal locReq, ref BriraTor.Interfaces.StiffBUCling bucRes, ref RuleInterfaces.MELVENIX_RV5.PolarClassFrameResult polarStiffener, ref double tw_shearReq, IRuleService Service = null)
     {
       // This runs after the ice step, so locReq.Exc may already hold an ice value. Polar bending
-      // replaces it only when RelZ is lower still.
-      if (polarStiffener.RelZ < locReq.Exc)
+      // replaces it when RelZ is lower still, or when no bending requirement is set yet.
+      if (polarStiffener.RelZ < locReq.Exc || (locReq.Exc <= 0.0 && polarStiffener.Z_req > 0))
       {
         locReq.LoadRef_Z = "Polar class -  bending";
         locReq.Z_net = polarStiffener.Z_req;
