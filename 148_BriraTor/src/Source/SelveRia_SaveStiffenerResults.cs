@@ -776,10 +776,12 @@ namespace BriraTor.Source
 			}
 			// Web thickness needed for the polar shear area, plus the web corrosion addition. For
 			// example, A_req 12 and h_w 300 give 12 * 100 / 300 = 4, and with t_cw 1.5 the result
-			// is 5.5. This needs the slenderness step to have set h_w; otherwise the division uses
-			// whatever value actVal already held.
-			tw_shearReq = polarStiffener.A_req * 100.0 / actVal.h_w;
-			tw_shearReq = tw_shearReq + actVal.t_cw;
+			// is 5.5. This needs the slenderness step to have set h_w; otherwise h_w is 0 and no
+			// polar shear thickness is derived.
+			if (actVal.h_w > 0.0)
+				tw_shearReq = polarStiffener.A_req * 100.0 / actVal.h_w + actVal.t_cw;
+			else
+				tw_shearReq = 0.0;
 			if (tw_shearReq > locReq.tw_shear)
 			{
 				locReq.tw_shear = tw_shearReq;

@@ -359,10 +359,10 @@ namespace BriraTor.Source
       }
       // Converts the required shear area to a web thickness and adds the corrosion addition. For
       // example, A_req 30 and h_w 400 give 7.5, and with t_cw 1.5 the result is 9.0. h_w and t_cw
-      // come from the slenderness step; if that step found nothing, they are whatever the holder
-      // already contained.
-      tw_shearReq = polarStiffener.A_req * 100 / actVal.h_w;
-      tw_shearReq = tw_shearReq + actVal.t_cw;
+      // come from the slenderness step; if that step found nothing, h_w is 0 and no polar shear
+      // thickness is derived.
+      if (actVal.h_w > 0)  tw_shearReq = polarStiffener.A_req * 100 / actVal.h_w + actVal.t_cw;
+      else tw_shearReq = 0;
       // The polar shear value wins only if it exceeds both the rule value and the polar minimum
       // already applied above.
       if (tw_shearReq > locReq.tw_shear)
