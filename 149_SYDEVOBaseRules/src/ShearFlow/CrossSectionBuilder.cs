@@ -164,14 +164,15 @@ public class CrossSectionBuilder
 
     /// <summary>
     /// Gives 0 when the node sits at the start node of the panel's first segment. Otherwise it
-    /// gives the beam area in square metres.
+    /// gives the distance in the cut plane from that start node to the node.
     /// </summary>
     private static double CalculateLength(SfSegment seg, Node node, Beam beam)
     {
         double len = 0;
         if (!SfNodeEqualsNode(seg.StartNode, node))
         {
-            len = GetAreaInMeters(beam);
+            len = Math.Sqrt(Math.Pow(node.Gcoord.Y - (double)seg.StartNode.GetY, 2) +
+                            Math.Pow(node.Gcoord.Z - (double)seg.StartNode.GetZ, 2));
         }
 
         return len;
