@@ -112,7 +112,7 @@ public class ShearFlower
                         {
                             fy -= qfy * (double)dy;
                             localFp -= qfz * (double)dz * w;
-                            localFt -= qfy * (double)dz * w;
+                            localFt -= qfy * (double)dy * w;
                             fz -= qfz * (double)dz * w;
                             mt1 += qt * (((double)ym - (double)gy) * (double)dz - ((double)zm - (double)gz) * (double)dy);
                             maxFz -= qfz * ((double)ym * (double)dz - (double)zm * (double)dy);
@@ -128,7 +128,7 @@ public class ShearFlower
                         zPosPrevious = zPos;
                     }
 
-                    // Horizontal uses the QFy flow over dz and vertical uses the QFz flow over dz,
+                    // Horizontal uses the QFy flow over dy and vertical uses the QFz flow over dz,
                     // both scaled by the panel's instance count.
                     zCalcResult.Add(segment, localFt);
                     yCalcResult.Add(segment, localFp);
