@@ -118,7 +118,8 @@ namespace SYDEVO.Base.Rules.Tools
             // Six-node triangles take their area from the three corner nodes only.
             if (numNodes == 3 || numNodes == 6)
             {
-                var tri = new Triangle(new Vector3d(element.Nodes[0].Gcoord.X, element.Nodes[0].Gcoord.Y, element.Nodes[0].Gcoord.Z), new Vector3d(element.Nodes[1].Gcoord.X, element.Nodes[1].Gcoord.Y, element.Nodes[1].Gcoord.Z), new Vector3d(element.Nodes[2].Gcoord.X, element.Nodes[2].Gcoord.Y, element.Nodes[2].Gcoord.Z));
+                int step = numNodes == 6 ? 2 : 1;
+                var tri = CreateTriangle(element.Nodes[0], element.Nodes[step], element.Nodes[2 * step]);
                 area = tri.Area;
             }
             else if (numNodes == 4)
@@ -346,7 +347,8 @@ namespace SYDEVO.Base.Rules.Tools
             }
             else if (numNodes == 3 || numNodes == 6)
             {
-                var tri = CreateTriangle(element.Nodes[0], element.Nodes[1], element.Nodes[2]);
+                int step = numNodes == 6 ? 2 : 1;
+                var tri = CreateTriangle(element.Nodes[0], element.Nodes[step], element.Nodes[2 * step]);
 
                 normal = tri.Normal;
                 area = tri.Area;
