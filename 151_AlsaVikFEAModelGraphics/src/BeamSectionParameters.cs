@@ -100,8 +100,8 @@ namespace AlsaVik.FEAModelGraphics
                 paramValues.Add(0f);
                 paramValues.Add(unitConverter.ConvertDoubleToFloat(beam.Glsec.Hz));     // 'height' always along Y-axis
                 paramValues.Add(unitConverter.ConvertDoubleToFloat(beam.Glsec.By));     // 'width' always along Z-axis
-                paramValues.Add(unitConverter.ConvertDoubleToFloat(beam.Glsec.Tz));     // web thickness
-                paramValues.Add(unitConverter.ConvertDoubleToFloat(beam.Glsec.Ty));     // flange thickness
+                paramValues.Add(unitConverter.ConvertDoubleToFloat(beam.Glsec.Ty));     // web thickness
+                paramValues.Add(unitConverter.ConvertDoubleToFloat(beam.Glsec.Tz));     // flange thickness
                 // Orientation is taken from K unchanged, apart from the float conversion.
                 paramValues.Add(unitConverter.ConvertDoubleToFloat(beam.Glsec.K));
 
