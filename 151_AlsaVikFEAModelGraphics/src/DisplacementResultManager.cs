@@ -58,6 +58,11 @@ namespace AlsaVik.FEAModelGraphics
 
             // Scale displacement values by the maximum displacement
             var maxDisp = femDataSource.ResultContainer.GetMaxDisplacement(loadCaseNo);
+            if (maxDisp == 0)
+            {
+                // All displacements are zero, so any non-zero divisor leaves nodes undeformed.
+                maxDisp = 1;
+            }
 
             // Get the current state and geometry
             var dataSource = unstructModel.dataSource();
@@ -104,8 +109,8 @@ namespace AlsaVik.FEAModelGraphics
                     {
                         // Displacements are divided by the maximum displacement before being added
                         // to the converted coordinates. For example, with Ux 0.02 and maxDisp 0.04
-                        // the node moves 0.5 along X; a maxDisp of zero gives infinite or NaN
-                        // positions.
+                        // the node moves 0.5 along X; a maxDisp of zero leaves the node
+                        // undeformed.
                         partDisplacementValues.Add(new Vec3d(
                             unitConverter.Convert(nodeDisp.Node.Gcoord.X) + (nodeDisp.Displacement.Ux / maxDisp),
                             unitConverter.Convert(nodeDisp.Node.Gcoord.Y) + (nodeDisp.Displacement.Uy / maxDisp),
