@@ -153,9 +153,9 @@ namespace AlsaVik.FEAModelGraphics
         {
             // Reset only edits the staged values; nothing is applied or persisted until Save is
             // called.
-            TransparencyPercent = 20.0;
+            TransparencyPercent = 0.0;
             LabelBackgroundTransparent = true;
-            LabelTextSize = 12.0;
+            LabelTextSize = 15.0;
         }
 
         public bool CanSave() { return true; }
