@@ -441,6 +441,8 @@ namespace AlsaVik.FEAModelGraphics
 
         private void ApplyViewSpecificSettings(IViewSettings viewSettings)
         {
+            if (_femGraphicsModel == null) return;
+
             //Update structure part
             _femGraphicsModel.UpdateLoadcaseGraphicsVisibilityChanged(
                 (viewSettings as FEAViewSettings).LoadCaseName, 
