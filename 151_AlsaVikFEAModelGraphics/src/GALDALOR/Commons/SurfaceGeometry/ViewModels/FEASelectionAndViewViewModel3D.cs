@@ -301,10 +301,9 @@ namespace GALDALOR.Commons.SurfaceGeometry.ViewModels
                 _feaSelectedLoadTypeDisplayName = string.Empty;
             }
 
-            // The result plots available differ for the worst case, so the colour list is rebuilt
-            // for it.
-            if (IsWorstCaseSelected)
-                PopulateColorCases();
+            // The result plots available differ between load cases, so the colour list is rebuilt
+            // for each one.
+            PopulateColorCases();
 
             UpdateViewForLoadtype();
         }
@@ -806,7 +805,7 @@ namespace GALDALOR.Commons.SurfaceGeometry.ViewModels
                     RaisePropertyChanged("DisplacementScaling");
                     if (IsFemGraphicsReady)
                     {
-                        femDataProvider.ViewSpecificSettings.DisplacementScaling = value;
+                        femDataProvider.ViewSpecificSettings.DisplacementScaling = _displacementScaling;
                         FEMDataCommands.ShowDisplacementResult(femDataProvider, FEMDataCommands.GetLoadCaseNo(femDataProvider), true, true);
                     }
                 }
