@@ -182,8 +182,12 @@ internal static class FEAHelper
         // Each component is divided by the largest displacement of the case and then multiplied by
         // the scale factor. The largest displacement is therefore drawn with the scale length. For
         // example, with max 0.02 and scale 5, Ux 0.01 becomes 2.5 before unit conversion. A max of
-        // 0 gives infinite or NaN components.
+        // 0 gives a zero vector.
         double maxDisplacementInModelModelUnit = resultContainer.GetMaxDisplacement(loadCaseNo);
+        if (maxDisplacementInModelModelUnit == 0)
+        {
+            return new Vector3D(0, 0, 0);
+        }
         double displacementScaleFactor = GetDisplacementScaleFactor(femDataProvider, loadCaseNo);
         double displacementScaleFactorInMeter = femDataProvider.UnitConverter.ConvertToFEM(displacementScaleFactor);
 
