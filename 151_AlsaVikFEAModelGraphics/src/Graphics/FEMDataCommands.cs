@@ -369,11 +369,10 @@ namespace AlsaVik.FEAModelGraphics.Graphics
             double scaleFactor = FEAHelper.GetDisplacementScaleFactor(femDataProvider, lcNo);
             femDataProvider.UnstructModelFacade.DisplacementScaleFactor = scaleFactor;
          }
-         else
+         else if (femDataProvider.UnstructModelFacade != null)
          {
-            // A result id of -1 turns off the deformed display. This branch is also taken when the
-            // facade is null with enabled set, and the facade is dereferenced here without a
-            // check.
+            // A result id of -1 turns off the deformed display. Without a facade there is no
+            // deformed display to turn off.
             femDataProvider.UnstructModelFacade.DisplacementResultId = -1;
          }
 
