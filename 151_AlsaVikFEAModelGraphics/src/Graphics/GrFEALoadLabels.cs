@@ -100,7 +100,11 @@ public class GrFEALoadLabels : IFEALabels
                 viewingTransverseXNegative = _femDataProvider.FEAView3D.Camera.LookDirection.X < 0.0;
                 viewingLongitudinalYNegative = _femDataProvider.FEAView3D.Camera.LookDirection.Y < 0.0;
             }
-            // Labels of disabled load types keep whatever visibility they last had while showing.
+            // Labels of disabled load types are hidden while showing.
+            foreach (Model disabledModel in _loadcaseLabels.Values.Where((LabelData d) => !d.Enabled).SelectMany((LabelData d) => d.AllModels))
+            {
+                disabledModel.IsVisible = false;
+            }
             foreach (LabelData data in _loadcaseLabels.Values.Where((LabelData d) => d.Enabled))
             {
                 if (data.TransverseModelXPositive != null && data.TransverseModelXNegative != null)
