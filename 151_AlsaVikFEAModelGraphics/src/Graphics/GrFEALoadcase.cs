@@ -57,9 +57,9 @@ namespace AlsaVik.FEAModelGraphics.Graphics
             // Zero is returned as is, because its log is undefined.
             if (MaxValue <= 0 || value == 0)
                 return value;
-            // The logarithm of MaxValue is zero when MaxValue is 1, so the division is undefined
-            // there; values below 1 give negative logs.
-            return MaxArrowLength * calcLog(value) / calcLog(MaxValue);
+            // Shifting by one keeps the logs non-negative for non-negative values and the divisor
+            // positive for any positive MaxValue.
+            return MaxArrowLength * calcLog(1 + value) / calcLog(1 + MaxValue);
         }
     }
 
