@@ -133,7 +133,7 @@ public class Beam : Element
         double result = eccentricity.LengthSquared;
         // If any factor is zero, the eccentricity is returned unscaled, which also avoids dividing
         // by a zero length.
-        if (this.Gbeamg.Iy == 0.0 || this.Gbeamg.Wymin == 0.0 || 0.0 == height || 0.0 == result)
+        if (this.Gbeamg == null || this.Gbeamg.Iy == 0.0 || this.Gbeamg.Wymin == 0.0 || 0.0 == height || 0.0 == result)
         {
             return eccentricity;
         }
