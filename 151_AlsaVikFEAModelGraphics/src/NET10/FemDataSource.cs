@@ -390,8 +390,16 @@ namespace AlsaVik.FEAModelGraphics.NET10
             }
             else
             {
-                // If the token is already cancelled, the task is cancelled before the delegate
-                // runs, and then nothing clears _isLoadingLoadsAndResults.
+                // If the token is already cancelled, the loading flag is cleared here because the
+                // delegate will not run.
+                if (cancellationToken.IsCancellationRequested)
+                {
+                    lock (_loadingLock)
+                    {
+                        _isLoadingLoadsAndResults = false;
+                    }
+                    return Task.FromCanceled(cancellationToken);
+                }
                 return Task.Run(() => ExecuteLoadingLogic(instance, cancellationToken), cancellationToken);
             }
         }
