@@ -31,11 +31,12 @@ namespace SYDEVO.FE.ObjectModel.Vessel
             {
                 if (!this.area.HasValue)
                 {
-                    // Six-node elements use only their first three nodes, so the area is that of
-                    // the corner triangle.
+                    // Six-node elements use only their corner nodes 0, 2 and 4, so the area is that
+                    // of the corner triangle.
                     if (Nodes.Count == 3 || Nodes.Count == 6)
                     {
-                        Triangle triangle = new Triangle(new Vector3d(Nodes[0].Gcoord.X, Nodes[0].Gcoord.Y, Nodes[0].Gcoord.Z), new Vector3d(Nodes[1].Gcoord.X, Nodes[1].Gcoord.Y, Nodes[1].Gcoord.Z), new Vector3d(Nodes[2].Gcoord.X, Nodes[2].Gcoord.Y, Nodes[2].Gcoord.Z));
+                        int step = Nodes.Count == 6 ? 2 : 1;
+                        Triangle triangle = new Triangle(new Vector3d(Nodes[0].Gcoord.X, Nodes[0].Gcoord.Y, Nodes[0].Gcoord.Z), new Vector3d(Nodes[step].Gcoord.X, Nodes[step].Gcoord.Y, Nodes[step].Gcoord.Z), new Vector3d(Nodes[2 * step].Gcoord.X, Nodes[2 * step].Gcoord.Y, Nodes[2 * step].Gcoord.Z));
                         // Normal is set only as a side effect of reading Area, so it stays the
                         // default vector until Area has been read once.
                         Normal = triangle.Normal;
@@ -265,8 +266,8 @@ namespace SYDEVO.FE.ObjectModel.Vessel
                         break;
                     case 6:
                         list.Add(base.Nodes[0]);
-                        list.Add(base.Nodes[1]);
                         list.Add(base.Nodes[2]);
+                        list.Add(base.Nodes[4]);
                         break;
                     case 8:
                         list.Add(base.Nodes[0]);
@@ -356,9 +357,10 @@ namespace SYDEVO.FE.ObjectModel.Vessel
             // For any other node count the edge array stays empty, so no edge points are found.
             if (base.Nodes.Count == 3 || base.Nodes.Count == 6)
             {
+                int step = base.Nodes.Count == 6 ? 2 : 1;
                 Vector3d p = new Vector3d(base.Nodes[0].Gcoord.X, base.Nodes[0].Gcoord.Y, base.Nodes[0].Gcoord.Z);
-                Vector3d p2 = new Vector3d(base.Nodes[1].Gcoord.X, base.Nodes[1].Gcoord.Y, base.Nodes[1].Gcoord.Z);
-                Vector3d p3 = new Vector3d(base.Nodes[2].Gcoord.X, base.Nodes[2].Gcoord.Y, base.Nodes[2].Gcoord.Z);
+                Vector3d p2 = new Vector3d(base.Nodes[step].Gcoord.X, base.Nodes[step].Gcoord.Y, base.Nodes[step].Gcoord.Z);
+                Vector3d p3 = new Vector3d(base.Nodes[2 * step].Gcoord.X, base.Nodes[2 * step].Gcoord.Y, base.Nodes[2 * step].Gcoord.Z);
                 array = new Edge[3]
                 {
                 new Edge(p, p2),

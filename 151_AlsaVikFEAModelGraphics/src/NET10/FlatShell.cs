@@ -164,10 +164,14 @@ namespace AlsaVik.FEAModelGraphics.NET10
                 switch (Nodes.Count)
                 {
                     case 3:
-                    case 6: // TRIA6
                         list.Add(0);
                         list.Add(1);
                         list.Add(2);
+                        break;
+                    case 6: // TRIA6
+                        list.Add(0);
+                        list.Add(2);
+                        list.Add(4);
                         break;
                     case 4:
                         list.Add(0);
