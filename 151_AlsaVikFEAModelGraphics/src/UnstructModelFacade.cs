@@ -132,6 +132,7 @@ namespace AlsaVik.FEAModelGraphics
          // A fresh model is made even if opening the file then fails. It then has no data source,
          // so IsDataSourceReady stays false.
          UnstructModel = new UnstructGridModel();
+         _elementSets = null;
 
          (Datasource as DataSourceInterface)?.close();
          Datasource = null;
@@ -178,7 +179,7 @@ namespace AlsaVik.FEAModelGraphics
       {
          // Applies pending model changes before the view redraws.
          UnstructModel?.updateVisualization();
-         IxrivexView.RequestRedraw();
+         IxrivexView?.RequestRedraw();
       }
 
       public enum ModelColorSource
