@@ -238,6 +238,9 @@ namespace AlsaVik.FEAModelGraphics.ViewModel
                 if (truss.Gbeamg == null || truss.Gbeamg.Area <= 0)
                     return null;
 
+                if (_femDataProvider == null)
+                    return null;
+
                 return FEAHelper.FormatArea(_femDataProvider.UnitConverter, truss.Gbeamg.Area, true);
             }
         }
@@ -780,7 +783,7 @@ namespace AlsaVik.FEAModelGraphics.ViewModel
         /// </summary>
         public bool HasSelection
         {
-            get { return _selectedItems.Count == 0; }
+            get { return _selectedItems.Count > 0; }
         }
 
         private void OnSelectionChanged(SelectionChanged selectionMessage)
