@@ -515,11 +515,11 @@ public partial class AllRuleBases {
 			bool IsDiagnostic = (rts == null) ? false : rts.ServiceLevel ==  GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Diagnostic;
 
             RuleRtn = BucklingCoefficientBrackets_OK_Sub1(withEdgeStiff, d_b, l_b, out dbOnlb_status, out C);
-            // Sub2 runs only when Sub1 fails or the evaluation is exhaustive. When it runs, its
-            // out values replace Sub1's, so in exhaustive mode dbOnlb_status and C always come
-            // from Sub2. The result is true if either sub-rule holds.
+            // Sub2 runs only when Sub1 fails or the evaluation is exhaustive. Its out values are taken
+            // only when Sub1 did not hold, so dbOnlb_status and C come from the first sub-rule that
+            // holds. The result is true if either sub-rule holds.
             if (RuleRtn == false || IsExhaustive)
-                RuleRtn = BucklingCoefficientBrackets_OK_Sub2(withEdgeStiff, d_b, l_b, out dbOnlb_status, out C) || RuleRtn;
+                if (BucklingCoefficientBrackets_OK_Sub2(withEdgeStiff, d_b, l_b, out var dbOnlb_status2, out var C2) && !RuleRtn) { dbOnlb_status = dbOnlb_status2; C = C2; RuleRtn = true; }
                 
             return RuleRtn;
 		}
@@ -810,18 +810,18 @@ public partial class AllRuleBases {
 			bool IsDiagnostic = (rts == null) ? false : rts.ServiceLevel ==  GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Diagnostic;
 
             // The sub-rules form an ordered cascade. Normally the first sub-rule that holds wins
-            // and the later ones are skipped. In exhaustive mode every sub-rule runs, and the last
-            // one that runs owns c, lambda_c and C_x. The result is true if any sub-rule holds, so
+            // and the later ones are skipped. In exhaustive mode every sub-rule runs, but c, lambda_c
+            // and C_x stay with the first one that holds. The result is true if any sub-rule holds, so
             // reordering the calls can change the outputs.
             RuleRtn = C_x_ppp_OK_Sub1(sigma_x, Case, lambda, psi, assessmentMethod, out c, out lambda_c, out C_x);
             if (RuleRtn == false || IsExhaustive)
-                RuleRtn = C_x_ppp_OK_Sub2(sigma_x, Case, lambda, psi, assessmentMethod, out c, out lambda_c, out C_x) || RuleRtn;
+                if (C_x_ppp_OK_Sub2(sigma_x, Case, lambda, psi, assessmentMethod, out var c2, out var lambda_c2, out var C_x2) && !RuleRtn) { c = c2; lambda_c = lambda_c2; C_x = C_x2; RuleRtn = true; }
                 
             if (RuleRtn == false || IsExhaustive)
-                RuleRtn = C_x_ppp_OK_Sub3(sigma_x, Case, lambda, psi, assessmentMethod, out c, out lambda_c, out C_x) || RuleRtn;
+                if (C_x_ppp_OK_Sub3(sigma_x, Case, lambda, psi, assessmentMethod, out var c3, out var lambda_c3, out var C_x3) && !RuleRtn) { c = c3; lambda_c = lambda_c3; C_x = C_x3; RuleRtn = true; }
                 
             if (RuleRtn == false || IsExhaustive)
-                RuleRtn = C_x_ppp_OK_Sub4(sigma_x, Case, lambda, psi, assessmentMethod, out c, out lambda_c, out C_x) || RuleRtn;
+                if (C_x_ppp_OK_Sub4(sigma_x, Case, lambda, psi, assessmentMethod, out var c4, out var lambda_c4, out var C_x4) && !RuleRtn) { c = c4; lambda_c = lambda_c4; C_x = C_x4; RuleRtn = true; }
                 
             return RuleRtn;
 		}
@@ -841,20 +841,20 @@ public partial class AllRuleBases {
 			bool IsDiagnostic = (rts == null) ? false : rts.ServiceLevel ==  GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Diagnostic;
 
             // This is the same cascade as C_x. Here all nine out values (c, lambda_c, R,
-            // lambda_p_sqr, c_1, F, T, H, C_y) come from the last sub-rule that ran. In exhaustive
-            // mode that is always Sub5.
+            // lambda_p_sqr, c_1, F, T, H, C_y) come from the first sub-rule that holds, in exhaustive
+            // mode too.
             RuleRtn = C_y_ppp_OK_Sub1(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out c, out lambda_c, out R, out lambda_p_sqr, out c_1, out F, out T, out H, out C_y);
             if (RuleRtn == false || IsExhaustive)
-                RuleRtn = C_y_ppp_OK_Sub2(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out c, out lambda_c, out R, out lambda_p_sqr, out c_1, out F, out T, out H, out C_y) || RuleRtn;
+                if (C_y_ppp_OK_Sub2(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out var c2, out var lambda_c2, out var R2, out var lambda_p_sqr2, out var c_12, out var F2, out var T2, out var H2, out var C_y2) && !RuleRtn) { c = c2; lambda_c = lambda_c2; R = R2; lambda_p_sqr = lambda_p_sqr2; c_1 = c_12; F = F2; T = T2; H = H2; C_y = C_y2; RuleRtn = true; }
                 
             if (RuleRtn == false || IsExhaustive)
-                RuleRtn = C_y_ppp_OK_Sub3(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out c, out lambda_c, out R, out lambda_p_sqr, out c_1, out F, out T, out H, out C_y) || RuleRtn;
+                if (C_y_ppp_OK_Sub3(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out var c3, out var lambda_c3, out var R3, out var lambda_p_sqr3, out var c_13, out var F3, out var T3, out var H3, out var C_y3) && !RuleRtn) { c = c3; lambda_c = lambda_c3; R = R3; lambda_p_sqr = lambda_p_sqr3; c_1 = c_13; F = F3; T = T3; H = H3; C_y = C_y3; RuleRtn = true; }
                 
             if (RuleRtn == false || IsExhaustive)
-                RuleRtn = C_y_ppp_OK_Sub4(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out c, out lambda_c, out R, out lambda_p_sqr, out c_1, out F, out T, out H, out C_y) || RuleRtn;
+                if (C_y_ppp_OK_Sub4(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out var c4, out var lambda_c4, out var R4, out var lambda_p_sqr4, out var c_14, out var F4, out var T4, out var H4, out var C_y4) && !RuleRtn) { c = c4; lambda_c = lambda_c4; R = R4; lambda_p_sqr = lambda_p_sqr4; c_1 = c_14; F = F4; T = T4; H = H4; C_y = C_y4; RuleRtn = true; }
                 
             if (RuleRtn == false || IsExhaustive)
-                RuleRtn = C_y_ppp_OK_Sub5(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out c, out lambda_c, out R, out lambda_p_sqr, out c_1, out F, out T, out H, out C_y) || RuleRtn;
+                if (C_y_ppp_OK_Sub5(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out var c5, out var lambda_c5, out var R5, out var lambda_p_sqr5, out var c_15, out var F5, out var T5, out var H5, out var C_y5) && !RuleRtn) { c = c5; lambda_c = lambda_c5; R = R5; lambda_p_sqr = lambda_p_sqr5; c_1 = c_15; F = F5; T = T5; H = H5; C_y = C_y5; RuleRtn = true; }
                 
             return RuleRtn;
 		}
@@ -874,10 +874,10 @@ public partial class AllRuleBases {
 			bool IsDiagnostic = (rts == null) ? false : rts.ServiceLevel ==  GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Diagnostic;
 
             // This is a two-step cascade. Sub2 runs only if Sub1 fails or the evaluation is
-            // exhaustive, and then its C_tau replaces Sub1's.
+            // exhaustive, and its C_tau is taken only when Sub1 did not hold.
             RuleRtn = C_tau_ppp_OK_Sub1(Case, lambda, out C_tau);
             if (RuleRtn == false || IsExhaustive)
-                RuleRtn = C_tau_ppp_OK_Sub2(Case, lambda, out C_tau) || RuleRtn;
+                if (C_tau_ppp_OK_Sub2(Case, lambda, out var C_tau2) && !RuleRtn) { C_tau = C_tau2; RuleRtn = true; }
                 
             return RuleRtn;
 		}
@@ -897,10 +897,10 @@ public partial class AllRuleBases {
 			bool IsDiagnostic = (rts == null) ? false : rts.ServiceLevel ==  GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Diagnostic;
 
             // This is a two-step cascade. Sub2 runs only if Sub1 fails or the evaluation is
-            // exhaustive, and then its C_ax replaces Sub1's.
+            // exhaustive, and its C_ax is taken only when Sub1 did not hold.
             RuleRtn = C_ax_cpp_OK_Sub1(sigma_ax, Case, curvedSingleField, lambda, out C_ax);
             if (RuleRtn == false || IsExhaustive)
-                RuleRtn = C_ax_cpp_OK_Sub2(sigma_ax, Case, curvedSingleField, lambda, out C_ax) || RuleRtn;
+                if (C_ax_cpp_OK_Sub2(sigma_ax, Case, curvedSingleField, lambda, out var C_ax2) && !RuleRtn) { C_ax = C_ax2; RuleRtn = true; }
                 
             return RuleRtn;
 		}
@@ -920,10 +920,10 @@ public partial class AllRuleBases {
 			bool IsDiagnostic = (rts == null) ? false : rts.ServiceLevel ==  GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Diagnostic;
 
             // This is a two-step cascade. Sub2 runs only if Sub1 fails or the evaluation is
-            // exhaustive, and then its C_tg replaces Sub1's.
+            // exhaustive, and its C_tg is taken only when Sub1 did not hold.
             RuleRtn = C_tg_cpp_OK_Sub1(sigma_tg, Case, curvedSingleField, lambda, out C_tg);
             if (RuleRtn == false || IsExhaustive)
-                RuleRtn = C_tg_cpp_OK_Sub2(sigma_tg, Case, curvedSingleField, lambda, out C_tg) || RuleRtn;
+                if (C_tg_cpp_OK_Sub2(sigma_tg, Case, curvedSingleField, lambda, out var C_tg2) && !RuleRtn) { C_tg = C_tg2; RuleRtn = true; }
                 
             return RuleRtn;
 		}
@@ -943,10 +943,10 @@ public partial class AllRuleBases {
 			bool IsDiagnostic = (rts == null) ? false : rts.ServiceLevel ==  GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Diagnostic;
 
             // This is a two-step cascade. Sub2 runs only if Sub1 fails or the evaluation is
-            // exhaustive, and then its C_tau replaces Sub1's.
+            // exhaustive, and its C_tau is taken only when Sub1 did not hold.
             RuleRtn = C_tau_cpp_OK_Sub1(Case, lambda, out C_tau);
             if (RuleRtn == false || IsExhaustive)
-                RuleRtn = C_tau_cpp_OK_Sub2(Case, lambda, out C_tau) || RuleRtn;
+                if (C_tau_cpp_OK_Sub2(Case, lambda, out var C_tau2) && !RuleRtn) { C_tau = C_tau2; RuleRtn = true; }
                 
             return RuleRtn;
 		}

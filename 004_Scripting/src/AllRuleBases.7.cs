@@ -1128,8 +1128,8 @@ namespace Scripting
         }
 
         /// <summary>
-        /// Sub2 runs when Sub1 fails, or whenever exhaustive evaluation is on. When it runs it
-        /// overwrites tau_hg, and the result is true if either sub-predicate succeeded.
+        /// Sub2 runs when Sub1 fails, or whenever exhaustive evaluation is on. Its tau_hg is taken
+        /// only when Sub1 failed, and the result is true if either sub-predicate succeeded.
         /// </summary>
         public bool tau_hg_OK(double Q_R_x, double q_v, double t_ij, out double tau_hg)
         {
@@ -1139,7 +1139,7 @@ namespace Scripting
             result = tau_hg_OK_Sub1(Q_R_x, q_v, t_ij, out tau_hg);
             if(!result || _isTraceLoggingOn)
             {
-                result = tau_hg_OK_Sub2(Q_R_x, q_v, t_ij, out tau_hg) || result;
+                if (tau_hg_OK_Sub2(Q_R_x, q_v, t_ij, out var tau_hg2) && !result) { tau_hg = tau_hg2; result = true; }
             }
             return result;
         }

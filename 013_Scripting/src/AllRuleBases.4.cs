@@ -431,11 +431,10 @@ namespace Scripting {
 			Boolean shouldTraceAllOutcomes = (rts != null)? rts.ExhaustiveEvaluation: false;
 			Boolean isTraceEnabled = (rts != null) && (rts.ServiceLevel.Equals(RuntimeServiceLevel.ClassDatamodelUsed));
 			// Sub2 runs only when Sub1 fails, or when exhaustive tracing asks for all outcomes. In
-			// that second case Sub2's gamma overwrites Sub1's gamma, even though the predicate
-			// remains true from Sub1.
+			// that second case gamma stays with Sub1 when Sub1 held, and the predicate remains true.
 			predicateEvaluation = gamma_bi_OK_Sub1(ship, HSRCommon, rlsdef, HSRDesignLoads, assessment, beta, isBowDoor, out gamma);
 			if (!predicateEvaluation || shouldTraceAllOutcomes) {
-				predicateEvaluation = gamma_bi_OK_Sub2(ship, HSRCommon, rlsdef, HSRDesignLoads, assessment, beta, isBowDoor, out gamma) || predicateEvaluation;
+				if (gamma_bi_OK_Sub2(ship, HSRCommon, rlsdef, HSRDesignLoads, assessment, beta, isBowDoor, out var gamma2) && !predicateEvaluation) { gamma = gamma2; predicateEvaluation = true; }
 			}
 			return predicateEvaluation;
 		}

@@ -390,9 +390,9 @@ namespace Scripting
 			restVal = QWV_OK_Sub1(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out Qwv);
 			
 			// Sub2 runs when Sub1 fails, or always under exhaustive evaluation. Its Qwv output
-			// overwrites Sub1's. The result is true if either sub-rule succeeded.
+			// is taken only when Sub1 failed. The result is true if either sub-rule succeeded.
 			if(!restVal | (rts!=null && rts.ExhaustiveEvaluation))
-				restVal = QWV_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out Qwv) || restVal;  
+				if (QWV_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out var Qwv2) && !restVal) { Qwv = Qwv2; restVal = true; }  
 			
 			return restVal;
 		}

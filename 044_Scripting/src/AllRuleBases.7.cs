@@ -628,11 +628,11 @@ namespace Scripting {
             // Branch order matters. In normal runs the first branch returning true supplies the
             // outputs, and later branches are skipped.
             ActionExecutedTaken = C_x_ppp_OK_Sub1(sigma_x, Case, lambda, psi, assessmentMethod, out c, out lambda_c, out C_x); 
-            // Under exhaustive evaluation every branch runs and overwrites the outputs. The last
-            // applicable branch then wins, and the return is the OR of all branches.
-            if (!(ActionExecutedTaken) || IsLoggingDisabled) { ActionExecutedTaken = C_x_ppp_OK_Sub2(sigma_x, Case, lambda, psi, assessmentMethod, out c, out lambda_c, out C_x) || ActionExecutedTaken; }
-            if (!(ActionExecutedTaken) || IsLoggingDisabled) { ActionExecutedTaken = C_x_ppp_OK_Sub3(sigma_x, Case, lambda, psi, assessmentMethod, out c, out lambda_c, out C_x) || ActionExecutedTaken; }
-            if (!(ActionExecutedTaken) || IsLoggingDisabled) { ActionExecutedTaken = C_x_ppp_OK_Sub4(sigma_x, Case, lambda, psi, assessmentMethod, out c, out lambda_c, out C_x) || ActionExecutedTaken; }
+            // Under exhaustive evaluation every branch runs, but the outputs stay with the first
+            // applicable branch, and the return is the OR of all branches.
+            if (!(ActionExecutedTaken) || IsLoggingDisabled) { if (C_x_ppp_OK_Sub2(sigma_x, Case, lambda, psi, assessmentMethod, out var c2, out var lambda_c2, out var C_x2) && !ActionExecutedTaken) { c = c2; lambda_c = lambda_c2; C_x = C_x2; ActionExecutedTaken = true; } }
+            if (!(ActionExecutedTaken) || IsLoggingDisabled) { if (C_x_ppp_OK_Sub3(sigma_x, Case, lambda, psi, assessmentMethod, out var c3, out var lambda_c3, out var C_x3) && !ActionExecutedTaken) { c = c3; lambda_c = lambda_c3; C_x = C_x3; ActionExecutedTaken = true; } }
+            if (!(ActionExecutedTaken) || IsLoggingDisabled) { if (C_x_ppp_OK_Sub4(sigma_x, Case, lambda, psi, assessmentMethod, out var c4, out var lambda_c4, out var C_x4) && !ActionExecutedTaken) { c = c4; lambda_c = lambda_c4; C_x = C_x4; ActionExecutedTaken = true; } }
             return ActionExecutedTaken;
         }
 #endif
@@ -662,13 +662,13 @@ namespace Scripting {
             bool ActionExecutedTaken = false;
             bool IsLoggingDisabled = (null != rts) && rts.ExhaustiveEvaluation;
             bool IsLoggingEnabled = (null != rts) && (RuntimeServiceLevel.LogicalFreedom == rts.ServiceLevel);
-            // All outputs are shared by the branches. Under exhaustive evaluation a later branch
-            // can replace values set by an earlier one.
+            // All outputs are shared by the branches. A later branch sets them only when no earlier
+            // one applied.
             ActionExecutedTaken = C_y_ppp_OK_Sub1(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out c, out lambda_c, out R, out lambda_p_sqr, out c_1, out F, out T, out H, out C_y); 
-            if (!(ActionExecutedTaken) || IsLoggingDisabled) { ActionExecutedTaken = C_y_ppp_OK_Sub2(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out c, out lambda_c, out R, out lambda_p_sqr, out c_1, out F, out T, out H, out C_y) || ActionExecutedTaken; }
-            if (!(ActionExecutedTaken) || IsLoggingDisabled) { ActionExecutedTaken = C_y_ppp_OK_Sub3(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out c, out lambda_c, out R, out lambda_p_sqr, out c_1, out F, out T, out H, out C_y) || ActionExecutedTaken; }
-            if (!(ActionExecutedTaken) || IsLoggingDisabled) { ActionExecutedTaken = C_y_ppp_OK_Sub4(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out c, out lambda_c, out R, out lambda_p_sqr, out c_1, out F, out T, out H, out C_y) || ActionExecutedTaken; }
-            if (!(ActionExecutedTaken) || IsLoggingDisabled) { ActionExecutedTaken = C_y_ppp_OK_Sub5(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out c, out lambda_c, out R, out lambda_p_sqr, out c_1, out F, out T, out H, out C_y) || ActionExecutedTaken; }
+            if (!(ActionExecutedTaken) || IsLoggingDisabled) { if (C_y_ppp_OK_Sub2(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out var c2, out var lambda_c2, out var R2, out var lambda_p_sqr2, out var c_12, out var F2, out var T2, out var H2, out var C_y2) && !ActionExecutedTaken) { c = c2; lambda_c = lambda_c2; R = R2; lambda_p_sqr = lambda_p_sqr2; c_1 = c_12; F = F2; T = T2; H = H2; C_y = C_y2; ActionExecutedTaken = true; } }
+            if (!(ActionExecutedTaken) || IsLoggingDisabled) { if (C_y_ppp_OK_Sub3(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out var c3, out var lambda_c3, out var R3, out var lambda_p_sqr3, out var c_13, out var F3, out var T3, out var H3, out var C_y3) && !ActionExecutedTaken) { c = c3; lambda_c = lambda_c3; R = R3; lambda_p_sqr = lambda_p_sqr3; c_1 = c_13; F = F3; T = T3; H = H3; C_y = C_y3; ActionExecutedTaken = true; } }
+            if (!(ActionExecutedTaken) || IsLoggingDisabled) { if (C_y_ppp_OK_Sub4(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out var c4, out var lambda_c4, out var R4, out var lambda_p_sqr4, out var c_14, out var F4, out var T4, out var H4, out var C_y4) && !ActionExecutedTaken) { c = c4; lambda_c = lambda_c4; R = R4; lambda_p_sqr = lambda_p_sqr4; c_1 = c_14; F = F4; T = T4; H = H4; C_y = C_y4; ActionExecutedTaken = true; } }
+            if (!(ActionExecutedTaken) || IsLoggingDisabled) { if (C_y_ppp_OK_Sub5(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out var c5, out var lambda_c5, out var R5, out var lambda_p_sqr5, out var c_15, out var F5, out var T5, out var H5, out var C_y5) && !ActionExecutedTaken) { c = c5; lambda_c = lambda_c5; R = R5; lambda_p_sqr = lambda_p_sqr5; c_1 = c_15; F = F5; T = T5; H = H5; C_y = C_y5; ActionExecutedTaken = true; } }
             return ActionExecutedTaken;
         }
 #endif
@@ -679,7 +679,7 @@ namespace Scripting {
             bool IsLoggingDisabled = (null != rts) && rts.ExhaustiveEvaluation;
             bool IsLoggingEnabled = (null != rts) && (RuntimeServiceLevel.LogicalFreedom == rts.ServiceLevel);
             ActionExecutedTaken = C_tau_ppp_OK_Sub1(Case, lambda, out C_tau); 
-            if (!(ActionExecutedTaken) || IsLoggingDisabled) { ActionExecutedTaken = C_tau_ppp_OK_Sub2(Case, lambda, out C_tau) || ActionExecutedTaken; }
+            if (!(ActionExecutedTaken) || IsLoggingDisabled) { if (C_tau_ppp_OK_Sub2(Case, lambda, out var C_tau2) && !ActionExecutedTaken) { C_tau = C_tau2; ActionExecutedTaken = true; } }
             return ActionExecutedTaken;
         }
 #endif
@@ -695,7 +695,7 @@ namespace Scripting {
             bool IsLoggingDisabled = (null != rts) && rts.ExhaustiveEvaluation;
             bool IsLoggingEnabled = (null != rts) && (RuntimeServiceLevel.LogicalFreedom == rts.ServiceLevel);
             ActionExecutedTaken = C_ax_cpp_OK_Sub1(sigma_ax, Case, curvedSingleField, lambda, out C_ax); 
-            if (!(ActionExecutedTaken) || IsLoggingDisabled) { ActionExecutedTaken = C_ax_cpp_OK_Sub2(sigma_ax, Case, curvedSingleField, lambda, out C_ax) || ActionExecutedTaken; }
+            if (!(ActionExecutedTaken) || IsLoggingDisabled) { if (C_ax_cpp_OK_Sub2(sigma_ax, Case, curvedSingleField, lambda, out var C_ax2) && !ActionExecutedTaken) { C_ax = C_ax2; ActionExecutedTaken = true; } }
             return ActionExecutedTaken;
         }
 #endif
@@ -711,7 +711,7 @@ namespace Scripting {
             bool IsLoggingDisabled = (null != rts) && rts.ExhaustiveEvaluation;
             bool IsLoggingEnabled = (null != rts) && (RuntimeServiceLevel.LogicalFreedom == rts.ServiceLevel);
             ActionExecutedTaken = C_tg_cpp_OK_Sub1(sigma_tg, Case, curvedSingleField, lambda, out C_tg); 
-            if (!(ActionExecutedTaken) || IsLoggingDisabled) { ActionExecutedTaken = C_tg_cpp_OK_Sub2(sigma_tg, Case, curvedSingleField, lambda, out C_tg) || ActionExecutedTaken; }
+            if (!(ActionExecutedTaken) || IsLoggingDisabled) { if (C_tg_cpp_OK_Sub2(sigma_tg, Case, curvedSingleField, lambda, out var C_tg2) && !ActionExecutedTaken) { C_tg = C_tg2; ActionExecutedTaken = true; } }
             return ActionExecutedTaken;
         }
 #endif
@@ -722,7 +722,7 @@ namespace Scripting {
             bool IsLoggingDisabled = (null != rts) && rts.ExhaustiveEvaluation;
             bool IsLoggingEnabled = (null != rts) && (RuntimeServiceLevel.LogicalFreedom == rts.ServiceLevel);
             ActionExecutedTaken = C_tau_cpp_OK_Sub1(Case, lambda, out C_tau); 
-            if (!(ActionExecutedTaken) || IsLoggingDisabled) { ActionExecutedTaken = C_tau_cpp_OK_Sub2(Case, lambda, out C_tau) || ActionExecutedTaken; }
+            if (!(ActionExecutedTaken) || IsLoggingDisabled) { if (C_tau_cpp_OK_Sub2(Case, lambda, out var C_tau2) && !ActionExecutedTaken) { C_tau = C_tau2; ActionExecutedTaken = true; } }
             return ActionExecutedTaken;
         }
 #endif

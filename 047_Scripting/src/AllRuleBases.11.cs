@@ -564,11 +564,11 @@ public bool DistStiffEdgeAttachmentFootNote2 (global::MEnumStiffenerGroup stiffe
 
 
 		// Sub2 is tried only when Sub1 fails, or always under exhaustive evaluation. When both
-		// run, Sub2's factor overwrites Sub1's, and the result is true if either succeeded.
+		// run, the factor stays with Sub1 if it succeeded, and the result is true if either succeeded.
 		success = DistStiffEdgeAttachmentFootNote2_Sub1 (stiffenerType, connTypeID, DistStiffEdgeAndFaceEnd, out footnote2factor);
 		if (!success || exhaustiveEvaluation)
 		{
-			success = DistStiffEdgeAttachmentFootNote2_Sub2 (stiffenerType, connTypeID, DistStiffEdgeAndFaceEnd, out footnote2factor) || success;
+			if (DistStiffEdgeAttachmentFootNote2_Sub2(stiffenerType, connTypeID, DistStiffEdgeAndFaceEnd, out var footnote2factor2) && !success) { footnote2factor = footnote2factor2; success = true; }
 		}
 
 		return success;

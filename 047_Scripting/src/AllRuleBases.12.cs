@@ -709,16 +709,16 @@ namespace Scripting
             bool predicateLogged = rts != null ? rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Elaborate : false;
 
             // The sub-rules are tried in order, and the first success stops the chain. With
-            // exhaustive evaluation every sub-rule still runs. Ti then holds the value from the
-            // last one evaluated, while s stays true once any sub-rule succeeded.
+            // exhaustive evaluation every sub-rule still runs, but Ti keeps the value from the first
+            // one that succeeded, and s stays true once any sub-rule succeeded.
             s = Ti_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out Ti);
 			//If rule succeeds and exhaustive evaluations has been requested, evaluate all other rules in the chain anyway
 			if (!s || exhaustiveLogging)
-				s = Ti_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out Ti) || s;
+				if (Ti_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out var Ti2) && !s) { Ti = Ti2; s = true; }
 			if (!s || exhaustiveLogging)
-				s = Ti_OK_Sub3(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out Ti) || s;
+				if (Ti_OK_Sub3(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out var Ti3) && !s) { Ti = Ti3; s = true; }
 			if (!s || exhaustiveLogging)
-				s = Ti_OK_Sub4(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out Ti) || s;
+				if (Ti_OK_Sub4(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out var Ti4) && !s) { Ti = Ti4; s = true; }
 			return s;
         }
         // *************************************************************

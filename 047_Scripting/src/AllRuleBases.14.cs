@@ -1044,8 +1044,8 @@ private bool IsShipWithBilgeKeel_OK(Ship shipHM)
 }
 #endif
 /// <summary>
-/// First-match chain over two sub-rules. In exhaustive evaluation both run, and fBK ends as written
-/// by the second.
+/// First-match chain over two sub-rules. In exhaustive evaluation both run, and fBK still comes
+/// from the first that holds.
 /// </summary>
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 public bool fBK_OK(Ship shipHM, out double fBK)
@@ -1058,7 +1058,7 @@ public bool fBK_OK(Ship shipHM, out double fBK)
 	b = fBK_OK_Sub1(shipHM, out fBK);
 
 	if (b_IgnoreTrue || !b) 
-		b = fBK_OK_Sub2(shipHM, out fBK) || b;
+		if (fBK_OK_Sub2(shipHM, out var fBK2) && !b) { fBK = fBK2; b = true; }
 
 
 	return b;
@@ -1218,8 +1218,8 @@ private bool IsHeavyBallastCondition_OK(RLOAD_SCENARIO rlsdef)
 }
 #endif
 /// <summary>
-/// First-match chain over two sub-rules. In exhaustive evaluation both run, and Tr ends as written
-/// by the second.
+/// First-match chain over two sub-rules. In exhaustive evaluation both run, and Tr still comes
+/// from the first that holds.
 /// </summary>
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 public bool Tr_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, out double Tr)
@@ -1232,7 +1232,7 @@ public bool Tr_OK(Ship shipHM, HSRCommonType HSRCommon, RLOAD_SCENARIO rlsdef, H
 	b = Tr_OK_Sub1(shipHM, HSRCommon, rlsdef, HSRDesignLoads, out Tr);
 
 	if (b_IgnoreTrue || !b) 
-		b = Tr_OK_Sub2(shipHM, HSRCommon, rlsdef, HSRDesignLoads, out Tr) || b;
+		if (Tr_OK_Sub2(shipHM, HSRCommon, rlsdef, HSRDesignLoads, out var Tr2) && !b) { Tr = Tr2; b = true; }
 
 
 	return b;

@@ -291,16 +291,15 @@ bool traceSpecified = (contextSpecified && servicexLevel == GALDALOR.BRIX.Rules.
 fps = default(double);
 retVal = fps_OK_Sub1(shipHM, rlsdef, out fps);
 // Sub2 and Sub3 run only when every earlier Sub failed, or always when the runtime asks for
-// exhaustive evaluation. Each call assigns fps through its out parameter, so in exhaustive mode
-// fps holds what the last Sub produced even if that Sub failed and an earlier one succeeded.
-// retVal is true if any Sub succeeded.
+// exhaustive evaluation. fps is taken only from the first Sub that succeeds, in exhaustive mode
+// too. retVal is true if any Sub succeeded.
 if (!retVal || exhaustiveSpecified)
 {
-	retVal = fps_OK_Sub2(shipHM, rlsdef, out fps) || retVal;
+	if (fps_OK_Sub2(shipHM, rlsdef, out var fps2) && !retVal) { fps = fps2; retVal = true; }
 }
 if (!retVal || exhaustiveSpecified)
 {
-	retVal = fps_OK_Sub3(shipHM, rlsdef, out fps) || retVal;
+	if (fps_OK_Sub3(shipHM, rlsdef, out var fps3) && !retVal) { fps = fps3; retVal = true; }
 }
 return retVal;
 }

@@ -840,13 +840,13 @@ public partial class AllRuleBases
 		bool bExhaustiveEvaluation = (rts != null)? rts.ExhaustiveEvaluation : false;
 		bool bReportEvaluation = (rts != null)? (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Evaluate) : false;
 		// QWV_OK_Sub1 is tried first. QWV_OK_Sub2 runs only when Sub1 fails or exhaustive
-		// evaluation is on, and in that case its Qwv replaces Sub1's even if Sub1 succeeded.
+		// evaluation is on, and its Qwv is taken only when Sub1 failed.
 		bResult = QWV_OK_Sub1(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out Qwv);
 		if (!bResult || bExhaustiveEvaluation)
 		{
 			// Sub2 is called before bResult is read, so it always runs in this branch. The method
 			// returns true if either sub returned true.
-			bResult = QWV_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out Qwv) || bResult;
+			if (QWV_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out var Qwv2) && !bResult) { Qwv = Qwv2; bResult = true; }
 		}
 		return bResult;
 	}

@@ -608,16 +608,15 @@ namespace Scripting
             // (q1=NOT(e)and(q2=e))
             if (!cond || exhaustiveEvaluation)
             {
-                // The sub-predicate is called before "|| cond", so it always runs once this line
+                // The sub-predicate is called before "&& !cond", so it always runs once this line
                 // is reached. With exhaustiveEvaluation every sub runs and cond is the OR of their
-                // results. Msw then holds the value from the last sub that ran, not the first one
-                // that matched.
-                cond = Msw_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, rhullgir, HSRDesignLoads, stiffener, bucklinginf, assessment, out Msw) || cond;
+                // results. Msw keeps the value from the first sub that matched.
+                if (Msw_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, rhullgir, HSRDesignLoads, stiffener, bucklinginf, assessment, out var Msw2) && !cond) { Msw = Msw2; cond = true; }
             }
             // (q3=e)
             if (!cond || exhaustiveEvaluation)
             {
-                cond = Msw_OK_Sub3(shipHM, HSRCommon, dist_AP, rlsdef, rhullgir, HSRDesignLoads, stiffener, bucklinginf, assessment, out Msw) || cond;
+                if (Msw_OK_Sub3(shipHM, HSRCommon, dist_AP, rlsdef, rhullgir, HSRDesignLoads, stiffener, bucklinginf, assessment, out var Msw3) && !cond) { Msw = Msw3; cond = true; }
             }
 
             #endregion
@@ -644,8 +643,8 @@ namespace Scripting
             if (!cond || exhaustiveEvaluation)
             {
                 // Same ordering as Msw_OK: in exhaustive mode both subs run and Mwv keeps the
-                // second sub's value even when the first matched.
-                cond = Mwv_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, bucklinginf, assessment, out Mwv) || cond;
+                // first sub's value when the first matched.
+                if (Mwv_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, bucklinginf, assessment, out var Mwv2) && !cond) { Mwv = Mwv2; cond = true; }
             }
 
             #endregion
@@ -673,28 +672,28 @@ namespace Scripting
             if (!cond || exhaustiveEvaluation)
             {
                 // Subs are tried in order and the first true result stops the chain. In exhaustive
-                // mode all six run and Qsw comes from the last one.
-                cond = QSW_OK_Sub2(shipHM, x_dist, rlsdef, rhullgir, assessment, out Qsw) || cond;
+                // mode all six run and Qsw still comes from the first true one.
+                if (QSW_OK_Sub2(shipHM, x_dist, rlsdef, rhullgir, assessment, out var Qsw2) && !cond) { Qsw = Qsw2; cond = true; }
             }
             // (q1=NOT(e)and(q2=NOT(e))and(q3=e))
             if (!cond || exhaustiveEvaluation)
             {
-                cond = QSW_OK_Sub3(shipHM, x_dist, rlsdef, rhullgir, assessment, out Qsw) || cond;
+                if (QSW_OK_Sub3(shipHM, x_dist, rlsdef, rhullgir, assessment, out var Qsw3) && !cond) { Qsw = Qsw3; cond = true; }
             }
             // (q1=NOT(e)and(q2=NOT(e))and(q3=NOT(e))and(q4=e))
             if (!cond || exhaustiveEvaluation)
             {
-                cond = QSW_OK_Sub4(shipHM, x_dist, rlsdef, rhullgir, assessment, out Qsw) || cond;
+                if (QSW_OK_Sub4(shipHM, x_dist, rlsdef, rhullgir, assessment, out var Qsw4) && !cond) { Qsw = Qsw4; cond = true; }
             }
             // (q1=NOT(e)and(q2=NOT(e))and(q3=NOT(e))and(q4=NOT(e))and(q5=e))
             if (!cond || exhaustiveEvaluation)
             {
-                cond = QSW_OK_Sub5(shipHM, x_dist, rlsdef, rhullgir, assessment, out Qsw) || cond;
+                if (QSW_OK_Sub5(shipHM, x_dist, rlsdef, rhullgir, assessment, out var Qsw5) && !cond) { Qsw = Qsw5; cond = true; }
             }
             // (q1=NOT(e)and(q2=NOT(e))and(q3=NOT(e))and(q4=NOT(e))and(q5=NOT(e))and(q6=e))
             if (!cond || exhaustiveEvaluation)
             {
-                cond = QSW_OK_Sub6(shipHM, x_dist, rlsdef, rhullgir, assessment, out Qsw) || cond;
+                if (QSW_OK_Sub6(shipHM, x_dist, rlsdef, rhullgir, assessment, out var Qsw6) && !cond) { Qsw = Qsw6; cond = true; }
             }
             #endregion
 
@@ -817,29 +816,29 @@ namespace Scripting
             // (la=NOT(e)and(lb=e))
             if (!cond || exhaustiveEvaluation)
             {
-                // Same chain rule: in exhaustive mode Msw is overwritten by each later sub,
-                // whatever the earlier results were.
-                cond = Msw_SectionScantlings_OK_Sub2(rlsdef, rhullgir, out Msw) || cond;
+                // Same chain rule: in exhaustive mode every later sub runs, and Msw stays with the
+                // first sub that matched.
+                if (Msw_SectionScantlings_OK_Sub2(rlsdef, rhullgir, out var Msw2) && !cond) { Msw = Msw2; cond = true; }
             }
             // (la=NOT(e)and(lb=NOT(e))and(lc=e))
             if (!cond || exhaustiveEvaluation)
             {
-                cond = Msw_SectionScantlings_OK_Sub3(rlsdef, rhullgir, out Msw) || cond;
+                if (Msw_SectionScantlings_OK_Sub3(rlsdef, rhullgir, out var Msw3) && !cond) { Msw = Msw3; cond = true; }
             }
             // (la=NOT(e)and(lb=NOT(e))and(lc=NOT(e))and(ld=e))
             if (!cond || exhaustiveEvaluation)
             {
-                cond = Msw_SectionScantlings_OK_Sub4(rlsdef, rhullgir, out Msw) || cond;
+                if (Msw_SectionScantlings_OK_Sub4(rlsdef, rhullgir, out var Msw4) && !cond) { Msw = Msw4; cond = true; }
             }
             // (la=NOT(e)and(lb=NOT(e))and(lc=NOT(e))and(ld=NOT(e))and(le=e))
             if (!cond || exhaustiveEvaluation)
             {
-                cond = Msw_SectionScantlings_OK_Sub5(rlsdef, rhullgir, out Msw) || cond;
+                if (Msw_SectionScantlings_OK_Sub5(rlsdef, rhullgir, out var Msw5) && !cond) { Msw = Msw5; cond = true; }
             }
             // (la=NOT(e)and(lb=NOT(e))and(lc=NOT(e))and(ld=NOT(e))and(le=NOT(e))and(lf=e))
             if (!cond || exhaustiveEvaluation)
             {
-                cond = Msw_SectionScantlings_OK_Sub6(rlsdef, rhullgir, out Msw) || cond;
+                if (Msw_SectionScantlings_OK_Sub6(rlsdef, rhullgir, out var Msw6) && !cond) { Msw = Msw6; cond = true; }
             }
 
             #endregion
@@ -1005,14 +1004,14 @@ namespace Scripting
             // (a=NOT(e)and(b=e))
             if (!cond || exhaustiveEvaluation)
             {
-                // In exhaustive mode all three subs run and fBeta comes from the third, even if
-                // the first or second returned true.
-                cond = fBeta_OK_Sub2(shipHM, rlsdef, assessment, out fBeta) || cond;
+                // In exhaustive mode all three subs run and fBeta comes from the first that
+                // returned true.
+                if (fBeta_OK_Sub2(shipHM, rlsdef, assessment, out var fBeta2) && !cond) { fBeta = fBeta2; cond = true; }
             }
             // (a=NOT(e)and(b=NOT(e))and(c=e))
             if (!cond || exhaustiveEvaluation)
             {
-                cond = fBeta_OK_Sub3(shipHM, rlsdef, assessment, out fBeta) || cond;
+                if (fBeta_OK_Sub3(shipHM, rlsdef, assessment, out var fBeta3) && !cond) { fBeta = fBeta3; cond = true; }
             }
 
             #endregion

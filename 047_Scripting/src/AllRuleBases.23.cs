@@ -21,9 +21,9 @@ namespace Scripting
             bool alleVeier = (rts != null) ? rts.ExhaustiveEvaluation : false; 
             bool loggVeier = (rts != null) ? rts.ServiceLevel == RuntimeServiceLevel.Debug : false;
             ok = fnlvs_OK_Sub1(shipHM, rlsdef, assessment, out fnlvs);
-            // Sub2 is called before "|| ok" so that short-circuiting cannot skip it in exhaustive
-            // mode. When Sub2 runs, its out value replaces Sub1's, even if Sub1 had succeeded.
-            if (!ok || alleVeier) ok = fnlvs_OK_Sub2(shipHM, rlsdef, assessment, out fnlvs) || ok;
+            // Sub2 is called before "&& !ok" so that short-circuiting cannot skip it in exhaustive
+            // mode. Its out value is taken only when Sub1 had not succeeded.
+            if (!ok || alleVeier) if (fnlvs_OK_Sub2(shipHM, rlsdef, assessment, out var fnlvs2) && !ok) { fnlvs = fnlvs2; ok = true; }
             return ok;
         }
 #endif
@@ -629,9 +629,9 @@ namespace Scripting
             bool alleVeier = (rts != null) ? rts.ExhaustiveEvaluation : false;
             bool loggVeier = (rts != null) ? rts.ServiceLevel == RuntimeServiceLevel.Debug : false;
             // Same dispatch as fnlvs_OK, and the same applies to the dispatchers that follow. Sub2
-            // runs when Sub1 fails or in exhaustive mode, and its out value then wins.
+            // runs when Sub1 fails or in exhaustive mode, and its out value is used only when Sub1 failed.
             ok = CXG_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CXG);
-            if (!ok || alleVeier) ok = CXG_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CXG) || ok;
+            if (!ok || alleVeier) if (CXG_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CXG2) && !ok) { CXG = CXG2; ok = true; }
             return ok;
         }
 #endif
@@ -645,7 +645,7 @@ namespace Scripting
             bool alleVeier = (rts != null) ? rts.ExhaustiveEvaluation : false;
             bool loggVeier = (rts != null) ? rts.ServiceLevel == RuntimeServiceLevel.Debug : false;
             ok = CXP_OK_Sub1(shipHM, rlsdef, HSRCommon, assessment, out CXP);
-            if (!ok || alleVeier) ok = CXP_OK_Sub2(shipHM, rlsdef, HSRCommon, assessment, out CXP) || ok;
+            if (!ok || alleVeier) if (CXP_OK_Sub2(shipHM, rlsdef, HSRCommon, assessment, out var CXP2) && !ok) { CXP = CXP2; ok = true; }
             return ok;
         }
 #endif
@@ -657,7 +657,7 @@ namespace Scripting
             bool alleVeier = (rts != null) ? rts.ExhaustiveEvaluation : false;
             bool loggVeier = (rts != null) ? rts.ServiceLevel == RuntimeServiceLevel.Debug : false;
             ok = CXS_OK_Sub1(shipHM, rlsdef, HSRCommon, assessment, out CXS);
-            if (!ok || alleVeier) ok = CXS_OK_Sub2(shipHM, rlsdef, HSRCommon, assessment, out CXS) || ok;
+            if (!ok || alleVeier) if (CXS_OK_Sub2(shipHM, rlsdef, HSRCommon, assessment, out var CXS2) && !ok) { CXS = CXS2; ok = true; }
             return ok;
         }
 #endif
@@ -671,7 +671,7 @@ namespace Scripting
             bool alleVeier = (rts != null) ? rts.ExhaustiveEvaluation : false;
             bool loggVeier = (rts != null) ? rts.ServiceLevel == RuntimeServiceLevel.Debug : false;
             ok = CYG_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CYG);
-            if (!ok || alleVeier) ok = CYG_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CYG) || ok;
+            if (!ok || alleVeier) if (CYG_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CYG2) && !ok) { CYG = CYG2; ok = true; }
             return ok;
 
         }
@@ -686,7 +686,7 @@ namespace Scripting
             bool alleVeier = (rts != null) ? rts.ExhaustiveEvaluation : false;
             bool loggVeier = (rts != null) ? rts.ServiceLevel == RuntimeServiceLevel.Debug : false;
             ok = CYR_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CYR);
-            if (!ok || alleVeier) ok = CYR_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CYR) || ok;
+            if (!ok || alleVeier) if (CYR_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CYR2) && !ok) { CYR = CYR2; ok = true; }
             return ok;
         }
 #endif
@@ -699,7 +699,7 @@ namespace Scripting
             bool alleVeier = (rts != null) ? rts.ExhaustiveEvaluation : false;
             bool loggVeier = (rts != null) ? rts.ServiceLevel == RuntimeServiceLevel.Debug : false;
             ok = CYS_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CYS);
-            if (!ok || alleVeier) ok = CYS_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CYS) || ok;
+            if (!ok || alleVeier) if (CYS_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CYS2) && !ok) { CYS = CYS2; ok = true; }
             return ok;
         }
 #endif
@@ -712,7 +712,7 @@ namespace Scripting
             bool alleVeier = (rts != null) ? rts.ExhaustiveEvaluation : false;
             bool loggVeier = (rts != null) ? rts.ServiceLevel == RuntimeServiceLevel.Debug : false;
             ok = CZP_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZP);
-            if (!ok || alleVeier) ok = CZP_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZP) || ok;
+            if (!ok || alleVeier) if (CZP_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CZP2) && !ok) { CZP = CZP2; ok = true; }
             return ok;
 
         }
@@ -727,7 +727,7 @@ namespace Scripting
             bool alleVeier = (rts != null) ? rts.ExhaustiveEvaluation : false;
             bool loggVeier = (rts != null) ? rts.ServiceLevel == RuntimeServiceLevel.Debug : false;
             ok = CZH_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZH);
-            if (!ok || alleVeier) ok = CZH_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZH) || ok;
+            if (!ok || alleVeier) if (CZH_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CZH2) && !ok) { CZH = CZH2; ok = true; }
             return ok;
 
         }
@@ -742,7 +742,7 @@ namespace Scripting
             bool alleVeier = (rts != null) ? rts.ExhaustiveEvaluation : false;
             bool loggVeier = (rts != null) ? rts.ServiceLevel == RuntimeServiceLevel.Debug : false;
             ok = CZR_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZR);
-            if (!ok || alleVeier) ok = CZR_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZR) || ok;
+            if (!ok || alleVeier) if (CZR_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CZR2) && !ok) { CZR = CZR2; ok = true; }
             return ok;
         }
 #endif
@@ -756,14 +756,14 @@ namespace Scripting
             bool alleVeier = (rts != null) ? rts.ExhaustiveEvaluation : false;
             bool loggVeier = (rts != null) ? rts.ServiceLevel == RuntimeServiceLevel.Debug : false;
             ok = CWV_OK_Sub1(shipHM, dist_AP, rlsdef, assessment, sagHog, calcAtxPrimeHalf, out CWV);
-            if (!ok || alleVeier) ok = CWV_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, sagHog, calcAtxPrimeHalf, out CWV) || ok;
+            if (!ok || alleVeier) if (CWV_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, sagHog, calcAtxPrimeHalf, out var CWV2) && !ok) { CWV = CWV2; ok = true; }
             return ok;
         }
 #endif
 
         /// <summary>
         /// Three alternatives. Each later one runs only if all earlier ones failed, or always in
-        /// exhaustive mode, and the out value comes from the last alternative that ran.
+        /// exhaustive mode, and the out value comes from the first alternative that succeeds.
         /// </summary>
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
         public bool CWH_OK(Ship shipHM, double dist_AP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double CWH)
@@ -772,8 +772,8 @@ namespace Scripting
             bool alleVeier = (rts != null) ? rts.ExhaustiveEvaluation : false;
             bool loggVeier = (rts != null) ? rts.ServiceLevel == RuntimeServiceLevel.Debug : false;
             ok = CWH_OK_Sub1(shipHM, dist_AP, rlsdef, assessment, out CWH);
-            if (!ok || alleVeier) ok = CWH_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, out CWH) || ok;
-            if (!ok || alleVeier) ok = CWH_OK_Sub3(shipHM, dist_AP, rlsdef, assessment, out CWH) || ok;
+            if (!ok || alleVeier) if (CWH_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, out var CWH2) && !ok) { CWH = CWH2; ok = true; }
+            if (!ok || alleVeier) if (CWH_OK_Sub3(shipHM, dist_AP, rlsdef, assessment, out var CWH3) && !ok) { CWH = CWH3; ok = true; }
             return ok;
         }
 #endif

@@ -65,11 +65,11 @@ namespace Scripting
 			// evaluation. With no runtime service both flags are false, so Sub1 alone decides
 			// unless it fails.
 			if(!result_ || phase1Evaluation) {
-				// Sub2 is called before "|| result_" so that it still runs when Sub1 already
+				// Sub2 is called before "&& !result_" so that it still runs when Sub1 already
 				// succeeded during exhaustive evaluation. With the operands swapped,
-				// short-circuiting would skip it. When both variants run, CQW holds the value Sub2
+				// short-circuiting would skip it. When both variants succeed, CQW keeps the value Sub1
 				// wrote, and the result is true if either variant succeeded.
-				result_ = CQW_OK_Sub2( shipHM, dist_AP, rlsdef, assessment, sagHog, out CQW)		|| result_	;
+				if (CQW_OK_Sub2( shipHM, dist_AP, rlsdef, assessment, sagHog, out var CQW2) && !result_) { CQW = CQW2; result_ = true; }
 			}
 
 			return result_;
@@ -130,9 +130,9 @@ namespace Scripting
 
 			result_ = LC_OK_Sub1( rlsdef, assessment, out LC);
 			if(!result_ || phase1Evaluation) {
-				// Sub2 is placed before "|| result_" for the same reason as in CQW_OK. When both
-				// variants run, LC holds the value Sub2 wrote.
-				result_ = LC_OK_Sub2( rlsdef, assessment, out LC)		|| result_	;
+				// Sub2 is placed before "&& !result_" for the same reason as in CQW_OK. When both
+				// variants succeed, LC keeps the value Sub1 wrote.
+				if (LC_OK_Sub2( rlsdef, assessment, out var LC2) && !result_) { LC = LC2; result_ = true; }
 			}
 
 			return result_;
@@ -194,9 +194,9 @@ flp = (double)-1;
 
 			result_ = CWT_OK_Sub1( shipHM, dist_AP, rlsdef, assessment, out CWT);
 			if(!result_ || phase1Evaluation) {
-				// Sub2 is placed before "|| result_" so it still runs under exhaustive evaluation.
-				// When both variants run, CWT holds the value Sub2 wrote.
-				result_ = CWT_OK_Sub2( shipHM, dist_AP, rlsdef, assessment, out CWT)		|| result_	;
+				// Sub2 is placed before "&& !result_" so it still runs under exhaustive evaluation.
+				// When both variants succeed, CWT keeps the value Sub1 wrote.
+				if (CWT_OK_Sub2( shipHM, dist_AP, rlsdef, assessment, out var CWT2) && !result_) { CWT = CWT2; result_ = true; }
 			}
 
 			return result_;

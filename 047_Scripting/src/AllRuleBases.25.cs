@@ -715,8 +715,8 @@ namespace Scripting
         
         /// <summary>
         /// Picks the external pressure from six alternative sub-rules tried in order. It returns
-        /// false only when none of them holds. p, pStatic, pDynamic and p_position always hold what
-        /// the last sub-rule tried wrote, because each sub-rule assigns them as out values.
+        /// false only when none of them holds. p, pStatic, pDynamic and p_position hold what the
+        /// first sub-rule that holds wrote.
         /// </summary>
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.31.cs
         public bool pExternalPressure_OK(Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, bool isFEA, out double p, out double pStatic, out double pDynamic, out double p_position)
@@ -739,27 +739,27 @@ namespace Scripting
             result = pExternalPressure_OK_Sub1(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out p, out pStatic, out pDynamic, out p_position);
             if (!result || exhaustiveEvaluation)
             {
-                // The sub-rule call sits to the left of "|| result" so it still runs in exhaustive
+                // The sub-rule call sits to the left of "&& !result" so it still runs in exhaustive
                 // mode after an earlier success. Swapping the operands would skip it. An earlier
-                // true is kept, but the out values are overwritten, so in exhaustive mode they
-                // always come from Sub6, whichever sub-rule matched first.
-                result = pExternalPressure_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out p, out pStatic, out pDynamic, out p_position) || result;
+                // true is kept, and so are its out values: they come from the sub-rule that matched
+                // first.
+                if (pExternalPressure_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out var p2, out var pStatic2, out var pDynamic2, out var p_position2) && !result) { p = p2; pStatic = pStatic2; pDynamic = pDynamic2; p_position = p_position2; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = pExternalPressure_OK_Sub3(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out p, out pStatic, out pDynamic, out p_position) || result;
+                if (pExternalPressure_OK_Sub3(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out var p3, out var pStatic3, out var pDynamic3, out var p_position3) && !result) { p = p3; pStatic = pStatic3; pDynamic = pDynamic3; p_position = p_position3; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = pExternalPressure_OK_Sub4(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out p, out pStatic, out pDynamic, out p_position) || result;
+                if (pExternalPressure_OK_Sub4(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out var p4, out var pStatic4, out var pDynamic4, out var p_position4) && !result) { p = p4; pStatic = pStatic4; pDynamic = pDynamic4; p_position = p_position4; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = pExternalPressure_OK_Sub5(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out p, out pStatic, out pDynamic, out p_position) || result;
+                if (pExternalPressure_OK_Sub5(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out var p5, out var pStatic5, out var pDynamic5, out var p_position5) && !result) { p = p5; pStatic = pStatic5; pDynamic = pDynamic5; p_position = p_position5; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = pExternalPressure_OK_Sub6(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out p, out pStatic, out pDynamic, out p_position) || result;
+                if (pExternalPressure_OK_Sub6(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out var p6, out var pStatic6, out var pDynamic6, out var p_position6) && !result) { p = p6; pStatic = pStatic6; pDynamic = pDynamic6; p_position = p_position6; result = true; }
             }
             return result;
         }
@@ -855,52 +855,52 @@ namespace Scripting
                 isNormalModeService = false;
             } 
 
-            // Keep the sub-rule call on the left of each "|| result" below, or exhaustive
+            // Keep the sub-rule call on the left of each "&& !result" below, or exhaustive
             // evaluation would stop calling later sub-rules after the first success.
             result = lambda_OK_Sub1(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda);
             if (!result || exhaustiveEvaluation)
             {
-                result = lambda_OK_Sub2(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
+                if (lambda_OK_Sub2(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda2) && !result) { lambda = lambda2; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = lambda_OK_Sub3(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
+                if (lambda_OK_Sub3(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda3) && !result) { lambda = lambda3; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = lambda_OK_Sub4(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
+                if (lambda_OK_Sub4(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda4) && !result) { lambda = lambda4; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = lambda_OK_Sub5(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
+                if (lambda_OK_Sub5(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda5) && !result) { lambda = lambda5; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = lambda_OK_Sub6(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
+                if (lambda_OK_Sub6(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda6) && !result) { lambda = lambda6; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = lambda_OK_Sub7(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
+                if (lambda_OK_Sub7(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda7) && !result) { lambda = lambda7; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = lambda_OK_Sub8(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
+                if (lambda_OK_Sub8(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda8) && !result) { lambda = lambda8; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = lambda_OK_Sub9(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
+                if (lambda_OK_Sub9(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda9) && !result) { lambda = lambda9; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = lambda_OK_Sub10(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
+                if (lambda_OK_Sub10(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda10) && !result) { lambda = lambda10; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = lambda_OK_Sub11(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
+                if (lambda_OK_Sub11(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda11) && !result) { lambda = lambda11; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = lambda_OK_Sub12(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
+                if (lambda_OK_Sub12(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda12) && !result) { lambda = lambda12; result = true; }
             }
             return result;
         }
@@ -928,31 +928,31 @@ namespace Scripting
             result = kp_OK_Sub1(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out kp);
             if (!result || exhaustiveEvaluation)
             {
-                result = kp_OK_Sub2(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out kp) || result;
+                if (kp_OK_Sub2(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var kp2) && !result) { kp = kp2; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = kp_OK_Sub3(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out kp) || result;
+                if (kp_OK_Sub3(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var kp3) && !result) { kp = kp3; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = kp_OK_Sub4(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out kp) || result;
+                if (kp_OK_Sub4(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var kp4) && !result) { kp = kp4; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = kp_OK_Sub5(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out kp) || result;
+                if (kp_OK_Sub5(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var kp5) && !result) { kp = kp5; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = kp_OK_Sub6(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out kp) || result;
+                if (kp_OK_Sub6(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var kp6) && !result) { kp = kp6; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = kp_OK_Sub7(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out kp) || result;
+                if (kp_OK_Sub7(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var kp7) && !result) { kp = kp7; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = kp_OK_Sub8(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out kp) || result;
+                if (kp_OK_Sub8(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var kp8) && !result) { kp = kp8; result = true; }
             }
             return result;
         }
@@ -980,75 +980,75 @@ namespace Scripting
             result = fnl_OK_Sub1(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl);
             if (!result || exhaustiveEvaluation)
             {
-                result = fnl_OK_Sub2(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || result;
+                if (fnl_OK_Sub2(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl2) && !result) { fnl = fnl2; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = fnl_OK_Sub3(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || result;
+                if (fnl_OK_Sub3(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl3) && !result) { fnl = fnl3; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = fnl_OK_Sub4(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || result;
+                if (fnl_OK_Sub4(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl4) && !result) { fnl = fnl4; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = fnl_OK_Sub5(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || result;
+                if (fnl_OK_Sub5(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl5) && !result) { fnl = fnl5; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = fnl_OK_Sub6(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || result;
+                if (fnl_OK_Sub6(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl6) && !result) { fnl = fnl6; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = fnl_OK_Sub7(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || result;
+                if (fnl_OK_Sub7(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl7) && !result) { fnl = fnl7; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = fnl_OK_Sub8(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || result;
+                if (fnl_OK_Sub8(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl8) && !result) { fnl = fnl8; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = fnl_OK_Sub9(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || result;
+                if (fnl_OK_Sub9(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl9) && !result) { fnl = fnl9; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = fnl_OK_Sub10(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || result;
+                if (fnl_OK_Sub10(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl10) && !result) { fnl = fnl10; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = fnl_OK_Sub11(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || result;
+                if (fnl_OK_Sub11(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl11) && !result) { fnl = fnl11; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = fnl_OK_Sub12(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || result;
+                if (fnl_OK_Sub12(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl12) && !result) { fnl = fnl12; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = fnl_OK_Sub13(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || result;
+                if (fnl_OK_Sub13(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl13) && !result) { fnl = fnl13; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = fnl_OK_Sub14(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || result;
+                if (fnl_OK_Sub14(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl14) && !result) { fnl = fnl14; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = fnl_OK_Sub15(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || result;
+                if (fnl_OK_Sub15(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl15) && !result) { fnl = fnl15; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = fnl_OK_Sub16(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || result;
+                if (fnl_OK_Sub16(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl16) && !result) { fnl = fnl16; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = fnl_OK_Sub17(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || result;
+                if (fnl_OK_Sub17(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl17) && !result) { fnl = fnl17; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = fnl_OK_Sub18(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || result;
+                if (fnl_OK_Sub18(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl18) && !result) { fnl = fnl18; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = fnl_OK_Sub19(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || result;
+                if (fnl_OK_Sub19(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl19) && !result) { fnl = fnl19; result = true; }
             }
             return result;
         }
@@ -1076,27 +1076,27 @@ namespace Scripting
             result = pWWL_OK_Sub1(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out p);
             if (!result || exhaustiveEvaluation)
             {
-                result = pWWL_OK_Sub2(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out p) || result;
+                if (pWWL_OK_Sub2(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var p2) && !result) { p = p2; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = pWWL_OK_Sub3(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out p) || result;
+                if (pWWL_OK_Sub3(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var p3) && !result) { p = p3; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = pWWL_OK_Sub4(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out p) || result;
+                if (pWWL_OK_Sub4(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var p4) && !result) { p = p4; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = pWWL_OK_Sub5(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out p) || result;
+                if (pWWL_OK_Sub5(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var p5) && !result) { p = p5; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = pWWL_OK_Sub6(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out p) || result;
+                if (pWWL_OK_Sub6(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var p6) && !result) { p = p6; result = true; }
             }
             if (!result || exhaustiveEvaluation)
             {
-                result = pWWL_OK_Sub7(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out p) || result;
+                if (pWWL_OK_Sub7(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var p7) && !result) { p = p7; result = true; }
             }
             return result;
         }

@@ -382,13 +382,12 @@ namespace Scripting
 				{
 				bool executeRule = false;
 				// Sub1 is tried first. Sub2 runs only when Sub1 fails or exhaustive evaluation is
-				// on. The result is true if either succeeded. Whenever Sub2 runs, its output
-				// replaces pEDW, even if Sub1 had already succeeded.
+				// on. The result is true if either succeeded. Sub2's output replaces pEDW only when
+				// Sub1 had not succeeded.
 				bool __rbexeenable = rts!=null?(rts.ExhaustiveEvaluation):false;			bool __logenable = rts!=null?(rts.ServiceLevel==RuntimeServiceLevel.Cruise):false;	executeRule = pEDW_OK_Sub1(  shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pEDW);
 				if(!executeRule || __rbexeenable)
 				{
-					executeRule =
-					pEDW_OK_Sub2(  shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pEDW)||executeRule;
+					if (pEDW_OK_Sub2(  shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pEDW2) && !executeRule) { pEDW = pEDW2; executeRule = true; }
 				}
 				return executeRule;
 				}
@@ -454,43 +453,36 @@ namespace Scripting
 				{
 				bool executeRule = false;
 				// Sub1 to Sub8 are tried in order, and the first one that succeeds fixes pW. With
-				// exhaustive evaluation all eight run and Sub8 sets pW last. The result stays true
-				// if any of them succeeded.
+				// exhaustive evaluation all eight run, and pW still comes from the first success. The
+				// result stays true if any of them succeeded.
 				bool __rbexeenable = rts!=null?(rts.ExhaustiveEvaluation):false;			bool __logenable = rts!=null?(rts.ServiceLevel==RuntimeServiceLevel.Cruise):false;	executeRule = pW_IACS_OK_Sub1(  shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW);
 				if(!executeRule || __rbexeenable)
 				{
-					executeRule =
-					pW_IACS_OK_Sub2(  shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW)||executeRule;
+					if (pW_IACS_OK_Sub2(  shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW2) && !executeRule) { pW = pW2; executeRule = true; }
 				}
 				if(!executeRule || __rbexeenable)
 				{
-					executeRule =
-					pW_IACS_OK_Sub3(  shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW)||executeRule;
+					if (pW_IACS_OK_Sub3(  shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW3) && !executeRule) { pW = pW3; executeRule = true; }
 				}
 				if(!executeRule || __rbexeenable)
 				{
-					executeRule =
-					pW_IACS_OK_Sub4(  shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW)||executeRule;
+					if (pW_IACS_OK_Sub4(  shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW4) && !executeRule) { pW = pW4; executeRule = true; }
 				}
 				if(!executeRule || __rbexeenable)
 				{
-					executeRule =
-					pW_IACS_OK_Sub5(  shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW)||executeRule;
+					if (pW_IACS_OK_Sub5(  shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW5) && !executeRule) { pW = pW5; executeRule = true; }
 				}
 				if(!executeRule || __rbexeenable)
 				{
-					executeRule =
-					pW_IACS_OK_Sub6(  shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW)||executeRule;
+					if (pW_IACS_OK_Sub6(  shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW6) && !executeRule) { pW = pW6; executeRule = true; }
 				}
 				if(!executeRule || __rbexeenable)
 				{
-					executeRule =
-					pW_IACS_OK_Sub7(  shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW)||executeRule;
+					if (pW_IACS_OK_Sub7(  shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW7) && !executeRule) { pW = pW7; executeRule = true; }
 				}
 				if(!executeRule || __rbexeenable)
 				{
-					executeRule =
-					pW_IACS_OK_Sub8(  shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW)||executeRule;
+					if (pW_IACS_OK_Sub8(  shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW8) && !executeRule) { pW = pW8; executeRule = true; }
 				}
 				return executeRule;
 				}

@@ -545,35 +545,34 @@ namespace Scripting
 			bool __generateLogging = (this.rts != null) && (this.rts.ServiceLevel == RuntimeServiceLevel.Supervision);
 			
 			// The variants are tried in order, and the first one that returns true stops the
-			// chain. Under ExhaustiveEvaluation every variant still runs, so a1..a5 end up holding
-			// whatever the last variant wrote, while rslt stays true once any variant has
-			// succeeded.
+			// chain. Under ExhaustiveEvaluation every variant still runs, but a1..a5 keep what the
+			// first successful variant wrote, and rslt stays true once any variant has succeeded.
 			rslt = a_coeff_OK_Sub1(posEnum,rlsdef,assessment,out a1,out a2,out a3,out a4,out a5);
 			if((!rslt) || execAll)
 			{
-			// The "|| rslt" keeps an earlier success: a later variant returning false cannot reset
-			// the result to false.
-			rslt = a_coeff_OK_Sub2(posEnum,rlsdef,assessment,out a1,out a2,out a3,out a4,out a5) || rslt;
+			// The "&& !rslt" keeps an earlier success and its outputs: a later variant can neither
+			// reset the result to false nor replace the values.
+			if (a_coeff_OK_Sub2(posEnum,rlsdef,assessment,out var a12,out var a22,out var a32,out var a42,out var a52) && !rslt) { a1 = a12; a2 = a22; a3 = a32; a4 = a42; a5 = a52; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = a_coeff_OK_Sub3(posEnum,rlsdef,assessment,out a1,out a2,out a3,out a4,out a5) || rslt;
+			if (a_coeff_OK_Sub3(posEnum,rlsdef,assessment,out var a13,out var a23,out var a33,out var a43,out var a53) && !rslt) { a1 = a13; a2 = a23; a3 = a33; a4 = a43; a5 = a53; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = a_coeff_OK_Sub4(posEnum,rlsdef,assessment,out a1,out a2,out a3,out a4,out a5) || rslt;
+			if (a_coeff_OK_Sub4(posEnum,rlsdef,assessment,out var a14,out var a24,out var a34,out var a44,out var a54) && !rslt) { a1 = a14; a2 = a24; a3 = a34; a4 = a44; a5 = a54; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = a_coeff_OK_Sub5(posEnum,rlsdef,assessment,out a1,out a2,out a3,out a4,out a5) || rslt;
+			if (a_coeff_OK_Sub5(posEnum,rlsdef,assessment,out var a15,out var a25,out var a35,out var a45,out var a55) && !rslt) { a1 = a15; a2 = a25; a3 = a35; a4 = a45; a5 = a55; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = a_coeff_OK_Sub6(posEnum,rlsdef,assessment,out a1,out a2,out a3,out a4,out a5) || rslt;
+			if (a_coeff_OK_Sub6(posEnum,rlsdef,assessment,out var a16,out var a26,out var a36,out var a46,out var a56) && !rslt) { a1 = a16; a2 = a26; a3 = a36; a4 = a46; a5 = a56; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = a_coeff_OK_Sub7(posEnum,rlsdef,assessment,out a1,out a2,out a3,out a4,out a5) || rslt;
+			if (a_coeff_OK_Sub7(posEnum,rlsdef,assessment,out var a17,out var a27,out var a37,out var a47,out var a57) && !rslt) { a1 = a17; a2 = a27; a3 = a37; a4 = a47; a5 = a57; rslt = true; }
 			}
 			return rslt;
 		}
@@ -590,27 +589,27 @@ namespace Scripting
 			rslt = b_coeff_OK_Sub1(posEnum,rlsdef,assessment,out b1,out b2,out b3,out b4,out b5);
 			if((!rslt) || execAll)
 			{
-			rslt = b_coeff_OK_Sub2(posEnum,rlsdef,assessment,out b1,out b2,out b3,out b4,out b5) || rslt;
+			if (b_coeff_OK_Sub2(posEnum,rlsdef,assessment,out var b12,out var b22,out var b32,out var b42,out var b52) && !rslt) { b1 = b12; b2 = b22; b3 = b32; b4 = b42; b5 = b52; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = b_coeff_OK_Sub3(posEnum,rlsdef,assessment,out b1,out b2,out b3,out b4,out b5) || rslt;
+			if (b_coeff_OK_Sub3(posEnum,rlsdef,assessment,out var b13,out var b23,out var b33,out var b43,out var b53) && !rslt) { b1 = b13; b2 = b23; b3 = b33; b4 = b43; b5 = b53; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = b_coeff_OK_Sub4(posEnum,rlsdef,assessment,out b1,out b2,out b3,out b4,out b5) || rslt;
+			if (b_coeff_OK_Sub4(posEnum,rlsdef,assessment,out var b14,out var b24,out var b34,out var b44,out var b54) && !rslt) { b1 = b14; b2 = b24; b3 = b34; b4 = b44; b5 = b54; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = b_coeff_OK_Sub5(posEnum,rlsdef,assessment,out b1,out b2,out b3,out b4,out b5) || rslt;
+			if (b_coeff_OK_Sub5(posEnum,rlsdef,assessment,out var b15,out var b25,out var b35,out var b45,out var b55) && !rslt) { b1 = b15; b2 = b25; b3 = b35; b4 = b45; b5 = b55; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = b_coeff_OK_Sub6(posEnum,rlsdef,assessment,out b1,out b2,out b3,out b4,out b5) || rslt;
+			if (b_coeff_OK_Sub6(posEnum,rlsdef,assessment,out var b16,out var b26,out var b36,out var b46,out var b56) && !rslt) { b1 = b16; b2 = b26; b3 = b36; b4 = b46; b5 = b56; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = b_coeff_OK_Sub7(posEnum,rlsdef,assessment,out b1,out b2,out b3,out b4,out b5) || rslt;
+			if (b_coeff_OK_Sub7(posEnum,rlsdef,assessment,out var b17,out var b27,out var b37,out var b47,out var b57) && !rslt) { b1 = b17; b2 = b27; b3 = b37; b4 = b47; b5 = b57; rslt = true; }
 			}
 			return rslt;
 		}
@@ -627,27 +626,27 @@ namespace Scripting
 			rslt = c_coeff_OK_Sub1(posEnum,rlsdef,assessment,out c1,out c2,out c3,out c4,out c5);
 			if((!rslt) || execAll)
 			{
-			rslt = c_coeff_OK_Sub2(posEnum,rlsdef,assessment,out c1,out c2,out c3,out c4,out c5) || rslt;
+			if (c_coeff_OK_Sub2(posEnum,rlsdef,assessment,out var c12,out var c22,out var c32,out var c42,out var c52) && !rslt) { c1 = c12; c2 = c22; c3 = c32; c4 = c42; c5 = c52; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = c_coeff_OK_Sub3(posEnum,rlsdef,assessment,out c1,out c2,out c3,out c4,out c5) || rslt;
+			if (c_coeff_OK_Sub3(posEnum,rlsdef,assessment,out var c13,out var c23,out var c33,out var c43,out var c53) && !rslt) { c1 = c13; c2 = c23; c3 = c33; c4 = c43; c5 = c53; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = c_coeff_OK_Sub4(posEnum,rlsdef,assessment,out c1,out c2,out c3,out c4,out c5) || rslt;
+			if (c_coeff_OK_Sub4(posEnum,rlsdef,assessment,out var c14,out var c24,out var c34,out var c44,out var c54) && !rslt) { c1 = c14; c2 = c24; c3 = c34; c4 = c44; c5 = c54; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = c_coeff_OK_Sub5(posEnum,rlsdef,assessment,out c1,out c2,out c3,out c4,out c5) || rslt;
+			if (c_coeff_OK_Sub5(posEnum,rlsdef,assessment,out var c15,out var c25,out var c35,out var c45,out var c55) && !rslt) { c1 = c15; c2 = c25; c3 = c35; c4 = c45; c5 = c55; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = c_coeff_OK_Sub6(posEnum,rlsdef,assessment,out c1,out c2,out c3,out c4,out c5) || rslt;
+			if (c_coeff_OK_Sub6(posEnum,rlsdef,assessment,out var c16,out var c26,out var c36,out var c46,out var c56) && !rslt) { c1 = c16; c2 = c26; c3 = c36; c4 = c46; c5 = c56; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = c_coeff_OK_Sub7(posEnum,rlsdef,assessment,out c1,out c2,out c3,out c4,out c5) || rslt;
+			if (c_coeff_OK_Sub7(posEnum,rlsdef,assessment,out var c17,out var c27,out var c37,out var c47,out var c57) && !rslt) { c1 = c17; c2 = c27; c3 = c37; c4 = c47; c5 = c57; rslt = true; }
 			}
 			return rslt;
 		}
@@ -662,34 +661,32 @@ namespace Scripting
 			bool __generateLogging = (this.rts != null) && (this.rts.ServiceLevel == RuntimeServiceLevel.Supervision);
 			
 			// Each Sub variant runs only while no earlier one has returned true, unless the
-			// runtime asks for exhaustive evaluation, in which case all seven run. Every variant
-			// writes all five outputs, so with exhaustive evaluation the values left behind are
-			// those of the last variant run, even when an earlier variant was the one that
-			// succeeded.
+			// runtime asks for exhaustive evaluation, in which case all seven run. The five outputs
+			// are taken only from the first variant that succeeds, with exhaustive evaluation too.
 			rslt = d_coeff_OK_Sub1(posEnum,rlsdef,assessment,out d1,out d2,out d3,out d4,out d5);
 			if((!rslt) || execAll)
 			{
-			rslt = d_coeff_OK_Sub2(posEnum,rlsdef,assessment,out d1,out d2,out d3,out d4,out d5) || rslt;
+			if (d_coeff_OK_Sub2(posEnum,rlsdef,assessment,out var d12,out var d22,out var d32,out var d42,out var d52) && !rslt) { d1 = d12; d2 = d22; d3 = d32; d4 = d42; d5 = d52; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = d_coeff_OK_Sub3(posEnum,rlsdef,assessment,out d1,out d2,out d3,out d4,out d5) || rslt;
+			if (d_coeff_OK_Sub3(posEnum,rlsdef,assessment,out var d13,out var d23,out var d33,out var d43,out var d53) && !rslt) { d1 = d13; d2 = d23; d3 = d33; d4 = d43; d5 = d53; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = d_coeff_OK_Sub4(posEnum,rlsdef,assessment,out d1,out d2,out d3,out d4,out d5) || rslt;
+			if (d_coeff_OK_Sub4(posEnum,rlsdef,assessment,out var d14,out var d24,out var d34,out var d44,out var d54) && !rslt) { d1 = d14; d2 = d24; d3 = d34; d4 = d44; d5 = d54; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = d_coeff_OK_Sub5(posEnum,rlsdef,assessment,out d1,out d2,out d3,out d4,out d5) || rslt;
+			if (d_coeff_OK_Sub5(posEnum,rlsdef,assessment,out var d15,out var d25,out var d35,out var d45,out var d55) && !rslt) { d1 = d15; d2 = d25; d3 = d35; d4 = d45; d5 = d55; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = d_coeff_OK_Sub6(posEnum,rlsdef,assessment,out d1,out d2,out d3,out d4,out d5) || rslt;
+			if (d_coeff_OK_Sub6(posEnum,rlsdef,assessment,out var d16,out var d26,out var d36,out var d46,out var d56) && !rslt) { d1 = d16; d2 = d26; d3 = d36; d4 = d46; d5 = d56; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = d_coeff_OK_Sub7(posEnum,rlsdef,assessment,out d1,out d2,out d3,out d4,out d5) || rslt;
+			if (d_coeff_OK_Sub7(posEnum,rlsdef,assessment,out var d17,out var d27,out var d37,out var d47,out var d57) && !rslt) { d1 = d17; d2 = d27; d3 = d37; d4 = d47; d5 = d57; rslt = true; }
 			}
 			return rslt;
 		}
@@ -706,27 +703,27 @@ namespace Scripting
 			rslt = e_coeff_OK_Sub1(posEnum,rlsdef,assessment,out e1,out e2,out e3,out e4,out e5);
 			if((!rslt) || execAll)
 			{
-			rslt = e_coeff_OK_Sub2(posEnum,rlsdef,assessment,out e1,out e2,out e3,out e4,out e5) || rslt;
+			if (e_coeff_OK_Sub2(posEnum,rlsdef,assessment,out var e12,out var e22,out var e32,out var e42,out var e52) && !rslt) { e1 = e12; e2 = e22; e3 = e32; e4 = e42; e5 = e52; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = e_coeff_OK_Sub3(posEnum,rlsdef,assessment,out e1,out e2,out e3,out e4,out e5) || rslt;
+			if (e_coeff_OK_Sub3(posEnum,rlsdef,assessment,out var e13,out var e23,out var e33,out var e43,out var e53) && !rslt) { e1 = e13; e2 = e23; e3 = e33; e4 = e43; e5 = e53; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = e_coeff_OK_Sub4(posEnum,rlsdef,assessment,out e1,out e2,out e3,out e4,out e5) || rslt;
+			if (e_coeff_OK_Sub4(posEnum,rlsdef,assessment,out var e14,out var e24,out var e34,out var e44,out var e54) && !rslt) { e1 = e14; e2 = e24; e3 = e34; e4 = e44; e5 = e54; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = e_coeff_OK_Sub5(posEnum,rlsdef,assessment,out e1,out e2,out e3,out e4,out e5) || rslt;
+			if (e_coeff_OK_Sub5(posEnum,rlsdef,assessment,out var e15,out var e25,out var e35,out var e45,out var e55) && !rslt) { e1 = e15; e2 = e25; e3 = e35; e4 = e45; e5 = e55; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = e_coeff_OK_Sub6(posEnum,rlsdef,assessment,out e1,out e2,out e3,out e4,out e5) || rslt;
+			if (e_coeff_OK_Sub6(posEnum,rlsdef,assessment,out var e16,out var e26,out var e36,out var e46,out var e56) && !rslt) { e1 = e16; e2 = e26; e3 = e36; e4 = e46; e5 = e56; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = e_coeff_OK_Sub7(posEnum,rlsdef,assessment,out e1,out e2,out e3,out e4,out e5) || rslt;
+			if (e_coeff_OK_Sub7(posEnum,rlsdef,assessment,out var e17,out var e27,out var e37,out var e47,out var e57) && !rslt) { e1 = e17; e2 = e27; e3 = e37; e4 = e47; e5 = e57; rslt = true; }
 			}
 			return rslt;
 		}
@@ -741,28 +738,28 @@ namespace Scripting
 			bool __generateLogging = (this.rts != null) && (this.rts.ServiceLevel == RuntimeServiceLevel.Supervision);
 			
 			// Lref is chained across six variants with the same rule: stop at the first success
-			// unless exhaustive evaluation is on. Lref is an out parameter, so each variant that
-			// runs overwrites it.
+			// unless exhaustive evaluation is on. Lref is taken only from the first variant that
+			// succeeds.
 			rslt = Lref_OK_Sub1(shipHM,rlsdef,HSRCommon,HSRDesignLoads,out Lref);
 			if((!rslt) || execAll)
 			{
-			rslt = Lref_OK_Sub2(shipHM,rlsdef,HSRCommon,HSRDesignLoads,out Lref) || rslt;
+			if (Lref_OK_Sub2(shipHM,rlsdef,HSRCommon,HSRDesignLoads,out var Lref2) && !rslt) { Lref = Lref2; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = Lref_OK_Sub3(shipHM,rlsdef,HSRCommon,HSRDesignLoads,out Lref) || rslt;
+			if (Lref_OK_Sub3(shipHM,rlsdef,HSRCommon,HSRDesignLoads,out var Lref3) && !rslt) { Lref = Lref3; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = Lref_OK_Sub4(shipHM,rlsdef,HSRCommon,HSRDesignLoads,out Lref) || rslt;
+			if (Lref_OK_Sub4(shipHM,rlsdef,HSRCommon,HSRDesignLoads,out var Lref4) && !rslt) { Lref = Lref4; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = Lref_OK_Sub5(shipHM,rlsdef,HSRCommon,HSRDesignLoads,out Lref) || rslt;
+			if (Lref_OK_Sub5(shipHM,rlsdef,HSRCommon,HSRDesignLoads,out var Lref5) && !rslt) { Lref = Lref5; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = Lref_OK_Sub6(shipHM,rlsdef,HSRCommon,HSRDesignLoads,out Lref) || rslt;
+			if (Lref_OK_Sub6(shipHM,rlsdef,HSRCommon,HSRDesignLoads,out var Lref6) && !rslt) { Lref = Lref6; rslt = true; }
 			}
 			return rslt;
 		}
@@ -781,11 +778,11 @@ namespace Scripting
 			rslt = f_coeff_OK_Sub1(posEnum,rlsdef,assessment,out F);
 			if((!rslt) || execAll)
 			{
-			rslt = f_coeff_OK_Sub2(posEnum,rlsdef,assessment,out F) || rslt;
+			if (f_coeff_OK_Sub2(posEnum,rlsdef,assessment,out var F2) && !rslt) { F = F2; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = f_coeff_OK_Sub3(posEnum,rlsdef,assessment,out F) || rslt;
+			if (f_coeff_OK_Sub3(posEnum,rlsdef,assessment,out var F3) && !rslt) { F = F3; rslt = true; }
 			}
 			return rslt;
 		}
@@ -802,11 +799,11 @@ namespace Scripting
 			rslt = g_coeff_OK_Sub1(posEnum,rlsdef,assessment,out G);
 			if((!rslt) || execAll)
 			{
-			rslt = g_coeff_OK_Sub2(posEnum,rlsdef,assessment,out G) || rslt;
+			if (g_coeff_OK_Sub2(posEnum,rlsdef,assessment,out var G2) && !rslt) { G = G2; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = g_coeff_OK_Sub3(posEnum,rlsdef,assessment,out G) || rslt;
+			if (g_coeff_OK_Sub3(posEnum,rlsdef,assessment,out var G3) && !rslt) { G = G3; rslt = true; }
 			}
 			return rslt;
 		}
@@ -823,11 +820,11 @@ namespace Scripting
 			rslt = h_coeff_OK_Sub1(posEnum,rlsdef,assessment,out H);
 			if((!rslt) || execAll)
 			{
-			rslt = h_coeff_OK_Sub2(posEnum,rlsdef,assessment,out H) || rslt;
+			if (h_coeff_OK_Sub2(posEnum,rlsdef,assessment,out var H2) && !rslt) { H = H2; rslt = true; }
 			}
 			if((!rslt) || execAll)
 			{
-			rslt = h_coeff_OK_Sub3(posEnum,rlsdef,assessment,out H) || rslt;
+			if (h_coeff_OK_Sub3(posEnum,rlsdef,assessment,out var H3) && !rslt) { H = H3; rslt = true; }
 			}
 			return rslt;
 		}

@@ -410,7 +410,7 @@ public partial class AllRuleBases {
 
   /// <summary>
   /// Sub1 is tried first, and Sub2 only if Sub1 failed or exhaustive evaluation is on. In
-  /// exhaustive mode, Sub2 runs anyway and overwrites f_thick even when Sub1 succeeded.
+  /// exhaustive mode, Sub2 runs anyway, but f_thick stays with Sub1 when Sub1 succeeded.
   /// </summary>
   public bool ThicknessEffect_Stiffener (MEnumStiffenerGroup stiffenerType, GALDALOR.Nauticus.Hull.CrossSection.MEndConnection endConn, double t_net, out double f_thick)
   {
@@ -418,10 +418,10 @@ public partial class AllRuleBases {
     bool GALDALOR_BRIX_Rules_Runtime_ExplanationRequested = (rts != null && rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Explanatory);
     bool GALDALOR_BRIX_Rules_Runtime_RetVal = ThicknessEffect_Stiffener_Sub1(stiffenerType, endConn, t_net, out f_thick) 
                ;
-    // With exhaustive evaluation, the result is the OR of both sub-rules. The last one that ran
-    // owns f_thick.
+    // With exhaustive evaluation, the result is the OR of both sub-rules. f_thick comes from
+    // the first one that holds.
     if (! GALDALOR_BRIX_Rules_Runtime_RetVal || GALDALOR_BRIX_Rules_Runtime_RuleBaseExhaustiveEvaluation)  {
-      GALDALOR_BRIX_Rules_Runtime_RetVal = ThicknessEffect_Stiffener_Sub2(stiffenerType, endConn, t_net, out f_thick)  || GALDALOR_BRIX_Rules_Runtime_RetVal;
+      if (ThicknessEffect_Stiffener_Sub2(stiffenerType, endConn, t_net, out var f_thick2) && !GALDALOR_BRIX_Rules_Runtime_RetVal) { f_thick = f_thick2; GALDALOR_BRIX_Rules_Runtime_RetVal = true; }
     }
     return GALDALOR_BRIX_Rules_Runtime_RetVal;
   }
@@ -525,7 +525,7 @@ public partial class AllRuleBases {
 
   /// <summary>
   /// Sub1, Sub2 and Sub3 are tried in order until one succeeds. In exhaustive mode all three run,
-  /// and the last one that runs leaves f_mean_ij.
+  /// and f_mean_ij comes from the first one that succeeds.
   /// </summary>
   public bool MeanStressEffect (bool isWeldedJoint, bool ignoreMeanStressEffect, double sigma_m_ij, double delta_sigma_HS_ij, double f_e, out double f_mean_ij)
   {
@@ -534,10 +534,10 @@ public partial class AllRuleBases {
     bool GALDALOR_BRIX_Rules_Runtime_RetVal = MeanStressEffect_Sub1(isWeldedJoint, ignoreMeanStressEffect, sigma_m_ij, delta_sigma_HS_ij, f_e, out f_mean_ij) 
                ;
     if (! GALDALOR_BRIX_Rules_Runtime_RetVal || GALDALOR_BRIX_Rules_Runtime_RuleBaseExhaustiveEvaluation)  {
-      GALDALOR_BRIX_Rules_Runtime_RetVal = MeanStressEffect_Sub2(isWeldedJoint, ignoreMeanStressEffect, sigma_m_ij, delta_sigma_HS_ij, f_e, out f_mean_ij)  || GALDALOR_BRIX_Rules_Runtime_RetVal;
+      if (MeanStressEffect_Sub2(isWeldedJoint, ignoreMeanStressEffect, sigma_m_ij, delta_sigma_HS_ij, f_e, out var f_mean_ij2) && !GALDALOR_BRIX_Rules_Runtime_RetVal) { f_mean_ij = f_mean_ij2; GALDALOR_BRIX_Rules_Runtime_RetVal = true; }
     }
     if (! GALDALOR_BRIX_Rules_Runtime_RetVal || GALDALOR_BRIX_Rules_Runtime_RuleBaseExhaustiveEvaluation)  {
-      GALDALOR_BRIX_Rules_Runtime_RetVal = MeanStressEffect_Sub3(isWeldedJoint, ignoreMeanStressEffect, sigma_m_ij, delta_sigma_HS_ij, f_e, out f_mean_ij)  || GALDALOR_BRIX_Rules_Runtime_RetVal;
+      if (MeanStressEffect_Sub3(isWeldedJoint, ignoreMeanStressEffect, sigma_m_ij, delta_sigma_HS_ij, f_e, out var f_mean_ij3) && !GALDALOR_BRIX_Rules_Runtime_RetVal) { f_mean_ij = f_mean_ij3; GALDALOR_BRIX_Rules_Runtime_RetVal = true; }
     }
     return GALDALOR_BRIX_Rules_Runtime_RetVal;
   }
@@ -553,7 +553,7 @@ public partial class AllRuleBases {
     bool GALDALOR_BRIX_Rules_Runtime_RetVal = IsLowerPartOfHold_OK_Sub1(crossSection, compartmentType, yl, zl, ErrorList, out isLowerPartOfHold) 
                ;
     if (! GALDALOR_BRIX_Rules_Runtime_RetVal || GALDALOR_BRIX_Rules_Runtime_RuleBaseExhaustiveEvaluation)  {
-      GALDALOR_BRIX_Rules_Runtime_RetVal = IsLowerPartOfHold_OK_Sub2(crossSection, compartmentType, yl, zl, ErrorList, out isLowerPartOfHold)  || GALDALOR_BRIX_Rules_Runtime_RetVal;
+      if (IsLowerPartOfHold_OK_Sub2(crossSection, compartmentType, yl, zl, ErrorList, out var isLowerPartOfHold2) && !GALDALOR_BRIX_Rules_Runtime_RetVal) { isLowerPartOfHold = isLowerPartOfHold2; GALDALOR_BRIX_Rules_Runtime_RetVal = true; }
     }
     return GALDALOR_BRIX_Rules_Runtime_RetVal;
   }

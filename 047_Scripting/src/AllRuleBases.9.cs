@@ -733,13 +733,13 @@ private bool GetFlangeDimensions(MStiffener stiffener, FatigueStiffener fatStiff
   bool enabledRtsLogging = isRtsValid && this.rts.ServiceLevel == RuntimeServiceLevel.ENTERPRISE;
   
   // This follows the same try-in-order pattern as the other dispatchers. Sub2 runs only if Sub1
-  // fails, or under exhaustive evaluation, in which case Sub2's out values replace Sub1's.
+  // fails, or under exhaustive evaluation; its out values are used only when Sub1 failed.
   runExitFunction = GetFlangeDimensions_Sub1(stiffener, fatStiffener, corrosionFraction, 
                                              t_w_net, out b_f, out t_f_net, out b_g);
   
   if (!runExitFunction || isExhaustiveEvaluation)
-    runExitFunction = GetFlangeDimensions_Sub2(stiffener, fatStiffener, corrosionFraction, 
-                                               t_w_net, out b_f, out t_f_net, out b_g) || runExitFunction;
+    if (GetFlangeDimensions_Sub2(stiffener, fatStiffener, corrosionFraction, 
+                                               t_w_net, out var b_f2, out var t_f_net2, out var b_g2) && !runExitFunction) { b_f = b_f2; t_f_net = t_f_net2; b_g = b_g2; runExitFunction = true; }
   
   return runExitFunction;
 }
@@ -830,20 +830,19 @@ private bool GetFlangeDimensions(MStiffener stiffener, FatigueStiffener fatStiff
     bool enabledRtsLogging = isRtsValid && this.rts.ServiceLevel == RuntimeServiceLevel.ENTERPRISE;
 
     // The six variants are tried in order, and the first that returns true stops the chain. Under
-    // exhaustive evaluation every variant runs, and each run reassigns M_sw and M_sw_beta_j, so
-    // the last variant executed decides the values returned. Reordering the calls changes which
-    // moment wins.
+    // exhaustive evaluation every variant runs, but M_sw and M_sw_beta_j come from the first
+    // variant that returns true. Reordering the calls changes which moment wins.
     runExitFunction = StillwaterBendingMomentIncludingBeta_j_Sub1(theShip, loadCond, M_sw_sag, M_sw_hog, M_sw_h_min_container, out M_sw, beta_j, out M_sw_beta_j);
     if (!runExitFunction || isExhaustiveEvaluation)
-      runExitFunction = StillwaterBendingMomentIncludingBeta_j_Sub2(theShip, loadCond, M_sw_sag, M_sw_hog, M_sw_h_min_container, out M_sw, beta_j, out M_sw_beta_j) || runExitFunction;
+      if (StillwaterBendingMomentIncludingBeta_j_Sub2(theShip, loadCond, M_sw_sag, M_sw_hog, M_sw_h_min_container, out var M_sw2, beta_j, out var M_sw_beta_j2) && !runExitFunction) { M_sw = M_sw2; M_sw_beta_j = M_sw_beta_j2; runExitFunction = true; }
     if (!runExitFunction || isExhaustiveEvaluation)
-      runExitFunction = StillwaterBendingMomentIncludingBeta_j_Sub3(theShip, loadCond, M_sw_sag, M_sw_hog, M_sw_h_min_container, out M_sw, beta_j, out M_sw_beta_j) || runExitFunction;
+      if (StillwaterBendingMomentIncludingBeta_j_Sub3(theShip, loadCond, M_sw_sag, M_sw_hog, M_sw_h_min_container, out var M_sw3, beta_j, out var M_sw_beta_j3) && !runExitFunction) { M_sw = M_sw3; M_sw_beta_j = M_sw_beta_j3; runExitFunction = true; }
     if (!runExitFunction || isExhaustiveEvaluation)
-      runExitFunction = StillwaterBendingMomentIncludingBeta_j_Sub4(theShip, loadCond, M_sw_sag, M_sw_hog, M_sw_h_min_container, out M_sw, beta_j, out M_sw_beta_j) || runExitFunction;
+      if (StillwaterBendingMomentIncludingBeta_j_Sub4(theShip, loadCond, M_sw_sag, M_sw_hog, M_sw_h_min_container, out var M_sw4, beta_j, out var M_sw_beta_j4) && !runExitFunction) { M_sw = M_sw4; M_sw_beta_j = M_sw_beta_j4; runExitFunction = true; }
     if (!runExitFunction || isExhaustiveEvaluation)
-      runExitFunction = StillwaterBendingMomentIncludingBeta_j_Sub5(theShip, loadCond, M_sw_sag, M_sw_hog, M_sw_h_min_container, out M_sw, beta_j, out M_sw_beta_j) || runExitFunction;
+      if (StillwaterBendingMomentIncludingBeta_j_Sub5(theShip, loadCond, M_sw_sag, M_sw_hog, M_sw_h_min_container, out var M_sw5, beta_j, out var M_sw_beta_j5) && !runExitFunction) { M_sw = M_sw5; M_sw_beta_j = M_sw_beta_j5; runExitFunction = true; }
     if (!runExitFunction || isExhaustiveEvaluation)
-      runExitFunction = StillwaterBendingMomentIncludingBeta_j_Sub6(theShip, loadCond, M_sw_sag, M_sw_hog, M_sw_h_min_container, out M_sw, beta_j, out M_sw_beta_j) || runExitFunction;
+      if (StillwaterBendingMomentIncludingBeta_j_Sub6(theShip, loadCond, M_sw_sag, M_sw_hog, M_sw_h_min_container, out var M_sw6, beta_j, out var M_sw_beta_j6) && !runExitFunction) { M_sw = M_sw6; M_sw_beta_j = M_sw_beta_j6; runExitFunction = true; }
 
     return runExitFunction;
   }

@@ -616,13 +616,12 @@ namespace Scripting
             bool rulesDebuggingLoggingOn = (rts != null) && rts.ServiceLevel == RuntimeServiceLevel.Debug;
             passCurrentBRL = BucklingCoefficientBrackets_OK_Sub1(withEdgeStiff, d_b, l_b, out dbOnlb_status, out C);
             // Sub2 is tried only when Sub1 fails, unless exhaustive evaluation forces it; when
-            // both run, Sub2 writes dbOnlb_status and C last, so its outputs win even if Sub1
-            // passed.
+            // both run, dbOnlb_status and C stay with Sub1 if Sub1 passed.
             if (!passCurrentBRL || rulesDebuggingExhaustiveEvaluation)
             {
                 /// If ExhaustiveEvaluation rule development option is on, evaluation of sub-BRules, which logically 'OR'ed together,
                 /// within an BRule will not stop at the evaluation of one that was found to "pass".
-                passCurrentBRL = BucklingCoefficientBrackets_OK_Sub2(withEdgeStiff, d_b, l_b, out dbOnlb_status, out C) || passCurrentBRL;
+                if (BucklingCoefficientBrackets_OK_Sub2(withEdgeStiff, d_b, l_b, out var dbOnlb_status2, out var C2) && !passCurrentBRL) { dbOnlb_status = dbOnlb_status2; C = C2; passCurrentBRL = true; }
             }
             return passCurrentBRL;
 

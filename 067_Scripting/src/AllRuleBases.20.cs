@@ -424,7 +424,7 @@ using RuleInterfaces.MELVENIX_RV5;
         }
         /// <summary>
         /// Tries the alternatives Sub1 then Sub2. Sub2 runs only if Sub1 fails or exhaustive
-        /// evaluation is on, and in that case Sub2's output is the one returned.
+        /// evaluation is on, and its output is returned only when Sub1 failed.
         /// </summary>
         public bool fBK_OK (GALDALOR.Nauticus.Hull.Model.Ship shipHM,out double fBK) {
             var OR_result = false;
@@ -433,7 +433,7 @@ using RuleInterfaces.MELVENIX_RV5;
             
             OR_result = fBK_OK_Sub1(shipHM,out fBK);
             if (!OR_result || DBQ_breakOnTrue) {
-              OR_result = fBK_OK_Sub2(shipHM,out fBK) || OR_result;
+              if (fBK_OK_Sub2(shipHM,out var fBK2) && !OR_result) { fBK = fBK2; OR_result = true; }
             }
             return OR_result;
         }
@@ -558,7 +558,7 @@ using RuleInterfaces.MELVENIX_RV5;
         }
         /// <summary>
         /// Tries Tr_OK_Sub1 then Tr_OK_Sub2, with the same first-success or exhaustive rule as
-        /// fp_OK; the later alternative's output wins when both run.
+        /// fp_OK; the first alternative that succeeds supplies the output.
         /// </summary>
         public bool Tr_OK (GALDALOR.Nauticus.Hull.Model.Ship shipHM,RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon,RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef,RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads,out double Tr) {
             var OR_result = false;
@@ -567,7 +567,7 @@ using RuleInterfaces.MELVENIX_RV5;
             
             OR_result = Tr_OK_Sub1(shipHM,HSRCommon,rlsdef,HSRDesignLoads,out Tr);
             if (!OR_result || DBQ_breakOnTrue) {
-              OR_result = Tr_OK_Sub2(shipHM,HSRCommon,rlsdef,HSRDesignLoads,out Tr) || OR_result;
+              if (Tr_OK_Sub2(shipHM,HSRCommon,rlsdef,HSRDesignLoads,out var Tr2) && !OR_result) { Tr = Tr2; OR_result = true; }
             }
             return OR_result;
         }

@@ -313,12 +313,12 @@ Tmax = 5;aPitch = iFa * ( 1.75 - 22 / Math.Sqrt( g * L ) ) * iF * TP/180 * Math.
 		/// </summary>
 		public bool fps_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, out double fps){ bool result = false;bool exhaustiveEvaluation = (rts != null)? rts.ExhaustiveEvaluation : false;bool doLogging = (rts != null)&&(rts.ServiceLevel == RULES_API.RuntimeServiceLevel.DebugTraceVerbose);
 			result = fps_OK_Sub1(shipHM, rlsdef, out fps) ;
-			// The sub-step is called before `|| result` so it always runs; with the operands
+			// The sub-step is called before `&& !result` so it always runs; with the operands
 			// swapped it would be skipped once an earlier sub-step had succeeded. In exhaustive
-			// mode every sub-step runs and each one writes fps, so fps holds the value from the
-			// last sub-step that ran, even when that one returned false.
-			if ((result == false) || exhaustiveEvaluation) {result = fps_OK_Sub2(shipHM, rlsdef, out fps) || result;}
-			if ((result == false) || exhaustiveEvaluation) {result = fps_OK_Sub3(shipHM, rlsdef, out fps) || result;}
+			// mode every sub-step runs, but fps keeps the value from the first sub-step that
+			// returned true.
+			if ((result == false) || exhaustiveEvaluation) {if (fps_OK_Sub2(shipHM, rlsdef, out var fps2) && !result) { fps = fps2; result = true; }}
+			if ((result == false) || exhaustiveEvaluation) {if (fps_OK_Sub3(shipHM, rlsdef, out var fps3) && !result) { fps = fps3; result = true; }}
 			return result;}
     }
 }

@@ -493,9 +493,9 @@ public partial class AllRuleBases {
 		bool __debugFlag = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;
 		success = QWV_OK_Sub1(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out Qwv);
 		if (!success || __exhaustive) {
-			// Sub2 sits left of || so it always runs once reached. Its Qwv replaces Sub1's even
-			// when Sub1 had already succeeded in exhaustive mode.
-			success = QWV_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out Qwv) || success;
+			// Sub2 sits left of && so it always runs once reached. Its Qwv is used only when Sub1
+			// had not succeeded.
+			if (QWV_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out var Qwv2) && !success) { Qwv = Qwv2; success = true; }
 		}
 		return success;
 	}

@@ -17,10 +17,10 @@ namespace Scripting
             bool _flattenServiceLevel = rts == null ? false : rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Explain;
             returnVariable = this.MwvLC_OK_Sub1(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, scalingFactorSag, scalingFactorHog, out MwvLC);
             // When exhaustive evaluation is on, Sub2 also runs after Sub1 has succeeded. Its out
-            // value then replaces the one Sub1 produced, while the OR keeps the overall result
-            // true. So the MwvLC returned is Sub2's value whenever Sub2 runs.
+            // value is then dropped and the overall result stays true, so the MwvLC returned is
+            // Sub1's whenever Sub1 succeeded.
             if (!returnVariable || _exhaustiveEvaluation)
-                returnVariable = this.MwvLC_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, scalingFactorSag, scalingFactorHog, out MwvLC) || returnVariable;
+                if (this.MwvLC_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, scalingFactorSag, scalingFactorHog, out var MwvLC2) && !returnVariable) { MwvLC = MwvLC2; returnVariable = true; }
             return returnVariable;
         }
 
@@ -33,10 +33,10 @@ namespace Scripting
             bool _exhaustiveEvaluation = rts == null ? false : rts.ExhaustiveEvaluation;
             bool _flattenServiceLevel = rts == null ? false : rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Explain;
             returnVariable = this.QwvLC_OK_Sub1(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, out QwvLC);
-            // As in MwvLC_OK, QwvLC comes from Sub2 whenever Sub2 runs, even after a successful
-            // Sub1. The result is still true if either one succeeded.
+            // As in MwvLC_OK, QwvLC comes from Sub2 only when Sub1 failed. The result is true if
+            // either one succeeded.
             if (!returnVariable || _exhaustiveEvaluation)
-                returnVariable = this.QwvLC_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, out QwvLC) || returnVariable;
+                if (this.QwvLC_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, out var QwvLC2) && !returnVariable) { QwvLC = QwvLC2; returnVariable = true; }
             return returnVariable;
         }
 
@@ -255,10 +255,10 @@ namespace Scripting
             bool _exhaustiveEvaluation = rts == null ? false : rts.ExhaustiveEvaluation;
             bool _flattenServiceLevel = rts == null ? false : rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Explain;
             returnVariable = this.fnlvs_2024_OK_Sub1(shipHM, assessment, out fnlvs);
-            // As in the other dispatchers, fnlvs comes from Sub2 whenever Sub2 runs. The OR keeps
-            // a success from Sub1.
+            // As in the other dispatchers, fnlvs comes from Sub2 only when Sub1 failed, and a
+            // success from Sub1 is kept.
             if (!returnVariable || _exhaustiveEvaluation)
-                returnVariable = this.fnlvs_2024_OK_Sub2(shipHM, assessment, out fnlvs) || returnVariable;
+                if (this.fnlvs_2024_OK_Sub2(shipHM, assessment, out var fnlvs2) && !returnVariable) { fnlvs = fnlvs2; returnVariable = true; }
             return returnVariable;
         }
 

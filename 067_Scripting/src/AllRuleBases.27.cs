@@ -85,8 +85,8 @@ namespace Scripting
 
         /// <summary>
         /// Sub1 runs first; Sub2 runs only when Sub1 fails or exhaustive evaluation is on. In the
-        /// exhaustive case Sub2's output replaces Sub1's. The result is true if either of them
-        /// succeeded.
+        /// exhaustive case Sub2's output is dropped when Sub1 succeeded. The result is true if
+        /// either of them succeeded.
         /// </summary>
         public bool MwvLC_FA_OK(Ship shipHM, RLOADS lo, RLOAD_SCENARIO rlsdef, HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, DNVRV5LoadingCondition loadingCondition, double scalingFactorSag, double scalingFactorHog, out double MwvLC)
         {
@@ -95,7 +95,7 @@ namespace Scripting
             bool isLogging0 = ((rts != null ? rts.ServiceLevel == RuntimeServiceLevel.RecordLogging : false));
             RetVal = MwvLC_FA_OK_Sub1(shipHM, lo, rlsdef, HSRCommon, HSRDesignLoads, loadingCondition, scalingFactorSag, scalingFactorHog, out MwvLC);
             if (((!RetVal) || isExhaustiveEval0)) {
-                RetVal =  MwvLC_FA_OK_Sub2(shipHM, lo, rlsdef, HSRCommon, HSRDesignLoads, loadingCondition, scalingFactorSag, scalingFactorHog, out MwvLC) || RetVal;
+                if (MwvLC_FA_OK_Sub2(shipHM, lo, rlsdef, HSRCommon, HSRDesignLoads, loadingCondition, scalingFactorSag, scalingFactorHog, out var MwvLC2) && !RetVal) { MwvLC = MwvLC2; RetVal = true; }
             }
             return RetVal;
         }
@@ -913,7 +913,7 @@ namespace Scripting
             // either succeeded.
             RetVal = fx_shipOperationFactor_OK_Sub1(shipHM, Lref, assessment, out fx);
             if (((!RetVal) || isExhaustiveEval0)) {
-                RetVal =  fx_shipOperationFactor_OK_Sub2(shipHM, Lref, assessment, out fx) || RetVal;
+                if (fx_shipOperationFactor_OK_Sub2(shipHM, Lref, assessment, out var fx2) && !RetVal) { fx = fx2; RetVal = true; }
             }
             return RetVal;
         }
@@ -939,11 +939,11 @@ namespace Scripting
             bool RetVal = false;
             bool isExhaustiveEval0 = (rts == null ? false : rts.ExhaustiveEvaluation);
             bool isLogging0 = ((rts != null ? rts.ServiceLevel == RuntimeServiceLevel.RecordLogging : false));
-            // Sub1 first, then Sub2 on failure or exhaustive evaluation; Sub2's output then
-            // replaces xPrime_vwbm.
+            // Sub1 first, then Sub2 on failure or exhaustive evaluation; Sub2's output replaces
+            // xPrime_vwbm only when Sub1 failed.
             RetVal = xPrime_vwbm_OK_Sub1(shipHM, dist_AP, rlsdef, assessment, sagHog, out xPrime_vwbm);
             if (((!RetVal) || isExhaustiveEval0)) {
-                RetVal =  xPrime_vwbm_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, sagHog, out xPrime_vwbm) || RetVal;
+                if (xPrime_vwbm_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, sagHog, out var xPrime_vwbm2) && !RetVal) { xPrime_vwbm = xPrime_vwbm2; RetVal = true; }
             }
             return RetVal;
         }

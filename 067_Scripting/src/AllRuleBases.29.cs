@@ -30,13 +30,13 @@ namespace Scripting
             bool isDiagnosticsModeEnabled = this.rts != null && rts.ServiceLevel == RuntimeServiceLevel.Diagnostics;
             CWV_OK = CWV_OK_Sub1(shipHM, dist_AP, rlsdef, assessment, sagHog, calcAtxPrimeHalf, out CWV);
             if (!CWV_OK || isExhaustiveEvaluationEnabled)
-            CWV_OK = CWV_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, sagHog, calcAtxPrimeHalf, out CWV) || CWV_OK;
+            if (CWV_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, sagHog, calcAtxPrimeHalf, out var CWV2) && !CWV_OK) { CWV = CWV2; CWV_OK = true; }
             return CWV_OK;
         }
 
         /// <summary>
         /// Same two-path rule as CWV_OK. Sub2 runs when Sub1 fails or exhaustive evaluation is on,
-        /// and CWH holds what the last path to run wrote.
+        /// and CWH holds what the first path to succeed wrote.
         /// </summary>
         public bool CWH_OK(Ship shipHM, double dist_AP, 
                         RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double CWH)
@@ -47,7 +47,7 @@ namespace Scripting
             bool isDiagnosticsModeEnabled = this.rts != null && rts.ServiceLevel == RuntimeServiceLevel.Diagnostics;
             CWH_OK = CWH_OK_Sub1(shipHM, dist_AP, rlsdef, assessment, out CWH);
             if (!CWH_OK || isExhaustiveEvaluationEnabled)
-            CWH_OK = CWH_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, out CWH) || CWH_OK;
+            if (CWH_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, out var CWH2) && !CWH_OK) { CWH = CWH2; CWH_OK = true; }
             return CWH_OK;
         }
 
@@ -129,7 +129,7 @@ namespace Scripting
 
         /// <summary>
         /// Same two-path rule as CWV_OK, with x_dist as the position. CQW takes the value written
-        /// by the last path that ran.
+        /// by the first path that succeeds.
         /// </summary>
         public bool CQW_OK(Ship shipHM, double x_dist, 
                         RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, out double CQW)
@@ -140,7 +140,7 @@ namespace Scripting
             bool isDiagnosticsModeEnabled = this.rts != null && rts.ServiceLevel == RuntimeServiceLevel.Diagnostics;
             CQW_OK = CQW_OK_Sub1(shipHM, x_dist, rlsdef, assessment, sagHog, out CQW);
             if (!CQW_OK || isExhaustiveEvaluationEnabled)
-            CQW_OK = CQW_OK_Sub2(shipHM, x_dist, rlsdef, assessment, sagHog, out CQW) || CQW_OK;
+            if (CQW_OK_Sub2(shipHM, x_dist, rlsdef, assessment, sagHog, out var CQW2) && !CQW_OK) { CQW = CQW2; CQW_OK = true; }
             return CQW_OK;
         }
 
@@ -183,8 +183,8 @@ namespace Scripting
         }
 
         /// <summary>
-        /// Same two-path rule for the load case number. LC holds the number written by the last
-        /// path that ran, so in exhaustive mode it always comes from Sub2.
+        /// Same two-path rule for the load case number. LC holds the number written by the first
+        /// path that succeeds, in exhaustive mode too.
         /// </summary>
         public bool LC_OK(
                         RLOAD_SCENARIO rlsdef, AssessmentType assessment, out int LC)
@@ -195,7 +195,7 @@ namespace Scripting
             bool isDiagnosticsModeEnabled = this.rts != null && rts.ServiceLevel == RuntimeServiceLevel.Diagnostics;
             LC_OK = LC_OK_Sub1(rlsdef, assessment, out LC);
             if (!LC_OK || isExhaustiveEvaluationEnabled)
-            LC_OK = LC_OK_Sub2(rlsdef, assessment, out LC) || LC_OK;
+            if (LC_OK_Sub2(rlsdef, assessment, out var LC2) && !LC_OK) { LC = LC2; LC_OK = true; }
             return LC_OK;
         }
 
@@ -240,7 +240,7 @@ namespace Scripting
         }
 
         /// <summary>
-        /// Same two-path rule as CWV_OK. CWT comes from Sub2 whenever Sub2 ran.
+        /// Same two-path rule as CWV_OK. CWT comes from Sub2 only when Sub1 failed.
         /// </summary>
         public bool CWT_OK(Ship shipHM, double x_dist, 
                         RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double CWT)
@@ -251,7 +251,7 @@ namespace Scripting
             bool isDiagnosticsModeEnabled = this.rts != null && rts.ServiceLevel == RuntimeServiceLevel.Diagnostics;
             CWT_OK = CWT_OK_Sub1(shipHM, x_dist, rlsdef, assessment, out CWT);
             if (!CWT_OK || isExhaustiveEvaluationEnabled)
-            CWT_OK = CWT_OK_Sub2(shipHM, x_dist, rlsdef, assessment, out CWT) || CWT_OK;
+            if (CWT_OK_Sub2(shipHM, x_dist, rlsdef, assessment, out var CWT2) && !CWT_OK) { CWT = CWT2; CWT_OK = true; }
             return CWT_OK;
         }
 

@@ -632,17 +632,16 @@ namespace Scripting
             var exEval = rts == null ? false : rts.ExhaustiveEvaluation;
             bool tl = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Explanation);
             result = pExternalPressure_OK_Sub1(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out p, out pStatic, out pDynamic, out p_position);
-            // Each alternative is called before "|| result" is evaluated, so it always runs once
-            // reached. A success from an earlier alternative is kept even when a later one fails.
-            // Without exhaustive evaluation, the chain stops at the first alternative that
-            // succeeds. With exhaustive evaluation, all six run. Each call must assign every out
-            // parameter, so p, pStatic, pDynamic and p_position then hold whatever the last
-            // alternative assigned, not the values of the one that succeeded.
-            if (!result || exEval) result = pExternalPressure_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out p, out pStatic, out pDynamic, out p_position) || result;
-            if (!result || exEval) result = pExternalPressure_OK_Sub3(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out p, out pStatic, out pDynamic, out p_position) || result;
-            if (!result || exEval) result = pExternalPressure_OK_Sub4(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out p, out pStatic, out pDynamic, out p_position) || result;
-            if (!result || exEval) result = pExternalPressure_OK_Sub5(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out p, out pStatic, out pDynamic, out p_position) || result;
-            if (!result || exEval) result = pExternalPressure_OK_Sub6(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out p, out pStatic, out pDynamic, out p_position) || result;
+            // Each alternative is called before "&& !result" is evaluated, so it always runs once
+            // reached. A success from an earlier alternative is kept, with its values. Without
+            // exhaustive evaluation, the chain stops at the first alternative that succeeds. With
+            // exhaustive evaluation, all six run, and p, pStatic, pDynamic and p_position still hold
+            // the values of the first one that succeeded.
+            if (!result || exEval) if (pExternalPressure_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out var p2, out var pStatic2, out var pDynamic2, out var p_position2) && !result) { p = p2; pStatic = pStatic2; pDynamic = pDynamic2; p_position = p_position2; result = true; }
+            if (!result || exEval) if (pExternalPressure_OK_Sub3(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out var p3, out var pStatic3, out var pDynamic3, out var p_position3) && !result) { p = p3; pStatic = pStatic3; pDynamic = pDynamic3; p_position = p_position3; result = true; }
+            if (!result || exEval) if (pExternalPressure_OK_Sub4(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out var p4, out var pStatic4, out var pDynamic4, out var p_position4) && !result) { p = p4; pStatic = pStatic4; pDynamic = pDynamic4; p_position = p_position4; result = true; }
+            if (!result || exEval) if (pExternalPressure_OK_Sub5(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out var p5, out var pStatic5, out var pDynamic5, out var p_position5) && !result) { p = p5; pStatic = pStatic5; pDynamic = pDynamic5; p_position = p_position5; result = true; }
+            if (!result || exEval) if (pExternalPressure_OK_Sub6(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out var p6, out var pStatic6, out var pDynamic6, out var p_position6) && !result) { p = p6; pStatic = pStatic6; pDynamic = pDynamic6; p_position = p_position6; result = true; }
             return result;
         }
         public bool ps_OK(RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double zl, double Tlci, out double ps)
@@ -684,19 +683,19 @@ namespace Scripting
             bool tl = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Explanation);
             result = lambda_OK_Sub1(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda);
             // Same first-match chain as the external pressure alternatives, over twelve
-            // candidates. Under exhaustive evaluation, lambda ends up as the value assigned by the
-            // last alternative that ran.
-            if (!result || exEval) result = lambda_OK_Sub2(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
-            if (!result || exEval) result = lambda_OK_Sub3(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
-            if (!result || exEval) result = lambda_OK_Sub4(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
-            if (!result || exEval) result = lambda_OK_Sub5(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
-            if (!result || exEval) result = lambda_OK_Sub6(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
-            if (!result || exEval) result = lambda_OK_Sub7(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
-            if (!result || exEval) result = lambda_OK_Sub8(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
-            if (!result || exEval) result = lambda_OK_Sub9(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
-            if (!result || exEval) result = lambda_OK_Sub10(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
-            if (!result || exEval) result = lambda_OK_Sub11(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
-            if (!result || exEval) result = lambda_OK_Sub12(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || result;
+            // candidates. Under exhaustive evaluation, lambda is still the value assigned by the
+            // first alternative that succeeded.
+            if (!result || exEval) if (lambda_OK_Sub2(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda2) && !result) { lambda = lambda2; result = true; }
+            if (!result || exEval) if (lambda_OK_Sub3(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda3) && !result) { lambda = lambda3; result = true; }
+            if (!result || exEval) if (lambda_OK_Sub4(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda4) && !result) { lambda = lambda4; result = true; }
+            if (!result || exEval) if (lambda_OK_Sub5(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda5) && !result) { lambda = lambda5; result = true; }
+            if (!result || exEval) if (lambda_OK_Sub6(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda6) && !result) { lambda = lambda6; result = true; }
+            if (!result || exEval) if (lambda_OK_Sub7(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda7) && !result) { lambda = lambda7; result = true; }
+            if (!result || exEval) if (lambda_OK_Sub8(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda8) && !result) { lambda = lambda8; result = true; }
+            if (!result || exEval) if (lambda_OK_Sub9(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda9) && !result) { lambda = lambda9; result = true; }
+            if (!result || exEval) if (lambda_OK_Sub10(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda10) && !result) { lambda = lambda10; result = true; }
+            if (!result || exEval) if (lambda_OK_Sub11(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda11) && !result) { lambda = lambda11; result = true; }
+            if (!result || exEval) if (lambda_OK_Sub12(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda12) && !result) { lambda = lambda12; result = true; }
             return result;
         }
     }

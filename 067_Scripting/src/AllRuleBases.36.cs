@@ -151,13 +151,12 @@ namespace Scripting
 
       success = pExmax_OK_Sub1(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out pExmax);
       // The alternatives are tried in order, and a later one runs only if the earlier ones failed
-      // or exhaustive evaluation is on. The "|| success" keeps the overall result true once any
-      // alternative has succeeded. Every alternative assigns the out value, so pExmax ends up
-      // holding what the last evaluated alternative wrote, whether or not that one succeeded.
+      // or exhaustive evaluation is on. The "&& !success" keeps the overall result true once any
+      // alternative has succeeded, and pExmax holds what the first successful alternative wrote.
       if (!success || ExhaustiveEvaluation)
-        success = pExmax_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out pExmax) || success;
+        if (pExmax_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out var pExmax2) && !success) { pExmax = pExmax2; success = true; }
       if (!success || ExhaustiveEvaluation)
-        success = pExmax_OK_Sub3(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out pExmax) || success;
+        if (pExmax_OK_Sub3(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out var pExmax3) && !success) { pExmax = pExmax3; success = true; }
       return success;
     }
     public bool pExternalPressureStatic_OK(Ship shipHM, HSRCommonType HSRCommon, double zl, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, RLOAD_SCENARIO rlsdef, out double pE)
@@ -169,13 +168,13 @@ namespace Scripting
 
       success = pExternalPressureStatic_OK_Sub1(shipHM, HSRCommon, zl, level1Pos, level2Pos, rlsdef, out pE);
       // The same ordered-alternative rule applies here as in pExmax_OK. Up to four alternatives
-      // run, and in exhaustive mode pE ends up holding what the last one evaluated wrote.
+      // run, and pE holds what the first successful one wrote.
       if (!success || ExhaustiveEvaluation)
-        success = pExternalPressureStatic_OK_Sub2(shipHM, HSRCommon, zl, level1Pos, level2Pos, rlsdef, out pE) || success;
+        if (pExternalPressureStatic_OK_Sub2(shipHM, HSRCommon, zl, level1Pos, level2Pos, rlsdef, out var pE2) && !success) { pE = pE2; success = true; }
       if (!success || ExhaustiveEvaluation)
-        success = pExternalPressureStatic_OK_Sub3(shipHM, HSRCommon, zl, level1Pos, level2Pos, rlsdef, out pE) || success;
+        if (pExternalPressureStatic_OK_Sub3(shipHM, HSRCommon, zl, level1Pos, level2Pos, rlsdef, out var pE3) && !success) { pE = pE3; success = true; }
       if (!success || ExhaustiveEvaluation)
-        success = pExternalPressureStatic_OK_Sub4(shipHM, HSRCommon, zl, level1Pos, level2Pos, rlsdef, out pE) || success;
+        if (pExternalPressureStatic_OK_Sub4(shipHM, HSRCommon, zl, level1Pos, level2Pos, rlsdef, out var pE4) && !success) { pE = pE4; success = true; }
       return success;
     }
 

@@ -792,14 +792,14 @@ public partial class AllRuleBases
 	public bool pEDW_OK (GALDALOR.Nauticus.Hull.Model.Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pEDW)
 	{
 		  // Envelope method: the alternatives run in order and the first success is kept. In
-		  // exhaustive evaluation every alternative runs, and pEDW holds whatever the last one
-		  // evaluated wrote.
+		  // exhaustive evaluation every alternative runs, and pEDW still holds what the first
+		  // success wrote.
 		  bool b_0 = false, debugMode = (rts != null ? rts.ExhaustiveEvaluation : false), logEnvelopeMessages = (rts != null ? rts.ServiceLevel == RuntimeServiceLevel.Service : false);
 		b_0 = pEDW_OK_Sub1 (shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pEDW);
 		if (!b_0 || debugMode) {
-		// OR-ing with the previous result keeps an earlier success from being lost when a later
-		// alternative fails.
-		b_0 = pEDW_OK_Sub2 (shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pEDW) || b_0;
+		// Checking the previous result keeps an earlier success, and its pEDW, when a later
+		// alternative runs.
+		if (pEDW_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pEDW2) && !b_0) { pEDW = pEDW2; b_0 = true; }
 		}
 		return b_0;
 	}
@@ -882,23 +882,23 @@ public partial class AllRuleBases
 	public bool pW_IACS_OK (GALDALOR.Nauticus.Hull.Model.Ship shipHM, HSRCommonType HSRCommon, double x_dist, double yl, double zl, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out double pW)
 	{
 		  // Six alternatives are tried in order and evaluation stops at the first success, unless
-		  // exhaustive evaluation forces all of them; pW then holds the last evaluated value.
+		  // exhaustive evaluation forces all of them; pW still holds the first success's value.
 		  bool b_0 = false, debugMode = (rts != null ? rts.ExhaustiveEvaluation : false), logEnvelopeMessages = (rts != null ? rts.ServiceLevel == RuntimeServiceLevel.Service : false);
 		b_0 = pW_IACS_OK_Sub1 (shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW);
 		if (!b_0 || debugMode) {
-		b_0 = pW_IACS_OK_Sub2 (shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW) || b_0;
+		if (pW_IACS_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW2) && !b_0) { pW = pW2; b_0 = true; }
 		}
 		if (!b_0 || debugMode) {
-		b_0 = pW_IACS_OK_Sub3 (shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW) || b_0;
+		if (pW_IACS_OK_Sub3(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW3) && !b_0) { pW = pW3; b_0 = true; }
 		}
 		if (!b_0 || debugMode) {
-		b_0 = pW_IACS_OK_Sub4 (shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW) || b_0;
+		if (pW_IACS_OK_Sub4(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW4) && !b_0) { pW = pW4; b_0 = true; }
 		}
 		if (!b_0 || debugMode) {
-		b_0 = pW_IACS_OK_Sub5 (shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW) || b_0;
+		if (pW_IACS_OK_Sub5(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW5) && !b_0) { pW = pW5; b_0 = true; }
 		}
 		if (!b_0 || debugMode) {
-		b_0 = pW_IACS_OK_Sub6 (shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW) || b_0;
+		if (pW_IACS_OK_Sub6(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW6) && !b_0) { pW = pW6; b_0 = true; }
 		}
 		return b_0;
 	}

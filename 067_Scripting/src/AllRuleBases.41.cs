@@ -57,14 +57,13 @@ namespace Scripting
                 out pCW);
 
             // Sub2 runs when Sub1 did not match, or when exhaustive evaluation asks for every
-            // alternative. The call is placed before "|| fm_ret" so it is never short-circuited
+            // alternative. The call is placed before "&& !fm_ret" so it is never short-circuited
             // away. A true from Sub1 also survives a false from Sub2.
             if ( !fm_ret || exhaustiveEvaluation)
             {
-                // Sub2 must assign pCW as an out argument. In exhaustive mode pCW therefore holds
-                // Sub2's value even when Sub1 matched, so the out value always comes from the last
-                // sub-rule run.
-                fm_ret = PcwS_OK_Sub2( shipHM,
+                // Sub2's pCW is taken only when Sub1 did not match, so in exhaustive mode the out
+                // value still comes from the first sub-rule that matched.
+                if (PcwS_OK_Sub2( shipHM,
                     HSRCommon, 
                     compData, 
                     compLoad,
@@ -77,7 +76,7 @@ namespace Scripting
                     rlsdef, 
                     HSRDesignLoads, 
                     assessment, 
-                    out pCW) || fm_ret;
+                    out var pCW2) && !fm_ret) { pCW = pCW2; fm_ret = true; }
             }
 
             return fm_ret;
@@ -120,11 +119,11 @@ namespace Scripting
                 HSRDesignLoads, 
                 out pCS);
 
-            // As in PcwS_OK, pCS ends up with the value written by the last sub-rule run, and a
-            // true from Sub1 is kept by the trailing "|| fm_ret".
+            // As in PcwS_OK, pCS ends up with the value written by the first sub-rule that
+            // matched, and a true from Sub1 is kept.
             if ( !fm_ret || exhaustiveEvaluation)
             {
-                fm_ret = PcsS_OK_Sub2( shipHM,
+                if (PcsS_OK_Sub2( shipHM,
                     HSRCommon, 
                     compData, 
                     compLoad,
@@ -136,7 +135,7 @@ namespace Scripting
                     zl,
                     rlsdef,
                     HSRDesignLoads, 
-                    out pCS) || fm_ret;
+                    out var pCS2) && !fm_ret) { pCS = pCS2; fm_ret = true; }
             }
 
             return fm_ret;
@@ -265,7 +264,7 @@ namespace Scripting
 
 
         /// <summary>
-        /// Dispatcher for permeability. In exhaustive mode perm comes from Sub2 even if Sub1
+        /// Dispatcher for permeability. In exhaustive mode perm still comes from Sub1 when Sub1
         /// matched, and the result is true if either matched.
         /// </summary>
         public bool Permeability_OK(DNVRV5CompartmentLoad compLoad, out double perm)
@@ -278,7 +277,7 @@ namespace Scripting
 
             if ( !fm_ret || exhaustiveEvaluation)
             {
-                fm_ret = Permeability_OK_Sub2( compLoad, out perm) || fm_ret;
+                if (Permeability_OK_Sub2( compLoad, out var perm2) && !fm_ret) { perm = perm2; fm_ret = true; }
             }
 
             return fm_ret;
@@ -943,12 +942,11 @@ namespace Scripting
                 isCurrentTank,
                 out pI, out pStatic, out pDynamic);
 
-            // The call stays ahead of "|| fm_ret" so exhaustive evaluation really runs every
-            // sub-rule. pI, pStatic and pDynamic are each overwritten by every sub-rule that runs,
-            // so they come from the last one run.
+            // The call stays ahead of "&& !fm_ret" so exhaustive evaluation really runs every
+            // sub-rule. pI, pStatic and pDynamic come from the first sub-rule that matches.
             if ( !fm_ret || exhaustiveEvaluation)
             {
-                fm_ret = pInternalPressure_OK_Sub2(
+                if (pInternalPressure_OK_Sub2(
                     shipHM,
                     compartment,
                     compLoad,
@@ -965,13 +963,13 @@ namespace Scripting
                     assessment,
                     k,
                     isCurrentTank,
-                    out pI, out pStatic, out pDynamic) || fm_ret;
+                    out var pI2, out var pStatic2, out var pDynamic2) && !fm_ret) { pI = pI2; pStatic = pStatic2; pDynamic = pDynamic2; fm_ret = true; }
             }
 
             // Sub3 is reached on the first-match path only when both Sub1 and Sub2 were false.
             if ( !fm_ret || exhaustiveEvaluation)
             {
-                fm_ret = pInternalPressure_OK_Sub3(
+                if (pInternalPressure_OK_Sub3(
                     shipHM,
                     compartment,
                     compLoad,
@@ -988,14 +986,14 @@ namespace Scripting
                     assessment,
                     k,
                     isCurrentTank,
-                    out pI, out pStatic, out pDynamic) || fm_ret;
+                    out var pI3, out var pStatic3, out var pDynamic3) && !fm_ret) { pI = pI3; pStatic = pStatic3; pDynamic = pDynamic3; fm_ret = true; }
             }
 
             // Sub4 is the last alternative. If it is false too, the method returns false with the
-            // outputs Sub4 wrote.
+            // outputs Sub1 wrote.
             if ( !fm_ret || exhaustiveEvaluation)
             {
-                fm_ret = pInternalPressure_OK_Sub4(
+                if (pInternalPressure_OK_Sub4(
                     shipHM,
                     compartment,
                     compLoad,
@@ -1012,7 +1010,7 @@ namespace Scripting
                     assessment,
                     k,
                     isCurrentTank,
-                    out pI, out pStatic, out pDynamic) || fm_ret;
+                    out var pI4, out var pStatic4, out var pDynamic4) && !fm_ret) { pI = pI4; pStatic = pStatic4; pDynamic = pDynamic4; fm_ret = true; }
             }
 
             return fm_ret;
@@ -1069,8 +1067,8 @@ namespace Scripting
 
 
         /// <summary>
-        /// Dispatcher for the topside tank bottom height. In exhaustive mode zTSB comes from Sub2
-        /// even when Sub1 matched.
+        /// Dispatcher for the topside tank bottom height. In exhaustive mode zTSB still comes
+        /// from Sub1 when Sub1 matched.
         /// </summary>
         private bool zTopsideBottom_OK(double zTopsideBottom, out double zTSB)
         {
@@ -1082,7 +1080,7 @@ namespace Scripting
 
             if ( !fm_ret || exhaustiveEvaluation)
             {
-                fm_ret = zTopsideBottom_OK_Sub2( zTopsideBottom, out zTSB) || fm_ret;
+                if (zTopsideBottom_OK_Sub2( zTopsideBottom, out var zTSB2) && !fm_ret) { zTSB = zTSB2; fm_ret = true; }
             }
 
             return fm_ret;

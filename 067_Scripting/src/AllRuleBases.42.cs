@@ -469,16 +469,16 @@ namespace Scripting
 
 			// Sub-rules run in this order, and the first one that returns true wins, so the order
 			// sets which panel angle formula has priority. When ExhaustiveEvaluation is set, all
-			// three run so each can be traced. Every sub must assign PanelAlpha, so the out value
-			// is always the one written by the last sub that ran.
+			// three run so each can be traced, and PanelAlpha still comes from the first sub that
+			// returns true.
 			_ret = GetPanelAlpha_Sub1(shipHM, HSRCommon, compData, compLoad, level1Pos, level2Pos, slope, zBotHopper, zTopHopper, innerBottomBreadth, out PanelAlpha);
-			// The sub call sits left of "|| _ret", so it is always evaluated once this line is
+			// The sub call sits left of "&& !_ret", so it is always evaluated once this line is
 			// reached. Swapping the operands would skip it in exhaustive mode as soon as an
 			// earlier sub succeeded, while _ret would still stay true.
 			if (!_ret || IfCPCpredicateExhaustive) 
-				_ret = GetPanelAlpha_Sub2(shipHM, HSRCommon, compData, compLoad, level1Pos, level2Pos, slope, zBotHopper, zTopHopper, innerBottomBreadth, out PanelAlpha) || _ret;
+				if (GetPanelAlpha_Sub2(shipHM, HSRCommon, compData, compLoad, level1Pos, level2Pos, slope, zBotHopper, zTopHopper, innerBottomBreadth, out var PanelAlpha2) && !_ret) { PanelAlpha = PanelAlpha2; _ret = true; }
 			if (!_ret || IfCPCpredicateExhaustive) 
-				_ret = GetPanelAlpha_Sub3(shipHM, HSRCommon, compData, compLoad, level1Pos, level2Pos, slope, zBotHopper, zTopHopper, innerBottomBreadth, out PanelAlpha) || _ret;
+				if (GetPanelAlpha_Sub3(shipHM, HSRCommon, compData, compLoad, level1Pos, level2Pos, slope, zBotHopper, zTopHopper, innerBottomBreadth, out var PanelAlpha3) && !_ret) { PanelAlpha = PanelAlpha3; _ret = true; }
 			return _ret;
 
 		}
@@ -493,10 +493,10 @@ namespace Scripting
 			bool ifCPCpredicateOpt = this.rts != null ? this.rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Full : false;
 
 			// This is the same first-match dispatch as GetPanelAlpha, over two hC formulas. In
-			// exhaustive mode both run, and hC comes from the second.
+			// exhaustive mode both run, and hC comes from the first that matches.
 			_ret = hC_OK_Sub1(shipHM, HSRCommon, compData, compLoad, innerBottomHeightAtCL, yl, rlsdef, HSRDesignLoads, out hC);
 			if (!_ret || IfCPCpredicateExhaustive) 
-				_ret = hC_OK_Sub2(shipHM, HSRCommon, compData, compLoad, innerBottomHeightAtCL, yl, rlsdef, HSRDesignLoads, out hC) || _ret;
+				if (hC_OK_Sub2(shipHM, HSRCommon, compData, compLoad, innerBottomHeightAtCL, yl, rlsdef, HSRDesignLoads, out var hC2) && !_ret) { hC = hC2; _ret = true; }
 			return _ret;
 
 		}
@@ -661,17 +661,17 @@ namespace Scripting
 
 			// Five static pressure formulas are tried in priority order. Evaluation stops at the
 			// first that returns true, unless ExhaustiveEvaluation is set; then all five run and
-			// pI holds the value written by the last one. The result is true if any of them
-			// succeeded.
+			// pI still holds the value written by the first that returns true. The result is true
+			// if any of them succeeded.
 			_ret = pInternalPressureStatic_OK_Sub1(shipHM, compData, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out pI);
 			if (!_ret || IfCPCpredicateExhaustive) 
-				_ret = pInternalPressureStatic_OK_Sub2(shipHM, compData, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out pI) || _ret;
+				if (pInternalPressureStatic_OK_Sub2(shipHM, compData, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var pI2) && !_ret) { pI = pI2; _ret = true; }
 			if (!_ret || IfCPCpredicateExhaustive) 
-				_ret = pInternalPressureStatic_OK_Sub3(shipHM, compData, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out pI) || _ret;
+				if (pInternalPressureStatic_OK_Sub3(shipHM, compData, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var pI3) && !_ret) { pI = pI3; _ret = true; }
 			if (!_ret || IfCPCpredicateExhaustive) 
-				_ret = pInternalPressureStatic_OK_Sub4(shipHM, compData, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out pI) || _ret;
+				if (pInternalPressureStatic_OK_Sub4(shipHM, compData, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var pI4) && !_ret) { pI = pI4; _ret = true; }
 			if (!_ret || IfCPCpredicateExhaustive) 
-				_ret = pInternalPressureStatic_OK_Sub5(shipHM, compData, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out pI) || _ret;
+				if (pInternalPressureStatic_OK_Sub5(shipHM, compData, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var pI5) && !_ret) { pI = pI5; _ret = true; }
 			return _ret;
 
 		}

@@ -411,20 +411,19 @@ namespace Scripting
             bool isServiceLevelAssessmentJustification = rts != null && rts.ServiceLevel == global::GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.AssessmentJustification;
             // The four variants are tried in order, and the first that returns true stops the
             // chain. Under exhaustive evaluation all four run, and the result is true if any of
-            // them passed. Each call assigns the out values, so l_fs, phi and full_l always hold
-            // what the last variant run wrote, whether or not that variant passed.
+            // them passed. l_fs, phi and full_l hold what the first variant that passed wrote.
             __retVal = full_l_OK_Sub1(shipHM, compartment, compLoad, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out l_fs, out phi, out full_l);
             if (!__retVal || exhaustiveEvaluation)
             {
-                __retVal = full_l_OK_Sub2(shipHM, compartment, compLoad, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out l_fs, out phi, out full_l) || __retVal;
+                if (full_l_OK_Sub2(shipHM, compartment, compLoad, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out var l_fs2, out var phi2, out var full_l2) && !__retVal) { l_fs = l_fs2; phi = phi2; full_l = full_l2; __retVal = true; }
             }
             if (!__retVal || exhaustiveEvaluation)
             {
-                __retVal = full_l_OK_Sub3(shipHM, compartment, compLoad, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out l_fs, out phi, out full_l) || __retVal;
+                if (full_l_OK_Sub3(shipHM, compartment, compLoad, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out var l_fs3, out var phi3, out var full_l3) && !__retVal) { l_fs = l_fs3; phi = phi3; full_l = full_l3; __retVal = true; }
             }
             if (!__retVal || exhaustiveEvaluation)
             {
-                __retVal = full_l_OK_Sub4(shipHM, compartment, compLoad, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out l_fs, out phi, out full_l) || __retVal;
+                if (full_l_OK_Sub4(shipHM, compartment, compLoad, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out var l_fs4, out var phi4, out var full_l4) && !__retVal) { l_fs = l_fs4; phi = phi4; full_l = full_l4; __retVal = true; }
             }
 
             return __retVal;
@@ -435,20 +434,20 @@ namespace Scripting
             bool exhaustiveEvaluation = (rts != null) ? rts.ExhaustiveEvaluation : false;
             bool isServiceLevelAssessmentJustification = rts != null && rts.ServiceLevel == global::GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.AssessmentJustification;
             // The variants are tried in order and the chain stops at the first success, unless
-            // evaluation is exhaustive. In that case every variant runs, and b_top, theta and
-            // full_t end up with the values from the last one called.
+            // evaluation is exhaustive. In that case every variant runs, but b_top, theta and
+            // full_t keep the values from the first success.
             __retVal = full_t_OK_Sub1(shipHM, compartment, compLoad, zl, HSRCommon, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out b_top, out theta, out full_t);
             if (!__retVal || exhaustiveEvaluation)
             {
-                __retVal = full_t_OK_Sub2(shipHM, compartment, compLoad, zl, HSRCommon, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out b_top, out theta, out full_t) || __retVal;
+                if (full_t_OK_Sub2(shipHM, compartment, compLoad, zl, HSRCommon, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out var b_top2, out var theta2, out var full_t2) && !__retVal) { b_top = b_top2; theta = theta2; full_t = full_t2; __retVal = true; }
             }
             if (!__retVal || exhaustiveEvaluation)
             {
-                __retVal = full_t_OK_Sub3(shipHM, compartment, compLoad, zl, HSRCommon, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out b_top, out theta, out full_t) || __retVal;
+                if (full_t_OK_Sub3(shipHM, compartment, compLoad, zl, HSRCommon, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out var b_top3, out var theta3, out var full_t3) && !__retVal) { b_top = b_top3; theta = theta3; full_t = full_t3; __retVal = true; }
             }
             if (!__retVal || exhaustiveEvaluation)
             {
-                __retVal = full_t_OK_Sub4(shipHM, compartment, compLoad, zl, HSRCommon, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out b_top, out theta, out full_t) || __retVal;
+                if (full_t_OK_Sub4(shipHM, compartment, compLoad, zl, HSRCommon, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out var b_top4, out var theta4, out var full_t4) && !__retVal) { b_top = b_top4; theta = theta4; full_t = full_t4; __retVal = true; }
             }
 
             return __retVal;
@@ -510,7 +509,7 @@ namespace Scripting
             __retVal = Pld_OK_Sub1(shipHM, compartment, HSRCommon, compLoad, x_dist, yl, zl, innerBottomHeightAtCL, isWatertight, rlsdef, HSRDesignLoads, pressureData, assessment, k, isCurrentTank, out Pld);
             if (!__retVal || exhaustiveEvaluation)
             {
-                __retVal = Pld_OK_Sub2(shipHM, compartment, HSRCommon, compLoad, x_dist, yl, zl, innerBottomHeightAtCL, isWatertight, rlsdef, HSRDesignLoads, pressureData, assessment, k, isCurrentTank, out Pld) || __retVal;
+                if (Pld_OK_Sub2(shipHM, compartment, HSRCommon, compLoad, x_dist, yl, zl, innerBottomHeightAtCL, isWatertight, rlsdef, HSRDesignLoads, pressureData, assessment, k, isCurrentTank, out var Pld2) && !__retVal) { Pld = Pld2; __retVal = true; }
             }
 
             return __retVal;

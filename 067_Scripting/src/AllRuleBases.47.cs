@@ -265,9 +265,9 @@ namespace Scripting
 
         /// <summary>
         /// Dispatcher over four branch rules. Sub1 is always tried, and each later branch runs only
-        /// while no earlier one has held, unless exhaustive evaluation is on. Every call must
-        /// assign all out values, so in exhaustive mode c, lambda_c and C_x come from the last
-        /// branch run, even if that branch returned false. The result is true if any branch held.
+        /// while no earlier one has held, unless exhaustive evaluation is on. c, lambda_c and C_x
+        /// come from the first branch that held, in exhaustive mode too. The result is true if any
+        /// branch held.
         /// </summary>
         public bool C_x_ppp_OK(double sigma_x, RuleInterfaces.MELVENIX_RV5.EnumPlanePlateBucklingCase Case, double lambda, double psi, RuleInterfaces.MELVENIX_RV5.EnumAssessmentMethod assessmentMethod, out double c, out double lambda_c, out double C_x)
         {
@@ -286,15 +286,15 @@ namespace Scripting
 
             // Try c
             if (__predicateOutcome == false || exhaustive)
-                __predicateOutcome = C_x_ppp_OK_Sub2(sigma_x, Case, lambda, psi, assessmentMethod, out c, out lambda_c, out C_x) || __predicateOutcome;
+                if (C_x_ppp_OK_Sub2(sigma_x, Case, lambda, psi, assessmentMethod, out var c2, out var lambda_c2, out var C_x2) && !__predicateOutcome) { c = c2; lambda_c = lambda_c2; C_x = C_x2; __predicateOutcome = true; }
 
             // Try d
             if (__predicateOutcome == false || exhaustive)
-                __predicateOutcome = C_x_ppp_OK_Sub3(sigma_x, Case, lambda, psi, assessmentMethod, out c, out lambda_c, out C_x) || __predicateOutcome;
+                if (C_x_ppp_OK_Sub3(sigma_x, Case, lambda, psi, assessmentMethod, out var c3, out var lambda_c3, out var C_x3) && !__predicateOutcome) { c = c3; lambda_c = lambda_c3; C_x = C_x3; __predicateOutcome = true; }
 
             // Try e
             if (__predicateOutcome == false || exhaustive)
-                __predicateOutcome = C_x_ppp_OK_Sub4(sigma_x, Case, lambda, psi, assessmentMethod, out c, out lambda_c, out C_x) || __predicateOutcome;
+                if (C_x_ppp_OK_Sub4(sigma_x, Case, lambda, psi, assessmentMethod, out var c4, out var lambda_c4, out var C_x4) && !__predicateOutcome) { c = c4; lambda_c = lambda_c4; C_x = C_x4; __predicateOutcome = true; }
 
             return __predicateOutcome;
         }
@@ -320,26 +320,26 @@ namespace Scripting
 
             // Try c
             if (__predicateOutcome == false || exhaustive)
-                __predicateOutcome = C_y_ppp_OK_Sub2(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out c, out lambda_c, out R, out lambda_p_sqr, out c_1, out F, out T, out H, out C_y) || __predicateOutcome;
+                if (C_y_ppp_OK_Sub2(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out var c2, out var lambda_c2, out var R2, out var lambda_p_sqr2, out var c_12, out var F2, out var T2, out var H2, out var C_y2) && !__predicateOutcome) { c = c2; lambda_c = lambda_c2; R = R2; lambda_p_sqr = lambda_p_sqr2; c_1 = c_12; F = F2; T = T2; H = H2; C_y = C_y2; __predicateOutcome = true; }
 
             // Try d
             if (__predicateOutcome == false || exhaustive)
-                __predicateOutcome = C_y_ppp_OK_Sub3(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out c, out lambda_c, out R, out lambda_p_sqr, out c_1, out F, out T, out H, out C_y) || __predicateOutcome;
+                if (C_y_ppp_OK_Sub3(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out var c3, out var lambda_c3, out var R3, out var lambda_p_sqr3, out var c_13, out var F3, out var T3, out var H3, out var C_y3) && !__predicateOutcome) { c = c3; lambda_c = lambda_c3; R = R3; lambda_p_sqr = lambda_p_sqr3; c_1 = c_13; F = F3; T = T3; H = H3; C_y = C_y3; __predicateOutcome = true; }
 
             // Try e
             if (__predicateOutcome == false || exhaustive)
-                __predicateOutcome = C_y_ppp_OK_Sub4(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out c, out lambda_c, out R, out lambda_p_sqr, out c_1, out F, out T, out H, out C_y) || __predicateOutcome;
+                if (C_y_ppp_OK_Sub4(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out var c4, out var lambda_c4, out var R4, out var lambda_p_sqr4, out var c_14, out var F4, out var T4, out var H4, out var C_y4) && !__predicateOutcome) { c = c4; lambda_c = lambda_c4; R = R4; lambda_p_sqr = lambda_p_sqr4; c_1 = c_14; F = F4; T = T4; H = H4; C_y = C_y4; __predicateOutcome = true; }
 
             // Try f
             if (__predicateOutcome == false || exhaustive)
-                __predicateOutcome = C_y_ppp_OK_Sub5(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out c, out lambda_c, out R, out lambda_p_sqr, out c_1, out F, out T, out H, out C_y) || __predicateOutcome;
+                if (C_y_ppp_OK_Sub5(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, loadType, structureTypeForReductionFactor, F_tran, isUProfile, out var c5, out var lambda_c5, out var R5, out var lambda_p_sqr5, out var c_15, out var F5, out var T5, out var H5, out var C_y5) && !__predicateOutcome) { c = c5; lambda_c = lambda_c5; R = R5; lambda_p_sqr = lambda_p_sqr5; c_1 = c_15; F = F5; T = T5; H = H5; C_y = C_y5; __predicateOutcome = true; }
 
             return __predicateOutcome;
         }
 
         /// <summary>
         /// Two-branch dispatcher. Sub2 runs only when Sub1 fails or exhaustive evaluation is on,
-        /// and then it overwrites C_tau.
+        /// and its C_tau is used only when Sub1 failed.
         /// </summary>
         public bool C_tau_ppp_OK(RuleInterfaces.MELVENIX_RV5.EnumPlanePlateBucklingCase Case, double lambda, out double C_tau)
         {
@@ -358,7 +358,7 @@ namespace Scripting
 
             // Try c
             if (__predicateOutcome == false || exhaustive)
-                __predicateOutcome = C_tau_ppp_OK_Sub2(Case, lambda, out C_tau) || __predicateOutcome;
+                if (C_tau_ppp_OK_Sub2(Case, lambda, out var C_tau2) && !__predicateOutcome) { C_tau = C_tau2; __predicateOutcome = true; }
 
             return __predicateOutcome;
         }
@@ -380,7 +380,7 @@ namespace Scripting
 
             // Try c
             if (__predicateOutcome == false || exhaustive)
-                __predicateOutcome = C_ax_cpp_OK_Sub2(sigma_ax, Case, curvedSingleField, lambda, out C_ax) || __predicateOutcome;
+                if (C_ax_cpp_OK_Sub2(sigma_ax, Case, curvedSingleField, lambda, out var C_ax2) && !__predicateOutcome) { C_ax = C_ax2; __predicateOutcome = true; }
 
             return __predicateOutcome;
         }
@@ -402,7 +402,7 @@ namespace Scripting
 
             // Try c
             if (__predicateOutcome == false || exhaustive)
-                __predicateOutcome = C_tg_cpp_OK_Sub2(sigma_tg, Case, curvedSingleField, lambda, out C_tg) || __predicateOutcome;
+                if (C_tg_cpp_OK_Sub2(sigma_tg, Case, curvedSingleField, lambda, out var C_tg2) && !__predicateOutcome) { C_tg = C_tg2; __predicateOutcome = true; }
 
             return __predicateOutcome;
         }
@@ -424,7 +424,7 @@ namespace Scripting
 
             // Try c
             if (__predicateOutcome == false || exhaustive)
-                __predicateOutcome = C_tau_cpp_OK_Sub2(Case, lambda, out C_tau) || __predicateOutcome;
+                if (C_tau_cpp_OK_Sub2(Case, lambda, out var C_tau2) && !__predicateOutcome) { C_tau = C_tau2; __predicateOutcome = true; }
 
             return __predicateOutcome;
         }

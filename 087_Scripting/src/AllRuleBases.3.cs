@@ -1051,17 +1051,17 @@ ExhaustiveEvaluation = rts.ExhaustiveEvaluation;
 }
 bool ActEntranceExitLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Runtime;
 fps = 0;
-// Each sub-rule is tried in turn, and only the first one that succeeds is kept, unless exhaustive
-// evaluation is on. In that mode all three run, each call overwrites fps, and the result is true
+// Each sub-rule is tried in turn, and only the first one that succeeds is kept. With exhaustive
+// evaluation all three run, fps still comes from the first success, and the result is true
 // if any of them succeeded.
 ReturnValue = fps_OK_Sub1(shipHM, rlsdef, out fps);
 if (!ReturnValue || ExhaustiveEvaluation)
 {
-ReturnValue = fps_OK_Sub2(shipHM, rlsdef, out fps) || ReturnValue;
+if (fps_OK_Sub2(shipHM, rlsdef, out var fps2) && !ReturnValue) { fps = fps2; ReturnValue = true; }
 }
 if (!ReturnValue || ExhaustiveEvaluation)
 {
-ReturnValue = fps_OK_Sub3(shipHM, rlsdef, out fps) || ReturnValue;
+if (fps_OK_Sub3(shipHM, rlsdef, out var fps3) && !ReturnValue) { fps = fps3; ReturnValue = true; }
 }
 return ReturnValue;
 }

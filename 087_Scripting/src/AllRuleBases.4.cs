@@ -610,7 +610,7 @@ namespace Scripting
 
 		/// <summary>
 		/// Sub1 is tried first. Sub2 runs when Sub1 fails or in exhaustive mode. Because the call
-		/// sits left of ||, it is always evaluated in those cases.
+		/// sits left of &&, it is always evaluated in those cases.
 		/// </summary>
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.23.cs
 		public bool QWV_OK( Ship shipHM, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, double dist_AP, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.MELVENIX_RV5.RULEST stiffener, RuleInterfaces.MELVENIX_RV5.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Qwv )
@@ -622,9 +622,8 @@ namespace Scripting
 			// evaluate the other child rules because of Debug/Exhaustive mode
 			if (!retVal || redundant_dupchildren)
 			{
-				// When Sub2 runs, its Qwv overwrites Sub1's, even if Sub1 succeeded, in exhaustive
-				// mode.
-				retVal = QWV_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out Qwv) || retVal;
+				// Sub2's Qwv is used only when Sub1 did not succeed, in exhaustive mode too.
+				if (QWV_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out var Qwv2) && !retVal) { Qwv = Qwv2; retVal = true; }
 			}
 			return retVal;
 		}

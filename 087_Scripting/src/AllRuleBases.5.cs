@@ -256,12 +256,12 @@ namespace Scripting
   		var _1 = (rts != null) && rts.ExhaustiveEvaluation;
   		bool IsLog = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Extended);
 		// CXG has two alternative formulations. Sub2 is tried only when Sub1 fails or exhaustive
-		// evaluation is on. In exhaustive mode, Sub2 writes CXG after Sub1, so Sub2's value is the
-		// one returned whenever both ran. The result is true if either alternative held.
+		// evaluation is on. In exhaustive mode, Sub2's CXG is taken only when Sub1 did not hold.
+		// The result is true if either alternative held.
 		predicate1Result = CXG_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CXG);
 		if (!predicate1Result || _1)
 		{
-		predicate1Result = CXG_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CXG) || predicate1Result;
+		if (CXG_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CXG2) && !predicate1Result) { CXG = CXG2; predicate1Result = true; }
 		}
 		return predicate1Result;
 	}
@@ -275,11 +275,11 @@ namespace Scripting
   		bool predicate1Result = false;
   		var _2 = (rts != null) && rts.ExhaustiveEvaluation;
   		bool IsLog = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Extended);
-		// Same alternative scheme as CXG. In exhaustive mode, Sub2's CXP is the one that remains.
+		// Same alternative scheme as CXG. In exhaustive mode, Sub1's CXP remains when Sub1 held.
 		predicate1Result = CXP_OK_Sub1(shipHM, rlsdef, HSRCommon, assessment, out CXP);
 		if (!predicate1Result || _2)
 		{
-		predicate1Result = CXP_OK_Sub2(shipHM, rlsdef, HSRCommon, assessment, out CXP) || predicate1Result;
+		if (CXP_OK_Sub2(shipHM, rlsdef, HSRCommon, assessment, out var CXP2) && !predicate1Result) { CXP = CXP2; predicate1Result = true; }
 		}
 		return predicate1Result;
 	}
@@ -293,11 +293,11 @@ namespace Scripting
   		bool predicate1Result = false;
   		var _3 = (rts != null) && rts.ExhaustiveEvaluation;
   		bool IsLog = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Extended);
-		// Same alternative scheme. In exhaustive mode, CXS comes from Sub2.
+		// Same alternative scheme. In exhaustive mode too, CXS comes from the first that holds.
 		predicate1Result = CXS_OK_Sub1(shipHM, rlsdef, HSRCommon, assessment, out CXS);
 		if (!predicate1Result || _3)
 		{
-		predicate1Result = CXS_OK_Sub2(shipHM, rlsdef, HSRCommon, assessment, out CXS) || predicate1Result;
+		if (CXS_OK_Sub2(shipHM, rlsdef, HSRCommon, assessment, out var CXS2) && !predicate1Result) { CXS = CXS2; predicate1Result = true; }
 		}
 		return predicate1Result;
 	}
@@ -311,11 +311,11 @@ namespace Scripting
   		bool predicate1Result = false;
   		var _4 = (rts != null) && rts.ExhaustiveEvaluation;
   		bool IsLog = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Extended);
-		// Same alternative scheme. In exhaustive mode, CYG comes from Sub2.
+		// Same alternative scheme. In exhaustive mode too, CYG comes from the first that holds.
 		predicate1Result = CYG_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CYG);
 		if (!predicate1Result || _4)
 		{
-		predicate1Result = CYG_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CYG) || predicate1Result;
+		if (CYG_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CYG2) && !predicate1Result) { CYG = CYG2; predicate1Result = true; }
 		}
 		return predicate1Result;
 	}
@@ -329,11 +329,11 @@ namespace Scripting
   		bool predicate1Result = false;
   		var _5 = (rts != null) && rts.ExhaustiveEvaluation;
   		bool IsLog = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Extended);
-		// Same alternative scheme. In exhaustive mode, CYR comes from Sub2.
+		// Same alternative scheme. In exhaustive mode too, CYR comes from the first that holds.
 		predicate1Result = CYR_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CYR);
 		if (!predicate1Result || _5)
 		{
-		predicate1Result = CYR_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CYR) || predicate1Result;
+		if (CYR_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CYR2) && !predicate1Result) { CYR = CYR2; predicate1Result = true; }
 		}
 		return predicate1Result;
 	}
@@ -347,11 +347,11 @@ namespace Scripting
   		bool predicate1Result = false;
   		var _6 = (rts != null) && rts.ExhaustiveEvaluation;
   		bool IsLog = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Extended);
-		// Same alternative scheme. In exhaustive mode, CYS comes from Sub2.
+		// Same alternative scheme. In exhaustive mode too, CYS comes from the first that holds.
 		predicate1Result = CYS_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CYS);
 		if (!predicate1Result || _6)
 		{
-		predicate1Result = CYS_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CYS) || predicate1Result;
+		if (CYS_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CYS2) && !predicate1Result) { CYS = CYS2; predicate1Result = true; }
 		}
 		return predicate1Result;
 	}
@@ -365,11 +365,11 @@ namespace Scripting
   		bool predicate1Result = false;
   		var _7 = (rts != null) && rts.ExhaustiveEvaluation;
   		bool IsLog = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Extended);
-		// Same alternative scheme. In exhaustive mode, CZP comes from Sub2.
+		// Same alternative scheme. In exhaustive mode too, CZP comes from the first that holds.
 		predicate1Result = CZP_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZP);
 		if (!predicate1Result || _7)
 		{
-		predicate1Result = CZP_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZP) || predicate1Result;
+		if (CZP_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CZP2) && !predicate1Result) { CZP = CZP2; predicate1Result = true; }
 		}
 		return predicate1Result;
 	}
@@ -383,11 +383,11 @@ namespace Scripting
   		bool predicate1Result = false;
   		var _8 = (rts != null) && rts.ExhaustiveEvaluation;
   		bool IsLog = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Extended);
-		// Same alternative scheme. In exhaustive mode, CZH comes from Sub2.
+		// Same alternative scheme. In exhaustive mode too, CZH comes from the first that holds.
 		predicate1Result = CZH_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZH);
 		if (!predicate1Result || _8)
 		{
-		predicate1Result = CZH_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZH) || predicate1Result;
+		if (CZH_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CZH2) && !predicate1Result) { CZH = CZH2; predicate1Result = true; }
 		}
 		return predicate1Result;
 	}
@@ -401,11 +401,11 @@ namespace Scripting
   		bool predicate1Result = false;
   		var _9 = (rts != null) && rts.ExhaustiveEvaluation;
   		bool IsLog = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Extended);
-		// Same alternative scheme. In exhaustive mode, CZR comes from Sub2.
+		// Same alternative scheme. In exhaustive mode too, CZR comes from the first that holds.
 		predicate1Result = CZR_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZR);
 		if (!predicate1Result || _9)
 		{
-		predicate1Result = CZR_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZR) || predicate1Result;
+		if (CZR_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CZR2) && !predicate1Result) { CZR = CZR2; predicate1Result = true; }
 		}
 		return predicate1Result;
 	}
@@ -424,7 +424,7 @@ namespace Scripting
 		predicate1Result = CWV_OK_Sub1(shipHM, dist_AP, rlsdef, assessment, sagHog, calcAtxPrimeHalf, out CWV);
 		if (!predicate1Result || _10)
 		{
-		predicate1Result = CWV_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, sagHog, calcAtxPrimeHalf, out CWV) || predicate1Result;
+		if (CWV_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, sagHog, calcAtxPrimeHalf, out var CWV2) && !predicate1Result) { CWV = CWV2; predicate1Result = true; }
 		}
 		return predicate1Result;
 	}
@@ -439,17 +439,17 @@ namespace Scripting
   		var _11 = (rts != null) && rts.ExhaustiveEvaluation;
   		bool IsLog = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Extended);
 		// There are three alternatives, tried in order. Each later one runs only if none before it
-		// has held, unless exhaustive evaluation is on. In that case, all three run and Sub3's CWH
-		// is kept.
+		// has held, unless exhaustive evaluation is on. In that case, all three run and the CWH
+		// of the first that held is kept.
 		predicate1Result = CWH_OK_Sub1(shipHM, dist_AP, rlsdef, assessment, out CWH);
 		if (!predicate1Result || _11)
 		{
-		predicate1Result = CWH_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, out CWH) || predicate1Result;
+		if (CWH_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, out var CWH2) && !predicate1Result) { CWH = CWH2; predicate1Result = true; }
 		}
 		// This check also covers Sub2's result, so Sub3 is skipped once either Sub1 or Sub2 holds.
 		if (!predicate1Result || _11)
 		{
-		predicate1Result = CWH_OK_Sub3(shipHM, dist_AP, rlsdef, assessment, out CWH) || predicate1Result;
+		if (CWH_OK_Sub3(shipHM, dist_AP, rlsdef, assessment, out var CWH3) && !predicate1Result) { CWH = CWH3; predicate1Result = true; }
 		}
 		return predicate1Result;
 	}
@@ -515,11 +515,11 @@ namespace Scripting
   		bool predicate1Result = false;
   		var _14 = (rts != null) && rts.ExhaustiveEvaluation;
   		bool IsLog = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Extended);
-		// Same two-alternative scheme. In exhaustive mode, CQW comes from Sub2.
+		// Same two-alternative scheme. In exhaustive mode too, CQW comes from the first that holds.
 		predicate1Result = CQW_OK_Sub1(shipHM, dist_AP, rlsdef, assessment, sagHog, out CQW);
 		if (!predicate1Result || _14)
 		{
-		predicate1Result = CQW_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, sagHog, out CQW) || predicate1Result;
+		if (CQW_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, sagHog, out var CQW2) && !predicate1Result) { CQW = CQW2; predicate1Result = true; }
 		}
 		return predicate1Result;
 	}
@@ -566,12 +566,12 @@ namespace Scripting
   		bool predicate1Result = false;
   		var _16 = (rts != null) && rts.ExhaustiveEvaluation;
   		bool IsLog = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Extended);
-		// LC is chosen from two alternatives in the same way. In exhaustive mode, LC comes from
-		// Sub2.
+		// LC is chosen from two alternatives in the same way. In exhaustive mode too, LC comes from
+		// the first that holds.
 		predicate1Result = LC_OK_Sub1(rlsdef, assessment, out LC);
 		if (!predicate1Result || _16)
 		{
-		predicate1Result = LC_OK_Sub2(rlsdef, assessment, out LC) || predicate1Result;
+		if (LC_OK_Sub2(rlsdef, assessment, out var LC2) && !predicate1Result) { LC = LC2; predicate1Result = true; }
 		}
 		return predicate1Result;
 	}
@@ -622,11 +622,11 @@ namespace Scripting
   		bool predicate1Result = false;
   		var _18 = (rts != null) && rts.ExhaustiveEvaluation;
   		bool IsLog = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Extended);
-		// Same two-alternative scheme. In exhaustive mode, CWT comes from Sub2.
+		// Same two-alternative scheme. In exhaustive mode too, CWT comes from the first that holds.
 		predicate1Result = CWT_OK_Sub1(shipHM, dist_AP, rlsdef, assessment, out CWT);
 		if (!predicate1Result || _18)
 		{
-		predicate1Result = CWT_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, out CWT) || predicate1Result;
+		if (CWT_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, out var CWT2) && !predicate1Result) { CWT = CWT2; predicate1Result = true; }
 		}
 		return predicate1Result;
 	}

@@ -135,12 +135,12 @@ bool _exhaustive = rts == null ? false : rts.ExhaustiveEvaluation;
 bool stackIsAvailable = (rts == null) ? false : rts.ServiceLevel == RuntimeServiceLevel.Thorough;
 
 // The first sub-rule is tried first; the second runs only if the first fails or exhaustive
-// evaluation is on, and either success makes the result true. When both run, the second sub-rule's
-// MwvLC output is the one returned.
+// evaluation is on, and either success makes the result true. When both succeed, the first
+// sub-rule's MwvLC output is the one returned.
 istrue = MwvLC_OK_Sub1(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, scalingFactorSag, scalingFactorHog, out MwvLC);
 if ((!istrue) || _exhaustive)
 {
-  istrue = MwvLC_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, scalingFactorSag, scalingFactorHog, out MwvLC) || istrue;
+  if (MwvLC_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, scalingFactorSag, scalingFactorHog, out var MwvLC2) && !istrue) { MwvLC = MwvLC2; istrue = true; }
 }
 
 
@@ -162,11 +162,11 @@ bool istrue = false;
 bool _exhaustive = rts == null ? false : rts.ExhaustiveEvaluation;
 bool stackIsAvailable = (rts == null) ? false : rts.ServiceLevel == RuntimeServiceLevel.Thorough;
 // The same fallback order applies: the second sub-rule runs on failure or in exhaustive mode, and
-// its QwvLC overwrites the first.
+// its QwvLC is used only when the first failed.
 istrue = QwvLC_OK_Sub1(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, out QwvLC);
 if ((!istrue) || _exhaustive)
 {
-  istrue = QwvLC_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, out QwvLC) || istrue;
+  if (QwvLC_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, out var QwvLC2) && !istrue) { QwvLC = QwvLC2; istrue = true; }
 }
 
 
@@ -444,11 +444,11 @@ bool _exhaustive = rts == null ? false : rts.ExhaustiveEvaluation;
 bool stackIsAvailable = (rts == null) ? false : rts.ServiceLevel == RuntimeServiceLevel.Thorough;
 
 // Uses the same sub-rule fallback pattern as the long-crest loads; the second sub-rule's fnlvs
-// wins when both run.
+// is used only when the first failed.
 istrue = fnlvs_2024_OK_Sub1(shipHM, assessment, out fnlvs);
 if ((!istrue) || _exhaustive)
 {
-  istrue = fnlvs_2024_OK_Sub2(shipHM, assessment, out fnlvs) || istrue;
+  if (fnlvs_2024_OK_Sub2(shipHM, assessment, out var fnlvs2) && !istrue) { fnlvs = fnlvs2; istrue = true; }
 }
 
 

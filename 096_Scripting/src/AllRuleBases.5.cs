@@ -518,10 +518,9 @@ namespace Scripting
             bool serviceLevel = rts != null && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Logging);
             bool resultCode = false;
             resultCode = DistStiffEdgeAttachmentFootNote2_Sub1(stiffenerType, connTypeID, DistStiffEdgeAndFaceEnd, thicknessAttachment, thicknessLongitudinal, out footnote2factor);
-            // Sub2 runs only when Sub1 fails or exhaustive evaluation is on. Whenever Sub2 runs,
-            // its footnote2factor replaces Sub1's value. The result is true if either one
-            // succeeded.
-            if (!resultCode || exhaustiveEvaluation) resultCode = DistStiffEdgeAttachmentFootNote2_Sub2(stiffenerType, connTypeID, DistStiffEdgeAndFaceEnd, thicknessAttachment, thicknessLongitudinal, out footnote2factor) || resultCode;
+            // Sub2 runs only when Sub1 fails or exhaustive evaluation is on. Sub2's footnote2factor
+            // is used only when Sub1 failed. The result is true if either one succeeded.
+            if (!resultCode || exhaustiveEvaluation) if (DistStiffEdgeAttachmentFootNote2_Sub2(stiffenerType, connTypeID, DistStiffEdgeAndFaceEnd, thicknessAttachment, thicknessLongitudinal, out var footnote2factor2) && !resultCode) { footnote2factor = footnote2factor2; resultCode = true; }
             return resultCode;
         }
 

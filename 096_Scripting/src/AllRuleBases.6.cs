@@ -531,18 +531,17 @@ namespace Scripting
                     bool doingDiagn = ((object)rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Diagnostics);
                     br = Ti_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out Ti);
                     // A later variant runs only when no earlier one has succeeded, unless
-                    // exhaustive evaluation is on; then every variant runs and the last one that
-                    // runs writes Ti, so with exhaustive evaluation the value comes from
-                    // Ti_OK_Sub4 even if Sub1 already succeeded.
+                    // exhaustive evaluation is on; then every variant runs, but Ti still comes
+                    // from the first variant that succeeded.
                     br_Rt = !br | exhstvEval_Sec9Cl3;
                     if (br_Rt)
-                        br = Ti_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out Ti) || br;
+                        if (Ti_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out var Ti2) && !br) { Ti = Ti2; br = true; }
                     br_Rt = !br | exhstvEval_Sec9Cl3;
                     if (br_Rt)
-                        br = Ti_OK_Sub3(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out Ti) || br;
+                        if (Ti_OK_Sub3(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out var Ti3) && !br) { Ti = Ti3; br = true; }
                     br_Rt = !br | exhstvEval_Sec9Cl3;
                     if (br_Rt)
-                        br = Ti_OK_Sub4(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out Ti) || br;
+                        if (Ti_OK_Sub4(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out var Ti4) && !br) { Ti = Ti4; br = true; }
                     return br;
                 }
 

@@ -810,21 +810,20 @@ namespace Scripting
             // exhaustive evaluation is enabled and detailed logging is needed.
             ruleConditionOK = fps_OK_Sub1(rlsdef, out fps);
             // The sub-rules act as alternatives. Normally evaluation stops at the first one that
-            // holds. With exhaustive evaluation every sub-rule runs, and each overwrites fps, so
-            // the value left in fps comes from the last sub-rule evaluated, not from the first
-            // that held.
+            // holds. With exhaustive evaluation every sub-rule runs, but fps still comes from the
+            // first sub-rule that held.
             if (!ruleConditionOK || doExhaustiveEvaluation)
             {
-                // "|| ruleConditionOK" keeps an earlier true result when this sub-rule fails.
-                ruleConditionOK = fps_OK_Sub2(rlsdef, out fps) || ruleConditionOK;
+                // "&& !ruleConditionOK" keeps an earlier true result and its fps.
+                if (fps_OK_Sub2(rlsdef, out var fps2) && !ruleConditionOK) { fps = fps2; ruleConditionOK = true; }
             }
             if (!ruleConditionOK || doExhaustiveEvaluation)
             {
-                ruleConditionOK = fps_OK_Sub3(rlsdef, out fps) || ruleConditionOK;
+                if (fps_OK_Sub3(rlsdef, out var fps3) && !ruleConditionOK) { fps = fps3; ruleConditionOK = true; }
             }
             if (!ruleConditionOK || doExhaustiveEvaluation)
             {
-                ruleConditionOK = fps_OK_Sub4(rlsdef, out fps) || ruleConditionOK;
+                if (fps_OK_Sub4(rlsdef, out var fps4) && !ruleConditionOK) { fps = fps4; ruleConditionOK = true; }
             }
             // Finish.
             return ruleConditionOK;
@@ -1317,8 +1316,8 @@ namespace Scripting
 
         /// <summary>
         /// This picks the wave shear force through two alternative sub-rules. The second runs only
-        /// when the first fails, or always under exhaustive evaluation, in which case its Qwv
-        /// overwrites the first.
+        /// when the first fails, or always under exhaustive evaluation; its Qwv is used only when
+        /// the first failed.
         /// </summary>
         public bool QWV_OK(Ship shipHM, HSRCommonType HSRCommon, double dist_AP, RLOAD_SCENARIO rlsdef, HSRDesignLoadsType HSRDesignLoads, RULEST stiffener, HSR_Ch6_Sc3_Buckling_Interface bucklinginf, AssessmentType assessment, out double Qwv)
         {
@@ -1331,10 +1330,10 @@ namespace Scripting
             // Execute rule conditions one by one (and clause by clause) as
             // exhaustive evaluation is enabled and detailed logging is needed.
             ruleConditionOK = QWV_OK_Sub1(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out Qwv);
-            // "|| ruleConditionOK" below keeps a true result from Sub1 even when Sub2 fails.
+            // "&& !ruleConditionOK" below keeps a true result from Sub1, and its Qwv.
             if (!ruleConditionOK || doExhaustiveEvaluation)
             {
-                ruleConditionOK = QWV_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out Qwv) || ruleConditionOK;
+                if (QWV_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out var Qwv2) && !ruleConditionOK) { Qwv = Qwv2; ruleConditionOK = true; }
             }
             // Finish.
             return ruleConditionOK;

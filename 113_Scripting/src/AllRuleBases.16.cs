@@ -286,10 +286,10 @@ namespace Scripting {
             bool doPredicateChecks = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Run;
             result = Msw_OK_Sub1(shipHM, HSRCommon, dist_AP, rlsdef, rhullgir, HSRDesignLoads, stiffener, bucklinginf, assessment, out Msw);
             // Sub2 runs only when Sub1 fails, unless exhaustive evaluation is on. In exhaustive
-            // mode both run, and Sub2's output overwrites Msw even when Sub1 matched. The result
+            // mode both run, and Msw stays with Sub1 when Sub1 matched. The result
             // is true if either matched.
             if (!result || exhaustiveEvaluation)
-            result = Msw_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, rhullgir, HSRDesignLoads, stiffener, bucklinginf, assessment, out Msw) || result;
+            if (Msw_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, rhullgir, HSRDesignLoads, stiffener, bucklinginf, assessment, out var Msw2) && !result) { Msw = Msw2; result = true; }
             return result;
         }
         // Checks a Compound Predicate
@@ -301,7 +301,7 @@ namespace Scripting {
             bool doPredicateChecks = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Run;
             result = Mwv_OK_Sub1(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, bucklinginf, assessment, out Mwv);
             if (!result || exhaustiveEvaluation)
-            result = Mwv_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, bucklinginf, assessment, out Mwv) || result;
+            if (Mwv_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, bucklinginf, assessment, out var Mwv2) && !result) { Mwv = Mwv2; result = true; }
             return result;
         }
 
@@ -429,15 +429,15 @@ namespace Scripting {
             bool exhaustiveEvaluation = rts != null && rts.ExhaustiveEvaluation;
             bool doPredicateChecks = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Run;
             // The alternatives are tried in order, and the first match ends the search. In
-            // exhaustive mode every alternative runs and the last one to execute writes Cw, so
+            // exhaustive mode every alternative runs, but Cw still comes from the first match, so
             // their order decides the value returned.
             result = Cw_OK_Sub1(shipHM, HSRCommon, out Cw);
             if (!result || exhaustiveEvaluation)
-            result = Cw_OK_Sub2(shipHM, HSRCommon, out Cw) || result;
+            if (Cw_OK_Sub2(shipHM, HSRCommon, out var Cw2) && !result) { Cw = Cw2; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = Cw_OK_Sub3(shipHM, HSRCommon, out Cw) || result;
+            if (Cw_OK_Sub3(shipHM, HSRCommon, out var Cw3) && !result) { Cw = Cw3; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = Cw_OK_Sub4(shipHM, HSRCommon, out Cw) || result;
+            if (Cw_OK_Sub4(shipHM, HSRCommon, out var Cw4) && !result) { Cw = Cw4; result = true; }
             return result;
         }
         // Checks a Predicate
@@ -519,17 +519,17 @@ namespace Scripting {
             // evaluation, the first alternative that matches wins.
             result = fsw_OK_Sub1(shipHM, x_dist, out fsw);
             if (!result || exhaustiveEvaluation)
-            result = fsw_OK_Sub2(shipHM, x_dist, out fsw) || result;
+            if (fsw_OK_Sub2(shipHM, x_dist, out var fsw2) && !result) { fsw = fsw2; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fsw_OK_Sub3(shipHM, x_dist, out fsw) || result;
+            if (fsw_OK_Sub3(shipHM, x_dist, out var fsw3) && !result) { fsw = fsw3; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fsw_OK_Sub4(shipHM, x_dist, out fsw) || result;
+            if (fsw_OK_Sub4(shipHM, x_dist, out var fsw4) && !result) { fsw = fsw4; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fsw_OK_Sub5(shipHM, x_dist, out fsw) || result;
+            if (fsw_OK_Sub5(shipHM, x_dist, out var fsw5) && !result) { fsw = fsw5; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fsw_OK_Sub6(shipHM, x_dist, out fsw) || result;
+            if (fsw_OK_Sub6(shipHM, x_dist, out var fsw6) && !result) { fsw = fsw6; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fsw_OK_Sub7(shipHM, x_dist, out fsw) || result;
+            if (fsw_OK_Sub7(shipHM, x_dist, out var fsw7) && !result) { fsw = fsw7; result = true; }
             return result;
         }
         // Checks a Compound Predicate
@@ -539,17 +539,17 @@ namespace Scripting {
             bool result;
             bool exhaustiveEvaluation = rts != null && rts.ExhaustiveEvaluation;
             bool doPredicateChecks = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Run;
-            // fm uses the same first-match rule over five alternatives. In exhaustive mode the
-            // last alternative evaluated sets fm, even if it did not match.
+            // fm uses the same first-match rule over five alternatives. In exhaustive mode fm
+            // still comes from the first alternative that matches.
             result = fm_OK_Sub1(shipHM, x_dist, out fm);
             if (!result || exhaustiveEvaluation)
-            result = fm_OK_Sub2(shipHM, x_dist, out fm) || result;
+            if (fm_OK_Sub2(shipHM, x_dist, out var fm2) && !result) { fm = fm2; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fm_OK_Sub3(shipHM, x_dist, out fm) || result;
+            if (fm_OK_Sub3(shipHM, x_dist, out var fm3) && !result) { fm = fm3; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fm_OK_Sub4(shipHM, x_dist, out fm) || result;
+            if (fm_OK_Sub4(shipHM, x_dist, out var fm4) && !result) { fm = fm4; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fm_OK_Sub5(shipHM, x_dist, out fm) || result;
+            if (fm_OK_Sub5(shipHM, x_dist, out var fm5) && !result) { fm = fm5; result = true; }
             return result;
         }
 
@@ -760,24 +760,24 @@ namespace Scripting {
             bool exhaustiveEvaluation = rts != null && rts.ExhaustiveEvaluation;
             bool doPredicateChecks = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Run;
             // The nine alternatives for fqpos are tried in order. Exhaustive mode evaluates them
-            // all, and the last one run overwrites fqpos.
+            // all, and fqpos still comes from the first match.
             result = fqpos_OK_Sub1(shipHM, x_dist, assessment, out fqpos);
             if (!result || exhaustiveEvaluation)
-            result = fqpos_OK_Sub2(shipHM, x_dist, assessment, out fqpos) || result;
+            if (fqpos_OK_Sub2(shipHM, x_dist, assessment, out var fqpos2) && !result) { fqpos = fqpos2; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fqpos_OK_Sub3(shipHM, x_dist, assessment, out fqpos) || result;
+            if (fqpos_OK_Sub3(shipHM, x_dist, assessment, out var fqpos3) && !result) { fqpos = fqpos3; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fqpos_OK_Sub4(shipHM, x_dist, assessment, out fqpos) || result;
+            if (fqpos_OK_Sub4(shipHM, x_dist, assessment, out var fqpos4) && !result) { fqpos = fqpos4; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fqpos_OK_Sub5(shipHM, x_dist, assessment, out fqpos) || result;
+            if (fqpos_OK_Sub5(shipHM, x_dist, assessment, out var fqpos5) && !result) { fqpos = fqpos5; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fqpos_OK_Sub6(shipHM, x_dist, assessment, out fqpos) || result;
+            if (fqpos_OK_Sub6(shipHM, x_dist, assessment, out var fqpos6) && !result) { fqpos = fqpos6; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fqpos_OK_Sub7(shipHM, x_dist, assessment, out fqpos) || result;
+            if (fqpos_OK_Sub7(shipHM, x_dist, assessment, out var fqpos7) && !result) { fqpos = fqpos7; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fqpos_OK_Sub8(shipHM, x_dist, assessment, out fqpos) || result;
+            if (fqpos_OK_Sub8(shipHM, x_dist, assessment, out var fqpos8) && !result) { fqpos = fqpos8; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fqpos_OK_Sub9(shipHM, x_dist, assessment, out fqpos) || result;
+            if (fqpos_OK_Sub9(shipHM, x_dist, assessment, out var fqpos9) && !result) { fqpos = fqpos9; result = true; }
             return result;
         }
         bool fqneg_OK(Ship shipHM, double x_dist, AssessmentType assessment, out double fqneg)
@@ -787,21 +787,21 @@ namespace Scripting {
             bool doPredicateChecks = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Run;
             result = fqneg_OK_Sub1(shipHM, x_dist, assessment, out fqneg);
             if (!result || exhaustiveEvaluation)
-            result = fqneg_OK_Sub2(shipHM, x_dist, assessment, out fqneg) || result;
+            if (fqneg_OK_Sub2(shipHM, x_dist, assessment, out var fqneg2) && !result) { fqneg = fqneg2; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fqneg_OK_Sub3(shipHM, x_dist, assessment, out fqneg) || result;
+            if (fqneg_OK_Sub3(shipHM, x_dist, assessment, out var fqneg3) && !result) { fqneg = fqneg3; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fqneg_OK_Sub4(shipHM, x_dist, assessment, out fqneg) || result;
+            if (fqneg_OK_Sub4(shipHM, x_dist, assessment, out var fqneg4) && !result) { fqneg = fqneg4; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fqneg_OK_Sub5(shipHM, x_dist, assessment, out fqneg) || result;
+            if (fqneg_OK_Sub5(shipHM, x_dist, assessment, out var fqneg5) && !result) { fqneg = fqneg5; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fqneg_OK_Sub6(shipHM, x_dist, assessment, out fqneg) || result;
+            if (fqneg_OK_Sub6(shipHM, x_dist, assessment, out var fqneg6) && !result) { fqneg = fqneg6; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fqneg_OK_Sub7(shipHM, x_dist, assessment, out fqneg) || result;
+            if (fqneg_OK_Sub7(shipHM, x_dist, assessment, out var fqneg7) && !result) { fqneg = fqneg7; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fqneg_OK_Sub8(shipHM, x_dist, assessment, out fqneg) || result;
+            if (fqneg_OK_Sub8(shipHM, x_dist, assessment, out var fqneg8) && !result) { fqneg = fqneg8; result = true; }
             if (!result || exhaustiveEvaluation)
-            result = fqneg_OK_Sub9(shipHM, x_dist, assessment, out fqneg) || result;
+            if (fqneg_OK_Sub9(shipHM, x_dist, assessment, out var fqneg9) && !result) { fqneg = fqneg9; result = true; }
             return result;
         }
 

@@ -339,12 +339,11 @@ namespace Scripting {
 			bool exhaustiveEvaluation = (rts != null) ? rts.ExhaustiveEvaluation : false;
 			bool loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Diagnostic);
 			// Sub1 is tried first, and Sub2 runs only if Sub1 fails or exhaustive evaluation is
-			// on. When both run, MwvLC ends up as whatever Sub2 wrote, because Sub2 writes the
-			// same out variable after Sub1.
+			// on. When both succeed, MwvLC keeps what Sub1 wrote.
 			predicateResult = MwvLC_OK_Sub1(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, out MwvLC);
-			// Sub2 is placed before ||, so it is always evaluated here. Keeping predicateResult on
+			// Sub2 is placed before &&, so it is always evaluated here. Checking predicateResult on
 			// the right preserves a success from Sub1.
-			if (!predicateResult || exhaustiveEvaluation) predicateResult = MwvLC_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, out MwvLC) || predicateResult;
+			if (!predicateResult || exhaustiveEvaluation) if (MwvLC_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, out var MwvLC2) && !predicateResult) { MwvLC = MwvLC2; predicateResult = true; }
 			return predicateResult;
 		}
 
@@ -356,9 +355,9 @@ namespace Scripting {
 			bool exhaustiveEvaluation = (rts != null) ? rts.ExhaustiveEvaluation : false;
 			bool loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Diagnostic);
 			predicateResult = QwvLC_OK_Sub1(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, out QwvLC);
-			// When both branches run, QwvLC holds Sub2's output, and the result is true if either
+			// When both branches succeed, QwvLC holds Sub1's output, and the result is true if either
 			// branch succeeded.
-			if (!predicateResult || exhaustiveEvaluation) predicateResult = QwvLC_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, out QwvLC) || predicateResult;
+			if (!predicateResult || exhaustiveEvaluation) if (QwvLC_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, out var QwvLC2) && !predicateResult) { QwvLC = QwvLC2; predicateResult = true; }
 			return predicateResult;
 		}
 
@@ -523,10 +522,10 @@ namespace Scripting {
 			bool predicateResult = false;
 			bool exhaustiveEvaluation = (rts != null) ? rts.ExhaustiveEvaluation : false;
 			bool loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Diagnostic);
-			// Sub2 runs only when Sub1 fails or exhaustive evaluation is on. In that case fnlvh
-			// holds Sub2's output.
+			// Sub2 runs only when Sub1 fails or exhaustive evaluation is on. fnlvh holds Sub2's
+			// output only when Sub1 failed.
 			predicateResult = fnlvh_OK_Sub1(shipHM, assessment, out fnlvh);
-			if (!predicateResult || exhaustiveEvaluation) predicateResult = fnlvh_OK_Sub2(shipHM, assessment, out fnlvh) || predicateResult;
+			if (!predicateResult || exhaustiveEvaluation) if (fnlvh_OK_Sub2(shipHM, assessment, out var fnlvh2) && !predicateResult) { fnlvh = fnlvh2; predicateResult = true; }
 			return predicateResult;
 		}
 
@@ -538,7 +537,7 @@ namespace Scripting {
 			bool exhaustiveEvaluation = (rts != null) ? rts.ExhaustiveEvaluation : false;
 			bool loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Diagnostic);
 			predicateResult = fnlvs_OK_Sub1(shipHM, assessment, out fnlvs);
-			if (!predicateResult || exhaustiveEvaluation) predicateResult = fnlvs_OK_Sub2(shipHM, assessment, out fnlvs) || predicateResult;
+			if (!predicateResult || exhaustiveEvaluation) if (fnlvs_OK_Sub2(shipHM, assessment, out var fnlvs2) && !predicateResult) { fnlvs = fnlvs2; predicateResult = true; }
 			return predicateResult;
 		}
 
@@ -660,22 +659,22 @@ namespace Scripting {
 			bool predicateResult = false;
 			bool exhaustiveEvaluation = (rts != null) ? rts.ExhaustiveEvaluation : false;
 			bool loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Diagnostic);
-			// When both branches run, Cw is taken from Sub2.
+			// When both branches apply, Cw is taken from Sub1.
 			predicateResult = Cw_IACS_OK_Sub1(shipHM, Lref, assessment, out Cw);
-			if (!predicateResult || exhaustiveEvaluation) predicateResult = Cw_IACS_OK_Sub2(shipHM, Lref, assessment, out Cw) || predicateResult;
+			if (!predicateResult || exhaustiveEvaluation) if (Cw_IACS_OK_Sub2(shipHM, Lref, assessment, out var Cw2) && !predicateResult) { Cw = Cw2; predicateResult = true; }
 			return predicateResult;
 		}
 
 		/// <summary>
-		/// This uses the same two-branch dispatch, and fx holds the output of the last branch that
-		/// ran.
+		/// This uses the same two-branch dispatch, and fx holds the output of the first branch that
+		/// succeeded.
 		/// </summary>
 		public bool fx_shipOperationFactor_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double Lref, RuleInterfaces.CSRH.AssessmentType assessment, out double fx) {
 			bool predicateResult = false;
 			bool exhaustiveEvaluation = (rts != null) ? rts.ExhaustiveEvaluation : false;
 			bool loggingEnabled = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Diagnostic);
 			predicateResult = fx_shipOperationFactor_OK_Sub1(shipHM, Lref, assessment, out fx);
-			if (!predicateResult || exhaustiveEvaluation) predicateResult = fx_shipOperationFactor_OK_Sub2(shipHM, Lref, assessment, out fx) || predicateResult;
+			if (!predicateResult || exhaustiveEvaluation) if (fx_shipOperationFactor_OK_Sub2(shipHM, Lref, assessment, out var fx2) && !predicateResult) { fx = fx2; predicateResult = true; }
 			return predicateResult;
 		}
 

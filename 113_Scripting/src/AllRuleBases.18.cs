@@ -795,13 +795,13 @@ L_OK(shipHM, out L);
 			bool flagExhaustive = rts!=null ? rts.ExhaustiveEvaluation : false;
 			bool flagRuntimeServiceLevelFull = rts!=null && rts.ServiceLevel==RuntimeServiceLevel.Full;
 			// Sub1 is tried first. Sub2 runs when Sub1 fails, or always in exhaustive evaluation.
-			// In that mode Sub2's output overwrites Sub1's even if Sub1 succeeded. The result is
-			// true if either sub-rule held.
+			// Sub2's output is used only when Sub1 failed. The result is true if either sub-rule
+			// held.
 			flag = xPrime_vwsf_OK_Sub1(shipHM, rlsdef, assessment, dist_AP, sagHog, out xPrime_vwsf);
 
 			if (!flag || flagExhaustive)
 			{
-				flag = xPrime_vwsf_OK_Sub2(shipHM, rlsdef, assessment, dist_AP, sagHog, out xPrime_vwsf) || flag;
+				if (xPrime_vwsf_OK_Sub2(shipHM, rlsdef, assessment, dist_AP, sagHog, out var xPrime_vwsf2) && !flag) { xPrime_vwsf = xPrime_vwsf2; flag = true; }
 			}
 
 			return flag;
@@ -825,13 +825,13 @@ L_OK(shipHM, out L);
 			bool flag = false;
 			bool flagExhaustive = rts!=null ? rts.ExhaustiveEvaluation : false;
 			bool flagRuntimeServiceLevelFull = rts!=null && rts.ServiceLevel==RuntimeServiceLevel.Full;
-			// Same Sub1/Sub2 fallback as xPrime_vwsf_OK. In exhaustive mode the value from Sub2 is
-			// the one returned.
+			// Same Sub1/Sub2 fallback as xPrime_vwsf_OK. In exhaustive mode too, Sub2's value is
+			// returned only when Sub1 failed.
 			flag = xPrime_vwbm_OK_Sub1(shipHM, dist_AP, rlsdef, assessment, sagHog, out xPrime_vwbm);
 
 			if (!flag || flagExhaustive)
 			{
-				flag = xPrime_vwbm_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, sagHog, out xPrime_vwbm) || flag;
+				if (xPrime_vwbm_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, sagHog, out var xPrime_vwbm2) && !flag) { xPrime_vwbm = xPrime_vwbm2; flag = true; }
 			}
 
 			return flag;
@@ -1003,12 +1003,12 @@ L_OK(shipHM, out L);
 			bool flagExhaustive = rts!=null ? rts.ExhaustiveEvaluation : false;
 			bool flagRuntimeServiceLevelFull = rts!=null && rts.ServiceLevel==RuntimeServiceLevel.Full;
 			// Sub1 is tried first, with Sub2 as the fallback or the exhaustive re-evaluation.
-			// Sub2's value wins whenever it runs.
+			// Sub2's value is used only when Sub1 failed.
 			flag = CXG_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CXG);
 
 			if (!flag || flagExhaustive)
 			{
-				flag = CXG_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CXG) || flag;
+				if (CXG_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CXG2) && !flag) { CXG = CXG2; flag = true; }
 			}
 
 			return flag;
@@ -1035,7 +1035,7 @@ L_OK(shipHM, out L);
 
 			if (!flag || flagExhaustive)
 			{
-				flag = CXP_OK_Sub2(shipHM, rlsdef, HSRCommon, assessment, out CXP) || flag;
+				if (CXP_OK_Sub2(shipHM, rlsdef, HSRCommon, assessment, out var CXP2) && !flag) { CXP = CXP2; flag = true; }
 			}
 
 			return flag;
@@ -1057,12 +1057,12 @@ L_OK(shipHM, out L);
 			bool flag = false;
 			bool flagExhaustive = rts!=null ? rts.ExhaustiveEvaluation : false;
 			bool flagRuntimeServiceLevelFull = rts!=null && rts.ServiceLevel==RuntimeServiceLevel.Full;
-			// Same two-step evaluation. In exhaustive mode CXS comes from Sub2.
+			// Same two-step evaluation. In exhaustive mode too, CXS comes from the first that holds.
 			flag = CXS_OK_Sub1(shipHM, rlsdef, HSRCommon, assessment, out CXS);
 
 			if (!flag || flagExhaustive)
 			{
-				flag = CXS_OK_Sub2(shipHM, rlsdef, HSRCommon, assessment, out CXS) || flag;
+				if (CXS_OK_Sub2(shipHM, rlsdef, HSRCommon, assessment, out var CXS2) && !flag) { CXS = CXS2; flag = true; }
 			}
 
 			return flag;
@@ -1090,7 +1090,7 @@ L_OK(shipHM, out L);
 
 			if (!flag || flagExhaustive)
 			{
-				flag = CYG_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CYG) || flag;
+				if (CYG_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CYG2) && !flag) { CYG = CYG2; flag = true; }
 			}
 
 			return flag;
@@ -1118,7 +1118,7 @@ L_OK(shipHM, out L);
 
 			if (!flag || flagExhaustive)
 			{
-				flag = CYR_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CYR) || flag;
+				if (CYR_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CYR2) && !flag) { CYR = CYR2; flag = true; }
 			}
 
 			return flag;
@@ -1146,7 +1146,7 @@ L_OK(shipHM, out L);
 
 			if (!flag || flagExhaustive)
 			{
-				flag = CYS_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CYS) || flag;
+				if (CYS_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CYS2) && !flag) { CYS = CYS2; flag = true; }
 			}
 
 			return flag;
@@ -1174,7 +1174,7 @@ L_OK(shipHM, out L);
 
 			if (!flag || flagExhaustive)
 			{
-				flag = CZP_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZP) || flag;
+				if (CZP_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CZP2) && !flag) { CZP = CZP2; flag = true; }
 			}
 
 			return flag;

@@ -18,11 +18,11 @@ namespace Scripting
 			var maxCoverage_RB = rts != null && rts.ExhaustiveEvaluation;
 			var mustCollectTrace_F = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Trace;
 
-			// CZH holds the result of the last branch evaluated. When Sub2 runs, its output
-			// replaces Sub1's, even if Sub2 returns false.
+			// CZH holds the result of the first branch that applies. Sub2's output is used only
+			// when Sub1 failed.
 			isOK = CZH_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZH);
 			if (!isOK || maxCoverage_RB)
-				isOK = CZH_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZH) || isOK;
+				if (CZH_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CZH2) && !isOK) { CZH = CZH2; isOK = true; }
 
 			return isOK;
 		}
@@ -37,10 +37,10 @@ namespace Scripting
 			var maxCoverage_RB = rts != null && rts.ExhaustiveEvaluation;
 			var mustCollectTrace_F = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Trace;
 
-			// When both branches run, CZR ends up holding Sub2's output.
+			// When both branches apply, CZR keeps Sub1's output.
 			isOK = CZR_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZR);
 			if (!isOK || maxCoverage_RB)
-				isOK = CZR_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZR) || isOK;
+				if (CZR_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CZR2) && !isOK) { CZR = CZR2; isOK = true; }
 
 			return isOK;
 		}
@@ -55,10 +55,10 @@ namespace Scripting
 			var maxCoverage_RB = rts != null && rts.ExhaustiveEvaluation;
 			var mustCollectTrace_F = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Trace;
 
-			// When Sub2 also runs, CWV is overwritten with its output.
+			// CWV takes Sub2's output only when Sub1 failed.
 			isOK = CWV_OK_Sub1(shipHM, dist_AP, rlsdef, assessment, sagHog, calcAtxPrimeHalf, out CWV);
 			if (!isOK || maxCoverage_RB)
-				isOK = CWV_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, sagHog, calcAtxPrimeHalf, out CWV) || isOK;
+				if (CWV_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, sagHog, calcAtxPrimeHalf, out var CWV2) && !isOK) { CWV = CWV2; isOK = true; }
 
 			return isOK;
 		}
@@ -73,10 +73,10 @@ namespace Scripting
 			var maxCoverage_RB = rts != null && rts.ExhaustiveEvaluation;
 			var mustCollectTrace_F = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Trace;
 
-			// CWH comes from the last branch evaluated.
+			// CWH comes from the first branch that applies.
 			isOK = CWH_OK_Sub1(shipHM, dist_AP, rlsdef, assessment, out CWH);
 			if (!isOK || maxCoverage_RB)
-				isOK = CWH_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, out CWH) || isOK;
+				if (CWH_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, out var CWH2) && !isOK) { CWH = CWH2; isOK = true; }
 
 			return isOK;
 		}
@@ -178,10 +178,10 @@ namespace Scripting
 			var maxCoverage_RB = rts != null && rts.ExhaustiveEvaluation;
 			var mustCollectTrace_F = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Trace;
 
-			// When Sub2 also runs, CQW holds Sub2's value.
+			// CQW holds Sub2's value only when Sub1 failed.
 			isOK = CQW_OK_Sub1(shipHM, x_dist, rlsdef, assessment, sagHog, out CQW);
 			if (!isOK || maxCoverage_RB)
-				isOK = CQW_OK_Sub2(shipHM, x_dist, rlsdef, assessment, sagHog, out CQW) || isOK;
+				if (CQW_OK_Sub2(shipHM, x_dist, rlsdef, assessment, sagHog, out var CQW2) && !isOK) { CQW = CQW2; isOK = true; }
 
 			return isOK;
 		}
@@ -238,10 +238,10 @@ namespace Scripting
 			var maxCoverage_RB = rts != null && rts.ExhaustiveEvaluation;
 			var mustCollectTrace_F = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Trace;
 
-			// When both branches run, LC comes from Sub2.
+			// When both branches apply, LC comes from Sub1.
 			isOK = LC_OK_Sub1(rlsdef, assessment, out LC);
 			if (!isOK || maxCoverage_RB)
-				isOK = LC_OK_Sub2(rlsdef, assessment, out LC) || isOK;
+				if (LC_OK_Sub2(rlsdef, assessment, out var LC2) && !isOK) { LC = LC2; isOK = true; }
 
 			return isOK;
 		}
@@ -257,10 +257,10 @@ namespace Scripting
 			var maxCoverage_RB = rts != null && rts.ExhaustiveEvaluation;
 			var mustCollectTrace_F = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Trace;
 
-			// flp comes from the last branch evaluated.
+			// flp comes from the first branch that applies.
 			isOK = flp_OK_Sub1(shipHM, x, out flp);
 			if (!isOK || maxCoverage_RB)
-				isOK = flp_OK_Sub2(shipHM, x, out flp) || isOK;
+				if (flp_OK_Sub2(shipHM, x, out var flp2) && !isOK) { flp = flp2; isOK = true; }
 
 			return isOK;
 		}
@@ -275,10 +275,10 @@ namespace Scripting
 			var maxCoverage_RB = rts != null && rts.ExhaustiveEvaluation;
 			var mustCollectTrace_F = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Trace;
 
-			// When Sub2 also runs, CWT is overwritten by Sub2.
+			// CWT takes Sub2's value only when Sub1 failed.
 			isOK = CWT_OK_Sub1(shipHM, dist_AP, rlsdef, assessment, out CWT);
 			if (!isOK || maxCoverage_RB)
-				isOK = CWT_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, out CWT) || isOK;
+				if (CWT_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, out var CWT2) && !isOK) { CWT = CWT2; isOK = true; }
 
 			return isOK;
 		}

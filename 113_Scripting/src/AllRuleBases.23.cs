@@ -136,12 +136,12 @@ public partial class AllRuleBases
 #pragma warning restore 219, 168
 
 			// Each alternative assigns pWD, because out parameters must be assigned. The value
-			// returned is therefore the one written by the last alternative called. Under
-			// exhaustive evaluation that is Sub2, even when Sub1 was the one that passed.
+			// returned is the one written by the first alternative that passed, under exhaustive
+			// evaluation too.
 			predicateResult = pWDExternalPressureOnExposedDeck_OK_Sub1(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, isFEA, chi, superPartOfShell, out pWD);
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = pWDExternalPressureOnExposedDeck_OK_Sub2(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, isFEA, chi, superPartOfShell, out pWD) || predicateResult;
+				if (pWDExternalPressureOnExposedDeck_OK_Sub2(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, isFEA, chi, superPartOfShell, out var pWD2) && !predicateResult) { pWD = pWD2; predicateResult = true; }
             }
 		return predicateResult;
 		}
@@ -179,25 +179,24 @@ public partial class AllRuleBases
 			bool runtimeRuleEvaluation = ((rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Enterprise));
 #pragma warning restore 219, 168
 
-			// Five alternatives for fh. As with the other dispatchers, fh ends up holding the
-			// value from the last alternative called, not necessarily from the one that returned
-			// true.
+			// Five alternatives for fh. As with the other dispatchers, fh holds the value from the
+			// first alternative that returned true.
 			predicateResult = fh_OK_Sub1(shipHM, rlsdef, HSRDesignLoads, assessment, out fh);
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = fh_OK_Sub2(shipHM, rlsdef, HSRDesignLoads, assessment, out fh) || predicateResult;
+				if (fh_OK_Sub2(shipHM, rlsdef, HSRDesignLoads, assessment, out var fh2) && !predicateResult) { fh = fh2; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = fh_OK_Sub3(shipHM, rlsdef, HSRDesignLoads, assessment, out fh) || predicateResult;
+				if (fh_OK_Sub3(shipHM, rlsdef, HSRDesignLoads, assessment, out var fh3) && !predicateResult) { fh = fh3; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = fh_OK_Sub4(shipHM, rlsdef, HSRDesignLoads, assessment, out fh) || predicateResult;
+				if (fh_OK_Sub4(shipHM, rlsdef, HSRDesignLoads, assessment, out var fh4) && !predicateResult) { fh = fh4; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = fh_OK_Sub5(shipHM, rlsdef, HSRDesignLoads, assessment, out fh) || predicateResult;
+				if (fh_OK_Sub5(shipHM, rlsdef, HSRDesignLoads, assessment, out var fh5) && !predicateResult) { fh = fh5; predicateResult = true; }
             }
 		return predicateResult;
 		}
@@ -214,39 +213,39 @@ public partial class AllRuleBases
 			predicateResult = fyz_OK_Sub1(shipHM, yl, zl, rlsdef, HSRDesignLoads, assessment, out fyz);
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = fyz_OK_Sub2(shipHM, yl, zl, rlsdef, HSRDesignLoads, assessment, out fyz) || predicateResult;
+				if (fyz_OK_Sub2(shipHM, yl, zl, rlsdef, HSRDesignLoads, assessment, out var fyz2) && !predicateResult) { fyz = fyz2; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = fyz_OK_Sub3(shipHM, yl, zl, rlsdef, HSRDesignLoads, assessment, out fyz) || predicateResult;
+				if (fyz_OK_Sub3(shipHM, yl, zl, rlsdef, HSRDesignLoads, assessment, out var fyz3) && !predicateResult) { fyz = fyz3; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = fyz_OK_Sub4(shipHM, yl, zl, rlsdef, HSRDesignLoads, assessment, out fyz) || predicateResult;
+				if (fyz_OK_Sub4(shipHM, yl, zl, rlsdef, HSRDesignLoads, assessment, out var fyz4) && !predicateResult) { fyz = fyz4; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = fyz_OK_Sub5(shipHM, yl, zl, rlsdef, HSRDesignLoads, assessment, out fyz) || predicateResult;
+				if (fyz_OK_Sub5(shipHM, yl, zl, rlsdef, HSRDesignLoads, assessment, out var fyz5) && !predicateResult) { fyz = fyz5; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = fyz_OK_Sub6(shipHM, yl, zl, rlsdef, HSRDesignLoads, assessment, out fyz) || predicateResult;
+				if (fyz_OK_Sub6(shipHM, yl, zl, rlsdef, HSRDesignLoads, assessment, out var fyz6) && !predicateResult) { fyz = fyz6; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = fyz_OK_Sub7(shipHM, yl, zl, rlsdef, HSRDesignLoads, assessment, out fyz) || predicateResult;
+				if (fyz_OK_Sub7(shipHM, yl, zl, rlsdef, HSRDesignLoads, assessment, out var fyz7) && !predicateResult) { fyz = fyz7; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = fyz_OK_Sub8(shipHM, yl, zl, rlsdef, HSRDesignLoads, assessment, out fyz) || predicateResult;
+				if (fyz_OK_Sub8(shipHM, yl, zl, rlsdef, HSRDesignLoads, assessment, out var fyz8) && !predicateResult) { fyz = fyz8; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = fyz_OK_Sub9(shipHM, yl, zl, rlsdef, HSRDesignLoads, assessment, out fyz) || predicateResult;
+				if (fyz_OK_Sub9(shipHM, yl, zl, rlsdef, HSRDesignLoads, assessment, out var fyz9) && !predicateResult) { fyz = fyz9; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = fyz_OK_Sub10(shipHM, yl, zl, rlsdef, HSRDesignLoads, assessment, out fyz) || predicateResult;
+				if (fyz_OK_Sub10(shipHM, yl, zl, rlsdef, HSRDesignLoads, assessment, out var fyz10) && !predicateResult) { fyz = fyz10; predicateResult = true; }
             }
 		return predicateResult;
 		}
@@ -258,35 +257,35 @@ public partial class AllRuleBases
 			bool runtimeRuleEvaluation = ((rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Enterprise));
 #pragma warning restore 219, 168
 
-			// Eight alternatives for ka. The same ordering and last-writer rule applies to ka.
+			// Eight alternatives for ka. The same ordering and first-match rule applies to ka.
 			predicateResult = ka_OK_Sub1(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out ka);
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = ka_OK_Sub2(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out ka) || predicateResult;
+				if (ka_OK_Sub2(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var ka2) && !predicateResult) { ka = ka2; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = ka_OK_Sub3(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out ka) || predicateResult;
+				if (ka_OK_Sub3(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var ka3) && !predicateResult) { ka = ka3; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = ka_OK_Sub4(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out ka) || predicateResult;
+				if (ka_OK_Sub4(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var ka4) && !predicateResult) { ka = ka4; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = ka_OK_Sub5(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out ka) || predicateResult;
+				if (ka_OK_Sub5(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var ka5) && !predicateResult) { ka = ka5; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = ka_OK_Sub6(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out ka) || predicateResult;
+				if (ka_OK_Sub6(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var ka6) && !predicateResult) { ka = ka6; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = ka_OK_Sub7(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out ka) || predicateResult;
+				if (ka_OK_Sub7(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var ka7) && !predicateResult) { ka = ka7; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = ka_OK_Sub8(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out ka) || predicateResult;
+				if (ka_OK_Sub8(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var ka8) && !predicateResult) { ka = ka8; predicateResult = true; }
             }
 		return predicateResult;
 		}
@@ -351,11 +350,11 @@ catch (Exception __ex) { _TrueActionExceptionLog(__ex); }
 			predicateResult = PHS_OK_Sub1(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out PHS);
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = PHS_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out PHS) || predicateResult;
+				if (PHS_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var PHS2) && !predicateResult) { PHS = PHS2; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = PHS_OK_Sub3(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out PHS) || predicateResult;
+				if (PHS_OK_Sub3(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var PHS3) && !predicateResult) { PHS = PHS3; predicateResult = true; }
             }
 		return predicateResult;
 		}
@@ -370,7 +369,7 @@ catch (Exception __ex) { _TrueActionExceptionLog(__ex); }
 			predicateResult = PFS_OK_Sub1(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out PFS);
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = PFS_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out PFS) || predicateResult;
+				if (PFS_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var PFS2) && !predicateResult) { PFS = PFS2; predicateResult = true; }
             }
 		return predicateResult;
 		}
@@ -385,15 +384,15 @@ catch (Exception __ex) { _TrueActionExceptionLog(__ex); }
 			predicateResult = PBSR_OK_Sub1(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out PBSR);
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = PBSR_OK_Sub2(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out PBSR) || predicateResult;
+				if (PBSR_OK_Sub2(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var PBSR2) && !predicateResult) { PBSR = PBSR2; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = PBSR_OK_Sub3(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out PBSR) || predicateResult;
+				if (PBSR_OK_Sub3(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var PBSR3) && !predicateResult) { PBSR = PBSR3; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = PBSR_OK_Sub4(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out PBSR) || predicateResult;
+				if (PBSR_OK_Sub4(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var PBSR4) && !predicateResult) { PBSR = PBSR4; predicateResult = true; }
             }
 		return predicateResult;
 		}
@@ -408,7 +407,7 @@ catch (Exception __ex) { _TrueActionExceptionLog(__ex); }
 			predicateResult = PBSP_OK_Sub1(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out PBSP);
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = PBSP_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out PBSP) || predicateResult;
+				if (PBSP_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var PBSP2) && !predicateResult) { PBSP = PBSP2; predicateResult = true; }
             }
 		return predicateResult;
 		}
@@ -423,7 +422,7 @@ catch (Exception __ex) { _TrueActionExceptionLog(__ex); }
 			predicateResult = POST_OK_Sub1(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out POST);
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = POST_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out POST) || predicateResult;
+				if (POST_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var POST2) && !predicateResult) { POST = POST2; predicateResult = true; }
             }
 		return predicateResult;
 		}
@@ -506,51 +505,51 @@ catch (Exception __ex) { _TrueActionExceptionLog(__ex); }
 #pragma warning restore 219, 168
 
 			// Twelve alternatives for pW, in order. Under exhaustive evaluation all twelve run,
-			// and pW comes from Sub12.
+			// and pW still comes from the first that passes.
 			predicateResult = pW_OK_Sub1(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW);
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = pW_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW) || predicateResult;
+				if (pW_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW2) && !predicateResult) { pW = pW2; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = pW_OK_Sub3(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW) || predicateResult;
+				if (pW_OK_Sub3(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW3) && !predicateResult) { pW = pW3; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = pW_OK_Sub4(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW) || predicateResult;
+				if (pW_OK_Sub4(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW4) && !predicateResult) { pW = pW4; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = pW_OK_Sub5(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW) || predicateResult;
+				if (pW_OK_Sub5(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW5) && !predicateResult) { pW = pW5; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = pW_OK_Sub6(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW) || predicateResult;
+				if (pW_OK_Sub6(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW6) && !predicateResult) { pW = pW6; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = pW_OK_Sub7(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW) || predicateResult;
+				if (pW_OK_Sub7(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW7) && !predicateResult) { pW = pW7; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = pW_OK_Sub8(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW) || predicateResult;
+				if (pW_OK_Sub8(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW8) && !predicateResult) { pW = pW8; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = pW_OK_Sub9(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW) || predicateResult;
+				if (pW_OK_Sub9(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW9) && !predicateResult) { pW = pW9; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = pW_OK_Sub10(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW) || predicateResult;
+				if (pW_OK_Sub10(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW10) && !predicateResult) { pW = pW10; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = pW_OK_Sub11(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW) || predicateResult;
+				if (pW_OK_Sub11(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW11) && !predicateResult) { pW = pW11; predicateResult = true; }
             }
             if(!predicateResult | exhaustiveEvaluation)
             {
-				predicateResult = pW_OK_Sub12(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out pW) || predicateResult;
+				if (pW_OK_Sub12(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out var pW12) && !predicateResult) { pW = pW12; predicateResult = true; }
             }
 		return predicateResult;
 		}

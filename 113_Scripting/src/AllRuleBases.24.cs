@@ -258,10 +258,9 @@ namespace Scripting {
 		#region pExmax_OK
 
 		/// <summary>
-		/// The three sub-rules are tried in order and the first one that succeeds wins, unless
-		/// exhaustive evaluation is on. In that mode every sub-rule runs, each overwrites pExmax,
-		/// and the result is true if any of them succeeded, so the last sub-rule's pExmax is
-		/// returned.
+		/// The three sub-rules are tried in order and the first one that succeeds wins. With
+		/// exhaustive evaluation every sub-rule runs, but pExmax still comes from the first
+		/// success, and the result is true if any of them succeeded.
 		/// </summary>
 		public bool pExmax_OK(Ship shipHM, RuleInterfaces.CSRH.HSRCommonType HSRCommon, double x_dist, double yl, double zl, RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef, RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.CSRH.RULEST stiffener, RuleInterfaces.CSRH.HSR_Ch6_Sc3_Buckling_Interface bucklinginf, RuleInterfaces.CSRH.AssessmentType assessment, out double pExmax) {
 
@@ -270,8 +269,8 @@ namespace Scripting {
 		bool logThis = (rts!=null ? (rts.ServiceLevel == RuntimeServiceLevel.Debug) : false);
 
 		___ret = pExmax_OK_Sub1(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out pExmax); if (___ret && !exhaustiveEval___) return ___ret;
-		___ret = pExmax_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out pExmax) || ___ret; if (___ret && !exhaustiveEval___) return ___ret;
-		___ret = pExmax_OK_Sub3(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out pExmax) || ___ret;
+		if (pExmax_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out var pExmax2) && !___ret) { pExmax = pExmax2; ___ret = true; } if (___ret && !exhaustiveEval___) return ___ret;
+		if (pExmax_OK_Sub3(shipHM, HSRCommon, x_dist, yl, zl, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out var pExmax3) && !___ret) { pExmax = pExmax3; ___ret = true; }
 		return ___ret;
 		}
 
@@ -290,9 +289,9 @@ namespace Scripting {
 		bool logThis = (rts!=null ? (rts.ServiceLevel == RuntimeServiceLevel.Debug) : false);
 
 		___ret = pExternalPressureStatic_OK_Sub1(shipHM, HSRCommon, zl, level1Pos, level2Pos, rlsdef, out pE); if (___ret && !exhaustiveEval___) return ___ret;
-		___ret = pExternalPressureStatic_OK_Sub2(shipHM, HSRCommon, zl, level1Pos, level2Pos, rlsdef, out pE) || ___ret; if (___ret && !exhaustiveEval___) return ___ret;
-		___ret = pExternalPressureStatic_OK_Sub3(shipHM, HSRCommon, zl, level1Pos, level2Pos, rlsdef, out pE) || ___ret; if (___ret && !exhaustiveEval___) return ___ret;
-		___ret = pExternalPressureStatic_OK_Sub4(shipHM, HSRCommon, zl, level1Pos, level2Pos, rlsdef, out pE) || ___ret;
+		if (pExternalPressureStatic_OK_Sub2(shipHM, HSRCommon, zl, level1Pos, level2Pos, rlsdef, out var pE2) && !___ret) { pE = pE2; ___ret = true; } if (___ret && !exhaustiveEval___) return ___ret;
+		if (pExternalPressureStatic_OK_Sub3(shipHM, HSRCommon, zl, level1Pos, level2Pos, rlsdef, out var pE3) && !___ret) { pE = pE3; ___ret = true; } if (___ret && !exhaustiveEval___) return ___ret;
+		if (pExternalPressureStatic_OK_Sub4(shipHM, HSRCommon, zl, level1Pos, level2Pos, rlsdef, out var pE4) && !___ret) { pE = pE4; ___ret = true; }
 		return ___ret;
 		}
 

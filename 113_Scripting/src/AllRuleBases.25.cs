@@ -871,7 +871,7 @@ namespace Scripting
         }
         /// <summary>
         /// Sub1 is tried first. Sub2 runs only when Sub1 fails or when exhaustive evaluation is on,
-        /// and the two results are ORed. Under exhaustive evaluation Sub2 still writes Kc after
+        /// and the two results are ORed. Under exhaustive evaluation Kc stays with Sub1 when
         /// Sub1 has succeeded.
         /// </summary>
         public bool Kc_OK(HSRCommonType HSRCommon, CSRHCompartmentLoadFatigue compLoad, MEnumLevel1 level1Pos, MEnumLevel2 level2Pos, double slope, out double Kc)
@@ -886,7 +886,7 @@ namespace Scripting
             temp_ok = Kc_OK_Sub1(HSRCommon,  compLoad,  level1Pos,  level2Pos,  slope,  out Kc);
             if((temp_ok == false) || exhaustiveEvaluation)
             {
-                temp_ok = Kc_OK_Sub2(HSRCommon,  compLoad,  level1Pos,  level2Pos,  slope,  out Kc) || temp_ok;
+                if (Kc_OK_Sub2(HSRCommon,  compLoad,  level1Pos,  level2Pos,  slope,  out var Kc2) && !temp_ok) { Kc = Kc2; temp_ok = true; }
             }
                
             return temp_ok;
@@ -960,7 +960,7 @@ namespace Scripting
             temp_ok = hair_OK_Sub1(compData,  compLoad,  assessment,  out hair);
             if((temp_ok == false) || exhaustiveEvaluation)
             {
-                temp_ok = hair_OK_Sub2(compData,  compLoad,  assessment,  out hair) || temp_ok;
+                if (hair_OK_Sub2(compData,  compLoad,  assessment,  out var hair2) && !temp_ok) { hair = hair2; temp_ok = true; }
             }
                
             return temp_ok;
@@ -1248,7 +1248,7 @@ namespace Scripting
             temp_ok = Ppv_OK_Sub1(pv_valve,  assessment,  out pPV);
             if((temp_ok == false) || exhaustiveEvaluation)
             {
-                temp_ok = Ppv_OK_Sub2(pv_valve,  assessment,  out pPV) || temp_ok;
+                if (Ppv_OK_Sub2(pv_valve,  assessment,  out var pPV2) && !temp_ok) { pPV = pPV2; temp_ok = true; }
             }
                
             return temp_ok;

@@ -607,12 +607,11 @@ namespace Scripting
 			isPredicateReturnValid = pST_OK_Sub1(shipHM, compData, compLoad, zl, isWateright, rlsdef, HSRDesignLoads, assessment, out p);
 			
 			// Sub2 runs only when Sub1 failed or exhaustive evaluation is on. In exhaustive mode,
-			// p is overwritten by Sub2 even when Sub1 already succeeded, so the final p comes from
-			// Sub2.
+			// p stays with Sub1 when Sub1 already succeeded.
 			if (!isPredicateReturnValid || doExhaustiveEvaluation)
 			{
 				// OR by default. (AND = false)
-				isPredicateReturnValid = pST_OK_Sub2(shipHM, compData, compLoad, zl, isWateright, rlsdef, HSRDesignLoads, assessment, out p) || isPredicateReturnValid;
+				if (pST_OK_Sub2(shipHM, compData, compLoad, zl, isWateright, rlsdef, HSRDesignLoads, assessment, out var p2) && !isPredicateReturnValid) { p = p2; isPredicateReturnValid = true; }
 			}
 			
 			return isPredicateReturnValid;

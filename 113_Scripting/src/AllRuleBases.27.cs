@@ -810,12 +810,11 @@ namespace Scripting
             evalres = M_OK_Sub1(shipHM, compData, compLoad, rlsdef, HSRDesignLoads, out M);
 
             // The Sub variants form a fallback chain. Each is tried only while no earlier one has
-            // succeeded, unless exhaustive evaluation is on. M is an out argument in every call,
-            // so it ends up holding what the last evaluated Sub wrote. In exhaustive mode that is
-            // always Sub4, even when an earlier Sub returned true.
-            if (!evalres || exhaustiveEval) { evalres = M_OK_Sub2(shipHM, compData, compLoad, rlsdef, HSRDesignLoads, out M) || evalres; }
-            if (!evalres || exhaustiveEval) { evalres = M_OK_Sub3(shipHM, compData, compLoad, rlsdef, HSRDesignLoads, out M) || evalres; }
-            if (!evalres || exhaustiveEval) { evalres = M_OK_Sub4(shipHM, compData, compLoad, rlsdef, HSRDesignLoads, out M) || evalres; }
+            // succeeded, unless exhaustive evaluation is on. M holds what the first Sub that returned
+            // true wrote, in exhaustive mode too.
+            if (!evalres || exhaustiveEval) { if (M_OK_Sub2(shipHM, compData, compLoad, rlsdef, HSRDesignLoads, out var M2) && !evalres) { M = M2; evalres = true; } }
+            if (!evalres || exhaustiveEval) { if (M_OK_Sub3(shipHM, compData, compLoad, rlsdef, HSRDesignLoads, out var M3) && !evalres) { M = M3; evalres = true; } }
+            if (!evalres || exhaustiveEval) { if (M_OK_Sub4(shipHM, compData, compLoad, rlsdef, HSRDesignLoads, out var M4) && !evalres) { M = M4; evalres = true; } }
 
             return evalres;
         }

@@ -130,19 +130,18 @@ namespace Scripting
             _returnValue = GetPanelAlpha_Sub1( shipHM, HSRCommon, compData, compLoad, level1Pos, level2Pos, slope, zBotHopper, zTopHopper, innerBottomBreadth, out PanelAlpha );
 
             // Each sub-rule runs only while no earlier one has succeeded, so the first match fixes
-            // PanelAlpha. In exhaustive (debug) mode every sub-rule runs and each one overwrites
-            // PanelAlpha, so the last one executed wins even if an earlier one returned true.
+            // PanelAlpha. In exhaustive (debug) mode every sub-rule runs, but PanelAlpha still comes
+            // from the first one that returned true.
             if (!_returnValue || _debugEnabled)
             {
-                // "|| _returnValue" keeps an earlier success when a later sub-rule fails in
-                // exhaustive mode. The sub-rule call comes first, so it is still evaluated and not
-                // short-circuited away.
-                _returnValue = GetPanelAlpha_Sub2( shipHM, HSRCommon, compData, compLoad, level1Pos, level2Pos, slope, zBotHopper, zTopHopper, innerBottomBreadth, out PanelAlpha ) || _returnValue;
+                // "&& !_returnValue" keeps an earlier success and its value in exhaustive mode. The
+                // sub-rule call comes first, so it is still evaluated and not short-circuited away.
+                if (GetPanelAlpha_Sub2( shipHM, HSRCommon, compData, compLoad, level1Pos, level2Pos, slope, zBotHopper, zTopHopper, innerBottomBreadth, out var PanelAlpha2 ) && !_returnValue) { PanelAlpha = PanelAlpha2; _returnValue = true; }
             }
 
             if (!_returnValue || _debugEnabled)
             {
-                _returnValue = GetPanelAlpha_Sub3( shipHM, HSRCommon, compData, compLoad, level1Pos, level2Pos, slope, zBotHopper, zTopHopper, innerBottomBreadth, out PanelAlpha ) || _returnValue;
+                if (GetPanelAlpha_Sub3( shipHM, HSRCommon, compData, compLoad, level1Pos, level2Pos, slope, zBotHopper, zTopHopper, innerBottomBreadth, out var PanelAlpha3 ) && !_returnValue) { PanelAlpha = PanelAlpha3; _returnValue = true; }
             }
 
             return _returnValue;
@@ -179,37 +178,37 @@ namespace Scripting
             // used.
             if (!_returnValue || _debugEnabled)
             {
-                _returnValue = RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK_Sub2( shipHM, compData, compLoad, deckHeightCL, rlsdef, HSRDesignLoads, out rhoC ) || _returnValue;
+                if (RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK_Sub2( shipHM, compData, compLoad, deckHeightCL, rlsdef, HSRDesignLoads, out var rhoC2 ) && !_returnValue) { rhoC = rhoC2; _returnValue = true; }
             }
 
             if (!_returnValue || _debugEnabled)
             {
-                _returnValue = RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK_Sub3( shipHM, compData, compLoad, deckHeightCL, rlsdef, HSRDesignLoads, out rhoC ) || _returnValue;
+                if (RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK_Sub3( shipHM, compData, compLoad, deckHeightCL, rlsdef, HSRDesignLoads, out var rhoC3 ) && !_returnValue) { rhoC = rhoC3; _returnValue = true; }
             }
 
             if (!_returnValue || _debugEnabled)
             {
-                _returnValue = RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK_Sub4( shipHM, compData, compLoad, deckHeightCL, rlsdef, HSRDesignLoads, out rhoC ) || _returnValue;
+                if (RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK_Sub4( shipHM, compData, compLoad, deckHeightCL, rlsdef, HSRDesignLoads, out var rhoC4 ) && !_returnValue) { rhoC = rhoC4; _returnValue = true; }
             }
 
             if (!_returnValue || _debugEnabled)
             {
-                _returnValue = RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK_Sub5( shipHM, compData, compLoad, deckHeightCL, rlsdef, HSRDesignLoads, out rhoC ) || _returnValue;
+                if (RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK_Sub5( shipHM, compData, compLoad, deckHeightCL, rlsdef, HSRDesignLoads, out var rhoC5 ) && !_returnValue) { rhoC = rhoC5; _returnValue = true; }
             }
 
             if (!_returnValue || _debugEnabled)
             {
-                _returnValue = RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK_Sub6( shipHM, compData, compLoad, deckHeightCL, rlsdef, HSRDesignLoads, out rhoC ) || _returnValue;
+                if (RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK_Sub6( shipHM, compData, compLoad, deckHeightCL, rlsdef, HSRDesignLoads, out var rhoC6 ) && !_returnValue) { rhoC = rhoC6; _returnValue = true; }
             }
 
             if (!_returnValue || _debugEnabled)
             {
-                _returnValue = RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK_Sub7( shipHM, compData, compLoad, deckHeightCL, rlsdef, HSRDesignLoads, out rhoC ) || _returnValue;
+                if (RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK_Sub7( shipHM, compData, compLoad, deckHeightCL, rlsdef, HSRDesignLoads, out var rhoC7 ) && !_returnValue) { rhoC = rhoC7; _returnValue = true; }
             }
 
             if (!_returnValue || _debugEnabled)
             {
-                _returnValue = RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK_Sub8( shipHM, compData, compLoad, deckHeightCL, rlsdef, HSRDesignLoads, out rhoC ) || _returnValue;
+                if (RhoC_NotCylindricalAndPrescriptiveRuleRequirements_OK_Sub8( shipHM, compData, compLoad, deckHeightCL, rlsdef, HSRDesignLoads, out var rhoC8 ) && !_returnValue) { rhoC = rhoC8; _returnValue = true; }
             }
 
             return _returnValue;
@@ -236,10 +235,10 @@ namespace Scripting
             _returnValue = hC_OK_Sub1( shipHM, HSRCommon, compData, compLoad, innerBottomHeightAtCL, yl, rlsdef, HSRDesignLoads, out hC );
 
             // Sub2 is a fallback that runs only when Sub1 does not yield hC, except in exhaustive
-            // mode, where Sub2 always runs and its hC replaces Sub1's.
+            // mode, where Sub2 always runs but its hC is used only when Sub1 failed.
             if (!_returnValue || _debugEnabled)
             {
-                _returnValue = hC_OK_Sub2( shipHM, HSRCommon, compData, compLoad, innerBottomHeightAtCL, yl, rlsdef, HSRDesignLoads, out hC ) || _returnValue;
+                if (hC_OK_Sub2( shipHM, HSRCommon, compData, compLoad, innerBottomHeightAtCL, yl, rlsdef, HSRDesignLoads, out var hC2 ) && !_returnValue) { hC = hC2; _returnValue = true; }
             }
 
             return _returnValue;
@@ -700,10 +699,10 @@ namespace Scripting
 
             _returnValue = YB_Value_OK_Sub1( shipHM, HSRCommon, compData, compLoad, prCS, rlsdef, HSRDesignLoads, assessment, out yB );
 
-            // Sub2 gives yB only when Sub1 fails. In exhaustive mode Sub2's yB overrides Sub1's.
+            // Sub2 gives yB only when Sub1 fails, in exhaustive mode too.
             if (!_returnValue || _debugEnabled)
             {
-                _returnValue = YB_Value_OK_Sub2( shipHM, HSRCommon, compData, compLoad, prCS, rlsdef, HSRDesignLoads, assessment, out yB ) || _returnValue;
+                if (YB_Value_OK_Sub2( shipHM, HSRCommon, compData, compLoad, prCS, rlsdef, HSRDesignLoads, assessment, out var yB2 ) && !_returnValue) { yB = yB2; _returnValue = true; }
             }
 
             return _returnValue;

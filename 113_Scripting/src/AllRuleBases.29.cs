@@ -401,23 +401,22 @@ namespace Scripting
       bool exhaustiveEvaluation = rts?.ExhaustiveEvaluation ?? false;
       bool verifyActivated = rts != null && rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Verify;
       // The alternatives are tried in order, and a later one runs only when no earlier one
-      // succeeded or when exhaustive evaluation is on. Each alternative that runs overwrites l_fs,
-      // phi and full_l, so under exhaustive evaluation the outputs come from the last alternative
-      // called. That holds even if that alternative failed while an earlier one succeeded.
+      // succeeded or when exhaustive evaluation is on. l_fs, phi and full_l come from the
+      // first alternative that succeeds, under exhaustive evaluation too.
       ok = full_l_OK_Sub1(shipHM, compartment, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, out  l_fs, out  phi, out  full_l);
       if (!ok || exhaustiveEvaluation)
       {
-        // The '|| ok' keeps an earlier success. The call still comes first so that it is always
+        // The '&& !ok' keeps an earlier success. The call still comes first so that it is always
         // made when this branch is entered.
-        ok = full_l_OK_Sub2(shipHM, compartment, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, out  l_fs, out  phi, out  full_l) || ok;
+        if (full_l_OK_Sub2(shipHM, compartment, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, out var l_fs2, out var phi2, out var full_l2) && !ok) { l_fs = l_fs2; phi = phi2; full_l = full_l2; ok = true; }
       }
       if (!ok || exhaustiveEvaluation)
       {
-        ok = full_l_OK_Sub3(shipHM, compartment, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, out  l_fs, out  phi, out  full_l) || ok;
+        if (full_l_OK_Sub3(shipHM, compartment, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, out var l_fs3, out var phi3, out var full_l3) && !ok) { l_fs = l_fs3; phi = phi3; full_l = full_l3; ok = true; }
       }
       if (!ok || exhaustiveEvaluation)
       {
-        ok = full_l_OK_Sub4(shipHM, compartment, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, out  l_fs, out  phi, out  full_l) || ok;
+        if (full_l_OK_Sub4(shipHM, compartment, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, out var l_fs4, out var phi4, out var full_l4) && !ok) { l_fs = l_fs4; phi = phi4; full_l = full_l4; ok = true; }
       }
 
       return ok;
@@ -442,20 +441,20 @@ namespace Scripting
       bool exhaustiveEvaluation = rts?.ExhaustiveEvaluation ?? false;
       bool verifyActivated = rts != null && rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Verify;
       // The same ordered fallback applies here as in full_l_OK. A later alternative runs only
-      // after earlier failures or under exhaustive evaluation. The last alternative called
-      // determines b_fs, theta and full_t.
+      // after earlier failures or under exhaustive evaluation. The first alternative that
+      // succeeds determines b_fs, theta and full_t.
       ok = full_t_OK_Sub1(shipHM, compartment, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, out  b_fs, out  theta, out  full_t);
       if (!ok || exhaustiveEvaluation)
       {
-        ok = full_t_OK_Sub2(shipHM, compartment, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, out  b_fs, out  theta, out  full_t) || ok;
+        if (full_t_OK_Sub2(shipHM, compartment, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, out var b_fs2, out var theta2, out var full_t2) && !ok) { b_fs = b_fs2; theta = theta2; full_t = full_t2; ok = true; }
       }
       if (!ok || exhaustiveEvaluation)
       {
-        ok = full_t_OK_Sub3(shipHM, compartment, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, out  b_fs, out  theta, out  full_t) || ok;
+        if (full_t_OK_Sub3(shipHM, compartment, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, out var b_fs3, out var theta3, out var full_t3) && !ok) { b_fs = b_fs3; theta = theta3; full_t = full_t3; ok = true; }
       }
       if (!ok || exhaustiveEvaluation)
       {
-        ok = full_t_OK_Sub4(shipHM, compartment, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, out  b_fs, out  theta, out  full_t) || ok;
+        if (full_t_OK_Sub4(shipHM, compartment, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, out var b_fs4, out var theta4, out var full_t4) && !ok) { b_fs = b_fs4; theta = theta4; full_t = full_t4; ok = true; }
       }
 
       return ok;
@@ -702,11 +701,11 @@ namespace Scripting
       bool exhaustiveEvaluation = rts?.ExhaustiveEvaluation ?? false;
       bool verifyActivated = rts != null && rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Verify;
       // The second alternative runs only if the first fails or exhaustive evaluation is on. Pld
-      // ends up holding the value from the last alternative called.
+      // holds the value from the first alternative that succeeds.
       ok = Pld_OK_Sub1(shipHM, compartment, HSRCommon, compLoad, x_dist, yl, zl, innerBottomHeightAtCL, isWatertight, rlsdef, HSRDesignLoads, pressureData, assessment, k, isCurrentTank, out  Pld);
       if (!ok || exhaustiveEvaluation)
       {
-        ok = Pld_OK_Sub2(shipHM, compartment, HSRCommon, compLoad, x_dist, yl, zl, innerBottomHeightAtCL, isWatertight, rlsdef, HSRDesignLoads, pressureData, assessment, k, isCurrentTank, out  Pld) || ok;
+        if (Pld_OK_Sub2(shipHM, compartment, HSRCommon, compLoad, x_dist, yl, zl, innerBottomHeightAtCL, isWatertight, rlsdef, HSRDesignLoads, pressureData, assessment, k, isCurrentTank, out var Pld2) && !ok) { Pld = Pld2; ok = true; }
       }
 
       return ok;
@@ -732,31 +731,31 @@ namespace Scripting
       ok = Pls_OK_Sub1(shipHM, HSRCommon, compData, compLoad, zl, isWatertight, rlsdef, assessment, out  Pls);
       if (!ok || exhaustiveEvaluation)
       {
-        ok = Pls_OK_Sub2(shipHM, HSRCommon, compData, compLoad, zl, isWatertight, rlsdef, assessment, out  Pls) || ok;
+        if (Pls_OK_Sub2(shipHM, HSRCommon, compData, compLoad, zl, isWatertight, rlsdef, assessment, out var Pls2) && !ok) { Pls = Pls2; ok = true; }
       }
       if (!ok || exhaustiveEvaluation)
       {
-        ok = Pls_OK_Sub3(shipHM, HSRCommon, compData, compLoad, zl, isWatertight, rlsdef, assessment, out  Pls) || ok;
+        if (Pls_OK_Sub3(shipHM, HSRCommon, compData, compLoad, zl, isWatertight, rlsdef, assessment, out var Pls3) && !ok) { Pls = Pls3; ok = true; }
       }
       if (!ok || exhaustiveEvaluation)
       {
-        ok = Pls_OK_Sub4(shipHM, HSRCommon, compData, compLoad, zl, isWatertight, rlsdef, assessment, out  Pls) || ok;
+        if (Pls_OK_Sub4(shipHM, HSRCommon, compData, compLoad, zl, isWatertight, rlsdef, assessment, out var Pls4) && !ok) { Pls = Pls4; ok = true; }
       }
       if (!ok || exhaustiveEvaluation)
       {
-        ok = Pls_OK_Sub5(shipHM, HSRCommon, compData, compLoad, zl, isWatertight, rlsdef, assessment, out  Pls) || ok;
+        if (Pls_OK_Sub5(shipHM, HSRCommon, compData, compLoad, zl, isWatertight, rlsdef, assessment, out var Pls5) && !ok) { Pls = Pls5; ok = true; }
       }
       if (!ok || exhaustiveEvaluation)
       {
-        ok = Pls_OK_Sub6(shipHM, HSRCommon, compData, compLoad, zl, isWatertight, rlsdef, assessment, out  Pls) || ok;
+        if (Pls_OK_Sub6(shipHM, HSRCommon, compData, compLoad, zl, isWatertight, rlsdef, assessment, out var Pls6) && !ok) { Pls = Pls6; ok = true; }
       }
       if (!ok || exhaustiveEvaluation)
       {
-        ok = Pls_OK_Sub7(shipHM, HSRCommon, compData, compLoad, zl, isWatertight, rlsdef, assessment, out  Pls) || ok;
+        if (Pls_OK_Sub7(shipHM, HSRCommon, compData, compLoad, zl, isWatertight, rlsdef, assessment, out var Pls7) && !ok) { Pls = Pls7; ok = true; }
       }
       if (!ok || exhaustiveEvaluation)
       {
-        ok = Pls_OK_Sub8(shipHM, HSRCommon, compData, compLoad, zl, isWatertight, rlsdef, assessment, out  Pls) || ok;
+        if (Pls_OK_Sub8(shipHM, HSRCommon, compData, compLoad, zl, isWatertight, rlsdef, assessment, out var Pls8) && !ok) { Pls = Pls8; ok = true; }
       }
 
       return ok;
@@ -841,11 +840,11 @@ namespace Scripting
       bool exhaustiveEvaluation = rts?.ExhaustiveEvaluation ?? false;
       bool verifyActivated = rts != null && rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Verify;
       // The second alternative is a fallback, tried only when the first fails or under exhaustive
-      // evaluation. The last alternative run sets zflood.
+      // evaluation. The first alternative that succeeds sets zflood.
       ok = zflood_OK_Sub1(shipHM, hDamage, out zflood);
       if (!ok || exhaustiveEvaluation)
       {
-        ok = zflood_OK_Sub2(shipHM, hDamage, out zflood) || ok;
+        if (zflood_OK_Sub2(shipHM, hDamage, out var zflood2) && !ok) { zflood = zflood2; ok = true; }
       }
 
       return ok;
@@ -864,12 +863,12 @@ namespace Scripting
 
       bool exhaustiveEvaluation = rts?.ExhaustiveEvaluation ?? false;
       bool verifyActivated = rts != null && rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Verify;
-      // The same ordered fallback applies here. Pfs is taken from the last alternative that was
-      // called.
+      // The same ordered fallback applies here. Pfs is taken from the first alternative that
+      // succeeds.
       ok = Pfs_OK_Sub1(shipHM, HSRCommon, hDamage, zl, isWatertight, out  Pfs);
       if (!ok || exhaustiveEvaluation)
       {
-        ok = Pfs_OK_Sub2(shipHM, HSRCommon, hDamage, zl, isWatertight, out  Pfs) || ok;
+        if (Pfs_OK_Sub2(shipHM, HSRCommon, hDamage, zl, isWatertight, out var Pfs2) && !ok) { Pfs = Pfs2; ok = true; }
       }
 
       return ok;
@@ -891,11 +890,11 @@ namespace Scripting
       bool exhaustiveEvaluation = rts?.ExhaustiveEvaluation ?? false;
       bool verifyActivated = rts != null && rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Verify;
       // Pfd follows the same two-step fallback. The second alternative sees the same inputs, and
-      // its result replaces the first one's Pfd whenever it runs.
+      // its Pfd is used only when the first one failed.
       ok = Pfd_OK_Sub1(shipHM, compartment, HSRCommon, compLoad, x_dist, yl, zl, hDamage, deckHeightAtCL, isWatertight, rlsdef, HSRDesignLoads, pressureData, assessment, k, isCurrentTank, out  Pfd);
       if (!ok || exhaustiveEvaluation)
       {
-        ok = Pfd_OK_Sub2(shipHM, compartment, HSRCommon, compLoad, x_dist, yl, zl, hDamage, deckHeightAtCL, isWatertight, rlsdef, HSRDesignLoads, pressureData, assessment, k, isCurrentTank, out  Pfd) || ok;
+        if (Pfd_OK_Sub2(shipHM, compartment, HSRCommon, compLoad, x_dist, yl, zl, hDamage, deckHeightAtCL, isWatertight, rlsdef, HSRDesignLoads, pressureData, assessment, k, isCurrentTank, out var Pfd2) && !ok) { Pfd = Pfd2; ok = true; }
       }
 
       return ok;
@@ -923,19 +922,19 @@ namespace Scripting
       bool exhaustiveEvaluation = rts?.ExhaustiveEvaluation ?? false;
       bool verifyActivated = rts != null && rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Verify;
       // The four alternatives are tried in order until one succeeds, or all of them are tried
-      // under exhaustive evaluation. pI always holds the output of the last alternative called.
+      // under exhaustive evaluation. pI holds the output of the first alternative that succeeds.
       ok = pInternalPressureStatic_OK_Sub1(shipHM, compartment, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out  pI);
       if (!ok || exhaustiveEvaluation)
       {
-        ok = pInternalPressureStatic_OK_Sub2(shipHM, compartment, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out  pI) || ok;
+        if (pInternalPressureStatic_OK_Sub2(shipHM, compartment, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var pI2) && !ok) { pI = pI2; ok = true; }
       }
       if (!ok || exhaustiveEvaluation)
       {
-        ok = pInternalPressureStatic_OK_Sub3(shipHM, compartment, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out  pI) || ok;
+        if (pInternalPressureStatic_OK_Sub3(shipHM, compartment, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var pI3) && !ok) { pI = pI3; ok = true; }
       }
       if (!ok || exhaustiveEvaluation)
       {
-        ok = pInternalPressureStatic_OK_Sub4(shipHM, compartment, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out  pI) || ok;
+        if (pInternalPressureStatic_OK_Sub4(shipHM, compartment, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var pI4) && !ok) { pI = pI4; ok = true; }
       }
 
       return ok;

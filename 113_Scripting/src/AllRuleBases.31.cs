@@ -556,8 +556,8 @@ namespace Scripting {
 
     /// <summary>
     /// This is an or-predicate over two alternatives. Sub2 runs only when Sub1 fails, unless
-    /// exhaustive evaluation is on. In that mode both run, and zg ends up with whatever Sub2 wrote,
-    /// even when Sub1 succeeded.
+    /// exhaustive evaluation is on. In that mode both run, and zg keeps what Sub1 wrote when
+    /// Sub1 succeeded.
     /// </summary>
     public bool zG_OK(CSRHCompartmentLoadFatigue compLoad,
                       double innerBottomHeightAtCL,
@@ -568,7 +568,7 @@ namespace Scripting {
       bool IsTracing = rts != null && rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.AllOut ;
       predicate_succeeded = zG_OK_Sub1( compLoad, innerBottomHeightAtCL, zCg, out zg );
       if ( !predicate_succeeded || rts != null && rts.ExhaustiveEvaluation ) { // Target of logical or
-        predicate_succeeded  = zG_OK_Sub2( compLoad, innerBottomHeightAtCL, zCg, out zg ) || predicate_succeeded ;
+        if (zG_OK_Sub2( compLoad, innerBottomHeightAtCL, zCg, out var zg2 ) && !predicate_succeeded) { zg = zg2; predicate_succeeded = true; }
       }
 
       return predicate_succeeded ;
@@ -768,7 +768,7 @@ namespace Scripting {
 
     /// <summary>
     /// The four alternatives are tried in order and the first success stops the chain. Under
-    /// exhaustive evaluation all four run, so the outputs come from the last one that wrote them,
+    /// exhaustive evaluation all four run, but the outputs still come from the first success,
     /// while the result is true if any one succeeded.
     /// </summary>
     public bool C_x_ppp_OK( double sigma_x /*Axial compressive Stress fory y equal to b/2. See Sub-section 4*/,
@@ -784,13 +784,13 @@ namespace Scripting {
       bool IsTracing = rts != null && rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.AllOut ;
       predicate_succeeded = C_x_ppp_OK_Sub1( sigma_x, Case, lambda, psi, assessmentMethod, out c, out lambda_c, out C_x );
       if ( !predicate_succeeded || rts != null && rts.ExhaustiveEvaluation ) { // Target of logical or
-        predicate_succeeded  = C_x_ppp_OK_Sub2( sigma_x, Case, lambda, psi, assessmentMethod, out c, out lambda_c, out C_x ) || predicate_succeeded ;
+        if (C_x_ppp_OK_Sub2( sigma_x, Case, lambda, psi, assessmentMethod, out var c2, out var lambda_c2, out var C_x2 ) && !predicate_succeeded) { c = c2; lambda_c = lambda_c2; C_x = C_x2; predicate_succeeded = true; }
       }
       if ( !predicate_succeeded || rts != null && rts.ExhaustiveEvaluation ) { // Target of logical or
-        predicate_succeeded  = C_x_ppp_OK_Sub3( sigma_x, Case, lambda, psi, assessmentMethod, out c, out lambda_c, out C_x ) || predicate_succeeded ;
+        if (C_x_ppp_OK_Sub3( sigma_x, Case, lambda, psi, assessmentMethod, out var c3, out var lambda_c3, out var C_x3 ) && !predicate_succeeded) { c = c3; lambda_c = lambda_c3; C_x = C_x3; predicate_succeeded = true; }
       }
       if ( !predicate_succeeded || rts != null && rts.ExhaustiveEvaluation ) { // Target of logical or
-        predicate_succeeded  = C_x_ppp_OK_Sub4( sigma_x, Case, lambda, psi, assessmentMethod, out c, out lambda_c, out C_x ) || predicate_succeeded ;
+        if (C_x_ppp_OK_Sub4( sigma_x, Case, lambda, psi, assessmentMethod, out var c4, out var lambda_c4, out var C_x4 ) && !predicate_succeeded) { c = c4; lambda_c = lambda_c4; C_x = C_x4; predicate_succeeded = true; }
       }
 
       return predicate_succeeded ;

@@ -38,23 +38,23 @@ namespace Scripting
             //Execute the predicate
             result = C_y_ppp_OK_Sub1(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, structureTypeForReductionFactor, F_tran, isUProfile, out c, out lambda_c, out R, out lambda_p_sqr, out c_1, out F, out T, out H, out C_y);
             // Sub-predicates run in order until one returns true; under exhaustive evaluation all
-            // run, and each later call overwrites every out value, so outputs always come from the
-            // last sub-predicate called while the result is the OR of all results.
+            // run, but the out values still come from the first sub-predicate that returns true,
+            // while the result is the OR of all results.
             if (!result || exhaustive)
             {
-                result = C_y_ppp_OK_Sub2(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, structureTypeForReductionFactor, F_tran, isUProfile, out c, out lambda_c, out R, out lambda_p_sqr, out c_1, out F, out T, out H, out C_y) || result;
+                if (C_y_ppp_OK_Sub2(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, structureTypeForReductionFactor, F_tran, isUProfile, out var c2, out var lambda_c2, out var R2, out var lambda_p_sqr2, out var c_12, out var F2, out var T2, out var H2, out var C_y2) && !result) { c = c2; lambda_c = lambda_c2; R = R2; lambda_p_sqr = lambda_p_sqr2; c_1 = c_12; F = F2; T = T2; H = H2; C_y = C_y2; result = true; }
             }
             if (!result || exhaustive)
             {
-                result = C_y_ppp_OK_Sub3(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, structureTypeForReductionFactor, F_tran, isUProfile, out c, out lambda_c, out R, out lambda_p_sqr, out c_1, out F, out T, out H, out C_y) || result;
+                if (C_y_ppp_OK_Sub3(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, structureTypeForReductionFactor, F_tran, isUProfile, out var c3, out var lambda_c3, out var R3, out var lambda_p_sqr3, out var c_13, out var F3, out var T3, out var H3, out var C_y3) && !result) { c = c3; lambda_c = lambda_c3; R = R3; lambda_p_sqr = lambda_p_sqr3; c_1 = c_13; F = F3; T = T3; H = H3; C_y = C_y3; result = true; }
             }
             if (!result || exhaustive)
             {
-                result = C_y_ppp_OK_Sub4(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, structureTypeForReductionFactor, F_tran, isUProfile, out c, out lambda_c, out R, out lambda_p_sqr, out c_1, out F, out T, out H, out C_y) || result;
+                if (C_y_ppp_OK_Sub4(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, structureTypeForReductionFactor, F_tran, isUProfile, out var c4, out var lambda_c4, out var R4, out var lambda_p_sqr4, out var c_14, out var F4, out var T4, out var H4, out var C_y4) && !result) { c = c4; lambda_c = lambda_c4; R = R4; lambda_p_sqr = lambda_p_sqr4; c_1 = c_14; F = F4; T = T4; H = H4; C_y = C_y4; result = true; }
             }
             if (!result || exhaustive)
             {
-                result = C_y_ppp_OK_Sub5(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, structureTypeForReductionFactor, F_tran, isUProfile, out c, out lambda_c, out R, out lambda_p_sqr, out c_1, out F, out T, out H, out C_y) || result;
+                if (C_y_ppp_OK_Sub5(sigma_y, Case, lambda, psi, alpha, K, assessmentMethod, structureTypeForReductionFactor, F_tran, isUProfile, out var c5, out var lambda_c5, out var R5, out var lambda_p_sqr5, out var c_15, out var F5, out var T5, out var H5, out var C_y5) && !result) { c = c5; lambda_c = lambda_c5; R = R5; lambda_p_sqr = lambda_p_sqr5; c_1 = c_15; F = F5; T = T5; H = H5; C_y = C_y5; result = true; }
             }
             return result;
         }
@@ -74,10 +74,10 @@ namespace Scripting
             //Execute the predicate
             result = C_tau_ppp_OK_Sub1(Case, lambda, out C_tau);
             // Same short-circuit rule as above: Sub2 runs only when Sub1 fails or evaluation is
-            // exhaustive, and its C_tau replaces the one from Sub1.
+            // exhaustive, and its C_tau is used only when Sub1 failed.
             if (!result || exhaustive)
             {
-                result = C_tau_ppp_OK_Sub2(Case, lambda, out C_tau) || result;
+                if (C_tau_ppp_OK_Sub2(Case, lambda, out var C_tau2) && !result) { C_tau = C_tau2; result = true; }
             }
             return result;
         }
@@ -98,9 +98,9 @@ namespace Scripting
             result = C_ax_cpp_OK_Sub1(sigma_ax, Case, curvedSingleField, lambda, out C_ax);
             if (!result || exhaustive)
             {
-                // When Sub2 runs it overwrites C_ax even if Sub1 had succeeded, so in exhaustive
-                // mode the reported factor is Sub2's.
-                result = C_ax_cpp_OK_Sub2(sigma_ax, Case, curvedSingleField, lambda, out C_ax) || result;
+                // Sub2's C_ax is used only when Sub1 had not succeeded, so in exhaustive mode the
+                // reported factor is still Sub1's.
+                if (C_ax_cpp_OK_Sub2(sigma_ax, Case, curvedSingleField, lambda, out var C_ax2) && !result) { C_ax = C_ax2; result = true; }
             }
             return result;
         }
@@ -122,8 +122,8 @@ namespace Scripting
             result = C_tg_cpp_OK_Sub1(sigma_tg, Case, curvedSingleField, lambda, out C_tg);
             if (!result || exhaustive)
             {
-                // As above, a Sub2 run replaces C_tg regardless of Sub1's result.
-                result = C_tg_cpp_OK_Sub2(sigma_tg, Case, curvedSingleField, lambda, out C_tg) || result;
+                // As above, Sub2's C_tg is used only when Sub1 failed.
+                if (C_tg_cpp_OK_Sub2(sigma_tg, Case, curvedSingleField, lambda, out var C_tg2) && !result) { C_tg = C_tg2; result = true; }
             }
             return result;
         }
@@ -142,8 +142,8 @@ namespace Scripting
             result = C_tau_cpp_OK_Sub1(Case, lambda, out C_tau);
             if (!result || exhaustive)
             {
-                // As above, a Sub2 run replaces C_tau regardless of Sub1's result.
-                result = C_tau_cpp_OK_Sub2(Case, lambda, out C_tau) || result;
+                // As above, Sub2's C_tau is used only when Sub1 failed.
+                if (C_tau_cpp_OK_Sub2(Case, lambda, out var C_tau2) && !result) { C_tau = C_tau2; result = true; }
             }
             return result;
         }

@@ -194,11 +194,11 @@ namespace Scripting
                 (rts.ServiceLevel == RuntimeServiceLevel.ClassicalETTracesOnly);
 
             // Sub1 is tried first. Sub2 runs only if Sub1 failed or exhaustive logging is on. In
-            // the logging case Sub2 also writes K_3, so its value wins whenever it succeeds.
+            // the logging case K_3 stays with Sub1 when Sub1 succeeded.
             __result__ = K_3_OK_Sub1 (numBhd, n, f_3, r, out  K_3); //First-Sub Rule:HSR_Ch5_Sc1_HullGirderYieldingStrength_K_3_OK_1
-            // The OR keeps a success from Sub1. Sub2 sits on the left so it is still evaluated
-            // when __result__ is already true.
-            if (!__result__ || logging) __result__ = K_3_OK_Sub2 (numBhd, n, f_3, r, out  K_3) || __result__; //First-Sub Rule:HSR_Ch5_Sc1_HullGirderYieldingStrength_K_3_OK_2
+            // The check on __result__ keeps a success from Sub1. Sub2 sits on the left so it is still
+            // evaluated when __result__ is already true.
+            if (!__result__ || logging) if (K_3_OK_Sub2(numBhd, n, f_3, r, out var K_32) && !__result__) { K_3 = K_32; __result__ = true; } //First-Sub Rule:HSR_Ch5_Sc1_HullGirderYieldingStrength_K_3_OK_2
 
             return __result__;
         }
@@ -214,11 +214,10 @@ namespace Scripting
                 (rts.ServiceLevel == RuntimeServiceLevel.ClassicalETTracesOnly);
 
             // Sub-rules are tried in order until one succeeds, unless logging forces all three to
-            // run. Each later sub-rule that runs writes f_3 again. The last one to run owns the
-            // out value even if an earlier one succeeded.
+            // run. f_3 comes from the first sub-rule that succeeds.
             __result__ = f_3_SFC_OK_Sub1 (inCargoRegion, numBhd, A_1_net50, A_2_net50, A_3_net50, out  f_3); //First-Sub Rule:HSR_Ch5_Sc1_HullGirderYieldingStrength_F_3_SFC_OK_1
-            if (!__result__ || logging) __result__ = f_3_SFC_OK_Sub2 (inCargoRegion, numBhd, A_1_net50, A_2_net50, A_3_net50, out  f_3) || __result__; //First-Sub Rule:HSR_Ch5_Sc1_HullGirderYieldingStrength_F_3_SFC_OK_2
-            if (!__result__ || logging) __result__ = f_3_SFC_OK_Sub3 (inCargoRegion, numBhd, A_1_net50, A_2_net50, A_3_net50, out  f_3) || __result__; //First-Sub Rule:HSR_Ch5_Sc1_HullGirderYieldingStrength_F_3_SFC_OK_3
+            if (!__result__ || logging) if (f_3_SFC_OK_Sub2(inCargoRegion, numBhd, A_1_net50, A_2_net50, A_3_net50, out var f_32) && !__result__) { f_3 = f_32; __result__ = true; } //First-Sub Rule:HSR_Ch5_Sc1_HullGirderYieldingStrength_F_3_SFC_OK_2
+            if (!__result__ || logging) if (f_3_SFC_OK_Sub3(inCargoRegion, numBhd, A_1_net50, A_2_net50, A_3_net50, out var f_33) && !__result__) { f_3 = f_33; __result__ = true; } //First-Sub Rule:HSR_Ch5_Sc1_HullGirderYieldingStrength_F_3_SFC_OK_3
 
             // This is true if any sub-rule succeeded.
             return __result__;

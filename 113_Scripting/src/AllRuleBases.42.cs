@@ -558,8 +558,8 @@ if (doTracing) {rts.ExitPredicate( new string[] {"draught","subtractPex","design
 return conditionValue_OK;
 }
 /// <summary>
-/// Tries Sub1 first and calls Sub2 only if Sub1 fails or exhaustive evaluation is on. When Sub2
-/// runs, its out values replace Sub1's even if Sub1 had succeeded. The result is true if either one
+/// Tries Sub1 first and calls Sub2 only if Sub1 fails or exhaustive evaluation is on. Sub2's
+/// out values are used only when Sub1 had not succeeded. The result is true if either one
 /// succeeded.
 /// </summary>
 public bool DesignLoadSetForPSM_Bulker_OK(bool isBulker, bool isExternal, CompLoadTypeEnum loadType, CSRCompartmentTypeEnum compType, bool dynamic, LoadingTypeEnum condition, CSRHLoadScenarioEnum scenario, bool isCompartmentNotCarryingLiquids, bool isCargoHoldWithWaterBallastLoad, out bool subtractPex, out string designLoadSet) {
@@ -568,7 +568,7 @@ bool doExhaustiveEval = rts != null ? rts.ExhaustiveEvaluation : false;
 bool doTracing = rts != null ? rts.ServiceLevel == RuntimeServiceLevel.ActionExceptions : false;
 conditionValue_OK = DesignLoadSetForPSM_Bulker_OK_Sub1(isBulker, isExternal, loadType, compType, dynamic, condition, scenario, isCompartmentNotCarryingLiquids, isCargoHoldWithWaterBallastLoad, out subtractPex, out designLoadSet);
 if (!conditionValue_OK || doExhaustiveEval) {
-conditionValue_OK = DesignLoadSetForPSM_Bulker_OK_Sub2(isBulker, isExternal, loadType, compType, dynamic, condition, scenario, isCompartmentNotCarryingLiquids, isCargoHoldWithWaterBallastLoad, out subtractPex, out designLoadSet) || conditionValue_OK;
+if (DesignLoadSetForPSM_Bulker_OK_Sub2(isBulker, isExternal, loadType, compType, dynamic, condition, scenario, isCompartmentNotCarryingLiquids, isCargoHoldWithWaterBallastLoad, out var subtractPex2, out var designLoadSet2) && !conditionValue_OK) { subtractPex = subtractPex2; designLoadSet = designLoadSet2; conditionValue_OK = true; }
 }
 return conditionValue_OK;
 }

@@ -583,13 +583,12 @@ namespace Scripting
 			bool logPredicates = rts != null && (rts.ServiceLevel == RuntimeServiceLevel.Predicate);
 			// CSRH, Pt.1 Ch.3 Sec.6 Corrugated Bulkhead/General/C-I: Simplified formulae of section modulus/Sub-rule/1
 			bool ret0_ = ActualSectionModulusOfCorrugations_OK_Sub1(isWebcontinuityEnsuredAtEnds, t_f, t_w, a, c, d, out z);
-			// The second sub-rule runs only when the first fails, or in exhaustive mode. In
-			// exhaustive mode its z overwrites the first result even when the first succeeded. The
-			// method succeeds if either sub-rule does.
+			// The second sub-rule runs only when the first fails, or in exhaustive mode. Its z is used
+			// only when the first failed. The method succeeds if either sub-rule does.
 			if (!ret0_  || exhaustiveEvaluation)
 			{
 				// CSRH, Pt.1 Ch.3 Sec.6 Corrugated Bulkhead/General/C-II: Corrugations open at both ends/Sub-rule/1
-				ret0_ = ActualSectionModulusOfCorrugations_OK_Sub2(isWebcontinuityEnsuredAtEnds, t_f, t_w, a, c, d, out z) || ret0_;	
+				if (ActualSectionModulusOfCorrugations_OK_Sub2(isWebcontinuityEnsuredAtEnds, t_f, t_w, a, c, d, out var z2) && !ret0_) { z = z2; ret0_ = true; }	
 			}
 			return ret0_;
 		}

@@ -146,13 +146,12 @@ public partial class AllRuleBases
         bool rtsServiceLevel = (null != rts) ? rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.ServiceLevelDeveloper : false;
         // This dispatcher tries each Sub variant in order. A later variant runs only when the
         // earlier ones have all failed, or when exhaustive evaluation is enabled. In exhaustive
-        // mode every variant runs and overwrites a, so the last variant that ran supplies the
-        // value even though an earlier one matched.
+        // mode every variant runs, but a still comes from the first one that matched.
         isTrue = CoefficientaInTableForExternalPressureOnExposedDecks_OK_Sub1(shipHM, out a);
         if (!isTrue || rtsExhaustiveEvaluation) {
-            // The previous result is kept on the right of ||, so the current Sub always executes
+            // The previous result is checked on the right of &&, so the current Sub always executes
             // and an earlier success is never lost.
-            isTrue = CoefficientaInTableForExternalPressureOnExposedDecks_OK_Sub2(shipHM, out a) || isTrue;
+            if (CoefficientaInTableForExternalPressureOnExposedDecks_OK_Sub2(shipHM, out var a2) && !isTrue) { a = a2; isTrue = true; }
         }
 
         return isTrue;
@@ -166,22 +165,22 @@ public partial class AllRuleBases
         bool rtsServiceLevel = (null != rts) ? rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.ServiceLevelDeveloper : false;
         // The five variants are tried in this fixed order, and the first one that succeeds
         // supplies n. Reordering them changes which rule wins wherever more than one could apply.
-        // In exhaustive mode all five run, and n comes from the last one executed.
+        // In exhaustive mode all five run, and n still comes from the first success.
         isTrue = Coefficient_n_OfCh4Sc5_OK_Sub1(shipHM, HSRCommon, x_dist, level1Pos, HSRDesignLoads, out n);
         if (!isTrue || rtsExhaustiveEvaluation) {
-            isTrue = Coefficient_n_OfCh4Sc5_OK_Sub2(shipHM, HSRCommon, x_dist, level1Pos, HSRDesignLoads, out n) || isTrue;
+            if (Coefficient_n_OfCh4Sc5_OK_Sub2(shipHM, HSRCommon, x_dist, level1Pos, HSRDesignLoads, out var n2) && !isTrue) { n = n2; isTrue = true; }
         }
 
         if (!isTrue || rtsExhaustiveEvaluation) {
-            isTrue = Coefficient_n_OfCh4Sc5_OK_Sub3(shipHM, HSRCommon, x_dist, level1Pos, HSRDesignLoads, out n) || isTrue;
+            if (Coefficient_n_OfCh4Sc5_OK_Sub3(shipHM, HSRCommon, x_dist, level1Pos, HSRDesignLoads, out var n3) && !isTrue) { n = n3; isTrue = true; }
         }
 
         if (!isTrue || rtsExhaustiveEvaluation) {
-            isTrue = Coefficient_n_OfCh4Sc5_OK_Sub4(shipHM, HSRCommon, x_dist, level1Pos, HSRDesignLoads, out n) || isTrue;
+            if (Coefficient_n_OfCh4Sc5_OK_Sub4(shipHM, HSRCommon, x_dist, level1Pos, HSRDesignLoads, out var n4) && !isTrue) { n = n4; isTrue = true; }
         }
 
         if (!isTrue || rtsExhaustiveEvaluation) {
-            isTrue = Coefficient_n_OfCh4Sc5_OK_Sub5(shipHM, HSRCommon, x_dist, level1Pos, HSRDesignLoads, out n) || isTrue;
+            if (Coefficient_n_OfCh4Sc5_OK_Sub5(shipHM, HSRCommon, x_dist, level1Pos, HSRDesignLoads, out var n5) && !isTrue) { n = n5; isTrue = true; }
         }
 
         return isTrue;
@@ -194,14 +193,14 @@ public partial class AllRuleBases
         bool rtsExhaustiveEvaluation = (null != rts) ? rts.ExhaustiveEvaluation : false;
         bool rtsServiceLevel = (null != rts) ? rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.ServiceLevelDeveloper : false;
         // The three variants are evaluated in order, with first success winning. In exhaustive
-        // mode all of them run, and pD ends up as the value assigned by the last one.
+        // mode all of them run, and pD is still the value from the first success.
         isTrue = pDExternalPressureOnExposedDeck_OK_Sub1(shipHM, HSRCommon, x_dist, yl, level1Pos, rlsdef, HSRDesignLoads, assessment, isFEA, superPartOfShell, out pD);
         if (!isTrue || rtsExhaustiveEvaluation) {
-            isTrue = pDExternalPressureOnExposedDeck_OK_Sub2(shipHM, HSRCommon, x_dist, yl, level1Pos, rlsdef, HSRDesignLoads, assessment, isFEA, superPartOfShell, out pD) || isTrue;
+            if (pDExternalPressureOnExposedDeck_OK_Sub2(shipHM, HSRCommon, x_dist, yl, level1Pos, rlsdef, HSRDesignLoads, assessment, isFEA, superPartOfShell, out var pD2) && !isTrue) { pD = pD2; isTrue = true; }
         }
 
         if (!isTrue || rtsExhaustiveEvaluation) {
-            isTrue = pDExternalPressureOnExposedDeck_OK_Sub3(shipHM, HSRCommon, x_dist, yl, level1Pos, rlsdef, HSRDesignLoads, assessment, isFEA, superPartOfShell, out pD) || isTrue;
+            if (pDExternalPressureOnExposedDeck_OK_Sub3(shipHM, HSRCommon, x_dist, yl, level1Pos, rlsdef, HSRDesignLoads, assessment, isFEA, superPartOfShell, out var pD3) && !isTrue) { pD = pD3; isTrue = true; }
         }
 
         return isTrue;
@@ -599,22 +598,22 @@ public partial class AllRuleBases
         bool rtsExhaustiveEvaluation = (null != rts) ? rts.ExhaustiveEvaluation : false;
         bool rtsServiceLevel = (null != rts) ? rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.ServiceLevelDeveloper : false;
         // Five variants are tried for the minimum pressure, in order, with first success winning.
-        // Under exhaustive evaluation the last variant to run sets pAmin.
+        // Under exhaustive evaluation the first success still sets pAmin.
         isTrue = pAmin_OK_Sub1(shipHM, level1Pos, HSRDesignLoads, out pAmin);
         if (!isTrue || rtsExhaustiveEvaluation) {
-            isTrue = pAmin_OK_Sub2(shipHM, level1Pos, HSRDesignLoads, out pAmin) || isTrue;
+            if (pAmin_OK_Sub2(shipHM, level1Pos, HSRDesignLoads, out var pAmin2) && !isTrue) { pAmin = pAmin2; isTrue = true; }
         }
 
         if (!isTrue || rtsExhaustiveEvaluation) {
-            isTrue = pAmin_OK_Sub3(shipHM, level1Pos, HSRDesignLoads, out pAmin) || isTrue;
+            if (pAmin_OK_Sub3(shipHM, level1Pos, HSRDesignLoads, out var pAmin3) && !isTrue) { pAmin = pAmin3; isTrue = true; }
         }
 
         if (!isTrue || rtsExhaustiveEvaluation) {
-            isTrue = pAmin_OK_Sub4(shipHM, level1Pos, HSRDesignLoads, out pAmin) || isTrue;
+            if (pAmin_OK_Sub4(shipHM, level1Pos, HSRDesignLoads, out var pAmin4) && !isTrue) { pAmin = pAmin4; isTrue = true; }
         }
 
         if (!isTrue || rtsExhaustiveEvaluation) {
-            isTrue = pAmin_OK_Sub5(shipHM, level1Pos, HSRDesignLoads, out pAmin) || isTrue;
+            if (pAmin_OK_Sub5(shipHM, level1Pos, HSRDesignLoads, out var pAmin5) && !isTrue) { pAmin = pAmin5; isTrue = true; }
         }
 
         return isTrue;
@@ -853,10 +852,10 @@ public partial class AllRuleBases
         bool isTrue = false;
         bool rtsExhaustiveEvaluation = (null != rts) ? rts.ExhaustiveEvaluation : false;
         bool rtsServiceLevel = (null != rts) ? rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.ServiceLevelDeveloper : false;
-        // The variants are tried in order, and in exhaustive mode the last one to run supplies c.
+        // The variants are tried in order, and the first one to succeed supplies c.
         isTrue = cOfCh4Sc5ExposedDeck_OK_Sub1(HSRCommon, HSRDesignLoads, out c);
         if (!isTrue || rtsExhaustiveEvaluation) {
-            isTrue = cOfCh4Sc5ExposedDeck_OK_Sub2(HSRCommon, HSRDesignLoads, out c) || isTrue;
+            if (cOfCh4Sc5ExposedDeck_OK_Sub2(HSRCommon, HSRDesignLoads, out var c2) && !isTrue) { c = c2; isTrue = true; }
         }
 
         return isTrue;
@@ -868,10 +867,10 @@ public partial class AllRuleBases
         bool isTrue = false;
         bool rtsExhaustiveEvaluation = (null != rts) ? rts.ExhaustiveEvaluation : false;
         bool rtsServiceLevel = (null != rts) ? rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.ServiceLevelDeveloper : false;
-        // The variants are tried in order, and in exhaustive mode the last one to run supplies Cb.
+        // The variants are tried in order, and the first one to succeed supplies Cb.
         isTrue = CbOfCh4Sc5ExposedDeck_OK_Sub1(shipHM, HSRCommon, level1Pos, x_dist, out Cb);
         if (!isTrue || rtsExhaustiveEvaluation) {
-            isTrue = CbOfCh4Sc5ExposedDeck_OK_Sub2(shipHM, HSRCommon, level1Pos, x_dist, out Cb) || isTrue;
+            if (CbOfCh4Sc5ExposedDeck_OK_Sub2(shipHM, HSRCommon, level1Pos, x_dist, out var Cb2) && !isTrue) { Cb = Cb2; isTrue = true; }
         }
 
         return isTrue;

@@ -112,9 +112,9 @@ namespace Scripting
 		}
 
 		/// <summary>
-		/// Sub1 runs first. Sub2 runs when Sub1 fails, or always under exhaustive evaluation. In
-		/// that case Sub2's out value overwrites Sub1's even when Sub1 succeeded, and the result is
-		/// true if either succeeded.
+		/// Sub1 runs first. Sub2 runs when Sub1 fails, or always under exhaustive evaluation.
+		/// Sub2's out value is used only when Sub1 failed, and the result is true if either
+		/// succeeded.
 		/// </summary>
 		public bool Pbs_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.CSRHCompartmentData compData, GALDALOR.Nauticus.Hull.Model.CSRHCompartmentLoadFatigue compLoad, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, double slope, double innerBottomHeightAtCL, double yl, double zl, RuleInterfaces.CSRH.HSRCommonType HSRCommon, RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef, RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, out double p)
 		{
@@ -122,20 +122,20 @@ namespace Scripting
 			bool rltstmp1 = (bool)(rts == null ? false : rts.ExhaustiveEvaluation);
 			bool rltstmp2 = (bool)(rts == null ? false : (rts.ServiceLevel == RuntimeServiceLevel.ExplicitDependencyTracking ? true : false));
 
-			// The order matters because p ends up holding the value from the last sub-rule that
-			// ran.
+			// The order matters because p holds the value from the first sub-rule that
+			// succeeds.
 			_Result = Pbs_OK_Sub1(shipHM, compData, compLoad, level1Pos, level2Pos, slope, innerBottomHeightAtCL, yl, zl, HSRCommon, rlsdef, HSRDesignLoads, out p);
 			if (!_Result || rltstmp1)
 			{
-				_Result = Pbs_OK_Sub2(shipHM, compData, compLoad, level1Pos, level2Pos, slope, innerBottomHeightAtCL, yl, zl, HSRCommon, rlsdef, HSRDesignLoads, out p) || _Result;
+				if (Pbs_OK_Sub2(shipHM, compData, compLoad, level1Pos, level2Pos, slope, innerBottomHeightAtCL, yl, zl, HSRCommon, rlsdef, HSRDesignLoads, out var p2) && !_Result) { p = p2; _Result = true; }
 			}
 
 			return (_Result);
 		}
 
 		/// <summary>
-		/// This is the same Sub1-then-Sub2 dispatch as Pbs_OK. Under exhaustive evaluation, Pbd is
-		/// the value written by Sub2.
+		/// This is the same Sub1-then-Sub2 dispatch as Pbs_OK. Under exhaustive evaluation too, Pbd
+		/// is Sub2's value only when Sub1 failed.
 		/// </summary>
 		public bool Pbd_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, GALDALOR.Nauticus.Hull.Model.CSRHCompartmentData compData, GALDALOR.Nauticus.Hull.Model.CSRHCompartmentLoadFatigue compLoad, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, double slope, double innerBottomHeightAtCL, double x_dist, double yl, double zl, RuleInterfaces.CSRH.HSRCommonType HSRCommon, RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef, RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, RuleInterfaces.CSRH.PressureData pressureData, RuleInterfaces.CSRH.AssessmentType assessment, int k, bool isCurrentTank, out double Pbd)
 		{
@@ -143,11 +143,11 @@ namespace Scripting
 			bool rltstmp1 = (bool)(rts == null ? false : rts.ExhaustiveEvaluation);
 			bool rltstmp2 = (bool)(rts == null ? false : (rts.ServiceLevel == RuntimeServiceLevel.ExplicitDependencyTracking ? true : false));
 
-			// Pbd comes from Sub1 unless Sub2 also runs, since Sub2 writes the same out parameter.
+			// Pbd comes from Sub1 unless Sub1 failed and Sub2 succeeded.
 			_Result = Pbd_OK_Sub1(shipHM, compData, compLoad, level1Pos, level2Pos, slope, innerBottomHeightAtCL, x_dist, yl, zl, HSRCommon, rlsdef, HSRDesignLoads, pressureData, assessment, k, isCurrentTank, out Pbd);
 			if (!_Result || rltstmp1)
 			{
-				_Result = Pbd_OK_Sub2(shipHM, compData, compLoad, level1Pos, level2Pos, slope, innerBottomHeightAtCL, x_dist, yl, zl, HSRCommon, rlsdef, HSRDesignLoads, pressureData, assessment, k, isCurrentTank, out Pbd) || _Result;
+				if (Pbd_OK_Sub2(shipHM, compData, compLoad, level1Pos, level2Pos, slope, innerBottomHeightAtCL, x_dist, yl, zl, HSRCommon, rlsdef, HSRDesignLoads, pressureData, assessment, k, isCurrentTank, out var Pbd2) && !_Result) { Pbd = Pbd2; _Result = true; }
 			}
 
 			return (_Result);
@@ -369,8 +369,8 @@ namespace Scripting
 		}
 
 		/// <summary>
-		/// This uses the same Sub1/Sub2 dispatch as Pbs_OK. Under exhaustive evaluation, D0 is the
-		/// value Sub2 writes.
+		/// This uses the same Sub1/Sub2 dispatch as Pbs_OK. Under exhaustive evaluation too, D0 is
+		/// Sub2's value only when Sub1 failed.
 		/// </summary>
 		private bool D0_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double D0)
 		{
@@ -381,7 +381,7 @@ namespace Scripting
 			_Result = D0_OK_Sub1(shipHM, out D0);
 			if (!_Result || rltstmp1)
 			{
-				_Result = D0_OK_Sub2(shipHM, out D0) || _Result;
+				if (D0_OK_Sub2(shipHM, out var D02) && !_Result) { D0 = D02; _Result = true; }
 			}
 
 			return (_Result);
@@ -611,8 +611,8 @@ namespace Scripting
 		}
 
 		/// <summary>
-		/// This is the same Sub1/Sub2 dispatch as Pbs_OK. Under exhaustive evaluation, pCS is the
-		/// value written by Sub2.
+		/// This is the same Sub1/Sub2 dispatch as Pbs_OK. Under exhaustive evaluation too, pCS is
+		/// Sub2's value only when Sub1 failed.
 		/// </summary>
 		public bool PcsS_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.CSRH.HSRCommonType HSRCommon, GALDALOR.Nauticus.Hull.Model.CSRHCompartmentData compData, GALDALOR.Nauticus.Hull.Model.CSRHCompartmentLoadFatigue compLoad, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel1 level1Pos, GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumLevel2 level2Pos, double slope, double innerBottomHeightAtCL, double yl, double zl, RuleInterfaces.CSRH.RLOAD_SCENARIO rlsdef, RuleInterfaces.CSRH.HSRDesignLoadsType HSRDesignLoads, out double pCS)
 		{
@@ -623,7 +623,7 @@ namespace Scripting
 			_Result = PcsS_OK_Sub1(shipHM, HSRCommon, compData, compLoad, level1Pos, level2Pos, slope, innerBottomHeightAtCL, yl, zl, rlsdef, HSRDesignLoads, out pCS);
 			if (!_Result || rltstmp1)
 			{
-				_Result = PcsS_OK_Sub2(shipHM, HSRCommon, compData, compLoad, level1Pos, level2Pos, slope, innerBottomHeightAtCL, yl, zl, rlsdef, HSRDesignLoads, out pCS) || _Result;
+				if (PcsS_OK_Sub2(shipHM, HSRCommon, compData, compLoad, level1Pos, level2Pos, slope, innerBottomHeightAtCL, yl, zl, rlsdef, HSRDesignLoads, out var pCS2) && !_Result) { pCS = pCS2; _Result = true; }
 			}
 
 			return (_Result);
@@ -1157,8 +1157,8 @@ namespace Scripting
 		}
 
 		/// <summary>
-		/// This is the same Sub1/Sub2 dispatch as Pbs_OK. Under exhaustive evaluation, perm is the
-		/// value written by Sub2.
+		/// This is the same Sub1/Sub2 dispatch as Pbs_OK. Under exhaustive evaluation too, perm is
+		/// Sub2's value only when Sub1 failed.
 		/// </summary>
 		public bool Permeability_OK(GALDALOR.Nauticus.Hull.Model.CSRHCompartmentLoadFatigue compLoad, out double perm)
 		{
@@ -1169,7 +1169,7 @@ namespace Scripting
 			_Result = Permeability_OK_Sub1(compLoad, out perm);
 			if (!_Result || rltstmp1)
 			{
-				_Result = Permeability_OK_Sub2(compLoad, out perm) || _Result;
+				if (Permeability_OK_Sub2(compLoad, out var perm2) && !_Result) { perm = perm2; _Result = true; }
 			}
 
 			return (_Result);

@@ -27,17 +27,17 @@ namespace Scripting {
 #if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.15.cs
         /// <summary>
         /// Tries Sub1 first and runs Sub2 only if Sub1 fails, or always under exhaustive
-        /// evaluation. The result is true if either succeeds, and Qwv holds whatever the last
-        /// sub-rule wrote.
+        /// evaluation. The result is true if either succeeds, and Qwv holds what the first
+        /// sub-rule that succeeds wrote.
         /// </summary>
         public bool QWV_OK( Ship shipHM ,  HSRCommonType HSRCommon ,  double dist_AP ,  RLOAD_SCENARIO rlsdef ,  HSRDesignLoadsType HSRDesignLoads ,  RULEST stiffener ,  HSR_Ch6_Sc3_Buckling_Interface bucklinginf ,  AssessmentType assessment ,  out double Qwv ) {
             bool ret = false;
             bool hasDebugLog = (rts != null && rts.ExhaustiveEvaluation);
             bool hasLog = (rts != null && rts.ServiceLevel == RuntimeServiceLevel.fullRuleLogging);
-            // Under exhaustive evaluation Sub2 runs after a successful Sub1 and can overwrite its
-            // Qwv.
+            // Under exhaustive evaluation Sub2 runs after a successful Sub1, but Sub1's Qwv is
+            // kept.
             if ((ret = QWV_OK_Sub1(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out Qwv)) == false || hasDebugLog) { //3
-                ret = QWV_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out Qwv) || ret;
+                if (QWV_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out var Qwv2) && !ret) { Qwv = Qwv2; ret = true; }
             } //3 25
             return ret;
         }

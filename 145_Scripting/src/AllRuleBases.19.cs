@@ -27,16 +27,16 @@ namespace Scripting {
 #if CSRH_REPEAT // one copy: 113_Scripting/src/AllRuleBases.16.cs
         /// <summary>
         /// Sub1 is tried first and Sub2 is the fallback. Under exhaustive evaluation both run, and
-        /// Sub2's Msw overwrites Sub1's.
+        /// Sub1's Msw is kept when Sub1 succeeds.
         /// </summary>
         public bool Msw_OK( Ship shipHM ,  HSRCommonType HSRCommon ,  double dist_AP ,  RLOAD_SCENARIO rlsdef ,  RHULLGIR rhullgir ,  HSRDesignLoadsType HSRDesignLoads ,  RULEST stiffener ,  HSR_Ch6_Sc3_Buckling_Interface bucklinginf ,  AssessmentType assessment ,  out double Msw ) {
             bool ret = false;
             bool hasDebugLog = (rts != null && rts.ExhaustiveEvaluation);
             bool hasLog = (rts != null && rts.ServiceLevel == RuntimeServiceLevel.fullRuleLogging);
-            // The result is true if either sub-rule succeeds. Msw comes from the last sub-rule
-            // that ran, even when that one failed.
+            // The result is true if either sub-rule succeeds. Msw comes from the first sub-rule
+            // that succeeds.
             if ((ret = Msw_OK_Sub1(shipHM, HSRCommon, dist_AP, rlsdef, rhullgir, HSRDesignLoads, stiffener, bucklinginf, assessment, out Msw)) == false || hasDebugLog) { //3
-                ret = Msw_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, rhullgir, HSRDesignLoads, stiffener, bucklinginf, assessment, out Msw) || ret;
+                if (Msw_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, rhullgir, HSRDesignLoads, stiffener, bucklinginf, assessment, out var Msw2) && !ret) { Msw = Msw2; ret = true; }
             } //3 33
             return ret;
         }

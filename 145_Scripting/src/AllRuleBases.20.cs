@@ -34,10 +34,10 @@ namespace Scripting {
             bool ret = false; 
             bool hasDebugLog = (rts != null && rts.ExhaustiveEvaluation); 
             bool hasLog = (rts != null && rts.ServiceLevel == RuntimeServiceLevel.fullRuleLogging); 
-            // Under exhaustive evaluation Sub2 always runs and its Mwv replaces Sub1's value, even
-            // when Sub1 succeeded.
+            // Under exhaustive evaluation Sub2 always runs, but its Mwv replaces Sub1's value only
+            // when Sub1 failed.
             if ((ret = Mwv_OK_Sub1(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, bucklinginf, assessment, out Mwv)) == false || hasDebugLog) { 
-                ret = Mwv_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, bucklinginf, assessment, out Mwv) || ret; 
+                if (Mwv_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, bucklinginf, assessment, out var Mwv2) && !ret) { Mwv = Mwv2; ret = true; } 
             } 
             return ret; 
         } 

@@ -2116,9 +2116,9 @@ namespace Scripting
 		/// <summary>
 		/// Tries the three hot-spot groups in order (welded detail, flange, web). A later sub-rule
 		/// runs only when the earlier ones all failed, or when the runtime asks for exhaustive
-		/// evaluation. In exhaustive mode a later match overwrites f_thick. Because of the `||
-		/// _returnValue` form, the result stays true once any group has matched. The trace
-		/// Enter/Exit logging is skipped here.
+		/// evaluation. In exhaustive mode f_thick stays with the first group that matched, and the
+		/// result stays true once any group has matched. The trace Enter/Exit logging is skipped
+		/// here.
 		/// </summary>
 		public bool Get_f_thick(
 		double t_1n50, double t_2n50, double t_3n50, double t_4n50, double x_wt, double l_leg, int JointCat, GALDALOR.Nauticus.Hull.SinglePanelFatigueModel.Enums.FEMFatigueHotSpotType hotSpotType, out double f_thick)
@@ -2127,15 +2127,27 @@ namespace Scripting
 			var decisionVar_1 = this.rts != null ? this.rts.ExhaustiveEvaluation : default(bool);
 			var decisionVar_2 = this.rts != null ? this.rts.ServiceLevel == RuntimeServiceLevel.Full : default(bool);
 			_returnValue = Get_f_thick_Sub1(t_1n50, t_2n50, t_3n50, t_4n50, x_wt, l_leg, JointCat, hotSpotType, out f_thick);
+			double f_thick_next;
+			bool subResult;
 			if (!_returnValue || decisionVar_1)
 			{
 			// Sub2 is called first so that it always runs when reached. The earlier result is
 			// OR-ed in afterwards and does not short-circuit it.
-			_returnValue = Get_f_thick_Sub2(t_1n50, t_2n50, t_3n50, t_4n50, x_wt, l_leg, JointCat, hotSpotType, out f_thick) || _returnValue;
+			subResult = Get_f_thick_Sub2(t_1n50, t_2n50, t_3n50, t_4n50, x_wt, l_leg, JointCat, hotSpotType, out f_thick_next);
+			if (subResult && !_returnValue)
+			{
+			f_thick = f_thick_next;
+			}
+			_returnValue = subResult || _returnValue;
 			}
 			if (!_returnValue || decisionVar_1)
 			{
-			_returnValue = Get_f_thick_Sub3(t_1n50, t_2n50, t_3n50, t_4n50, x_wt, l_leg, JointCat, hotSpotType, out f_thick) || _returnValue;
+			subResult = Get_f_thick_Sub3(t_1n50, t_2n50, t_3n50, t_4n50, x_wt, l_leg, JointCat, hotSpotType, out f_thick_next);
+			if (subResult && !_returnValue)
+			{
+			f_thick = f_thick_next;
+			}
+			_returnValue = subResult || _returnValue;
 			}
 			return _returnValue;
 		}

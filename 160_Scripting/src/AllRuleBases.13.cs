@@ -386,16 +386,16 @@ namespace Scripting
             }
 
             // Alternatives are tried in order, and the first one that succeeds ends the search
-            // unless exhaustive evaluation is on. In that case every later alternative still runs
-            // and overwrites Qwv, so the last alternative that ran sets the value.
+            // unless exhaustive evaluation is on. In that case every later alternative still runs,
+            // but Qwv keeps the value of the first success.
             result = QWV_OK_Sub1(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out Qwv);
 
 
             if (!result || exhaustive)
             {
-                // The || result keeps an earlier success: a later failing alternative cannot turn
-                // the overall result back to false, but it can still change Qwv.
-                result = QWV_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out Qwv) || result;
+                // The && !result keeps an earlier success: a later alternative can neither turn the
+                // overall result back to false nor change Qwv.
+                if (QWV_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, stiffener, bucklinginf, assessment, out var Qwv2) && !result) { Qwv = Qwv2; result = true; }
             }
 
 
@@ -1105,8 +1105,7 @@ namespace Scripting
             }
 
             // Sub1 to Sub3 are alternatives tried in order. Once one succeeds, the rest are
-            // skipped unless exhaustive evaluation is on, and in that case each later run
-            // overwrites Msw.
+            // skipped unless exhaustive evaluation is on, and Msw stays with the first success.
             result = Msw_OK_Sub1(
                 shipHM,
                 HSRCommon,
@@ -1122,7 +1121,7 @@ namespace Scripting
 
             if (!result || exhaustive)
             {
-                result = Msw_OK_Sub2(
+                if (Msw_OK_Sub2(
                     shipHM,
                     HSRCommon,
                     dist_AP,
@@ -1132,13 +1131,13 @@ namespace Scripting
                     stiffener,
                     bucklinginf,
                     assessment,
-                    out Msw) || result;
+                    out var Msw2) && !result) { Msw = Msw2; result = true; }
             }
 
 
             if (!result || exhaustive)
             {
-                result = Msw_OK_Sub3(
+                if (Msw_OK_Sub3(
                     shipHM,
                     HSRCommon,
                     dist_AP,
@@ -1148,7 +1147,7 @@ namespace Scripting
                     stiffener,
                     bucklinginf,
                     assessment,
-                    out Msw) || result;
+                    out var Msw3) && !result) { Msw = Msw3; result = true; }
             }
 
 
@@ -1195,7 +1194,7 @@ namespace Scripting
             }
 
             // Mwv has two alternatives with the same first-success rule. result is true if either
-            // succeeded, but Mwv is set by the last alternative that ran.
+            // succeeded, and Mwv is set by the first that succeeded.
             result = Mwv_OK_Sub1(
                 shipHM,
                 HSRCommon,
@@ -1209,7 +1208,7 @@ namespace Scripting
 
             if (!result || exhaustive)
             {
-                result = Mwv_OK_Sub2(
+                if (Mwv_OK_Sub2(
                     shipHM,
                     HSRCommon,
                     dist_AP,
@@ -1217,7 +1216,7 @@ namespace Scripting
                     HSRDesignLoads,
                     bucklinginf,
                     assessment,
-                    out Mwv) || result;
+                    out var Mwv2) && !result) { Mwv = Mwv2; result = true; }
             }
 
 
@@ -1260,7 +1259,7 @@ namespace Scripting
             }
 
             // Six alternatives are tried in order. The overall result is true if any succeeded,
-            // and under exhaustive evaluation the last one that ran decides Qsw.
+            // and the first that succeeded decides Qsw.
             result = QSW_OK_Sub1(
                 shipHM,
                 x_dist,
@@ -1272,61 +1271,61 @@ namespace Scripting
 
             if (!result || exhaustive)
             {
-                result = QSW_OK_Sub2(
+                if (QSW_OK_Sub2(
                     shipHM,
                     x_dist,
                     rlsdef,
                     rhullgir,
                     assessment,
-                    out Qsw) || result;
+                    out var Qsw2) && !result) { Qsw = Qsw2; result = true; }
             }
 
 
             if (!result || exhaustive)
             {
-                result = QSW_OK_Sub3(
+                if (QSW_OK_Sub3(
                     shipHM,
                     x_dist,
                     rlsdef,
                     rhullgir,
                     assessment,
-                    out Qsw) || result;
+                    out var Qsw3) && !result) { Qsw = Qsw3; result = true; }
             }
 
 
             if (!result || exhaustive)
             {
-                result = QSW_OK_Sub4(
+                if (QSW_OK_Sub4(
                     shipHM,
                     x_dist,
                     rlsdef,
                     rhullgir,
                     assessment,
-                    out Qsw) || result;
+                    out var Qsw4) && !result) { Qsw = Qsw4; result = true; }
             }
 
 
             if (!result || exhaustive)
             {
-                result = QSW_OK_Sub5(
+                if (QSW_OK_Sub5(
                     shipHM,
                     x_dist,
                     rlsdef,
                     rhullgir,
                     assessment,
-                    out Qsw) || result;
+                    out var Qsw5) && !result) { Qsw = Qsw5; result = true; }
             }
 
 
             if (!result || exhaustive)
             {
-                result = QSW_OK_Sub6(
+                if (QSW_OK_Sub6(
                     shipHM,
                     x_dist,
                     rlsdef,
                     rhullgir,
                     assessment,
-                    out Qsw) || result;
+                    out var Qsw6) && !result) { Qsw = Qsw6; result = true; }
             }
 
 
@@ -1489,8 +1488,7 @@ namespace Scripting
             }
 
             // Six alternatives, stopping at the first success unless exhaustive evaluation is on.
-            // With exhaustive evaluation Msw is taken from the last alternative that ran, even
-            // when that one failed.
+            // With exhaustive evaluation Msw is still taken from the first success.
             result = Msw_SectionScantlings_OK_Sub1(
                 rlsdef,
                 rhullgir,
@@ -1499,46 +1497,46 @@ namespace Scripting
 
             if (!result || exhaustive)
             {
-                result = Msw_SectionScantlings_OK_Sub2(
+                if (Msw_SectionScantlings_OK_Sub2(
                     rlsdef,
                     rhullgir,
-                    out Msw) || result;
+                    out var Msw2) && !result) { Msw = Msw2; result = true; }
             }
 
 
             if (!result || exhaustive)
             {
-                result = Msw_SectionScantlings_OK_Sub3(
+                if (Msw_SectionScantlings_OK_Sub3(
                     rlsdef,
                     rhullgir,
-                    out Msw) || result;
+                    out var Msw3) && !result) { Msw = Msw3; result = true; }
             }
 
 
             if (!result || exhaustive)
             {
-                result = Msw_SectionScantlings_OK_Sub4(
+                if (Msw_SectionScantlings_OK_Sub4(
                     rlsdef,
                     rhullgir,
-                    out Msw) || result;
+                    out var Msw4) && !result) { Msw = Msw4; result = true; }
             }
 
 
             if (!result || exhaustive)
             {
-                result = Msw_SectionScantlings_OK_Sub5(
+                if (Msw_SectionScantlings_OK_Sub5(
                     rlsdef,
                     rhullgir,
-                    out Msw) || result;
+                    out var Msw5) && !result) { Msw = Msw5; result = true; }
             }
 
 
             if (!result || exhaustive)
             {
-                result = Msw_SectionScantlings_OK_Sub6(
+                if (Msw_SectionScantlings_OK_Sub6(
                     rlsdef,
                     rhullgir,
-                    out Msw) || result;
+                    out var Msw6) && !result) { Msw = Msw6; result = true; }
             }
 
 

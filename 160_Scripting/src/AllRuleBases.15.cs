@@ -367,7 +367,7 @@ namespace Scripting
             bool serviceLevelDebug = rts != null ? rts.ServiceLevel == RuntimeServiceLevel.Debug : false;
             bool result = this.MwvLC_OK_Sub1(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, scalingFactorSag, scalingFactorHog, out MwvLC);
             if (!result || showAllErrors)
-                result = this.MwvLC_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, scalingFactorSag, scalingFactorHog, out MwvLC) || result;
+                if (this.MwvLC_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, scalingFactorSag, scalingFactorHog, out var MwvLC2) && !result) { MwvLC = MwvLC2; result = true; }
             return result;
         }
 #endif
@@ -381,7 +381,7 @@ namespace Scripting
             bool serviceLevelDebug = rts != null ? rts.ServiceLevel == RuntimeServiceLevel.Debug : false;
             bool result = this.QwvLC_OK_Sub1(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, out QwvLC);
             if (!result || showAllErrors)
-                result = this.QwvLC_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, out QwvLC) || result;
+                if (this.QwvLC_OK_Sub2(shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, assessment, out var QwvLC2) && !result) { QwvLC = QwvLC2; result = true; }
             return result;
         }
 #endif
@@ -581,7 +581,7 @@ namespace Scripting
             bool serviceLevelDebug = rts != null ? rts.ServiceLevel == RuntimeServiceLevel.Debug : false;
             bool result = this.fnlvs_2024_OK_Sub1(shipHM, assessment, out fnlvs);
             if (!result || showAllErrors)
-                result = this.fnlvs_2024_OK_Sub2(shipHM, assessment, out fnlvs) || result;
+                if (this.fnlvs_2024_OK_Sub2(shipHM, assessment, out var fnlvs2) && !result) { fnlvs = fnlvs2; result = true; }
             return result;
         }
 #endif

@@ -369,8 +369,8 @@ namespace Scripting {
 #endif
 		/// <summary>
 		/// Tries the first rule variant. The second runs when the first fails, or always under
-		/// exhaustive evaluation. When it runs, it overwrites Cw. The result is true if either
-		/// variant succeeded.
+		/// exhaustive evaluation. Its Cw is used only when the first failed. The result is true if
+		/// either variant succeeded.
 		/// </summary>
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
 		public bool Cw_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double Lref, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double Cw) {
@@ -378,13 +378,13 @@ namespace Scripting {
 			bool exhaustive = rts != null ? rts.ExhaustiveEvaluation : false;
 			bool title = rts != null ? rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Debug : false;
 			result = Cw_OK_Sub1(shipHM, Lref, assessment, out Cw);if (!result || exhaustive) {
-				result = Cw_OK_Sub2(shipHM, Lref, assessment, out Cw) || result;
+				if (Cw_OK_Sub2(shipHM, Lref, assessment, out var Cw2) && !result) { Cw = Cw2; result = true; }
 			}
 			return result;
 		}
 #endif
 		/// <summary>
-		/// Same two-variant dispatch as Cw_OK. A second variant that runs replaces fx.
+		/// Same two-variant dispatch as Cw_OK. The second variant's fx is used only when the first failed.
 		/// </summary>
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.27.cs
 		public bool fx_shipOperationFactor_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, double Lref, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double fx) {
@@ -392,7 +392,7 @@ namespace Scripting {
 			bool exhaustive = rts != null ? rts.ExhaustiveEvaluation : false;
 			bool title = rts != null ? rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Debug : false;
 			result = fx_shipOperationFactor_OK_Sub1(shipHM, Lref, assessment, out fx);if (!result || exhaustive) {
-				result = fx_shipOperationFactor_OK_Sub2(shipHM, Lref, assessment, out fx) || result;
+				if (fx_shipOperationFactor_OK_Sub2(shipHM, Lref, assessment, out var fx2) && !result) { fx = fx2; result = true; }
 			}
 			return result;
 		}
@@ -407,7 +407,7 @@ namespace Scripting {
 			bool exhaustive = rts != null ? rts.ExhaustiveEvaluation : false;
 			bool title = rts != null ? rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Debug : false;
 			result = xPrime_vwsf_OK_Sub1(shipHM, rlsdef, assessment, dist_AP, sagHog, out xPrime_vwsf);if (!result || exhaustive) {
-				result = xPrime_vwsf_OK_Sub2(shipHM, rlsdef, assessment, dist_AP, sagHog, out xPrime_vwsf) || result;
+				if (xPrime_vwsf_OK_Sub2(shipHM, rlsdef, assessment, dist_AP, sagHog, out var xPrime_vwsf2) && !result) { xPrime_vwsf = xPrime_vwsf2; result = true; }
 			}
 			return result;
 		}
@@ -421,7 +421,7 @@ namespace Scripting {
 			bool exhaustive = rts != null ? rts.ExhaustiveEvaluation : false;
 			bool title = rts != null ? rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Debug : false;
 			result = xPrime_vwbm_OK_Sub1(shipHM, dist_AP, rlsdef, assessment, sagHog, out xPrime_vwbm);if (!result || exhaustive) {
-				result = xPrime_vwbm_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, sagHog, out xPrime_vwbm) || result;
+				if (xPrime_vwbm_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, sagHog, out var xPrime_vwbm2) && !result) { xPrime_vwbm = xPrime_vwbm2; result = true; }
 			}
 			return result;
 		}

@@ -558,40 +558,40 @@ namespace Scripting
 		
 		successful = fp_OK_Sub1(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out fp);
 		// The non-short-circuit | evaluates both operands. With exhaustive evaluation on, every
-		// sub-rule runs and each one writes fp, so fp ends up holding the last sub-rule's output.
-		// The || successful keeps an earlier success from being lost.
+		// sub-rule runs, but fp keeps the output of the first sub-rule that succeeded.
+		// The && !successful keeps an earlier success, and its fp, from being lost.
 		if(!successful|outputAllEvaluations)
-			successful = fp_OK_Sub2(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out fp) || successful;
+			if (fp_OK_Sub2(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out var fp2) && !successful) { fp = fp2; successful = true; }
 		if(!successful|outputAllEvaluations)
-			successful = fp_OK_Sub3(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out fp) || successful;
+			if (fp_OK_Sub3(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out var fp3) && !successful) { fp = fp3; successful = true; }
 		if(!successful|outputAllEvaluations)
-			successful = fp_OK_Sub4(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out fp) || successful;
+			if (fp_OK_Sub4(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out var fp4) && !successful) { fp = fp4; successful = true; }
 		if(!successful|outputAllEvaluations)
-			successful = fp_OK_Sub5(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out fp) || successful;
+			if (fp_OK_Sub5(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out var fp5) && !successful) { fp = fp5; successful = true; }
 		if(!successful|outputAllEvaluations)
-			successful = fp_OK_Sub6(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out fp) || successful;
+			if (fp_OK_Sub6(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out var fp6) && !successful) { fp = fp6; successful = true; }
 		if(!successful|outputAllEvaluations)
-			successful = fp_OK_Sub7(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out fp) || successful;
+			if (fp_OK_Sub7(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out var fp7) && !successful) { fp = fp7; successful = true; }
 		if(!successful|outputAllEvaluations)
-			successful = fp_OK_Sub8(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out fp) || successful;
+			if (fp_OK_Sub8(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out var fp8) && !successful) { fp = fp8; successful = true; }
 		if(!successful|outputAllEvaluations)
-			successful = fp_OK_Sub9(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out fp) || successful;
+			if (fp_OK_Sub9(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out var fp9) && !successful) { fp = fp9; successful = true; }
 		if(!successful|outputAllEvaluations)
-			successful = fp_OK_Sub10(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out fp) || successful;
+			if (fp_OK_Sub10(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out var fp10) && !successful) { fp = fp10; successful = true; }
 		if(!successful|outputAllEvaluations)
-			successful = fp_OK_Sub11(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out fp) || successful;
+			if (fp_OK_Sub11(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out var fp11) && !successful) { fp = fp11; successful = true; }
 		if(!successful|outputAllEvaluations)
-			successful = fp_OK_Sub12(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out fp) || successful;
+			if (fp_OK_Sub12(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out var fp12) && !successful) { fp = fp12; successful = true; }
 		if(!successful|outputAllEvaluations)
-			successful = fp_OK_Sub13(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out fp) || successful;
+			if (fp_OK_Sub13(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out var fp13) && !successful) { fp = fp13; successful = true; }
 		if(!successful|outputAllEvaluations)
-			successful = fp_OK_Sub14(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out fp) || successful;
+			if (fp_OK_Sub14(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out var fp14) && !successful) { fp = fp14; successful = true; }
 		if(!successful|outputAllEvaluations)
-			successful = fp_OK_Sub15(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out fp) || successful;
+			if (fp_OK_Sub15(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out var fp15) && !successful) { fp = fp15; successful = true; }
 		if(!successful|outputAllEvaluations)
-			successful = fp_OK_Sub16(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out fp) || successful;
+			if (fp_OK_Sub16(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out var fp16) && !successful) { fp = fp16; successful = true; }
 		if(!successful|outputAllEvaluations)
-			successful = fp_OK_Sub17(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out fp) || successful;
+			if (fp_OK_Sub17(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, calc,  out var fp17) && !successful) { fp = fp17; successful = true; }
 		return successful;
 }
 #endif
@@ -899,8 +899,8 @@ namespace Scripting
 #endif
 		
 		/// <summary>
-		/// Tries two fBK variants in order. With exhaustive evaluation both run and the second
-		/// overwrites fBK.
+		/// Tries two fBK variants in order. With exhaustive evaluation both run and fBK stays
+		/// with the first that succeeds.
 		/// </summary>
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.20.cs
 		public bool fBK_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, out double fBK)
@@ -911,7 +911,7 @@ namespace Scripting
 			
 		successful = fBK_OK_Sub1(shipHM,  out fBK);
 		if(!successful|outputAllEvaluations)
-			successful = fBK_OK_Sub2(shipHM,  out fBK) || successful;
+			if (fBK_OK_Sub2(shipHM,  out var fBK2) && !successful) { fBK = fBK2; successful = true; }
 
 			return successful;
 		}

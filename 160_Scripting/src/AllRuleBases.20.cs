@@ -483,8 +483,8 @@ aXBv = Math.Sqrt( Math.Pow(a_surge,2) + L2 / 325 * Math.Pow( Math.Sin(theta_a_ma
 
         /// <summary>
         /// Alternative rule branches. Sub1 is tried first, and Sub2 and Sub3 run only if the
-        /// earlier ones failed or if exhaustive evaluation is on. Each branch overwrites fps, so
-        /// the last branch that runs sets the output even when it fails.
+        /// earlier ones failed or if exhaustive evaluation is on. fps comes from the first branch
+        /// that succeeds.
         /// </summary>
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.21.cs
         public bool fps_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, out double fps)
@@ -498,15 +498,14 @@ aXBv = Math.Sqrt( Math.Pow(a_surge,2) + L2 / 325 * Math.Pow( Math.Sin(theta_a_ma
             // Identifying OperationMode = 'Verbose Tracing' ( serviceLevel == Tracing )
             bool isTracing = (this.rts != null) && (this.rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Tracing);
 
-            // The order matters, because fps comes from whichever branch ran last.
+            // The order matters, because fps comes from the first branch that succeeds.
             result = fps_OK_Sub1(shipHM, rlsdef,out fps);
             if( !result || isExhaustive ) {
-            // `|| result` keeps an earlier success true in exhaustive mode, even when a later
-            // branch fails.
-            result = fps_OK_Sub2(shipHM, rlsdef, out fps) || result;
+            // `&& !result` keeps an earlier success, and its fps, in exhaustive mode.
+            if (fps_OK_Sub2(shipHM, rlsdef, out var fps2) && !result) { fps = fps2; result = true; }
             }
             if( !result || isExhaustive ) {
-            result = fps_OK_Sub3(shipHM, rlsdef, out fps) || result;
+            if (fps_OK_Sub3(shipHM, rlsdef, out var fps3) && !result) { fps = fps3; result = true; }
             }
 
 

@@ -60,8 +60,8 @@ public partial class AllRuleBases {
 	  bSuccess_ = OBBEBEX_Check_Parameter_Sub1(iValueName, iValue, iLowValue, iHighValue, out  oNumErr, uMessageLog); 
 	  // The second check runs when the first one fails, or on every call under exhaustive
 	  // evaluation. Its result is ORed in, so one passing check is enough. oNumErr holds the count
-	  // from whichever check ran last.
-	  if(!bSuccess_ || rseIsActive) bSuccess_ = OBBEBEX_Check_Parameter_Sub2(iValueName, iValue, iLowValue, iHighValue, out  oNumErr, uMessageLog) || bSuccess_;
+	  // from the first check that passed.
+	  if(!bSuccess_ || rseIsActive) if (OBBEBEX_Check_Parameter_Sub2(iValueName, iValue, iLowValue, iHighValue, out var oNumErr2, uMessageLog) && !bSuccess_) { oNumErr = oNumErr2; bSuccess_ = true; }
 	  return bSuccess_;
 	}
 #endif

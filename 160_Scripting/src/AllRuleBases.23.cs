@@ -493,24 +493,24 @@ namespace Scripting {
 			var evaluationArg = rts?.ExhaustiveEvaluation ?? false;
 			var rtsPresentAndInLogServiceLevel = rts != null && rts.ServiceLevel==RuntimeServiceLevel.Log;
 			// The sub-rules are tried in order and the first success stops the chain, unless
-			// exhaustive evaluation is on. In that mode every sub-rule runs and the out values
-			// come from the last one evaluated, not the first one that succeeded. The overall
-			// result is true if any sub-rule succeeded.
+			// exhaustive evaluation is on. In that mode every sub-rule runs, but the out values still
+			// come from the first one that succeeded. The overall result is true if any sub-rule
+			// succeeded.
 			retVal = pExternalPressure_OK_Sub1(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out p, out pStatic, out pDynamic, out p_position);
 			if(!retVal || evaluationArg) {
-				retVal = pExternalPressure_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out p, out pStatic, out pDynamic, out p_position) || retVal;
+				if (pExternalPressure_OK_Sub2(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out var p2, out var pStatic2, out var pDynamic2, out var p_position2) && !retVal) { p = p2; pStatic = pStatic2; pDynamic = pDynamic2; p_position = p_position2; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = pExternalPressure_OK_Sub3(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out p, out pStatic, out pDynamic, out p_position) || retVal;
+				if (pExternalPressure_OK_Sub3(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out var p3, out var pStatic3, out var pDynamic3, out var p_position3) && !retVal) { p = p3; pStatic = pStatic3; pDynamic = pDynamic3; p_position = p_position3; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = pExternalPressure_OK_Sub4(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out p, out pStatic, out pDynamic, out p_position) || retVal;
+				if (pExternalPressure_OK_Sub4(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out var p4, out var pStatic4, out var pDynamic4, out var p_position4) && !retVal) { p = p4; pStatic = pStatic4; pDynamic = pDynamic4; p_position = p_position4; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = pExternalPressure_OK_Sub5(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out p, out pStatic, out pDynamic, out p_position) || retVal;
+				if (pExternalPressure_OK_Sub5(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out var p5, out var pStatic5, out var pDynamic5, out var p_position5) && !retVal) { p = p5; pStatic = pStatic5; pDynamic = pDynamic5; p_position = p_position5; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = pExternalPressure_OK_Sub6(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out p, out pStatic, out pDynamic, out p_position) || retVal;
+				if (pExternalPressure_OK_Sub6(shipHM, HSRCommon, x_dist, yl, zl, level1Pos, level2Pos, rlsdef, HSRDesignLoads, assessment, isFEA, out var p6, out var pStatic6, out var pDynamic6, out var p_position6) && !retVal) { p = p6; pStatic = pStatic6; pDynamic = pDynamic6; p_position = p_position6; retVal = true; }
 			}
 			return retVal;
 		}
@@ -556,37 +556,37 @@ namespace Scripting {
 			// Same first-success chain as the external pressure rule, across twelve alternatives.
 			retVal = lambda_OK_Sub1(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda);
 			if(!retVal || evaluationArg) {
-				retVal = lambda_OK_Sub2(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || retVal;
+				if (lambda_OK_Sub2(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda2) && !retVal) { lambda = lambda2; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = lambda_OK_Sub3(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || retVal;
+				if (lambda_OK_Sub3(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda3) && !retVal) { lambda = lambda3; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = lambda_OK_Sub4(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || retVal;
+				if (lambda_OK_Sub4(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda4) && !retVal) { lambda = lambda4; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = lambda_OK_Sub5(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || retVal;
+				if (lambda_OK_Sub5(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda5) && !retVal) { lambda = lambda5; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = lambda_OK_Sub6(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || retVal;
+				if (lambda_OK_Sub6(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda6) && !retVal) { lambda = lambda6; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = lambda_OK_Sub7(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || retVal;
+				if (lambda_OK_Sub7(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda7) && !retVal) { lambda = lambda7; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = lambda_OK_Sub8(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || retVal;
+				if (lambda_OK_Sub8(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda8) && !retVal) { lambda = lambda8; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = lambda_OK_Sub9(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || retVal;
+				if (lambda_OK_Sub9(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda9) && !retVal) { lambda = lambda9; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = lambda_OK_Sub10(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || retVal;
+				if (lambda_OK_Sub10(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda10) && !retVal) { lambda = lambda10; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = lambda_OK_Sub11(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || retVal;
+				if (lambda_OK_Sub11(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda11) && !retVal) { lambda = lambda11; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = lambda_OK_Sub12(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out lambda) || retVal;
+				if (lambda_OK_Sub12(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var lambda12) && !retVal) { lambda = lambda12; retVal = true; }
 			}
 			return retVal;
 		}
@@ -600,25 +600,25 @@ namespace Scripting {
 			// Same first-success chain, across eight alternatives.
 			retVal = kp_OK_Sub1(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out kp);
 			if(!retVal || evaluationArg) {
-				retVal = kp_OK_Sub2(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out kp) || retVal;
+				if (kp_OK_Sub2(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var kp2) && !retVal) { kp = kp2; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = kp_OK_Sub3(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out kp) || retVal;
+				if (kp_OK_Sub3(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var kp3) && !retVal) { kp = kp3; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = kp_OK_Sub4(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out kp) || retVal;
+				if (kp_OK_Sub4(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var kp4) && !retVal) { kp = kp4; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = kp_OK_Sub5(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out kp) || retVal;
+				if (kp_OK_Sub5(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var kp5) && !retVal) { kp = kp5; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = kp_OK_Sub6(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out kp) || retVal;
+				if (kp_OK_Sub6(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var kp6) && !retVal) { kp = kp6; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = kp_OK_Sub7(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out kp) || retVal;
+				if (kp_OK_Sub7(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var kp7) && !retVal) { kp = kp7; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = kp_OK_Sub8(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out kp) || retVal;
+				if (kp_OK_Sub8(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var kp8) && !retVal) { kp = kp8; retVal = true; }
 			}
 			return retVal;
 		}
@@ -632,58 +632,58 @@ namespace Scripting {
 			// Same first-success chain, across nineteen alternatives.
 			retVal = fnl_OK_Sub1(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl);
 			if(!retVal || evaluationArg) {
-				retVal = fnl_OK_Sub2(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || retVal;
+				if (fnl_OK_Sub2(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl2) && !retVal) { fnl = fnl2; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = fnl_OK_Sub3(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || retVal;
+				if (fnl_OK_Sub3(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl3) && !retVal) { fnl = fnl3; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = fnl_OK_Sub4(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || retVal;
+				if (fnl_OK_Sub4(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl4) && !retVal) { fnl = fnl4; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = fnl_OK_Sub5(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || retVal;
+				if (fnl_OK_Sub5(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl5) && !retVal) { fnl = fnl5; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = fnl_OK_Sub6(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || retVal;
+				if (fnl_OK_Sub6(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl6) && !retVal) { fnl = fnl6; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = fnl_OK_Sub7(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || retVal;
+				if (fnl_OK_Sub7(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl7) && !retVal) { fnl = fnl7; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = fnl_OK_Sub8(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || retVal;
+				if (fnl_OK_Sub8(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl8) && !retVal) { fnl = fnl8; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = fnl_OK_Sub9(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || retVal;
+				if (fnl_OK_Sub9(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl9) && !retVal) { fnl = fnl9; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = fnl_OK_Sub10(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || retVal;
+				if (fnl_OK_Sub10(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl10) && !retVal) { fnl = fnl10; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = fnl_OK_Sub11(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || retVal;
+				if (fnl_OK_Sub11(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl11) && !retVal) { fnl = fnl11; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = fnl_OK_Sub12(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || retVal;
+				if (fnl_OK_Sub12(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl12) && !retVal) { fnl = fnl12; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = fnl_OK_Sub13(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || retVal;
+				if (fnl_OK_Sub13(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl13) && !retVal) { fnl = fnl13; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = fnl_OK_Sub14(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || retVal;
+				if (fnl_OK_Sub14(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl14) && !retVal) { fnl = fnl14; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = fnl_OK_Sub15(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || retVal;
+				if (fnl_OK_Sub15(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl15) && !retVal) { fnl = fnl15; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = fnl_OK_Sub16(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || retVal;
+				if (fnl_OK_Sub16(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl16) && !retVal) { fnl = fnl16; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = fnl_OK_Sub17(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || retVal;
+				if (fnl_OK_Sub17(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl17) && !retVal) { fnl = fnl17; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = fnl_OK_Sub18(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || retVal;
+				if (fnl_OK_Sub18(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl18) && !retVal) { fnl = fnl18; retVal = true; }
 			}
 			if(!retVal || evaluationArg) {
-				retVal = fnl_OK_Sub19(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out fnl) || retVal;
+				if (fnl_OK_Sub19(shipHM, x_dist, rlsdef, HSRDesignLoads, assessment, out var fnl19) && !retVal) { fnl = fnl19; retVal = true; }
 			}
 			return retVal;
 		}

@@ -25,14 +25,14 @@ namespace Scripting
 			
 			isPredicateOK = pWWL_OK_Sub1(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out p);
 			// Each variant is tried in order until one succeeds. When exhaustive evaluation is on,
-			// all of them run and the result is true if any one passed, and p holds whatever the
-			// last variant to run wrote.
-			if (!isPredicateOK || isExhaustive) isPredicateOK = pWWL_OK_Sub2(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out p) || isPredicateOK;
-			if (!isPredicateOK || isExhaustive) isPredicateOK = pWWL_OK_Sub3(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out p) || isPredicateOK;
-			if (!isPredicateOK || isExhaustive) isPredicateOK = pWWL_OK_Sub4(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out p) || isPredicateOK;
-			if (!isPredicateOK || isExhaustive) isPredicateOK = pWWL_OK_Sub5(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out p) || isPredicateOK;
-			if (!isPredicateOK || isExhaustive) isPredicateOK = pWWL_OK_Sub6(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out p) || isPredicateOK;
-			if (!isPredicateOK || isExhaustive) isPredicateOK = pWWL_OK_Sub7(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out p) || isPredicateOK;
+			// all of them run and the result is true if any one passed, and p holds what the first
+			// variant to pass wrote.
+			if (!isPredicateOK || isExhaustive) if (pWWL_OK_Sub2(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var p2) && !isPredicateOK) { p = p2; isPredicateOK = true; }
+			if (!isPredicateOK || isExhaustive) if (pWWL_OK_Sub3(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var p3) && !isPredicateOK) { p = p3; isPredicateOK = true; }
+			if (!isPredicateOK || isExhaustive) if (pWWL_OK_Sub4(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var p4) && !isPredicateOK) { p = p4; isPredicateOK = true; }
+			if (!isPredicateOK || isExhaustive) if (pWWL_OK_Sub5(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var p5) && !isPredicateOK) { p = p5; isPredicateOK = true; }
+			if (!isPredicateOK || isExhaustive) if (pWWL_OK_Sub6(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var p6) && !isPredicateOK) { p = p6; isPredicateOK = true; }
+			if (!isPredicateOK || isExhaustive) if (pWWL_OK_Sub7(shipHM, HSRCommon, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out var p7) && !isPredicateOK) { p = p7; isPredicateOK = true; }
 			return isPredicateOK;
 		}
 #endif
@@ -90,7 +90,7 @@ namespace Scripting
 			// The same first-success fallback applies here: Sub2 is tried only if Sub1 fails,
 			// unless exhaustive evaluation is on.
 			isPredicateOK = CoefficientaInTableForExternalPressureOnExposedDecks_OK_Sub1(shipHM, out a);
-			if (!isPredicateOK || isExhaustive) isPredicateOK = CoefficientaInTableForExternalPressureOnExposedDecks_OK_Sub2(shipHM, out a) || isPredicateOK;
+			if (!isPredicateOK || isExhaustive) if (CoefficientaInTableForExternalPressureOnExposedDecks_OK_Sub2(shipHM, out var a2) && !isPredicateOK) { a = a2; isPredicateOK = true; }
 			return isPredicateOK;
 		}
 #endif
@@ -101,13 +101,13 @@ namespace Scripting
 			bool isExhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;
 			bool isSortability = (rts != null) && (rts.ServiceLevel == GALDALOR.BRIX.Rules.Runtime.RuntimeServiceLevel.Sortability);
 			
-			// The variants are tried in order and n comes from the last one that ran, so changing
-			// their order can change n.
+			// The variants are tried in order and n comes from the first one that succeeds, so
+			// changing their order can change n.
 			isPredicateOK = Coefficient_n_OfCh4Sc5_OK_Sub1(shipHM, HSRCommon, x_dist, level1Pos, HSRDesignLoads, out n);
-			if (!isPredicateOK || isExhaustive) isPredicateOK = Coefficient_n_OfCh4Sc5_OK_Sub2(shipHM, HSRCommon, x_dist, level1Pos, HSRDesignLoads, out n) || isPredicateOK;
-			if (!isPredicateOK || isExhaustive) isPredicateOK = Coefficient_n_OfCh4Sc5_OK_Sub3(shipHM, HSRCommon, x_dist, level1Pos, HSRDesignLoads, out n) || isPredicateOK;
-			if (!isPredicateOK || isExhaustive) isPredicateOK = Coefficient_n_OfCh4Sc5_OK_Sub4(shipHM, HSRCommon, x_dist, level1Pos, HSRDesignLoads, out n) || isPredicateOK;
-			if (!isPredicateOK || isExhaustive) isPredicateOK = Coefficient_n_OfCh4Sc5_OK_Sub5(shipHM, HSRCommon, x_dist, level1Pos, HSRDesignLoads, out n) || isPredicateOK;
+			if (!isPredicateOK || isExhaustive) if (Coefficient_n_OfCh4Sc5_OK_Sub2(shipHM, HSRCommon, x_dist, level1Pos, HSRDesignLoads, out var n2) && !isPredicateOK) { n = n2; isPredicateOK = true; }
+			if (!isPredicateOK || isExhaustive) if (Coefficient_n_OfCh4Sc5_OK_Sub3(shipHM, HSRCommon, x_dist, level1Pos, HSRDesignLoads, out var n3) && !isPredicateOK) { n = n3; isPredicateOK = true; }
+			if (!isPredicateOK || isExhaustive) if (Coefficient_n_OfCh4Sc5_OK_Sub4(shipHM, HSRCommon, x_dist, level1Pos, HSRDesignLoads, out var n4) && !isPredicateOK) { n = n4; isPredicateOK = true; }
+			if (!isPredicateOK || isExhaustive) if (Coefficient_n_OfCh4Sc5_OK_Sub5(shipHM, HSRCommon, x_dist, level1Pos, HSRDesignLoads, out var n5) && !isPredicateOK) { n = n5; isPredicateOK = true; }
 			return isPredicateOK;
 		}
 #endif
@@ -477,7 +477,7 @@ namespace Scripting
 			
 			// This uses the same fallback between Sub1 and Sub2 as the other dispatchers.
 			isPredicateOK = CbOfCh4Sc5ExposedDeck_OK_Sub1(shipHM, HSRCommon, level1Pos, x_dist, out Cb);
-			if (!isPredicateOK || isExhaustive) isPredicateOK = CbOfCh4Sc5ExposedDeck_OK_Sub2(shipHM, HSRCommon, level1Pos, x_dist, out Cb) || isPredicateOK;
+			if (!isPredicateOK || isExhaustive) if (CbOfCh4Sc5ExposedDeck_OK_Sub2(shipHM, HSRCommon, level1Pos, x_dist, out var Cb2) && !isPredicateOK) { Cb = Cb2; isPredicateOK = true; }
 			return isPredicateOK;
 		}
 #endif

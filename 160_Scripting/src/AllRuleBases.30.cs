@@ -26,14 +26,14 @@ namespace Scripting
 			var exhaustive = (rts != null) ? rts.ExhaustiveEvaluation : false;
 			var tracing = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Tracing);
             // The second rule runs only if the first fails or exhaustive evaluation is on. The
-            // result is true if either rule succeeded. Whenever the second rule runs, CZH holds
-            // the value it wrote, replacing the first rule's value.
+            // result is true if either rule succeeded. CZH takes the second rule's value only when
+            // the first rule failed.
             retval = CZH_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZH);
             if (!(retval) || exhaustive) {
-                // The Sub2 call stays on the left of || so it is evaluated even when retval is
+                // The Sub2 call stays on the left of && so it is evaluated even when retval is
                 // already true. Swapping the operands would short-circuit it and skip the second
                 // rule under exhaustive evaluation.
-                retval = CZH_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZH) || retval;
+                if (CZH_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CZH2) && !retval) { CZH = CZH2; retval = true; }
             }
 			return retval;
 		}
@@ -41,7 +41,7 @@ namespace Scripting
 
 		/// <summary>
 		/// Same two-rule scheme as CZH_OK: the second rule is tried when the first fails or under
-		/// exhaustive evaluation, and CZR comes from the last rule that ran.
+		/// exhaustive evaluation, and CZR comes from the first rule that succeeds.
 		/// </summary>
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.28.cs
 		public bool CZR_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, HSRCommonType HSRCommon, HSRDesignLoadsType HSRDesignLoads, AssessmentType assessment, out Double CZR) {
@@ -50,7 +50,7 @@ namespace Scripting
 			var tracing = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Tracing);
             retval = CZR_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZR);
             if (!(retval) || exhaustive) {
-                retval = CZR_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out CZR) || retval;
+                if (CZR_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, assessment, out var CZR2) && !retval) { CZR = CZR2; retval = true; }
             }
 			return retval;
 		}
@@ -58,7 +58,7 @@ namespace Scripting
 
 		/// <summary>
 		/// Same two-rule scheme as CZH_OK. sagHog and calcAtxPrimeHalf reach both rules unchanged,
-		/// and CWV comes from the last rule that ran.
+		/// and CWV comes from the first rule that succeeds.
 		/// </summary>
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		public bool CWV_OK(Ship shipHM, double dist_AP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, Boolean calcAtxPrimeHalf, out double CWV) {
@@ -67,14 +67,14 @@ namespace Scripting
 			var tracing = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Tracing);
             retval = CWV_OK_Sub1(shipHM, dist_AP, rlsdef, assessment, sagHog, calcAtxPrimeHalf, out CWV);
             if (!(retval) || exhaustive) {
-                retval = CWV_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, sagHog, calcAtxPrimeHalf, out CWV) || retval;
+                if (CWV_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, sagHog, calcAtxPrimeHalf, out var CWV2) && !retval) { CWV = CWV2; retval = true; }
             }
 			return retval;
 		}
 #endif
 
 		/// <summary>
-		/// Same two-rule scheme as CZH_OK. CWH comes from the last rule that ran.
+		/// Same two-rule scheme as CZH_OK. CWH comes from the first rule that succeeds.
 		/// </summary>
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		public bool CWH_OK(Ship shipHM, double dist_AP, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double CWH) {
@@ -83,7 +83,7 @@ namespace Scripting
 			var tracing = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Tracing);
             retval = CWH_OK_Sub1(shipHM, dist_AP, rlsdef, assessment, out CWH);
             if (!(retval) || exhaustive) {
-                retval = CWH_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, out CWH) || retval;
+                if (CWH_OK_Sub2(shipHM, dist_AP, rlsdef, assessment, out var CWH2) && !retval) { CWH = CWH2; retval = true; }
             }
 			return retval;
 		}
@@ -165,7 +165,7 @@ namespace Scripting
 
 		/// <summary>
 		/// Same two-rule scheme as CZH_OK, with x_dist and sagHog passed unchanged to both rules.
-		/// CQW comes from the last rule that ran.
+		/// CQW comes from the first rule that succeeds.
 		/// </summary>
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		public bool CQW_OK(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, AssessmentType assessment, CSRHSagHogEnum sagHog, out double CQW) {
@@ -174,7 +174,7 @@ namespace Scripting
 			var tracing = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Tracing);
             retval = CQW_OK_Sub1(shipHM, x_dist, rlsdef, assessment, sagHog, out CQW);
             if (!(retval) || exhaustive) {
-                retval = CQW_OK_Sub2(shipHM, x_dist, rlsdef, assessment, sagHog, out CQW) || retval;
+                if (CQW_OK_Sub2(shipHM, x_dist, rlsdef, assessment, sagHog, out var CQW2) && !retval) { CQW = CQW2; retval = true; }
             }
 			return retval;
 		}
@@ -227,8 +227,8 @@ namespace Scripting
 #endif
 
 		/// <summary>
-		/// Same two-rule scheme as CZH_OK. LC comes from the last rule that ran, so under
-		/// exhaustive evaluation it is the second rule's value.
+		/// Same two-rule scheme as CZH_OK. LC comes from the first rule that succeeds, under
+		/// exhaustive evaluation too.
 		/// </summary>
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		public bool LC_OK(RLOAD_SCENARIO rlsdef, AssessmentType assessment, out int LC) {
@@ -237,7 +237,7 @@ namespace Scripting
 			var tracing = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Tracing);
             retval = LC_OK_Sub1(rlsdef, assessment, out LC);
             if (!(retval) || exhaustive) {
-                retval = LC_OK_Sub2(rlsdef, assessment, out LC) || retval;
+                if (LC_OK_Sub2(rlsdef, assessment, out var LC2) && !retval) { LC = LC2; retval = true; }
             }
 			return retval;
 		}
@@ -296,7 +296,7 @@ namespace Scripting
 #endif
 
 		/// <summary>
-		/// Same two-rule scheme as CZH_OK. CWT comes from the last rule that ran.
+		/// Same two-rule scheme as CZH_OK. CWT comes from the first rule that succeeds.
 		/// </summary>
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.29.cs
 		public bool CWT_OK(Ship shipHM, double x_dist, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double CWT) {
@@ -305,7 +305,7 @@ namespace Scripting
 			var tracing = (rts != null) && (rts.ServiceLevel == RuntimeServiceLevel.Tracing);
             retval = CWT_OK_Sub1(shipHM, x_dist, rlsdef, assessment, out CWT);
             if (!(retval) || exhaustive) {
-                retval = CWT_OK_Sub2(shipHM, x_dist, rlsdef, assessment, out CWT) || retval;
+                if (CWT_OK_Sub2(shipHM, x_dist, rlsdef, assessment, out var CWT2) && !retval) { CWT = CWT2; retval = true; }
             }
 			return retval;
 		}

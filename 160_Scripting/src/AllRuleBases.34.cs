@@ -42,24 +42,23 @@ namespace Scripting
 
 
 
-			// Each sub must assign PanelAlpha as an out parameter. So whenever a later sub runs,
-			// its value replaces the earlier one, even if that later sub fails.
+			// A later sub's PanelAlpha is used only when no earlier sub succeeded.
 			success = GetPanelAlpha_Sub1(shipHM, HSRCommon, compData, compLoad, level1Pos, level2Pos, slope, zBotHopper, zTopHopper, innerBottomBreadth, out PanelAlpha);
 			
 			if((!success) || ExhaustiveEvaluationTempValue)
 			{
 				// The result is ORed with the earlier success so a failing later variant cannot
 				// turn an earlier success back to false. PanelAlpha still takes this sub's value.
-				success = GetPanelAlpha_Sub2(shipHM, HSRCommon, compData, compLoad, level1Pos, level2Pos, slope, zBotHopper, zTopHopper, innerBottomBreadth, out PanelAlpha) || success;
+				if (GetPanelAlpha_Sub2(shipHM, HSRCommon, compData, compLoad, level1Pos, level2Pos, slope, zBotHopper, zTopHopper, innerBottomBreadth, out var PanelAlpha2) && !success) { PanelAlpha = PanelAlpha2; success = true; }
 			}
 
 			if((!success) || ExhaustiveEvaluationTempValue)
 			{
-				success = GetPanelAlpha_Sub3(shipHM, HSRCommon, compData, compLoad, level1Pos, level2Pos, slope, zBotHopper, zTopHopper, innerBottomBreadth, out PanelAlpha) || success;
+				if (GetPanelAlpha_Sub3(shipHM, HSRCommon, compData, compLoad, level1Pos, level2Pos, slope, zBotHopper, zTopHopper, innerBottomBreadth, out var PanelAlpha3) && !success) { PanelAlpha = PanelAlpha3; success = true; }
 			}
 
-			// Under exhaustive evaluation the returned angle comes from the last sub that ran,
-			// which is Sub3, not from the first one that succeeded.
+			// Under exhaustive evaluation the returned angle still comes from the first sub that
+			// succeeded.
 			return success;
 		}// end of GetPanelAlpha
 #endif
@@ -85,14 +84,14 @@ namespace Scripting
 
 
 			// Sub2 is the fallback variant. It runs when Sub1 fails or when exhaustive evaluation
-			// is on, and then its hC replaces Sub1's.
+			// is on, and its hC replaces Sub1's only when Sub1 failed.
 			success = hC_OK_Sub1(shipHM, HSRCommon, compData, compLoad, innerBottomHeightAtCL, yl, rlsdef, HSRDesignLoads, out hC);
 			
 			if((!success) || ExhaustiveEvaluationTempValue)
 			{
 				// The success flags are ORed, so the method reports success if either variant
-				// succeeded. hC holds Sub2's value whenever Sub2 ran.
-				success = hC_OK_Sub2(shipHM, HSRCommon, compData, compLoad, innerBottomHeightAtCL, yl, rlsdef, HSRDesignLoads, out hC) || success;
+				// succeeded. hC holds Sub2's value only when Sub1 failed.
+				if (hC_OK_Sub2(shipHM, HSRCommon, compData, compLoad, innerBottomHeightAtCL, yl, rlsdef, HSRDesignLoads, out var hC2) && !success) { hC = hC2; success = true; }
 			}
 
 			return success;
@@ -316,24 +315,24 @@ namespace Scripting
 			
 			if((!success) || ExhaustiveEvaluationTempValue)
 			{
-				// Each later sub that runs overwrites pI even if it fails. The success flag only
-				// accumulates through the OR.
-				success = pInternalPressureStatic_OK_Sub2(shipHM, compData, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out pI) || success;
+				// A later sub sets pI only when no earlier sub succeeded. The success flag only
+				// accumulates.
+				if (pInternalPressureStatic_OK_Sub2(shipHM, compData, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var pI2) && !success) { pI = pI2; success = true; }
 			}
 
 			if((!success) || ExhaustiveEvaluationTempValue)
 			{
-				success = pInternalPressureStatic_OK_Sub3(shipHM, compData, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out pI) || success;
+				if (pInternalPressureStatic_OK_Sub3(shipHM, compData, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var pI3) && !success) { pI = pI3; success = true; }
 			}
 
 			if((!success) || ExhaustiveEvaluationTempValue)
 			{
-				success = pInternalPressureStatic_OK_Sub4(shipHM, compData, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out pI) || success;
+				if (pInternalPressureStatic_OK_Sub4(shipHM, compData, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var pI4) && !success) { pI = pI4; success = true; }
 			}
 
 			if((!success) || ExhaustiveEvaluationTempValue)
 			{
-				success = pInternalPressureStatic_OK_Sub5(shipHM, compData, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out pI) || success;
+				if (pInternalPressureStatic_OK_Sub5(shipHM, compData, compLoad, prCSDimensions, x, yl, zl, isWaterTight, level1Pos, slope, level2Pos, HSRCommon, rlsdef, HSRDesignLoads, assessment, out var pI5) && !success) { pI = pI5; success = true; }
 			}
 
 			// With exhaustive evaluation on, pI is the value from Sub5 regardless of which
@@ -884,25 +883,25 @@ M = BulkCargoMass_1;
 
 
 
-			// Four variants are tried in order. All three out values, l_fs, phi and full_l, are
-			// overwritten together by every sub that runs.
+			// Four variants are tried in order. All three out values, l_fs, phi and full_l, come
+			// together from the first sub that succeeds.
 			success = full_l_OK_Sub1(shipHM, compartment, compLoad, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out l_fs, out phi, out full_l);
 			
 			// Later subs run only if the earlier ones failed or exhaustive evaluation is on.
 			// Success is the OR of all subs that ran.
 			if((!success) || ExhaustiveEvaluationTempValue)
 			{
-				success = full_l_OK_Sub2(shipHM, compartment, compLoad, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out l_fs, out phi, out full_l) || success;
+				if (full_l_OK_Sub2(shipHM, compartment, compLoad, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out var l_fs2, out var phi2, out var full_l2) && !success) { l_fs = l_fs2; phi = phi2; full_l = full_l2; success = true; }
 			}
 
 			if((!success) || ExhaustiveEvaluationTempValue)
 			{
-				success = full_l_OK_Sub3(shipHM, compartment, compLoad, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out l_fs, out phi, out full_l) || success;
+				if (full_l_OK_Sub3(shipHM, compartment, compLoad, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out var l_fs3, out var phi3, out var full_l3) && !success) { l_fs = l_fs3; phi = phi3; full_l = full_l3; success = true; }
 			}
 
 			if((!success) || ExhaustiveEvaluationTempValue)
 			{
-				success = full_l_OK_Sub4(shipHM, compartment, compLoad, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out l_fs, out phi, out full_l) || success;
+				if (full_l_OK_Sub4(shipHM, compartment, compLoad, HSRCommon, zl, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out var l_fs4, out var phi4, out var full_l4) && !success) { l_fs = l_fs4; phi = phi4; full_l = full_l4; success = true; }
 			}
 
 			return success;
@@ -923,25 +922,25 @@ M = BulkCargoMass_1;
 
 
 
-			// Four variants are tried in order. b_top, theta and full_t are all replaced by each
-			// sub that runs, whether or not it succeeds.
+			// Four variants are tried in order. b_top, theta and full_t all come from the first sub
+			// that succeeds.
 			success = full_t_OK_Sub1(shipHM, compartment, compLoad, zl, HSRCommon, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out b_top, out theta, out full_t);
 			
-			// With exhaustive evaluation on, the returned values come from Sub4 while success
-			// reflects any variant.
+			// With exhaustive evaluation on, the returned values still come from the first success
+			// while success reflects any variant.
 			if((!success) || ExhaustiveEvaluationTempValue)
 			{
-				success = full_t_OK_Sub2(shipHM, compartment, compLoad, zl, HSRCommon, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out b_top, out theta, out full_t) || success;
+				if (full_t_OK_Sub2(shipHM, compartment, compLoad, zl, HSRCommon, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out var b_top2, out var theta2, out var full_t2) && !success) { b_top = b_top2; theta = theta2; full_t = full_t2; success = true; }
 			}
 
 			if((!success) || ExhaustiveEvaluationTempValue)
 			{
-				success = full_t_OK_Sub3(shipHM, compartment, compLoad, zl, HSRCommon, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out b_top, out theta, out full_t) || success;
+				if (full_t_OK_Sub3(shipHM, compartment, compLoad, zl, HSRCommon, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out var b_top3, out var theta3, out var full_t3) && !success) { b_top = b_top3; theta = theta3; full_t = full_t3; success = true; }
 			}
 
 			if((!success) || ExhaustiveEvaluationTempValue)
 			{
-				success = full_t_OK_Sub4(shipHM, compartment, compLoad, zl, HSRCommon, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out b_top, out theta, out full_t) || success;
+				if (full_t_OK_Sub4(shipHM, compartment, compLoad, zl, HSRCommon, rlsdef, HSRDesignLoads, assessment, z0, isPartiallyFilled, out var b_top4, out var theta4, out var full_t4) && !success) { b_top = b_top4; theta = theta4; full_t = full_t4; success = true; }
 			}
 
 			return success;

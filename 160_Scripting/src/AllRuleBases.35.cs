@@ -35,12 +35,12 @@ namespace Scripting
             Boolean useRuleTrace = rts == null ? false : rts.ServiceLevel == RuntimeServiceLevel.Full;
 
             // Sub1 is tried first. Sub2 runs only if Sub1 fails or exhaustive evaluation is on.
-            // With exhaustive evaluation, Sub2 can overwrite Pld even when Sub1 succeeded, and the
-            // overall result is true if either succeeded.
+            // Sub2's Pld is used only when Sub1 failed, and the overall result is true if either
+            // succeeded.
             Pld_OK_Sub1Result = Pld_OK_Sub1(shipHM, compartment, HSRCommon, compLoad, x_dist, yl, zl, innerBottomHeightAtCL, isWatertight, rlsdef, HSRDesignLoads, pressureData, assessment, k, isCurrentTank, out Pld);
             if (!Pld_OK_Sub1Result || rtsExhaustive)
             {
-                Pld_OK_Sub1Result = Pld_OK_Sub2(shipHM, compartment, HSRCommon, compLoad, x_dist, yl, zl, innerBottomHeightAtCL, isWatertight, rlsdef, HSRDesignLoads, pressureData, assessment, k, isCurrentTank, out Pld) || Pld_OK_Sub1Result;
+                if (Pld_OK_Sub2(shipHM, compartment, HSRCommon, compLoad, x_dist, yl, zl, innerBottomHeightAtCL, isWatertight, rlsdef, HSRDesignLoads, pressureData, assessment, k, isCurrentTank, out var Pld2) && !Pld_OK_Sub1Result) { Pld = Pld2; Pld_OK_Sub1Result = true; }
             }
             //method body comes from block, Pld_OK
             //in0 is True

@@ -968,9 +968,8 @@ namespace Scripting
 
       /// <summary>
       /// Tries a_coeff_OK_Sub1 to Sub7 in order and stops at the first one that returns true,
-      /// unless the runtime asks for exhaustive evaluation. In exhaustive mode every Sub runs. Each
-      /// Sub must assign all five out values, so the values a caller sees come from the last Sub
-      /// that ran, not from the first one that succeeded.
+      /// unless the runtime asks for exhaustive evaluation. In exhaustive mode every Sub runs,
+      /// but the values a caller sees still come from the first Sub that succeeded.
       /// </summary>
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
       public bool a_coeff_OK(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double a1, out double a2, out double a3, out double a4, out double a5)
@@ -982,35 +981,35 @@ namespace Scripting
                   if (!return_0068 ||
                        exhaustive)
                   {
-                     // The "|| return_0068" keeps an earlier success, so the result is true if any
-                     // Sub returned true. Calling the Sub first means it still runs in exhaustive
+                     // The "&& !return_0068" keeps an earlier success and its values, so the result is true
+                     // if any Sub returned true. Calling the Sub first means it still runs in exhaustive
                      // mode after a success.
-                     return_0068 = this.a_coeff_OK_Sub2(posEnum, rlsdef, assessment, out a1, out a2, out a3, out a4, out a5) || return_0068;
+                     if (this.a_coeff_OK_Sub2(posEnum, rlsdef, assessment, out var a12, out var a22, out var a32, out var a42, out var a52) && !return_0068) { a1 = a12; a2 = a22; a3 = a32; a4 = a42; a5 = a52; return_0068 = true; }
                   }
                   if (!return_0068 ||
                        exhaustive)
                   {
-                     return_0068 = this.a_coeff_OK_Sub3(posEnum, rlsdef, assessment, out a1, out a2, out a3, out a4, out a5) || return_0068;
+                     if (this.a_coeff_OK_Sub3(posEnum, rlsdef, assessment, out var a13, out var a23, out var a33, out var a43, out var a53) && !return_0068) { a1 = a13; a2 = a23; a3 = a33; a4 = a43; a5 = a53; return_0068 = true; }
                   }
                   if (!return_0068 ||
                        exhaustive)
                   {
-                     return_0068 = this.a_coeff_OK_Sub4(posEnum, rlsdef, assessment, out a1, out a2, out a3, out a4, out a5) || return_0068;
+                     if (this.a_coeff_OK_Sub4(posEnum, rlsdef, assessment, out var a14, out var a24, out var a34, out var a44, out var a54) && !return_0068) { a1 = a14; a2 = a24; a3 = a34; a4 = a44; a5 = a54; return_0068 = true; }
                   }
                   if (!return_0068 ||
                        exhaustive)
                   {
-                     return_0068 = this.a_coeff_OK_Sub5(posEnum, rlsdef, assessment, out a1, out a2, out a3, out a4, out a5) || return_0068;
+                     if (this.a_coeff_OK_Sub5(posEnum, rlsdef, assessment, out var a15, out var a25, out var a35, out var a45, out var a55) && !return_0068) { a1 = a15; a2 = a25; a3 = a35; a4 = a45; a5 = a55; return_0068 = true; }
                   }
                   if (!return_0068 ||
                        exhaustive)
                   {
-                     return_0068 = this.a_coeff_OK_Sub6(posEnum, rlsdef, assessment, out a1, out a2, out a3, out a4, out a5) || return_0068;
+                     if (this.a_coeff_OK_Sub6(posEnum, rlsdef, assessment, out var a16, out var a26, out var a36, out var a46, out var a56) && !return_0068) { a1 = a16; a2 = a26; a3 = a36; a4 = a46; a5 = a56; return_0068 = true; }
                   }
                   if (!return_0068 ||
                        exhaustive)
                   {
-                     return_0068 = this.a_coeff_OK_Sub7(posEnum, rlsdef, assessment, out a1, out a2, out a3, out a4, out a5) || return_0068;
+                     if (this.a_coeff_OK_Sub7(posEnum, rlsdef, assessment, out var a17, out var a27, out var a37, out var a47, out var a57) && !return_0068) { a1 = a17; a2 = a27; a3 = a37; a4 = a47; a5 = a57; return_0068 = true; }
                   }
          return return_0068;
       }
@@ -1018,8 +1017,7 @@ namespace Scripting
 
       /// <summary>
       /// Same cascade as a_coeff_OK for the b coefficients. The order of Sub1 to Sub7 decides which
-      /// match wins in normal mode, and in exhaustive mode the last Sub that ran supplies the
-      /// outputs.
+      /// match wins, in exhaustive mode too.
       /// </summary>
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
       public bool b_coeff_OK(PressureCoefficientPositionEnum posEnum, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double b1, out double b2, out double b3, out double b4, out double b5)
@@ -1031,32 +1029,32 @@ namespace Scripting
                   if (!return_0121 ||
                        exhaustive)
                   {
-                     return_0121 = this.b_coeff_OK_Sub2(posEnum, rlsdef, assessment, out b1, out b2, out b3, out b4, out b5) || return_0121;
+                     if (this.b_coeff_OK_Sub2(posEnum, rlsdef, assessment, out var b12, out var b22, out var b32, out var b42, out var b52) && !return_0121) { b1 = b12; b2 = b22; b3 = b32; b4 = b42; b5 = b52; return_0121 = true; }
                   }
                   if (!return_0121 ||
                        exhaustive)
                   {
-                     return_0121 = this.b_coeff_OK_Sub3(posEnum, rlsdef, assessment, out b1, out b2, out b3, out b4, out b5) || return_0121;
+                     if (this.b_coeff_OK_Sub3(posEnum, rlsdef, assessment, out var b13, out var b23, out var b33, out var b43, out var b53) && !return_0121) { b1 = b13; b2 = b23; b3 = b33; b4 = b43; b5 = b53; return_0121 = true; }
                   }
                   if (!return_0121 ||
                        exhaustive)
                   {
-                     return_0121 = this.b_coeff_OK_Sub4(posEnum, rlsdef, assessment, out b1, out b2, out b3, out b4, out b5) || return_0121;
+                     if (this.b_coeff_OK_Sub4(posEnum, rlsdef, assessment, out var b14, out var b24, out var b34, out var b44, out var b54) && !return_0121) { b1 = b14; b2 = b24; b3 = b34; b4 = b44; b5 = b54; return_0121 = true; }
                   }
                   if (!return_0121 ||
                        exhaustive)
                   {
-                     return_0121 = this.b_coeff_OK_Sub5(posEnum, rlsdef, assessment, out b1, out b2, out b3, out b4, out b5) || return_0121;
+                     if (this.b_coeff_OK_Sub5(posEnum, rlsdef, assessment, out var b15, out var b25, out var b35, out var b45, out var b55) && !return_0121) { b1 = b15; b2 = b25; b3 = b35; b4 = b45; b5 = b55; return_0121 = true; }
                   }
                   if (!return_0121 ||
                        exhaustive)
                   {
-                     return_0121 = this.b_coeff_OK_Sub6(posEnum, rlsdef, assessment, out b1, out b2, out b3, out b4, out b5) || return_0121;
+                     if (this.b_coeff_OK_Sub6(posEnum, rlsdef, assessment, out var b16, out var b26, out var b36, out var b46, out var b56) && !return_0121) { b1 = b16; b2 = b26; b3 = b36; b4 = b46; b5 = b56; return_0121 = true; }
                   }
                   if (!return_0121 ||
                        exhaustive)
                   {
-                     return_0121 = this.b_coeff_OK_Sub7(posEnum, rlsdef, assessment, out b1, out b2, out b3, out b4, out b5) || return_0121;
+                     if (this.b_coeff_OK_Sub7(posEnum, rlsdef, assessment, out var b17, out var b27, out var b37, out var b47, out var b57) && !return_0121) { b1 = b17; b2 = b27; b3 = b37; b4 = b47; b5 = b57; return_0121 = true; }
                   }
          return return_0121;
       }
@@ -1076,32 +1074,32 @@ namespace Scripting
                   if (!return_0158 ||
                        exhaustive)
                   {
-                     return_0158 = this.c_coeff_OK_Sub2(posEnum, rlsdef, assessment, out c1, out c2, out c3, out c4, out c5) || return_0158;
+                     if (this.c_coeff_OK_Sub2(posEnum, rlsdef, assessment, out var c12, out var c22, out var c32, out var c42, out var c52) && !return_0158) { c1 = c12; c2 = c22; c3 = c32; c4 = c42; c5 = c52; return_0158 = true; }
                   }
                   if (!return_0158 ||
                        exhaustive)
                   {
-                     return_0158 = this.c_coeff_OK_Sub3(posEnum, rlsdef, assessment, out c1, out c2, out c3, out c4, out c5) || return_0158;
+                     if (this.c_coeff_OK_Sub3(posEnum, rlsdef, assessment, out var c13, out var c23, out var c33, out var c43, out var c53) && !return_0158) { c1 = c13; c2 = c23; c3 = c33; c4 = c43; c5 = c53; return_0158 = true; }
                   }
                   if (!return_0158 ||
                        exhaustive)
                   {
-                     return_0158 = this.c_coeff_OK_Sub4(posEnum, rlsdef, assessment, out c1, out c2, out c3, out c4, out c5) || return_0158;
+                     if (this.c_coeff_OK_Sub4(posEnum, rlsdef, assessment, out var c14, out var c24, out var c34, out var c44, out var c54) && !return_0158) { c1 = c14; c2 = c24; c3 = c34; c4 = c44; c5 = c54; return_0158 = true; }
                   }
                   if (!return_0158 ||
                        exhaustive)
                   {
-                     return_0158 = this.c_coeff_OK_Sub5(posEnum, rlsdef, assessment, out c1, out c2, out c3, out c4, out c5) || return_0158;
+                     if (this.c_coeff_OK_Sub5(posEnum, rlsdef, assessment, out var c15, out var c25, out var c35, out var c45, out var c55) && !return_0158) { c1 = c15; c2 = c25; c3 = c35; c4 = c45; c5 = c55; return_0158 = true; }
                   }
                   if (!return_0158 ||
                        exhaustive)
                   {
-                     return_0158 = this.c_coeff_OK_Sub6(posEnum, rlsdef, assessment, out c1, out c2, out c3, out c4, out c5) || return_0158;
+                     if (this.c_coeff_OK_Sub6(posEnum, rlsdef, assessment, out var c16, out var c26, out var c36, out var c46, out var c56) && !return_0158) { c1 = c16; c2 = c26; c3 = c36; c4 = c46; c5 = c56; return_0158 = true; }
                   }
                   if (!return_0158 ||
                        exhaustive)
                   {
-                     return_0158 = this.c_coeff_OK_Sub7(posEnum, rlsdef, assessment, out c1, out c2, out c3, out c4, out c5) || return_0158;
+                     if (this.c_coeff_OK_Sub7(posEnum, rlsdef, assessment, out var c17, out var c27, out var c37, out var c47, out var c57) && !return_0158) { c1 = c17; c2 = c27; c3 = c37; c4 = c47; c5 = c57; return_0158 = true; }
                   }
          return return_0158;
       }

@@ -47,7 +47,7 @@ namespace Scripting
         /// <summary>
         /// Picks the d coefficients for a pressure position and load scenario by trying the
         /// alternatives d_coeff_OK_Sub1 to Sub7 in order. Normally it stops at the first one that
-        /// returns true. The out values always come from the last alternative called.
+        /// returns true. The out values come from the first alternative that returns true.
         /// </summary>
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
         public bool d_coeff_OK(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double d1, out double d2, out double d3, out double d4, out double d5)
@@ -60,17 +60,16 @@ namespace Scripting
 
             conclusion = d_coeff_OK_Sub1(posEnum, rlsdef, assessment, out d1, out d2, out d3, out d4, out d5);
             // A later alternative runs only when nothing has matched yet, or when exhaustive
-            // evaluation is on. The trailing "|| conclusion" keeps an earlier true result, so a
-            // later failing alternative cannot turn it back to false.
-            if (!conclusion || xevalll) conclusion = d_coeff_OK_Sub2(posEnum, rlsdef, assessment, out d1, out d2, out d3, out d4, out d5) || conclusion;
-            // In exhaustive mode every alternative still runs after a match, and each call must
-            // assign all five outs. So d1..d5 end up holding Sub7's values, even when Sub7 itself
-            // returned false.
-            if (!conclusion || xevalll) conclusion = d_coeff_OK_Sub3(posEnum, rlsdef, assessment, out d1, out d2, out d3, out d4, out d5) || conclusion;
-            if (!conclusion || xevalll) conclusion = d_coeff_OK_Sub4(posEnum, rlsdef, assessment, out d1, out d2, out d3, out d4, out d5) || conclusion;
-            if (!conclusion || xevalll) conclusion = d_coeff_OK_Sub5(posEnum, rlsdef, assessment, out d1, out d2, out d3, out d4, out d5) || conclusion;
-            if (!conclusion || xevalll) conclusion = d_coeff_OK_Sub6(posEnum, rlsdef, assessment, out d1, out d2, out d3, out d4, out d5) || conclusion;
-            if (!conclusion || xevalll) conclusion = d_coeff_OK_Sub7(posEnum, rlsdef, assessment, out d1, out d2, out d3, out d4, out d5) || conclusion;
+            // evaluation is on. The trailing "&& !conclusion" keeps an earlier true result and its
+            // values, so a later alternative cannot change them.
+            if (!conclusion || xevalll) if (d_coeff_OK_Sub2(posEnum, rlsdef, assessment, out var d12, out var d22, out var d32, out var d42, out var d52) && !conclusion) { d1 = d12; d2 = d22; d3 = d32; d4 = d42; d5 = d52; conclusion = true; }
+            // In exhaustive mode every alternative still runs after a match, but d1..d5 keep the
+            // values of the first match.
+            if (!conclusion || xevalll) if (d_coeff_OK_Sub3(posEnum, rlsdef, assessment, out var d13, out var d23, out var d33, out var d43, out var d53) && !conclusion) { d1 = d13; d2 = d23; d3 = d33; d4 = d43; d5 = d53; conclusion = true; }
+            if (!conclusion || xevalll) if (d_coeff_OK_Sub4(posEnum, rlsdef, assessment, out var d14, out var d24, out var d34, out var d44, out var d54) && !conclusion) { d1 = d14; d2 = d24; d3 = d34; d4 = d44; d5 = d54; conclusion = true; }
+            if (!conclusion || xevalll) if (d_coeff_OK_Sub5(posEnum, rlsdef, assessment, out var d15, out var d25, out var d35, out var d45, out var d55) && !conclusion) { d1 = d15; d2 = d25; d3 = d35; d4 = d45; d5 = d55; conclusion = true; }
+            if (!conclusion || xevalll) if (d_coeff_OK_Sub6(posEnum, rlsdef, assessment, out var d16, out var d26, out var d36, out var d46, out var d56) && !conclusion) { d1 = d16; d2 = d26; d3 = d36; d4 = d46; d5 = d56; conclusion = true; }
+            if (!conclusion || xevalll) if (d_coeff_OK_Sub7(posEnum, rlsdef, assessment, out var d17, out var d27, out var d37, out var d47, out var d57) && !conclusion) { d1 = d17; d2 = d27; d3 = d37; d4 = d47; d5 = d57; conclusion = true; }
             
             return conclusion;
         }
@@ -78,7 +77,7 @@ namespace Scripting
 
         /// <summary>
         /// Same first-match chain as d_coeff_OK over seven alternatives, filling e1..e5. In
-        /// exhaustive mode e1..e5 likewise hold the values from the last alternative called.
+        /// exhaustive mode e1..e5 likewise hold the values of the first match.
         /// </summary>
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.72.cs
         public bool e_coeff_OK(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum posEnum, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType assessment, out double e1, out double e2, out double e3, out double e4, out double e5)
@@ -88,12 +87,12 @@ namespace Scripting
             bool xtracell = rts != null ? rts.ServiceLevel == RuntimeServiceLevel.x3 : false;
 
             conclusion = e_coeff_OK_Sub1(posEnum, rlsdef, assessment, out e1, out e2, out e3, out e4, out e5);
-            if (!conclusion || xevalll) conclusion = e_coeff_OK_Sub2(posEnum, rlsdef, assessment, out e1, out e2, out e3, out e4, out e5) || conclusion;
-            if (!conclusion || xevalll) conclusion = e_coeff_OK_Sub3(posEnum, rlsdef, assessment, out e1, out e2, out e3, out e4, out e5) || conclusion;
-            if (!conclusion || xevalll) conclusion = e_coeff_OK_Sub4(posEnum, rlsdef, assessment, out e1, out e2, out e3, out e4, out e5) || conclusion;
-            if (!conclusion || xevalll) conclusion = e_coeff_OK_Sub5(posEnum, rlsdef, assessment, out e1, out e2, out e3, out e4, out e5) || conclusion;
-            if (!conclusion || xevalll) conclusion = e_coeff_OK_Sub6(posEnum, rlsdef, assessment, out e1, out e2, out e3, out e4, out e5) || conclusion;
-            if (!conclusion || xevalll) conclusion = e_coeff_OK_Sub7(posEnum, rlsdef, assessment, out e1, out e2, out e3, out e4, out e5) || conclusion;
+            if (!conclusion || xevalll) if (e_coeff_OK_Sub2(posEnum, rlsdef, assessment, out var e12, out var e22, out var e32, out var e42, out var e52) && !conclusion) { e1 = e12; e2 = e22; e3 = e32; e4 = e42; e5 = e52; conclusion = true; }
+            if (!conclusion || xevalll) if (e_coeff_OK_Sub3(posEnum, rlsdef, assessment, out var e13, out var e23, out var e33, out var e43, out var e53) && !conclusion) { e1 = e13; e2 = e23; e3 = e33; e4 = e43; e5 = e53; conclusion = true; }
+            if (!conclusion || xevalll) if (e_coeff_OK_Sub4(posEnum, rlsdef, assessment, out var e14, out var e24, out var e34, out var e44, out var e54) && !conclusion) { e1 = e14; e2 = e24; e3 = e34; e4 = e44; e5 = e54; conclusion = true; }
+            if (!conclusion || xevalll) if (e_coeff_OK_Sub5(posEnum, rlsdef, assessment, out var e15, out var e25, out var e35, out var e45, out var e55) && !conclusion) { e1 = e15; e2 = e25; e3 = e35; e4 = e45; e5 = e55; conclusion = true; }
+            if (!conclusion || xevalll) if (e_coeff_OK_Sub6(posEnum, rlsdef, assessment, out var e16, out var e26, out var e36, out var e46, out var e56) && !conclusion) { e1 = e16; e2 = e26; e3 = e36; e4 = e46; e5 = e56; conclusion = true; }
+            if (!conclusion || xevalll) if (e_coeff_OK_Sub7(posEnum, rlsdef, assessment, out var e17, out var e27, out var e37, out var e47, out var e57) && !conclusion) { e1 = e17; e2 = e27; e3 = e37; e4 = e47; e5 = e57; conclusion = true; }
             
             return conclusion;
         }
@@ -101,7 +100,8 @@ namespace Scripting
 
         /// <summary>
         /// Resolves Lref by trying six alternatives in order. It stops at the first true one unless
-        /// exhaustive evaluation is on, in which case Lref holds the last alternative's value.
+        /// exhaustive evaluation is on, in which case every alternative runs, but Lref still holds
+        /// the first true one's value.
         /// </summary>
         public bool Lref_OK(GALDALOR.Nauticus.Hull.Model.Ship shipHM, RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO rlsdef, RuleInterfaces.MELVENIX_RV5.HSRCommonType HSRCommon, RuleInterfaces.MELVENIX_RV5.HSRDesignLoadsType HSRDesignLoads, out double Lref)
         {
@@ -110,11 +110,11 @@ namespace Scripting
             bool xtracell = rts != null ? rts.ServiceLevel == RuntimeServiceLevel.x3 : false;
 
             conclusion = Lref_OK_Sub1(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out Lref);
-            if (!conclusion || xevalll) conclusion = Lref_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out Lref) || conclusion;
-            if (!conclusion || xevalll) conclusion = Lref_OK_Sub3(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out Lref) || conclusion;
-            if (!conclusion || xevalll) conclusion = Lref_OK_Sub4(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out Lref) || conclusion;
-            if (!conclusion || xevalll) conclusion = Lref_OK_Sub5(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out Lref) || conclusion;
-            if (!conclusion || xevalll) conclusion = Lref_OK_Sub6(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out Lref) || conclusion;
+            if (!conclusion || xevalll) if (Lref_OK_Sub2(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out var Lref2) && !conclusion) { Lref = Lref2; conclusion = true; }
+            if (!conclusion || xevalll) if (Lref_OK_Sub3(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out var Lref3) && !conclusion) { Lref = Lref3; conclusion = true; }
+            if (!conclusion || xevalll) if (Lref_OK_Sub4(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out var Lref4) && !conclusion) { Lref = Lref4; conclusion = true; }
+            if (!conclusion || xevalll) if (Lref_OK_Sub5(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out var Lref5) && !conclusion) { Lref = Lref5; conclusion = true; }
+            if (!conclusion || xevalll) if (Lref_OK_Sub6(shipHM, rlsdef, HSRCommon, HSRDesignLoads, out var Lref6) && !conclusion) { Lref = Lref6; conclusion = true; }
             
             return conclusion;
         }
@@ -130,8 +130,8 @@ namespace Scripting
             bool xtracell = rts != null ? rts.ServiceLevel == RuntimeServiceLevel.x3 : false;
 
             conclusion = f_coeff_OK_Sub1(posEnum, rlsdef, assessment, out F);
-            if (!conclusion || xevalll) conclusion = f_coeff_OK_Sub2(posEnum, rlsdef, assessment, out F) || conclusion;
-            if (!conclusion || xevalll) conclusion = f_coeff_OK_Sub3(posEnum, rlsdef, assessment, out F) || conclusion;
+            if (!conclusion || xevalll) if (f_coeff_OK_Sub2(posEnum, rlsdef, assessment, out var F2) && !conclusion) { F = F2; conclusion = true; }
+            if (!conclusion || xevalll) if (f_coeff_OK_Sub3(posEnum, rlsdef, assessment, out var F3) && !conclusion) { F = F3; conclusion = true; }
             
             return conclusion;
         }
@@ -143,8 +143,8 @@ namespace Scripting
             bool xtracell = rts != null ? rts.ServiceLevel == RuntimeServiceLevel.x3 : false;
 
             conclusion = g_coeff_OK_Sub1(posEnum, rlsdef, assessment, out G);
-            if (!conclusion || xevalll) conclusion = g_coeff_OK_Sub2(posEnum, rlsdef, assessment, out G) || conclusion;
-            if (!conclusion || xevalll) conclusion = g_coeff_OK_Sub3(posEnum, rlsdef, assessment, out G) || conclusion;
+            if (!conclusion || xevalll) if (g_coeff_OK_Sub2(posEnum, rlsdef, assessment, out var G2) && !conclusion) { G = G2; conclusion = true; }
+            if (!conclusion || xevalll) if (g_coeff_OK_Sub3(posEnum, rlsdef, assessment, out var G3) && !conclusion) { G = G3; conclusion = true; }
             					
             return conclusion;
         }
@@ -156,8 +156,8 @@ namespace Scripting
             bool xtracell = rts != null ? rts.ServiceLevel == RuntimeServiceLevel.x3 : false;
 
             conclusion = h_coeff_OK_Sub1(posEnum, rlsdef, assessment, out H);
-            if (!conclusion || xevalll) conclusion = h_coeff_OK_Sub2(posEnum, rlsdef, assessment, out H) || conclusion;
-            if (!conclusion || xevalll) conclusion = h_coeff_OK_Sub3(posEnum, rlsdef, assessment, out H) || conclusion;
+            if (!conclusion || xevalll) if (h_coeff_OK_Sub2(posEnum, rlsdef, assessment, out var H2) && !conclusion) { H = H2; conclusion = true; }
+            if (!conclusion || xevalll) if (h_coeff_OK_Sub3(posEnum, rlsdef, assessment, out var H3) && !conclusion) { H = H3; conclusion = true; }
             
             return conclusion;
         }

@@ -74,15 +74,15 @@ namespace Scripting
 
         /// <summary>The stillwater bending moment M_sw, the factor beta_j and M_sw_beta_j: the first of the three
         /// cases (heavy ballast and not a ballast hold, heavy ballast and a ballast hold, not heavy ballast) that
-        /// holds; under exhaustive evaluation every case runs and the last one run gives the values.</summary>
+        /// holds; under exhaustive evaluation every case runs, and the first that holds still gives the values.</summary>
         private bool StillwaterBendingMomentIncludingBeta_j(Ship theShip, double XPositionInmmForCompartment, double XPositionInmmForBending, LoadingTypeEnum loadCondType, int tankerOrBulkCarrier, double M_sw_sag, double M_sw_hog, bool IsHeavyBallastHoldAtCrossSection, out double M_sw, out double beta_j, out double M_sw_beta_j)
         {
             bool isExhaustiveEvaluation = rts != null && rts.ExhaustiveEvaluation;
             bool result = StillwaterBendingMomentIncludingBeta_j_Sub1(theShip, XPositionInmmForCompartment, XPositionInmmForBending, loadCondType, tankerOrBulkCarrier, M_sw_sag, M_sw_hog, IsHeavyBallastHoldAtCrossSection, out M_sw, out beta_j, out M_sw_beta_j);
             if (!result || isExhaustiveEvaluation)
-                result = StillwaterBendingMomentIncludingBeta_j_Sub2(theShip, XPositionInmmForCompartment, XPositionInmmForBending, loadCondType, tankerOrBulkCarrier, M_sw_sag, M_sw_hog, IsHeavyBallastHoldAtCrossSection, out M_sw, out beta_j, out M_sw_beta_j) || result;
+                if (StillwaterBendingMomentIncludingBeta_j_Sub2(theShip, XPositionInmmForCompartment, XPositionInmmForBending, loadCondType, tankerOrBulkCarrier, M_sw_sag, M_sw_hog, IsHeavyBallastHoldAtCrossSection, out var M_sw2, out var beta_j2, out var M_sw_beta_j2) && !result) { M_sw = M_sw2; beta_j = beta_j2; M_sw_beta_j = M_sw_beta_j2; result = true; }
             if (!result || isExhaustiveEvaluation)
-                result = StillwaterBendingMomentIncludingBeta_j_Sub3(theShip, XPositionInmmForCompartment, XPositionInmmForBending, loadCondType, tankerOrBulkCarrier, M_sw_sag, M_sw_hog, IsHeavyBallastHoldAtCrossSection, out M_sw, out beta_j, out M_sw_beta_j) || result;
+                if (StillwaterBendingMomentIncludingBeta_j_Sub3(theShip, XPositionInmmForCompartment, XPositionInmmForBending, loadCondType, tankerOrBulkCarrier, M_sw_sag, M_sw_hog, IsHeavyBallastHoldAtCrossSection, out var M_sw3, out var beta_j3, out var M_sw_beta_j3) && !result) { M_sw = M_sw3; beta_j = beta_j3; M_sw_beta_j = M_sw_beta_j3; result = true; }
             return result;
         }
 
@@ -144,7 +144,7 @@ namespace Scripting
             bool isExhaustiveEvaluation = rts != null && rts.ExhaustiveEvaluation;
             bool result = GetFlangeDimensions_Sub1(stiffener, fatStiffener, corrosionFraction, t_w_net, out b_f, out t_f_net, out b_g);
             if (!result || isExhaustiveEvaluation)
-                result = GetFlangeDimensions_Sub2(stiffener, fatStiffener, corrosionFraction, t_w_net, out b_f, out t_f_net, out b_g) || result;
+                if (GetFlangeDimensions_Sub2(stiffener, fatStiffener, corrosionFraction, t_w_net, out var b_f2, out var t_f_net2, out var b_g2) && !result) { b_f = b_f2; t_f_net = t_f_net2; b_g = b_g2; result = true; }
             return result;
         }
 

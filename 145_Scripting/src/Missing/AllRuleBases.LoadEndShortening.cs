@@ -1020,20 +1020,20 @@ namespace Scripting
             /* LOGGING */
             bool _isVerboseLogging = (rts != null) ? (rts.ServiceLevel == RuntimeServiceLevel.Verbose) : false;
             // The sub-rules are tried in order, and the first one that succeeds wins. With
-            // exhaustive evaluation all of them run, and sigma ends up holding the value from the
-            // last sub-rule called.
+            // exhaustive evaluation all of them run, but sigma keeps the value from the first one
+            // that succeeds.
             _predicateResult_ = LoadEndShorteningCurves_Sub1(E, nu, element, out sigma);
             if (!_predicateResult_ || _contExhaustiveEval)
             {
-                _predicateResult_ = LoadEndShorteningCurves_Sub2(E, nu, element, out sigma) || _predicateResult_;
+                if (LoadEndShorteningCurves_Sub2(E, nu, element, out var sigma2) && !_predicateResult_) { sigma = sigma2; _predicateResult_ = true; }
             }
             if (!_predicateResult_ || _contExhaustiveEval)
             {
-                _predicateResult_ = LoadEndShorteningCurves_Sub3(E, nu, element, out sigma) || _predicateResult_;
+                if (LoadEndShorteningCurves_Sub3(E, nu, element, out var sigma3) && !_predicateResult_) { sigma = sigma3; _predicateResult_ = true; }
             }
             if (!_predicateResult_ || _contExhaustiveEval)
             {
-                _predicateResult_ = LoadEndShorteningCurves_Sub4(E, nu, element, out sigma) || _predicateResult_;
+                if (LoadEndShorteningCurves_Sub4(E, nu, element, out var sigma4) && !_predicateResult_) { sigma = sigma4; _predicateResult_ = true; }
             }
             return _predicateResult_;
         }
@@ -1327,11 +1327,11 @@ namespace Scripting
             /* LOGGING */
             bool _isVerboseLogging = (rts != null) ? (rts.ServiceLevel == RuntimeServiceLevel.Verbose) : false;
             // Sub1 is tried first and Sub2 runs only if Sub1 fails, unless exhaustive evaluation
-            // is set, in which case both run and the out value from Sub2 is kept.
+            // is set, in which case both run and the out value from Sub1 is kept when Sub1 succeeded.
             _predicateResult_ = WebLocalBuckling_Sub1(E, element, out sigma);
             if (!_predicateResult_ || _contExhaustiveEval)
             {
-                _predicateResult_ = WebLocalBuckling_Sub2(E, element, out sigma) || _predicateResult_;
+                if (WebLocalBuckling_Sub2(E, element, out var sigma2) && !_predicateResult_) { sigma = sigma2; _predicateResult_ = true; }
             }
             return _predicateResult_;
         }
