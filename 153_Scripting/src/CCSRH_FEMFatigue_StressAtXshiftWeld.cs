@@ -52,10 +52,10 @@ namespace Scripting
         public static bool Mean_of_el1_and_el2(ref ListFEMElementData theEls, ref double sig_HS_X_left, ref double sig_HS_Y_left, ref double tau_HS_XY_left, ref double sig_HS_X_right, ref double sig_HS_Y_right, ref double tau_HS_XY_right //Optional input(s)
                                                , GALDALOR.ShipRules.Common.IRuleService Service = null)//End optional
         {
-            FEMElementData el1 = theEls[0];
-            FEMElementData el2 = theEls[1];
+            FEMElementData el1 = theEls[1];
+            FEMElementData el2 = theEls[2];
 
-            // The hot-spot stress is 1.12 times the mean of elements 0 and 1; for example sigX 100
+            // The hot-spot stress is 1.12 times the mean of elements 1 and 2; for example sigX 100
             // and 120 give 1.12 * 110 = 123.2. Both sides get the same value.
             sig_HS_X_left = 1.12 * (el1.sigX + el2.sigX) / 2.0;
             sig_HS_Y_left = 1.12 * (el1.sigY + el2.sigY) / 2.0;
