@@ -45,12 +45,16 @@ namespace RulebaseGenericControlTests
 
         public void GenericControlTest_internal(string viewName = null)
         {
-            // Test and post run only when setup succeeded; a failed setup is only written to the
-            // console, so the caller sees no assertion at all.
+            // Test and post run only when setup succeeded; a failed setup is written to the
+            // console and fails the test.
             if (GenericControlTest_internal_pre())
             {
                 GenericControlTest_internal_test(viewName);
                 GenericControlTest_internal_post();
+            }
+            else
+            {
+                Assert.Fail("Test setup failed (" + ResultFileName + ").");
             }
         }
 
