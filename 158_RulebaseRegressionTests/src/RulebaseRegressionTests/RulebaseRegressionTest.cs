@@ -291,7 +291,17 @@ namespace RulebaseRegressionTests
                 }
             }
 
-            Environment.GetEnvironmentVariable("KeepRuleRegressionTestsActualFiles");
+            var keepFiles = Environment.GetEnvironmentVariable("KeepRuleRegressionTestsActualFiles");
+            if (string.IsNullOrWhiteSpace(keepFiles) || keepFiles.ToLower() == "false")
+            {
+                foreach (var folder in FoldersToDeleteWhenDone)
+                {
+                    if (Directory.Exists(folder))
+                    {
+                        Directory.Delete(folder, true);
+                    }
+                }
+            }
 
             FoldersToDeleteWhenDone.Clear();
         }
