@@ -33,7 +33,8 @@ public static class TransverseBulkheadAnalysesFactory
                     IsSelected = true,
                     Properties = new AnalysisProperties(type)
                     {
-                        Properties = [.. calc.ExecutionParameters.Select(c =>
+                        Properties = [.. analyses.TransverseBulkheadAnalysis?.Properties?.Properties ?? Enumerable.Empty<AnalysisProperty>(),
+                            .. calc.ExecutionParameters.Select(c =>
                             new AnalysisProperty { Key = c.Key, Value = c.Value }
                         )]
                     },
