@@ -167,10 +167,10 @@ namespace RulebaseRegressionTests
         private StructuralPartModel InitializePart(StructuralPartModel part)
         {
             // Parts are recorded by ScriptableName once initialized, so a second request returns
-            // the part unchanged and neither reloads it nor creates its compartments again.
+            // the loaded copy and neither reloads it nor creates its compartments again.
             if (_initializedStructuralPartNames.Contains(part.ScriptableName))
             {
-                return part;
+                return _workspace.Children.OfType<CrossSectionPart>().Last(c => c.ScriptableName == part.ScriptableName);
             }
 
             // May only handle XSection at the moment
@@ -194,7 +194,7 @@ namespace RulebaseRegressionTests
         {
             if (_initializedStructuralPartNames.Contains(part.ScriptableName))
             {
-                return part;
+                return _workspace.Children.OfType<TransverseBulkheadPart>().Last(c => c.ScriptableName == part.ScriptableName);
             }
 
             TransverseBulkheadPart crossSectionPart = part as TransverseBulkheadPart;
