@@ -24,6 +24,7 @@ namespace MELVENIX.One.Workflow.CommandModel.ExecutableCommands
             ExecutableCommands = commands;
         }
 
+        [DataMember]
         public bool FetchInput { get; set; }
         [DataMember]        
         public object? Input { get; set; }
