@@ -65,11 +65,11 @@ public class CommandTests
     }
 
     [Test]
-    public void RunCommandWithATimeoutWaitsAtMostThatLongAndReturnsNoOutput()
+    public void RunCommandWithATimeoutStopsTheProcessAndReturnsItsOutput()
     {
         var output = Run(new RunCommand { Command = "sh", Arguments = "-c \"echo early; sleep 3\"", TimeoutSeconds = 1 });
 
-        Assert.That(output, Is.Null);
+        Assert.That(output?.ToString()?.Trim(), Is.EqualTo("early"));
     }
 
     [Test]

@@ -103,11 +103,18 @@ public class RunCommand : WorkerCommand
             // Start the process
             process.Start();
 
+            // Drain the redirected streams while the process runs
+            var outputTask = command.UseShellExecute ? null : process.StandardOutput.ReadToEndAsync();
+            var errorTask = command.UseShellExecute ? null : process.StandardError.ReadToEndAsync();
+
             if (command.TimeoutSeconds > 0)
             {
-                // Wait for the process to finish
-                process.WaitForExit(command.TimeoutSeconds*1000);
-                return;
+                // Wait for the process to finish, stopping it if it runs past the timeout
+                if (!process.WaitForExit(command.TimeoutSeconds*1000))
+                {
+                    process.Kill(true);
+                    process.WaitForExit();
+                }
             }
             else
             {
@@ -121,7 +128,8 @@ public class RunCommand : WorkerCommand
             }
 
             // Read the output
-            var output = process.StandardOutput.ReadToEnd();
+            var output = outputTask!.Result;
+            errorTask!.Wait();
             if (output.Length > 0)
             {
                 // Store the output in the command
