@@ -98,8 +98,8 @@ public class ExecutableTask : ExecutableTaskBase<ExecutableTaskInputs>
     {
         var fileSpecification = executableTaskInputs.ExecutableFileSpecification;
         return Path.Combine(fileSpecification.SharedFolder
-                    ? Path.Combine(TaskContextBase.SharedFolderDirectory(), fileSpecification.Directory)
-                    : Path.Combine(TaskContextBase.GetTaskWorkingDirectory(), fileSpecification.Directory),
+                    ? Path.Combine(TaskContextBase.SharedFolderDirectory(), fileSpecification.Directory ?? string.Empty)
+                    : Path.Combine(TaskContextBase.GetTaskWorkingDirectory(), fileSpecification.Directory ?? string.Empty),
                 fileSpecification.Filename)
             .Replace('\\', Path.DirectorySeparatorChar);
     }
