@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Runtime.InteropServices;
+using System.Text.RegularExpressions;
 using MELVENIX.One.Workflow.CommandModel.Helpers;
 using OBBEBEX.One.TaskExecution.ExecutionModel;
 
@@ -123,7 +124,7 @@ public class PythonTask : ExecutableTaskBase<PythonTaskInputs>
         {
             var inlineScript = taskInputs.InlineScript;
             var isInlineScript = !string.IsNullOrWhiteSpace(inlineScript);
-            var executionArguments = isInlineScript ? $"-c \"{inlineScript}\"" : string.Empty;
+            var executionArguments = isInlineScript ? $"-c {QuoteArgument(inlineScript!)}" : string.Empty;
 
             if (!isInlineScript)
             {
@@ -189,14 +190,21 @@ public class PythonTask : ExecutableTaskBase<PythonTaskInputs>
         }
 
         return (scriptFileSpecification.SharedFolder
-                ? Path.Combine(TaskContextBase.SharedFolderDirectory(), scriptFileSpecification.Directory)
-                : Path.Combine(TaskContextBase.GetTaskWorkingDirectory(), scriptFileSpecification.Directory))
+                ? Path.Combine(TaskContextBase.SharedFolderDirectory(), scriptFileSpecification.Directory ?? string.Empty)
+                : Path.Combine(TaskContextBase.GetTaskWorkingDirectory(), scriptFileSpecification.Directory ?? string.Empty))
             .Replace('\\', Path.DirectorySeparatorChar);
     }
 
     private static string? RequirementsFileAbsolutePath(PythonTaskInputs taskInputs)
     {
         return ScriptFileAbsolutePath(taskInputs);
+    }
+
+    private static string QuoteArgument(string value)
+    {
+        var escaped = Regex.Replace(value, @"(\\*)""", @"$1$1\""");
+        escaped = Regex.Replace(escaped, @"(\\+)$", "$1$1");
+        return $"\"{escaped}\"";
     }
 
     private static void LogMessage(string? message)
