@@ -20,7 +20,7 @@ public class ScriptTask : ExecutableTaskBase<ScriptContext>
         else if (!string.IsNullOrEmpty(context.ScriptUploadedPath) && !string.IsNullOrEmpty(context.ScriptFilename)
                                                                    && !string.IsNullOrEmpty(context.DockerImageTagName))
         {
-            RunScriptInDocker(context.ScriptUploadedPath, context.ScriptFilename,
+            context.Result = RunScriptInDocker(context.ScriptUploadedPath, context.ScriptFilename,
                 context.DockerImageTagName, context.PrepareNewDockerImage);
         }
     }
@@ -61,7 +61,9 @@ RUN python -m pip install --index-url https://firstname.lastname@company.example
         psi.UseShellExecute = false;
         psi.RedirectStandardOutput = true;
         psi.RedirectStandardError = true;
-        using var errorReader = Process.Start(psi)?.StandardError;
+        using var buildProcess = Process.Start(psi);
+        buildProcess?.BeginOutputReadLine();
+        using var errorReader = buildProcess?.StandardError;
         Console.WriteLine(errorReader?.ReadToEnd());
     }
 
@@ -70,16 +72,17 @@ RUN python -m pip install --index-url https://firstname.lastname@company.example
         var dockerRun = Process.Start(new ProcessStartInfo
         {
             FileName = "docker",
-            ArgumentList = { "run", "-it", "-v", $"{volumeToMount}:/usr/src/app", "--rm", "--name", "test", imageTag, "python", scriptFilename },
+            ArgumentList = { "run", "-i", "-v", $"{volumeToMount}:/usr/src/app", "--rm", "--name", "test", imageTag, "python", scriptFilename },
             UseShellExecute = false,
             RedirectStandardOutput = true,
             RedirectStandardError = true
         });
 
+        var outputTask = dockerRun?.StandardOutput.ReadToEndAsync();
         using var errorReader = dockerRun?.StandardError;
         var result = errorReader?.ReadToEnd();
         using var outputReader = dockerRun?.StandardOutput;
-        result += outputReader?.ReadToEnd();
+        result += outputTask?.Result;
         Console.Write(result);
         return result;
     }
@@ -99,7 +102,9 @@ RUN python -m pip install --index-url https://firstname.lastname@company.example
         psi.UseShellExecute = false;
         psi.RedirectStandardOutput = true;
         psi.RedirectStandardError = true;
-        using var errorReader = Process.Start(psi)?.StandardError;
+        using var scriptProcess = Process.Start(psi);
+        scriptProcess?.BeginOutputReadLine();
+        using var errorReader = scriptProcess?.StandardError;
         var result = errorReader?.ReadToEnd();
         Console.Write(result);
         return result;
