@@ -300,19 +300,25 @@ HSR_Ch4_Sc2_MotionsAndAccelerations_IsHeavyBallastCondition_OK_Executed = true;
                     RuntimeServiceLevel.Explanation; 
 
             // Sub1 is tried first and Sub2 only when Sub1 fails, unless evaluation is exhaustive.
-            // In that case Sub2 also runs, overwrites Tr, and the result is true if either
-            // succeeded.
+            // In that case Sub2 also runs, Tr keeps the value from Sub1 when Sub1 succeeded, and
+            // the result is true if either succeeded.
             _executionDecision = Tr_OK_Sub1(shipHM, HSRCommon, rlsdef, 
 
                 HSRDesignLoads, out Tr);
 
-            // Under exhaustive evaluation the value from Sub2 wins even when Sub1 succeeded, so
+            // Under exhaustive evaluation the value from Sub1 is kept when Sub1 succeeded, so
             // the order of these two calls decides which Tr is returned.
             if (!_executionDecision || IsExhaustiveEvaluation)
+            {
+              var _sub2Decision = Tr_OK_Sub2(shipHM, HSRCommon, 
 
-              _executionDecision = Tr_OK_Sub2(shipHM, HSRCommon, 
+                rlsdef, HSRDesignLoads, out double _sub2Tr);
 
-                rlsdef, HSRDesignLoads, out Tr) || _executionDecision;
+              if (!_executionDecision)
+                Tr = _sub2Tr;
+
+              _executionDecision = _sub2Decision || _executionDecision;
+            }
 
             return _executionDecision;
 
