@@ -175,6 +175,8 @@ namespace Scripting
 	} else {
 	thisTableruleIsTrue = false;
 	} 
+	// Every row sets a nonzero a, so a_coef shows whether any of the four chains matched.
+	thisTableruleIsTrue = a_coef != default(double);
 			} catch (Exception ex) {
 				// Exceptions are logged and not rethrown. Coefficients already assigned before the
 				// failure are kept.
@@ -312,6 +314,8 @@ namespace Scripting
 	} else {
 	thisTableruleIsTrue = false;
 	} 
+	// Every row sets a nonzero a, so a_coef shows whether any of the four chains matched.
+	thisTableruleIsTrue = a_coef != default(double);
 			} catch (Exception ex) {
 				_PreActionExceptionLog(ex);
 			}
@@ -441,6 +445,8 @@ namespace Scripting
 	} else {
 	thisTableruleIsTrue = false;
 	} 
+	// Every row sets a nonzero a, so a_coef shows whether any of the four chains matched.
+	thisTableruleIsTrue = a_coef != default(double);
 			} catch (Exception ex) {
 				_PreActionExceptionLog(ex);
 			}
