@@ -57,7 +57,7 @@ namespace Scripting {
 					} else if (iXdL < 0.65) {
 						// Blends the midship value out and the fore value in between x/L 0.6 and
 						// 0.65. At 0.6 the result is iQwvMid; at 0.65 it is iQwvForeSag.
-						oQwvSag = iQwvForeSag*(10.0*iXdL-5.5)+iQwvMid*(6.5-10.0*iXdL);
+						oQwvSag = iQwvForeSag*(20.0*iXdL-12.0)+iQwvMid*(13.0-20.0*iXdL);
 					} else if (iXdL < 0.75) {
 						oQwvSag = iQwvForeSag;
 					} else {
