@@ -662,7 +662,7 @@ namespace Scripting {
 								P_bf_s = rho*9.81*(z_F - z);
 							}
 							else
-								if(((z_C > z) && (z > h_DB))) {
+								if(((z_C > z) && (z >= h_DB))) {
 									P_bf_s = rho*9.81*(z_F - z)+(rho_C-rho*(1-perm))*9.81*(z_C-z)*K_C_f;
 								}
 								else
