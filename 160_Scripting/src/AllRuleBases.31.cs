@@ -1113,9 +1113,12 @@ double AoR = 0.0;
       if( (!loc_hC_CL_pfch_OK_Sub1) || rts_ExhaustiveEvaluationXOR)
       {
       // Runs only when the first branch failed or exhaustive evaluation is on. In exhaustive mode
-      // it runs even after the first branch succeeded, and it writes the same out parameters, so
-      // B2 and hC_CL then hold whatever the second branch left, not the first branch's values.
-      loc_hC_CL_pfch_OK_Sub2 = hC_CL_pfch_OK_Sub2(shipHM, HSRCommon, compData, compLoad, csDimensions, rlsdef, HSRDesignLoads, out B2, out hC_CL); // Evaluate OR branch (2 of 2): hC_CL_pfch_OK_Sub2
+      // it runs even after the first branch succeeded; its out values are then discarded, so
+      // B2 and hC_CL keep the first branch's values.
+      double loc_B2_Sub2 = 0.0;
+      double loc_hC_CL_Sub2 = 0.0;
+      loc_hC_CL_pfch_OK_Sub2 = hC_CL_pfch_OK_Sub2(shipHM, HSRCommon, compData, compLoad, csDimensions, rlsdef, HSRDesignLoads, out loc_B2_Sub2, out loc_hC_CL_Sub2); // Evaluate OR branch (2 of 2): hC_CL_pfch_OK_Sub2
+      if( !loc_hC_CL_pfch_OK_Sub1 ) { B2 = loc_B2_Sub2; hC_CL = loc_hC_CL_Sub2; }
 
       }
 
