@@ -240,6 +240,7 @@ namespace Scripting
 					flag2 = false;
 					break;
 				}
+				flag2 = a_coef > 0.0;
 			}
 			catch (Exception ex)
 			{
