@@ -462,7 +462,7 @@ namespace Scripting
 				HSR_Ch4_Sc5_ExternalPressure_POST_OKOSTFatigue_Executed = true;
 				action_result = (assessment == RuleInterfaces.MELVENIX_RV5.AssessmentType.Fatigue)  
 && IsLoadCaseOST_OK(rlsdef)
-&& fp_OK(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, RuleInterfaces.MELVENIX_RV5.fpEnum.BSP, out fp)
+&& fp_OK(shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment, RuleInterfaces.MELVENIX_RV5.fpEnum.OST, out fp)
 && ka_OK(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out ka)
 && kp_OK(shipHM, x_dist, yl, rlsdef, HSRDesignLoads, assessment, out kp)
 && fyz_OK(shipHM, x_dist, yl, zl, rlsdef, HSRDesignLoads, assessment, out fyz)
