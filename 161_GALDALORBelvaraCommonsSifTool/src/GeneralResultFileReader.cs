@@ -64,7 +64,7 @@ namespace GALDALOR.Belvara.Commons.SifTool
 
         /// <summary>
         /// The finaliser changes the process working directory on the finaliser thread at an
-        /// unpredictable time. It runs even after Dispose, because SuppressFinalize is not called.
+        /// unpredictable time. It does not run after Dispose, because Dispose calls SuppressFinalize.
         /// </summary>
         ~GeneralResultFileReader()
         {
@@ -80,6 +80,7 @@ namespace GALDALOR.Belvara.Commons.SifTool
         {
             Directory.SetCurrentDirectory( _mOriginalCurrentDirectory );
             _basicSifTool?.Close();
+            System.GC.SuppressFinalize( this );
         }
 
         #endregion
