@@ -333,7 +333,7 @@ namespace GALDALOR.Belvara.Commons.SifTool
             int errorValue = UnsafeNativeMethods.GetSetNames(ref numberOfSets, setIdArray, concatanatedNameStrings, stringLength);
 
             //Splitting string with semicolon
-            setNameArray = concatanatedNameStrings.ToString(0, numberOfSets * stringLength - 1).Split(';');
+            setNameArray = concatanatedNameStrings.ToString(0, Math.Max(0, numberOfSets * stringLength - 1)).Split(';');
 
             //Remove not wanted tail in string
             for(int i =0; i < setNameArray.Length; i++)
@@ -494,11 +494,11 @@ namespace GALDALOR.Belvara.Commons.SifTool
 
             else if (CFUNC.ToUpper() == "GET")
             {
-                // GET reads into a 72-byte buffer but passes CVALUE.Length as the value length;
+                // GET reads into a 72-byte buffer and passes that buffer's length as the value length;
                 // the result is assigned only to the local parameter.
                 byte[] cvalue = new byte[72];
 
-              UnsafeNativeMethods.VTPRMS(new StringBuilder(CFUNC), new StringBuilder(CKEY), cvalue, CFUNC.Length, CKEY.Length, CVALUE.Length);               
+              UnsafeNativeMethods.VTPRMS(new StringBuilder(CFUNC), new StringBuilder(CKEY), cvalue, CFUNC.Length, CKEY.Length, cvalue.Length);               
               CVALUE = CreateStatusOutput(cvalue);
             }
         }
