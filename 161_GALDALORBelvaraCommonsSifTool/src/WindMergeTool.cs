@@ -102,15 +102,15 @@ namespace GALDALOR.Belvara.Commons.SifTool
             {
                 // The main writer stays open after Prepare because the merged load cards and the
                 // end card are appended to it later.
-                this.sifWriter = new SifWriter(File.OpenWrite(this.outputFemFile.FullName));
+                this.sifWriter = new SifWriter(File.Create(this.outputFemFile.FullName));
 
                 // Side files sit next to the output file, named after it with the card name as
                 // suffix, so they exist only after Prepare has run.
                 this.beload1File = new FileInfo(this.outputFemFile.FullName + ".BELOAD1");
-                var fileBelad1Sif = new SifWriter(File.OpenWrite(this.beload1File.FullName));
+                var fileBelad1Sif = new SifWriter(File.Create(this.beload1File.FullName));
 
                 this.bnloadFile = new FileInfo(this.outputFemFile.FullName + ".BNLOAD");
-                var fileBnloadSif = new SifWriter(File.OpenWrite(this.bnloadFile.FullName));
+                var fileBnloadSif = new SifWriter(File.Create(this.bnloadFile.FullName));
 
                 SifCard sfc = inputFileReader.ReadCard();
 
