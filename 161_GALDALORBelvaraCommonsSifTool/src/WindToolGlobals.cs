@@ -21,7 +21,7 @@ namespace GALDALOR.Belvara.Commons.SifTool
         /// </summary>
         public const int _output = 6;
         /// <summary>
-        /// FEM file unit number passed to SIFTOL in InitializeSiftool().
+        /// Default FEM file unit number. InitializeSiftool() passes FEMFileUnit to SIFTOL instead.
         /// </summary>
         public const int _FEMFileUnitNumber = 10;
         /// <summary>
@@ -73,6 +73,7 @@ namespace GALDALOR.Belvara.Commons.SifTool
                 int[] IUMD;
                 // With _ncd = 10, this gives IUCD = {10, 11}, IUMD = {12} and FEMFileUnit = 13.
                 CreateInitConstants(out IUCD, out NMD, out IUMD);
+                unitFEM = FEMFileUnit;
 
                 int _OK = 0;
                 SIFTool.SIFTOL(ref output, ref input, ref unitFEM, IUCD, ref NMD, IUMD, ref _OK);
