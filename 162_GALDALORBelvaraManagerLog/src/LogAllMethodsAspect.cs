@@ -169,7 +169,8 @@ namespace GALDALOR.Belvara.Manager.Log
             _log = GetLogger();
             // The pop comes before the return line, so the return is logged in the caller's
             // context.
-            _log.PopContext();
+            if (!(_methodName.StartsWith("get_") && _isGetSet))
+                _log.PopContext();
 
             // Return values are logged only for methods of nested types, because _isGetSet is true
             // for every top-level type.
