@@ -53,4 +53,19 @@ public class Rv5PrescriptiveReportTests
         Assert.That(ReportDocs.Rows(docx, "GrTabPlateData").Single()["PlateId"], Is.EqualTo("BP1"));
         Assert.That(((RuleErrorList)context["ErrorList"]).IsNoErrors(), Is.True);
     }
+
+    // A main frame with no rule bending requirement (Exc 0) whose ice-class bending check fails at 90 %.
+    [Test]
+    public void MainFrameIceResults_WithoutARuleBendingRequirement_ReportTheFailingIceCheck()
+    {
+        var frame = new MTransverseStiffener { Properties = new MStiffenerProperties { h = 400, tf = 20 } };
+        var actual = new BriraTor.Interfaces.StiffACTual();
+        var local = new BriraTor.Interfaces.StiffLOCal { isOK = "Yes" };
+        var ice = new RuleInterfaces.MELVENIX_RV5.IceClassFrameResult { Z_act = 900, Z_req = 1000 };
+        double exceedance = 0, webHeight = 0, areaNet = 0;
+
+        SelveRia_SaveMainFrameResults.Set_ice_resultsce9ad5bf_ad80_4e66_b482_5e16c4789810(ref frame, ref actual, ref local, ref ice, ref exceedance, ref webHeight, ref areaNet);
+
+        Assert.That((local.Exc, local.Z_net, local.isOK, local.Z_net_ok), Is.EqualTo((90.0, 1000.0, "No!", "*")));
+    }
 }

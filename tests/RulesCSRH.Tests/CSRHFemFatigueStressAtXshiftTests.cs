@@ -31,4 +31,25 @@ public class CSRHFemFatigueStressAtXshiftTests
         Assert.That(xl, Is.EqualTo(0));
         Assert.That(warning, Is.Empty);
     }
+
+    // Four elements, two each side of the weld, before version 201401: both sides take the mean of the two elements
+    // next to the weld (1 and 2), scaled by 1.12.
+    [Test]
+    public void StressAtXshiftWeld_FourElementsBefore201401TakeTheMeanNextToTheWeld()
+    {
+        var hs = new FEMHotSpot { HSlocNo = FEMFatigueHotSpotType.TYPE_A, x_shift = 15, ProgVersion = 201301 };
+        var els = new ListFEMElementData();
+        foreach (double s in new double[] { 100, 60, 40, 0 })
+        {
+            els.Add(new FEMElementData { sigY = s });
+        }
+        double xl = 0, yl = 0, tl = 0, xr = 0, yr = 0, tr = 0, w1 = 10, w2 = 10;
+        var errors = new RuleErrorList();
+        string warning = "";
+
+        CCSRH_FEMFatigue_StressAtXshiftWeld.RunLinkCompiled(ref hs, ref els, ref xl, ref yl, ref tl, ref xr, ref yr, ref tr, ref w1, ref w2, ref errors, ref warning);
+
+        Assert.That(yl, Is.EqualTo(1.12 * 50).Within(1e-9));
+        Assert.That(yr, Is.EqualTo(1.12 * 50).Within(1e-9));
+    }
 }
