@@ -45,19 +45,24 @@ namespace CTasks_RUNAV_WordPrescriptiveReport
                         {
                             theComp2 = Compartments[xi];
                             xFrameNo = 0;
+                            bool xInside = false;
             
                             while (xFrameNo < theFrames.Count)
                             {
                                 xX = theShip.FrameTable.GetPosOfFrameNo(theFrames[xFrameNo]);
             
-                                // A compartment is marked once for each frame that falls outside
-                                // it, so it may be added to the list several times.
-                                if (xX < theComp2.MinX || xX > theComp2.MaxX)
+                                // A compartment is kept when any chosen frame falls inside it.
+                                if (xX >= theComp2.MinX && xX <= theComp2.MaxX)
                                 {
-                                    xCompartments.Add(theComp2);
+                                    xInside = true;
                                 }
             
                                 xFrameNo = xFrameNo + 1;
+                            }
+            
+                            if (!xInside)
+                            {
+                                xCompartments.Add(theComp2);
                             }
             
                             xi = xi + 1;

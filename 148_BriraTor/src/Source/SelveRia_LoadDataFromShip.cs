@@ -55,27 +55,31 @@ namespace BriraTor.Source
                 {
                     GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData xC = Compartments[xi];
                     xFrameNo = 0;
+                    bool xInside = false;
                     while(xFrameNo < theFrames.Count)
                         {
                             xX = theShip.FrameTable.GetPosOfFrameNo(theFrames[xFrameNo]);
                             
-                            // A compartment is collected once for every chosen frame that lies
-                            // outside its MinX to MaxX range, including the ends. With several
-                            // frames, one compartment can be added more than once.
-                            if(xX < xC.MinX || xX > xC.MaxX)
+                            // A compartment is kept when any chosen frame lies within its
+                            // MinX to MaxX range, including the ends.
+                            if(xX >= xC.MinX && xX <= xC.MaxX)
                             {
-                                xCompartments.Add(xC);
+                                xInside = true;
                             }
                             
                             xFrameNo = xFrameNo + 1;
                         }
+                    if(!xInside)
+                    {
+                        xCompartments.Add(xC);
+                    }
                     xi = xi + 1;
                 }
             
             // remove unnecessary compartments from list
             xi = 0;
             // Removal happens in a second pass because the source list cannot be changed while it
-            // is being scanned. Repeated entries in the removal list just repeat the Remove call.
+            // is being scanned.
             while(xi < xCompartments.Count)
                 {
                     GALDALOR.Nauticus.Hull.Model.DNVRV5CompartmentData xC = xCompartments[xi];
