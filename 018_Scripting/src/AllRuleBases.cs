@@ -218,7 +218,7 @@ namespace Scripting {
       bool traced2_ = rts != null ? rts.ServiceLevel == RuntimeServiceLevel.ExecutionInfo : false;
       returnValue = AC2Shear_Sub1(IConnArea, OConnArea, out fac);
       if (!returnValue || exhaustiveEvaluation_) {
-        if (AC2Shear_Sub2(IConnArea, OConnArea, out var fac2)) { fac = fac2; returnValue = true; }
+        if (AC2Shear_Sub2(IConnArea, OConnArea, out var fac2) && !returnValue) { fac = fac2; returnValue = true; }
       }
       return returnValue;
     }
@@ -229,7 +229,7 @@ namespace Scripting {
       bool traced2_ = rts != null ? rts.ServiceLevel == RuntimeServiceLevel.ExecutionInfo : false;
       returnValue = AC1Shear_Sub1(IConnArea, OConnArea, out fac);
       if (!returnValue || exhaustiveEvaluation_) {
-        if (AC1Shear_Sub2(IConnArea, OConnArea, out var fac2)) { fac = fac2; returnValue = true; }
+        if (AC1Shear_Sub2(IConnArea, OConnArea, out var fac2) && !returnValue) { fac = fac2; returnValue = true; }
       }
       return returnValue;
     }
@@ -350,10 +350,10 @@ namespace Scripting {
       bool traced2_ = rts != null ? rts.ServiceLevel == RuntimeServiceLevel.ExecutionInfo : false;
       returnValue = AC2InwayConn_Sub1(IConnArea, OConnArea, out fac);
       if (!returnValue || exhaustiveEvaluation_) {
-        if (AC2InwayConn_Sub2(IConnArea, OConnArea, out var fac2)) { fac = fac2; returnValue = true; }
+        if (AC2InwayConn_Sub2(IConnArea, OConnArea, out var fac2) && !returnValue) { fac = fac2; returnValue = true; }
       }
       if (!returnValue || exhaustiveEvaluation_) {
-        if (AC2InwayConn_Sub3(IConnArea, OConnArea, out var fac3)) { fac = fac3; returnValue = true; }
+        if (AC2InwayConn_Sub3(IConnArea, OConnArea, out var fac3) && !returnValue) { fac = fac3; returnValue = true; }
       }
       return returnValue;
     }
@@ -364,10 +364,10 @@ namespace Scripting {
       bool traced2_ = rts != null ? rts.ServiceLevel == RuntimeServiceLevel.ExecutionInfo : false;
       returnValue = AC1InwayConn_Sub1(IConnArea, OConnArea, out fac);
       if (!returnValue || exhaustiveEvaluation_) {
-        if (AC1InwayConn_Sub2(IConnArea, OConnArea, out var fac2)) { fac = fac2; returnValue = true; }
+        if (AC1InwayConn_Sub2(IConnArea, OConnArea, out var fac2) && !returnValue) { fac = fac2; returnValue = true; }
       }
       if (!returnValue || exhaustiveEvaluation_) {
-        if (AC1InwayConn_Sub3(IConnArea, OConnArea, out var fac3)) { fac = fac3; returnValue = true; }
+        if (AC1InwayConn_Sub3(IConnArea, OConnArea, out var fac3) && !returnValue) { fac = fac3; returnValue = true; }
       }
       return returnValue;
     }
@@ -604,7 +604,7 @@ namespace Scripting {
       bool traced2_ = rts != null ? rts.ServiceLevel == RuntimeServiceLevel.ExecutionInfo : false;
       returnValue = Get_A1Side1_Sub1(IConnArea, OConnArea, out A1Side1);
       if (!returnValue || exhaustiveEvaluation_) {
-        if (Get_A1Side1_Sub2(IConnArea, OConnArea, out var A1Side12)) { A1Side1 = A1Side12; returnValue = true; }
+        if (Get_A1Side1_Sub2(IConnArea, OConnArea, out var A1Side12) && !returnValue) { A1Side1 = A1Side12; returnValue = true; }
       }
       return returnValue;
     }
@@ -615,7 +615,7 @@ namespace Scripting {
       bool traced2_ = rts != null ? rts.ServiceLevel == RuntimeServiceLevel.ExecutionInfo : false;
       returnValue = Get_A1Side2_Sub1(IConnArea, OConnArea, out A1Side2);
       if (!returnValue || exhaustiveEvaluation_) {
-        if (Get_A1Side2_Sub2(IConnArea, OConnArea, out var A1Side22)) { A1Side2 = A1Side22; returnValue = true; }
+        if (Get_A1Side2_Sub2(IConnArea, OConnArea, out var A1Side22) && !returnValue) { A1Side2 = A1Side22; returnValue = true; }
       }
       return returnValue;
     }

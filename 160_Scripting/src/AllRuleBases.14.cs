@@ -168,8 +168,8 @@ namespace Scripting
 
     /// <summary>
     /// Sub1 is tried first, and Sub2 and Sub3 run only while no earlier one succeeded, unless
-    /// exhaustive evaluation forces all three. Each later call overwrites fBeta even when the
-    /// earlier result was true, so under exhaustive evaluation the last sub-rule run wins.
+    /// exhaustive evaluation forces all three. fBeta comes from the first sub-rule that succeeds,
+    /// under exhaustive evaluation too.
     /// </summary>
 #if RV5_REPEAT // one copy: 067_Scripting/src/AllRuleBases.24.cs
     public bool fBeta_OK(Ship shipHM, RLOAD_SCENARIO rlsdef, AssessmentType assessment, out double fBeta)
@@ -179,12 +179,12 @@ namespace Scripting
       bool returnValue = fBeta_OK_Sub1(shipHM, rlsdef, assessment, out fBeta);
       if (!returnValue || defaultExceptions)
       {
-        if (fBeta_OK_Sub2(shipHM, rlsdef, assessment, out var fBeta2)) { fBeta = fBeta2; returnValue = true; }
+        if (fBeta_OK_Sub2(shipHM, rlsdef, assessment, out var fBeta2) && !returnValue) { fBeta = fBeta2; returnValue = true; }
       }
 
       if (!returnValue || defaultExceptions)
       {
-        if (fBeta_OK_Sub3(shipHM, rlsdef, assessment, out var fBeta3)) { fBeta = fBeta3; returnValue = true; }
+        if (fBeta_OK_Sub3(shipHM, rlsdef, assessment, out var fBeta3) && !returnValue) { fBeta = fBeta3; returnValue = true; }
       }
 
       return returnValue;

@@ -170,7 +170,7 @@ namespace Scripting {
   // The next branch is tried only when the earlier one did not match, or when exhaustive
   // evaluation forces every branch to run.
   if (!returnValue || verbose) {
-  if (tgap_Value_Sub2(tpgrs, out var tgap2)) { tgap = tgap2; returnValue = true; }
+  if (tgap_Value_Sub2(tpgrs, out var tgap2) && !returnValue) { tgap = tgap2; returnValue = true; }
   }
   return returnValue;
   }
@@ -432,7 +432,7 @@ namespace Scripting {
   bool enterExit = (rts != null ? rts.ServiceLevel == RuntimeServiceLevel.Predicate : false);
   returnValue = AdjustForGap_Sub1(lgap, out l_adjust, out msg_gapcorr);
   if (!returnValue || verbose) {
-  if (AdjustForGap_Sub2(lgap, out var l_adjust2, out var msg_gapcorr2)) { l_adjust = l_adjust2; msg_gapcorr = msg_gapcorr2; returnValue = true; }
+  if (AdjustForGap_Sub2(lgap, out var l_adjust2, out var msg_gapcorr2) && !returnValue) { l_adjust = l_adjust2; msg_gapcorr = msg_gapcorr2; returnValue = true; }
   }
   return returnValue;
   }
@@ -450,10 +450,10 @@ namespace Scripting {
   bool enterExit = (rts != null ? rts.ServiceLevel == RuntimeServiceLevel.Predicate : false);
   returnValue = sigweldMinValue_Sub1(sigyield, out sigweldmin);
   if (!returnValue || verbose) {
-  if (sigweldMinValue_Sub2(sigyield, out var sigweldmin2)) { sigweldmin = sigweldmin2; returnValue = true; }
+  if (sigweldMinValue_Sub2(sigyield, out var sigweldmin2) && !returnValue) { sigweldmin = sigweldmin2; returnValue = true; }
   }
   if (!returnValue || verbose) {
-  if (sigweldMinValue_Sub3(sigyield, out var sigweldmin3)) { sigweldmin = sigweldmin3; returnValue = true; }
+  if (sigweldMinValue_Sub3(sigyield, out var sigweldmin3) && !returnValue) { sigweldmin = sigweldmin3; returnValue = true; }
   }
   return returnValue;
   }
@@ -519,22 +519,22 @@ namespace Scripting {
   bool enterExit = (rts != null ? rts.ServiceLevel == RuntimeServiceLevel.Predicate : false);
   returnValue = CA_k_Sub1(sigyield, out k);
   if (!returnValue || verbose) {
-  if (CA_k_Sub2(sigyield, out var k2)) { k = k2; returnValue = true; }
+  if (CA_k_Sub2(sigyield, out var k2) && !returnValue) { k = k2; returnValue = true; }
   }
   if (!returnValue || verbose) {
-  if (CA_k_Sub3(sigyield, out var k3)) { k = k3; returnValue = true; }
+  if (CA_k_Sub3(sigyield, out var k3) && !returnValue) { k = k3; returnValue = true; }
   }
   if (!returnValue || verbose) {
-  if (CA_k_Sub4(sigyield, out var k4)) { k = k4; returnValue = true; }
+  if (CA_k_Sub4(sigyield, out var k4) && !returnValue) { k = k4; returnValue = true; }
   }
   if (!returnValue || verbose) {
-  if (CA_k_Sub5(sigyield, out var k5)) { k = k5; returnValue = true; }
+  if (CA_k_Sub5(sigyield, out var k5) && !returnValue) { k = k5; returnValue = true; }
   }
   if (!returnValue || verbose) {
-  if (CA_k_Sub6(sigyield, out var k6)) { k = k6; returnValue = true; }
+  if (CA_k_Sub6(sigyield, out var k6) && !returnValue) { k = k6; returnValue = true; }
   }
   if (!returnValue || verbose) {
-  if (CA_k_Sub7(sigyield, out var k7)) { k = k7; returnValue = true; }
+  if (CA_k_Sub7(sigyield, out var k7) && !returnValue) { k = k7; returnValue = true; }
   }
   return returnValue;
   }
@@ -548,7 +548,7 @@ namespace Scripting {
   bool enterExit = (rts != null ? rts.ServiceLevel == RuntimeServiceLevel.Predicate : false);
   returnValue = Rule5921_Value_Sub1(lgap, out l_red5921_value);
   if (!returnValue || verbose) {
-  if (Rule5921_Value_Sub2(lgap, out var l_red5921_value2)) { l_red5921_value = l_red5921_value2; returnValue = true; }
+  if (Rule5921_Value_Sub2(lgap, out var l_red5921_value2) && !returnValue) { l_red5921_value = l_red5921_value2; returnValue = true; }
   }
   return returnValue;
   }
@@ -759,7 +759,7 @@ namespace Scripting {
   bool enterExit = (rts != null ? rts.ServiceLevel == RuntimeServiceLevel.Predicate : false);
   returnValue = CA_tpgrs_Sub1(tpnet, tpcorr, out tpgrs);
   if (!returnValue || verbose) {
-  if (CA_tpgrs_Sub2(tpnet, tpcorr, out var tpgrs2)) { tpgrs = tpgrs2; returnValue = true; }
+  if (CA_tpgrs_Sub2(tpnet, tpcorr, out var tpgrs2) && !returnValue) { tpgrs = tpgrs2; returnValue = true; }
   }
   return returnValue;
   }
@@ -778,7 +778,7 @@ namespace Scripting {
   bool enterExit = (rts != null ? rts.ServiceLevel == RuntimeServiceLevel.Predicate : false);
   returnValue = WeldGapCorr_Sub1(QCSyst, lgap, out ladd);
   if (!returnValue || verbose) {
-  if (WeldGapCorr_Sub2(QCSyst, lgap, out var ladd2)) { ladd = ladd2; returnValue = true; }
+  if (WeldGapCorr_Sub2(QCSyst, lgap, out var ladd2) && !returnValue) { ladd = ladd2; returnValue = true; }
   }
   return returnValue;
   }
@@ -1134,7 +1134,7 @@ namespace Scripting {
   bool enterExit = (rts != null ? rts.ServiceLevel == RuntimeServiceLevel.Predicate : false);
   returnValue = CA_SizeTypeFactor_Sub1(WeldSizeType, out LegFac);
   if (!returnValue || verbose) {
-  if (CA_SizeTypeFactor_Sub2(WeldSizeType, out var LegFac2)) { LegFac = LegFac2; returnValue = true; }
+  if (CA_SizeTypeFactor_Sub2(WeldSizeType, out var LegFac2) && !returnValue) { LegFac = LegFac2; returnValue = true; }
   }
   return returnValue;
   }
@@ -1156,7 +1156,7 @@ namespace Scripting {
   bool enterExit = (rts != null ? rts.ServiceLevel == RuntimeServiceLevel.Predicate : false);
   returnValue = sigweldValue_Sub1(sigweldmin, sigweldmax, sigweldin, QCSyst, out sigweld);
   if (!returnValue || verbose) {
-  if (sigweldValue_Sub2(sigweldmin, sigweldmax, sigweldin, QCSyst, out var sigweld2)) { sigweld = sigweld2; returnValue = true; }
+  if (sigweldValue_Sub2(sigweldmin, sigweldmax, sigweldin, QCSyst, out var sigweld2) && !returnValue) { sigweld = sigweld2; returnValue = true; }
   }
   return returnValue;
   }
