@@ -1597,10 +1597,11 @@ namespace Scripting
 
             // Sub1 runs first and only succeeds when the mean stress is to be disregarded. Sub2 is
             // tried when Sub1 fails, or also after it in exhaustive mode, and the result is true
-            // if either sub-rule succeeded. The value from Sub2 is kept only when Sub2 succeeds.
+            // if either sub-rule succeeded. The value from Sub2 is kept only when Sub2 succeeds
+            // and Sub1 did not.
             ruleOK = GetFmean_Sub1(disregardMeanStress, Sig_mean, fe, DeltaSigmaHS, out f_mean);
             double f_mean2;
-            if ((!ruleOK || exhaustive) && GetFmean_Sub2(disregardMeanStress, Sig_mean, fe, DeltaSigmaHS, out f_mean2))
+            if ((!ruleOK || exhaustive) && GetFmean_Sub2(disregardMeanStress, Sig_mean, fe, DeltaSigmaHS, out f_mean2) && !ruleOK)
             {
                 f_mean = f_mean2;
                 ruleOK = true;
