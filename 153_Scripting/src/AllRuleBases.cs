@@ -2127,27 +2127,14 @@ namespace Scripting
 			var decisionVar_1 = this.rts != null ? this.rts.ExhaustiveEvaluation : default(bool);
 			var decisionVar_2 = this.rts != null ? this.rts.ServiceLevel == RuntimeServiceLevel.Full : default(bool);
 			_returnValue = Get_f_thick_Sub1(t_1n50, t_2n50, t_3n50, t_4n50, x_wt, l_leg, JointCat, hotSpotType, out f_thick);
-			double f_thick_next;
-			bool subResult;
 			if (!_returnValue || decisionVar_1)
 			{
-			// Sub2 is called first so that it always runs when reached. The earlier result is
-			// OR-ed in afterwards and does not short-circuit it.
-			subResult = Get_f_thick_Sub2(t_1n50, t_2n50, t_3n50, t_4n50, x_wt, l_leg, JointCat, hotSpotType, out f_thick_next);
-			if (subResult && !_returnValue)
-			{
-			f_thick = f_thick_next;
-			}
-			_returnValue = subResult || _returnValue;
+			// Sub2 is called before the earlier result is checked, so it always runs when reached.
+			if (Get_f_thick_Sub2(t_1n50, t_2n50, t_3n50, t_4n50, x_wt, l_leg, JointCat, hotSpotType, out var f_thick2) && !_returnValue) { f_thick = f_thick2; _returnValue = true; }
 			}
 			if (!_returnValue || decisionVar_1)
 			{
-			subResult = Get_f_thick_Sub3(t_1n50, t_2n50, t_3n50, t_4n50, x_wt, l_leg, JointCat, hotSpotType, out f_thick_next);
-			if (subResult && !_returnValue)
-			{
-			f_thick = f_thick_next;
-			}
-			_returnValue = subResult || _returnValue;
+			if (Get_f_thick_Sub3(t_1n50, t_2n50, t_3n50, t_4n50, x_wt, l_leg, JointCat, hotSpotType, out var f_thick3) && !_returnValue) { f_thick = f_thick3; _returnValue = true; }
 			}
 			return _returnValue;
 		}
