@@ -910,7 +910,6 @@ public class CCSRHPrescriptive_PrescriptiveCalculationsTrvStiffenersTaskModel : 
                 {
                     OBBEBEX.ShipRules.PanelCalcComponent.IPcStiffenerSpan pcStiffenerSpan = prTrvStiffener.StiffenerSpans[spanIndex];
                     // Determine if the stiffener's span is running on a superstructure deck part of the ship's shell
-                    // Ref: Issue CCCC-1002
                     Is_attached_plating_superstructure_part_of_shell (ref superPartOfShell, ref pcStiffenerSpan, Service);
                     
                     bool yieldingApplicable = false;

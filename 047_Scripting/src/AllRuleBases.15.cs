@@ -122,7 +122,7 @@ namespace Scripting {
                     if (shipHM.Loads.CurrentLoadingCondition != null && shipHM.Loads.CurrentLoadingCondition.UserRollAngle > -1000)
                     {
                         RollAmplitude = shipHM.Loads.CurrentLoadingCondition.UserRollAngle;
-                        // MELVENIX-OSS-302 need to apply RollAmplitudeServiceBasis_gamma_r to user defined roll motion when relevant
+                        // need to apply RollAmplitudeServiceBasis_gamma_r to user defined roll motion when relevant
                         if (shipHM.ApplicableRules.IsOBBEBEX_Offshore && (rlsdef.loadScenario == (int)Wrapper_RV5.loadScenario.ScatLoad02 || rlsdef.loadScenario == (int)Wrapper_RV5.loadScenario.ScatLoad02b))
                         {
                             RollAmplitude = RollAmplitude * RollAmplitudeServiceBasis_gamma_r;
@@ -720,7 +720,7 @@ namespace Scripting {
                     if (shipHM.Loads.CurrentLoadingCondition != null && shipHM.Loads.CurrentLoadingCondition.UserRollAcceleration > -1000)
                     {
                         aRoll = shipHM.Loads.CurrentLoadingCondition.UserRollAcceleration;
-                        // MELVENIX-OSS-302 need to apply aRollServiceBasis_gamma_r to user defined acceleration when relevant
+                        // need to apply aRollServiceBasis_gamma_r to user defined acceleration when relevant
                         if (shipHM.ApplicableRules.IsOBBEBEX_Offshore && (rlsdef.loadScenario == (int)Wrapper_RV5.loadScenario.ScatLoad02 || rlsdef.loadScenario == (int)Wrapper_RV5.loadScenario.ScatLoad02b))
                         {
                             aRoll = aRoll * aRollServiceBasis_gamma_r;
@@ -811,7 +811,7 @@ namespace Scripting {
                     if (shipHM.Loads.CurrentLoadingCondition != null && shipHM.Loads.CurrentLoadingCondition.UserPitchAcceleration > -1000)
                     {
                         aPitch = shipHM.Loads.CurrentLoadingCondition.UserPitchAcceleration;
-                        // MELVENIX-OSS-302 need to apply aPitchServiceBasis_gamma_r to user defined acceleration when relevant
+                        // need to apply aPitchServiceBasis_gamma_r to user defined acceleration when relevant
                         if (shipHM.ApplicableRules.IsOBBEBEX_Offshore && (rlsdef.loadScenario == (int)Wrapper_RV5.loadScenario.ScatLoad02 || rlsdef.loadScenario == (int)Wrapper_RV5.loadScenario.ScatLoad02b))
                         {
                             aPitch = aPitch * aPitchServiceBasis_gamma_r;

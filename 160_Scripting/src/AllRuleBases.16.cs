@@ -133,8 +133,8 @@ namespace Scripting
             bool lbTraceAndMarkRules = rts != null && rts.ExhaustiveEvaluation;
             // Enter/exit tracing and the true/false outcome logs run only at the Debug service
             // level. At any other level the predicate runs silently.
-            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* issue 213, check the predicate runtime logging service level */
-            if (lbpredicateLogging)/* issue 213 */
+            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* check the predicate runtime logging service level */
+            if (lbpredicateLogging)
             {
                 rts.EnterPredicate(MethodInfo.GetCurrentMethod(), new string[] { "assessment" }, new object[] { assessment });
             }
@@ -162,7 +162,7 @@ namespace Scripting
 
             if (returnValue)
             {
-                if (lbpredicateLogging)/* issue 213, the initial outcome TRUE is always printed unless the predicate throws an exception*/
+                if (lbpredicateLogging)/* the initial outcome TRUE is always printed unless the predicate throws an exception*/
                 {
                     _TrueLog();
                 }
@@ -189,14 +189,14 @@ namespace Scripting
             }
             else if (!returnValue)
             {
-                if (lbpredicateLogging)/* issue 213 */
+                if (lbpredicateLogging)
                 {
                     _FalseLog();
                 }
                 returnValue = false;
             }
 
-            if (lbpredicateLogging)/* issue 213 */
+            if (lbpredicateLogging)
             {
                 // The exit trace records the final fnlh, after the Permissible override.
                 rts.ExitPredicate(new string[] { "fnlh" }, new object[] { fnlh });
@@ -214,8 +214,8 @@ namespace Scripting
         {
             bool returnValue = false;
             bool lbTraceAndMarkRules = rts != null && rts.ExhaustiveEvaluation;
-            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* issue 213, check the predicate runtime logging service level */
-            if (lbpredicateLogging)/* issue 213 */
+            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* check the predicate runtime logging service level */
+            if (lbpredicateLogging)
             {
                 rts.EnterPredicate(MethodInfo.GetCurrentMethod(), new string[] { "rlsdef" }, new object[] { rlsdef });
             }
@@ -230,21 +230,21 @@ namespace Scripting
 
             if (returnValue)
             {
-                if (lbpredicateLogging)/* issue 213, the initial outcome TRUE is always printed unless the predicate throws an exception*/
+                if (lbpredicateLogging)/* the initial outcome TRUE is always printed unless the predicate throws an exception*/
                 {
                     _TrueLog();
                 }
             }
             else if (!returnValue)
             {
-                if (lbpredicateLogging)/* issue 213 */
+                if (lbpredicateLogging)
                 {
                     _FalseLog();
                 }
                 returnValue = false;
             }
 
-            if (lbpredicateLogging)/* issue 213 */
+            if (lbpredicateLogging)
             {
                 // No out values exist here, so the exit trace gets empty name and value arrays.
                 rts.ExitPredicate(new string[] { }, new object[] { });
@@ -262,8 +262,8 @@ namespace Scripting
         {
             bool returnValue = false;
             bool lbTraceAndMarkRules = rts != null && rts.ExhaustiveEvaluation;
-            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* issue 213, check the predicate runtime logging service level */
-            if (lbpredicateLogging)/* issue 213 */
+            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* check the predicate runtime logging service level */
+            if (lbpredicateLogging)
             {
                 rts.EnterPredicate(MethodInfo.GetCurrentMethod(), new string[] { "shipHM", "dist_AP", "saghogVBM", "rlsdef" }, new object[] { shipHM, dist_AP, saghogVBM, rlsdef });
             }
@@ -286,7 +286,7 @@ namespace Scripting
 
             if (returnValue)
             {
-                if (lbpredicateLogging)/* issue 213, the initial outcome TRUE is always printed unless the predicate throws an exception*/
+                if (lbpredicateLogging)/* the initial outcome TRUE is always printed unless the predicate throws an exception*/
                 {
                     _TrueLog();
                 }
@@ -419,14 +419,14 @@ namespace Scripting
             }
             else if (!returnValue)
             {
-                if (lbpredicateLogging)/* issue 213 */
+                if (lbpredicateLogging)
                 {
                     _FalseLog();
                 }
                 returnValue = false;
             }
 
-            if (lbpredicateLogging)/* issue 213 */
+            if (lbpredicateLogging)
             {
                 // Both the base factor and the buckling factor are reported.
                 rts.ExitPredicate(new string[] { "fm", "fm_buckling" }, new object[] { fm, fm_buckling });
@@ -444,8 +444,8 @@ namespace Scripting
         {
             bool returnValue = false;
             bool lbTraceAndMarkRules = rts != null && rts.ExhaustiveEvaluation;
-            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* issue 213, check the predicate runtime logging service level */
-            if (lbpredicateLogging)/* issue 213 */
+            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* check the predicate runtime logging service level */
+            if (lbpredicateLogging)
             {
                 rts.EnterPredicate(MethodInfo.GetCurrentMethod(), new string[] { "shipHM" }, new object[] { shipHM });
             }
@@ -459,7 +459,7 @@ namespace Scripting
 
             if (returnValue)
             {
-                if (lbpredicateLogging)/* issue 213, the initial outcome TRUE is always printed unless the predicate throws an exception*/
+                if (lbpredicateLogging)/* the initial outcome TRUE is always printed unless the predicate throws an exception*/
                 {
                     _TrueLog();
                 }
@@ -478,14 +478,14 @@ namespace Scripting
             }
             else if (!returnValue)
             {
-                if (lbpredicateLogging)/* issue 213 */
+                if (lbpredicateLogging)
                 {
                     _FalseLog();
                 }
                 returnValue = false;
             }
 
-            if (lbpredicateLogging)/* issue 213 */
+            if (lbpredicateLogging)
             {
                 rts.ExitPredicate(new string[] { "c_v" }, new object[] { c_v });
             }
@@ -502,8 +502,8 @@ namespace Scripting
         {
             bool returnValue = false;
             bool lbTraceAndMarkRules = rts != null && rts.ExhaustiveEvaluation;
-            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* issue 213, check the predicate runtime logging service level */
-            if (lbpredicateLogging)/* issue 213 */
+            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* check the predicate runtime logging service level */
+            if (lbpredicateLogging)
             {
                 rts.EnterPredicate(MethodInfo.GetCurrentMethod(), new string[] { "shipHM" }, new object[] { shipHM });
             }
@@ -521,7 +521,7 @@ namespace Scripting
 
             if (returnValue)
             {
-                if (lbpredicateLogging)/* issue 213, the initial outcome TRUE is always printed unless the predicate throws an exception*/
+                if (lbpredicateLogging)/* the initial outcome TRUE is always printed unless the predicate throws an exception*/
                 {
                     _TrueLog();
                 }
@@ -541,14 +541,14 @@ namespace Scripting
             }
             else if (!returnValue)
             {
-                if (lbpredicateLogging)/* issue 213 */
+                if (lbpredicateLogging)
                 {
                     _FalseLog();
                 }
                 returnValue = false;
             }
 
-            if (lbpredicateLogging)/* issue 213 */
+            if (lbpredicateLogging)
             {
                 rts.ExitPredicate(new string[] { "C_AV" }, new object[] { C_AV });
             }
@@ -565,8 +565,8 @@ namespace Scripting
         {
             bool returnValue = false;
             bool lbTraceAndMarkRules = rts != null && rts.ExhaustiveEvaluation;
-            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* issue 213, check the predicate runtime logging service level */
-            if (lbpredicateLogging)/* issue 213 */
+            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* check the predicate runtime logging service level */
+            if (lbpredicateLogging)
             {
                 rts.EnterPredicate(MethodInfo.GetCurrentMethod(), new string[] { "shipHM" }, new object[] { shipHM });
             }
@@ -600,7 +600,7 @@ namespace Scripting
 
             if (returnValue)
             {
-                if (lbpredicateLogging)/* issue 213, the initial outcome TRUE is always printed unless the predicate throws an exception*/
+                if (lbpredicateLogging)/* the initial outcome TRUE is always printed unless the predicate throws an exception*/
                 {
                     _TrueLog();
                 }
@@ -633,14 +633,14 @@ namespace Scripting
             }
             else if (!returnValue)
             {
-                if (lbpredicateLogging)/* issue 213 */
+                if (lbpredicateLogging)
                 {
                     _FalseLog();
                 }
                 returnValue = false;
             }
 
-            if (lbpredicateLogging)/* issue 213 */
+            if (lbpredicateLogging)
             {
                 rts.ExitPredicate(new string[] { "C_AF" }, new object[] { C_AF });
             }
@@ -657,8 +657,8 @@ namespace Scripting
         {
             bool returnValue = false;
             bool lbTraceAndMarkRules = rts != null && rts.ExhaustiveEvaluation;
-            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* issue 213, check the predicate runtime logging service level */
-            if (lbpredicateLogging)/* issue 213 */
+            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* check the predicate runtime logging service level */
+            if (lbpredicateLogging)
             {
                 rts.EnterPredicate(MethodInfo.GetCurrentMethod(), new string[] { "shipHM", "x_dist" }, new object[] { shipHM, x_dist });
             }
@@ -686,7 +686,7 @@ namespace Scripting
 
             if (returnValue)
             {
-                if (lbpredicateLogging)/* issue 213, the initial outcome TRUE is always printed unless the predicate throws an exception*/
+                if (lbpredicateLogging)/* the initial outcome TRUE is always printed unless the predicate throws an exception*/
                 {
                     _TrueLog();
                 }
@@ -746,14 +746,14 @@ namespace Scripting
             }
             else if (!returnValue)
             {
-                if (lbpredicateLogging)/* issue 213 */
+                if (lbpredicateLogging)
                 {
                     _FalseLog();
                 }
                 returnValue = false;
             }
 
-            if (lbpredicateLogging)/* issue 213 */
+            if (lbpredicateLogging)
             {
                 rts.ExitPredicate(new string[] { "fm_max" }, new object[] { fm_max });
             }
@@ -770,8 +770,8 @@ namespace Scripting
         {
             bool returnValue = false;
             bool lbTraceAndMarkRules = rts != null && rts.ExhaustiveEvaluation;
-            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* issue 213, check the predicate runtime logging service level */
-            if (lbpredicateLogging)/* issue 213 */
+            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* check the predicate runtime logging service level */
+            if (lbpredicateLogging)
             {
                 rts.EnterPredicate(MethodInfo.GetCurrentMethod(), new string[] { "shipHM", "HSRCommon", "dist_AP", "rlsdef", "HSRDesignLoads", "bucklinginf", "assessment", "isPositive" }, new object[] { shipHM, HSRCommon, dist_AP, rlsdef, HSRDesignLoads, bucklinginf, assessment, isPositive });
             }
@@ -791,7 +791,7 @@ namespace Scripting
 
             if (returnValue)
             {
-                if (lbpredicateLogging)/* issue 213, the initial outcome TRUE is always printed unless the predicate throws an exception*/
+                if (lbpredicateLogging)/* the initial outcome TRUE is always printed unless the predicate throws an exception*/
                 {
                     _TrueLog();
                 }
@@ -821,14 +821,14 @@ namespace Scripting
             }
             else if (!returnValue)
             {
-                if (lbpredicateLogging)/* issue 213 */
+                if (lbpredicateLogging)
                 {
                     _FalseLog();
                 }
                 returnValue = false;
             }
 
-            if (lbpredicateLogging)/* issue 213 */
+            if (lbpredicateLogging)
             {
                 rts.ExitPredicate(new string[] { "Qs" }, new object[] { Qs });
             }
@@ -845,8 +845,8 @@ namespace Scripting
         {
             bool returnValue = false;
             bool lbTraceAndMarkRules = rts != null && rts.ExhaustiveEvaluation;
-            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* issue 213, check the predicate runtime logging service level */
-            if (lbpredicateLogging)/* issue 213 */
+            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* check the predicate runtime logging service level */
+            if (lbpredicateLogging)
             {
                 rts.EnterPredicate(MethodInfo.GetCurrentMethod(), new string[] { "shipHM", "x_dist" }, new object[] { shipHM, x_dist });
             }
@@ -874,7 +874,7 @@ namespace Scripting
 
             if (returnValue)
             {
-                if (lbpredicateLogging)/* issue 213, the initial outcome TRUE is always printed unless the predicate throws an exception*/
+                if (lbpredicateLogging)/* the initial outcome TRUE is always printed unless the predicate throws an exception*/
                 {
                     _TrueLog();
                 }
@@ -956,14 +956,14 @@ namespace Scripting
             }
             else if (!returnValue)
             {
-                if (lbpredicateLogging)/* issue 213 */
+                if (lbpredicateLogging)
                 {
                     _FalseLog();
                 }
                 returnValue = false;
             }
 
-            if (lbpredicateLogging)/* issue 213 */
+            if (lbpredicateLogging)
             {
                 rts.ExitPredicate(new string[] { "fqs" }, new object[] { fqs });
             }
@@ -980,8 +980,8 @@ namespace Scripting
         {
             bool returnValue = false;
             bool lbTraceAndMarkRules = rts != null && rts.ExhaustiveEvaluation;
-            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* issue 213, check the predicate runtime logging service level */
-            if (lbpredicateLogging)/* issue 213 */
+            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* check the predicate runtime logging service level */
+            if (lbpredicateLogging)
             {
                 rts.EnterPredicate(MethodInfo.GetCurrentMethod(), new string[] { "shipHM" }, new object[] { shipHM });
             }
@@ -998,7 +998,7 @@ namespace Scripting
 
             if (returnValue)
             {
-                if (lbpredicateLogging)/* issue 213, the initial outcome TRUE is always printed unless the predicate throws an exception*/
+                if (lbpredicateLogging)/* the initial outcome TRUE is always printed unless the predicate throws an exception*/
                 {
                     _TrueLog();
                 }
@@ -1015,14 +1015,14 @@ namespace Scripting
             }
             else if (!returnValue)
             {
-                if (lbpredicateLogging)/* issue 213 */
+                if (lbpredicateLogging)
                 {
                     _FalseLog();
                 }
                 returnValue = false;
             }
 
-            if (lbpredicateLogging)/* issue 213 */
+            if (lbpredicateLogging)
             {
                 rts.ExitPredicate(new string[] { "Mst_max" }, new object[] { Mst_max });
             }
@@ -1039,8 +1039,8 @@ namespace Scripting
         {
             bool returnValue = false;
             bool lbTraceAndMarkRules = rts != null && rts.ExhaustiveEvaluation;
-            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* issue 213, check the predicate runtime logging service level */
-            if (lbpredicateLogging)/* issue 213 */
+            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* check the predicate runtime logging service level */
+            if (lbpredicateLogging)
             {
                 rts.EnterPredicate(MethodInfo.GetCurrentMethod(), new string[] { "shipHM", "HSRCommon", "rlsdef", "HSRDesignLoads", "assessment" }, new object[] { shipHM, HSRCommon, rlsdef, HSRDesignLoads, assessment });
             }
@@ -1073,7 +1073,7 @@ namespace Scripting
 
             if (returnValue)
             {
-                if (lbpredicateLogging)/* issue 213, the initial outcome TRUE is always printed unless the predicate throws an exception*/
+                if (lbpredicateLogging)/* the initial outcome TRUE is always printed unless the predicate throws an exception*/
                 {
                     _TrueLog();
                 }
@@ -1104,14 +1104,14 @@ namespace Scripting
             }
             else if (!returnValue)
             {
-                if (lbpredicateLogging)/* issue 213 */
+                if (lbpredicateLogging)
                 {
                     _FalseLog();
                 }
                 returnValue = false;
             }
 
-            if (lbpredicateLogging)/* issue 213 */
+            if (lbpredicateLogging)
             {
                 rts.ExitPredicate(new string[] { "MwtLC_max" }, new object[] { MwtLC_max });
             }
@@ -1128,12 +1128,12 @@ namespace Scripting
         {
             bool returnValue = false;
             bool lbTraceAndMarkRules = rts != null && rts.ExhaustiveEvaluation;
-            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* issue 213, check the predicate runtime logging service level */
+            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* check the predicate runtime logging service level */
             {
                 // Sub1 runs first. Sub2 runs only if Sub1 fails, or always under exhaustive
                 // evaluation, and then whichever succeeded last sets MwvLC.
                 returnValue = MwvLC_FA_OK_Sub1(shipHM, lo, rlsdef, HSRCommon, HSRDesignLoads, loadingCondition, scalingFactorSag, scalingFactorHog, out MwvLC);
-                if ((!returnValue) || lbTraceAndMarkRules == true)/* issue 153 */
+                if ((!returnValue) || lbTraceAndMarkRules == true)
                 {
                     // Under exhaustive evaluation Sub2 overwrites MwvLC even when Sub1 succeeded.
                     // The result is true if either alternative succeeded.
@@ -1154,8 +1154,8 @@ namespace Scripting
         {
             bool returnValue = false;
             bool lbTraceAndMarkRules = rts != null && rts.ExhaustiveEvaluation;
-            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* issue 213, check the predicate runtime logging service level */
-            if (lbpredicateLogging)/* issue 213 */
+            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* check the predicate runtime logging service level */
+            if (lbpredicateLogging)
             {
                 rts.EnterPredicate(MethodInfo.GetCurrentMethod(), new string[] { "shipHM", "lo", "rlsdef", "loadingCondition" }, new object[] { shipHM, lo, rlsdef, loadingCondition });
             }
@@ -1196,7 +1196,7 @@ namespace Scripting
 
             if (returnValue)
             {
-                if (lbpredicateLogging)/* issue 213, the initial outcome TRUE is always printed unless the predicate throws an exception*/
+                if (lbpredicateLogging)/* the initial outcome TRUE is always printed unless the predicate throws an exception*/
                 {
                     _TrueLog();
                 }
@@ -1228,14 +1228,14 @@ namespace Scripting
             }
             else if (!returnValue)
             {
-                if (lbpredicateLogging)/* issue 213 */
+                if (lbpredicateLogging)
                 {
                     _FalseLog();
                 }
                 returnValue = false;
             }
 
-            if (lbpredicateLogging)/* issue 213 */
+            if (lbpredicateLogging)
             {
                 rts.ExitPredicate(new string[] { "oMwvh", "oMwvs" }, new object[] { oMwvh, oMwvs });
             }
@@ -1252,8 +1252,8 @@ namespace Scripting
         {
             bool returnValue = false;
             bool lbTraceAndMarkRules = rts != null && rts.ExhaustiveEvaluation;
-            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* issue 213, check the predicate runtime logging service level */
-            if (lbpredicateLogging)/* issue 213 */
+            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* check the predicate runtime logging service level */
+            if (lbpredicateLogging)
             {
                 rts.EnterPredicate(MethodInfo.GetCurrentMethod(), new string[] { "shipHM" }, new object[] { shipHM });
             }
@@ -1270,7 +1270,7 @@ namespace Scripting
 
             if (returnValue)
             {
-                if (lbpredicateLogging)/* issue 213, the initial outcome TRUE is always printed unless the predicate throws an exception*/
+                if (lbpredicateLogging)/* the initial outcome TRUE is always printed unless the predicate throws an exception*/
                 {
                     _TrueLog();
                 }
@@ -1309,14 +1309,14 @@ namespace Scripting
             }
             else if (!returnValue)
             {
-                if (lbpredicateLogging)/* issue 213 */
+                if (lbpredicateLogging)
                 {
                     _FalseLog();
                 }
                 returnValue = false;
             }
 
-            if (lbpredicateLogging)/* issue 213 */
+            if (lbpredicateLogging)
             {
                 rts.ExitPredicate(new string[] { "Mst" }, new object[] { Mst });
             }
@@ -1333,8 +1333,8 @@ namespace Scripting
         {
             bool returnValue = false;
             bool lbTraceAndMarkRules = rts != null && rts.ExhaustiveEvaluation;
-            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* issue 213, check the predicate runtime logging service level */
-            if (lbpredicateLogging)/* issue 213 */
+            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* check the predicate runtime logging service level */
+            if (lbpredicateLogging)
             {
                 rts.EnterPredicate(MethodInfo.GetCurrentMethod(), new string[] { "shipHM" }, new object[] { shipHM });
             }
@@ -1349,7 +1349,7 @@ namespace Scripting
 
             if (returnValue)
             {
-                if (lbpredicateLogging)/* issue 213, the initial outcome TRUE is always printed unless the predicate throws an exception*/
+                if (lbpredicateLogging)/* the initial outcome TRUE is always printed unless the predicate throws an exception*/
                 {
                     _TrueLog();
                 }
@@ -1375,14 +1375,14 @@ namespace Scripting
             }
             else if (!returnValue)
             {
-                if (lbpredicateLogging)/* issue 213 */
+                if (lbpredicateLogging)
                 {
                     _FalseLog();
                 }
                 returnValue = false;
             }
 
-            if (lbpredicateLogging)/* issue 213 */
+            if (lbpredicateLogging)
             {
                 rts.ExitPredicate(new string[] { "Mst_p" }, new object[] { Mst_p });
             }
@@ -1399,8 +1399,8 @@ namespace Scripting
         {
             bool returnValue = false;
             bool lbTraceAndMarkRules = rts != null && rts.ExhaustiveEvaluation;
-            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* issue 213, check the predicate runtime logging service level */
-            if (lbpredicateLogging)/* issue 213 */
+            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* check the predicate runtime logging service level */
+            if (lbpredicateLogging)
             {
                 rts.EnterPredicate(MethodInfo.GetCurrentMethod(), new string[] { "shipHM" }, new object[] { shipHM });
             }
@@ -1415,7 +1415,7 @@ namespace Scripting
 
             if (returnValue)
             {
-                if (lbpredicateLogging)/* issue 213, the initial outcome TRUE is always printed unless the predicate throws an exception*/
+                if (lbpredicateLogging)/* the initial outcome TRUE is always printed unless the predicate throws an exception*/
                 {
                     _TrueLog();
                 }
@@ -1432,14 +1432,14 @@ namespace Scripting
             }
             else if (!returnValue)
             {
-                if (lbpredicateLogging)/* issue 213 */
+                if (lbpredicateLogging)
                 {
                     _FalseLog();
                 }
                 returnValue = false;
             }
 
-            if (lbpredicateLogging)/* issue 213 */
+            if (lbpredicateLogging)
             {
                 rts.ExitPredicate(new string[] { "Mst_p_max" }, new object[] { Mst_p_max });
             }
@@ -1456,8 +1456,8 @@ namespace Scripting
         {
             bool returnValue = false;
             bool lbTraceAndMarkRules = rts != null && rts.ExhaustiveEvaluation;
-            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* issue 213, check the predicate runtime logging service level */
-            if (lbpredicateLogging)/* issue 213 */
+            bool lbpredicateLogging = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Debug;/* check the predicate runtime logging service level */
+            if (lbpredicateLogging)
             {
                 rts.EnterPredicate(MethodInfo.GetCurrentMethod(), new string[] { "shipHM", "x_pos", "rlsdef", "assessment" }, new object[] { shipHM, x_pos, rlsdef, assessment });
             }
@@ -1492,7 +1492,7 @@ namespace Scripting
 
             if (returnValue)
             {
-                if (lbpredicateLogging)/* issue 213, the initial outcome TRUE is always printed unless the predicate throws an exception*/
+                if (lbpredicateLogging)/* the initial outcome TRUE is always printed unless the predicate throws an exception*/
                 {
                     _TrueLog();
                 }
@@ -1569,14 +1569,14 @@ namespace Scripting
             }
             else if (!returnValue)
             {
-                if (lbpredicateLogging)/* issue 213 */
+                if (lbpredicateLogging)
                 {
                     _FalseLog();
                 }
                 returnValue = false;
             }
 
-            if (lbpredicateLogging)/* issue 213 */
+            if (lbpredicateLogging)
             {
                 rts.ExitPredicate(new string[] { "fqpos_max" }, new object[] { fqpos_max });
             }

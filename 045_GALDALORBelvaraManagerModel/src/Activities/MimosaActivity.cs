@@ -129,7 +129,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
                     files.Add(CmdInputFile);
                 }
 
-                // TASK-00067: Mimosa does not update MIMOSA.INP file's timestamp on finishing the run, 
+                // Mimosa does not update MIMOSA.INP file's timestamp on finishing the run, 
                 // which leads to activity not rerunning after an input file is modified. The other
                 // input files in the workspace are therefore included as well.
                 var extraPatterns = new List<string>(InputFilePatterns);
