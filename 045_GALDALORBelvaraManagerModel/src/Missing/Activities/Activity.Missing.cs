@@ -9,7 +9,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
 {
     public abstract partial class Activity
     {
-        // The property hooks the registrations in Activity.7 name, handing over to the instance members.
+        // The property hooks the registrations in Activity.ObservableProperties name, handing over to the instance members.
         private static void ValidateNameProperty(Activity owner, string value, ValidationArgs args)
         {
             owner.ValidateName(value, args);

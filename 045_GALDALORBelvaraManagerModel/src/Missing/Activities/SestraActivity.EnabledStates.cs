@@ -1,5 +1,5 @@
-// SestraActivity's coordinate fields and the enabled-state properties that its bodies (SestraActivity.15) set and whose accessors
-// SestraActivity.14 holds, but no Sestra file declares.
+// SestraActivity's coordinate fields and the enabled-state properties that its bodies (SestraActivity.EnabledStateLogic) set and whose accessors
+// SestraActivity.PropertyAccessors holds, but no Sestra file declares.
 using System.ComponentModel;
 
 namespace GALDALOR.Belvara.Manager.Model.Activities
@@ -7,7 +7,7 @@ namespace GALDALOR.Belvara.Manager.Model.Activities
     public partial class SestraActivity
     {
         // The reaction forces centre coordinates (ReactionForcesCentreX/Y/Z) that the accessors of
-        // SestraActivity.14 keep, in plain fields as PostrespActivity keeps them.
+        // SestraActivity.PropertyAccessors keep, in plain fields as PostrespActivity keeps them.
         private double _xCoordinate;
         private double _yCoordinate;
         private double _zCoordinate;
