@@ -28,7 +28,7 @@ namespace RuleInterfaces.RU_NAV
         Stiffener = 5,
 
         // The category the stiffener interaction task's variables start from (its CSR-H and RV5 forms, as the RU_NAV
-        // form in 004 src/Missing/RU_NAV).
+        // form in 004 src/RU_NAV).
         [EnumMember]
         Primary = 6
     }

@@ -786,7 +786,7 @@ namespace RuleInterfaces.MELVENIX_RV5
         Other,
     }
 
-    // Named by the RV5 moment of inertia predicate (Missing/AllRuleBases.MomentOfInertia.cs), as in GALRETO/RU_NAV
+    // Named by the RV5 moment of inertia predicate (087 AllRuleBases.MomentOfInertia.cs), as in GALRETO/RU_NAV
     public enum EnumMomInertiaType
     {
         I_P = 1,

@@ -8,7 +8,7 @@ using RuleInterfaces.RU_NAV;
 // arguments) and CSR-H's (025) write it: the section's shear-flow facade figures, one row per position, to
 // GlobalData/<section>/TorsionalCharacteristics, with a second table for a container ship under S11A. RU_NAV's
 // ShearFlowResults row holds the shear centre and accumulated shear forces (no Mx, Iww or torsion constant), so
-// those are the columns written. (In Missing/RU_NAV: the HSLC project compiles only 004's Missing/*.cs, 004's predicates.)
+// those are the columns written. (In src/RU_NAV: the HSLC project compiles only 004's AllRuleBases*.cs and OBBEBEX_ruleBase_AllClass.cs, 004's predicates.)
 namespace Scripting
 {
     public class CRUNAVPrescriptive_WriteShearFlowResults2HDF5 : TaskDiagramBase

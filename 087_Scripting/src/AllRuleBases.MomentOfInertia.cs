@@ -1,7 +1,7 @@
-// RU_NAV own code in no part: the moments of inertia predicate of the HSR Ch8 Sec5 buckling capacity table (004 holds the
-// table's other predicates and 138 the row's EnumMomInertiaType), which the RU_NAV stiffener interaction task beside it
-// calls on its older-edition path. Written after its RV5 form (087 src/Missing), itself after CSR-H 113 AllRuleBases.9
-// MomentOfInertia_OK (TableHSR_Ch8_Sec5_MomentsOfInertia): same formulas and arguments.
+// RV5 own code in no part: the moments of inertia predicate of the HSR Ch8 Sec5 buckling capacity table, which the RV5
+// stiffener interaction task (CCalneFen_BucklingStiffenerInteractionTaskModel) calls on its older-edition path.
+// Its CSR-H form is 113 AllRuleBases.9 MomentOfInertia_OK (TableHSR_Ch8_Sec5_MomentsOfInertia); written here in the
+// form of the RV5 predicates of the same table (067 AllRuleBases.48: y_w_sc_OK names the flat bar FB).
 using System;
 using System.Reflection;
 using GALDALOR.Nauticus.Hull.Model;
@@ -16,7 +16,7 @@ namespace Scripting
         /// <summary>
         /// PREDICATE I: moment of inertia (polar I_P and St. Venant I_T in cm4, sectorial I_w in cm6).
         /// </summary>
-        public bool MomentOfInertia_OK(RuleInterfaces.RU_NAV.EnumMomInertiaType momInertiaType, StiffenerTypeEnum stiffenerType, double h_w, double t_w, double e_f, double t_f, double b_f, double A_f, double A_w, out double I)
+        public bool MomentOfInertia_OK(RuleInterfaces.MELVENIX_RV5.EnumMomInertiaType momInertiaType, StiffenerTypeEnum stiffenerType, double h_w, double t_w, double e_f, double t_f, double b_f, double A_f, double A_w, out double I)
         {
             bool matched = false;
             var predLog = rts != null && rts.ServiceLevel == RuntimeServiceLevel.Full;
@@ -30,14 +30,14 @@ namespace Scripting
             try
             {
                 matched = true;
-                if (momInertiaType == RuleInterfaces.RU_NAV.EnumMomInertiaType.I_P)
+                if (momInertiaType == RuleInterfaces.MELVENIX_RV5.EnumMomInertiaType.I_P)
                 {
                     if (stiffenerType == StiffenerTypeEnum.FB)
                         I = Math.Pow(h_w, 3) * t_w / (30.0 * 1000.0);
                     else
                         I = (A_w * Math.Pow(e_f - 0.5 * t_f, 2) / 3 + A_f * Math.Pow(e_f, 2)) * 0.0001;
                 }
-                else if (momInertiaType == RuleInterfaces.RU_NAV.EnumMomInertiaType.I_T)
+                else if (momInertiaType == RuleInterfaces.MELVENIX_RV5.EnumMomInertiaType.I_T)
                 {
                     if (stiffenerType == StiffenerTypeEnum.FB)
                         I = h_w * Math.Pow(t_w, 3) * (1 - 0.63 * (t_w / h_w)) / (30.0 * 1000.0);
@@ -45,7 +45,7 @@ namespace Scripting
                         I = (e_f - 0.5 * t_f) * Math.Pow(t_w, 3) * (1 - 0.63 * t_w / (e_f - 0.5 * t_f)) / (30.0 * 1000.0)
                             + b_f * Math.Pow(t_f, 3) * (1 - 0.63 * t_f / b_f) / (30.0 * 1000.0);
                 }
-                else if (momInertiaType == RuleInterfaces.RU_NAV.EnumMomInertiaType.I_w)
+                else if (momInertiaType == RuleInterfaces.MELVENIX_RV5.EnumMomInertiaType.I_w)
                 {
                     if (stiffenerType == StiffenerTypeEnum.FB)
                         I = Math.Pow(h_w, 3) * Math.Pow(t_w, 3) / (36.0 * 1000000.0);

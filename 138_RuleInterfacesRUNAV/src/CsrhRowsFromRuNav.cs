@@ -2,7 +2,7 @@
 // RU_NAV (and HSLC) hold: each is the RU_NAV / HSLC row of the same name (ScantlingConnectionStrengthSummary and
 // ScantlingPlateSummary: 137's HSLC report rows, as RuleInterfaces.MELVENIX_RV5 takes them; 108's plate scan sets the
 // gross/required thickness columns and the frame text only 137's plate row holds). They live in this project because
-// 020 cannot build on 138 (138 builds on 020). The IBuckling* input rows are 020's own (020/src/Missing).
+// 020 cannot build on 138 (138 builds on 020). The IBuckling* input rows are 020's own (020/src).
 using System;
 
 namespace RuleInterfaces.CSRH

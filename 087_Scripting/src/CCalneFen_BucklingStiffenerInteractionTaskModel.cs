@@ -3,7 +3,7 @@
 // TrvStiffenerTaskModel and 067 CCalneFen_MinimumSectionModulusBucklingStiffenerTaskModel call it): the steps and flow of
 // its CSR-H form 113 CCSRHPrescriptive_BucklingStiffenerInteractionTaskModel on the RV5 row and the RV5 rule base's
 // predicates of the same names. Modes 1/2 of the CSR-H form are the RV5 SI/PI modes; the moment of inertia predicate
-// is the RV5 form in Missing/AllRuleBases.MomentOfInertia.cs.
+// is the RV5 form in AllRuleBases.MomentOfInertia.cs.
 namespace Scripting
 {
 	using System;
