@@ -1,5 +1,5 @@
 // RV5 own code in no part: the hull girder stress predicates in the form 087's hull girder yielding steps call them
-// (CCalneFen_HullGirderYieldingStrength.6 and .Save_sigma_hg_results_if_worst_case__), without a message log. Every
+// (CCalneFen_HullGirderYieldingStrength.SigmaV and .Save_sigma_hg_results_if_worst_case__), without a message log. Every
 // copy of the predicates (067 AllRuleBases.71/.72, 047 .37) takes one, and 067's own callers hand them a null log
 // (AllRuleBases.23/.25: "MessageLog msglog = null"): this form runs the same predicate with a null log.
 using GALDALOR.Common;

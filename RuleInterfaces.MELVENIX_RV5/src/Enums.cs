@@ -144,13 +144,13 @@ namespace RuleInterfaces.MELVENIX_RV5
         FinalAssessment,
         LOCAL,
         ImpactLoadCaseScenario,
-        // Named by 087 CCalneFen_HullGirderYieldingStrength.2 (the buckling wave load factor step).
+        // Named by 087 CCalneFen_HullGirderYieldingStrength.WaveBendingShearBucklingValues (the buckling wave load factor step).
         PanelBuckling,
         Bilge,
         Hull_assessment,
-        // Named by 087 CCalneFen_HullGirderStrengthReq.2 (the wave bending moment step).
+        // Named by 087 CCalneFen_HullGirderStrengthReq.BendingMomentsAndMaterials (the wave bending moment step).
         Full,
-        // Named by 087 CCalneFen_HullGirderStrengthReq.3 (the wave bending moment step).
+        // Named by 087 CCalneFen_HullGirderStrengthReq.LoadingConditions (the wave bending moment step).
         IHSRPrescriptiveRequirements
     }
 
