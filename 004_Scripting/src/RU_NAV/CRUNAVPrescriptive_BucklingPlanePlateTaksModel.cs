@@ -1,5 +1,5 @@
 // RU_NAV plane plate buckling task (CRUNAVPrescriptive_BucklingPlanePlateTaksModel), in no part: called by 004's
-// RUShip plate buckling task with (IBPP, calcOnlyC_x). The steps and flow of its RV5 form (087 src/Missing, written
+// RUShip plate buckling task with (IBPP, calcOnlyC_x). The steps and flow of its RV5 form (087 src, written
 // after CSR-H 113's) on the RU_NAV row IBucklingPlanePlate; the RU_NAV rule base (004) holds the same predicates with
 // the same arguments (sigma_E_OK, F_long_OK, F_tran_OK, K_PlanePlatePanel_OK, lambda_pc_OK, C_x/C_y/C_tau_ppp_OK, C_y
 // with the row's load type), and RU_NAV's case set (Case_1..Case_19) has no PLUF either, so shear takes the panel's own

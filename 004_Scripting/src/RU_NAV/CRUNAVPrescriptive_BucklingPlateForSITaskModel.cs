@@ -1,5 +1,5 @@
 // RU_NAV plate buckling task for stiffener interaction (CRUNAVPrescriptive_BucklingPlateForSITaskModel), in no part:
-// called by 004's RUShip stiffener buckling task. The steps and flow of its RV5 form (087 src/Missing, written after
+// called by 004's RUShip stiffener buckling task. The steps and flow of its RV5 form (087 src, written after
 // CSR-H 113's) on the RU_NAV rows, the RU_NAV curved and plane plate task models beside it and the RU_NAV rule base's
 // initialisers of the same names and arguments (Initialize_IBucklingCurvedPlate_OK, Initialize_IBucklingPlanePlate_OK).
 using RuleInterfaces.RU_NAV;

@@ -1,5 +1,5 @@
 // RU_NAV plane plate interaction task (CRUNAVPrescriptive_BucklingPlateIntercationTaksModel), in no part: called by
-// the RU_NAV plane plate task beside it. The steps and flow of its RV5 form (087 src/Missing, written after CSR-H 113's)
+// the RU_NAV plane plate task beside it. The steps and flow of its RV5 form (087 src, written after CSR-H 113's)
 // on the RU_NAV row IBucklingPlateInteraction; the RU_NAV rule base (004) holds the same predicates with the same
 // arguments (beta_p_OK, B_and_e0_PlateBuckling_OK, sigma_cx_OK, sigma_cy_OK, tau_c_pc_OK, PlateInteractionFormula_OK).
 using GALDALOR.ShipRules.Common;

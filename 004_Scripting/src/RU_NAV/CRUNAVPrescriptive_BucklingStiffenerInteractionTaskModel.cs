@@ -1,5 +1,5 @@
 // RU_NAV stiffener buckling interaction task (CRUNAVPrescriptive_BucklingStiffenerInteractionTaskModel), in no part:
-// called by 004's RUShip stiffener buckling task with (IBST). The steps and flow of its RV5 form (087 src/Missing,
+// called by 004's RUShip stiffener buckling task with (IBST). The steps and flow of its RV5 form (087 src,
 // written after CSR-H 113's) on the RU_NAV row IBucklingStiffener and the RU_NAV rule base's predicates of the same
 // names and arguments (004's HSR Ch8 Sec5 stiffener predicates; the moment of inertia predicate of the same table is
 // written beside it, AllRuleBases.MomentOfInertia.cs); the utilisation step is 004's
