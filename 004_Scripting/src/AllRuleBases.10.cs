@@ -658,6 +658,7 @@ ks
  
 {
 
+    compLoadType = compLoad.LoadType;
     if (compLoadType==CompLoadTypeEnum.CTForeAndAftPeak){
 
         if(IsSegmentWatertight_OK(isWatertight)){

@@ -134,10 +134,8 @@ namespace Scripting
 				oNumErr = 0;
 				oPDstat = 0.0d;
 				numErrPre_OBBEBEX_Check_Parameter_StrictWithin = uMessageLog.Count;
-				// The check is against the range 0 to 4, yet the selection below also handles
-				// types 5 and 6. Whether those types ever reach the selection depends on how the
-				// non-strict check treats them, which is not shown here.
-				OBBEBEX_Check_Parameter_NotStrictWithin(@"Type", iPDStatType, 0.0d, 4.0d, out numErrPre_OBBEBEX_Check_Parameter_NotStrictWithin, uMessageLog);
+				// The check covers the range 0 to 6, the types the selection below handles.
+				OBBEBEX_Check_Parameter_NotStrictWithin(@"Type", iPDStatType, 0.0d, 6.0d, out numErrPre_OBBEBEX_Check_Parameter_NotStrictWithin, uMessageLog);
 				// Only the change in log count decides failure. The count returned through the out
 				// parameter is ignored.
 				oNumErr = uMessageLog.Count - numErrPre_OBBEBEX_Check_Parameter_StrictWithin;

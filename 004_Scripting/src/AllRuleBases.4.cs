@@ -504,11 +504,11 @@ namespace Scripting
 	    	try 
 	    	{
 			doWhileOnce = true;
-	        if ( global::RuleInterfaces.RU_NAV.EnumStiffenerEndSupport.Clamped == endConstraint)
+	        if ( global::RuleInterfaces.RU_NAV.EnumStiffenerEndSupport.SimpleSupport == endConstraint)
 	        {
 	          l_eff = l_stf;
 	        }
-	        else if ( global::RuleInterfaces.RU_NAV.EnumStiffenerEndSupport.SimpleSupport == endConstraint)
+	        else if ( global::RuleInterfaces.RU_NAV.EnumStiffenerEndSupport.Clamped == endConstraint)
 	        {
 	          // For example, a span of 3000 gives about 1732.05.
 	          l_eff = l_stf / Math.Sqrt(3);

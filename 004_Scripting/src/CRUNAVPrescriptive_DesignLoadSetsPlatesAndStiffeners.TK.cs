@@ -169,8 +169,8 @@ namespace Scripting
 
                         designLoadSet.PressurePlotSide = -1;
 
-                        // Cofferdams get an extra PT3 set. Its p_tot keeps the positive sign even
-                        // for stiffeners, unlike the three sets above.
+                        // Cofferdams get an extra PT3 set. Like the three sets above, its p_tot is
+                        // negated for stiffeners.
                         if ( curCompData.Type == CSRCompartmentTypeEnum.COFFERDAM)
                         {
                             Rules.OBBEBEX_RUNAVAL_Pt3_Ch1_Sec5_6_3_PT3( 0, shipHM, shipHM.MainDimensions.L, x_ruleInm/ shipHM.MainDimensions.L, shipHM.MainDimensions.CbHSLC, shipHM.GeneralShipData.V, shipHM.MainDimensions.Bwl, shipHM.MainDimensions.D, shipHM.ApplicableRules.RUNAVServiceCode.ToString(), 0.001 * ZPositionInmm, xfq, shipHM.MainDimensions.DisplacementHSLC, xN_years, 0.001 * curCompData.MaxZ, curCompLoad.Density, curCompData.OverpumpingPressure/ 100, out Ptank, out xPstat, out xPdyn, out xAz, out xH, out xfQ, out xGammaS, out xGammaW, out xGammaM, out xNumErr,  prCrossSection.Messages);
@@ -200,7 +200,7 @@ namespace Scripting
 
                             designLoadSet.p_sea = 0;
 
-                            designLoadSet.p_tot = Ptank;
+                            designLoadSet.p_tot = isStiffener ? -Ptank : Ptank;
 
                             designLoadSet.LoadType = curCompLoad.LoadTypeString;
 

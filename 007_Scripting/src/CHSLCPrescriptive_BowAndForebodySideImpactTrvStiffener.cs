@@ -104,7 +104,7 @@ namespace Scripting
         }
 
         // Called when the assignment Initialize_pressure_input_data has been selected to execute.
-        public static bool Initialize_pressure_input_data3ead8db8_2978_40b2_add6_0bf8b4126503(ref PrTransverseStiffener prTrvStiffener, ref PrCrossSection prCrossSection, ref BowImpactStiffeners bowImpactRes, ref double alpha_bi, ref double beta_bi, ref StiffenerYieldingResults resultsSY, ref double e, IRuleService Service = null)
+        public static bool Initialize_pressure_input_data3ead8db8_2978_40b2_add6_0bf8b4126503(ref PrTransverseStiffener prTrvStiffener, ref PrCrossSection prCrossSection, ref BowImpactStiffeners bowImpactRes, ref double alpha_bi, ref double beta_bi, ref StiffenerYieldingResults resultsSY, ref double e, ref PrLCP curLCP, IRuleService Service = null)
         {
             // Initialize the pressure calculation input data.
             if (prTrvStiffener.prPanel.prCrossSection.IsRunningFromRuleCalculator)
@@ -120,10 +120,9 @@ namespace Scripting
             {
                 e = prCrossSection.GetVerticalExtente(prTrvStiffener.prPanel.GetSegment(prTrvStiffener.Position), resultsSY.ZPos, resultsSY.s);
             }
-            // The angles come from prTrvStiffener.LCP, not from the curLCP of the loop. Every pass
-            // therefore uses the same angles unless LCP is changed elsewhere.
-            beta_bi = prTrvStiffener.LCP.AngleHorizontalPlane;
-            alpha_bi = prTrvStiffener.LCP.AngleBowImpact;
+            // The angles come from the load point of the current pass.
+            beta_bi = curLCP.AngleHorizontalPlane;
+            alpha_bi = curLCP.AngleBowImpact;
             bowImpactRes.alpha = alpha_bi;
             bowImpactRes.beta = beta_bi;
             bowImpactRes.e_extent = e;
@@ -363,7 +362,7 @@ namespace Scripting
                         // Call the ActionScripting method for the diagram assignment Initialize_bow_impact_object.
                         Initialize_bow_impact_objectc6b1d6f4_0bdf_449d_82b8_c5f74996c525(ref shipHM, ref prTrvStiffener, ref XPositionInmm, ref bowImpactRes, Service);
                         // Call the ActionScripting method for the diagram assignment Initialize_pressure_input_data.
-                        Initialize_pressure_input_data3ead8db8_2978_40b2_add6_0bf8b4126503(ref prTrvStiffener, ref prCrossSection, ref bowImpactRes, ref alpha_bi, ref beta_bi, ref resultsSY, ref e, Service);
+                        Initialize_pressure_input_data3ead8db8_2978_40b2_add6_0bf8b4126503(ref prTrvStiffener, ref prCrossSection, ref bowImpactRes, ref alpha_bi, ref beta_bi, ref resultsSY, ref e, ref curLCP, Service);
                         // Calculate dynamic bow impact loads and save in results for stiffener.
                         double curZPositionInmm = curLCP.Position.Z;
                         Calculate_pressure3e6f4290_f597_487a_a96d_3b268c82f491(ref shipHM, ref l_bdg, ref XPositionInm, ref bowImpactRes, ref curZPositionInmm, ref alpha_bi, ref beta_bi, ref Pbow, ref h0, ref isPlate, ref resultsSY, ref e, Service);

@@ -334,7 +334,7 @@ namespace Scripting
 
                         sigma_al = sigmaT;
 
-                        psi_factor = Math.Max((1.0 - ((((sigmaB - sigmaT) * (eZtop - Zbot)) / sigmaB) / sLength)), 0.0);
+                        psi_factor = Math.Max((1.0 - ((((sigmaT - sigmaB) * (eZtop - Zbot)) / sigmaT) / sLength)), 0.0);
 
                     }
 
@@ -494,7 +494,7 @@ namespace Scripting
 
                         ZPos = (Zbot * 1000.0);
 
-                        psi_factor = Math.Max((1.0 - ((((sigmaT - sigmaB) * (Ztop - eZbot)) / sigmaT) / sLength)), 0.0);
+                        psi_factor = Math.Max((1.0 - ((((sigmaB - sigmaT) * (Ztop - eZbot)) / sigmaB) / sLength)), 0.0);
 
                     }
 

@@ -382,10 +382,11 @@ if (designLoadSet!= "-")
 		if((RuleCalc == false&&(prEPP1 is PrEPP)&&prEPP1.LongSideDirection==LongSideDirectionEnum.TRANSVERSE) || (RuleCalc == true&&(prEPP1 is PrEPP)))
 		{
 			RuleInterfaces.HSLC.StiffenerBucklingResults resultsSB = null;
-			// The results object is filled before sigma_al is worked out for this EPP. Its sigma_L
-			// therefore holds the value from the previous iteration, or 0 on the first.
+			// The results object is filled before sigma_al is worked out for this EPP, so its sigma_L
+			// is set again once this EPP's sigma_al is known.
 			Create_Results_Object(ref XPositionInmm, ref loadCase, ref loadScenario, ref sagHogCreHol, ref loadingCondition, ref prTrvStiffener, ref Msw, ref Mw, ref sigma_al, ref l, ref s, ref hw, ref resultsSB, Service);
 			Calculate_sigma_al17e5c661_19fd_4b03_bece_d6d16e8dc82a(ref prTrvStiffener, ref mtot, ref zn, ref za, ref Iy, ref sigma_al, Service);
+			resultsSB.sigma_L = sigma_al;
 				double b_eff = 0;
 			Calculate_b_eff(ref l, ref s, ref t_p_current, ref b_eff, Service);
 				//Header: Body

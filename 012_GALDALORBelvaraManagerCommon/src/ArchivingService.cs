@@ -23,12 +23,8 @@ namespace GALDALOR.Belvara.Manager.Common
         /// <param name="isCancelled">The is cancelled callback.</param>
         public void Archive(Stream outputStream, IEnumerable<ArchiveFile> files, IsCancelledCallback isCancelled)
         {
-            // The first callback given is kept for every later call on this instance, since it is
-            // only stored while the field is still null.
-            if (_isCancelled == null)
-            {
-                _isCancelled = isCancelled;
-            }
+            // Each call polls its own callback; the service is shared between archives.
+            _isCancelled = isCancelled;
 
             Archive(outputStream, files, (file, zip) =>
             {
@@ -57,10 +53,7 @@ namespace GALDALOR.Belvara.Manager.Common
         /// <param name="isCancelled">The is cancelled callback.</param>
         public void ArchiveDirectory(Stream outputStream, IEnumerable<ArchiveFile> directories, IsCancelledCallback isCancelled)
         {
-            if (_isCancelled == null)
-            {
-                _isCancelled = isCancelled;
-            }
+            _isCancelled = isCancelled;
 
             // Unlike Archive, this adds each directory together with everything under it.
             Archive(outputStream, directories, (dir, zip) =>

@@ -40,8 +40,8 @@ namespace Scripting
             try
             {
                 // Four independent decision groups follow. Each group either assigns the
-                // coefficients or takes its own else branch, so the value of resultFound depends
-                // on every group, not only the one that matched.
+                // coefficients or takes its own else branch; resultFound is set from a_coef after
+                // the last group.
                 resultFound = true;
 
 
@@ -170,6 +170,8 @@ namespace Scripting
                 }
                 else
                     resultFound = false;
+                // Every row sets a nonzero a, so a_coef shows whether any of the groups matched.
+                resultFound = a_coef != default(double);
             }
             catch( Exception ex )
             {
@@ -341,6 +343,8 @@ namespace Scripting
                 }
                 else
                     resultFound = false;
+                // Every row sets a nonzero a, so a_coef shows whether any of the groups matched.
+                resultFound = a_coef != default(double);
             }
             catch( Exception ex )
             {
@@ -761,6 +765,8 @@ namespace Scripting
                 }
                 else
                     resultFound = false;
+                // Every row sets a nonzero a, so a_coef shows whether any of the groups matched.
+                resultFound = a_coef != default(double);
             }
             catch( Exception ex )
             {

@@ -50,22 +50,11 @@ namespace Scripting
                     resultsStiffenerMin.tf_min_gr = resultsStiffenerSpanMin.tf_min_gr;
                     resultsStiffenerMin.t_min_f_net = resultsStiffenerSpanMin.t_min_f_net;
                     resultsStiffenerMin.tc_f = resultsStiffenerSpanMin.tc_f;
-                    resultsStiffenerMin.tw_act_gr = resultsStiffenerSpanMin.tw_act_gr;
-                    resultsStiffenerMin.t_act_w_net = resultsStiffenerSpanMin.t_act_w_net;
-                    resultsStiffenerMin.tw_min_gr = resultsStiffenerSpanMin.tw_min_gr;
-                    resultsStiffenerMin.t_min_w_net = resultsStiffenerSpanMin.t_min_w_net;
-                    resultsStiffenerMin.t_max_w_net = resultsStiffenerSpanMin.t_max_w_net;
-                    resultsStiffenerMin.tw_max_gr = resultsStiffenerSpanMin.tw_max_gr;
-                    resultsStiffenerMin.tc_w = resultsStiffenerSpanMin.tc_w;
-                    resultsStiffenerMin.t_pl_act_net = resultsStiffenerSpanMin.t_pl_act_net;
-                    resultsStiffenerMin.t_pl_min_net = resultsStiffenerSpanMin.t_pl_min_net;
                 }
-                // The three checks run in sequence on the same target, and each one copies every
-                // field. A later check can therefore overwrite what an earlier one chose, so the
-                // kept record is the last span that passes any check, not the worst span on each
-                // criterion. Example: stored tf_min_gr 10, tw_max_gr 20, tw_min_gr 8; a span with
-                // tf_min_gr 12, tw_max_gr 25, tw_min_gr 6 passes only the first check, and all its
-                // fields are copied, so tw_max_gr rises from 20 to 25.
+                // The three checks run in sequence on the same target, and each one copies only its
+                // own criterion's thicknesses, so each criterion keeps its governing span. Example:
+                // stored tf_min_gr 10, tw_max_gr 20, tw_min_gr 8; a span with tf_min_gr 12,
+                // tw_max_gr 25, tw_min_gr 6 passes only the first check, and tw_max_gr stays 20.
                 if (resultsStiffenerSpanMin.tw_max_gr < resultsStiffenerMin.tw_max_gr)
                 {
                     resultsStiffenerMin.Dimension = resultsStiffenerSpanMin.Dimension;
@@ -77,24 +66,10 @@ namespace Scripting
                     resultsStiffenerMin.SingleSideBulkWeb = resultsStiffenerSpanMin.SingleSideBulkWeb;
                     resultsStiffenerMin.WaterTightBoundary = resultsStiffenerSpanMin.WaterTightBoundary;
                     resultsStiffenerMin.SpanId = resultsStiffenerSpanMin.SpanId;
-                    resultsStiffenerMin.tf_act_gr = resultsStiffenerSpanMin.tf_act_gr;
-                    resultsStiffenerMin.t_act_f_net = resultsStiffenerSpanMin.t_act_f_net;
-                    resultsStiffenerMin.tf_min_gr = resultsStiffenerSpanMin.tf_min_gr;
-                    resultsStiffenerMin.t_min_f_net = resultsStiffenerSpanMin.t_min_f_net;
-                    resultsStiffenerMin.tc_f = resultsStiffenerSpanMin.tc_f;
-                    resultsStiffenerMin.tw_act_gr = resultsStiffenerSpanMin.tw_act_gr;
-                    resultsStiffenerMin.t_act_w_net = resultsStiffenerSpanMin.t_act_w_net;
-                    resultsStiffenerMin.tw_min_gr = resultsStiffenerSpanMin.tw_min_gr;
-                    resultsStiffenerMin.t_min_w_net = resultsStiffenerSpanMin.t_min_w_net;
                     resultsStiffenerMin.t_max_w_net = resultsStiffenerSpanMin.t_max_w_net;
                     resultsStiffenerMin.tw_max_gr = resultsStiffenerSpanMin.tw_max_gr;
-                    resultsStiffenerMin.tc_w = resultsStiffenerSpanMin.tc_w;
-                    resultsStiffenerMin.t_pl_act_net = resultsStiffenerSpanMin.t_pl_act_net;
-                    resultsStiffenerMin.t_pl_min_net = resultsStiffenerSpanMin.t_pl_min_net;
                 }
-                // A span passing this check replaces the record even if it lost the flange
-                // comparison above, so swapping the order of these blocks changes which span is
-                // reported.
+                // The descriptive fields and SpanId follow the last span that passed any check.
                 if (resultsStiffenerSpanMin.tw_min_gr > resultsStiffenerMin.tw_min_gr)
                 {
                     resultsStiffenerMin.Dimension = resultsStiffenerSpanMin.Dimension;
@@ -106,17 +81,10 @@ namespace Scripting
                     resultsStiffenerMin.SingleSideBulkWeb = resultsStiffenerSpanMin.SingleSideBulkWeb;
                     resultsStiffenerMin.WaterTightBoundary = resultsStiffenerSpanMin.WaterTightBoundary;
                     resultsStiffenerMin.SpanId = resultsStiffenerSpanMin.SpanId;
-                    resultsStiffenerMin.tf_act_gr = resultsStiffenerSpanMin.tf_act_gr;
-                    resultsStiffenerMin.t_act_f_net = resultsStiffenerSpanMin.t_act_f_net;
-                    resultsStiffenerMin.tf_min_gr = resultsStiffenerSpanMin.tf_min_gr;
-                    resultsStiffenerMin.t_min_f_net = resultsStiffenerSpanMin.t_min_f_net;
-                    resultsStiffenerMin.tc_f = resultsStiffenerSpanMin.tc_f;
                     resultsStiffenerMin.tw_act_gr = resultsStiffenerSpanMin.tw_act_gr;
                     resultsStiffenerMin.t_act_w_net = resultsStiffenerSpanMin.t_act_w_net;
                     resultsStiffenerMin.tw_min_gr = resultsStiffenerSpanMin.tw_min_gr;
                     resultsStiffenerMin.t_min_w_net = resultsStiffenerSpanMin.t_min_w_net;
-                    resultsStiffenerMin.t_max_w_net = resultsStiffenerSpanMin.t_max_w_net;
-                    resultsStiffenerMin.tw_max_gr = resultsStiffenerSpanMin.tw_max_gr;
                     resultsStiffenerMin.tc_w = resultsStiffenerSpanMin.tc_w;
                     resultsStiffenerMin.t_pl_act_net = resultsStiffenerSpanMin.t_pl_act_net;
                     resultsStiffenerMin.t_pl_min_net = resultsStiffenerSpanMin.t_pl_min_net;

@@ -997,13 +997,11 @@ namespace Scripting
         HDF5Group = "iceClassBeltGroupPath",
         HDF5Table = "IceClassStiffenerResults",
         ItemArrayName = "iceClassFrameRequirementArray",
-        ItemType = "GALDALOR.ShipRules.Common.Model.MetaData.RowMetaData",
+        ItemType = "RuleInterfaces.MELVENIX_RV5.IceClassFrameResult",
         ReplaceKeyColumnIndex = -1,
         RowCount = -1,
         RowIndexFirst = -1,
       };
-      // This table is read with a different ItemType from the other reads. The cast on the next
-      // line still expects a ListIceClassFrameResult.
       task_HDF5Read_9.Execute(null, executionContext_HDF5Read_9);
       iceClassFrameRequirementArray = (ListIceClassFrameResult)executionContext_HDF5Read_9["iceClassFrameRequirementArray"];
       // Atomic task "Loading 10". 

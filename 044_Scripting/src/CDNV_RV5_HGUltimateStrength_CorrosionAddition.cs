@@ -1110,12 +1110,8 @@ namespace Scripting
         corrAddTransverseStiffenerEx.S11A_tc_LowerBracket = theHgTransverseStiffener.HgMainFrame.CorrosionAdditionLowerBracket;
         theHgCrossSection.IsS11A = false;
       }
-      // Main frames go into the plain transverse array and the S11A array but are left out of the
-      // Ex table. Their bracket values still appear in the non-Ex rows.
-      if (!theHgTransverseStiffener.IsMainFrame)
-      {
-        corrosionAdditionTransverseStiffenerExArray.Add(corrAddTransverseStiffenerEx);
-      }
+      // Every frame, main frames with their bracket values included, goes into the Ex table.
+      corrosionAdditionTransverseStiffenerExArray.Add(corrAddTransverseStiffenerEx);
       return true;
     }
     public static bool Clean_up(

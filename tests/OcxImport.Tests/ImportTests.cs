@@ -150,4 +150,21 @@ public class ImportTests
 
         logger.DidNotReceive().LogError(Arg.Is<string>(m => m.StartsWith("Critical error")), Arg.Any<Exception>());
     }
+
+    [Test]
+    public void ReferenceSurface_APointerToTheSurfaceHeldByACollectionFindsThatSurface()
+    {
+        var plane = new OcxConceptModel.OcxConceptModel.Plane3D { Id = "deck-plane" };
+        var held = new OcxConceptModel.OcxConceptModel.UnboundedGeometry { Plane3D = [plane] };
+        var surfaces = new OcxConceptModel.OcxConceptModel.ReferenceSurfaces
+        {
+            Surface = [],
+            SurfaceCollection = [new OcxConceptModel.OcxConceptModel.SurfaceCollection { Id = "collection", Surface = held }],
+        };
+        var provider = new OcxImport.OcxGeometryConverter.Tools.ReferencedSurfaceProvider(surfaces, null, (GALDALOR.Commons.StructuralModel.StructuralPartModel)null);
+
+        var found = provider.GetFromReferenceSurfaces(new OcxConceptModel.OcxConceptModel.OcxItemPtr { LocalRef = "deck-plane" }, out _);
+
+        Assert.That(found, Is.SameAs(held));
+    }
 }

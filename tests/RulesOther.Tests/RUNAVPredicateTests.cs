@@ -87,4 +87,43 @@ public class RUNAVPredicateTests
         double basic = 10.0 * 800 * System.Math.Pow(4000, 4) / (384e7 * 206000 * 5000);
         Assert.That((simple, clamped), Is.EqualTo((5 * basic, 2 * basic)).Within(1e-12));
     }
+
+    [Test]
+    public void BulkheadPressure_OnlyAForeOrAftPeakTakesTenTimesTheFloodedHead()
+    {
+        var rules = Rules();
+        var ship = new GALDALOR.Nauticus.Hull.Model.Ship();
+        ship.MainDimensions.Dll = 10;
+        var data = new GALDALOR.Nauticus.Hull.Model.RUNAVCompartmentData();
+        var peak = new GALDALOR.Nauticus.Hull.Model.RUNAVCompartmentLoad { LoadType = GALDALOR.Nauticus.Hull.CsisModel.CompLoadTypeEnum.CTForeAndAftPeak };
+        var hold = new GALDALOR.Nauticus.Hull.Model.RUNAVCompartmentLoad { LoadType = GALDALOR.Nauticus.Hull.CsisModel.CompLoadTypeEnum.CTDoubleBottom };
+
+        // no damaged waterline above D: h_b = D - z = 10 - 2
+        Assert.That(rules.Pbhd_Pt3_Ch1_Sec3_353_OK(ship, data, peak, 0, 2000, true, out var peakPressure), Is.True);
+        rules.Pbhd_Pt3_Ch1_Sec3_353_OK(ship, data, hold, 0, 2000, true, out var holdPressure);
+        Assert.That((peakPressure, holdPressure), Is.EqualTo((80.0, 0.0)).Within(1e-9));
+    }
+
+    [Test]
+    public void StaticDeckPressure_Types5And6PassTheRangeCheckAndTakeTheirOwnValues()
+    {
+        var rules = Rules();
+        var log = new GALDALOR.Common.MessageLog();
+
+        Assert.That(rules.OBBEBEX_RUNAVAL_Pt3_Ch1_Sec5_5_1_PDstat(0, 5, 0, out var type5, out _, log), Is.True);
+        Assert.That(rules.OBBEBEX_RUNAVAL_Pt3_Ch1_Sec5_5_1_PDstat(0, 6, 0, out var type6, out _, log), Is.True);
+        Assert.That((type5, type6, log.Count), Is.EqualTo((3.0, 2.0, 0)));
+        Assert.That(rules.OBBEBEX_RUNAVAL_Pt3_Ch1_Sec5_5_1_PDstat(0, 7, 0, out _, out var numErr, log), Is.False);
+        Assert.That(numErr, Is.EqualTo(1));
+    }
+
+    [Test]
+    public void EffectiveSpan_SimpleSupportKeepsTheSpanAndClampedEndsShortenItBySqrt3()
+    {
+        var rules = Rules();
+
+        rules.l_eff_OK(3000, EnumStiffenerEndSupport.SimpleSupport, out var simple);
+        rules.l_eff_OK(3000, EnumStiffenerEndSupport.Clamped, out var clamped);
+        Assert.That((simple, clamped), Is.EqualTo((3000.0, 3000 / System.Math.Sqrt(3))).Within(1e-9));
+    }
 }

@@ -67,6 +67,33 @@ public class RV5HullGirderCorrosionAdditionTaskTests
         Assert.That(rows, Is.EqualTo(new[] { ("PL1", 60000.0, voidTotal), ("PL2", 60000.0, 3.0) }));
     }
 
+    [Test]
+    public void CorrosionAddition_AMainFrameIsWrittenToTheTransverseStiffenerTableWithItsBrackets()
+    {
+        var file = Path.Combine(TestContext.CurrentContext.WorkDirectory, "rv5_hg_corrosion_addition_frames.h5");
+        File.Delete(file);
+        var ship = new Ship();
+        ship.Init();
+        var section = new MCrossSection { Name = "CS1" };
+        section.AnalysisObjects[MEnumAnalysisObjectType.Ultimate] = new HgCrossSection { HullModelShip = ship };
+        var panel = new MPanel { ScriptId = "P1" };
+        section.Panels.Add(panel);
+        var frame = new MTransverseStiffener { ScriptId = "MF1", Panel = panel, Position = new MPoint(3000, 0) };
+        frame.MainFrameData.IsCorrosionAdditionLowerBracketOverridden = true;
+        frame.MainFrameData.CorrosionAdditionLowerBracketOverrideValue = 2.5;
+        frame.AnalysisObjects[MEnumAnalysisObjectType.Ultimate] = new HgTransverseStiffener { IsMainFrame = true };
+        panel.TransverseStiffeners.Add(frame);
+
+        var errors = new RuleErrorList();
+        double xPos = 60000;
+        CDNV_RV5_HGUltimateStrength_CorrosionAddition.RunLinkCompiled(ref ship, ref section, ref errors, ref file, ref xPos);
+
+        var read = new DualRuleTaskExecutionContext { ["HDF5Path"] = file, ["group"] = "CorrosionAddition/CS1/P1", ["rows"] = new ListCorrosionAdditionTransverseStiffenerEx() };
+        new ReadRuleObjectsFromHDF5 { ItemArrayName = "rows", HDF5Group = "group", HDF5Table = "TransverseStiffenerCorrosions" }.Execute(null, read);
+        var rows = ((ListCorrosionAdditionTransverseStiffenerEx)read["rows"]).Select(r => (r.Name, r.isMainFrame, r.tc_LowerBracket));
+        Assert.That(rows, Is.EqualTo(new[] { ("MF1", "True", 2.5) }));
+    }
+
     private static HgPlatePart Part(double yStart, double yEnd, CSRCompartmentTypeEnum type, CompAndLoadsDS.CCompartment compartment) => new()
     {
         StartPoint = new MPoint(yStart, 0), EndPoint = new MPoint(yEnd, 0),

@@ -74,11 +74,10 @@ namespace OcxReader287.OcxSchemaReader
         {
             OcxItemPtr surfaceRef = null;
 
-            var guid = geometry.SurfaceRef.First.GUIDRef;
-            var localRef = geometry.SurfaceRef.First.localRef;
-
             if (geometry.SurfaceRef.Exists)
             {
+                var guid = geometry.SurfaceRef.First.GUIDRef;
+                var localRef = geometry.SurfaceRef.First.localRef;
                 surfaceRef = new OcxItemPtr
                 {
                     RefType = RefType.Surface,

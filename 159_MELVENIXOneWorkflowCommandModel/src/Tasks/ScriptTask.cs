@@ -42,7 +42,7 @@ public class ScriptTask : ExecutableTaskBase<ScriptContext>
 FROM python:3.8-slim-buster
 WORKDIR /usr/src/app
 COPY requirements.txt ./
-RUN python -m pip install --index-url https://firstname.lastname@company.example:pesonal-access-token@feed.example/_packaging/Sigma/pypi/simple/ --no-cache-dir -r requirements.txt
+RUN --mount=type=secret,id=pip_index_url python -m pip install --index-url ""$(cat /run/secrets/pip_index_url)"" --no-cache-dir -r requirements.txt
 "
             ;
 

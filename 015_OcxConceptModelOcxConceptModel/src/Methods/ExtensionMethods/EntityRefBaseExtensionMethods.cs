@@ -100,10 +100,10 @@ namespace OcxConceptModel.OcxConceptModel.Methods.ExtensionMethods
                 return false;
             }
 
-            // Only the collection's own Id and GuidRef are compared; the items inside the
-            // collection are not searched here.
+            // The collection's own Id and GuidRef are compared first, then the surface it holds.
             return StringHelper.AreValidAndEqual(pointer.LocalRef, item.Id)
-                   || StringHelper.AreValidAndEqual(pointer.GuidRef, item.GuidRef);
+                   || StringHelper.AreValidAndEqual(pointer.GuidRef, item.GuidRef)
+                   || pointer.IsPointerTo(item.Surface);
         }
 
         /// <summary>
