@@ -7,8 +7,9 @@ using HSLC::Scripting;
 
 namespace RulesOther.Tests;
 
-/// <summary>HSLC's plate buckling task (007): the stress and its gradient over the checked strip of a transversely stiffened field.</summary>
-public class HSLCPlateBucklingTaskTests
+/// <summary>HSLC's buckling tasks (007): a plate field's stress and its gradient over the checked strip, and a transverse
+/// stiffener's results over the plate fields it crosses.</summary>
+public class HSLCBucklingTaskTests
 {
     [Test]
     public void FieldJustAboveTheNeutralAxisInHogging_PsiIsTheStressAtTheFieldTopOverTheGoverningStress()
