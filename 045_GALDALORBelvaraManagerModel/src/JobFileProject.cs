@@ -358,12 +358,12 @@ namespace GALDALOR.Belvara.Manager.Model
         {
             groups.ForEach(g =>
             {
-                // Only logical groups are cleared. The RemoveAll below drops every logical group
-                // in the project, whatever list was passed in.
+                // Only logical groups are cleared, and only the passed logical groups are then
+                // dropped from the project.
                 if (g.IsLogical) 
                  g.DeleteFiles();
             });
-            FileGroups.RemoveAll(g => g.IsLogical);
+            FileGroups.RemoveAll(g => g.IsLogical && groups.Contains(g));
         }
 
         [System.Xml.Serialization.XmlElement("BelvaraFileGroup")]

@@ -114,9 +114,8 @@ namespace GALDALOR.Belvara.Manager.Model
         {
             get
             {
-                // A terminal status alone is not enough: the flag is set only after a Completed,
-                // Faulted or Aborted handler has returned, so with no listener attached this stays
-                // false.
+                // A terminal status alone is not enough: the flag is set only after the Completed,
+                // Faulted or Aborted handlers, if any, have returned.
                 return (Status == TaskStatus.Completed ||
                        Status == TaskStatus.Faulted ||
                        Status == TaskStatus.Aborted) && _isPostCallbackExecuted;
@@ -276,7 +275,7 @@ namespace GALDALOR.Belvara.Manager.Model
         public void Await()
         {
             // Polls once a second on the calling thread until IsStopped turns true; it returns
-            // only after a terminal state has been reported through Notify and a listener has run.
+            // only after a terminal state has been reported through Notify and its listeners have run.
             while (IsStopped == false)
             {
                 Thread.Sleep(1000);
@@ -365,10 +364,10 @@ namespace GALDALOR.Belvara.Manager.Model
             if (handler != null)
             {
                 handler(this, new EventArgs());
-                // Set only after the handlers return; if a handler throws, the flag stays false
-                // and IsStopped does not turn true.
-                _isPostCallbackExecuted = true;
             }
+            // Set once any handlers have returned, also when none is attached; if a handler
+            // throws, the flag stays false and IsStopped does not turn true.
+            _isPostCallbackExecuted = true;
         }
 
         [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
@@ -378,8 +377,8 @@ namespace GALDALOR.Belvara.Manager.Model
             if (handler != null)
             {
                 handler(this, new EventArgs());
-                _isPostCallbackExecuted = true;
             }
+            _isPostCallbackExecuted = true;
         }
 
         [LogAllMethodsAspect(NamespaceFilter="GALDALOR.Belvara.Manager.Model")]
@@ -389,8 +388,8 @@ namespace GALDALOR.Belvara.Manager.Model
             if (handler != null)
             {
                 handler(this, new FaultedEventArgs() { Exception = exception });
-                _isPostCallbackExecuted = true;
             }
+            _isPostCallbackExecuted = true;
         }
 
         /// <summary>

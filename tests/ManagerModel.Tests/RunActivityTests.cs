@@ -110,4 +110,22 @@ public class RunActivityTests : ModelFixture
 
         Assert.That(File.ReadAllText(Path.Combine(genie.Workspace, "files.txt")), Does.Contain(genie.DefaultCmdInputFileName));
     }
+
+    class Work : GALDALOR.BRIX.TaskExecution.ExecutionModel.IExecutableTask
+    {
+        public void Execute(GALDALOR.BRIX.TaskExecution.ExecutionModel.IScope scope, object context) { }
+    }
+
+    [Test]
+    public void TaskWithoutListeners_AwaitReturnsOnceItCompletes()
+    {
+        var job = Jobs.CreateJob(JobFile("Run"));
+        var service = ServiceContainer.Current.Resolve<ITaskExecutionService>();
+        var task = service.CreateTask(job, new Work(), new object(), new Dictionary<Guid, ActivityExecutionData>(), "work");
+
+        service.ExecuteTask(task);
+
+        Assert.That(System.Threading.Tasks.Task.Run(task.Await).Wait(TimeSpan.FromSeconds(20)), Is.True);
+        Assert.That(task.Status, Is.EqualTo(TaskStatus.Completed));
+    }
 }

@@ -171,11 +171,10 @@ namespace GALDALOR.Belvara.Manager.Model.Utilities
                                     activity.ExcludeInSearch.Contains(activity.SearchTypes[1]) ? 1 : 0,
                                     activity.ExcludeInSearch.Contains(activity.SearchTypes[2]) ? 1 : 0);
             // The first number is the count of lines in this record: the header line plus one line
-            // per table row.
-            inpBuilder.AppendFormat("{0} {1} {2} {3}\r\n", GlobalSuperelementScope, activity.SuperelementTableGlobalModel.Count + 1, (int) activity.SuperelementScopeGlobalModel,
-                                    activity.SuperelementTableGlobalModel.Count);
-            // With scope All the rows are skipped, yet the header still states the table count; the
-            // count is written unchanged either way.
+            // per table row written. With scope All no rows are written, so the count is 0.
+            var rowCount = activity.SuperelementScopeGlobalModel != SuperelementScopeGlobalModel.All ? activity.SuperelementTableGlobalModel.Count : 0;
+            inpBuilder.AppendFormat("{0} {1} {2} {3}\r\n", GlobalSuperelementScope, rowCount + 1, (int) activity.SuperelementScopeGlobalModel,
+                                    rowCount);
             if (activity.SuperelementScopeGlobalModel != SuperelementScopeGlobalModel.All)
             {
                 foreach (var item in activity.SuperelementTableGlobalModel)
