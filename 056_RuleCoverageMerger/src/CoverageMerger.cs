@@ -37,8 +37,8 @@ namespace RuleCoverageMerger
 
         private static void GenerateReport(List<SerializableRulebases> rulebases, string path, string fileName, bool extended = false, bool createCsv = false)
         {
-            // The first report of each revision group becomes the merge target and is mutated in
-            // place; later reports only add to it.
+            // A new report named after the first of each revision group is the merge target;
+            // every report, the first too, is added to it by copy, so no input report changes.
             bool first = true;
             SerializableRulebases output = null;
 
@@ -46,9 +46,8 @@ namespace RuleCoverageMerger
             {
                 if (first)
                 {
-                    output = inpSerRulbs;
+                    output = new SerializableRulebases { GlobalRevisionName = inpSerRulbs.GlobalRevisionName, VesselName = inpSerRulbs.VesselName };
                     first = false;
-                    continue;
                 }
 
                 foreach (SerializableRulebase inpSerRulb in inpSerRulbs.Rulebases)
@@ -71,16 +70,15 @@ namespace RuleCoverageMerger
                             }
                             else
                             {
-                                // Rules or rulebases unknown to the target are added by reference,
-                                // so later merges can flip Executed on objects from other input
-                                // reports.
-                                outSerRulb.Rules.Add(inpRule);
+                                // Rules or rulebases unknown to the target are added as copies,
+                                // so later merges flip Executed only in the merged report.
+                                outSerRulb.Rules.Add(new SerializableRule { Name = inpRule.Name, Executed = inpRule.Executed });
                             }
                         }
                     }
                     else
                     {
-                        output.Rulebases.Add(inpSerRulb);
+                        output.Rulebases.Add(new SerializableRulebase { RulebaseName = inpSerRulb.RulebaseName, Rules = inpSerRulb.Rules.Select(r => new SerializableRule { Name = r.Name, Executed = r.Executed }).ToList() });
                     }
                 }
             }
@@ -95,8 +93,7 @@ namespace RuleCoverageMerger
             RulebaseReportHelper aggregator = new RulebaseReportHelper();
             if (extended)
             {
-                // The extended report also gets the unmerged list, whose first element is now the
-                // merged result, for its per-vessel columns.
+                // The extended report also gets the unmerged list for its per-vessel columns.
                 aggregator.GenerateExtendedReportWithAggregatedRules(Path.Combine(path, fileName + "_" + output.GlobalRevisionName + ".html"), output, rulebases, createCsv);
             }
             else

@@ -37,6 +37,19 @@ public class RuleCoverageMergerTests
     }
 
     [Test]
+    public void ExtendedReport_EachRunsColumnKeepsItsOwnFlags()
+    {
+        var input = ProgramRunner.NewFolder();
+        var output = Path.Combine(input, "out");
+        WriteMeta(Path.Combine(input, "Proj_A.meta"), "A", false, false);
+        WriteMeta(Path.Combine(input, "Proj_B.meta"), "B", true, false);
+
+        ProgramRunner.Run(Merger, input, input, output, "Coverage", "Proj", "extended", "csv");
+
+        Assert.That(File.ReadAllLines(Path.Combine(output, "Coverage_R1.csv")), Does.Contain("Plating;MinThickness_OK;True;False;True"));
+    }
+
+    [Test]
     public void FewerThanFourArguments_PrintsUsage()
     {
         var text = ProgramRunner.Run(Merger, ProgramRunner.NewFolder(), "in", "out", "name");
