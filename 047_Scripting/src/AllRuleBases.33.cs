@@ -792,7 +792,7 @@ namespace Scripting
 			HSR_Ch5_Sc1_HullGirderYieldingStrength_C_R_OKReductionCoefficient_Executed = true;
 			
 			__boolReturnValue = L_OK(shipHM, out L)
-				&& D_OK(shipHM, out B);
+				&& B_OK(shipHM, out B);
 			
 			if (__boolReturnValue) {
 				if (__isDiagnostics) _TrueLog();

@@ -526,7 +526,7 @@ private bool f_coeff_OK_Sub2(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPosi
 				{
 				// This value is far larger than the other entries in the same table. It is used as
 				// it stands.
-				F = 108.0;
+				F = 1.08;
 				}
 			}
 	}

@@ -349,9 +349,9 @@ namespace  Scripting
 				if (singleTrace) _TrueLog();
 				try
 				{
-					// High-tensile steel gets only the fixed 0.5 addition, whatever tC1, tC2 and
+					// Composite material gets only the fixed 0.5 addition, whatever tC1, tC2 and
 					// t_gr_off are.
-					if( steelType == GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType.HighTensile )
+					if( steelType == GALDALOR.Nauticus.Hull.CsisModel.Enums.MEnumSteelType.Composite )
 					{
 						tC = tc3;
 					}

@@ -988,11 +988,11 @@ namespace Scripting
 				});
 			}
 			c_r = 0.0;
-			double D = 0.0;
+			double B = 0.0;
 			double L = 0.0;
 			double L2 = 0.0;
 			HSR_Ch5_Sc1_HullGirderYieldingStrength_C_R_OKReductionCoefficient_Executed = true;
-			result = (L_OK(shipHM, out L) && D_OK(shipHM, out D));
+			result = (L_OK(shipHM, out L) && B_OK(shipHM, out B));
 			if (result)
 			{
 				if (tracingOn) _TrueLog();
@@ -1000,7 +1000,7 @@ namespace Scripting
 				{		
 					// A T_LC or L of zero gives an infinite L2, so c_r becomes 0 rather than
 					// throwing.
-					L2 = 4.0 * D * D / (1.21 * T_LC * L);
+					L2 = 4.0 * B * B / (1.21 * T_LC * L);
 					// The cap of 0.7 applies when the formula gives more than 0.7, which happens
 					// for small L2 (the formula tends to 1 as L2 tends to 0). Example: L2 = 2
 					// gives 2/(1+3) = 0.5.

@@ -48,7 +48,7 @@ if (retVal)
                     else if((IsLoadCaseOSA_1P_OK(rlsdef) || IsLoadCaseOSA_2P_OK(rlsdef)) && posEnum == global::RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.MidDeck4Starboard || (IsLoadCaseOSA_1S_OK(rlsdef) || IsLoadCaseOSA_2S_OK(rlsdef)) && posEnum == global::RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.MidDeck3Portside)
                         F = 1.408;
                     else if((IsLoadCaseOSA_1P_OK(rlsdef) || IsLoadCaseOSA_2P_OK(rlsdef)) && posEnum == global::RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.MidDeck2Starboard || (IsLoadCaseOSA_1S_OK(rlsdef) || IsLoadCaseOSA_2S_OK(rlsdef)) && posEnum == global::RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.MidDeck1Portside)
-                        F = 108.0;
+                        F = 1.08;
                 }
 	}
 	catch(System.Exception actionException)

@@ -90,7 +90,7 @@ namespace Scripting
                   else if((IsLoadCaseOSA_1P_OK(rlsdef) || IsLoadCaseOSA_2P_OK(rlsdef)) && posEnum == PressureCoefficientPositionEnum.Starboard || (IsLoadCaseOSA_1S_OK(rlsdef) || IsLoadCaseOSA_2S_OK(rlsdef)) && posEnum == PressureCoefficientPositionEnum.Port)
                   {
                      // Opposite side. A P case at Starboard or an S case at Port gets this factor.
-                     F = 108.0;
+                     F = 1.08;
                   }
                }
             }

@@ -27,4 +27,19 @@ public class RV5ContainerShearForceTests
         Assert.That(Qwv(0.9), Is.EqualTo(0.4 * fore).Within(1e-9));
         Assert.That(rules.OBBEBEX_Pt5_Ch2_S11A_OBBEBEX_Pt5_Ch2_Sec3_2_2_4_QwvHog_Executed, Is.True);
     }
+
+    // Wave torsion shear reduction: C_r = 4 B^2 / (1.21 T_LC L) from the moulded breadth, c_r = 2 / (1 + sqrt(1 + 4 C_r)) at most 0.7.
+    [Test]
+    public void ReductionCoefficientCr_TakesTheMouldedBreadth()
+    {
+        AllRuleBases.Instance = null;
+        var ship = new GALDALOR.Nauticus.Hull.Model.Ship();
+        ship.MainDimensions.L = 250;
+        ship.MainDimensions.B = 32;
+        ship.MainDimensions.D = 20;
+
+        Assert.That(AllRuleBases.Instance.c_r_OK(ship, 12, out var c_r), Is.True);
+
+        Assert.That(c_r, Is.EqualTo(2 / (1 + Math.Sqrt(1 + 4 * 4 * 32.0 * 32 / (1.21 * 12 * 250)))).Within(1e-12));   // 0.597
+    }
 }

@@ -65,4 +65,22 @@ public class RV5PermissibleStressTests
         Assert.That(fired, Is.False);
         Assert.That(cs, Is.EqualTo(0.0));
     }
+
+    // External pressure coefficient F of the OSA cases, General assessment: in a port case (OSA-1P) the starboard mid deck
+    // MidDeck2Starboard is the far end of the row 2.758, 1.874, 1.408, 1.08.
+    [Test]
+    public void FCoefficient_OsaPortCase_FallsToItsSmallestValueOnTheStarboardMidDeck()
+    {
+        var rules = Rules();
+        var rlsdef = new RuleInterfaces.MELVENIX_RV5.RLOAD_SCENARIO { dynLoadCaseNo = 19 };
+
+        double F(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum position)
+        {
+            Assert.That(rules.f_coeff_OK(position, rlsdef, RuleInterfaces.MELVENIX_RV5.AssessmentType.General, out var f), Is.True);
+            return f;
+        }
+
+        Assert.That(F(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.MidDeck1Portside), Is.EqualTo(2.758));
+        Assert.That(F(RuleInterfaces.MELVENIX_RV5.PressureCoefficientPositionEnum.MidDeck2Starboard), Is.EqualTo(1.08));
+    }
 }

@@ -42,5 +42,10 @@ public class RV5PsmCorrosionTaskTests
         Assert.That(psm.Tc_plate, Is.EqualTo(2.5).Within(1e-9));
         Assert.That(psm.Tc_PSMweb, Is.EqualTo(2.4).Within(1e-9));
         Assert.That(psm.Tc_PSMflange, Is.EqualTo(2.5).Within(1e-9));
+
+        // a high-tensile plate takes the same additions; only a composite one gets the bare 0.5 mm reserve
+        psm.SteelTypePlateFlange = MEnumSteelType.HighTensile;
+        CDNV_PrescriptivePSM_CorrosionAdditionsPSM.RunLinkCompiled(ref ship, ref psm, ref errors);
+        Assert.That(psm.Tc_plate, Is.EqualTo(2.5).Within(1e-9));
     }
 }
