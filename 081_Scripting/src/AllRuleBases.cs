@@ -6954,10 +6954,10 @@ namespace Scripting
     
     /// <summary>
     /// Rotates the moments at the five stations into principal axes and tracks the signed largest
-    /// magnitude about each axis. All parameters are by value, so the results stay inside this
-    /// method.
+    /// magnitude about each axis. The moments are passed by reference, so the caller's moments
+    /// are converted.
     /// </summary>
-    public bool Local2Principal(Double My0, Double My1, Double My025, Double My05, Double My075, Double Mymax, Double Mz0, Double Mz1, Double Mz025, Double Mz05, Double Mz075, Double Mzmax, Double theta) 
+    public bool Local2Principal(ref Double My0, ref Double My1, ref Double My025, ref Double My05, ref Double My075, ref Double Mymax, ref Double Mz0, ref Double Mz1, ref Double Mz025, ref Double Mz05, ref Double Mz075, ref Double Mzmax, Double theta) 
     { 
       var isExhaustive = rts == null ? false : rts.ExhaustiveEvaluation;
       var rtsIsErrorLogged = rts == null ? false : rts.ServiceLevel == RuntimeServiceLevel.Logging;

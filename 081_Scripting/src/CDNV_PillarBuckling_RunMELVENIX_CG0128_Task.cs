@@ -550,18 +550,18 @@ namespace Scripting
                 {
                     Rules.Local2Principal
                     (
-                        My0: My0
-                        , My1: My1
-                        , My025: My025
-                        , My05: My05
-                        , My075: My075
-                        , Mymax: MyMax
-                        , Mz0: Mz0
-                        , Mz1: Mz1
-                        , Mz025: Mz025
-                        , Mz05: Mz05
-                        , Mz075: Mz075
-                        , Mzmax: MzMax
+                        My0: ref My0
+                        , My1: ref My1
+                        , My025: ref My025
+                        , My05: ref My05
+                        , My075: ref My075
+                        , Mymax: ref MyMax
+                        , Mz0: ref Mz0
+                        , Mz1: ref Mz1
+                        , Mz025: ref Mz025
+                        , Mz05: ref Mz05
+                        , Mz075: ref Mz075
+                        , Mzmax: ref MzMax
                         , theta: theta
                     );
                 }
