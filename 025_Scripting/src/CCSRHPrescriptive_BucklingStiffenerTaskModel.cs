@@ -112,7 +112,7 @@ return true;
         /// <summary>
         /// Hull-girder bending stresses at the stiffener points and at the ends of both
         /// neighbouring panels, for the current still-water shear sign. The results feed the PI
-        /// stress and, unless a plate branch overwrites them, psi and q_v_2.
+        /// stress and q_v_2 and, unless a plate branch overwrites it, psi.
         /// </summary>
         public static bool Calculate_Stress(ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrStiffener prStiffener, ref double M_sw, ref double z_N, ref double I_y, ref double I_z, ref double M_wv_LC, ref double M_wh_LC, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP1, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP2, ref double sigma_hg_11, ref double sigma_hg_12, ref double sigma_hg_21, ref double sigma_hg_22, ref double temp_min_1, ref double temp_min_2, ref double sigma_hg_SI, ref double sigma_hg_PI, ref double sigma_hg_1, ref double sigma_hg_2, ref double max_sigma_hg, ref double min_sigma_hg, ref double psi, ref double tau_temp, ref double q_v_2, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
@@ -373,9 +373,9 @@ return true;
 
         /// <summary>
         /// Plate stresses for the first panel when no stored result is used. These stresses are not
-        /// scaled by bending efficiency, unlike Calculate_Stress. The shared sigma_hg_1/2, max/min,
-        /// psi and q_v_2 are overwritten, so the psi passed to the stiffener check and the q_v_2
-        /// used for PI shear come from here when this branch runs.
+        /// scaled by bending efficiency, unlike Calculate_Stress. The shared sigma_hg_1/2, max/min
+        /// and psi are overwritten, so the psi passed to the stiffener check comes from here when
+        /// this branch runs. Its q_v_2 is the panel edge value, kept apart from the stiffener one.
         /// </summary>
         public static bool Calculate_Stresses2e36b3da_eadc_4c6c_b966_794726b880fd(ref double M_sw, ref double z_N, ref double I_y, ref double I_z, ref double M_wv_LC, ref double M_wh_LC, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP1, ref double t_eff_current, ref double Q_v_tot, ref double sigma_hg_1, ref double sigma_hg_2, ref double max_sigma_hg, ref double min_sigma_hg, ref double psi, ref double q_v_2, ref double psi_x, ref double psi_y, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP, ref double tau_1, ref double tau_2, ref double q_v_1, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
@@ -543,8 +543,8 @@ return true;
 
         /// <summary>
         /// Same steps as the first-panel version but for prEPP2. It overwrites the same shared
-        /// stresses, psi and q_v_2, so when both branches run the second panel's values are the
-        /// ones that remain.
+        /// stresses and psi, so when both branches run the second panel's values are the ones
+        /// that remain.
         /// </summary>
         public static bool Calculate_Stresses1aa9c888_de6f_44e8_916e_53d227dfb72a(ref double M_sw, ref double z_N, ref double I_y, ref double I_z, ref double M_wv_LC, ref double M_wh_LC, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP2, ref double t_eff_current, ref double Q_v_tot, ref double sigma_hg_1, ref double sigma_hg_2, ref double max_sigma_hg, ref double min_sigma_hg, ref double psi, ref double q_v_2, ref double psi_x, ref double psi_y, ref double q_v_1, ref double tau_2, ref double tau_1, ref GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP, GALDALOR.ShipRules.Common.IRuleService Service = null)
         {
@@ -1307,9 +1307,10 @@ GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP = null;
 double tau_1 = 0.0;
 double tau_2 = 0.0;
 double q_v_1 = 0.0;
+double q_v_2_EPP = 0.0;
 
              	///<msg id="3607961" />
-             	Calculate_Stresses2e36b3da_eadc_4c6c_b966_794726b880fd(ref M_sw, ref z_N, ref I_y, ref I_z, ref M_wv_LC, ref M_wh_LC, ref prEPP1, ref t_eff_current, ref Q_v_tot, ref sigma_hg_1, ref sigma_hg_2, ref max_sigma_hg, ref min_sigma_hg, ref psi, ref q_v_2, ref psi_x, ref psi_y, ref prEPP, ref tau_1, ref tau_2, ref q_v_1, Service);
+             	Calculate_Stresses2e36b3da_eadc_4c6c_b966_794726b880fd(ref M_sw, ref z_N, ref I_y, ref I_z, ref M_wv_LC, ref M_wh_LC, ref prEPP1, ref t_eff_current, ref Q_v_tot, ref sigma_hg_1, ref sigma_hg_2, ref max_sigma_hg, ref min_sigma_hg, ref psi, ref q_v_2_EPP, ref psi_x, ref psi_y, ref prEPP, ref tau_1, ref tau_2, ref q_v_1, Service);
              	///<msg id="3607962" />
              	Specify_Stress_Combination834e095d_3e40_4119_afa2_0f641b0bcd06(ref stressCombination, ref max_sigma_hg, ref sigma_x, ref sigma_y, ref tau, ref tau_1, ref tau_2, Service);
              	///<msg id="3480574" />
@@ -1332,9 +1333,10 @@ GALDALOR.Nauticus.Hull.PrescriptiveCalcComponent.PrEPP prEPP = null;
 double tau_1 = 0.0;
 double tau_2 = 0.0;
 double q_v_1 = 0.0;
+double q_v_2_EPP = 0.0;
 
              	///<msg id="3607963" />
-             	Calculate_Stresses1aa9c888_de6f_44e8_916e_53d227dfb72a(ref M_sw, ref z_N, ref I_y, ref I_z, ref M_wv_LC, ref M_wh_LC, ref prEPP2, ref t_eff_current, ref Q_v_tot, ref sigma_hg_1, ref sigma_hg_2, ref max_sigma_hg, ref min_sigma_hg, ref psi, ref q_v_2, ref psi_x, ref psi_y, ref q_v_1, ref tau_2, ref tau_1, ref prEPP, Service);
+             	Calculate_Stresses1aa9c888_de6f_44e8_916e_53d227dfb72a(ref M_sw, ref z_N, ref I_y, ref I_z, ref M_wv_LC, ref M_wh_LC, ref prEPP2, ref t_eff_current, ref Q_v_tot, ref sigma_hg_1, ref sigma_hg_2, ref max_sigma_hg, ref min_sigma_hg, ref psi, ref q_v_2_EPP, ref psi_x, ref psi_y, ref q_v_1, ref tau_2, ref tau_1, ref prEPP, Service);
              	///<msg id="3607964" />
              	Specify_Stress_Combinationffb7380c_76dc_4e66_ad59_5617032867a2(ref stressCombination, ref max_sigma_hg, ref sigma_x, ref sigma_y, ref tau, ref tau_2, ref tau_1, Service);
              	///<msg id="3607971" />
