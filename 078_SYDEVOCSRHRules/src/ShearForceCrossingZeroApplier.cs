@@ -196,9 +196,10 @@ namespace SYDEVO.CSRH.Rules
             double moiYF;
             CalculateCrossSectionAtPosition(xf, bgf, out naZF, out naYF, out areaF, out moiYF, out moiZF, out thinnerElementsOnXForeF);
             // The horizontal moments are applied with a negated sign, unlike the vertical ones.
-            // Both go through Forcer.Fxh with the first neutral-axis output and the z inertia.
-            ApplyModification(xf, Forcer.Fxh, -Mzfore0.Value, bgf, naZF, moiZF);
-            ApplyModification(x, Forcer.Fxh, -Mzaft0.Value, bg, naZ, moiZ);
+            // Both go through Forcer.Fxh with the first neutral-axis output (the Y one) and the
+            // inertia summed over the Y offsets.
+            ApplyModification(xf, Forcer.Fxh, -Mzfore0.Value, bgf, naZF, moiYF);
+            ApplyModification(x, Forcer.Fxh, -Mzaft0.Value, bg, naZ, moiY);
             Logger.Info(this, "{APPLIED ADJUSTMENT}");
         }
 
@@ -250,8 +251,9 @@ namespace SYDEVO.CSRH.Rules
             CalculateCrossSectionAtPosition(xf, bgf, out naZF, out naYF, out areaF, out moiYF, out moiZF, out thinnerElementsOnXForeF);
             // Fore is written before aft. Both use the same moment, because CalcMyfore0 returns
             // CalcMyaft0.
-            ApplyModification(xf, Forcer.Fxv, Myfore0.Value, bgf, naYF, moiYF);
-            ApplyModification(x, Forcer.Fxv, Myaft0.Value, bg, naY, moiY);
+            // The vertical forces take the Z neutral axis and the inertia summed over the Z offsets.
+            ApplyModification(xf, Forcer.Fxv, Myfore0.Value, bgf, naYF, moiZF);
+            ApplyModification(x, Forcer.Fxv, Myaft0.Value, bg, naY, moiZ);
             
 
             Logger.Info(this, "{APPLIED ADJUSTMENT}");
