@@ -17,30 +17,19 @@ namespace RulesRV5.Tests;
 /// interaction task it calls, on an axially loaded T-bar.</summary>
 public class RV5StiffenerBucklingTaskTests
 {
-    [Test]
-    public void DeckLongitudinal_GetsOneResultPerShearSignStressCombinationAndMode()
+    // Runs 087's task on a T-bar at the given position between the two fields of one plate, sagging -1e6 Nm about
+    // a neutral axis at 10 m, with the given still-water shear forces.
+    private static List<StiffenerBucklingResults> RunTask(Ship ship, PrPlate plate, PrEPP epp1, PrEPP epp2, Point3D position, double Q_pos, double Q_neg)
     {
         AllRuleBases.Instance = null;
         var service = Substitute.For<IRuleService>();
         service.ErrorList.Returns(new RuleErrorList());
         service.CurrentRuleEdition.Returns(202301);
-        var ship = new Ship();
-        ship.MainDimensions.L = 200;
-        ship.ApplicableRules.IsContainerWithS11A = true;
-        var section = new PrCrossSection();
-        var panel = new PrPanel { prCrossSection = section, Panel = new MPanel(), Name = "Deck" };
-        var plate = new PrPlate { prPanel = panel, Plate = new MPlate(), GrossThickness = 12, BendingEfficiency = 100, ShearEfficiency = 100 };
-        PrEPP Field(double y) => new PrEPP { prPlate = plate, prPanel = panel, StartPoint = new Point3D(0, y, 15000), EndPoint = new Point3D(0, y + 800, 15000),
-            LongSideLength = 4000, ShortSideLength = 800, ShortSideLengthBuckling = 800, LongSideDirection = LongSideDirectionEnum.Horizontal, Yield = 355 };
-        var epp1 = Field(4200);
-        var epp2 = Field(5000);
-        // the plate buckling task's rows for both fields: full capacity C_x 1 over the 800 mm field, both combinations
-        foreach (var epp in new[] { epp1, epp2 })
-            foreach (int comb in new[] { 1, 2 })
-                epp.BucklingResults.Add(new PlateBucklingResults { SagHog = "Sag", stressCombinationCase = comb, isValid = EnumPlateBucklingResultValid.Valid, C_x = 1, s = 800 });
+        var panel = plate.prPanel;
+        var section = panel.prCrossSection;
         var stiffener = new PrStiffener
         {
-            AttacedPlating = plate, LCP = new PrLCP { Position = new Point3D(0, 5000, 15000) }, Stiffener = new MStiffener(), StiffenerType = StiffenerTypeEnum.TBar,
+            AttacedPlating = plate, LCP = new PrLCP { Position = position }, Stiffener = new MStiffener(), StiffenerType = StiffenerTypeEnum.TBar,
             Height = 315, FlangeThickness = 15, WebThicknessNet = 12, FlangeBreadthNet = 100, FlangeThicknessNet = 15, Spacing = 800, Yield = 355,
             WebSlopeAngleInDegrees = 90, NetMomentOfInertiaNAParallelToPlateEffectiveWidth = 10000,
             // the host's section properties of the T-bar with the plate it is given (cm, cm2, cm3)
@@ -53,7 +42,7 @@ public class RV5StiffenerBucklingTaskTests
         var condition = new DNVRV5LoadingCondition { Name = "Full load" };
         var thicknesses = new ListDouble { 12 };
         var effective = new ListDouble { 12 };
-        double M_sw = -1.0e6, z_N = 10, I_y = 100, I_z = 100, Q_pos = 0, Q_neg = 0, Q_wv = 0, dQ = 0, M_wv = 0, M_wh = 0;
+        double M_sw = -1.0e6, z_N = 10, I_y = 100, I_z = 100, Q_wv = 0, dQ = 0, M_wv = 0, M_wh = 0;
         double l_stf = 4000, l_eff = 4000, p = 0, x = 100000, I_t = 1, I_omega = 1, M_sig_st = 0, M_tau_st = 0, M_sig_wt = 0, M_tau_wt = 0;
         double comb2 = 0.7, comb1 = 0.7, f_sig = 1, f_tau = 1;
         var sagHog = CSRHSagHogEnum.Sag;
@@ -69,10 +58,35 @@ public class RV5StiffenerBucklingTaskTests
             ref Q_wv, ref dQ, ref M_wv, ref M_wh, ref epp1, ref epp2, ref sagHog, ref l_stf, ref l_eff, ref p, ref x, ref condition, ref loadCase,
             ref scenario, ref rowId, ref end, ref section, ref panel, ref dls, ref ship, ref effective, ref done, ref I_t, ref I_omega, ref M_sig_st,
             ref M_tau_st, ref M_sig_wt, ref M_tau_wt, ref comb2, ref comb1, ref f_sig, ref f_tau, ref loadType, ref curr, ref adj, service);
+        return stiffener.BucklingResults.Cast<StiffenerBucklingResults>().ToList();
+    }
+
+    private static PrPlate Plate(string panelName) => new PrPlate
+    {
+        prPanel = new PrPanel { prCrossSection = new PrCrossSection(), Panel = new MPanel(), Name = panelName }, Plate = new MPlate(),
+        GrossThickness = 12, BendingEfficiency = 100, ShearEfficiency = 100,
+    };
+
+    [Test]
+    public void DeckLongitudinal_GetsOneResultPerShearSignStressCombinationAndMode()
+    {
+        var ship = new Ship();
+        ship.MainDimensions.L = 200;
+        ship.ApplicableRules.IsContainerWithS11A = true;
+        var plate = Plate("Deck");
+        PrEPP Field(double y) => new PrEPP { prPlate = plate, prPanel = plate.prPanel, StartPoint = new Point3D(0, y, 15000), EndPoint = new Point3D(0, y + 800, 15000),
+            LongSideLength = 4000, ShortSideLength = 800, ShortSideLengthBuckling = 800, LongSideDirection = LongSideDirectionEnum.Horizontal, Yield = 355 };
+        var epp1 = Field(4200);
+        var epp2 = Field(5000);
+        // the plate buckling task's rows for both fields: full capacity C_x 1 over the 800 mm field, both combinations
+        foreach (var epp in new[] { epp1, epp2 })
+            foreach (int comb in new[] { 1, 2 })
+                epp.BucklingResults.Add(new PlateBucklingResults { SagHog = "Sag", stressCombinationCase = comb, isValid = EnumPlateBucklingResultValid.Valid, C_x = 1, s = 800 });
+
+        var results = RunTask(ship, plate, epp1, epp2, new Point3D(0, 5000, 15000), 0, 0);
 
         // sagging: deck compression sigma_x = |M_sw| (z - z_N) / I_y = 50 N/mm2, 0.7 of it in combination 2; no shear, so
         // the Pos and Neg passes agree. One row per pass, combination and mode (SI, then PI).
-        var results = stiffener.BucklingResults.Cast<StiffenerBucklingResults>().ToList();
         Assert.That(results.Select(r => (r.bucklingMode, r.sigma_x)), Is.EqualTo(new[] { ("SI", 50.0), ("PI", 50.0), ("SI", 35.0), ("PI", 35.0),
             ("SI", 50.0), ("PI", 50.0), ("SI", 35.0), ("PI", 35.0) }).Within(1e-9));
         // the stiffener's axial stress over its effective breadth: sigma_x (s t_p + A_s) / (b_eff_1 t_p + A_s), A_s 5100 mm2
@@ -87,16 +101,10 @@ public class RV5StiffenerBucklingTaskTests
     [Test]
     public void StiffenerNextToAFieldWorkedOutInTheTask_TakesTheShearFlowAtTheStiffenerNotAtTheFieldsFarEdge()
     {
-        AllRuleBases.Instance = null;
-        var service = Substitute.For<IRuleService>();
-        service.ErrorList.Returns(new RuleErrorList());
-        service.CurrentRuleEdition.Returns(202301);
         var ship = new Ship();
         ship.MainDimensions.L = 200;
-        var section = new PrCrossSection();
-        var panel = new PrPanel { prCrossSection = section, Panel = new MPanel(), Name = "Side" };
-        var plate = new PrPlate { prPanel = panel, Plate = new MPlate(), GrossThickness = 12, BendingEfficiency = 100, ShearEfficiency = 100 };
-        PrEPP Field(double z, LongSideDirectionEnum direction, double qStart, double qEnd) => new PrEPP { prPlate = plate, prPanel = panel,
+        var plate = Plate("Side");
+        PrEPP Field(double z, LongSideDirectionEnum direction, double qStart, double qEnd) => new PrEPP { prPlate = plate, prPanel = plate.prPanel,
             StartPoint = new Point3D(0, 16000, z), EndPoint = new Point3D(0, 16000, z + 800), LongSideLength = 4000, ShortSideLength = 800,
             ShortSideLengthBuckling = 800, LongSideDirection = direction, Yield = 355, UnitShearForceZStart = qStart, UnitShearForceZEnd = qEnd };
         // the stiffener sits where field 1 ends and field 2 starts: the larger of 0.002 and 0.001 there, sign reversed;
@@ -105,38 +113,9 @@ public class RV5StiffenerBucklingTaskTests
         var epp2 = Field(15000, LongSideDirectionEnum.Vertical, 0.001, 0.004);
         foreach (int comb in new[] { 1, 2 })
             epp1.BucklingResults.Add(new PlateBucklingResults { SagHog = "Sag", stressCombinationCase = comb, isValid = EnumPlateBucklingResultValid.Valid, C_x = 1, s = 800 });
-        var stiffener = new PrStiffener
-        {
-            AttacedPlating = plate, LCP = new PrLCP { Position = new Point3D(0, 16000, 15000) }, Stiffener = new MStiffener(), StiffenerType = StiffenerTypeEnum.TBar,
-            Height = 315, FlangeThickness = 15, WebThicknessNet = 12, FlangeBreadthNet = 100, FlangeThicknessNet = 15, Spacing = 800, Yield = 355,
-            WebSlopeAngleInDegrees = 90, NetMomentOfInertiaNAParallelToPlateEffectiveWidth = 10000,
-            NetPropertiesWithPlate = (t_p, b, angle, tres) => new SectionVariableProperties
-            {
-                NetWebArea = 36, NetArea = 51, NetNeutralAxisPlateEffectiveWidth = 80,
-                NetSectionModulusTopOfStiffenerPlateEffectiveWidth = 450, NetSectionModulusBottomOfStiffenerPlateEffectiveWidth = 1250,
-            },
-        };
-        var condition = new DNVRV5LoadingCondition { Name = "Full load" };
-        var thicknesses = new ListDouble { 12 };
-        var effective = new ListDouble { 12 };
-        double M_sw = -1.0e6, z_N = 10, I_y = 100, I_z = 100, Q_pos = 1000, Q_neg = -1000, Q_wv = 0, dQ = 0, M_wv = 0, M_wh = 0;
-        double l_stf = 4000, l_eff = 4000, p = 0, x = 100000, I_t = 1, I_omega = 1, M_sig_st = 0, M_tau_st = 0, M_sig_wt = 0, M_tau_wt = 0;
-        double comb2 = 0.7, comb1 = 0.7, f_sig = 1, f_tau = 1;
-        var sagHog = CSRHSagHogEnum.Sag;
-        CSRHLoadCaseEnum loadCase = default;
-        CSRHLoadScenarioEnum scenario = default;
-        int rowId = 0;
-        var end = RuleInterfaces.MELVENIX_RV5.EnumStiffenerEndSupport.Simply;
-        string dls = "S+D", loadType = "S+D";
-        bool done = false;
-        DNVRV5CompartmentData curr = new DNVRV5CompartmentData(), adj = new DNVRV5CompartmentData();
 
-        CCalneFen_BucklingStiffenerTaskModel.RunLinkCompiled(ref stiffener, ref thicknesses, ref M_sw, ref z_N, ref I_y, ref I_z, ref Q_pos, ref Q_neg,
-            ref Q_wv, ref dQ, ref M_wv, ref M_wh, ref epp1, ref epp2, ref sagHog, ref l_stf, ref l_eff, ref p, ref x, ref condition, ref loadCase,
-            ref scenario, ref rowId, ref end, ref section, ref panel, ref dls, ref ship, ref effective, ref done, ref I_t, ref I_omega, ref M_sig_st,
-            ref M_tau_st, ref M_sig_wt, ref M_tau_wt, ref comb2, ref comb1, ref f_sig, ref f_tau, ref loadType, ref curr, ref adj, service);
+        var results = RunTask(ship, plate, epp1, epp2, new Point3D(0, 16000, 15000), 1000, -1000);
 
-        var results = stiffener.BucklingResults.Cast<StiffenerBucklingResults>().ToList();
         // tau_hg = Q q 1000 / t with q = -0.002: the positive still-water shear pass first, 0.7 of it in combination 1
         double tau = 1000 * -0.002 * 1000 / 12;
         Assert.That(results.Select(r => r.tau), Is.EqualTo(new[] { 0.7 * tau, 0.7 * tau, tau, tau, -0.7 * tau, -0.7 * tau, -tau, -tau }).Within(1e-9));
