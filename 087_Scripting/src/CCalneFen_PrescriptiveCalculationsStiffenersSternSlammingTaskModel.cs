@@ -336,10 +336,9 @@ namespace Scripting
 
             // Purpose: Calculates the actual effective net plastic section modulus of the stiffener.
             // Default Result: none
-            prStiffener.PlateGrossThickness = prStiffener.AttacedPlating.GrossThickness;
+            prStiffener.PlateGrossThickness = prStiffener.AttacedPlating != null ? prStiffener.AttacedPlating.GrossThickness : 0.0d;
             // PlateGrossThickness is set from the attached plating before either modulus is
-            // computed. This step reads AttacedPlating without the null guard used in the misc
-            // factor step.
+            // computed. Without attached plating it is 0, as t_p in the misc factor step.
             Rules.EffectiveNetPlacticModulusOfStiffener(prStiffener, out Z_pl_act);
             resultsSY.Z_act_net = Z_pl_act;
 
