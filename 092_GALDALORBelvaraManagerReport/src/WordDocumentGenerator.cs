@@ -131,17 +131,18 @@ namespace GALDALOR.Belvara.Manager.Report
                     break;
                 case PlaceholderCompletedActivitiesNumber:
                     // Counts every activity GetAllActivityProperties yields whose status is
-                    // Completed; unlike the Job cases above there is no null-conditional, so a data
-                    // context that is not a CompositeActivity throws NullReferenceException here.
+                    // Completed, except the Job itself, which the activity rows skip too; unlike
+                    // the Job cases above there is no null-conditional, so a data context that is
+                    // not a CompositeActivity throws NullReferenceException here.
                     // The count is formatted with the invariant culture so it never picks up
                     // culture-specific digits or separators.
-                    newContentValue = ((dataContext.DataContext as CompositeActivity).GetAllActivityProperties(x => x)).Count(x => x.Status == RunningStatus.Completed).ToString(CultureInfo.InvariantCulture);
+                    newContentValue = ((dataContext.DataContext as CompositeActivity).GetAllActivityProperties(x => x)).Count(x => !(x is Job) && x.Status == RunningStatus.Completed).ToString(CultureInfo.InvariantCulture);
                     break;
                 case PlaceholderFailedActivitiesNumber:
-                    newContentValue = ((dataContext.DataContext as CompositeActivity).GetAllActivityProperties(x => x)).Count(x => x.Status == RunningStatus.Failed).ToString(CultureInfo.InvariantCulture);
+                    newContentValue = ((dataContext.DataContext as CompositeActivity).GetAllActivityProperties(x => x)).Count(x => !(x is Job) && x.Status == RunningStatus.Failed).ToString(CultureInfo.InvariantCulture);
                     break;
                 case PlaceholderNotStartedActivitiesNumber:
-                    newContentValue = ((dataContext.DataContext as CompositeActivity).GetAllActivityProperties(x => x)).Count(x => x.Status == RunningStatus.NotStarted).ToString(CultureInfo.InvariantCulture);
+                    newContentValue = ((dataContext.DataContext as CompositeActivity).GetAllActivityProperties(x => x)).Count(x => !(x is Job) && x.Status == RunningStatus.NotStarted).ToString(CultureInfo.InvariantCulture);
                     break;
                 case PlaceholderWorkflow:
                     break;

@@ -31,8 +31,7 @@ public class WordReportTests : ModelFixture
         Assert.That(Field("TagJobName"), Is.EqualTo("Deck"));
         Assert.That(Field("TagCompletedActivitiesNumber"), Is.EqualTo("1"));
         Assert.That(Field("TagFailedActivitiesNumber"), Is.EqualTo("1"));
-        // The count takes in every activity of the job's tree, the not-started job itself too.
-        Assert.That(Field("TagNotStartedActivitiesNumber"), Is.EqualTo("2"));
+        Assert.That(Field("TagNotStartedActivitiesNumber"), Is.EqualTo("1"));
         var rows = body.Descendants<SdtRow>().Select(r => r.Descendants<TableCell>().Select(c => c.InnerText).ToArray()).ToList();
         Assert.That(rows.Select(r => r[0] + "/" + r[1]), Is.EqualTo(new[] { "Solve/SestraActivity", "Model/GeniEActivity", "Post/GeneralActivity" }));
     }
