@@ -63,7 +63,7 @@ namespace Scripting
                     // condition type. Other conditions keep both at 0.
                     if (loadCondition.Condition == LoadingTypeEnum.Ballast) rlsdef.ballastCond = (short)1;
 
-                    if (loadCondition.Condition == LoadingTypeEnum.PartLoaded) rlsdef.heavyBallastCond = (short)1;
+                    if (loadCondition.Condition == LoadingTypeEnum.Heavy_ballast) rlsdef.heavyBallastCond = (short)1;
 
                     // C is forced to 0 after the structures are built. This conversion never calls
                     // CommonValues_OK.

@@ -49,10 +49,8 @@ namespace GALDALOR.Nauticus.Hull.CsisModel.Enums
         , BallastWater, LightDraft
         // Named by the CSR-H fatigue rule bases (096 AllRuleBases.3).
         , MaxSagging, MaxHogging, EmptyHold, NonHomogeneousLC, BallastHoldSagging
-        // Named by the CSR-H fatigue rule bases (096 AllRuleBases.8).
+        // Named by the CSR-H fatigue rule bases (096 AllRuleBases.5/.8).
         , Heavy_ballast
-        // Named by the CSR-H fatigue rule bases (096 AllRuleBases.5).
-        , PartLoaded
         // Named by the RV5 fatigue rule bases (047 AllRuleBases.10/.40).
         , HeavyBallast, MinimumLoad, BallastOnlyMale
         // Named by the RV5 bilge plate task (087).
