@@ -161,6 +161,21 @@ public class BdfModelTests
     }
 
     [Test]
+    public void Read_AnUnknownCardsFieldsDoNotRunIntoTheNextCard()
+    {
+        var cards = BdfFile.Read(new StringReader("ZZCARD         5       6\nGRID           1       0      0.      1.      2.\n")).ToList();
+        Assert.That(cards.OfType<Grid>().Single().X2, Is.EqualTo(1.0));
+    }
+
+    [Test]
+    public void Write_ASmallFieldParamWithAnEightCharacterNameKeepsItsValue()
+    {
+        var sw = new StringWriter();
+        BdfFile.Write(sw, new BdfCard[] { new Param("AUTOSPCR", 7) });
+        Assert.That(((Param)BdfFile.Read(new StringReader(sw.ToString())).Single()).IVal, Is.EqualTo(7), sw.ToString());
+    }
+
+    [Test]
     public void Read_BadCardBecomesDummy()
     {
         // GRID without an id cannot be parsed: it is kept as raw tokens rather than stopping the read.

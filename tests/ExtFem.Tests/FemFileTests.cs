@@ -32,6 +32,8 @@ public class FemFileTests
         Line("BNLOAD", "1.0", "0.0", "0.0", "0.0"),
         Line("", "3.0", "6.0", "-1000.0", "0.0"),
         Line("", "0.0", "0.0", "0.0", "0.0"),
+        Line("GSETMEMB", "8.0", "1.0", "1.0", "2.0"),
+        Line("", "1.0", "10.0", "11.0", "12.0"),
         Line("IEND", "0.0", "0.0", "0.0", "0.0")) + "\n";
 
     [Test]
@@ -47,8 +49,9 @@ public class FemFileTests
             Assert.That(cards.Select(c => c.Keyword), Is.EqualTo(new[]
             {
                 "IDENT", "TDLOAD", "GNODE", "GNODE", "GNODE", "GCOORD", "GCOORD", "GCOORD", "GELMNT1",
-                "GELTH", "MISOSEL", "BNBCD", "BNLOAD", "IEND",
+                "GELTH", "MISOSEL", "BNBCD", "BNLOAD", "GSETMEMB", "IEND",
             }));
+            Assert.That(cards.OfType<Gsetmemb>().Single().Irmemb, Is.EqualTo(new long[] { 10, 11, 12 }));
             var elem = cards.OfType<Gelmnt1>().Single();
             Assert.That(elem.Nids, Is.EqualTo(new long[] { 1, 2, 3 }));
             Assert.That(elem.ElementInfo.Type, Is.EqualTo(MELVENIX.ExtFem.Fem.Elements.ElementType.SCTS));

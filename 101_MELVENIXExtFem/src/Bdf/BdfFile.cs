@@ -82,8 +82,7 @@ public static class BdfFile
             if (keyword.Length == 0 || keyword[0] == '+' || keyword[0] == '*')
             {
                 // A continuation that comes before any card, or right after a comment or header
-                // entry, still adds tokens to the buffer. Those tokens are emitted only if a later
-                // card claims the buffer.
+                // entry, still adds tokens to the buffer. The next keyword clears them.
                 AppendFields(continuation, rawLine, currentLargeField, skipFirstField: true);
                 continue;
             }
@@ -93,8 +92,8 @@ public static class BdfFile
             if (currentType != CardType.UNKNOWN)
             {
                 yield return Materialise(currentType, continuation, currentLargeField);
-                continuation.Clear();
             }
+            continuation.Clear();
 
             string logicalKeyword = isLargeField ? keyword[..^1] : keyword;
             // Keywords that are not in KeywordMap leave the type UNKNOWN, so their lines and

@@ -138,6 +138,7 @@ public static class FemFile
             FemCardType.GELMNT2 => ReadInto(new Cards.Gelmnt2(), tokens),
             FemCardType.GELREF1 => ReadInto(new Cards.Gelref1(), tokens),
             FemCardType.GELTH => ReadInto(new Cards.Gelth(), tokens),
+            FemCardType.GSETMEMB => ReadInto(new Cards.Gsetmemb(), tokens),
             FemCardType.GBARM => ReadInto(new Cards.Gbarm(), tokens),
             FemCardType.GBEAMG => ReadInto(new Cards.Gbeamg(), tokens),
             FemCardType.GBOX => ReadInto(new Cards.Gbox(), tokens),

@@ -99,10 +99,8 @@ public sealed class Param : BdfCard
          return;
       }
       writer.Write(NastranFormat.Field8("PARAM"));
+      // A name of eight characters fills the whole 8-column field; the value starts in the next.
       writer.Write(NastranFormat.Field8(Name));
-      // A name of eight or more characters fills the whole 8-column field. The extra space keeps
-      // it from running into the value.
-      if (Name.Length >= 8) writer.Write(' ');
       if (IVal is not null) writer.Write(NastranFormat.FormatInt(IVal));
       else if (RVal is not null) writer.Write(NastranFormat.FormatDouble(RVal));
       else if (CVal is not null) writer.Write(NastranFormat.Field8(CVal));
