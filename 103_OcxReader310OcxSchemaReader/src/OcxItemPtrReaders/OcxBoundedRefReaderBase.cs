@@ -41,7 +41,7 @@ namespace OcxReader310.OcxSchemaReader.OcxItemPtrReaders
         protected abstract string GetGuid(T input);
 
         /// <summary>
-        /// Every reference read here becomes a limiting object of type PanelItem, whatever its
+        /// Every reference read here becomes a limiting object of type OcxItemPtr, whatever its
         /// RefType.
         /// </summary>
         public LimitingObject ReadToLimitingObject(T limitAsOcxItemPtr)
@@ -56,7 +56,7 @@ namespace OcxReader310.OcxSchemaReader.OcxItemPtrReaders
                 return new LimitingObject
                 {
                     OcxItemPtr = dexItemPtr,
-                    ItemType = EnumLimitingObjectType.PanelItem
+                    ItemType = EnumLimitingObjectType.OcxItemPtr
                 };
             }
             catch (System.Collections.Generic.KeyNotFoundException e)
