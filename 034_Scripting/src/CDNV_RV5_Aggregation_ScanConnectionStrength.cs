@@ -685,15 +685,14 @@ public class CDNV_RV5_Aggregation_ScanConnectionStrength:TaskDiagramBase
         {
             worstCaseScant = worstCase;
             ScantConnStrength.GoverningReq = PosConnStrength.GoverningReq;
+            // Location and corrosion come from the governing position, as the requirement does.
+            ScantConnStrength.YPos = PosConnStrength.YPos;
+            ScantConnStrength.ZPos = PosConnStrength.ZPos;
+            ScantConnStrength.tcPSMaft = PosConnStrength.tcPSMaft;
+            ScantConnStrength.tcPSMfwd = PosConnStrength.tcPSMfwd;
+            ScantConnStrength.tcWebStiffAft = PosConnStrength.tcWebStiffAft;
+            ScantConnStrength.tcWebStiffFwd = PosConnStrength.tcWebStiffFwd;
         }
-        // These fields are overwritten at every x position. They end up holding the values of the
-        // last position processed, even one without results.
-        ScantConnStrength.YPos = PosConnStrength.YPos;
-        ScantConnStrength.ZPos = PosConnStrength.ZPos;
-        ScantConnStrength.tcPSMaft = PosConnStrength.tcPSMaft;
-        ScantConnStrength.tcPSMfwd = PosConnStrength.tcPSMfwd;
-        ScantConnStrength.tcWebStiffAft = PosConnStrength.tcWebStiffAft;
-        ScantConnStrength.tcWebStiffFwd = PosConnStrength.tcWebStiffFwd;
 
         return true;
     }

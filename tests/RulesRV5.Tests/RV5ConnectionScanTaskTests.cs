@@ -57,6 +57,29 @@ public class RV5ConnectionScanTaskTests
         Assert.That(rows, Is.EqualTo(new[] { (8000.0, "TBHD 40", "Yes", "No!", "Yes"), (16000.0, "TBHD 40", "No!", "Yes", "No!") }));
     }
 
+    [Test]
+    public void ScanConnectionStrength_StiffenerSummaryTakesLocationAndCorrosionOfItsGoverningPosition()
+    {
+        var file = Path.Combine(TestContext.CurrentContext.WorkDirectory, "rv5_connstrength.h5");
+        var context = new DualRuleTaskExecutionContext { ["HDF5Path"] = file, ["group"] = "Conn", ["rows"] = new ListConnectionStrengthData
+        {
+            new() { StiffenerScriptID = "L1", XPos = 8000, AftFwd = 0, isOK = "Yes", SigmaW = 100, SigmaWPerm = 200, YPos = 3000, ZPos = 1500, tcPSM = 2.0, tcWebStiff = 1.5 },
+        } };
+        new WriteRuleObjectsToHDF5 { ItemArrayName = "rows", HDF5Group = "group", HDF5Table = "HighestAftStiffeners", Mode = HDF5Mode.Create }.Execute(null, context);
+        var panel = new GALDALOR.Nauticus.Hull.CrossSection.MPanel();
+        panel.Stiffeners.Add(new GALDALOR.Nauticus.Hull.CrossSection.MStiffener { ScriptId = "L1" });
+        // the last position has no results
+        var positions = new List<double> { 8000, 16000 };
+        string connPath = "Conn", weldPath = "Weld", summaryPath = "Summary", path = file;
+        var summaries = new ListScantlingConnectionStrengthSummary();
+        var ship = RV5TrvStiffenerScanTaskTests.FramedShip();
+
+        CDNV_RV5_Aggregation_ScanConnectionStrength.RunLinkCompiled(ref panel, ref connPath, ref positions, ref summaryPath, ref path, ref weldPath, ref summaries, ref ship);
+
+        var summary = summaries.Single();
+        Assert.That((summary.GoverningReq, summary.YPos, summary.ZPos, summary.tcPSMaft, summary.tcWebStiffAft), Is.EqualTo(("Yielding aft", 3000.0, 1500.0, 2.0, 1.5)));
+    }
+
     /// <summary>The panel's results store as the panel calculation keeps it: rows filtered by a property's value.</summary>
     internal sealed class ResultsList(List<object> rows = null) : IPcResultsContainer
     {
