@@ -8,7 +8,7 @@ namespace Scripting
 
         /// <summary>
         /// Bending moment from lateral pressure, C_i*|P|*spacing*l_stf^2 divided by 24000 for fixed
-        /// ends, 14200 for simply supported ends and 8000 for any other end support. The sign of P
+        /// ends, 8000 for simply supported ends and 14200 for any other end support. The sign of P
         /// is discarded. Example: C_i = 1, P = 100, spacing = 800, l_stf = 3 give 720000, so M_1 =
         /// 30 with fixed ends.
         /// </summary>
@@ -39,9 +39,9 @@ namespace Scripting
                     if (endSupport == RuleInterfaces.RU_NAV.EnumStiffenerEndSupport.FixedBothEnds)
                         M_1 = M_1_tmp / 24000;
                     else if (endSupport == RuleInterfaces.RU_NAV.EnumStiffenerEndSupport.SimplySupportedBothEnds)
-                        M_1 = M_1_tmp / 14200;
-                    else
                         M_1 = M_1_tmp / 8000;
+                    else
+                        M_1 = M_1_tmp / 14200;
                 }
                 catch (System.Exception ex)
                 {

@@ -173,7 +173,7 @@ namespace Scripting
 		/// <summary>
 		/// Bending moment from lateral pressure P. Only the magnitude of P is used, so suction and
 		/// pressure give the same moment. The divisor depends on end support: 24000
-		/// clamped-clamped, 14200 simply supported both ends, 8000 for any other value. These
+		/// clamped-clamped, 8000 simply supported both ends, 14200 for any other value. These
 		/// divisors also absorb the unit conversion of the N*mm product.
 		/// </summary>
 		public bool M_1_sc_OK (double P, double C_i, EnumStiffenerEndSupport endSupport, double spacing, double l_stf, out double M_1)
@@ -194,14 +194,14 @@ namespace Scripting
 				}
 				try { 
 					// Example: C_i 1, P 100, spacing 0.8, l_stf 3 gives 720, so 0.03 clamped,
-					// about 0.0507 simply supported, 0.09 otherwise.
+					// 0.09 simply supported, about 0.0507 otherwise.
 					M_1_Nmm = C_i * System.Math.Abs(P) * spacing * System.Math.Pow(l_stf, 2.0);
 					if (endSupport == EnumStiffenerEndSupport.BothEndsClamped)
 						M_1 = M_1_Nmm / 24000.0;
 					else if (endSupport == EnumStiffenerEndSupport.BothEndsSimplySupported)
-						M_1 = M_1_Nmm / 14200.0;
-					else //otherwise one end simply support, another end is clamped.
 						M_1 = M_1_Nmm / 8000.0;
+					else //otherwise one end simply support, another end is clamped.
+						M_1 = M_1_Nmm / 14200.0;
 				}
 				catch(Exception ex) {
 					_TrueActionExceptionLog(ex);

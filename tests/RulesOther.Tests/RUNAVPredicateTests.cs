@@ -89,6 +89,18 @@ public class RUNAVPredicateTests
     }
 
     [Test]
+    public void StiffenerMomentUnderLateralPressure_SimplySupportedEndsTakeAnEighthOfTheLoad()
+    {
+        var rules = Rules();
+
+        // C_i |P| s l^2 = 7.2e11: over 24000 with fixed ends, 8000 simply supported, 14200 otherwise
+        rules.M_1_sc_OK(100, 1, EnumStiffenerEndSupport.FixedBothEnds, 800, 3000, out var fixedEnds);
+        rules.M_1_sc_OK(100, 1, EnumStiffenerEndSupport.SimplySupportedBothEnds, 800, 3000, out var simple);
+        rules.M_1_sc_OK(100, 1, EnumStiffenerEndSupport.SimplyFixed, 800, 3000, out var mixed);
+        Assert.That(new[] { fixedEnds, simple, mixed }, Is.EqualTo(new[] { 7.2e11 / 24000, 7.2e11 / 8000, 7.2e11 / 14200 }).Within(1e-6));
+    }
+
+    [Test]
     public void BulkheadPressure_OnlyAForeOrAftPeakTakesTenTimesTheFloodedHead()
     {
         var rules = Rules();
