@@ -883,6 +883,10 @@ namespace Scripting
                 var flatPlateGammaC = (double)0;
                 var curvedLongEdgeGammaC = (double)0;
                 var retval39 = Store_results(ref IBPPFEA, ref IBPP1, ref IBPP2, ref flatPlateUF, ref curvedLongEdgeUF, ref flatPlateGammaC, ref curvedLongEdgeGammaC, Service);
+                // Writes the flat-plate results into the array item before the curved checks, so a
+                // governing curved result stored on the item (eta_act, t_p_req_est, sigma_E,
+                // lambda_x, K_x, C_x, gamma_c and similar) is the one kept.
+                var retval115 = Update_Plate_Array(ref IBPPFEA, ref C_x, ref C_y, ref IBPP1, ref tableCase_x, ref tableCase_y, ref tableCase_tau, ref psi_x, ref psi_y, Service);
 
 
 
@@ -951,11 +955,6 @@ namespace Scripting
                         var retval104 = Update_curved2_UF_only(ref IBPPFEA, ref IBCP1, Service);
                     }
                 }
-                // Writes IBPP1 back into the array item last, so any governing curved result
-                // stored in IBPP1 (eta_act, t_p_req) overrides what the curved store methods put
-                // there. Other curved-only fields written by them (sigma_E, lambda_x, K_x, C_x,
-                // gamma_c and similar) are overwritten here by the flat-plate values in IBPP1.
-                var retval115 = Update_Plate_Array(ref IBPPFEA, ref C_x, ref C_y, ref IBPP1, ref tableCase_x, ref tableCase_y, ref tableCase_tau, ref psi_x, ref psi_y, Service);
             });
 
             //Create output parameter
