@@ -111,6 +111,8 @@ public class CDNV_RV5_EffectiveSpan_GetHotSpotAndBendingDistances : TaskDiagramB
 	 endConnection=theendconn_0;
 	}
 	Get_type_ID_for_connection( ref endConnection, ref id, ref isMirrored, Service);
+	// The heel type saved by QA is put back after classification, as in TaskGetBendingSpans.
+	endConnection.HeelType = heelTypeOld;
 	Get_dL_and_xe_distances( ref endConnection, ref dLaft, ref dLfwd, ref xe_aft, ref xe_fwd, ref stiffenerHeight, ref id, ref isMirrored, ref bUseAft, Service);
 	// Double skin keeps the two sides' distances separate; only single skin is equalised.
 	if (!endConnection.DoubleSkin)		

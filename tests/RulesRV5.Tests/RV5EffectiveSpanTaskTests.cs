@@ -33,6 +33,19 @@ public class RV5EffectiveSpanTaskTests
     }
 
     [Test]
+    public void HotSpotAndBendingDistances_TheConnectionKeepsTheHeelThatQaSetAsideForItsType()
+    {
+        var conn = BracketedEnd(EHeelType.Heel50, ESuppStiffener.FStiff);
+        double dLaft = 0, dLfwd = 0, xeAft = 0, xeFwd = 0, height = 0.4;
+        int id = 0;
+        bool mirrored = false;
+
+        CDNV_RV5_EffectiveSpan_GetHotSpotAndBendingDistances.RunLinkCompiled(ref conn, ref dLaft, ref dLfwd, ref xeAft, ref xeFwd, ref height, ref id, ref mirrored);
+
+        Assert.That(conn.HeelType, Is.EqualTo(EHeelType.Heel50));
+    }
+
+    [Test]
     public void EndConnQA_HeelStaysWhenTheSupportedSideHasNoBracket()
     {
         var conn = BracketedEnd(EHeelType.Heel25, ESuppStiffener.AStiff);
