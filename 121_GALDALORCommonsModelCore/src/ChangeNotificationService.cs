@@ -414,9 +414,10 @@ namespace GALDALOR.Commons.ModelCore
             }
             if (IsSuspended)
             {
-                lock (this.pendingObjectsDetached)
+                // Attached before detached, the order the replay takes them in.
+                lock (this.pendingObjectsAttached)
                 {
-                    lock (this.pendingObjectsAttached)
+                    lock (this.pendingObjectsDetached)
                     {
                         this.pendingObjectsDetached.Add(workspaceObject);
                         // An object detached during the same suspension is no longer treated as
