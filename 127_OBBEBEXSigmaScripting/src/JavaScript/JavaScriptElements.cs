@@ -369,6 +369,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
                         if (nxt is ArgumentListElement)
                         {
                             _nArgs += (nxt as ArgumentListElement)._nArgs;
+                            _nOutArgs = (nxt as ArgumentListElement)._nOutArgs;
                         }
                         else
                         {
@@ -380,7 +381,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
                         if (attribElement.Expression == "out")
                         {
                             _paramAttributes = this.Parameter.Attributes = ParameterAttributes.Out;
-                            _nOutArgs += (nxt as ArgumentListElement)._nOutArgs;
+                            _nOutArgs += 1;
                         }
                     }
                     break;
@@ -397,6 +398,7 @@ namespace OBBEBEX.Sigma.Scripting.JavaScript
                         if (nxt is ArgumentListElement)
                         {
                             _nArgs += (nxt as ArgumentListElement)._nArgs;
+                            _nOutArgs = (nxt as ArgumentListElement)._nOutArgs;
                         }
                         else
                         {
