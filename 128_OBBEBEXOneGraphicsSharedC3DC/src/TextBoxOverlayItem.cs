@@ -214,11 +214,10 @@ namespace OBBEBEX.One.Graphics.Shared.C3DC
             {
                 Text = text,
                 DrawBackground = false,
-                DrawBorder = false
+                DrawBorder = false,
+                BorderWidth = 0
             };
             textBox.setSizeToFitText();
-            // The border width is set after the fit, so the extents come from the fit itself.
-            textBox.BorderWidth = 0;
             textWidth = (int) textBox.Width;
             textHeight = (int)textBox.Height;
             return true;
