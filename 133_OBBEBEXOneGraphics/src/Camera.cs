@@ -33,6 +33,8 @@ namespace OBBEBEX.One.Graphics
         /// </summary>
         private const double DoubleTolerance = 1e-4;
 
+        private bool autoClip;
+
         public Camera(IGraphicsFactory factory)
             : base(typeof(ICameraImplementor), factory)
         {
@@ -76,13 +78,15 @@ namespace OBBEBEX.One.Graphics
 
         public void EnableAutoClipWithNearDistance(double nearPlaneDistance)
         {
-            // Requests within 1e-4 of the current near distance are ignored and raise no event.
-            if (Math.Abs(this.NearPlaneDistance - nearPlaneDistance) < DoubleTolerance)
+            // While auto clipping is on, requests within 1e-4 of the current near distance are
+            // ignored and raise no event.
+            if (this.autoClip && Math.Abs(this.NearPlaneDistance - nearPlaneDistance) < DoubleTolerance)
             {
                 return;
             }
 
             this.Implementor.EnableAutoClipWithNearDistance(nearPlaneDistance);
+            this.autoClip = true;
             this.OnAutoClipWithNearDistanceChanged(new AutoClipWithNearDistanceChangedEventArgs());
         }
 
@@ -92,6 +96,7 @@ namespace OBBEBEX.One.Graphics
         public void DisableAutoClip()
         {
             this.Implementor.DisableAutoClip();
+            this.autoClip = false;
             this.OnDisableAutoClipChanged(EventArgs.Empty);
         }
 

@@ -35,8 +35,8 @@ namespace OBBEBEX.One.Graphics
         {
             Hsv hsv = c.ToHsv();
             // Only the fractional part of hue is kept, so 1.25 becomes 0.25 and -0.25 becomes
-            // 0.75. The same wrapping applies to saturation and brightness below, so 1.0 wraps to
-            // 0.
+            // 0.75. Saturation and brightness below wrap the same way only outside 0 to 1, so
+            // their full value 1.0 stays 1.0.
             hue = hue - Math.Floor(hue);
             hsv = new Hsv(hue, hsv.Saturation, hsv.Value);
             return hsv.ToColor();
@@ -45,7 +45,7 @@ namespace OBBEBEX.One.Graphics
         public static Color ChangeSaturation(this Color c, Double saturation)
         {
             Hsv hsv = c.ToHsv();
-            saturation = saturation - Math.Floor(saturation);
+            if (saturation < 0 || saturation > 1) saturation = saturation - Math.Floor(saturation);
 
             hsv = new Hsv(hsv.Hue, saturation, hsv.Value);
             return hsv.ToColor();
@@ -54,7 +54,7 @@ namespace OBBEBEX.One.Graphics
         public static Color ChangeBrightness(this Color c, Double value)
         {
             Hsv hsv = c.ToHsv();
-            value = value - Math.Floor(value);
+            if (value < 0 || value > 1) value = value - Math.Floor(value);
 
             hsv = new Hsv(hsv.Hue, hsv.Saturation, value);
             return hsv.ToColor();

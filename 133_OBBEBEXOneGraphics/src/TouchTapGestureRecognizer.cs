@@ -16,6 +16,7 @@ public class TouchTapGestureRecognizer : GestureRecognizer<ClickGestureHandler>
         MaximumNumberOfTouches = 1;
         MinimumDuration = 0;
         MaximumDuration = 500;
+        MaximumDistance = 5;
     }
 
     public int MinimumNumberOfTouches { get; set; }
@@ -27,8 +28,7 @@ public class TouchTapGestureRecognizer : GestureRecognizer<ClickGestureHandler>
     public int MaximumDuration { get; set; }
 
     /// <summary>
-    /// Defaults to 0, and since the distance check is strict, no tap passes until this is set above
-    /// zero.
+    /// Defaults to 5, as for a mouse click; the distance check is strict.
     /// </summary>
     public int MaximumDistance { get; set; }
 

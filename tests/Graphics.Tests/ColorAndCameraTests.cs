@@ -31,12 +31,28 @@ public class ColorAndCameraTests
     }
 
     [Test]
-    public void HsvRoundTripKeepsTheColourAndChangeHueWraps()
+    public void HsvRoundTripKeepsTheColour_HueWrapsAndFullSaturationOrBrightnessStaysFull()
     {
         var colour = Color.FromRgb(0, 0, 255);
         Assert.That(colour.ToHsv().Hue, Is.EqualTo(240.0 / 360).Within(1e-12));
         Assert.That(colour.ToHsv().ToColor(), Is.EqualTo(colour));
         Assert.That(colour.ChangeHue(1.0), Is.EqualTo(Color.FromRgb(255, 0, 0)));
+        Assert.That(Color.FromRgb(255, 128, 128).ChangeSaturation(1.0), Is.EqualTo(Color.FromRgb(255, 0, 0)));
+        Assert.That(Color.FromRgb(0, 0, 128).ChangeBrightness(1.0), Is.EqualTo(colour));
+    }
+
+    [Test]
+    public void TouchTap_AQuickTapNearItsStartIsAClick()
+    {
+        var clicks = new List<Point>();
+        var recognizer = new TouchTapGestureRecognizer { Handler = new DelegateClickGestureHandler((_, args) => clicks.Add(args.Position)) };
+
+        recognizer.Handle(null, new GestureManager.TouchDownArgs(new[] { new Point(100, 100) }));
+        Thread.Sleep(20);
+        // a second finger ends the one-finger tap; the centroid is 1 pixel from the start
+        recognizer.Handle(null, new GestureManager.TouchDownArgs(new[] { new Point(100, 100), new Point(102, 100) }));
+
+        Assert.That(clicks, Is.EqualTo(new[] { new Point(100, 100) }));
     }
 
     private static Camera NewCamera() => new Camera(new CameraFactory());
@@ -72,6 +88,19 @@ public class ColorAndCameraTests
         double distance = Math.Sqrt(3) / Math.Tan(0.5 * 67.5 * Math.PI / 180);
         Assert.That(camera.Position.Y, Is.EqualTo(-distance).Within(1e-9));
         Assert.That(camera.LookDirection.Length, Is.EqualTo(distance).Within(1e-9));
+    }
+
+    [Test]
+    public void AutoClipAtTheCurrentNearDistanceIsEnabledOnce()
+    {
+        var camera = NewCamera();
+        int changes = 0;
+        camera.AutoClipWithNearDistanceChanged += (_, _) => changes++;
+
+        camera.EnableAutoClipWithNearDistance(camera.NearPlaneDistance);
+        camera.EnableAutoClipWithNearDistance(camera.NearPlaneDistance);
+
+        Assert.That(changes, Is.EqualTo(1));
     }
 
     [Test]
