@@ -288,13 +288,16 @@ namespace Scripting
                 oNumErr = 0;
                 of = 0;
                 enterInformationMessageCount = uMessageLog.Count;
+                OBBEBEX_Check_Parameter_NotStrictWithin("FEstat", iFEstat, 0, 1e99, out enterNumMessages, uMessageLog);
+                OBBEBEX_Check_Parameter_StrictWithin("Ptyre", iPtyre, 0, 1e99, out enterNumMessages, uMessageLog);
+                oNumErr = uMessageLog.Count - enterInformationMessageCount;
             }
             catch (Exception ex)
             {
                 _PreActionExceptionLog(ex);
             }
-            // oNumErr is still 0 at this point, so this branch is always taken. The range checks
-            // run inside it instead of before it.
+            // The range checks run before the branch, as in the other rules, so a rejected FEstat
+            // or Ptyre leaves of at 0 and returns false.
             returnValue = ((((oNumErr <= 0))));
             if (returnValue)
             {
@@ -304,12 +307,6 @@ namespace Scripting
                 }
                 try
                 {
-                    OBBEBEX_Check_Parameter_NotStrictWithin("FEstat", iFEstat, 0, 1e99, out enterNumMessages, uMessageLog);
-                    OBBEBEX_Check_Parameter_StrictWithin("Ptyre", iPtyre, 0, 1e99, out enterNumMessages, uMessageLog);
-                    // Because the checks sit inside the true branch, a rejected FEstat or Ptyre
-                    // leaves of at 0 and still returns true. Callers must read oNumErr rather than
-                    // the return value to detect the failure.
-                    oNumErr = uMessageLog.Count - enterInformationMessageCount;
                     if (oNumErr <= 0)
                     {
                         // The check on Ptyre is meant to keep the divisor away from zero. For

@@ -23,6 +23,21 @@ public class RUYachtPredicateTests
     }
 
     [Test]
+    public void WheelLoadFactorF_DividesTheStaticLoadByTheTyrePressureAndRefusesAZeroPressure()
+    {
+        typeof(AllRuleBases).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        var rules = AllRuleBases.Instance;
+        var log = new MessageLog();
+
+        // FEstat / (100 Ptyre) = 5000 / 200
+        Assert.That(rules.OBBEBEX_RUYACHT_Pt3_Ch3_Sec3_3_4_3_f(0, 5000, 2, out var f, out var numErr, log), Is.True);
+        Assert.That((f, numErr), Is.EqualTo((25.0, 0)));
+
+        Assert.That(rules.OBBEBEX_RUYACHT_Pt3_Ch3_Sec3_3_4_3_f(0, 5000, 0, out f, out numErr, log), Is.False);
+        Assert.That((f, numErr), Is.EqualTo((0.0, 1)));
+    }
+
+    [Test]
     public void ReferencePressureP0_ScalesByC0CvAndfQAndRefusesAnUnknownServiceArea()
     {
         typeof(AllRuleBases).GetField("_instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
