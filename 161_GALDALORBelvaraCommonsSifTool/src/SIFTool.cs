@@ -475,7 +475,7 @@ namespace GALDALOR.Belvara.Commons.SifTool
         => UnsafeNativeMethods.VTCPUN(ref icpun);
         
 
-        public static void VTPRMS(string CFUNC, string CKEY, string CVALUE)
+        public static string VTPRMS(string CFUNC, string CKEY, string CVALUE)
         {
             // The function name is compared without regard to case; names other than PUT and GET
             // do nothing.
@@ -495,12 +495,13 @@ namespace GALDALOR.Belvara.Commons.SifTool
             else if (CFUNC.ToUpper() == "GET")
             {
                 // GET reads into a 72-byte buffer and passes that buffer's length as the value length;
-                // the result is assigned only to the local parameter.
+                // the value read is returned.
                 byte[] cvalue = new byte[72];
 
               UnsafeNativeMethods.VTPRMS(new StringBuilder(CFUNC), new StringBuilder(CKEY), cvalue, CFUNC.Length, CKEY.Length, cvalue.Length);               
               CVALUE = CreateStatusOutput(cvalue);
             }
+            return CVALUE;
         }
 
         #endregion SubRoutines

@@ -65,6 +65,9 @@ public class SifTests
 
         Assert.That(sin, Is.EqualTo(Path.Combine(dir, "model.SIN")));
         Assert.That(Summary(ReadFem(back), Kept), Is.EqualTo(Summary(ReadFem(fem), Kept)));
+
+        SIFTool.VTPRMS("PUT", "OUTNAME", "model.lis");
+        Assert.That(SIFTool.VTPRMS("GET", "OUTNAME", string.Empty), Is.EqualTo("model.lis"));
     }
 
     [Test]
