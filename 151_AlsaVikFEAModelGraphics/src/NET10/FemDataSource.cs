@@ -345,9 +345,9 @@ namespace AlsaVik.FEAModelGraphics.NET10
             catch (Exception readSifException)
             {
                 Log.Error($"Failed reading cards from {FileExt}file. " + readSifException.Message, readSifException);
+                throw;
             }
 
-            // This line is logged even when reading failed and the catch above logged an error.
             Log.Info($"{{LOADING {FileExt} FILE (MESH) OK}}");
         }
 
