@@ -19,6 +19,7 @@ public class ContainerTests
         container.RegisterTypeIfMissing<IJobStore, JobStore>();
         container.RegisterTypeIfMissing<IJobStore, OtherJobStore>();
 
+        Assert.That(container.CreateExtensionContainer().Build(), Is.Not.Null);
         var first = container.Resolve<IJobStore>();
         Assert.That(first, Is.TypeOf<JobStore>());
         Assert.That(container.Resolve<IJobStore>(), Is.SameAs(first));

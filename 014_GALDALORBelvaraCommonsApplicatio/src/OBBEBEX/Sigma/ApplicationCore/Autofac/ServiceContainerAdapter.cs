@@ -46,8 +46,8 @@ namespace OBBEBEX.Sigma.ApplicationCore.Autofac
         /// <inheritdoc />
         public IExtensionContainer CreateExtensionContainer()
         {
-            // Uses the built container, so this must be called after a resolve has built it;
-            // before that the field is still null.
+            // Builds the container first if no resolve has built it yet.
+            this.EnsureContainer();
             return new ExtensionContainer(this.container);
         }
 
