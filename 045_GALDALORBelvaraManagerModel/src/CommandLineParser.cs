@@ -167,9 +167,8 @@ namespace GALDALOR.Belvara.Manager.Model
 
         private static bool IsJobNameOrFolder(string arg)
         {
-            // This indexes the first character after trimming, so an empty or all-blank argument
-            // throws IndexOutOfRangeException.
-            var firstChar = arg.TrimStart().ToCharArray()[0];
+            // An empty or all-blank argument gives '\0' and is taken as an empty job name.
+            var firstChar = arg.TrimStart().FirstOrDefault();
             return firstChar != '/' && firstChar != '-';
         }
         #endregion

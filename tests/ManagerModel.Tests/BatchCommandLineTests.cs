@@ -54,5 +54,7 @@ public class BatchCommandLineTests : ModelFixture
 
         CmdLineArgsHelper.RunCmdLineArgs(new[] { "Gone", "/com", Path.Combine(Root, "none.js"), "/batch" });
         app.Received().Exit(1);
+
+        Assert.That(CmdLineArgsHelper.RunCmdLineArgs(new[] { " " }), Is.False);
     }
 }
