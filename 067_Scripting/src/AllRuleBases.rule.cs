@@ -730,9 +730,9 @@ namespace Scripting
                                b_f * System.Math.Pow(t_f, 3.0) *
                                (1.0 - 0.63 * t_f / b_f)) / 30000.0;
 
-                        // HP profiles use their own flange warping term. Every other non-flatbar
-                        // type, angles included, uses the area-weighted form below.
-                        if (stiffenerType == GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum.HPprofile)
+                        // T-bars use their own flange warping term. Every other non-flatbar
+                        // type, bulbs and angles included, uses the area-weighted form below.
+                        if (stiffenerType == GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum.Tbar)
                         {
                             I_omega = System.Math.Pow(b_f, 3.0) * t_f * System.Math.Pow(e_f, 2.0) / 12000000.0;
                         }
