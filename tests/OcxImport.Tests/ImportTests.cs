@@ -167,4 +167,12 @@ public class ImportTests
 
         Assert.That(found, Is.SameAs(held));
     }
+
+    [Test]
+    public void Point3DEqualityComparer_MergesPointsWithinSnapTolerance()
+    {
+        var points = new[] { new OBBEBEX.One.Geometry.Point3D(1, 2, 3), new OBBEBEX.One.Geometry.Point3D(1, 2, 3.0000001) };
+
+        Assert.That(points.Distinct(new Point3DEqualityComparer()).Count(), Is.EqualTo(1));
+    }
 }

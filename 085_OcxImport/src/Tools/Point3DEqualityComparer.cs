@@ -17,9 +17,9 @@ namespace OcxImport.Tools
 
         public int GetHashCode(Point3D obj)
         {
-            // Only exactly equal points are sure to share a hash, so hash-based collections may
-            // not merge points that are within tolerance.
-            return obj.GetHashCode();
+            // One hash for all points, so hash-based collections leave the merge to Equals and
+            // points within tolerance are merged.
+            return 0;
         }
     }
 }
