@@ -127,7 +127,7 @@ namespace OcxXmlWriter.OcxSchemaWriter
                 xmlQuantityWriter.WriteLengthInMm("FlangeWidth", bulbFlat.FlangeWidthInMm);
 
             if (bulbFlat.BulbAngleInDeg > 0)
-                xmlQuantityWriter.WriteLengthInMm("BulbAngle", bulbFlat.BulbAngleInDeg);
+                xmlQuantityWriter.WriteAngleInRad("BulbAngle", bulbFlat.BulbAngleInDeg * System.Math.PI / 180);
 
             if (bulbFlat.BulbOuterRadiusInMm > 0)
                 xmlQuantityWriter.WriteLengthInMm("BulbOuterRadius", bulbFlat.BulbOuterRadiusInMm);

@@ -1,3 +1,4 @@
+using System.Globalization;
 using NSubstitute;
 using OcxConceptModel.Interfaces;
 using OcxConceptModel.OcxConceptModel;
@@ -52,16 +53,28 @@ public class OcxWriteTests
         var plane = new Plane3D { Id = "pl1_plane", Origin = new Point3D(0, 0, 2), Normal = new Vector3D(0, 0, 1), AreaInMeters = 2.5 };
         var plate = new Plate { Id = "pl1", Name = "pl1", GuidRef = "{PL1}", UnboundedGeometry = new UnboundedGeometry { Plane3D = new List<Plane3D> { plane } } };
         var logger = Substitute.For<IOcxLogger>();
-        var container = new OcxDocumentContainer { Vessel = new Vessel { Id = "vessel", Name = "v", GuidRef = "{V-1}", Plates = new List<Plate> { plate } } };
+        var container = new OcxDocumentContainer { Vessel = new Vessel { Id = "vessel", Name = "v", GuidRef = "{V-1}", Plates = new List<Plate> { plate },
+            BarSections = [new BarSection { Id = "hp", BulbFlat = new BarSectionBulbFlat { HeightInMm = 200, BulbAngleInDeg = 30 } }] } };
         var path = OcxFiles.Write("");
 
-        new OcxDocumentWriter(new OcxXmlWriterFactory(logger, container), container, logger)
-            .WriteToFile(path, "3.1.0", OcxFiles.Namespace310);
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("") { NumberFormat = { NumberDecimalSeparator = "," } };
+        try
+        {
+            new OcxDocumentWriter(new OcxXmlWriterFactory(logger, container), container, logger)
+                .WriteToFile(path, "3.1.0", OcxFiles.Namespace310);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
         var (copy, _) = await Read(path, logger);
 
+        // Written on a machine whose decimal separator is a comma.
         Assert.That(File.ReadAllText(path), Does.Contain("<ocx:SurfaceArea>2.5</ocx:SurfaceArea>"));
         var readPlane = copy.Plates.Single().UnboundedGeometry.Plane3D.Single();
         Assert.That((readPlane.Origin.Z, readPlane.Normal.Z), Is.EqualTo((2.0, 1.0)));
+        Assert.That(copy.BarSections.Single().BulbFlat.BulbAngleInDeg, Is.EqualTo(30).Within(1e-9));
         logger.DidNotReceiveWithAnyArgs().LogError(default!);
     }
 }

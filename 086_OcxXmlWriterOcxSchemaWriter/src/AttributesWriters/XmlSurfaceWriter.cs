@@ -25,9 +25,7 @@ public class XmlSurfaceWriter(
         if (Concept.AreaInMeters.HasValue && Concept.AreaInMeters > 1E-06)
         {
             var element = Node.OwnerDocument.CreateElement("ocx:SurfaceArea", Node.GetNamespaceOfPrefix("ocx"));
-            // ToString without a culture uses the current culture, so the decimal separator
-            // follows the machine's locale.
-            element.InnerText = Concept.AreaInMeters.Value.ToString();
+            element.InnerText = Concept.AreaInMeters.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
             Node.AppendChild(element);
         }
 
