@@ -1385,14 +1385,15 @@ namespace Scripting
 									Double tau_1 = 0;
 									Double tau_2 = 0;
 									Double q_v_1 = 0;
-									// The EPP's own edge shear flow; q_v_2 keeps the stiffener's from Calculate_Stress.
+									// The EPP's own edge shear flow and stress ratio; q_v_2 and psi keep the stiffener's from Calculate_Stress.
 									Double q_v_2_EPP = 0;
+									Double psi_EPP = 0;
 									Double tau_st_1 = 0;
 									Double tau_st_2 = 0;
 									Double tau_wt_LC_1 = 0;
 									Double tau_wt_LC_2 = 0;
 
-									Calculate_Stresses17a6f99f_df8e_4a12_ab47_b51c3db3ed3c(ref prStiffener, ref M_sw, ref z_N, ref I_y, ref I_z, ref M_wh_LC, ref prEPP1, ref XPositionInmm, ref loadCase, ref Ship, ref I_omega, ref M_sig_st, ref M_tau_st, ref M_sig_wt_LC, ref M_tau_wt_LC, ref factor_sig_st, ref factor_tau_st, ref t_eff_current, ref M_wv_LC_buc, ref Q_v_tot, ref C_ht, ref sigma_hg_1, ref sigma_hg_2, ref max_sigma_hg, ref min_sigma_hg, ref psi, ref q_v_2_EPP, ref psi_x, ref psi_y, ref prEPP, ref sigma_st_1, ref sigma_st_2, ref sigma_wt_LC_1, ref sigma_wt_LC_2, ref tau_1, ref tau_2, ref q_v_1, ref tau_st_1, ref tau_st_2, ref tau_wt_LC_1, ref tau_wt_LC_2, Service);
+									Calculate_Stresses17a6f99f_df8e_4a12_ab47_b51c3db3ed3c(ref prStiffener, ref M_sw, ref z_N, ref I_y, ref I_z, ref M_wh_LC, ref prEPP1, ref XPositionInmm, ref loadCase, ref Ship, ref I_omega, ref M_sig_st, ref M_tau_st, ref M_sig_wt_LC, ref M_tau_wt_LC, ref factor_sig_st, ref factor_tau_st, ref t_eff_current, ref M_wv_LC_buc, ref Q_v_tot, ref C_ht, ref sigma_hg_1, ref sigma_hg_2, ref max_sigma_hg, ref min_sigma_hg, ref psi_EPP, ref q_v_2_EPP, ref psi_x, ref psi_y, ref prEPP, ref sigma_st_1, ref sigma_st_2, ref sigma_wt_LC_1, ref sigma_wt_LC_2, ref tau_1, ref tau_2, ref q_v_1, ref tau_st_1, ref tau_st_2, ref tau_wt_LC_1, ref tau_wt_LC_2, Service);
 									Specify_Stress_Combination117989bc_4075_4d15_ac2b_4bd4ba3edbfc(ref stressCombination, ref max_sigma_hg, ref sigma_x, ref sigma_y, ref tau, ref tau_1, ref tau_2, Service);
 									Calculate_Partial_safety_factor(ref S, ref exposedToLocalLoads, ref specialBulkCarrierStiffener, Service);
 									Call_CCalneFen_BucklingPlateForSITaskModel_190001(ref E, ref nu, ref sigma_x, ref sigma_y, ref tau, ref S, ref psi_x, ref psi_y, ref isTrvStiffener, ref prEPP, ref t_p, ref C_x1, ref b_1, Service);
@@ -1417,8 +1418,9 @@ namespace Scripting
 									Double tau_2 = 0;
 									Double q_v_1 = 0;
 									Double q_v_2_EPP = 0;
+									Double psi_EPP = 0;
 
-									Calculate_Stresses17d46691_5dfd_44ef_8d8a_4e0f734624d3(ref prStiffener, ref M_sw, ref z_N, ref I_y, ref I_z, ref M_wh_LC, ref prEPP2, ref loadCase, ref Ship, ref t_eff_current, ref M_wv_LC_buc, ref Q_v_tot, ref C_ht, ref sigma_hg_1, ref sigma_hg_2, ref max_sigma_hg, ref min_sigma_hg, ref psi, ref q_v_2_EPP, ref psi_x, ref psi_y, ref q_v_1, ref tau_2, ref tau_1, ref prEPP, Service);
+									Calculate_Stresses17d46691_5dfd_44ef_8d8a_4e0f734624d3(ref prStiffener, ref M_sw, ref z_N, ref I_y, ref I_z, ref M_wh_LC, ref prEPP2, ref loadCase, ref Ship, ref t_eff_current, ref M_wv_LC_buc, ref Q_v_tot, ref C_ht, ref sigma_hg_1, ref sigma_hg_2, ref max_sigma_hg, ref min_sigma_hg, ref psi_EPP, ref q_v_2_EPP, ref psi_x, ref psi_y, ref q_v_1, ref tau_2, ref tau_1, ref prEPP, Service);
 									Specify_Stress_Combination3997eaff_9b92_4d82_826a_8dd58fac7761(ref stressCombination, ref max_sigma_hg, ref sigma_x, ref sigma_y, ref tau, ref tau_2, ref tau_1, Service);
 									Calculate_Partial_safety_factor10a268be_1d70_4def_bbb8_e6f836fa6c2f(ref S, ref exposedToLocalLoads, ref specialBulkCarrierStiffener, Service);
 									Call_CCalneFen_BucklingPlateForSITaskModel_1900018d08b2bf_694b_4b84_be91_7007a861baae(ref E, ref nu, ref sigma_x, ref sigma_y, ref tau, ref S, ref psi_x, ref psi_y, ref isTrvStiffener, ref b_2, ref C_x2, ref t_p, ref prEPP, Service);

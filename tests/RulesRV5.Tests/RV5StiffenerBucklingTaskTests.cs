@@ -19,7 +19,7 @@ public class RV5StiffenerBucklingTaskTests
 {
     // Runs 087's task on a T-bar at the given position between the two fields of one plate, sagging -1e6 Nm about
     // a neutral axis at 10 m, with the given still-water shear forces.
-    private static List<StiffenerBucklingResults> RunTask(Ship ship, PrPlate plate, PrEPP epp1, PrEPP epp2, Point3D position, double Q_pos, double Q_neg)
+    private static List<StiffenerBucklingResults> RunTask(Ship ship, PrPlate plate, PrEPP epp1, PrEPP epp2, Point3D position, double Q_pos, double Q_neg, List<object> intermediate = null)
     {
         AllRuleBases.Instance = null;
         var service = Substitute.For<IRuleService>();
@@ -58,6 +58,7 @@ public class RV5StiffenerBucklingTaskTests
             ref Q_wv, ref dQ, ref M_wv, ref M_wh, ref epp1, ref epp2, ref sagHog, ref l_stf, ref l_eff, ref p, ref x, ref condition, ref loadCase,
             ref scenario, ref rowId, ref end, ref section, ref panel, ref dls, ref ship, ref effective, ref done, ref I_t, ref I_omega, ref M_sig_st,
             ref M_tau_st, ref M_sig_wt, ref M_tau_wt, ref comb2, ref comb1, ref f_sig, ref f_tau, ref loadType, ref curr, ref adj, service);
+        intermediate?.AddRange(stiffener.BucklingInterMediateResults);
         return stiffener.BucklingResults.Cast<StiffenerBucklingResults>().ToList();
     }
 
@@ -114,11 +115,14 @@ public class RV5StiffenerBucklingTaskTests
         foreach (int comb in new[] { 1, 2 })
             epp1.BucklingResults.Add(new PlateBucklingResults { SagHog = "Sag", stressCombinationCase = comb, isValid = EnumPlateBucklingResultValid.Valid, C_x = 1, s = 800 });
 
-        var results = RunTask(ship, plate, epp1, epp2, new Point3D(0, 16000, 15000), 1000, -1000);
+        var intermediate = new List<object>();
+        var results = RunTask(ship, plate, epp1, epp2, new Point3D(0, 16000, 15000), 1000, -1000, intermediate);
 
         // tau_hg = Q q 1000 / t with q = -0.002: the positive still-water shear pass first, 0.7 of it in combination 1
         double tau = 1000 * -0.002 * 1000 / 12;
         Assert.That(results.Select(r => r.tau), Is.EqualTo(new[] { 0.7 * tau, 0.7 * tau, tau, tau, -0.7 * tau, -0.7 * tau, -tau, -tau }).Within(1e-9));
+        // the stiffener's stress ratio over both fields, not field 2's own
+        Assert.That(intermediate.Cast<StiffenerIntermediateBucklingResults>().Select(r => r.psi), Is.All.EqualTo(4.2 / 5.8).Within(1e-9));
     }
 
     [Test]
