@@ -24,10 +24,10 @@ namespace GALDALOR.Belvara.Manager.Presentation.Controls
                 return new SolidColorBrush(Color.FromRgb(250, 221, 97));
             else if ((RunningStatus)values[0] == RunningStatus.Completed)
                 return new SolidColorBrush(Color.FromRgb(85, 182, 51));
-            else if ((RunningStatus)values[0] == RunningStatus.Aborted)
+            else if ((RunningStatus)values[0] == RunningStatus.Aborted || (RunningStatus)values[0] == RunningStatus.Failed || (RunningStatus)values[0] == RunningStatus.Error)
                 return new SolidColorBrush(Colors.Red);
 
-            // Any other status gets no brush.
+            // Any other status (Finished) gets no brush.
             return null;
 
         }
