@@ -366,16 +366,17 @@ namespace Scripting
             C_w = 75;
             C_f = 12;
             break;
+          case GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum.ANGLEBAR:
           case GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum.UNIFORM_THICKNESS:
             C_w = 75;
             C_f = 12;
             break;
-          // A flat bar has no flange, so C_f is 0.
-          case GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum.FLATBAR:
+          // Bulbs and flat bars have no flange coefficient, so C_f is 0.
+          case GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum.BULB:
             C_w = 45;
             C_f = 0;
             break;
-          case GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum.ANGLEBAR:
+          case GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum.FLATBAR:
             C_w = 22;
             C_f = 0;
             break;

@@ -26,6 +26,18 @@ public class CSRHNetScantlingTests
         Assert.That(af, Is.EqualTo(66 * 15.2).Within(1e-9));   // 1003.2
     }
 
+    // web slenderness coefficients C_w of the rule's table: angle 75, bulb 45, flat bar 22
+    [Test]
+    public void SlendernessCoefficients_EachProfileTakesItsOwnRow()
+    {
+        var rules = Rules();
+
+        var C_w = new[] { GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum.ANGLEBAR, GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum.BULB,
+            GALDALOR.Nauticus.Hull.Model.StiffenerTypeEnum.FLATBAR }.Select(type => rules.SlendernessCoeff_OK(type, out var c, out _) ? c : 0);
+
+        Assert.That(C_w, Is.EqualTo(new[] { 75.0, 45, 22 }));
+    }
+
     [Test]
     public void HpBulbTable_HeightsOffTheListAreFalseWithZeros()
     {
