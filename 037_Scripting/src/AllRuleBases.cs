@@ -102,9 +102,9 @@ namespace Scripting
 					}
 					else if (compData.IsBallastDuct && !isTankWithLFL)
 					{
-					 // Overpumping pressure divided by 10 is compared directly with the valve
+					 // Overpumping pressure divided by 10 is compared with 0.1 times the valve
 					 // setting.
-					 z_ST = (double)(Math.Max(compData.OverpumpingPressure / 10d, pressureValveSettingS));
+					 z_ST = (double)(Math.Max(compData.OverpumpingPressure / 10d, 0.1 * pressureValveSettingS));
 
 					}
 					else

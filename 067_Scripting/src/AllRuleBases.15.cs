@@ -241,7 +241,7 @@ namespace Scripting
                 {
                     // Overpumping pressure is divided by 10 and compared directly with the valve
                     // setting, with no height added to it.
-                    z_ST = Math.Max((compData.OverpumpingPressure / 10), pressureValveSettingS);
+                    z_ST = Math.Max((compData.OverpumpingPressure / 10), 0.1 * pressureValveSettingS);
                 }
 
                 else
@@ -628,7 +628,7 @@ namespace Scripting
                 else if (compData.IsBallastDuct && !isTankWithLFL)
                 {
                     // Unlike the other branches, this one does not exclude liquefied gas tanks.
-                    z_ST = Math.Max((compData.OverpumpingPressure / 10), pressureValveSettingS);
+                    z_ST = Math.Max((compData.OverpumpingPressure / 10), 0.1 * pressureValveSettingS);
                 }
 
                 else

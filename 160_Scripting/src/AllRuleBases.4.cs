@@ -198,7 +198,7 @@ public bool z_ST_OK_July2020(double zBulkheadDeck, DNVRV5CompartmentData compDat
 							   z_ST=compData.TopOfChainPipe;
 					else
 					if(compData.IsBallastDuct)
-							   z_ST=Math.Max(compData.OverpumpingPressure/10.0,pressureValveSettingS);
+							   z_ST=Math.Max(compData.OverpumpingPressure/10.0,0.1*pressureValveSettingS);
 
 						    else
 								      

@@ -91,8 +91,8 @@ namespace Scripting
 				else if (compData.IsBallastDuct && !isTankWithLFL)
 				{
 					// Ballast ducts take the larger of the overpumping pressure divided by 10 and
-					// the valve setting. The tank top plays no part here.
-					z_ST = Math.Max(compData.OverpumpingPressure / 10.0, pressureValveSettingS);
+					// 0.1 times the valve setting. The tank top plays no part here.
+					z_ST = Math.Max(compData.OverpumpingPressure / 10.0, 0.1 * pressureValveSettingS);
 				}
 				else
 				{

@@ -41,4 +41,15 @@ public class RV5DesignLoadSetTaskTests
         Assert.That(sets.Select(s => (s.Name, s.Draught, s.p_s, s.p_d, s.p_tot, s.AC, s.LoadType)),
             Is.EqualTo(new[] { ("INT-1", 12.5, 12.0, 0.0, 12.0, EnumAcceptanceCriteriaSet.NOT, "L_FO") }));
     }
+
+    // A ballast duct is tested to the larger of the overpumping head and the valve's head, both kN/m2 over 10.
+    [Test]
+    public void TestHeight_BallastDuct_TakesTheValveSettingAsAHead()
+    {
+        AllRuleBases.Instance = null;
+        var duct = new DNVRV5CompartmentData { IsBallastDuct = true, OverpumpingPressure = 100 };
+
+        Assert.That(AllRuleBases.Instance.z_ST_OK_July2023(0, duct, 250, false, false, out var z_ST), Is.True);
+        Assert.That(z_ST, Is.EqualTo(25).Within(1e-9));
+    }
 }
