@@ -239,8 +239,8 @@ namespace Scripting
                 }
                 else if (compData.IsBallastDuct)
                 {
-                    // Overpumping pressure is divided by 10 and compared directly with the valve
-                    // setting, with no height added to it.
+                    // Overpumping pressure divided by 10 is compared with 0.1 times the valve
+                    // setting, with no height added to either.
                     z_ST = Math.Max((compData.OverpumpingPressure / 10), 0.1 * pressureValveSettingS);
                 }
 
